@@ -1,0 +1,14 @@
+using PrineVia.Contabilidad.Core.DataInterfaces;
+
+namespace PrineVia.Contabilidad.Data
+{
+    /// <summary>
+    /// Data-access class for catalogs; it holds no state and adds no members of its own.
+    /// </summary>
+    public class CatalogoDAO : ICatalogoDAO
+    {
+        public CatalogoDAO() {
+
+        }
+    }
+}

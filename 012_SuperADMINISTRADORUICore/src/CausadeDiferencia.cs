@@ -1,0 +1,63 @@
+using System;
+
+namespace SuperADMINISTRADOR.UI.Core
+{
+	/// <summary>
+	/// CausadeDiferencia.
+	/// </summary>
+    public class CausadeDiferencia : PropertyChange
+    {
+        private int _id;
+        private int _clave;
+        private String _nombre;
+
+        /// <summary>
+        /// CausadeDiferencia.
+        /// </summary>
+        public CausadeDiferencia()
+        {
+        }
+
+        /// <summary>
+        /// Id.
+        /// </summary>
+        public int Id
+        {
+            get { return _id; }
+
+            set
+            {
+                _id = value;
+                RaisePropertyChange("Id");
+            }
+        }
+
+        /// <summary>
+        /// Clave.
+        /// </summary>
+        public int Clave
+        {
+            get { return _clave; }
+
+            set
+            {
+                _clave = value;
+                RaisePropertyChange("Clave");
+            }
+        }
+
+        /// <summary>
+        /// Nombre.
+        /// </summary>
+        public String Nombre
+        {
+            get { return _nombre; }
+
+            set
+            {
+                _nombre = value;
+                RaisePropertyChange("Nombre");
+            }
+        }
+    }
+}

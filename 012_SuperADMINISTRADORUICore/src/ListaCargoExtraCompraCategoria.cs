@@ -1,0 +1,13 @@
+using VelleLio.Silverlight;
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.UI.Core
+{
+    /// <summary>
+    /// Observable list of CargoExtraCompraCategoria, so bound views follow adds and removes.
+    /// </summary>
+    public class ListaCargoExtraCompraCategoria : ObservableCollection<CargoExtraCompraCategoria>
+    {
+
+    }
+}

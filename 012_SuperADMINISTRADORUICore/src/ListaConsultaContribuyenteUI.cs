@@ -1,0 +1,12 @@
+using VelleLio.Silverlight;
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.UI.Core
+{
+    /// <summary>
+    /// Observable list of ConsultaContribuyenteUI, so bound views follow adds and removes.
+    /// </summary>
+    public class ListaConsultaContribuyenteUI : ObservableCollection<ConsultaContribuyenteUI>
+    {
+    }
+}

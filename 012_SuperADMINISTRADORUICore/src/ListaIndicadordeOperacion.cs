@@ -1,0 +1,7 @@
+using System.Collections.ObjectModel;
+namespace SuperADMINISTRADOR.UI.Core
+{
+    public class ListaIndicadordeOperacion : ObservableCollection<IndicadordeOperacion>
+    {
+    }
+}

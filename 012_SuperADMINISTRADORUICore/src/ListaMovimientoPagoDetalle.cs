@@ -1,0 +1,15 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.UI.Core
+{
+    /// <summary>
+    /// Observable list so bound grids follow adds and removes.
+    /// </summary>
+    public class ListaMovimientoPagoDetalle : ObservableCollection<MovimientoPagoDetalle>
+    {
+        public ListaMovimientoPagoDetalle()
+        {
+
+        }
+    }
+}

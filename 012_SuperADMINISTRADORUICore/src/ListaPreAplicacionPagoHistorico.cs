@@ -1,0 +1,14 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.UI.Core
+{
+    /// <summary>
+    /// Observable list so bound grids follow adds and removes.
+    /// </summary>
+    public class ListaPreAplicacionPagoHistorico : ObservableCollection<PreAplicacionPagoHistorico>
+    {
+        public ListaPreAplicacionPagoHistorico()
+        {
+        }
+    }
+}

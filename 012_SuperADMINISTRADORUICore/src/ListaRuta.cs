@@ -1,0 +1,8 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.UI.Core
+{
+    public class ListaRuta: ObservableCollection<Ruta>
+    {
+    }
+}

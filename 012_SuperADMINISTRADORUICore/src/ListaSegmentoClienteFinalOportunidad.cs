@@ -1,0 +1,10 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.UI.Core
+{
+    /// <summary>
+    /// Observable list so bound views track added and removed segment entries.
+    /// </summary>
+    public class ListaSegmentoClienteFinalOportunidad : ObservableCollection<SegmentoClienteFinalOportunidad>
+    {}
+}

@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace PrineVia.UI.Core
+{
+    /// <summary>
+    /// Observable list so bound grids refresh on add and remove.
+    /// </summary>
+    public class ListaArticuloCartaPorte : ObservableCollection<ArticuloCartaPorte>
+    {
+    }
+}

@@ -1,0 +1,30 @@
+namespace SuperADMINISTRADOR.UI.Core
+{
+    /// <summary>
+    /// Plain catalogue entry for a call type. It has no change notification, so edits are not
+    /// pushed to views.
+    /// </summary>
+    public class TipoLlamada
+    {
+        private int _id;
+        public int Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        private int _clave;
+        public int Clave
+        {
+            get { return _clave; }
+            set { _clave = value; }
+        }
+
+        private string _nombre;
+        public string Nombre
+        {
+            get { return _nombre; }
+            set { _nombre = value; }
+        }
+    }
+}

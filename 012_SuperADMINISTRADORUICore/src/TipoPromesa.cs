@@ -1,0 +1,29 @@
+namespace SuperADMINISTRADOR.UI.Core
+{
+    /// <summary>
+    /// Promise type. Id identifies the type, and PromesasPagoCliente defaults to Id 1.
+    /// </summary>
+    public class TipoPromesa : PropertyChange
+    {
+        private int _id;
+        public int Id
+        {
+            get { return _id; }
+            set { _id = value; RaisePropertyChange("Id"); }
+        }
+
+        private int _clave;
+        public int Clave
+        {
+            get { return _clave; }
+            set { _clave = value; RaisePropertyChange("Clave"); }
+        }
+
+        private string _nombre;
+        public string Nombre
+        {
+            get { return _nombre; }
+            set { _nombre = value; RaisePropertyChange("Nombre"); }
+        }
+    }
+}

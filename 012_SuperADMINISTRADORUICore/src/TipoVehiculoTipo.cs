@@ -1,0 +1,28 @@
+namespace SuperADMINISTRADOR.UI.Core
+{
+    /// <summary>
+    /// The category used to group vehicle types.
+    /// </summary>
+    public class TipoVehiculoTipo
+    {
+        private int _id;
+        private int _clave;
+        private string _nombre;
+
+        public int Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+        public int Clave
+        {
+            get { return _clave; }
+            set { _clave = value; }
+        }
+        public string Nombre
+        {
+            get { return _nombre; }
+            set { _nombre = value; }
+        }
+    }
+}

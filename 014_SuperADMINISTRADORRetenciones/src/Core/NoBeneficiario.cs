@@ -1,0 +1,30 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace SuperADMINISTRADOR.Retenciones.Core
+{
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlRoot("NoBeneficiario", Namespace = "http://www.sat.gob.mx/esquemas/retencionpago/1/pagosaextranjeros")]
+    [DataContract]
+    public class NoBeneficiario
+    {
+        [XmlAttribute]
+        [DataMember]
+        public string PaisDeResidParaEfecFisc { get; set; }
+
+        [XmlAttribute]
+        [DataMember]
+        public string ConceptoPago { get; set; }
+
+        [XmlAttribute]
+        [DataMember]
+        public string DescripcionConcepto { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using VelleLio.Silverlight.Controls;
+
+namespace SuperADMINISTRADOR.UI.Inventario
+{
+    public partial class ArticulosServicios : PaginaBase
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using VelleLio.Silverlight.Controls;
+
+namespace SuperADMINISTRADOR.UI.Ventas
+{
+    public partial class SeriesFoliosComprobantes : PaginaBase
+    {
+    }
+}

@@ -1,0 +1,36 @@
+namespace VelleLio.CFD.Core
+{
+	#region Enumeraciones
+	public enum EnumTipoComprobanteEmitir
+	{
+		Ninguno,
+		CFD,
+		CFDI,
+		CFDI33,
+		Retencion
+	}
+
+	public enum TipoComprobante
+	{
+		ingreso=1,
+		egreso=2,
+		traslado=3,
+		pago=5,
+		Todos=0,
+		retencion=6,
+		nomina=7
+	}
+
+	public enum TipoImpuestoRetencion
+	{
+		ISR,
+		IVA
+	}
+
+	public enum TipoImpuestoTraslado
+	{
+		IEPS,
+		IVA
+	}
+	#endregion
+}

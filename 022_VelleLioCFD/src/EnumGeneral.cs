@@ -1,0 +1,33 @@
+namespace VelleLio.CFD
+{
+	namespace Documentos
+	{
+		public enum TipoCFD
+		{
+			Ninguno,
+			CFD,
+			CFDI,
+			/// <summary>
+			/// CFDI33 is set to 2 and so equals CFDI, which means the two compare equal and cannot
+			/// be told apart.
+			/// </summary>
+			CFDI33=2
+		}
+		
+		#region Enumeraciones Ampliadas
+
+		public enum EstatusDoc
+		{
+			Pagado = 1,
+			Cancelado = 2,
+			Vigente = 3,
+			Rechazado=4,
+			Impreso=5,
+			Entregado=6,
+			Recibido=7,
+			Aprobado=8,
+			Todos=0
+		}
+		#endregion Enumeraciones Ampliada
+	}
+}

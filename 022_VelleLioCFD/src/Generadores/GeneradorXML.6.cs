@@ -1,0 +1,6 @@
+namespace VelleLio.CFD.Generadores
+{
+    public partial class GeneradorXML : GeneradorBase
+    {
+    }
+}

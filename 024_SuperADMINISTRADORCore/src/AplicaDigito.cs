@@ -1,0 +1,39 @@
+using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
+
+namespace SuperADMINISTRADOR.Core
+{
+	/// <summary>
+	/// Catalog entry with Id, Clave and Nombre, and an observable list for binding.
+	/// </summary>
+	[DataContract]
+	public class AplicaDigito
+	{
+		private int _id;
+		private int _clave;
+		private string _nombre;
+
+		[DataMember]
+		public int Id
+		{
+			get { return _id; }
+			set { _id = value; }
+		}
+
+		[DataMember]
+		public int Clave
+		{
+			get { return _clave; }
+			set { _clave = value; }
+		}
+
+		[DataMember]
+		public string Nombre
+		{
+			get { return _nombre; }
+			set { _nombre = value; }
+		}
+	}
+
+	public class ListaAplicaDigito : ObservableCollection<AplicaDigito> { }
+}

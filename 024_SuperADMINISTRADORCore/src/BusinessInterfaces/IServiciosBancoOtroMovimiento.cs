@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Core.Entities;
+
+namespace SuperADMINISTRADOR.Core.BusinessInterfaces
+{
+    /// <summary>
+    /// Service contract for other bank movements.
+    /// </summary>
+    public interface IServiciosBancoOtroMovimiento : IGenericServices<BancoOtroMovimiento, int>
+    {
+        /// <summary>
+        /// The date is passed as a string.
+        /// </summary>
+        IList<BancoOtroMovimiento> BuscarMovimientosPorFecha(string fecha);
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Core.Entities;
+using VelleLio.Infraestructure.Core;
+
+namespace SuperADMINISTRADOR.Core.BusinessInterfaces
+{
+    /// <summary>
+    /// Service contract for petty-cash movements.
+    /// </summary>
+    public interface IServiciosCajaChica : IGenericServices<CajaChica, int>
+    {
+        /// <summary>
+        /// idCorte defaults to 0 when not given.
+        /// </summary>
+        CajaChica BuscarMovimientoPorMesDia(int idEmpresa, int idSucursal, int idTipoCajaChica, int anio, int mes, int dia, int idCorte = 0);
+        /// <summary>
+        /// The where and orderBy arguments are raw SQL fragments supplied by the caller.
+        /// </summary>
+        List<RptVerificadorCajaChicaEnt> ObtenerVerificadorCajaChica(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle, string autorizado = "");
+        /// <summary>
+        /// enCheque defaults to false and limits the result to the check-related case.
+        /// </summary>
+        List<CajaChicaDetalle> ObtenerMovimientosCajaChica(int iEmpresa, int iSucursal, int iTipoCaja, string finicio, string ffin,bool enCheque=false);
+        /// <summary>
+        /// Passes the current detail id so the check for a repeated supplier invoice can skip that
+        /// same row.
+        /// </summary>
+        String ValidarExisteFactura(int idEmp, int idSuc, int idProv, string factura, int idDet);
+        /// <summary>
+        /// Takes the movements as one string and marks them as used in a check.
+        /// </summary>
+        void AplicarMovUsadosEnCheque(string movCajaChica);
+        bool CajaChicaEnCheque(int id);
+        bool CajaChicaDetalleEnCheque(long id);
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
+
+namespace SuperADMINISTRADOR.Core.BusinessInterfaces
+{
+    public interface IServiciosComisionBancaria : IGenericServices<ComisionBancaria,int>
+    {
+        ComisionBancaria BuscarFacturaProveedorComision(int idProveedor, string facturaProveedor, int idComision);
+        int SiguienteClaveComisionporEmpresaSucursal(int idEmpresa, int idSucursal);
+        /// <summary>
+        /// One call handles a whole batch of bank reconciliations.
+        /// </summary>
+        void GenerarComisionBancaria(List<ConciliacionBancaria> lista);
+        /// <summary>
+        /// The date range is passed as strings and scoped to the idCT account.
+        /// </summary>
+        void EliminarComisionesBancarias(int idCT, string fechaInicio, string fechaFin);
+    }
+}

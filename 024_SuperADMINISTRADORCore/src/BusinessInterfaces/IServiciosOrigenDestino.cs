@@ -1,0 +1,13 @@
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Core.ObjetoTransferencia.Reportes;
+
+namespace SuperADMINISTRADOR.Core.BusinessInterfaces
+{
+    /// <summary>
+    /// Origin and destination lookups by key.
+    /// </summary>
+    public interface IServiciosOrigenDestino : IGenericServices<OrigenDestino, int>
+    {
+        OrigenDestino ObtenerOrigenDestinoPorClave(int clave);
+    }
+}

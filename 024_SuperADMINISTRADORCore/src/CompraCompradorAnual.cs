@@ -1,0 +1,260 @@
+using VelleLio.Infraestructure.Core;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Yearly purchases of one buyer in one company branch, with one stored amount per month plus
+    /// derived running totals. There is no DataContract attribute, so WCF will not serialize it
+    /// through attribute opt-in.
+    /// </summary>
+    public class CompraCompradorAnual
+    {
+        private int _id;
+        private int _orden;
+
+        private string _empresaClave;
+        /// <summary>
+        /// Set from outside like TotalComprador; nothing here checks it against the monthly
+        /// amounts.
+        /// </summary>
+        private decimal _totalSucursal;
+        private string _sucursalClave;
+        private string _empresaNombre;
+        private string _sucursalNombre;
+        private string _claveComprador;
+        private string _nombreComprador;
+        private string _nombreCategoria;
+        private decimal _totalComprador;
+        private decimal _enero;
+        private decimal _febrero;
+        private decimal _marzo;
+        private decimal _abril;
+        private decimal _mayo;
+        private decimal _junio;
+        private decimal _julio;
+        private decimal _agosto;
+        private decimal _septiembre;
+        private decimal _octubre;
+        private decimal _noviembre;
+        private decimal _diciembre;
+
+
+        public int Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        public int Orden
+        {
+            get { return _orden; }
+            set { _orden = value; }
+        }
+        public string EmpresaClave
+        {
+            get { return _empresaClave; }
+            set { _empresaClave = value; }
+        }
+
+        public decimal TotalSucursal
+        {
+            get { return _totalSucursal; }
+            set { _totalSucursal = value; }
+        }
+
+        public string SucursalClave
+        {
+            get { return _sucursalClave; }
+            set { _sucursalClave = value; }
+        }
+
+        public string EmpresaNombre
+        {
+            get { return _empresaNombre; }
+            set { _empresaNombre = value; }
+        }
+
+        public string SucursalNombre
+        {
+            get { return _sucursalNombre; }
+            set { _sucursalNombre = value; }
+        }
+
+        public string ClaveComprador
+        {
+            get { return _claveComprador; }
+            set { _claveComprador = value; }
+        }
+
+        public string NombreComprador
+        {
+            get { return _nombreComprador; }
+            set { _nombreComprador = value; }
+        }
+
+        public string NombreCategoria
+        {
+            get { return _nombreCategoria; }
+            set { _nombreCategoria = value; }
+        }
+
+        public decimal TotalComprador
+        {
+            get { return _totalComprador; }
+            set { _totalComprador = value; }
+        }
+
+        public decimal Enero
+        {
+            get { return _enero; }
+            set { _enero = value; }
+        }
+        public decimal Febrero
+        {
+            get { return _febrero; }
+            set { _febrero = value; }
+        }
+        public decimal Marzo
+        {
+            get { return _marzo; }
+            set { _marzo = value; }
+        }
+        public decimal Abril
+        {
+            get { return _abril; }
+            set { _abril = value; }
+        }
+        public decimal Mayo
+        {
+            get { return _mayo; }
+            set { _mayo = value; }
+        }
+        public decimal Junio
+        {
+            get { return _junio; }
+            set { _junio = value; }
+        }
+        public decimal Julio
+        {
+            get { return _julio; }
+            set { _julio = value; }
+        }
+        public decimal Agosto
+        {
+            get { return _agosto; }
+            set { _agosto = value; }
+        }
+        public decimal Septiembre
+        {
+            get { return _septiembre; }
+            set { _septiembre = value; }
+        }
+        public decimal Octubre
+        {
+            get { return _octubre; }
+            set { _octubre = value; }
+        }
+        public decimal Noviembre
+        {
+            get { return _noviembre; }
+            set { _noviembre = value; }
+        }
+        public decimal Diciembre
+        {
+            get { return _diciembre; }
+            set { _diciembre = value; }
+        }
+
+        /// <summary>
+        /// Read-only sum of the twelve stored months, recomputed on every read. It stays in step
+        /// with the month fields and ignores TotalComprador and TotalSucursal, which are set
+        /// separately.
+        /// </summary>
+        public decimal General
+        {
+            get
+            {
+                return Enero + Febrero + Marzo +
+                    Abril + Mayo + Junio + Julio +
+                    Agosto + Septiembre + Octubre + Noviembre +
+                    Diciembre;
+            }
+        }
+
+        /// <summary>
+        /// Running totals chain each month onto the one before, so AMarzo = Enero + Febrero +
+        /// Marzo. With 100 per month, AFebrero is 200 and ANoviembre is 1100. There is no
+        /// ADiciembre; the full-year figure is General.
+        /// </summary>
+        public decimal AFebrero
+        {
+            get
+            {
+                return Enero + Febrero;
+            }
+        }
+        public decimal AMarzo
+        {
+            get
+            {
+                return AFebrero + Marzo;
+            }
+        }
+        public decimal AAbril
+        {
+            get
+            {
+                return AMarzo + Abril;
+            }
+        }
+        public decimal AMayo
+        {
+            get
+            {
+                return AAbril + Mayo;
+            }
+        }
+        public decimal AJunio
+        {
+            get
+            {
+                return AMayo + Junio;
+            }
+        }
+        public decimal AJulio
+        {
+            get
+            {
+                return AJunio + Julio;
+            }
+        }
+        public decimal AAgosto
+        {
+            get
+            {
+                return AJulio + Agosto;
+            }
+        }
+        public decimal ASeptiembre
+        {
+            get
+            {
+                return AAgosto + Septiembre;
+            }
+        }
+        public decimal AOctubre
+        {
+            get
+            {
+                return ASeptiembre + Octubre;
+            }
+        }
+        public decimal ANoviembre
+        {
+            get
+            {
+                return AOctubre + Noviembre;
+            }
+        }
+    }
+}

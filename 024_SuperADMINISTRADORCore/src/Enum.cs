@@ -1,0 +1,133 @@
+using System;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Costing method for articles; 0 means none chosen.
+    /// </summary>
+    public enum enumTipoCosteoArticulo
+    {
+        Ninguno = 0,
+        Promedio = 1,
+        UEPS = 2,
+        PEPS = 3
+    }
+
+    public enum TipoClaseEmpresa
+    {
+        Normal = 1,
+        Filial = 2,
+        EscuelaBeneficiencia = 3
+    }
+
+    public enum ClasificacionCliente
+    {
+        /// <summary>
+        /// Stored as 0 to 2, so SUB is also the default of an unset field.
+        /// </summary>
+        SUB = 0,
+        CON = 1,
+        MOS = 2
+    }
+    
+    public enum EnumEstadoComisionVenta
+    {
+        NoPagada = 1,
+
+        Pagada = 2,
+
+        /// <summary>
+        /// Cancelada is 99, away from the other states, so checks must compare names, not ranges.
+        /// </summary>
+        Cancelada = 99
+    }
+
+    public enum enumTipoProductoProduccion
+    {
+        Insumos = 1,
+        MateriaPrima = 2,
+        ProductoTerminado = 3
+    }
+
+    public enum CargaVehiculoEstados
+    {
+        Ninguno = 0,
+        Cargando = 1,
+        Cargado = 2,
+        Cancelado = 3
+    }
+
+    public enum enumTipoChoferAyudante
+    {
+        Ninguno = 0,
+        Chofer = 1,
+        Ayudante = 2,
+        Ayudante2 = 3,
+        Ayudante3 = 4
+    }
+
+    public enum enumTurno
+    {
+        Matutino = 1,
+        Vespertino = 2,
+        Nocturno = 3
+    }
+
+    public enum TipoModulo
+    {
+        Ventas = 1,
+
+        CuentasPorCobrar = 2,
+
+        Inventarios = 3,
+
+        Compras = 4,
+
+        CuentasPorPagar = 5,
+
+        Tesoreria = 6,
+
+        Contabilidad = 7,
+
+        Fiscal = 8
+    }
+
+    public enum enumTipoReporteComisionesVentasEntregadas
+    {
+        Ninguno = 0,
+        Local = 1,
+        Foranea = 2,
+        CargasAdicionales = 3
+    }
+
+    public enum enumTipoExistenciaCantidadImporte
+    {
+        Ninguno = 0,
+        Cantidad = 1,
+        Importe = 2
+    }
+
+    public enum TipoProducto
+    {
+        /// <summary>
+        /// Corrugado is 0, so it is also the value of an unset field.
+        /// </summary>
+        Corrugado = 0,
+        Alambron = 1
+    }
+
+    /// <summary>
+    /// Enum de los tipos de Origen Destino
+    /// </summary>
+    public enum TipoOrigenDestino
+    {
+        Origen = 1,
+
+        Destino = 2,
+
+        /// <summary>
+        /// Ambos is 0, so an unset value reads as both origin and destination.
+        /// </summary>
+        Ambos = 0
+    }
+}

@@ -1,0 +1,31 @@
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Cash-closing status catalog entry; unlike the other types here it has no DataContract
+    /// attribute.
+    /// </summary>
+    public class EstadoCorteCajaGeneral
+    {
+        private int _id;
+        private int _clave;
+        private string _nombre;
+
+        public int Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        public int Clave
+        {
+            get { return _clave; }
+            set { _clave = value; }
+        }
+
+        public string Nombre
+        {
+            get { return _nombre; }
+            set { _nombre = value; }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Observable list of price-history records for binding.
+    /// </summary>
+    public class ListaHistoricoPrecios: System.Collections.ObjectModel.ObservableCollection<HistoricoPrecios>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Observable list of SAT municipalities, so bound controls see changes.
+    /// </summary>
+    public class ListaMunicipioSAT : ObservableCollection<MunicipioSAT>
+    {
+    }
+}

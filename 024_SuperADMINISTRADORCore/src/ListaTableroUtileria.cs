@@ -1,0 +1,15 @@
+using System.Collections.ObjectModel;
+using VelleLio.Infraestructure.Entity;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Observable collection so bound views are told when boards are added or removed.
+    /// </summary>
+    public class ListaTableroUtileria : ObservableCollection<TableroUtileria>
+    {
+        public ListaTableroUtileria()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Observable collection for binding fuel load types.
+    /// </summary>
+    public class ListaTipoCargaCombustible : ObservableCollection<TipoCargaCombustible>
+    {
+    }
+}

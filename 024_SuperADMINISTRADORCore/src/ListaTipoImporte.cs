@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.Core
+{
+  /// <summary>
+  /// Observable list of TipoImporte, for binding.
+  /// </summary>
+  public class ListaTipoImporte : ObservableCollection<TipoImporte>
+  {
+  }
+}

@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// A bindable list; adding or removing items raises change notifications.
+    /// </summary>
+    public class ListaTipoNotaCredito : ObservableCollection<TipoNotaCredito>
+    {
+        public ListaTipoNotaCredito() : base() { }
+    }
+}

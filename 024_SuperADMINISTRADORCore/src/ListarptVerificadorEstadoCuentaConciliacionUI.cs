@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Bindable list of report settings.
+    /// </summary>
+    public class ListarptVerificadorEstadoCuentaConciliacionUI : ObservableCollection<rptVerificadorEstadoCuentaConciliacionUI>
+    {
+    }
+}

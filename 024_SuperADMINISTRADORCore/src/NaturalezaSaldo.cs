@@ -1,0 +1,36 @@
+using System.Runtime.Serialization;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Balance nature lookup. Id and Clave are separate values, and both default to 0 when unset.
+    /// </summary>
+    [DataContract]
+    public class NaturalezaSaldo
+    {
+        private int _id;
+        private int _clave;
+        private string _nombre;
+
+        [DataMember]
+        public int Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        [DataMember]
+        public int Clave
+        {
+            get { return _clave; }
+            set { _clave = value; }
+        }
+
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set { _nombre = value; }
+        }
+    }
+}

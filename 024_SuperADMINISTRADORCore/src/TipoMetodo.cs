@@ -1,0 +1,29 @@
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Catalog entry for the method kind, referenced from MetodoPagoIngreso.TipoMetodo.
+    /// </summary>
+    public class TipoMetodo
+    {
+        private int _id;
+        public int Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        private int _clave;
+        public int Clave
+        {
+            get { return _clave; }
+            set { _clave = value; }
+        }
+
+        private string _nombre;
+        public string Nombre
+        {
+            get { return _nombre; }
+            set { _nombre = value; }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using NHibernate;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Extensions;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+
+namespace SuperADMINISTRADOR.Data
+{
+    /// <summary>
+    /// Data access for ArticuloMaxMinPRCompraSugerida with an int key; it uses only the inherited
+    /// generic operations.
+    /// </summary>
+    public class ArticuloMaxMinPRCompraSugeridaDAO : GenericNHibernateDAO<ArticuloMaxMinPRCompraSugerida, int>, IArticuloMaxMinPRCompraSugeridaDAO
+    {
+        /// <summary>
+        /// The sf argument is passed unchanged to the generic base.
+        /// </summary>
+        public ArticuloMaxMinPRCompraSugeridaDAO(string sf) : base(sf) { }
+    }
+}

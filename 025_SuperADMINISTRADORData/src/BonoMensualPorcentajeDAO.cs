@@ -1,0 +1,16 @@
+using VelleLio.Base.Utils;
+using VelleLio.Base.Excepciones;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Core.SessionFactory;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data
+{
+    public class BonoMensualPorcentajeDAO : GenericNHibernateDAO<BonoMensualPorcentaje, int>, IBonoMensualPorcentajeDAO
+    {
+        public BonoMensualPorcentajeDAO(string sf)
+            : base(sf) { }
+    }
+}

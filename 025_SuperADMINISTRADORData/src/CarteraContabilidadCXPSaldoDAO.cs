@@ -1,0 +1,17 @@
+namespace SuperADMINISTRADOR.Data {
+    using NHibernate;
+    using NHibernate.Criterion;
+    using VelleLio.Infraestructure.Data;
+    using VelleLio.Infraestructure.Services;
+    using SuperADMINISTRADOR.Core;
+    using SuperADMINISTRADOR.Core.DataInterfaces;
+    using SuperADMINISTRADOR.Data.Helper;
+
+    /// <summary>
+    /// Data-access object for CarteraContabilidadCXPSaldo keyed by long; all operations are
+    /// inherited.
+    /// </summary>
+    public class CarteraContabilidadCXPSaldoDAO : GenericNHibernateDAO<CarteraContabilidadCXPSaldo, long>, ICarteraContabilidadCXPSaldoDAO {
+        public CarteraContabilidadCXPSaldoDAO(string sf) : base(sf) { }
+    }
+}

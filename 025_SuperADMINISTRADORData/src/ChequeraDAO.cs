@@ -1,0 +1,22 @@
+namespace SuperADMINISTRADOR.Data
+{
+    using NHibernate;
+    using NHibernate.Criterion;
+    using VelleLio.Infraestructure.Data;
+    using VelleLio.Infraestructure.Services;
+    using SuperADMINISTRADOR.Core;
+    using SuperADMINISTRADOR.Core.DataInterfaces;
+    using SuperADMINISTRADOR.Data.Helper;
+
+    /// <summary>
+    /// Data-access object for Chequera keyed by int, with no members beyond the generic base.
+    /// </summary>
+    public class ChequeraDAO : GenericNHibernateDAO<Chequera, int>, IChequeraDAO
+    {
+
+        public ChequeraDAO(string sf) : base(sf)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,18 @@
+using VelleLio.Base.Utils;
+using VelleLio.Base.Excepciones;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Core.SessionFactory;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data
+{
+    public class ClaseOtrosCargosDAO : GenericNHibernateDAO<ClaseOtrosCargos, int>, IClaseOtrosCargosDAO
+    {
+        public ClaseOtrosCargosDAO(string sf)
+            : base(sf)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using NHibernate;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Extensions;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data
+{
+    /// <summary>
+    /// Data access for ClaseUsuario with an int key; it uses only the inherited generic operations.
+    /// </summary>
+    public class ClaseUsuarioDAO : GenericNHibernateDAO<ClaseUsuario, int>, IClaseUsuarioDAO
+    {
+        /// <summary>
+        /// The sf argument is passed unchanged to the generic base.
+        /// </summary>
+        public ClaseUsuarioDAO(string sf) : base(sf) { }
+    }
+}

@@ -1,0 +1,19 @@
+using NHibernate.Transform;
+using System.Data.SqlClient;
+using NHibernate;
+using NHibernate.Criterion;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Base.Utils;
+using VelleLio.Infraestructure.Data.Repository;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using SuperADMINISTRADOR.Core;
+
+ 
+namespace SuperADMINISTRADOR.Data
+{	
+  public class ComisionLineaDAO : GenericNHibernateDAO<ComisionLinea, int>, IComisionLineaDAO
+  {
+	public ComisionLineaDAO(string sf) : base(sf) {}
+  }
+}

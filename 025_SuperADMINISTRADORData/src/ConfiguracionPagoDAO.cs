@@ -1,0 +1,21 @@
+using NHibernate;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Extensions;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data
+{
+    /// <summary>
+    /// Data access for ConfiguracionPago with an int key; it uses only the inherited generic
+    /// operations.
+    /// </summary>
+    public class ConfiguracionPagoDAO : GenericNHibernateDAO<ConfiguracionPago, int>, IConfiguracionPagoDAO
+    {
+        /// <summary>
+        /// The sf argument is passed unchanged to the generic base.
+        /// </summary>
+        public ConfiguracionPagoDAO(string sf) : base(sf) { }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using NHibernate.Cfg;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data 
+{
+    /// <summary>
+    /// Data access for ConstanciaTipoImpuesto records keyed by an int id; all behaviour comes from
+    /// the generic base.
+    /// </summary>
+    public class ConstanciaTipoImpuestoDAO : GenericNHibernateDAO<ConstanciaTipoImpuesto, int>, IConstanciaTipoImpuestoDAO
+    {
+        public ConstanciaTipoImpuestoDAO(String sf) : base(sf)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using NHibernate;
+using NHibernate.Criterion;
+using NHibernate.SqlCommand;
+
+namespace SuperADMINISTRADOR.Data
+{
+    public class CorreccionPolizaDAO : GenericNHibernateDAO<CorreccionPoliza, int>, ICorreccionPolizaDAO
+    {
+        public CorreccionPolizaDAO(string sf)
+            : base(sf) { }
+
+    }
+}

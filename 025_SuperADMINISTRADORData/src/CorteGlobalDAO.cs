@@ -1,0 +1,23 @@
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Data;
+
+using NHibernate;
+using NHibernate.Criterion;
+using NHibernate.SqlCommand;
+
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+
+namespace SuperADMINISTRADOR.Data
+{
+    public class CorteGlobalDAO : GenericNHibernateDAO<CorteGlobal, int>, ICorteGlobalDAO
+    {
+        public CorteGlobalDAO(string sf)
+            : base(sf)
+        {
+            
+        }
+
+    }
+}

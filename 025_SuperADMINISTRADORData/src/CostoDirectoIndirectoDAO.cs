@@ -1,0 +1,23 @@
+using SuperADMINISTRADOR.Core;
+using VelleLio.Infraestructure.Data;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using System.Linq.Expressions;
+using NHibernate.Linq;
+using NHibernate;
+using System.Data.SqlClient;
+using NHibernate.Criterion;
+
+namespace SuperADMINISTRADOR.Data
+{
+    /// <summary>
+    /// DAO for CostoDirectoIndirecto keyed by int; it adds nothing to the generic NHibernate base.
+    /// </summary>
+    public class CostoDirectoIndirectoDAO : GenericNHibernateDAO<CostoDirectoIndirecto, int>, ICostoDirectoIndirectoDAO
+    {
+        public CostoDirectoIndirectoDAO(string sf)
+            : base(sf)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,29 @@
+using VelleLio.Infraestructure.Data;
+using NHibernate;
+using NHibernate.Cfg;
+using NHibernate.Context;
+using NHibernate.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data
+{
+    /// <summary>
+    /// DAO for DiotOperacion keyed by int, using only the operations inherited from the generic
+    /// base.
+    /// </summary>
+    public class DiotOperacionDAO : GenericNHibernateDAO<DiotOperacion, int>, IDiotOperacionDAO
+    {
+        
+        #region Constructor
+        public DiotOperacionDAO(string sf) : base(sf)
+        {
+        }
+        #endregion
+
+        #region Metodos En NHibernate
+      
+        #endregion
+    }
+
+}

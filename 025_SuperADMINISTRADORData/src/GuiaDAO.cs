@@ -1,0 +1,20 @@
+using System;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using NHibernate.Cfg;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data 
+{
+    /// <summary>
+    /// Data access for Guia records keyed by an int id; all behaviour comes from the generic base.
+    /// </summary>
+    public class GuiaDAO : GenericNHibernateDAO<Guia, int>, IGuiaDAO
+    {
+        public GuiaDAO(String sf) : base(sf)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using VelleLio.Base.Utils;
+using VelleLio.Base.Excepciones;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Core.SessionFactory;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data
+{
+    public class PerfilMenuDAO : GenericNHibernateDAO<PerfilMenu, int>, IPerfilMenuDAO
+    {
+        public PerfilMenuDAO(string sf)
+            : base(sf)
+        {
+
+
+        }
+    }
+}

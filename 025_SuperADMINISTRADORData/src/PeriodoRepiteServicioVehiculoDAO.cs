@@ -1,0 +1,21 @@
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using NHibernate;
+using NHibernate.Criterion;
+using NHibernate.SqlCommand;
+
+namespace SuperADMINISTRADOR.Data
+{
+    public class PeriodoRepiteServicioVehiculoDAO : GenericNHibernateDAO<PeriodoRepiteServicioVehiculo, int>, IPeriodoRepiteServicioVehiculoDAO
+    {
+        public PeriodoRepiteServicioVehiculoDAO(string sf)
+            : base(sf)
+        { }
+
+
+
+
+    }
+}

@@ -1,0 +1,20 @@
+namespace SuperADMINISTRADOR.Data {
+    using NHibernate;
+    using NHibernate.Criterion;
+    using VelleLio.Infraestructure.Data;
+    using VelleLio.Infraestructure.Services;
+    using SuperADMINISTRADOR.Core;
+    using SuperADMINISTRADOR.Core.DataInterfaces;
+    using SuperADMINISTRADOR.Data.Helper;
+
+    /// <summary>
+    /// Data-access object for Plataforma keyed by int; behaviour comes from the generic base.
+    /// </summary>
+    public class PlataformaDAO : GenericNHibernateDAO<Plataforma, int>, IPlataformaDAO {
+
+        public PlataformaDAO(string sf) : base(sf) {
+        }
+
+    }
+
+}

@@ -1,0 +1,18 @@
+namespace SuperADMINISTRADOR.Data {
+    using NHibernate;
+    using NHibernate.Criterion;
+    using VelleLio.Infraestructure.Data;
+    using VelleLio.Infraestructure.Services;
+    using SuperADMINISTRADOR.Core;
+    using SuperADMINISTRADOR.Core.DataInterfaces;
+    using SuperADMINISTRADOR.Data.Helper;
+
+    /// <summary>
+    /// Data-access object for RetencionDividendos keyed by int, with no members beyond the generic
+    /// base.
+    /// </summary>
+    public class RetencionDividendosDAO : GenericNHibernateDAO<RetencionDividendos, int>, IRetencionDividendosDAO {
+        public RetencionDividendosDAO(string sf) : base(sf) {
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using VelleLio.Infraestructure.Data;
+using NHibernate;
+using NHibernate.Cfg;
+using NHibernate.Context;
+using NHibernate.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data
+{
+    /// <summary>
+    /// DAO for TablaPresupuestoAnual keyed by int, using only the operations inherited from the
+    /// generic base.
+    /// </summary>
+    public class TablaPresupuestoAnualDAO : GenericNHibernateDAO<TablaPresupuestoAnual, int>, ITablaPresupuestoAnualDAO
+    {
+        
+        #region Constructor
+        public TablaPresupuestoAnualDAO(string sf) : base(sf)
+        {
+        }
+        #endregion
+
+        #region Metodos En NHibernate
+      
+        #endregion
+    }
+
+}

@@ -1,0 +1,20 @@
+using System;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using NHibernate.Cfg;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data 
+{
+    /// <summary>
+    /// Data access for Tarea records keyed by an int id; all behaviour comes from the generic base.
+    /// </summary>
+    public class TareaDAO : GenericNHibernateDAO<Tarea, int>, ITareaDAO
+    {
+        public TareaDAO(String sf) : base(sf)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using NHibernate;
+using NHibernate.Criterion;
+using NHibernate.SqlCommand;
+
+namespace SuperADMINISTRADOR.Data
+{
+    public class TipoChequeDAO : GenericNHibernateDAO<TipoCheque, int>, ITipoChequeDAO
+    {
+        public TipoChequeDAO(string sf)
+            : base(sf) { }
+    }
+
+}

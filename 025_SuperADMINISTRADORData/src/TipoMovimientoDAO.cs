@@ -1,0 +1,21 @@
+using System;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using NHibernate.Cfg;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data 
+{
+    /// <summary>
+    /// Data access for TipoMovimiento records keyed by an int id; all behaviour comes from the
+    /// generic base.
+    /// </summary>
+    public class TipoMovimientoDAO : GenericNHibernateDAO<TipoMovimiento, int>, ITipoMovimientoDAO
+    {
+        public TipoMovimientoDAO(String sf) : base(sf)
+        {
+            
+        }
+    }
+}

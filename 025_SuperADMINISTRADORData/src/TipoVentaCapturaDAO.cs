@@ -1,0 +1,21 @@
+using System;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using NHibernate.Cfg;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Data 
+{
+    /// <summary>
+    /// Data access for TipoVentaCaptura records keyed by an int id; all behaviour comes from the
+    /// generic base.
+    /// </summary>
+    public class TipoVentaCapturaDAO : GenericNHibernateDAO<TipoVentaCaptura, int>, ITipoVentaCapturaDAO
+    {
+        public TipoVentaCapturaDAO(String sf) : base(sf)
+        {
+            
+        }
+    }
+}

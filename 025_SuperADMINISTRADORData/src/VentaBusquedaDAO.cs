@@ -1,0 +1,17 @@
+using VelleLio.Base.Utils;
+using VelleLio.Base.Excepciones;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using VelleLio.Infraestructure.Core.SessionFactory;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using VelleLio.Base.Log;
+
+namespace SuperADMINISTRADOR.Data
+{
+    public class VentaBusquedaDAO : GenericNHibernateDAO<VentaBusqueda, long>, IVentaBusquedaDAO
+    {
+        public VentaBusquedaDAO(string sf)
+            : base(sf) { }
+    }
+}

@@ -1,0 +1,48 @@
+#region Using General Libraries
+
+using System;
+
+#endregion
+#region Libreria 3ra edicion
+using VelleLio.Base;
+using VelleLio.Infraestructure.Data;
+using System.Data;
+using System.Data.SqlClient;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+#endregion
+
+namespace SuperADMINISTRADOR.Data.SqlServer
+{
+    /// <summary>
+    /// Data access for EstructuraNivel records keyed by int, sharing the generic SQL Server base.
+    /// </summary>
+    public class EstructuraNivelDAO : GenericSqlServerDAO<EstructuraNivel, int>, IEstructuraNivelDAO
+    {
+        public EstructuraNivelDAO(string conn) : base(conn)
+        {}
+
+
+        public EstructuraNivel BuscarEstructuraPorTipo( int tipo)
+        {
+            EstructuraNivel est = new EstructuraNivel();
+        
+           
+
+            return est;
+        }
+
+        /// <summary>
+        /// Builds a structure record from one row; only Id is filled and every other property keeps
+        /// its default.
+        /// </summary>
+        private EstructuraNivel ObtenerEstructura(DataRow dr)
+        {
+            EstructuraNivel ann = new EstructuraNivel();
+            // The first column of the row is taken as the Id, so the query must select it first; a
+            // DBNull there makes Convert.ToInt32 throw InvalidCastException.
+            ann.Id = Convert.ToInt32(dr[0]);
+            return ann;
+        }
+    }//Class EstructuraNivelDAO
+}//Data.SqlServer

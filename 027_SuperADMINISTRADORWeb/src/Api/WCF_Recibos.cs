@@ -1,0 +1,157 @@
+using System;
+ using System.Collections.Generic;
+ using System.Configuration;
+ using System.IO;
+ using System.Linq;
+ using System.ServiceModel;
+ using System.ServiceModel.Activation;
+ using System.ServiceModel.Description;
+using System.ServiceModel.Web;
+ using System.Web;
+ using VelleLio.Base.Data;
+ using VelleLio.Base.Handlers;
+ using VelleLio.Base.Security;
+ using VelleLio.Base.Util;
+ using VelleLio.Base.View;
+ using VelleLio.Infraestructure.Core.BusinessInterfaces;
+ using VelleLio.Infraestructure.Core.Commons;
+ using VelleLio.Infraestructure.Core.Data;
+ using VelleLio.Infraestructure.Core.Entities;
+ using NHibernate;
+ using NHibernate.Context;
+ using SuperADMINISTRADOR.Web;
+ using SuperADMINISTRADOR.Core;
+ using SuperADMINISTRADOR.Core.BusinessInterfaces;
+ using Spring.Context;
+ using Spring.Objects.Factory;
+ using Spring.Context.Support;
+using System.Xml;
+
+
+namespace SuperADMINISTRADOR.Web.Api
+{
+    [ServiceContract(Namespace = "")]
+    [SilverlightFaultBehavior]
+    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    public class WCF_Recibos
+    {
+
+        [OperationContract]
+        public string Test()
+        {
+            return "Hello!!";
+        }
+
+        [OperationContract]
+        public RespuestaRecibo GenerarFacturasParcialidadGlobal(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, SuperADMINISTRADOR.Core.FacturaPagoParcialGlobal fp, string baseDatos)
+        {
+
+
+            SessionManager session = new SessionManager();
+            string bd = baseDatos;
+            string cadConexion = LeerNHConfig(bd);
+            RespuestaRecibo rr = new RespuestaRecibo();
+            #region sesiones
+
+
+            if (System.Web.HttpContext.Current.Session["currentDataBase"] == null || !System.Web.HttpContext.Current.Session["currentDataBase"].ToString().Equals(bd))
+            {
+                System.Web.HttpContext.Current.Session.Add("currentDataBase", bd);
+
+            }
+
+            if (System.Web.HttpContext.Current.Session["cadenaConexion"] == null || !System.Web.HttpContext.Current.Session["cadenaConexion"].ToString().Equals(cadConexion))
+            {
+                System.Web.HttpContext.Current.Session.Add("cadenaConexion", cadConexion);
+            }
+
+            IApplicationContext ctx = ContextRegistry.GetContext();
+            IServiciosBaseDatos svcBd = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
+            IServiciosEmpresa svcEmpresa = (IServiciosEmpresa)ctx.GetObject("ServiciosEmpresa");
+
+            System.Web.HttpContext.Current.Session.Remove("idUsuario");
+            System.Web.HttpContext.Current.Session.Remove("idBaseDatos");
+            System.Web.HttpContext.Current.Session.Remove("idEmpresa");
+            System.Web.HttpContext.Current.Session.Remove("idSucursal");
+            System.Web.HttpContext.Current.Session.Remove("nombreEmpresa");
+
+            System.Web.HttpContext.Current.Session.Add("idBaseDatos", svcBd.ObtenerBaseDatosId(cadConexion));
+            string strBaseDeDatosId = svcBd.ObtenerBaseDatosId(cadConexion);
+            System.Web.HttpContext.Current.Session.Add("idEmpresa", idEmpresa.ToString());
+            System.Web.HttpContext.Current.Session.Add("idUsuario", svcBd.ExecuteScalar(cadConexion, "select top 1 id from tblUsuarios with(nolock) ").ToString());
+            System.Web.HttpContext.Current.Session.Add("currentDataBase", baseDatos);
+
+            System.Web.HttpContext.Current.Session.Add("nombreEmpresa", svcBd.ExecuteScalar(cadConexion, "select top 1 nombre from tblEmpresas with(nolock) where id = " + idEmpresa).ToString());
+
+            CurrentSessionContext.Bind(NHibernateHelper.Instance.GetSessionFrom(bd));
+            NHibernateHelper.Instance.BeginTransactionOn(baseDatos);
+
+            #endregion sesiones
+            IServiciosVenta svcVenta = (IServiciosVenta)ctx.GetObject("ServiciosVenta");
+            XmlDocument docCfd = new XmlDocument();
+            string strError = "";
+            long idFactura = 0;
+            try
+            {
+                idFactura = svcVenta.GenerarFacturasParcialidadGlobal(idTipoComp, serie, idEmpresa, idSucursal, fechaInicio, fechaFin, fp,false,"",0);
+                try
+                {
+                    svcVenta.EnviarFacturaPorCorreo(idFactura);
+                }
+                catch(Exception ex)
+                {
+                    strError = "No se envío por correo: " + ex.Message;
+                }
+                rr.Success = true;
+                rr.IdVenta = idFactura.ToString();
+                rr.Comentario = strError;
+                NHibernateHelper.Instance.CommitTransactionOn(session.currentDataBase);
+            }
+            catch (Exception ex)
+            {
+               
+                    strError = ex.Message;
+               
+                try
+                {
+                    NHibernateHelper.Instance.RollbackTransactionOn(session.currentDataBase);
+                }
+                catch (Exception re)
+                {
+                    strError = re.Message;
+                }
+                rr.Success = false;
+                rr.IdVenta = "";
+                rr.Comentario = strError.Replace("'","");
+            }
+            return rr;
+        }
+
+        #region funciones sesiones
+        
+        private string LeerNHConfig(string strBaseDeDatos)
+        {
+            PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
+            string configDir = pathSettings.SystemUrl + "Config\\";
+            string nhibernateXmlPath = configDir + strBaseDeDatos;
+            string fullConfigDir = Path.GetFullPath(configDir);
+            string fullXmlPath = Path.GetFullPath(nhibernateXmlPath);
+            if (!fullXmlPath.StartsWith(fullConfigDir, StringComparison.OrdinalIgnoreCase) || fullXmlPath.Length == fullConfigDir.Length || !File.Exists(nhibernateXmlPath)) throw new FileNotFoundException("El archivo de configuración de la base de datos seleccionada no se encuentra, fue eliminado o removido del directorio de configuración del SuperADMINISTRADOR.");
+
+            StreamReader sr = new StreamReader(nhibernateXmlPath);
+            string strFileConfig = EncryptionHelper.Base64Decode(sr.ReadToEnd());
+            sr.Close();
+            sr.Dispose();
+
+            XmlDocument xmld = new XmlDocument();
+            xmld.LoadXml(strFileConfig);
+            XmlNode node = xmld.SelectSingleNode("/*[local-name()='hibernate-configuration']/*[local-name()='session-factory']/*[local-name()='property'][@name='connection.connection_string']");
+
+            if (node == null) return "";
+
+            return node.InnerText;
+        }
+        #endregion funciones sesiones
+    }
+
+}

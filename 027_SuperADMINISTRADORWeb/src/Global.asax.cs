@@ -1,0 +1,53 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using SuperADMINISTRADOR.Web.Util;
+using SuperADMINISTRADOR.Core;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
+using System.Web.Security;
+using VelleLio.Base.Security;
+using Microsoft.Web.Administration;
+
+namespace SuperADMINISTRADOR.Web
+{
+    public partial class MvcApplication : System.Web.HttpApplication
+    {
+        SessionManager sm = new SessionManager();
+
+        protected void Application_Start()
+        {
+            RegisterRoutes(RouteTable.Routes);
+            log4net.Config.XmlConfigurator.Configure();
+        }
+
+        protected void Session_End(Object sender, EventArgs e)
+        {
+
+        }
+
+        protected void Session_Start(Object sender, EventArgs e)
+        {
+
+        }
+        void MvcApplication_PostAuthenticateRequest(object sender, EventArgs e)
+        {
+            string path = ((HttpApplication)sender).Request.CurrentExecutionFilePath;
+            if (path.IndexOf("BuscarComprobantesCancelacion") != -1 ||
+                path.IndexOf("ComboTextSL") != -1 ||
+                path.IndexOf("CargarMenuSL") != -1 ||
+                path.IndexOf("VerficarPermisoUsuarioPantalla") != -1 ||
+                path.IndexOf("BuscarEntidadPorCriterio2") != -1 ||
+                path.IndexOf("TieneComprobantesVencidos") != -1 ||
+                path.IndexOf("VerificarSesionMovil") != -1 )
+                HttpContext.Current.SetSessionStateBehavior(System.Web.SessionState.SessionStateBehavior.ReadOnly);
+        }
+
+        public override void Init()
+        {
+            this.PostAuthenticateRequest += new EventHandler(MvcApplication_PostAuthenticateRequest);
+            base.Init();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Spring.Context.Support;
+using VelleLio.Infraestructure.Core.DataInterfaces;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Core;
+using System.Web;
+using Spring.Context;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.Excepciones;
+using SuperADMINISTRADOR.Core.Utils;
+using SuperADMINISTRADOR.Core.Exceptions;
+using VelleLio.Web.Models;
+using VelleLio.Infraestructure.Core.Exceptions;
+
+namespace SuperADMINISTRADOR.Web.Models
+{
+    /// <summary>Servicios disponibles para las Entidades de Activos Fijos</summary>
+    public partial class ServiciosActivoFijo : ServiciosBarraBotones<ActivoFijo, int>, IServiciosActivoFijo
+    {
+    }
+}

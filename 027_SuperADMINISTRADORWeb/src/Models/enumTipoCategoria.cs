@@ -1,0 +1,13 @@
+using System.Web;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.Entities;
+using VelleLio.Base;
+
+namespace SuperADMINISTRADOR.Web.Models
+{
+    public enum enumTipoCategoria
+    {
+        Venta = 1,
+        Compra = 2
+    }
+}

@@ -1,0 +1,260 @@
+namespace SuperADMINISTRADOR.Web.Reports
+{
+    /// <summary>
+    /// Summary description for rptVerificadorMovimientosComisionistas.
+    /// </summary>
+    public partial class rptVerificadorMovimientosComisionistas : DataDynamics.ActiveReports.ActiveReport
+    {
+        private bool _empresa;
+        private bool _cuenta;
+        private bool _comisionista;
+        private bool _cliente;
+        private bool _documentoAfecta;
+        private bool _concepto;
+        private bool _documento;
+        private bool _fecha;
+        private bool _poliza;
+        private bool _detalle;
+        private bool _saltoCuenta;
+        private bool _saltoEmpresa;
+
+        DataDynamics.ActiveReports.Detail detail;
+        DataDynamics.ActiveReports.ReportHeader reportHeader1;
+        DataDynamics.ActiveReports.ReportFooter reportFooter1;
+        DataDynamics.ActiveReports.GroupHeader groupEmpresa;
+        DataDynamics.ActiveReports.GroupFooter groupFooterEmpresa;
+        DataDynamics.ActiveReports.GroupHeader groupSucursal;
+        DataDynamics.ActiveReports.GroupFooter groupFooterSucursal;
+        DataDynamics.ActiveReports.GroupHeader groupCuenta;
+        DataDynamics.ActiveReports.GroupFooter groupFooterCuenta;
+        private DataDynamics.ActiveReports.TextBox textBox28;
+        private DataDynamics.ActiveReports.TextBox txtHeaderEmpresa;
+        private DataDynamics.ActiveReports.TextBox txtEmpresa;
+        private DataDynamics.ActiveReports.TextBox textBox29;
+        private DataDynamics.ActiveReports.TextBox txtHeaderSucursal;
+        private DataDynamics.ActiveReports.TextBox txtSucursal;
+        private DataDynamics.ActiveReports.TextBox textBox30;
+        private DataDynamics.ActiveReports.TextBox txtHeaderCuenta;
+        private DataDynamics.ActiveReports.TextBox txtCuenta;
+        private DataDynamics.ActiveReports.TextBox textBox19;
+        private DataDynamics.ActiveReports.TextBox textBox20;
+        private DataDynamics.ActiveReports.TextBox textBox21;
+        private DataDynamics.ActiveReports.TextBox textBox22;
+        private DataDynamics.ActiveReports.TextBox txtPolizaNumero;
+        private DataDynamics.ActiveReports.TextBox textBox24;
+        private DataDynamics.ActiveReports.TextBox textBox25;
+        private DataDynamics.ActiveReports.TextBox txtDocumentoDetalle;
+        private DataDynamics.ActiveReports.TextBox txtDocuAfectaDetalle;
+        private DataDynamics.ActiveReports.TextBox textBox31;
+        private DataDynamics.ActiveReports.TextBox textBox32;
+        private DataDynamics.ActiveReports.TextBox textBox33;
+        private DataDynamics.ActiveReports.TextBox textBox34;
+        private DataDynamics.ActiveReports.TextBox textBox36;
+        private DataDynamics.ActiveReports.TextBox textBox37;
+        private DataDynamics.ActiveReports.TextBox txtTotalCuenta;
+        private DataDynamics.ActiveReports.TextBox txtTotalCuentaR;
+        private DataDynamics.ActiveReports.TextBox textBox39;
+        private DataDynamics.ActiveReports.TextBox txtTotalSucursal;
+        private DataDynamics.ActiveReports.TextBox txtTotalSucursalR;
+        private DataDynamics.ActiveReports.TextBox textBox41;
+        private DataDynamics.ActiveReports.TextBox txtTotalEmpresa;
+        private DataDynamics.ActiveReports.TextBox txtTotalEmpresaR;
+        private DataDynamics.ActiveReports.TextBox textBox43;
+        private DataDynamics.ActiveReports.TextBox textBox45;
+        private DataDynamics.ActiveReports.TextBox textBox46;
+        private DataDynamics.ActiveReports.TextBox txtTotalCuentaST;
+        private DataDynamics.ActiveReports.TextBox txtTotalCuentaC;
+        private DataDynamics.ActiveReports.TextBox txtTotalSucursalST;
+        private DataDynamics.ActiveReports.TextBox txtTotalSucursalC;
+        private DataDynamics.ActiveReports.TextBox txtTotalEmpresaST;
+        private DataDynamics.ActiveReports.TextBox txtTotalEmpresaC;
+        private DataDynamics.ActiveReports.TextBox textBox52;
+        private DataDynamics.ActiveReports.TextBox textBox53;
+        private DataDynamics.ActiveReports.TextBox textBox54;
+        private DataDynamics.ActiveReports.TextBox textBox18;
+        private DataDynamics.ActiveReports.TextBox textBox38;
+        private DataDynamics.ActiveReports.TextBox textBox40;
+        private DataDynamics.ActiveReports.TextBox textBox42;
+        private DataDynamics.ActiveReports.GroupHeader groupHeader2;
+        private DataDynamics.ActiveReports.TextBox textBox48;
+        private DataDynamics.ActiveReports.TextBox textBox49;
+        private DataDynamics.ActiveReports.TextBox textBox51;
+        private DataDynamics.ActiveReports.TextBox textBox55;
+        private DataDynamics.ActiveReports.TextBox textBox56;
+        private DataDynamics.ActiveReports.TextBox textBox57;
+        private DataDynamics.ActiveReports.TextBox textBox58;
+        private DataDynamics.ActiveReports.TextBox textBox59;
+        private DataDynamics.ActiveReports.TextBox textBox60;
+        private DataDynamics.ActiveReports.TextBox textBox61;
+        private DataDynamics.ActiveReports.TextBox textBox62;
+        private DataDynamics.ActiveReports.TextBox textBox63;
+        private DataDynamics.ActiveReports.TextBox textBox64;
+        private DataDynamics.ActiveReports.TextBox textBox65;
+        private DataDynamics.ActiveReports.TextBox textBox66;
+        private DataDynamics.ActiveReports.TextBox textBox67;
+        private DataDynamics.ActiveReports.GroupFooter groupFooter2;
+        private DataDynamics.ActiveReports.TextBox txtPolizaNombre;
+        private DataDynamics.ActiveReports.TextBox txtPolizaClaveNombre;
+        private DataDynamics.ActiveReports.GroupHeader groupComisionista;
+        private DataDynamics.ActiveReports.GroupFooter groupFooterComisionista;
+        private DataDynamics.ActiveReports.GroupHeader groupCliente;
+        private DataDynamics.ActiveReports.GroupFooter groupFooterCliente;
+        private DataDynamics.ActiveReports.GroupHeader groupDocumentoAfecta;
+        private DataDynamics.ActiveReports.GroupFooter groupFooterDocumentoAfecta;
+        private DataDynamics.ActiveReports.GroupHeader groupConcepto;
+        private DataDynamics.ActiveReports.GroupFooter groupFooterConcepto;
+        private DataDynamics.ActiveReports.GroupHeader groupDocumento;
+        private DataDynamics.ActiveReports.GroupFooter groupFooterDocumento;
+        private DataDynamics.ActiveReports.GroupHeader groupFecha;
+        private DataDynamics.ActiveReports.GroupFooter groupFooterFecha;
+        private DataDynamics.ActiveReports.GroupHeader groupPoliza;
+        private DataDynamics.ActiveReports.GroupFooter groupFooterPoliza;
+        private DataDynamics.ActiveReports.TextBox textBox1;
+        private DataDynamics.ActiveReports.TextBox txtHeaderComisionista;
+        private DataDynamics.ActiveReports.TextBox txtComisionista;
+        private DataDynamics.ActiveReports.TextBox textBox4;
+        private DataDynamics.ActiveReports.TextBox txtHeaderCliente;
+        private DataDynamics.ActiveReports.TextBox txtCliente;
+        private DataDynamics.ActiveReports.TextBox textBox7;
+        private DataDynamics.ActiveReports.TextBox txtHeaderDocumentoAfecta;
+        private DataDynamics.ActiveReports.TextBox textBox10;
+        private DataDynamics.ActiveReports.TextBox txtHeaderConcepto;
+        private DataDynamics.ActiveReports.TextBox txtConcepto;
+        private DataDynamics.ActiveReports.TextBox textBox13;
+        private DataDynamics.ActiveReports.TextBox txtHeaderDocumento;
+        private DataDynamics.ActiveReports.TextBox textBox16;
+        private DataDynamics.ActiveReports.TextBox txtHeaderFecha;
+        private DataDynamics.ActiveReports.TextBox textBox44;
+        private DataDynamics.ActiveReports.TextBox txtHeaderPolizaClaveNombre;
+        private DataDynamics.ActiveReports.TextBox txtHeaderPolizaNumero;
+        private DataDynamics.ActiveReports.TextBox txtHeaderPolizaNombre;
+        private DataDynamics.ActiveReports.TextBox textBox9;
+        private DataDynamics.ActiveReports.TextBox txtTotalComisionista;
+        private DataDynamics.ActiveReports.TextBox txtTotalComisionistaR;
+        private DataDynamics.ActiveReports.TextBox textBox69;
+        private DataDynamics.ActiveReports.TextBox txtTotalComisionistaST;
+        private DataDynamics.ActiveReports.TextBox txtTotalComisionistaC;
+        private DataDynamics.ActiveReports.TextBox textBox72;
+        private DataDynamics.ActiveReports.TextBox txtTotalCliente;
+        private DataDynamics.ActiveReports.TextBox txtTotalClienteR;
+        private DataDynamics.ActiveReports.TextBox textBox75;
+        private DataDynamics.ActiveReports.TextBox txtTotalClienteST;
+        private DataDynamics.ActiveReports.TextBox txtTotalClienteC;
+        private DataDynamics.ActiveReports.TextBox textBox78;
+        private DataDynamics.ActiveReports.TextBox txtTotalDocumentoAfecta;
+        private DataDynamics.ActiveReports.TextBox txtTotalDocumentoAfectaR;
+        private DataDynamics.ActiveReports.TextBox textBox81;
+        private DataDynamics.ActiveReports.TextBox txtTotalDocumentoAfectaST;
+        private DataDynamics.ActiveReports.TextBox txtTotalDocumentoAfectaC;
+        private DataDynamics.ActiveReports.TextBox textBox84;
+        private DataDynamics.ActiveReports.TextBox txtTotalConcepto;
+        private DataDynamics.ActiveReports.TextBox txtTotalConceptoR;
+        private DataDynamics.ActiveReports.TextBox textBox87;
+        private DataDynamics.ActiveReports.TextBox txtTotalConceptoST;
+        private DataDynamics.ActiveReports.TextBox txtTotalConceptoC;
+        private DataDynamics.ActiveReports.TextBox textBox90;
+        private DataDynamics.ActiveReports.TextBox txtTotalDocumento;
+        private DataDynamics.ActiveReports.TextBox txtTotalDocumentoR;
+        private DataDynamics.ActiveReports.TextBox textBox93;
+        private DataDynamics.ActiveReports.TextBox txtTotalDocumentoST;
+        private DataDynamics.ActiveReports.TextBox txtTotalDocumentoC;
+        private DataDynamics.ActiveReports.TextBox textBox96;
+        private DataDynamics.ActiveReports.TextBox txtTotalFecha;
+        private DataDynamics.ActiveReports.TextBox txtTotalFechaR;
+        private DataDynamics.ActiveReports.TextBox textBox99;
+        private DataDynamics.ActiveReports.TextBox txtTotalFechaST;
+        private DataDynamics.ActiveReports.TextBox txtTotalFechaC;
+        private DataDynamics.ActiveReports.TextBox textBox102;
+        private DataDynamics.ActiveReports.TextBox txtTotalPoliza;
+        private DataDynamics.ActiveReports.TextBox txtTotalPolizaR;
+        private DataDynamics.ActiveReports.TextBox textBox105;
+        private DataDynamics.ActiveReports.TextBox txtTotalPolizaST;
+        private DataDynamics.ActiveReports.TextBox txtTotalPolizaC;
+        private DataDynamics.ActiveReports.TextBox textBox2;
+        private DataDynamics.ActiveReports.TextBox textBox3;
+        private DataDynamics.ActiveReports.TextBox textBox5;
+        private DataDynamics.ActiveReports.TextBox textBox6;
+        private DataDynamics.ActiveReports.TextBox textBox8;
+        private DataDynamics.ActiveReports.TextBox textBox11;
+        private DataDynamics.ActiveReports.TextBox textBox12;
+        private DataDynamics.ActiveReports.TextBox textBox14;
+        private DataDynamics.ActiveReports.TextBox textBox15;
+        private DataDynamics.ActiveReports.TextBox textBox17;
+        private DataDynamics.ActiveReports.TextBox textBox23;
+        private DataDynamics.ActiveReports.TextBox textBox70;
+        private DataDynamics.ActiveReports.TextBox textBox74;
+        private DataDynamics.ActiveReports.TextBox textBox71;
+        private DataDynamics.ActiveReports.TextBox textBox73;
+        private DataDynamics.ActiveReports.TextBox txtDocumentoSerieDetalle;
+        private DataDynamics.ActiveReports.TextBox txtDocumentoNumeroDetalle;
+        private DataDynamics.ActiveReports.TextBox txtDocuSerieDetalle;
+        private DataDynamics.ActiveReports.TextBox txtDocuAfectaNumeroDetalle;
+        private DataDynamics.ActiveReports.TextBox textBox26;
+        private DataDynamics.ActiveReports.TextBox textBox27;
+        private DataDynamics.ActiveReports.TextBox textBox79;
+        private DataDynamics.ActiveReports.TextBox textBox77;
+        private DataDynamics.ActiveReports.TextBox textBox76;
+        private DataDynamics.ActiveReports.TextBox textBox80;
+        private DataDynamics.ActiveReports.TextBox textBox82;
+        private DataDynamics.ActiveReports.TextBox textBox83;
+        private DataDynamics.ActiveReports.TextBox textBox85;
+        private DataDynamics.ActiveReports.TextBox textBox47;
+        private DataDynamics.ActiveReports.TextBox textBox68;
+        private DataDynamics.ActiveReports.TextBox textBox86;
+        private DataDynamics.ActiveReports.TextBox textBox88;
+        private DataDynamics.ActiveReports.TextBox textBox89;
+        private DataDynamics.ActiveReports.TextBox textBox91;
+        private DataDynamics.ActiveReports.TextBox textBox92;
+        private DataDynamics.ActiveReports.TextBox textBox94;
+        private DataDynamics.ActiveReports.TextBox textBox95;
+        private DataDynamics.ActiveReports.TextBox textBox97;
+        private DataDynamics.ActiveReports.TextBox textBox98;
+        private DataDynamics.ActiveReports.TextBox textBox100;
+        private DataDynamics.ActiveReports.TextBox textBox101;
+        private DataDynamics.ActiveReports.TextBox textBox103;
+        private DataDynamics.ActiveReports.TextBox textBox104;
+        private DataDynamics.ActiveReports.TextBox textBox106;
+        private DataDynamics.ActiveReports.TextBox textBox107;
+        private DataDynamics.ActiveReports.TextBox textBox108;
+        private DataDynamics.ActiveReports.TextBox textBox109;
+        private DataDynamics.ActiveReports.TextBox textBox110;
+        private DataDynamics.ActiveReports.TextBox textBox111;
+        private DataDynamics.ActiveReports.TextBox textBox112;
+        private DataDynamics.ActiveReports.TextBox textBox113;
+        private DataDynamics.ActiveReports.TextBox textBox114;
+        private DataDynamics.ActiveReports.TextBox textBox117;
+        private DataDynamics.ActiveReports.TextBox textBox115;
+        private DataDynamics.ActiveReports.TextBox textBox35;
+        private DataDynamics.ActiveReports.TextBox textBox116;
+        private DataDynamics.ActiveReports.TextBox textBox118;
+        private DataDynamics.ActiveReports.TextBox textBox119;
+        private DataDynamics.ActiveReports.TextBox textBox120;
+        private DataDynamics.ActiveReports.TextBox textBox121;
+        private DataDynamics.ActiveReports.TextBox textBox122;
+        private DataDynamics.ActiveReports.TextBox textBox124;
+        private DataDynamics.ActiveReports.TextBox textBox132;
+        private DataDynamics.ActiveReports.TextBox textBox50;
+        private DataDynamics.ActiveReports.TextBox textBox123;
+        private DataDynamics.ActiveReports.TextBox textBox125;
+        private DataDynamics.ActiveReports.TextBox textBox126;
+        private DataDynamics.ActiveReports.TextBox textBox127;
+        private DataDynamics.ActiveReports.TextBox textBox128;
+        private DataDynamics.ActiveReports.TextBox textBox129;
+
+        #region ActiveReport Designer generated code
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace SuperADMINISTRADOR.Web.Views.Home
+{
+    public partial class Error404 : System.Web.Mvc.ViewPage
+    {
+    }
+}
