@@ -1,7 +1,8 @@
 #!/usr/bin/env python3
 """Builds one project and keeps each .cs file that has an error out with <Compile Remove> (the first error as
 its reason), until the project builds. --refresh first takes every Remove line away, so that files which
-compile now come back. Usage: build/keep-out.py PART/X.csproj [--refresh] [--with-references]"""
+compile now come back. Usage: build/keep-out.py PART/X.csproj [--refresh] [--with-references]
+(it does not restore: after adding a package, run `dotnet restore PART/X.csproj` once)"""
 import html, os, re, subprocess, sys
 
 proj = os.path.abspath(sys.argv[1]); pdir = os.path.dirname(proj)
@@ -9,7 +10,7 @@ REMOVE = re.compile(r'^    <Compile Remove="[^"]*" /> <!-- .*-->\n', re.M)
 if '--refresh' in sys.argv:
     text = REMOVE.sub('', open(proj).read())
     open(proj, 'w').write(text)
-args = ['dotnet', 'build', proj, '-nologo', '-v:q', '-clp:NoSummary']
+args = ['dotnet', 'build', proj, '-nologo', '-v:q', '-clp:NoSummary', '--no-restore']
 if '--with-references' not in sys.argv:
     args.append('-p:BuildProjectReferences=false')
 for it in range(100):
