@@ -12,8 +12,6 @@ using VelleLio.CFDI.Core.Interfaces;
 using VelleLio.CFDI.PAC_SW.WS_RETENCION;
 using VelleLio.CFDI.PAC_SW.WS_RETENCION_CANCELAR;
 using VelleLio.CFDI.PAC_SW.WS_TIMBRAR;
-using VelleLio.CFDI.PAC_SW.WS_SOLICITUDES;
-using VelleLio.CFDI.PAC_SW.WS_CANCELAR;
 using System.Diagnostics;
 using SAT.Services.ConsultaCFDIService;
 using RestSharp;
@@ -36,6 +34,17 @@ namespace VelleLio.CFDI.PAC_SW
         {
         }
 
+        /// <summary>
+        /// A fixed address of the code goes where the settings say: the appSettings key is the
+        /// address's scheme and host (e.g. "https://services.sw.com.mx"), its value the host to use.
+        /// </summary>
+        private static string Url(string url)
+        {
+            string raiz = new Uri(url).GetLeftPart(UriPartial.Authority);
+            string otra = System.Configuration.ConfigurationManager.AppSettings[raiz];
+            return string.IsNullOrEmpty(otra) ? url : otra.TrimEnd('/') + url.Substring(raiz.Length);
+        }
+
         private int _numPeticiones;
         private bool hayError = false;
 
@@ -46,7 +55,7 @@ namespace VelleLio.CFDI.PAC_SW
         /// </summary>
         private bool EsUsuarioVELLELIO(string usuario, string contrasena, string token)
         {
-            string ws1 = "https://cfdi.smartweb.com.mx/Account/wsAccount.svc";
+            string ws1 = Url("https://cfdi.smartweb.com.mx/Account/wsAccount.svc");
         
             BasicHttpBinding basicHttpBinding = obtenerBasicHttpBinding("TimbradoHttpEndpoint", BasicHttpSecurityMode.Transport);
             WS_ValidaUsuario.IwsAccountClient wsCliente = new WS_ValidaUsuario.IwsAccountClient(basicHttpBinding, new EndpointAddress(ws1));
@@ -111,13 +120,13 @@ namespace VelleLio.CFDI.PAC_SW
 
                     if (cfdiTimbrado.EsDemoCfdi == true || cfdiTimbrado.EsVistaPrevia == true)
                     {
-                        ws1 = "https://pruebascfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL";
-                        ws2 = "http://pruebascfdi.smartweb.com.mx/Timbrado/wcfTimbradoRetenciones.svc";
+                        ws1 = Url("https://pruebascfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL");
+                        ws2 = Url("http://pruebascfdi.smartweb.com.mx/Timbrado/wcfTimbradoRetenciones.svc");
                     }
                     else
                     {
-                        ws1 = "https://cfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx";
-                        ws2 = "https://cfdi.smartweb.com.mx/Timbrado/wcfTimbradoRetenciones.svc";
+                        ws1 = Url("https://cfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx");
+                        ws2 = Url("https://cfdi.smartweb.com.mx/Timbrado/wcfTimbradoRetenciones.svc");
                     }
 
                     WS_AUTH.wsAutenticacionSoapClient autenticacion = new WS_AUTH.wsAutenticacionSoapClient(basicHttpBinding, new EndpointAddress(ws1));
@@ -186,13 +195,13 @@ namespace VelleLio.CFDI.PAC_SW
                     // branch. The EsDemoCfdi and EsVistaPrevia flags are not consulted here.
                     if (cfdiTimbrado.Usuario == "demo" && cfdiTimbrado.Password == "123456789")
                     {
-                        ws1 = "https://pruebascfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL";
-                        ws2 = "https://pruebascfdi.smartweb.com.mx/Timbrado/wsTimbrado.asmx";
+                        ws1 = Url("https://pruebascfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL");
+                        ws2 = Url("https://pruebascfdi.smartweb.com.mx/Timbrado/wsTimbrado.asmx");
                     }
                     else
                     {
-                        ws1 = "https://cfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL";
-                        ws2 = "https://cfdi.smartweb.com.mx/Timbrado/wsTimbrado.asmx";
+                        ws1 = Url("https://cfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL");
+                        ws2 = Url("https://cfdi.smartweb.com.mx/Timbrado/wsTimbrado.asmx");
                     }
 
                     WS_AUTH.wsAutenticacionSoapClient autenticacion = new WS_AUTH.wsAutenticacionSoapClient(basicHttpBinding, new EndpointAddress(ws1));
@@ -244,13 +253,13 @@ namespace VelleLio.CFDI.PAC_SW
                     if (cfdiTimbrado.EsDemoCfdi == true || cfdiTimbrado.EsVistaPrevia == true)
                     {
                         esdemo = true;
-                        ws1 = "https://services.test.sw.com.mx";
-                        ws2 = "https://services.test.sw.com.mx";
+                        ws1 = Url("https://services.test.sw.com.mx");
+                        ws2 = Url("https://services.test.sw.com.mx");
                     }
                     else
                     {
-                        ws1 = "https://services.sw.com.mx";
-                        ws2 = "https://services.sw.com.mx";
+                        ws1 = Url("https://services.sw.com.mx");
+                        ws2 = Url("https://services.sw.com.mx");
                     }
 
                     var stopWatch = new Stopwatch();
@@ -418,7 +427,8 @@ namespace VelleLio.CFDI.PAC_SW
             httpsBinding.Security.Transport = new HttpTransportSecurity();
             httpsBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             httpsBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-            httpsBinding.Security.Message = new BasicHttpMessageSecurity();
+            // A new BasicHttpSecurity already holds a default Message part (Mono keeps that constructor
+            // internal, so it is not built again here).
             // The message credential type is set, but it has no effect unless the mode is Message
             // or TransportWithMessageCredential.
             httpsBinding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
@@ -447,11 +457,11 @@ namespace VelleLio.CFDI.PAC_SW
 
                 if (cfdiTimbradoCancelar.EsDemoCfdi == true)
                 {
-                    ws1 = "https://pruebascfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL";
-                    ws2 = "http://services.test.sw.com.mx";
+                    ws1 = Url("https://pruebascfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL");
+                    ws2 = Url("http://services.test.sw.com.mx");
                     if (cfdiTimbradoCancelar.EsRetencion)
                     {
-                        ws2 = "http://pruebascfdi.smartweb.com.mx/Cancelacion/CancelacionRetencion.svc";
+                        ws2 = Url("http://pruebascfdi.smartweb.com.mx/Cancelacion/CancelacionRetencion.svc");
                     }
                 }
                 else
@@ -464,11 +474,11 @@ namespace VelleLio.CFDI.PAC_SW
                         throw new CFDIException("Hemos detectado inconsistencias en el PAC 4, favor de comunicarse con su distribuidor para solucionar el problema.", 0, "");
                     }
 
-                    ws1 = "https://cfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL";
-                    ws2 = "https://services.sw.com.mx";
+                    ws1 = Url("https://cfdi.smartweb.com.mx/Autenticacion/wsAutenticacion.asmx?WSDL");
+                    ws2 = Url("https://services.sw.com.mx");
                     if (cfdiTimbradoCancelar.EsRetencion)
                     {
-                        ws2 = "https://cfdi.smartweb.com.mx/Cancelacion/CancelacionRetencion.svc";
+                        ws2 = Url("https://cfdi.smartweb.com.mx/Cancelacion/CancelacionRetencion.svc");
                     }
                 }
 
@@ -647,7 +657,7 @@ namespace VelleLio.CFDI.PAC_SW
                 {
                     if (string.IsNullOrEmpty(token))
                     {
-                        RestClient clienteToken = new RestClient("https://services.sw.com.mx/security/authenticate");
+                        RestClient clienteToken = new RestClient(Url("https://services.sw.com.mx/security/authenticate"));
 
                         // A timeout of -1 means no client-side timeout, so a hung request blocks
                         // the caller.
@@ -680,7 +690,7 @@ namespace VelleLio.CFDI.PAC_SW
                     throw new CFDIException(ex.Message);
                 }
 
-                RestClient cliente = new RestClient("https://services.sw.com.mx/account/balance");
+                RestClient cliente = new RestClient(Url("https://services.sw.com.mx/account/balance"));
 
                 cliente.Timeout = -1;
                 var request = new RestSharp.RestRequest(Method.GET);             
@@ -747,7 +757,7 @@ namespace VelleLio.CFDI.PAC_SW
             {
                 // The "demo" user goes to the test host over http, and everyone else goes to
                 // production over https.
-                Relations service = new Relations(cfdiConsultar.Usuario == "demo" ? "http://services.test.sw.com.mx" : "https://services.sw.com.mx",
+                Relations service = new Relations(cfdiConsultar.Usuario == "demo" ? Url("http://services.test.sw.com.mx") : Url("https://services.sw.com.mx"),
                                                                                cfdiConsultar.Usuario, cfdiConsultar.Password);
                 var contenidoCer = Convert.ToBase64String(cfdiConsultar.DerCertCSD);
                 var contenidoKey = Convert.ToBase64String(cfdiConsultar.DerKeyCSD);
@@ -812,7 +822,7 @@ namespace VelleLio.CFDI.PAC_SW
         /// </summary>
         public void AceptarRechazarSolicitudes(IList<CfdiAceptadoRechazado> lista, CFDIConsultarRelacion parametros)
         {
-            SW.Services.AcceptReject.AcceptReject service = new SW.Services.AcceptReject.AcceptReject(parametros.Usuario == "demo" ? "http://services.test.sw.com.mx" : "https://services.sw.com.mx",
+            SW.Services.AcceptReject.AcceptReject service = new SW.Services.AcceptReject.AcceptReject(parametros.Usuario == "demo" ? Url("http://services.test.sw.com.mx") : Url("https://services.sw.com.mx"),
                                                                            parametros.Usuario, parametros.Password);
             var contenidoCer = Convert.ToBase64String(System.IO.File.ReadAllBytes(parametros.RutaCer));
             var contenidoKey = Convert.ToBase64String(System.IO.File.ReadAllBytes(parametros.RutaKey));
@@ -826,7 +836,7 @@ namespace VelleLio.CFDI.PAC_SW
                 folios[pos++] = new AceptacionRechazoItem()
                 {
                     uuid = cfdi.Uuid,
-                    action = cfdi.AceptadoRechazado == AceptadoRechazado.Acepto ? SW.Helpers.EnumAcceptReject.Aceptacion : SW.Helpers.EnumAcceptReject.Rechazo
+                    action = cfdi.AceptadoRechazado == AceptadoRechazado.Aceptado ? SW.Helpers.EnumAcceptReject.Aceptacion : SW.Helpers.EnumAcceptReject.Rechazo
                 };
             }
 
@@ -894,7 +904,7 @@ namespace VelleLio.CFDI.PAC_SW
         {
             IList<string> resultado = new List<string>();
 
-            Pending service = new Pending(usuario == "demo" ? "http://services.test.sw.com.mx" : "https://services.sw.com.mx",
+            Pending service = new Pending(usuario == "demo" ? Url("http://services.test.sw.com.mx") : Url("https://services.sw.com.mx"),
                                                                            usuario, password);
 
             SW.Services.Pendings.PendingsResponse response = service.PendingsByRfc(rfcReceptor);
@@ -925,7 +935,7 @@ namespace VelleLio.CFDI.PAC_SW
             // 12.3456789m becomes "12.345679". ToString uses the current culture, so a comma
             // decimal separator would change this.
             string fe = string.Format("?re={0}&rr={1}&tt={2}&id={3}", rfcEmisor.Replace("&", "&amp;"), rfcReceptor.Replace("&", "&amp;"), total.ToString("0.00####"), uuid);
-            ConsultaCFDIServiceClient client = new ConsultaCFDIServiceClient(basicHttpBinding, esDemo ? new EndpointAddress("http://consultaqrfacturaelectronicatest.sw.com.mx/ConsultaCFDIService.svc") : new EndpointAddress("https://consultaqr.facturaelectronica.sat.gob.mx/ConsultaCFDIService.svc"));
+            ConsultaCFDIServiceClient client = new ConsultaCFDIServiceClient(basicHttpBinding, esDemo ? new EndpointAddress(Url("http://consultaqrfacturaelectronicatest.sw.com.mx/ConsultaCFDIService.svc")) : new EndpointAddress(Url("https://consultaqr.facturaelectronica.sat.gob.mx/ConsultaCFDIService.svc")));
 
             try
             {

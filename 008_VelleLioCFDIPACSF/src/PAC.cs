@@ -15,6 +15,17 @@ namespace VelleLio.CFDI.PAC_SF
 {
     public class PAC : IPAC
     {
+        /// <summary>
+        /// A fixed address of the code goes where the settings say: the appSettings key is the
+        /// address's scheme and host (e.g. "https://solucionfactible.com"), its value the host to use.
+        /// </summary>
+        private static string Url(string url)
+        {
+            string raiz = new Uri(url).GetLeftPart(UriPartial.Authority);
+            string otra = System.Configuration.ConfigurationManager.AppSettings[raiz];
+            return string.IsNullOrEmpty(otra) ? url : otra.TrimEnd('/') + url.Substring(raiz.Length);
+        }
+
         #region Propiedades Miembro
         /// <summary>
         /// Counts stamping attempts for the life of this instance. Nothing shown resets it, so once
@@ -122,14 +133,14 @@ namespace VelleLio.CFDI.PAC_SF
             try
             {
                 CFDIResultadoCancelacion resultadoCancelacion = new CFDIResultadoCancelacion();
-                string url = "https://solucionfactible.com/ws/services/Cancelacion?wsdl";
+                string url = Url("https://solucionfactible.com/ws/services/Cancelacion?wsdl");
                 bool isTesting = false;
                 // The testing credentials switch to the testing host, which is plain http. That is
                 // why security becomes None below, because Transport mode requires an https
                 // address.
                 if (cfdiTimbradoCancelar.Usuario == "<USUARIO_PRUEBAS_CANCELACION>" && cfdiTimbradoCancelar.Password == "<PASSWORD_PRUEBAS_CANCELACION>")
                 {
-                    url = "http://testing.solucionfactible.com/ws/services/Cancelacion?wsdl";
+                    url = Url("http://testing.solucionfactible.com/ws/services/Cancelacion?wsdl");
                     isTesting = true;
                 }
                 BasicHttpBinding parametros = obtenerBasicHttpBinding("TimbradoHttpEndpoint", isTesting ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport);
@@ -185,7 +196,7 @@ namespace VelleLio.CFDI.PAC_SF
             {
                 BasicHttpBinding parametros = obtenerBasicHttpBinding("TimbradoHttpEndpoint", BasicHttpSecurityMode.Transport);
 
-                var servicio = new WSSFT_UTILS_TEST.UtileriasPortTypeClient(parametros, new EndpointAddress("https://solucionfactible.com/ws/services/Utilerias?wsdl"));
+                var servicio = new WSSFT_UTILS_TEST.UtileriasPortTypeClient(parametros, new EndpointAddress(Url("https://solucionfactible.com/ws/services/Utilerias?wsdl")));
                 // A null date from the service falls back to today's date. Either way, the value
                 // is converted to local time before it is returned.
                 fecha = servicio.getFecha();
@@ -225,7 +236,7 @@ namespace VelleLio.CFDI.PAC_SF
                 else
                 {
                     BasicHttpBinding parametros = obtenerBasicHttpBinding("TimbradoHttpEndpoint", BasicHttpSecurityMode.Transport);
-                    var servicio = new WSSFT_UTILS_TEST.UtileriasPortTypeClient(parametros, new EndpointAddress("https://solucionfactible.com/ws/services/Utilerias?wsdl"));
+                    var servicio = new WSSFT_UTILS_TEST.UtileriasPortTypeClient(parametros, new EndpointAddress(Url("https://solucionfactible.com/ws/services/Utilerias?wsdl")));
                     var WSRC = servicio.getTimbres(cfdiTimbradoDisponible.Usuario, cfdiTimbradoDisponible.Password, cfdiTimbradoDisponible.RfcEmisor);
                     resultadoCancelacion = ParseResultadoTimbres(WSRC);
                 }
@@ -270,7 +281,7 @@ namespace VelleLio.CFDI.PAC_SF
         {
             BasicHttpBinding con = obtenerBasicHttpBinding("TimbradoHttpEndpoint", BasicHttpSecurityMode.Transport);
 
-            var servicio = new WSSFT_UTILS_TEST.UtileriasPortTypeClient(con, new EndpointAddress("https://solucionfactible.com/ws/services/Utilerias?wsdl"));
+            var servicio = new WSSFT_UTILS_TEST.UtileriasPortTypeClient(con, new EndpointAddress(Url("https://solucionfactible.com/ws/services/Utilerias?wsdl")));
             // The search always uses the fixed account shown here, not caller credentials.
             return ConvertirResponseBuscar(servicio.buscar("usuario@cliente.example", "<PASSWORD>", convertirParametros(parametros)));
         }
@@ -477,12 +488,11 @@ namespace VelleLio.CFDI.PAC_SF
                 {
                     ClientCredentialType = HttpClientCredentialType.None,
                     ProxyCredentialType = HttpProxyCredentialType.None
-                },
-                Message = new BasicHttpMessageSecurity()
-                {
-                    ClientCredentialType = BasicHttpMessageCredentialType.UserName
                 }
             };
+            // A new BasicHttpSecurity already holds a default Message part (Mono keeps that constructor
+            // internal, so only its credential type is set here).
+            parametros.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
             return parametros;
         }
 

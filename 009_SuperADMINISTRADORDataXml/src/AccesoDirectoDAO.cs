@@ -5,7 +5,6 @@ using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Xml;
-using VelleLio.Infraestructure.Extensions;
 
 namespace SuperADMINISTRADOR.Data.Xml
 {

@@ -5,7 +5,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Extensions;
 using System.Linq;
 
 namespace SuperADMINISTRADOR.Data.Xml

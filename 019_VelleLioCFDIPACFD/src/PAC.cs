@@ -12,6 +12,17 @@ namespace VelleLio.CFDI.PAC_FD
 {
     public class PAC : Core.Interfaces.IPAC
     {
+        /// <summary>
+        /// A fixed address of the code goes where the settings say: the appSettings key is the
+        /// address's scheme and host (e.g. "https://www.facturacfdi.mx"), its value the host to use.
+        /// </summary>
+        private static string Url(string url)
+        {
+            string raiz = new Uri(url).GetLeftPart(UriPartial.Authority);
+            string otra = System.Configuration.ConfigurationManager.AppSettings[raiz];
+            return string.IsNullOrEmpty(otra) ? url : otra.TrimEnd('/') + url.Substring(raiz.Length);
+        }
+
         int _numPeticiones = 0;
         private bool hayError = false;
 
@@ -132,11 +143,11 @@ namespace VelleLio.CFDI.PAC_FD
                 // any other credentials go to production.
                 if (cfdiTimbradoCancelar.Usuario == "pruebasWS" && cfdiTimbradoCancelar.Password == "pruebasWS")
                 {
-                    url = "https://dev.facturacfdi.mx:8081/WSTimbrado/CancelacionService?wsdl";
+                    url = Url("https://dev.facturacfdi.mx:8081/WSTimbrado/CancelacionService?wsdl");
                 }
                 else
                 {
-                    url = "https://www.facturacfdi.mx/WSTimbrado/CancelacionService?wsdl";
+                    url = Url("https://www.facturacfdi.mx/WSTimbrado/CancelacionService?wsdl");
                 }
 
                 var binding = obtenerBasicHttpBinding("TimbradoHttpEndpoint", BasicHttpSecurityMode.Transport);
@@ -231,7 +242,7 @@ namespace VelleLio.CFDI.PAC_FD
                 else
                 {
                     var binding = obtenerBasicHttpBinding("TimbradoHttpEndpoint", BasicHttpSecurityMode.Transport);
-                    var client = new WS_CONSULTA.WSConsultaClient(binding, new EndpointAddress("https://www.facturacfdi.mx/WSTimbrado/WSConsultaService?wsdl"));
+                    var client = new WS_CONSULTA.WSConsultaClient(binding, new EndpointAddress(Url("https://www.facturacfdi.mx/WSTimbrado/WSConsultaService?wsdl")));
                     var consultarTransacciones = client.ConsultaTransacciones(new WS_CONSULTA.accesos
                         {
                             usuario = cfdiTimbradoDisponible.Usuario,
@@ -275,7 +286,7 @@ namespace VelleLio.CFDI.PAC_FD
         public CFDIResponseBuscar ObtenerCFDIsTimbrados(CFDIParametrosBuscar parametros)
         {
             var binding = obtenerBasicHttpBinding("TimbradoHttpEndpoint", BasicHttpSecurityMode.Transport);
-            var client = new WS_CONSULTA.WSConsultaClient(binding, new EndpointAddress("https://www.facturacfdi.mx/WSTimbrado/WSConsultaService?wsdl"));
+            var client = new WS_CONSULTA.WSConsultaClient(binding, new EndpointAddress(Url("https://www.facturacfdi.mx/WSTimbrado/WSConsultaService?wsdl")));
             IList<WS_CONSULTA.parametroBusqueda> parameters = new List<WS_CONSULTA.parametroBusqueda>();
             parameters.Add(
                 new WS_CONSULTA.parametroBusqueda
@@ -475,7 +486,8 @@ namespace VelleLio.CFDI.PAC_FD
             binding.Security.Transport = new HttpTransportSecurity();
             binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             binding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-            binding.Security.Message = new BasicHttpMessageSecurity();
+            // A new BasicHttpSecurity already holds a default Message part (Mono keeps that constructor
+            // internal, so it is not built again here).
             binding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
 
             return binding;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using SuperADMINISTRADOR.Infraestructura;
 
 namespace SuperADMINISTRADOR.Core
 {

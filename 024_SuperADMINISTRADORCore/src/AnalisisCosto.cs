@@ -1,4 +1,3 @@
-using VelleLio.Base.DTO;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using SuperADMINISTRADOR.Infraestructura;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,4 @@
 using System;
-using implementacion = VelleLio.CFD.CFDv33;
 
 namespace SuperADMINISTRADOR.Core
 {

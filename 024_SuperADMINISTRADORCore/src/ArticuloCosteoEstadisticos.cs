@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using VelleLio.Base.Core.Util;
-using VelleLio.Base.Core.Comun.Entities;
 
 namespace SuperADMINISTRADOR.Core {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VelleLio.Infraestructure.Core.DomainModel;
 
 namespace SuperADMINISTRADOR.Core
 {

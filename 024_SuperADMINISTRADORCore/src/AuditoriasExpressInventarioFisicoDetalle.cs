@@ -1,4 +1,3 @@
-using SuperADMINISTRADOR.Core.Validation;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,6 +1,6 @@
 using System.ServiceModel;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using System.Runtime.Serialization;
 #region Using SuperAdministrador
 using SuperADMINISTRADOR.Core;

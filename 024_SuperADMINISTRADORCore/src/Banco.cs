@@ -1,7 +1,5 @@
 using System.Runtime.Serialization;
 using System.Collections.ObjectModel;
-using Raltelin.Common.Noc;
-using Raltelin.Core;
 
 namespace SuperADMINISTRADOR.Core
 {

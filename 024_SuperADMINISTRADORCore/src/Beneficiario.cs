@@ -1,4 +1,3 @@
-using SuperADMINISTRADOR.Infraestructura;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,5 +1,4 @@
 using System;
-using SuperADMINISTRADOR.Infraestructura;
 
 namespace SuperADMINISTRADOR.Core
 {  

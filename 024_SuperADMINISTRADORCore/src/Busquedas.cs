@@ -2,16 +2,6 @@ using System.Runtime.Serialization;
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure;
-using VelleLio.Infraestructure.OA;
-using VelleLio.Infraestructure.Contabilidad;
-using VelleLio.Infraestructure.Articulos;
-using VelleLio.Infraestructure.ComprasInventario;
-using VelleLio.Infraestructure.Fiscal;
-using VelleLio.Infraestructure.Logistica;
-using VelleLio.Infraestructure.Produccion;
-using VelleLio.Infraestructure.Maestros;
-using VelleLio.Infraestructure.Ventas;
-using VelleLio.Infraestructure.NominaOficina;
 using NHibernate.Criterion;
 
 namespace SuperADMINISTRADOR.Core

@@ -9,12 +9,6 @@ using System.Runtime.Serialization;
 namespace SuperADMINISTRADOR.Core {
     #region "Cliente"
 
-    // tipo compuesto para clasificar un cliente dependiendo del tipo de persona
-    // Persona Física o Persona Moral
-    public enum TipoPersonaSAT {
-        PersonaFísica = 1,
-        PersonaMoral = 2
-    }
     /// <summary>
     /// Only members marked DataMember travel between client and server. Properties without the
     /// attribute arrive at their default values after deserialization, for example DireccionCadena,

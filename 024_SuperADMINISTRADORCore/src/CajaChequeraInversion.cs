@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using VelleLio.Infraestructure.Core.DomainModel;
-using VelleLio.Infraestructure.Core.DomainModel.Abstracts;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Runtime.Serialization;
 
-using HORUString = VelleLio.Base.HmiString;
 using VelleLio.Base.Data;
 using VelleLio.Base;
 

@@ -1,7 +1,5 @@
 using System;
-using VelleLio.Base.Entities;
 using System.Runtime.Serialization;
-using VelleLio.Base.CustomEntities.Contabilidad;
 using VelleLio.Infraestructure;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,5 +1,4 @@
 using System;
-using VelleLio.Base.Entities;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

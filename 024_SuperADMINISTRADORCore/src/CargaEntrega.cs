@@ -7,11 +7,9 @@ using System.ServiceModel;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using HORUString = VelleLio.Base.HmiString;
 using VelleLio.Base.Data;
 using VelleLio.Base;
 
-using SuperADMINISTRADOR.CFD;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using SuperADMINISTRADOR.CFD;
 
 namespace SuperADMINISTRADOR.Core
 {

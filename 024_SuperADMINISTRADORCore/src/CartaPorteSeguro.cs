@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 
-using SuperADMINISTRADOR.CFD;
 
 namespace SuperADMINISTRADOR.Core
 {

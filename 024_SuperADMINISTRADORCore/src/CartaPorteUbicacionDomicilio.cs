@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using VelleLio.Infraestructure.Core.DomainModel;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VelleLio.Infraestructure.Framework.Core.Domain;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

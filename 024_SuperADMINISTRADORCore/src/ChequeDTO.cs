@@ -1,5 +1,4 @@
 using System;
-using VelleLio.Infraestructure.Framework.Core.Domain;
 
 
 namespace SuperADMINISTRADOR.Core

@@ -1,7 +1,5 @@
 using System;
-using SuperER.Core;
 using VelleLio.CFD;
-using Tema.WCFComun.Cliente;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using SuperAdministrador.Infraestructure.Common;
 namespace SuperADMINISTRADOR.Core
 {
     /// <summary>

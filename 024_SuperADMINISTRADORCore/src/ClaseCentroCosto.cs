@@ -6,7 +6,6 @@ using NHibernate.Cfg;
 using NHibernate.Criterion;
 using NHibernate.Transaction;
 using System.Data.SqlClient;
-using VelleLio.Tablas;
 namespace SuperADMINISTRADOR.Core
 {
     /// <summary>

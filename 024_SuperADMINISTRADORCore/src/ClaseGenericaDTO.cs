@@ -1,5 +1,3 @@
-using SuperADMINISTRADOR.Core.Base;
-using SuperADMINISTRADOR.Core.Base.Validaciones;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,5 +1,3 @@
-using SuperADMINISTRADOR.Core.Base;
-using SuperADMINISTRADOR.Core.Base.Validaciones;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 

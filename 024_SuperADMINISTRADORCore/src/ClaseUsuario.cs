@@ -1,4 +1,3 @@
-using SuperADMINISTRADOR.Business;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 

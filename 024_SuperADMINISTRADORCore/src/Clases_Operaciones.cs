@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using Batidos.Helper;
-using SuperADMINISTRADOR.Core.Properties;
 using VelleLio.Base;
-using ActiveReports.Document;
 
 using System.Diagnostics.CodeAnalysis;
 using VelleLio.Infraestructure;

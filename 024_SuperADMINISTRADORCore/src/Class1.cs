@@ -1,9 +1,7 @@
 using System;
 using VelleLio.CFD;
 using VelleLio.Infraestructure ;
-using VelleLio.Infraestructure.Query;
 using System.Xml.Serialization;
-using Nomina2012=VelleLio.CFD.Nomina2012;
 using System.ComponentModel;
 using System.Web.UI.WebControls;
 using VelleLio.Base;

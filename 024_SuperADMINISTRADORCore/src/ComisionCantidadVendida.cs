@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Raltelin.Core;
 
 namespace SuperADMINISTRADOR.Core
 {

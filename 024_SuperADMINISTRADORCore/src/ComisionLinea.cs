@@ -1,4 +1,3 @@
-using SuperAdministrador.Core.Comision;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,11 +1,8 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Data.SqlClient;
-using VelleLio.Infraestructure.Comun;
-using VelleLio.Infraestructure.Cfg;
 using NHibernate;
 using NHibernate.Cfg;
-using VelleLio.Infraestructure.Billing.CFDI;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using Raltelin.Core;
 
 namespace SuperADMINISTRADOR.Core
 {

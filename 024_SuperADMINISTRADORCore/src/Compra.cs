@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VelleLio.Infraestructure.Web.DTOs;
 using System.Linq;
 using System.Runtime.Serialization;
 

@@ -2,7 +2,6 @@ using System.ServiceModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Runtime.Serialization;
-using VelleLio.Infraestructure.Base.Core.BusinessObjects;
 
 namespace SuperADMINISTRADOR.Core
 {	

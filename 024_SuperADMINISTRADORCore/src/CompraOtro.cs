@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Infraestructure.Base.Core.BusinessObjects;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

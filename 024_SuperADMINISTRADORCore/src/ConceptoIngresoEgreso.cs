@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using implementacion = VelleLio.CFD.CFDv33;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Runtime.Serialization;
-using VelleLio.Infraestructure.Base.Core.BusinessObjects;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -2,11 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Data.SqlClient;
-using VelleLio.Infraestructure.Comun;
-using VelleLio.Infraestructure.Cfg;
 using NHibernate;
 using NHibernate.Cfg;
-using VelleLio.Infraestructure.Billing.CFDI;
 
 namespace SuperADMINISTRADOR.Core
 {

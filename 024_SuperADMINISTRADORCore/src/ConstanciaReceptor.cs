@@ -2,7 +2,6 @@ using System.ServiceModel;
 using System.Collections.ObjectModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Infraestructure.Base.Core.BusinessObjects;
 
 
 namespace SuperADMINISTRADOR.Core

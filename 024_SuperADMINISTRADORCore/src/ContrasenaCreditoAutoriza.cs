@@ -1,5 +1,4 @@
 using System;
-using VelleLio.Infraestructure.Tools;
 
 namespace SuperADMINISTRADOR.Core
 {

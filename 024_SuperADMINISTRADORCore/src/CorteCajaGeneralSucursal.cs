@@ -1,4 +1,3 @@
-using General.Manager;
 using System;
 using System.Collections;
 using System.Collections.Generic;

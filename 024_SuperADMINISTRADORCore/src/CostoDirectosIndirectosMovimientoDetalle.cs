@@ -1,6 +1,5 @@
 using System;
 using Ar = VelleLio.Infraestructure;
-using SuperADMINISTRADOR.Data;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

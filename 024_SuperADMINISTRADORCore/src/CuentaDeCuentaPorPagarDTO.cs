@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using VelleLio.Base.Core.Comun.Entities;
-using VelleLio.Base.Core.Util;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
-using VelleLio.Core;
 
 namespace SuperADMINISTRADOR.Core
 {

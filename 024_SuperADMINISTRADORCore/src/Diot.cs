@@ -4,9 +4,6 @@ namespace SuperADMINISTRADOR.Core
 {
     using System.Collections.ObjectModel;
 
-    using VelleLio.Utils;
-    using VelleLio.Core.Repositories;
-    using VelleLio.Core.Repositories.Impl;
     using System.Runtime.Serialization;
     using System.Collections.Generic;
     using System.Collections;

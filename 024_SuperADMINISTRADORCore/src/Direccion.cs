@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.Serialization;
 
-using VelleLio.Base.Contexto;
 
 namespace SuperADMINISTRADOR.Core
 {

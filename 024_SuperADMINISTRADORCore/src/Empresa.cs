@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using VelleLio.Infraestructure.Core.Domain;
-using SuperADMINISTRADOR.Resource.Traslation;
 using VelleLio.Base.Security;
 using System.Runtime.Serialization;
-using VelleLio.CFD.ComprobanteCSD;
 
 namespace SuperADMINISTRADOR.Core
 {

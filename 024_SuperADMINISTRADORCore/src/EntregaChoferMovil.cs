@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using SuperADMINISTRADOR.Back.DAL;
 
 namespace SuperADMINISTRADOR.Core
 {

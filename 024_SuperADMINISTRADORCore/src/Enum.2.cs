@@ -146,7 +146,18 @@ namespace SuperADMINISTRADOR.Core
         /// The name is spelled Indentificador; it must be used as written.
         /// </summary>
         Indentificador = 3,
-        FechaCaducidadAsc = 4
+        FechaCaducidadAsc = 4,
+        /// <summary>
+        /// The orders below are named by the lot services and DAO (and by the stored setting
+        /// DiversosProduccionOrdenadodeLotesEnSalida); their numbers follow on from 4.
+        /// </summary>
+        FIFO = 5,
+        LoteMasViejo = 6,
+        LoteMasNuevo = 7,
+        UltimoMovimiento = 8,
+        Clave = 9,
+        MenorFechadeCaducidadRestanteMayorFechadeEntrada = 10,
+        vieneDeRemision = 11
     }
 
     public enum enumTipoPresupuesto

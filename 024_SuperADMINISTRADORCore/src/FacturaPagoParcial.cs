@@ -2,7 +2,6 @@
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System;
-using VelleLio.Infraestructure.Helper;
 #endregion
 
 namespace SuperADMINISTRADOR.Core

@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using VelleLio.Infraestructure.Cfg;
-using VelleLio.Infraestructure.Comun;
 using NHibernate;
 using NHibernate.Cfg;
 

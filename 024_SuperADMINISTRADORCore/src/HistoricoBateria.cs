@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using VelleLio.Infraestructure.Entity;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,4 +1,3 @@
-using VelleLio.Infraestructure.Abstracts;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using SuperADMINISTRADOR.Business;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

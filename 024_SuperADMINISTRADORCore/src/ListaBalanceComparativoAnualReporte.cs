@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using VelleLio.Infraestructure.Core.DomainModel;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Data.SqlClient;
-using VelleLio.Infraestructure.Comun;
-using VelleLio.Infraestructure.Cfg;
-using SuperADMINISTRADOR.Properties;
 using NHibernate;
 using NHibernate.Cfg;
-using VelleLio.Infraestructure.Gastos;
 using VelleLio.Base;
 
 namespace SuperADMINISTRADOR.Core

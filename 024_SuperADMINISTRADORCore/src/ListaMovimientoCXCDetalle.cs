@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using VelleLio.Base.CollectionsBase;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using VelleLio.Infraestructure.Entity;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using SuperADMINISTRADOR.Back.DAL;
 
 namespace SuperADMINISTRADOR.Core
 {

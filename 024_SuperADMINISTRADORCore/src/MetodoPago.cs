@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using System.Collections.ObjectModel;
-using implementacion = VelleLio.CFD.CFDv33;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,4 @@
 using System;
-using VelleLio.Base.DataAccess;
 using System.Collections.ObjectModel;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,12 +1,7 @@
-using VelleLio.Base.CollectionsBase;
-using Renbelix.DataAccess.Core.Dto;
 using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Calsalin.Business.Core.Data.Cfdi.Extensions.Timbrado.Comprobantes;
-using Calsalin.Business.Core.Data.Cfdi;
 using VelleLio.Infraestructure;
-using Calsalin.Business.Core.Dto.Cfdi.TipoDeComprobante.Fiscal;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,3 @@
-using VelleLio.Base.CollectionsBase;
-using Renbelix.DataAccess.Core.Dto;
 using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;

@@ -7,7 +7,6 @@ using NHibernate.Cfg;
 using NHibernate.Criterion;
 using NHibernate.Transaction;
 using System.Data.SqlClient;
-using VelleLio.Tablas;
 using System.ComponentModel.DataAnnotations;
 namespace SuperADMINISTRADOR.Core
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VelleLio.Base.Core.Comun.Entities;
-using VelleLio.Base.Core.Util;
 namespace SuperADMINISTRADOR.Core {
     /// <summary>
     /// Inventory movement header with its detail lines, sent over WCF.

@@ -1,4 +1,3 @@
-using VelleLio.Compartido.NHibernate;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using VelleLio.Infraestructure.Paginacion;
-using SuperADMINISTRADOR.Core.Entidades;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,4 @@
 using System;
-using VelleLio.Compartido.NHibernate;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,5 +1,4 @@
 using System;
-using Raltelin.Core;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

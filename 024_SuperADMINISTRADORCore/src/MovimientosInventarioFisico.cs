@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Runtime.Serialization;
-using SuperADMINISTRADOR.Core.Utils;
 using SuperADMINISTRADOR.Core;
-using BaseColombia.ADO.Core;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,4 @@
 using System;
-using NHibernate.Validator.Constraints;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

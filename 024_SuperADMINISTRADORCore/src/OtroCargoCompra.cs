@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using BaseColombia.ADO.Core;
-using SuperADMINISTRADOR.Core.Utils;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,4 +1,3 @@
-using VelleLio.Infraestructure.Abstracts;
 using System;
 
 namespace SuperADMINISTRADOR.Core

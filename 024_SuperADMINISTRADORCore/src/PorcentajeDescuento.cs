@@ -1,6 +1,4 @@
 using System.Runtime.Serialization;
-using VelleLio.Base.Core.Comun.Entities;
-using VelleLio.Base.Core.Util;
 using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Collections.ObjectModel;
-using SuperADMINISTRADOR.Core.Services;
 using System.Web;
 
 namespace SuperADMINISTRADOR.Core

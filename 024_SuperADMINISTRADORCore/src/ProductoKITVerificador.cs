@@ -1,4 +1,3 @@
-using VelleLio.Infraestructure.Entity;
 
 namespace SuperADMINISTRADOR.Core
 {

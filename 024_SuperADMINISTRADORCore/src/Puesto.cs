@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using VelleLio.Infraestructure;
-using VelleLio.Base.Core;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
-using VelleLio.Core;
 
 namespace SuperADMINISTRADOR.Core
 {

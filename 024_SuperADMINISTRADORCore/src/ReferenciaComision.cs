@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using SuperADMINISTRADOR.Business;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

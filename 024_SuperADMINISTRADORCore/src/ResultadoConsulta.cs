@@ -1,5 +1,4 @@
 using System;
-using VelleLio.Infraestructure.Util.Collections;
 
 namespace SuperADMINISTRADOR.Core
 {

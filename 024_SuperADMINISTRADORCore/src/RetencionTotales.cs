@@ -1,4 +1,3 @@
-using NHibernate.Validator.Constraints;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,4 +1,3 @@
-using VelleLio.Base.Reportes;
 using System;
 using System.ComponentModel;
 

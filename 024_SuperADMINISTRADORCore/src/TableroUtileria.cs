@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections;
 using System.Runtime.Serialization;
-using VelleLio.Infraestructure.Entity;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,4 @@
 using Ar = VelleLio.Infraestructure;
-using SuperADMINISTRADOR.Data;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

@@ -1,6 +1,5 @@
 using VelleLio.Base;
 using System.ComponentModel;
-using Renbelix.DataAccess.Core.Dto;
 
 using System.Runtime.Serialization;
 using System.Xml.Serialization;

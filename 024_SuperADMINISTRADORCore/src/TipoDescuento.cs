@@ -5,7 +5,6 @@ using NHibernate.Cfg;
 using NHibernate.Criterion;
 using NHibernate.Transaction;
 using System.Data.SqlClient;
-using VelleLio.Tablas;
 using System.ComponentModel;
 using System.Resources;
 using System.Runtime.Serialization;

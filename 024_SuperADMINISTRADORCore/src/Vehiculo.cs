@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Collections.ObjectModel;
-using SuperADMINISTRADOR.Back.DAL;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,5 +1,3 @@
-using SuperADMINISTRADOR.Core.Utils;
-using BaseColombia.ADO.Core;
 
 using System.Data.Common;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using BaseColombia.ADO.Core;
 
 namespace SuperADMINISTRADOR.Core
 {

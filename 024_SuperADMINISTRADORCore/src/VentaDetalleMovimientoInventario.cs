@@ -1,5 +1,3 @@
-using BaseColombia.ADO.Core;
-using SuperADMINISTRADOR.Core.Utils;
 
 namespace SuperADMINISTRADOR.Core
 {

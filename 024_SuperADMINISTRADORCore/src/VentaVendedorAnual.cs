@@ -1,6 +1,4 @@
 using System.Xml.Serialization;
-using VelleLio.Base.Core.Comun.Entities;
-using VelleLio.Base.Core.Util;
 
 namespace SuperADMINISTRADOR.Core
 {

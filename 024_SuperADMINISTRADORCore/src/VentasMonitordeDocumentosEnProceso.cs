@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 
-using VelleLio.Infraestructure.DataModel;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,4 +1,3 @@
-using VelleLio.Web.Core;
 using System;
 using System.Collections.ObjectModel;
 

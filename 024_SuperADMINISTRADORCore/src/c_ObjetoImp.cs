@@ -1,4 +1,3 @@
-using VelleLio.Base.DataAccess;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core

@@ -9,9 +9,6 @@ namespace SuperADMINISTRADOR.Core {
     using System.Runtime.Serialization;
     using System.Collections.ObjectModel;
     using SuperADMINISTRADOR.Core;
-    using VelleLio.Infraestructure.DTO;
-    using VelleLio.Infraestructure.Validation;
-    using VelleLio.Infraestructure.Mapping;
     #endregion
 
 
@@ -249,7 +246,6 @@ namespace SuperADMINISTRADOR.Core {
     using System.Runtime.Serialization;
     using System.Collections.ObjectModel;
     using SuperADMINISTRADOR.Core;
-    using VelleLio.Infraestructure.Data.NHibernate;
     #endregion
 
     /// <summary>

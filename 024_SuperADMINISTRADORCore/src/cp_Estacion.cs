@@ -1,5 +1,4 @@
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Tools;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,4 +1,3 @@
-using SuperADMINISTRADOR.Business;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,4 +1,3 @@
-using VelleLio.Base.DataAccess;
 
 namespace SuperADMINISTRADOR.Core
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using VelleLio.Base.DataAccess;
 using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Core

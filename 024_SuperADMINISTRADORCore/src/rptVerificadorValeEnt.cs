@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
-using SuperAdministrador.Utility;
 
 namespace SuperADMINISTRADOR.Core
 {

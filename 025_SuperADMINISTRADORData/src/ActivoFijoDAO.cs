@@ -11,7 +11,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
 using System.Linq;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.Data.Repository;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 

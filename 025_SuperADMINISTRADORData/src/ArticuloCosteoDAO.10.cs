@@ -12,9 +12,7 @@ namespace SuperADMINISTRADOR.Data
 	using NHibernate.Transaction;
 	using VelleLio.Infraestructure;  
 	using VelleLio.Infraestructure.Core.DataInterfaces;
-	using VelleLio.Infraestructure.Core.Exceptions; 
 	using VelleLio.Infraestructure.Data;
-	using VelleLio.Infraestructure.Utils;
 	using SuperADMINISTRADOR.Core;
 	using SuperADMINISTRADOR.Core.DataInterfaces;
 	

@@ -2,7 +2,6 @@ using System;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using System.Text;
-using VelleLio.Infraestructure.Utilities.CollectionExtensions;
 using System.Collections.Generic;
 using System.Collections;
 using SuperADMINISTRADOR.Core.DataInterfaces;
@@ -10,22 +9,11 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Util;
 using VelleLio.Base;
-using VelleLio.Base.Common;
 
 namespace SuperADMINISTRADOR.Data
 {
 	public partial class ArticuloCosteoDAO: GenericNHibernateDAO<ArticuloCosteo, Int64>, IArticuloCosteoDAO
 	{
-        private static string FiltrarListaNumerica(string valor)
-        {
-            if (string.IsNullOrEmpty(valor))
-                return valor;
-            var resultado = new StringBuilder();
-            foreach (char caracter in valor)
-                if (char.IsDigit(caracter) || caracter == ',' || caracter == ' ')
-                    resultado.Append(caracter);
-            return resultado.ToString();
-        }
 
         public string ObtenerQueryParaListadePendientesPorEntregar(string fechaInicial, string fechaFinal, string idEmpresa, string idSucursal, string idCuentaInventario, string linea, string subLinea, string conceptoVenta, string categoriaArticulo, string claveCliente, string claveTipoComprobante, string serieComprobantes, string folioComprobantes, string idArticulo, bool asc = true, bool _unSoloTotal = false, string porcentaje = "", bool unSoloRango = false, int ordenadoPrimeroPor = 0, int ordenadoDespuesPor1 = 0, int ordenadoDespuesPor2 = 0, bool esResguardo = false, string claveTipoComprobanteSalida = "21")
         {

@@ -15,7 +15,7 @@ namespace SuperADMINISTRADOR.Data
     /// Data access for inventory costing records. It builds the sales-costing reports by running
     /// HQL over ArticuloCosteo and accumulating the rows in memory.
     /// </summary>
-    public class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO
+    public partial class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO
     {
         /// <summary>
         /// Returns one accumulated row per change of columns 2, 5, 8, 9, 12 and 16 of the query.

@@ -11,7 +11,7 @@ using System.Collections;
 
 namespace SuperADMINISTRADOR.Data
 {
-    public class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO
+    public partial class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO
     {
         public string ObtenerQueryToListadeVentasCosteadasTotales(
             string fechaInicial,

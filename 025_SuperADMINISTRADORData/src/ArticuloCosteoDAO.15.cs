@@ -1,19 +1,12 @@
 using VelleLio.Infraestructure.Data;
 using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Entidades;
-using SuperADMINISTRADOR.Core.KPI.Clases;
-using SuperADMINISTRADOR.Core.KPI.DataInterfaces;
-using SuperADMINISTRADOR.Core.Persistent;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using SuperADMINISTRADOR.Core.Generics;
 using NHibernate;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Clases;
-using SuperADMINISTRADOR.Core.Database.Funcionales;
 
 namespace SuperADMINISTRADOR.Data
 {

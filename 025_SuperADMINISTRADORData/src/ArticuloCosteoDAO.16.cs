@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using NHibernate.Criterion;
-using VelleLio.Infraestructure.Core.Helpers;
 using NHibernate;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;

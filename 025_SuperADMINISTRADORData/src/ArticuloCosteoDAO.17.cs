@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 
 namespace SuperADMINISTRADOR.Data
 {
-    public class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO
+    public partial class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO
     {
         public string ObtenerQueryParaListadeArticulosConCostoPromedioPonderado(int idEmpresa, int idSucursal, int idCuentaInventario, long idArticulo, string fechaInicial, string fechaFinal, bool aplicar = false, string conceptos = "", string cuentas = "")
         {

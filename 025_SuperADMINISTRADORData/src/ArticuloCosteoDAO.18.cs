@@ -5,8 +5,6 @@ namespace SuperADMINISTRADOR.Data
     using System.Text;
 
     using VelleLio.Infraestructure.Data;
-    using VelleLio.Infraestructure.NHibernateR;
-    using VelleLio.Infraestructure.Util;
     using NHibernate;
     using NHibernate.Criterion;
     using VelleLio.Base;
@@ -312,14 +310,6 @@ namespace SuperADMINISTRADOR.Data
             return sb.ToString();
         }
 
-        /// <summary>
-        /// Single quotes are doubled so the value can sit inside a SQL string literal. Null is
-        /// returned unchanged.
-        /// </summary>
-        private static string EscaparComillas(string valor)
-        {
-            return valor == null ? null : valor.Replace("'", "''");
-        }
 
         /// <summary>
         /// This splits on commas, keeps invariant-culture numbers bare, and quotes the rest.

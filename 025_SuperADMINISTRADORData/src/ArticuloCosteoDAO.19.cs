@@ -6,14 +6,11 @@ using System.Text;
 using NHibernate;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Models;
 using VelleLio.Infraestructure.Data;
 using NHibernate.Criterion;
 
 using SuperADMINISTRADOR.Core;
 
-using VelleLio.Base.Traslators.Extensions.DataBase;
-using SuperADMINISTRADOR.Core.Helpers;
 
 namespace SuperADMINISTRADOR.Data
 {

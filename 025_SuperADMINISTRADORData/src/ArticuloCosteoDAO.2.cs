@@ -5,17 +5,13 @@ namespace SuperADMINISTRADOR.Data {
     using System.Linq;
     using System.Text;
     using VelleLio.Infraestructure.Core.DataInterfaces;
-    using VelleLio.Infraestructure.Core.NHibernateManager;
     using VelleLio.Infraestructure.Data;
-    using VelleLio.Infraestructure.Util;
     using NHibernate;
     using NHibernate.Criterion;
     using NHibernate.SqlCommand;
     using NHibernate.Transform;
-    using SuperADMINISTRADOR.Base;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using VelleLio.Infraestructure.Exceptions;
 
     public partial class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO {
         #region Reportes

@@ -8,8 +8,6 @@ using VelleLio.Infraestructure.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.BusinessResult.GenericBusinessResult;
-using SuperADMINISTRADOR.Core.BusinessResult.DetailBusinessResult;
 using System.Text;
 using System.Globalization;
 
@@ -18,7 +16,7 @@ namespace SuperADMINISTRADOR.Data
     /// <summary>
     /// DAO para la entidad Articulo
     /// </summary>
-    public class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, System.Int64>, IArticuloCosteoDAO
+    public partial class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, System.Int64>, IArticuloCosteoDAO
     {
 
         /// <summary>

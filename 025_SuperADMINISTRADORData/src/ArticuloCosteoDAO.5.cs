@@ -6,8 +6,6 @@ using System.Text;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Util;
-using VelleLio.Core;
 using NHibernate;
 using NHibernate.Criterion;
 
@@ -562,23 +560,5 @@ namespace SuperADMINISTRADOR.Data
                 return lista;
             }
 
-        /// <summary>
-        /// Normalizes a comma-separated list of integers, for example " 3, 07 ,12" becomes
-        /// "3,7,12". A non-integer part throws FormatException, and an empty part such as in "1,,2"
-        /// also throws. Null or empty input is returned unchanged.
-        /// </summary>
-        private static string ListaNumerica(string valores)
-        {
-            if (string.IsNullOrEmpty(valores))
-            {
-                return valores;
-            }
-            string[] partes = valores.Split(',');
-            for (int i = 0; i < partes.Length; i++)
-            {
-                partes[i] = long.Parse(partes[i].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-            }
-            return string.Join(",", partes);
-        }
         }
 }

@@ -1,21 +1,15 @@
 using System;
 using VelleLio.Base;
-using VelleLio.Base.Exceptions;
-using VelleLio.Base.Utilities;
-using VelleLio.Infraestructure.Custom;
 using VelleLio.Infraestructure.Data;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
-using SuperADMINISTRADOR.Contract;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Data.Mapping;
 using System.Collections;
 using System.Collections.Generic;
 using System.Web.Script.Serialization;
-using VelleLio.Infraestructure.Core.Attributes;
 
 
 namespace SuperADMINISTRADOR.Data

@@ -15,7 +15,7 @@ namespace SuperADMINISTRADOR.Data
     /// entries. The two public methods share one row layout and differ only in how rows are
     /// filtered.
     /// </summary>
-    public class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO
+    public partial class ArticuloCosteoDAO : GenericNHibernateDAO<ArticuloCosteo, long>, IArticuloCosteoDAO
     {
 
         /// <summary>

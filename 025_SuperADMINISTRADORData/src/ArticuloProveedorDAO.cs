@@ -9,7 +9,6 @@ namespace SuperADMINISTRADOR.Data
     using VelleLio.Infraestructure.Services;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Data.Helper;
     using VelleLio.Infraestructure.Core.DataInterfaces;
 
     /// <summary>

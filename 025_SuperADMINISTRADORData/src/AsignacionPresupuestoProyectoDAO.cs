@@ -5,7 +5,6 @@ using System.Linq;
 using NHibernate;
 using VelleLio.Infraestructure.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Extensions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base;

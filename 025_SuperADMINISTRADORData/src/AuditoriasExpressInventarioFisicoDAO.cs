@@ -5,7 +5,6 @@ using NHibernate.Criterion;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.Data.Repository;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 

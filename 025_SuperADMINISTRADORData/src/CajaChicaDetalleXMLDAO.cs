@@ -7,7 +7,6 @@ using VelleLio.Infraestructure.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base;
 
-using VelleLio.Infraestructure.Base;
 using VelleLio.Infraestructure.Helpers;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;

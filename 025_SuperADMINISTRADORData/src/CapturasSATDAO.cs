@@ -1,7 +1,6 @@
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Base.Log;
 using NHibernate;
 using NHibernate.Criterion;
 

@@ -5,7 +5,6 @@ using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Data.Helper;
 namespace SuperADMINISTRADOR.Data {
     /// <summary>
     /// Data-access object for ComplementoCartaPorte keyed by int; behaviour comes from the generic

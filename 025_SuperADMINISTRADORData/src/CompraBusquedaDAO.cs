@@ -2,7 +2,6 @@ using System.Data.Common;
 using NHibernate;
 using VelleLio.Infraestructure.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Extensions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 

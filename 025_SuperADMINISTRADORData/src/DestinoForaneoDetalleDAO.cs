@@ -1,4 +1,3 @@
-using VelleLio.Base.DAO;
 using VelleLio.Infraestructure.Data;
 using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core;

@@ -1,4 +1,3 @@
-using VelleLio.Base.NHibernate;
 using VelleLio.Base;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Core.DataInterfaces;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using NHibernate.Criterion;
 using NHibernate;
-using VelleLio.Base.Exceptions;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -6,7 +6,6 @@ namespace SuperADMINISTRADOR.Data
     using VelleLio.Infraestructure.Services;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Data.Helper;
 
     /// <summary>
     /// Data-access object for Gasto keyed by int; it adds nothing to the generic NHibernate base.

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using VelleLio.Base.NHibernate;
 using VelleLio.Base;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Core.DataInterfaces;

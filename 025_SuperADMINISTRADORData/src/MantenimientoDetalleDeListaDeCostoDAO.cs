@@ -6,7 +6,6 @@ namespace SuperADMINISTRADOR.Data
     using VelleLio.Infraestructure.Services;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Data.Helper;
 
     public class MantenimientoDetalleDeListaDeCostoDAO : GenericNHibernateDAO<MantenimientoDetalleDeListaDeCosto, int>, IMantenimientoDetalleDeListaDeCostoDAO
     {

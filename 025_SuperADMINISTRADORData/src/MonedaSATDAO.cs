@@ -1,5 +1,4 @@
 using System.Web;
-using VelleLio.Base.NHibernate;
 using VelleLio.Base;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Core.DataInterfaces;

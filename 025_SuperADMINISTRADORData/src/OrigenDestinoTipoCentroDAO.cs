@@ -2,7 +2,6 @@ using VelleLio.Base.Utils;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.SessionFactory;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 

@@ -5,7 +5,6 @@ namespace SuperADMINISTRADOR.Data {
     using VelleLio.Infraestructure.Services;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Data.Helper;
 
     /// <summary>
     /// Data-access object for Plataforma keyed by int; behaviour comes from the generic base.

@@ -10,7 +10,6 @@ using System.Collections;
 using NHibernate.Transform;
 using System.Data;
 using NHibernate.SqlCommand;
-using VelleLio.Base.Classes;
 
 
 namespace SuperADMINISTRADOR.Data

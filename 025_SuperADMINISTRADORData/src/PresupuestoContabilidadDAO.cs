@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using VelleLio.Base.DAO;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Data;

@@ -6,7 +6,6 @@ using System.Web;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
-using VelleLio.Base.Util;
 using NHibernate;
 using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -5,7 +5,6 @@ namespace SuperADMINISTRADOR.Data {
     using VelleLio.Infraestructure.Services;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Data.Helper;
 
     /// <summary>
     /// Data-access object for ProductoCanjeablesporPuntos keyed by int; all operations come from

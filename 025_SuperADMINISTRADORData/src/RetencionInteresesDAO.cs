@@ -5,7 +5,6 @@ namespace SuperADMINISTRADOR.Data {
     using VelleLio.Infraestructure.Services;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Data.Helper;
 
     /// <summary>
     /// Data-access object for RetencionIntereses keyed by int, with no members beyond the generic

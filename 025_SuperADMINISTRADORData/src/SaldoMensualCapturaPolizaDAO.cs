@@ -9,12 +9,9 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
-using VelleLio.Base.Core;
-using VelleLio.Infraestructure.Exceptions;
 using SuperADMINISTRADOR.Core;
 
 using VelleLio.Base.View;
-using VelleLio.Base.Core.DataInterfaces;
 
 using System.Data.SqlClient;
 

@@ -1,7 +1,6 @@
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Data.Utilidades;
 using System.Data.SqlClient;
 
 namespace SuperADMINISTRADOR.Data

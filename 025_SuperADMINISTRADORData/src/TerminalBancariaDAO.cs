@@ -2,8 +2,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
-using VelleLio.Base.Core;
-using VelleLio.Infraestructure.Exceptions;
 using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Data

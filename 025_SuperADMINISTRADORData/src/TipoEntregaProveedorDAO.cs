@@ -1,5 +1,4 @@
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Models;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using NHibernate.Criterion;
@@ -7,7 +6,6 @@ using SuperADMINISTRADOR.Core;
 using NHibernate.Transform;
 using NHibernate;
 using NHibernate.SqlCommand;
-using VelleLio.Base.Traslators.Extensions.DataBase;
 
 namespace SuperADMINISTRADOR.Data
 {

@@ -2,7 +2,6 @@ using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 
-using VelleLio.Base.Traslators.Extensions.DataBase;
 
 namespace SuperADMINISTRADOR.Data
 {

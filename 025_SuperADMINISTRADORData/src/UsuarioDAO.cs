@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using VelleLio.Base.Util;
 using NHibernate;
 using NHibernate.Hql.Ast.ANTLR;
 using VelleLio.Infraestructure.Data;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using VelleLio.Base.DAO;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Data;
 using NHibernate.Criterion;

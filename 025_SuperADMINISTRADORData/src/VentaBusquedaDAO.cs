@@ -2,10 +2,8 @@ using VelleLio.Base.Utils;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.SessionFactory;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Base.Log;
 
 namespace SuperADMINISTRADOR.Data
 {

@@ -18,7 +18,6 @@ namespace SuperADMINISTRADOR.Data
 
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Core.DataInterfaces.ReportsDataInterfaces;
 
     #endregion
 

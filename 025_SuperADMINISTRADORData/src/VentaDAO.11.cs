@@ -6,7 +6,6 @@ using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Settings;
 using NHibernate;
 using NHibernate.Criterion;
 using System.Linq;

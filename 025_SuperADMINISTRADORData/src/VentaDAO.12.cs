@@ -6,16 +6,12 @@ using NHibernate;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
-using SuperADMINISTRADOR.Core.EntitiesHelpers;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Business;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Linq.Expressions;
 using NHibernate.Criterion;
 using Microsoft.CSharp.RuntimeBinder;
-using SuperADMINISTRADOR.Core.Reports.UserTypes;
-using VelleLio.Infraestructure.Business.EntitiesHelpers;
 
 namespace SuperADMINISTRADOR.Data
 {

@@ -6,15 +6,8 @@ using System.Text;
 
 using VelleLio.Base;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.Base.Enum;
 using VelleLio.Infraestructure.Data;
-using VelleLio.Infraestructure.ExceptionHandling.Exceptions;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.EntityFilters;
-using VelleLio.Infraestructure.Core.SearchEntities;
-using VelleLio.Infraestructure.Data.NHibernateCriteriaUtil;
-using VelleLio.Infraestructure.Data.QueryUtil;
-using VelleLio.Infraestructure.History.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using NHibernate;
 using NHibernate.Criterion;

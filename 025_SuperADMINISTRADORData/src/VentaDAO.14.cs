@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NHibernate;
-using NHibernate.Expression;
 using SuperADMINISTRADOR;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base;
-using VelleLio.Base.NHibernate;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 

@@ -3,16 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.UIModel;
 using VelleLio.Infraestructure.Data;
 using VelleLio.Infraestructure.Core;
 using NHibernate.Criterion;
 using VelleLio.Base;
-using VelleLio.Infraestructure.ExtensionMethods;
 
 namespace SuperADMINISTRADOR.Data
 {
-  public class VentaDAO : GenericNHibernateDAO<Venta, System.Int64>, IVentaDAO
+  public partial class VentaDAO : GenericNHibernateDAO<Venta, System.Int64>, IVentaDAO
   {
     /// <summary>
     /// Sums the subtotal or total of the rows in _lista that share the payment type, company,

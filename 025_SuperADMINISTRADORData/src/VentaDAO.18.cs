@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
-using VelleLio.Base.DataInterfaces;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;

@@ -6,7 +6,6 @@ using SuperADMINISTRADOR.Core;
 using System.Text;
 using System.Collections;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Base.BOs;
 using VelleLio.Base.Utils;
 using NHibernate;
 using NHibernate.Criterion;

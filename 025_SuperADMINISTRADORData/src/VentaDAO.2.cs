@@ -9,7 +9,7 @@ using VelleLio.Base.Utils;
 
 namespace SuperADMINISTRADOR.Data
 {
-    public class VentaDAO : GenericNHibernateDAO<Venta, long>, IVentaDAO
+    public partial class VentaDAO : GenericNHibernateDAO<Venta, long>, IVentaDAO
     {
         public IList<object> ObtenerVentaVerificador(string fInicio, string fFin, string where, string orderBy, bool isDetalle)
         {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using VelleLio.Infraestructure.Data;
-using VelleLio.Infraestructure.Util;
 
 using NHibernate;
 using NHibernate.Criterion;

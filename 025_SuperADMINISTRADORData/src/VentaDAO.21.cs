@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Utility;
 using System.Data;
 using System.Globalization;
 using System.Text;

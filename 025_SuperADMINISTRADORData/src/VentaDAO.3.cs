@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Util;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Data;
 using NHibernate;
@@ -13,7 +12,6 @@ using NHibernate.Criterion;
 using NHibernate.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Excepciones;
 using Projections = NHibernate.Criterion.Projections;
 
 namespace SuperADMINISTRADOR.Data

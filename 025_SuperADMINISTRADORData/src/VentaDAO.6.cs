@@ -16,7 +16,6 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 
 using VelleLio.Base.Utils;
-using VelleLio.Base.Core;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
 

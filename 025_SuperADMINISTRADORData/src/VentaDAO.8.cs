@@ -5,18 +5,15 @@ using VelleLio.Base.Utils;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.AplicationInterfaces;
 using NHibernate;
 using System.Data;
 using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 
-using VelleLio.Core.Services;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using System;
-using VelleLio.Base.Common.Errores;
 
 namespace SuperADMINISTRADOR.Data {
     public partial class VentaDAO : GenericNHibernateDAO<Venta, long>, IVentaDAO {

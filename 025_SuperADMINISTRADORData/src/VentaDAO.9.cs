@@ -7,7 +7,6 @@ using NHibernate;
 using NHibernate.Criterion;
 using VelleLio.Base.Utils;
 
-using VelleLio.Infraestructure.Core.CriterionEntity;
 using VelleLio.Infraestructure.Data;
 
 using SuperADMINISTRADOR.Core;

@@ -7,7 +7,6 @@ using VelleLio.Infraestructure.Data;
 using NHibernate.Transform;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.DTO;
 using NHibernate.SqlCommand;
 
 namespace SuperADMINISTRADOR.Data

@@ -9,7 +9,7 @@ using System.Data;
 
 namespace SuperADMINISTRADOR.Data.SqlServer
 {
-    public class ActivoFijoDAO : GenericSqlServerDAO<ActivoFijo, System.Int32>, DataInterfaces.IActivoFijoDAO
+    public partial class ActivoFijoDAO : GenericSqlServerDAO<ActivoFijo, System.Int32>, Core.DataInterfaces.IActivoFijoDAO
     {
         /// <summary>
         /// NumeroHijos counts the rows in tblActivosFijos whose idPadreNivel is this level; the
@@ -75,7 +75,7 @@ namespace SuperADMINISTRADOR.Data.SqlServer
         {
             List<ActivoFijoCombo> activosFijosCombo = new List<ActivoFijoCombo>();
             // Rows are sorted by lineaImpresion as text, so "10" comes before "9".
-            DataTable dt = ObtenerDataTable(string.Format(SelectActivoFijoCombo + " where activo.idEmpresa = {0} and activo.idSucursal = {1} order by nivel.lineaImpresion asc", idEmpresa, idSucursal), null);
+            DataTable dt = ObtenerDataTable(string.Format(SelectActivoFijoCombo + " where activo.idEmpresa = {0} and activo.idSucursal = {1} order by nivel.lineaImpresion asc", idEmpresa, idSucursal));
             foreach (DataRow dr in dt.Rows)
             {
                 activosFijosCombo.Add(LlenarActivoFijoCombo(dr)); 

@@ -17,7 +17,7 @@ namespace SuperADMINISTRADOR.Data.SqlServer
     /// <summary>
     /// Data access for EstructuraNivel records keyed by int, sharing the generic SQL Server base.
     /// </summary>
-    public class EstructuraNivelDAO : GenericSqlServerDAO<EstructuraNivel, int>, IEstructuraNivelDAO
+    public partial class EstructuraNivelDAO : GenericSqlServerDAO<EstructuraNivel, int>, IEstructuraNivelDAO
     {
         public EstructuraNivelDAO(string conn) : base(conn)
         {}

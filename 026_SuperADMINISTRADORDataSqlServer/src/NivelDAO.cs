@@ -10,7 +10,7 @@ using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Data.SqlServer
 {
-    public class NivelDAO : GenericSqlServerDAO<Nivel, int>, INivelDAO
+    public partial class NivelDAO : GenericSqlServerDAO<Nivel, int>, INivelDAO
     {
         SessionManager sm = new SessionManager();
 
@@ -30,7 +30,7 @@ namespace SuperADMINISTRADOR.Data.SqlServer
                 query.Append("declare @idNivel int = @@identity; ");
                 switch (entity.Tipo)
                 {
-                    case enumTipoNivel.LineaCuenta:
+                    case enumTipoNivel.Linea:
                         int cuentas = 0;
                         string cuentasQuery = string.Format("select count(n.id) from tblLineas cc inner join tblNiveles n on n.id = cc.idNivel where n.numeroNivel = {0} and n.clave = {1} ", entity.NumeroNivel, entity.Clave);
 
@@ -100,7 +100,7 @@ namespace SuperADMINISTRADOR.Data.SqlServer
                             entity.IdEmpresa, entity.IdSucursal, entity.IdPadre.Value > 0 ? entity.IdPadre.Value.ToString() : "null", "2"));
                         break;
 
-                    case enumTipoNivel.SubTotalAsiento:
+                    case enumTipoNivel.AsientoContablePoliza:
                         query = new StringBuilder(string.Format(@"declare @idNivel int,@clave int,@orden int; select @clave = isnull((select max(clave) from tblAsientosContablePoliza where idPolizaGenerar = {0}),0)+1,@orden = isnull((select max(orden) from tblAsientosContablePoliza where idPolizaGenerar = {0}),0)+1; insert tblAsientosContablePoliza(clave,orden,idTipo,idPolizaGenerar,codigoContable) values(@clave,@orden,1,{0},'{1}'); set @idNivel = @@identity; ", entity.IdPadre, entity.Nombre.Replace("'", "''")));
                         break;
 
@@ -126,7 +126,7 @@ namespace SuperADMINISTRADOR.Data.SqlServer
                             entity.IdPadre.Value > 0 ? entity.IdPadre.Value.ToString() : "null"));
                         break;
 
-                    case enumTipoNivel.CuentaTesoreria:
+                    case enumTipoNivel.CuentaTesoreriaNivel:
                         sql = string.Format("select count(n.id) from tblCuentasTesoreriaNivel cc inner join tblNiveles n on n.id = cc.idNivel where n.numeroNivel = {0} and cc.idEmpresa = {1} and cc.idSucursal={2} and n.clave={3} ", entity.NumeroNivel, entity.IdEmpresa, entity.IdSucursal, entity.Clave);
 
                         if (entity.NumeroNivel > 1)
@@ -145,8 +145,6 @@ namespace SuperADMINISTRADOR.Data.SqlServer
                         break;
 
                     case enumTipoNivel.ConceptoGasto:
-                    case enumTipoNivel.Pais:
-                    case enumTipoNivel.Estado:
                         break;
                 }
                 query.Append("select @idNivel;");
@@ -163,7 +161,7 @@ namespace SuperADMINISTRADOR.Data.SqlServer
                         query.Append(string.Format("update tblPolizasGenerar set nombre = '{0}' where id = {1}; ", entity.Nombre.Replace("'", "''"), entity.Id));
                         break;
 
-                    case enumTipoNivel.SubTotalAsiento:
+                    case enumTipoNivel.AsientoContablePoliza:
                         query.Append(string.Format("update tblAsientosContablePoliza set clave = clave where id = {1}; ", entity.Nombre.Replace("'", "''"), entity.Id));
                         break;
 

@@ -10,7 +10,7 @@ using VelleLio.Base.Utils;
 
 namespace SuperADMINISTRADOR.Data.SqlServer
 {
-    public class SaldoMensualCapturaPolizaDAO : VelleLio.Infraestructure.Data.GenericSqlServerDAO<SaldoMensualCapturaPoliza, int>, ISaldoMensualCapturaPolizaDAO
+    public partial class SaldoMensualCapturaPolizaDAO : VelleLio.Infraestructure.Data.GenericSqlServerDAO<SaldoMensualCapturaPoliza, int>, ISaldoMensualCapturaPolizaDAO
     {
         private VelleLio.Base.View.SessionManager sm = new VelleLio.Base.View.SessionManager();
         #region Implementation of IGenericDAO<SaldoMensualCapturaPoliza,int>

@@ -9,7 +9,7 @@ using System.Data;
 
 namespace SuperADMINISTRADOR.Data.SqlServer
 {
-    public class SesionUsuarioDAO : GenericSqlServerDAO<SesionUsuario, System.Int32>, DataInterfaces.ISesionUsuarioDAO
+    public partial class SesionUsuarioDAO : GenericSqlServerDAO<SesionUsuario, System.Int32>, Core.DataInterfaces.ISesionUsuarioDAO
     {
         public SesionUsuarioDAO(string conn) : base(conn) { }
 

@@ -15,7 +15,7 @@ namespace SuperADMINISTRADOR.Data.SqlServer
     /// Data access for users over SQL Server; the credential and notice queries are built as SQL
     /// text rather than through the generic property lookup.
     /// </summary>
-    public class UsuarioDAO : GenericSqlServerDAO<Usuario, int>, IUsuarioDAO
+    public partial class UsuarioDAO : GenericSqlServerDAO<Usuario, int>, IUsuarioDAO
     {
         public UsuarioDAO(string conn) : base(conn) { }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using Bytescout.XLS;
+using Constants = Bytescout.XLS.Constants;
 using BiffRecords;
 
 namespace BiffRecords

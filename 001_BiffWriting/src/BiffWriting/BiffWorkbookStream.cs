@@ -1,4 +1,5 @@
-using ac;
+using BiffRecords;
+using ac = BiffRecords;
 using App.Formulas;
 using FontModel;
 using ag;

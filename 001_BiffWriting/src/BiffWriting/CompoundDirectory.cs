@@ -41,9 +41,9 @@ namespace BiffWriting
 
 			// Each directory entry takes 128 bytes; any bytes left over past the last whole entry
 			// still start an entry.
-			for( int i = 0; i < m_Data.Length; i += 128 )
+			for( int i = 0; i < ChainBytes.Length; i += 128 )
 			{
-				Entries.Add( new cls_DirEntry( m_Data, i ) );
+				Entries.Add( new cls_DirEntry( ChainBytes, i ) );
 			}
 
 			// Initialize objects
@@ -155,9 +155,13 @@ namespace BiffWriting
 			Entry.m_Child = ChildObj;
 			Entry.m_EntryName = Name;
 			Entry.m_EntryType = Type;
-			// The new entry is linked as the right sibling of the entry that is last before the
-			// add, so added entries form one chain starting at the root.
-			Entries[ Entries.Count - 1 ].m_RightSiblingSid = Entries.Count;
+			// The first entry added is the root's child; each later one is linked as the right
+			// sibling of the entry that is last before the add, so added entries form one chain
+			// under the root (a root entry has no siblings).
+			if( Entries.Count == 1 )
+				Entries[ 0 ].m_ChildSid = 1;
+			else
+				Entries[ Entries.Count - 1 ].m_RightSiblingSid = Entries.Count;
 			Entries.Add( Entry );
 
 			return Entries.Count - 1;
@@ -169,8 +173,8 @@ namespace BiffWriting
 		*/
 		public byte[] ReadWorkbookBytes()
 		{
-			Stream FileStream = m_FileStream;
-			SectorAllocationTable FAT = m_FAT;
+			Stream FileStream = BaseStream;
+			SectorAllocationTable FAT = (SectorAllocationTable) Fat;
 			uint Sector = (uint) RootEntry.StreamFirstSector;
 
 			uint PrevSector = 0;
@@ -178,10 +182,10 @@ namespace BiffWriting
 
 			// Each read takes at most one block; when the root stream is shorter than a block,
 			// only its size is read from each sector.
-			int BytesRead = (long)RootEntry.StreamSize < m_BlockSize ? (int)RootEntry.StreamSize : m_BlockSize;
+			int BytesRead = (long)RootEntry.StreamSize < SectorSizeBytes ? (int)RootEntry.StreamSize : SectorSizeBytes;
 			byte[] SectorData = new byte[ BytesRead ];
 
-			using( MemoryStream out_Stream = new MemoryStream( m_BlockSize * 8 ) )
+			using( MemoryStream out_Stream = new MemoryStream( SectorSizeBytes * 8 ) )
 			{
 				lock( FileStream )
 				{
@@ -198,7 +202,7 @@ namespace BiffWriting
 							// header fills the first block; with 512-byte blocks, sector 3 starts
 							// at 2048. The seek is skipped when this sector directly follows the
 							// previous one.
-							FileStream.Seek( ( Sector + 1 ) * m_BlockSize, SeekOrigin.Begin );
+							FileStream.Seek( ( Sector + 1 ) * SectorSizeBytes, SeekOrigin.Begin );
 						}
 						PrevSector = Sector;
 

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Collections;
-using ac;
+using BiffRecords;
+using ac = BiffRecords;
 using App.Formulas;
 using FontModel;
 using ag;
@@ -24,7 +25,7 @@ namespace BiffWriting
 			writer = new Bytescout.XLS.BaseClasses.WriteBIFFStream();
 
 			// Workbook stream as an OLE object and initial size of it
-			size = this.uy.Length;
+			size = this.ChainBytes.Length;
 
 			// Initial rule: read workbook from the first position
 			position = 0;
@@ -82,7 +83,7 @@ namespace BiffWriting
 		public BiffRecord ReadRecord() {
 			// В соответствии с заранее определёнными типами записей выбирает
 			// нужную ИД и, на основе размера записи - создаёт объект
-			BiffRecord Ret = BiffRecord.ee(uy, position);
+			BiffRecord Ret = BiffRecord.CreateRecord(ChainBytes, position);
 			
 			// Move cursor to the next record
 			position += (uint)Ret.Size;
@@ -98,7 +99,7 @@ namespace BiffWriting
 		/// «Вытаскивает» поле на заданной позиции
 		/// </summary>
 		public BiffRecord ReadRecordAt(int offset) {
-			var Ret = BiffRecord.ee(uy, (uint)offset);
+			var Ret = BiffRecord.CreateRecord(ChainBytes, (uint)offset);
 
 
 			// Если мы вышли за рамки Workbook'а - выходим
@@ -152,7 +153,7 @@ namespace BiffWriting
 			wb.ly.Add(new RecordLocation((ushort)Rec.ID, Rec.Offset));
 
 			fontList = new FontList();
-			xfList = new XfList();
+			xfList = new XfRecordList();
 
 			while ((Rec = ReadRecord()) != null) {
 				wb.ly.Add(new RecordLocation((ushort)Rec.ID, Rec.Offset));
@@ -160,7 +161,7 @@ namespace BiffWriting
 				switch (Rec.ID) {
 					case BIFFRECORDTYPE.EOF:
 						if (sst != null)
-							sst.ff();
+							sst.MergeContinueRecords();
 						wb.DefaultFont = fontList[0].zs().Font;
 
 						textConverter = new RichTextHtmlConverter(fontList);
@@ -170,7 +171,7 @@ namespace BiffWriting
 						throw new XLSException("The file is protected by the password. This function is not supported");
 
 					case BIFFRECORDTYPE.FONT:
-						fontList.sb(new FontEntry(Rec.yn()));
+						fontList.sb(new FontSpecification(Rec.CopyRecordBytes()));
 						break;
 
 					case BIFFRECORDTYPE.BOUNDSHEET:
@@ -188,19 +189,19 @@ namespace BiffWriting
 							ac.ExternName ExternName = (ac.ExternName)Rec;
 							ExternName.SBType = wb.md[wb.md.Count - 1].SBType;
 
-							wb.md[wb.md.Count - 1].hp(ExternName);
+							wb.md[wb.md.Count - 1].AddExternName(ExternName);
 						}
 						break;
 
 					case BIFFRECORDTYPE.XCT:
 						if (wb.md.Count > 0) {
-							wb.md[wb.md.Count - 1].hp((ac.XctRecord)Rec);
+							wb.md[wb.md.Count - 1].AddSheetBlock((ac.XctRecord)Rec);
 						}
 						break;
 
 					case BIFFRECORDTYPE.CRN:
 						if (wb.md.Count > 0) {
-							wb.md[wb.md.Count - 1].hr((ac.CrnRecord)Rec);
+							wb.md[wb.md.Count - 1].AddCrnToLastBlock((ac.CrnRecord)Rec);
 						}
 						break;
 
@@ -211,13 +212,13 @@ namespace BiffWriting
 						break;
 
 					case BIFFRECORDTYPE.EXTERNSHEET:
-						wb.me = new ac.ExternSheetRecord(Rec.yn());
+						wb.me = new ac.ExternSheetRecord(Rec.CopyRecordBytes());
 						break;
 
 					case BIFFRECORDTYPE.CONTINUE:
 						if (bReadSST) {
 							ac.ContinueRecord Cn = (ac.ContinueRecord)Rec;
-							sst.fg(Cn);
+							sst.AddContinueRecord(Cn);
 						}
 						break;
 
@@ -231,11 +232,11 @@ namespace BiffWriting
 						break;
 
 					case BIFFRECORDTYPE.FORMAT:
-						wb.mc.sf((ac.FormatRecord)Rec);
+						wb.FormatList.SetFormat((ac.FormatRecord)Rec);
 						break;
 
 					case BIFFRECORDTYPE.XF:
-						xfList.sv(new XfEntry(wb.mg, Rec.yn()));
+						xfList.Add(new XfRecord(wb.mg, Rec.CopyRecordBytes()));
 						break;
 
 					case BIFFRECORDTYPE.COUNTRY:
@@ -288,7 +289,7 @@ namespace BiffWriting
 						ws.ng = ((ac.RowHeightRecord)rec).Height;
 						break;
 					case BIFFRECORDTYPE.DEFCOLWIDTH:
-						ws.nh = ((ac.DefaultColWidthRecord)rec).Width * 256;
+						ws.nh = (uint)(((ac.DefaultColWidthRecord)rec).Width * 256);
 						break;
 					case BIFFRECORDTYPE.COLINFO:
 						ac.ColInfoRecord CI = (ac.ColInfoRecord)rec;
@@ -312,7 +313,7 @@ namespace BiffWriting
 					case BIFFRECORDTYPE.MERGEDCELLS:
 						ac.MergedCellsRecord MC = (ac.MergedCellsRecord)rec;
 						for (ushort c = 0; c < MC.CellRangesNumber; c++) {
-							ws.nk.Add(MC.im(c));
+							ws.MergedCollection.Add(MC.im(c));
 						}
 						break;
 				}
@@ -374,11 +375,11 @@ namespace BiffWriting
 								break;
 							}
 							else if (Cell is ac.ArrayFormulaRecord) {
-								if (ws.ni == null) {
-									ws.ni = new Dictionary<string, ac.ArrayFormulaRecord>();
+								if (ws.FormulaArray == null) {
+									ws.FormulaArray = new Dictionary<string, ac.ArrayFormulaRecord>();
 								}
 								ac.ArrayFormulaRecord CF = (ac.ArrayFormulaRecord)Cell;
-								ws.ni.Add(CF.FirstRowIndex.ToString() + "," + CF.FirstColumnIndex.ToString(), CF);
+								ws.FormulaArray.Add(CF.FirstRowIndex.ToString() + "," + CF.FirstColumnIndex.ToString(), CF);
 							}
 							else if (Cell is ac.TableRecord) {
 								if (ws.nj == null) {
@@ -462,7 +463,7 @@ namespace BiffWriting
 				case BIFFRECORDTYPE.LABELSST:
 					ws.Cell((int)Cell.RowIndex, (int)Cell.ColumnIndex).ValueKind = CellType.LABEL;
 					// подтягиваю строку из SST
-					ac.SstItem Str = sst.yw(((ac.LabelSstRecord)Cell).SSTIndex);
+					ac.SstItem Str = sst.GetEntry(((ac.LabelSstRecord)Cell).SSTIndex);
 					ws.Cell((int)Cell.RowIndex, (int)Cell.ColumnIndex).Text = Str.Value;
 					if (Str.HasFormatting) {
 						ws.Cell((int)Cell.RowIndex, (int)Cell.ColumnIndex).FormattedText = textConverter.ToHtml(Str.Value, Str.FormattingRuns, ws.Cell((int)Cell.RowIndex, (int)Cell.ColumnIndex).FontInfo);
@@ -481,9 +482,9 @@ namespace BiffWriting
 				case BIFFRECORDTYPE.MULRK:
 					for (ushort i = Cell.ColumnIndex; i <= ((ac.MulRkRecord)Cell).LastColumnIndex; i++) {
 						ws.Cell((int)Cell.RowIndex, (int)i).ValueKind = CellType.RK;
-						ws.Cell((int)Cell.RowIndex, (int)i).DefaultStyleIndex = ((ac.MulRkRecord)Cell).go(i);
+						ws.Cell((int)Cell.RowIndex, (int)i).DefaultStyleIndex = ((ac.MulRkRecord)Cell).GetXFormat(i);
 						ApplyXf(ws, ref ws.Cell((int)Cell.RowIndex, (int)i).FormatInfo, ref ws.Cell((int)Cell.RowIndex, (int)i).FontInfo, ref ws.Cell((int)Cell.RowIndex, (int)i).NumberFormatIndex, ws.Cell((int)Cell.RowIndex, (int)i).DefaultStyleIndex);
-						ws.Cell((int)Cell.RowIndex, (int)i).Number = ((ac.MulRkRecord)Cell).yx(i);
+						ws.Cell((int)Cell.RowIndex, (int)i).Number = ((ac.MulRkRecord)Cell).GetRkValue(i);
 					}
 					break;
 				case BIFFRECORDTYPE.BLANK:
@@ -492,7 +493,7 @@ namespace BiffWriting
 				case BIFFRECORDTYPE.MULBLANK:
 					for (ushort i = Cell.ColumnIndex; i <= ((ac.MulBlankRecord)Cell).LastColumnIndex; i++) {
 						ws.Cell((int)Cell.RowIndex, (int)i).ValueKind = CellType.BLANK;
-						ws.Cell((int)Cell.RowIndex, (int)i).DefaultStyleIndex = ((ac.MulBlankRecord)Cell).gc(i);
+						ws.Cell((int)Cell.RowIndex, (int)i).DefaultStyleIndex = ((ac.MulBlankRecord)Cell).GetXFormat(i);
 						ApplyXf(ws, ref ws.Cell((int)Cell.RowIndex, (int)i).FormatInfo, ref ws.Cell((int)Cell.RowIndex, (int)i).FontInfo, ref ws.Cell((int)Cell.RowIndex, (int)i).NumberFormatIndex, ws.Cell((int)Cell.RowIndex, (int)i).DefaultStyleIndex);
 					}
 					break;
@@ -568,11 +569,11 @@ namespace BiffWriting
 		/// <param name="xfindex">XF index in CXF</param>
 		private void ApplyXf(Worksheet ws, ref CellFormat oncf, ref FontDescriptor codef, ref ushort npoi, ushort xfindex) {
 			if (xfindex != 15) {
-				XfEntry goodXF = xfList[xfindex];
-				oncf = ws.nf.mb.ri(goodXF.zt());
+				XfRecord goodXF = xfList[xfindex];
+				oncf = ws.wb.CellFormatList.AddToList(goodXF.ToCellFormat());
 				npoi = goodXF.NumberFormatIndex;
 				if (goodXF.FontRecordIndex > 4) {
-					codef = ws.nf.ma.qa(fontList[goodXF.FontRecordIndex - 1].zs());
+					codef = ws.wb.FontList.AddToList(fontList[goodXF.FontRecordIndex - 1].zs());
 				}
 			}
 		}
@@ -609,7 +610,7 @@ namespace BiffWriting
 
 			byte[] dataBlock = new byte[] { };
 
-			if (uy != null && wb.ly.Count > 0) {
+			if (ChainBytes != null && wb.ly.Count > 0) {
 				i1 = wb.ly[0].ro;
 				ind = 1;
 				while (wb.ly[ind].rn != (ushort)BIFFRECORDTYPE.FONT) {
@@ -619,7 +620,7 @@ namespace BiffWriting
 				i2 = wb.ly[ind].ro;
 
 				dataBlock = new byte[i2 - i1];
-				System.Array.Copy(uy, i1, dataBlock, 0, dataBlock.Length);
+				System.Array.Copy(ChainBytes, i1, dataBlock, 0, dataBlock.Length);
 				writer.ms(dataBlock);
 				
 
@@ -629,7 +630,7 @@ namespace BiffWriting
 					nAllStrings = CollectSharedStrings(wb);
 
 				WriteFontRecords();
-				WriteBuiltInFormats(wb.mc);
+				WriteBuiltInFormats(wb.FormatList);
 				WriteXfRecords();
 
 				while (wb.ly[ind].rn != (ushort)BIFFRECORDTYPE.STYLE) {
@@ -645,7 +646,7 @@ namespace BiffWriting
 				i2 = wb.ly[ind].ro;
 
 				dataBlock = new byte[i2 - i1];
-				System.Array.Copy(uy, i1, dataBlock, 0, dataBlock.Length);
+				System.Array.Copy(ChainBytes, i1, dataBlock, 0, dataBlock.Length);
 				writer.ms(dataBlock);
 
 
@@ -663,7 +664,7 @@ namespace BiffWriting
 				WriteFontRecords();
 
 				
-				WriteBuiltInFormats(wb.mc);
+				WriteBuiltInFormats(wb.FormatList);
 
 				WriteXfRecords();
 
@@ -699,7 +700,7 @@ namespace BiffWriting
 					i2 = wb.ly[ind].ro;
 
 					dataBlock = new byte[i2 - i1];
-					System.Array.Copy(uy, i1, dataBlock, 0, dataBlock.Length);
+					System.Array.Copy(ChainBytes, i1, dataBlock, 0, dataBlock.Length);
 					writer.ms(dataBlock);
 				} else {
 					if (biffVersion < 0x0600) {
@@ -707,7 +708,7 @@ namespace BiffWriting
 						i2 = wb.ly[wb.ly.Count - 1].ro;
 
 						dataBlock = new byte[i2 - i1];
-						System.Array.Copy(uy, i1, dataBlock, 0, dataBlock.Length);
+						System.Array.Copy(ChainBytes, i1, dataBlock, 0, dataBlock.Length);
 						writer.ms(dataBlock);
 					}
 					ind = 0;
@@ -717,9 +718,9 @@ namespace BiffWriting
 			// Write all ExternSheet, name and so on records
 			if (wb.me != null) {
 				for (int i = 0; i < wb.md.Count; i++) {
-					writer.ms(wb.md[i].hr());
+					writer.ms(wb.md[i].ToBytes());
 				}
-				writer.ms(wb.me.yn());
+				writer.ms(wb.me.CopyRecordBytes());
 			}
 
 			// OK. Copy needed data blocks from old file
@@ -739,7 +740,7 @@ namespace BiffWriting
 						{
 							i2 = wb.ly[ind].ro;
 							dataBlock = new byte[i2 - i1];
-							System.Array.Copy(uy, i1, dataBlock, 0, dataBlock.Length);
+							System.Array.Copy(ChainBytes, i1, dataBlock, 0, dataBlock.Length);
 							writer.ms(dataBlock);
 
 							while (wb.ly[ind].rn == 2172 || wb.ly[ind].rn == 2173)
@@ -752,7 +753,7 @@ namespace BiffWriting
 
 					i2 = wb.ly[ind].ro;
 					dataBlock = new byte[i2 - i1];
-					System.Array.Copy(uy, i1, dataBlock, 0, dataBlock.Length);
+					System.Array.Copy(ChainBytes, i1, dataBlock, 0, dataBlock.Length);
 					writer.ms(dataBlock);
 				}
 			}
@@ -762,7 +763,7 @@ namespace BiffWriting
 			// Пишем Worksheet'ы и проставляем их смещения в BOUNDSHEET
 			for (int i = 0; i < wb.Worksheets.Count; i++) {
 				writer.mr(BitConverter.GetBytes((uint)writer.DataSize), wb.Worksheets[i].mv);
-				writer.ms(new WorksheetBiffWriter(wb.Worksheets[i], (uint)writer.DataSize, uy, biffVersion, sharedStrings, textConverter).GetData());
+				writer.ms(new WorksheetBiffWriter(wb.Worksheets[i], (uint)writer.DataSize, ChainBytes, biffVersion, sharedStrings, textConverter).GetData());
 			}
 
 			if (writer.DataSize < 4096) {
@@ -781,19 +782,19 @@ namespace BiffWriting
 				fontList = new FontList();
 
 				for (int i = 0; i < 5; i++)
-					fontList.sb(new FontEntry());
+					fontList.sb(new FontSpecification());
 			}
 
 			if (xfList == null) {
 				// Formats
-				xfList = new XfList();
+				xfList = new XfRecordList();
 
-				var xf = new XfEntry(Bytescout.XLS.Constants.XF_TYPE_PROT.StyleRec);
+				var xf = new XfRecord(Bytescout.XLS.Constants.XF_TYPE_PROT.StyleRec);
 
 				for (int i = 0; i <= 14; i++)
-					xfList.sv(xf);
+					xfList.Add(xf);
 
-				xfList.sv(new XfEntry(Bytescout.XLS.Constants.XF_TYPE_PROT.CellRec));
+				xfList.Add(new XfRecord(Bytescout.XLS.Constants.XF_TYPE_PROT.CellRec));
 			}
 
 			// Выделение места под форматы
@@ -820,7 +821,7 @@ namespace BiffWriting
 
 		private ushort RegisterXf(FontDescriptor Font, CellFormat Format, ushort numberFormat) {
 			int i = fontList.sb(Font);
-			return (ushort)xfList.sv(Format, i, numberFormat);
+			return (ushort)xfList.FindOrAdd(Format, i, numberFormat);
 		}
 
 		/// <summary>
@@ -876,7 +877,7 @@ namespace BiffWriting
 				byte[] b = new byte[2];
 
 				for (int i = 0; i < sharedStrings.Count; i++) {
-					byte[] s = StringEncoder.dz(sharedStrings.Values[i]);
+					byte[] s = StringEncoder.EncodeNamedEntry(sharedStrings.Values[i]);
 					if (len + s.Length > 8228) {
 						BitConverter.GetBytes((ushort)(len - 4)).CopyTo(b, 0);
 						data[data.Count - len + 2] = b[0];
@@ -937,7 +938,7 @@ namespace BiffWriting
 		internal void WriteBoundSheet(string name, int p)
 		{
 			int lenOfName = 0;
-			byte[] ValueStr = StringEncoder.dz(name, biffVersion >= 0x0600);
+			byte[] ValueStr = StringEncoder.EncodeString(name, biffVersion >= 0x0600);
 			lenOfName = (6 + ValueStr.Length);
 			byte[] returnArray = new byte[lenOfName + 4];
 
@@ -979,21 +980,21 @@ namespace BiffWriting
 				writer.ms(fontList[i].GetRecord);
 		}
 
-		internal void WriteBuiltInFormats(BuiltInFormatSource b) {
+		internal void WriteBuiltInFormats(NumberFormatTable b) {
 			for (ushort i = 5; i < 9; i++)
-				WriteFormatRecord(i, b.sg(i));
+				WriteFormatRecord(i, b.GetFormat(i));
 
 			for (ushort i = 41; i < 45; i++)
-				WriteFormatRecord(i, b.sg(i));
+				WriteFormatRecord(i, b.GetFormat(i));
 
-			for (int i = 0; i < b.se.Count; i++)
-				WriteFormatRecord(b.se.Keys[i], b.se.Values[i]);
+			for (int i = 0; i < b.customFormats.Count; i++)
+				WriteFormatRecord(b.customFormats.Keys[i], b.customFormats.Values[i]);
 		}
 
 		internal void WriteFormatRecord(ushort tag, string val) {
 			List<byte> data = new List<byte>();
 			data.AddRange(BitConverter.GetBytes((ushort)BIFFRECORDTYPE.FORMAT)); //id
-			byte[] s = StringEncoder.ea(val);
+			byte[] s = StringEncoder.EncodeUnicodeStringWithLength(val);
 			data.AddRange(BitConverter.GetBytes((ushort)(s.Length + 2))); 
 			data.AddRange(BitConverter.GetBytes(tag));
 			data.AddRange(s);

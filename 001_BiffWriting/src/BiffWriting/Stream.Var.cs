@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections;
-using ac;
+using BiffRecords;
+using ac = BiffRecords;
 using App.Formulas;
 using FontModel;
 using ag;
@@ -22,7 +23,7 @@ namespace BiffWriting
 		/// <summary>
 		/// Форматы
 		/// </summary>
-		internal XfList xfList;
+		internal XfRecordList xfList;
 
 		/// <summary>
 		/// Текстовый конвертер

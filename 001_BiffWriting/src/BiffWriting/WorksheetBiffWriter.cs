@@ -1,4 +1,5 @@
 using Bytescout.XLS;
+using ac = BiffRecords;
 using Bytescout.XLS.BaseClasses;
 using Bytescout.XLS.Constants;
 using System;
@@ -149,11 +150,11 @@ namespace BiffWriting
             // skipped when om is 15 and its width equals the sheet default nh.
             for (int i = 0; i < SourceSheet.Columns.Count; i++)
             {
-                if (SourceSheet.Columns[i].om != 15 || SourceSheet.Columns[i].os != SourceSheet.nh)
+                if (SourceSheet.Columns[i].defaultXfIndex != 15 || SourceSheet.Columns[i].widthUnits != SourceSheet.nh)
                 {
                     int num = i;
                     int num2 = i + 1;
-                    while (num2 < SourceSheet.Columns.Count && SourceSheet.Columns[num].om == SourceSheet.Columns[num2].om && SourceSheet.Columns[num].os == SourceSheet.Columns[num2].os)
+                    while (num2 < SourceSheet.Columns.Count && SourceSheet.Columns[num].defaultXfIndex == SourceSheet.Columns[num2].defaultXfIndex && SourceSheet.Columns[num].widthUnits == SourceSheet.Columns[num2].widthUnits)
                     {
                         num2++;
                     }
@@ -165,11 +166,11 @@ namespace BiffWriting
                     BitConverter.GetBytes((ushort)12).CopyTo(array, 2);
                     BitConverter.GetBytes((ushort)num).CopyTo(array, 4);
                     BitConverter.GetBytes((ushort)num2).CopyTo(array, 6);
-                    BitConverter.GetBytes((ushort)SourceSheet.Columns[num].os).CopyTo(array, 8);
-                    BitConverter.GetBytes(SourceSheet.Columns[num].om).CopyTo(array, 10);
+                    BitConverter.GetBytes((ushort)SourceSheet.Columns[num].widthUnits).CopyTo(array, 8);
+                    BitConverter.GetBytes(SourceSheet.Columns[num].defaultXfIndex).CopyTo(array, 10);
                     // Sets option value 2 only when the width differs from the default. Columns[i]
                     // has the same values as Columns[num] here.
-                    if (SourceSheet.Columns[i].os != SourceSheet.nh)
+                    if (SourceSheet.Columns[i].widthUnits != SourceSheet.nh)
                     {
                         BitConverter.GetBytes((ushort)2).CopyTo(array, 12);
                     }
@@ -282,11 +283,11 @@ namespace BiffWriting
                     }
                     // Skips cells that hold no value and use format 15, unless they are formulas
                     // with tokens.
-                    if (SourceSheet.Cell(i, j).Value == null && SourceSheet.Cell(i, j).pc == 15 && (SourceSheet.Cell(i, j).pf != CellType.FORMULA || SourceSheet.Cell(i, j).ow == null))
+                    if (SourceSheet.Cell(i, j).Value == null && SourceSheet.Cell(i, j).DefaultStyleIndex == 15 && (SourceSheet.Cell(i, j).ValueKind != CellType.FORMULA || SourceSheet.Cell(i, j).FormulaBytes == null))
                     {
                         continue;
                     }
-                    switch (SourceSheet.Rows[i][j].pf)
+                    switch (SourceSheet.Rows[i][j].ValueKind)
                     {
                         case CellType.EMPTY:
                             continue;
@@ -311,7 +312,7 @@ namespace BiffWriting
                     WriteFormulaCell(i, j);
                     // A string result record must directly follow its formula record, and any
                     // shared record, within the same row.
-                    if (SourceSheet.Cell(i, j).ox == 0 && SourceSheet.Cell(i, j).ot != null)
+                    if (SourceSheet.Cell(i, j).FormulaResultType == 0 && SourceSheet.Cell(i, j).Text != null)
                     {
                         WriteStringResult(i, j);
                     }
@@ -350,24 +351,24 @@ namespace BiffWriting
             ushort num = 0;
             // Flag 0x8000 is set only when the row uses both the default font and the default
             // height ng.
-            if (SourceSheet.Rows[row].Font == SourceSheet.nf.DefaultFont && SourceSheet.Rows[row].ob == SourceSheet.ng)
+            if (SourceSheet.Rows[row].Font == SourceSheet.wb.DefaultFont && SourceSheet.Rows[row].heightUnits == SourceSheet.ng)
             {
-                BitConverter.GetBytes((ushort)SourceSheet.Rows[row].ob | 0x8000).CopyTo(array, 10);
+                BitConverter.GetBytes((ushort)SourceSheet.Rows[row].heightUnits | 0x8000).CopyTo(array, 10);
             }
             else
             {
                 // Measures the row font's line height. A height matching that measurement times
                 // nf.mi counts as derived from the font; any other height adds flag 64. A new
-                // Control and Graphics are created for every such row.
-                Graphics graphics = new Control().CreateGraphics();
+                // Graphics (on a 1x1 bitmap, so no display is needed) is created for every such row.
+                Graphics graphics = Graphics.FromImage(new Bitmap(1, 1));
                 uint num2 = (uint)Math.Ceiling(graphics.MeasureString("!", SourceSheet.Rows[row].Font).Height);
-                if (num2 * SourceSheet.nf.mi == SourceSheet.Rows[row].ob)
+                if (num2 * SourceSheet.wb.mi == SourceSheet.Rows[row].heightUnits)
                 {
-                    BitConverter.GetBytes((ushort)SourceSheet.Rows[row].ob).CopyTo(array, 10);
+                    BitConverter.GetBytes((ushort)SourceSheet.Rows[row].heightUnits).CopyTo(array, 10);
                 }
                 else
                 {
-                    BitConverter.GetBytes((ushort)SourceSheet.Rows[row].ob).CopyTo(array, 10);
+                    BitConverter.GetBytes((ushort)SourceSheet.Rows[row].heightUnits).CopyTo(array, 10);
                     num = 64;
                 }
             }
@@ -375,15 +376,15 @@ namespace BiffWriting
             BitConverter.GetBytes((ushort)0).CopyTo(array, 14);
             // When nx is 15 the option word is 256 (plus 64); otherwise it is 384 (plus 64). nx is
             // always written at offset 18.
-            if (SourceSheet.Rows[row].nx == 15)
+            if (SourceSheet.Rows[row].defaultXfIndex == 15)
             {
                 BitConverter.GetBytes((ushort)(256 + num)).CopyTo(array, 16);
-                BitConverter.GetBytes(SourceSheet.Rows[row].nx).CopyTo(array, 18);
+                BitConverter.GetBytes(SourceSheet.Rows[row].defaultXfIndex).CopyTo(array, 18);
             }
             else
             {
                 BitConverter.GetBytes((ushort)(384 + num)).CopyTo(array, 16);
-                BitConverter.GetBytes(SourceSheet.Rows[row].nx).CopyTo(array, 18);
+                BitConverter.GetBytes(SourceSheet.Rows[row].defaultXfIndex).CopyTo(array, 18);
             }
             ms(array);
         }
@@ -441,7 +442,7 @@ namespace BiffWriting
             BitConverter.GetBytes((ushort)6).CopyTo(array, 2);
             BitConverter.GetBytes((ushort)row).CopyTo(array, 4);
             BitConverter.GetBytes((ushort)col).CopyTo(array, 6);
-            BitConverter.GetBytes(SourceSheet.Rows[row][col].pc).CopyTo(array, 8);
+            BitConverter.GetBytes(SourceSheet.Rows[row][col].DefaultStyleIndex).CopyTo(array, 8);
             ms(array);
         }
 
@@ -457,12 +458,12 @@ namespace BiffWriting
                     // the HTML runs are encoded too, so the hash includes formatting.
                     if (SourceSheet.Cell(row, col).ValueFormatted == "" || SourceSheet.Cell(row, col).ValueFormatted == null)
                     {
-                        sharedString = new ac.SharedString(SourceSheet.Cell(row, col).ot);
+                        sharedString = new ac.SharedString(SourceSheet.Cell(row, col).Text);
                     }
                     else
                     {
-                        byte[] @base = TextEncoder.EncodeHtmlRuns(SourceSheet.Cell(row, col).ValueFormatted, SourceSheet.Cell(row, col).pd);
-                        sharedString = new ac.SharedString(SourceSheet.Cell(row, col).ot, @base);
+                        byte[] @base = TextEncoder.EncodeHtmlRuns(SourceSheet.Cell(row, col).ValueFormatted, SourceSheet.Cell(row, col).FontInfo);
+                        sharedString = new ac.SharedString(SourceSheet.Cell(row, col).Text, @base);
                     }
                     new ac.SharedStringContext();
                     // The shared string is matched by hash code, and the stored number is the
@@ -478,20 +479,20 @@ namespace BiffWriting
                     BitConverter.GetBytes((ushort)10).CopyTo(array, 2);
                     BitConverter.GetBytes((ushort)row).CopyTo(array, 4);
                     BitConverter.GetBytes((ushort)col).CopyTo(array, 6);
-                    BitConverter.GetBytes(SourceSheet.Cell(row, col).pc).CopyTo(array, 8);
+                    BitConverter.GetBytes(SourceSheet.Cell(row, col).DefaultStyleIndex).CopyTo(array, 8);
                     BitConverter.GetBytes((uint)num).CopyTo(array, 10);
                     ms(array);
                 }
                 else
                 {
                     List<byte> list = new List<byte>();
-                    byte[] collection = ac.StringEncoder.ea(SourceSheet.Cell(row, col).ot);
+                    byte[] collection = ac.StringEncoder.EncodeUnicodeStringWithLength(SourceSheet.Cell(row, col).Text);
                     int num2 = 6 + collection.Length;
                     list.AddRange(BitConverter.GetBytes((ushort)516));
                     list.AddRange(BitConverter.GetBytes((ushort)num2));
                     list.AddRange(BitConverter.GetBytes((ushort)row));
                     list.AddRange(BitConverter.GetBytes((ushort)col));
-                    list.AddRange(BitConverter.GetBytes(SourceSheet.Cell(row, col).pc));
+                    list.AddRange(BitConverter.GetBytes(SourceSheet.Cell(row, col).DefaultStyleIndex));
                     list.AddRange(collection);
                     ms(list.ToArray());
                 }
@@ -500,14 +501,14 @@ namespace BiffWriting
             {
                 // Older layout: one byte per character. Characters above 255 lose their high byte,
                 // and the length field counts characters.
-                string text = SourceSheet.Rows[row][col].ot;
+                string text = SourceSheet.Rows[row][col].Text;
                 int num3 = 8 + text.Length;
                 byte[] array2 = new byte[num3 + 4];
                 BitConverter.GetBytes((ushort)516).CopyTo(array2, 0);
                 BitConverter.GetBytes((ushort)num3).CopyTo(array2, 2);
                 BitConverter.GetBytes((ushort)row).CopyTo(array2, 4);
                 BitConverter.GetBytes((ushort)col).CopyTo(array2, 6);
-                BitConverter.GetBytes(SourceSheet.Rows[row][col].pc).CopyTo(array2, 8);
+                BitConverter.GetBytes(SourceSheet.Rows[row][col].DefaultStyleIndex).CopyTo(array2, 8);
                 BitConverter.GetBytes((ushort)text.Length).CopyTo(array2, 10);
                 for (int i = 0; i < text.Length; i++)
                 {
@@ -524,7 +525,7 @@ namespace BiffWriting
             BitConverter.GetBytes((ushort)14).CopyTo(array, 2);
             BitConverter.GetBytes((ushort)row).CopyTo(array, 4);
             BitConverter.GetBytes((ushort)col).CopyTo(array, 6);
-            BitConverter.GetBytes(SourceSheet.Rows[row][col].pc).CopyTo(array, 8);
+            BitConverter.GetBytes(SourceSheet.Rows[row][col].DefaultStyleIndex).CopyTo(array, 8);
             double value = Convert.ToDouble(SourceSheet.Rows[row][col].Value);
             BitConverter.GetBytes(value).CopyTo(array, 10);
             ms(array);
@@ -537,7 +538,7 @@ namespace BiffWriting
             BitConverter.GetBytes((ushort)8).CopyTo(array, 2);
             BitConverter.GetBytes((ushort)row).CopyTo(array, 4);
             BitConverter.GetBytes((ushort)col).CopyTo(array, 6);
-            BitConverter.GetBytes(SourceSheet.Rows[row][col].pc).CopyTo(array, 8);
+            BitConverter.GetBytes(SourceSheet.Rows[row][col].DefaultStyleIndex).CopyTo(array, 8);
             // A bool is stored with a 0 in the flag byte. Anything else is treated as an error
             // code taken from oz, with a 1 in the flag byte.
             if (SourceSheet.Rows[row][col].Value is bool)
@@ -547,7 +548,7 @@ namespace BiffWriting
             }
             else
             {
-                array[10] = SourceSheet.Rows[row][col].oz;
+                array[10] = SourceSheet.Rows[row][col].ErrorCode;
                 array[11] = 1;
             }
             ms(array);
@@ -557,14 +558,14 @@ namespace BiffWriting
         {
             // The body is 20 fixed bytes plus the token bytes. The tokens are copied at offset 24,
             // which is the 4-byte header plus 20.
-            int num = 20 + SourceSheet.Cell(row, col).ow.Length;
+            int num = 20 + SourceSheet.Cell(row, col).FormulaBytes.Length;
             byte[] array = new byte[4 + num];
             BitConverter.GetBytes((ushort)6).CopyTo(array, 0);
             BitConverter.GetBytes((ushort)num).CopyTo(array, 2);
             BitConverter.GetBytes((ushort)row).CopyTo(array, 4);
             BitConverter.GetBytes((ushort)col).CopyTo(array, 6);
-            BitConverter.GetBytes(SourceSheet.Rows[row][col].pc).CopyTo(array, 8);
-            switch (SourceSheet.Rows[row][col].ox)
+            BitConverter.GetBytes(SourceSheet.Rows[row][col].DefaultStyleIndex).CopyTo(array, 8);
+            switch (SourceSheet.Rows[row][col].FormulaResultType)
             {
                 case 0:
                     BitConverter.GetBytes(18446462598732840960uL).CopyTo(array, 10);
@@ -583,7 +584,7 @@ namespace BiffWriting
                     {
                         // oz is shifted into the third byte of the 8-byte result field. Example:
                         // oz of 7 becomes 0x70000, or'd into the constant.
-                        ulong value2 = 18446462598732840962uL | (uint)(SourceSheet.Rows[row][col].oz << 16);
+                        ulong value2 = 18446462598732840962uL | (uint)(SourceSheet.Rows[row][col].ErrorCode << 16);
                         BitConverter.GetBytes(value2).CopyTo(array, 10);
                         break;
                     }
@@ -596,31 +597,31 @@ namespace BiffWriting
                     BitConverter.GetBytes(Convert.ToDouble(SourceSheet.Rows[row][col].Value)).CopyTo(array, 10);
                     break;
             }
-            BitConverter.GetBytes((ushort)SourceSheet.Rows[row][col].oy).CopyTo(array, 18);
-            Array.Copy(SourceSheet.Rows[row][col].ow, 0, array, 24, SourceSheet.Rows[row][col].ow.Length);
+            BitConverter.GetBytes((ushort)SourceSheet.Rows[row][col].ExtraFlags).CopyTo(array, 18);
+            Array.Copy(SourceSheet.Rows[row][col].FormulaBytes, 0, array, 24, SourceSheet.Rows[row][col].FormulaBytes.Length);
             ms(array);
             // The token at byte 2 decides whether this formula points to a table or to a shared
             // expression. The matching record is written only once, on the cell whose own row and
             // column equal the referenced anchor. nj and ni are keyed as "row,col".
             ushort num2 = 2;
-            if (SourceSheet.Rows[row][col].ow[num2] == 2)
+            if (SourceSheet.Rows[row][col].FormulaBytes[num2] == 2)
             {
-                App.Formulas.TableRef tableRef = (App.Formulas.TableRef)App.Formulas.FormulaToken.CreateToken(SourceSheet.Rows[row][col].ow, num2);
+                App.Formulas.TableRef tableRef = (App.Formulas.TableRef)App.Formulas.FormulaToken.CreateToken(SourceSheet.Rows[row][col].FormulaBytes, num2);
                 uint row2 = tableRef.Row;
                 uint col2 = tableRef.Col;
                 if (SourceSheet.nj.ContainsKey(row2.ToString() + "," + col2.ToString()) && row == row2 && col == col2)
                 {
-                    ms(SourceSheet.nj[row2.ToString() + "," + col2.ToString()].yn());
+                    ms(SourceSheet.nj[row2.ToString() + "," + col2.ToString()].CopyRecordBytes());
                 }
             }
-            else if ((SourceSheet.Rows[row][col].oy & 8u) != 8 && SourceSheet.Rows[row][col].ow[num2] == 1)
+            else if ((SourceSheet.Rows[row][col].ExtraFlags & 8u) != 8 && SourceSheet.Rows[row][col].FormulaBytes[num2] == 1)
             {
-                App.Formulas.ExpressionRef expressionRef = (App.Formulas.ExpressionRef)App.Formulas.FormulaToken.CreateToken(SourceSheet.Rows[row][col].ow, num2);
+                App.Formulas.ExpressionRef expressionRef = (App.Formulas.ExpressionRef)App.Formulas.FormulaToken.CreateToken(SourceSheet.Rows[row][col].FormulaBytes, num2);
                 uint row3 = expressionRef.Row;
                 uint col3 = expressionRef.Col;
-                if (SourceSheet.ni.ContainsKey(row3.ToString() + "," + col3.ToString()) && row == row3 && col == col3)
+                if (SourceSheet.FormulaArray.ContainsKey(row3.ToString() + "," + col3.ToString()) && row == row3 && col == col3)
                 {
-                    ms(SourceSheet.ni[row3.ToString() + "," + col3.ToString()].yn());
+                    ms(SourceSheet.FormulaArray[row3.ToString() + "," + col3.ToString()].CopyRecordBytes());
                 }
             }
         }
@@ -632,14 +633,14 @@ namespace BiffWriting
             if (mq >= 1536)
             {
                 List<byte> list = new List<byte>();
-                byte[] collection = ac.StringEncoder.ea(SourceSheet.Cell(row, col).ot);
+                byte[] collection = ac.StringEncoder.EncodeUnicodeStringWithLength(SourceSheet.Cell(row, col).Text);
                 list.AddRange(BitConverter.GetBytes((ushort)519));
                 list.AddRange(BitConverter.GetBytes((ushort)collection.Length));
                 list.AddRange(collection);
                 ms(list.ToArray());
                 return;
             }
-            string text = SourceSheet.Rows[row][col].ot;
+            string text = SourceSheet.Rows[row][col].Text;
             // Older layout: a 2-byte character count plus one byte per character.
             int num = text.Length + 2;
             byte[] array = new byte[num + 4];
@@ -702,9 +703,9 @@ namespace BiffWriting
             // At most 1027 ranges go in one record, so its length stays 2 + 1027*8 = 8218.
             // Example: 2500 ranges become records of 1027, 1027 and 446. With no ranges, no record
             // is written.
-            for (int i = 0; (double)i < Math.Ceiling((double)SourceSheet.nk.Count / 1027.0); i++)
+            for (int i = 0; (double)i < Math.Ceiling((double)SourceSheet.MergedCollection.Count / 1027.0); i++)
             {
-                int j = SourceSheet.nk.Count - i * 1027;
+                int j = SourceSheet.MergedCollection.Count - i * 1027;
                 if (j > 1027)
                 {
                     j = 1027;
@@ -716,10 +717,10 @@ namespace BiffWriting
                 for (int k = 0; k < j; k++)
                 {
                     int num = i * 1027 + k;
-                    BitConverter.GetBytes((ushort)SourceSheet.nk[num].FirstRow).CopyTo(array, 6 + k * 8);
-                    BitConverter.GetBytes((ushort)SourceSheet.nk[num].LastRow).CopyTo(array, 8 + k * 8);
-                    BitConverter.GetBytes((ushort)SourceSheet.nk[num].FirstColumn).CopyTo(array, 10 + k * 8);
-                    BitConverter.GetBytes((ushort)SourceSheet.nk[num].LastColumn).CopyTo(array, 12 + k * 8);
+                    BitConverter.GetBytes((ushort)SourceSheet.MergedCollection[num].FirstRow).CopyTo(array, 6 + k * 8);
+                    BitConverter.GetBytes((ushort)SourceSheet.MergedCollection[num].LastRow).CopyTo(array, 8 + k * 8);
+                    BitConverter.GetBytes((ushort)SourceSheet.MergedCollection[num].FirstColumn).CopyTo(array, 10 + k * 8);
+                    BitConverter.GetBytes((ushort)SourceSheet.MergedCollection[num].LastColumn).CopyTo(array, 12 + k * 8);
                 }
                 ms(array);
             }

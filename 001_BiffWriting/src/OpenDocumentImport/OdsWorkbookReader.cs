@@ -16,10 +16,10 @@ namespace OpenDocumentImport
 		{
 			this.extractDirectory = Path.GetTempFileName();
 			File.Delete(this.extractDirectory);
-			Ionic.Utils.Zip.ZipFile zipFile;
+			Ionic.Zip.ZipFile zipFile;
 			if(stream is FileStream)
 			{
-				zipFile = Ionic.Utils.Zip.ZipFile.Read(((FileStream)stream).Name);
+				zipFile = Ionic.Zip.ZipFile.Read(((FileStream)stream).Name);
 				OdsWorkbookReader.CheckEntryPaths(zipFile, this.extractDirectory);
 				zipFile.ExtractAll(this.extractDirectory);
 				return;
@@ -30,15 +30,15 @@ namespace OpenDocumentImport
 			FileStream fileStream = new FileStream(this.tempArchivePath, FileMode.Open, FileAccess.ReadWrite);
 			fileStream.Write(array, 0, (int)stream.Length);
 			fileStream.Close();
-			zipFile = Ionic.Utils.Zip.ZipFile.Read(fileStream.Name);
+			zipFile = Ionic.Zip.ZipFile.Read(fileStream.Name);
 			OdsWorkbookReader.CheckEntryPaths(zipFile, this.extractDirectory);
 			zipFile.ExtractAll(this.extractDirectory);
 		}
 
-		private static void CheckEntryPaths(Ionic.Utils.Zip.ZipFile zipFile, string directory)
+		private static void CheckEntryPaths(Ionic.Zip.ZipFile zipFile, string directory)
 		{
 			string basePath = Path.GetFullPath(directory).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
-			foreach(Ionic.Utils.Zip.ZipEntry entry in zipFile)
+			foreach(Ionic.Zip.ZipEntry entry in zipFile)
 			{
 				string target = Path.GetFullPath(Path.Combine(basePath, entry.FileName));
 				if(!target.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))

@@ -8,7 +8,7 @@ using NHibernate.Context;
 
 namespace VelleLio.Base.ActionFilters
 {
-    public class SessionPerRequestFilter:ActionFilterAttribute
+    public class SessionPerRequestFilterAttribute : ActionFilterAttribute
     {
         private VelleLio.Base.View.SessionManager sm = new VelleLio.Base.View.SessionManager();
 

@@ -258,7 +258,7 @@ namespace SuperADMINISTRADOR.Retenciones.Services
 
             // Cargar información del xml
             comprobante = new VelleLio.CFD.Core.Comprobante(retencion.FolioInt, retencion.FechaExp, "Ninguna", 0M, 0M,
-                VelleLio.CFD.Core.TipoComprobante.Retenciones, retencion.Id, "", "", 0M, "", "", 0, "", "",
+                VelleLio.CFD.Core.TipoComprobante.retencion, retencion.Id, "", "", 0M, "", "", 0, "", "",
                 "Ninguno", "", 0, 0, true);
             comprobante.Id = retencion.Id;
             comprobante.AgregarEmisor(retencion.Emisor.RFCEmisor, "SinNom", "SinCalle", "SinMu", "SinEst", "SinPais", "SinCP", "", "", "", "", "", false, false, "", "");
@@ -279,7 +279,7 @@ namespace SuperADMINISTRADOR.Retenciones.Services
             // Imprimir.
             list = new List<DataDynamics.ActiveReports.Document.Document>();
 
-            config = VelleLio.CFD.Handlers.DocumentoConfig.ObtenerDocumento((int)VelleLio.CFD.Core.TipoComprobante.Retenciones);
+            config = VelleLio.CFD.Handlers.DocumentoConfig.ObtenerDocumento((int)VelleLio.CFD.Core.TipoComprobante.retencion);
             config.CrearInstancia();
 
             MemoryStream stream = new MemoryStream();
@@ -291,7 +291,7 @@ namespace SuperADMINISTRADOR.Retenciones.Services
 
             xml = ScapeXML(xml);
 
-            generador.Generar(ref referencia, comprobante, memoryFlujo, externos, xml, true);
+            generador.Generar(out referencia, comprobante, memoryFlujo, externos, xml, true);
 
             // The report document comes back through referencia, so memoryFlujo can be closed once
             // Generar returns.
@@ -488,8 +488,8 @@ namespace SuperADMINISTRADOR.Retenciones.Services
                 byte[] signedWidthPrivateKey = Convert.FromBase64String(strSelloBase64);
                 byte[] realizaFirma = Encoding.UTF8.GetBytes(strCadenaOriginal);
 
-                // This verifies with SHA-1, while CalculaFirma signs with SHA-256.
-                Org.BouncyCastle.Crypto.ISigner sign = Org.BouncyCastle.Security.SignerUtilities.GetSigner("SHA1WithRSAEncryption");
+                // Verifies with SHA-256, the algorithm CalculaFirma signs with.
+                Org.BouncyCastle.Crypto.ISigner sign = Org.BouncyCastle.Security.SignerUtilities.GetSigner("SHA256WithRSAEncryption");
 
                 sign.Init(false, keyPar);
                 sign.BlockUpdate(realizaFirma, 0, realizaFirma.Length);

@@ -4,7 +4,6 @@ using VelleLio.CFD.Core;
 using VelleLio.CFD;
 using System.Xml.Serialization;
 using VelleLio.CFD.Documentos;
-using VelleLio.CFD.Catalogos;
 using VelleLio.CFDI.Core;
 using System.Security.Cryptography;
 using Org.BouncyCastle.Crypto;
@@ -66,13 +65,13 @@ namespace SuperADMINISTRADOR.Retenciones.Services
                 datos.Add("RutaLogotipoRpx", retencion.RutaLogotipoRpx);
             }
 
-            DocumentoConfig _documentoRetencion = DocumentoConfig.ObtenerDocumento(TipoPlantilla.RetencionElectronica);
+            DocumentoConfig _documentoRetencion = DocumentoConfig.ObtenerDocumento((int)TipoComprobante.retencion);
             DocumentoBase _documentoRentencion = _documentoRetencion.CrearInstancia();
 
             long _id = retencion.Id;
             // The Comprobante carries only placeholder amounts and texts; the real content is the
             // XML passed in datos.
-            Comprobante documento = new Comprobante(retencion.FolioInt, retencion.FechaExp, "Ninguna", 0.00M, 0.00M, TipoComprobante.retenciones, _id, "", "", 0.00M, "", "", 0, "", "", "Ninguno", "", 0, 0, true)
+            Comprobante documento = new Comprobante(retencion.FolioInt, retencion.FechaExp, "Ninguna", 0.00M, 0.00M, TipoComprobante.retencion, _id, "", "", 0.00M, "", "", 0, "", "", "Ninguno", "", 0, 0, true)
 
             {
                 Id = retencion.Id
@@ -144,11 +143,11 @@ namespace SuperADMINISTRADOR.Retenciones.Services
                 datos.Add("RutaLogotipoRpx", retencion.RutaLogotipoRpx);
             }
 
-            DocumentoConfig _documentoRetencion = DocumentoConfig.ObtenerDocumento(TipoPlantilla.RetencionElectronica);
+            DocumentoConfig _documentoRetencion = DocumentoConfig.ObtenerDocumento((int)TipoComprobante.retencion);
             DocumentoBase _documentoRentencion = _documentoRetencion.CrearInstancia();
             long _id = retencion.Id;
 
-            Comprobante documento = new Comprobante(retencion.FolioInt, retencion.FechaExp, "Ninguna", 0.00M, 0.00M, TipoComprobante.retenciones, _id, "", "", 0.00M, "", "", 0, "", "", "Ninguno", "", 0, 0, true)
+            Comprobante documento = new Comprobante(retencion.FolioInt, retencion.FechaExp, "Ninguna", 0.00M, 0.00M, TipoComprobante.retencion, _id, "", "", 0.00M, "", "", 0, "", "", "Ninguno", "", 0, 0, true)
             {
                 Id = retencion.Id
             };

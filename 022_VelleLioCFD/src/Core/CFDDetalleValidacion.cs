@@ -1,4 +1,3 @@
-using VelleLio.CFDI.Core.Validacion;
 
 namespace VelleLio.CFD.Core
 {

@@ -30,7 +30,16 @@ namespace VelleLio.CFD.Core
 	public enum TipoImpuestoTraslado
 	{
 		IEPS,
-		IVA
+		IVA,
+		ISR
+	}
+
+	/// <summary>
+	/// Complemento del comprobante (valor de "TipoComplemento" en los datos externos).
+	/// </summary>
+	public enum TipoComplemento
+	{
+		COMERIOEXTERIOR = 4
 	}
 	#endregion
 }

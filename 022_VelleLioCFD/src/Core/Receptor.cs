@@ -1,4 +1,3 @@
-using VelleLio.CFD.Core.Catalogos;
 using System.Xml.Serialization;
 
 namespace VelleLio.CFD.Core

@@ -19,7 +19,6 @@ using Org.BouncyCastle.Crypto.Parameters;
 using VelleLio.CFD.Core;
 using VelleLio.CFD.Generadores;
 using VelleLio.CFD.Utils;
-using VelleLio.CFD.Validadores;
 using System.Diagnostics;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.Export.Pdf;
@@ -2222,23 +2221,22 @@ namespace VelleLio.CFD.Documentos
                     signer = Org.BouncyCastle.Security.SignerUtilities.GetSigner("SHA1WithRSAEncryption");
                 }
 
-                signer.Init(false, rsa);  /* operación de Verificación */
-
-                signer.BlockUpdate(datos, 0, datos.Length);
-
                 if (!timbrarVersion33 && (Convert.ToDateTime(dtFecha) >= new DateTime(2018, 1, 1)))
                 {
                     timbrarVersion33 = true;
                 }
 
-                if (!timbrarVersion33)
+                // CFDI 3.3/4.0: CalculaFirma sella con SHA-256, así que el sello se verifica con SHA-256.
+                if (timbrarVersion33)
                 {
-                    return signer.VerifySignature(Firma);
+                    signer = Org.BouncyCastle.Security.SignerUtilities.GetSigner("SHA256WithRSAEncryption");
                 }
-                else
-                {
-                    return true;
-                }
+
+                signer.Init(false, rsa);  /* operación de Verificación */
+
+                signer.BlockUpdate(datos, 0, datos.Length);
+
+                return signer.VerifySignature(Firma);
             }
             catch (FileNotFoundException)
             {

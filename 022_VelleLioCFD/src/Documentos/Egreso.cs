@@ -1,8 +1,5 @@
-using Core;
-using VelleLio.CFD.SAT;
 
 
-using Sat.Cfdi.Negocio;
 
 namespace VelleLio.CFD.Documentos
 {

@@ -7,7 +7,6 @@ using System.Xml;
 using System.Collections.Generic;
 
 using VelleLio.CFD;
-using VelleLio.CFD.Core.Catalogos;
 using HtmlAgilityPack;
 
 namespace VelleLio.CFD.Documentos

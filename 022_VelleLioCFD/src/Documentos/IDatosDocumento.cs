@@ -22,6 +22,6 @@ namespace VelleLio.CFD.Documentos
 		/// Returns a field value by name and row, where the row number is expected to fall within
 		/// Renglones.
 		/// </summary>
-		object ObtenerValorCampo(string campo, int renglon);
+		object ObtenerValorCampo(string campo, int renglon = 0);
 	}
 }

@@ -1,5 +1,4 @@
 using VelleLio.CFD.Core;
-using VelleLio.CFD.Core.Tipos;
 
 
 namespace VelleLio.CFD.Documentos

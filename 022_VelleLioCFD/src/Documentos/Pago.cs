@@ -1,6 +1,5 @@
 using VelleLio.CFD.Utils;
 using VelleLio.CFD.Core;
-using VelleLio.CFD.Core.Complementos.Pagos20;
 
 namespace VelleLio.CFD.Documentos
 {

@@ -8,6 +8,7 @@ using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.DataSources;
 using DataDynamics.ActiveReports.Export.Pdf;
 using VelleLio.CFD.Utils;
+using VelleLio.CFDI.Core;
 
 namespace VelleLio.CFD.Generadores
 {

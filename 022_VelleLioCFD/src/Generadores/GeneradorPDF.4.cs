@@ -9,18 +9,10 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.Export.Pdf;
 
-using VelleLio.CFDI.Core.Service;
-using VelleLio.CFDI.Core.Base.DataAccessLayer;
-using VelleLio.CFDI.Core.Base.Utils;
-using VelleLio.CFD.Core.Entidades;
 using System.Web;
-using VelleLio.CFDI.Core.ExtensionMethods;
 using VelleLio.CFD.Core;
-using VelleLio.CFDI.Core.PacProvider;
 using System.ServiceModel;
-using VelleLio.CFDI.Core.SAT.Entidades;
 using System.Net.Mail;
-using VelleLio.CFDI.Core.Base.CommomCFD.ComplementoRecepcionPago;
 
 namespace VelleLio.CFD.Generadores
 {

@@ -5,25 +5,11 @@ using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.Export.Pdf;
-using VelleLio.CFD.Plantillas_CFD.CFDv32a;
-using VelleLio.CFD.Plantillas_CFD.CFDv33;
-using VelleLio.CFD.Plantillas_CFD.CFDIBase;
 using System.ServiceModel;
-using VelleLio.Logging;
-using VelleLio.CFD.Core.Complementos.timbre;
 using VelleLio.CFD.Core.Complementos;
 using VelleLio.CFDI.Core;
-using ManagerCFD.CFD;
-using VelleLio.CFD.Core.Constancia.DividendosUtilidades.v10;
-using VelleLio.CFD.Core.Constancia.IntSalPlusEnajPacLib.v10;
-using VelleLio.CFD.Core.Constancia.RetYPagLib.v10;
 using HtmlAgilityPack;
 using System.Web;
-using VelleLio.CFDv40;
-using VelleLio.CFDv40.Plantilla;
-using TipoHuella = VelleLio.CFD.Core.Complementos.TipoHuella;
-using DataDynamics.ActiveReports.Drawing;
-using MessagingToolkit.QRCode.Codec;
 
 namespace VelleLio.CFD.Generadores
 {

@@ -1,5 +1,5 @@
 using System.Drawing;
-using MessagingToolkit.QRCode.Codec;
+using QRCoder;
 
 namespace VelleLio.CFD.Generadores
 {
@@ -20,8 +20,8 @@ namespace VelleLio.CFD.Generadores
                                               uuid
                                     );
 
-            QRCodeEncoder qr = new QRCodeEncoder();
-            Bitmap img = qr.Encode(strDatosQR);
+            QRCodeGenerator qr = new QRCodeGenerator();
+            Bitmap img = new QRCode(qr.CreateQrCode(strDatosQR, QRCodeGenerator.ECCLevel.M)).GetGraphic(4);
 
             return img;
         }
@@ -41,8 +41,8 @@ namespace VelleLio.CFD.Generadores
                                                 totalComprobante
                                               );
 
-            QRCodeEncoder qr = new QRCodeEncoder();
-            Bitmap img = qr.Encode(strDatosQR);
+            QRCodeGenerator qr = new QRCodeGenerator();
+            Bitmap img = new QRCode(qr.CreateQrCode(strDatosQR, QRCodeGenerator.ECCLevel.M)).GetGraphic(4);
 
             return img;
         }

@@ -6,7 +6,6 @@ using VelleLio.CFD.Core;
 using System.Collections;
 using System.ServiceModel;
 using System.Data.SqlTypes;
-using VelleLio.CFD.CBB;
 
 namespace VelleLio.CFD.Generadores
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Mail;
 using VelleLio.CFD;
 using VelleLio.CFD.Core;
-using VelleLio.CFD.ComplementoPagos;
 
 namespace VelleLio.CFD.Generadores
 {

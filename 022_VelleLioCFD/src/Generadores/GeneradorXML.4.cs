@@ -3,8 +3,6 @@ using System.Security.Cryptography;
 using BouncyCastle = Org.BouncyCastle.Crypto;
 
 using VelleLio.CFD.Core;
-using VelleLio.CFD.Core.Reportes;
-using VelleLio.CFD.Core.Modulos;
 using log4net;
 using HtmlAgilityPack;
 using System.Drawing.Imaging;

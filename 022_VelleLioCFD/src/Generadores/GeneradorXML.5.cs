@@ -841,7 +841,7 @@ namespace VelleLio.CFD.Generadores
 
 				XmlValidatingReader xvrArchivo = new XmlValidatingReader(xtrArchivo);
                 // The schema is chosen by the document type. Any other type adds no schema.
-                switch (this.tipoComprobanteEmitir)
+                switch (this.TipoComprobanteEmitir)
                 {
                     case EnumTipoComprobanteEmitir.CFD:
                         xvrArchivo.Schemas.Add(null, xtrEsquema);

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using VelleLio.Base.View;
 using System.Xml;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using System.IO;
 

@@ -3,19 +3,8 @@ using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core;
 using System.Web;
-using VelleLio.Infraestructure.Framework.Data.Criterion;
-using VelleLio.Base.Log;
 using System.Data.SqlClient;
-using VelleLio.Infraestructure.Core.Utils;
-using VelleLio.Infraestructure.Core.ModelosContablesDeAplicacion;
-using VelleLio.Infraestructure.Core.ModelosOficiales;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Core.ModelosFormatos;
-using VelleLio.Infraestructure.Data.Base;
-using VelleLio.Infraestructure.Core.ModelosContables;
-using VelleLio.Infraestructure.Core.SPs;
-using VelleLio.Infraestructure.Data.SPs;
-using VelleLio.Infraestructure.Core.Repositorios;
 
 namespace VelleLio.Infraestructure.Data
 {

@@ -11,15 +11,11 @@ using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using System.Data.SqlClient;
 using System.Data;
-using VelleLio.Base.Ayudas;
 using System.Collections;
 using System.Xml;
-using VelleLio.Infraestructure.CrossCutting;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
-using VelleLio.Infraestructure.ProxySat;
-using ActiveReports.Document;
 
 
 namespace VelleLio.Infraestructure.Data

@@ -1,5 +1,4 @@
 using VelleLio.CFD.Core;
-using VelleLio.CFD.Core._33;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core;
 using NHibernate;

@@ -6,13 +6,42 @@ using System.Linq;
 using System.Text;
 using System.Collections.Concurrent;
 using VelleLio.Base.Utils;
+using VelleLio.Infraestructure.Core.DataInterfaces;
 
 namespace VelleLio.Infraestructure.Data
 {
-    public abstract class GenericSqlServerDAO<T, Id>
+    public abstract class GenericSqlServerDAO<T, Id> : IGenericDAO<T, Id>
     {  
         protected SqlConnection _conn;
         protected readonly string Conn;
+
+        /// <summary>
+        /// The entity operations of IGenericDAO run through NHibernate on the session of the current
+        /// request's database, the one whose transaction the raw SQL of these DAOs joins.
+        /// </summary>
+        private sealed class DAOEntidad : GenericNHibernateDAO<T, Id>
+        {
+            public DAOEntidad() : base(null) { }
+        }
+
+        private readonly DAOEntidad _daoEntidad = new DAOEntidad();
+
+        #region IGenericDAO
+        public T FindById(Id id) { return _daoEntidad.FindById(id); }
+        public IList<T> FindAll() { return _daoEntidad.FindAll(); }
+        public IList<T> FindAllByProperties(string[] parameters, object[] values) { return _daoEntidad.FindAllByProperties(parameters, values); }
+        public T FindByProperties(string[] parameters, object[] values) { return _daoEntidad.FindByProperties(parameters, values); }
+        public object FindObjectByQuery(string query, string[] parameters, object[] values) { return _daoEntidad.FindObjectByQuery(query, parameters, values); }
+        public System.Collections.IList FindObjectsByQuery(String query, int consecutive = 1) { return _daoEntidad.FindObjectsByQuery(query, consecutive); }
+        public System.Collections.IList FindObjectsByQuery(string query, int start, int limit) { return _daoEntidad.FindObjectsByQuery(query, start, limit); }
+        public T Save(T entity) { return _daoEntidad.Save(entity); }
+        public T SaveOrUpdate(T entity) { return _daoEntidad.SaveOrUpdate(entity); }
+        public T Update(T entity) { return _daoEntidad.Update(entity); }
+        public void MakeTransient(T entity) { _daoEntidad.MakeTransient(entity); }
+        public IList<T> FindByQueryFiltered(string query, int start, int limit) { return _daoEntidad.FindByQueryFiltered(query, start, limit); }
+        public IList<T> FindByCriteriaOrdered(T entity, IList<string> propertyNames, bool asc) { return _daoEntidad.FindByCriteriaOrdered(entity, propertyNames, asc); }
+        public Array FindByExpressionsProjections(string[] expParameters, object[] expValues, string[] projections) { return _daoEntidad.FindByExpressionsProjections(expParameters, expValues, projections); }
+        #endregion
 
         public GenericSqlServerDAO(string conn)
         {
@@ -153,6 +182,73 @@ namespace VelleLio.Infraestructure.Data
             }
 
             return dt;
+        }
+
+        /// <summary>
+        /// Runs SQL whose values are parameters @p0, @p1 ... (in the order given), in the caller's
+        /// transaction when one is given, else on the DAO's own connection.
+        /// </summary>
+        protected int ExecuteNonQueryParametros(string SQLQuery, SqlTransaction sqlTrans, params object[] valores)
+        {
+            SqlCommand cmd = CrearComandoParametros(SQLQuery, sqlTrans, valores);
+            try
+            {
+                return cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                CerrarComandoParametros(cmd, sqlTrans);
+            }
+        }
+
+        /// <summary>
+        /// Reads SQL whose values are parameters @p0, @p1 ... (in the order given), in the caller's
+        /// transaction when one is given, else on the DAO's own connection.
+        /// </summary>
+        protected DataTable ObtenerDataTableParametros(string SQLQuery, SqlTransaction sqlTrans, params object[] valores)
+        {
+            DataTable dt = new DataTable("tabla");
+            SqlCommand cmd = CrearComandoParametros(SQLQuery, sqlTrans, valores);
+            try
+            {
+                dt.Load(cmd.ExecuteReader());
+            }
+            finally
+            {
+                CerrarComandoParametros(cmd, sqlTrans);
+            }
+            return dt;
+        }
+
+        private SqlCommand CrearComandoParametros(string SQLQuery, SqlTransaction sqlTrans, object[] valores)
+        {
+            SqlCommand cmd;
+            if (sqlTrans != null)
+            {
+                cmd = sqlTrans.Connection.CreateCommand();
+                cmd.Transaction = sqlTrans;
+                cmd.CommandText = SQLQuery;
+            }
+            else
+            {
+                cmd = new SqlCommand(SQLQuery, _conn);
+                _conn.Open();
+            }
+            cmd.CommandTimeout = 900000;
+            for (int i = 0; i < valores.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
+            }
+            return cmd;
+        }
+
+        private void CerrarComandoParametros(SqlCommand cmd, SqlTransaction sqlTrans)
+        {
+            cmd.Dispose();
+            if (sqlTrans == null)
+            {
+                _conn.Close();
+            }
         }
 
         public DataTable ObtenerDataTable(string SQLQuery, string Conn)

@@ -1,6 +1,5 @@
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using System.Data.SqlClient;
-using VelleLio.Infraestructure.Core.BaseClass;
 using Ionic.Zip;
 
 namespace VelleLio.Infraestructure.Data

@@ -7,27 +7,18 @@ using System.Data.SqlClient;
 using VelleLio.CFD;
 using VelleLio.CFD.Core;
 using VelleLio.CFD.Documentos;
-using VelleLio.CFD.ENominas;
-using VelleLio.CFD.ENoninas;
-using VelleLio.CFD.ENoninas.DetallistaConceptos;
-using VelleLio.CFD.Nomina;
-using VelleLio.CFD.XML11.XmlProtection;
-using VelleLio.CtrlArchivos.Encriptados;
-using VelleLio.Generales;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Providers;
 using log4net;
 using System.Text;
 using Ionic.Zip;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using DatosSat = VelleLio.CFD.Core.DatosSat;
 using System.Web;
 using System.Web.Services;
 using System.Xml;
 
-public class ServiciosBaseDatos : IServiciosBaseDatos
+public partial class ServiciosBaseDatos : IServiciosBaseDatos
 {
     public IList<VelleLio.CFD.Core.Comprobante> ObtenerComprobantesCFDI(string[] parameters, object[] values)
     {

@@ -6,7 +6,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using VelleLio.Base.Opciones.Entidades;
 using VelleLio.Base.View;
 
 

@@ -5,7 +5,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using System.Collections;
 using System;
 using VelleLio.Base.View;
-using VelleLio.Base.Infraestructure;
 
 
 namespace VelleLio.Infraestructure.Services

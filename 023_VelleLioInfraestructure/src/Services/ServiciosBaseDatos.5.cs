@@ -3,8 +3,6 @@ using VelleLio.Base.Data;
 using System.Linq;
 using System.Data;
 using System.Data.Odbc;
-using VelleLio.Base.Configuracion;
-using VelleLio.Base.Schemas;
 using VelleLio.Base.Security;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
@@ -17,7 +15,6 @@ using System.Web;
 using log4net;
 using Spring.Context;
 using log4net.Config;
-using VelleLio.Infraestructure.Core.ServiceFacades;
 
 namespace VelleLio.Infraestructure.Services
 {

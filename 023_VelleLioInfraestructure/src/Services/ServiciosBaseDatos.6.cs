@@ -19,7 +19,6 @@ namespace VelleLio.Infraestructure.Services
     #endregion
 
     #region using VelleLio
-    using VelleLio.Base.Persistencia;
     using VelleLio.Base.Security;
     using VelleLio.Base.Utils;
     using VelleLio.Base.Handlers;
@@ -27,8 +26,6 @@ namespace VelleLio.Infraestructure.Services
     using VelleLio.Infraestructure.Core.DataInterfaces;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
     using VelleLio.Infraestructure.Core;
-    using VelleLio.Base.Persistencia.Procedimientos.Embebidos;
-    using VelleLio.Base.Exceptions;
     #endregion
     #endregion
     public partial class ServiciosBaseDatos : IServiciosBaseDatos
@@ -578,7 +575,7 @@ namespace VelleLio.Infraestructure.Services
             {
                 Assembly = "SuperADMINISTRADOR";
             }
-            StreamWriter sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\" + entity.ServidorWithoutSlash + "_" + entity.NombreBaseDatos + ".config ");
+            StreamWriter sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\" + entity.ServidorWithoutSlash + "_" + entity.NombreBaseDatos + ".config");
             string ConfigFile2Count = EncryptionHelper.Base64Encode(
             @"<?xml version=""1.0"" encoding=""utf-8""?>"
             + @"<hibernate-configuration xmlns=""urn:nhibernate-configuration-2.2"">"

@@ -12,7 +12,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
-using Spring.Objects.Factory.Config;
 using System.Configuration;
 using System.IO;
 using Ionic.Zip;

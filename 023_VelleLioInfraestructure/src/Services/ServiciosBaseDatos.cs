@@ -17,19 +17,13 @@ using System.Security.Principal;
 using Spring.Transaction;
 using NHibernate.Classic;
 using NHibernate;
-using VelleLio.CFDI.Core.NominaTimbre;
 using System.ServiceModel;
-using MonoXml;
 using System.Xml.XPath;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using VelleLio.CFD.Infraestructure.Util;
-using VelleLio.CFD.Infraestructure.Util.Interfaces;
 using System.Net.Sockets;
 using System.Collections;
-using VelleLio.DescargaMetaData;
-using VelleLio.DescargaMasivaSAT;
 
 #endregion
 namespace VelleLio.Infraestructure.Services

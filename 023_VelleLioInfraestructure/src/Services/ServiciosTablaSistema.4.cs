@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Spring.Data.NHibernate;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.ServicesBusinessInterfaces;
-using VelleLio.Base.DAO;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base.View;
 using Spring.Context;
@@ -13,24 +10,12 @@ using Spring.Objects.Factory;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
-using VelleLio.Infraestructure.Core.ServicesBusinessInterfaces.ClientServices;
 using Microsoft.Win32;
 using VelleLio.Base.Utils;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using VelleLio.Infraestructure.Services.CFD.dao;
-using VelleLio.Infraestructure.Core.Configuration;
-using VelleLio.Infraestructure.Services.CFD;
-using VelleLio.Infraestructure.Core.CFD;
 using System.Xml.XPath;
-using VelleLio.CFDi.CFDv3;
 using VelleLio.CFD;
-using VelleLio.Infraestructure.Services.CFD.Utils;
-using VelleLio.CFD.CFDv33.CFD.TimbreFiscalDigital;
-using VelleLio.CFD.CFDv3.Comprobante;
-using VelleLio.CFDi.DONATIVO;
-using VelleLio.CFDi.CFDv32.TimbreFiscalDigital10;
-using VelleLio.CFDi.CFDv32;
 using NHibernate;
 
 namespace VelleLio.Infraestructure.Services

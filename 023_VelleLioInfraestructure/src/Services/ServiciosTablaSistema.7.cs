@@ -6,12 +6,9 @@ using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Data;
 
 using VelleLio.Base;
-using VelleLio.Comunicacion;
-using VelleLio.Base.Properties;
 using System.Windows.Forms;
 using System.IO.Compression;
 using System.Data.SqlClient;
-using VelleLio.Infraestructure.Resources;
 
 
 namespace VelleLio.Infraestructure.Services

@@ -14,15 +14,9 @@ namespace VelleLio.Infraestructure.Services
     using global::Spring.Context;
     using global::Spring.Context.Support;
     using Ionic.Zip;
-    using VelleLio.NomInfrasctucture;
     using System.Linq;
     using System.Data.SqlClient;
     using System.Transactions;
-    using VelleLio.Infraestructure.Core.BussinessEntities;
-    using VelleLio.Infraestructure.DAO.Data;
-    using VelleLio.NomInfrasctucture.Nomina.Base.BusinessEntities;
-    using VelleLio.NomInfrasctucture.Nomina.DataImplementations;
-    using VelleLio.Infraestructure.Core.ServicesCFD;
     using System.Security.Cryptography.X509Certificates;
     
     public partial class ServiciosTablaSistema : IServiciosTablaSistema

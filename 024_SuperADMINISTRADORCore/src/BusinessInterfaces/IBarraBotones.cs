@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using SuperAdministrador.Core.Utils.Errores;
 using System.ServiceModel;
-using SuperADMINISTRADOR.Core.Validation;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -2,7 +2,6 @@ using System;
 
 #region NameSpaces
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.DataAccessInterfaces;
 #endregion
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces

@@ -7,9 +7,7 @@ using System.Collections.Generic;
 
 using System.Data;
 
-using SuperAdministrador.Core.Domain;
 using System.Collections;
-using SuperFIT.Core.Domain;
 
 #region NameSpaces
 #endregion

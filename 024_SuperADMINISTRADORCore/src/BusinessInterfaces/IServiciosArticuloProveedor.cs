@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
-using SuperADMINISTRADOR.Core.Services;
 
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Volx.Reports.DemogEpisod;
-using VelleLio.Volx.Reports;
 using System.Xml.Serialization;
-using SuperADMINISTRADOR.Core.Services;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

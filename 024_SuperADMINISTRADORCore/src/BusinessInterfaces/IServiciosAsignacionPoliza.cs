@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
-using SuperADMINISTRADOR.Core.Services;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

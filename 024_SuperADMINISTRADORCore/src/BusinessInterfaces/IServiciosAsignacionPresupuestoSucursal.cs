@@ -1,6 +1,5 @@
 using System;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -1,5 +1,4 @@
 using System;
-using SuperADMINISTRADOR.Core.Entities;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core;
 

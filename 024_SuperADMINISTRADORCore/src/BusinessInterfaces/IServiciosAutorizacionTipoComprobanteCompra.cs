@@ -1,6 +1,5 @@
 using System;
 using VelleLio.Infraestructure.Core;
-using SuperADMINISTRADOR.Core.Entities;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces

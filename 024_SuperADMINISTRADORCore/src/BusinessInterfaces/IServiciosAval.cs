@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -1,5 +1,4 @@
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Services;
-using VelleLio.Volx.Reports;
-using SuperADMINISTRADOR.Core.Entities;
 using VelleLio.Infraestructure.Core;
 using System.Collections;
 

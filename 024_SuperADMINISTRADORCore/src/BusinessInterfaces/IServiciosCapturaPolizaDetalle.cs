@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
 using VelleLio.Infraestructure.Core;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces

@@ -48,7 +48,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces{
         /// <summary>
         /// Company and branch ids arrive as strings here, unlike the int overloads.
         /// </summary>
-        List<LotesdeInventario> ObtenerLotesporEmpresaSucursalCuentaArticulo(string idEmpresa, string idSucursal, List<Entidades.Propias.ProduccionInsumos> articulosCuentas,
+        List<LotesdeInventario> ObtenerLotesporEmpresaSucursalCuentaArticulo(string idEmpresa, string idSucursal, List<ProduccionInsumos> articulosCuentas,
            enumTipoSaldoLotes tipoSaldo);
 
         List<LotesdeInventario> BuscarLotedeInventarioporIdentificador(string identificador);

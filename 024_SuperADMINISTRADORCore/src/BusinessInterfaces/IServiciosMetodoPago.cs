@@ -1,5 +1,4 @@
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Modelo;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -1,5 +1,4 @@
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Modelo;
 using System.Collections.Generic;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Modelo;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

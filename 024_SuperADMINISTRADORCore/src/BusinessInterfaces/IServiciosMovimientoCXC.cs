@@ -2,14 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using CorreoContabilidadDigital.Web.Repositories;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Dtos;
 using SuperADMINISTRADOR.Core.Enumeraciones;
-using SuperADMINISTRADOR.Core.Extensions;
-using SuperADMINISTRADOR.Core.Modelo;
-using SuperADMINISTRADOR.Core.ReportesEntidades;
-using SuperADMINISTRADOR.Core.UserInterfaces.Dtos;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Remoting.Activation;
-using VelleLio.CFD.CFDI;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.ObjetoTransferencia.Reportes;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Extensions;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.CFD.CFDI;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {    

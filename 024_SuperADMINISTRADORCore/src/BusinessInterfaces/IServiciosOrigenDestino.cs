@@ -1,5 +1,4 @@
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.ObjetoTransferencia.Reportes;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.DataAccess.Repositories;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {

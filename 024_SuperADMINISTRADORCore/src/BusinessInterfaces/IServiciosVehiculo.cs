@@ -2,8 +2,6 @@ using System;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using System.Collections.Generic;
-using VelleLio.Base.DomainModel;
-using VelleLio.Base.Negocios;
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 {
     /// <summary>

@@ -8,7 +8,6 @@ using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Core.Dashboard;
 using VelleLio.Base.Handlers;
 using SuperADMINISTRADOR.Core.Enumeraciones;
-using SuperADMINISTRADOR.Core.Repositories;
 using System.Data.SqlClient;
 using System.Data;
 using System.Collections;
@@ -589,7 +588,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 
         bool ExisteVentaPorEmpresaSucursal(int empresa, int sucursal, int comprobante, string serie, long folio);
 
-        enumTipoComprobante ObtenerTipoComprobante(string xml);
+        SuperADMINISTRADOR.Core.Enumeraciones.enumTipoComprobante ObtenerTipoComprobante(string xml);
 
         void EliminarPagosPagares(VentaMovimientoCXCPagos venta, decimal importe);
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.DomainModel;
 using System.Data.SqlClient;
 
 namespace SuperADMINISTRADOR.Core.DataInterfaces

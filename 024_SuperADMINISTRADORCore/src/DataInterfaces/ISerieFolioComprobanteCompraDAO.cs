@@ -1,5 +1,4 @@
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Enumeraciones;
 
 namespace SuperADMINISTRADOR.Core.DataInterfaces
 {

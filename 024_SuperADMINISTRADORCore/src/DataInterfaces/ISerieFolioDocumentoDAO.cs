@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Enumeraciones;
 
 namespace SuperADMINISTRADOR.Core.DataInterfaces
 {

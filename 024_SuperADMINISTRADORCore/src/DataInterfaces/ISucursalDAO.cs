@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Enumeraciones;
 
 namespace SuperADMINISTRADOR.Core.DataInterfaces
 {

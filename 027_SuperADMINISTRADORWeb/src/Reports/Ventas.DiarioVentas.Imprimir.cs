@@ -4,9 +4,6 @@ using SuperADMINISTRADOR.Core;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Data.NHibernate;
-using SuperADMINISTRADOR.Core.Service;
-using SuperADMINISTRADOR.Core.Domain;
-using SuperADMINISTRADOR.Web.Core;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Toc;
 using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Web.Reports

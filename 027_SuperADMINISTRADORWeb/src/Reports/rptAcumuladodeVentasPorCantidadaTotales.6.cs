@@ -4,7 +4,6 @@ namespace SuperADMINISTRADOR.Web.Reports
 
     using DataDynamics.ActiveReports;
     using DataDynamics.ActiveReports.Document;
-    using DataDynamics.ActiveReports.Toc;
 
     #endregion
 

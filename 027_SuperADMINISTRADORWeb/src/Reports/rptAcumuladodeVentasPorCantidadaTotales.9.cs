@@ -3,8 +3,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using NHibernate;
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Core.Commands;
-using SuperADMINISTRADOR.Core.Util;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -1,11 +1,8 @@
 namespace SuperADMINISTRADOR.Web.Reports
 {
     using DataDynamics.ActiveReports;
-    using DataDynamics.ActiveReports.Data.SqlDBModel;
     using DataDynamics.ActiveReports.Document;
     using System.Web;
-    using Core.Domain;
-    using static Core.Domain.FAC;
 
     public partial class rptAcumuladodeVentasPorCantidadaTotales : ActiveReport
     {

@@ -1,8 +1,6 @@
 namespace SuperADMINISTRADOR.Web.Reports {
     #region Admnistracion Namespaces
     using System;
-    using SuperADMINISTRADOR.Core.Domain;
-    using SuperADMINISTRADOR.Web.Core;
     using System.Collections.Generic;
     using System.Linq;
     using System.Collections;

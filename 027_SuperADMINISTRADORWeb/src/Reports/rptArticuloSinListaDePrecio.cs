@@ -1,7 +1,6 @@
 using System;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Web.Models.Reports;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -4,13 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Configuration;
-using SuperADMINISTRADOR.Web.Utils;
 using DataDynamics.ActiveReports.Export.Pdf;
-using SuperADMINISTRADOR.Core.Domain;
-using SuperADMINISTRADOR.Core.Services;
 using VelleLio.Base;
-using VelleLio.Base.Util;
-using VelleLio.Base.Reports;
 
 namespace SuperADMINISTRADOR.Web.Reports {
 	public partial class rptBalanceAnual : DataDynamics.ActiveReports.ActiveReport {

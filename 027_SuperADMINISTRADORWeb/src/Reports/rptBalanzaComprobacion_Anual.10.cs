@@ -1,5 +1,3 @@
-using Core.Entities;
-using SuperADMINISTRADOR.Web.Controllers.Propios;
 using System;
 using System.Drawing;
 using System.Linq;

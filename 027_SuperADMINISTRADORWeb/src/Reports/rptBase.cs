@@ -5,7 +5,6 @@ using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.UsuarioServiceReference;
 using System.Reflection;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -1,9 +1,7 @@
 using System;
 using System.Text;
-using VelleLio.Base.Helpers;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Domain;
 using System.Data;
 using System.Collections.Generic;
 

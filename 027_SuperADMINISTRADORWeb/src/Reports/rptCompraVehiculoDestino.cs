@@ -1,15 +1,6 @@
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Base.Extensions;
-using VelleLio.Core.Util;
-using VelleLio.Core.Repositorio;
-using VelleLio.CFDI.Core.Srv;
 using SuperADMINISTRADOR.Web.Reports;
-using SuperADMINISTRADOR.Core.Domain;
-using SuperADMINISTRADOR.Core.Repositorio;
-using SuperADMINISTRADOR.Core.Repositorio.SAE;
-using SuperADMINISTRADOR.Core.Catalogos;
-using SuperADMINISTRADOR.Core.Catalogos.SAE;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

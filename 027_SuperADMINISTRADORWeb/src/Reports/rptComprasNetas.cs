@@ -1,9 +1,6 @@
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Inventarios;
-using SuperADMINISTRADOR.Core.Validation;
-using VelleLio.Base.Comun;
  
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -9,7 +9,6 @@ using ED = VelleLio.Base.Security.EncryptionHelper;
 using VelleLio.Base.View;
 using System.Drawing;
 using System.Drawing.Imaging;
-using DataDynamics.ActiveReports.Toc;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports;
 using System.ServiceProcess;

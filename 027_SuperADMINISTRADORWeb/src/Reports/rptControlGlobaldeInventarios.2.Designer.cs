@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Data;
 using DataDynamics.ActiveReports.Document;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -1,7 +1,6 @@
 #region "Imports"
 
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Data;
 using DataDynamics.ActiveReports.Document;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;

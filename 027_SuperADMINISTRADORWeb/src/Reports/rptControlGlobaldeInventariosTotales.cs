@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using NHibernate;
 using Microsoft.SqlServer.Server;
-using DataDynamics.ActiveReports.Chart;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 

@@ -1,5 +1,4 @@
 using System;
-using SuperADMINISTRADOR.Core.Entities;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

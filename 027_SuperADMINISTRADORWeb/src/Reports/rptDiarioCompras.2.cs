@@ -5,8 +5,6 @@ namespace SuperADMINISTRADOR.Web.Reports
     using DataDynamics.ActiveReports;
     using DataDynamics.ActiveReports.Document;
     using SuperADMINISTRADOR.Core;
-    using SuperADMINISTRADOR.Core.BussinesLogic;
-    using SuperADMINISTRADOR.Core.Entities;
     
     public partial class rptDiarioCompras : DataDynamics.ActiveReports.ActiveReport
 	{

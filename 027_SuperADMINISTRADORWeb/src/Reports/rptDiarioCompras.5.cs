@@ -4,15 +4,10 @@ using System.Drawing;
 using System.Linq;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Entities;
-using VelleLio.Nucleo;
-using SuperADMINISTRADOR.Base;
-using SuperADMINISTRADOR.Core.Entities.Contabilidad;
 using System.Xml.Schema;
 using VelleLio.Infraestructure;
 using VelleLio.Base;
 using Ionic.Zip;
-using SuperADMINISTRADOR.Web.Models.DTO;
 
 
 namespace SuperADMINISTRADOR.Web.Reports

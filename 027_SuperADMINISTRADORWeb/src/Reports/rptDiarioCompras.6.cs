@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Toc;
-using SuperADMINISTRADOR.Web.Reports.Common;
 using System.Drawing;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.CFDI.Core.Base;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

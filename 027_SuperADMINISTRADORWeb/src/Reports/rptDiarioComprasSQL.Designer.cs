@@ -4,13 +4,8 @@ using System.Resources;
 using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Repositories;
-using SuperADMINISTRADOR.Core.Entities;
 using NHibernate;
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Sistema;
-using SuperADMINISTRADOR.Sistema.CFD;
-using SuperADMINISTRADOR.Core.Util;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

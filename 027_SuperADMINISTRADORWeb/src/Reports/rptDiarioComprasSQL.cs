@@ -3,8 +3,6 @@
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using NHibernate.Linq;
-using VelleLio.Infraestructure.Settings;
-using SuperADMINISTRADOR.Base;
 using NHibernate;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;

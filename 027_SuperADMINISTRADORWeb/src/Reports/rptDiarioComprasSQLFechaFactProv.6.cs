@@ -8,7 +8,6 @@ using SuperADMINISTRADOR.Core;
 using DataDynamics.ActiveReports.Document;
 using NHibernate;
 using DataDynamics.ActiveReports.Export.Pdf;
-using VelleLio.Infraestructure.PluginInterface;
 
 
 #endregion Usings

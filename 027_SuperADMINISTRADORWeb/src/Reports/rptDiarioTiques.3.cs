@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using System.Data;
 using System.Collections;
 using SuperADMINISTRADOR.Core;
-using DataDynamics.ActiveReports.Data;
 
 
 namespace SuperADMINISTRADOR.Web.Reports

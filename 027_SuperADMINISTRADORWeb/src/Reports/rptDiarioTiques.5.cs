@@ -4,8 +4,6 @@ using System.Linq;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Core.Utility.File;
-using SuperADMINISTRADOR.Core.Domain.Parametros.Report;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

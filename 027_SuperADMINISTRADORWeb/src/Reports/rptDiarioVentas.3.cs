@@ -1,11 +1,9 @@
-using SuperADMINISTRADOR.Core.Ventas;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Text;
-using SuperADMINISTRADOR.Web.Reports.CFDComprobante;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

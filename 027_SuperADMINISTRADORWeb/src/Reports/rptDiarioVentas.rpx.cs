@@ -5,7 +5,6 @@ using System.Linq;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Web.Utils;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -5,50 +5,6 @@ namespace SuperADMINISTRADOR.Web.Reports
 {
     public partial class rptDiarioVentas : DataDynamics.ActiveReports.ActiveReport
     {
-		private DataDynamics.ActiveReports.GroupFooter groupFooterDocumento;
-		private DataDynamics.ActiveReports.TextBox textBox7;
-		private DataDynamics.ActiveReports.TextBox textBox9;
-		private DataDynamics.ActiveReports.TextBox textBox27;
-		private DataDynamics.ActiveReports.TextBox textBox28;
-		private DataDynamics.ActiveReports.TextBox textBox29;
-		private DataDynamics.ActiveReports.TextBox textBox30;
-		private DataDynamics.ActiveReports.TextBox textBox31;
-		private DataDynamics.ActiveReports.TextBox textBox8;
-		private DataDynamics.ActiveReports.TextBox textBox32;
-		private DataDynamics.ActiveReports.TextBox textBox33;
-		private DataDynamics.ActiveReports.TextBox textBox34;
-		private DataDynamics.ActiveReports.TextBox textBox35;
-		private DataDynamics.ActiveReports.TextBox textBox36;
-		private DataDynamics.ActiveReports.TextBox textBox37;
-		private DataDynamics.ActiveReports.TextBox textBox40;
-		private DataDynamics.ActiveReports.TextBox textBox2;
-		private DataDynamics.ActiveReports.TextBox textBox3;
-		private DataDynamics.ActiveReports.TextBox textBox4;
-		private DataDynamics.ActiveReports.TextBox textBox5;
-		private DataDynamics.ActiveReports.TextBox textBox6;
-		private DataDynamics.ActiveReports.TextBox textBox1;
-		private DataDynamics.ActiveReports.TextBox txtRegistrosDoc;
-		private DataDynamics.ActiveReports.TextBox textBox62;
-		private DataDynamics.ActiveReports.TextBox textBox63;
-		private DataDynamics.ActiveReports.TextBox textBox64;
-		private DataDynamics.ActiveReports.TextBox textBox65;
-		private DataDynamics.ActiveReports.TextBox textBox66;
-		private DataDynamics.ActiveReports.TextBox textBox67;
-		private DataDynamics.ActiveReports.TextBox textBox68;
-		private DataDynamics.ActiveReports.TextBox textBox69;
-		private DataDynamics.ActiveReports.TextBox textBox70;
-		private DataDynamics.ActiveReports.TextBox textBox71;
-		private DataDynamics.ActiveReports.TextBox textBox72;
-		private DataDynamics.ActiveReports.TextBox textBox73;
-		private DataDynamics.ActiveReports.TextBox textBox74;
-		private DataDynamics.ActiveReports.TextBox textBox75;
-		private DataDynamics.ActiveReports.TextBox textBox76;
-		private DataDynamics.ActiveReports.TextBox textBox104;
-		private DataDynamics.ActiveReports.TextBox textBox103;
-		private DataDynamics.ActiveReports.TextBox textBox105;
-		private DataDynamics.ActiveReports.TextBox textBox116;
-		private DataDynamics.ActiveReports.TextBox textBox117;
-		private DataDynamics.ActiveReports.TextBox textBox118;
 
 		/// <summary>
 		/// Fills the branch footer's tax percentages, then hides tax columns whose totals over the

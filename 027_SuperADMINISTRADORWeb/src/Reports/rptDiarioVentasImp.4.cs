@@ -2,14 +2,8 @@ using System;
 using System.Collections.Generic;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Base.DAO;
-using VelleLio.Infraestructure.Domain;
 using VelleLio.Infraestructure;
-using SuperADMINISTRADOR.Core.DAO.Catalogos;
-using SuperADMINISTRADOR.Core.Entidades.Catalogos;
 using NHibernate;
-using SuperADMINISTRADOR.Core.Entidades.Ventas;
-using SuperADMINISTRADOR.Core.Entidades.Configuracion;
 using log4net;
 using DataDynamics.ActiveReports.Export.Pdf;
 

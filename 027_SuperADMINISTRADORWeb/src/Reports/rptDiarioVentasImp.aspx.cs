@@ -4,7 +4,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Text;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Utils;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

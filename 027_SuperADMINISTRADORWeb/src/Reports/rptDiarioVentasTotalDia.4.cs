@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using SuperADMINISTRADOR.Core.Configuration;
 using System.Data.OleDb;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.General;
-using SuperADMINISTRADOR.Core.Ventas;
-using SuperADMINISTRADOR.Core.Comun;
 using NHibernate.Criterion;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -1,9 +1,5 @@
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Base.Persistence;
-using SuperADMINISTRADOR.Core.Model.Services;
-using SuperADMINISTRADOR.Core.Model;
-using VelleLio.Base.Util;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -2,39 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Web;
-using SuperADMINISTRADOR.Core.Domain.Facturacion;
-using SuperADMINISTRADOR.Core.Domain.Cliente;
-using SuperADMINISTRADOR.Core.Domain.Catalogos;
-using SuperADMINISTRADOR.Core.Domain.Sucursal;
-using SuperADMINISTRADOR.Core.Domain.Empresa;
-using SuperADMINISTRADOR.Core.Util;
-using SuperADMINISTRADOR.Core.Service;
-using SuperADMINISTRADOR.Core.Infrastructure.DataContext;
-using SuperADMINISTRADOR.Core.Infrastructure.Services;
-using SuperADMINISTRADOR.Core.Infrastructure.Services.Impl;
 
 using System.Collections.Generic;
 using VelleLio.Base;
-using VelleLio.Base.Logger;
 using SuperADMINISTRADOR.Core;
 using NHibernate;
 
-using SuperADMINISTRADOR.Core.Domain.Usuario;
-using SuperADMINISTRADOR.Core.Domain.Reportes;
-using SuperADMINISTRADOR.Core.Domain.Facturacion;
-using SuperADMINISTRADOR.Core.Domain.Almacen;
-using SuperADMINISTRADOR.Core.Domain.Cliente;
-using SuperADMINISTRADOR.Core.Domain.Cliente.Agentes;
-using SuperADMINISTRADOR.Core.Domain.Catalogos;
 
-using SuperADMINISTRADOR.Core.Domain.Sucursal;
 
-using SuperADMINISTRADOR.Core.Domain.Empresa;
-using SuperADMINISTRADOR.Core.Util;
-using SuperADMINISTRADOR.Core.Service;
-using SuperADMINISTRADOR.Core.Infrastructure.DataContext;
-using SuperADMINISTRADOR.Core.Infrastructure.Services;
-using SuperADMINISTRADOR.Core.Infrastructure.Services.Impl;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

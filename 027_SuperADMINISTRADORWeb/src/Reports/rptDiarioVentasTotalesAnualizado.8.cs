@@ -1,7 +1,6 @@
 using System;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Base;
 using SuperADMINISTRADOR.Core;
 namespace SuperADMINISTRADOR.Web.Reports {
     public partial class rptDiarioVentasTotalesAnualizado : DataDynamics.ActiveReports.ActiveReport {

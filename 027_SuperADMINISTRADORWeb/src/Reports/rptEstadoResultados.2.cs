@@ -14,8 +14,6 @@ using DataDynamics.ActiveReports.Document;
 using System.Linq;
 using System.Web;
 using System.Data;
-using SuperADMINISTRADOR.Core.BO;
-using VelleLio.Infraestructure.Facade;
 using SuperADMINISTRADOR.Web.Controllers;
 using SuperADMINISTRADOR.Web.Models;
 #endregion

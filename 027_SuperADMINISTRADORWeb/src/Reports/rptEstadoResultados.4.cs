@@ -4,12 +4,9 @@ using System.Linq;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Catalogos;
 using SuperADMINISTRADOR.Web.Models;
 using System.Data;
 using log4net;
-using SuperADMINISTRADOR.Reports;
-using SuperADMINISTRADOR.Web.Utilerias;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

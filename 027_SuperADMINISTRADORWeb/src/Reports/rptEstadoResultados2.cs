@@ -6,7 +6,6 @@ using System.Web;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Web.Reports.Models;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 

@@ -14,38 +14,13 @@ using System.Web.UI.WebControls.WebParts;
 
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Base.Util;
-using VelleLio.Base.Core.Model;
-using VelleLio.Base.Services;
-using VelleLio.Infraestructure.Models.Core;
-using VelleLio.Base.Logica;
-using VelleLio.CFDI.Core.Logica;
-using VelleLio.CFDI.Core.Model;
 
-using VelleLio.CFD.CFDv2.LogicaMdl;
-using VelleLio.CFD.CFDv2;
-using VelleLio.CFD.ModelMdl;
-using VelleLio.Core.Util;
 using Spring.Context;
 using Spring.Context.Support;
 
-using SuperADMINISTRADOR.Contabilidad.Core.Model;
-using SuperADMINISTRADOR.Services;
-using SuperADMINISTRADOR.Core.Logica.Productos;
-using SuperADMINISTRADOR.Core.Logica.Reportes;
-using SuperADMINISTRADOR.Facturacion.CFDIV33.Model;
 using SuperADMINISTRADOR.Retenciones;
-using SuperADMINISTRADOR.CFDI.Core.Model;
-using SuperADMINISTRADOR.Core.Logica.Configuracion;
-using SuperADMINISTRADOR.Core.Logica.Parametros;
-using SuperADMINISTRADOR.Core.Model;
 
 
-using SuperADMINISTRADOR.Core.Logica.Promociones;
-using SuperADMINISTRADOR.Core.Model.Configuracion;
-using ContApp.Contabilidad;
-using DataDynamics.ActiveReports.Toc;
-using SuperADMINISTRADOR.Contabilidad.Logica;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SuperADMINISTRADOR.Web.Utilerias;
 using DataDynamics.ActiveReports;
-using SuperADMINISTRADOR.Core.MAIN;
 
 namespace SuperADMINISTRADOR.Web.Reports {
     public partial class rptEstadoResultadosAnual : ActiveReport {

@@ -5,7 +5,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
 using VelleLio.Base;
-using SuperADMINISTRADOR.Controllers;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -4,9 +4,7 @@ using System.Reflection;
 using System.Linq;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using BusinessEntity.Common;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Helper;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

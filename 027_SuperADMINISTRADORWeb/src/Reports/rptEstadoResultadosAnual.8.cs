@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using DataDynamics.ActiveReports.ActiveReport3D.Chart.Series;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Chart;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Chart.SeriesData;
 using System.Drawing;
-using DataDynamics.ActiveReports.Toc;
-using DataDynamics.ActiveReports.Discrete;
 using DataDynamics.ActiveReports.Export.Pdf;
-using DataDynamics.ActiveReports.Chart.Charting;
-using SuperADMINISTRADOR.Core.ClasesComunes;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

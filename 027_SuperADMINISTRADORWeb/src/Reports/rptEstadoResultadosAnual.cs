@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Tools;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Validation.EntityHandle;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Contabilidad;
 

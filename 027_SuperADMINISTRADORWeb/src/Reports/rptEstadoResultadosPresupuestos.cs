@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Web.Controls.Entities;
 
 
 namespace SuperADMINISTRADOR.Web.Reports {
@@ -30,7 +29,7 @@ namespace SuperADMINISTRADOR.Web.Reports {
 
 	DataDynamics.ActiveReports.TextBox txtMesPeriodo, txtRubroNombre, txtSubRubroNombre, txtSubSubSubRubroNombre,
 		txtCuentaContableNombre, txtImporte, textBox4, textBox6, txtImporteActual, textBox1,
-		txtTotalSubSubRubro, txtTotalActualSubSubRubro, textBox8, txtTotalSubRubro, txtTotalActualSubRubro,
+		txtTotalSubSubRubro, txtTotalActualSubSubRubro, textBox8,
 		textBox11, txtTotalRubro, txtTotalActualRubro, txtResultadoActualImporte, txtResultadoImporte, textBox16,
 		txtTotalSubSubRubroValue, txtTotalActualSubSubRubroValue, txtImporteValue, txtImporteActualValue,
 		txtTotalSubRubroValue, txtTotalActualSubRubroValue, txtTotalRubroValue, txtTotalActualRubroValue,

@@ -5,7 +5,6 @@ using System.Text;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Data;
 using SuperADMINISTRADOR.Web;
 using SuperADMINISTRADOR.Core;
 using Spring.Context;

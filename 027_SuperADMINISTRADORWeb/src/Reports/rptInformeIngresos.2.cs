@@ -7,7 +7,6 @@ namespace SuperADMINISTRADOR.Web.Reports
     using System.Web;
     using System.Data;
     using DataDynamics.ActiveReports.Document;
-    using VelleLio.Infraestructure.Exceptions;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Web.Controllers;
 

@@ -4,12 +4,7 @@ using System.Data;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Collections.Generic;
-using SuperADMINISTRADOR.Core.Bancos.Business.Entities;
-using SuperADMINISTRADOR.Core.Bancos.Business.Services;
-using SuperADMINISTRADOR.Core.Bancos.Services;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Shared.Entities;
-using SuperADMINISTRADOR.Core.CXC.Reports;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DataDynamics.ActiveReports;
-using VelleLio.Base.View.DAO;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Web.Reports;
 

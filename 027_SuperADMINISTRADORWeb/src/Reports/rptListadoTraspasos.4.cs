@@ -4,16 +4,13 @@ namespace SuperADMINISTRADOR.Web.Reports
     using DataDynamics.ActiveReports;
     using DataDynamics.ActiveReports.Document;
 
-    using VelleLio.Base.Util;
     using VelleLio.CFD;
-    using SuperADMINISTRADOR.Web.BussinesLogic;
     using SuperADMINISTRADOR.Core;
     using NHibernate;
     using NHibernate.Criterion;
 
     using System.Collections.Generic;
     using System.Linq;
-    using VelleLio.CFD.ControlFiscal.Parsers;
     using VelleLio.Infraestructure;
 
     public partial class rptListadoTraspasos : DataDynamics.ActiveReports.ActiveReport

@@ -1,6 +1,5 @@
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Toc;
 using NHibernate;
 using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core;

@@ -5,7 +5,6 @@ using System.Drawing;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Transform;
-using VelleLio.Base.Util;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
 using SuperADMINISTRADOR.Core;

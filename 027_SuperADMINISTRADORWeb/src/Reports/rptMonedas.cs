@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Controllers;
 
 using SuperADMINISTRADOR.Core;
 namespace SuperADMINISTRADOR.Web.Reports

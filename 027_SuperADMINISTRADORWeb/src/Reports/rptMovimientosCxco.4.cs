@@ -5,7 +5,6 @@ using DataDynamics.ActiveReports.Document;
 using Spring.Context;
 using NHibernate;
 using NHibernate.Criterion;
-using VelleLio.Base.Reporting;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

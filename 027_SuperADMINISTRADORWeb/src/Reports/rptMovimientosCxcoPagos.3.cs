@@ -6,7 +6,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
 using VelleLio.CFD;
-using VelleLio.CFD.Impl;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

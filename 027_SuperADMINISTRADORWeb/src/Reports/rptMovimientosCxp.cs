@@ -6,7 +6,6 @@ namespace SuperADMINISTRADOR.Web.Reports
 	using System.Web.UI;
 	using DataDynamics.ActiveReports;
 
-	using SuperADMINISTRADOR.Core.Dto;
 	using DataDynamics.ActiveReports.Document;
 	
 	public partial class rptMovimientosCxp : ActiveReport

@@ -4,7 +4,6 @@ using System.Drawing;
 using VelleLio.Base;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Web.Classes;
 using VelleLio.Infraestructure;
 namespace SuperADMINISTRADOR.Web.Reports
 

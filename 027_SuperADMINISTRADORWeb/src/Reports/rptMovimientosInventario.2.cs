@@ -1,8 +1,6 @@
 using System;
 using SuperADMINISTRADOR.Contabilidad;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Base;
-using SuperADMINISTRADOR.Web.Util;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 

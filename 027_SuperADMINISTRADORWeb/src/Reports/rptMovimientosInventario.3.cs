@@ -1,7 +1,5 @@
 using SuperADMINISTRADOR.Contabilidad;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Base;
-using SuperADMINISTRADOR.Web.Util;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 

@@ -1,4 +1,3 @@
-using SuperADMINISTRADOR.Core.Negocio;
 using System;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;

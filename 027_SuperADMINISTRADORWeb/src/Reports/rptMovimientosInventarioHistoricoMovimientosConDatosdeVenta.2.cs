@@ -3,8 +3,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using NHibernate;
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Core.Context;
-using SuperADMINISTRADOR.Core.Domain;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

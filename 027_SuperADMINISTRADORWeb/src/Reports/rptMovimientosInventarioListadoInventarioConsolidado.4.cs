@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Infraestructure.DAO.Axapta;
-using VelleLio.Infraestructure.DAO.Base;
-using VelleLio.Infraestructure.DAO.Implementations.Axapta;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.DAO;
 using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -1,6 +1,5 @@
 using System;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Data;
 using DataDynamics.ActiveReports.Document;
 
 namespace SuperADMINISTRADOR.Web.Reports

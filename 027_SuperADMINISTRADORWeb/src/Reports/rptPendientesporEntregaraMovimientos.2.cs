@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Toc;
 using SuperADMINISTRADOR.Core;
 using NHibernate;
 namespace SuperADMINISTRADOR.Web.Reports

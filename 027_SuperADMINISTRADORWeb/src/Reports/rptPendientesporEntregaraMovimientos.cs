@@ -3,10 +3,7 @@ using NHibernate.Linq;
 using NHibernate;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperAdministrador.Core.Model;
-using SuperAdministrador.Core.Model.Contabilidad;
 using VelleLio.Base.Data;
-using VelleLio.Base.Helpers;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -1,7 +1,6 @@
 using System;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Domain;
 using System.Collections.Generic;
 
 namespace SuperADMINISTRADOR.Web.Reports {

@@ -4,11 +4,6 @@ using System.ComponentModel;
 using System.Web;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Web.DAO;
-using SuperADMINISTRADOR.Core.DAO.Cliente;
-using SuperADMINISTRADOR.Core.DO.Cliente;
-using SuperADMINISTRADOR.Core.DO.Ventas;
-using SuperADMINISTRADOR.Core.DO.Sucursal;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -9,7 +9,6 @@ using SuperADMINISTRADOR.Core;
 
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Data;
 
 namespace SuperADMINISTRADOR.Web.Reports {
     /// <summary>

@@ -5,9 +5,7 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Drawing.Printing;
 using System.Data;
-using SuperADMINISTRADOR.BLL;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Framework;
 
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Base.Clases;
 using VelleLio.Base.Data;
 using VelleLio.CFD;
-using VelleLio.CFD.Atención_Clientes;
 using VelleLio.Infraestructure;
-using SuperADMINISTRADOR.Core.Helpers;
-using SuperADMINISTRADOR.Core.Models;
-using SuperADMINISTRADOR.Core.NHibernate;
 using SuperADMINISTRADOR.Web.Controllers;
 
 namespace SuperADMINISTRADOR.Web.Reports

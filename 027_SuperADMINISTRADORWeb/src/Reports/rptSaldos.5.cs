@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Catalogos;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Contabilidad.Catalogos;
-using SuperADMINISTRADOR.Core.CuentasXCobrar;
-using SuperADMINISTRADOR.Core.Ventas;
-using SuperADMINISTRADOR.Core.Soporte;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -3,18 +3,10 @@ namespace SuperADMINISTRADOR.Web.Reports
     public partial class rptSaldos : DataDynamics.ActiveReports.ActiveReport
 	{
         #region ActiveReport Designer generated code
-        private DataDynamics.ActiveReports.ReportHeader reportHeader1 = null;
-        private DataDynamics.ActiveReports.ReportFooter reportFooter1 = null;
         /// <summary>
         /// Subtotals find their group by its Name string, so any rename must also change the
         /// SummaryGroup value on every total in the matching footer.
         /// </summary>
-        private DataDynamics.ActiveReports.GroupHeader groupEmpresa = null;
-        private DataDynamics.ActiveReports.GroupFooter groupFooterEmpresa = null;
-        private DataDynamics.ActiveReports.GroupHeader groupSucursal = null;
-        private DataDynamics.ActiveReports.GroupFooter groupFooterSucursal = null;
-        private DataDynamics.ActiveReports.GroupHeader groupCuenta = null;
-        private DataDynamics.ActiveReports.GroupFooter groupFooterCuenta = null;
 
         // NOTE: The following procedure is required by the ActiveReports Designer
 		// It can be modified using the ActiveReports Designer.

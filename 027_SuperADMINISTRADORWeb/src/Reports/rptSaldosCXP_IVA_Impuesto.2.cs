@@ -10,8 +10,6 @@ using SuperADMINISTRADOR.Core;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Enums;
-using SuperADMINISTRADOR.Web.Helpers;
 using System.Drawing.Imaging;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -1,7 +1,4 @@
 using DataDynamics.ActiveReports;
-using SuperADMINISTRADOR.Ventas;
-using SuperADMINISTRADOR.Cobranza.Helpers;
-using SuperADMINISTRADOR.Web.Utils;
 
 namespace SuperADMINISTRADOR.Web.Reports {
 	public partial class rptSaldosCXP_IVA_Impuesto : DataDynamics.ActiveReports.ActiveReport {
@@ -227,27 +224,15 @@ namespace SuperADMINISTRADOR.Web.Reports {
         /// <summary>
         /// The field is declared with spaces, while every line around it is indented with tabs.
         /// </summary>
-        private string[] extraParams;
 
 		/// <summary>
 		/// No member in this part assigns these flags. Each starts as false by C# default until
 		/// something sets it.
 		/// </summary>
-		private bool _totales;
-		private bool _empSuc;
-		private bool _cuenta;
-		private bool _vendedor;
-		private bool _cliente;		
-		private bool _grupoCliente;
 		/// <summary>
 		/// The three _saltoHoja flags are kept apart from the grouping flags above, so a page break
 		/// can be switched on or off separately from whether its grouping is shown.
 		/// </summary>
-		private bool _saltoHojaGrupoCliente;
-		private bool _saltoHojaCuentaVendedor;
-		private bool _saltoHojaEmpresaSucursal;
-		private bool _agregarDireccion;
-		private bool _agregarTelefonos;
 
 		protected override void Dispose(bool disposing) {
 			// The block is empty, so disposing with true frees nothing beyond what the base report

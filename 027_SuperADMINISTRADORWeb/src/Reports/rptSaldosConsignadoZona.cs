@@ -5,7 +5,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Web.Reports.Modelo;
 using VelleLio.Infraestructure.Reporting.Graphic.Helpers;
-using DataDynamics.ActiveReports.Core.SummaryEngine;
 using AR = DataDynamics.ActiveReports;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -4,7 +4,6 @@ namespace SuperADMINISTRADOR.Web.Reports
 {
     partial class rptSaldos_IVA_Impuestos
 	{
-		private DataDynamics.ActiveReports.Detail detail;
 		
 		private void InitializeComponent()
 		{

@@ -6,7 +6,6 @@ using DataDynamics.ActiveReports.Document;
 using Microsoft.CSharp;
 using System.Data;
 using System.Data.SqlClient;
-using DataDynamics.ActiveReports.Toc;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Domain;
-using SuperADMINISTRADOR.Web.Classes;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

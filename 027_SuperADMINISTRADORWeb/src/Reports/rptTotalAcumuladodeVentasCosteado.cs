@@ -5,7 +5,6 @@ using System.Web;
 using log4net;
 
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Services;
 
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;

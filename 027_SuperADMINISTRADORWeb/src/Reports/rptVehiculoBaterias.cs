@@ -6,7 +6,6 @@ using System.Data;
 using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.ToolBar;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace SuperADMINISTRADOR.Web.Reports

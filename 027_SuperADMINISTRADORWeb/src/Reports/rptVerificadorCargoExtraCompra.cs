@@ -3,7 +3,6 @@ namespace SuperADMINISTRADOR.Web.Reports
     using System;
     using System.Collections.Generic;
     using SuperADMINISTRADOR.Core;
-    using SuperADMINISTRADOR.Core.Enums;
     using DataDynamics.ActiveReports;
     using DataDynamics.ActiveReports.Document;
 

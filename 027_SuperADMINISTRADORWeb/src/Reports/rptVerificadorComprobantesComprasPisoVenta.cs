@@ -5,7 +5,6 @@ using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Web.DataSets;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

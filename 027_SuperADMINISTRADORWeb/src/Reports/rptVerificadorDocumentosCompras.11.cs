@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Control;
 using SuperADMINISTRADOR.Core;
 using NHibernate;
 

@@ -5,12 +5,8 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Core.Dao;
-using VelleLio.Infraestructure.Repositories;
-using SuperADMINISTRADOR.Core.Model;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Web.Models.Reports;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -5,12 +5,6 @@ namespace SuperADMINISTRADOR.Web.Reports {
 	using System.Text;
 	using DataDynamics.ActiveReports;
 	using DataDynamics.ActiveReports.Document;
-	using VelleLio.Base.Services;
-	using VelleLio.Infraestructure.Fluent;
-	using VelleLio.Infraestructure.Mappings;
-	using VelleLio.Infraestructure.ModelMapping;
-	using SuperADMINISTRADOR.Core.Constants;
-	using SuperADMINISTRADOR.Core.Dominio.Clases;
 	
 	public partial class rptVerificadorDocumentosCompras : DataDynamics.ActiveReports.ActiveReport {
 

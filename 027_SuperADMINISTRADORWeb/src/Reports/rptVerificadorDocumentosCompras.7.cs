@@ -3,16 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using DataDynamics.ActiveReports.Document;
 using System.Web.Mvc;
-using SuperADMINISTRADOR.Web.Utils;
-using SuperADMINISTRADOR.Core.Model.Base;
 using VelleLio.Base.Utils;
-using VelleLio.Base.Interface;
-using VelleLio.Base.Contract;
 using NHibernate.Linq;
-using VelleLio.Base.Resources;
-using VelleLio.Infraestructure.Entity;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.Model;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -1,10 +1,6 @@
 using System;
-using DataDynamics.ActiveReports.Absolute;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Map;
-using DataDynamics.ActiveReports.Toc;
-using DataDynamics.ActiveReports.Barcode;
 using System.Web.Hosting;
 using SuperADMINISTRADOR.Web.Reports;
 

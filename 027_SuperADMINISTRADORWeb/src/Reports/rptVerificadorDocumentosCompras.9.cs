@@ -4,7 +4,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Core;
 using VelleLio.CFD;
-using SuperADMINISTRADOR.Web.Code;
 using VelleLio.Base;
 
 namespace SuperADMINISTRADOR.Web.Reports {

@@ -2,11 +2,6 @@ using System;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Entities;
-using SuperADMINISTRADOR.Core.Services;
-using SuperADMINISTRADOR.Core.Entities.Administrador;
-using VelleLio.Base.Querys;
-using VelleLio.Base.Services;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Domain;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Drawing.Printing;
-using SuperADMINISTRADOR.Web.Models.ModelAdmin;
-using SuperADMINISTRADOR.Web.App_Code.Infraestructure;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 

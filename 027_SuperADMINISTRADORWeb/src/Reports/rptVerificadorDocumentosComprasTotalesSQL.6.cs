@@ -10,9 +10,7 @@ using SuperADMINISTRADOR.Core;
 using NHibernate;
 using NHibernate.Transform;
 using NHibernate.Stat;
-using VelleLio.Infraestructure.Persistencia.NHibernate;
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Core.Facturas;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -2,8 +2,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using VelleLio.Infraestructure;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Enums;
-using SuperADMINISTRADOR.Advertencias;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

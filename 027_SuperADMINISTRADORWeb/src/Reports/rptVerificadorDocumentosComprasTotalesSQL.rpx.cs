@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperAdmin.Model;
-using AccesoDatos;
 using System.Data;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -10,9 +10,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Web.Configuration;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Systems.Comun;
-using SuperADMINISTRADOR.Core.Systems.Configuracion;
-using SuperADMINISTRADOR.Core.Systems.Facturas;
 
 namespace SuperADMINISTRADOR.Web.Reports {
     public partial class rptVerificadorDocumentosVentas : DataDynamics.ActiveReports.ActiveReport {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Viewer;
 using NHibernate;
-using SuperADMINISTRADOR.Core.Util;
 using System.Collections;
 
 namespace SuperADMINISTRADOR.Web.Reports
@@ -19,37 +17,10 @@ namespace SuperADMINISTRADOR.Web.Reports
         private string dateFieldgrupos = string.Empty;
         private bool EmpresaVisible = false;
         int idEmpresa=0;
-        decimal [] TotalesExentoIva = new decimal[16];
-        decimal [] TotalesTasa0= new decimal[16];
-        decimal [] TotalesGravadoIva= new decimal[16];
-        decimal [] TotalesIEPS= new decimal[16];
-        decimal [] TotalesImpuestoLocal= new decimal[16];
-        decimal [] TotalesISRRetenido= new decimal[16];
-        decimal [] TotalesIVARetenido= new decimal[16];
-        decimal [] TotalIepsGasDisel = new decimal[16];
 
-        bool[] TotalExistExentoIva = new bool[16];
-        bool[] TotalExistTasa0 = new bool[16];
-        bool[] TotalExistGravadoIva = new bool[16];
-        bool[] TotalExistEIEPS = new bool[16];
-        bool[] TotalExistImpuestoLocal = new bool[16];
-        bool[] TotalExistISRRetenido = new bool[16];
-        bool[] TotalExistIVARetenido = new bool[16];
-        bool[] TotalExistDescuentoGlobal = new bool[16];
 
-        decimal[] TotalesPorcGravadoIva = new decimal[16];
-        decimal[] TotalesPorcIEPS = new decimal[16];
-        decimal[] TotalesPorcImpuestoLocal = new decimal[16];
-        decimal[] TotalesPorcISRRetenido = new decimal[16];
-        decimal[] TotalesPorcIVARetenido = new decimal[16];
         decimal[] TotalesPorcDescuentoGlobal = new decimal[16];
 
-        decimal[] PorcentageGravadoIva = new decimal[16];
-        decimal[] PorcentageIEPS = new decimal[16];
-        decimal[] PorcentageImpuestoLocal = new decimal[16];
-        decimal[] PorcentageISRRetenido = new decimal[16];
-        decimal[] PorcentageIVARetenido = new decimal[16];
-        decimal[] PorcentageDescuentoGlobal = new decimal[16];
 
         decimal IVATraslad = 0;
         decimal IVATrasladT = 0;
@@ -68,7 +39,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         decimal DescuentoGlobal = 0;
         decimal IepsGasDisel = 0;
 
-        int[] contArticulo = new int[16];
 
         /// <summary>
         /// Counts one formatted detail line into all 16 counters at once.
@@ -294,7 +264,6 @@ namespace SuperADMINISTRADOR.Web.Reports
 
         int _i = 0;
         private int contador = 0;
-        private bool mostrarTotalesKilos = false;
         private bool mostrarDescripcionAdicionalRenglon = false;
         private bool mostrarPromedioArticulo = false;
 

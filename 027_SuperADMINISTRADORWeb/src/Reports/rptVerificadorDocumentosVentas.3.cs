@@ -15,28 +15,12 @@ namespace SuperADMINISTRADOR.Web.Reports
         private string[] _parametros;
 
         private DataDynamics.ActiveReports.GroupHeader groupHeaderFolio;
-        private DataDynamics.ActiveReports.GroupFooter groupFooterFolio;
-        private DataDynamics.ActiveReports.TextBox txtFolIVA;
         private DataDynamics.ActiveReports.TextBox lblFolIVA;
-        private DataDynamics.ActiveReports.TextBox txtFolIEPS;
-        private DataDynamics.ActiveReports.TextBox txtFolISRRet;
         private DataDynamics.ActiveReports.TextBox lblFolIEPS;
-        private DataDynamics.ActiveReports.TextBox lblFolISRRet;
-        private DataDynamics.ActiveReports.TextBox txtFolIVARet;
-        private DataDynamics.ActiveReports.TextBox lblFolIVARet;
         private DataDynamics.ActiveReports.TextBox textBox130;
         private DataDynamics.ActiveReports.TextBox lblFolTotalGlobal;
-        private DataDynamics.ActiveReports.TextBox txtFolTotalGlobal;
-        private DataDynamics.ActiveReports.TextBox txtRegistrosFol;
-        private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalFol;
-        private DataDynamics.ActiveReports.TextBox lblFolDescGlobal;
-        private DataDynamics.ActiveReports.TextBox txtFolDescGlobal;
         private DataDynamics.ActiveReports.TextBox textBox139;
-        private DataDynamics.ActiveReports.TextBox txtFolExento;
-        private DataDynamics.ActiveReports.TextBox txtFolTasa0;
-        private DataDynamics.ActiveReports.TextBox txtFolGravado;
         private DataDynamics.ActiveReports.TextBox lblFolIEPSesp;
-        private DataDynamics.ActiveReports.TextBox txtFolIEPSesp;
         private DataDynamics.ActiveReports.TextBox textBox148;
         private DataDynamics.ActiveReports.TextBox txtCantidadFol;
         private DataDynamics.ActiveReports.TextBox lblFolTasa0;
@@ -56,16 +40,11 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// Every per-group array is read and reset at index itep (4), so each one needs at least
         /// five elements.
         /// </summary>
-        private decimal[] TotalesExentoIva, TotalesTasa0, TotalesGravadoIva, TotalesIEPS, TotalesImpuestoLocal, TotalesISRRetenido, TotalesIVARetenido, TotalIepsGasDisel;
         /// <summary>
         /// The flags decide whether each footer row is shown; they are cleared after each folio
         /// footer so the next group starts empty.
         /// </summary>
-        private bool[] TotalExistExentoIva, TotalExistTasa0, TotalExistGravadoIva, TotalExistEIEPS, TotalExistImpuestoLocal, TotalExistISRRetenido, TotalExistIVARetenido, TotalExistDescuentoGlobal;
-        private decimal[] TotalesPorcGravadoIva, TotalesPorcIEPS, TotalesPorcImpuestoLocal, TotalesPorcISRRetenido, TotalesPorcIVARetenido;
-        private decimal[] PorcentageGravadoIva, PorcentageIEPS, PorcentageImpuestoLocal, PorcentageISRRetenido, PorcentageIVARetenido, PorcentageDescuentoGlobal;
 
-        private Boolean mostrarTotalesKilos;
         
         /// <summary>
         /// Hides the optional tax rows and counts the hidden rows. It then moves the remaining rows

@@ -2,8 +2,6 @@
 
 using System;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Core.VO;
-using DataDynamics.ActiveReports.ExportFormat;
 using DataDynamics.ActiveReports;
 using System.Drawing;
 

@@ -4,13 +4,10 @@ using System.Web;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
-using Resources;
 using VelleLio.Base;
 using SuperADMINISTRADOR.Core;
 using VelleLio.CFD;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Web.Helpers;
-using SuperADMINISTRADOR.Core.Reports;
 
 
 namespace SuperADMINISTRADOR.Web.Reports

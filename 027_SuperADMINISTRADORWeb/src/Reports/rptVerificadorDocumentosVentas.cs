@@ -1,12 +1,10 @@
 using System.Web;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Web.SuperAdministrador;
 using VelleLio.Base;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
-using VelleLio.Base.LINQ;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {
@@ -17,7 +15,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// happens wherever they are read. A value that fails to parse has to be handled at that
         /// point, not here.
         /// </summary>
-        private string[] _parametros;
         /// <summary>
         /// NHibernate ISession used by this report. A session is not thread-safe, so one report
         /// instance and its session should not be shared across threads or concurrent requests.
@@ -365,8 +362,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// <summary>
         /// Folio and series group pairs. The Fol totals belong to the folio footer.
         /// </summary>
-        private GroupHeader groupHeaderFolio;
-        private GroupFooter groupFooterFolio;
         private GroupHeader groupHeaderSerie;
         private GroupFooter groupFooterSerie;
         private TextBox textBox45;
@@ -403,36 +398,11 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox textBox72;
         private TextBox txtComprobantesTra;
         private TextBox txtCantidadTra;
-        private TextBox txtFolIVA;
-        private TextBox lblFolIVA;
-        private TextBox txtFolIEPS;
-        private TextBox txtFolISRRet;
-        private TextBox lblFolIEPS;
-        private TextBox lblFolISRRet;
-        private TextBox txtFolIVARet;
-        private TextBox lblFolIVARet;
-        private TextBox textBox130;
-        private TextBox lblFolTotalGlobal;
-        private TextBox txtFolTotalGlobal;
-        private TextBox txtRegistrosFol;
-        private TextBox txtSubTotalGlobalFol;
-        private TextBox lblFolDescGlobal;
-        private TextBox txtFolDescGlobal;
-        private TextBox textBox139;
-        private TextBox txtFolExento;
-        private TextBox txtFolTasa0;
-        private TextBox txtFolGravado;
-        private TextBox lblFolIEPSesp;
-        private TextBox txtFolIEPSesp;
-        private TextBox textBox148;
-        private TextBox txtCantidadFol;
         /// <summary>
         /// Captions for the Tasa0 and GravadoIVA totals, one pair per level.
         /// </summary>
         private TextBox lblDocTasa0;
         private TextBox lblDocGravadoIVA;
-        private TextBox lblFolTasa0;
-        private TextBox lblFolGravadoIVA;
         private TextBox lblGenTasa0;
         private TextBox lblGenGravadoIVA;
         private TextBox lblSucTasa0;
@@ -463,7 +433,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox lblArtExento;
         private TextBox lblDocExento;
         private TextBox lblTraExento;
-        private TextBox lblFolExento;
         /// <summary>
         /// Numbered textBox controls get no meaning from their names. Their role comes from where
         /// they sit in the designer layout, so check it there before reusing or deleting one.
@@ -478,9 +447,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox textBox20;
         private TextBox textBox12;
         private TextBox textBox28;
-        private TextBox textBox3;
-        private TextBox textBox4;
-        private TextBox textBox6;
         private TextBox textBox7;
         private TextBox textBox9;
         private TextBox textBox10;
@@ -499,10 +465,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox textBox26;
         private TextBox textBox27;
         private TextBox textBox30;
-        private TextBox textBox31;
-        private TextBox textBox32;
-        private TextBox textBox33;
-        private TextBox textBox38;
         private TextBox textBox43;
         private TextBox textBox44;
         private TextBox textBox47;
@@ -597,9 +559,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox textBox162;
         private TextBox textBox163;
         private TextBox textBox164;
-        private TextBox textBox165;
-        private TextBox textBox166;
-        private TextBox textBox167;
         private TextBox textBox124;
         /// <summary>
         /// The Usu block repeats the per-level total set with its own captions and counters.
@@ -698,12 +657,10 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox textBox202;
         private TextBox textBox203;
         private GroupFooter groupFooterGrupo;
-        private GroupHeader groupHeaderGrupoTipo;
         private TextBox textBox204;
         private TextBox textBox205;
         private TextBox textBox206;
         private TextBox textBox207;
-        private GroupFooter groupFooterGrupoTipo;
         /// <summary>
         /// A further run of numbered controls, not in numeric order. Their order here has no effect
         /// on layout.
@@ -744,37 +701,12 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox textBox277;
         private TextBox textBox278;
         private TextBox textBox208;
-        private TextBox textBox209;
-        private TextBox textBox210;
-        private TextBox textBox211;
-        private TextBox textBox212;
-        private TextBox textBox213;
-        private TextBox textBox214;
-        private TextBox textBox215;
-        private TextBox textBox216;
-        private TextBox textBox217;
         private TextBox textBox218;
-        private TextBox textBox219;
-        private TextBox textBox220;
         private TextBox textBox221;
-        private TextBox textBox222;
-        private TextBox textBox223;
-        private TextBox textBox224;
-        private TextBox textBox225;
-        private TextBox textBox226;
-        private TextBox textBox228;
-        private TextBox textBox229;
-        private TextBox textBox230;
-        private TextBox textBox231;
         private TextBox textBox232;
         private TextBox textBox233;
         private TextBox textBox234;
-        private TextBox textBox235;
-        private TextBox textBox236;
         private TextBox textBox237;
-        private TextBox textBox238;
-        private TextBox textBox239;
-        private TextBox textBox240;
         private TextBox textBox241;
         private TextBox textBox242;
         private TextBox textBox243;
@@ -802,8 +734,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox textBox283;
         private TextBox textBox293;
         private TextBox textBox294;
-        private TextBox textBox281;
-        private TextBox textBox282;
         private TextBox textBox287;
         private TextBox textBox288;
         private TextBox textBox295;
@@ -812,8 +742,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox textBox302;
         private TextBox textBox291;
         private TextBox textBox292;
-        private TextBox textBox289;
-        private TextBox textBox290;
         private TextBox textBox317;
         private TextBox textBox318;
         private TextBox textBox313;

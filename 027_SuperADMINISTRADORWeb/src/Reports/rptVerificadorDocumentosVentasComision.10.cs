@@ -1,8 +1,5 @@
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Modelo;
-using SuperADMINISTRADOR.Core.Negocio;
-using SuperADMINISTRADOR.Retenciones.Negocio;
 using System;
 
 

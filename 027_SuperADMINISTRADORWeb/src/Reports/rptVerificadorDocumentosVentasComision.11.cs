@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Base.Business.Objects;
-using VelleLio.Base.Business.Logic;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -7,7 +7,7 @@ using DataDynamics.ActiveReports.Document;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {
-	public class rptVerificadorDocumentosVentasComision : DataDynamics.ActiveReports.ActiveReport
+	public partial class rptVerificadorDocumentosVentasComision : DataDynamics.ActiveReports.ActiveReport
 	{
 		private GroupHeader groupHeaderVendedor;
 		private GroupFooter groupFooterVendedor;

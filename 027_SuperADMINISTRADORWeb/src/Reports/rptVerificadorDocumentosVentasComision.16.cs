@@ -12,10 +12,8 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using NHibernate;
 using Spring.Context;
-using SuperADMINISTRADOR.Core.Domain;
 using NHibernate.Criterion;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Util;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -3,10 +3,7 @@ using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
-using SuperADMINISTRADOR.Sistema;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Web.DataSets;
-using SuperADMINISTRADOR.Diseños;
 using SuperADMINISTRADOR.Web.Models;
 
 namespace SuperADMINISTRADOR.Web.Reports

@@ -1,9 +1,6 @@
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Domain.Reportes.Contabilidad;
 using System.Data.OleDb;
-using VelleLio.Infraestructure.Modules.Supervisor;
-using SuperADMINISTRADOR.Core.Domain.Reportes.Ventas;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

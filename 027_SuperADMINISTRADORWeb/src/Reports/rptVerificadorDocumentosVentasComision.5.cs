@@ -7,14 +7,8 @@ using System.Web.UI.WebControls;
 using ClosedXML.Excel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using VelleLio.Infraestructure.Connection;
-using VelleLio.CFD.Base.Cmn;
-using VelleLio.CFD.Base.Domain;
-using VelleLio.CFD.Base.PersistentDomain;
 using System.Data.SqlClient;
 using System.Data;
-using VelleLio.Pdf;
-using VelleLio.CFD.Core.Cmn;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

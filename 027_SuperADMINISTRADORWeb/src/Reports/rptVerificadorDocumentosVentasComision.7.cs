@@ -1,13 +1,7 @@
 using System;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Clases;
-using SuperADMINISTRADOR.Core.Dominio;
-using SuperADMINISTRADOR.Core.Abstract;
-using SuperADMINISTRADOR.Web.Helpers;
 using NHibernate.Linq;
-using SuperADMINISTRADOR.Web.Services;
-using SuperADMINISTRADOR.Core.MetodosExtensionDominio;
 using System.Web.Mvc;
 using Microsoft.Web.Administration;
 using SuperADMINISTRADOR.Validation;
@@ -272,42 +266,11 @@ namespace SuperADMINISTRADOR.Web.Reports
         string dateFieldgrupos = string.Empty;
         bool EmpresaVisible = false;
         int idEmpresa = 0;
-        decimal[] TotalesExentoIva = new decimal[12];
-        decimal[] TotalesTasa0 = new decimal[12];
-        decimal[] TotalesGravadoIva = new decimal[12];
-        decimal[] TotalesIEPS = new decimal[12];
-        decimal[] TotalesImpuestoLocal = new decimal[12];
-        decimal[] TotalesISRRetenido = new decimal[12];
-        decimal[] TotalesIVARetenido = new decimal[12];
-        decimal[] TotalIepsGasDisel = new decimal[12];
 
-        bool[] TotalExistExentoIva = new bool[12];
-        bool[] TotalExistTasa0 = new bool[12];
-        bool[] TotalExistGravadoIva = new bool[12];
-        bool[] TotalExistEIEPS = new bool[12];
-        bool[] TotalExistImpuestoLocal = new bool[12];
-        bool[] TotalExistISRRetenido = new bool[12];
-        bool[] TotalExistIVARetenido = new bool[12];
-        bool[] TotalExistDescuentoGlobal = new bool[12];
 
-        decimal[] TotalesPorcGravadoIva = new decimal[12];
-        decimal[] TotalesPorcIEPS = new decimal[12];
-        decimal[] TotalesPorcImpuestoLocal = new decimal[12];
-        decimal[] TotalesPorcISRRetenido = new decimal[12];
-        decimal[] TotalesPorcIVARetenido = new decimal[12];
         decimal[] TotalesPorcDescuentoGlobal = new decimal[12];
 
-        decimal[] PorcentageGravadoIva = new decimal[12];
-        decimal[] PorcentageIEPS = new decimal[12];
-        decimal[] PorcentageImpuestoLocal = new decimal[12];
-        decimal[] PorcentageISRRetenido = new decimal[12];
-        decimal[] PorcentageIVARetenido = new decimal[12];
-        decimal[] PorcentageDescuentoGlobal = new decimal[12];
 
-        decimal[] TotalSumaVendedor = new decimal[12];
-        decimal[] TotalSumaTrabajador = new decimal[12];
-        decimal[] PorcentageSumaVendedor = new decimal[12];
-        decimal[] PorcentageSumaTrabajador = new decimal[12];
 
         decimal IVATraslad = 0;
         decimal IVATrasladT = 0;
@@ -329,7 +292,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         decimal ComTrabajador = 0;
         decimal PorVendedor = 0;
         decimal PorTrabajador = 0;
-        int[] contArticulo = new int[12];
 
         int _i = 0;
         int contador = 0;

@@ -3,12 +3,9 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.ServiceModel;
 using System.Drawing;
-using SuperADMINISTRADOR.Web.Services;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Utils;
-using DataDynamics.ActiveReports.Extensibility.Barcode;
 using System.Diagnostics.CodeAnalysis;
-using DataDynamics.ActiveReports.BarCode;
 using System.Collections;
 using NHibernate.Expression;
 

@@ -71,12 +71,8 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.Detail detail;
         private DataDynamics.ActiveReports.TextBox textBox2;
         private DataDynamics.ActiveReports.TextBox textBox46;
-        private DataDynamics.ActiveReports.GroupHeader groupHeaderFecha;
-        private DataDynamics.ActiveReports.GroupFooter groupFooterFecha;
         private DataDynamics.ActiveReports.GroupHeader groupHeaderCliente;
         private DataDynamics.ActiveReports.GroupFooter groupFooterCliente;
-        private DataDynamics.ActiveReports.GroupHeader groupHeaderVendedor;
-        private DataDynamics.ActiveReports.GroupFooter groupFooterVendedor;
         private DataDynamics.ActiveReports.GroupHeader groupHeaderArticulo;
         private DataDynamics.ActiveReports.GroupFooter groupFooterArticulo;
         private DataDynamics.ActiveReports.GroupHeader groupHeaderDocumento;
@@ -109,16 +105,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox lblEmpTotalGlobal;
         private DataDynamics.ActiveReports.TextBox txtEmpTotalGlobal;
         private DataDynamics.ActiveReports.TextBox textBox74;
-        private DataDynamics.ActiveReports.TextBox txtFecIVA;
-        private DataDynamics.ActiveReports.TextBox lblFecIVA;
-        private DataDynamics.ActiveReports.TextBox txtFecIEPS;
-        private DataDynamics.ActiveReports.TextBox txtFecISRRet;
-        private DataDynamics.ActiveReports.TextBox lblFecIEPS;
-        private DataDynamics.ActiveReports.TextBox lblFecISRRet;
-        private DataDynamics.ActiveReports.TextBox txtFecIVARet;
-        private DataDynamics.ActiveReports.TextBox lblFecIVARet;
         private DataDynamics.ActiveReports.TextBox textBox108;
-        private DataDynamics.ActiveReports.TextBox lblFecTotalGlobal;
         private DataDynamics.ActiveReports.TextBox textBox109;
         private DataDynamics.ActiveReports.TextBox txtCliIVA;
         private DataDynamics.ActiveReports.TextBox lblCliIVA;
@@ -132,17 +119,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox lblCliTotalGlobal;
         private DataDynamics.ActiveReports.TextBox txtCliTotalGlobal;
         private DataDynamics.ActiveReports.TextBox textBox201;
-        private DataDynamics.ActiveReports.TextBox txtVenIVA;
-        private DataDynamics.ActiveReports.TextBox lblVenIVA;
-        private DataDynamics.ActiveReports.TextBox txtVenIEPS;
-        private DataDynamics.ActiveReports.TextBox txtVenISRRet;
-        private DataDynamics.ActiveReports.TextBox lblVenIEPS;
-        private DataDynamics.ActiveReports.TextBox lblVenISRRet;
-        private DataDynamics.ActiveReports.TextBox txtVenIVARet;
-        private DataDynamics.ActiveReports.TextBox lblVenIVARet;
         private DataDynamics.ActiveReports.TextBox textBox227;
-        private DataDynamics.ActiveReports.TextBox lblVenTotalGlobal;
-        private DataDynamics.ActiveReports.TextBox txtVenTotalGlobal;
         /// <summary>
         /// The item-level boxes split the line amount into exempt, zero-rate and taxed (gravado)
         /// parts alongside the IVA, IEPS and retention figures. The same breakdown repeats at every
@@ -185,9 +162,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// </summary>
         private DataDynamics.ActiveReports.TextBox txtRegistrosSuc;
         private DataDynamics.ActiveReports.TextBox txtRegistrosEmp;
-        private DataDynamics.ActiveReports.TextBox txtRegistrosFec;
         private DataDynamics.ActiveReports.TextBox txtRegistrosCli;
-        private DataDynamics.ActiveReports.TextBox txtRegistrosVen;
         private DataDynamics.ActiveReports.TextBox txtRegistrosArt;
         private DataDynamics.ActiveReports.TextBox txtRegistrosDoc;
         private DataDynamics.ActiveReports.TextBox textBox34;
@@ -201,7 +176,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// through it.
         /// </summary>
         public DataDynamics.ActiveReports.TextBox txtSucTotalGlobal;
-        private DataDynamics.ActiveReports.TextBox txtFecTotalGlobal;
         /// <summary>
         /// This is the second company header/footer pair, distinct from groupEmpresa and
         /// footerEmpresa declared above.
@@ -229,9 +203,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalGen;
         private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalSuc;
         private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalEmp;
-        private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalFec;
         private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalCli;
-        private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalVen;
         private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalArt;
         private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalDoc;
         private DataDynamics.ActiveReports.GroupHeader groupHeaderTrabajador;
@@ -293,15 +265,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox txtEmpGravado;
         private DataDynamics.ActiveReports.TextBox lblEmpIEPSesp;
         private DataDynamics.ActiveReports.TextBox txtEmpIEPSesp;
-        private DataDynamics.ActiveReports.TextBox lblFecDescGlobal;
-        private DataDynamics.ActiveReports.TextBox txtFecDescGlobal;
         private DataDynamics.ActiveReports.TextBox textBox107;
-        private DataDynamics.ActiveReports.TextBox lblFecExento;
-        private DataDynamics.ActiveReports.TextBox txtFecExento;
-        private DataDynamics.ActiveReports.TextBox txtFecTasa0;
-        private DataDynamics.ActiveReports.TextBox txtFecGravado;
-        private DataDynamics.ActiveReports.TextBox lblFecIEPSesp;
-        private DataDynamics.ActiveReports.TextBox txtFecIEPSesp;
         private DataDynamics.ActiveReports.TextBox lblCliDescGlobal;
         private DataDynamics.ActiveReports.TextBox txtCliDescGlobal;
         private DataDynamics.ActiveReports.TextBox textBox87;
@@ -312,14 +276,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox lblCliIEPSesp;
         private DataDynamics.ActiveReports.TextBox txtCliIEPSesp;
         private DataDynamics.ActiveReports.TextBox textBox70;
-        private DataDynamics.ActiveReports.TextBox lblVenDescGlobal;
-        private DataDynamics.ActiveReports.TextBox txtVenDescGlobal;
-        private DataDynamics.ActiveReports.TextBox lblVenExento;
-        private DataDynamics.ActiveReports.TextBox txtVenExento;
-        private DataDynamics.ActiveReports.TextBox txtVenTasa0;
-        private DataDynamics.ActiveReports.TextBox txtVenGravado;
-        private DataDynamics.ActiveReports.TextBox lblVenIEPSesp;
-        private DataDynamics.ActiveReports.TextBox txtVenIEPSesp;
         private DataDynamics.ActiveReports.TextBox txtArtDescGlobal;
         private DataDynamics.ActiveReports.TextBox txtArtGravado;
         private DataDynamics.ActiveReports.TextBox lblArtIEPSesp;
@@ -350,7 +306,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// footers total across folios.
         /// </summary>
         private DataDynamics.ActiveReports.GroupHeader groupHeaderFolio;
-        private DataDynamics.ActiveReports.GroupFooter groupFooterFolio;
         private DataDynamics.ActiveReports.GroupHeader groupHeaderSerie;
         private DataDynamics.ActiveReports.GroupFooter groupFooterSerie;
         private DataDynamics.ActiveReports.TextBox txtVendedor;
@@ -377,43 +332,24 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox txtCantidadEmp;
         private DataDynamics.ActiveReports.TextBox textBox65;
         private DataDynamics.ActiveReports.TextBox txtComprobantesFec;
-        private DataDynamics.ActiveReports.TextBox txtCantidadFec;
         private DataDynamics.ActiveReports.TextBox textBox83;
         private DataDynamics.ActiveReports.TextBox txtComprobantesCli;
         private DataDynamics.ActiveReports.TextBox txtCantidadCli;
         private DataDynamics.ActiveReports.TextBox textBox81;
         private DataDynamics.ActiveReports.TextBox txtComprobantesVen;
-        private DataDynamics.ActiveReports.TextBox txtCantidadVen;
         private DataDynamics.ActiveReports.TextBox textBox89;
         private DataDynamics.ActiveReports.TextBox txtComprobantesDoc;
         private DataDynamics.ActiveReports.TextBox txtCantidadDoc;
         private DataDynamics.ActiveReports.TextBox textBox72;
         private DataDynamics.ActiveReports.TextBox txtComprobantesTra;
         private DataDynamics.ActiveReports.TextBox txtCantidadTra;
-        private DataDynamics.ActiveReports.TextBox txtFolIVA;
-        private DataDynamics.ActiveReports.TextBox lblFolIVA;
-        private DataDynamics.ActiveReports.TextBox txtFolIEPS;
-        private DataDynamics.ActiveReports.TextBox txtFolISRRet;
         private DataDynamics.ActiveReports.TextBox lblFolIEPS;
-        private DataDynamics.ActiveReports.TextBox lblFolISRRet;
-        private DataDynamics.ActiveReports.TextBox txtFolIVARet;
-        private DataDynamics.ActiveReports.TextBox lblFolIVARet;
         private DataDynamics.ActiveReports.TextBox textBox130;
         private DataDynamics.ActiveReports.TextBox lblFolTotalGlobal;
-        private DataDynamics.ActiveReports.TextBox txtFolTotalGlobal;
-        private DataDynamics.ActiveReports.TextBox txtRegistrosFol;
-        private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalFol;
-        private DataDynamics.ActiveReports.TextBox lblFolDescGlobal;
-        private DataDynamics.ActiveReports.TextBox txtFolDescGlobal;
         private DataDynamics.ActiveReports.TextBox textBox139;
         private DataDynamics.ActiveReports.TextBox lblFolExento;
-        private DataDynamics.ActiveReports.TextBox txtFolExento;
-        private DataDynamics.ActiveReports.TextBox txtFolTasa0;
-        private DataDynamics.ActiveReports.TextBox txtFolGravado;
         private DataDynamics.ActiveReports.TextBox lblFolIEPSesp;
-        private DataDynamics.ActiveReports.TextBox txtFolIEPSesp;
         private DataDynamics.ActiveReports.TextBox textBox148;
-        private DataDynamics.ActiveReports.TextBox txtCantidadFol;
         private DataDynamics.ActiveReports.TextBox lblDocTasa0;
         private DataDynamics.ActiveReports.TextBox lblDocGravadoIVA;
         private DataDynamics.ActiveReports.TextBox lblFolTasa0;
@@ -424,12 +360,8 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox lblSucGravadoIVA;
         private DataDynamics.ActiveReports.TextBox lblEmpTasa0;
         private DataDynamics.ActiveReports.TextBox lblEmpGravadoIVA;
-        private DataDynamics.ActiveReports.TextBox lblFecTasa0;
-        private DataDynamics.ActiveReports.TextBox lblFecGravadoIVA;
         private DataDynamics.ActiveReports.TextBox lblCliTasa0;
         private DataDynamics.ActiveReports.TextBox lblCliGravadoIVA;
-        private DataDynamics.ActiveReports.TextBox lblVenTasa0;
-        private DataDynamics.ActiveReports.TextBox lblVenGravadoIVA;
         private DataDynamics.ActiveReports.TextBox lblArtTasa0;
         private DataDynamics.ActiveReports.TextBox lblArtGravadoIVA;
         private DataDynamics.ActiveReports.TextBox lblTraTasa0;
@@ -449,12 +381,8 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox txtTotTrabajadorSuc;
         private DataDynamics.ActiveReports.TextBox txtTotVendedorEmp;
         private DataDynamics.ActiveReports.TextBox txtTotTrabajadorEmp;
-        private DataDynamics.ActiveReports.TextBox txtTotVendedorFec;
-        private DataDynamics.ActiveReports.TextBox txtTotTrabajadorFec;
         private DataDynamics.ActiveReports.TextBox txtTotVendedorCli;
         private DataDynamics.ActiveReports.TextBox txtTotTrabajadorCli;
-        private DataDynamics.ActiveReports.TextBox txtTotVendedorVen;
-        private DataDynamics.ActiveReports.TextBox txtTotTrabajadorVen;
         private DataDynamics.ActiveReports.TextBox txtTotVendedorArt;
         private DataDynamics.ActiveReports.TextBox txtTotTrabajadorArt;
         private DataDynamics.ActiveReports.TextBox txtTotTrabajadorTra;
@@ -473,12 +401,8 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox txtPorcTrabajadorSuc;
         private DataDynamics.ActiveReports.TextBox txtPorcVendedorEmp;
         private DataDynamics.ActiveReports.TextBox txtPorcTrabajadorEmp;
-        private DataDynamics.ActiveReports.TextBox txtPorcVendedorFec;
-        private DataDynamics.ActiveReports.TextBox txtPorcTrabajadorFec;
         private DataDynamics.ActiveReports.TextBox txtPorcVendedorCli;
         private DataDynamics.ActiveReports.TextBox txtPorcTrabajadorCli;
-        private DataDynamics.ActiveReports.TextBox txtPorcVendedorVen;
-        private DataDynamics.ActiveReports.TextBox txtPorcTrabajadorVen;
         private DataDynamics.ActiveReports.TextBox txtPorcVendedorArt;
         private DataDynamics.ActiveReports.TextBox txtPorcTrabajadorArt;
         private DataDynamics.ActiveReports.TextBox txtPorcVendedorDoc;
@@ -493,7 +417,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// The report parameters are held as a plain string array. Their meaning depends on
         /// position, so callers and readers must agree on the order of entries.
         /// </summary>
-        private string[] _parametros;
         /// <summary>
         /// This is the NHibernate session used by the report. Dispose below does not close or
         /// dispose it.

@@ -3,7 +3,6 @@ namespace SuperADMINISTRADOR.Web.Reports
 	using System;
 	using DataDynamics.ActiveReports;
 	using DataDynamics.ActiveReports.Document;
-	using VelleLio.Base.Util;
 
 	public partial class rptVerificadorDocumentosVentasResumido : DataDynamics.ActiveReports.ActiveReport
 	{

@@ -4,9 +4,6 @@ namespace SuperADMINISTRADOR.Web.Reports
 	using System.Web;
 	using DataDynamics.ActiveReports;
 	using DataDynamics.ActiveReports.Document;
-	using Core;
-	using Core.Reports.Parameters;
-	using Helpers;
 	
 	public partial class rptVerificadorDocumentosVentasResumido : DataDynamics.ActiveReports.ActiveReport 
 	{

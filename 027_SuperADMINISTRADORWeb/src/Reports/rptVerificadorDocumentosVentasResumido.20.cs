@@ -7,20 +7,10 @@ namespace SuperADMINISTRADOR.Web.Reports
 	using DataDynamics.ActiveReports.Document;
 	using DataDynamics.ActiveReports.Export.Pdf;
 	using DataDynamics.ActiveReports.Export.Xls;
-	using DataDynamics.ActiveReports.Chart;
 
-    using VelleLio.Infraestructure.Communications;
-    using SuperADMINISTRADOR.Core.Misc.Configuration;
-    using SuperADMINISTRADOR.Core.Misc.Configuration.Elements;
 
-    using SuperADMINISTRADOR.Core.Reports;
-	using SuperADMINISTRADOR.Core.Domain;
-	using SuperADMINISTRADOR.Core.Helper;
-	using SuperADMINISTRADOR.Core.Data;
-	using SuperADMINISTRADOR.Core.Validation;
 	using NHibernate;
 	using NHibernate.Dialect.Function;
-	using SuperADMINISTRADOR.Core.Facturacion.Services;
 	#endregion
 
 	public partial class rptVerificadorDocumentosVentasResumido : ActiveReport

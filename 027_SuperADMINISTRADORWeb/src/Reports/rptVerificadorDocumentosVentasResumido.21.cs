@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Data;
 using DataDynamics.ActiveReports.Document;
 
 namespace SuperADMINISTRADOR.Web.Reports

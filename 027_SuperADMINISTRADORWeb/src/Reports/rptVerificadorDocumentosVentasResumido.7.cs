@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Domain.Timbrado;
 using Result = System.Collections.Generic.KeyValuePair<bool, System.String>;
 
 namespace SuperADMINISTRADOR.Web.Reports
@@ -12,9 +11,8 @@ namespace SuperADMINISTRADOR.Web.Reports
     /// Summarized sales-document check report. The customer group footer shows only the tax rows
     /// that occurred and closes the gaps left by hidden rows.
     /// </summary>
-    public class rptVerificadorDocumentosVentasResumido : DataDynamics.ActiveReports.ActiveReport
+    public partial class rptVerificadorDocumentosVentasResumido : DataDynamics.ActiveReports.ActiveReport
     {
-        string[] _parametros;
         private DataDynamics.ActiveReports.GroupHeader groupHeaderCliente;
         private DataDynamics.ActiveReports.GroupFooter groupFooterCliente;
         private DataDynamics.ActiveReports.TextBox txtCliIVA;
@@ -36,25 +34,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         private DataDynamics.ActiveReports.TextBox txtCliGravado;
         private DataDynamics.ActiveReports.TextBox lblCliIEPSesp;
         private DataDynamics.ActiveReports.TextBox txtCliIEPSesp;
-        private DataDynamics.ActiveReports.TextBox txtDocExento;
-        private DataDynamics.ActiveReports.GroupFooter groupFooterFolio;
         private DataDynamics.ActiveReports.TextBox txtCantidadCli;
-        private DataDynamics.ActiveReports.TextBox txtFolIVA;
-        private DataDynamics.ActiveReports.TextBox txtFolIEPS;
-        private DataDynamics.ActiveReports.TextBox txtFolISRRet;
-        private DataDynamics.ActiveReports.TextBox lblFolISRRet;
-        private DataDynamics.ActiveReports.TextBox txtFolIVARet;
-        private DataDynamics.ActiveReports.TextBox lblFolIVARet;
-        private DataDynamics.ActiveReports.TextBox txtFolTotalGlobal;
-        private DataDynamics.ActiveReports.TextBox txtRegistrosFol;
-        private DataDynamics.ActiveReports.TextBox txtSubTotalGlobalFol;
-        private DataDynamics.ActiveReports.TextBox lblFolDescGlobal;
-        private DataDynamics.ActiveReports.TextBox txtFolDescGlobal;
-        private DataDynamics.ActiveReports.TextBox txtFolExento;
-        private DataDynamics.ActiveReports.TextBox txtFolTasa0;
-        private DataDynamics.ActiveReports.TextBox txtFolGravado;
-        private DataDynamics.ActiveReports.TextBox txtFolIEPSesp;
-        private DataDynamics.ActiveReports.TextBox txtCantidadFol;
         private DataDynamics.ActiveReports.TextBox lblCliTasa0;
         private DataDynamics.ActiveReports.TextBox lblCliGravadoIVA;
         private DataDynamics.ActiveReports.TextBox lblCliExento;
@@ -67,42 +47,14 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// <summary>
         /// Accumulator arrays indexed by slot. This footer reads and clears slot 7.
         /// </summary>
-        decimal[] TotalesExentoIva;
-        decimal[] TotalesTasa0;
-        decimal[] TotalesGravadoIva;
-        decimal[] TotalesIEPS;
-        decimal[] TotalesImpuestoLocal;
-        decimal[] TotalesISRRetenido;
-        decimal[] TotalesIVARetenido;
-        decimal[] TotalIepsGasDisel;
 
         /// <summary>
         /// Flags telling whether each total occurred in the group. They decide which footer rows
         /// are shown.
         /// </summary>
-        bool[] TotalExistExentoIva;
-        bool[] TotalExistTasa0;
-        bool[] TotalExistGravadoIva;
-        bool[] TotalExistEIEPS;
-        bool[] TotalExistImpuestoLocal;
-        bool[] TotalExistISRRetenido;
-        bool[] TotalExistIVARetenido;
-        bool[] TotalExistDescuentoGlobal;
-        decimal[] TotalesPorcGravadoIva;
-        decimal[] TotalesPorcIEPS;
-        decimal[] TotalesPorcImpuestoLocal;
-        decimal[] TotalesPorcISRRetenido;
-        decimal[] TotalesPorcIVARetenido;
-        decimal[] PorcentageGravadoIva;
-        decimal[] PorcentageIEPS;
-        decimal[] PorcentageImpuestoLocal;
-        decimal[] PorcentageISRRetenido;
-        decimal[] PorcentageIVARetenido;
-        decimal[] PorcentageDescuentoGlobal;
         /// <summary>
         /// Article count per slot. Slot 7 is copied into the customer footer and then reset.
         /// </summary>
-        int[] contArticulo;
 
         #region Footer cliente
         /// <summary>

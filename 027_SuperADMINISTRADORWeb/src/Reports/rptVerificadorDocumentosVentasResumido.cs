@@ -1,5 +1,4 @@
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Web.Code;
 using System.Collections;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using NHibernate;
-using VelleLio.Core.DataAccess;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {
@@ -18,36 +16,9 @@ namespace SuperADMINISTRADOR.Web.Reports
         int idEmpresa = 0;
 
         //variables para la suma de imptraslado y retenido
-        decimal[] TotalesExentoIva = new decimal[16];
-        decimal[] TotalesTasa0 = new decimal[16];
-        decimal[] TotalesGravadoIva = new decimal[16];
-        decimal[] TotalesIEPS = new decimal[16];
-        decimal[] TotalesImpuestoLocal = new decimal[16];
-        decimal[] TotalesISRRetenido = new decimal[16];
-        decimal[] TotalesIVARetenido = new decimal[16];
-        decimal[] TotalIepsGasDisel = new decimal[16];
 
-        bool[] TotalExistExentoIva = new bool[16];
-        bool[] TotalExistTasa0 = new bool[16];
-        bool[] TotalExistGravadoIva = new bool[16];
-        bool[] TotalExistEIEPS = new bool[16];
-        bool[] TotalExistImpuestoLocal = new bool[16];
-        bool[] TotalExistISRRetenido = new bool[16];
-        bool[] TotalExistIVARetenido = new bool[16];
-        bool[] TotalExistDescuentoGlobal = new bool[16];
 
-        decimal[] TotalesPorcGravadoIva = new decimal[16];
-        decimal[] TotalesPorcIEPS = new decimal[16];
-        decimal[] TotalesPorcImpuestoLocal = new decimal[16];
-        decimal[] TotalesPorcISRRetenido = new decimal[16];
-        decimal[] TotalesPorcIVARetenido = new decimal[16];
         decimal[] TotalesPorcDescuentoGlobal = new decimal[16];
-        decimal[] PorcentageGravadoIva = new decimal[16];
-        decimal[] PorcentageIEPS = new decimal[16];
-        decimal[] PorcentageImpuestoLocal = new decimal[16];
-        decimal[] PorcentageISRRetenido = new decimal[16];
-        decimal[] PorcentageIVARetenido = new decimal[16];
-        decimal[] PorcentageDescuentoGlobal = new decimal[16];
         decimal IVATraslad = 0;
         decimal IVATrasladT = 0;
         decimal IVATrasExento = 0;
@@ -64,7 +35,6 @@ namespace SuperADMINISTRADOR.Web.Reports
         decimal IVARetenidoT = 0;
         decimal DescuentoGlobal = 0;
         decimal IepsGasDisel = 0;
-        int[] contArticulo = new int[16];
         int _i = 0;
         //contador para enumerar los datos del reporte
         int contador = 0;

@@ -7,11 +7,7 @@ using System.Data.SqlClient;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Drawing.Printing;
-using VelleLio.Infraestructure.DAL;
 using System.Data;
-using SuperADMINISTRADOR.Core.Business;
-using VelleLio.Base.Managers;
-using VelleLio.Base.Util;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -3,9 +3,6 @@ using System.Resources;
 
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Data;
-using SuperADMINISTRADOR.Core.Data.DataManagers;
-using SuperADMINISTRADOR.Core.Entities;
 using Spring;
 using Spring.Context;
 using Spring.Context.Support;

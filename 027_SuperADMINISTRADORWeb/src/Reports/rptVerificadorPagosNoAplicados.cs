@@ -6,8 +6,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base;
-using SuperADMINISTRADOR.Core.DAO;
-using SuperADMINISTRADOR.Web.Core;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Infraestructure;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Entity.Caja;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {	

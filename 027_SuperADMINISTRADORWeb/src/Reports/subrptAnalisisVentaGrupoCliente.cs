@@ -5,8 +5,6 @@ using System.Linq;
 using System.Web;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Administracion;
-using SuperADMINISTRADOR.Core.Base;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -1,4 +1,5 @@
 using System;
+using ac = BiffRecords;
 using System.Collections.Generic;
 using System.Text;
 using System.Globalization;
@@ -536,7 +537,7 @@ namespace App.Formulas
 							case Bytescout.XLS.Formula.BIFFTOKENCODE.tNameR:
 							case Bytescout.XLS.Formula.BIFFTOKENCODE.tNameV:
 							case Bytescout.XLS.Formula.BIFFTOKENCODE.tNameA:							
-								String name = aCell.Sheet.nf.mf[
+								String name = aCell.Sheet.wb.mf[
 									(int)((NameToken)token).NameIndex].Name;								
 								sFormula.Push(name);
 								break;
@@ -564,11 +565,11 @@ namespace App.Formulas
 								ExternalNameToken nameToken = (ExternalNameToken)token;
 								// The token's REF index is mapped to a supporting-book index
 								// before the book is looked up.
-								ac.SupBook workBook = aCell.Sheet.nf.md[
-									aCell.Sheet.nf.me.ie(nameToken.REFIndex)];
+								ac.SupBook workBook = aCell.Sheet.wb.md[
+									aCell.Sheet.wb.me.GetSupBookIndex(nameToken.REFIndex)];
 								if (workBook.SBType == ac.SupBook.SupBookType.AddInFunctions) 
 								{
-									ac.ExternRef aXName = workBook.hp(nameToken.NameIndex);
+									ac.ExternRef aXName = workBook.GetExternName(nameToken.NameIndex);
 									if (aXName != null && aXName is ac.ExternName)
 									{
 										sb.Append(
@@ -580,7 +581,7 @@ namespace App.Formulas
 									sb.Append(workBook.FileURL);
 									sb.Append("!");
 									ac.ExternRef aXName = 
-										workBook.hp(nameToken.NameIndex);
+										workBook.GetExternName(nameToken.NameIndex);
 									if (aXName != null && aXName is ac.ExternName)
 									{
 										int SheetNameIndex = ((ac.ExternName)aXName).SheetNameIndex;
@@ -591,7 +592,7 @@ namespace App.Formulas
 										{
 											sb.Insert(0,"[");
 											sb.Insert(sb.Length-1,"]");
-											sb.Insert(sb.Length-1,workBook.hp(SheetNameIndex-1));
+											sb.Insert(sb.Length-1,workBook.GetSheetName(SheetNameIndex-1));
 										}
 										sb.Append(((ac.ExternName)aXName).Name);
 									}
@@ -616,7 +617,7 @@ namespace App.Formulas
 										}
 									}
 									sb.Append("'");
-									ac.ExternRef aXName = workBook.hp(nameToken.NameIndex);
+									ac.ExternRef aXName = workBook.GetExternName(nameToken.NameIndex);
 									if (aXName != null && aXName is ac.ExternName)
 									{
 										sb.Append(
@@ -1089,9 +1090,9 @@ namespace App.Formulas
 				supBookIndex = index1;
 				for (UInt16 index2 = 0; index2 < workbook.me.NumberREF; index2++)
 				{
-					if (workbook.me.ie(index2) != index1 ||
-						workbook.me.ig(index2) != firstSheet ||
-						workbook.me.ih(index2) != lastSheet) continue;
+					if (workbook.me.GetSupBookIndex(index2) != index1 ||
+						workbook.me.GetFirstTab(index2) != firstSheet ||
+						workbook.me.GetLastTab(index2) != lastSheet) continue;
 
 					refIndex = index2;
 					return;
@@ -1141,7 +1142,7 @@ namespace App.Formulas
 			}
 			if (sbindex > -1) //existing supbook, but unknown reference
 			{
-				workbook.me.ie((UInt16)sbindex, fwsheet, lwsheet);
+				workbook.me.AddReference((UInt16)sbindex, fwsheet, lwsheet);
 				return
 					new Area3DToken((UInt16)(workbook.me.NumberREF-1), bytes);
 			}
@@ -1149,7 +1150,7 @@ namespace App.Formulas
 			workbook.md.Add(new ac.SupBook((UInt16)workbook.Worksheets.Count));
 			if (workbook.me == null)
 				workbook.me = new ac.ExternSheetRecord();
-			workbook.me.ie((UInt16)(workbook.md.Count - 1),
+			workbook.me.AddReference((UInt16)(workbook.md.Count - 1),
 					fwsheet, lwsheet);
 
 			return new Area3DToken((UInt16)(workbook.me.NumberREF - 1), bytes);
@@ -1177,7 +1178,7 @@ namespace App.Formulas
 
 			if (sbindex > -1) //existing supbook, but unknown reference
 			{
-				workbook.me.ie((UInt16)sbindex, sheetIndex, sheetIndex);
+				workbook.me.AddReference((UInt16)sbindex, sheetIndex, sheetIndex);
 				return new Ref3DToken((UInt16)(workbook.me.NumberREF-1),
 							FormulaCodec.ParseCellRef(cellRef));
 			}
@@ -1185,7 +1186,7 @@ namespace App.Formulas
 			workbook.md.Add(new ac.SupBook((UInt16)workbook.Worksheets.Count));
 			if (workbook.me == null)
 				workbook.me = new ac.ExternSheetRecord();
-			workbook.me.ie((UInt16)(workbook.md.Count - 1),
+			workbook.me.AddReference((UInt16)(workbook.md.Count - 1),
 					sheetIndex, sheetIndex);
 
 			return new Ref3DToken((UInt16)(workbook.me.NumberREF-1),
@@ -1249,9 +1250,9 @@ namespace App.Formulas
 				string fws = item.Substring(0, item.IndexOf('!'));
 				string fwss = item.Substring(item.IndexOf('!') + 1);
 				if (fws.IndexOf(':') > -1 || fwss.IndexOf(':') > -1)
-					res = FormulaCodec.ResolveArea3d(fws, fwss, cell.Sheet.nf);
+					res = FormulaCodec.ResolveArea3d(fws, fwss, cell.Sheet.wb);
 				else
-					res = FormulaCodec.ResolveRef3d(fws, fwss, cell.Sheet.nf);
+					res = FormulaCodec.ResolveRef3d(fws, fwss, cell.Sheet.wb);
 
 				return true;
 			}
@@ -1449,7 +1450,7 @@ namespace App.Formulas
 								string value = col.Substring(1, col.Length - 2);
 
 								tempList.Add((Byte)2);
-								tempList.AddRange(ac.StringEncoder.ea(value));
+								tempList.AddRange(ac.StringEncoder.EncodeUnicodeStringWithLength(value));
 							}
 							else throw new Bytescout.XLS.XLSFormulaException("Error parsing formula");
 							break;

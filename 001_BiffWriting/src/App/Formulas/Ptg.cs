@@ -1,6 +1,7 @@
 namespace App.Formulas
 {
 	using System;
+	using ac = BiffRecords;
 	using System.Collections.Generic;
 	using Bytescout.XLS.Formula;
 

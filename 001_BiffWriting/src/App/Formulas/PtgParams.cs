@@ -1,6 +1,7 @@
 using Bytescout.XLS;
 using Bytescout.XLS.Formula;
 using System;
+using ac = BiffRecords;
 using System.Collections.Generic;
 using System.Text;
 
@@ -414,7 +415,7 @@ namespace App.Formulas
         {
             List<byte> y = new List<byte>();
             y.Add(23);
-            y.AddRange(ac.StringEncoder.dz(x));
+            y.AddRange(ac.StringEncoder.EncodeUnicodeString(x));
             // Size is the code byte plus whatever the encoder wrote.
             this.SizeInBytes = (ushort)y.Count;
             this.RawBytes = y.ToArray();

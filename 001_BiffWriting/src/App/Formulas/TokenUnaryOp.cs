@@ -42,7 +42,7 @@ namespace App.Formulas
 		/// </summary>
 		internal AddOperator() : base(0x12)
 		{
-			Precedence = 8;
+			jr = 8;
 		}
 
 		public override string ToString()
@@ -64,7 +64,7 @@ namespace App.Formulas
 
 		internal SubtractOperator() : base(0x13)
 		{
-			Precedence = 8;
+			jr = 8;
 		}
 
 		public override string ToString()
@@ -88,7 +88,7 @@ namespace App.Formulas
 		/// </summary>
 		internal PercentOperator() : base(0x14)
 		{
-			Precedence = 7;
+			jr = 7;
 		}
 		public override string ToString()
 		{

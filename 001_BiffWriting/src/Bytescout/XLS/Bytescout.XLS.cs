@@ -42,14 +42,14 @@ namespace Bytescout.XLS {
             for (int column = 0;column < worksheet.Columns.Count;column++) {
                 // Reference comparison. A column still holding the shared default object at index
                 // 0 is skipped, so unstyled columns leave no per-cell font.
-                if ((object)worksheet.Columns[ column ].fontInfo != (object)workbook.ma[ 0 ]) {
+                if ((object)worksheet.Columns[ column ].fontInfo != (object)workbook.FontList[ 0 ]) {
                     for (int row = firstNew;row < firstNew + count;row++) {
                         rows[ row ][ column ].FontInfo = worksheet.Columns[ column ].fontInfo;
                     }
                 }
                 // Same reference test for the format. Font and format are checked independently,
                 // so a column may pass on only one of them.
-                if ((object)worksheet.Columns[ column ].cellFormat != (object)workbook.mb[ 0 ]) {
+                if ((object)worksheet.Columns[ column ].cellFormat != (object)workbook.CellFormatList[ 0 ]) {
                     for (int row = firstNew;row < firstNew + count;row++) {
                         rows[ row ][ column ].FormatInfo = worksheet.Columns[ column ].cellFormat;
                     }
@@ -67,35 +67,35 @@ namespace Bytescout.XLS {
                 rows.Insert(Index,new Row(workbook,worksheet));
             }
             for (int column = 0;column < worksheet.Columns.Count;column++) {
-                if ((object)worksheet.Columns[ column ].fontInfo != (object)workbook.ma[ 0 ]) {
+                if ((object)worksheet.Columns[ column ].fontInfo != (object)workbook.FontList[ 0 ]) {
                     // After the inserts, the new rows occupy Index through Index + RowCount - 1.
                     for (int row = Index;row < Index + RowCount;row++) {
                         rows[ row ][ column ].FontInfo = worksheet.Columns[ column ].fontInfo;
                     }
                 }
-                if ((object)worksheet.Columns[ column ].cellFormat != (object)workbook.mb[ 0 ]) {
+                if ((object)worksheet.Columns[ column ].cellFormat != (object)workbook.CellFormatList[ 0 ]) {
                     for (int row = Index;row < Index + RowCount;row++) {
                         rows[ row ][ column ].FormatInfo = worksheet.Columns[ column ].cellFormat;
                     }
                 }
             }
-            // Adjusts each range in worksheet.nk for the shift. Ranges ending before Index are
+            // Adjusts each range in worksheet.MergedCollection for the shift. Ranges ending before Index are
             // left as they are.
-            for (int i = 0;i < worksheet.nk.Count;i++) {
-                if (Index <= worksheet.nk[ i ].LastRow) {
+            for (int i = 0;i < worksheet.MergedCollection.Count;i++) {
+                if (Index <= worksheet.MergedCollection[ i ].LastRow) {
                     // Index falls strictly inside the range, so it stretches. For example, range
                     // 3..6 with 2 rows inserted at 5 becomes 3..8.
-                    if (Index > worksheet.nk[ i ].FirstRow) {
+                    if (Index > worksheet.MergedCollection[ i ].FirstRow) {
                         // The range is copied out, changed and written back. That suggests a value
-                        // type, where editing worksheet.nk[i] in place would not stick.
-                        Bytescout.XLS.BaseClasses.CellRangeAddress range=worksheet.nk[ i ];
+                        // type, where editing worksheet.MergedCollection[i] in place would not stick.
+                        Bytescout.XLS.BaseClasses.CellRangeAddress range=worksheet.MergedCollection[ i ];
                         range.LastRow = range.LastRow + RowCount;
-                        worksheet.nk[ i ] = range;
+                        worksheet.MergedCollection[ i ] = range;
                     } else {
-                        Bytescout.XLS.BaseClasses.CellRangeAddress range = worksheet.nk[ i ];
+                        Bytescout.XLS.BaseClasses.CellRangeAddress range = worksheet.MergedCollection[ i ];
                         range.FirstRow = range.FirstRow + RowCount;
                         range.LastRow = range.LastRow + RowCount;
-                        worksheet.nk[ i ] = range;
+                        worksheet.MergedCollection[ i ] = range;
                     }
                 }
             }
@@ -117,23 +117,23 @@ namespace Bytescout.XLS {
             }
             // Runs backwards because matching ranges may be removed with RemoveAt, which would
             // skip entries in a forward loop.
-            for (int i = worksheet.nk.Count - 1;i >= 0;i--) {
+            for (int i = worksheet.MergedCollection.Count - 1;i >= 0;i--) {
                 // Only ranges that overlap First..Last in rows are touched.
-                if (First <= worksheet.nk[ i ].LastRow && Last >= worksheet.nk[ i ].FirstRow) {
+                if (First <= worksheet.MergedCollection[ i ].LastRow && Last >= worksheet.MergedCollection[ i ].FirstRow) {
                     // The range starts above the deleted block, so it is kept and only trimmed at
                     // its bottom.
-                    if (worksheet.nk[ i ].FirstRow < First) {
-                        Bytescout.XLS.BaseClasses.CellRangeAddress range=worksheet.nk[ i ];
+                    if (worksheet.MergedCollection[ i ].FirstRow < First) {
+                        Bytescout.XLS.BaseClasses.CellRangeAddress range=worksheet.MergedCollection[ i ];
                         // The range ends inside the block, so it is cut off just above First. For
                         // example, range 2..5 with 4..9 deleted becomes 2..3.
-                        if (worksheet.nk[ i ].LastRow < Last) {
+                        if (worksheet.MergedCollection[ i ].LastRow < Last) {
                             range.LastRow = range.LastRow - ( range.LastRow - First + 1 );
                         } else {
                             range.LastRow = range.LastRow - ( Last - First + 1 );
                         }
-                        worksheet.nk[ i ] = range;
+                        worksheet.MergedCollection[ i ] = range;
                     } else {
-                        worksheet.nk.RemoveAt(i);
+                        worksheet.MergedCollection.RemoveAt(i);
                     }
                 }
             }
@@ -174,8 +174,8 @@ namespace Bytescout.XLS {
             this.worksheet = worksheet;
             // New rows start sharing the default objects at index 0. The reference checks in Rows
             // and Columns rely on this to tell whether a row has been restyled.
-            fontInfo = workbook.ma[ 0 ];
-            cellFormat = workbook.mb[ 0 ];
+            fontInfo = workbook.FontList[ 0 ];
+            cellFormat = workbook.CellFormatList[ 0 ];
             heightUnits = worksheet.ng;
         }
         /// <summary>
@@ -266,9 +266,9 @@ namespace Bytescout.XLS {
                 return fontInfo.Font;
             }
             set {
-                // Each setter interns a new descriptor through workbook.ma.qa, then copies the
+                // Each setter interns a new descriptor through workbook.FontList.qa, then copies the
                 // value onto each existing cell. Cells added later do not receive it.
-                fontInfo = workbook.ma.qa(new FontModel.FontDescriptor(value,fontInfo));
+                fontInfo = workbook.FontList.AddToList(new FontModel.FontDescriptor(value,fontInfo));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].Font = value;
                 }
@@ -279,7 +279,7 @@ namespace Bytescout.XLS {
                 return fontInfo.Color;
             }
             set {
-                fontInfo = workbook.ma.qa(new FontModel.FontDescriptor(fontInfo,value));
+                fontInfo = workbook.FontList.AddToList(new FontModel.FontDescriptor(fontInfo,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].FontColor = value;
                 }
@@ -290,7 +290,7 @@ namespace Bytescout.XLS {
                 return fontInfo.UnderlineType;
             }
             set {
-                fontInfo = workbook.ma.qa(new FontModel.FontDescriptor(fontInfo,value));
+                fontInfo = workbook.FontList.AddToList(new FontModel.FontDescriptor(fontInfo,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].FontUnderline = value;
                 }
@@ -303,18 +303,18 @@ namespace Bytescout.XLS {
             set {
                 // Unlike the other format setters, this one changes only the row-level format and
                 // does not push to existing cells.
-                cellFormat = workbook.mb.ri(value);
+                cellFormat = workbook.CellFormatList.AddToList(value);
             }
         }
         public bool Locked {
             get {
-                return cellFormat.qg;
+                return cellFormat.isLocked;
             }
             set {
                 // Each format setter builds a new CellFormat from the current one plus the changed
-                // field. It is passed through workbook.mb.ri, which supplies the value actually
+                // field. It is passed through workbook.CellFormatList.ri, which supplies the value actually
                 // stored.
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.qh));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.hiddenFormula));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].Locked = value;
                 }
@@ -322,10 +322,10 @@ namespace Bytescout.XLS {
         }
         public bool HiddenFormula {
             get {
-                return cellFormat.qh;
+                return cellFormat.hiddenFormula;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qg,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.isLocked,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].HiddenFormula = value;
                 }
@@ -333,10 +333,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.AlignmentHorizontal AlignmentHorizontal {
             get {
-                return cellFormat.qe;
+                return cellFormat.horAlignment;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].AlignmentHorizontal = value;
                 }
@@ -344,10 +344,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.AlignmentVertical AlignmentVertical {
             get {
-                return cellFormat.qf;
+                return cellFormat.verAlignment;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].AlignmentVertical = value;
                 }
@@ -355,12 +355,12 @@ namespace Bytescout.XLS {
         }
         public bool Wrap {
             get {
-                return cellFormat.qi;
+                return cellFormat.wrapText;
             }
             set {
                 // Wrap and ShrinkToFit go through the same constructor, so each passes the other's
                 // current value to keep it unchanged.
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.ql,cellFormat.qm));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.textJustLast,cellFormat.justDistribution));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].Wrap = value;
                 }
@@ -368,10 +368,10 @@ namespace Bytescout.XLS {
         }
         public bool ShrinkToFit {
             get {
-                return cellFormat.ql;
+                return cellFormat.textJustLast;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qi,value,cellFormat.qm));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.wrapText,value,cellFormat.justDistribution));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].ShrinkToFit = value;
                 }
@@ -379,10 +379,10 @@ namespace Bytescout.XLS {
         }
         public byte Rotation {
             get {
-                return cellFormat.qj;
+                return cellFormat.rotation;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.qk));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.indent));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].Rotation = value;
                 }
@@ -390,10 +390,10 @@ namespace Bytescout.XLS {
         }
         public byte Indent {
             get {
-                return cellFormat.qk;
+                return cellFormat.indent;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qj,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.rotation,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].Indent = value;
                 }
@@ -401,10 +401,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.ReadingOrder TextDirection {
             get {
-                return cellFormat.qn;
+                return cellFormat.readingOrder;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].TextDirection = value;
                 }
@@ -412,12 +412,12 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle LeftBorderStyle {
             get {
-                return cellFormat.qo;
+                return cellFormat.leftLineStyle;
             }
             set {
                 // The four side border styles share one constructor. Each setter passes the other
                 // three current values so only one side changes.
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.RightBorderStyle,cellFormat.TopBorderStyle,cellFormat.BottomBorderStyle));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.RightBorderStyle,cellFormat.TopBorderStyle,cellFormat.BottomBorderStyle));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].LeftBorderStyle = value;
                 }
@@ -425,10 +425,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle RightBorderStyle {
             get {
-                return cellFormat.qp;
+                return cellFormat.rightLineStyle;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,value,cellFormat.TopBorderStyle,cellFormat.BottomBorderStyle));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,value,cellFormat.TopBorderStyle,cellFormat.BottomBorderStyle));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].RightBorderStyle = value;
                 }
@@ -436,10 +436,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle TopBorderStyle {
             get {
-                return cellFormat.qq;
+                return cellFormat.topLineStyle;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,cellFormat.RightBorderStyle,value,cellFormat.BottomBorderStyle));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,cellFormat.RightBorderStyle,value,cellFormat.BottomBorderStyle));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].TopBorderStyle = value;
                 }
@@ -447,10 +447,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle BottomBorderStyle {
             get {
-                return cellFormat.qr;
+                return cellFormat.bottomLineStyle;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,cellFormat.RightBorderStyle,cellFormat.TopBorderStyle,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,cellFormat.RightBorderStyle,cellFormat.TopBorderStyle,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].BottomBorderStyle = value;
                 }
@@ -458,12 +458,12 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle DiagonalBorderStyle {
             get {
-                return cellFormat.qs;
+                return cellFormat.diagonalLineStyle;
             }
             set {
                 // Diagonal style, diagonal color and the qy flag byte are set together, so each
                 // setter repeats the other two.
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qy,value,cellFormat.qx));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.diagonal,value,cellFormat.diagLineColor));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].DiagonalBorderStyle = value;
                 }
@@ -471,10 +471,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color LeftBorderColor {
             get {
-                return cellFormat.qt;
+                return cellFormat.leftLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.RightBorderColor,cellFormat.TopBorderColor,cellFormat.BottomBorderColor));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.RightBorderColor,cellFormat.TopBorderColor,cellFormat.BottomBorderColor));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].LeftBorderColor = value;
                 }
@@ -482,10 +482,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color RightBorderColor {
             get {
-                return cellFormat.qu;
+                return cellFormat.rightLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderColor,value,cellFormat.TopBorderColor,cellFormat.BottomBorderColor));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderColor,value,cellFormat.TopBorderColor,cellFormat.BottomBorderColor));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].RightBorderColor = value;
                 }
@@ -493,10 +493,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color TopBorderColor {
             get {
-                return cellFormat.qv;
+                return cellFormat.topLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderColor,cellFormat.RightBorderColor,value,cellFormat.BottomBorderColor));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderColor,cellFormat.RightBorderColor,value,cellFormat.BottomBorderColor));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].TopBorderColor = value;
                 }
@@ -504,10 +504,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color BottomBorderColor {
             get {
-                return cellFormat.qw;
+                return cellFormat.bottomLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderColor,cellFormat.RightBorderColor,cellFormat.TopBorderColor,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderColor,cellFormat.RightBorderColor,cellFormat.TopBorderColor,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].BottomBorderColor = value;
                 }
@@ -515,10 +515,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color DiagonalBorderColor {
             get {
-                return cellFormat.qx;
+                return cellFormat.diagLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qy,cellFormat.qs,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.diagonal,cellFormat.diagonalLineStyle,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].DiagonalBorderColor = value;
                 }
@@ -530,10 +530,10 @@ namespace Bytescout.XLS {
         /// </summary>
         public bool IsDiagonalDownLine {
             get {
-                return ( cellFormat.qy & (byte)1 ) == (byte)1;
+                return ( cellFormat.diagonal & (byte)1 ) == (byte)1;
             }
             set {
-                byte flags = cellFormat.qy;
+                byte flags = cellFormat.diagonal;
                 if (value) {
                     flags |= (byte)1;
                 } else {
@@ -541,7 +541,7 @@ namespace Bytescout.XLS {
                     // line is kept.
                     flags &= (byte)254;
                 }
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,flags,cellFormat.qs,cellFormat.qx));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,flags,cellFormat.diagonalLineStyle,cellFormat.diagLineColor));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].IsDiagonalDownLine = value;
                 }
@@ -549,17 +549,17 @@ namespace Bytescout.XLS {
         }
         public bool IsDiagonalUpLine {
             get {
-                return ( cellFormat.qy & (byte)2 ) == (byte)2;
+                return ( cellFormat.diagonal & (byte)2 ) == (byte)2;
             }
             set {
-                byte flags = cellFormat.qy;
+                byte flags = cellFormat.diagonal;
                 if (value) {
                     flags |= (byte)2;
                 } else {
                     // The mask 253 clears only bit 1. For example, qy = 3 becomes 1.
                     flags &= (byte)253;
                 }
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,flags,cellFormat.qs,cellFormat.qx));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,flags,cellFormat.diagonalLineStyle,cellFormat.diagLineColor));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].IsDiagonalUpLine = value;
                 }
@@ -570,7 +570,7 @@ namespace Bytescout.XLS {
                 return cellFormat.FillPattern;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].FillPattern = value;
                 }
@@ -581,7 +581,7 @@ namespace Bytescout.XLS {
                 return cellFormat.FillPatternBackColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.FillPatternForeColor));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.FillPatternForeColor));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].FillPatternBackColor = value;
                 }
@@ -592,19 +592,19 @@ namespace Bytescout.XLS {
                 return cellFormat.FillPatternForeColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.FillPatternBackColor,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.FillPatternBackColor,value));
                 for (int i = 0;i < cells.Count;i++) {
                     cells[ i ].FillPatternForeColor = value;
                 }
             }
         }
         /// <summary>
-        /// Write-only. It stores just the index returned by workbook.mc.sf, and existing cells are
+        /// Write-only. It stores just the index returned by workbook.FormatList.sf, and existing cells are
         /// not changed.
         /// </summary>
         public string NumberFormat {
             set {
-                numberFormatIndex = workbook.mc.sf(value);
+                numberFormatIndex = workbook.FormatList.GetFormatIndex(value);
             }
         }
     }
@@ -640,7 +640,7 @@ namespace Bytescout.XLS {
         }
         /// <summary>
         /// Inserts ColumnCount columns before Index in every row and in the column list, then
-        /// shifts the ranges in worksheet.nk.
+        /// shifts the ranges in worksheet.MergedCollection.
         /// </summary>
         public void Insert(int Index,int ColumnCount) {
             for (int row = 0;row < worksheet.Rows.Count;row++) {
@@ -656,10 +656,10 @@ namespace Bytescout.XLS {
                 // New cells take the row's font or format only when the row no longer holds the
                 // default objects at index 0.
                 for (int column = Index;column < Index + ColumnCount;column++) {
-                    if ((object)worksheet.Rows[ row ].fontInfo != (object)workbook.ma[ 0 ]) {
+                    if ((object)worksheet.Rows[ row ].fontInfo != (object)workbook.FontList[ 0 ]) {
                         worksheet.Rows[ row ][ column ].FontInfo = worksheet.Rows[ row ].fontInfo;
                     }
-                    if ((object)worksheet.Rows[ row ].cellFormat != (object)workbook.mb[ 0 ]) {
+                    if ((object)worksheet.Rows[ row ].cellFormat != (object)workbook.CellFormatList[ 0 ]) {
                         worksheet.Rows[ row ][ column ].FormatInfo = worksheet.Rows[ row ].cellFormat;
                     }
                 }
@@ -677,17 +677,17 @@ namespace Bytescout.XLS {
             }
             // Column counterpart of Rows.Insert. For example, range columns 1..3 with 2 columns
             // inserted at 2 becomes 1..5, and inserted at 1 becomes 3..5.
-            for (int i = 0;i < worksheet.nk.Count;i++) {
-                if (Index <= worksheet.nk[ i ].LastColumn) {
-                    if (Index > worksheet.nk[ i ].FirstColumn) {
-                        Bytescout.XLS.BaseClasses.CellRangeAddress range=worksheet.nk[ i ];
+            for (int i = 0;i < worksheet.MergedCollection.Count;i++) {
+                if (Index <= worksheet.MergedCollection[ i ].LastColumn) {
+                    if (Index > worksheet.MergedCollection[ i ].FirstColumn) {
+                        Bytescout.XLS.BaseClasses.CellRangeAddress range=worksheet.MergedCollection[ i ];
                         range.LastColumn = range.LastColumn + ColumnCount;
-                        worksheet.nk[ i ] = range;
+                        worksheet.MergedCollection[ i ] = range;
                     } else {
-                        Bytescout.XLS.BaseClasses.CellRangeAddress range = worksheet.nk[ i ];
+                        Bytescout.XLS.BaseClasses.CellRangeAddress range = worksheet.MergedCollection[ i ];
                         range.FirstColumn = range.FirstColumn + ColumnCount;
                         range.LastColumn = range.LastColumn + ColumnCount;
-                        worksheet.nk[ i ] = range;
+                        worksheet.MergedCollection[ i ] = range;
                     }
                 }
             }
@@ -711,20 +711,20 @@ namespace Bytescout.XLS {
             }
             // Mirrors Rows.Delete on columns. It runs backwards for RemoveAt, trims ranges that
             // start before First, and drops ranges that start inside the block.
-            for (int i = worksheet.nk.Count - 1;i >= 0;i--) {
-                if (First <= worksheet.nk[ i ].LastColumn && Last >= worksheet.nk[ i ].FirstColumn) {
-                    if (worksheet.nk[ i ].FirstColumn < First) {
-                        Bytescout.XLS.BaseClasses.CellRangeAddress range=worksheet.nk[ i ];
+            for (int i = worksheet.MergedCollection.Count - 1;i >= 0;i--) {
+                if (First <= worksheet.MergedCollection[ i ].LastColumn && Last >= worksheet.MergedCollection[ i ].FirstColumn) {
+                    if (worksheet.MergedCollection[ i ].FirstColumn < First) {
+                        Bytescout.XLS.BaseClasses.CellRangeAddress range=worksheet.MergedCollection[ i ];
                         // For example, range columns 1..4 with 3..6 deleted becomes 1..2. Range
                         // 1..8 with 3..6 deleted becomes 1..4.
-                        if (worksheet.nk[ i ].LastColumn < Last) {
+                        if (worksheet.MergedCollection[ i ].LastColumn < Last) {
                             range.LastColumn = range.LastColumn - ( range.LastColumn - First + 1 );
                         } else {
                             range.LastColumn = range.LastColumn - ( Last - First + 1 );
                         }
-                        worksheet.nk[ i ] = range;
+                        worksheet.MergedCollection[ i ] = range;
                     } else {
-                        worksheet.nk.RemoveAt(i);
+                        worksheet.MergedCollection.RemoveAt(i);
                     }
                 }
             }
@@ -760,8 +760,8 @@ namespace Bytescout.XLS {
         internal Column(XLSWorkBook workbook,Worksheet worksheet) {
             this.workbook = workbook;
             this.worksheet = worksheet;
-            fontInfo = workbook.ma[ 0 ];
-            cellFormat = workbook.mb[ 0 ];
+            fontInfo = workbook.FontList[ 0 ];
+            cellFormat = workbook.CellFormatList[ 0 ];
             widthUnits = this.worksheet.nh;
         }
         /// <summary>
@@ -806,7 +806,7 @@ namespace Bytescout.XLS {
             set {
                 // Column setters walk every row and read the indexer, which grows each row's cells
                 // up to columnIndex.
-                fontInfo = workbook.ma.qa(new FontModel.FontDescriptor(value, fontInfo));
+                fontInfo = workbook.FontList.AddToList(new FontModel.FontDescriptor(value, fontInfo));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].Font = value;
                 }
@@ -817,7 +817,7 @@ namespace Bytescout.XLS {
                 return fontInfo.Color;
             }
             set {
-                fontInfo = workbook.ma.qa(new FontModel.FontDescriptor(fontInfo,value));
+                fontInfo = workbook.FontList.AddToList(new FontModel.FontDescriptor(fontInfo,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].FontColor = value;
                 }
@@ -828,7 +828,7 @@ namespace Bytescout.XLS {
                 return fontInfo.UnderlineType;
             }
             set {
-                fontInfo = workbook.ma.qa(new FontModel.FontDescriptor(fontInfo,value));
+                fontInfo = workbook.FontList.AddToList(new FontModel.FontDescriptor(fontInfo,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].FontUnderline = value;
                 }
@@ -841,15 +841,15 @@ namespace Bytescout.XLS {
             set {
                 // Like Row.Format, this sets only the column-level format and does not push it to
                 // cells.
-                cellFormat = workbook.mb.ri(value);
+                cellFormat = workbook.CellFormatList.AddToList(value);
             }
         }
         public bool Locked {
             get {
-                return cellFormat.qg;
+                return cellFormat.isLocked;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.qh));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.hiddenFormula));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].Locked = value;
                 }
@@ -857,10 +857,10 @@ namespace Bytescout.XLS {
         }
         public bool HiddenFormula {
             get {
-                return cellFormat.qh;
+                return cellFormat.hiddenFormula;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qg,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.isLocked,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].HiddenFormula = value;
                 }
@@ -868,10 +868,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.AlignmentHorizontal AlignmentHorizontal {
             get {
-                return cellFormat.qe;
+                return cellFormat.horAlignment;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].AlignmentHorizontal = value;
                 }
@@ -879,10 +879,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.AlignmentVertical AlignmentVertical {
             get {
-                return cellFormat.qf;
+                return cellFormat.verAlignment;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].AlignmentVertical = value;
                 }
@@ -890,10 +890,10 @@ namespace Bytescout.XLS {
         }
         public bool Wrap {
             get {
-                return cellFormat.qi;
+                return cellFormat.wrapText;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.ql,cellFormat.qm));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.textJustLast,cellFormat.justDistribution));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].Wrap = value;
                 }
@@ -901,10 +901,10 @@ namespace Bytescout.XLS {
         }
         public bool ShrinkToFit {
             get {
-                return cellFormat.ql;
+                return cellFormat.textJustLast;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qi,value,cellFormat.qm));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.wrapText,value,cellFormat.justDistribution));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].ShrinkToFit = value;
                 }
@@ -912,10 +912,10 @@ namespace Bytescout.XLS {
         }
         public byte Rotation {
             get {
-                return cellFormat.qj;
+                return cellFormat.rotation;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.qk));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.indent));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].Rotation = value;
                 }
@@ -923,10 +923,10 @@ namespace Bytescout.XLS {
         }
         public byte Indent {
             get {
-                return cellFormat.qk;
+                return cellFormat.indent;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qj,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.rotation,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].Indent = value;
                 }
@@ -934,10 +934,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.ReadingOrder TextDirection {
             get {
-                return cellFormat.qn;
+                return cellFormat.readingOrder;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].TextDirection = value;
                 }
@@ -945,10 +945,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle LeftBorderStyle {
             get {
-                return cellFormat.qo;
+                return cellFormat.leftLineStyle;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.RightBorderStyle,cellFormat.TopBorderStyle,cellFormat.BottomBorderStyle));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.RightBorderStyle,cellFormat.TopBorderStyle,cellFormat.BottomBorderStyle));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].LeftBorderStyle = value;
                 }
@@ -956,10 +956,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle RightBorderStyle {
             get {
-                return cellFormat.qp;
+                return cellFormat.rightLineStyle;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,value,cellFormat.TopBorderStyle,cellFormat.BottomBorderStyle));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,value,cellFormat.TopBorderStyle,cellFormat.BottomBorderStyle));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].RightBorderStyle = value;
                 }
@@ -967,10 +967,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle TopBorderStyle {
             get {
-                return cellFormat.qq;
+                return cellFormat.topLineStyle;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,cellFormat.RightBorderStyle,value,cellFormat.BottomBorderStyle));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,cellFormat.RightBorderStyle,value,cellFormat.BottomBorderStyle));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].TopBorderStyle = value;
                 }
@@ -978,10 +978,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle BottomBorderStyle {
             get {
-                return cellFormat.qr;
+                return cellFormat.bottomLineStyle;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,cellFormat.RightBorderStyle,cellFormat.TopBorderStyle,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderStyle,cellFormat.RightBorderStyle,cellFormat.TopBorderStyle,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].BottomBorderStyle = value;
                 }
@@ -989,10 +989,10 @@ namespace Bytescout.XLS {
         }
         public Bytescout.XLS.Constants.LineStyle DiagonalBorderStyle {
             get {
-                return cellFormat.qs;
+                return cellFormat.diagonalLineStyle;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qy,value,cellFormat.qx));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.diagonal,value,cellFormat.diagLineColor));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].DiagonalBorderStyle = value;
                 }
@@ -1000,10 +1000,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color LeftBorderColor {
             get {
-                return cellFormat.qt;
+                return cellFormat.leftLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.RightBorderColor,cellFormat.TopBorderColor,cellFormat.BottomBorderColor));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.RightBorderColor,cellFormat.TopBorderColor,cellFormat.BottomBorderColor));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].LeftBorderColor = value;
                 }
@@ -1011,10 +1011,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color RightBorderColor {
             get {
-                return cellFormat.qu;
+                return cellFormat.rightLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderColor,value,cellFormat.TopBorderColor,cellFormat.BottomBorderColor));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderColor,value,cellFormat.TopBorderColor,cellFormat.BottomBorderColor));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].RightBorderColor = value;
                 }
@@ -1022,10 +1022,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color TopBorderColor {
             get {
-                return cellFormat.qv;
+                return cellFormat.topLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderColor,cellFormat.RightBorderColor,value,cellFormat.BottomBorderColor));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderColor,cellFormat.RightBorderColor,value,cellFormat.BottomBorderColor));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].TopBorderColor = value;
                 }
@@ -1033,10 +1033,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color BottomBorderColor {
             get {
-                return cellFormat.qw;
+                return cellFormat.bottomLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.LeftBorderColor,cellFormat.RightBorderColor,cellFormat.TopBorderColor,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.LeftBorderColor,cellFormat.RightBorderColor,cellFormat.TopBorderColor,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].BottomBorderColor = value;
                 }
@@ -1044,10 +1044,10 @@ namespace Bytescout.XLS {
         }
         public System.Drawing.Color DiagonalBorderColor {
             get {
-                return cellFormat.qx;
+                return cellFormat.diagLineColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.qy,cellFormat.qs,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.diagonal,cellFormat.diagonalLineStyle,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].DiagonalBorderColor = value;
                 }
@@ -1059,16 +1059,16 @@ namespace Bytescout.XLS {
         /// </summary>
         public bool IsDiagonalDownLine {
             get {
-                return ( cellFormat.qy & (byte)1 ) == (byte)1;
+                return ( cellFormat.diagonal & (byte)1 ) == (byte)1;
             }
             set {
-                byte flags = cellFormat.qy;
+                byte flags = cellFormat.diagonal;
                 if (value) {
                     flags |= (byte)1;
                 } else {
                     flags &= (byte)254;
                 }
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,flags,cellFormat.qs,cellFormat.qx));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,flags,cellFormat.diagonalLineStyle,cellFormat.diagLineColor));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].IsDiagonalDownLine = value;
                 }
@@ -1076,16 +1076,16 @@ namespace Bytescout.XLS {
         }
         public bool IsDiagonalUpLine {
             get {
-                return ( cellFormat.qy & (byte)2 ) == (byte)2;
+                return ( cellFormat.diagonal & (byte)2 ) == (byte)2;
             }
             set {
-                byte flags = cellFormat.qy;
+                byte flags = cellFormat.diagonal;
                 if (value) {
                     flags |= (byte)2;
                 } else {
                     flags &= (byte)253;
                 }
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,flags,cellFormat.qs,cellFormat.qx));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,flags,cellFormat.diagonalLineStyle,cellFormat.diagLineColor));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].IsDiagonalUpLine = value;
                 }
@@ -1096,7 +1096,7 @@ namespace Bytescout.XLS {
                 return cellFormat.FillPattern;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].FillPattern = value;
                 }
@@ -1107,7 +1107,7 @@ namespace Bytescout.XLS {
                 return cellFormat.FillPatternBackColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,value,cellFormat.FillPatternForeColor));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,value,cellFormat.FillPatternForeColor));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].FillPatternBackColor = value;
                 }
@@ -1118,7 +1118,7 @@ namespace Bytescout.XLS {
                 return cellFormat.FillPatternForeColor;
             }
             set {
-                cellFormat = workbook.mb.ri(new CellFormat(cellFormat,cellFormat.FillPatternBackColor,value));
+                cellFormat = workbook.CellFormatList.AddToList(new CellFormat(cellFormat,cellFormat.FillPatternBackColor,value));
                 for (int i = 0;i < worksheet.Rows.Count;i++) {
                     worksheet.Rows[ i ][ columnIndex ].FillPatternForeColor = value;
                 }
@@ -1126,7 +1126,7 @@ namespace Bytescout.XLS {
         }
         public string NumberFormat {
             set {
-                numberFormatIndex = workbook.mc.sf(value);
+                numberFormatIndex = workbook.FormatList.GetFormatIndex(value);
             }
         }
     }

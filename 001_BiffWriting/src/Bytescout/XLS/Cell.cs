@@ -290,6 +290,9 @@ namespace Bytescout.XLS
                     // 0x05 is none of the cases 0 to 3, so reading Value for a fresh formula
                     // returns Number.
                     this.FormulaResultType = 0x05;
+                    // No result is cached for a new formula, so it is marked to be calculated
+                    // whenever the file is opened (FORMULA option bit 0).
+                    this.ExtraFlags = 0x0001;
                 }
                 else
                     throw new Exception("Formula should begin with a symbol '='");
@@ -604,7 +607,7 @@ namespace Bytescout.XLS
                 {
                     // IndexOf position is taken as the column index, which holds only if each row
                     // list is indexed by column.
-                    colIndex = this.Sheet.Rows[rowIndex].row.IndexOf(this);
+                    colIndex = this.Sheet.Rows[rowIndex].cells.IndexOf(this);
                     if (colIndex > -1)
                         for (int i = 0; i < Sheet.MergedCollection.Count; i++)
                         {
@@ -628,7 +631,7 @@ namespace Bytescout.XLS
                 int colIndex;
                 for (int rowIndex = this.Sheet.FirstRow; rowIndex <= this.Sheet.LastRow; rowIndex++)
                 {
-                    colIndex = this.Sheet.Rows[rowIndex].row.IndexOf(this);
+                    colIndex = this.Sheet.Rows[rowIndex].cells.IndexOf(this);
                     if (colIndex > -1)
                         for (int i = 0; i < Sheet.MergedCollection.Count; i++)
                         {
@@ -652,7 +655,7 @@ namespace Bytescout.XLS
                 int colIndex;
                 for (int rowIndex = this.Sheet.FirstRow; rowIndex <= this.Sheet.LastRow; rowIndex++)
                 {
-                    colIndex = this.Sheet.Rows[rowIndex].row.IndexOf(this);
+                    colIndex = this.Sheet.Rows[rowIndex].cells.IndexOf(this);
                     if (colIndex > -1)
                         for (int i = 0; i < Sheet.MergedCollection.Count; i++)
                         {
@@ -679,7 +682,7 @@ namespace Bytescout.XLS
 		{
 			// Write-only: the string is resolved to a format index by the workbook list, and
 			// GetFormatType reads that index back.
-			set { this.NumberFormatIndex = this.Sheet.wb.FormatList.GetFormatByString(value); }
+			set { this.NumberFormatIndex = this.Sheet.wb.FormatList.GetFormatIndex(value); }
 		}
 
         /// <summary>
@@ -748,7 +751,7 @@ namespace Bytescout.XLS
 							// Walks the format string, leaving out quoted literals, bracketed
 							// sections such as colour names, and backslash-escaped characters, so
 							// that only format codes are tested.
-							string sFormat = this.Sheet.wb.FormatList.arFormatStrings[this.NumberFormatIndex];
+							string sFormat = this.Sheet.wb.FormatList.GetFormat(this.NumberFormatIndex);
 							StringBuilder sb = new StringBuilder();
 							StringBuilder quotedString = new StringBuilder();
 							bool isString = false;

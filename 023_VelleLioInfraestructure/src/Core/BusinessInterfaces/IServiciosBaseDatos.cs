@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.Collections;
 using VelleLio.Base;
 using VelleLio.CFD.Core;
-using VelleLio.Minorista.Infraestructure.Core;
-using VelleLio.CFD.Core.Addenda;
 
 namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 {

@@ -6,7 +6,6 @@ using System.Data;
 
 namespace VelleLio.Infraestructure.Core.DataInterfaces
 {
-    using BaseClass;
     /// <summary>
     /// Contract for database administration, audit log, session and balance data. Methods that take
     /// a SqlTransaction get the caller's transaction, so commit and rollback belong to the caller.

@@ -1,6 +1,5 @@
 namespace VelleLio.Infraestructure.Core.DataInterfaces
 {
-    using BaseClass;
     /// <summary>
     /// Same usarTransaccion default as IBaseDatosDAO.GrabarBitacora, with the connection string
     /// after the entry.

@@ -5,7 +5,6 @@ using VelleLio.CFD.Core;
 
 namespace VelleLio.Infraestructure.Core.DataInterfaces
 {
-    using BaseClass;
     /// <summary>
     /// Comprobante DAO keyed by Int64. It adds overloads that take a caller-owned SqlTransaction.
     /// </summary>

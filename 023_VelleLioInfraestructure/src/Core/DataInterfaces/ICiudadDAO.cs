@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 namespace VelleLio.Infraestructure.Core.DataInterfaces
 {
-    using BaseClass;
     /// <summary>
     /// The postal code is an int, so leading zeros are lost: "01000" arrives as 1000.
     /// </summary>

@@ -4,7 +4,6 @@ using System.Xml;
 
 namespace VelleLio.Infraestructure.Core.DataInterfaces
 {
-    using BaseClass; 
     /// <summary>
     /// States are scoped by Pais, but the by-name lookup takes the country id as an int. The postal
     /// code is an int, so leading zeros are lost.

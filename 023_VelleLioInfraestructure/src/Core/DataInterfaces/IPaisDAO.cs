@@ -4,7 +4,6 @@ using System.Xml;
 
 namespace VelleLio.Infraestructure.Core.DataInterfaces
 {
-    using BaseClass;
     /// <summary>
     /// The country catalogue is handled both as an XML document and as Pais entities.
     /// </summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 namespace VelleLio.Infraestructure.Core.DataInterfaces
 {
-    using BaseClass;
     /// <summary>
     /// The SL list returns ConsultaGenerica rows instead of Servidor entities.
     /// </summary>

@@ -4,7 +4,6 @@ using System.Data;
 
 namespace VelleLio.Infraestructure.Core.DataInterfaces
 {
-    using BaseClass;
     /// <summary>
     /// Reads table structure and data from a chosen connection and writes rows back. Some methods
     /// take a connection string, others only the TablaSistema.

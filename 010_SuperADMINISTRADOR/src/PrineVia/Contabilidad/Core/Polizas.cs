@@ -1,6 +1,6 @@
 using System;
 
-namespace PrineVia.Contabilidad.Core
+namespace SuperADMINISTRADOR.Contabilidad.Core
 {
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace PrineVia.Contabilidad.Core
+namespace SuperADMINISTRADOR.Contabilidad.Core
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
     [System.SerializableAttribute()]

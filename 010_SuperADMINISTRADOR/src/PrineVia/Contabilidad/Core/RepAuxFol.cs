@@ -1,4 +1,4 @@
-namespace PrineVia.Contabilidad.Core {
+namespace SuperADMINISTRADOR.Contabilidad.Core {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

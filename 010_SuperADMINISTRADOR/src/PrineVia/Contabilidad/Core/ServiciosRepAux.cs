@@ -2,12 +2,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
-using PrineVia.Contabilidad.Core;
-using PrineVia.Contabilidad.Core.BusinessInterfaces;
-using PrineVia.Contabilidad.Services;
-using PrineVia.Core;
+using SuperADMINISTRADOR.Contabilidad.Core;
+using c_Moneda = SuperADMINISTRADOR.Contabilidad.Core.c_Moneda;
+using SuperADMINISTRADOR.Contabilidad.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Contabilidad.Services;
+using SuperADMINISTRADOR.Core;
 
-namespace PrineVia.Contabilidad.Core
+namespace SuperADMINISTRADOR.Contabilidad.Core
 {
     /// <summary>
     /// Carries the three values the sealing step returns, which are copied onto the report root as
@@ -41,7 +42,7 @@ namespace PrineVia.Contabilidad.Core
     }
 }
 
-namespace PrineVia.Contabilidad.Services
+namespace SuperADMINISTRADOR.Contabilidad.Services
 {
 
     public class ServiciosRepAuxFol : IServiciosRepAuxFol

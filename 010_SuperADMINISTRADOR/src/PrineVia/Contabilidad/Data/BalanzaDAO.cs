@@ -1,12 +1,11 @@
 using System.Linq.Expressions;
-using PrineVia.Contabilidad;
-using PrineVia.Contabilidad.Core;
-using PrineVia.Contabilidad.Core.DataInterfaces;
-using PrineVia.Contabilidad.Core.CustomExceptions;
+using SuperADMINISTRADOR.Contabilidad;
+using SuperADMINISTRADOR.Contabilidad.Core;
+using SuperADMINISTRADOR.Contabilidad.Core.DataInterfaces;
 using System.Data.SqlClient;
 using System.Data.Common;
 
-namespace PrineVia.Contabilidad.Data
+namespace SuperADMINISTRADOR.Contabilidad.Data
 {
     /// <summary>
     /// Declares the IBalanzaDAO type and adds no members here.

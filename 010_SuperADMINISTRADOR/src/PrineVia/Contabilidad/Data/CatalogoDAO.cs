@@ -1,6 +1,6 @@
-using PrineVia.Contabilidad.Core.DataInterfaces;
+using SuperADMINISTRADOR.Contabilidad.Core.DataInterfaces;
 
-namespace PrineVia.Contabilidad.Data
+namespace SuperADMINISTRADOR.Contabilidad.Data
 {
     /// <summary>
     /// Data-access class for catalogs; it holds no state and adds no members of its own.

@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PrineVia.Core;
-using PrineVia.Contabilidad.Core;
-using PrineVia.Contabilidad.Core.BusinessInterfaces;
-using PrineVia.Contabilidad.Core.CustomExceptions;
-using PrineVia.Contabilidad.Data;
-using PrineVia.Contabilidad;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Contabilidad.Core;
+using c_Moneda = SuperADMINISTRADOR.Contabilidad.Core.c_Moneda;
+using SuperADMINISTRADOR.Contabilidad.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Contabilidad.Data;
+using SuperADMINISTRADOR.Contabilidad;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace PrineVia.Contabilidad.Services
+namespace SuperADMINISTRADOR.Contabilidad.Services
 {
     public class ServiciosPolizas:IServiciosPolizas
     {

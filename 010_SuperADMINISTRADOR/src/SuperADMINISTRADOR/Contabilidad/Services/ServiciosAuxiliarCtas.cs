@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Contabilidad.Core;
 using System.Xml.Serialization;
 using System.Xml;
 using SuperADMINISTRADOR.Contabilidad.Core.BusinessInterfaces;

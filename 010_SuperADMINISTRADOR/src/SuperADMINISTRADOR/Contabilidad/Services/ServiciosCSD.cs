@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Security.Cryptography;
-using System.Runtime.InteropServices;
 using System.IO;
 using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Crypto.Parameters;
@@ -18,6 +17,7 @@ using Org.BouncyCastle.Asn1.Pkcs;
 using Org.BouncyCastle.Crypto.Engines;
 using Org.BouncyCastle.Crypto.Encodings;
 using Org.BouncyCastle.Crypto.Paddings;
+using ServiciosCadenaOriginal = SuperADMINISTRADOR.Retenciones.Services.ServiciosCadenaOriginal;
 
 namespace SuperADMINISTRADOR.Contabilidad.Services
 {
@@ -149,16 +149,5 @@ namespace SuperADMINISTRADOR.Contabilidad.Services
         {
             return Convert.ToBase64String(arrFirmaBytes);
         }
-    }
-
-    public class Win32
-    {
-        [DllImport("crypt32.dll", SetLastError = true)]
-        static public extern IntPtr CertCreateSelfSignCertificate(IntPtr hProv, ref CERT_NAME_BLOB pSubjectIssuerBlob, uint dwFlagsm, ref CRYPT_KEY_PROV_INFO pKeyProvInfo, IntPtr pSignatureAlgorithm, IntPtr pStartTime, IntPtr pEndTime, IntPtr other);
-
-        [DllImport("crypt32.dll", SetLastError = true)]
-        static public extern bool CertStrToName(uint dwCertEncodingType, string pszX500, uint dwStrType, IntPtr pvReserved, [In, Out] byte[] pbEncoded, ref uint pcbEncoded, IntPtr other); [DllImport("crypt32.dll", SetLastError = true)]
-
-        static public extern bool CertFreeCertificateContext(IntPtr hCertStore);
     }
 }

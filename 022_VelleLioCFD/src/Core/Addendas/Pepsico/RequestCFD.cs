@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using VelleLio.CFD.Core.Catalogos;
 
 namespace VelleLio.CFD.Core.Addendas.Pepsico
 {

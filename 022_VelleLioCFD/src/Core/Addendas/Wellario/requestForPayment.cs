@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using TotalAllowanceCharge = VelleLio.CFD.Core.Complementos.Detallista.TotalAllowanceCharge;
 
 namespace VelleLio.CFD.Core.Addendas.Wellario
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.DTO;
 
 namespace SuperADMINISTRADOR.Core.DataInterfaces
 {

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace VelleLio.CFD.Core
+{
+    /// <summary>
+    /// Regímenes fiscales del emisor.
+    /// </summary>
+    public class ListaRegimen : List<string>
+    {
+    }
+}

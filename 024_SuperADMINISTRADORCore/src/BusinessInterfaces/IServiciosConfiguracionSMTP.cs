@@ -1,0 +1,18 @@
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using System;
+using System.Collections.Generic;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
+
+namespace SuperADMINISTRADOR.Core.BusinessInterfaces
+{
+    /// <summary>
+    /// Services for ConfiguracionSMTP entities keyed by Int32: the members its callers use.
+    /// </summary>
+    public interface IServiciosConfiguracionSMTP : IGenericServices<ConfiguracionSMTP, Int32>
+    {
+        ConfiguracionSMTP SaveSL(ConfiguracionSMTP entity);
+        ConfiguracionSMTP UpdateSL(ConfiguracionSMTP entity);
+    }
+}

@@ -1,0 +1,11 @@
+using VelleLio.Infraestructure.Core.DataInterfaces;
+
+namespace SuperADMINISTRADOR.Core.DataInterfaces
+{
+    /// <summary>
+    /// Data access for TipoUsuario entities keyed by int; only the generic operations.
+    /// </summary>
+    public interface ITipoUsuarioDAO : IGenericDAO<TipoUsuario, int>
+    {
+    }
+}

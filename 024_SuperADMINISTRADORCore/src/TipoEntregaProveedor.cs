@@ -1,0 +1,24 @@
+using System.Runtime.Serialization;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Supplier delivery type catalog entry.
+    /// </summary>
+    [DataContract]
+    public class TipoEntregaProveedor
+    {
+        private int _id;
+        private int _clave;
+        private string _nombre;
+
+        [DataMember]
+        public int Id { get { return _id; } set { _id = value; } }
+
+        [DataMember]
+        public int Clave { get { return _clave; } set { _clave = value; } }
+
+        [DataMember]
+        public string Nombre { get { return _nombre; } set { _nombre = value; } }
+    }
+}

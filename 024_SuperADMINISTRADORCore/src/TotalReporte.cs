@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace SuperADMINISTRADOR.Core
+{
+    /// <summary>
+    /// Total line definition of a report: key, name and type. Server side of the client class of the same name (same properties).
+    /// </summary>
+    [DataContract]
+    public class TotalReporte
+    {
+        private int _id;
+        private int _clave;
+        private string _nombre;
+        private int _tipo;
+
+        [DataMember]
+        public int Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+        [DataMember]
+        public int Clave
+        {
+            get { return _clave; }
+            set { _clave = value; }
+        }
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set { _nombre = value; }
+        }
+        [DataMember]
+        public int Tipo
+        {
+            get { return _tipo; }
+            set { _tipo = value; }
+        }
+    }
+}

@@ -1,0 +1,632 @@
+// Stands in for ActiveReports (DataDynamics.ActiveReports, commercial, not served): the run of one report.
+// Reads every record of the data source (or of the FetchData event) with the Fields the events set, then
+// walks report header, groups (a group breaks where its header's DataField changes), details and footers,
+// binding controls, computing summaries and laying out sections on pages.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using DataDynamics.ActiveReports.Document;
+
+namespace DataDynamics.ActiveReports
+{
+    internal class Renderer
+    {
+        private class Record
+        {
+            public object Item;
+            public Dictionary<string, object> Fields;
+        }
+
+        private readonly ActiveReport _r;
+        private readonly bool _sub;
+        private readonly List<Record> _records = new List<Record>();
+        private ReportHeader _reportHeader;
+        private ReportFooter _reportFooter;
+        private PageHeader _pageHeader;
+        private PageFooter _pageFooter;
+        private Detail _detail;
+        private readonly List<GroupHeader> _headers = new List<GroupHeader>();
+        private readonly List<GroupFooter> _footers = new List<GroupFooter>();
+        private int[][] _groupStart, _groupEnd;
+        private int _cur = -1, _pageStartRecord;
+        private Page _page;
+        private float _y, _top, _bottom;
+        private bool _pageHasBody;
+        private bool _inBody;
+
+        // A subreport is laid out on one endless page, which its parent places.
+        internal Page SubPage;
+        internal float SubHeight;
+        internal int ParentPageNumber;
+
+        public Renderer(ActiveReport r, bool sub) { _r = r; _sub = sub; }
+
+        public void Render()
+        {
+            SplitSections();
+            _r.RaiseReportStart();
+            _r.RaiseDataInitialize();
+            ReadRecords();
+            ComputeGroups();
+            int n = _headers.Count, count = _records.Count;
+            StartPage();
+            _cur = count > 0 ? 0 : -1;
+            Print(_reportHeader);
+            _inBody = true;
+            for (int k = 0; k < count; k++)
+            {
+                int level = k == 0 ? 0 : BreakLevel(k);
+                if (k > 0)
+                {
+                    _cur = k - 1;
+                    for (int i = n - 1; i >= level; i--) Print(_footers[i]);
+                }
+                _cur = k;
+                for (int i = level; i < n; i++) Print(_headers[i]);
+                Print(_detail);
+            }
+            if (count > 0)
+            {
+                _cur = count - 1;
+                for (int i = n - 1; i >= 0; i--) Print(_footers[i]);
+            }
+            _inBody = false;
+            Print(_reportFooter);
+            FinishPage();
+            if (!_sub) _r.EndLastPage();
+            _r.RaiseReportEnd();
+        }
+
+        private void SplitSections()
+        {
+            var footers = new List<GroupFooter>();
+            foreach (Section s in _r.Sections)
+            {
+                if (s is ReportHeader) _reportHeader = (ReportHeader)s;
+                else if (s is ReportFooter) _reportFooter = (ReportFooter)s;
+                else if (s is PageHeader) _pageHeader = (PageHeader)s;
+                else if (s is PageFooter) _pageFooter = (PageFooter)s;
+                else if (s is Detail) _detail = (Detail)s;
+                else if (s is GroupHeader) _headers.Add((GroupHeader)s);
+                else if (s is GroupFooter) footers.Add((GroupFooter)s);
+            }
+            // Footers follow the detail innermost first: the last footer closes the first header.
+            for (int i = 0; i < _headers.Count; i++)
+                _footers.Add(footers.Count - 1 - i >= 0 ? footers[footers.Count - 1 - i] : null);
+        }
+
+        #region Data
+
+        private void ReadRecords()
+        {
+            var items = Items(_r.DataSource, _r.DataMember);
+            if (items != null)
+            {
+                foreach (var item in items)
+                {
+                    foreach (var f in _r.Fields.Items())
+                    {
+                        object v;
+                        if (TryGet(item, f.Name, out v)) f.Value = v;
+                    }
+                    _r.RaiseFetchData(false);
+                    _records.Add(new Record { Item = item, Fields = Snapshot() });
+                }
+            }
+            else if (_r.HasFetchData)
+            {
+                while (!_r.RaiseFetchData(true))
+                    _records.Add(new Record { Fields = Snapshot() });
+            }
+            else
+            {
+                // Unbound and without FetchData: the detail prints once.
+                _records.Add(new Record { Fields = Snapshot() });
+            }
+        }
+
+        private Dictionary<string, object> Snapshot()
+        {
+            var d = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (var f in _r.Fields.Items()) d[f.Name] = f.Value;
+            return d;
+        }
+
+        private static IEnumerable Items(object source, string member)
+        {
+            if (source == null) return null;
+            var ds = source as DataSet;
+            if (ds != null)
+            {
+                if (ds.Tables.Count == 0) return new object[0];
+                var t = !string.IsNullOrEmpty(member) && ds.Tables.Contains(member) ? ds.Tables[member] : ds.Tables[0];
+                return t.Rows;
+            }
+            var table = source as DataTable;
+            if (table != null) return table.Rows;
+            var reader = source as IDataReader;
+            if (reader != null) return ReadAll(reader);
+            var xml = source as DataSources.XMLDataSource;
+            if (xml != null) return xml.Records();
+            var sql = source as DataSources.SqlDBDataSource;
+            if (sql != null) return sql.Records();
+            var listSource = source as IListSource;
+            if (listSource != null) return listSource.GetList();
+            if (source is string) return new[] { source };
+            var e = source as IEnumerable;
+            if (e != null) return e;
+            return new[] { source };
+        }
+
+        private static IEnumerable ReadAll(IDataReader reader)
+        {
+            var rows = new List<object>();
+            while (reader.Read())
+            {
+                var d = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                for (int i = 0; i < reader.FieldCount; i++) d[reader.GetName(i)] = reader.IsDBNull(i) ? null : reader.GetValue(i);
+                rows.Add(d);
+            }
+            return rows;
+        }
+
+        /// <summary>Reads a field (or a dotted path) of a record: a data row, a dictionary, or an object's property.</summary>
+        internal static bool TryGet(object item, string name, out object value)
+        {
+            value = null;
+            if (item == null || string.IsNullOrEmpty(name)) return false;
+            var row = item as DataRow;
+            if (row == null && item is DataRowView) row = ((DataRowView)item).Row;
+            if (row != null)
+            {
+                if (!row.Table.Columns.Contains(name)) return false;
+                value = row[name];
+                if (value == DBNull.Value) value = null;
+                return true;
+            }
+            var node = item as System.Xml.XmlNode;
+            if (node != null)
+            {
+                var n = node.SelectSingleNode(name);
+                if (n == null) return false;
+                value = n.InnerText;
+                return true;
+            }
+            var dict = item as IDictionary<string, object>;
+            if (dict != null) return dict.TryGetValue(name, out value);
+            var idict = item as IDictionary;
+            if (idict != null)
+            {
+                if (!idict.Contains(name)) return false;
+                value = idict[name];
+                return true;
+            }
+            object cur = item;
+            foreach (var part in name.Split('.'))
+            {
+                if (cur == null) { value = null; return true; }
+                var p = TypeDescriptor.GetProperties(cur).Find(part.Trim(), true);
+                if (p == null)
+                {
+                    var fi = cur.GetType().GetField(part.Trim());
+                    if (fi == null) return false;
+                    cur = fi.GetValue(cur);
+                }
+                else cur = p.GetValue(cur);
+            }
+            value = cur;
+            return true;
+        }
+
+        private bool Lookup(int index, string dataField, out object value)
+        {
+            value = null;
+            if (index < 0 || index >= _records.Count) return false;
+            var rec = _records[index];
+            if (dataField.StartsWith("="))
+            {
+                try
+                {
+                    value = Expression.Evaluate(dataField.Substring(1), name =>
+                    {
+                        object v;
+                        return LookupPlain(rec, name, out v) ? v : null;
+                    });
+                    return true;
+                }
+                catch (Exception) { return false; }
+            }
+            return LookupPlain(rec, dataField, out value);
+        }
+
+        private bool LookupPlain(Record rec, string name, out object value)
+        {
+            foreach (var cf in _r.CalculatedFields.Items())
+            {
+                if (!string.Equals(cf.Name, name, StringComparison.OrdinalIgnoreCase) || string.IsNullOrEmpty(cf.Formula)) continue;
+                try
+                {
+                    value = Expression.Evaluate(cf.Formula.TrimStart('='), n => { object v; return n != name && LookupPlain(rec, n, out v) ? v : null; });
+                    return true;
+                }
+                catch (Exception) { value = cf.DefaultValue; return true; }
+            }
+            if (rec.Fields.TryGetValue(name, out value) && (value != null || rec.Item == null)) return true;
+            if (TryGet(rec.Item, name, out value)) return true;
+            var p = _r.Parameters[name];
+            if (p != null) { value = p.Value; return true; }
+            return rec.Fields.TryGetValue(name, out value);
+        }
+
+        private static string Key(object v)
+        {
+            if (v == null || v == DBNull.Value) return "\0";
+            return Convert.ToString(v, CultureInfo.InvariantCulture);
+        }
+
+        private void ComputeGroups()
+        {
+            int n = _headers.Count, count = _records.Count;
+            _groupStart = new int[n][];
+            _groupEnd = new int[n][];
+            var keys = new string[n][];
+            for (int i = 0; i < n; i++)
+            {
+                keys[i] = new string[count];
+                for (int k = 0; k < count; k++)
+                {
+                    object v;
+                    keys[i][k] = _headers[i].DataField == "" ? "" : (Lookup(k, _headers[i].DataField, out v) ? Key(v) : "\0");
+                }
+            }
+            for (int i = 0; i < n; i++)
+            {
+                _groupStart[i] = new int[count];
+                _groupEnd[i] = new int[count];
+                int start = 0;
+                for (int k = 0; k < count; k++)
+                {
+                    if (k > 0 && BreaksAt(keys, i, k)) start = k;
+                    _groupStart[i][k] = start;
+                }
+                int end = count - 1;
+                for (int k = count - 1; k >= 0; k--)
+                {
+                    if (k < count - 1 && BreaksAt(keys, i, k + 1)) end = k;
+                    _groupEnd[i][k] = end;
+                }
+            }
+        }
+
+        private static bool BreaksAt(string[][] keys, int level, int k)
+        {
+            for (int i = 0; i <= level; i++) if (keys[i][k] != keys[i][k - 1]) return true;
+            return false;
+        }
+
+        private int BreakLevel(int k)
+        {
+            for (int i = 0; i < _headers.Count; i++) if (_groupStart[i][k] == k) return i;
+            return _headers.Count;
+        }
+
+        #endregion
+
+        #region Binding and summaries
+
+        private void Bind(Section s)
+        {
+            foreach (var c in s.Controls.Items())
+            {
+                var info = c as ReportInfo;
+                if (info != null) info.PageNumber = _sub ? ParentPageNumber : (_page == null ? 1 : _page.PageNumber);
+                var tb = c as TextBox;
+                if (tb != null)
+                {
+                    if (tb.SummaryType != SummaryType.None) Summarize(tb, s);
+                    else if (tb.DataField != "")
+                    {
+                        object v;
+                        if (Lookup(_cur, tb.DataField, out v)) tb.Bind(v);
+                    }
+                    continue;
+                }
+                if (c.DataField == "") continue;
+                object val;
+                if (!Lookup(_cur, c.DataField, out val)) continue;
+                if (c is Label) ((Label)c).Text = Convert.ToString(val);
+                else if (c is RichTextBox) ((RichTextBox)c).Text = Convert.ToString(val);
+                else if (c is CheckBox) ((CheckBox)c).Checked = val != null && Convert.ToBoolean(val);
+                else if (c is Barcode) ((Barcode)c).Text = Convert.ToString(val);
+            }
+        }
+
+        private void Summarize(TextBox tb, Section s)
+        {
+            if (tb.SummaryType == SummaryType.PageCount)
+            {
+                int page = _sub ? ParentPageNumber : (_page == null ? 1 : _page.PageNumber);
+                tb.Bind(tb.SummaryRunning == SummaryRunning.None && !_sub ? (object)PageCountMark : page);
+                return;
+            }
+            int count = _records.Count;
+            if (count == 0 || _cur < 0) { tb.Bind(null); return; }
+            int a = 0, b = count - 1;
+            if (tb.SummaryType == SummaryType.SubTotal || tb.SummaryType == SummaryType.GroupSubtotal || tb.SummaryType == SummaryType.GroupSubTotal)
+            {
+                int level = GroupOf(tb, s);
+                if (level >= 0) { a = _groupStart[level][_cur]; b = _groupEnd[level][_cur]; }
+                if (tb.SummaryRunning == SummaryRunning.Group) b = _cur;
+            }
+            else if (tb.SummaryType == SummaryType.PageTotal)
+            {
+                a = Math.Min(_pageStartRecord, _cur); b = _cur;
+            }
+            if (tb.SummaryRunning == SummaryRunning.All || tb.SummaryType == SummaryType.RunningSum) { a = 0; b = _cur; }
+            if (tb.SummaryFunc == SummaryFunc.Custom) return;
+            tb.Bind(Aggregate(tb, a, b));
+        }
+
+        internal const string PageCountMark = "\u0001pages\u0001";
+
+        private int GroupOf(TextBox tb, Section s)
+        {
+            if (!string.IsNullOrEmpty(tb.SummaryGroup))
+            {
+                for (int i = 0; i < _headers.Count; i++) if (_headers[i].Name == tb.SummaryGroup) return i;
+            }
+            int h = _headers.IndexOf(s as GroupHeader);
+            if (h >= 0) return h;
+            int f = _footers.IndexOf(s as GroupFooter);
+            if (f >= 0) return f;
+            return s is Detail ? _headers.Count - 1 : -1;
+        }
+
+        private object Aggregate(TextBox tb, int a, int b)
+        {
+            var func = tb.SummaryFunc;
+            string distinct = string.IsNullOrEmpty(tb.DistinctField) ? tb.DataField : tb.DistinctField;
+            bool isDistinct = func.ToString().StartsWith("D");
+            var seen = new HashSet<string>();
+            var values = new List<object>();
+            for (int k = a; k <= b; k++)
+            {
+                object v;
+                bool found = Lookup(k, tb.DataField, out v);
+                if (!found || ((v == null || v == DBNull.Value) && !(tb.CountNullValues && (func == SummaryFunc.Count || func == SummaryFunc.DCount)))) continue;
+                if (isDistinct)
+                {
+                    object dv;
+                    Lookup(k, distinct, out dv);
+                    if (!seen.Add(Key(dv))) continue;
+                }
+                values.Add(v);
+            }
+            switch (func)
+            {
+                case SummaryFunc.Count:
+                case SummaryFunc.DCount:
+                    return values.Count;
+                case SummaryFunc.Avg:
+                case SummaryFunc.DAvg:
+                    return values.Count == 0 ? 0m : values.Sum(v => Number(v)) / values.Count;
+                case SummaryFunc.Min:
+                case SummaryFunc.DMin:
+                    return values.Count == 0 ? (object)null : values.Min(v => Number(v));
+                case SummaryFunc.Max:
+                case SummaryFunc.DMax:
+                    return values.Count == 0 ? (object)null : values.Max(v => Number(v));
+                default:
+                    return values.Sum(v => Number(v));
+            }
+        }
+
+        private static decimal Number(object v)
+        {
+            try
+            {
+                if (v is string)
+                {
+                    decimal d;
+                    return decimal.TryParse((string)v, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? d : 0m;
+                }
+                if (v is bool) return (bool)v ? 1m : 0m;
+                return Convert.ToDecimal(v, CultureInfo.InvariantCulture);
+            }
+            catch (Exception) { return 0m; }
+        }
+
+        #endregion
+
+        #region Layout
+
+        private float MarginLeft { get { return _sub ? 0f : _r.PageSettings.Margins.Left; } }
+
+        private void StartPage()
+        {
+            if (_sub)
+            {
+                _page = SubPage = new Page(new System.Drawing.SizeF(_r.PrintWidth, 0f));
+                _y = _top = 0f;
+                _bottom = float.MaxValue;
+                return;
+            }
+            _page = _r.NewPage();
+            _pageStartRecord = Math.Max(_cur, 0);
+            var size = _page.Size;
+            _y = _top = _r.PageSettings.Margins.Top;
+            _bottom = size.Height - _r.PageSettings.Margins.Bottom - (_pageFooter != null && _pageFooter.Visible ? _pageFooter.Height : 0f);
+            _pageHasBody = false;
+            if (_pageHeader != null) Print(_pageHeader, true);
+            _top = _y;
+            if (_inBody)
+            {
+                // Group headers that repeat on each page.
+                for (int i = 0; i < _headers.Count; i++)
+                    if (_headers[i].RepeatStyle != RepeatStyle.None && _cur >= 0 && _groupStart[i][_cur] < _cur)
+                        Print(_headers[i], true);
+                _top = _y;
+            }
+        }
+
+        private void FinishPage()
+        {
+            if (_sub) { SubHeight = _y; return; }
+            if (_pageFooter != null)
+            {
+                _y = _page.Size.Height - _r.PageSettings.Margins.Bottom - _pageFooter.Height;
+                Print(_pageFooter, true);
+            }
+        }
+
+        private void BreakPage()
+        {
+            FinishPage();
+            StartPage();
+        }
+
+        private void Print(Section s) { Print(s, false); }
+
+        private void Print(Section s, bool pageSection)
+        {
+            if (s == null) return;
+            if (_sub && (s is PageHeader || s is PageFooter)) return;
+            Bind(s);
+            s.OnFormat();
+            if (!s.Visible) return;
+            if (!pageSection && !_sub && _pageHasBody && (s.NewPage == NewPage.Before || s.NewPage == NewPage.BeforeAfter)) BreakPage();
+            s.OnBeforePrint();
+            float height;
+            var items = Layout(s, out height);
+            Place(items, height, pageSection);
+            if (!pageSection) _pageHasBody = true;
+            s.OnAfterPrint();
+            if (!pageSection && !_sub && (s.NewPage == NewPage.After || s.NewPage == NewPage.BeforeAfter)) BreakPage();
+        }
+
+        private void Place(List<PageItem> items, float height, bool pageSection)
+        {
+            if (!pageSection && _y + height > _bottom && _y > _top) BreakPage();
+            float shift = _y;
+            float maxBottom = _y + height;
+            foreach (var it in items.OrderBy(i => Math.Min(i.Y, i.IsLine ? i.Y2 : i.Y)))
+            {
+                float itBottom = it.IsLine ? Math.Max(it.Y, it.Y2) : it.Y + it.Height;
+                if (!pageSection && shift + itBottom > _bottom && shift + it.Y > _top)
+                {
+                    float used = it.Y;
+                    BreakPage();
+                    shift = _y - used;
+                    maxBottom = shift + height;
+                }
+                it.Y += shift;
+                if (it.IsLine) it.Y2 += shift;
+                it.X += MarginLeft;
+                if (it.IsLine) it.X2 += MarginLeft;
+                _page.Items.Add(it);
+            }
+            _y = Math.Max(maxBottom, _y);
+        }
+
+        private List<PageItem> Layout(Section s, out float height)
+        {
+            var items = new List<PageItem>();
+            height = s.Height;
+            float grow = 0f;
+            foreach (var c in s.Controls.Items().OrderBy(c => c.Top))
+            {
+                if (!c.Visible) continue;
+                var t = c as TextControl;
+                if (t != null)
+                {
+                    string text = t.PrintedText();
+                    if (t is ReportInfo && text.Contains("{PageCount}"))
+                    {
+                        // The count is known once all pages are laid out: the text is finished then.
+                        var item = TextItem(t, text, c.Top + grow, true);
+                        items.Add(item);
+                        continue;
+                    }
+                    if (text == PageCountMark) { items.Add(TextItem(t, "", c.Top + grow, true)); continue; }
+                    if (string.IsNullOrEmpty(text)) continue;
+                    var lines = Wrap(text, t);
+                    float lh = t.FontSize() / 72f * 1.15f;
+                    float y = c.Top + grow;
+                    for (int i = 0; i < lines.Count; i++) items.Add(TextItem(t, lines[i], y + i * lh, false));
+                    float need = lines.Count * lh;
+                    if (t.CanGrow && need > c.Height + 0.01f && s.CanGrow) grow += need - c.Height;
+                    continue;
+                }
+                var line = c as Line;
+                if (line != null)
+                {
+                    items.Add(new PageItem { IsLine = true, X = line.X1, Y = line.Y1 + grow, X2 = line.X2, Y2 = line.Y2 + grow });
+                    continue;
+                }
+                var shape = c as Shape;
+                if (shape != null)
+                {
+                    float x0 = c.Left, y0 = c.Top + grow, x1 = c.Left + c.Width, y1 = c.Top + grow + c.Height;
+                    items.Add(new PageItem { IsLine = true, X = x0, Y = y0, X2 = x1, Y2 = y0 });
+                    items.Add(new PageItem { IsLine = true, X = x1, Y = y0, X2 = x1, Y2 = y1 });
+                    items.Add(new PageItem { IsLine = true, X = x1, Y = y1, X2 = x0, Y2 = y1 });
+                    items.Add(new PageItem { IsLine = true, X = x0, Y = y1, X2 = x0, Y2 = y0 });
+                    continue;
+                }
+                var sub = c as SubReport;
+                if (sub != null && sub.Report != null)
+                {
+                    sub.Report.ParentReport = _r;
+                    var r = new Renderer(sub.Report, true) { ParentPageNumber = _sub ? ParentPageNumber : (_page == null ? 1 : _page.PageNumber) };
+                    r.Render();
+                    foreach (var it in r.SubPage.Items)
+                    {
+                        it.X += c.Left;
+                        it.Y += c.Top + grow;
+                        if (it.IsLine) { it.X2 += c.Left; it.Y2 += c.Top + grow; }
+                        items.Add(it);
+                    }
+                    if (sub.CanGrow && r.SubHeight > c.Height) grow += r.SubHeight - c.Height;
+                    else if (sub.CanShrink && r.SubHeight < c.Height) grow -= c.Height - r.SubHeight;
+                }
+            }
+            height = Math.Max(0f, s.Height + grow);
+            return items;
+        }
+
+        private static PageItem TextItem(TextControl t, string text, float y, bool pageCount)
+        {
+            return new PageItem
+            {
+                X = t.Left, Y = y, Width = t.Width, Height = Math.Max(t.Height, 0.01f), Text = text, FontSize = t.FontSize(),
+                Bold = t.Bold(), Alignment = t.PrintedAlignment(), Color = t.PrintedColor(), PageCountPlaceholder = pageCount
+            };
+        }
+
+        /// <summary>Splits the text at its line breaks and, where it wraps, at the box's width (Helvetica's average width).</summary>
+        private static List<string> Wrap(string text, TextControl t)
+        {
+            var result = new List<string>();
+            float charWidth = t.FontSize() / 72f * 0.5f;
+            int max = t.Width > 0 ? Math.Max(1, (int)(t.Width / charWidth)) : int.MaxValue;
+            foreach (var raw in text.Replace("\r\n", "\n").Split('\n'))
+            {
+                if (!t.WordWrap || !t.CanGrow || raw.Length <= max) { result.Add(raw); continue; }
+                var line = "";
+                foreach (var word in raw.Split(' '))
+                {
+                    if (line.Length > 0 && line.Length + 1 + word.Length > max) { result.Add(line); line = word; }
+                    else line = line.Length == 0 ? word : line + " " + word;
+                }
+                result.Add(line);
+            }
+            return result;
+        }
+
+        #endregion
+    }
+}
