@@ -171,17 +171,16 @@ namespace VelleLio.Services
                 ServiciosBitacora.Agregar("VerificarProgramacion", "Inicia ProgramarSistemaEmergente...");
 
                 // Catalog-sync jobs are scheduled before backups. Both methods overwrite no shared
-                // fields, but ProgramarRespaldosAutomaticos sets _strConn and _factoryConfigPath,
-                // which the per-database loop below then reads.
+                // fields, but ProgramarRespaldosAutomaticos sets _strConn and _factoryConfigPath;
+                // the per-database loop below then reads _factoryConfigPath.
                 ProgramarSistemaEmergente(_sched);                
 
                 ServiciosBitacora.Agregar("VerificarProgramacion", "Inicia ProgramarRespaldosAutomaticos...");
                 
 
                 // This call leaves _strConn, _strIdBaseDatos and _factoryConfigPath holding the
-                // values of the last database node it visited. The loop below does not reset
-                // _strConn until the cost step near its end, so the steps in between run with
-                // whatever value is current at that point.
+                // values of the last database node it visited. The loop below sets _strConn to
+                // each database's own connection before that database's steps.
                 ProgramarRespaldosAutomaticos();
 
                 ServiciosBitacora.Agregar("VerificarProgramacion", "Inicia obtenerArchivosBaseDatosCreadas...");
@@ -242,8 +241,9 @@ namespace VelleLio.Services
                                 Password = EncryptionHelper.Base64Decode(_strContrasena),
                                 Servidor = _strServidor,
                                 NombreBaseDatos = _strBaseDatos,
-                                RutaBaseSA = _strRutaBase != string.Empty ? ObtenerDirectorioBase() : _strRutaBase
+                                RutaBaseSA = _strRutaBase == string.Empty ? ObtenerDirectorioBase() : _strRutaBase
                             };
+                            _strConn = servicios.CrearCadenaConexion(baseDatos);
 
 
                             try
@@ -539,14 +539,9 @@ namespace VelleLio.Services
                                 ServiciosBitacora.Agregar(archivo, string.Format("{0}: {1}", _strBaseDatos, "Inicia Aplicacion de Costo Promedio Global..."));
                                 try
                                 {
-                                    // _strConn is rebuilt for the current database here, after
-                                    // every earlier step in this iteration has already used the
-                                    // previous value. The next database in the loop inherits this
-                                    // value until its own cost step runs.
-                                    _strConn = servicios.CrearCadenaConexion(baseDatos);
-                                    // AplicaciondeCostoPromedioGlobal reads _strConn to find the
-                                    // service route and the per-company hours, so it must run
-                                    // after the line above. The idEmpresa of 1 passed here is
+                                    // AplicaciondeCostoPromedioGlobal reads _strConn, set to the
+                                    // current database before its first step, to find the
+                                    // service route and the per-company hours. The idEmpresa of 1 passed here is
                                     // replaced inside that method by each configured company id.
                                     AplicaciondeCostoPromedioGlobal(_factoryConfigPath, 1);
                                 }
@@ -625,7 +620,7 @@ namespace VelleLio.Services
                                     Password = EncryptionHelper.Base64Decode(_strContrasena),
                                     Servidor = _strServidor,
                                     NombreBaseDatos = _strBaseDatos,
-                                    RutaBaseSA = _strRutaBase != string.Empty ? ObtenerDirectorioBase() : _strRutaBase
+                                    RutaBaseSA = _strRutaBase == string.Empty ? ObtenerDirectorioBase() : _strRutaBase
                                 };
 
                                 ServiciosBitacora.Agregar(archivo, string.Format("{0}: {1}", _strRutaBase, "Inicia ObtenerConfiguracionRespaldarInformacion..."));
@@ -1005,7 +1000,7 @@ namespace VelleLio.Services
                                 Password = EncryptionHelper.Base64Decode(strContrasena),
                                 Servidor = strServidor,
                                 NombreBaseDatos = strBaseDatos,
-                                RutaBaseSA = strRutaBase != string.Empty ? ObtenerDirectorioBase() : strRutaBase
+                                RutaBaseSA = strRutaBase == string.Empty ? ObtenerDirectorioBase() : strRutaBase
                             };
 
                             DataTable dt = null;
@@ -2593,7 +2588,8 @@ namespace VelleLio.Services
         {
             List<string> archivosXmls = new List<string>();
 
-            string path = ObtenerDirectorioBase() + @"Config\";
+            // The separator of the running system: Mono on Linux takes a backslash as part of a name.
+            string path = ObtenerDirectorioBase() + "Config" + System.IO.Path.DirectorySeparatorChar;
             string[] files = Directory.GetFiles(path);
             foreach (string file in files)
             {

@@ -12,7 +12,8 @@ namespace VelleLio.Services
             var generarLog = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["GenerarLOG"].ToString());
             if (generarLog)
             {
-                var rutaApp = AppDomain.CurrentDomain.BaseDirectory;
+                // mono-service gives the application folder without its closing separator.
+                var rutaApp = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 var nombreArchivo = "VelleLio.Services.Log.txt";
                 // Opened in append mode, so the file is created on first use and extended
                 // afterwards.

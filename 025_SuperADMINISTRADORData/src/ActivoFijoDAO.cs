@@ -16,7 +16,7 @@ using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Data
 {	
-    public class ActivoFijoDAO : GenericNHibernateDAO<ActivoFijo, int>, IActivoFijoDAO
+    public partial class ActivoFijoDAO : GenericNHibernateDAO<ActivoFijo, int>, IActivoFijoDAO
     {
         private string _select = "Select emp.Id ,emp.Clave,emp.Nombre,suc.Id,suc.Clave,suc.Nombre,af.Id,af.Clave,af.Nombre,af.LineaImpresion,af.NivelActivoFijo,af.NumeroNivel,af.FechaAdquisicion,af.ImporteDeducible,af.NoDeducible,af.DepreciacionAnual,coalesce(p.Id,0),coalesce(ccg.Id,0),coalesce(ccg.LineaImpresion,''),coalesce(cad.Id,0),coalesce(cad.LineaImpresion,''),coalesce(cca.Id,0),coalesce(cca.LineaImpresion,''),coalesce(caa.Id,0),coalesce(caa.LineaImpresion,''),af.FechaBaja,coalesce(af.PolizaAdquisicion,''),af.PolizaAdquisicionFecha,coalesce(af.PolizaBaja,''),af.PolizaBajaFecha ,coalesce(af.DepreciacionAcumulada,0),coalesce(af.DepreciacionAcumuladaManual,0),coalesce(af.DiferenciaContableActualizada,0),coalesce(af.DeduccionInmediata,0) ,coalesce(ccos.Id,0),coalesce(ccos.LineaImpresion,'') ";
 

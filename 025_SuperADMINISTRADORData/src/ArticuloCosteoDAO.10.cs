@@ -163,6 +163,16 @@ namespace SuperADMINISTRADOR.Data
 			return lista;
 		}
 	
+		/// <summary>
+		/// The per-branch column report accumulated over the year: from January 1st of the final date's year up to
+		/// the final date (fechaInicial only names the period the caller asked for).
+		/// </summary>
+		public List<ArticuloVentaPorCantidadEnColumna> ObtenerListadeVentaporCantidadPorSucursalEnColumnaAcumulado(string fechaInicial, string fechaFinal, string idEmpresa, string idSucursal, string idCuentaInventario, string linea, string subLinea, string conceptoVenta, string idArticulo, bool asc = true, bool porImportes = false)
+		{
+			string inicioAnio = new DateTime(Convert.ToDateTime(fechaFinal).Year, 1, 1).ToString("yyyy-MM-dd");
+			return ObtenerListadeVentaporCantidadPorSucursalEnColumna(inicioAnio, fechaFinal, idEmpresa, idSucursal, idCuentaInventario, linea, subLinea, conceptoVenta, idArticulo, asc, porImportes);
+		}
+
 		public List<ArticuloVentaPorCantidadEnColumna> ObtenerListadeVentaporCantidadPorSucursalEnColumna(string fechaInicial, string fechaFinal, string idEmpresa, string idSucursal, string idCuentaInventario, string linea, string subLinea, string conceptoVenta, string idArticulo, bool asc = true, bool porImportes = false)
 		{
 			List<ArticuloVentaPorCantidadEnColumna> lista = new List<ArticuloVentaPorCantidadEnColumna>();

@@ -52,27 +52,27 @@ namespace SuperADMINISTRADOR.Data
 
             if (!string.IsNullOrEmpty(idEmpresa))
             {
-                base.GenerarExpressionRangos("EM.Clave", idEmpresa, c);
+                this.GenerarExpressionRangos("EM.Clave", idEmpresa, c);
             }
 
             if (!string.IsNullOrEmpty(idSucursal))
             {
-                base.GenerarExpressionRangos("SU.Clave", idSucursal, c);
+                this.GenerarExpressionRangos("SU.Clave", idSucursal, c);
             }
 
             if (!string.IsNullOrEmpty(idCuentaInventario))
             {
-                base.GenerarExpressionRangos("AC.IdCuentaInventario", idCuentaInventario, c);
+                this.GenerarExpressionRangos("AC.IdCuentaInventario", idCuentaInventario, c);
             }
           
             if (!string.IsNullOrEmpty(categoriaArticulo))
             {
-                base.GenerarExpressionRangos("CAT.Clave", categoriaArticulo, c);
+                this.GenerarExpressionRangos("CAT.Clave", categoriaArticulo, c);
             }
 
             if (!string.IsNullOrEmpty(conceptoVenta))
             {
-                base.GenerarExpressionRangos("CES.Clave", conceptoVenta, c);
+                this.GenerarExpressionRangos("CES.Clave", conceptoVenta, c);
             }
 
             if (!string.IsNullOrEmpty(idArticulo))
@@ -82,16 +82,16 @@ namespace SuperADMINISTRADOR.Data
 
             if (!string.IsNullOrEmpty(folios))
             {
-                base.GenerarExpressionRangosInt64("V.folio", folios, c);
+                this.GenerarExpressionRangosInt64("V.folio", folios, c);
             }
             if (!string.IsNullOrEmpty(grupoClientes))
             {
-                base.GenerarExpressionRangosInt64("gpo.Clave", grupoClientes, c);
+                this.GenerarExpressionRangosInt64("gpo.Clave", grupoClientes, c);
             }
 
             if (!string.IsNullOrEmpty(vendedorTrabajador))
             {
-                base.GenerarExpressionRangosInt64("u.Clave", vendedorTrabajador, c);
+                this.GenerarExpressionRangosInt64("u.Clave", vendedorTrabajador, c);
             }
 
             whereMontoInicialFinal = c.ToString();

@@ -8,7 +8,7 @@ namespace SuperADMINISTRADOR.Data
 	/// <summary>
 	/// Data access for Linea keyed by int, using only the generic base.
 	/// </summary>
-	public class LineaDAO : GenericNHibernateDAO<Linea, int>, ILineaDAO
+	public partial class LineaDAO : GenericNHibernateDAO<Linea, int>, ILineaDAO
 	{
 		public LineaDAO(string sf)
 			: base(sf)

@@ -8,7 +8,7 @@ using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Data
 {
-    public class NivelDAO:GenericNHibernateDAO<Nivel,int>,INivelDAO
+    public partial class NivelDAO:GenericNHibernateDAO<Nivel,int>,INivelDAO
     {
         public NivelDAO(string sf)
             : base(sf) { }

@@ -17,7 +17,7 @@ using System.Data.SqlClient;
 
 namespace SuperADMINISTRADOR.Data
 {
-    public class SaldoMensualCapturaPolizaDAO : GenericNHibernateDAO<SaldoMensualCapturaPoliza, int>, ISaldoMensualCapturaPolizaDAO
+    public partial class SaldoMensualCapturaPolizaDAO : GenericNHibernateDAO<SaldoMensualCapturaPoliza, int>, ISaldoMensualCapturaPolizaDAO
     {
 
         SessionManager sm = new SessionManager();

@@ -15,7 +15,7 @@ namespace SuperADMINISTRADOR.Data
     /// Deletes and updates session rows through bulk HQL on the current session, so entities
     /// already loaded in that session keep their old state.
     /// </summary>
-    public class SesionUsuarioDAO : GenericNHibernateDAO<SesionUsuario, int>, ISesionUsuarioDAO
+    public partial class SesionUsuarioDAO : GenericNHibernateDAO<SesionUsuario, int>, ISesionUsuarioDAO
     {
         #region Constructor
         public SesionUsuarioDAO(string sf)

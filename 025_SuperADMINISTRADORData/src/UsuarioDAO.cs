@@ -16,7 +16,7 @@ namespace SuperADMINISTRADOR.Data
 	/// Nombre: UsuarioDAO 
 	/// Descripción: Interfaz para las operaciones del Usuario 
 	/// </summary>
-	public class UsuarioDAO : GenericNHibernateDAO<Usuario, int>, IUsuarioDAO
+	public partial class UsuarioDAO : GenericNHibernateDAO<Usuario, int>, IUsuarioDAO
 	{
         SessionManager sm = new SessionManager();
 

@@ -9,7 +9,6 @@ using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using TblPedido = SuperADMINISTRADOR.Core.TblPedido;
 
 
 namespace SuperADMINISTRADOR.Data

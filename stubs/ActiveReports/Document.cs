@@ -55,6 +55,16 @@ namespace DataDynamics.ActiveReports.Document
         public VerticalTextAlignment VerticalTextAlignment { get; set; }
         public int TextAngle { get; set; }
 
+        /// <summary>What is drawn on the page.</summary>
+        public ICollection CanvasItems { get { return Items; } }
+
+        /// <summary>The size in inches of the text in the page's Font (Helvetica's average width).</summary>
+        public SizeF MeasureText(string text)
+        {
+            float pt = Font != null ? Font.SizeInPoints : 10f;
+            return new SizeF((text ?? "").Length * pt * 0.5f / 72f, pt * 1.15f / 72f);
+        }
+
         public void DrawText(string text, RectangleF rect)
         {
             Items.Add(new PageItem { X = rect.X, Y = rect.Y, Width = rect.Width, Height = rect.Height, Text = text, FontSize = Font != null ? Font.SizeInPoints : 10f, Bold = Font != null && Font.Bold, Alignment = TextAlignment, Color = ForeColor });
@@ -82,6 +92,7 @@ namespace DataDynamics.ActiveReports.Document
         public Page this[int index] { get { return (Page)List[index]; } }
         public int Add(Page page) { return List.Add(page); }
         public void AddRange(PagesCollection pages) { foreach (Page p in pages) Add(p); }
+        public void InsertRange(int index, PagesCollection pages) { foreach (Page p in pages) List.Insert(index++, p); }
         /// <summary>A new collection holding the same pages.</summary>
         public object Clone()
         {

@@ -595,6 +595,9 @@ namespace DataDynamics.ActiveReports
                 }
             }
             height = Math.Max(0f, s.Height + grow);
+            // What starts below the section's bottom is clipped, as on the designed band.
+            float bottom = height;
+            items.RemoveAll(it => !it.IsLine && it.Y >= bottom - 0.001f);
             return items;
         }
 

@@ -25,6 +25,7 @@ namespace DataDynamics.ActiveReports
         public Color BackColor { get; set; }
         public NewPage NewPage { get; set; }
         public bool PrintAtBottom { get; set; }
+        public object Tag { get; set; }
         public ControlCollection Controls { get; private set; }
         public ActiveReport Report { get; internal set; }
         internal abstract SectionType Type { get; }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -17,6 +18,22 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
 
         public string Directorio { get; private set; }
 
+        private static bool Enlazar(string destino, string enlace)
+        {
+            try
+            {
+                return symlink(destino, enlace) == 0;
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return false;
+            }
+        }
+
         public AppDomain Dominio { get; private set; }
 
         public BaseTemporal()
@@ -27,13 +44,45 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
             foreach (string archivo in Directory.GetFiles(origen))
             {
                 string enlace = Path.Combine(Directorio, Path.GetFileName(archivo));
-                if (symlink(archivo, enlace) != 0)
+                if (!Enlazar(archivo, enlace))
                 {
                     File.Copy(archivo, enlace);
                 }
             }
             AppDomainSetup setup = new AppDomainSetup { ApplicationBase = Directorio };
             Dominio = AppDomain.CreateDomain("BaseTemporal", null, setup);
+        }
+
+        /// <summary>
+        /// Links a folder of the web app (027_SuperADMINISTRADORWeb/&lt;carpeta&gt;, e.g. Scripts) into the
+        /// temporary application folder.
+        /// </summary>
+        public void EnlazarCarpetaAplicacion(string carpeta)
+        {
+            List<string> raices = new List<string>();
+            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                raices.Add(dir.FullName);
+            }
+            raices.Add(Environment.CurrentDirectory);
+            raices.Add("/work/main");
+            foreach (string raiz in raices)
+            {
+                string origen = Path.Combine(raiz, "027_SuperADMINISTRADORWeb", carpeta);
+                if (Directory.Exists(origen))
+                {
+                    if (!Enlazar(origen, Path.Combine(Directorio, carpeta)))
+                    {
+                        foreach (string archivo in Directory.GetFiles(origen, "*", SearchOption.AllDirectories))
+                        {
+                            string copia = Path.Combine(Directorio, carpeta, archivo.Substring(origen.Length).TrimStart(Path.DirectorySeparatorChar));
+                            Directory.CreateDirectory(Path.GetDirectoryName(copia));
+                            File.Copy(archivo, copia);
+                        }
+                    }
+                    return;
+                }
+            }
         }
 
         public string RutaConfig(string archivo)

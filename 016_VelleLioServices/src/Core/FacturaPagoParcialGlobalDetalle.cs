@@ -1,5 +1,9 @@
 using System;
 
+// The WCF_Recibos proxy sends these details inside its FacturaPagoParcialGlobal: in the contract namespace of
+// the server's SuperADMINISTRADOR.Core classes.
+[assembly: System.Runtime.Serialization.ContractNamespace("http://schemas.datacontract.org/2004/07/SuperADMINISTRADOR.Core", ClrNamespace = "VelleLio.Services.Core")]
+
 namespace VelleLio.Services.Core
 {
     /// <summary>

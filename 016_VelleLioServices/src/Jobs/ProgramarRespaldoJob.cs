@@ -74,7 +74,7 @@ namespace VelleLio.Services.Jobs
                             Password = EncryptionHelper.Base64Decode(strContrasena),
                             Servidor = strServidor,
                             NombreBaseDatos = strBaseDatos,
-                            RutaBaseSA = strRutaBase != string.Empty ? ObtenerDirectorioBase() : strRutaBase
+                            RutaBaseSA = strRutaBase == string.Empty ? ObtenerDirectorioBase() : strRutaBase
                         };
 
                         Dictionary<string, object> dicConfigRespaldo = servBaseDatos.ObtenerConfiguracionRespaldarInformacion(baseDatos);
@@ -337,9 +337,10 @@ namespace VelleLio.Services.Jobs
         {
             List<string> listPathBaseDatosCreadas = new List<string>();
 
-            // The base directory already ends with a backslash, so the folder name can be appended
-            // directly.
-            string rootPath = ObtenerDirectorioBase() + "Config\\";
+            // The base directory already ends with a separator, so the folder name can be appended
+            // directly, with the separator of the running system (Mono on Linux takes a backslash as
+            // part of a name).
+            string rootPath = ObtenerDirectorioBase() + "Config" + Path.DirectorySeparatorChar;
 
             foreach (var pathFile in Directory.GetFiles(rootPath))
             {

@@ -20,9 +20,9 @@ namespace VelleLio.Services.Servicios
         {
             //Determina Directorio
             string nombre_app = System.AppDomain.CurrentDomain.BaseDirectory;
-            // BaseDirectory ends with a separator, so the first GetParent only strips it and
-            // Parent climbs one level.
-            string path = System.IO.Directory.GetParent(nombre_app).Parent.FullName + @"\";
+            // The folder above the application's: its closing separator is dropped first (mono-service gives
+            // none, and Mono's GetParent does not stop at it).
+            string path = System.IO.Directory.GetParent(nombre_app.TrimEnd(Path.DirectorySeparatorChar)).FullName + Path.DirectorySeparatorChar;
             return path;
         }
 

@@ -17,10 +17,10 @@ namespace VelleLio.Services.WCF_Recibos {
         private string CuentaBancariaEmpresaField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.IList<VelleLio.Services.WCF_Recibos.FacturaPagoParcialGlobalDetalle> DetalleField;
+        private System.Collections.Generic.IList<VelleLio.Services.Core.FacturaPagoParcialGlobalDetalle> DetalleField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.EmpresaDTO EmpresaField;
+        private SuperADMINISTRADOR.Core.EmpresaDTO EmpresaField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.DateTime FechaAbonoField;
@@ -77,7 +77,7 @@ namespace VelleLio.Services.WCF_Recibos {
         private string RfcReceptorField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.SucursalDTO SucursalField;
+        private SuperADMINISTRADOR.Core.SucursalDTO SucursalField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private decimal TipoCambioPagoField;
@@ -125,7 +125,7 @@ namespace VelleLio.Services.WCF_Recibos {
         
         /// <remarks/>
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.IList<VelleLio.Services.WCF_Recibos.FacturaPagoParcialGlobalDetalle> Detalle {
+        public System.Collections.Generic.IList<VelleLio.Services.Core.FacturaPagoParcialGlobalDetalle> Detalle {
             get {
                 return this.DetalleField;
             }
@@ -139,7 +139,7 @@ namespace VelleLio.Services.WCF_Recibos {
         
         /// <remarks/>
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.EmpresaDTO Empresa {
+        public SuperADMINISTRADOR.Core.EmpresaDTO Empresa {
             get {
                 return this.EmpresaField;
             }
@@ -405,7 +405,7 @@ namespace VelleLio.Services.WCF_Recibos {
         
         /// <remarks/>
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.SucursalDTO Sucursal {
+        public SuperADMINISTRADOR.Core.SucursalDTO Sucursal {
             get {
                 return this.SucursalField;
             }

@@ -22,7 +22,7 @@ namespace VelleLio.Services.WCF_Recibos {
         private VelleLio.Services.WCF_Recibos.Banco BancoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.ClaseCliente ClaseField;
+        private SuperADMINISTRADOR.Core.ClaseCliente ClaseField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int ClaveField;
@@ -31,7 +31,7 @@ namespace VelleLio.Services.WCF_Recibos {
         private VelleLio.Services.WCF_Recibos.ClienteDTO ClienteCabeceraField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.UsuarioDTO CobradorField;
+        private SuperADMINISTRADOR.Core.UsuarioDTO CobradorField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CodigoContableField;
@@ -52,10 +52,10 @@ namespace VelleLio.Services.WCF_Recibos {
         private string CodigoTarjetaPuntosField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.Contacto[] ContactosField;
+        private SuperADMINISTRADOR.Core.Contacto[] ContactosField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.ContactoCotizacion[] ContactosCotizacionField;
+        private SuperADMINISTRADOR.Core.ContactoCotizacion[] ContactosCotizacionField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CorreosCRMField;
@@ -70,13 +70,13 @@ namespace VelleLio.Services.WCF_Recibos {
         private string DescuentoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.Direccion DireccionField;
+        private SuperADMINISTRADOR.Core.Direccion DireccionField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.FormaPago FormaPagoField;
+        private SuperADMINISTRADOR.Core.FormaPago FormaPagoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.Grupo GrupoField;
+        private SuperADMINISTRADOR.Core.Grupo GrupoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
@@ -85,7 +85,7 @@ namespace VelleLio.Services.WCF_Recibos {
         private decimal ImporteVentaField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.InformacionGenerica InformacionGenericaField;
+        private SuperADMINISTRADOR.Core.InformacionGenerica InformacionGenericaField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool IvaIncluidoField;
@@ -97,22 +97,22 @@ namespace VelleLio.Services.WCF_Recibos {
         private System.Nullable<decimal> LimiteVentaField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.ListaDePrecio ListaDePrecioField;
+        private SuperADMINISTRADOR.Core.ListaDePrecio ListaDePrecioField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.ListaDePrecio ListaDePrecio2Field;
+        private SuperADMINISTRADOR.Core.ListaDePrecio ListaDePrecio2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.MetodoPago MetodoPagoField;
+        private SuperADMINISTRADOR.Core.MetodoPago MetodoPagoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.MetodoPago MetodoPago2Field;
+        private SuperADMINISTRADOR.Core.MetodoPago MetodoPago2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.Moneda Moneda2Field;
+        private SuperADMINISTRADOR.Core.Moneda Moneda2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.Moneda MonedaNormalVentaField;
+        private SuperADMINISTRADOR.Core.Moneda MonedaNormalVentaField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool NoCalcularIvaField;
@@ -139,7 +139,7 @@ namespace VelleLio.Services.WCF_Recibos {
         private string NumeroCuentaBancoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.Region RegionField;
+        private SuperADMINISTRADOR.Core.Region RegionField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string RfcField;
@@ -154,22 +154,22 @@ namespace VelleLio.Services.WCF_Recibos {
         private string TelefonosCRMField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.TipoPersonaSAT TiposPersonasSATField;
+        private SuperADMINISTRADOR.Core.TipoPersonaSAT TiposPersonasSATField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.TotalReporte TotalReporteField;
+        private SuperADMINISTRADOR.Core.TotalReporte TotalReporteField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool UsarLayoutField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.c_UsoCFDI UsoCFDIField;
+        private SuperADMINISTRADOR.Core.c_UsoCFDI UsoCFDIField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.UsuarioDTO VendedorAsignadoField;
+        private SuperADMINISTRADOR.Core.UsuarioDTO VendedorAsignadoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.UsuarioDTO VendedorAsignado2Field;
+        private SuperADMINISTRADOR.Core.UsuarioDTO VendedorAsignado2Field;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -221,7 +221,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.ClaseCliente Clase {
+        public SuperADMINISTRADOR.Core.ClaseCliente Clase {
             get {
                 return this.ClaseField;
             }
@@ -260,7 +260,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.UsuarioDTO Cobrador {
+        public SuperADMINISTRADOR.Core.UsuarioDTO Cobrador {
             get {
                 return this.CobradorField;
             }
@@ -351,7 +351,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.Contacto[] Contactos {
+        public SuperADMINISTRADOR.Core.Contacto[] Contactos {
             get {
                 return this.ContactosField;
             }
@@ -364,7 +364,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.ContactoCotizacion[] ContactosCotizacion {
+        public SuperADMINISTRADOR.Core.ContactoCotizacion[] ContactosCotizacion {
             get {
                 return this.ContactosCotizacionField;
             }
@@ -429,7 +429,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.Direccion Direccion {
+        public SuperADMINISTRADOR.Core.Direccion Direccion {
             get {
                 return this.DireccionField;
             }
@@ -442,7 +442,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.FormaPago FormaPago {
+        public SuperADMINISTRADOR.Core.FormaPago FormaPago {
             get {
                 return this.FormaPagoField;
             }
@@ -455,7 +455,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.Grupo Grupo {
+        public SuperADMINISTRADOR.Core.Grupo Grupo {
             get {
                 return this.GrupoField;
             }
@@ -494,7 +494,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.InformacionGenerica InformacionGenerica {
+        public SuperADMINISTRADOR.Core.InformacionGenerica InformacionGenerica {
             get {
                 return this.InformacionGenericaField;
             }
@@ -546,7 +546,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.ListaDePrecio ListaDePrecio {
+        public SuperADMINISTRADOR.Core.ListaDePrecio ListaDePrecio {
             get {
                 return this.ListaDePrecioField;
             }
@@ -559,7 +559,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.ListaDePrecio ListaDePrecio2 {
+        public SuperADMINISTRADOR.Core.ListaDePrecio ListaDePrecio2 {
             get {
                 return this.ListaDePrecio2Field;
             }
@@ -572,7 +572,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.MetodoPago MetodoPago {
+        public SuperADMINISTRADOR.Core.MetodoPago MetodoPago {
             get {
                 return this.MetodoPagoField;
             }
@@ -585,7 +585,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.MetodoPago MetodoPago2 {
+        public SuperADMINISTRADOR.Core.MetodoPago MetodoPago2 {
             get {
                 return this.MetodoPago2Field;
             }
@@ -598,7 +598,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.Moneda Moneda2 {
+        public SuperADMINISTRADOR.Core.Moneda Moneda2 {
             get {
                 return this.Moneda2Field;
             }
@@ -611,7 +611,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.Moneda MonedaNormalVenta {
+        public SuperADMINISTRADOR.Core.Moneda MonedaNormalVenta {
             get {
                 return this.MonedaNormalVentaField;
             }
@@ -728,7 +728,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.Region Region {
+        public SuperADMINISTRADOR.Core.Region Region {
             get {
                 return this.RegionField;
             }
@@ -793,7 +793,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.TipoPersonaSAT TiposPersonasSAT {
+        public SuperADMINISTRADOR.Core.TipoPersonaSAT TiposPersonasSAT {
             get {
                 return this.TiposPersonasSATField;
             }
@@ -806,7 +806,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.TotalReporte TotalReporte {
+        public SuperADMINISTRADOR.Core.TotalReporte TotalReporte {
             get {
                 return this.TotalReporteField;
             }
@@ -832,7 +832,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.c_UsoCFDI UsoCFDI {
+        public SuperADMINISTRADOR.Core.c_UsoCFDI UsoCFDI {
             get {
                 return this.UsoCFDIField;
             }
@@ -845,7 +845,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.UsuarioDTO VendedorAsignado {
+        public SuperADMINISTRADOR.Core.UsuarioDTO VendedorAsignado {
             get {
                 return this.VendedorAsignadoField;
             }
@@ -858,7 +858,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.UsuarioDTO VendedorAsignado2 {
+        public SuperADMINISTRADOR.Core.UsuarioDTO VendedorAsignado2 {
             get {
                 return this.VendedorAsignado2Field;
             }
@@ -908,7 +908,7 @@ namespace VelleLio.Services.WCF_Recibos {
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VelleLio.Services.WCF_Recibos.InformacionGenerica InformacionGenericaField;
+        private SuperADMINISTRADOR.Core.InformacionGenerica InformacionGenericaField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string NombreField;
@@ -1008,7 +1008,7 @@ namespace VelleLio.Services.WCF_Recibos {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VelleLio.Services.WCF_Recibos.InformacionGenerica InformacionGenerica {
+        public SuperADMINISTRADOR.Core.InformacionGenerica InformacionGenerica {
             get {
                 return this.InformacionGenericaField;
             }

@@ -8,7 +8,6 @@ namespace VelleLio.Services.WS_SINCRO {
     using System.ServiceModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [ServiceContractAttribute(Namespace="http://www.sincro.example", ConfigurationName="WS_SINCRO.SincronizarServiceSoap")]
     public interface SincronizarServiceSoap {

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using NHibernate;
 using NHibernate.Criterion;
 using VelleLio.Infraestructure.Core.DataInterfaces;
@@ -32,6 +33,44 @@ namespace VelleLio.Infraestructure.Data
             get { return _sf.GetCurrentSession(); }
         }
 
+        /// <summary>
+        /// The generic search in SQL (GenericSqlServerDAO.BusquedaGenerica) over the table T is mapped to.
+        /// </summary>
+        private sealed class BusquedaSQL : GenericSqlServerDAO<T, IdT>
+        {
+            public BusquedaSQL() : base(null) { }
+        }
+
+        private BusquedaSQL _busqueda;
+
+        /// <summary>
+        /// The table the entity is mapped to in the current database.
+        /// </summary>
+        protected string ObtenerNombreTabla()
+        {
+            var persister = Session.SessionFactory.GetClassMetadata(typeof(T)) as NHibernate.Persister.Entity.AbstractEntityPersister;
+            return persister.TableName;
+        }
+
+        /// <summary>
+        /// The generic search of the screens over the entity's table (the web app's
+        /// Scripts\BusquedaGenerica\&lt;table&gt;.sql), in the caller's transaction.
+        /// </summary>
+        public object BusquedaGenericaSQL(string textoBusqueda, string campos, int limite, string where, SqlTransaction sqlTrans, int idUsuario)
+        {
+            return BusquedaGenericaSQL(textoBusqueda, campos, limite, where, sqlTrans, idUsuario, false, 0, 0, 0);
+        }
+
+        public object BusquedaGenericaSQL(string textoBusqueda, string campos, int limite, string where, SqlTransaction sqlTrans, int idUsuario,
+                                          bool manejaExistencia = false, int idEmpresa = 0, int idSucursal = 0, int idCuentaInv = 0)
+        {
+            if (_busqueda == null)
+            {
+                _busqueda = new BusquedaSQL();
+            }
+            return _busqueda.BusquedaGenerica(textoBusqueda, campos, limite, where, ObtenerNombreTabla(), sqlTrans, idUsuario, manejaExistencia, idEmpresa, idSucursal, idCuentaInv);
+        }
+
         public T FindById(IdT id)
         {
             return Session.Get<T>(id);
@@ -42,12 +81,12 @@ namespace VelleLio.Infraestructure.Data
             return Session.CreateCriteria(typeof(T)).List<T>();
         }
 
-        public IList<T> FindAllByProperties(string[] parameters, object[] values)
+        public IList<T> FindAllByProperties(string[] parameters, params object[] values)
         {
             return CrearCriteriaPropiedades(parameters, values).List<T>();
         }
 
-        public T FindByProperties(string[] parameters, object[] values)
+        public T FindByProperties(string[] parameters, params object[] values)
         {
             IList<T> lista = CrearCriteriaPropiedades(parameters, values).SetMaxResults(1).List<T>();
             return lista.Count > 0 ? lista[0] : default(T);
@@ -57,7 +96,7 @@ namespace VelleLio.Infraestructure.Data
         /// Runs an HQL query with named parameters and returns its first result (an object[] when it
         /// selects several values), or null when there is none.
         /// </summary>
-        public object FindObjectByQuery(string query, string[] parameters, object[] values)
+        public object FindObjectByQuery(string query, string[] parameters = null, params object[] values)
         {
             IQuery q = Session.CreateQuery(query);
             AsignarParametros(q, parameters, values);
@@ -95,7 +134,7 @@ namespace VelleLio.Infraestructure.Data
         /// <summary>
         /// Runs an SQL query with named parameters and returns its rows in an ArrayList.
         /// </summary>
-        public IList FindObjectsBySQLQuery(string query, string[] parameters, object[] values)
+        public IList FindObjectsBySQLQuery(string query, string[] parameters = null, params object[] values)
         {
             ISQLQuery q = Session.CreateSQLQuery(query);
             AsignarParametros(q, parameters, values);

@@ -29,9 +29,9 @@ namespace VelleLio.Infraestructure.Data
         #region IGenericDAO
         public T FindById(Id id) { return _daoEntidad.FindById(id); }
         public IList<T> FindAll() { return _daoEntidad.FindAll(); }
-        public IList<T> FindAllByProperties(string[] parameters, object[] values) { return _daoEntidad.FindAllByProperties(parameters, values); }
-        public T FindByProperties(string[] parameters, object[] values) { return _daoEntidad.FindByProperties(parameters, values); }
-        public object FindObjectByQuery(string query, string[] parameters, object[] values) { return _daoEntidad.FindObjectByQuery(query, parameters, values); }
+        public IList<T> FindAllByProperties(string[] parameters, params object[] values) { return _daoEntidad.FindAllByProperties(parameters, values); }
+        public T FindByProperties(string[] parameters, params object[] values) { return _daoEntidad.FindByProperties(parameters, values); }
+        public object FindObjectByQuery(string query, string[] parameters = null, params object[] values) { return _daoEntidad.FindObjectByQuery(query, parameters, values); }
         public System.Collections.IList FindObjectsByQuery(String query, int consecutive = 1) { return _daoEntidad.FindObjectsByQuery(query, consecutive); }
         public System.Collections.IList FindObjectsByQuery(string query, int start, int limit) { return _daoEntidad.FindObjectsByQuery(query, start, limit); }
         public T Save(T entity) { return _daoEntidad.Save(entity); }

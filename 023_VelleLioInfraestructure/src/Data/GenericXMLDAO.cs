@@ -172,7 +172,7 @@ namespace VelleLio.Infraestructure.Data
             }
         }
 
-        public IList<T> FindAllByProperties(string[] parameters, object[] values)
+        public IList<T> FindAllByProperties(string[] parameters, params object[] values)
         {
             lock (Candado)
             {
@@ -180,7 +180,7 @@ namespace VelleLio.Infraestructure.Data
             }
         }
 
-        public T FindByProperties(string[] parameters, object[] values)
+        public T FindByProperties(string[] parameters, params object[] values)
         {
             lock (Candado)
             {
@@ -188,7 +188,7 @@ namespace VelleLio.Infraestructure.Data
             }
         }
 
-        public object FindObjectByQuery(string query, string[] parameters, object[] values)
+        public object FindObjectByQuery(string query, string[] parameters = null, params object[] values)
         {
             throw new NotSupportedException("An XML file is not queried with a query language.");
         }

@@ -1,8 +1,4 @@
-using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.DataInterfaces;
 using System;
-using System.Collections.Generic;
-using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces

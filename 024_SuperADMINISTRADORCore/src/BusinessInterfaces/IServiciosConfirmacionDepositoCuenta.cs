@@ -1,11 +1,4 @@
-using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.DataInterfaces;
-using System;
 using System.Collections.Generic;
-using System.Web;
-using VelleLio.Base.Excepciones;
-using VelleLio.Base.View;
-using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces

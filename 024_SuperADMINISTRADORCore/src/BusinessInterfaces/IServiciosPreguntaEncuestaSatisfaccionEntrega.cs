@@ -1,14 +1,3 @@
-using NHibernate;
-using NHibernate.Criterion;
-using NHibernate.Transform;
-using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.DataInterfaces;
-using System;
-using System.Collections.Generic;
-using System.Web;
-using VelleLio.Base;
-using VelleLio.Base.Handlers;
-using VelleLio.Base.Security;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Core.BusinessInterfaces

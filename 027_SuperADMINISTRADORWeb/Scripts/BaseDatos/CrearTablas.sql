@@ -1,5 +1,6 @@
 -- Schema of a company database, run by BaseDatosDAO.CrearTablas when a database is created or repaired
--- (the tables of the login, company, branch, user, profile, session, global settings and audit-log jobs).
+-- (the tables of the login, company, branch, user, profile, session, global settings and audit-log jobs, and the
+-- levels of the catalogs: lines, accounts, cost centers, fixed assets, commission lines, treasury accounts).
 -- Batches are separated by GO. Later work adds the tables of the other jobs here.
 CREATE TABLE [dbo].[tblBaseDatos] (
     [idBaseDatos] [varchar](30) NOT NULL,
@@ -144,5 +145,69 @@ CREATE TABLE [dbo].[tblEstructurasNivel] (
     [tipo] [int] NOT NULL,
     [estructura] [varchar](500) NULL,
     [idEmpresa] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblNiveles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [numeroNivel] [int] NOT NULL,
+    [lineaImpresion] [varchar](250) NULL,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblLineas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idNivel] [int] NOT NULL,
+    [idPadreNivel] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblLineaComision] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idNivel] [int] NOT NULL,
+    [idPadreNivel] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasContables] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idNivel] [int] NOT NULL,
+    [idPadreNivel] [int] NULL,
+    [idNaturalezaSaldo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCentrosCostos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idNivel] [int] NOT NULL,
+    [idPadreNivel] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblActivosFijos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idNivel] [int] NOT NULL,
+    [idPadreNivel] [int] NULL,
+    [nivelActivoFijo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCuentasTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasTesoreriaNivel] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idNivel] [int] NOT NULL,
+    [idPadreNivel] [int] NULL,
+    [idTipoCuenta] [int] NULL
 )
 GO

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.NHibernate;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 

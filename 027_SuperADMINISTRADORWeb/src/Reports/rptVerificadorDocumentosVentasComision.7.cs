@@ -3,7 +3,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using NHibernate.Linq;
 using System.Web.Mvc;
-using Microsoft.Web.Administration;
 using SuperADMINISTRADOR.Validation;
 using SuperADMINISTRADOR.Core;
 using NHibernate;

@@ -7,7 +7,6 @@ using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Utils;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections;
-using NHibernate.Expression;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -28,14 +28,14 @@ namespace VelleLio.Infraestructure.Core.DataInterfaces
         /// <param name="parameters">parameter names.</param>
         /// <param name="values">parameter values.</param>
         /// <returns></returns>
-        IList<T> FindAllByProperties(string[] parameters, object[] values);
+        IList<T> FindAllByProperties(string[] parameters, params object[] values);
         /// <summary>
         /// Returns a collection base on one or a list and properties.
         /// </summary>
         /// <param name="parameters"></param>
         /// <param name="values"></param>
         /// <returns></returns>
-        T FindByProperties(string[] parameters, object[] values);
+        T FindByProperties(string[] parameters, params object[] values);
 
         /// <summary>
         /// Busca un objeto por una sentencia sql
@@ -44,7 +44,7 @@ namespace VelleLio.Infraestructure.Core.DataInterfaces
         /// <param name="parameters"></param>
         /// <param name="values"></param>
         /// <returns></returns>
-        object FindObjectByQuery(string query, string[] parameters, object[] values);
+        object FindObjectByQuery(string query, string[] parameters = null, params object[] values);
         /// <summary>
         /// Busca objetos por una sentencia sql
         /// </summary>
