@@ -2,7 +2,6 @@
 # Builds the whole solution and runs the xunit tests under Mono (the README's test command).
 set -euo pipefail
 cd "$(dirname "$0")/.."
-export MONO_IOMAP=all
 dotnet build SuperADMINISTRADOR.sln -nologo -v:q -clp:ErrorsOnly
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 rc=0

@@ -11,7 +11,11 @@ namespace VelleLio.CFD
 			/// CFDI33 is set to 2 and so equals CFDI, which means the two compare equal and cannot
 			/// be told apart.
 			/// </summary>
-			CFDI33=2
+			CFDI33=2,
+			/// <summary>CFD con Código de Barras Bidimensional (folios con número y año de aprobación).</summary>
+			CBB=3,
+			/// <summary>Sólo facturas (filtro de la búsqueda de comprobantes).</summary>
+			SoloFacturas=4
 		}
 		
 		#region Enumeraciones Ampliadas

@@ -7,7 +7,6 @@ PORT=${PORT:-8080}; FCGI=${FCGI:-$((PORT + 1000))}
 ROOT=$(pwd)/027_SuperADMINISTRADORWeb
 RUN=${RUN:-/tmp/superadministrador-web-$PORT}
 mkdir -p "$RUN"
-export MONO_IOMAP=all
 nohup fastcgi-mono-server4 /applications=/:"$ROOT" /socket=tcp:127.0.0.1:"$FCGI" > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 sed -e "s#@RUN@#$RUN#g" -e "s#@PORT@#$PORT#g" -e "s#@ROOT@#$ROOT#g" -e "s#@FCGI@#$FCGI#g" build/web/nginx.conf.in > "$RUN/nginx.conf"

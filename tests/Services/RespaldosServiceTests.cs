@@ -215,10 +215,6 @@ namespace SuperADMINISTRADOR.Tests.Services
 
     public class RespaldosServiceTests : IClassFixture<PasadaServicio>
     {
-        // The service asks Spring for "ServiciosBaseDatos" (023 VelleLio.Infraestructure.Services.ServiciosBaseDatos),
-        // whose files are kept out of their project until they compile. Take the Skip away once it builds.
-        private const string SinServiciosBaseDatos = "ServiciosBaseDatos (023) does not compile yet";
-
         private readonly PasadaServicio pasada;
 
         public RespaldosServiceTests(PasadaServicio pasada)
@@ -226,7 +222,7 @@ namespace SuperADMINISTRADOR.Tests.Services
             this.pasada = pasada;
         }
 
-        [Fact(Skip = SinServiciosBaseDatos)]
+        [Fact]
         public void UnaPasada_ProgramaElRespaldoALaHoraDeSusAjustes_YNingunoSiSusFechasPasaron()
         {
             Programacion p = pasada.Resultado;
@@ -240,7 +236,7 @@ namespace SuperADMINISTRADOR.Tests.Services
             Assert.Null(p.SiguienteUtc[PasadaServicio.IdVencida]);
         }
 
-        [Fact(Skip = SinServiciosBaseDatos)]
+        [Fact]
         public void UnaPasada_EliminaLasSesionesCaducas()
         {
             Assert.Equal(new List<string> { "activa" }, pasada.Sesiones(PasadaServicio.Vigente));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using VelleLio.CFD.Documentos;
 
 namespace VelleLio.CFD.Core
@@ -71,6 +72,227 @@ namespace VelleLio.CFD.Core
         public string ArchivoXML { get; set; }
         #endregion
 
+        #region Registro del comprobante (tblCFD): validación, impuestos, reposición y póliza
+        public string CadenaOriginalTimbre { get; set; }
+        /// <summary>Serie y folio como se muestran (lo arma quien lee el registro; con "C" si está cancelado).</summary>
+        public string SerieFolio { get; set; }
+        public string RfcEmisorSerieFolioEstatus { get; set; }
+        /// <summary>Indica si el comprobante se ha emitido (entonces su archivo XML existe).</summary>
+        public bool Emitido { get; set; }
+        public string RutaFisica { get; set; }
+        public string NombreArchivo { get; set; }
+        public DateTime? FechaCancelacion { get; set; }
+        public DateTime? FechaCancelacionSAT { get; set; }
+        /// <summary>Estado del comprobante en el SAT (vigente/cancelado).</summary>
+        public string Estado { get; set; }
+        public bool EstadoSAT { get; set; }
+        public int EstatusCanceladoSAT { get; set; }
+
+        public bool TieneEstructuraValida { get; set; }
+        public bool TieneSerieFolioValido { get; set; }
+        public bool TieneFechaCertificadoValida { get; set; }
+        public bool TieneCertificadoValido { get; set; }
+        public bool TieneCadenaOriginalValida { get; set; }
+        public bool TieneEstandarCodificacionValida { get; set; }
+        public bool TieneEncabezadoValido { get; set; }
+
+        public string Pedimento { get; set; }
+        public string FechaPedimento { get; set; }
+        public string Aduana { get; set; }
+
+        public decimal TotalImporteIva { get; set; }
+        public decimal TotalImporteIEPS { get; set; }
+        public decimal TotalImporteISRRetenido { get; set; }
+        public decimal TotalImporteIVARetenido { get; set; }
+        public decimal TotalImporteImpLocTrasladado { get; set; }
+        public decimal TotalImporteImpLocRetenido { get; set; }
+        public decimal TotalISRRetenido { get; set; }
+        public decimal TotalIVARetenido { get; set; }
+        public decimal TotalOtrosImpuestos { get; set; }
+        /// <summary>Texto con el desglose de los otros impuestos (un renglón por concepto).</summary>
+        public string DesgloseOtrosImpuestos { get; set; }
+        /// <summary>Tasa del IVA trasladado, en porcentaje.</summary>
+        public decimal TasaIVA { get; set; }
+        public bool EsTasaCero { get; set; }
+        public bool EsTua { get; set; }
+        public decimal ImporteTua { get; set; }
+        public bool TieneImpuestoLocalTrasladado { get; set; }
+        public decimal ImporteImpuestoLocalTrasladado { get; set; }
+        public decimal SubTotalQueGravaIVA { get; set; }
+        public decimal SubtotalTasaCero { get; set; }
+        public decimal SubtotalExento { get; set; }
+        public decimal TotalCancelado { get; set; }
+        public decimal TotalNoCancelado { get; set; }
+
+        public decimal SubTotalConDescuento
+        {
+            get { return SubTotal - Descuento; }
+        }
+
+        /// <summary>Suma del IVA de terceros de los conceptos (0 sin conceptos).</summary>
+        public decimal IvaTerceros
+        {
+            get { return Conceptos != null ? Conceptos.Sum(P => P.IvaTerceros) : 0; }
+        }
+
+        /// <summary>Suma del subtotal de terceros de los conceptos (0 sin conceptos).</summary>
+        public decimal SubTotalTerceros
+        {
+            get { return Conceptos != null ? Conceptos.Sum(P => P.SubTotalTerceros) : 0; }
+        }
+
+        public string FormaPagoReposicion { get; set; }
+        public int IdTipoReposicion { get; set; }
+        public string NombreTipoReposicion { get; set; }
+        public int IdUsuarioReposicion { get; set; }
+        public string NombreUsuarioReposicion { get; set; }
+        public int IdCajaAsignado { get; set; }
+        public DateTime? FechaAsignacionXML { get; set; }
+        public DateTime? FechaPagoXML { get; set; }
+        public bool XmlPagado { get; set; }
+        public decimal SubtotalReponer { get; set; }
+        public decimal IvaReponer { get; set; }
+        public decimal TotalReponer { get; set; }
+        public decimal TotalOtrosImpuestosReponer { get; set; }
+        public int PorcentajeSubtotalEspecial { get; set; }
+        public int PorcentajeIvaEspecial { get; set; }
+        public int IdConceptoPagoXml { get; set; }
+        public string NombreConceptoGasto { get; set; }
+        public string ConceptoGastoNombre { get; set; }
+        /// <summary>Orden del concepto de pago del XML.</summary>
+        public int Orden { get; set; }
+
+        public int IdTipoPoliza { get; set; }
+        public string TipoPoliza { get; set; }
+        public int NumeroPoliza { get; set; }
+        /// <summary>Nula mientras no se registra la póliza; DatosPoliza la requiere si NumeroPoliza es positivo.</summary>
+        public DateTime? FechaPoliza { get; set; }
+        public string CargoContable { get; set; }
+        public string AbonoContable { get; set; }
+        public string IVAContable { get; set; }
+
+        /// <summary>Código postal del lugar de expedición.</summary>
+        public string LugarExpedicion { get; set; }
+        /// <summary>Método de pago del SAT (PUE/PPD) leído del XML.</summary>
+        public string MetodoPagoSAT { get; set; }
+        /// <summary>Importe de los impuestos que no son IVA ni impuestos locales.</summary>
+        public decimal OtrosImpuestos { get; set; }
+        public int ExistenteSASAT { get; set; }
+        public bool EstaCanceladoVentas { get; set; }
+        public string EstatusCancelacionSATstring { get; set; }
+
+        public decimal Percepciones { get; set; }
+        public decimal Deducciones { get; set; }
+        public decimal ISRNomina { get; set; }
+        public decimal SubsidioEmpleo { get; set; }
+        public DateTime? FechaGeneradoNomina { get; set; }
+        public DateTime? FechaInicialPagoNomina { get; set; }
+
+        /// <summary>
+        /// Es recibo de nómina: de tipo nómina, o con el complemento Nomina en su XML (CFDI 3.2, de tipo egreso).
+        /// </summary>
+        public bool EsNomina
+        {
+            get
+            {
+                if (TipoDeComprobante == TipoComprobante.nomina) return true;
+                if (string.IsNullOrEmpty(ArchivoXML)) return false;
+                var doc = new System.Xml.XmlDocument();
+                doc.LoadXml(ArchivoXML);
+                return doc.SelectSingleNode("*[local-name()='Comprobante']/*[local-name()='Complemento']/*[local-name()='Nomina']") != null;
+            }
+        }
+
+        /// <summary>Conceptos del complemento Estado de Cuenta de Combustibles (null si el comprobante no lo trae).</summary>
+        public IList<ConceptoEstadoDeCuentaCombustible> EstadoDeCuentaCombustible { get; set; }
+
+        /// <summary>
+        /// Lee los conceptos del complemento EstadoDeCuentaCombustible del XML (con sus traslados); null si no lo trae.
+        /// </summary>
+        public IList<ConceptoEstadoDeCuentaCombustible> ObtenerListaConceptoEstadoDeCuentaCombustible(System.Xml.XmlDocument doc)
+        {
+            var nodos = doc.SelectNodes("*[local-name()='Comprobante']/*[local-name()='Complemento']/*[local-name()='EstadoDeCuentaCombustible']/*[local-name()='Conceptos']/*[local-name()='ConceptoEstadoDeCuentaCombustible']");
+            if (nodos == null || nodos.Count == 0) return null;
+
+            var lista = new List<ConceptoEstadoDeCuentaCombustible>();
+            foreach (System.Xml.XmlNode nodo in nodos)
+            {
+                var concepto = new ConceptoEstadoDeCuentaCombustible
+                {
+                    Identificador = Atributo(nodo, "Identificador"),
+                    Fecha = Atributo(nodo, "Fecha"),
+                    Rfc = Atributo(nodo, "Rfc"),
+                    ClaveEstacion = Atributo(nodo, "ClaveEstacion"),
+                    TipoCombustible = Atributo(nodo, "TipoCombustible"),
+                    NombreCombustible = Atributo(nodo, "NombreCombustible"),
+                    FolioOperacion = Atributo(nodo, "FolioOperacion"),
+                    Cantidad = Importe(nodo, "Cantidad"),
+                    ValorUnitario = Importe(nodo, "ValorUnitario"),
+                    Importe = Importe(nodo, "Importe")
+                };
+                foreach (System.Xml.XmlNode traslado in nodo.SelectNodes("*[local-name()='Traslados']/*[local-name()='Traslado']"))
+                {
+                    concepto.Traslados.Add(new TrasladoEstadoDeCuentaCombustible
+                    {
+                        Impuesto = Atributo(traslado, "Impuesto"),
+                        TasaOCuota = Importe(traslado, "TasaOCuota"),
+                        Importe = Importe(traslado, "Importe")
+                    });
+                }
+                lista.Add(concepto);
+            }
+            return lista;
+        }
+
+        /// <summary>
+        /// Sentencias que guardan los conceptos de EstadoDeCuentaCombustible del comprobante cuyo id está en la
+        /// variable strIdCfd (tblCFDEstadoCuentaCombustible), y sus traslados con el id de cada concepto en la
+        /// variable strIdConcepto (tblCFDEstadoCuentaCombustibleTraslado).
+        /// </summary>
+        public string ObtenerSQLConceptoEstadoDeCuentaCombustible(string strIdCfd, string strIdConcepto)
+        {
+            var sql = new System.Text.StringBuilder();
+            var cultura = System.Globalization.CultureInfo.InvariantCulture;
+            foreach (var concepto in EstadoDeCuentaCombustible)
+            {
+                sql.Append(string.Format(cultura, "insert into tblCFDEstadoCuentaCombustible WITH (ROWLOCK) (idCFD,identificador,fecha,rfc,claveEstacion,tipoCombustible,nombreCombustible,folioOperacion,cantidad,valorUnitario,importe) values({0},'{1}','{2}','{3}','{4}','{5}','{6}','{7}',{8},{9},{10}); ",
+                    strIdCfd, Texto(concepto.Identificador), Texto(concepto.Fecha), Texto(concepto.Rfc), Texto(concepto.ClaveEstacion), Texto(concepto.TipoCombustible),
+                    Texto(concepto.NombreCombustible), Texto(concepto.FolioOperacion), concepto.Cantidad, concepto.ValorUnitario, concepto.Importe));
+                sql.Append(string.Format("set {0} = (Select SCOPE_IDENTITY()); ", strIdConcepto));
+                foreach (var traslado in concepto.Traslados)
+                {
+                    sql.Append(string.Format(cultura, "insert into tblCFDEstadoCuentaCombustibleTraslado WITH (ROWLOCK) (idConcepto,impuesto,tasaOCuota,importe) values({0},'{1}',{2},{3}); ",
+                        strIdConcepto, Texto(traslado.Impuesto), traslado.TasaOCuota, traslado.Importe));
+                }
+            }
+            return sql.ToString();
+        }
+
+        private static string Atributo(System.Xml.XmlNode nodo, string nombre)
+        {
+            return nodo.Attributes[nombre] != null ? nodo.Attributes[nombre].Value : "";
+        }
+
+        private static decimal Importe(System.Xml.XmlNode nodo, string nombre)
+        {
+            return nodo.Attributes[nombre] != null ? decimal.Parse(nodo.Attributes[nombre].Value, System.Globalization.CultureInfo.InvariantCulture) : 0;
+        }
+
+        private static string Texto(string valor)
+        {
+            return valor == null ? "" : valor.Replace("'", "''");
+        }
+
+        /// <summary>"Sin Póliza" o el tipo y número de la póliza con su fecha (ej. "D12 31/01/2024").</summary>
+        public string DatosPoliza
+        {
+            get
+            {
+                return NumeroPoliza > 0 ? string.Format("{0}{1} {2}", TipoPoliza, NumeroPoliza, FechaPoliza.Value.ToString("dd/MM/yyyy")) : "Sin Póliza";
+            }
+        }
+        #endregion
+
         #region Constructores
         public Comprobante()
         {
@@ -86,6 +308,7 @@ namespace VelleLio.CFD.Core
             Confirmacion = "";
             RegimenFiscal = "";
             Exportacion = 1;
+            DesgloseOtrosImpuestos = "";
             Conceptos = new List<Concepto>();
             Impuesto = new Impuesto();
             TipoComprobanteEmitir = EnumTipoComprobanteEmitir.CFD;

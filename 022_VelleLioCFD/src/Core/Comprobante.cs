@@ -7,7 +7,11 @@ namespace VelleLio.CFD.Core
 		CFD,
 		CFDI,
 		CFDI33,
-		Retencion
+		Retencion,
+		/// <summary>Factura de ingreso en CFDI 3.3: su cadena original es la del esquema 3.3.</summary>
+		Ingreso,
+		/// <summary>Comprobante recibido, leído de su XML: su cadena original es la del esquema 3.3.</summary>
+		XML
 	}
 
 	public enum TipoComprobante

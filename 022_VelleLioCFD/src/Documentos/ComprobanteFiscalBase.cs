@@ -1141,6 +1141,8 @@ namespace VelleLio.CFD.Documentos
                             xslt.Load("cadenaoriginal_3_2.xslt", null, oXMLReader);
                         }
                         break;
+                    case EnumTipoComprobanteEmitir.Ingreso:
+                    case EnumTipoComprobanteEmitir.XML:
                     case EnumTipoComprobanteEmitir.CFDI33:
                         if (isTFD)
                         {

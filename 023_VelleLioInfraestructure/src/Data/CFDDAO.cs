@@ -47,7 +47,7 @@ namespace VelleLio.Infraestructure.Data
         public DataTable ObtenerInfoAduanera(Comprobante com, string campo)
         {
             return ObtenerDataTable(string.Format(@"select {0} as campo from tblDocumentosVentasEmitidosDetalle  with (nolock) where idDocumentoVentaEmitido = {1} order by id"
-             , campo, com.IdDocumento), null);
+             , campo, com.IdDocumento), (SqlTransaction)null);
         }
 
 
@@ -149,11 +149,11 @@ namespace VelleLio.Infraestructure.Data
                 c.Serie = dr["serie"].ToString();
 
                 if (dr["tipoComprobante"].ToString().Equals("1"))
-                    c.TipoDeComprobante = TipoComprobante.Ingreso;
+                    c.TipoDeComprobante = TipoComprobante.ingreso;
                 else if (dr["tipoComprobante"].ToString().Equals("2"))
-                    c.TipoDeComprobante = TipoComprobante.Egreso;
+                    c.TipoDeComprobante = TipoComprobante.egreso;
                 else if (dr["tipoComprobante"].ToString().Equals("3"))
-                    c.TipoDeComprobante = TipoComprobante.Traslado;
+                    c.TipoDeComprobante = TipoComprobante.traslado;
 
                 if (!(dr["numapro"] is DBNull) && dr["numapro"].ToString() != "")
                 {
@@ -183,12 +183,12 @@ namespace VelleLio.Infraestructure.Data
                 c.TipoDeComprobante = (TipoComprobante)Enum.Parse(typeof(TipoComprobante), dr["tipoComprobante"].ToString());
                 c.Emisor = new Emisor { Rfc = dr["emisorRFC"].ToString(), Nombre = dr["emisorNombre"].ToString() };
                 c.Receptor = new Receptor { Rfc = dr["receptorRFC"].ToString(), Nombre = dr["receptorNombre"].ToString() };
-                c.Estatus = dr["estado"].ToString().Equals("False") ? EstatusDoc.Cancelado : EstatusDoc.Emitido;
+                c.Estatus = dr["estado"].ToString().Equals("False") ? EstatusDoc.Cancelado : EstatusDoc.Vigente;
                 if (c.Estatus == EstatusDoc.Cancelado)
                 {
                     if (c.Total > 0)
                     {
-                        c.Estatus = EstatusDoc.Emitido;
+                        c.Estatus = EstatusDoc.Vigente;
                     }
                     else
                     {
@@ -310,10 +310,10 @@ namespace VelleLio.Infraestructure.Data
 
                 if (Convert.ToDecimal(version) >= 3)
                 {
-                    entity.TipoComprobanteEmitir = esXML33 == false ? EnumTipoComprobanteEmitir.Version3 : EnumTipoComprobanteEmitir.Version33; //1=2.0 2=3.0
+                    entity.TipoComprobanteEmitir = esXML33 == false ? EnumTipoComprobanteEmitir.CFDI : EnumTipoComprobanteEmitir.CFDI33; //1=2.0 2=3.0
                 }
 
-                if (entity.TipoComprobanteEmitir == EnumTipoComprobanteEmitir.Version3 || entity.TipoComprobanteEmitir == EnumTipoComprobanteEmitir.Version33)
+                if (entity.TipoComprobanteEmitir == EnumTipoComprobanteEmitir.CFDI || entity.TipoComprobanteEmitir == EnumTipoComprobanteEmitir.CFDI33)
                 {
                     uuid = doc.SelectSingleNode("*[local-name()='Comprobante']/*[local-name()='Complemento']/*[local-name()='TimbreFiscalDigital']").Attributes["UUID"].Value;
                 }
@@ -606,7 +606,7 @@ namespace VelleLio.Infraestructure.Data
 
         public string obtenerRPXReeimprimir(EnumTipoComprobanteEmitir tipo)
         {
-            string formato = (tipo == EnumTipoComprobanteEmitir.Version3) ? "formatoCFDI" : "formatoCFD";
+            string formato = (tipo == EnumTipoComprobanteEmitir.CFDI) ? "formatoCFDI" : "formatoCFD";
 
             string sql = "select top 1 " + formato + " from tblBusquedaComprobantesConfiguracion";
 
@@ -690,19 +690,19 @@ namespace VelleLio.Infraestructure.Data
                 switch (tip.Substring(0, 1))
                 {
                     case "i":
-                        comp.TipoDeComprobante = TipoComprobante.Ingreso;
+                        comp.TipoDeComprobante = TipoComprobante.ingreso;
                         break;
                     case "e":
-                        comp.TipoDeComprobante = TipoComprobante.Egreso;
+                        comp.TipoDeComprobante = TipoComprobante.egreso;
                         break;
                     case "t":
-                        comp.TipoDeComprobante = TipoComprobante.Traslado;
+                        comp.TipoDeComprobante = TipoComprobante.traslado;
                         break;
                     case "p":
-                        comp.TipoDeComprobante = TipoComprobante.Pago;
+                        comp.TipoDeComprobante = TipoComprobante.pago;
                         break;
                     case "n":
-                        comp.TipoDeComprobante = TipoComprobante.Nomina;
+                        comp.TipoDeComprobante = TipoComprobante.nomina;
                         break;
                 }
 
@@ -712,11 +712,11 @@ namespace VelleLio.Infraestructure.Data
                 if (doc.SelectSingleNode("*[local-name()='Comprobante']").Attributes[esXML33 ? "SubTotal" : "subTotal"] != null) { comp.SubTotal = Convert.ToDecimal(doc.SelectSingleNode("*[local-name()='Comprobante']").Attributes[esXML33 ? "SubTotal" : "subTotal"].Value); }
                 comp.Total = decimal.Parse(doc.SelectSingleNode("*[local-name()='Comprobante']").Attributes[esXML33 ? "Total" : "total"].Value);
                 comp.Version = doc.SelectSingleNode("*[local-name()='Comprobante']").Attributes[esXML33 ? "Version" : "version"].Value.Trim();
-                comp.TipoComprobanteEmitir = EnumTipoComprobanteEmitir.Version2;
+                comp.TipoComprobanteEmitir = EnumTipoComprobanteEmitir.CFD;
 
                 if (Convert.ToDecimal(comp.Version) >= 3)
                 {
-                    comp.TipoComprobanteEmitir = EnumTipoComprobanteEmitir.Version3;
+                    comp.TipoComprobanteEmitir = EnumTipoComprobanteEmitir.CFDI;
                 }
 
 
@@ -774,7 +774,7 @@ namespace VelleLio.Infraestructure.Data
 
 
 
-                comp.Estatus = EstatusDoc.Emitido;
+                comp.Estatus = EstatusDoc.Vigente;
                 if (comp.Estatus == EstatusDoc.Cancelado)
                 {
                     comp.SerieFolio += "C";
@@ -879,7 +879,7 @@ namespace VelleLio.Infraestructure.Data
                 comp.RfcEmisorSerieFolioEstatus = comp.Emisor.Rfc.Trim() + comp.SerieFolio.Replace("&nbcp;", " ");
 
 
-                if (comp.TipoComprobanteEmitir == EnumTipoComprobanteEmitir.Version3)
+                if (comp.TipoComprobanteEmitir == EnumTipoComprobanteEmitir.CFDI)
                 {
                     comp.UUID = doc.SelectSingleNode("*[local-name()='Comprobante']/*[local-name()='Complemento']/*[local-name()='TimbreFiscalDigital']").Attributes["UUID"].Value;
                 }
@@ -944,7 +944,7 @@ namespace VelleLio.Infraestructure.Data
                     comp.ImporteTua = node.Attributes["TUA"] != null ? decimal.Parse(node.Attributes["TUA"].Value) : 0;
                 }
 
-                if (comp.TipoDeComprobante == TipoComprobante.Pago)
+                if (comp.TipoDeComprobante == TipoComprobante.pago)
                 {
                     decimal totalPago = 0;
                     var cPago = doc.SelectSingleNode("*[local-name()='Comprobante']/*[local-name()='Complemento']/*[local-name()='Pagos']");
@@ -967,7 +967,7 @@ namespace VelleLio.Infraestructure.Data
 
                 if (comp.EsNomina)
                 {
-                    comp.TipoDeComprobante = TipoComprobante.Nomina;
+                    comp.TipoDeComprobante = TipoComprobante.nomina;
                     var nodesNomina = doc.SelectNodes("*[local-name()='Comprobante']/*[local-name()='Complemento']/*[local-name()='Nomina']");
                     decimal percepciones = 0, deducciones = 0, sumDeducciones = 0, totalDeducciones = 0, sumExentoIsr = 0, sumImponibleIsr = 0;
                     foreach (XmlNode nodeNomina in nodesNomina)
@@ -1727,7 +1727,7 @@ namespace VelleLio.Infraestructure.Data
 
                 if (estatus != EstatusDoc.Todos)
                 {
-                    if (estatus == EstatusDoc.Vigentes)
+                    if (estatus == EstatusDoc.Vigente)
                     {
                         sb.Append("and (estatus=1 or estatus=3) ");
                     }
@@ -1952,7 +1952,7 @@ namespace VelleLio.Infraestructure.Data
 
                         if ((bool)dr["esNomina"])
                         {
-                            comp.TipoDeComprobante = TipoComprobante.Nomina;
+                            comp.TipoDeComprobante = TipoComprobante.nomina;
                             var _fechaCancelacionSAT = ExecuteScalar("select top 1 fechaCancelacion from tblMetaDataSAT where uuid = '" + EscaparSql(dr["uuid"].ToString()) + "'", sqlTrans);
                             if (_fechaCancelacionSAT != DBNull.Value && _fechaCancelacionSAT != null)
                             {
@@ -1978,7 +1978,7 @@ namespace VelleLio.Infraestructure.Data
 
                         if (comp.ArchivoXML != "" && comp.ArchivoXML.ToLower().IndexOf("<cfdi:") > -1)
                         {
-                            comp.TipoComprobanteEmitir = EnumTipoComprobanteEmitir.Version3;
+                            comp.TipoComprobanteEmitir = EnumTipoComprobanteEmitir.CFDI;
                         }
                         comp.TieneCadenaOriginalValida = bool.Parse(dr["cadenaOriginalValida"].ToString());
                         comp.TieneCertificadoValido = bool.Parse(dr["certificadoValido"].ToString());
@@ -2556,7 +2556,7 @@ namespace VelleLio.Infraestructure.Data
 
                 if (estatus != EstatusDoc.Todos)
                 {
-                    if (estatus == EstatusDoc.Vigentes)
+                    if (estatus == EstatusDoc.Vigente)
                     {
                         sb.Append("and (estatus=1 or estatus=3) ");
                     }

@@ -213,7 +213,7 @@ namespace VelleLio.Infraestructure.Services
         /// <summary>
         /// The incoming strColumns value is never read; the result replaces it.
         /// </summary>
-        static string[] DesglozarRenglon(string renglon, string[] strColumns, char delimeter = ',')
+        static string[] DesglozarRenglon(string renglon, string[] strColumns = null, char delimeter = ',')
         {
             // After splitting on quotes, even pieces lie outside quotes and odd pieces inside.
             // Only outside commas become the '¬' separator, so "a,\"1,5\",b" yields a, 1,5 and b.
