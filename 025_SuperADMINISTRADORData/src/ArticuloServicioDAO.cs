@@ -159,6 +159,72 @@ namespace SuperADMINISTRADOR.Data
         }
 
         /// <summary>
+        /// The item of a company and branch with the given key. When it is not found by its key, the
+        /// supplier's special code and the extra codes are tried (as ObtenerArticuloServicioPorClave
+        /// does). With esUltimoRegistro the last item of the branch is returned instead (by numeric key
+        /// when manejaClaveNumerica). categoriasPermiso, when given, is the comma-separated list of the
+        /// category keys the user may see (the profile's CategoriasPermiso).
+        /// </summary>
+        public ArticuloServicio BuscarArticuloPorClaves(int idEmpresa, int idSucursal, string clave, bool esParaArticulos = false, bool esUltimoRegistro = false,
+            string categoriasPermiso = "", bool manejaClaveNumerica = false)
+        {
+            if (esUltimoRegistro)
+            {
+                IList claves = CriteriaPorClaves(idEmpresa, idSucursal, categoriasPermiso)
+                    .SetProjection(Projections.ProjectionList().Add(Projections.Property("Id")).Add(Projections.Property("Clave")))
+                    .List();
+                object[] ultimo = null;
+                long numero, numeroUltimo;
+                foreach (object[] fila in claves)
+                {
+                    if (ultimo == null)
+                        ultimo = fila;
+                    else if (manejaClaveNumerica && long.TryParse(Convert.ToString(fila[1]), out numero))
+                    {
+                        if (!long.TryParse(Convert.ToString(ultimo[1]), out numeroUltimo) || numero > numeroUltimo)
+                            ultimo = fila;
+                    }
+                    else if (!manejaClaveNumerica && string.CompareOrdinal(Convert.ToString(fila[1]), Convert.ToString(ultimo[1])) > 0)
+                        ultimo = fila;
+                }
+                return ultimo == null ? null : FindById(Convert.ToInt64(ultimo[0]));
+            }
+            if (string.IsNullOrEmpty(clave))
+                return null;
+            ArticuloServicio articulo = CriteriaPorClaves(idEmpresa, idSucursal, categoriasPermiso)
+                .Add(Restrictions.Eq("Clave", clave)).SetMaxResults(1).UniqueResult<ArticuloServicio>();
+            if (articulo == null)
+                articulo = CriteriaPorClaves(idEmpresa, idSucursal, categoriasPermiso)
+                    .Add(Restrictions.Eq("CodigoEspecialProveedor", clave)).SetMaxResults(1).UniqueResult<ArticuloServicio>();
+            if (articulo == null)
+                articulo = CriteriaPorClaves(idEmpresa, idSucursal, categoriasPermiso)
+                    .Add(Restrictions.Eq("CodigosExtras", clave)).SetMaxResults(1).UniqueResult<ArticuloServicio>();
+            return articulo;
+        }
+
+        /// <summary>
+        /// Busca articulo servicio sin diferencia de sucursal
+        /// </summary>
+        public ArticuloServicio BuscarArticuloPorClaves(long idArticulo)
+        {
+            return FindById(idArticulo);
+        }
+
+        private ICriteria CriteriaPorClaves(int idEmpresa, int idSucursal, string categoriasPermiso)
+        {
+            ICriteria criteria = _sf.GetCurrentSession().CreateCriteria(typeof(ArticuloServicio))
+                .Add(Restrictions.Eq("Empresa.Id", idEmpresa))
+                .Add(Restrictions.Eq("Sucursal.Id", idSucursal));
+            if (!string.IsNullOrEmpty(categoriasPermiso))
+            {
+                object[] categorias = categoriasPermiso.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(c => (object)int.Parse(c.Trim())).ToArray();
+                criteria.CreateAlias("Categoria", "cat").Add(Restrictions.In("cat.Clave", categorias));
+            }
+            return criteria;
+        }
+
+        /// <summary>
         /// Rellena de ceros un número/clave
         /// </summary>
         /// <param name="clave"></param>

@@ -1721,5 +1721,334 @@ namespace SuperADMINISTRADOR.Data
             return obj;
         }
         #endregion
+
+        #region Métodos en SQL
+
+        /// <summary>
+        /// The caller's transaction, or the request's one (the session's own SqlTransaction).
+        /// </summary>
+        private SqlTransaction Transaccion(SqlTransaction sqlTrans)
+        {
+            return sqlTrans ?? NHibernateHelper.Instance.GetCurrentTransaction(_sf.ObtenerBaseDatosActual());
+        }
+
+        /// <summary>
+        /// A command in the transaction with the values as parameters @p0, @p1, ...
+        /// </summary>
+        private SqlCommand ComandoSQL(SqlTransaction sqlTrans, string sql, object[] valores)
+        {
+            SqlTransaction trans = Transaccion(sqlTrans);
+            SqlCommand cmd = trans.Connection.CreateCommand();
+            cmd.Transaction = trans;
+            cmd.CommandTimeout = 900000;
+            cmd.CommandText = sql;
+            for (int i = 0; i < valores.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
+            }
+            return cmd;
+        }
+
+        private DataTable ConsultarSQL(SqlTransaction sqlTrans, string sql, params object[] valores)
+        {
+            DataTable table = new DataTable();
+            using (SqlCommand cmd = ComandoSQL(sqlTrans, sql, valores))
+            using (SqlDataReader reader = cmd.ExecuteReader())
+            {
+                table.Load(reader);
+            }
+            return table;
+        }
+
+        private int EjecutarSQL(SqlTransaction sqlTrans, string sql, params object[] valores)
+        {
+            using (SqlCommand cmd = ComandoSQL(sqlTrans, sql, valores))
+            {
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Removes the detail lines of the policy, in the caller's transaction.
+        /// </summary>
+        public void EliminarDetalles(CapturaPoliza entity, SqlTransaction sqlTrans = null)
+        {
+            EjecutarSQL(sqlTrans, "delete from tblCapturasPolizaDetalle where idCapturaPoliza = @p0", entity.Id);
+        }
+
+        /// <summary>
+        /// Removes the tax-authority documents (vouchers, cheques, transfers, other payment methods)
+        /// tied to the SAT capture.
+        /// </summary>
+        public void EliminarCapturaSATDetalles(CapturasSAT entity, SqlTransaction sqlTrans = null)
+        {
+            EjecutarSQL(sqlTrans,
+                "delete from tblCapturaPolizaDetalleComprobantesNacionales where idCapturaSAT = @p0; " +
+                "delete from tblCapturaPolizaDetalleComprobantesNacionalOtro where idCapturaSAT = @p0; " +
+                "delete from tblCapturaPolizaDetalleComprobantesExtranjero where idCapturaSAT = @p0; " +
+                "delete from tblCapturaPolizaDetalleCheques where idCapturaSAT = @p0; " +
+                "delete from tblCapturaPolizaDetalleTransferencias where idCapturaSAT = @p0; " +
+                "delete from tblCapturaPolizaDetalleOtrosMetodosPagos where idCapturaSAT = @p0", entity.Id);
+        }
+
+        /// <summary>
+        /// Saves the policy (its header) in the request's session and returns the saved instance.
+        /// </summary>
+        public CapturaPoliza GuardarCapturaPolizaEncabezado(CapturaPoliza entity, SqlTransaction sqlTrans = null)
+        {
+            return SaveOrUpdate(entity);
+        }
+
+        /// <summary>
+        /// How many policy lines use the account (0 when none).
+        /// </summary>
+        public int TieneMovimientosPoliza(int idCuentaContable, SqlTransaction sqlTrans = null)
+        {
+            DataTable t = ConsultarSQL(sqlTrans, "select count(cpd.id) from tblCapturasPolizaDetalle cpd where cpd.idCuentaContable = @p0", idCuentaContable);
+            return Convert.ToInt32(t.Rows[0][0]);
+        }
+
+        /// <summary>
+        /// The policies (type key and number, e.g. "D15") whose lines use the account, separated by
+        /// commas; empty when none.
+        /// </summary>
+        public string ObtenerPolizasInterviene(int idCuentaContable, SqlTransaction sqlTrans = null)
+        {
+            DataTable t = ConsultarSQL(sqlTrans,
+                "select distinct tp.clave, cp.clave, cp.fecha from tblCapturasPolizaDetalle cpd inner join tblCapturasPoliza cp on cp.id = cpd.idCapturaPoliza " +
+                "inner join tblTiposPolizas tp on tp.id = cp.idTipoPoliza where cpd.idCuentaContable = @p0 order by cp.fecha, tp.clave, cp.clave", idCuentaContable);
+            return string.Join(", ", t.Rows.Cast<DataRow>().Select(r => string.Format("{0}{1} ({2:dd/MM/yyyy})", r[0], r[1], r[2])).ToArray());
+        }
+
+        /// <summary>
+        /// The finished policies of a type (by key) in a month of a company and branch, with their
+        /// total charge, to take them into another capture.
+        /// </summary>
+        public List<CapturaPolizaTomar> ObtenerCapturasPolizaTomar(int idEmpresa, int idSucursal, int anio, int mes, string tipoPoliza, SqlTransaction sqlTrans = null)
+        {
+            DataTable t = ConsultarSQL(sqlTrans,
+                "select cp.id, tp.clave, cp.clave, cp.fecha, isnull(cp.concepto,''), isnull(sum(cpd.importeCargo),0) from tblCapturasPoliza cp " +
+                "inner join tblTiposPolizas tp on tp.id = cp.idTipoPoliza left join tblCapturasPolizaDetalle cpd on cpd.idCapturaPoliza = cp.id " +
+                "where cp.idEmpresa = @p0 and cp.idSucursal = @p1 and YEAR(cp.fecha) = @p2 and cp.mes = @p3 and tp.clave = @p4 and cp.estado = 1 " +
+                "group by cp.id, tp.clave, cp.clave, cp.fecha, cp.concepto order by cp.fecha, cp.clave",
+                idEmpresa, idSucursal, anio, mes, tipoPoliza);
+            return t.Rows.Cast<DataRow>().Select(r => new CapturaPolizaTomar
+            {
+                Id = Convert.ToInt32(r[0]),
+                Poliza = string.Format("{0}{1}", r[1], r[2]),
+                Fecha = Convert.ToDateTime(r[3]),
+                Concepto = r[4].ToString(),
+                Importe = Convert.ToDecimal(r[5])
+            }).ToList();
+        }
+
+        /// <summary>
+        /// Lines of finished policies between two dates (dd/MM/yyyy) of the companies given (ids,
+        /// comma-separated; all when empty) charged to an account that has sub-accounts, that is not
+        /// of the last level.
+        /// </summary>
+        public List<CapturaPolizaDetalleVerificador> ObtenerCapturaPolizaDetalleNoUltimoNivel(string fechaInicio, string fechaFin, string empresa, SqlTransaction sqlTrans = null)
+        {
+            List<object> valores = new List<object> { Convert.ToDateTime(fechaInicio).ToString("yyyyMMdd"), Convert.ToDateTime(fechaFin).ToString("yyyyMMdd") };
+            StringBuilder sql = new StringBuilder();
+            sql.Append("select cpd.id, e.id, e.clave, e.nombre, tp.clave, cp.clave, cp.fecha, isnull(cpd.orden,0), n.lineaImpresion, cpd.importeCargo, cpd.importeAbono, s.id, s.clave, s.nombre ");
+            sql.Append("from tblCapturasPolizaDetalle cpd inner join tblCapturasPoliza cp on cp.id = cpd.idCapturaPoliza ");
+            sql.Append("inner join tblTiposPolizas tp on tp.id = cp.idTipoPoliza inner join tblEmpresas e on e.id = cp.idEmpresa ");
+            sql.Append("inner join tblSucursales s on s.id = cp.idSucursal inner join tblNiveles n on n.id = cpd.idCuentaContable ");
+            sql.Append("where cp.estado = 1 and convert(varchar,cp.fecha,112) between @p0 and @p1 ");
+            sql.Append("and exists (select 1 from tblCuentasContables h where h.idPadreNivel = cpd.idCuentaContable) ");
+            if (!string.IsNullOrEmpty(empresa))
+            {
+                List<string> marcas = new List<string>();
+                foreach (string id in empresa.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    marcas.Add("@p" + valores.Count);
+                    valores.Add(Convert.ToInt32(id.Trim()));
+                }
+                sql.Append("and e.id in (" + string.Join(",", marcas.ToArray()) + ") ");
+            }
+            sql.Append("order by e.clave, s.clave, cp.fecha, tp.clave, cp.clave, cpd.orden");
+            return ConsultarSQL(sqlTrans, sql.ToString(), valores.ToArray()).Rows.Cast<DataRow>().Select(r => new CapturaPolizaDetalleVerificador
+            {
+                Id = Convert.ToInt64(r[0]),
+                EmpresaId = Convert.ToInt32(r[1]),
+                EmpresaClave = Convert.ToInt32(r[2]),
+                EmpresaNombre = r[3].ToString(),
+                Poliza = string.Format("{0}{1}", r[4], r[5]),
+                Fecha = Convert.ToDateTime(r[6]).ToString("dd/MM/yyyy"),
+                Orden = Convert.ToInt32(r[7]),
+                Cuenta = r[8].ToString(),
+                ImporteCargo = Convert.ToDecimal(r[9]),
+                ImporteAbono = Convert.ToDecimal(r[10]),
+                SucursalId = Convert.ToInt32(r[11]),
+                SucursalClave = Convert.ToInt32(r[12]),
+                SucursalNombre = r[13].ToString()
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The cost-centre version of ObtenerCapturaPolizaDetalleMesEstadoCuenta.
+        /// </summary>
+        public List<EstadoCentroCostoMovimiento> ObtenerCapturaPolizaDetalleMesEstadoCentro(int idEmpresa, int idSucursal, int anio, int mesInicio, int mesFin, int idCentroCosto = 0, SqlTransaction sqlTrans = null)
+        {
+            List<EstadoCentroCostoMovimiento> results = new List<EstadoCentroCostoMovimiento>();
+            DateTime fechaInicio = new DateTime(anio, mesInicio, 1);
+            DateTime fechaFinal = new DateTime(anio, mesFin, DateTime.DaysInMonth(anio, mesFin));
+            string query = "Select cp.Id,cpd.Id,tp.Clave,cp.Clave,cp.Fecha,coalesce(cpd.Concepto,''),cpd.ImporteCargo,cpd.ImporteAbono,cp.Mes,coalesce(cpd.Orden,0),cc.Id " +
+                            "FROM CapturaPolizaDetalle as cpd inner join cpd.CapturaPoliza as cp inner join cp.Empresa as emp " +
+                                "inner join cp.Sucursal as suc inner join cpd.CentroCosto as cc inner join cp.TipoPoliza as tp " +
+                                "where emp.Id = :idEmpresa and suc.Id = :idSucursal " +
+                    (idCentroCosto > 0 ? "and cc.Id = :idCentroCosto " : "") +
+                    "and cp.Mes between :mesInicio and :mesFin and convert(int,cp.Estado) = 1 and cp.Fecha >= :fechaInicio and cp.Fecha < :fechaFin";
+            IQuery q = _sf.GetCurrentSession().CreateQuery(query)
+                .SetParameter("idEmpresa", idEmpresa).SetParameter("idSucursal", idSucursal)
+                .SetParameter("mesInicio", mesInicio).SetParameter("mesFin", mesFin)
+                .SetParameter("fechaInicio", fechaInicio).SetParameter("fechaFin", fechaFinal.AddDays(1));
+            if (idCentroCosto > 0)
+                q.SetParameter("idCentroCosto", idCentroCosto);
+            foreach (object[] item in q.List())
+            {
+                results.Add(new EstadoCentroCostoMovimiento()
+                {
+                    IdPoliza = Convert.ToInt32(item[0]),
+                    IdPolizaDetalle = Convert.ToInt64(item[1]),
+                    Poliza = string.Format("{0}{1}", item[2], Convert.ToInt32(item[3])),
+                    PolizaTipo = item[2].ToString(),
+                    PolizaClave = Convert.ToInt32(item[3]),
+                    Fecha = Convert.ToDateTime(item[4]),
+                    Concepto = item[5].ToString(),
+                    Debe = Convert.ToDecimal(item[6]),
+                    Haber = Convert.ToDecimal(item[7]),
+                    Mes = Convert.ToInt32(item[8]),
+                    Orden = Convert.ToInt32(item[9]),
+                    IdCentroCosto = Convert.ToInt32(item[10])
+                });
+            }
+            return results;
+        }
+
+        /// <summary>
+        /// The structure of the general ledger: one row per company, branch and account with lines
+        /// in finished policies of the year up to the last month, with the balance before the first
+        /// month, the charges and credits of the period and the balance at its end. Empresa, when
+        /// given, is the list of company keys (comma-separated).
+        /// </summary>
+        public List<MayorGeneralContabilidad> ObtenerMayorGeneralSQL(rptMayorGeneralUI _parametros, SqlTransaction sqlTrans = null)
+        {
+            List<object> valores = new List<object> { _parametros.FechaInicio, _parametros.FechaFin, _parametros.Anio };
+            StringBuilder sql = new StringBuilder();
+            sql.Append("select e.id, e.clave, e.nombre, s.id, s.clave, s.nombre, n.id, n.lineaImpresion, n.nombre, isnull(n.numeroNivel,0), ");
+            sql.Append("sum(case when cp.mes < @p0 then cpd.importeCargo - cpd.importeAbono else 0 end), ");
+            sql.Append("sum(case when cp.mes >= @p0 then cpd.importeCargo else 0 end), sum(case when cp.mes >= @p0 then cpd.importeAbono else 0 end) ");
+            sql.Append("from tblCapturasPolizaDetalle cpd inner join tblCapturasPoliza cp on cp.id = cpd.idCapturaPoliza ");
+            sql.Append("inner join tblEmpresas e on e.id = cp.idEmpresa inner join tblSucursales s on s.id = cp.idSucursal ");
+            sql.Append("inner join tblNiveles n on n.id = cpd.idCuentaContable ");
+            sql.Append("where cp.estado = 1 and cp.mes <= @p1 and YEAR(cp.fecha) = @p2 ");
+            if (!string.IsNullOrEmpty(_parametros.Empresa))
+            {
+                List<string> marcas = new List<string>();
+                foreach (string clave in _parametros.Empresa.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    marcas.Add("@p" + valores.Count);
+                    valores.Add(Convert.ToInt32(clave.Trim()));
+                }
+                sql.Append("and e.clave in (" + string.Join(",", marcas.ToArray()) + ") ");
+            }
+            sql.Append("group by e.id, e.clave, e.nombre, s.id, s.clave, s.nombre, n.id, n.lineaImpresion, n.nombre, n.numeroNivel ");
+            sql.Append("order by e.clave, s.clave, n.lineaImpresion");
+            int id = 1;
+            return ConsultarSQL(sqlTrans, sql.ToString(), valores.ToArray()).Rows.Cast<DataRow>().Select(r =>
+            {
+                MayorGeneralContabilidad m = new MayorGeneralContabilidad
+                {
+                    Id = id++,
+                    EmpresaId = Convert.ToInt32(r[0]), EmpresaClave = Convert.ToInt32(r[1]), EmpresaNombre = r[2].ToString(),
+                    SucursalId = Convert.ToInt32(r[3]), SucursalClave = Convert.ToInt32(r[4]), SucursalNombre = r[5].ToString(),
+                    Anio = _parametros.Anio,
+                    CuentaContableId = Convert.ToInt32(r[6]), CuentaContableClave = r[7].ToString(), CuentaContableNombre = r[8].ToString(),
+                    CuentaContableNivel = Convert.ToInt32(r[9]),
+                    SaldoAnterior = Convert.ToDecimal(r[10]), Debe = Convert.ToDecimal(r[11]), Haber = Convert.ToDecimal(r[12])
+                };
+                m.SaldoActual = m.SaldoAnterior + m.Debe - m.Haber;
+                return m;
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The analytic-relations rows generated for the report in progress (GenerarRelacionesAnaliticas,
+        /// GenerarMayorGeneral); LimpiarTablaRelacionesAnaliticas empties it.
+        /// </summary>
+        private readonly List<CapturaPolizaDetalleRA> _relacionesAnaliticas = new List<CapturaPolizaDetalleRA>();
+
+        public void LimpiarTablaRelacionesAnaliticas(SqlTransaction sqlTrans = null)
+        {
+            lock (_relacionesAnaliticas)
+                _relacionesAnaliticas.Clear();
+        }
+
+        public void GenerarRelacionesAnaliticas(rptRelacionesAnaliticasUI _parametros, bool reiniciar, SqlTransaction sqlTrans = null)
+        {
+            List<CapturaPolizaDetalleRA> datos = ObtenerRelacionesAnaliticas(_parametros);
+            lock (_relacionesAnaliticas)
+            {
+                if (reiniciar) _relacionesAnaliticas.Clear();
+                _relacionesAnaliticas.AddRange(datos);
+            }
+        }
+
+        public void GenerarMayorGeneral(rptMayorGeneralUI _parametros, bool reiniciar, SqlTransaction sqlTrans = null)
+        {
+            List<CapturaPolizaDetalleRA> datos = ObtenerMayorGeneral(_parametros);
+            lock (_relacionesAnaliticas)
+            {
+                if (reiniciar) _relacionesAnaliticas.Clear();
+                _relacionesAnaliticas.AddRange(datos);
+            }
+        }
+
+        /// <summary>
+        /// Sum of charges (tipo 1) or credits (tipo 2) of the accounts (print lines, e.g.
+        /// "1101,1102-1105") in a month of a year of the company (by key): the company's balance
+        /// queries (BaseDatosDAO) on the current database.
+        /// </summary>
+        public decimal SACargoAbono(int tipo, string cuentas, int mes, int anio, int empresaClave)
+        {
+            return new BaseDatosDAO().SACargoAbono(tipo, cuentas, mes.ToString(), anio, empresaClave);
+        }
+
+        public decimal SASaldoAcum(string cuentas, int mes, int anio, int empresaClave)
+        {
+            return new BaseDatosDAO().SASaldoAcum(cuentas, mes, anio, empresaClave);
+        }
+
+        public decimal SASaldoMes(string cuentas, int mes, int anio, int empresaClave)
+        {
+            return new BaseDatosDAO().SASaldoMes(cuentas, mes, anio, empresaClave);
+        }
+
+        /// <summary>
+        /// The balances of the year of the company (by key): one line per account with lines in
+        /// finished policies, "printLine|name|balance of month 1|...|balance of month 12" (accumulated),
+        /// lines separated by line breaks.
+        /// </summary>
+        public string SAObtenerSaldos(int anio, int empresaClave)
+        {
+            StringBuilder sql = new StringBuilder("select n.lineaImpresion, n.nombre");
+            for (int mes = 1; mes <= 12; mes++)
+                sql.Append(", sum(case when cp.mes <= " + mes + " then cpd.importeCargo - cpd.importeAbono else 0 end)");
+            sql.Append(" from tblCapturasPolizaDetalle cpd inner join tblCapturasPoliza cp on cp.id = cpd.idCapturaPoliza");
+            sql.Append(" inner join tblEmpresas e on e.id = cp.idEmpresa inner join tblNiveles n on n.id = cpd.idCuentaContable");
+            sql.Append(" where cp.estado = 1 and e.clave = @p0 and YEAR(cp.fecha) = @p1 group by n.lineaImpresion, n.nombre order by n.lineaImpresion");
+            StringBuilder resultado = new StringBuilder();
+            foreach (DataRow r in ConsultarSQL(null, sql.ToString(), empresaClave, anio).Rows)
+            {
+                resultado.Append(r[0]).Append('|').Append(r[1]);
+                for (int i = 2; i < 14; i++)
+                    resultado.Append('|').Append(Convert.ToDecimal(r[i]).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                resultado.AppendLine();
+            }
+            return resultado.ToString();
+        }
+        #endregion
     }
 }

@@ -19,19 +19,19 @@ namespace SuperADMINISTRADOR.Data
 
             switch (tipo)
             {
-                case (int)TipoNivel.Linea:   
+                case (int)enumTipoNivel.Linea:   
                     tabla = "Linea";
                     break;
-                case (int)TipoNivel.Puesto:
+                case (int)enumTipoNivel.Puesto:
                     tabla = "Puesto";
                     break;
-                case (int)TipoNivel.CentroCosto:
+                case (int)enumTipoNivel.CentroCosto:
                     tabla = "CentroCosto";
                     break;
-                case (int)TipoNivel.CuentaContable:
+                case (int)enumTipoNivel.CuentaContable:
                     tabla = "CuentaContable";
                     break;
-                case (int)TipoNivel.CuentaTesoreriaNivel:
+                case (int)enumTipoNivel.CuentaTesoreriaNivel:
                     tabla = "CuentaTesoreriaNivel";
                     break;
                 default:

@@ -74,7 +74,7 @@ namespace SuperADMINISTRADOR.Data
 
             foreach (dynamic traspaso in lista)
             {
-                traspaso.TextoComentario = HtmlRemoval.StripTagsRegex(traspaso.TextoComentario).Trim().Replace("&nbsp;", " ");
+                traspaso.TextoComentario = StripTagsRegex(traspaso.TextoComentario).Trim().Replace("&nbsp;", " ");
             }
 
             return lista;

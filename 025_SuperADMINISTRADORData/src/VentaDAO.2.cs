@@ -217,13 +217,13 @@ namespace SuperADMINISTRADOR.Data
                             if (((VentaComision)_vc[k]).TipoComision == 1)
                             {
                                 if (!clTra)
-                                    clvT = ((Usuario)((VentaComision)_vc[k]).Usuario).Clave;
+                                    clvT = ((VentaComision)_vc[k]).Usuario.Clave;
                                 clTra = true;
                             }
                             else
                             {
                                 if (!clVend)
-                                    clvV = ((Usuario)((VentaComision)_vc[k]).Usuario).Clave;
+                                    clvV = ((VentaComision)_vc[k]).Usuario.Clave;
                                 clVend = true;
                             }
                         }

@@ -26,6 +26,8 @@ namespace SuperADMINISTRADOR.Data
         private decimal[] _totalsubTotalPeriodoAcum = new decimal[7];
         private decimal[] _totalIvaAcum = new decimal[7];
         private decimal[] _totalPeriodoAcum = new decimal[7];
+        private NHibernate.ISession db;
+        private int ContContado, ContCred, ContTrans;
 
         public void DesmarcarFacturaParaNotaCreditoBonificacion(string serie, long folio)
         {

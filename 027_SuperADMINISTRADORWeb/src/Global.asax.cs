@@ -1,20 +1,43 @@
-using System;
+﻿using System;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
-using SuperADMINISTRADOR.Web.Util;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using System.Web.Security;
 using VelleLio.Base.Security;
-using Microsoft.Web.Administration;
 
 namespace SuperADMINISTRADOR.Web
 {
     public partial class MvcApplication : System.Web.HttpApplication
     {
         SessionManager sm = new SessionManager();
+
+        /// <summary>
+        /// The client calls relative Controller/Action URLs with form parameters: the default route serves them.
+        /// </summary>
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
+            routes.IgnoreRoute("{resource}.aspx/{*pathInfo}");
+            routes.IgnoreRoute("{resource}.asmx/{*pathInfo}");
+            routes.IgnoreRoute("{resource}.svc/{*pathInfo}");
+
+            routes.MapRoute(
+                "Default",
+                "{controller}/{action}/{id}",
+                new { controller = "Home", action = "Index", id = UrlParameter.Optional }
+            );
+        }
+
+        /// <summary>
+        /// An NHibernate session of the current user's database.
+        /// </summary>
+        public static NHibernate.ISession GetNewSession()
+        {
+            return NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase);
+        }
 
         protected void Application_Start()
         {

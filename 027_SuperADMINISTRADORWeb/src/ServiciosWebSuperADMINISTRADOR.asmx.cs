@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Services;
 using System.Web.Configuration;
 using VelleLio.Base.Security;
-using VelleLio.Base.Common;
 using SuperADMINISTRADOR.Core;
 using System.Xml;
 using NHibernate.Context;

@@ -171,6 +171,37 @@ namespace VelleLio.CFD.Core
         public string AbonoContable { get; set; }
         public string IVAContable { get; set; }
 
+        public decimal TotalImporteTasaCeroExcento { get; set; }
+        public decimal TotalImporteIEPSGasolina { get; set; }
+        public decimal TotalISRDeducciones { get; set; }
+        public decimal CuotasImss { get; set; }
+        public decimal DerechoAlumbrado { get; set; }
+
+        /// <summary>Subtotal más el subtotal de terceros de los conceptos.</summary>
+        public decimal SubTotalYTerceros
+        {
+            get { return SubTotal + SubTotalTerceros; }
+        }
+
+        /// <summary>RFC del emisor ("" sin emisor).</summary>
+        public string EmisorRfc
+        {
+            get { return Emisor != null ? Emisor.Rfc : ""; }
+        }
+
+        /// <summary>RFC del receptor ("" sin receptor).</summary>
+        public string ReceptorRfc
+        {
+            get { return Receptor != null ? Receptor.Rfc : ""; }
+        }
+
+        /// <summary>Copias del RFC, nombre y nómina que se envían a la pantalla.</summary>
+        public string EmisorRfcCompleto { get; set; }
+        public string ReceptorRfcCompleto { get; set; }
+        public string EmisorNombreCompleto { get; set; }
+        public string ReceptorNombreCompleto { get; set; }
+        public bool EsNominaRender { get; set; }
+
         /// <summary>Código postal del lugar de expedición.</summary>
         public string LugarExpedicion { get; set; }
         /// <summary>Método de pago del SAT (PUE/PPD) leído del XML.</summary>
@@ -346,6 +377,19 @@ namespace VelleLio.CFD.Core
         }
 
         /// <summary>
+        /// Comprobante CFD con la clave de su esquema (como lo crean las compras impresas); el esquema sólo
+        /// distingue el origen del comprobante y no cambia sus datos.
+        /// </summary>
+        public Comprobante(string strFolio, DateTime dtFecha, int iNoAprobacion, int iAnoAprobacion, string strFormaDePago,
+            decimal dSubTotal, decimal dTotal, TipoComprobante eTipoDeComprobante, long iIdDoc, string strSerie,
+            string strCondicionesDePago, decimal dDescuento, string strMotivoDescuento, string strMetodoDePago,
+            int iIdTipoDocto, int idEmpresa, int esquema, string strVersion)
+            : this(strFolio, dtFecha, iNoAprobacion, iAnoAprobacion, strFormaDePago, dSubTotal, dTotal, eTipoDeComprobante, iIdDoc,
+                strSerie, strCondicionesDePago, dDescuento, strMotivoDescuento, strMetodoDePago, iIdTipoDocto, idEmpresa, strVersion)
+        {
+        }
+
+        /// <summary>
         /// Comprobante CFDI. Con bEsVersion33 se emite como CFDI 3.3/4.0 (y Retencion si el tipo es retenciones).
         /// </summary>
         public Comprobante(string strFolio, DateTime dtFecha, string strFormaDePago, decimal dSubTotal, decimal dTotal,
@@ -496,6 +540,61 @@ namespace VelleLio.CFD.Core
                 }
             };
             return Receptor;
+        }
+
+        /// <summary>
+        /// Agrega un impuesto trasladado al comprobante.
+        /// </summary>
+        public void AgregarImpuestoTraslado(TipoImpuestoTraslado eTipo, decimal dImporte, decimal dTasa, string strTipoFactor = "", bool bEsExcento = false)
+        {
+            if (Impuesto == null)
+                Impuesto = new Impuesto();
+            if (Impuesto.Traslados == null)
+                Impuesto.Traslados = new List<ImpuestoTraslado>();
+
+            Impuesto.Traslados.Add(new ImpuestoTraslado
+            {
+                Impuesto = eTipo,
+                Importe = dImporte,
+                Tasa = dTasa,
+                TipoFactor = strTipoFactor,
+                EsExcento = bEsExcento
+            });
+        }
+
+        /// <summary>
+        /// Agrega un impuesto retenido al comprobante.
+        /// </summary>
+        public void AgregarImpuestoRetencion(TipoImpuestoRetencion eTipo, decimal dImporte, decimal dTasa)
+        {
+            if (Impuesto == null)
+                Impuesto = new Impuesto();
+            if (Impuesto.Retenciones == null)
+                Impuesto.Retenciones = new List<ImpuestoRetencion>();
+
+            Impuesto.Retenciones.Add(new ImpuestoRetencion
+            {
+                Impuesto = eTipo,
+                Importe = dImporte,
+                Tasa = dTasa
+            });
+        }
+
+        /// <summary>
+        /// Agrega un impuesto local trasladado (complemento de impuestos locales).
+        /// </summary>
+        public void AgregarImpuestoTrasladoLocal(decimal dImporte, decimal dTasa)
+        {
+            if (Impuesto == null)
+                Impuesto = new Impuesto();
+            if (Impuesto.TrasladosLocales == null)
+                Impuesto.TrasladosLocales = new List<ImpuestoTrasladadoLocal>();
+
+            Impuesto.TrasladosLocales.Add(new ImpuestoTrasladadoLocal
+            {
+                Importe = dImporte,
+                Tasa = dTasa
+            });
         }
 
         /// <summary>

@@ -22,11 +22,7 @@ using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Excepciones;
 using VelleLio.CFD.Core;
-using VelleLio.CFD.Core.Documentos.CFD;
-using VelleLio.CFD.Testeadores;
-using VelleLio.CFD.ControlesUsuario;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Helper;
 using SuperADMINISTRADOR.Core;
 
 

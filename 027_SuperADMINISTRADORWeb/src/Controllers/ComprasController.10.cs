@@ -4,6 +4,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
 	{
 		private partial class ErrorImportar
 		{
+			private int dcl;
+			private string dcm;
+
 			/// <summary>
 			/// Numeric error type; the setter stores any int as given, with no range check.
 			/// </summary>

@@ -20,7 +20,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     public partial class ComprasController : SuperAdminController
     {
-        private SessionManager sm;
+        private SessionManager sm = new SessionManager();
         private void AsignaFormatoCelda(Worksheet worksheet, int renglon, int columna)
         {
             worksheet.Cell(renglon, columna).Type = Constants.CellType.Number;

@@ -9,7 +9,6 @@ using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Exportar;
 using VelleLio.Base.ActionFilters;
 using System.Data.SqlClient;
 
@@ -17,7 +16,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     public partial class ComprasController : SuperAdminController
     {
-        SessionManager sm;
         /// <summary>
         /// Obtiene la lista de envios de plataforma pendientes de actualizar, en base al usuario de cada proceso
         /// </summary>

@@ -8,24 +8,17 @@ using System.Web.Mvc;
 
 using VelleLio.Base;
 using VelleLio.Base.View;
-using VelleLio.Base.Configuration;
 using VelleLio.Base.ActionFilters;
 using log4net;
 using VelleLio.Base.Data;
-using System.Linq.Dynamic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Container;
 using VelleLio.Base.Utils;
-using VelleLio.Base.Clases;
-using VelleLio.Base.ExtJS;
 using VelleLio.Base.Security;
 using System.Collections;
 using SuperADMINISTRADOR.Core;
 using System.Data.SqlClient;
 using Spring.Context;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.KundenPortalWeb;
-using SuperADMINISTRADOR.Core.DTO;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers

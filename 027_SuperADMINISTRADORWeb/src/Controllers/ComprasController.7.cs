@@ -11,7 +11,6 @@ using ExcelDataReader;
 using System.IO;
 using log4net;
 using VelleLio.Base.View;
-using VelleLio.Base.Sockets;
 using NHibernate;
 using VelleLio.Base.Security;
 using ClosedXML.Excel;

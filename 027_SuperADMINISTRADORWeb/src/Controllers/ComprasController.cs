@@ -23,7 +23,6 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Base;
 using System.Collections;
-using SuperADMINISTRADOR.Core.DTO;
 
 #endregion
 

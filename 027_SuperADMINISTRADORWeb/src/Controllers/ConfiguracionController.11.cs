@@ -12,15 +12,14 @@ using VelleLio.Base.Security;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.CustomExceptions;
 using VelleLio.Infraestructure.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Web.Controllers.ComercialControllers;
 using SuperADMINISTRADOR.Contabilidad.Core;
 using System.IO;
 using System.ServiceProcess;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 
 

@@ -13,17 +13,11 @@ using VelleLio.Base.ActionFilters;
 using SuperADMINISTRADOR.Core;
 using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Data.Exceptions;
 using System.Data;
-using SuperADMINISTRADOR.Core.QuartzScheduled;
 using VelleLio.Base.Data;
-using VelleLio.Base.Core;
 using NHibernate;
-using SuperADMINISTRADOR.CFD;
 using System.Data.SqlClient;
 using System.Security.Cryptography.X509Certificates;
-using SuperADMINISTRADOR.CFD.version4;
-using SuperADMINISTRADOR.CFD.version33;
 using SuperADMINISTRADOR.Validation;
 
 namespace SuperADMINISTRADOR.Web.Controllers 

@@ -18,10 +18,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
     using System.Security.Cryptography;
     using System.Security.Cryptography.X509Certificates;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
-    using VelleLio.Core;
     using System.Xml.Schema;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
-    using VelleLio.Infraestructure.Core.BusinessImplementations;
     using System.Configuration;
     using System.Data;
     using VelleLio.Base.ActionFilters;

@@ -11,8 +11,6 @@ using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.APIImporte;
-using VelleLio.Base.APIImporte.Bean;
 using System.IO;
 using VelleLio.Base.Data;
 

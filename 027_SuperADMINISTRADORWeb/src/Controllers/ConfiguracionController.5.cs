@@ -1,17 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.BusinessLogic;
-using VelleLio.Base.Utilities;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
-using SuperADMINISTRADOR.Core.Repositories;
 using SuperADMINISTRADOR.Core;
 using System.Data;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers

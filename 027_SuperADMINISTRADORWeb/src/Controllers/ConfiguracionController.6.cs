@@ -4,7 +4,6 @@ using VelleLio.Base.Handlers;
 using VelleLio.Base.Security;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
-using VelleLio.CFD.Helpers;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using log4net;
 using Org.BouncyCastle.X509;
@@ -24,7 +23,7 @@ using SuperADMINISTRADOR.Web.ServicioRegistroEmpresa;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class ConfiguracionController : SuperAdminController
+    public partial class ConfiguracionController : SuperAdminController
     {
 
 

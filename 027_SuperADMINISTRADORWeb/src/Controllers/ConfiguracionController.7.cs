@@ -14,7 +14,6 @@ using ClosedXML.Excel;
 using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
-using VelleLio.Base.Extensions;
 using VelleLio.Base.View;
 
 using VelleLio.CFD;
@@ -22,7 +21,6 @@ using VelleLio.CFD;
 using VelleLio.Infraestructure;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Exceptions;
 
 using ExcelDataReader;
 
@@ -33,10 +31,6 @@ using Spring.Context.Support;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.ValueObjects;
-using SuperADMINISTRADOR.Core.ProyectoContpaq;
-using SuperADMINISTRADOR.Core.XMLDePolizas;
-using SuperADMINISTRADOR.Web.utils;
 using SuperADMINISTRADOR.Validation;
 
 #endregion

@@ -13,13 +13,10 @@ using VelleLio.Base.Handlers;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Security;
-using VelleLio.Base.Helpers;
-using VelleLio.Base.Logger;
 using VelleLio.Base.View;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.DTO;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -7,21 +7,14 @@ using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
 using VelleLio.Base.Security;
 using VelleLio.Base.Utils;
-using VelleLio.Base.SessionManager.Core.ServiciosSeguridad;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Core;
-using VelleLio.Base.View.Core;
-using SuperADMINISTRADOR.Core.ServiciosUI;
 using SuperADMINISTRADOR.Core.BusinessInterfaces; 
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces; 
 using System.Data;
-using SuperADMINISTRADOR.Core.DTO;
-using ActiveReports.Web;
 using SuperADMINISTRADOR.Core;
 using Ionic.Zip;
-using VelleLio.Core; 
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -5,10 +5,8 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Contabilidad;
-using VelleLio.CFDI.Core.Entities.Timbrado.Request;
 using VelleLio.Base.View;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.EntityLayer;
 using VelleLio.Base.Data;
 using NHibernate.Criterion;
 using Spring.Context.Support;
@@ -24,7 +22,6 @@ using SuperADMINISTRADOR.Validation;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Security;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using ExecutionContext = VelleLio.Base.Data.ExecutionContext;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers

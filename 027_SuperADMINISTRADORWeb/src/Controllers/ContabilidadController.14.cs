@@ -12,17 +12,13 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.NetworkInformation;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.View;
-using VelleLio.Base.Exceptions;
 using SuperADMINISTRADOR.Core;
 using System.Net.Mime;
 using Ionic.Zip;
 using ClosedXML.Excel;
-using SuperADMINISTRADOR.Web.Enums;
 using VelleLio.Base.ActionFilters;
 using System.Web.Routing;
-using SuperADMINISTRADOR.Core.BusinessRules;
 using VelleLio.Base.Security;
-using VelleLio.Base.Util;
 using log4net;
 
 

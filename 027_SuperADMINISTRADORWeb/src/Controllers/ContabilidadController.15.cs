@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Web.Mvc;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.BusinessBase;
 using VelleLio.Base.Data;
 using VelleLio.Base.Security;
 using VelleLio.Base.Utils;
@@ -14,8 +13,6 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.CFD.Core;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.BusinessServices;
-using SuperADMINISTRADOR.Core.Data;
 using Spring.Context.Support;
 
 namespace SuperADMINISTRADOR.Web.Controllers

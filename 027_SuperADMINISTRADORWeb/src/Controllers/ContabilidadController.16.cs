@@ -12,11 +12,8 @@ using System.ServiceProcess;
 using System.Web;
 
 using VelleLio.Base.View;
-using VelleLio.Base.WCF.CFDIPeticion;
-using VelleLio.Base.WCF.CFDIServicio;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Constantes;
 using NHibernate.Context;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;

@@ -15,12 +15,10 @@ using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using VelleLio.Base.ActionFilters;
 using NHibernate.Context;
-using SuperADMINISTRADOR.Web.Controllers.Comprobante;
 using System.IO;
 using System.Text;
 using log4net;
 using VelleLio.Base.Security;
-using VelleLio.Base.Syntax;
 using Ionic.Zip;
 
 

@@ -3,25 +3,13 @@ using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure;
 using VelleLio.Base.View;
-using SHN = SuperADMINISTRADOR.Negocio;
-using VelleLio.Infraestructure.Abstracciones;
-using VelleLio.Infraestructure.Extensions;
-using SuperADMINISTRADOR.Web.Models.Contabilidad;
-using SuperADMINISTRADOR.Negocio;
-using VelleLio.Infraestructure.Util;
-using SuperADMINISTRADOR.Web.Infraestructure.SAT;
-using ActiveReports.Export.Pdf;
 using System.Web.Script.Serialization;
-using SuperADMINISTRADOR.Web.Util;
 using HtmlAgilityPack;
 using System.Xml.Serialization;
 using System.Web;
 using SuperADMINISTRADOR.Validation;
 using SuperADMINISTRADOR.Contabilidad;
-using RN = SuperADMINISTRADOR.Negocio;
 using System.ServiceModel;
-using SuperADMINISTRADOR.Negocio.ProxyContabilidad;
-using SHARED_VELLELIO = VelleLio.Base.Shared;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using VelleLio.Base.Data;
-using VelleLio.Base.UI.Component;
 using VelleLio.Base.Utils;
 using Spring.Context.Support;
 using VelleLio.Base.View;

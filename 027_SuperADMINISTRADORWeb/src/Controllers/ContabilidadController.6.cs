@@ -16,8 +16,6 @@ using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using Spring.Context.Support;
 using VelleLio.Base.Security;
-using VelleLio.CFDI.Core.Comprobante.Impuestos;
-using VelleLio.CFDI.Core.Comprobante.Impuestos.Utils;
 using System.Xml.Serialization;
 
 using VelleLio.Base.ActionFilters;

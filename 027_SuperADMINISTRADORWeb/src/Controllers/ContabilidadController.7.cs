@@ -10,18 +10,14 @@ using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
-using Spring.Expressions;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Security;
-using SuperADMINISTRADOR.Web.View;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Web.ServiceRetenciones;
 using log4net;
-using VelleLio.Base.ExceptionHandling;
 
 #endregion
 

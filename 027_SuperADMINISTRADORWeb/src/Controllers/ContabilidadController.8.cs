@@ -5,7 +5,6 @@ using VelleLio.Base.Excepciones;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
-using VelleLio.Base.Constant;
 using Spring.Context;
 using Spring.Context.Support;
 

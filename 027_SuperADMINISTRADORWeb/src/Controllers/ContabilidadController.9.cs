@@ -1,5 +1,4 @@
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Core;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using Microsoft.Win32;
@@ -7,7 +6,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.UserInterfaceModels;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web.Mvc;
 using VelleLio.Base.View;
 using System.Data;
-using VelleLio.Infraestructure.Impl;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;
@@ -13,10 +12,11 @@ using VelleLio.Base.ActionFilters;
 using Ionic.Zip;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class ControlController : Controller
+    public partial class ControlController : Controller
     {
         SessionManager sm = new SessionManager();
         SessionManager smgr = new SessionManager();

@@ -126,7 +126,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
         }
 
-        private dynamic EjecutarMetodoServicio(string entidad, string nombreMetodo, object[] parametros)
+        private dynamic EjecutarMetodoServicio(string entidad, string nombreMetodo, params object[] parametros)
         {
             try
             {

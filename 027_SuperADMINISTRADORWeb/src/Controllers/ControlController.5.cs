@@ -10,7 +10,6 @@ using VelleLio.Base.View;
 using ClosedXML.Excel;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Base.Core.Util;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

@@ -5,15 +5,12 @@ using System.Linq;
 using System.Web.Mvc;
 using System.Reflection;
 using VelleLio.Base.ActionFilters;
-using SuperADMINISTRADOR.Core.View;
 using VelleLio.Base.View;
 using Spring.Context;
-using SuperADMINISTRADOR.Core.Model;
 using VelleLio.Base.Data;
 using NHibernate;
 using NHibernate.Criterion;
 using log4net;
-using VelleLio.Base.Security.Base;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     public partial class ControlController : Controller

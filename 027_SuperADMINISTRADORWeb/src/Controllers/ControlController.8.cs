@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using Microsoft.CSharp.RuntimeBinder;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Base.Core.BusinessObjects;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Utils;

@@ -6,28 +6,20 @@ using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
 using  VelleLio.Base.Data;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.Dao.Exceptions;
-using Spring.Aop.Framework;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Dao.Pager;
-using VelleLio.Infraestructure.Core.BaseClasses;
-using VelleLio.Base.View.Util.GridUtils;
 using System.Collections;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using System.Web.Script.Serialization;
-using SuperADMINISTRADOR.Web.Exceptions;
 using System.Web.Script.Serialization;
 using System.Web.Script.Serialization;
 using System.Web.Script.Serialization;
 using System.Web.Script.Serialization;
 using System.Web.Script.Serialization;
-using SuperADMINISTRADOR.Core.Implementation;
 using System.Data.SqlClient;
-using SuperADMINISTRADOR.Web.Util;
 using Bytescout.XLS;
 
 using System.Xml.XPath;
@@ -35,27 +27,16 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 
-using SuperADMINISTRADOR.Web.Services.AdministracionMensajesEmergentes;
 using System.Net.Mail;
-using SuperADMINISTRADOR.Web.Services.PanelActividadesMovil;
-using SuperADMINISTRADOR.Web.Services.DashboardMovil; 
 using System.Resources;
-using VelleLio.Base.Utils.Resources;
-using SuperADMINISTRADOR.Recursos;
 
-using Microsoft.Web.Administration;
 using Ionic.Zip;
 using Org.BouncyCastle.X509;
 using Org.BouncyCastle.Crypto.Operators;
 using Org.BouncyCastle.Pkcs;
-using SuperADMINISTRADOR.GeoLocalizacion;
 using System.Net.NetworkInformation;
 using System.Net.Configuration;
 using System.DirectoryServices;
-using SuperADMINISTRADOR.RegistroReferencia;
-using SuperADMINISTRADOR.RetencionesElectronicas;
-using SuperADMINISTRADOR.Web.Databases;
-using SuperADMINISTRADOR.Contabilidad.Implementation;
 using System.Xml.Serialization;
 
 namespace SuperADMINISTRADOR.Web.Controllers

@@ -7,11 +7,9 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.View;
 using VelleLio.Base.ActionFilters;
 using System.Data.SqlClient;
-using ActiveReports.Export.Pdf.Section;
 using System.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Linq;
-using SuperADMINISTRADOR.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

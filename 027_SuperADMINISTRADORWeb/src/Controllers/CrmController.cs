@@ -4,19 +4,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Security;
-using Spring.Validation;
 using System.Web.Mvc;
 using System.Web.Services;
 using System.Collections;
 using System.Data.SqlClient;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.Services;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Abstract;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Core.Validation;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base.View;
@@ -25,7 +21,6 @@ using System.Net.Mail;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using log4net;
-using VelleLio.Modulo.Core.Services;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -9,18 +9,14 @@ using System.Web;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.CustomExceptions;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Expressions;
 using Spring.Objects;
 using Spring.Objects.Factory;
 using log4net;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Configuration;
 using System.Web.Services;
 using Bytescout.XLS;
-using SuperADMINISTRADOR.Validation.ToPDF;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers

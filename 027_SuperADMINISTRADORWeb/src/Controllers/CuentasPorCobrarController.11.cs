@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Reportes;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
@@ -17,13 +16,9 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Helpers;
 using System.Data;
 using log4net;
-using VelleLio.Base.Message;
 using System.Web.Routing;
-using VelleLio.Core.Helpers;
-using VelleLio.Base.Message.Sendgrid;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

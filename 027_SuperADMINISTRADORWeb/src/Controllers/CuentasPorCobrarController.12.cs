@@ -13,7 +13,6 @@ using Spring.Objects.Factory;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Web.Models;
-using VelleLio.Infraestructure.Dao.Implements;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -5,17 +5,13 @@ using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Security;
-using VelleLio.Base.Application;
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Web.ViewModels;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
-using VelleLio.CFDI.Core.Complementos.Pagos;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
-using VelleLio.Base.Exceptions;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -10,7 +10,6 @@ namespace SuperADMINISTRADOR.Web.Controllers {
 
     using VelleLio.Base.Data;
     using VelleLio.Base.Handlers;
-    using VelleLio.Base.Util.ExtensionMethods;
     using VelleLio.Base.View;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
     using VelleLio.Infraestructure.Core.DataInterfaces;
@@ -25,12 +24,9 @@ namespace SuperADMINISTRADOR.Web.Controllers {
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using SuperADMINISTRADOR.Web.Reports;
-    using SuperADMINISTRADOR.Web.View.ViewModels;
     using System.IO;
-    using SuperADMINISTRADOR.Core.Util;
     using System.Text;
     using System.Linq;
-    using SuperADMINISTRADOR.Core.Trasversal.DataAccess;
 
 
     public partial class CuentasPorCobrarController : SuperAdminController {

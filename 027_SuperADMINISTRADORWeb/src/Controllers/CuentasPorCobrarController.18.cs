@@ -12,23 +12,16 @@ using System.IO;
 using System.Xml.Serialization;
 //Referencias a Projecto
 using SuperADMINISTRADOR.Core;
-using VelleLio.Base.Extensions;
 using VelleLio.Base.ActionFilters;
-using SuperADMINISTRADOR.SuperADMINISTRADOR.Core.Extensions;
-using SuperADMINISTRADOR.Web.Helpers;
 using Spring.Context;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.SuperADMINISTRADOR.Core.PesistentEntities;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.SuperADMINISTRADOR.Core.Facturacion;
-using VelleLio.Base.Model;
 using VelleLio.Infraestructure.Core;
 //Librerias Activereport
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports;
-using SuperADMINISTRADOR.Core.Resources;
 using System.Configuration;
 using SuperADMINISTRADOR.Contabilidad;
 using log4net;

@@ -16,6 +16,7 @@ using log4net;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Handlers;
 using System.IO;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -8,14 +8,12 @@ using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using System.Web.Hosting;
-using SuperADMINISTRADOR.Common.Base;
 using VelleLio.CFD;
-using VelleLio.CFD.CFDv2;
 using System.Data;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-   public class CuentasPorCobrarController: SuperAdminController
+   public partial class CuentasPorCobrarController: SuperAdminController
     {
        SessionManager sm;
        #region Importacion

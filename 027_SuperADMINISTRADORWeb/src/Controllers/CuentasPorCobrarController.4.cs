@@ -20,9 +20,6 @@ using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.QueryFilter.IFF;
-using VelleLio.Infraestructure.Core.QueryFilter.NVelocity;
-using VelleLio.Infraestructure.Core.Reporting;
 using Ionic.Zip;
 using NHibernate.SqlCommand;
 using Spring.Context;
@@ -30,7 +27,6 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Controllers.Base;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -5,8 +5,6 @@ using System.Web.Mvc;
 using System.Web.Routing;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
-using VelleLio.Base.Exceptions;
-using VelleLio.Base.Mvc.Properties;
 using VelleLio.Base.Security;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;

@@ -4,21 +4,18 @@ using System.Web.Mvc;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
-using VelleLio.Base.View.ExtJSClass;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Presentation.Controllers;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Web.SessionState;
 using System;
-using VelleLio.Base.Common;
 using VelleLio.Base;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class CuentasPorCobrarController : SuperAdminController
+    public partial class CuentasPorCobrarController : SuperAdminController
     {
         #region Generic Grid
         [SessionPerRequestFilter]

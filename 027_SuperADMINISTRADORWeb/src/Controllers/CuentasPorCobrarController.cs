@@ -6,12 +6,10 @@ using System.Web.Mvc;
 using SuperADMINISTRADOR.Web.Models;
 using System.Web.Security;
 using VelleLio.Base.View;
-using Common.Logging;
 using Spring.Context.Support;
 using Spring.Context;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Data.SqlClient;
-using VelleLio.Base.Components;
 using VelleLio.Base.Data;
 using VelleLio.Base.Security;
 using SuperADMINISTRADOR.Core;
@@ -20,8 +18,6 @@ using VelleLio.Base.ActionFilters;
 using System.Web.Script.Serialization;
 using System.Data.Common;
 using Ionic.Zip;
-using VelleLio.Infraestructure.Core.Excepciones;
-using SuperADMINISTRADOR.Web.Controllers.Helpers;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -19,12 +19,9 @@ using VelleLio.Base.Data;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
 using VelleLio.Base.ActionFilters;
-using VelleLio.BaseDelegates;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Web.Models;
 
-using ActiveReports.Web;
-using ActiveReports.Document;
 
 using SuperADMINISTRADOR.Validation;
 using System.Data;

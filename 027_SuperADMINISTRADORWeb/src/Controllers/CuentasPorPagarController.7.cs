@@ -6,24 +6,17 @@ using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
-using VelleLio.Base.Web;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Extensions;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.DTO;
 using System;
 using System.Data.SqlClient;
 using log4net;
-using SuperADMINISTRADOR.Web.Helper;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Core.Dictionary;
-using SuperADMINISTRADOR.Core.Exceptions;
-using SuperADMINISTRADOR.Web.Services;
 
 #endregion
 

@@ -13,7 +13,6 @@ using System.IO;
 using System.Net.Mail;
 
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Contabilidad;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base;
 using VelleLio.Base.Data;
@@ -22,7 +21,6 @@ using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Handlers;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Security;
-using VelleLio.Infraestructure.DAO;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
@@ -31,7 +29,6 @@ using Spring.Objects.Factory;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.Export.Pdf;
-using SuperADMINISTRADOR.Web.Formatos;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers

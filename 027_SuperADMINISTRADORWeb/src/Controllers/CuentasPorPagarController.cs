@@ -10,14 +10,10 @@ using System.Web.Mvc;
 using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
-using VelleLio.Base.ExceptionHandling;
 using VelleLio.Base.View;
-using VelleLio.CFDI.Core.Entities;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.DomainEntities;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Reports.CuentasPorPagar;
 using Spring.Context;
 using Spring.Context.Support;
 

@@ -16,9 +16,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using NHibernate;
 using System.Data.SqlClient;
-using Spring.Data.Core;
-using Spring.Data.NHibernate.Generic.Support;
-using SuperADMINISTRADOR.Web.Install;
 using SuperADMINISTRADOR.Validation;
 using log4net;
 

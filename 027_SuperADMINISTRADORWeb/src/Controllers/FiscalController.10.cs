@@ -7,19 +7,13 @@ using SuperADMINISTRADOR.Core;
 using System.Xml;
 using VelleLio.Base.View;
 using VelleLio.CFD.Documentos;
-using VelleLio.Base.Utilities;
-using VelleLio.CFD.PAC;
-using VelleLio.CFD.Impresion;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.CFD.Core;
-using SuperADMINISTRADOR.Web.Infrastructure;
 using VelleLio.CFD;
 using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
-using VelleLio.CFD.Validation;
-using SuperADMINISTRADOR.Validation.Core;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

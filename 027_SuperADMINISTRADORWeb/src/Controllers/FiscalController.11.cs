@@ -20,7 +20,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
     using VelleLio.Base.Security;
     using VelleLio.Base.Utils;
     using VelleLio.Base.View;
-    using VelleLio.Base.Web.Common;
     using VelleLio.Infraestructure.Core;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
 

@@ -25,7 +25,6 @@ using System.Data;
 using System.Web.UI;
 using HtmlAgilityPack;
 using System.Net;
-using Spring.Expressions;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -13,34 +13,21 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using Data = VelleLio.Base.Data;
-using EW = VelleLio.Base.Web;
 using Web = VelleLio.Base.Web;
-using Controls = VelleLio.Base.Web.Controls;
-using Val = VelleLio.Base.Validation;
 using Sec = VelleLio.Base.Security;
-using Utils = VelleLio.Base.Utilities.Conversions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.EntityServices;
-using SuperADMINISTRADOR.Web.Helpers;
-using SuperADMINISTRADOR.Web.Helpers.Cfd;
-using SuperADMINISTRADOR.Core.Enumerations;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Web.Models.CustomControls;
-using SuperADMINISTRADOR.Web.Models.ActionResults;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
 
 
-using SuperADMINISTRADOR.Web.Helpers.Descripciones;
 using SuperADMINISTRADOR.Contabilidad.Core;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Sockets;
-using Excel;
 
 using Spring.Context;
 using Spring.Context.Support;
@@ -49,7 +36,6 @@ using Ionic.Zip;
 
 
 using System.Web.Mvc;
-using VelleLio.Base.Utilities;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base.ActionFilters;
@@ -59,32 +45,21 @@ using VelleLio.CFD.Documentos;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Enumerations;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Utilities;
 using System.Text;
-using SuperADMINISTRADOR.Web.Models.Configuration;
 using System.Xml.Serialization;
 using System.Xml;
 
-using SuperADMINISTRADOR.Web.Helpers;
-using SuperADMINISTRADOR.Web.Helpers.Cfd;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Web.Models.CustomControls;
-using SuperADMINISTRADOR.Web.Models.ActionResults;
 
 using VelleLio.Base.Security;
-using VelleLio.Base.Sockets;
 using VelleLio.CFD.Core;
 using VelleLio.CFD.Documentos;
-using VelleLio.Base.Web.Controls;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Enumerations;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Ionic.Zip;
-using SuperADMINISTRADOR.Core.BusinessEntities;
 using System.Xml;
 
 namespace SuperADMINISTRADOR.Web.Controllers

@@ -8,24 +8,18 @@ using VelleLio.CFD;
 using VelleLio.CFD.Core;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Facturacion;
 using System.Data;
 using SuperADMINISTRADOR.Retenciones;
-using VelleLio.Infraestructure.ImpresionCFD;
 using ClosedXML.Excel;
 using Ionic.Zip;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Linq;
 using System.Collections.Generic;
-using VelleLio.Infraestructure.BusinessProxy;
 using SuperADMINISTRADOR.Web.Controllers;
-using Microsoft.Web.Administration;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using HtmlAgilityPack;
-using VelleLio.Infraestructure.ProcesosCFD;
 using VelleLio.CFDI.Core;
-using VelleLio.CFDI.Core.Complementos.TimbreFiscalDigital;
 #endregion
 
 namespace SuperADMINISTRADOR.Web.Controllers

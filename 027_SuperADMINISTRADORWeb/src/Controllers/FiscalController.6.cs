@@ -10,23 +10,17 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using Spring.Context.Support;
 using System.Web.Mvc;
-using Microsoft.Security.Application;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Validation;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using VelleLio.Infraestructure;
-using VelleLio.Email.Core;
-using SuperADMINISTRADOR.Web.Globalization;
-using VelleLio.CFDI.EF.Facturacion;
 using ClosedXML.Excel;
 
 using System.Collections;
 using System.Web.Caching;
 using System.Data;
-using VelleLio.Base.IExceptionHandler;
-using VelleLio.Base.Logging;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -16,29 +16,18 @@ using SuperADMINISTRADOR.Retenciones;
 using log4net;
 
 using VelleLio.Base.Security;
-using VelleLio.Base.Util;
 using VelleLio.Base.View;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.JQueryGrid.Core;
 using VelleLio.Base.Data;
 
-using VelleLio.Infraestructure.Core.Common;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.DataAccessInterfaces;
-using VelleLio.Infraestructure.Core.Common.Search;
-using VelleLio.Infraestructure.Core.Helpers;
 
 using VelleLio.CFD;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DataAccessInterfaces;
-using SuperADMINISTRADOR.Core.Common.Search;
-using SuperADMINISTRADOR.Web.Helpers.CFDi;
-using SuperADMINISTRADOR.Web.Helpers;
-using VelleLio.Infraestructure.Adapter;
 using SuperADMINISTRADOR.Contabilidad;
 using VelleLio.CFDI.Core;
 
@@ -46,9 +35,6 @@ using SuperADMINISTRADOR.Web.CFD.Api;
 
 using System.Web.Routing;
 using System.Net.Mail;
-using VelleLio.Base.AccessControl;
-using VelleLio.Base.AccessControl.Security;
-using VelleLio.Base.AccessControl.Service;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
@@ -58,9 +44,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// invoices and returning the invoice-search settings. Services are taken from the Spring.NET
     /// context on each call rather than injected.
     /// </summary>
-    public class FiscalController : System.Web.Mvc.Controller
+    public partial class FiscalController : System.Web.Mvc.Controller
     {
-        SessionManager sm;
 
         /// <summary>
         /// Builds a CSV reconciliation of an uploaded invoice list. strFile is Base64 text holding

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Web;
-using System.Web.Helpers;
 using System.Web.Mvc;
 using System.Xml.Serialization;
 using System.Xml.Schema;
@@ -16,17 +15,10 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Retenciones;
 using VelleLio.Infraestructure.MetaData;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.Contabilidad;
-using SuperADMINISTRADOR.Core.ComprobanteFiscalDTO_2011;
-using SuperADMINISTRADOR.Web.CustomAttributes;
-using SuperADMINISTRADOR.Core.Exceptions;
-using SuperADMINISTRADOR.Core.Helper;
 using SuperADMINISTRADOR.Contabilidad;
-using SuperADMINISTRADOR.Services.Contabilidad;
 using Spring.Context.Support;
 using Bytescout.XLS;
 using ExcelDataReader;
-using Common.Logging;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

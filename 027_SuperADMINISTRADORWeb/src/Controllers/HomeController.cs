@@ -12,7 +12,6 @@ using VelleLio.Base.Utils;
 using VelleLio.Base.Security;
 using System.Xml;
 using System.IO;
-using SuperADMINISTRADOR.Web.Connected;
 using SuperADMINISTRADOR.Core;
 using System.Net;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;

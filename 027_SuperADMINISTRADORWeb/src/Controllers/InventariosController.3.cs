@@ -1,7 +1,6 @@
 using System;
 using System.Web.Mvc;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Configuration;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
 using log4net;
@@ -9,29 +8,14 @@ using Spring.Context.Support;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Common.Utils;
-using VelleLio.Base.View.ReportExporter;
-using SuperADMINISTRADOR.Retenciones.Base.CartaPorte30;
-using SuperADMINISTRADOR.Web.Commun;
 using System.Collections;
-using SuperADMINISTRADOR.Core.DTO;
 using VelleLio.CFDI.Core;
-using VelleLio.CFDI.Core.Cfdi33;
-using VelleLio.CFDI.Core.EstadoCuenta;
-using VelleLio.CFDI.Core.Facturador;
-using SuperADMINISTRADOR.Contabilidad.Poliza;
-using VelleLio.CFDI.Core.Cfdi32;
-using VelleLio.CFDI.Core.Addendas;
 using System.Web;
 using System.Web.UI.WebControls;
 using Ionic.Zip;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.CFDI.Core.Addenda.Addenda_FyF_20;
 using System.Xml.XPath;
-using VelleLio.CFDI.Core.Cfdi32.Complementos.ImpLocales10;
-using VelleLio.CFDI.Core.Enumeradores;
-using VelleLio.Infraestructure.Collections;
 using NHibernate;
 
 

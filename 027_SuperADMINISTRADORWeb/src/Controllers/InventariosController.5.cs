@@ -8,23 +8,14 @@ using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure;
-using SuperADMINISTRADOR.Core.Entities.Catalogos;
-using SuperADMINISTRADOR.Core.Entities;
-using SuperADMINISTRADOR.Core.EntitiesDTO;
-using VelleLio.Base.Util;
-using SuperADMINISTRADOR.Web.ViewModels;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.Web.ViewDataTables;
 using System.Web.Script.Serialization;
-using VelleLio.Base.Session;
 using System.Transactions;
 using System.Resources;
 using VelleLio.Base;
-using SuperADMINISTRADOR.Core.Tools;
 using Spring.Context;
 using Spring.Context.Support;
-using Microsoft.Web.Administration;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -15,22 +15,15 @@ using System.Web.Script.Serialization;
 using System.Text;
 using System.Net.NetworkInformation;
 
-using VelleLio.Infraestructure.Core.ExtensionCustom;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.IdGeneration;
 using VelleLio.Base.View;
 
 using log4net;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Constants;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.Business.Validation;
-using VelleLio.Infraestructure.Core.Validation;
-using VelleLio.Infraestructure.Business.Services;
 
-using SuperADMINISTRADOR.Infraestructure.DataAccess;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 

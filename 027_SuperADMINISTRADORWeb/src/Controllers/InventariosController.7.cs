@@ -17,11 +17,9 @@ using System.IO;
 using VelleLio.CFDI.Core;
 using VelleLio.CFD;
 using System.Web;
-using SuperADMINISTRADOR.Web.SAT;
 using System.Data.SqlClient;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Web.Configuration;
-using VelleLio.Base.Reportes;
 using VelleLio.Infraestructure.Core;
 
 

@@ -14,7 +14,7 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-  public   class ProduccionController:SuperAdminController
+  public   partial class ProduccionController:SuperAdminController
   {
       private SessionManager smgr = new SessionManager();
 

@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
-using VelleLio.Base.Web;
 using log4net;
 using Spring.Context;
 using Spring.Context.Support;
@@ -15,14 +14,10 @@ using Spring.Objects.Factory;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Web.Models;
-using VelleLio.Infraestructure.Core.BussinessEntities;
-using VelleLio.Core.Security;
 using Ionic.Zip;
 using System.Xml.XPath;
-using DynamicROEntities;
 using System.Text;
 using System.Web.Hosting;
-using SuperADMINISTRADOR.Core.Common;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

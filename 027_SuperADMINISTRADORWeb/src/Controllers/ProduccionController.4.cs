@@ -5,14 +5,12 @@ using System.Web;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
 using System.Data;
-using Bytescout.Spreadsheet;
 using Ionic.Zip;
 using log4net;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.Security;
 using VelleLio.Base.Data;
-using VelleLio.Base.Integration.Autofacturacion;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Data.SqlClient;
@@ -21,7 +19,6 @@ using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
 using VelleLio.CFD;
 using NHibernate;
-using VelleLio.Base.Repository;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -7,26 +7,20 @@ using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Filt;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using Ionic.Zip;
-using SuperADMINISTRADOR.Core.BusinessValidator;
-using ValidationApplication;
 using VelleLio.Base;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Data.SqlClient;
-using SuperADMINISTRADOR.Core.IDtos;
 using System.Data;
-using SuperADMINISTRADOR.Core.Helpers;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     public partial class ProduccionController : SuperAdminController
     {
         SessionManager sm = new SessionManager();
-        SessionManager smgr = new SessionManager();
 
         /// <summary>
         /// Every endpoint resolves the service from the Spring context on each request, by the

@@ -17,10 +17,8 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class ProduccionController : SuperAdminController
+    public partial class ProduccionController : SuperAdminController
     {
-        private SessionManager sm;
-        private SessionManager smgr;
 
 
         [SessionPerRequestFilter]

@@ -1,6 +1,5 @@
 using System;
 using System.Web.Mvc;
-using VelleLio.Base.Collections;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core;
 using Spring.Context.Support;

@@ -8,13 +8,8 @@ using VelleLio.Base.Utils;
 using VelleLio.Infraestructure;
 using DataDynamics.ActiveReports.Export.Pdf;
 using DataDynamics.ActiveReports.Export.Xls;
-using DataDynamics.ActiveReports.Export.Xml;
-using SuperBASE.Web.Reportes;
 using DataDynamics.ActiveReports;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Logic;
-using MvcAffable.Json;
-using VelleLio.Infraestructure.Exceptions;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

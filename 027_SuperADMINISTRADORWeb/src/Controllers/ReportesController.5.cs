@@ -2,23 +2,12 @@ using System.Net.Mail;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
-using ActiveReports;
-using VelleLio.CFD.CFDv40;
-using VelleLio.Util;
-using SuperADMINISTRADOR.Core.ValueObjects;
-using SuperADMINISTRADOR.Core.ValueObjects.Catalogos.Nomina1004;
-using SuperADMINISTRADOR.Web.Database;
-using SuperADMINISTRADOR.Web.Internal;
 using SuperADMINISTRADOR.Web.Models;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     using System.IO.Compression;
-    using Core.Entities.Nomina;
     using VelleLio.Base;
-    using Infraestructure;
-    using Infraestructure.ExpresionesRegulares;
-    using Services.Operation.Contabilidad.Polizas.Limpieza;
 
     public partial class ReportesController : Controller
     {

@@ -1,14 +1,8 @@
-using SuperADMINISTRADOR.Web.Infraestructura;
-using SuperADMINISTRADOR.Web.ReportSource;
 using System;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Web.Reportes;
 using System.Data.SqlClient;
-using SuperADMINISTRADOR.Core.Services.Contracts;
 using Microsoft.Win32;
-using SuperADMINISTRADOR.Validation.Financial;
-using SuperADMINISTRADOR.Web.ReportSource.FLEX;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

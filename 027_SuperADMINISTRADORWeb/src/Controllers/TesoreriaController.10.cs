@@ -1,7 +1,6 @@
 using log4net;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Tesoreria;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -16,9 +15,6 @@ using System.IO;
 using SuperADMINISTRADOR.Web.Views;
 using VelleLio.Base.Security;
 using System.Text;
-using SuperADMINISTRADOR.Reportes;
-using SuperADMINISTRADOR.Core.Report;
-using VelleLio.Base.Reports;
 using VelleLio.Base.Utils;
 using Spring.Context;
 using Spring.Context.Support;

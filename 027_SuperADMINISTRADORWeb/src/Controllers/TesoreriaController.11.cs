@@ -14,7 +14,6 @@ using VelleLio.Base.Data;
 using VelleLio.Base.Handlers;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Helpers;
 using Spring.Context.Support;
 using Spring.Context;
 using System.Data.SqlClient;
@@ -552,7 +551,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 IApplicationContext context = ContextRegistry.GetContext();
                 IServiciosConfirmacionDeposito servicios = context.GetObject("ServiciosConfirmacionDeposito") as IServiciosConfirmacionDeposito;
 
-                List<ConfirmacionDeposito> lista = servicios.ObtenerConfirmacionesSeguritec(idSucursal, fecha, esSeguritec);
+                List<ConfirmacionDeposito> lista = servicios.ObtenerConfirmacionesGalrelia(idSucursal, fecha, esSeguritec);
 
                 string serializado = JsonManager.ConvertObjectToJSON(lista);
                 serializado = EncryptionHelper.Base64Encode(serializado);

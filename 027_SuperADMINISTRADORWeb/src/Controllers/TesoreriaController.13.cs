@@ -9,21 +9,17 @@ using System.Text;
 using System.Web.Mvc;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base.Data;
-using VelleLio.Base.Reports;
-using VelleLio.Infraestructure.Core.Enums;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Utils;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.View;
-using VelleLio.Base.Resources;
 
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Security;
-using Microsoft.Web.Administration;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -17,8 +17,6 @@ using VelleLio.Base.Utils;
 using VelleLio.Base.Security;
 using System.Data.SqlClient;
 using System.Data;
-using VelleLio.Base.Model;
-using VelleLio.Infraestructure.Utils;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

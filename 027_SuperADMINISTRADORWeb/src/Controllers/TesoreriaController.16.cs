@@ -8,17 +8,11 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web.Mvc;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Browsing;
-using VelleLio.Base.Extensions;
-using VelleLio.Base.FoundationServices;
-using VelleLio.Base.Reports;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Utils;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.ServiciosContabilidad.Classes.Exceptions;
 using Spring.Context;
 using Spring.Objects.Factory;
 

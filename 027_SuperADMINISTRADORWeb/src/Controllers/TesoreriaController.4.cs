@@ -16,11 +16,8 @@ using System.Data.SqlClient;
 
 using VelleLio.CFDI.Core;
 using VelleLio.CFD;
-using VelleLio.CFD.ImpuestosLocales;
 
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Reportes;
-using SuperADMINISTRADOR.Web.App_Start;
 
 using log4net;
 using HtmlAgilityPack;
@@ -31,23 +28,15 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 
 using VelleLio.Base.Data;
-using VelleLio.Base.Form;
-using VelleLio.Base.Log;
-using VelleLio.Base.Report;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
 using VelleLio.Base.ActionFilters;
 
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.BusinessServices.Me;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.BusinessServices.ControlVersiones;
-using VelleLio.Infraestructure.Core.BusinessServices.Licenciamiento;
 
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
-using SuperADMINISTRADOR.Validation.Tesoreria;
-using SuperADMINISTRADOR.Validation.Factory;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

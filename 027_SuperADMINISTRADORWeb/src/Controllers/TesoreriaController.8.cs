@@ -4,9 +4,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.ViewModels;
-using SuperADMINISTRADOR.Web.Resources;
-using SuperADMINISTRADOR.Web.Utils;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.Security;
@@ -25,8 +22,6 @@ using Ionic.Zip;
 using System.Net.Mail;
 using System.Xml.XPath;
 using ExcelDataReader;
-using SuperADMINISTRADOR.Validation.Extemporal;
-using SuperADMINISTRADOR.Core.CustomExceptions;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -20,7 +20,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
     public partial class TesoreriaController : SuperADMINISTRADOR.Web.Controllers.SuperAdminController
     {
-        private VelleLio.Base.View.SessionManager sm;
 
         /// <summary>
         /// obtiene la cuenta de transferencia del objeto.

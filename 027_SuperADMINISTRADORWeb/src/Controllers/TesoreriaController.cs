@@ -16,7 +16,6 @@ using NHibernate;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Controllers.Base;
 using Spring.Context.Support;
 using Spring.Context;
 using System.Data.SqlClient;

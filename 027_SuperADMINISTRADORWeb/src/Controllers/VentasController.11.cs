@@ -16,7 +16,6 @@ using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Enums;
 using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Web.Controllers

@@ -5,24 +5,17 @@ using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
-using VelleLio.Base.ControllerBased;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data;
-using VelleLio.Base.CrossCutting;
-using SuperADMINISTRADOR.Web.Model;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.View.Reportes.IFinalReport;
-using SuperADMINISTRADOR.Web.Helpers.Report.FinalReport;
-using SuperADMINISTRADOR.Web.Report;
 using System.IO;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class VentasController : SuperAdminController
+    public partial class VentasController : SuperAdminController
     {
         private SessionManager sm = new SessionManager();
         

@@ -1,14 +1,11 @@
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Reporteador;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
-using VelleLio.Core.Globals;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.ReportObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,33 +17,16 @@ using System.Web.Mvc;
 using System.Web.UI;
 using System.Transactions;
 
-using VelleLio.Base.Configuration;
 
 using log4net;
-using SuperADMINISTRADOR.Core.Globals.Enum;
-using SuperADMINISTRADOR.Core.Globals.LectorExcel;
-using VelleLio.Core.BusinessClasses.Excel;
-using VelleLio.Validation;
-using SuperADMINISTRADOR.Web.Controllers.Login;
-using VelleLio.Base.Archivos;
 using System.Net.Mail;
 using System.Xml.Schema;
 using HtmlAgilityPack;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.BusinessServices;
-using VelleLio.Base.Reporteador.Utils;
 using VelleLio.CFD;
 using VelleLio.CFDI.Core;
-using SuperADMINISTRADOR.Web.Controllers.Comun;
-using SuperADMINISTRADOR.Retenciones.PDF;
-using VelleLio.Core.Utils;
 using ClosedXML.Excel;
-using SuperADMINISTRADOR.Contabilidad.Ventas;
-using VelleLio.Base.Correos;
-using SuperADMINISTRADOR.Core.BusinessServices.Correos;
-using SuperADMINISTRADOR.Core.Utils;
-using Bytescout.FileExtractor;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -15,21 +15,13 @@ using Spring.Objects.Factory;
 using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Excepciones;
-using SuperADMINISTRADOR.Web.RowYSort;
 using System.Text;
 using VelleLio.Base.Handlers;
 using System.Data.SqlClient;
 using System.Data;
-using ActiveReports.Web.Mvc.Mvc;
-using VelleLio.Base.Utilerias;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core;
-using ActiveReports.Web;
-using ActiveReports.Document;
 using VelleLio.Base.Security;
-using SuperADMINISTRADOR.Core.Util;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.Services;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.Util;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers

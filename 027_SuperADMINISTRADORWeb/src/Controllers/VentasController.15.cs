@@ -5,15 +5,11 @@ using System.Linq;
 using System.Web.Routing;
 using System.Web.UI;
 using System.Web.Mvc;
-using VelleLio.Base.Sessions;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Web.Reportes;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Util;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.ReporteHelpers;
 
 using System.Net.Mail;
 using VelleLio.Base.ActionFilters;
@@ -21,8 +17,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using Spring.Transaction;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Utilerias;
-using VelleLio.Base.HelperExcel;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

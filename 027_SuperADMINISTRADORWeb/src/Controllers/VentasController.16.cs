@@ -6,12 +6,10 @@ using System.Web.Services;
 using System.Xml.Serialization;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.Core.Enumeradores;
 
 namespace SuperADMINISTRADOR.Web.Controllers {
-    public class VentasController : SuperAdminController {
+    public partial class VentasController : SuperAdminController {
 
-        private VelleLio.Base.View.SessionManager sm;
 
         [SessionPerRequestFilter]
         public ActionResult ImprimirConvenio(int id, string serie, string folio, string fechaEmision, long idFactura, string nombreSucursal, string nombreCliente, string nombreElaboroFactura, string representante, string puestoRepresentante, string solicitanteResponsable, string identificacion, string numeroIdentificacion, string puestoRealizaEntrega, string nombreRealizaEntrega, int idEmpresa, string celular = "", string email = "") {

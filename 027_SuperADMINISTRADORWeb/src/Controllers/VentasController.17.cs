@@ -4,25 +4,13 @@ using System.Web;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Models.CortesCaja;
-using SuperADMINISTRADOR.Core.Models.Productos;
-using SuperADMINISTRADOR.Core.Models.RepartoADomicilio.Domain;
-using SuperADMINISTRADOR.Web.ModelBinders;
 using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Tools;
 using VelleLio.Base.Data;
-using VelleLio.Base.Formatting;
-using VelleLio.Base.View.ExtJS;
 using NHibernate.SqlCommand;
 using NHibernate.Criterion;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.NHibernate;
-using SuperADMINISTRADOR.Core.Catalogos;
-using SuperADMINISTRADOR.Core.Models;
-using SuperADMINISTRADOR.Core.Ventas;
-using SuperADMINISTRADOR.Web.Tools;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Convert = System.Convert;
@@ -31,25 +19,14 @@ using VelleLio.Base.View;
 using VelleLio.Base;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Ventas;
-using SuperADMINISTRADOR.Core.Catalogos;
-using SuperADMINISTRADOR.Web.ModelBinders;
 using NHibernate.Criterion;
 using VelleLio.Base.Data;
-using VelleLio.Base.Configuracion;
-using VelleLio.Base.Tools;
-using VelleLio.Base.EFacturas;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Models.CortesCaja;
-using SuperADMINISTRADOR.Core.Models.Productos;
-using SuperADMINISTRADOR.Core.Models.RepartoADomicilio.Domain;
-using VelleLio.Base.CFD.EFacturas.SAT.Cfdistagingssl;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class VentasController : SuperAdminController
+    public partial class VentasController : SuperAdminController
     {
-        private SessionManager sm;
 
         #region / -- "OTROS" -- /
 

@@ -9,12 +9,9 @@ using System.IO.Compression;
 using System.Collections;
 using System.Web.Mvc;
 using VelleLio.Base.View;
-using VelleLio.Infraestructure.Core.Entities;
 
-using SuperADMINISTRADOR.Core.Entities;
 
 using VelleLio.Base.ActionFilters;
-using SuperADMINISTRADOR.Core.Exceptions;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Classes;
 using Spring.Context.Support;
 using Spring.Context;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
@@ -17,16 +16,12 @@ using System.Data;
 using VelleLio.Base.ActionFilters;
 using VelleLio.CFDI.Core.Interfaces;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Core.BusinessRules.Validators;
-using SuperADMINISTRADOR.Core.BusinessRules.Validators.ValidationErrors;
-using VelleLio.Base.Security.WSDL;
 using VelleLio.Base.Handlers;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class VentasController : SuperAdminController
+    public partial class VentasController : SuperAdminController
     {
-        private VelleLio.Base.View.SessionManager sm = new SessionManager();
 
         [SessionPerRequestFilter]
         public ActionResult ValidarComprobanteCopiado(int idTipo, string serie, long folio, bool esamsarentasalida = false, int idEmp = 0, int idSuc = 0)

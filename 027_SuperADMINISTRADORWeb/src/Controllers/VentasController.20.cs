@@ -24,7 +24,6 @@ using VelleLio.CFD.Documentos;
 
 using log4net;
 
-using SuperADMINISTRADOR.Web.Classes;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Web.WS_ADD_SORIANA;
 using System.ServiceModel;

@@ -5,18 +5,13 @@ using System.Text;
 using System.Web.Mvc;
 
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Validation;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Web.View.Models;
-using SuperADMINISTRADOR.Web.ActionFilters;
-using SuperADMINISTRADOR.Core.Exceptions;
 using Spring.Context;
 
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.View;
-using VelleLio.Base.Validation;
 using VelleLio.Base.Handlers;
 
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
@@ -24,7 +19,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using System.Data;
 using VelleLio.CFD.Core;
-using VelleLio.Base.Letras;
 using System.Configuration;
 
 using VelleLio.Base.Utils;

@@ -7,18 +7,12 @@ using System.Linq;
 using System.Web.Mvc;
 using VelleLio.Base;
 using VelleLio.Base.Data;
-using VelleLio.Base.Exceptions;
-using VelleLio.Base.Filters;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Filters;
-using VelleLio.Infraestructure.Utility;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DTOs.Empresas;
-using SuperADMINISTRADOR.Core.DTOs.FormatoImpresion;
 using ActionFilters = VelleLio.Base.ActionFilters;
 
 namespace SuperADMINISTRADOR.Web.Controllers

@@ -10,22 +10,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
     using System.Collections.Generic;
     using System.Data;
     using SuperADMINISTRADOR.Core;
-    using SuperADMINISTRADOR.Web.ViewData;
-    using VelleLio.Base.Controllers;
     using VelleLio.Base.View;
     using VelleLio.Base.Data;
-    using VelleLio.Base.Filters;
     using VelleLio.Base.ActionFilters;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using Spring.Context.Support;
     using Spring.Context;
     using System.Transactions;
-    using SuperADMINISTRADOR.Web.Core;
-    using SuperADMINISTRADOR.Web.Utility;
-    using SuperADMINISTRADOR.Web.ViewData.Contabilidad;
     using ClosedXML.Excel;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
-    using SuperADMINISTRADOR.Web.ViewData.TimbradoNomina.Capsulas;
 
     public partial class VentasController : SuperAdminController
     {

@@ -12,14 +12,10 @@ using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using ActiveReports.Document;
-using VelleLio.Base.Helper;
 using VelleLio.Base.ActionFilters;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Base;
 using Bytescout.XLS;
 using VelleLio.CFD;
-using VelleLio.CFD.CFD2.Complementos.Implocal;
 using System.Xml.Serialization;
 
 

@@ -10,27 +10,12 @@ using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
-using SuperADMINISTRADOR.Web.Models.ViewModels.Almacen;
-using SuperADMINISTRADOR.Web.Models.ViewModels.Bancos;
-using SuperADMINISTRADOR.Web.Models.ViewModels.Comun;
-using SuperADMINISTRADOR.Web.Models.ViewModels.Crm;
-using SuperADMINISTRADOR.Web.Models.ViewModels.Imagenes;
-using SuperADMINISTRADOR.Web.Models.ViewModels.MessageId;
-using SuperADMINISTRADOR.Web.Models.ViewModels.Ventas;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.SortSearchPage;
 using log4net;
-using VelleLio.Base.Adapters;
 using HtmlAgilityPack;
 using log4net.Appender;
 using System.Text;
-using ActiveReports;
-using SuperADMINISTRADOR.Core.ParametrosReporteEntities;
-using NWND = SuperADMINISTRADOR.Web.Reportes.Nwind;
-using SuperADMINISTRADOR.Web.Reportes.VentasAlmacen;
-using ActiveReports.Export.Xml.Section;
 using System.Data.SqlClient;
 
 

@@ -9,13 +9,9 @@ using Ionic.Zip;
 
 using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Common;
-    using VelleLio.Base.NHibernateManager;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Web.Controllers;
-using VelleLio.Base.Presentation.CR;
-using VelleLio.Base.CFD.Common;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.Data;
@@ -25,30 +21,15 @@ using ClosedXML.Excel;
 using System.Web.Services;
 using System.Web.UI;
 
-using VelleLio.Base.CFD.Ellipse;
-using VelleLio.Base.CFD;
-using VelleLio.Base.CFD.Common.Helpers;
-
-using VelleLio.Base.Barcodes;
 
 
-using VelleLio.Base.Jsonp;
+
 using VelleLio.Base.Security;
 using NHibernate.Linq;
 using System.Data.SqlClient;
 using NHibernate.Criterion;
 using NHibernate;
-using SuperADMINISTRADOR.Service;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Common.Utils;
-    using VelleLio.Base.Validation;
-using SuperADMINISTRADOR.BusinessLogicLayer;
-using SuperADMINISTRADOR.Core.Common;
-using SuperADMINISTRADOR.Core.Common.Enums;
-using SuperADMINISTRADOR.Core.Common.Security;
-using SuperADMINISTRADOR.Web.Common.Reportes;
-using SuperADMINISTRADOR.Web.Common.Utils;
-using SuperADMINISTRADOR.Web.ViewModels;
 
 #endregion
 

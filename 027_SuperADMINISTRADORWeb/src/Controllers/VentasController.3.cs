@@ -7,10 +7,8 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Web.Mvc;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.Extensions;
 using Spring.Context.Support;
 using System.Data;
-using SuperADMINISTRADOR.Web.Util.Configurations;
 using VelleLio.Base.Data;
 using VelleLio.Base.ActionFilters;
 

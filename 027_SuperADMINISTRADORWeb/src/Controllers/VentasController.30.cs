@@ -15,9 +15,8 @@ using System.Collections.Generic;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class VentasController : SuperAdminController
+    public partial class VentasController : SuperAdminController
     {
-        private SessionManager sm;
         private ListaFacturasDireccionRutas _list;
 
 

@@ -1,7 +1,6 @@
 using System;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
-using VelleLio.Base.Reflection;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
@@ -9,18 +8,14 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DTO;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Web.Mvc;
-using SuperADMINISTRADOR.Core.DTOBusqueda;
-using VelleLio.Base.Standards;
 using Spring.Context;
 using Spring.Context.Support;
 using System.Security.Cryptography.X509Certificates;
 using ClosedXML.Excel;
-using SuperADMINISTRADOR.Core.Helper;
 using System.Data.SqlClient;
 namespace SuperADMINISTRADOR.Web.Controllers
 {

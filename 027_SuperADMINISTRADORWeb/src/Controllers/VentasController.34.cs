@@ -21,25 +21,16 @@ using VelleLio.Base;
 using VelleLio.Base.Data;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
-using VelleLio.Base.Excel;
-using VelleLio.Base.Rdlc;
-using VelleLio.Base.Util;
 
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.NavInfo;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure;
 
-using VelleLio.CFD.BusinessInterfaces;
-using VelleLio.CFD.NavInfo;
 using VelleLio.CFD;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.DataAccess;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.CFDI.Core;
 
 using SuperADMINISTRADOR.Validation;
-using SuperADMINISTRADOR.Web.Helpers;
 using SuperADMINISTRADOR.Web.Models;
 
 using NHibernate;

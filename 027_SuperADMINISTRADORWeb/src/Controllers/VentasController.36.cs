@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
-using VelleLio.Base.Model;
-using VelleLio.Base.StructDataBase;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Reporteador;
-using SuperADMINISTRADOR.Web.App_LocalResources;
 using VelleLio.Base.ActionFilters;
 using Spring.Context;
 using log4net;
@@ -16,7 +12,7 @@ using Spring.Context.Support;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class VentasController : SuperAdminController
+    public partial class VentasController : SuperAdminController
     {
         #region "Ventas Anuales por Vendedor"
 

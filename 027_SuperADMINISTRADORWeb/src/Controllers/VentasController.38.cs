@@ -9,7 +9,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Web;
 using VelleLio.Base;
-using VelleLio.Base.Reportes;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core;
@@ -20,15 +19,11 @@ using Spring.Context.Support;
 using System.Text;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using MvcMortero.Grid.JqGridColumns;
-using MvcMortero.Grid.Binding;
-using SuperAdminNotificacionesDeCorreo.Core;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class VentasController : SuperAdminController
+    public partial class VentasController : SuperAdminController
     {
-        private SessionManager sm;
 
         #region Carga y Entrega
         [TransaccionSinBloqueos]

@@ -9,13 +9,10 @@ using System.Web.Mvc;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.Handlers;
-using VelleLio.Base.Reports;
-using VelleLio.Base.Util;
 using VelleLio.Base.View;
 using VelleLio.CFD;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.CustomDTO;
 
 using log4net;
 
@@ -28,7 +25,6 @@ using System.Configuration;
 using System.Text;
 using System.Web;
 using System.Web.Security;
-using SuperADMINISTRADOR.Core.CustomDTO;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -14,7 +14,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.ActionFilters;
-using Spring.Expressions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using NHibernate;
 using VelleLio.Base.Security;

@@ -10,22 +10,16 @@ using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.Handlers;
-using VelleLio.Base.Models;
-using VelleLio.Base.REST;
 using VelleLio.Base.Security;
 using VelleLio.Base.View;
-using VelleLio.Base.Reports;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Resources.Lang;
 using log4net;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Helpers;
 using System.Drawing;
-using SuperADMINISTRADOR.Web.Validations;
 using System.IO;
 using System.Xml.Linq;
 using System.Linq.Expressions;
@@ -39,10 +33,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
     public partial class VentasController : SuperAdminController
     {
-        SessionManager sm = new SessionManager();
         private static readonly ImageConverter _imageConverter = new ImageConverter();
         public static System.Web.HttpPostedFileBase _firmaPNG = null;
-        private ListaFacturasDireccionRutas _list = new ListaFacturasDireccionRutas();
         private ListaFacturasDireccionRutas _listaOrdenada = new ListaFacturasDireccionRutas();
         private string origen = "";
         int contaRuta = 0;

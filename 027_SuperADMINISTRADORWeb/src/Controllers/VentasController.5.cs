@@ -26,45 +26,22 @@ using NHibernate.Criterion;
 using NHibernate.Mapping;
 using NHibernate.SqlCommand;
 
-using ActiveReports.Web;
-using ActiveReports.Chart;
 
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Constant;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
 using VelleLio.Base.Security;
-using VelleLio.Base.Report;
-using VelleLio.Base.Exceptions;
 
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 using VelleLio.CFD;
-using VelleLio.CFD.Timbrado;
-using VelleLio.CFD.Certificados;
-using VelleLio.CFD.LecturaEscritura;
-using VelleLio.CFD.DocumentosTexto;
-using VelleLio.CFD.Anexo20;
-
-using VelleLio.CFDI.Core.BusinessInterfaces;
-using VelleLio.CFDI.Logica;
-using VelleLio.CFDI.Logica.Conversiones;
-using VelleLio.CFDI.Logica.Validacion.V33;
-using VelleLio.CFDI.Logica.Validacion.V33.LocalesINE;
-using VelleLio.CFDI.Logica.Validacion.V33.NominaFederal;
-using VelleLio.CFDI.Logica.Validacion.V40;
-using VelleLio.CFDI.APIMurano.V40;
-using VelleLio.CFDI.APIMurano;
-
-using VelleLio.SAT.ConsultaEstatus;
-using VelleLio.SAT.ConsultaEstatus.Generated;
 
 
-using SuperADMINISTRADOR.Web.ViewModel;
+
+
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Import;
 using HtmlAgilityPack;
 using ExcelDataReader;
 
@@ -597,13 +574,5 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(ventacategorias, ""));
         }
         #endregion
-
-        /// <summary>
-        /// Escapa las comillas simples de un valor que se incluye en una cadena SQL
-        /// </summary>
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : valor.Replace("'", "''");
-        }
     }
 }

@@ -3,39 +3,26 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Web.Controllers;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.View;
-using VelleLio.Web.ViewModels;
 using System.Data;
 using System.Drawing;
 using log4net;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Web;
 using VelleLio.Base.Data;
-using VelleLio.Web.AppStart;
 using VelleLio.Base.Security;
 using System.Data.SqlClient;
-using VelleLio.Folios.BusinessInterfaces;
-using VelleLio.Base.BusinessDelegate.AppStart;
 using VelleLio.CFDI;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.CFDIFacturacion;
-using SuperADMINISTRADOR.Core.CFDIFacturacionServices.Exceptions;
-using SuperADMINISTRADOR.Core.Comprobantes.CartaPorte;
-using SuperADMINISTRADOR.Core.Services;
-using SuperADMINISTRADOR.CFDIFacturacionServices.FacturacionEntradasSalidasServices;
-using VelleLio.CFD.Validaciones;
 using System.IO;
-using SuperADMINISTRADOR.CreditosComerciales.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class VentasController : SuperAdminController
+    public partial class VentasController : SuperAdminController
     {
-        SessionManager sm;
         #region Mobile
 
         private static string EscaparTexto(string valor)
@@ -491,7 +478,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
         }
 
-        private static readonly ImageConverter _imageConverter = new ImageConverter();
 
         public static System.Drawing.Bitmap GetImageFromByteArray(byte[] byteArray)
         {
@@ -515,7 +501,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(""); 
         }
 
-        public static HttpPostedFileBase _firmaPNG;
         #endregion Mobile
     }
 

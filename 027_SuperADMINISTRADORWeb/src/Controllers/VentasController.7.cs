@@ -9,13 +9,11 @@ using VelleLio.Base;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Expressions;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Web.Controllers;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 
-using VelleLio.Base.Reports;
 using System.Data.SqlClient;
 using Spring.Objects.Factory;
 using Spring.Context.Support;
@@ -24,28 +22,21 @@ using VelleLio.Infraestructure.Core;
 using System.Web.Services.Protocols;
 using System.Drawing.Imaging;
 
-using VelleLio.CFD.ServicioFacturacion33;
-using SuperADMINISTRADOR.Web.MapProjections;
-using VelleLio.Base.View.ExtJs2;
-using SuperADMINISTRADOR.Web.SIIController.ServiciosSII;
 using VelleLio.Base.Security;
-using VelleLio.Base.Log;
 using Spring.Context;
-using Spring.Data;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.Web.Security;
-using ServiciosSII = SuperADMINISTRADOR.Web.SII.ServiceReference1;
 using SuperADMINISTRADOR.Web.Models;
 using ClosedXML.Excel;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     public partial class VentasController : SuperAdminController
     {
-        SessionManager sm;
 
         [TransaccionSinBloqueos]
         public ActionResult GuardarControlDescuento(string json)

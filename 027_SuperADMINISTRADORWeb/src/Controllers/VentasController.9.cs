@@ -20,21 +20,15 @@ using System.Xml.Serialization;
 using Spring;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Core.TypeConversion;
-using Spring.Validation;
 using NHibernate;
 using log4net;
 
-using VelleLio.Infraestructure.Manager;
 using VelleLio.Base.View;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
-using VelleLio.Base.Export;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.BusinessInterfaces.CFDI;
-using VelleLio.Infraestructure.Core.BusinessInterfaces.SAT;
 
 using VelleLio.CFD;
 using VelleLio.CFDI.Core;

@@ -9,18 +9,11 @@ using Bytescout.XLS;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
-using VelleLio.CFD.Core.CFD;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Model.DTO;
 using HtmlAgilityPack;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.SDKCfdi;
-using SuperADMINISTRADOR.SDKCfdi.Dominio;
 using SuperADMINISTRADOR.Validation;
-using SuperADMINISTRADOR.Web.Helpers;
-using SuperADMINISTRADOR.Web.Model;
-using SuperAdmin.Web.Controller.Cfd;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

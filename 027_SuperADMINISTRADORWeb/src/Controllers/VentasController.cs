@@ -1,12 +1,10 @@
 using System;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Core.BaseWeb;
 using VelleLio.Base.Data;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
-using VelleLio.Contabilidad;
 using SuperADMINISTRADOR.Web.Models;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
@@ -15,8 +13,6 @@ using VelleLio.Base.Security;
 using VelleLio.Base.Utils;
 using System.Web.UI;
 using ClosedXML.Excel;
-using VelleLio.Base.Core;
-using SuperADMINISTRADOR.Core.Base;
 
 using System.Web.Security;
 using Spring.Context;

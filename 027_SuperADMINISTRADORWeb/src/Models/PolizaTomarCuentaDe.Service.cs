@@ -6,48 +6,18 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Transform;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Daos.Nhibernate;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Backbone.Base;
-using VelleLio.Backbone.Web.Factories;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Metadata;
-using VelleLio.Base.Util;
 using VelleLio.Base.View;
-using VelleLio.Backbone.Base;
-using VelleLio.CFD.Interfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.CorreoElectronico;
-using VelleLio.Base.Facturacion.Entidades;
-using VelleLio.Contabilidad.Catalogos.Entidades;
 using Spring.Context;
 using Spring.Context.Support;
-using ConcurrentId = VelleLio.Backbone.Domain.ConcurrentId;
-using Mensajes = SuperADMINISTRADOR.Web.Controllers.Configuracion.Mensajes;
 using System.ServiceModel;
-using SuperADMINISTRADOR.Web.CORE40.Servicios;
-using VelleLio.Contabilidad.Framework;
 using System.Transactions;
-using SuperADMINISTRADOR.Web.Helpers;
-using VelleLio.FacturaElectronica.Adenda;
-using SuperADMINISTRADOR.Web.Controllers.Configuracion;
-using SuperADMINISTRADOR.Web.Controllers.Ventas;
-using SuperADMINISTRADOR.Web.Controllers.FacturacionElectronica;
-using VelleLio.Impresiones;
-using VelleLio.CFDI.PAC;
-using SuperADMINISTRADOR.Web.SAT;
 
-using VelleLio.CFDI.Entidades.v33;
-using VelleLio.CFDI.Entidades.v33.Return;
-using VelleLio.Base.CorreoElectronico;
 using Ionic.Zip;
-using MvcSitemap;
-using SuperADMINISTRADOR.Web.Controllers.FacturacionElectronica.PlantillasImpresion.TresTres;
-using SuperADMINISTRADOR.Web.Modules.Cobranza.Controllers;
-using SuperADMINISTRADOR.Web.MySon.Factoraje;
 using System.Web;
-using VelleLio.Base.Archivo;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -5,18 +5,12 @@ using System.Text;
 
 using VelleLio.Base.View;
 using VelleLio.Base.Security;
-using VelleLio.Base.Metodos;
-using VelleLio.Infraestructure.Core.ObjectsConstruction;
-using SuperADMINISTRADOR.Web.Utils;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.View.Infraestructure;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.DTOs;
 using System.IO;
 using Spring.Context;
-using VelleLio.Validacion;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -1,19 +1,9 @@
 namespace SuperADMINISTRADOR.Web.Models
 {
-    using VelleLio.Infraestructure.Group.Business.Services;
-    using Configuracion.SuperADMINISTRADORService.Service.Data;
-    using Configuracion.SuperADMINISTRADORService.Service.Objects;
-    using VelleLio.Base.Web;
-    using VelleLio.Infraestructure.Core.Service.Serialization;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
-    using VelleLio.Infraestructure.Core.ErrorHandling;
-    using VelleLio.Infraestructure.Group.Facade.Services;
-    using VelleLio.Infraestructure.Group.Messages;
-    using VelleLio.Infraestructure.Group.Facade.Messages;
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Spring.Validation;
     using System.Web.Mvc;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using SuperADMINISTRADOR.Core;

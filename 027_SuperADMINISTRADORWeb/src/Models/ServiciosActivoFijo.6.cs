@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.View;
-using VelleLio.Infraestructure.BusinessExceptions;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Utilities;
-using VelleLio.Base.Reports;
-using VelleLio.Base.BitacoraMovimientos;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base;
 using System.Web.Mvc;
-using ActiveReports.Web;
-using VelleLio.Base.EntitySelector;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

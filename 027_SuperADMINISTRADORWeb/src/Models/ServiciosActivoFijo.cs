@@ -5,7 +5,6 @@ using System.Web;
 using Core = SuperADMINISTRADOR.Core;
 using DataInterface = SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Services.Utils.Reportes;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

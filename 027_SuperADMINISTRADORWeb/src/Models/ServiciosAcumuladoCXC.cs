@@ -6,7 +6,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Security;
-using Resources;
 using System.Transactions;
 using System.Data.SqlClient;
 using NHibernate.Transform;

@@ -1,7 +1,6 @@
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Properties;
 using System;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using Spring.Context;

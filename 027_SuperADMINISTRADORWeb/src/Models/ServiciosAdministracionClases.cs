@@ -3,13 +3,11 @@ using System.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Log;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.View;
 using System;
 using SuperADMINISTRADOR.Web.Models;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.Utils;
 using System.Collections;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -6,7 +6,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.View;
-using VelleLio.Base.View.Filters;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

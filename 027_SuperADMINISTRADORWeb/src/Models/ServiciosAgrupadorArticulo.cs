@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using Spring.Web.Support;
-using VelleLio.Infraestructure.LogicObjects;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -9,7 +7,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.View;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Web.View.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

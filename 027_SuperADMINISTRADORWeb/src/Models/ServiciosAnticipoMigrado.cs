@@ -4,7 +4,6 @@ using Spring.Context;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.Core.Domain;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;

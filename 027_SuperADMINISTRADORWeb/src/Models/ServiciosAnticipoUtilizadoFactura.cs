@@ -10,7 +10,6 @@ namespace SuperADMINISTRADOR.Web.Models
     using VelleLio.Base.Excepciones;
     using VelleLio.Base.View;
     using VelleLio.Base.Utils;
-    using SuperADMINISTRADOR.Core.DTO;
     using System.Collections;
 
     public class ServiciosAnticipoUtilizadoFactura : ServiciosBarraBotones<AnticipoUtilizadoFactura, int>, IServiciosAnticipoUtilizadoFactura

@@ -4,7 +4,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Data.Filter;
 
 namespace SuperADMINISTRADOR.Web.Models {
 	/// <summary>

@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using VelleLio.Base.Excepciones;
-using VelleLio.Infraestructure.Web;
-using InheritanceMapping;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -6,7 +6,6 @@ using VelleLio.Infraestructure;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
-using VelleLio.Infraestructure.Core.Entities;
 using SuperADMINISTRADOR.Web.Models;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -1,19 +1,12 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Data.Repository;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Core.Exceptions;
-using VelleLio.Base.Business.Services;
-using VelleLio.Base.Core;
 using System.IO;
 using System.Transactions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Data;
-using VelleLio.Infraestructure.Core.ValidationFramework;
 using System.Linq.Expressions;
 using NHibernate;
-using VelleLio.Base.ProgramadorDeActividades;
 using System.Configuration.Install;
 using Bytescout.XLS;
 

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
-using VelleLio.Core.Common;
-using VelleLio.Core.Model;
-using VelleLio.Core.ModelService;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Objects.Factory;

@@ -18,7 +18,6 @@ using NHibernate.Util;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.ClasesAuxiliares;
 
 using Spring.Context;
 using Spring.Context.Support;

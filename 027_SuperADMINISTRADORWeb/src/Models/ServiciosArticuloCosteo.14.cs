@@ -12,7 +12,6 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Classes;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -23,7 +22,7 @@ namespace SuperADMINISTRADOR.Web.Models
         #region Attributes
 
         private IArticuloCosteoDAO _DAO;
-        private SessionManager sm;//Para poder conocer la base de datos actual del usuario
+        private SessionManager sm = new SessionManager();//Para poder conocer la base de datos actual del usuario
 
         #endregion //Attributes
 

@@ -9,14 +9,11 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Data.SqlClient;
-using SuperADMINISTRADOR.Web.SuperADMINISTRADOR3WebServices;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosArticuloCosteo : ServiciosBarraBotones<ArticuloCosteo, long>, IServiciosArticuloCosteo
+    public partial class ServiciosArticuloCosteo : ServiciosBarraBotones<ArticuloCosteo, long>, IServiciosArticuloCosteo
     {
-        private IArticuloCosteoDAO _DAO;
-        private VelleLio.Base.View.SessionManager sm;
         public List<ArticuloCostoVentaPendientesEntregar> ObtenerListadePendientesPorEntregar(string fechaInicial, string fechaFinal, string idEmpresa,string idSucursal,string idCuentaInventario,string linea,string subLinea,string conceptoVenta,string categoria,string claveCliente,string claveTipoComprobante,string serieComprobantes,string folioComprobantes,string idArticulo,bool asc=true,bool _unSoloTotal = false,string porcentaje="",bool unSoloRango=false,bool soloRegistrosConSaldo=false,int _ordenadoPrimeroPor=0,int _ordenadoDespuesPor1=0,int _ordenadoDespuesPor2=0,string claveTipoComprobanteSalida="21",bool calcularConCostoUnitarioActual=true, bool calcularConCostoUnitarioFechaFactura = false)
         {
             IApplicationContext ctx = ContextRegistry.GetContext(); 

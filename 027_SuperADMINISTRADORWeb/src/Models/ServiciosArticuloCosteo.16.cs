@@ -17,10 +17,8 @@ namespace SuperADMINISTRADOR.Web.Models
     /// así como también implementa la interfaz IServiciosArticuloCosteo para la obtención de listas de datos para los controles de captura (por ejemplo)
     /// AutoComplete, Dropdowns, Radios.
     /// </summary>
-    public class ServiciosArticuloCosteo : ServiciosBarraBotones<ArticuloCosteo, long>, IServiciosArticuloCosteo, IGenericServices<ArticuloCosteo, long>
+    public partial class ServiciosArticuloCosteo : ServiciosBarraBotones<ArticuloCosteo, long>, IServiciosArticuloCosteo, IGenericServices<ArticuloCosteo, long>
     {
-        private IArticuloCosteoDAO _DAO;
-        private SessionManager sm;
         
         /// <summary>
         /// Devuelve una lista de ArticuloCostoVentaPendientesEntregarMovimientos con las ventas pendientes por entregar y sus entregas.

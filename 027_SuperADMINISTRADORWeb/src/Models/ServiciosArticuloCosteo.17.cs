@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Entities;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;

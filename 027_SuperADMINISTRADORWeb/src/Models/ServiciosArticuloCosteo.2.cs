@@ -5,14 +5,10 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context.Support;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Notas.Pedidos;
-using SuperADMINISTRADOR.Core.Notas;
 using Spring.Context;
-using SuperADMINISTRADOR.Core.Catalogos;
 using VelleLio.Base.View;
 using System.Data.SqlClient;
 using System.Data;
-using VelleLio.Base.Data.General;
 using System;
 
 namespace SuperADMINISTRADOR.Web.Models

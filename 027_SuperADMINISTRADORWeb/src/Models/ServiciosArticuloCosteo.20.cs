@@ -1,16 +1,13 @@
 namespace SuperADMINISTRADOR.Web.Models
 {
     using VelleLio.Base.Data;
-    using VelleLio.Base.Forms;
     using VelleLio.Base.View;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
-    using MvcBarraBotones.Models;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using SuperADMINISTRADOR.Core.DataInterfaces;
     using Spring.Context;
     using Spring.Context.Support;
-    using Spring.Dao;
     using System;
     using System.Collections.Generic;
     using System.Data;

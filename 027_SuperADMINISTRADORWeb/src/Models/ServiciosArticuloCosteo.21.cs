@@ -8,7 +8,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using NHibernate;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Base.Exception;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.DataInterfaces;

@@ -4,26 +4,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Spring.Data.NHibernate.Generic.Support;
 
-using Spring.Data.NHibernate.Generic;
 using log4net;
-using Spring.Data;
 using Spring.Objects;
-using VelleLio.Infraestructure.Util.Response;
-using VelleLio.Infraestructure.Util;
 using NHibernate.Criterion;
 using NHibernate;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Reports;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.Reports.Data;
 
-using SuperADMINISTRADOR.Core.Reports;
 
 #endregion
 

@@ -15,7 +15,6 @@ using System.Linq.Expressions;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.View;
-using VelleLio.Utils;
 using SuperADMINISTRADOR.Validation;
 namespace SuperADMINISTRADOR.Web.Models
 {

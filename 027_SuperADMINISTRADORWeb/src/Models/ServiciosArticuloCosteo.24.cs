@@ -6,9 +6,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
 using System.Data.SqlClient;
-using VelleLio.Infraestructure.Util;
-using SuperADMINISTRADOR.Core.Entities;
-using VelleLio.Base.View.Paging;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Base.View;
@@ -27,12 +24,10 @@ namespace SuperADMINISTRADOR.Web.Models
         /// Data access for costing records. Only ObtenerCostoFinal uses it; the other methods send
         /// raw SQL through ServiciosBaseDatos.
         /// </summary>
-        IArticuloCosteoDAO _DAO;
         /// <summary>
         /// Gives the current database name, which picks the open transaction the raw SQL queries
         /// run in.
         /// </summary>
-        SessionManager sm = new SessionManager(ModulosSistema.TODOS);
         /// <summary>
         /// Returns the current unit cost of an item in one inventory account. Under PEPS it is the
         /// CostoFinal of the last costing record. Under any other costing method it is the

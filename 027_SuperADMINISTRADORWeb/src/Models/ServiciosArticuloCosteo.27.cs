@@ -8,15 +8,11 @@ using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Utils;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Business;
-using SuperADMINISTRADOR.Core.BusinessServices;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Business;
 using VelleLio.Base.Data;
 using System.Data.SqlClient;
 using SuperADMINISTRADOR.Core;
 using System.Data;
-using VelleLio.Base.Sockets;
 using SuperADMINISTRADOR.Web.Models;
 
 namespace SuperADMINISTRADOR.Web.Models

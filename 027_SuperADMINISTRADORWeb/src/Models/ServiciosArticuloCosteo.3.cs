@@ -6,20 +6,11 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Interfaces;
-using SuperADMINISTRADOR.Core.Entities;
-using SuperADMINISTRADOR.Core.Entities.Contabilidad;
-using SuperADMINISTRADOR.Core.Entities.CuentasPorCobrarPagar;
-using SuperADMINISTRADOR.Core.Entities.Inventarios;
-using SuperADMINISTRADOR.Core.Entities.NewEntities;
-using SuperADMINISTRADOR.Core.Entities.Ventas;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using Spring.Context.Support;
 using System.Data;
 using System.ServiceModel;
-using SuperADMINISTRADOR.Web.SuperAdminLocalhost;
-using SuperADMINISTRADOR.Core.Services;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Exceptions;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;

@@ -4,13 +4,11 @@ using System.Linq;
 using System.Text;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.CustomExceptions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using Spring.Context;
 using System.Data;
 using System.Net.Mail;
-using SuperADMINISTRADOR.Core.Common;
 using System.Security.Cryptography.X509Certificates;
 using Ionic.Zip;
 using System.Data.SqlClient;
@@ -18,8 +16,6 @@ using System.Web;
 using ClosedXML.Excel;
 using HtmlAgilityPack;
 using VelleLio.Base.Data;
-using VelleLio.Entities;
-using VelleLio.Models;
 using System.Data.OleDb;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -6,10 +6,8 @@ using System.Web;
 
 using VelleLio.Base;
 using VelleLio.Base.Data;
-using VelleLio.Base.Util;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.DataAccesInterfaces;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

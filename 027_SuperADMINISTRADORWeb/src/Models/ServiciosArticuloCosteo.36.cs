@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Base;
 using System.Text;
 using SuperADMINISTRADOR.Contabilidad;
 

@@ -12,9 +12,7 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.View;
 using System.Data;
 using System.Web.UI.WebControls;
-using VelleLio.Base.Utilities;
 using System.Xml.Serialization;
-using VelleLio.Infraestructure.Core.Utilities;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

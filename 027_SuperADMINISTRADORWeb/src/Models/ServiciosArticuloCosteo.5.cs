@@ -10,11 +10,7 @@ using System.Xml.Serialization;
 using VelleLio.Base.View;
 
 using VelleLio.Base.Data;
-using VelleLio.Base.Utils.Utils;
-using VelleLio.Infraestructure.Business;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Services;
-using VelleLio.Infraestructure.Core.Utils;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -1,15 +1,8 @@
 using Bytescout.XLS;
-using VelleLio.Base.Common;
-using VelleLio.Base.Common.Attributes;
-using VelleLio.Base.Common.Exceptions;
 using VelleLio.Base.Data;
-using VelleLio.Base.Util;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Impl.Exceptions;
-using VelleLio.Infraestructure.Impl.Services;
-using VelleLio.Infraestructure.Utils;
 using NHibernate;
 using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core;

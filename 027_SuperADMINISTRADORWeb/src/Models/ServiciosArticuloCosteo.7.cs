@@ -14,7 +14,6 @@ using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Entities;
 using SuperADMINISTRADOR.Core;
 using System.Data;
 using System.Globalization;

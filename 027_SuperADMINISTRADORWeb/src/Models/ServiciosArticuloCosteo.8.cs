@@ -12,7 +12,6 @@ using Bytescout.XLS;
 using Bytescout.XLS.Constants;
 using System.Drawing;
 using System.IO;
-using VelleLio.Utilities;
 using System.Web;
 
 

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Common;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
-using VelleLio.Infraestructure.Core.Utilities;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Querys;
 
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;

@@ -1,23 +1,22 @@
 using System;
 using System.Linq;
 using Spring.Transaction.Interceptor;
-using VelleLio.Infraestructure.DataAccess;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Exceptions;
-using VelleLio.Infraestructure.QueryFilter;
-using VelleLio.Infraestructure.DataAccess.ControlVersionCambios;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.DataAccess.DataInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosArticuloCosteo : ServiciosBarraBotones<ArticuloCosteo, System.Int64>, IServiciosArticuloCosteo
     {
+        public ServiciosArticuloCosteo(IArticuloCosteoDAO dao) : base(dao)
+        {
+            _DAO = dao;
+        }
 
-        IArticuloCosteoDAO _DAO;
+
 
         #region ARTICULOS EXISTENCIAS
 

@@ -7,13 +7,10 @@ using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.DataInterfaces.GenericDAO;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Base.Utils.Filters;
-using VelleLioHibernateExtrasSL;
 
 using System.Data;
 

@@ -1,6 +1,5 @@
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Query;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
@@ -10,7 +9,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Expressions;
 using Spring.Objects.Factory;
 using System;
 using System.Collections;

@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 
 using VelleLio.Base.Excepciones;
-using VelleLio.Infraestructure.BusinessAndDataFactory;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Data;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Web.Extensions;
-using SuperADMINISTRADOR.Web.Helpers;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

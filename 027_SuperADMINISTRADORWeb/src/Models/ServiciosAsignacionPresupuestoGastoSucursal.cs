@@ -3,8 +3,6 @@ using SuperADMINISTRADOR.Core;
 using System.Collections.Generic;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using Spring.Collections.Generic;
-using VelleLio.Base.Util;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 

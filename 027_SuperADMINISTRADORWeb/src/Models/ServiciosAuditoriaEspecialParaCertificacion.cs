@@ -10,15 +10,10 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using System.Data;
 using System.Data.SqlClient;
-using VelleLio.Base.Logger;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Utils;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Models.CFD;
-using VelleLio.CFD.DTOs;
-using VelleLio.CFD.DTOs.Cobranza;
-using SuperADMINISTRADOR.Core.User;
 using VelleLio.Base.Excepciones;
 using System.Security.Cryptography;
 using Bytescout;
@@ -26,7 +21,6 @@ using NHibernate;
 using NHibernate.Mapping;
 using System.Collections;
 using System.Text.RegularExpressions;
-using SuperADMINISTRADOR.Core.FormaMigratoria3032;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -13,7 +13,6 @@ using VelleLio.Base.View;
 using Spring.Context.Support;
 using NHibernate;
 using Spring.Context;
-using VelleLio.Infraestructure.Core.PaginacionRegistros;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

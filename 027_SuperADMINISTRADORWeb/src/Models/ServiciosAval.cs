@@ -9,7 +9,6 @@ using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 using VelleLio.Base;
-using VelleLio.Infraestructure.Core.Entities;
 using SuperADMINISTRADOR.Web.Models;
 using System.Collections;
 

@@ -47,7 +47,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool tieneAcceso = serviciosEmpresa.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()));
             if (!tieneAcceso)
             {
-                throw new VelleLioException(SuperADMINISTRADOR.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
             // Stops a duplicate Clave from being saved; the check is made only on save.
             ExisteEntidadPorClave(new String[] { "Clave" }, new Object[] { entity.Clave });
@@ -84,7 +84,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool tieneAcceso = serviciosEmpresa.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()));
             if (!tieneAcceso)
             {
-                throw new VelleLioException(SuperADMINISTRADOR.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
             // Updating does not recheck Clave uniqueness.
             return _DAO.Update(entity);

@@ -4,8 +4,6 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Authorization;
-using SuperADMINISTRADOR.Core.Exceptions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Collections;
 using System.Collections.Generic;

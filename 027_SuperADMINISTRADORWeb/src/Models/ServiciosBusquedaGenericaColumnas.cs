@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
-using ActiveReports.Document;
-using ActiveReports.Export.Pdf;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
@@ -17,9 +15,6 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Serialization;
-using VelleLio.Base.Metadata;
-using VelleLio.Base.Reflection;
 
 
 

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Web;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Retenciones.Mensajes;
 using VelleLio.Base;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Retenciones;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Mensajes;
-using SuperADMINISTRADOR.Retenciones.BusinessInterfaces;
 using SuperADMINISTRADOR.Contabilidad.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Services.Mvc;
 using VelleLio.Base.View;
 using Spring.Context.Support;
 

@@ -1,22 +1,18 @@
 using System.Collections.Generic;
 using Spring.Context.Support;
 using Spring.Context;
-using Spring.Objects.Factory.Xml;
 using Spring.Objects.Factory;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Data.Services;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Data.SqlClient;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Web.Utils;
 using System.Web;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.View;
-using ADO.net;
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>

@@ -2,16 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using VelleLio.Base.Core;
 
-using VelleLio.Base.Core.BusinessInterfaces;
-using VelleLio.Base.Core.Constants;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Business;
-using VelleLio.Base.Business;
 
 using VelleLio.Base.Data;
-using VelleLio.Validation;
 using Spring.Context.Support;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Core;
@@ -20,22 +14,15 @@ using Spring.Context;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using NHibernate;
-using VelleLio.EvroTro.Core.BusinessInterfaces;
-using VelleLio.EvroTro.Core.RemoteInterfaces;
 using System.Data;
 
 using System.Data.SqlClient;
 using VelleLio.Base.Utils;
 using System.Xml.XPath;
 
-using FactElectronica.XSD.v32;
-using FactElectronica.XSD.v32.Pagos;
 
 
 using ClosedXML.Excel;
-using VelleLio.SAT;
-using EvroTro.XSD.v32.Complemento;
-using VelleLio.Base.Inicio;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

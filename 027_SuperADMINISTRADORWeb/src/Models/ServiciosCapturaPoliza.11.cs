@@ -7,8 +7,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using VelleLio.Base.DataInterfaces.Exceptions;
-using VelleLio.Base.Utils.DataAccess;
 using log4net;
 using NHibernate;
 using NHibernate.Criterion;
@@ -16,8 +14,6 @@ using NHibernate.Mapping;
 using NHibernate.SqlCommand;
 using SuperADMINISTRADOR.Contabilidad.Core;
 using SuperADMINISTRADOR.Contabilidad.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Contabilidad.Reportes.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Reportes.BusinessInterfaces;
 using Spring.Context.Support;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -14,7 +14,6 @@ using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
 using System.Xml.Schema;
 using SuperADMINISTRADOR.Web.Models;
-using Microsoft.Web.Administration;
 using Bytescout.XLS;
 
 

@@ -2,32 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using VelleLio.Infraestructure.Core.BusinessServices;
-using VelleLio.Infraestructure.Framework.DataAccess;
-using VelleLio.Infraestructure.Core.DataAccessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Contabilidad;
-using SuperADMINISTRADOR.Web.Models.Clases;
 using System.Data;
-using SuperADMINISTRADOR.Core.Data;
-using VelleLio.Seguridad.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Validation;
-using SuperADMINISTRADOR.Core.ExcepcionesPersonalizadas;
-using VelleLio.Base.EstadoCuenta;
 using Spring;
 using Spring.Context;
 using Spring.Context.Support;
 using System.ServiceModel;
 using VelleLio.CFD;
 using System.Data.OleDb;
-using VelleLio.CFDI.Core.Tools;
 using VelleLio.CFDI.Core;
 using S = VelleLio.CFDI.Core.Tools.UtilCFDHelper;
 using System.Net.Mail;
-using SuperADMINISTRADOR.Core.CFDI.pagos10;
-using SuperADMINISTRADOR.Core.CFD;
-using VelleLio.Seguridad.Core.BusinessObjects;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -13,7 +13,6 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Util;
 using System;
 using System.Collections;
 using System.Collections.Generic;

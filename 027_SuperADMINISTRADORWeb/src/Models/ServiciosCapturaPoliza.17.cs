@@ -11,18 +11,16 @@ using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Retenciones;
-using SuperADMINISTRADOR.Retenciones.BusinessInterfaces;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using System.Xml.Linq;
-using SuperADMINISTRADOR.Web.Helpers;
 using SuperADMINISTRADOR.Web.Models;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosCapturaPoliza : ServiciosBarraBotones<CapturaPoliza, int>, IServiciosCapturaPoliza
     {       
-        SessionManager sm;
+        SessionManager sm = new SessionManager();
         public void EliminarPolizaTransferenciaBancaria(TransferenciaBancaria transferencia)
         {
             IApplicationContext context = ContextRegistry.GetContext();

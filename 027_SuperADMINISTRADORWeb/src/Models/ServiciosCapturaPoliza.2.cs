@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using Spring.Context.Support;
-using VelleLio.Base.Resources;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
-using VelleLio.Base.Web.DTO;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Sockets;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 

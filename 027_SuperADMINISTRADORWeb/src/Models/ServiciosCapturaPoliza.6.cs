@@ -1,13 +1,9 @@
 using VelleLio.Base.Data;
-using VelleLio.Base.Location;
-using VelleLio.Base.Server;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Data.Context;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.ViewModels;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Transaction;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using VelleLio.Base.Data;
-using VelleLio.Base.Exceptions;
 using VelleLio.Base.Security;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
@@ -14,32 +13,24 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Web.Models;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.Common;
 using Spring.Objects.Factory;
 using Spring.Transaction;
 using Spring.Transaction.Interceptor;
 using System.Data;
 using VelleLio.Infraestructure.Core;
 using System.Reflection;
-using VelleLio.Infraestructure.Persistence.NHibernate;
 using System.Web.Security;
-using VelleLio.Base.Net;
-using SuperADMINISTRADOR.Web.Models.Contabilidad;
 using System.Net.Mail;
 using Ionic.Zip;
 using System.Security.Cryptography.X509Certificates;
 
 
 
-using SuperADMINISTRADOR.Core.Adapters;
 
-using SuperADMINISTRADOR.Web.Models.Adapters;
-using Spring.Data.NHibernate;
 using System.Web.Configuration;
 using ExcelDataReader;
 using SuperADMINISTRADOR.Validation;
 using System.Data.SqlClient;
-using Microsoft.Web.Administration;
 using System.ServiceProcess;
 using Ionic.Zlib;
 using ClosedXML.Excel;

@@ -9,7 +9,6 @@ using System.Data;
 using Spring.Context.Support;
 using System.Web.Script.Serialization;
 using VelleLio.Base.Utils;
-using VelleLio.Base.Impresion;
 using System.Web.Mvc;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
@@ -19,7 +18,6 @@ using VelleLio.Base.View;
 
 
 
-using SuperADMINISTRADOR.Validation.Factory;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -9,7 +9,6 @@ using System.Web;
 using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
 using System.IO;
-using SuperADMINISTRADOR.Web.ActiveReports;
 using SuperADMINISTRADOR.Core;
 using Spring.Objects.Factory;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

@@ -8,22 +8,11 @@ using System.Collections;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.Core.Data;
 using VelleLio.Base.Utils;
-using VelleLio.Base.Exceptions;
 using SuperADMINISTRADOR.Web.CFD;
-using SuperADMINISTRADOR.Web.Sat;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.SAT.ValidarCFDI;
-using SuperADMINISTRADOR.Web.ServiceEndpoint;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.Web.CFDI;
-using SuperADMINISTRADOR.Core.DataTransferPoliedro;
-using VelleLio.Cfdi;
-using SuperADMINISTRADOR.Core.Generic.Bancos.Procesos.Conciliaciones;
-using SuperADMINISTRADOR.Core.AccountForm;
-using SuperADMINISTRADOR.Validation.Accounting;
 #endregion
 
 namespace SuperADMINISTRADOR.Web.Models
@@ -39,7 +28,6 @@ namespace SuperADMINISTRADOR.Web.Models
         private readonly ICapturaPolizaDAO _DAO_SQL;
         /*2020-10*/
         string _tituloActividadSocket;
-        private VelleLio.Base.View.SessionManager sm = new VelleLio.Base.View.SessionManager();
         private int _numeroPoliza = 0;
 
         /// <summary>

@@ -8,8 +8,6 @@ using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
 using log4net;
-using ActiveReports.Document;
-using ActiveReports.Export.Pdf;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
@@ -19,9 +17,6 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Serialization;
-using VelleLio.Base.Metadata;
-using VelleLio.Base.Reflection;
 
 
 

@@ -3,12 +3,10 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Transaction.Interceptor;
-using VelleLio.Base.Buscador;
 using System;
 using VelleLio.Infraestructure.Services;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

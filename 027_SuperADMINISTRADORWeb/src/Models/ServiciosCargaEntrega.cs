@@ -14,11 +14,8 @@ namespace SuperADMINISTRADOR.Web.Models
 	using SuperADMINISTRADOR.Core.BusinessInterfaces;
 	using SuperADMINISTRADOR.Core.DataInterfaces;
 	using VelleLio.Infraestructure.Core.BusinessInterfaces;
-	using VelleLio.Infraestructure.Exceptions;
 	using VelleLio.Base.Excepciones;
 	using VelleLio.Base.Data;
-	using VelleLio.Base.Extension;
-	using VelleLio.Base.Miscellaneous;
     using System.Drawing;
     using VelleLio.Base.View;
 	using Spring.Context;

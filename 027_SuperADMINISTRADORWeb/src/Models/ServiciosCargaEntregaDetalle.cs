@@ -4,14 +4,12 @@ using System.Web;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Base.Paginacion;
 using VelleLio.Base.Excepciones;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.CrossCutting.Logging;
 using VelleLio.Base.View;
 using Spring.Transaction.Interceptor;
 

@@ -12,7 +12,6 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Validacion;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 

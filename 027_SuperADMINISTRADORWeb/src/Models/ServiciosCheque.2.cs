@@ -9,7 +9,6 @@ using VelleLio.Base.Data;
 using System.Collections.Generic;
 using VelleLio.Base.Utils;
 using System.Linq;
-using VelleLio.Core.Services.Actions;
 using SuperADMINISTRADOR.Core;
 using System.Net;
 using System.Net.Mail;

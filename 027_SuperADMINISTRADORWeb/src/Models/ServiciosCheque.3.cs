@@ -1,5 +1,4 @@
 using VelleLio.Base.Data;
-using VelleLio.Base.Taskmaster;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -15,9 +14,7 @@ using System.Linq;
 using System.Web;
 using SuperADMINISTRADOR.Web.Controllers;
 using VelleLio.Base.Security;
-using SuperADMINISTRADOR.Core.DTOS;
 using ClosedXML.Excel;
-using VelleLio.Base.Util;
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosCheque : ServiciosBarraBotones<Cheque, long>, IServiciosCheque

@@ -6,20 +6,15 @@ using Spring.Context;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.View;
-using VelleLio.Base.Synergia.BusinessObjects;
 using VelleLio.Base.Security;
 using VelleLio.Base.Data;
-using VelleLio.Core.Synergia.BusinessObjects;
 using System.Data.SqlClient;
 using System.Data;
-using Spring.Expressions;
-using VelleLio.Base.Property;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosCheque : ServiciosBarraBotones<Cheque, long>, IServiciosCheque 
     {
-        private SessionManager sm = new SessionManager();
 
         /// <summary>
         /// Método para aplicar los valores del cheque a las tablas de CXP y Tesoreria

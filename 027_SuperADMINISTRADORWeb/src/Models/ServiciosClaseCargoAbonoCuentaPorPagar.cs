@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using VelleLio.Infraestructure.Models;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

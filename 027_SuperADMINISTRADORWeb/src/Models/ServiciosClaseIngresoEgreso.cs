@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using NHibernate;
-using SuperADMINISTRADOR.Core.Validation;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.ServiceModel;
@@ -9,7 +8,6 @@ using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.NHibernate.Support;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

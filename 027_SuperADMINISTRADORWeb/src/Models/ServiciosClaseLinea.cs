@@ -3,7 +3,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Validaciones;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using Spring.Context;

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Base.Paginador;
 using Spring.Context;
 using Spring.Context.Support;
-using widgetsbase.Base;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Objects.Factory;
-using Spring.Dao;
-using VelleLio.Core.PersistenceSupport;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using ZALDALIO;
 using NHibernate.SqlCommand;
 using NHibernate.Criterion;
 

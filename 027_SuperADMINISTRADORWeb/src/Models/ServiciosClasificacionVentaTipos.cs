@@ -9,7 +9,6 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Base.Exceptions;
 using VelleLio.Infraestructure.Core;
 using HtmlAgilityPack;
 using System.Web;

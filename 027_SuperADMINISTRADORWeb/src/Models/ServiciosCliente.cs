@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
-using VelleLio.Base.Sockets;
 using VelleLio.Base;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core;
@@ -18,15 +17,14 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Xml.Serialization;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.BusinessServices;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Core;
 using System.Data.SqlClient;
 using ClosedXML.Excel;
 using System.ServiceModel;
 using System.Net.Mail;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

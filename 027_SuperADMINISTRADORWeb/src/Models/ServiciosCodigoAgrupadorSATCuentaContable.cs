@@ -4,7 +4,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Base.Criterion;
 using VelleLio.Base.Excepciones;
 using System.Collections;
 using Spring.Context;

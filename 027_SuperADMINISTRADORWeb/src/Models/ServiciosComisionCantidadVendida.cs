@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using VelleLio.Base.View;
-using VelleLio.Base.Reportes;
 using Spring.Context.Support;
 using Spring.Context;
 using Spring.Objects.Factory;

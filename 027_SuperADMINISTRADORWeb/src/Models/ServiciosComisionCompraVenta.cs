@@ -18,7 +18,6 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Mensajeria;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

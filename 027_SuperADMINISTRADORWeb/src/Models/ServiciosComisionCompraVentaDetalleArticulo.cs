@@ -5,7 +5,6 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using System.Data.SqlClient;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Notificaciones;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 

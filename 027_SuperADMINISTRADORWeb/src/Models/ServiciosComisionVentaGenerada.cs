@@ -8,7 +8,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.BaseDatos;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using Spring.Web.Support;
-using VelleLio.Infraestructure.LogicObjects;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -10,7 +8,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.View;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Web.View.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -40,7 +37,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool acceso = ServiciosEmpresa.ValidarAcceso(Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
             if (!acceso)
             {
-                throw new VelleLio.Base.Excepciones.VelleLioException(VelleLio.Base.Comunes.Mensajes.ERROR0001,0);
+                throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001,0);
             } 
             // The Clave check runs only on save; the result is not read here.
             String[] propiedades = { "Clave" };
@@ -58,7 +55,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool acceso = ServiciosEmpresa.ValidarAcceso(Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
             if (!acceso)
             {
-                throw new VelleLio.Base.Excepciones.VelleLioException(VelleLio.Base.Comunes.Mensajes.ERROR0001,0);
+                throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001,0);
             } 
             String[] propiedades = { "Clave" };
             ExisteEntidadPorClave(propiedades, new object[] { entity.Clave });
@@ -85,7 +82,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool acceso = ServiciosEmpresa.ValidarAcceso(Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
             if (!acceso)
             {
-                throw new VelleLio.Base.Excepciones.VelleLioException(VelleLio.Base.Comunes.Mensajes.ERROR0001,0);
+                throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001,0);
             } 
             return _DAO.Update(entity);
         }
@@ -100,7 +97,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool acceso = ServiciosEmpresa.ValidarAcceso(Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
             if (!acceso)
             {
-                throw new VelleLio.Base.Excepciones.VelleLioException(VelleLio.Base.Comunes.Mensajes.ERROR0001,0);
+                throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001,0);
             } 
             return _DAO.Update(entity);
         }

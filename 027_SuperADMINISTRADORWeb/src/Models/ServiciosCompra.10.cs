@@ -12,12 +12,6 @@ using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Exceptions;
-using SuperADMINISTRADOR.Presentacion.Views.Compra;
-using SuperADMINISTRADOR.Web.Controllers.Seguridad;
-using SuperADMINISTRADOR.Web.Models.Nuevo;
-using SuperADMINISTRADOR.Web.Services.Principales;
-using SuperADMINISTRADOR.Web.Utils;
 using Spring.Context.Support;
 using NHibernate.Type;
 

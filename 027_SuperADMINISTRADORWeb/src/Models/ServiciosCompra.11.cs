@@ -15,7 +15,6 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Data.SqlClient;
 using VelleLio.Base.Handlers;
-using Spring.Transaction.Support;
 using System.Web.Mvc;
 using VelleLio.Base.Security;
 using VelleLio.Infraestructure.Core.DataInterfaces;
@@ -23,7 +22,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 
 
 
-using VelleLio.Base.Web.ArgsHelpers;
 using System.IO;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Web.Controllers;

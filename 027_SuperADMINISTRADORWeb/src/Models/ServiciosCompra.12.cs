@@ -8,7 +8,6 @@ using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.CFDI.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Contabilidad.Shared.BusinessServices;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
@@ -20,15 +19,14 @@ using System.Data.SqlClient;
 using NHibernate;
 using Ionic.Zip;
 
-using SuperADMINISTRADOR.Core.Comun;
 #endregion
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosCompra : ServiciosBarraBotones<Compra, Int64>, IServiciosCompra
+    public partial class ServiciosCompra : ServiciosBarraBotones<Compra, Int64>, IServiciosCompra
     {
         #region "Variables Globales"
         private readonly ICompraDAO _DAO;
-        SessionManager sm;
+        SessionManager sm = new SessionManager();
         #endregion
 
         #region "Metodos Privados"

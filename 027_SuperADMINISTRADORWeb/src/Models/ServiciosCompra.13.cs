@@ -8,26 +8,13 @@ using System.Transactions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.Data;
-using VelleLio.Base.Report;
 using VelleLio.Base.View;
-using VelleLio.CFD.Reportes;
-using VelleLio.CFDI.Core.CFDs;
-using VelleLio.CFDI.Core.CFDs.ComplementoPago;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Views.BancoMovimiento;
 using System.Web;
-using VelleLio.CFD.Objetos;
-using VelleLio.CFDI.Core.FormasPago;
-using VelleLio.CFDI.Core.Helpers;
-using SuperADMINISTRADOR.Contabilidad.BusinessInterfaces;
-using SuperADMINISTRADOR.Validation.Models;
 using SuperADMINISTRADOR.Web;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Web.Models.Views.cuentaPorCobrar;
-using SuperADMINISTRADOR.Web.Models.Views.DocumentoCompra;
-using SuperADMINISTRADOR.Web.Models.Views.Recibos;
 using System.Data.Common;
 
 namespace SuperADMINISTRADOR.Web.Models

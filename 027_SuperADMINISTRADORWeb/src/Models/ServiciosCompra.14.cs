@@ -9,15 +9,11 @@ using Core = SuperADMINISTRADOR.Core;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Exceptions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Collections;
 using System.Data;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
-using VelleLio.Util.Diagnostico;
-using SuperADMINISTRADOR.Util;
-using SuperADMINISTRADOR.Core.Exceptions;
 
 namespace SuperADMINISTRADOR.Web.Models
 { 

@@ -6,17 +6,12 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Transaction;
 using VelleLio.Base;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using Core.BusinessObjects;
-using Core.Sistema;
 using Spring.Context.Support;
 using System.Data.SqlClient;
 using NHibernate;
 using VelleLio.Base.Data;
 using System.Transactions;
 using System.Data;
-using SuperADMINISTRADOR.Core.DomainObjects;
-using SuperADMINISTRADOR.Core.Services;
-using SuperADMINISTRADOR.Core.CriteriaIds;
 using NHibernate.Criterion;
 
 namespace SuperADMINISTRADOR.Web.Models

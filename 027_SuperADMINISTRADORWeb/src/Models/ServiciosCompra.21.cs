@@ -9,12 +9,10 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Core.QueryEngine;
 using VelleLio.Base.Data;
 using System.Data.SqlClient;
 using VelleLio.Base.Utils;
 using log4net;
-using VelleLio.Core.Services.EDocument;
 using System.ServiceModel;
 using Spring.Objects.Factory;
 using HtmlAgilityPack;

@@ -5,8 +5,6 @@ namespace SuperADMINISTRADOR.Web.Models
     using System.Linq;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
-    using Spring.Transaction.Support;
-    using VelleLio.Infraestructure.Core.Exceptions;
     using log4net;
     using Spring.Context;
     using Spring.Transaction;

@@ -1,6 +1,5 @@
 namespace SuperADMINISTRADOR.Web.Models
 {
-    using VelleLio.Base.Business;
     using VelleLio.Base.Data;
     using VelleLio.Base.View;
     using VelleLio.Infraestructure.Core;

@@ -8,16 +8,11 @@ using Spring.Context.Support;
 using Spring.Transaction;
 using Spring.Transaction.Interceptor;
 using NHibernate;
-using Spring.Data.NHibernate.Support;
-using Spring.Data.NHibernate;
-using Gma.QrCodeNet.Encoding;
 
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Exceptions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Data;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Data;
@@ -25,26 +20,15 @@ using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using Spring.Objects.Factory;
-using SuperADMINISTRADOR.Core.Messages;
 using Newtonsoft.Json;
-using SuperADMINISTRADOR.Core.Util;
 using System.ComponentModel.DataAnnotations;
-using SuperADMINISTRADOR.Core.Util.Spreadsheet;
 using System.Linq.Expressions;
 using System.Security.Principal;
 using System.Web.Mvc;
 using System.Web;
 using System.Security.Cryptography;
-using SuperADMINISTRADOR.Web.Resources.Generales;
-using SuperADMINISTRADOR.Web.Resources;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.Reports;
-using SuperADMINISTRADOR.Core.Reports.Messages;
-using SuperADMINISTRADOR.Core.Reports.Models;
-using SuperADMINISTRADOR.Core.Reports.Core.Messages;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Reports.Core.ServiciosReportesEspeciales;
 using System.Data.SqlTypes;
-using SuperADMINISTRADOR.Web.Models.Resources;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Web;
 using VelleLio.Base.Data;
 using System.Data.SqlTypes;
-using VelleLio.Base.Util;
 using VelleLio.Base.View;
 using NHibernate;
 using NHibernate.Linq;

@@ -7,11 +7,9 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Exceptions;
 using System.Data.SqlClient;
 using Spring.Context;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Base.BusinessInterfaces;
 using VelleLio.Base.Utils;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -12,10 +12,8 @@ using System.Text;
 
 
 
-using ActiveReports.Document;
 using ClosedXML.Excel;
 using VelleLio.Base.Data;
-using VelleLio.Base.Utilerias;
 using VelleLio.Base.View;
 
 using VelleLio.CFDI.Core;
@@ -23,8 +21,6 @@ using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Filtros;
-using SuperADMINISTRADOR.Presentacion;
 
 #endregion
 

@@ -1,18 +1,11 @@
 using System.Linq;
 using System.Text;
-using VelleLio.Base.BusinessServices;
-using SuperADMINISTRADOR.Core.Validation.Exceptions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.ReporteModels;
-using SuperADMINISTRADOR.Core.ReporteModels.Contabilidad;
-using SuperADMINISTRADOR.ManejadorCfd.Core;
-using SuperADMINISTRADOR.ManejadorCfd;
 using SuperADMINISTRADOR.Retenciones.Core;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using SuperADMINISTRADOR.Contable.Core;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -4,15 +4,12 @@ using VelleLio.Infraestructure;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using Spring.Context.Attributes;
 using Spring.Context;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
-using DataDynamics.ActiveReports.Export.Excel;
 using System.Xml;
 using DataDynamics.ActiveReports.Document;
 using VelleLio.Base;
-using VelleLio.Core.Database;
 
 
 namespace SuperADMINISTRADOR.Web.Models

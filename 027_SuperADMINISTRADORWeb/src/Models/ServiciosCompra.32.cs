@@ -10,7 +10,6 @@ using VelleLio.CFD.Core;
 using VelleLio.CFD.Documentos;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.CFD;
-using SuperADMINISTRADOR.Web.Codigo;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -1,7 +1,5 @@
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DALInterfaces;
-using SuperADMINISTRADOR.Core.Enum;
 using VelleLio.Infraestructure.Services;
 using System;
 using System.Collections.Generic;

@@ -10,9 +10,7 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Base.Business;
 using NHibernate.Type;
-using Microsoft.Web.Administration;
 using System.Data.SqlClient;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.DataAccess;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.View;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Core.Errors;
 using VelleLio.Base.Data;
 using NHibernate;
-using VelleLio.Base.Context;
-using VelleLio.Infraestructure.Core.DTO;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 

@@ -4,21 +4,14 @@ using System.Linq;
 using System.Web;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.BusinessProxies;
-using VelleLio.Infraestructure.Core.DAL;
 using System.Linq.Expressions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Data.SqlClient;
 using System.Data;
-using VelleLio.Base.Helpers;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.Core.Exceptions;
 using log4net;
 using Spring.Context;
 
-using VelleLio.Base.Entidades;
-using VelleLio.Base.CFD;
-using VelleLio.Infraestructure.Core.ExceptionHandling;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

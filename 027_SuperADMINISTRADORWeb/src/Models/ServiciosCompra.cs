@@ -7,7 +7,6 @@ using VelleLio.Base;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -15,15 +14,19 @@ namespace SuperADMINISTRADOR.Web.Models
     /// <summary>
     /// Implementación de servicios del negocio
     /// </summary>
-    public class ServiciosCompra : ServiciosBarraBotones<Compra, Int64>, IServiciosCompra
+    public partial class ServiciosCompra : ServiciosBarraBotones<Compra, Int64>, IServiciosCompra
     {
+        public ServiciosCompra(ICompraDAO dao) : base(dao)
+        {
+            _DAO = dao;
+        }
+
 
 
         /// <summary>
         /// Objeto de tipo ICompraDAO que permite operar con Compra
         /// dentro de motor de base de datos
         /// </summary>
-        private readonly ICompraDAO _DAO;
 
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Tipos = SuperADMINISTRADOR.Core.Tipos;
 
 using Spring.Context;
 using Spring.Context.Support;

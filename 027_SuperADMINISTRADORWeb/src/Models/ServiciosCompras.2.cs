@@ -9,12 +9,9 @@ using VelleLio.Base.Handlers;
 using VelleLio.CFD;
 using VelleLio.CFD.Core;
 using VelleLio.CFD.Generadores;
-using VelleLio.Infraestructure.Base.Mvc;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Validaciones;
 using SuperADMINISTRADOR.Validation;
-using SuperADMINISTRADOR.Web.ViewModels;
 
 namespace SuperADMINISTRADOR.Web.Models {
 	public partial class ServiciosCompra : ServiciosBarraBotones<Compra, Int64>, IServiciosCompra {

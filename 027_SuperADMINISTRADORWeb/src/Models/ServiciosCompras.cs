@@ -14,11 +14,8 @@ using System.Data;
 using Impl = VelleLio.Infraestructure.Core.Impl;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Expesific;
-using SuperADMINISTRADOR.Controllers.Generic;
 using System;
 using System.Web;
-using SuperADMINISTRADOR.Core.Helpers;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -5,9 +5,6 @@ using System.Data.SqlClient;
 
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.FileLog;
-using VelleLio.Base.Service;
-using VelleLio.Base.Services;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -82,7 +79,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!resultado)
             {
-                throw new VelleLioException(Resources.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
 
 
@@ -163,7 +160,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!resultado)
             {
-                throw new VelleLioException(Resources.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
 
 

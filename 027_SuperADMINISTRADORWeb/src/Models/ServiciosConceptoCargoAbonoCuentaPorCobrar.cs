@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Base.View;
 
-using VelleLio.Base.Data.Exceptions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

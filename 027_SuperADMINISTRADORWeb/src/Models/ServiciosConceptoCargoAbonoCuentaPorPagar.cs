@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using NHibernate;
-using SuperADMINISTRADOR.Core.Validation;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.ServiceModel;
@@ -10,7 +9,6 @@ using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.NHibernate.Support;
 using System.Web;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Utilerias;
 using SuperADMINISTRADOR.Core;
 using Spring.Context;
 using Spring.Context.Support;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Core.BusinessServices.Implementations;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.View;

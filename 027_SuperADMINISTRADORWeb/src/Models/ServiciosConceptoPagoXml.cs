@@ -5,12 +5,8 @@ using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.View;
 using System.Data.SqlClient;
-using VelleLio.Base.SqlUtils;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using HET.Model.Interface;
-using VelleLio.Infraestructure.Core.Data;
-using VelleLio.Infraestructure.Core.Data.NHibernate;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -5,14 +5,12 @@ using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Web;
 using SuperADMINISTRADOR.Core;
-using Spring.Data.NHibernate;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Core.Enumeradores;
 namespace SuperADMINISTRADOR.Web.Models
 {
     #region ConciliacionFormatoExcel

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Spring.Support;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -10,14 +9,10 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using Spring.Context;
 using Spring.Objects.Factory;
-using Spring.Validation;
-using SuperADMINISTRADOR.Core.Modelos.Reporte;
-using SuperADMINISTRADOR.Core.Modelos;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.CFD;
-using VelleLio.CFD.velleLioCFDv33;
 using System.Web;
 namespace SuperADMINISTRADOR.Web.Models
 {

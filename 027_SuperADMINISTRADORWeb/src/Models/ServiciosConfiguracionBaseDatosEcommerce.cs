@@ -6,7 +6,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Request;
 using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using System.Data.SqlClient;

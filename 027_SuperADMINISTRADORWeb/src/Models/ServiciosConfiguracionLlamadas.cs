@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Base.Excepciones;
-using VelleLio.Infraestructure.Core.BusinessInterfaces.BaseExcepciones;
-using VelleLio.Base.Util;
-using Spring.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

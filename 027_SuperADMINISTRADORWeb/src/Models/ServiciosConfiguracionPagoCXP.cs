@@ -1,8 +1,6 @@
 #region
 
 using System.Collections.Generic;
-using VelleLio.Infraestructure.Web;
-using InheritanceMapping;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.Padre.BusinessInterfaces;
 using System.Linq;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Padre.Datos;
-using VelleLio.Infraestructure.Core.Muvis.Busquedas;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -15,7 +15,6 @@ using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base.View;
 using System.Web.UI;
-using SuperADMINISTRADOR.Base;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,7 +3,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Business;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Collections;
 using NHibernate;
@@ -13,8 +12,6 @@ using Spring.Context.Support;
 using System.Data.SqlClient;
 using VelleLio.Base.View;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Core.AnalisisPreciosUnitariosOT;
-using SuperADMINISTRADOR.Core.User;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -12,11 +12,8 @@ using VelleLio.Base.Security;
 using NHibernate;
 using NHibernate.Criterion;
 using VelleLio.Base.Data;
-using VelleLio.LicensiaInvoiceSIR.Library.SIM.Administracion;
 using System.Data;
 using NHibernate.Transform;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.Utilerias;
-using VelleLio.Seguridad.Library.Licensiaminvoice.EntidadesNegocio.Dto.PortalAdministrativo;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 

@@ -2,15 +2,9 @@ namespace SuperADMINISTRADOR.Web.Models
 {
     #region Using Directives
 
-    using ActiveReports.Web;
 
-    using VelleLio.Base.Core;
-    using VelleLio.Base.Core.Business;
-    using VelleLio.Base.Core.Model;
-    using VelleLio.Base.Core.ViewInterfaces;
     using VelleLio.Base.Data;
     using VelleLio.Base.Excepciones;
-    using VelleLio.Base.Util;
     using VelleLio.Base.View;
     using VelleLio.Infraestructure.Core;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;

@@ -5,7 +5,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Base.Core;
 using VelleLio.Base.Data;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -13,10 +12,8 @@ using System.Linq;
 using System.Web;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.DataQuerys;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.View;
-using VelleLio.Base.Util;
 using System.IO;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -14,7 +14,6 @@ using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Data;
-using SuperADMINISTRADOR.Core.Utils;
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>

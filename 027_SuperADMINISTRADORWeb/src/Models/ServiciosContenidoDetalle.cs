@@ -78,7 +78,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 // Needs "idEmpresa" in the HTTP session as a numeric string, as in the other
                 // services.
                 var valido = srvEmpresa.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
-                if (!valido) { throw new VelleLio.Base.Excepciones.VelleLioException(SuperADMINISTRADOR.Core.Mensajes.ERROR0001); }
+                if (!valido) { throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001); }
 
                 // Uniqueness is checked over the pair Clave plus ReporteUtileria.Id, so the same
                 // Clave may repeat under another report utility; a null ReporteUtileria throws
@@ -137,7 +137,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 var ctx = ContextRegistry.GetContext();
                 IServiciosEmpresa srvEmpresa = (IServiciosEmpresa)ctx.GetObject("ServiciosEmpresa");
                 var valido = srvEmpresa.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
-                if (!valido) { throw new VelleLio.Base.Excepciones.VelleLioException(SuperADMINISTRADOR.Core.Mensajes.ERROR0001); }
+                if (!valido) { throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001); }
                 return _DAO.Update(entity);
             }
 

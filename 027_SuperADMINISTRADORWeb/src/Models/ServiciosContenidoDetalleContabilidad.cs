@@ -10,10 +10,7 @@ using System.Web;
 using System.Data.SqlClient;
 
 using VelleLio.Base.Utils;
-using VelleLio.Base.Exceptions;
-using VelleLio.Base.Core;
 using VelleLio.Base.View;
-using VelleLio.Base.External;
 using VelleLio.Base.Data;
 
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
@@ -23,7 +20,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Base.Resources;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -1,8 +1,6 @@
-using VelleLio.Infraestructure.Base.BusinessBase;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -9,13 +9,11 @@ using System.Linq;
 using SuperADMINISTRADOR.Web;
 
 
-using SuperADMINISTRADOR.Web.Business;
 
 using Spring;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Utils;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

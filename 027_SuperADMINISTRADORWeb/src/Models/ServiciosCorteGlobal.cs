@@ -16,11 +16,9 @@ using Spring.Objects.Factory;
 using System.Dynamic;
 using System.Xml.Serialization;
 using System.ServiceModel.Channels;
-using SuperADMINISTRADOR.Core.DataInterfaces.Impl;
 using NHibernate;
 using NHibernate.Criterion;
 using System.Data.SqlClient;
-using SuperADMINISTRADOR.Contabilidad.Models.BusinessInterfaces;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Exceptions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -15,7 +14,6 @@ using VelleLio.Base.View;
 using Spring.Objects.Factory;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.ClassTables;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -77,7 +77,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 // ToString, and a non-numeric value fails on Convert.ToInt32, before any check
                 // happens.
                 var valido = srvEmpresa.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
-                if (!valido) { throw new VelleLio.Base.Excepciones.VelleLioException(SuperADMINISTRADOR.Core.Mensajes.ERROR0001); }
+                if (!valido) { throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001); }
                 // Reached only when ValidarAcceso returned true.
                 return _DAO.Save(entity);
             }
@@ -133,7 +133,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 IServiciosEmpresa srvEmpresa = (IServiciosEmpresa)ctx.GetObject("ServiciosEmpresa");
                 // Same session requirement as in SaveSL: "idEmpresa" must be present and numeric.
                 var valido = srvEmpresa.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
-                if (!valido) { throw new VelleLio.Base.Excepciones.VelleLioException(SuperADMINISTRADOR.Core.Mensajes.ERROR0001); }
+                if (!valido) { throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001); }
                 return _DAO.Update(entity);
             }
 

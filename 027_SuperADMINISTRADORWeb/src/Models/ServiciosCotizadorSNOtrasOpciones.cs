@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Data.Settings.Entities;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;

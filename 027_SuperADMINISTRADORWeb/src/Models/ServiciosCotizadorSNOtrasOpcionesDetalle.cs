@@ -10,10 +10,6 @@ using System.Web;
 using Spring.Context;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Excepciones;
-using SuperADMINISTRADOR.Core.Utils;
-using SuperADMINISTRADOR.Core.Exceptions;
-using VelleLio.Web.Models;
-using VelleLio.Infraestructure.Core.Exceptions;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Models;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.Excepciones;

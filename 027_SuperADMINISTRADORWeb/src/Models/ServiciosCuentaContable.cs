@@ -10,32 +10,23 @@ using VelleLio.Base.Data;
 using VelleLio.Base.Security;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
-using VelleLio.Contabilidad.Base.Data.Contabilidad.Catalogo;
-using VelleLio.Contabilidad.Base.Negocio.Contabilidad.Catalogo.Parser;
 using VelleLio.CFDI.Core;
-using VelleLio.Cfd.Certificado;
-using VelleLio.Cfd.Impl;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.XmlService;
 using Ionic.Zip;
-using Microsoft.Web.Administration;
 using SuperADMINISTRADOR.Contabilidad.Core;
 using SuperADMINISTRADOR.Contabilidad.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Contabilidad.Core.Cat;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Validation;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Implementation.DataAccess;
 using SuperADMINISTRADOR.Web.Controllers;
-using VelleLio.Base.Sockets;
 using System.Data.SqlClient;
 using System.Data;
 using System.Resources;
-using VelleLio.Base.Resources.Strings;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

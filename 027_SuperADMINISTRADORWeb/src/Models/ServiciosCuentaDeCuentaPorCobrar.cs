@@ -9,8 +9,6 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Business;
-using SuperADMINISTRADOR.Core.Exceptions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Excepciones;
 using System.Data;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -11,7 +10,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context.Support;
 using Spring.Context;
 using VelleLio.Base.View;
-using Spring.Core.IO;
 using Spring.Objects.Factory;
 using System.IO;
 

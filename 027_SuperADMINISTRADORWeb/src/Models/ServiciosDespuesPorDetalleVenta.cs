@@ -8,15 +8,8 @@ using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core.BusinessInterfaces; 
 using VelleLio.Infraestructure.Core.BusinessInterfaces; 
 using System.Windows;
-using VelleLio.CFDI.Core.SAT;
-using VelleLio.Infraestructure.Implementation.Publish;
-using VelleLio.Infraestructure.Implementation.Subscribe;
-using VelleLio.Infraestructure.Core.Messages;
-using VelleLio.Infraestructure.Implementation.Converters;
-using SuperADMINISTRADOR.Base.Data;
 using VelleLio.Base.View;
 using System.Data.SqlClient;
-using VelleLio.Base.Util;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Collections;
 namespace SuperADMINISTRADOR.Web.Models

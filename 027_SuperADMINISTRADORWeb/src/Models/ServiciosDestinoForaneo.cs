@@ -10,7 +10,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base;
-using Spring.Aop;
 using Spring.Context;
 using Spring.Context.Support;
 #endregion

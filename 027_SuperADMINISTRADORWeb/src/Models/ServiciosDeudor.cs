@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Base.Paginador;
-using VelleLio.Base.Util;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using Spring.Context;

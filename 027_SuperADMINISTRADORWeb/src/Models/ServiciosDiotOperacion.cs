@@ -5,7 +5,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Security;
-using Resources;
 using System.Transactions;
 using Spring.Context;
 using Spring.Context.Support;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Collections;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.BusinessServices;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models

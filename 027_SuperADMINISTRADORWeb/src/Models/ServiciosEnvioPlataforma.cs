@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Filtros;
-using VelleLio.Base.Helpers;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;

@@ -7,7 +7,6 @@ using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 using VelleLio.Base;
-using VelleLio.Infraestructure.Core.Entities;
 using SuperADMINISTRADOR.Web.Models;
 using System.Collections;
 

@@ -1,5 +1,4 @@
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Core.Validation;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Exceptions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -13,7 +12,6 @@ using VelleLio.Base.View;
 using Spring.Objects.Factory;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.ClassTables;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using NHibernate.Criterion;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Base.Utils.SQL;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Excepciones;

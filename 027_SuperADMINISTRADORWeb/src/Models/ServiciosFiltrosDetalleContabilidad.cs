@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Cuenta.Dtos;
-using VelleLio.Base.Cadenas.Extensions;
 
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Data.Settings.Entities;
 
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;

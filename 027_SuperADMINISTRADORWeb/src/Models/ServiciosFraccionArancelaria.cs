@@ -12,12 +12,9 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using SuperADMINISTRADOR.Web;
-using ActiveReports.Document;
-using SuperADMINISTRADOR.WEB.Controllers;
 using System.Web.Util;
 using System.Transactions;
 using NHibernate;
-using SuperADMINISTRADOR.Web.ReportesWeb;
 using System.Data;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -4,7 +4,6 @@ using System.Web;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Exceptions;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -49,7 +49,7 @@ namespace SuperADMINISTRADOR.Web.Models
             if (!tieneAcceso)
             {
                 // Nothing is written when the company lacks access.
-                throw new VelleLioException(SuperADMINISTRADOR.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
             // Rejects a record whose Clave already exists before saving, so duplicate keys never
             // reach the DAO.
@@ -87,7 +87,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool tieneAcceso = serviciosEmpresa.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()));
             if (!tieneAcceso)
             {
-                throw new VelleLioException(SuperADMINISTRADOR.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
             // Update repeats the access check but not the Clave uniqueness check.
             return _DAO.Update(entity);

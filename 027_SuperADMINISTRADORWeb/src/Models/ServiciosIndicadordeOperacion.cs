@@ -6,16 +6,12 @@ using System.Data.SqlClient;
 
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.FileLog;
-using VelleLio.Base.Service;
-using VelleLio.Base.Services;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using NHibernate.Linq;
-using VelleLio.Base.Codigo;
 using System.Web;
 using System.Text;
 
@@ -384,7 +380,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!resultado)
             {
-                throw new VelleLioException(Resources.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
 
 
@@ -425,7 +421,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!resultado)
             {
-                throw new VelleLioException(Resources.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
 
 
@@ -472,7 +468,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!resultado)
             {
-                throw new VelleLioException(Resources.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
 
 
@@ -499,7 +495,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!resultado)
             {
-                throw new VelleLioException(Resources.Mensajes.ERROR0001);
+                throw new VelleLioException(Mensajes.ERROR0001);
             }
 
 

@@ -12,7 +12,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DuplicateErrorEvaluators;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
 
@@ -63,7 +62,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool tieneacceso = ServiciosEmpresa.ValidarAcceso(System.Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
             if (!tieneacceso)
             {
-                throw new VelleLioException(VelleLio.Base.Utils.Mensajes.ERROR0001, 0, "");
+                throw new VelleLioException(Mensajes.ERROR0001, 0, "");
             }
 
             if (entity.InformacionGenerica == null)
@@ -171,7 +170,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool tieneacceso = ServiciosEmpresa.ValidarAcceso(System.Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
             if (!tieneacceso)
             {
-                throw new VelleLioException(VelleLio.Base.Utils.Mensajes.ERROR0001, 0, "");
+                throw new VelleLioException(Mensajes.ERROR0001, 0, "");
             }
 
             // Unlike a save, this assumes InformacionGenerica is already set on the entity; a null

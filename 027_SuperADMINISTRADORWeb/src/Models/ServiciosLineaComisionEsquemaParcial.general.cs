@@ -6,8 +6,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Entities;
-using VelleLio.Infraestructure.Excepciones;
 using VelleLio.Base.Excepciones;
 using Spring.Context;
 using Spring.Context.Support;

@@ -8,7 +8,6 @@ using NHibernate.Dialect;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Filters;
 using Spring.Context.Support;
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -5,7 +5,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.Participantes;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
 using System.Data;

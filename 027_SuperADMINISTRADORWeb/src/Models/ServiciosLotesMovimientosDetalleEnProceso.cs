@@ -1,5 +1,4 @@
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Base.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;

@@ -14,12 +14,9 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Data;
 using Spring.Objects.Factory;
 using System.IO;
-using SuperADMINISTRADOR.Core.Security;
 using VelleLio.Base.View;
 using VelleLio.Base;
-using VelleLio.Infraestructure.Core.Log;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Sockets;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -5,7 +5,6 @@ namespace SuperADMINISTRADOR.Web.Models
     using System.Linq;
     using System.Web;
     using VelleLio.Base.Data;
-    using VelleLio.Base.Util;
     using VelleLio.Base.View;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
     using NHibernate.Linq;

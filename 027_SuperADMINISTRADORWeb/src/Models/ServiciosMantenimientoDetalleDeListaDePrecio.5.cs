@@ -15,7 +15,7 @@ using VelleLio.Base.Data;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosMantenimientoDetalleDeListaDePrecio : ServiciosBarraBotones<SuperADMINISTRADOR.Core.MantenimientoDetalleDeListaDePrecio, int>, SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosMantenimientoDetalleDeListaDePrecio, IGenericServices<SuperADMINISTRADOR.Core.MantenimientoDetalleDeListaDePrecio, int>
+    public partial class ServiciosMantenimientoDetalleDeListaDePrecio : ServiciosBarraBotones<SuperADMINISTRADOR.Core.MantenimientoDetalleDeListaDePrecio, int>, SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosMantenimientoDetalleDeListaDePrecio, IGenericServices<SuperADMINISTRADOR.Core.MantenimientoDetalleDeListaDePrecio, int>
     {
         SessionManager sm = new SessionManager();
         public ListarptClaseListaDePrecio ObtenerListasDePreciosYCostos(string where, string orderby, string clavesEmp, string clavesSuc, string clavesCuenta)

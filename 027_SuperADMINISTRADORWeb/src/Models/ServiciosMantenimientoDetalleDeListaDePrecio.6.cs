@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.ActiveRecord;
 using VelleLio.Infraestructure.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

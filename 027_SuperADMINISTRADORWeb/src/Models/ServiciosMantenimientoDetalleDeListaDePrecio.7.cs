@@ -1,6 +1,5 @@
 namespace SuperADMINISTRADOR.Web.Models {
 using VelleLio.Base.Data;
-using VelleLio.Base.Sockets;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;

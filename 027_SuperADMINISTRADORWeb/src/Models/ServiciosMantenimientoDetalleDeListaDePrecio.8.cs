@@ -5,10 +5,8 @@ namespace SuperADMINISTRADOR.Web.Models
     using System.Data;
     using System.Linq;
     using System.Web.Services;
-    using VelleLio.Base.Util;
     using VelleLio.Base.View;
     using VelleLio.Infraestructure.Core.DataInterfaces;
-    using VelleLio.Infraestructure.Core.Exceptions;
     using Spring.Context;
     using Spring.Context.Support;
     using SuperADMINISTRADOR.Core;

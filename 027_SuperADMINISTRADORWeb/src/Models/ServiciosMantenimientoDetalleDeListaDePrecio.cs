@@ -23,7 +23,6 @@ namespace SuperADMINISTRADOR.Web.Models
         ServiciosBarraBotones<MantenimientoDetalleDeListaDePrecio, int>,
         IServiciosMantenimientoDetalleDeListaDePrecio {
         private IMantenimientoDetalleDeListaDePrecioDAO _DAO;
-        SessionManager sm = new SessionManager();
 
         public ServiciosMantenimientoDetalleDeListaDePrecio(IMantenimientoDetalleDeListaDePrecioDAO dao)
             : base(dao) {

@@ -5,7 +5,6 @@ using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Xml;
 using SuperADMINISTRADOR.Core.DataInterfaces;

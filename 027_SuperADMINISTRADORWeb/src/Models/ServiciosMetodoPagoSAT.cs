@@ -9,10 +9,8 @@ using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Objects.Factory.Xml;
 using Spring.Objects.Factory;
 using System.Web;
-using Spring.Validation; 
 
 namespace SuperADMINISTRADOR.Web.Models
 {

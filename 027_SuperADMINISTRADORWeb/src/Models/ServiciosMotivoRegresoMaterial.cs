@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using Spring.Web.Support;
-using VelleLio.Infraestructure.LogicObjects;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Base.Comunes;
 using VelleLio.CFD;
-using SuperADMINISTRADOR.Web.View.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

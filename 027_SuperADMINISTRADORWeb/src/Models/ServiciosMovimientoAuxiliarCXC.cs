@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using NHibernate;
-using SuperADMINISTRADOR.Core.Validation;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.ServiceModel;
 using VelleLio.Base.View;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.NHibernate.Support;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

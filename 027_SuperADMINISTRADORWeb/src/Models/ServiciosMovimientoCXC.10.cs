@@ -8,14 +8,12 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Data;
 using System.Collections;
 using System.Data.SqlTypes;
-using Spring.Expressions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.BusinessException;
 using VelleLio.Base.Utils;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosMovimientoCXC : ServiciosBarraBotones<MovimientoCXC, Int32>, IServiciosMovimientoCXC
+    public partial class ServiciosMovimientoCXC : ServiciosBarraBotones<MovimientoCXC, Int32>, IServiciosMovimientoCXC
     {
         public IList<FacturaPorPagar> ObtenerComprobantesPendientes(int idEmp, int idSuc, int idCta, int idCte, string conn, int start = 0, int limit = 0)
         {

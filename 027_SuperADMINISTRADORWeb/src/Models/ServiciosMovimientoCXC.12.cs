@@ -1,5 +1,4 @@
 using VelleLio.Base.Data;
-using VelleLio.Base.Helpers;
 using VelleLio.CFDI.Core;
 using Ionic.Zip;
 using SuperADMINISTRADOR.Core;

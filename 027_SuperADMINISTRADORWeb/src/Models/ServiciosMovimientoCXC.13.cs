@@ -1,4 +1,3 @@
-using VelleLio.Infraestructure.Core.BusinessServices;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -8,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web;
-using VelleLio.Base.Atributos;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

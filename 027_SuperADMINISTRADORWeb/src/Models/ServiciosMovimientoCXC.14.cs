@@ -4,7 +4,6 @@ using System.Linq;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.Extensions;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 

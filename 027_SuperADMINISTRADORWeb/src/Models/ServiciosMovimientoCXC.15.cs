@@ -4,23 +4,16 @@ using System.Linq;
 using System.Text;
 using VelleLio.Base;
 using VelleLio.Base.Data;
-using VelleLio.Base.Helpers;
-using VelleLio.Base.NHibernate;
 using VelleLio.CFD;
-using VelleLio.CFD.Helpers;
-using VelleLio.Infraestructure.BusinessFacade;
 using log4net;
 using NHibernate;
 using NHibernate.Criterion;
-using NHibernate.Expression;
 using NHibernate.Linq;
 using NHibernate.Transform;
-using SuperADMINISTRADOR.BusinessRules;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.NHibernate;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

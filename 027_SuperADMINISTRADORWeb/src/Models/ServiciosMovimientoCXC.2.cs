@@ -8,13 +8,11 @@ using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Linq.Expressions;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Base.Infraestructure.DataInterfaces;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Utils;
 using Spring.Objects.Factory;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.Core.Mapeo;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

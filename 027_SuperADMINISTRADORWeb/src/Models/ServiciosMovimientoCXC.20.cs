@@ -6,7 +6,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using NHibernate.Criterion;
-using VelleLio.Infraestructure.NHibernate.Data;
 using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
 using System.Data;

@@ -7,13 +7,9 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context.Support;
 using VelleLio.Base.View;
-using Spring.Objects.Factory.Xml;
 using Spring.Context;
-using SuperADMINISTRADOR.Core.CFDI;
 using VelleLio.CFDI.Core;
-using VelleLio.Infraestructure.Core.Infraestructure;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.SAT.Catalogos;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -19,10 +19,9 @@ using System.Reflection;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosMovimientoCXC : ServiciosBarraBotones<MovimientoCXC, int>, IServiciosMovimientoCXC
+    public partial class ServiciosMovimientoCXC : ServiciosBarraBotones<MovimientoCXC, int>, IServiciosMovimientoCXC
     {
         private readonly IMovimientoCXCDAO _DAO;
-        private VelleLio.Base.View.SessionManager sm;
         #region Grabar movimiento
         public MovimientoCXC SaveSL(MovimientoCXC objMovCXC)
         {

@@ -4,14 +4,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Dynamic;
 using System.Linq;
-using System.Linq.Dynamic;
-using VelleLio.Base.Exceptions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using NHibernate.Exceptions;
 using NHibernate.Criterion;
 using System.Linq.Expressions;
-using VelleLio.Base.Util;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
@@ -20,9 +17,6 @@ using System.Xml.Serialization;
 using System.Web.Configuration;
 using System.Net.Mail;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Core.Entities;
-using SuperADMINISTRADOR.Core.Enumeradores;
-using SuperADMINISTRADOR.Core.Enumeradores.Conciliacion;
 using System.Data.SqlClient;
 
 namespace SuperADMINISTRADOR.Web.Models {

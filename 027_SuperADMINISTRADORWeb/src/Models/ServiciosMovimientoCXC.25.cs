@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Spring.Validation;
-using VelleLio.Infraestructure.Core.Base.ServicesClasses;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using System.Collections;

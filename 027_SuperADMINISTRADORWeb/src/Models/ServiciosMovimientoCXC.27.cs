@@ -14,30 +14,19 @@ using Spring.Context.Support;
 using VelleLio.Base;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
-using VelleLio.Base.Report;
-using VelleLio.Base.Comanda;
 
 using VelleLio.Infraestructure;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
-using VelleLio.CFD.v13;
-using VelleLio.CFD.v13.XML;
-using VelleLio.CFD.v13.Generador;
-using VelleLio.CFD.v13.ComercioExt;
-using VelleLio.CFD.v13.Impuestos;
 
-using VelleLio.CFD.v13.Pagos10;
 
 using Bytescout.XLS;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Promociones;
-using SuperADMINISTRADOR.Core.Compras.ConPromociones;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using ADMUN = SuperADMINISTRADOR.Core.MDADMINISTRADOR;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -5,7 +5,6 @@ using System.Text;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Web.Models;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
@@ -14,7 +13,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.View;
 using VelleLio.Base;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.LogErrores.BusinessInterfaces;
 using System.Data.SqlClient;
 
 

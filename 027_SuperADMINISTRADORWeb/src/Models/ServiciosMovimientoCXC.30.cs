@@ -10,7 +10,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
 using System;
-using SuperADMINISTRADOR.Core.Busquedas;
 using Spring.Objects.Factory;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -4,22 +4,15 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Extensions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context.Support;
-using VelleLio.Utilities;
 using Spring.Objects.Factory;
 using System.Data.OleDb;
-using SuperADMINISTRADOR.Core.Interfaces;
 using VelleLio.Base.Data;
 using log4net;
 using System.Web.Mvc;
 using System.Security.Authentication.ExtendedProtection;
-using SuperADMINISTRADOR.Core.Exceptions;
-using VelleLio.Infraestructure.Huellas.DataAccess;
 
-using VelleLio.Base.EntityAccess;
-using VelleLio.CFDI.Core.Constants;
 using SuperADMINISTRADOR.Validation;
 
 namespace SuperADMINISTRADOR.Web.Models

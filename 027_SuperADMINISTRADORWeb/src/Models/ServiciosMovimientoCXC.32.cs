@@ -1,16 +1,12 @@
 using System.Collections.Concurrent;
 using System.Web;
-using VelleLio.Infraestructure.BaseDatos.NHibernate;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using NHibernate.Criterion;
 using NHibernate.Transform;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Util;
 using NHibernate.Linq;
-using SuperADMINISTRADOR.Core.Type;
-using SuperADMINISTRADOR.Web.Util;
 using System.Web.SessionState;
 using System.Web.UI.WebControls;
 

@@ -1,11 +1,8 @@
 using VelleLio.Base;
 using VelleLio.CFD;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.BaseServices;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DataAccessInterfaces;
 using SuperADMINISTRADOR.Validation;
-using SuperADMINISTRADOR.Core.CoreDomain.CoreDomainImpl;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
 

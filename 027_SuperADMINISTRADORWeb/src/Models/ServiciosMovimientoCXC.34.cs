@@ -8,14 +8,11 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Web.Mvc.Ajax;
 using NHibernate.Criterion;
 using VelleLio.Infraestructure;
-using VelleLio.Reports;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Logic;
-using SuperADMINISTRADOR.Core.Reports;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosMovimientoCXC : ServiciosBarraBotones<MovimientoCXC, int>, IServiciosMovimientoCXC
+    public partial class ServiciosMovimientoCXC : ServiciosBarraBotones<MovimientoCXC, int>, IServiciosMovimientoCXC
     {        
 
         

@@ -4,9 +4,7 @@ using System.Linq;
 using SuperADMINISTRADOR.Core;
 using System.Web;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.DAOInterface;
 using VelleLio.Infraestructure; 
-using SuperADMINISTRADOR.DAO;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -12,8 +12,6 @@ using Spring.Context.Support;
 
 using Spring.Objects.Factory;
 using Spring.Context;
-using SuperADMINISTRADOR.Web.Controllers.Support;
-using MvcJAPI.Core.Services;
 using System.Web.Mvc;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;

@@ -10,7 +10,6 @@ using System.Text;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Core.ChangeTrackingInterfaces;
-using Spring.Aop.Framework;
-using Spring.Aop;
-using Spring.Reflection.Dynamic;
 using System.Dynamic;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -18,7 +14,6 @@ using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Web.Models;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Utils;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -8,7 +8,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
-using Spring.Validation;
 using System.Collections;
 using Spring.Context.Support;
 using Spring.Objects.Factory;

@@ -5,7 +5,6 @@ using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.CFDI.Core.Complemento;
 using SuperADMINISTRADOR.Retenciones.Core;
 using SuperADMINISTRADOR.Validation;
 using System;

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VelleLio.Infraestructure.Core.BusinessObjects;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 
 using System.Text;
 using System.Web;
-using VelleLio.Infraestructure.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

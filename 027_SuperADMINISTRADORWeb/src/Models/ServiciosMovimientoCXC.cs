@@ -13,7 +13,6 @@ namespace SuperADMINISTRADOR.Web.Models
         /// Readonly, so these three data-access dependencies are set only during construction and
         /// are never replaced afterwards; each instance keeps the same DAOs.
         /// </summary>
-        private readonly IMovimientoCXCDAO _DAO;
         private readonly IClienteDAO _DAOCliente;
         private readonly IAcumuladoCXCDAO _DAOAcumulado;
     }

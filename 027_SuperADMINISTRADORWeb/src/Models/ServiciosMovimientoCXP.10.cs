@@ -1,7 +1,6 @@
 using VelleLio.Infraestructure.Services;
 using Microsoft.SqlServer.Server;
 using NHibernate;
-using NHibernate.Expression;
 using NHibernate.Metadata;
 using NHibernate.Type;
 using Spring.Context;
@@ -9,7 +8,6 @@ using Spring.Context.Support;
 using Spring.Transaction.Interceptor;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DTOs.PolizasMasiva;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 #if !__MonoCS__
 using Bytescout.XLS;
-using Common.Logging;
 using SuperADMINISTRADOR.Validation;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Contabilidad;
@@ -17,13 +16,11 @@ using System.Text;
 using System.Collections;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using SuperADMINISTRADOR.Web.Utilities.Mails;
 using SuperADMINISTRADOR.Web.Controllers;
 using SuperADMINISTRADOR.Web.Models;
 using VelleLio.Infraestructure;
 using VelleLio.Infraestructure.Core;
 using NHibernate;
-using VelleLio.StrToObjects;
 using VelleLio.Base;
 using SuperADMINISTRADOR.Core;
 using Spring.Transaction.Interceptor;
@@ -33,21 +30,12 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Web.Security;
 using Spring.Context;
 using System.Security.Cryptography;
-using SuperADMINISTRADOR.Web.Models.CFDi32;
 using VelleLio.CFDI.Core;
-using SuperADMINISTRADOR.Web.Models.CFDi32.Services;
-using SuperADMINISTRADOR.Web.Models.FacturacionControls;
 using ExcelDataReader;
 using ClosedXML.Excel;
-using SuperADMINISTRADOR.Validation.Core;
-using SuperADMINISTRADOR.Web.Models.CFDi32.Enums;
-using SuperADMINISTRADOR.Validation.Xsd;
 using System.Diagnostics.Eventing.Reader;
 using System.Drawing.Imaging;
 using TipoCambio = SuperADMINISTRADOR.Contabilidad.TipoCambio;
-using SuperADMINISTRADOR.Web.WebSockets;
-using SuperADMINISTRADOR.Collections.Extensions;
-using static SuperADMINISTRADOR.Collections.Extensions.GenericListExtensions;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.ClassWraper;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Text;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using VelleLio.Infraestructure.DataInterfaces;
-using VelleLio.Infraestructure.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
@@ -18,12 +16,10 @@ using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using System.IO;
 using System.Web;
-using VelleLio.Base.Util;
 using System.Xml.Schema;
 
 
 
-using VelleLio.CFD.CFD3;
 using VelleLio.CFD;
 
 
@@ -34,7 +30,6 @@ using VelleLio.Base.View;
 
 
 
-using SuperADMINISTRADOR.Core.Helper;
 
 using Ionic.Zip;
 

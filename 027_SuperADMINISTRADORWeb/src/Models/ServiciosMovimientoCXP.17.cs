@@ -4,14 +4,11 @@ namespace SuperADMINISTRADOR.Web.Models {
     using System.Linq;
     using System.Data;
 
-    using VelleLio.Infraestructure.Base.Impl;
-    using VelleLio.Infraestructure.Base.BusinessInterfaces;
     using System.Collections;
     using System.Data.SqlClient;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
-    using SuperADMINISTRADOR.Base.Enums;
 
     public partial class ServiciosMovimientoCXP : ServiciosBarraBotones<MovimientoCXP, int>, IServiciosMovimientoCXP {
 

@@ -9,7 +9,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Data;
-using VelleLio.Base.Exceptions;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
@@ -19,7 +18,6 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 using SuperADMINISTRADOR.Contabilidad;
 using VelleLio.Infraestructure;
-using VelleLio.Base.Access.Token;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

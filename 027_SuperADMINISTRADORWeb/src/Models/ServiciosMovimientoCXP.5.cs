@@ -6,13 +6,11 @@ using log4net;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.Exceptions;
 using Spring.Context;
 using Spring.Context.Support;
 

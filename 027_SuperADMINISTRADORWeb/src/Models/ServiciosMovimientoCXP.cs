@@ -1,18 +1,10 @@
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.BusinessLogic;
-using VelleLio.Infraestructure.Core.BusinessResources;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base;
-using VelleLio.Base.Web;
-using SuperADMINISTRADOR.Web.Models.ViewModel.Clases;
-using SuperADMINISTRADOR.Web.INITIALIZATION;
 using Bytescout.XLS;
 using System.Transactions;
-using SuperADMINISTRADOR.Core.DataResources;
-using VelleLio.Base.Web.Servicios;
-using VelleLio.Base.Web.Models;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

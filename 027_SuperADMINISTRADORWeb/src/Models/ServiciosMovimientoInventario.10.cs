@@ -8,9 +8,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Services;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.View;
-using VelleLio.Base.Sockets;
-using SuperADMINISTRADOR.Web.Resources;
-using SuperADMINISTRADOR.Web.Util;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base.Utils;
 

@@ -8,10 +8,7 @@ using System.Text.RegularExpressions;
 using System.Web;
 
 using VelleLio.Base;
-using VelleLio.Base.Converters;
 using VelleLio.Base.Data;
-using VelleLio.Base.Exceptions;
-using VelleLio.Base.Validators;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure;
 using VelleLio.Infraestructure.Core;

@@ -15,8 +15,6 @@ using System.Xml.Linq;
 using System.ServiceModel;
 using System.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Models.FacturacionElectronica.TelvirenProxyFacturacionDocumentosTimbradoV2;
-using SuperADMINISTRADOR.Web.Models.FacturacionElectronica;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,11 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VelleLio.Base.DTO;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.DataInterfaces;
-using VelleLio.Infraestructure.DataModels;
-using VelleLio.Infraestructure.DataModels.Filters;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Collections;
 using VelleLio.Base.View;
-using VelleLio.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

@@ -8,14 +8,8 @@ using System.IO;
 using System.Web.Mvc;
 
 using log4net;
-using SuperAdministrador.Validation;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Enumerados;
-using SuperADMINISTRADOR.Web.Filters;
-using VelleLio.Core.Entities;
-using VelleLio.Infraestructure.Utilities;
-using VelleLio.Infraestructure.Services.Utilities;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Bytescout.XLS;
 using Bytescout.XLS.Constants;

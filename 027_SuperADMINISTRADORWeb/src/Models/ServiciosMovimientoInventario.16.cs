@@ -10,8 +10,6 @@ using Spring.Context;
 using VelleLio.Infraestructure.Core;
 using Spring.Context.Support;
 using System.Text;
-using SuperADMINISTRADOR.Core.Contabilidad;
-using SuperADMINISTRADOR.Core.Contabilidad.BusinessInterfaces;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using System.Data;

@@ -6,17 +6,12 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Data;
 using NHibernate;
-using NHibernate.Expression;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Impl.Services;
-using VelleLio.Infraestructure.Impl.CompositeObjects;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Web.Extensions;
-using SuperADMINISTRADOR.Web.ViewModels;
 using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -19,7 +19,6 @@ namespace SuperADMINISTRADOR.Web.Models
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
     using VelleLio.Base.Excepciones;
-    using VelleLio.Infraestructure.Core.Validaciones;
     using VelleLio.Base.Data;
     using VelleLio.Base.View;
 

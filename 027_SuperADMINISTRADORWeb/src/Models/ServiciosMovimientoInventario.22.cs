@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using VelleLio.Base.Data;
-using VelleLio.Base.Util;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Common.ExceptionHandling;
-using VelleLio.Base.Specification;
 using Spring.Context;
 using Spring.Context.Support;
 

@@ -10,7 +10,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Web.Helper;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Validation;
@@ -19,7 +18,7 @@ namespace SuperADMINISTRADOR.Web.Models
     public partial class ServiciosMovimientoInventario : ServiciosBarraBotones<MovimientoInventario, int>, IServiciosMovimientoInventario
     {
         private readonly IMovimientoInventarioDAO _DAO;
-        SessionManager sm;
+        SessionManager sm = new SessionManager();
 
         /// <summary>
         /// Loads one non-cancelled movement with its detail lines, ordered by orden, from the

@@ -9,15 +9,12 @@ using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Base.Data.NHibernateDataAccess;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 
 using System.Text;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.Data;
-using VelleLio.Base.Exceptions;
 using NHibernate;
 using NHibernate.Criterion;
 using VelleLio.Base.View;

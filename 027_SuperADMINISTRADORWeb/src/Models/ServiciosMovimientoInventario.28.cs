@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NHibernate;
-using NHibernate.Expression;
 using VelleLio.Infraestructure.Services;
 using System.Text;
 using VelleLio.Base.View;

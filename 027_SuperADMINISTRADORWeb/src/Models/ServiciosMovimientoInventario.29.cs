@@ -18,12 +18,9 @@ using NHibernate.Type;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Models.ViewModel;
-using Criterions = VelleLio.Infraestructure.Core.Criterions;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.Exceptions;
 using System.Linq;
 
 #endregion

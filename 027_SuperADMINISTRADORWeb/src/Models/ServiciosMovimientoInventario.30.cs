@@ -15,8 +15,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using System.Data;
 using System.Data.SqlClient;
-using VelleLio.Base.Utility;
-using SuperADMINISTRADOR.Core.DTO;
 using NHibernate;
 using SuperADMINISTRADOR.Web.Reports;
 using VelleLio.Base.View;

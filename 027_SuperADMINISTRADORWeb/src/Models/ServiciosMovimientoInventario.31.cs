@@ -11,9 +11,7 @@ using VelleLio.Base.Data;
 using System.Data.SqlClient;
 using System.Transactions;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.DTO;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Classes;
 
 namespace SuperADMINISTRADOR.Web.Models {
     public partial class ServiciosMovimientoInventario : ServiciosBarraBotones<MovimientoInventario, int>,

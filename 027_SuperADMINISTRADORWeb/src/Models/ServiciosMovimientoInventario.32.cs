@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Linq;
 
-using Common.Logging;
 
 using System.Data;
 using System.Data.SqlClient;
@@ -13,12 +12,7 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Transaction;
 using Spring.Transaction.Interceptor;
 
-using VelleLio.Base.Core.Enums;
-using VelleLio.Base.Core.Errors;
-using VelleLio.Base.Core.Exceptions;
 using VelleLio.Base.Data;
-using VelleLio.Base.Core.Session;
-using VelleLio.Base.Data.Validation;
 
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 

@@ -5,25 +5,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web.Mvc;
-using VelleLio.Base.Constants;
 using VelleLio.CFD;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Models.GeneradorPoliza.ConceptosPoliza;
-using SuperADMINISTRADOR.Core.Contabilidad;
-using VelleLio.Infraestructure.Core.DataAccess;
-using VelleLio.Infraestructure.Core.Repository;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Web.Models.Busquedas;
 using NHibernate.Linq;
 using System.Data;
 using VelleLio.Base.View;
-using VelleLio.Infraestructure.Authorization.DataAccess;
 using System.Linq.Expressions;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
-using SuperADMINISTRADOR.Web.Models.TecnologiaDatos;
 using System.Data.SqlClient;
 
 #endregion

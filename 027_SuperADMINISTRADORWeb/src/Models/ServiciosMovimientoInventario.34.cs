@@ -6,32 +6,21 @@ using System.Transactions;
 using System.Data;
 using Spring.Transaction.Interceptor;
 using Spring.Transaction;
-using SuperADMINISTRADOR.Base.Exceptions;
 using log4net;
 using System.ServiceModel.Security;
-using VelleLio.Provider.SAT;
 using System.Data.SqlClient;
 using NHibernate.Criterion;
 using NHibernate;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.DBAccess;
-using VelleLio.Validation;
-using VelleLio.Validation.Rules;
 using System.Data.SqlTypes;
 using NHibernate.Impl;
 using Spring.Context;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.DAO;
-using SuperADMINISTRADOR.DAO;
-using VelleLio.Validation.CoreRules;
-using VelleLio.Validation.EntityRules;
 using VelleLio.Base.Data;
 using Spring.Context.Support;
 using Spring.Stereotype;
-using SuperADMINISTRADOR.Core.ReportesParams;
 using VelleLio.CFD;
-using VelleLio.BD;
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosMovimientoInventario : ServiciosBarraBotones<MovimientoInventario, int>, IServiciosMovimientoInventario
@@ -464,13 +453,6 @@ namespace SuperADMINISTRADOR.Web.Models
             }
 
             return _lkpc;
-        }
-
-        private static string EscaparTextoSql(string valor)
-        {
-            // Doubling single quotes keeps the value inside its SQL string literal. Null comes
-            // back as null.
-            return valor == null ? null : valor.Replace("'", "''");
         }
 
         /// <summary>

@@ -2,20 +2,16 @@ using System.Web;
 using System.Web.Mvc;
 using System.Xml.Xsl;
 using VelleLio.Base.Data;
-using VelleLio.Base.Reglas;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.Utilerias;
 using NHibernate;
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Web.Utilerias.Excel;
 using ClosedXML.Excel;
 
 

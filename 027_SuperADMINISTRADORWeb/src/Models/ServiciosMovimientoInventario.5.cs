@@ -4,28 +4,19 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using VelleLio.Base.Excepciones;
-using VelleLio.Infraestructure.Util;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Web.Results;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Web.Mvc;
-using VelleLio.Infraestructure.Web.Models;
 using System.Data.SqlClient;
 using System.Data;
 using System.ServiceModel;
-using SuperADMINISTRADOR.Web.Contract;
-using SuperADMINISTRADOR.Validation.Utils;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.Core.Specification;
-using VelleLio.Infraestructure.View.Business;
 using SuperADMINISTRADOR.Validation;
 using VelleLio.Base.View;
-using VelleLio.Base.ActiveReports;
 
 
 

@@ -8,7 +8,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Models.QueryModel;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;

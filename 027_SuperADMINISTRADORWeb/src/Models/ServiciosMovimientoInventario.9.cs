@@ -10,7 +10,6 @@ namespace SuperADMINISTRADOR.Web.Models
     using System.Web.Configuration;
     using log4net;
     using Spring.Transaction;
-    using Spring.Transaction.Support;
     using Spring.Context;
     using Spring.Context.Support;
     
@@ -20,17 +19,8 @@ namespace SuperADMINISTRADOR.Web.Models
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
-    using VelleLio.Infraestructure.Criterion;
-    using VelleLio.Base.Model;
-    using VelleLio.Base.Util;
-    using VelleLio.Base.Validation;
     using VelleLio.Base.Data;
-    using SuperADMINISTRADOR.CFD;
     using SuperADMINISTRADOR.Contabilidad;
-    using SuperADMINISTRADOR.Module.Script;
-    using SuperADMINISTRADOR.HelperEstandar;
-    using SuperADMINISTRADOR.Core.Helpers;
-    using SuperADMINISTRADOR.Core.Helpers.GeneradorPolizasSat;
 
     /// <summary>
     ///   Servicios para el mantenimiento de la capa lógica de la entidad MovimientoInventario

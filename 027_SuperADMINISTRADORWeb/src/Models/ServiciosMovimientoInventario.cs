@@ -21,9 +21,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// Holds the movements left unchanged; it is shared by every Save on this instance.
         /// </summary>
         protected IList<string> _movimientoSinModificar = new List<string>();
-        private readonly IMovimientoInventarioDAO _DAO;
         private PermisoEmpresa PermisoEmpresa = new PermisoEmpresa ();
-        private SessionManager sm = new SessionManager();
         protected DateTime currentProcess = DateTime.Now;
         public ServiciosMovimientoInventario(IMovimientoInventarioDAO dao)
             : base(dao)

@@ -5,16 +5,13 @@ using System.Linq;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
-using VelleLio.Core.Exceptions;
 using VelleLio.Base.View;
-using VelleLio.Base.Core.Exceptions;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Data;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Exceptions;
 using Spring.Context;
 using Spring.Context.Support;
 using System.Data;
@@ -29,7 +26,6 @@ using Bytescout.XLS;
 using System.ServiceModel.Description;
 using System.Security.Cryptography.X509Certificates;
 using System.Web;
-using SuperADMINISTRADOR.Web.Intranet.PagosCXP;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -15,13 +15,10 @@ using System.Web;
 using VelleLio.Base.View;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.ClasesComplemento.SPEI;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Core.TimbradoEnriquecimiento;
 using System.Xml.Serialization;
 using VelleLio.Base;
 using System.Data;
-using SuperADMINISTRADOR.Core.DTO;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

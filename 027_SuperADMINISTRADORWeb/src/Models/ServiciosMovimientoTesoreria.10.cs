@@ -12,7 +12,6 @@ using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

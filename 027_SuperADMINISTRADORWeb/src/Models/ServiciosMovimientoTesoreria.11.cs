@@ -8,7 +8,6 @@ using System.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using Spring.Context;
-using SuperADMINISTRADOR.Web.ExceptionTypes;
 using VelleLio.Infraestructure;
 using VelleLio.Base.Utils;
 using System.Collections;

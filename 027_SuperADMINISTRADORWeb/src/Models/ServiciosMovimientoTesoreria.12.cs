@@ -12,20 +12,12 @@ namespace SuperADMINISTRADOR.Web.Models
     using VelleLio.Base.View;
     using VelleLio.Infraestructure.Core;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
-    using VelleLio.Infraestructure.Core.Exceptions;
-    using VelleLio.Infraestructure.Core.Xml;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
-    using SuperADMINISTRADOR.Core.Problems;
-    using SuperADMINISTRADOR.Core.Reportes;
-    using SuperADMINISTRADOR.Core.Tool;
-    using SuperADMINISTRADOR.Retenciones.Retenedor;
     using Spring.Context;
     using Spring.Context.Support;
     using Spring.Objects.Factory;
-    using SuperADMINISTRADOR.Contabilidad.DescargaMasivaCFDI;
     using System.Web.Script.Serialization;
-    using SuperADMINISTRADOR.Core.Vistas;
 
     public partial class ServiciosMovimientoTesoreria : ServiciosBarraBotones
     <MovimientoTesoreria, int>,

@@ -1,6 +1,5 @@
 using System;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Base.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 

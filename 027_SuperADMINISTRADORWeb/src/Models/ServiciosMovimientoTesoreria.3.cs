@@ -5,7 +5,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.View;
 using VelleLio;
 using VelleLio.Base.Data;
-using VelleLio.Base.RetryPolicies;
 using System.Linq;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Security;

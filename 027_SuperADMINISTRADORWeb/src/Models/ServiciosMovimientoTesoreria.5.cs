@@ -12,14 +12,10 @@ using NHibernate;
 using NHibernate.Criterion;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.Core.View;
-using VelleLio.Infraestructure.Core.Data;
 using SuperADMINISTRADOR.Core;
 using System.Text;
-using VelleLio.Contabilidad.Repository.Data;
 using Spring.Context;
 using SuperADMINISTRADOR.Data;
-using SuperADMINISTRADOR.Data.Conciliacion;
 
 
 namespace SuperADMINISTRADOR.Web.Models

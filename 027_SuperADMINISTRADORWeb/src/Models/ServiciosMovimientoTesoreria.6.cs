@@ -1,7 +1,6 @@
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using NHibernate;
-using NHibernate.Expression;
 using VelleLio.Base.Data;
 using System;
 using System.Collections.Generic;
@@ -15,14 +14,11 @@ using System.Data.OleDb;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
-using SuperADMINISTRADOR.Web.Infraestructure;
 using System.Web.Hosting;
 using Bytescout.XLS;
 using SuperADMINISTRADOR.Web.Models;
 using VelleLio.Base;
-using VelleLio.Base.InfraestructureCore;
 using VelleLio.Base.View;
-using VelleLio.Base.DataSetReportes;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

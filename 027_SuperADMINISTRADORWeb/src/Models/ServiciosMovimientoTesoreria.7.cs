@@ -11,30 +11,9 @@ using Bytescout.XLS;
 using System.Net.Mail;
 
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Web.Utils;
-using SuperADMINISTRADOR.Web.Reportes;
-using SuperADMINISTRADOR.Web.Helpers;
-using SuperADMINISTRADOR.Web.Reportes.Requisiciones;
-using SuperADMINISTRADOR.Web.Reportes.OrdenesCompra;
-using SuperADMINISTRADOR.Web.Reportes.OrdenesTrabajo;
-using SuperADMINISTRADOR.Web.Reportes.Facturas;
-using SuperADMINISTRADOR.Web.Reportes.Ventas;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Web.Reportes.Cotizaciones;
-using SuperADMINISTRADOR.PdfExport;
-using SuperADMINISTRADOR.Web.Reportes.Gastos;
-using SuperADMINISTRADOR.Web.Reportes.ExportarExcel.Reportes.CFD;
-using SuperADMINISTRADOR.Web.Reportes.Vouchers;
 
-using VelleLio.Infraestructure.Core.Controllers;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Controllers.ControlBuilder.TableMaintainer;
-using VelleLio.Infraestructure.Core.Controllers.ControlBuilder;
-using VelleLio.Infraestructure.Core.Controllers.ControlBuilder.GridReports;
-using VelleLio.Infraestructure.Core.Controllers.ControlBuilder.GridReports.DataSet;
-using VelleLio.Infraestructure.Core.Utils;
-using VelleLio.Infraestructure.Core.Controls.JS;
-using VelleLio.Infraestructure.Core.Controls;
 using VelleLio.CFDI.Core;
 using Spring.Context;
 using Spring.Context.Support;
@@ -42,21 +21,7 @@ using Spring.Context.Support;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Cfd.Cfdi;
-using VelleLio.Base.Cfd.Cfdi.Nodes;
-using VelleLio.Base.Cfd.Cfdi.Nodes.Enums;
-using VelleLio.Base.Cfd.FacturaCliente;
-using VelleLio.Base.Cfd.FacturaProveedor;
-using VelleLio.Base.Cfd.GastosInformacion;
-using VelleLio.Base.Cfd.Cfdi.Validators;
-using VelleLio.Base.Cfd.Cfdi.Validators.Enums;
 using log4net;
-using VelleLio.Base.Cfd.Cfdi.Utils;
-using VelleLio.Base.Localization;
-using VelleLio.Base.Localization.Messages;
-using VelleLio.Base.Cfd.ValeBoveda;
-using VelleLio.Base.Cfd.Exceptions;
-using VelleLio.Base.Configuration;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -5,12 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using System.Linq.Dynamic;
 using System.Data.SqlClient;
 
 
 using SuperADMINISTRADOR.Validation;
-using Spring.Validation;
 using Spring.Context;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
@@ -21,15 +19,11 @@ using VelleLio.Base.Data;
 using VelleLio.Base;
 using VelleLio.Base.View;
 using VelleLio.Base.Security;
-using VelleLio.Base.Reports;
 using Spring.Context.Support;
-using VelleLio.Base.Mensajeria;
 using NHibernate;
-using NHibernate.Expression;
 using System.Web.UI.WebControls;
 
 
-using ActiveReports.Design.Data.Parameters;
 #endregion
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -6,7 +6,6 @@ using NHibernate;
 using NHibernate.SqlCommand;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Expressions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System;

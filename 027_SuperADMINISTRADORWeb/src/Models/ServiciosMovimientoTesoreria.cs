@@ -5,16 +5,13 @@ using NHibernate;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Base.Core;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.Global;
 using VelleLio.Base.View;
 using System.Data;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Base.Exceptions;
 using System.Data.SqlClient;
 
 namespace SuperADMINISTRADOR.Web.Models
@@ -97,15 +94,6 @@ where  tipo = 2 and cb.abono != 0 ";
                 default:
                     return string.Empty;
             }
-        }
-
-        private static string EscaparTextoSql(string valor)
-        {
-            if (valor == null)
-            {
-                return null;
-            }
-            return valor.Replace("'", "''");
         }
         
         public IList<ConciliacionBancaria> ObtenerMovimientosDelPeriodoConciliados(int idEmp, int idSuc, int idCuenTeso, int idSerie, string fechaInicio, string fechaFin, int tipo, bool NoMostrarTooltip)

@@ -5,16 +5,12 @@ using ClosedXML.Excel;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.DataAccessLayer.UnitsOfWork;
 using System.Collections.Generic;
-using VelleLio.Base.DataAccessLayer.Domain;
 using Bytescout.XLS;
 using System.Linq;
-using VelleLio.Base.DataAccessLayer.Persistence;
 using System.IO;
 using SuperADMINISTRADOR.Web.Models;
 using Spring.Context;
-using Spring.Web.Mvc;
 using Spring.Context.Support;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Sockets;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;

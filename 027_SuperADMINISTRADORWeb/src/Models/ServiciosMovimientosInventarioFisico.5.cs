@@ -17,8 +17,6 @@ using VelleLio.Infraestructure.Services;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
-using VelleLio.GarrezaFacturacion.Data;
-using SuperADMINISTRADOR.Web.Resources;
 using VelleLio.Base;
 using VelleLio.CFD;
 using SuperADMINISTRADOR.Contabilidad;

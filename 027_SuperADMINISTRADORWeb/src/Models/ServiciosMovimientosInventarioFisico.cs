@@ -1,23 +1,17 @@
+using SuperADMINISTRADOR.Core.DataInterfaces;
 using System;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
-using VelleLio.Base.Web;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.BusinessServices;
-using VelleLio.Infraestructure.Core.DataAccessInterfaces;
-using VelleLio.Infraestructure.Root;
 using NHibernate;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System.Collections.Generic;
-using SuperADMINISTRADOR.Core.DataAccessInterfaces;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Web.Models.DataAccessObjects;
 using System.Data;
 using ClosedXML.Excel;
-using SuperADMINISTRADOR.Core.DataAccessObjects;
 using System.Data.SqlClient;
 using SuperADMINISTRADOR.Web.Controllers;
 
@@ -26,6 +20,18 @@ namespace SuperADMINISTRADOR.Web.Models
     public partial class ServiciosMovimientosInventarioFisico : ServiciosBarraBotones<MovimientosInventarioFisico, long>,
                                                IServiciosMovimientosInventarioFisico
     {
+        private readonly IMovimientosInventarioFisicoDAO _DAO;
+
+        public ServiciosMovimientosInventarioFisico(IMovimientosInventarioFisicoDAO dao) : base(dao)
+        {
+            _DAO = dao;
+        }
+
+        public NHibernate.IStatelessSession OpenStatelessSession()
+        {
+            return _DAO.OpenStatelessSession();
+        }
+
         /// <summary>
         /// Builds one verification row per counted detail from the DAO, then optionally appends
         /// stocked items nobody counted. fInicio and fFin must parse as dates, and linea and

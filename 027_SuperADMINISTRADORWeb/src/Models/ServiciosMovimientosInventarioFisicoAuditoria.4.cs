@@ -4,14 +4,11 @@ using System.Data;
 using System.Text;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Exceptions;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Business;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Validation;
-using SuperADMINISTRADOR.Core.Exceptions;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

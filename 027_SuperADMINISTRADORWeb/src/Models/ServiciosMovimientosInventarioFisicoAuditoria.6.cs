@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using VelleLio.Infraestructure.BusinessServices;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 

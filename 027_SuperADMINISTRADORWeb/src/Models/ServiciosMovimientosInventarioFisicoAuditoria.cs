@@ -1,11 +1,8 @@
-using VelleLio.Base.Exceptions;
 using VelleLio.Base.View;
-using VelleLio.Infraestructure.Base.ReportObject;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Facade;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,10 +13,8 @@ using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using System.Data.SqlClient;
-using VelleLio.Base.Mail;
 using System.Web.Configuration;
 using HtmlAgilityPack;
-using SuperADMINISTRADOR.Core.BusinessServices;
 using System.Web.UI.WebControls;
 using System.Web;
 

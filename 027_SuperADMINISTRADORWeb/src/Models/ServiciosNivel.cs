@@ -4,13 +4,9 @@ using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.BusinessAspects;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.Utils;
-using VelleLio.Base.Utils.Business;
-using VelleLio.Base.Utils.Exceptions;
 using System.Reflection;
-using VelleLio.Base.Utils.Utils;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,7 +3,6 @@ using System.Web;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using Spring.Transaction.Support;
 using Spring.Transaction;
 using Spring.Transaction.Interceptor;
 

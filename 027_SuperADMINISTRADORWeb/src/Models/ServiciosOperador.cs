@@ -3,8 +3,6 @@ using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Authorization;
-using SuperADMINISTRADOR.Core.Exceptions;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Collections;
 

@@ -12,10 +12,7 @@ using System.IO;
 using System.Data.SqlClient;
 
 using VelleLio.Base.Utils;
-using VelleLio.Base.Exceptions;
-using VelleLio.Base.Core;
 using VelleLio.Base.View;
-using VelleLio.Base.External;
 using VelleLio.Base.Data;
 
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
@@ -25,7 +22,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Base.Resources;
 
 
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using NHibernate;
-using NHibernate.Expression;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;

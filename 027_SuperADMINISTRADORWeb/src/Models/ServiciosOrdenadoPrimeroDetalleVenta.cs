@@ -19,14 +19,10 @@ namespace SuperADMINISTRADOR.Web.Models
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Core.DataClasses;
 
     using Spring.Context;
     using Spring.Context.Support;
-    using Spring.Expressions;
-    using Spring.Aop;
     using Spring.Objects.Factory;
-    using Spring.Core.TypeResolution;
 
     /// <summary>
     /// Service for sales-report ordering rows. The plain members delegate to the SL versions, so

@@ -9,7 +9,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Usuarios;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -16,16 +16,9 @@ using DataDynamics.ActiveReports;
 using VelleLio.Base.Utils;
 using System.IO;
 using System.Data;
-using SuperADMINISTRADOR.Web.SuperadminWS;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.Web.VelleLioPACWS;
 using VelleLio.Base.Excepciones;
-using DataDynamics.ActiveReports.Export.Html;
-using DataDynamics.ActiveReports.Export.Excel;
 using DataDynamics.ActiveReports.Export.Pdf;
-using SuperADMINISTRADOR.Web.Modules;
-using VelleLio.Base.Interfaces;
-using SuperADMINISTRADOR.Web.Utils;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -15,7 +15,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 
 using Spring.Context.Support;
 
-using SuperADMINISTRADOR.Web.Util;
 
 using System.Data;
 using System.Data.SqlClient;

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using Spring.Context.Support;
-using Spring.Data.NHibernate.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Business;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,7 +3,6 @@ namespace SuperADMINISTRADOR.Web.Models
     using SuperADMINISTRADOR.Core;
 	using SuperADMINISTRADOR.Core.BusinessInterfaces;
 	using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Web.ViewDataClass;
     using VelleLio.Base.View;
     using VelleLio.Base.Excepciones;
     using VelleLio.Base.Data;

@@ -1,3 +1,4 @@
+using SuperADMINISTRADOR.Core.DataInterfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +11,6 @@ using Spring.Context.Support;
 
 
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.BusinessImplementation;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 using SuperADMINISTRADOR.Core;
@@ -29,59 +29,38 @@ using System.Runtime.Serialization.Json;
 using VelleLio.Base;
 using VelleLio.CFDI;
 using VelleLio.CFDI.Core;
-using VelleLio.Service.Pac;
 using System.Net.Mail;
 using System.Data;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using VelleLio.CFD;
-using VelleLio.CFD.CFDv3;
-using VelleLio.CFD.ComercioExterior10;
-using VelleLio.CFD.ANTICIPOS10;
 using SuperADMINISTRADOR.Retenciones;
 
-using CFDIE = VelleLio.CFDI.CFDv33.Comprobante;
-using CFDIRETENCIONES = VelleLio.CFDI.Retenciones.V10.Retenciones;
-using SuperADMINISTRADOR.Web.WSTimbradoDualitySigner;
-using SuperADMINISTRADOR.Core.Dtos;
-using SuperADMINISTRADOR.Core.DTOs.InformacionExogena2016;
-using SuperADMINISTRADOR.Retenciones.Models;
-using SuperADMINISTRADOR.Core.Dtos.InformacionExogena2017;
 using ClosedXML.Excel;
 
 using System.Xml.Serialization;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Collections;
-using Bytescout.Spreadsheet;
 using HtmlAgilityPack;
-using SuperADMINISTRADOR.Web.WSSandbox;
-using SuperADMINISTRADOR.Web.WSSandbox.V33;
-using SuperADMINISTRADOR.Core.Reportes.Bancos;
-using SuperADMINISTRADOR.Core.Dtos.Facturacion;
 using SuperADMINISTRADOR.Contabilidad;
-using SuperADMINISTRADOR.Core.Dtos.OrdenesTrabajo;
-using SuperADMINISTRADOR.Contabilidad.Models;
-using SuperADMINISTRADOR.Web.Services;
 using System.ServiceModel.Channels;
-using VelleLio.ES.Entidades.Resource_Entities;
-using VelleLio.Servicios;
-using VelleLio.Base.Operaciones;
-using VelleLioDLL;
 using System.IO.Ports;
-using VelleLio.ES;
-using SuperADMINISTRADOR.Web.Models.Ics;
 using System.Reflection.Emit;
-using SuperADMINISTRADOR.Web.Views.ReportesPolizaGlobal;
-using SuperADMINISTRADOR.Core.Reportes.Administracion;
-using SuperADMINISTRADOR.Core.DTOs;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosPolizaGenerar : ServiciosBarraBotones<PolizaGenerar, int>,
                               IServiciosPolizaGenerar
     {
+        private readonly IPolizaGenerarDAO _DAO;
+
+        public ServiciosPolizaGenerar(IPolizaGenerarDAO dao) : base(dao)
+        {
+            _DAO = dao;
+        }
+
         public IList<Poliza> GenerarPolizaComisionesBancarias(rptGenerarPolizaBaseUI _parametros,rptGenerarPolizaUI _parametrosUI)
         {
 

@@ -15,7 +15,6 @@ using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base;
-using Spring.Aop;
 using Spring.Context;
 using Spring.Context.Support;
 #endregion

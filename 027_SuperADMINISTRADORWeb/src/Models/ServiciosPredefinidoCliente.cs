@@ -2,8 +2,6 @@
 
 using System.Collections.Generic;
 using System.Linq;
-using VelleLio.Infraestructure.Web;
-using InheritanceMapping;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

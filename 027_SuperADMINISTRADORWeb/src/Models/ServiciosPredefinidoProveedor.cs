@@ -7,9 +7,7 @@ using NHibernate.Dialect;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Filters;
 using Spring.Context.Support;
-using VelleLio.Infraestructure.Core.Util;
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>

@@ -11,10 +11,7 @@ using VelleLio.Base.Security;
 using NHibernate;
 using NHibernate.Criterion;
 using VelleLio.Base.Data;
-using VelleLio.LicensiaInvoiceSIR.Library.SIM.Administracion;
 using NHibernate.Transform;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.Utilerias;
-using VelleLio.Seguridad.Library.Licensiaminvoice.EntidadesNegocio.Dto.PortalAdministrativo;
 using Spring.Context;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -11,10 +11,8 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Extensions;
 using VelleLio.Base.Data;
 using System.Data;
-using VelleLio.Base.Extensions;
 using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -8,7 +8,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context.Support;
 using Spring.Context;
 using VelleLio.Base.Excepciones;
-using SuperADMINISTRADOR.Core.Helper;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

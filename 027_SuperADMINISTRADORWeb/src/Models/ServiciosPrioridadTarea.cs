@@ -6,7 +6,6 @@ using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Data;
-using VelleLio.Infraestructure.Core.Exceptions;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

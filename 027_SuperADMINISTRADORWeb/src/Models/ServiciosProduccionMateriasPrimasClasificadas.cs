@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Constants;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Excepciones;
-using SuperADMINISTRADOR.Core.Business.Exceptions.Close.Commodities;
 using System.Collections;
-using SuperADMINISTRADOR.Data.Util;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Data.Util;
 using Spring.Objects.Factory;
 
 

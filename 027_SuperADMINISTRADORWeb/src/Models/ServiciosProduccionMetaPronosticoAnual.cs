@@ -10,7 +10,6 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using System.Data;
-using VelleLio.Base.Globales;
 using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Models

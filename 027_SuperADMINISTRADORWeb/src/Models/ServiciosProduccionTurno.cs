@@ -7,7 +7,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.Core.Data;
 using System.Web;
 
 namespace SuperADMINISTRADOR.Web.Models

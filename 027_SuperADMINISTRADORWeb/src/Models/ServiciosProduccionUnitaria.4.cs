@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Extensiones;
-using VelleLio.Core.Base;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -16,9 +14,7 @@ using NHibernate.Criterion;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Data.SqlClient;
 using SuperADMINISTRADOR.Web.Controllers;
-using VelleLio.Infraestructure.Core.DataImplem;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.Helpers;
 using System;
 using Bytescout.XLS;
 using VelleLio.Infraestructure;

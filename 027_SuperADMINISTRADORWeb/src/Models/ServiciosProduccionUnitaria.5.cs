@@ -7,14 +7,12 @@ using System.Web;
 
 using VelleLio.Base.Data;
 
-using SuperADMINISTRADOR.Controllers;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using Spring.Context.Support;
 using Spring.Context;
-using Spring.Expressions;
 using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Models {
 	public partial class ServiciosProduccionUnitaria : ServiciosBarraBotones<ProduccionUnitaria, int>, 

@@ -4,18 +4,14 @@ using System.Data;
 using System.Linq;
 using System.Web;
 
-using VelleLio.Base.Util;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Base.Utils;
-using VelleLio.Base.Log;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Repository;
 using VelleLio.CFDI;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Repository;
 using NHibernate;
 using System.Text;
 

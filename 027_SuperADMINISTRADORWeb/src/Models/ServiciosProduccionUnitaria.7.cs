@@ -2,29 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Model;
 using SuperADMINISTRADOR.Core;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Transaction;
-using TiposTraspaso = SuperADMINISTRADOR.Core.Constantes.Inventario.TiposTraspaso;
-using TiposMovimiento = SuperADMINISTRADOR.Core.Constantes.TiposMovimiento;
-using ConceptosEntradaSalida = SuperADMINISTRADOR.Core.Constantes.Inventario.ConceptosEntradaSalida;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Transactions;
-using VelleLio.Base.Controller;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.Core.Utils;
 using NHibernate.Util;
-using Tools;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.ModelsCustom;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Model;
-using VelleLio.Base.Model.Helper;
 using VelleLio.Base.View;
-using ServiceModel;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -1,15 +1,13 @@
+using SuperADMINISTRADOR.Core.DataInterfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Mappers;
-using VelleLio.Base.Tools.Parameter;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.Security.BusinessInterfaces;
 using System.Net.Mail;
 using System.ServiceModel;
 using System.Data.SqlClient;
@@ -18,16 +16,21 @@ using System.Data;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Web.Models;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Core.Tools;
 using HtmlAgilityPack;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.Core.FactoryServices;
 using System.Diagnostics;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosProduccionUnitaria : ServiciosBarraBotones<ProduccionUnitaria, int>, IServiciosProduccionUnitaria
     {
+        private readonly IProduccionUnitariaDAO _DAO;
+
+        public ServiciosProduccionUnitaria(IProduccionUnitariaDAO dao) : base(dao)
+        {
+            _DAO = dao;
+        }
+
         /// <summary>
         /// Prices one production run and, when soloCalcularCostos is false, posts it: it builds a
         /// single inventory movement with component issues, the finished-good receipt and optional

@@ -4,9 +4,7 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Data.Filter;
 using System.Linq.Expressions;
-using SuperADMINISTRADOR.Core.BusinessUtilities;
 
 namespace SuperADMINISTRADOR.Web.Models {
 	/// <summary>

@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 
-using VelleLio.Infraestructure.BusinessAndDataFactory;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Data;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Web.Extensions;
-using SuperADMINISTRADOR.Web.Helpers;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

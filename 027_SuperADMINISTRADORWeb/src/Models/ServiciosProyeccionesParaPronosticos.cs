@@ -5,14 +5,12 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Web;
-using SuperADMINISTRADOR.Core.DTO;
 using Spring.Context.Support;
 using Spring.Context;
 using VelleLio.Base.Data;
 using System;
 using NHibernate;
 using VelleLio.Base.View;
-using VelleLio.Infraestructure.Core.PaginacionRegistros;
 using NHibernate.Exceptions;
 using System.Data.SqlClient;
 

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Collections;
-using Spring.Data;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure;
-using VelleLio.Infraestructure.Exceptions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -55,7 +53,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!isAuth)
             {
-                throw new VelleLioException(SuperADMINISTRADOR.Core.Mensajes.ERROR0001, 0, "");
+                throw new VelleLioException(Mensajes.ERROR0001, 0, "");
             }
 
             // The project key must be unique within company, branch and client; Empresa, Sucursal
@@ -108,7 +106,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!isAuth)
             {
-                throw new VelleLioException(SuperADMINISTRADOR.Core.Mensajes.ERROR0001, 0, "");
+                throw new VelleLioException(Mensajes.ERROR0001, 0, "");
             }
 
             // Update assumes InformacionGenerica already exists; unlike SaveSL it is not created

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Collections;
-using Spring.Data;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure;
-using VelleLio.Infraestructure.Exceptions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -60,7 +58,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!isAuth)
             {
-                throw new VelleLioException(SuperADMINISTRADOR.Core.Mensajes.ERROR0001, 0, "");
+                throw new VelleLioException(Mensajes.ERROR0001, 0, "");
             }
 
             // A record for the same project, phase and user combination counts as a duplicate;
@@ -129,7 +127,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (!isAuth)
             {
-                throw new VelleLioException(SuperADMINISTRADOR.Core.Mensajes.ERROR0001, 0, "");
+                throw new VelleLioException(Mensajes.ERROR0001, 0, "");
             }
 
             foreach (ProyectoTiempoDetalle proyectoTiempoDetalle in entity.Actividades)

@@ -6,7 +6,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Transaction.Support;
 using Spring.Transaction;
 using Spring.Transaction.Interceptor;
 

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Spring.Context.Support;
 using Spring.Context;
-using Spring.Objects.Factory.Xml;
 using Spring.Objects.Factory;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Data.Services;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Excepciones;
@@ -14,12 +12,10 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Data;
 using System.Data.SqlClient;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Web.Utils;
 using System.Web;
 using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.View;
-using ADO.net;
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.QueryDefinition;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

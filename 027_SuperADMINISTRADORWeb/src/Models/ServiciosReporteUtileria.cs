@@ -5,7 +5,6 @@ using System.Web;
 using VelleLio.Base;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Infraestructure.Core.BusinessServices;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

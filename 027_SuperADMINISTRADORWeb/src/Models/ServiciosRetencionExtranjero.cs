@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using Spring.Web.Support;
-using VelleLio.Infraestructure.LogicObjects;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.View;
@@ -10,7 +8,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Web.View.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -49,7 +46,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool acceso = ServiciosEmpresa.ValidarAcceso(Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
             if (!acceso)
             {
-                throw new VelleLio.Base.Excepciones.VelleLioException(VelleLio.Base.Comunes.Mensajes.ERROR0001,0);
+                throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001,0);
             } 
             return _DAO.Save(entity);
         }
@@ -89,7 +86,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool acceso = ServiciosEmpresa.ValidarAcceso(Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
             if (!acceso)
             {
-                throw new VelleLio.Base.Excepciones.VelleLioException(VelleLio.Base.Comunes.Mensajes.ERROR0001,0);
+                throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001,0);
             } 
             return _DAO.Update(entity);
         }

@@ -7,7 +7,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
-using VelleLio.Infraestructure.Exceptions;
 using Spring.Objects.Factory;
 using Spring.Context.Support;
 

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Filtros;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;

@@ -5,7 +5,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Logging;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;

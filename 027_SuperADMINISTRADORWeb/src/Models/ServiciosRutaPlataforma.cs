@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.Common;
 
 using NHibernate;
 using NHibernate.Transform;

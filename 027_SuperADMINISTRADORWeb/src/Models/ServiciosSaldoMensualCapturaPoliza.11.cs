@@ -7,12 +7,8 @@ using NHibernate.Criterion;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Infraestructure;
-using SuperADMINISTRADOR.Infraestructure.Exceptions;
-using SuperADMINISTRADOR.Infraestructure.Common;
 using log4net;
 using System.Net.Mail;
-using SuperADMINISTRADOR.Web.BusinessInterfaces;
 using Microsoft.CSharp;
 
 using NHibernate.Transform;

@@ -7,11 +7,9 @@ using System.Linq;
 using System.Web;
 using VelleLio.Base.View;
 using System.Data.SqlClient;
-using SuperADMINISTRADOR.Core.Extensions;
-using VelleLio.Base.Models;
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosSaldoMensualCapturaPoliza : ServiciosBarraBotones<SaldoMensualCapturaPoliza, int>, IServiciosSaldoMensualCapturaPoliza
+    public partial class ServiciosSaldoMensualCapturaPoliza : ServiciosBarraBotones<SaldoMensualCapturaPoliza, int>, IServiciosSaldoMensualCapturaPoliza
     {
         private readonly ISaldoMensualCapturaPolizaDAO _DAO;
         public List<SaldoMensualCapturaPoliza> ObtenerRelacionesAnaliticas_old(rptRelacionesAnaliticasUI _parametros)

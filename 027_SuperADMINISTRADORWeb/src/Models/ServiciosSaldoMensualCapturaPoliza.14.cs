@@ -7,8 +7,6 @@ using System.Text;
 using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
-using VelleLio.Base.Exceptions;
-using VelleLio.Infraestructure.Security.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -8,16 +8,11 @@ using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
 
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Collections;
-using VelleLio.Infraestructure.Core.Resources;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Enumerations;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Resources;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

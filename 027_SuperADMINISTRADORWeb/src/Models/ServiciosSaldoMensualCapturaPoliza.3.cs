@@ -11,9 +11,7 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DataInterfaces.Contabilidad;
 using System.Data.SqlClient;
-using Spring.Dao;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,11 +3,8 @@ using System.Linq;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Utils;
-using VelleLio.Base.Common.Utilities;
 using System.Web;
 using SuperADMINISTRADOR.Web.Models;
-using VelleLio.Base.Common.Web.Resources;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

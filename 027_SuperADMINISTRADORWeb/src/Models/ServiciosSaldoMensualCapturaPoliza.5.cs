@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using VelleLio.Base.Security.Interfaces;
 using VelleLio.Base.Data;
-using VelleLio.Base.AOP;
-using VelleLio.Base.Utils.Excel.OpenXml;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -16,23 +13,16 @@ using EntityExpr = NHibernate.Criterion.Expression;
 
 using System.Data.SqlClient;
 using NHibernate;
-using SuperADMINISTRADOR.Core.Implements;
 using System.ServiceModel;
 using System.Web;
 using VelleLio.Base.Utils;
 using System.Web.Mvc;
 using VelleLio.Base.Security;
-using DocumentFormat.OpenXml;
-using SuperADMINISTRADOR.Web.DataAccessObjects.Implements;
 
 #region Exportar Excel Open XML
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
-using CONTABILIDAD = SuperADMINISTRADOR.Contabilidad.Implements;
 #endregion
 
 using SuperADMINISTRADOR.Web.Models;
-using VelleLio.Base.Data.Extensions;
 using VelleLio.Base.View;
 #endregion
 

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Web.Mvc;
 using System.Data.SqlClient;
 using System.Xml;
-using VelleLio.Infraestructure.Support;
-using VelleLio.Infraestructure.Support.Web;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -1,5 +1,3 @@
-using VelleLio.Base.Web.Controllers;
-using VelleLio.Base.Web.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +8,6 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Base.Web.Controllers;
 using System.Web.Mvc;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
@@ -21,10 +18,8 @@ using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 
-using ActiveReports;
 
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Core.UItoEntity;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

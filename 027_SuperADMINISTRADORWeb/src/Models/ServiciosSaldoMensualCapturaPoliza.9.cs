@@ -8,15 +8,7 @@ using System.Text;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
-using VelleLio.Base.Mvc;
-using VelleLio.Base.Resources;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.Util;
-using VelleLio.Infraestructure.Reportes;
-using SuperADMINISTRADOR.Web.Models.RubroTotal;
-using SuperADMINISTRADOR.Web.Models.SaldoMensualPolizas;
-using SuperADMINISTRADOR.Web.Models.Subrubrosubtotal;
-using SuperADMINISTRADOR.Web.Models.Subsubrubro;
 using Spring.Context.Support;
 
 #endregion

@@ -21,7 +21,6 @@ namespace SuperADMINISTRADOR.Web.Models {
 
         #region "propiedades"
 
-        private readonly ISaldoMensualCapturaPolizaDAO _DAO;
         private readonly ISaldoMensualCapturaPolizaDAO _DAO_SQL;
         private List<SaldoMensualCapturaPolizaRA> _listaMovimientos;
         private List<BalanceContabilidadPresupuesto> _listBalanceContabilidadPresupuesto;

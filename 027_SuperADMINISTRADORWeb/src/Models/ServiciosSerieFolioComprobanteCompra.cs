@@ -9,7 +9,6 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Ionic.Zip;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Infraestructura;
 using SuperADMINISTRADOR.Retenciones;
 using Spring.Context.Support;
 using Spring.Objects.Factory;

@@ -18,14 +18,10 @@ namespace SuperADMINISTRADOR.Web.Models
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Core.DataClasses;
 
     using Spring.Context;
     using Spring.Context.Support;
-    using Spring.Expressions;
-    using Spring.Aop;
     using Spring.Objects.Factory;
-    using Spring.Core.TypeResolution;
 
     /// <summary>
     /// Service for vehicle services; saves look for an existing key before inserting.

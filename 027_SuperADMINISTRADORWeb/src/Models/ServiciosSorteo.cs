@@ -14,8 +14,6 @@ using System.Data.SqlClient;
 using System.Web;
 using VelleLio.Base.View;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.DataInterfaces.Impl;
-using SuperADMINISTRADOR.Contabilidad.Models.BusinessInterfaces;
 using Ionic.Zip;
 
 
@@ -43,7 +41,7 @@ namespace SuperADMINISTRADOR.Web.Models
             var ctx = ContextRegistry.GetContext();
             IServiciosEmpresa sE = (IServiciosEmpresa)ctx.GetObject("ServiciosEmpresa");
             Boolean acceso = sE.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
-            if (!acceso) { throw new VelleLioException(VelleLio.Base.Excepciones.Mensajes.ERROR0001, 0, ""); }
+            if (!acceso) { throw new VelleLioException(Mensajes.ERROR0001, 0, ""); }
         
             String[] atr = { "Clave" };
             ExisteEntidadPorClave(atr, new object[] { entity.Clave });
@@ -86,7 +84,7 @@ namespace SuperADMINISTRADOR.Web.Models
             var ctx = ContextRegistry.GetContext();
             IServiciosEmpresa sE = (IServiciosEmpresa)ctx.GetObject("ServiciosEmpresa");
             Boolean acceso = sE.ValidarAcceso(Convert.ToInt32(HttpContext.Current.Session["idEmpresa"].ToString()), 0, false);
-            if (!acceso) { throw new VelleLioException(VelleLio.Base.Excepciones.Mensajes.ERROR0001, 0, ""); }
+            if (!acceso) { throw new VelleLioException(Mensajes.ERROR0001, 0, ""); }
         
             if (entity.InformacionGenerica == null)
             {

@@ -1,11 +1,8 @@
-using VelleLio.Base.Controles;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.View;
-using VelleLio.Infraestructure.Base.BusinessBase;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Entities;
 using System;
 using System.Collections;
 using System.Collections.Generic;

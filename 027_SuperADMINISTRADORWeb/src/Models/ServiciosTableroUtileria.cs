@@ -3,7 +3,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Collections.Generic;
-using VelleLio.Base.Funciones;
 using Spring.Context.Support;
 using VelleLio.Base.Excepciones;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.Common;
 
 using NHibernate;
 using NHibernate.Transform;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Spring.Data;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
-using VelleLio.Infraestructure.Exceptions;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Data;
 using VelleLio.Base.Excepciones;

@@ -7,7 +7,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using SuperADMINISTRADOR.Core.Facturas;
 using System;
 using System.Collections.Generic;
 using System.Web;

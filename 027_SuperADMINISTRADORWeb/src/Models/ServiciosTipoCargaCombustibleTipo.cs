@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using Spring.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Base.Util;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

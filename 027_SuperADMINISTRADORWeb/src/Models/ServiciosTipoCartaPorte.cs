@@ -1,4 +1,3 @@
-using VelleLio.Infraestructure.Core.BusinessServices.Implementations;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.QueryCriteria;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

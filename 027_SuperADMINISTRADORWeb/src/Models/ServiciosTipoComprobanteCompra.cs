@@ -10,7 +10,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Data;
-using VelleLio.Base.ExceptionService;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using System;

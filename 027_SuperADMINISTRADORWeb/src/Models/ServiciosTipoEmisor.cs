@@ -2,8 +2,6 @@ namespace SuperADMINISTRADOR.Web.Models
 {
     using System;
     using System.Collections.Generic;
-    using VelleLio.Base.DataInterfaces;
-    using VelleLio.Base.DataModels;
     using VelleLio.Base.Excepciones;
     using VelleLio.Base.View;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;

@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Web;
-using VelleLio.Infraestructure.Data.Managers;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using Spring.Data.NHibernate;
-using SuperADMINISTRADOR.Core.DataImplementations;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Data.DataImplementations;
 using VelleLio.Base.Excepciones;
 using NHibernate.Criterion;
 namespace SuperADMINISTRADOR.Web.Models

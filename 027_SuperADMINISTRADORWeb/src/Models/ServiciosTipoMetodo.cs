@@ -3,7 +3,6 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Transaction.Interceptor;
-using VelleLio.Base.Buscador;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

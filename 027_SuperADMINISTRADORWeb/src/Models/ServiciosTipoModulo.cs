@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Util;
-using VelleLio.CFDI.Helpers;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -13,7 +11,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context.Support;
 
 using VelleLio.CFD;
-using SuperADMINISTRADOR.Web.Util;
 
 using VelleLio.Base.View;
 

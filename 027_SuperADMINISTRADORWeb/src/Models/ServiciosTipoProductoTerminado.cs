@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using VelleLio.Infraestructure.Data.Managers;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using Spring.Data.NHibernate;
-using SuperADMINISTRADOR.Core.DataImplementations;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Data.DataImplementations;
 using VelleLio.Base.Excepciones;
 using Spring.Context;
 using Spring.Context.Support;

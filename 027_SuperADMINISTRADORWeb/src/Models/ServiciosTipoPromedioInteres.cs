@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Web.Support;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using System.Web.Mvc;

@@ -2,7 +2,6 @@ using System;
 using SuperADMINISTRADOR.Core;
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using Spring.Collections.Generic;
 using VelleLio.Base.Excepciones;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using VelleLio.Base.View;
-using VelleLio.Infraestructure.Base.BusinessCore;
-using VelleLio.Infraestructure.Base.DataCore;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.BusinessCore;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using NHibernate.Criterion;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Transaction.Interceptor;
-using Spring.Validation;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Core.Padre.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Padre.Datos;
-using VelleLio.Infraestructure.Core.Muvis.Busquedas;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

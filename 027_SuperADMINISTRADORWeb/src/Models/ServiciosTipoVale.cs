@@ -11,12 +11,9 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using SuperADMINISTRADOR.Web;
-using ActiveReports.Document;
-using SuperADMINISTRADOR.WEB.Controllers;
 using System.Web.Util;
 using System.Transactions;
 using NHibernate;
-using SuperADMINISTRADOR.Web.ReportesWeb;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

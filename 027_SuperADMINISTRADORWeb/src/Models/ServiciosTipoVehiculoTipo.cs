@@ -16,14 +16,10 @@ namespace SuperADMINISTRADOR.Web.Models
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Core.DataClasses;
 
     using Spring.Context;
     using Spring.Context.Support;
-    using Spring.Expressions;
-    using Spring.Aop;
     using Spring.Objects.Factory;
-    using Spring.Core.TypeResolution;
 
     /// <summary>
     /// Service for vehicle type links; the SL members behave the same as the plain ones, with no

@@ -1,5 +1,4 @@
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Validaciones;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

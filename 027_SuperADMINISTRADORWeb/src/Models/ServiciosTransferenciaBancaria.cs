@@ -5,7 +5,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Web.Models;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -1,9 +1,7 @@
-using VelleLio.Base.BusinessValidations.ValidationException;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Model;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

@@ -13,23 +13,11 @@ using System.Data;
 using VelleLio.Base.View;
 using NHibernate.Linq;
 using VelleLio.Infraestructure.Core;
-using QNetLabs.CFDI.Services;
-using VelleLio.Base.Util;
-using SuperADMINISTRADOR.Define;
 using NHibernate;
 using NHibernate.Transform;
-using SAT_CL.CancelaCFD;
 using System.Web.Mvc;
 using System.Web;
-using SuperADMINISTRADOR.Core.BusinessObjects;
-using SuperADMINISTRADOR.Util;
 using System.Security.Cryptography;
-using SuperADMINISTRADOR.Core.Services;
-using SuperADMINISTRADOR.Core.BusinessObjects.Transportistas;
-using SuperADMINISTRADOR.Contabilidad.Modelos.Utilidades;
-using SuperADMINISTRADOR.Core.Tipos;
-using CartaPorteCFDI = SuperADMINISTRADOR.Core.Tipos.CartaPorteCFDI;
-using SuperADMINISTRADOR.Core.BusinessObjects.Events;
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosVenta : ServiciosBarraBotones<Venta, long>, IServiciosVenta

@@ -5,37 +5,27 @@ using System.Text;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using NHibernate.Criterion;
-using SuperADMINISTRADOR.Core.Constantes;
 using NHibernate;
-using VelleLio.Infraestructure.Core.Utils;
 using NHibernate.Transform;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.Core.Exceptions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using NHibernate.SqlCommand;
-using SuperADMINISTRADOR.Core.DTO;
 using System.Data.SqlClient;
 using System.Data;
-using SuperADMINISTRADOR.Web.Models.SelectListModels;
-using SuperADMINISTRADOR.Core.CartasPorte;
 using Spring.Objects.Factory;
 using Spring.Context.Support;
 using Spring.Context;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.Core.ViewModels;
-using VelleLio.CFDI.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Enumeradores;
 using SuperADMINISTRADOR.Validation;
 using log4net;
 using NHibernate.Util;
-using VelleLio.Infraestructure.Core.DTO;
 
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosVenta : ServiciosBarraBotones<Venta, long>, IServiciosVenta
     {
-        SessionManager sm;
+        SessionManager sm = new SessionManager();
 
         private void AsignarCobradorCartera(bool diversosVentasAsignarCobradorCartera, long idCXCDetalle)
         {

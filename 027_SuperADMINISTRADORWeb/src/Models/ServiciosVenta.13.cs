@@ -14,13 +14,8 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using AppConfiguration;
-using SuperADMINISTRADOR.Core.Validation;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.Core.Validations.ModelValidations;
-using SuperADMINISTRADOR.Core.Reportes;
 using VelleLio.Base.Utils;
-using SuperADMINISTRADOR.Core.Exceptions;
 
 #endregion
 

@@ -3,23 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using VelleLio.Base.Data;
-using VelleLio.CFD._2010;
-using VelleLio.DataBaseDesigner.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base;
-using SuperADMINISTRADOR.Base;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.SalidaMercancia;
-using SuperADMINISTRADOR.Core.Traslado;
-using SuperADMINISTRADOR.Web.Configuration.FormatosPersonalizados.Estructuras;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using sm = SuperADMINISTRADOR.Core.Utility.SuperADMINISTRADOR;
-using SuperADMINISTRADOR.Core.Renta;
 using System.Data;
-using SuperADMINISTRADOR.Core.CXC;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -1,12 +1,9 @@
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.View;
-using Spring.Data;
-using Spring.Data.Common;
 using Spring.Context.Support;
 using Spring.Context;
 using Spring.Objects.Factory;
-using Spring.Data.NHibernate;
 using VelleLio.Base.Data;
 using NHibernate;
 namespace SuperADMINISTRADOR.Web.Models

@@ -6,17 +6,9 @@ using System.Security;
 using System.Text;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Exceptions;
 using VelleLio.Base.Excepciones;
-using VelleLio.Base.Configuracion;
-using VelleLio.Base.Log;
 using SuperADMINISTRADOR.Core.Enumeraciones;
-using VelleLio.Infraestructure.Validation;
-using SuperADMINISTRADOR.Core.Interfaces;
 using System.Collections;
-using Microsoft.Web.Administration;
-using SuperADMINISTRADOR.CFDI.Core;
-using VelleLio.CFDI.Core.CFD.ComplementoPago33;
 using VelleLio.Base;
 
 using VelleLio.Infraestructure;

@@ -10,7 +10,6 @@ namespace SuperADMINISTRADOR.Web.Models
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
     using System.Text;
     using System.Security;
-    using SuperADMINISTRADOR.Core.Partials;
     public partial class ServiciosVenta : SuperADMINISTRADOR.Web.Models.ServiciosBarraBotones<SuperADMINISTRADOR.Core.Venta, Int64>, SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosVenta, VelleLio.Infraestructure.Core.BusinessInterfaces.IGenericServices<SuperADMINISTRADOR.Core.Venta, Int64>
     {
         public string FormarAddendaMAPFRE(Hashtable datos, IList<VentaDetalle> detalleFactura, bool esInterface = false, int tipoAddenda = 1)

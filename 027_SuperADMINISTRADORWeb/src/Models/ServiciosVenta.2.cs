@@ -5,12 +5,9 @@ using System.Web;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Implementation.ServiceAccess;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Enums;
 using VelleLio.Base.View;
-using VelleLio.Base.Exceptions;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Data;
 using NHibernate;
@@ -23,7 +20,6 @@ using System.IO.Compression;
 using System.Net.Sockets;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using VelleLio.Base.Configuration;
 
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using VelleLio.Base.Calidad;
 using System.Collections;
 using System.Collections.Generic;
 using System.Web;
@@ -11,15 +10,10 @@ using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Seguridad;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Base.Handlers;
 using System.Configuration;
-using VelleLio.Base.Spring;
 using System.IO;
-using VelleLio.Base.Utilerias;
 using DataDynamics.ActiveReports.Export.Pdf;
-using DataDynamics.ActiveReports.Export.Image;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -5,8 +5,6 @@ using System.Linq;
 
 using System.Transactions;
 
-using VelleLio.Infraestructure.Core.Business;
-using SuperADMINISTRADOR.Core.Business;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

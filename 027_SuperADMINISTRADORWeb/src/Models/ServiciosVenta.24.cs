@@ -5,18 +5,14 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Data;
 using VelleLio.Base.Utils;
-using VelleLio.Infraestructure.CrossCutting.Exceptions;
-using VelleLio.Infraestructure.CrossCutting;
 using SuperADMINISTRADOR.Core;
 using System.Data.SqlClient;
 using System.Data;
 using System.Net.Mail;
-using SuperADMINISTRADOR.Repositorios;
 using Spring.Context;
 using Spring.Context.Support;
 using System.Collections;
 using System.Web.Hosting;
-using Spring.Expressions;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -1,5 +1,3 @@
-using VelleLio.Base.Query;
-using VelleLio.Infraestructure.Core.BusinessServices;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -15,10 +13,6 @@ using NHibernate.Criterion;
 using System.Data;
 using VelleLio.Infraestructure;
 using VelleLio.Base.Data;
-using VelleLio.Infraestructure.Core.BusinessServices.Mails;
-using SuperADMINISTRADOR.Web.Models.Reportes;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.Admin;
-using SuperADMINISTRADOR.Web.MVC.Controllers;
 using VelleLio.Base.Utils;
 
 namespace SuperADMINISTRADOR.Web.Models

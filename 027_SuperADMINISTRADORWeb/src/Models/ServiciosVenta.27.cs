@@ -1,5 +1,3 @@
-using VelleLio.Base.Model;
-using VelleLio.Infraestructure.Base;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -10,18 +8,12 @@ using Spring.Context;
 using NHibernate.Linq;
 using Spring.Context.Support;
 using NHibernate;
-using VelleLio.Base.Exceptions;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
-using VelleLio.CFD.Core.Facturas;
-using SuperADMINISTRADOR.Core.Nomina;
-using VelleLio.Infraestructure.Base.Data;
 using SuperADMINISTRADOR.Web.Controllers;
-using SuperADMINISTRADOR.Core.CFDI;
 using ClosedXML.Excel;
 using VelleLio.CFD.Core.Complementos.Pagos;
 using System.Data;
-using SuperADMINISTRADOR.Core.Contabilidad;
 namespace SuperADMINISTRADOR.Web.Models
 
 {

@@ -1,12 +1,9 @@
 namespace SuperADMINISTRADOR.Web.Models {
     using VelleLio.Base.Data;
-    using VelleLio.Common;
     using VelleLio.Infraestructure.Core;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
-    using VelleLio.SAT.Business;
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
-    using SuperADMINISTRADOR.Core.GTI;
     using SuperADMINISTRADOR.Web;
     using SuperADMINISTRADOR.Web.Models;
     using System;

@@ -1,14 +1,12 @@
 using NHibernate;
 using NHibernate.Criterion;
 using Spring.Context.Support;
-using Spring.Data.NHibernate.Support;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
-using VelleLio.Base.Core.Business;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
@@ -16,7 +14,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models{
   public partial class ServiciosVenta: ServiciosBarraBotones<Venta, System.Int64>, IServiciosVenta{
-    private SessionManager sm;
   
     #region "METODOS PUBLICOS"
     public IList<VentaVendedorAnual> ObtenerVentasAnualesLineaMayor(string where, int ordenado, bool miles,string excluir) {

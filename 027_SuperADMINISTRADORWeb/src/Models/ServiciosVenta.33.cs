@@ -15,7 +15,6 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Enumeration;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -3,18 +3,11 @@ using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Domain;
-using VelleLio.Base.IngSoftware.Persistencia;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.Utils;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using NHibernate;
-using SuperADMINISTRADOR.Core.Operations;
 using System.Web.Security;
-using SuperADMINISTRADOR.Core.Domain.ValueObjects;
-using VelleLio.Base.IngSoftware;
-using VelleLio.Base.IngSoftware.Persistencia.NHibernate;
-using VelleLio.Base.IngSoftware.Persistencia.Objetos;
 using DataDynamics.ActiveReports;
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -5,21 +5,13 @@ using System.Text;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Utils;
-using VelleLio.Infraestructure.Utils;
-using VelleLio.Infraestructure.Core.Exception;
-using Spring.Dao.Support;
 using Spring.Transaction.Interceptor;
 using VelleLio.CFD.Core;
-using VelleLio.CFD.Core.BusinessInterfaces;
-using VelleLio.CFDI.Core.Catalogos.Fiscales;
 using System.Web;
 using NHibernate;
 using NHibernate.Criterion;
-using VelleLio.DMS.Common.Services;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols;
-using SuperADMINISTRADOR.Web.Helper;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -7,26 +7,18 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Web.Mvc;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.BusinessImplementations;
-using JsonObjects;
-using VelleLio.Web.Helpers;
 using VelleLio.Base.Data;
-using VelleLio.Base.View.Reporting;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using VelleLio.Base.View;
-using VelleLio.Base.Data.Reporting;
 using System.ServiceModel.Configuration;
 using VelleLio.Base.Utils;
-using VelleLio.CFD.Jerarquias;
 using System.Configuration;
 using VelleLio.Base.Handlers;
 using System.Data;
 using VelleLio.Base.Security;
-using SuperADMINISTRADOR.Core.Documentos;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Core.TypeResolution;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -38,7 +30,6 @@ namespace SuperADMINISTRADOR.Web.Models
         bool _esProcesoProduccion = false;
         int _posicionExistencia = 12;
 
-        VelleLio.Base.View.SessionManager sm = new VelleLio.Base.View.SessionManager();
 
         public ServiciosVenta(IVentaDAO dao,IVentaPagoDAO vpdao)
             : base(dao)

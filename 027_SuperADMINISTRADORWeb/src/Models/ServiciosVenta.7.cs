@@ -9,13 +9,11 @@ using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Web.Models.Comun;
 using VelleLio.Base.View;
 using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Data;
-using VelleLio.Base.Sockets;
 using VelleLio.CFD;
 using log4net;
 

@@ -4,14 +4,12 @@ using System.Data;
 using System.Data.SqlClient;
 
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Base;
 using NHibernate.Proxy;
 using Spring.Context;
 using Spring.Context.Support;
 using NHibernate;
 using NHibernate.Linq;
 using NHibernate.Criterion;
-using VelleLio.Base.Admin;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
@@ -19,7 +17,6 @@ namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosVenta : ServiciosBarraBotones<Venta, long>, IServiciosVenta
     {
-        private VelleLio.Base.View.SessionManager sm;
 
         /// <summary>
         /// Writes one timing row per issued or cancelled document. FechaCancelacion decides the two

@@ -2,65 +2,37 @@ using System;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Domain.Common;
-using VelleLio.Base.View.DAOConnections;
 using NHibernate;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Data.NHibernate.Generic.Support;
-using VelleLio.Infraestructure.Core.Exceptions;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.DataAccess;
-using VelleLio.Base.BO;
-using SuperADMINISTRADOR.Core.Promociones;
 using VelleLio.Base.Data;
 using System.Linq;
 using Ionic.Zip;
 using HtmlAgilityPack;
 using System.Data.SqlClient;
-using SuperADMINISTRADOR.Core.Domain.ENUM;
-using ActiveReports;
 using System.Data;
-using XFORMATOSDECLib;
 using VelleLio.Base.View;
-using SuperADMINISTRADOR.Web.Reportes;
-using SuperADMINISTRADOR.Web.Controllers.Reportes.XSDFinkokSchema;
-using SuperADMINISTRADOR.Core.ValueObject;
-using VelleLio.Base.Exceptions.Base;
 using VelleLio.Base.Utils;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols;
 using System.Net.NetworkInformation;
-using SuperADMINISTRADOR.Core.Exceptions;
 using System.ServiceModel;
 using Bytescout.XLS;
-using VelleLio.Base.Utils.FileServer;
 using System.Web;
-using SuperADMINISTRADOR.Web.Services;
-using VelleLio.Base.DataBase;
-using SuperADMINISTRADOR.Core.Exceptions.Contabilidad;
-using VelleLio.Infraestructure.Core.Service;
 using System.IdentityModel.Selectors;
-using SuperADMINISTRADOR.Core.SistemaExterno;
 using System.Net.Http;
-using SuperADMINISTRADOR.Core.ValueObject.Request;
 using Newtonsoft.Json;
 using VelleLio.CFDI.Core;
 using SuperADMINISTRADOR.Web.Controllers;
 using ClosedXML.Excel;
-using VelleLio.CFD.PACs;
-using SuperADMINISTRADOR.Web.Controllers.CFDI;
-using SuperADMINISTRADOR.Web.Controllers.CFDI32;
 using System.ServiceProcess;
-using Microsoft.Web.Administration;
 using SuperADMINISTRADOR.Web;
 using VelleLio.Base;
 using SuperADMINISTRADOR.Core.Retenciones;
-using SuperADMINISTRADOR.Core.BusinessInterfaces.Retencion;
 
 namespace SuperADMINISTRADOR.Web.Models {
     public partial class ServiciosVenta : ServiciosBarraBotones<Venta, Int64>, IServiciosVenta {
 
-        private SessionManager sm;
 
         /// <summary>
         /// Builds and saves one payment receipt for a single partial payment on an earlier invoice

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using VelleLio.Infraestructure.Core.BusinessAspects;
-using VelleLio.Base.Utils.Business;
-using VelleLio.Base.Utils.Exceptions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.Utils.Utils;
 
 
 namespace SuperADMINISTRADOR.Web.Models

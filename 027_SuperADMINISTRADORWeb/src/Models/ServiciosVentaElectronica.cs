@@ -8,20 +8,13 @@ using System.Data;
 using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Data;
-using VelleLio.Base.Util;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Collections;
 
-using VelleLio.Infraestructure.Util;
 using VelleLio.Infraestructure.Data;
 
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.DTO;
-using SuperADMINISTRADOR.Core.Reportes;
-using SuperADMINISTRADOR.Web.Models.ViewModels;
-using SuperADMINISTRADOR.Retenciones.Service;
 using VelleLio.CFD;
 
 using System.Globalization;

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Requests;
-using VelleLio.Infraestructure.Core.Response;
 using NHibernate.Criterion;
 using log4net;
-using VelleLio.Infraestructure.Core.Exceptions;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;

@@ -2,26 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using VelleLio.Infraestructure.Core.BusinessServices;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Business;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Business.InventariosAdministracion;
-using VelleLio.Base.FinancialReports;
-using VelleLio.Base.General;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Objects.Factory;
 using Spring.Context;
 using Spring.Context.Support;
-using VelleLio.Base.PrintReport;
 using VelleLio.Base.View;
 using System.Transactions;
-using SuperADMINISTRADOR.Web.Model;
 using System.Web.Mvc;
 using Ionic.Zip;
-using SuperADMINISTRADOR.Web.ViewUtils;
-using SuperADMINISTRADOR.Core.Administracion.Bancos.InvestigandoPagos;
-using SuperADMINISTRADOR.Core.Administracion.Bancos.Cheques;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

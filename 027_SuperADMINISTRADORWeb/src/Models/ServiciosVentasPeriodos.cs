@@ -5,14 +5,12 @@ using System.Text;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using VelleLio.Infraestructure.Models;
 using Spring.Context;
 using Spring.Context.Support;
 using log4net.Repository.Hierarchy;
 using System.Data;
 using System.Globalization;
 using VelleLio.Base.Data;
-using SuperADMINISTRADOR.Core.Comunes.DTOs;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -4,7 +4,6 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Base.View;
-using VelleLio.Base.View.Spring;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;

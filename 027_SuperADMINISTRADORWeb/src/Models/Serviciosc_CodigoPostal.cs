@@ -19,7 +19,6 @@ namespace SuperADMINISTRADOR.Web.Models
     using SuperADMINISTRADOR.Core;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using SuperADMINISTRADOR.Core.DataInterfaces;
-    using SuperADMINISTRADOR.Core.DataClasses;
 
     using Spring.Context;
     using Spring.Context.Support;       

@@ -11,7 +11,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Threading;
 using Spring.Objects.Factory;
 
 

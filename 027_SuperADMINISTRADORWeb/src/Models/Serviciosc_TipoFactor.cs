@@ -6,9 +6,7 @@ using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 
-using VelleLio.Base.Seguridad.Core;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Base.Seguridad.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

@@ -5,7 +5,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Request;
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
-using SuperADMINISTRADOR.Core.Expressions;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Core.Dtos;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 

@@ -3,26 +3,21 @@ using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Infraestructure.Util;
 using VelleLio.Base.Utils;
-using VelleLio.Base.Reportes;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.View;
 using VelleLio.Base.Data;
 using System.Web.Mvc;
-using VelleLio.Infraestructure.Base.Data;
 using VelleLio.Base.Excepciones;
 using Spring.Context.Support;
 using Spring.Context;
 using System.Collections;
 using System.Web;
 using SuperADMINISTRADOR.Web.Models;
-using SuperADMINISTRADOR.Core.ViewClasses;
 using ClosedXML.Excel;
 using ClosedXML;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using VelleLio.Base.Filters.View;
 using Microsoft.Win32;
 
 

@@ -4,7 +4,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
-using VelleLio.Infraestructure.Core.Exceptions;
 using VelleLio.Base.View;
 using Spring.Context.Support;
 using Spring.Context;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Tipos = SuperADMINISTRADOR.Core.Tipos;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;

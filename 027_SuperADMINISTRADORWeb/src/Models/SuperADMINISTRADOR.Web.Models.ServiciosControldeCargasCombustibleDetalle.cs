@@ -5,7 +5,6 @@ using System.Linq;
 using SuperADMINISTRADOR.Core;
 using Spring.Context.Support;
 using System.Collections;
-using Spring.Objects.Factory.Config;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Web.Models;

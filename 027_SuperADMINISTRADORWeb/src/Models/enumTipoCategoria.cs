@@ -1,6 +1,5 @@
 using System.Web;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Entities;
 using VelleLio.Base;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -7,13 +7,11 @@ namespace SuperADMINISTRADOR.Web.Api.Comercio
     using System.Web;
     using Spring.Context;
     using Spring.Context.Support;
-    using VelleLio.Base.Xml;
 
     using VelleLio.Base.Data;
     using SuperADMINISTRADOR.Core.BusinessInterfaces;
     using System.Xml.Linq;
     using SuperADMINISTRADOR.Core;
-    using SuperADMINISTRADOR.Web.UI.Util;
     using System.Collections.Generic;
     using VelleLio.Base.Handlers;
     using System.ServiceModel.Channels;

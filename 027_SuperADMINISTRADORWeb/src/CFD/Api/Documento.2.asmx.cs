@@ -22,8 +22,6 @@ using VelleLio.Base.Excepciones;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.CFD;
-using VelleLio.CFD.CFDI;
-using VelleLio.CFD.CFD_32;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;

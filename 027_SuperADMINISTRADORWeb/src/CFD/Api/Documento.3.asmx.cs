@@ -6,20 +6,11 @@ using System.Web;
 using System.Web.Services;
 using System.Xml;
 using VelleLio.Infraestructure.Core;
-using VelleLio.Infraestructure.Interface;
-using SuperADMINISTRADOR.Core.Impl;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using VelleLio.Base.Core;
 using VelleLio.Base.Utils;
 using VelleLio.CFD;
-using VelleLio.CFD.v22;
-using VelleLio.Infraestructure.Enums;
-using VelleLio.Infraestructure.Exportar.Excel;
-using VelleLio.Infraestructure.Utils;
-using SuperADMINISTRADOR.Core.Impl.Filters;
 using System.Web.Hosting;
-using Common.Logging;
 using System.Data;
 
 namespace SuperADMINISTRADOR.Web.CFD.Api

@@ -4,15 +4,9 @@ using System.Web.Services;
 using System.Xml;
 using System.Xml.Serialization;
 
-using VelleLio.Base.Archivos;
-using VelleLio.Base.Util;
 using VelleLio.CFD;
 using VelleLio.CFD.Core;
-using VelleLio.CFD.Core.Contabilidad;
-using VelleLio.CFD.Core.Servicios;
-using VelleLio.CFD.Core.Servicios.Implementacions;
 
-using SuperADMINISTRADOR.Validation.CFD.DataAccess;
 using SuperADMINISTRADOR.Core;
 
 

@@ -14,13 +14,9 @@ using VelleLio.Base.View;
 using VelleLio.Base.Handlers;
 
 using VelleLio.CFD.Core;
-using VelleLio.CFD.Impresion;
-using VelleLio.CFD.IntegracionOleCfg;
 
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Presentation;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Web.Classes;
 
 namespace SuperADMINISTRADOR.Web.CFD.Api
 {

@@ -21,29 +21,17 @@ using NHibernate;
 using NHibernate.Criterion;
 
 using VelleLio.Base.Handlers;
-using VelleLio.Base.Tools;
-using VelleLio.Base.Errors;
 using VelleLio.Base.Security;
 using VelleLio.Base.Excepciones;
 
 using VelleLio.Base.Data;
-using VelleLio.Base.Querys;
 
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.Domain;
-using SuperADMINISTRADOR.Core.Services;
-using SuperADMINISTRADOR.Core.Domain.Validation;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
-using VelleLio.Business.CFDI.CFD;
-using VelleLio.Business.CFDI.CFD.Acuse;
-using VelleLio.Business.CFDI.CFD.Cancel;
-using VelleLio.Business.CFDI.Lib.Security;
-using VelleLio.Business.CFDI.CFD.Implementation;
-using VelleLio.Business.CFDI.CFD.Timbrado.Implementation;
 
 using VelleLio.Base.View;
 

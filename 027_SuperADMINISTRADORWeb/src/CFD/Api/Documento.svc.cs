@@ -10,20 +10,13 @@ using System.Configuration;
 
 using VelleLio.CFD.Core;
 using VelleLio.CFD.Core.Addendas.Pepsico;
-using VelleLio.CFD.Service;
-using VelleLio.CFD.Handler;
-using VelleLio.CFD.Exceptions;
 using VelleLio.Infraestructure;
 using VelleLio.Base.Handlers;
 
 
 
-using SuperADMINISTRADOR.Core.BusinessDelegates;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using SuperADMINISTRADOR.Core.Domain;
-using SuperADMINISTRADOR.Web.Util;
 
-using SuperADMINISTRADOR.Retenciones.Clases.Funcionalidad;
 
 using VelleLio.Base.View;
 
@@ -32,7 +25,6 @@ using Spring.Context;
 using Spring.Context.Support;
 
 using VelleLio.Base.Security;
-using VelleLio.Infraestructure.Handlers;
 
 namespace SuperADMINISTRADOR.Web.CFD.Api
 {

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Services;
 using System.Xml.Serialization;
 using VelleLio.Base.Data;
-using VelleLio.Base.ExceptionHandler;
 using log4net;
 using System.Security;
 using VelleLio.Base.View;

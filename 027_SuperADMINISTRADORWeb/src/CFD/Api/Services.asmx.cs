@@ -5,16 +5,12 @@ using System.Web;
 using System.Web.Services;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
-using VelleLio.Base.BusinessEntities;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.Base.Business;
-using SuperADMINISTRADOR.Web.Resources;
 using System.Data;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using System.Xml;
-using SuperADMINISTRADOR.Core.Service;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Validation;
 

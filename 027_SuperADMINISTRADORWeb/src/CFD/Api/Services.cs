@@ -1,7 +1,6 @@
 namespace SuperADMINISTRADOR.Web.CFD.Api
 {
     using VelleLio.Base.Data;
-    using VelleLio.Base.Util.Email;
     using VelleLio.Infraestructure.Core.BusinessInterfaces;
     using NHibernate;
     using SuperADMINISTRADOR.Core;

@@ -6,15 +6,10 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using SuperADMINISTRADOR.Web.AccesoRemoto;
 using SuperADMINISTRADOR.Web.Controllers;
 using System.Collections.Generic;
 using System.Text;
-using VelleLio.Base.Util;
-using SuperADMINISTRADOR.Web.Comun.Enums;
-using SuperADMINISTRADOR.Web.Library.Session;
 using VelleLio.Base;
-using VelleLio.Base.Exceptions;
 
 
 namespace SuperADMINISTRADOR.Web.Views.Home

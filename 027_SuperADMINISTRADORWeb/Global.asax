@@ -1,0 +1,1 @@
+<%@ Application Inherits="SuperADMINISTRADOR.Web.MvcApplication" Language="C#" %>
