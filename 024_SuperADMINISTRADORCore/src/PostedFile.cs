@@ -1,9 +1,10 @@
 using System.IO;
 
-namespace SuperADMINISTRADOR.Core
+namespace VelleLio.Infraestructure.Core
 {
     /// <summary>
-    /// Uploaded file: a name plus the raw stream, which the caller owns and must close.
+    /// Uploaded file: a name plus the raw stream, which the caller owns and must close (Dispose).
+    /// Named VelleLio.Infraestructure.Core.PostedFile, the name its callers give it.
     /// </summary>
     public class PostedFile
     {
@@ -33,6 +34,15 @@ namespace SuperADMINISTRADOR.Core
         public void SaveAs(string path)
         {
             SaveStreamToFile(_file,path);
+        }
+
+        /// <summary>
+        /// Closes the stream, releasing the uploaded file it may hold open.
+        /// </summary>
+        public void Dispose()
+        {
+            if (_file != null)
+                _file.Dispose();
         }
 
         private void SaveStreamToFile(Stream stream, string filename)

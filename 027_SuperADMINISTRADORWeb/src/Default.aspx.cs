@@ -26,7 +26,7 @@ namespace SuperADMINISTRADOR.Web
             if (!_loaded)
             {
                 //Agregado para la validar si existe el documento donde se guardaran los Accesos Directos del usuario.
-                string sRutaArchivo = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\AccesosDirectos.config";
+                string sRutaArchivo = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/AccesosDirectos.config";
                 if (!File.Exists(sRutaArchivo))
                 {
                     XmlDocument XMLArchivo = new XmlDocument();
@@ -36,7 +36,7 @@ namespace SuperADMINISTRADOR.Web
                 //Termina Agregado.
 
                 //Agregado para validar si existe el documento donde se guardara la ultima informacion tecleada en los filtros de los reportes para asi consultar en lugar de la base de datos el archivo y que de forma mas rapida pare que el usuario pueda trabajar.
-                string sArchivo = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\FiltroReporteUltimoTecleado.config";
+                string sArchivo = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/FiltroReporteUltimoTecleado.config";
                 if (!File.Exists(sArchivo))
                 {
                     XmlDocument XMLArchivo = new XmlDocument();
@@ -46,9 +46,9 @@ namespace SuperADMINISTRADOR.Web
                 //Termina Agregado.
 
 
-                string infoFilesLogotipo = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\distribuidor.jpg";
-                string infoFilesDistribuidor = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\Distribuidor.txt";
-                string infoFilesEmpresa = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\sinImagen.jpg";
+                string infoFilesLogotipo = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/distribuidor.jpg";
+                string infoFilesDistribuidor = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/Distribuidor.txt";
+                string infoFilesEmpresa = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/sinImagen.jpg";
                 if (!File.Exists(System.AppDomain.CurrentDomain.BaseDirectory.ToString() + @"distribuidor.jpg"))
                 {
                     if (File.Exists(infoFilesLogotipo))

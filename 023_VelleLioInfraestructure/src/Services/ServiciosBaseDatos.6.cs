@@ -122,7 +122,7 @@ namespace VelleLio.Infraestructure.Services
         public ServiciosBaseDatos(IBaseDatosDAO dao)
         {
             this._DAO = dao;
-            path = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\BaseDatosCreadas.config";
+            path = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/BaseDatosCreadas.config";
         }
         #endregion
 
@@ -546,7 +546,7 @@ namespace VelleLio.Infraestructure.Services
         {
             entity.Login = EncryptionHelper.Base64Encode(entity.Login);
             entity.Password = EncryptionHelper.Base64Encode(entity.Password);
-            string path1 = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\BaseDatosCreadas.config";
+            string path1 = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/BaseDatosCreadas.config";
             XmlDocument doc = new XmlDocument();
             doc.Load(path1);
             XmlNodeList nodeList = doc.SelectNodes("//BdGrupo[NombreGrupo=" + XPathLiteral(entity.Grupo) + "]");
@@ -575,7 +575,7 @@ namespace VelleLio.Infraestructure.Services
             {
                 Assembly = "SuperADMINISTRADOR";
             }
-            StreamWriter sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\" + entity.ServidorWithoutSlash + "_" + entity.NombreBaseDatos + ".config");
+            StreamWriter sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/" + entity.ServidorWithoutSlash + "_" + entity.NombreBaseDatos + ".config");
             string ConfigFile2Count = EncryptionHelper.Base64Encode(
             @"<?xml version=""1.0"" encoding=""utf-8""?>"
             + @"<hibernate-configuration xmlns=""urn:nhibernate-configuration-2.2"">"
@@ -609,7 +609,7 @@ namespace VelleLio.Infraestructure.Services
 
         public void EliminarBaseDatosXML(BaseDatos entity)
         {
-            string path1 = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\BaseDatosCreadas.config";
+            string path1 = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/BaseDatosCreadas.config";
             XmlDocument doc = new XmlDocument();
             doc.Load(path1);
             XmlNodeList nodeList = doc.SelectNodes("//BdGrupo[NombreGrupo=" + XPathLiteral(entity.Grupo) + "]/BaseDatos/BdNueva");
@@ -638,7 +638,7 @@ namespace VelleLio.Infraestructure.Services
             #region Elimino accesos directos que tenga la base a eliminar
             try
             {
-                string Path = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\AccesosDirectos.config";
+                string Path = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/AccesosDirectos.config";
                 XmlDocument doc1 = new XmlDocument();
                 doc1.Load(Path);
                 XmlNode nodo = doc1.SelectSingleNode("//Accesos/BaseDatos[NombreBD=" + XPathLiteral(entity.NombreBaseDatos) + "]");
@@ -652,7 +652,7 @@ namespace VelleLio.Infraestructure.Services
 
             #endregion Elimino accesos directos que tenga la base a eliminar
 
-            string pathConfiguracion = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\" + entity.ServidorWithoutSlash + "_" + entity.NombreBaseDatos + ".config";
+            string pathConfiguracion = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config/" + entity.ServidorWithoutSlash + "_" + entity.NombreBaseDatos + ".config";
             if (File.Exists(pathConfiguracion))
             {
                 File.Delete(pathConfiguracion);

@@ -128,7 +128,7 @@ namespace SuperADMINISTRADOR.Web.Api
         private string LeerNHConfig(string strBaseDeDatos)
         {
             PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-            string configDir = pathSettings.SystemUrl + "Config\\";
+            string configDir = pathSettings.SystemUrl + "Config/";
             string nhibernateXmlPath = configDir + strBaseDeDatos;
             string fullConfigDir = Path.GetFullPath(configDir);
             string fullXmlPath = Path.GetFullPath(nhibernateXmlPath);

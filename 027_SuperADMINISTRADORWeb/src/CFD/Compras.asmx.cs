@@ -83,7 +83,7 @@ namespace SuperADMINISTRADOR.Web.CFD
         private string LeerNHConfig(string strBaseDeDatos)
         {            
             //Obtener el archivo de configuración del directorio raíz del SuperADMINISTRADOR.
-            string strConfigDir = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "Config\\");
+            string strConfigDir = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "Config/");
             string strDataBaseFileName = Path.GetFullPath(strConfigDir + strBaseDeDatos);
 
             if (!strDataBaseFileName.StartsWith(strConfigDir, StringComparison.OrdinalIgnoreCase) || !File.Exists(strDataBaseFileName))

@@ -612,7 +612,7 @@ namespace SuperADMINISTRADOR.Web.Api.Comercio
         private string LeerNHConfig(string strBaseDeDatos)
         {
             PathSettings settings = (PathSettings)System.Configuration.ConfigurationManager.GetSection("pathSettings");
-            string fileDBN = settings.SystemUrl + "Config\\" + strBaseDeDatos;
+            string fileDBN = settings.SystemUrl + "Config/" + strBaseDeDatos;
             if (!System.IO.File.Exists(fileDBN))
             {
                 throw new System.IO.FileNotFoundException("El archivo de configuración de la base de datos seleccionada no se encuentra, fue eliminado o removido del directorio de configuración del SuperADMINISTRADOR.");

@@ -140,7 +140,7 @@ namespace SuperADMINISTRADOR.Web.Api.Movil
             PathSettings ps = (PathSettings)ConfigurationManager.GetSection("pathSettings");
             // The path is SystemUrl followed by "Config\" and the file name, so SystemUrl must end
             // in a path separator.
-            string strRutaArchivo = ps.SystemUrl + @"Config\" + strBaseDeDatos;
+            string strRutaArchivo = ps.SystemUrl + @"Config/" + strBaseDeDatos;
 
             if (!File.Exists(strRutaArchivo))
             {
