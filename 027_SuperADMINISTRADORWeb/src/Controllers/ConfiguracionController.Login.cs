@@ -94,8 +94,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     usuario.AppComputerID = AppComputerID;
                     // The licence check stays in the client (Config/ValidarClaveAccesoPorEmpresa): without a valid
                     // key it logs in with the menu disabled, so the seat count does not refuse it here.
-                    if (!serviciosSucursal.NumeroUsuariosValido(idEmpresa, usuario, false))
-                        mensaje = "El número de Usuarios conectados permitidos son: " + usuario.Id;
+                    // Over the seat count it throws with the message the client shows ("El número de Usuarios ...").
+                    serviciosSucursal.NumeroUsuariosValido(idEmpresa, usuario, false);
                 }
                 catch (Exception exp)
                 {
@@ -137,9 +137,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>
-        /// The recipe of ControlController.CrearSession for the registered database with this server and name:
-        /// currentDataBase and cadenaConexion in the session, then the user by claveAcceso (not dropped) whose
-        /// contrasena is the MD5 of the password. Null when the user logged in, else the message for the client.
+        /// The recipe of ControlController.CrearSession for the registered database with this server and name (the
+        /// list gives it with its id and decoded login, as ObtenerBaseDatosXId does): currentDataBase and cadenaConexion
+        /// in the session, then the user by claveAcceso (not dropped) whose contrasena is the MD5 of the password. Null when the user logged in, else the message for the client.
         /// </summary>
         private string IniciarSesionBaseDatos(string baseDatos, string servidor, string usuario, string contrasena, string appComputerId)
         {
@@ -149,9 +149,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
             if (bd == null)
                 return "No Existe información con los datos proporcionados";
             string idBaseDatos = bd.BaseDatosId;
-            bd = iServiciosBaseDatos.ObtenerBaseDatosXId(Convert.ToInt64(idBaseDatos), "");
-            if (bd == null)
-                return "No Existe información con los datos proporcionados";
 
             SessionManager sesion = new SessionManager();
             sesion.currentDataBase = bd.Servidor.Replace("\\", "") + "_" + bd.NombreBaseDatos + ".config";

@@ -12,9 +12,6 @@ using VelleLio.CFD.Documentos;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Infraestructure.Helpers;
 using VelleLio.Infraestructure.MetaData;
-using Spring.Data;
-using Spring.Data.Support;
-using Spring.Objects.Factory.Support.Datasources;
 
 namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 {

@@ -1,0 +1,179 @@
+// The login job of the Silverlight client (015 Home/PopupLogin) against the running application (build/web/start.sh)
+// and a company database created and registered by the program's own code on the SQL Server stand-in.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using VelleLio.Base.Security;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Web
+{
+    /// <summary>
+    /// Registers a company database in the application's Config folder (ServiciosBaseDatos.CrearBaseDatosXML),
+    /// run in an application domain whose base is the web application's folder, as in the running host.
+    /// </summary>
+    public class RegistroEnAplicacion : MarshalByRefObject
+    {
+        public void Registrar(string servidor, string nombre)
+        {
+            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(Entidad(servidor, nombre));
+        }
+
+        public void Quitar(string servidor, string nombre)
+        {
+            new ServiciosBaseDatos(new BaseDatosDAO()).EliminarBaseDatosXML(Entidad(servidor, nombre));
+        }
+
+        internal static BaseDatos Entidad(string servidor, string nombre)
+        {
+            return new BaseDatos { Grupo = "Pruebas Login", Empresa = "Empresa " + nombre, Servidor = servidor, NombreBaseDatos = nombre, Login = "sa", Password = "sa" };
+        }
+    }
+
+    public class LoginTests : IClassFixture<WebHost>, IClassFixture<StandInServer>
+    {
+        readonly WebHost host;
+        readonly StandInServer server;
+        // The browser's cookies, kept by hand: CookieContainer cuts a Set-Cookie value at the comma of the
+        // server's "host,port" (the last-login cookie's bd), which a browser keeps whole.
+        readonly Dictionary<string, string> cookies = new Dictionary<string, string>();
+
+        public LoginTests(WebHost host, StandInServer server)
+        {
+            this.host = host;
+            this.server = server;
+        }
+
+        string Post(string accion, Dictionary<string, string> parametros)
+        {
+            var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + host.Port + "/" + accion);
+            request.Method = "POST";
+            request.Timeout = 120000;
+            request.Headers[HttpRequestHeader.Cookie] = string.Join("; ", cookies.Select(c => c.Key + "=" + c.Value));
+            request.ContentType = "application/x-www-form-urlencoded";
+            byte[] cuerpo = Encoding.UTF8.GetBytes(string.Join("&", parametros.Select(p => p.Key + "=" + Uri.EscapeDataString(p.Value))));
+            using (var s = request.GetRequestStream())
+                s.Write(cuerpo, 0, cuerpo.Length);
+            try
+            {
+                using (var response = (HttpWebResponse)request.GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream()))
+                {
+                    // The Set-Cookie headers come joined by commas: a new cookie starts where a name follows one.
+                    foreach (string cookie in Regex.Split(response.Headers[HttpResponseHeader.SetCookie] ?? "", @",(?=\s*[A-Za-z_.][^=;,\s]*=)").Where(c => c.Contains("=")))
+                    {
+                        string par = cookie.Split(';')[0].Trim();
+                        cookies[par.Substring(0, par.IndexOf('='))] = par.Substring(par.IndexOf('=') + 1);
+                    }
+                    return reader.ReadToEnd();
+                }
+            }
+            catch (WebException e) when (e.Response != null)
+            {
+                using (var reader = new StreamReader(e.Response.GetResponseStream()))
+                    throw new InvalidOperationException(accion + ": " + reader.ReadToEnd());
+            }
+        }
+
+        Dictionary<string, string> Login(string servidor, string nombre, string usuario, string contrasena)
+        {
+            return new Dictionary<string, string>
+            {
+                { "baseDatos", nombre }, { "usuarioSA", usuario }, { "contrasenaSA", contrasena }, { "servidor", servidor },
+                { "usuarioBD", "sa" }, { "contrasenaBD", "sa" }, { "idEmpresa", "0" }, { "idSucursal", "0" },
+                { "contrasenaEncrypt", "" }, { "grabarUsuarioCookie", "true" }, { "AppComputerID", "equipo-pruebas" },
+            };
+        }
+
+        [Fact]
+        public void UsuarioEntraConSuContrasenaEsRechazadoConOtraYSalirTerminaLaSesion()
+        {
+            string servidor = "127.0.0.1," + server.Port;
+            string nombre = "PRUEBALOGIN" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            BaseDatos entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
+            BaseDatosDAO dao = new BaseDatosDAO();
+            string raiz = BuscarAplicacion();
+
+            AppDomain dominio = AppDomain.CreateDomain("Aplicacion", null, new AppDomainSetup { ApplicationBase = raiz + Path.DirectorySeparatorChar });
+            var registro = (RegistroEnAplicacion)dominio.CreateInstanceFromAndUnwrap(typeof(RegistroEnAplicacion).Assembly.Location, typeof(RegistroEnAplicacion).FullName);
+            bool registrada = false;
+            // A fresh installation's empty list of registered databases, when the application has none yet.
+            string lista = Path.Combine(raiz, "Config", "BaseDatosCreadas.config");
+            bool listaNueva = !File.Exists(lista);
+            if (listaNueva)
+                File.WriteAllText(lista, "<?xml version=\"1.0\" encoding=\"utf-8\"?><BD></BD>");
+            dao.CrearBaseDatos(entidad);
+            try
+            {
+                dao.CrearTablas(entidad, raiz);
+                dao.CrearVersion(entidad);
+                var servicios = new ServiciosBaseDatos(dao);
+                // No program path adds a user without NHibernate (ServiciosUsuario); the row is the one the user screen
+                // saves, with the password hashed by the program's EncriptarMD5.
+                servicios.ExecuteNonQuery(dao.CrearConexionBaseDatos(entidad),
+                    "insert into tblUsuarios (clave, nombre, claveAcceso, contrasena) values (1, 'SUPERVISOR', 'Supervisor', '" + EncryptionHelper.EncriptarMD5("clave1") + "')");
+                registro.Registrar(servidor, nombre);
+                registrada = true;
+
+                // The host answers (it starts on the first request).
+                Assert.Equal("{successServer:false}", host.Get("Home/ErrorSL").Body);
+
+                string rechazo = Post("Configuracion/VerificarUsuarioExistenteSL", Login(servidor, nombre, "Supervisor", "otra"));
+                Assert.Contains("success:false", rechazo);
+                Assert.Contains("Usuario No existente o Contraseña no Valida", rechazo);
+
+                string existente = Post("Configuracion/VerificarUsuarioExistenteSL", Login(servidor, nombre, "Supervisor", "clave1"));
+                Assert.True(existente.Contains("success:true"), existente);
+                string sesion = existente.Substring(existente.IndexOf("IdSession:'") + 11).Split('\'')[0];
+
+                string entrada = Post("Configuracion/VerificarUsuarioSL", Login(servidor, nombre, "Supervisor", "clave1"));
+                Assert.True(entrada.Contains("success:true"), entrada);
+                Assert.Contains("empresas:[]", entrada);
+                Assert.Contains("NombreUsuarioActual:'SUPERVISOR'", entrada);
+                Assert.Contains("SessionId:'" + sesion + "'", entrada);
+
+                string ultimo = Post("Configuracion/ObtenerUltimoUsuarioLoginSL", new Dictionary<string, string> { { "servidor", servidor }, { "bd", nombre } });
+                Assert.Contains("usuario:'Supervisor'", ultimo);
+
+                Post("Home/Salir", new Dictionary<string, string>());
+                string otra = Post("Configuracion/VerificarUsuarioExistenteSL", Login(servidor, nombre, "Supervisor", "clave1"));
+                Assert.DoesNotContain("IdSession:'" + sesion + "'", otra);
+            }
+            finally
+            {
+                try
+                {
+                    if (registrada)
+                        registro.Quitar(servidor, nombre);
+                }
+                finally
+                {
+                    AppDomain.Unload(dominio);
+                    dao.EliminarBaseDatos(entidad);
+                    if (listaNueva)
+                        File.Delete(lista);
+                }
+            }
+        }
+
+        static string BuscarAplicacion()
+        {
+            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
+                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+                {
+                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
+                    if (File.Exists(Path.Combine(candidato, "bin", "SuperADMINISTRADOR.Web.dll")))
+                        return candidato;
+                }
+            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb with its bin not found");
+        }
+    }
+}
