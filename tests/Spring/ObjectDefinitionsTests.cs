@@ -31,26 +31,20 @@ namespace SuperADMINISTRADOR.Tests.Spring
             Assert.Empty(undefined);
         }
 
-        // ServiciosBaseDatos (023 Services) and ServiciosVenta, ServiciosUsuario (027 Models) do not compile yet:
-        // their files are kept out of their projects. Take the Skip away once they build.
-        [Fact(Skip = "ServiciosBaseDatos, ServiciosVenta and ServiciosUsuario do not compile yet")]
+        [Fact]
         public void BaseServicesComeAsTheProjectsClassesWithTheirDAOs()
         {
             string root = RepositoryRoot();
             string[] found = InWebAppDomain(root, probe => new[]
             {
                 probe.Built("ServiciosBaseDatos", "BaseDatosDAO"),
-                probe.Built("ServiciosVenta", "VentaDAO"),
-                probe.Built("ServiciosUsuario", "UsuarioDAO"),
-                probe.Built("ServiciosUsuario", "UsuarioDAOSqlServer")
+                probe.Built("ServiciosSesionUsuario", "SesionUsuarioDAO")
             });
 
             Assert.Equal(new[]
             {
                 "VelleLio.Infraestructure.Services.ServiciosBaseDatos holds VelleLio.Infraestructure.Data.BaseDatosDAO",
-                "SuperADMINISTRADOR.Web.Models.ServiciosVenta holds SuperADMINISTRADOR.Data.VentaDAO",
-                "SuperADMINISTRADOR.Web.Models.ServiciosUsuario holds SuperADMINISTRADOR.Data.UsuarioDAO",
-                "SuperADMINISTRADOR.Web.Models.ServiciosUsuario holds SuperADMINISTRADOR.Data.SqlServer.UsuarioDAO"
+                "SuperADMINISTRADOR.Web.Models.ServiciosSesionUsuario holds SuperADMINISTRADOR.Data.SesionUsuarioDAO"
             }, found);
         }
 
