@@ -25,7 +25,7 @@ namespace VelleLio.Infraestructure.Data
 
         #region Ejecución
 
-        private static SqlCommand CrearComando(SqlConnection conexion, SqlTransaction trans, string sql, object[] valores)
+        internal static SqlCommand CrearComando(SqlConnection conexion, SqlTransaction trans, string sql, object[] valores)
         {
             SqlCommand cmd = conexion.CreateCommand();
             cmd.Transaction = trans;
@@ -38,7 +38,7 @@ namespace VelleLio.Infraestructure.Data
             return cmd;
         }
 
-        private static DataTable Consultar(string conn, string sql, params object[] valores)
+        internal static DataTable Consultar(string conn, string sql, params object[] valores)
         {
             DataTable dt = new DataTable("tabla");
             using (SqlConnection conexion = new SqlConnection(conn))
@@ -52,7 +52,7 @@ namespace VelleLio.Infraestructure.Data
             return dt;
         }
 
-        private static DataTable Consultar(SqlTransaction trans, string sql, params object[] valores)
+        internal static DataTable Consultar(SqlTransaction trans, string sql, params object[] valores)
         {
             DataTable dt = new DataTable("tabla");
             using (SqlCommand cmd = CrearComando(trans.Connection, trans, sql, valores))
@@ -62,7 +62,7 @@ namespace VelleLio.Infraestructure.Data
             return dt;
         }
 
-        private static object Escalar(string conn, string sql, params object[] valores)
+        internal static object Escalar(string conn, string sql, params object[] valores)
         {
             using (SqlConnection conexion = new SqlConnection(conn))
             {
@@ -74,7 +74,7 @@ namespace VelleLio.Infraestructure.Data
             }
         }
 
-        private static object Escalar(SqlTransaction trans, string sql, params object[] valores)
+        internal static object Escalar(SqlTransaction trans, string sql, params object[] valores)
         {
             using (SqlCommand cmd = CrearComando(trans.Connection, trans, sql, valores))
             {
@@ -82,7 +82,7 @@ namespace VelleLio.Infraestructure.Data
             }
         }
 
-        private static int Ejecutar(string conn, string sql, params object[] valores)
+        internal static int Ejecutar(string conn, string sql, params object[] valores)
         {
             using (SqlConnection conexion = new SqlConnection(conn))
             {
@@ -94,7 +94,7 @@ namespace VelleLio.Infraestructure.Data
             }
         }
 
-        private static int Ejecutar(SqlTransaction trans, string sql, params object[] valores)
+        internal static int Ejecutar(SqlTransaction trans, string sql, params object[] valores)
         {
             using (SqlCommand cmd = CrearComando(trans.Connection, trans, sql, valores))
             {

@@ -9,6 +9,7 @@ using System.Xml;
 using VelleLio.CFD.Core;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using VelleLio.Infraestructure.Data;
 
 namespace VelleLio.Infraestructure.Services
 {
@@ -21,83 +22,6 @@ namespace VelleLio.Infraestructure.Services
     public partial class ServiciosBaseDatos : IServiciosBaseDatos
     {
         #region Consultas con parámetros
-
-        private static SqlCommand CrearComandoParametros(SqlConnection conexion, SqlTransaction trans, string sql, object[] valores)
-        {
-            SqlCommand cmd = conexion.CreateCommand();
-            cmd.Transaction = trans;
-            cmd.CommandText = sql;
-            cmd.CommandTimeout = 900000;
-            for (int i = 0; i < valores.Length; i++)
-            {
-                cmd.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
-            }
-            return cmd;
-        }
-
-        private static DataTable ConsultarParametros(string conn, string sql, params object[] valores)
-        {
-            DataTable dt = new DataTable("tabla");
-            using (SqlConnection conexion = new SqlConnection(conn))
-            {
-                conexion.Open();
-                using (SqlCommand cmd = CrearComandoParametros(conexion, null, sql, valores))
-                {
-                    dt.Load(cmd.ExecuteReader());
-                }
-            }
-            return dt;
-        }
-
-        private static DataTable ConsultarParametros(SqlTransaction trans, string sql, params object[] valores)
-        {
-            DataTable dt = new DataTable("tabla");
-            using (SqlCommand cmd = CrearComandoParametros(trans.Connection, trans, sql, valores))
-            {
-                dt.Load(cmd.ExecuteReader());
-            }
-            return dt;
-        }
-
-        private static object EscalarParametros(string conn, string sql, params object[] valores)
-        {
-            using (SqlConnection conexion = new SqlConnection(conn))
-            {
-                conexion.Open();
-                using (SqlCommand cmd = CrearComandoParametros(conexion, null, sql, valores))
-                {
-                    return cmd.ExecuteScalar();
-                }
-            }
-        }
-
-        private static object EscalarParametros(SqlTransaction trans, string sql, params object[] valores)
-        {
-            using (SqlCommand cmd = CrearComandoParametros(trans.Connection, trans, sql, valores))
-            {
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static int EjecutarParametros(string conn, string sql, params object[] valores)
-        {
-            using (SqlConnection conexion = new SqlConnection(conn))
-            {
-                conexion.Open();
-                using (SqlCommand cmd = CrearComandoParametros(conexion, null, sql, valores))
-                {
-                    return cmd.ExecuteNonQuery();
-                }
-            }
-        }
-
-        private static int EjecutarParametros(SqlTransaction trans, string sql, params object[] valores)
-        {
-            using (SqlCommand cmd = CrearComandoParametros(trans.Connection, trans, sql, valores))
-            {
-                return cmd.ExecuteNonQuery();
-            }
-        }
 
         private static string TextoONulo(object valor)
         {
@@ -319,11 +243,11 @@ namespace VelleLio.Infraestructure.Services
         /// </summary>
         public void ReindexarBaseDatos(string cadenaConexion, int idUsuario, string nombreBaseDatos, SqlTransaction trans)
         {
-            DataTable tablas = ConsultarParametros(trans, "select TABLE_NAME from INFORMATION_SCHEMA.TABLES where TABLE_TYPE = 'BASE TABLE' order by TABLE_NAME");
+            DataTable tablas = BaseDatosDAO.Consultar(trans, "select TABLE_NAME from INFORMATION_SCHEMA.TABLES where TABLE_TYPE = 'BASE TABLE' order by TABLE_NAME");
             foreach (DataRow tabla in tablas.Rows)
             {
                 string nombre = tabla[0].ToString().Replace("]", "]]");
-                EjecutarParametros(trans, "ALTER INDEX ALL ON [dbo].[" + nombre + "] REBUILD");
+                BaseDatosDAO.Ejecutar(trans, "ALTER INDEX ALL ON [dbo].[" + nombre + "] REBUILD");
             }
         }
 
@@ -386,7 +310,7 @@ namespace VelleLio.Infraestructure.Services
 
         public string ObtenerCorreoElectronicoPorUsuario(string cadenaConexion, string claveAccesoUsuario)
         {
-            return TextoONulo(EscalarParametros(cadenaConexion, "select top 1 correo from tblUsuarios with(nolock) where claveAcceso = @p0", claveAccesoUsuario)) ?? string.Empty;
+            return TextoONulo(BaseDatosDAO.Escalar(cadenaConexion, "select top 1 correo from tblUsuarios with(nolock) where claveAcceso = @p0", claveAccesoUsuario)) ?? string.Empty;
         }
 
         public bool DarBienvenidaUsuarioAsignacionXML(int idUsuario, string cadenaConexion)
@@ -436,7 +360,7 @@ namespace VelleLio.Infraestructure.Services
                              "where abono.docuAfectaSerie = cargo.docuSerie and abono.docuAfectaNumero = cargo.docuNumero and abono.idEmpresa = cargo.idEmpresa and abono.fechaCancelacion is null),0) " +
                              "from " + tabla + " cargo where cargo.importeCargo > 0 and cargo.idEmpresa = @p0 and cargo.idSucursal = @p1 " +
                              "and convert(varchar, cargo.fechaVencimiento, 112) between @p2 and @p3";
-                EjecutarParametros(trans, sql, idEmpresa, idSucusal, fechaInicio, fechaFin);
+                BaseDatosDAO.Ejecutar(trans, sql, idEmpresa, idSucusal, fechaInicio, fechaFin);
             }
         }
 
@@ -447,7 +371,7 @@ namespace VelleLio.Infraestructure.Services
                          "where v.fechaCancelacion is null and v.fechaEmision >= @p0 and v.fechaEmision < @p1 " +
                          "and (@p2 = 0 or v.idEmpresa = @p2) and (@p3 = 0 or v.idSucursal = @p3) and (@p4 = 0 or d.idArticulo = @p4) " +
                          "group by d.idArticulo";
-            return ConsultarParametros(trans, sql, fechaInicio.Date, fechaFin.Date.AddDays(1), idEmpresa, idSucursal, idArticulo);
+            return BaseDatosDAO.Consultar(trans, sql, fechaInicio.Date, fechaFin.Date.AddDays(1), idEmpresa, idSucursal, idArticulo);
         }
 
         #endregion
@@ -474,7 +398,7 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select d.id, d.idArticulo, d.cantidad, v.id from tblDocumentosVentasEmitidos v with(nolock) " +
                          "inner join tblDocumentosVentasEmitidosDetalle d with(nolock) on d.idDocumentoVentaEmitido = v.id " +
                          "where v.idEmpresa = @p0 and v.idSucursal = @p1 and v.idDocumentoVenta = @p2 and isnull(v.serie,'') = @p3 and v.folio = @p4";
-            return ConsultarParametros(sqlTrans, sql, idEmpresa, idSucursal, idTipoComp, serie ?? string.Empty, folio);
+            return BaseDatosDAO.Consultar(sqlTrans, sql, idEmpresa, idSucursal, idTipoComp, serie ?? string.Empty, folio);
         }
 
         public DataTable ObtenerInformacionFactura(int idEmpresa, int idSucursal, int idDocto, string serie, long folio, string cadenaConexion)
@@ -482,18 +406,18 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select v.id, v.fechaEmision, v.totalComprobante, cli.id, cli.clave, cli.nombre, v.fechaCancelacion " +
                          "from tblDocumentosVentasEmitidos v with(nolock) inner join tblClientes cli with(nolock) on cli.id = v.idCliente " +
                          "where v.idEmpresa = @p0 and v.idSucursal = @p1 and v.idDocumentoVenta = @p2 and isnull(v.serie,'') = @p3 and v.folio = @p4";
-            return ConsultarParametros(cadenaConexion, sql, idEmpresa, idSucursal, idDocto, serie ?? string.Empty, folio);
+            return BaseDatosDAO.Consultar(cadenaConexion, sql, idEmpresa, idSucursal, idDocto, serie ?? string.Empty, folio);
         }
 
         public bool ExisteSolicitudCompra(int idEmpresa, int idSucursal, int idTipoDocto, string serie, long folio, string cadenaConexion)
         {
             string sql = "select count(*) from tblDocumentosComprasEmitidos with(nolock) where idEmpresa = @p0 and idSucursal = @p1 and idDocumentoCompra = @p2 and isnull(serie,'') = @p3 and folio = @p4";
-            return Convert.ToInt32(EscalarParametros(cadenaConexion, sql, idEmpresa, idSucursal, idTipoDocto, serie ?? string.Empty, folio)) > 0;
+            return Convert.ToInt32(BaseDatosDAO.Escalar(cadenaConexion, sql, idEmpresa, idSucursal, idTipoDocto, serie ?? string.Empty, folio)) > 0;
         }
 
         public long ObtenerIDVentaPorUUID(string uuid, string cadenaConexion)
         {
-            object id = EscalarParametros(cadenaConexion, "select top 1 id from tblDocumentosVentasEmitidos with(nolock) where uuid = @p0", uuid);
+            object id = BaseDatosDAO.Escalar(cadenaConexion, "select top 1 id from tblDocumentosVentasEmitidos with(nolock) where uuid = @p0", uuid);
             return id == null || id == DBNull.Value ? 0 : Convert.ToInt64(id);
         }
 
@@ -506,40 +430,40 @@ namespace VelleLio.Infraestructure.Services
             string sql = esRecibido
                 ? "select count(*) from tblDocumentosComprasXmls with(nolock) where uUID = @p0"
                 : "select count(*) from tblCFD with(nolock) where UUID = @p0";
-            return Convert.ToInt32(EscalarParametros(sqlTrans, sql, uuid)) > 0;
+            return Convert.ToInt32(BaseDatosDAO.Escalar(sqlTrans, sql, uuid)) > 0;
         }
 
         public DataTable ObtenerUUIDS(string fechaInicio, string fechaFin, string cadenaConexion)
         {
             string sql = "select UUID from tblCFD with(nolock) where isnull(UUID,'') <> '' and convert(varchar, fecha, 112) between @p0 and @p1";
-            return ConsultarParametros(cadenaConexion, sql, fechaInicio, fechaFin);
+            return BaseDatosDAO.Consultar(cadenaConexion, sql, fechaInicio, fechaFin);
         }
 
         public DataTable BuscarFacturaPaqueteria(string cadenaConexion, string serie, long folio)
         {
             string sql = "select v.id, v.serie, v.folio, v.fechaEmision, cli.nombre, isnull(v.numeroGuia,'') from tblDocumentosVentasEmitidos v with(nolock) " +
                          "inner join tblClientes cli with(nolock) on cli.id = v.idCliente where isnull(v.serie,'') = @p0 and v.folio = @p1";
-            return ConsultarParametros(cadenaConexion, sql, serie ?? string.Empty, folio);
+            return BaseDatosDAO.Consultar(cadenaConexion, sql, serie ?? string.Empty, folio);
         }
 
         public void ActualizarNumeroGuia(long idVenta, string numeroguia, string cadenaConexion)
         {
-            EjecutarParametros(cadenaConexion, "update tblDocumentosVentasEmitidos set numeroGuia = @p0 where id = @p1", numeroguia, idVenta);
+            BaseDatosDAO.Ejecutar(cadenaConexion, "update tblDocumentosVentasEmitidos set numeroGuia = @p0 where id = @p1", numeroguia, idVenta);
         }
 
         public void MarcarComprobanteComoSurtido(string cadenaConexion, long idComprobante, int idUsuario, DateTime fechaCambio)
         {
-            EjecutarParametros(cadenaConexion, "update tblDocumentosVentasEmitidos set surtido = 1, idUsuarioSurtido = @p0, fechaSurtido = @p1 where id = @p2", idUsuario, fechaCambio, idComprobante);
+            BaseDatosDAO.Ejecutar(cadenaConexion, "update tblDocumentosVentasEmitidos set surtido = 1, idUsuarioSurtido = @p0, fechaSurtido = @p1 where id = @p2", idUsuario, fechaCambio, idComprobante);
         }
 
         public bool VerificarSeriePac(int idPac, int idEmpresa, string cadenaConexion)
         {
-            return Convert.ToInt32(EscalarParametros(cadenaConexion, "select count(*) from tblSeriesFoliosDocumentos with(nolock) where idPac = @p0 and idEmpresa = @p1", idPac, idEmpresa)) > 0;
+            return Convert.ToInt32(BaseDatosDAO.Escalar(cadenaConexion, "select count(*) from tblSeriesFoliosDocumentos with(nolock) where idPac = @p0 and idEmpresa = @p1", idPac, idEmpresa)) > 0;
         }
 
         public DataTable ObtenerEmpresasDescargaSAT(string cadenaConexion)
         {
-            return ConsultarParametros(cadenaConexion, "select id, clave, nombre, rfc from tblEmpresas with(nolock) where isnull(descargaSAT,0) = 1");
+            return BaseDatosDAO.Consultar(cadenaConexion, "select id, clave, nombre, rfc from tblEmpresas with(nolock) where isnull(descargaSAT,0) = 1");
         }
 
         /// <summary>
@@ -557,7 +481,7 @@ namespace VelleLio.Infraestructure.Services
                 }
                 if (!VerificaEstadoCFDIenSAT(comprobante.Emisor.Rfc, comprobante.Receptor.Rfc, comprobante.Total, comprobante.UUID, comprobante.Serie, comprobante.Folio))
                 {
-                    EjecutarParametros(sqltrans, "update tblCFD set cfdiCanceladoEnSat = 1 where id = @p0", comprobante.Id);
+                    BaseDatosDAO.Ejecutar(sqltrans, "update tblCFD set cfdiCanceladoEnSat = 1 where id = @p0", comprobante.Id);
                 }
             }
         }
@@ -568,7 +492,7 @@ namespace VelleLio.Infraestructure.Services
         /// </summary>
         public void VerificarCatalogosCFDI33(string conn)
         {
-            if (!_DAO.ExisteTabla(conn, "tblc_UsoCFDI") || Convert.ToInt32(EscalarParametros(conn, "select count(*) from tblc_UsoCFDI")) == 0)
+            if (!_DAO.ExisteTabla(conn, "tblc_UsoCFDI") || Convert.ToInt32(BaseDatosDAO.Escalar(conn, "select count(*) from tblc_UsoCFDI")) == 0)
             {
                 string archivo = AppDomain.CurrentDomain.BaseDirectory + @"Scripts\Catalogos\CFDI33.sql";
                 _DAO.ExecuteNonQuery(conn, LeerArchivo(archivo));
@@ -608,7 +532,7 @@ namespace VelleLio.Infraestructure.Services
                         foreach (DataTable tabla in parte.Tables)
                         {
                             string nombre = "[dbo].[" + tabla.TableName.Replace("]", "]]") + "]";
-                            EjecutarParametros(trans, "delete from " + nombre);
+                            BaseDatosDAO.Ejecutar(trans, "delete from " + nombre);
                             using (SqlBulkCopy copia = new SqlBulkCopy(conexion, SqlBulkCopyOptions.KeepIdentity, trans))
                             {
                                 copia.DestinationTableName = nombre;
@@ -639,24 +563,24 @@ namespace VelleLio.Infraestructure.Services
         /// </summary>
         public void ActualizarProveedores(SqlTransaction trans)
         {
-            EjecutarParametros(trans, "update p set p.nombre = x.nombre from tblProveedores p inner join tblProveedoresXmlRecibido x on x.rfc = p.rfc where isnull(x.nombre,'') <> '' and isnull(p.nombre,'') = ''");
+            BaseDatosDAO.Ejecutar(trans, "update p set p.nombre = x.nombre from tblProveedores p inner join tblProveedoresXmlRecibido x on x.rfc = p.rfc where isnull(x.nombre,'') <> '' and isnull(p.nombre,'') = ''");
         }
 
         public DataTable ObtenerClientes(string cadenaConexion, int idVendedor, bool esVendedor, string buscar)
         {
             string sql = "select id, clave, nombre, rfc from tblClientes with(nolock) where (@p0 = 0 or idVendedor = @p1) " +
                          "and (@p2 = '' or nombre like '%' + @p2 + '%' or rfc like '%' + @p2 + '%' or convert(varchar, clave) = @p2) order by nombre";
-            return ConsultarParametros(cadenaConexion, sql, esVendedor ? 1 : 0, idVendedor, buscar ?? string.Empty);
+            return BaseDatosDAO.Consultar(cadenaConexion, sql, esVendedor ? 1 : 0, idVendedor, buscar ?? string.Empty);
         }
 
         public DataTable BuscarProspectoPorClave(SqlTransaction sqlTrans, int idempresa, int idsucursal, int clave)
         {
-            return ConsultarParametros(sqlTrans, "select id, clave, nombre from tblProspectos with(nolock) where idEmpresa = @p0 and idSucursal = @p1 and clave = @p2", idempresa, idsucursal, clave);
+            return BaseDatosDAO.Consultar(sqlTrans, "select id, clave, nombre from tblProspectos with(nolock) where idEmpresa = @p0 and idSucursal = @p1 and clave = @p2", idempresa, idsucursal, clave);
         }
 
         public DataTable ObtenerOportunidadPorEmpresaSucursal(SqlTransaction sqlTrans, int idempresa, int idsucursal, int clave)
         {
-            return ConsultarParametros(sqlTrans, "select id, clave, nombre from tblOportunidades with(nolock) where idEmpresa = @p0 and idSucursal = @p1 and clave = @p2", idempresa, idsucursal, clave);
+            return BaseDatosDAO.Consultar(sqlTrans, "select id, clave, nombre from tblOportunidades with(nolock) where idEmpresa = @p0 and idSucursal = @p1 and clave = @p2", idempresa, idsucursal, clave);
         }
 
         public void DesHabilitarportunidadesSinMovimientos(SqlTransaction sqlTrans, int numeroDias)
@@ -666,7 +590,7 @@ namespace VelleLio.Infraestructure.Services
                                    select max(ll.alta) fecha from tblLlamadas ll where ll.idOportunidad = op.id
                                    union all select max(t.alta) from tblTareas t where t.idOportunidad = op.id
                                    union all select max(r.alta) from tblReuniones r where r.idOportunidad = op.id) m), op.alta), GETDATE()) > @p0";
-            EjecutarParametros(sqlTrans, sql, numeroDias);
+            BaseDatosDAO.Ejecutar(sqlTrans, sql, numeroDias);
         }
 
         public DataTable ObtenerLlamadasRecordarPantalla(string cadenaConexion, int idUsuario)
@@ -674,12 +598,12 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select ll.id, ll.codigoUsuario, ll.fechaHoraInicio, isnull(ll.asunto,''), isnull(ll.observaciones,''), '', isnull(e.nombre,'') " +
                          "from tblLlamadas ll with(nolock) left join tblEmpresas e with(nolock) on e.id = ll.idEmpresa " +
                          "where ll.activa = 1 and ll.codigoUsuario = @p0 and isnull(ll.recordarPantalla,0) = 1 and isnull(ll.recordadoPantalla,0) = 0 and ll.fechaHoraInicio <= DATEADD(minute, 15, GETDATE())";
-            return ConsultarParametros(cadenaConexion, sql, idUsuario);
+            return BaseDatosDAO.Consultar(cadenaConexion, sql, idUsuario);
         }
 
         public void ActualizarLlamadasRecordarPantalla(string cadenaConexion, int idUsuario)
         {
-            EjecutarParametros(cadenaConexion, "update tblLlamadas set recordadoPantalla = 1 where activa = 1 and codigoUsuario = @p0 and isnull(recordarPantalla,0) = 1 and fechaHoraInicio <= DATEADD(minute, 15, GETDATE())", idUsuario);
+            BaseDatosDAO.Ejecutar(cadenaConexion, "update tblLlamadas set recordadoPantalla = 1 where activa = 1 and codigoUsuario = @p0 and isnull(recordarPantalla,0) = 1 and fechaHoraInicio <= DATEADD(minute, 15, GETDATE())", idUsuario);
         }
 
         public DataTable ObtenerTareasRecordarPantalla(string cadenaConexion, int idUsuario)
@@ -687,7 +611,7 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select t.id, t.codigoUsuario, t.fechaInicio, isnull(t.nombre,''), isnull(t.descripcion,''), '', isnull(e.nombre,'') " +
                          "from tblTareas t with(nolock) left join tblEmpresas e with(nolock) on e.id = t.idEmpresa " +
                          "where t.activa = 1 and t.codigoUsuario = @p0 and isnull(t.recordarPantalla,0) = 1 and isnull(t.recordadoPantalla,0) = 0 and t.fechaInicio <= DATEADD(minute, 15, GETDATE())";
-            return ConsultarParametros(cadenaConexion, sql, idUsuario);
+            return BaseDatosDAO.Consultar(cadenaConexion, sql, idUsuario);
         }
 
         /// <summary>
@@ -696,7 +620,7 @@ namespace VelleLio.Infraestructure.Services
         public DataTable ActualizaTareasRecordarPantalla(string cadenaConexion, int idUsuario)
         {
             DataTable tareas = ObtenerTareasRecordarPantalla(cadenaConexion, idUsuario);
-            EjecutarParametros(cadenaConexion, "update tblTareas set recordadoPantalla = 1 where activa = 1 and codigoUsuario = @p0 and isnull(recordarPantalla,0) = 1 and fechaInicio <= DATEADD(minute, 15, GETDATE())", idUsuario);
+            BaseDatosDAO.Ejecutar(cadenaConexion, "update tblTareas set recordadoPantalla = 1 where activa = 1 and codigoUsuario = @p0 and isnull(recordarPantalla,0) = 1 and fechaInicio <= DATEADD(minute, 15, GETDATE())", idUsuario);
             return tareas;
         }
 
@@ -705,12 +629,12 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select r.id, r.codigoUsuario, r.fechaHoraInicio, isnull(r.nombre,''), isnull(r.observaciones,''), isnull(r.lugar,''), isnull(e.nombre,'') " +
                          "from tblReuniones r with(nolock) left join tblEmpresas e with(nolock) on e.id = r.idEmpresa " +
                          "where r.activa = 1 and r.codigoUsuario = @p0 and isnull(r.recordarPantalla,0) = 1 and isnull(r.recordadoPantalla,0) = 0 and r.fechaHoraInicio <= DATEADD(minute, 15, GETDATE())";
-            return ConsultarParametros(cadenaConexion, sql, idUsuario);
+            return BaseDatosDAO.Consultar(cadenaConexion, sql, idUsuario);
         }
 
         public void ActualizarReunionesRecordarPantalla(string cadenaConexion, int idUsuario)
         {
-            EjecutarParametros(cadenaConexion, "update tblReuniones set recordadoPantalla = 1 where activa = 1 and codigoUsuario = @p0 and isnull(recordarPantalla,0) = 1 and fechaHoraInicio <= DATEADD(minute, 15, GETDATE())", idUsuario);
+            BaseDatosDAO.Ejecutar(cadenaConexion, "update tblReuniones set recordadoPantalla = 1 where activa = 1 and codigoUsuario = @p0 and isnull(recordarPantalla,0) = 1 and fechaHoraInicio <= DATEADD(minute, 15, GETDATE())", idUsuario);
         }
 
         public DataTable ObtenerLlamadasRecordarCorreo(string cadenaConexion)
@@ -718,8 +642,8 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select ll.id, u.correo, ll.fechaHoraInicio, isnull(ll.asunto,''), isnull(ll.observaciones,''), u.nombre " +
                          "from tblLlamadas ll with(nolock) inner join tblUsuarios u with(nolock) on u.id = ll.codigoUsuario " +
                          "where ll.activa = 1 and isnull(ll.recordarCorreo,0) = 1 and isnull(ll.recordadoCorreo,0) = 0 and ll.fechaHoraInicio <= DATEADD(minute, 60, GETDATE())";
-            DataTable dt = ConsultarParametros(cadenaConexion, sql);
-            EjecutarParametros(cadenaConexion, "update tblLlamadas set recordadoCorreo = 1 where activa = 1 and isnull(recordarCorreo,0) = 1 and fechaHoraInicio <= DATEADD(minute, 60, GETDATE())");
+            DataTable dt = BaseDatosDAO.Consultar(cadenaConexion, sql);
+            BaseDatosDAO.Ejecutar(cadenaConexion, "update tblLlamadas set recordadoCorreo = 1 where activa = 1 and isnull(recordarCorreo,0) = 1 and fechaHoraInicio <= DATEADD(minute, 60, GETDATE())");
             return dt;
         }
 
@@ -728,8 +652,8 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select t.id, u.correo, t.fechaInicio, isnull(t.nombre,''), isnull(t.descripcion,''), u.nombre " +
                          "from tblTareas t with(nolock) inner join tblUsuarios u with(nolock) on u.id = t.codigoUsuario " +
                          "where t.activa = 1 and isnull(t.recordarCorreo,0) = 1 and isnull(t.recordadoCorreo,0) = 0 and t.fechaInicio <= DATEADD(minute, 60, GETDATE())";
-            DataTable dt = ConsultarParametros(cadenaConexion, sql);
-            EjecutarParametros(cadenaConexion, "update tblTareas set recordadoCorreo = 1 where activa = 1 and isnull(recordarCorreo,0) = 1 and fechaInicio <= DATEADD(minute, 60, GETDATE())");
+            DataTable dt = BaseDatosDAO.Consultar(cadenaConexion, sql);
+            BaseDatosDAO.Ejecutar(cadenaConexion, "update tblTareas set recordadoCorreo = 1 where activa = 1 and isnull(recordarCorreo,0) = 1 and fechaInicio <= DATEADD(minute, 60, GETDATE())");
             return dt;
         }
 
@@ -738,8 +662,8 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select r.id, u.correo, r.fechaHoraInicio, isnull(r.nombre,''), isnull(r.observaciones,''), u.nombre, isnull(r.lugar,'') " +
                          "from tblReuniones r with(nolock) inner join tblUsuarios u with(nolock) on u.id = r.codigoUsuario " +
                          "where r.activa = 1 and isnull(r.recordarCorreo,0) = 1 and isnull(r.recordadoCorreo,0) = 0 and r.fechaHoraInicio <= DATEADD(minute, 60, GETDATE())";
-            DataTable dt = ConsultarParametros(cadenaConexion, sql);
-            EjecutarParametros(cadenaConexion, "update tblReuniones set recordadoCorreo = 1 where activa = 1 and isnull(recordarCorreo,0) = 1 and fechaHoraInicio <= DATEADD(minute, 60, GETDATE())");
+            DataTable dt = BaseDatosDAO.Consultar(cadenaConexion, sql);
+            BaseDatosDAO.Ejecutar(cadenaConexion, "update tblReuniones set recordadoCorreo = 1 where activa = 1 and isnull(recordarCorreo,0) = 1 and fechaHoraInicio <= DATEADD(minute, 60, GETDATE())");
             return dt;
         }
 
@@ -749,7 +673,7 @@ namespace VelleLio.Infraestructure.Services
         /// </summary>
         public DataTable ObtenerConfiguracionSMTPActividades(string cadenaConexion)
         {
-            return ConsultarParametros(cadenaConexion, "select top 1 id, servidor, puerto, ssl, usuario, contrasena, correo, nombreRepositorio, correoTareasVendedores from tblConfiguracionCorreoActividadesCRM with(nolock)");
+            return BaseDatosDAO.Consultar(cadenaConexion, "select top 1 id, servidor, puerto, ssl, usuario, contrasena, correo, nombreRepositorio, correoTareasVendedores from tblConfiguracionCorreoActividadesCRM with(nolock)");
         }
 
         /// <summary>
@@ -757,7 +681,7 @@ namespace VelleLio.Infraestructure.Services
         /// </summary>
         public DataTable ObtenerConfiguracioNotificacionesInventario(string cadenaConexion)
         {
-            return ConsultarParametros(cadenaConexion, "select top 1 id, servidor, puerto, ssl, usuario, contrasena, correo, correoNotificacion from tblConfiguracionNotificacionesInventario with(nolock)");
+            return BaseDatosDAO.Consultar(cadenaConexion, "select top 1 id, servidor, puerto, ssl, usuario, contrasena, correo, correoNotificacion from tblConfiguracionNotificacionesInventario with(nolock)");
         }
 
         /// <summary>
@@ -769,7 +693,7 @@ namespace VelleLio.Infraestructure.Services
             string sql = "select a.clave, a.nombre from tblArticulos a with(nolock) where a.id in (select ac.idArticuloServicio from tblArticuloCosteo ac with(nolock) " +
                          "where convert(varchar, ac.fecha, 112) = convert(varchar, GETDATE(), 112)) " +
                          "and isnull((select sum(ac.cantidadCargo) - sum(ac.cantidadAbono) from tblArticuloCosteo ac with(nolock) where ac.idArticuloServicio = a.id),0) = 0 order by a.clave";
-            return ConsultarParametros(cadenaConexion, sql);
+            return BaseDatosDAO.Consultar(cadenaConexion, sql);
         }
 
         #endregion
