@@ -119,7 +119,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             string linea = "";
             Puesto puestoIteracion = puesto;
-            EstructuraNivel estructura = serviciosEstructuraNivel.BuscarEstructuraPorTipo((int)TipoNivel.Puesto);
+            EstructuraNivel estructura = serviciosEstructuraNivel.BuscarEstructuraPorTipo((int)enumTipoNivel.Puesto);
             int numeroDigitos = 0;
             // Walks up to the root, prepending each ancestor's key padded to its level's digit
             // count.
