@@ -105,11 +105,6 @@ namespace SuperADMINISTRADOR.Tests.Web
             AppDomain dominio = AppDomain.CreateDomain("Aplicacion", null, new AppDomainSetup { ApplicationBase = raiz + Path.DirectorySeparatorChar });
             var registro = (RegistroEnAplicacion)dominio.CreateInstanceFromAndUnwrap(typeof(RegistroEnAplicacion).Assembly.Location, typeof(RegistroEnAplicacion).FullName);
             bool registrada = false;
-            // A fresh installation's empty list of registered databases, when the application has none yet.
-            string lista = Path.Combine(raiz, "Config", "BaseDatosCreadas.config");
-            bool listaNueva = !File.Exists(lista);
-            if (listaNueva)
-                File.WriteAllText(lista, "<?xml version=\"1.0\" encoding=\"utf-8\"?><BD></BD>");
             dao.CrearBaseDatos(entidad);
             try
             {
@@ -158,8 +153,6 @@ namespace SuperADMINISTRADOR.Tests.Web
                 {
                     AppDomain.Unload(dominio);
                     dao.EliminarBaseDatos(entidad);
-                    if (listaNueva)
-                        File.Delete(lista);
                 }
             }
         }
