@@ -16,7 +16,8 @@ namespace SuperADMINISTRADOR.Tests.SqlServer
     /// <summary>Starts stubs/SqlServer/bin/Debug/SqlServerStandIn.exe when it is not already listening.</summary>
     public sealed class StandInServer : IDisposable
     {
-        Process started;
+        static readonly object Gate = new object();
+        static Process started;
         public int Port { get; }
         public const string Database = "PruebasStandIn";
 
@@ -30,23 +31,31 @@ namespace SuperADMINISTRADOR.Tests.SqlServer
                 var port = XDocument.Load(config).Descendants("add").FirstOrDefault(e => (string)e.Attribute("key") == "Port");
                 if (port != null) Port = int.Parse((string)port.Attribute("value"));
             }
-            if (!Listening())
-            {
-                started = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
+            lock (Gate)
+                if (!Listening())
                 {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
-                    RedirectStandardError = true,
-                    WorkingDirectory = Path.GetDirectoryName(exe),
-                });
-                for (int i = 0; i < 300 && !Listening(); i++)
-                {
-                    if (started.HasExited) throw new InvalidOperationException("The SQL Server stand-in stopped: " + started.StandardError.ReadToEnd());
-                    Thread.Sleep(100);
+                    // One stand-in for the whole run: the test classes share it, so none stops it while another works.
+                    var errors = new System.Text.StringBuilder();
+                    started = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
+                    {
+                        UseShellExecute = false,
+                        RedirectStandardError = true,
+                        WorkingDirectory = Path.GetDirectoryName(exe),
+                    });
+                    started.ErrorDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
+                    started.BeginErrorReadLine();
+                    EventHandler stop = (s, e) => { if (!started.HasExited) { started.Kill(); started.WaitForExit(5000); } };
+                    AppDomain.CurrentDomain.DomainUnload += stop;
+                    AppDomain.CurrentDomain.ProcessExit += stop;
+                    for (int i = 0; i < 300 && !Listening(); i++)
+                    {
+                        if (started.HasExited) lock (errors) throw new InvalidOperationException("The SQL Server stand-in stopped: " + errors);
+                        Thread.Sleep(100);
+                    }
                 }
-            }
-            using (var c = Open("master"))
-                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.databases WHERE name = '" + Database + "') CREATE DATABASE " + Database, c).ExecuteNonQuery();
+            lock (Gate)
+                using (var c = Open("master"))
+                    new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.databases WHERE name = '" + Database + "') CREATE DATABASE " + Database, c).ExecuteNonQuery();
         }
 
         static string FindExe()
@@ -75,10 +84,7 @@ namespace SuperADMINISTRADOR.Tests.SqlServer
             return c;
         }
 
-        public void Dispose()
-        {
-            if (started != null && !started.HasExited) { started.Kill(); started.WaitForExit(5000); }
-        }
+        public void Dispose() { }
     }
 
     public class SqlServerStandInTests : IClassFixture<StandInServer>
