@@ -15,7 +15,9 @@ namespace VelleLio.CFD
 			/// <summary>CFD con Código de Barras Bidimensional (folios con número y año de aprobación).</summary>
 			CBB=3,
 			/// <summary>Sólo facturas (filtro de la búsqueda de comprobantes).</summary>
-			SoloFacturas=4
+			SoloFacturas=4,
+			/// <summary>Sin tipo (filtro por omisión de IServiciosCFD): no filtra.</summary>
+			NoAplica=-1
 		}
 		
 		#region Enumeraciones Ampliadas
@@ -30,7 +32,9 @@ namespace VelleLio.CFD
 			Entregado=6,
 			Recibido=7,
 			Aprobado=8,
-			Todos=0
+			Todos=0,
+			/// <summary>Sin estatus (filtro por omisión de IServiciosCFD): no filtra.</summary>
+			NoAplica=-1
 		}
 		#endregion Enumeraciones Ampliada
 	}

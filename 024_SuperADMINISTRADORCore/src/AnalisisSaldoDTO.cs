@@ -293,5 +293,11 @@ namespace SuperADMINISTRADOR.Core
         private string _zona;
         public string Zona { get { return _zona; } set { _zona = value; } }
         #endregion
+
+        /// <summary>
+        /// On a payment row, the number of the charge document it pays (the balance analysis sums a
+        /// document's charges and the payments that point to it).
+        /// </summary>
+        public long CargoDocuNumero { get; set; }
     }
 }

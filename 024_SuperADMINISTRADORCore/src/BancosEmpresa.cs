@@ -126,6 +126,13 @@ namespace SuperADMINISTRADOR.Core
             get { return _saldo; }
             set { _saldo = value; }
         }
+
+        /// <summary>
+        /// 1 credit (abono), 2 charge (cargo): ServiciosMovimientoTesoreria.ObtenerBancosPorEmpresa nets
+        /// the rows by it.
+        /// </summary>
+        [DataMember]
+        public int TipoMovimiento { get; set; }
     }
 
     /// <summary>

@@ -168,6 +168,12 @@ namespace SuperADMINISTRADOR.Core
             get { return _centroNivel9; }
             set { _centroNivel9 = value; }
         }
+
+        /// <summary>
+        /// 1 for an active cost centre; poliza generation matches only active ones.
+        /// </summary>
+        [DataMember]
+        public Int32 Estatus { get; set; }
         #endregion
     }
 

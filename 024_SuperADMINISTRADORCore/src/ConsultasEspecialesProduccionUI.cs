@@ -64,6 +64,22 @@ namespace SuperADMINISTRADOR.Core
             get { return _fechaFin; }
             set { _fechaFin = value; }
         }
+        /// <summary>
+        /// The names the client's copy of this class (012 ConsultasEspecialesProduccionUI) sends the dates
+        /// under; they are FechaInicio and FechaFin.
+        /// </summary>
+        [DataMember]
+        public string FehcaInicio
+        {
+            get { return _fechaInicio; }
+            set { _fechaInicio = value; }
+        }
+        [DataMember]
+        public string FehcaFin
+        {
+            get { return _fechaFin; }
+            set { _fechaFin = value; }
+        }
 
         [DataMember]
         public string Empresa

@@ -14,6 +14,15 @@ namespace SuperADMINISTRADOR.Core
     /// </summary>
     public class CorteCajaGeneral
     {
+        /// <summary>
+        /// The ids of the cash-cut states (tblCortesCajaGeneral.idEstado) that the services compare against: the
+        /// client shows 1 as in review, 2 as open and any other as closed.
+        /// </summary>
+        public enum EstadosCorteCaja
+        {
+            Cerrado = 3
+        }
+
         private decimal _diferencia;
         
         /// <summary>

@@ -90,6 +90,14 @@ namespace SuperADMINISTRADOR.Core
     }
 
 
+    /// <summary>
+    /// The search kinds of CapturaPolizaDAO.BuscarPoliza that the services name (6: by the poliza's id).
+    /// </summary>
+    public enum EnCapturaPolizaBusqueda
+    {
+        PorIdentificadorPolizaDetalle = 6
+    }
+
     public enum enumEstadoPoliza
     {
         Ninguno = 0,
@@ -98,7 +106,18 @@ namespace SuperADMINISTRADOR.Core
         Modelo = 3,
         Apertura = 4,
         Cierre = 5,
-        ExtraLibro = 6
+        ExtraLibro = 6,
+        PolizaGenerada = 7,
+        Confirmado = 8,
+        /// <summary>
+        /// The names CapturaPolizaDAO uses: the ordinary polizas (1 and 2, numbered together per
+        /// month or year), a draft, and the year-end ones (numbered per year).
+        /// </summary>
+        Nueva = Ejercicio,
+        Capturada = Dia,
+        Borrador = 9,
+        CierreAnual = Cierre,
+        AperturaCuentasResultados = Apertura
     }
 
     public enum enumErrorVerificadorPoliza
@@ -124,7 +143,33 @@ namespace SuperADMINISTRADOR.Core
         GrupoCliente = 1,
         Linea = 2,
         Vendedor = 3,
-        GrupoAnualizado = 4
+        GrupoAnualizado = 4,
+        /// <summary>
+        /// The names the sales-analysis queries (VentaDAO) give to the same reports: no grouping,
+        /// by customer group, by line and by salesman.
+        /// </summary>
+        Ninguno = Normal,
+        Predeterminado = Normal,
+        porTotal = Normal,
+        Grupo = GrupoCliente,
+        porGrupo = GrupoCliente,
+        LineaMayo = Linea,
+        porLinea = Linea,
+        Lineas = Linea,
+        porVendedor = Vendedor,
+        PorVendedor = Vendedor,
+        /// <summary>
+        /// Reports that only VentaDAO names; no caller gives their numbers, so they follow on from 4.
+        /// </summary>
+        GrupoXSucursalCliente = 5,
+        ClienteCredito = 6,
+        Departamento = 7,
+        Agente = 8,
+        porGrupoTipo = 9,
+        Mostrador = 10,
+        Directorio = 11,
+        ParAltaVentaDia = 12,
+        ParAltaVentaMes = 13
     }
 
     public enum enumTipoSaldoLotes
@@ -171,6 +216,10 @@ namespace SuperADMINISTRADOR.Core
         Articulo = 1,
         Persona = 2,
         Cliente = 3,
-        Proveedor = 4
+        Proveedor = 4,
+        /// <summary>
+        /// EspecialesDAO's name for the article placeholders.
+        /// </summary>
+        producto = Articulo
     }
 }

@@ -10,7 +10,37 @@ namespace SuperADMINISTRADOR.Core
         Ninguno = 0,
         Promedio = 1,
         UEPS = 2,
-        PEPS = 3
+        PEPS = 3,
+        MANUAL = 4,
+        UltimaCompra = 5,
+        Acumulativo = 6,
+        /// <summary>
+        /// Specific identification: its outputs in negative are taken in the same order as PEPS
+        /// (ArticuloCosteoDAO.ObtenerIdsSalidasEnNegativo).
+        /// </summary>
+        Identificado = 7,
+        /// <summary>
+        /// Standard cost, and the monthly and daily averages that the price and cost lists compare
+        /// against (ServiciosMantenimientoDetalleDeListaDeCosto/DePrecio); no source gives their
+        /// stored numbers, so they take the next free ones.
+        /// </summary>
+        Estandar = 8,
+        PromedioMensual = 9,
+        PromedioDiario = 10,
+        /// <summary>
+        /// Further costing types that the costing service tests for (ServiciosArticuloCosteo: the kardex
+        /// average, the special/specific PEPS and average, the base and general-report lots, lots and
+        /// customs entries); no source gives their stored numbers, so they take the next free ones.
+        /// </summary>
+        Kardex = 11,
+        PEPSEspecial = 12,
+        PEPSEspecifico = 13,
+        PromedioEspecifico = 14,
+        Base = 15,
+        ReporteGRAL = 16,
+        EPS = 17,
+        COSTO_POR_ARTICULO_LOTES = 18,
+        COSTO_POR_ARTICULO_PEDIMENTOS = 19
     }
 
     public enum TipoClaseEmpresa
@@ -46,7 +76,10 @@ namespace SuperADMINISTRADOR.Core
     {
         Insumos = 1,
         MateriaPrima = 2,
-        ProductoTerminado = 3
+        ProductoTerminado = 3,
+        PACAS = 4,
+        MALLAS = 5,
+        CONFECCIONADOS = 6
     }
 
     public enum CargaVehiculoEstados
@@ -63,7 +96,12 @@ namespace SuperADMINISTRADOR.Core
         Chofer = 1,
         Ayudante = 2,
         Ayudante2 = 3,
-        Ayudante3 = 4
+        Ayudante3 = 4,
+        /// <summary>
+        /// The names the delivery-commission report (VentaDAO) gives to the second and third helper.
+        /// </summary>
+        SegundoAyudante = Ayudante2,
+        TercerAyudante = Ayudante3
     }
 
     public enum enumTurno
@@ -97,7 +135,15 @@ namespace SuperADMINISTRADOR.Core
         Ninguno = 0,
         Local = 1,
         Foranea = 2,
-        CargasAdicionales = 3
+        CargasAdicionales = 3,
+        /// <summary>
+        /// The names the report's DAO (VentaDAO) gives to the three reports the client chooses:
+        /// local deliveries (commission per article), foreign deliveries (commission per
+        /// destination) and the sales without commissions.
+        /// </summary>
+        ComisionPendiente = Local,
+        ComisionForanea = Foranea,
+        VentaSinComisiones = CargasAdicionales
     }
 
     public enum enumTipoExistenciaCantidadImporte
@@ -113,7 +159,13 @@ namespace SuperADMINISTRADOR.Core
         /// Corrugado is 0, so it is also the value of an unset field.
         /// </summary>
         Corrugado = 0,
-        Alambron = 1
+        Alambron = 1,
+        /// <summary>
+        /// The kinds of the invoiced articles in VentaDAO's invoice export: scrap (keys holding
+        /// "900") and the rest of the material.
+        /// </summary>
+        Scrap = 2,
+        Material = 3
     }
 
     /// <summary>

@@ -53,5 +53,10 @@ namespace SuperADMINISTRADOR.Core
             get { return _fechaUltimoCambio; }
             set { _fechaUltimoCambio = value; }
         }
+        /// <summary>
+        /// Unit cost of the last movement that changed the stock.
+        /// </summary>
+        [DataMember]
+        public decimal CostoPuntual { get; set; }
     }
 }

@@ -74,5 +74,18 @@ namespace SuperADMINISTRADOR.Core
             get { return _existencia; }
             set { _existencia = value; }
         }
+        // The movement line's account, article, concept and document, as the services read and set them.
+        [DataMember]
+        public int IdCuentaInventario { get; set; }
+        [DataMember]
+        public long IdArticulo { get; set; }
+        [DataMember]
+        public int IdConcepto { get; set; }
+        [DataMember]
+        public string ComprobanteSerie { get; set; }
+        [DataMember]
+        public long ComprobanteFolio { get; set; }
+        [DataMember]
+        public long IdComprobante { get; set; }
     }
 }

@@ -8,6 +8,15 @@ namespace SuperADMINISTRADOR.Core
     /// </summary>
     public class MetaDataSAT
     {
+        /// <summary>
+        /// The codes of EfectoComprobante (see EfectoComprobanteRender) that the services compare against.
+        /// </summary>
+        public enum EnumEfectoComprobante
+        {
+            Egreso = 2,
+            Pago = 5
+        }
+
         #region Local
         bool _cancelarSAT;
         int _id;

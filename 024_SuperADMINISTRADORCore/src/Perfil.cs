@@ -985,5 +985,13 @@ namespace SuperADMINISTRADOR.Core
             get { return _puedeModificarDireccionFactura; }
             set { _puedeModificarDireccionFactura = value; }
         }
+        /// <summary>
+        /// The HTML columns of the printed profile list (menus, submenus, maintenance and query menus), filled by
+        /// ServiciosPerfil when it builds the list.
+        /// </summary>
+        public string MenuHTML { get; set; }
+        public string SubMenuHTML { get; set; }
+        public string MantenimientoHTML { get; set; }
+        public string ConsultaHTML { get; set; }
     }
 }

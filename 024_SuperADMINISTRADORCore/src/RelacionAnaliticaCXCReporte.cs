@@ -314,5 +314,10 @@ namespace SuperADMINISTRADOR.Core
             get { return _fechaCancelacionINT; }
             set { _fechaCancelacionINT = value; }
         }
+
+        /// <summary>
+        /// The fiscal stamp UUID of the document, which tells apart documents of the previous balance.
+        /// </summary>
+        public string TimbreFiscalUUID { get; set; }
     }
 }

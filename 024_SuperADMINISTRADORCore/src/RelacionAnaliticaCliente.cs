@@ -450,5 +450,11 @@ namespace SuperADMINISTRADOR.Core
                 this._serieFolioAfecta = value;
             }
         }
+
+        /// <summary>
+        /// The credit notes applied to this document (ServiciosMovimientoCXC.ObtenerRelacionesAnaliticas
+        /// lowers the document's balance by them); empty until they are loaded.
+        /// </summary>
+        public System.Collections.Generic.List<NotaCreditoRelacionada> NotasCreditoRelacionadas { get; set; } = new System.Collections.Generic.List<NotaCreditoRelacionada>();
     }
 }

@@ -9,6 +9,11 @@ namespace SuperADMINISTRADOR.Core
     [DataContract]
     public class TipoUsuario
     {
+        /// <summary>
+        /// The user types of a commission line's people (ComisionLineaUsuario.Tipo): 1 salesman, 2 worker.
+        /// </summary>
+        public const int Vendedor = 1;
+        public const int Trabajador = 2;
         private int _id;
         [DataMember]
         public int Id

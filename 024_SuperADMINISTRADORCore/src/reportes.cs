@@ -195,6 +195,12 @@ namespace SuperADMINISTRADOR.Core
         }
 
         /// <summary>
+        /// The level above which accounts are summed into their parent (0: from the first level).
+        /// </summary>
+        [DataMember]
+        public int NumeroNivel { get; set; }
+
+        /// <summary>
         /// The wire name is this exact spelling. Both sides must use the same identifier or the
         /// value arrives as false.
         /// </summary>

@@ -12,7 +12,7 @@ using SuperADMINISTRADOR.Core;
 
 namespace SuperADMINISTRADOR.Data
 {
-    public class CuentaContableDAO: GenericNHibernateDAO<CuentaContable, int>, ICuentaContableDAO
+    public partial class CuentaContableDAO: GenericNHibernateDAO<CuentaContable, int>, ICuentaContableDAO
     {
         #region constructor
         public CuentaContableDAO(string sf) : base(sf) { }

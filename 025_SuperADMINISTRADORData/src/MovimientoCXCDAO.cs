@@ -557,7 +557,7 @@ namespace SuperADMINISTRADOR.Data
                     }
                 }
 
-                AcumuladoCXCDAO udao = new AcumuladoCXCDAO(SessionFactoryConfigPath);
+                AcumuladoCXCDAO udao = new AcumuladoCXCDAO(_sf.ObtenerBaseDatosActual());
                 
                 CGlobalCxcDTO.SaldoAnterior = udao.ObtenerSaldoAntFechaCXC(CGlobalCxcDTO.Empresa.Clave,CGlobalCxcDTO.Sucursal.Clave, mcxcd.CXC.Id, mcxcd.MovimientoCXC.Fecha.ToShortDateString());
                 CGlobalCxcDTO.SaldoActual = (CGlobalCxcDTO.SaldoAnterior + (CGlobalCxcDTO.Cargos - CGlobalCxcDTO.Abonos));
@@ -606,7 +606,7 @@ namespace SuperADMINISTRADOR.Data
             //Ciclo para datos finales
             foreach (dynamic r in aux)
             {
-                AcumuladoCXCDAO udao = new AcumuladoCXCDAO(SessionFactoryConfigPath);
+                AcumuladoCXCDAO udao = new AcumuladoCXCDAO(_sf.ObtenerBaseDatosActual());
                 r.SaldoAnterior = udao.ObtenerSaldoAnteriorPorMeses(r.EmpresaId, r.SucursalId, r.ClienteId, r.CuentaId, mesInicio);
                 r.SaldoActual = (r.SaldoAnterior + (r.Cargos - r.Abonos));
                 TimeSpan diferencia = DateTime.Now - r.Fecha;
@@ -650,7 +650,7 @@ namespace SuperADMINISTRADOR.Data
             dynamic aux = (IList<object>)Tools.GetDynamicObjects(listaMovimientos, propiedades, "AuxiliaresCXC");
             foreach (dynamic r in aux)
             {
-                AcumuladoCXCDAO udao = new AcumuladoCXCDAO(SessionFactoryConfigPath);
+                AcumuladoCXCDAO udao = new AcumuladoCXCDAO(_sf.ObtenerBaseDatosActual());
                 r.SaldoAnterior = udao.ObtenerSaldoAnteriorPorMeses(r.EmpresaId, r.SucursalId, r.ClienteId, r.CuentaId, mesInicio);
                 r.SaldoActual = (r.SaldoAnterior + (r.ImporteCargo - r.ImporteAbono));
             }
@@ -870,7 +870,7 @@ namespace SuperADMINISTRADOR.Data
 
             //Convertir el ArrayList a Objetos dinamicos de C#
             dynamic aux = (IList<object>)Tools.GetDynamicObjects(filas, propiedades, "ControlGlobal");
-            AcumuladoCXCDAO udao = new AcumuladoCXCDAO(SessionFactoryConfigPath);
+            AcumuladoCXCDAO udao = new AcumuladoCXCDAO(_sf.ObtenerBaseDatosActual());
 
             fecha = fecha.AddDays(-1);
             foreach (dynamic r in aux)

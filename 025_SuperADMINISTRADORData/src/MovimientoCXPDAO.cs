@@ -820,7 +820,7 @@ namespace SuperADMINISTRADOR.Data
                         lstConcepto.Add(ultConcepto);
                     }
                 }
-                AcumuladoCXCDAO acumuladoCXCDAO = new AcumuladoCXCDAO(this.SessionFactoryConfigPath);
+                AcumuladoCXCDAO acumuladoCXCDAO = new AcumuladoCXCDAO(_sf.ObtenerBaseDatosActual());
                 registro.SaldoAnterior = acumuladoCXCDAO.ObtenerSaldoAntFechaCXC(registro.Empresa.Clave, registro.Sucursal.Clave, det.CXC.Id, det.MovimientoCXC.Fecha.ToShortDateString());
 
                 registro.SaldoActual = registro.SaldoAnterior + (registro.Cargos - registro.Abonos);
@@ -869,7 +869,7 @@ namespace SuperADMINISTRADOR.Data
             dynamic Lista = (IList<object>)VelleLio.Base.Utils.Tools.GetDynamicObjects(listaRelacionAnalitica, nombrePropiedades, "RelacionesAnaliticasCXC");
             foreach (var item in Lista)
             {
-                AcumuladoCXCDAO acumuladoCXCDAO = new AcumuladoCXCDAO(this.SessionFactoryConfigPath);
+                AcumuladoCXCDAO acumuladoCXCDAO = new AcumuladoCXCDAO(_sf.ObtenerBaseDatosActual());
                 item.SaldoAnterior = acumuladoCXCDAO.ObtenerSaldoAnteriorPorMeses(item.EmpresaId, item.SucursalId, item.ClienteId, item.CuentaId, mesInicio);
                 item.SaldoActual = item.SaldoAnterior + (item.Cargos - item.Abonos);
                 TimeSpan difDias = DateTime.Now - item.Fecha;
@@ -911,7 +911,7 @@ namespace SuperADMINISTRADOR.Data
             dynamic Lista = (IList<object>)VelleLio.Base.Utils.Tools.GetDynamicObjects(listaAuxiliar, nombrePropiedades, "AuxiliaresCXC");
             foreach (var item in Lista)
             {
-                AcumuladoCXCDAO acumuladoCXCDAO = new AcumuladoCXCDAO(this.SessionFactoryConfigPath);
+                AcumuladoCXCDAO acumuladoCXCDAO = new AcumuladoCXCDAO(_sf.ObtenerBaseDatosActual());
                 item.SaldoAnterior = acumuladoCXCDAO.ObtenerSaldoAnteriorPorMeses(item.EmpresaId, item.SucursalId, item.ClienteId, item.CuentaId, mesInicio);
                 item.SaldoActual = item.SaldoAnterior + (item.ImporteCargo - item.ImporteAbono);
             }
@@ -1181,7 +1181,7 @@ namespace SuperADMINISTRADOR.Data
                                             "SucursalNombre", "CuentaId", "CuentaClave", "CuentaNombre","ConceptoId","ConceptoClave",
                                             "ConceptoNombre","MovimientoAutomatico", "Fecha","SaldoAnterior", "ImporteCargo", "ImporteAbono","TotalConcepto","Registros"};
             dynamic Lista = (IList<object>)VelleLio.Base.Utils.Tools.GetDynamicObjects(listaControlGlobal, nombrePropiedades, "ControlGlobal");
-            AcumuladoCXCDAO acumuladoCXCDAO = new AcumuladoCXCDAO(this.SessionFactoryConfigPath);
+            AcumuladoCXCDAO acumuladoCXCDAO = new AcumuladoCXCDAO(_sf.ObtenerBaseDatosActual());
           
             fechaBuscarSaldoAnterior = fechaBuscarSaldoAnterior.AddDays(-1);
             foreach (var item in Lista)

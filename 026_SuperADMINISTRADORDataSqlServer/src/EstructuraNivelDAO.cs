@@ -23,13 +23,12 @@ namespace SuperADMINISTRADOR.Data.SqlServer
         {}
 
 
+        /// <summary>
+        /// The (first) structure of that kind, as the mapped entity (see EstructuraNivelDAO.2.cs).
+        /// </summary>
         public EstructuraNivel BuscarEstructuraPorTipo( int tipo)
         {
-            EstructuraNivel est = new EstructuraNivel();
-        
-           
-
-            return est;
+            return BuscarEstructura("e.Tipo = :tipo", new[] { "tipo" }, new object[] { tipo });
         }
 
         /// <summary>

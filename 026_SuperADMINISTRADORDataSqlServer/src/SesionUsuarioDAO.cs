@@ -13,9 +13,40 @@ namespace SuperADMINISTRADOR.Data.SqlServer
     {
         public SesionUsuarioDAO(string conn) : base(conn) { }
 
+        /// <summary>
+        /// Every open session with its company and branch, read on the given connection (else the DAO's own,
+        /// else the database of the user's session).
+        /// </summary>
         public IList<SesionUsuario> ObtenerTodasSesiones(string conn)
         {
-            return null;
+            DataTable dt = ObtenerDataTable(
+                " select sesion.id, sesion.idUsuario, sesion.nombreUsuario, sesion.ip, sesion.appComputerId, sesion.claveAcceso, emp.id, emp.nombre, sucursal.id, sucursal.nombre, sesion.horaInicioSesion, sesion.horaFinSesion, sesion.esCorporativo, sesion.esMovil, sesion.versionSAMovil, sesion.mensaje " +
+                " from tblSesionesUsuarios sesion with(nolock) " +
+                " inner join tblEmpresas emp with(nolock) on emp.id = sesion.idEmpresa " +
+                " inner join tblSucursales sucursal with(nolock) on sucursal.id = sesion.idSucursal",
+                !string.IsNullOrEmpty(conn) ? conn : !string.IsNullOrEmpty(Conn) ? Conn : new VelleLio.Base.View.SessionManager().cadenaConexion);
+            IList<SesionUsuario> sesiones = new List<SesionUsuario>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                sesiones.Add(new SesionUsuario
+                {
+                    Id = Convert.ToInt64(dr[0]),
+                    IdUsuario = Convert.ToInt32(dr[1]),
+                    NombreUsuario = dr[2].ToString(),
+                    Ip = dr[3].ToString(),
+                    AppComputerId = dr[4].ToString(),
+                    ClaveAcceso = dr[5].ToString(),
+                    Empresa = new EmpresaSesion { Id = Convert.ToInt32(dr[6]), Nombre = dr[7].ToString() },
+                    Sucursal = new SucursalSesion { Id = Convert.ToInt32(dr[8]), Nombre = dr[9].ToString() },
+                    HoraInicioSesion = dr[10].ToString(),
+                    HoraFin = dr[11] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(dr[11]),
+                    EsCorporativo = dr[12] != DBNull.Value && Convert.ToBoolean(dr[12]),
+                    EsMovil = dr[13] != DBNull.Value && Convert.ToBoolean(dr[13]),
+                    VersionSAMovil = dr[14].ToString(),
+                    Mensaje = dr[15].ToString()
+                });
+            }
+            return sesiones;
         }
 
         public bool ExisteSesionSQL(int id, string appComputerId)

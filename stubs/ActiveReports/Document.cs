@@ -130,6 +130,27 @@ namespace DataDynamics.ActiveReports.Document
             using (var f = File.Create(path)) Save(f);
         }
 
+        /// <summary>Reads pages written by Save: each line of print back as a row of texts, a tab apart.</summary>
+        public void Load(Stream stream)
+        {
+            Pages.Clear();
+            string texto = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+            string[] paginas = texto.Split('\f');
+            for (int i = 0; i < paginas.Length - 1 || (i == 0 && paginas[0].Length > 0); i++)
+            {
+                var page = new Page { PageNumber = i + 1 };
+                string[] lineas = paginas[i].Replace("\r", "").Split('\n');
+                for (int y = 0; y < lineas.Length; y++)
+                {
+                    string[] celdas = lineas[y].Split('\t');
+                    for (int x = 0; x < celdas.Length; x++)
+                        if (celdas[x].Length > 0)
+                            page.Items.Add(new PageItem { X = 0.5f + x * 1.5f, Y = 0.5f + y * 0.2f, Width = 1.5f, Height = 0.2f, Text = celdas[x] });
+                }
+                Pages.Add(page);
+            }
+        }
+
         public void Dispose() { }
     }
 }

@@ -36,7 +36,8 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
 
         public AppDomain Dominio { get; private set; }
 
-        public BaseTemporal()
+        /// <param name="configuracion">The text of the domain's configuration file (web.config), if it needs one.</param>
+        public BaseTemporal(string configuracion = null)
         {
             Directorio = Path.Combine(Path.GetTempPath(), "sa-base-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(Path.Combine(Directorio, "Config"));
@@ -50,6 +51,11 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
                 }
             }
             AppDomainSetup setup = new AppDomainSetup { ApplicationBase = Directorio };
+            if (configuracion != null)
+            {
+                File.WriteAllText(Path.Combine(Directorio, "web.config"), configuracion);
+                setup.ConfigurationFile = Path.Combine(Directorio, "web.config");
+            }
             Dominio = AppDomain.CreateDomain("BaseTemporal", null, setup);
         }
 

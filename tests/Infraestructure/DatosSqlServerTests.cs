@@ -99,6 +99,23 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
         }
 
         [Fact]
+        public void LasSesionesAbiertasSeLeenConSuEmpresaYSucursal()
+        {
+            Ejecutar("INSERT INTO tblEmpresas (clave, nombre) VALUES (1, 'EMPRESA UNO')");
+            Ejecutar("INSERT INTO tblSucursales (clave, nombre, idEmpresa) VALUES (1, 'MATRIZ', 1)");
+            Ejecutar("INSERT INTO tblSesionesUsuarios (idUsuario, idEmpresa, idSucursal, appComputerId, ip, horaInicioSesion, nombreUsuario, claveAcceso, esCorporativo, esMovil) VALUES (1, 1, 1, 'PC-1', '127.0.0.1', GETDATE(), 'ADMINISTRADOR', 'ADMIN', 1, 0)");
+
+            SesionUsuario sesion = Assert.Single(new SesionUsuarioDAO(conn).ObtenerTodasSesiones(""));
+
+            Assert.Equal("ADMINISTRADOR", sesion.NombreUsuario);
+            Assert.Equal("PC-1", sesion.AppComputerId);
+            Assert.Equal("EMPRESA UNO", sesion.Empresa.Nombre);
+            Assert.Equal("MATRIZ", sesion.Sucursal.Nombre);
+            Assert.True(sesion.EsCorporativo);
+            Assert.False(sesion.EsMovil);
+        }
+
+        [Fact]
         public void LeeYCambiaLaConfiguracionGlobalDeUnaSucursal()
         {
             Ejecutar("INSERT INTO tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) VALUES ('DiversosRutaRespaldo', 'C:\\Respaldos', 1, 2)");

@@ -38,6 +38,9 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
     }
 
+    // One host at a time serves the application's folder (two at once race on what Default.aspx and the
+    // registration write in Config).
+    [Collection("Web")]
     public class LoginTests : IClassFixture<WebHost>, IClassFixture<StandInServer>
     {
         readonly WebHost host;
@@ -93,8 +96,12 @@ namespace SuperADMINISTRADOR.Tests.Web
             };
         }
 
-        [Fact]
-        public void UsuarioEntraConSuContrasenaEsRechazadoConOtraYSalirTerminaLaSesion()
+        /// <summary>
+        /// Creates a company database with the program's schema on the stand-in, runs the given SQL in it (the rows
+        /// the user and profile screens save), registers it in the application's Config folder, runs cuerpo with
+        /// the server and database names, and removes both.
+        /// </summary>
+        void EnBaseDatosRegistrada(string[] filas, Action<string, string> cuerpo)
         {
             string servidor = "127.0.0.1," + server.Port;
             string nombre = "PRUEBALOGIN" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
@@ -111,13 +118,35 @@ namespace SuperADMINISTRADOR.Tests.Web
                 dao.CrearTablas(entidad, raiz);
                 dao.CrearVersion(entidad);
                 var servicios = new ServiciosBaseDatos(dao);
-                // No program path adds a user without NHibernate (ServiciosUsuario); the row is the one the user screen
-                // saves, with the password hashed by the program's EncriptarMD5.
-                servicios.ExecuteNonQuery(dao.CrearConexionBaseDatos(entidad),
-                    "insert into tblUsuarios (clave, nombre, claveAcceso, contrasena) values (1, 'SUPERVISOR', 'Supervisor', '" + EncryptionHelper.EncriptarMD5("clave1") + "')");
+                foreach (string fila in filas)
+                    servicios.ExecuteNonQuery(dao.CrearConexionBaseDatos(entidad), fila);
                 registro.Registrar(servidor, nombre);
                 registrada = true;
+                cuerpo(servidor, nombre);
+            }
+            finally
+            {
+                try
+                {
+                    if (registrada)
+                        registro.Quitar(servidor, nombre);
+                }
+                finally
+                {
+                    AppDomain.Unload(dominio);
+                    dao.EliminarBaseDatos(entidad);
+                }
+            }
+        }
 
+        [Fact]
+        public void UsuarioEntraConSuContrasenaEsRechazadoConOtraYSalirTerminaLaSesion()
+        {
+            // No program path adds a user without NHibernate (ServiciosUsuario); the row is the one the user screen
+            // saves, with the password hashed by the program's EncriptarMD5.
+            EnBaseDatosRegistrada(new[] { "insert into tblUsuarios (clave, nombre, claveAcceso, contrasena) values (1, 'SUPERVISOR', 'Supervisor', '" + EncryptionHelper.EncriptarMD5("clave1") + "')" },
+                (servidor, nombre) =>
+            {
                 // The host answers (it starts on the first request).
                 Assert.Equal("{successServer:false}", host.Get("Home/ErrorSL").Body);
 
@@ -141,20 +170,42 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Post("Home/Salir", new Dictionary<string, string>());
                 string otra = Post("Configuracion/VerificarUsuarioExistenteSL", Login(servidor, nombre, "Supervisor", "clave1"));
                 Assert.DoesNotContain("IdSession:'" + sesion + "'", otra);
-            }
-            finally
+            });
+        }
+
+        /// <summary>
+        /// After the login the client draws the user's menu (015 IniciarMenuUsuario: Configuracion/CargarMenuSL): the
+        /// modules of Menu.xml with their screens, each with the permissions of the user's profile (NHibernate loads
+        /// the profile of the user with its menus); a screen the profile disables comes activado:true (the client
+        /// greys it). The profile screen reads the same catalogue without permissions (Configuracion/BuscarMenusSL).
+        /// </summary>
+        [Fact]
+        public void ElMenuDelUsuarioLlevaLosPermisosDeSuPerfil()
+        {
+            EnBaseDatosRegistrada(new[]
             {
-                try
-                {
-                    if (registrada)
-                        registro.Quitar(servidor, nombre);
-                }
-                finally
-                {
-                    AppDomain.Unload(dominio);
-                    dao.EliminarBaseDatos(entidad);
-                }
-            }
+                "insert into tblPerfiles (clave, nombre, accesoWeb, noUsarCosto) values (1, 'VENTAS', 0, 0)",
+                // 102 Empresas: read only; 101 Tablero de actualizaciones Sucursales: disabled.
+                "insert into tblPerfilesMenus (idPerfil, idMenu, mantenimiento, consulta, habilitado, oculto, eliminar) select id, 102, 0, 1, 1, 0, 0 from tblPerfiles where clave = 1",
+                "insert into tblPerfilesMenus (idPerfil, idMenu, mantenimiento, consulta, habilitado, oculto, eliminar) select id, 101, 0, 0, 0, 0, 0 from tblPerfiles where clave = 1",
+                "insert into tblUsuarios (clave, nombre, claveAcceso, contrasena, idPerfil) select 1, 'VENDEDOR', 'Vendedor', '" + EncryptionHelper.EncriptarMD5("clave1") + "', id from tblPerfiles where clave = 1",
+            }, (servidor, nombre) =>
+            {
+                Assert.Equal("{successServer:false}", host.Get("Home/ErrorSL").Body);
+                Post("Configuracion/VerificarUsuarioExistenteSL", Login(servidor, nombre, "Vendedor", "clave1"));
+                string entrada = Post("Configuracion/VerificarUsuarioSL", Login(servidor, nombre, "Vendedor", "clave1"));
+                Assert.True(entrada.Contains("success:true"), entrada);
+
+                string menu = Post("Configuracion/CargarMenuSL", new Dictionary<string, string>());
+                Assert.StartsWith("[{idLink: 1,text:\"Configuración\"", menu);
+                Assert.Contains("{idLink: 102,text:\"Empresas\",consulta:true,mantenimiento:false,oculto:false,nombreTab:'Empresas', Ayuda:'', eliminar:false,activado:false}", menu);
+                Assert.Contains("{idLink: 101,text:\"Tablero de actualizaciones Sucursales\",consulta:false,mantenimiento:false,oculto:false,nombreTab:'Tablero de actualizaciones Sucursales', Ayuda:'', eliminar:false,activado:true}", menu);
+                Assert.Contains("{idLink: 100,text:\"Configurar Tableros de Dirección\",nombreTab:'Configurar Tableros de Dirección'}", menu);
+
+                string catalogo = Post("Configuracion/BuscarMenusSL", new Dictionary<string, string>());
+                Assert.StartsWith("[{\"Id\":1,\"Nombre\":\"Configuración\"", catalogo);
+                Assert.Contains("{\"Id\":102,\"Nombre\":\"Empresas\"", catalogo);
+            });
         }
 
         static string BuscarAplicacion()

@@ -28,6 +28,14 @@ namespace VelleLio.Base.Utils
         private static readonly ConcurrentDictionary<string, Type> tiposDinamicos = new ConcurrentDictionary<string, Type>();
         private static ModuleBuilder moduloDinamico;
 
+        /// <summary>
+        /// string.Format with the text as the format ("{0}".Format(valor)).
+        /// </summary>
+        public static string Format(this string formato, params object[] args)
+        {
+            return string.Format(formato, args);
+        }
+
         #region Archivos
 
         /// <summary>

@@ -201,6 +201,10 @@ namespace VelleLio.CFD.Core
         public string EmisorNombreCompleto { get; set; }
         public string ReceptorNombreCompleto { get; set; }
         public bool EsNominaRender { get; set; }
+        /// <summary>Nombre de la empresa que muestran los listados de comprobantes (el del receptor en los recibidos).</summary>
+        public string NombreEmpresa { get; set; }
+        /// <summary>El listado de recibos de pago lleva el detalle de sus pagos.</summary>
+        public bool ObtienePagos { get; set; }
 
         /// <summary>Código postal del lugar de expedición.</summary>
         public string LugarExpedicion { get; set; }

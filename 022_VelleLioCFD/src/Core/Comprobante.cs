@@ -11,7 +11,13 @@ namespace VelleLio.CFD.Core
 		/// <summary>Factura de ingreso en CFDI 3.3: su cadena original es la del esquema 3.3.</summary>
 		Ingreso,
 		/// <summary>Comprobante recibido, leído de su XML: su cadena original es la del esquema 3.3.</summary>
-		XML
+		XML,
+		/// <summary>Emisión ordinaria (valor por omisión de IServiciosCFD.Guardar): CFDI con el esquema vigente.</summary>
+		Normal,
+		/// <summary>Recibo (documento sin esquema 3.3 de ServiciosVenta): se emite como CFDI.</summary>
+		ReciboDePago,
+		/// <summary>Comprobante pedido por el servicio web de documentos (CFD/Documento.asmx): CFDI con el esquema vigente.</summary>
+		WebService
 	}
 
 	public enum TipoComprobante
@@ -22,7 +28,9 @@ namespace VelleLio.CFD.Core
 		pago=5,
 		Todos=0,
 		retencion=6,
-		nomina=7
+		nomina=7,
+		/// <summary>Ningún tipo elegido (filtro por omisión de IServiciosCFD): no filtra.</summary>
+		Ninguno=-1
 	}
 
 	public enum TipoImpuestoRetencion

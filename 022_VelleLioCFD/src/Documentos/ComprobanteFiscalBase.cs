@@ -1448,7 +1448,7 @@ namespace VelleLio.CFD.Documentos
 
                         Nullable<DateTime> dtFechaRecepcion1 = default(Nullable<DateTime>);
                         dtFechaRecepcion = dtFechaRecepcion1;
-                        strPeriodo = "Emitidos" + @"\";
+                        strPeriodo = "Emitidos" + Path.DirectorySeparatorChar.ToString();
                         CFDiEnviado = true;
                     }
                     else
@@ -1515,7 +1515,7 @@ namespace VelleLio.CFD.Documentos
                         strXML = strDoc;
                         dtFechaRecepcion = DateTime.Now;
 
-                        strPeriodo = "Recibidos" + @"\";
+                        strPeriodo = "Recibidos" + Path.DirectorySeparatorChar.ToString();
                         CFDiEnviado = false;
 
                     }
@@ -1586,7 +1586,7 @@ namespace VelleLio.CFD.Documentos
                     }
 
 
-                    strPeriodo = "Emitidos" + @"\";
+                    strPeriodo = "Emitidos" + Path.DirectorySeparatorChar.ToString();
                     CFDiEnviado = true;
 
                     doc.LoadXml(strXmlTimbre);
@@ -1629,19 +1629,19 @@ namespace VelleLio.CFD.Documentos
                 }
                 strRutaAlmacen += strPeriodo;
 
-                strPeriodo = dtFecha.Year.ToString("0000") + @"\";
+                strPeriodo = dtFecha.Year.ToString("0000") + Path.DirectorySeparatorChar.ToString();
                 if (!Directory.Exists(strRutaAlmacen + strPeriodo))
                 {
                     Directory.CreateDirectory(strRutaAlmacen + strPeriodo);
                 }
                 strRutaAlmacen += strPeriodo;
-                strMes = dtFecha.Month.ToString("00") + @"\";
+                strMes = dtFecha.Month.ToString("00") + Path.DirectorySeparatorChar.ToString();
                 if (!Directory.Exists(strRutaAlmacen + strMes))
                 {
                     Directory.CreateDirectory(strRutaAlmacen + strMes);
                 }
                 strRutaAlmacen += strMes;
-                strDia = dtFecha.Day.ToString("00") + @"\";
+                strDia = dtFecha.Day.ToString("00") + Path.DirectorySeparatorChar.ToString();
                 if (!Directory.Exists(strRutaAlmacen + strDia))
                 {
                     Directory.CreateDirectory(strRutaAlmacen + strDia);
@@ -1652,7 +1652,7 @@ namespace VelleLio.CFD.Documentos
                 GuardarPDF(CFDiEnviado, tipoComprobante, strNombreArchivo, strRutaAlmacen, doc);
 
                 //Guarda XML
-                Stream file = System.IO.File.Open(strRutaAlmacen + @"\" + Tools.ACI(strNombreArchivo) + ".xml", FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                Stream file = System.IO.File.Open(strRutaAlmacen + Path.DirectorySeparatorChar.ToString() + Tools.ACI(strNombreArchivo) + ".xml", FileMode.Create, FileAccess.ReadWrite, FileShare.None);
 
                 XmlWriterSettings xmlsetting = new XmlWriterSettings();
                 xmlsetting.Encoding = new UTF8Encoding(false);
@@ -1842,7 +1842,7 @@ namespace VelleLio.CFD.Documentos
             // Nombre Archivo
             var strRutaAlmacen = this._oDatosExternos["RutaAlmacen"].ToString();
 
-            var strPeriodo = "Emitidos" + @"\";
+            var strPeriodo = "Emitidos" + Path.DirectorySeparatorChar.ToString();
 
             var fecha = DateTime.Today;
 
@@ -1852,19 +1852,19 @@ namespace VelleLio.CFD.Documentos
             }
             strRutaAlmacen += strPeriodo;
 
-            strPeriodo = fecha.Year.ToString("0000") + @"\";
+            strPeriodo = fecha.Year.ToString("0000") + Path.DirectorySeparatorChar.ToString();
             if (!Directory.Exists(strRutaAlmacen + strPeriodo))
             {
                 Directory.CreateDirectory(strRutaAlmacen + strPeriodo);
             }
             strRutaAlmacen += strPeriodo;
-            string strMes = fecha.Month.ToString("00") + @"\";
+            string strMes = fecha.Month.ToString("00") + Path.DirectorySeparatorChar.ToString();
             if (!Directory.Exists(strRutaAlmacen + strMes))
             {
                 Directory.CreateDirectory(strRutaAlmacen + strMes);
             }
             strRutaAlmacen += strMes;
-            string strDia = fecha.Day.ToString("00") + @"\";
+            string strDia = fecha.Day.ToString("00") + Path.DirectorySeparatorChar.ToString();
             if (!Directory.Exists(strRutaAlmacen + strDia))
             {
                 Directory.CreateDirectory(strRutaAlmacen + strDia);
@@ -1878,7 +1878,7 @@ namespace VelleLio.CFD.Documentos
             var strNombreArchivo = strRfcEmisor + "_" + strSerie + strFolio + "_" + strRfcReceptor;
 
             //Guarda XML
-            Stream file = System.IO.File.Open(strRutaAlmacen + @"\" + Tools.ACI(strNombreArchivo) + ".xml", FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+            Stream file = System.IO.File.Open(strRutaAlmacen + Path.DirectorySeparatorChar.ToString() + Tools.ACI(strNombreArchivo) + ".xml", FileMode.Create, FileAccess.ReadWrite, FileShare.None);
 
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Encoding = new UTF8Encoding(false);
@@ -1998,7 +1998,7 @@ namespace VelleLio.CFD.Documentos
                     pdfs.Export(docs, moPdfRaz);
                     moPdfRaz.Position = 0;
                     moPdfRaz.Flush();
-                    System.IO.Stream arch1 = System.IO.File.Open(strRuta + @"\" + Tools.ACI(strNombreCfd + "_RAZONADO") + ".pdf", FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    System.IO.Stream arch1 = System.IO.File.Open(strRuta + Path.DirectorySeparatorChar.ToString() + Tools.ACI(strNombreCfd + "_RAZONADO") + ".pdf", FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     moPdfRaz.WriteTo(arch1);
                     moPdfRaz.Close();
                     moPdfRaz.Dispose();

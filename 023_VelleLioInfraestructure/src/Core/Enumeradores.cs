@@ -11,7 +11,11 @@ namespace VelleLio.Infraestructure.Core
         /// </summary>
         Emitido = 0,
         Recibido = 1,
-        Ninguno = 2
+        Ninguno = 2,
+        /// <summary>Los ids son de ventas (idDocumento del comprobante emitido), como los envía el envío masivo de ventas.</summary>
+        VentasMasivas = 3,
+        /// <summary>Comprobantes recibidos que están cancelados.</summary>
+        Recibido_Cancelado = 4
     }
 
     public enum EnumTipoAccionImportarTabla

@@ -226,6 +226,11 @@ namespace VelleLio.Infraestructure.Data
             return base.ObtenerDataTable(query);
         }
 
+        public DataTable ObtenerComprobantesTablaReporteMensualCFD(string query, params object[] valores)
+        {
+            return ObtenerDataTableParametros(query, null, valores);
+        }
+
         public void CambiarEstatus(string strEmiRfc, string strFolio, long iNoAprobacion, string strSerie, int iAnoAprobacion, EstatusDoc eEstatus, string strComentario)
         {
             string strFiltroSerie = "";

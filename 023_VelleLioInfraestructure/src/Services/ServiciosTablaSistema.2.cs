@@ -74,7 +74,7 @@ namespace VelleLio.Infraestructure.Services
           Archivo = "Layout-CantidadProgramar";
           break;
       }
-      string fileCSV = string.Format("{0}{1}{2}.csv", AppDomain.CurrentDomain.BaseDirectory.ToString(), "RespaldoBD\\", Archivo);
+      string fileCSV = string.Format("{0}{1}{2}.csv", AppDomain.CurrentDomain.BaseDirectory.ToString(), "RespaldoBD" + Path.DirectorySeparatorChar, Archivo);
       if (File.Exists(fileCSV))
       {
         File.Delete(fileCSV);

@@ -35,7 +35,7 @@ namespace VelleLio.Infraestructure.Services
                 // The file name carries the catalogue name plus the date and time to the second,
                 // e.g. Importacion + catalogue + "_20240105_093007".
                 var nombreUnico = string.Format("Importacion"+ catalogoNombre + "_{0}_{1}{2}{3}", date.ToString("yyyyMMdd"), date.Hour.ToString("0#"), date.Minute.ToString("0#"), date.Second.ToString("0#"));
-                var dir = AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD\\";
+                var dir = AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD" + Path.DirectorySeparatorChar;
                 var result = "RespaldoBD/";
                 var sb = new StringBuilder();
                 // The writer is closed before zipping so that the text file is complete on disk

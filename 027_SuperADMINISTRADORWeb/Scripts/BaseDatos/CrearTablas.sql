@@ -1,6 +1,15 @@
 -- Schema of a company database, run by BaseDatosDAO.CrearTablas when a database is created or repaired
--- (the tables of the login, company, branch, user, profile, session, global settings and audit-log jobs, and the
--- levels of the catalogs: lines, accounts, cost centers, fixed assets, commission lines, treasury accounts).
+-- (the tables of the login, company, branch, user, profile, session, global settings and audit-log jobs, the
+-- levels of the catalogs: lines, accounts, cost centers, fixed assets, commission lines, treasury accounts, positions,
+-- expense concepts; the accounting entries, their monthly balances and the entry templates; the vouchers (tblCFD) and
+-- their lines, whose XML is kept in the companion <db>_XML database; the catalogues the mappings of 024 name:
+-- company classes and modules, level labels, addresses, customer and supplier groups, customers, suppliers, articles
+-- and their classes, categories, inventory accounts, currencies, units, payment terms and methods, banks, price lists,
+-- sales accounts; the chart-of-accounts switch; the SAT metadata and the entries' national receipts; the receivable,
+-- payable and treasury movements, bank reconciliations and the DIOT; the financial-statement headings and the
+-- accounting budgets; the monthly CFD report, cash users, XML replenishment types and payment concepts, the issued
+-- sales documents; the inventory movement lines and their costing records; the physical inventory counts, their
+-- audits, lots and identified articles).
 -- Batches are separated by GO. Later work adds the tables of the other jobs here.
 CREATE TABLE [dbo].[tblBaseDatos] (
     [idBaseDatos] [varchar](30) NOT NULL,
@@ -20,7 +29,22 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [inicioOperaciones] [varchar](100) NULL,
     [fechaMinimaProceso] [datetime] NULL,
     [fechaMinimaProcesoContabilidad] [datetime] NULL,
-    [descargaSAT] [bit] NULL
+    [descargaSAT] [bit] NULL,
+    [fechaMinimaProcesoCXP] [datetime] NULL,
+    [diasRestarFechaMinimaCXP] [int] NOT NULL DEFAULT 0,
+    [claveAcceso] [varchar](250) NULL,
+    [numeroEstaciones] [int] NOT NULL DEFAULT 0,
+    [numeroUsuariosCorporativos] [int] NULL,
+    [esDemo] [bit] NOT NULL DEFAULT 0,
+    [mostrarAsistente] [bit] NOT NULL DEFAULT 0,
+    [usarCfdi33] [bit] NOT NULL DEFAULT 0,
+    [idClaseEmpresa] [int] NULL,
+    [idCodigoCatalogoEmpresa] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSucursales] (
@@ -33,19 +57,25 @@ CREATE TABLE [dbo].[tblSucursales] (
     [idRelacionEmpresa] [int] NULL,
     [idRelacionSucursal] [int] NULL,
     [idContactoSC] [int] NULL,
-    [esEmpDom] [bit] NULL,
-    [baja] [datetime] NULL
+    [esEmpDom] [bit] NOT NULL DEFAULT 0,
+    [baja] [datetime] NULL,
+    [idCodigoCatalogoEmpresa] [int] NULL,
+    [idCodigoCatalogoSucursal] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblPerfiles] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NULL,
     [nombre] [varchar](100) NOT NULL,
-    [accesoWeb] [bit] NULL,
+    [accesoWeb] [bit] NOT NULL DEFAULT 0,
     [tiposComprobantes] [varchar](500) NULL,
     [tiposComprobantesCompra] [varchar](500) NULL,
     [tieneAccesoAListas] [bit] NULL,
-    [noUsarCosto] [bit] NULL,
+    [noUsarCosto] [bit] NOT NULL DEFAULT 0,
     [soloPuedeVisualizarTableroVentas] [bit] NULL
 )
 GO
@@ -53,11 +83,11 @@ CREATE TABLE [dbo].[tblPerfilesMenus] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idPerfil] [int] NOT NULL,
     [idMenu] [int] NOT NULL,
-    [mantenimiento] [bit] NULL,
-    [consulta] [bit] NULL,
-    [habilitado] [bit] NULL,
-    [oculto] [bit] NULL,
-    [eliminar] [bit] NULL
+    [mantenimiento] [bit] NOT NULL DEFAULT 0,
+    [consulta] [bit] NOT NULL DEFAULT 0,
+    [habilitado] [bit] NOT NULL DEFAULT 0,
+    [oculto] [bit] NOT NULL DEFAULT 0,
+    [eliminar] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblUsuarios] (
@@ -85,8 +115,8 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [puedeVerCarteraSucursales] [bit] NULL,
     [puedeVerPendientesSurtirSucursales] [bit] NULL,
     [noTomarFechaCierreContable] [bit] NULL,
-    [puedeAutorizarCostos] [bit] NULL,
-    [puedeAutorizarPrecios] [bit] NULL,
+    [puedeAutorizarCostos] [bit] NOT NULL DEFAULT 0,
+    [puedeAutorizarPrecios] [bit] NOT NULL DEFAULT 0,
     [mostrarConsejoDiario] [bit] NULL,
     [mostrarMejorasSistema] [bit] NULL,
     [esChofer] [bit] NULL,
@@ -115,7 +145,12 @@ CREATE TABLE [dbo].[tblSesionesUsuarios] (
     [ip] [varchar](50) NULL,
     [horaInicioSesion] [datetime] NULL,
     [horaFinSesion] [datetime] NULL,
-    [mensaje] [varchar](max) NULL
+    [mensaje] [varchar](max) NULL,
+    [nombreUsuario] [varchar](250) NULL,
+    [claveAcceso] [varchar](100) NULL,
+    [esCorporativo] [bit] NOT NULL DEFAULT 0,
+    [esMovil] [bit] NOT NULL DEFAULT 0,
+    [versionSAMovil] [varchar](50) NULL
 )
 GO
 CREATE TABLE [dbo].[tblConfiguracionGlobal] (
@@ -144,7 +179,9 @@ CREATE TABLE [dbo].[tblEstructurasNivel] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [tipo] [int] NOT NULL,
     [estructura] [varchar](500) NULL,
-    [idEmpresa] [int] NULL
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idNumeroCatalogo] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblNiveles] (
@@ -177,14 +214,44 @@ CREATE TABLE [dbo].[tblCuentasContables] (
     [idEmpresa] [int] NOT NULL,
     [idNivel] [int] NOT NULL,
     [idPadreNivel] [int] NULL,
-    [idNaturalezaSaldo] [int] NULL
+    [idNaturalezaSaldo] [int] NULL,
+    [codigoAgrupadorSAT] [varchar](50) NULL,
+    [idRubro] [int] NULL,
+    [idSubRubro] [int] NULL,
+    [idSubsubrubro] [int] NULL,
+    [cuentaNivel1] [int] NOT NULL DEFAULT 0,
+    [cuentaNivel2] [int] NOT NULL DEFAULT 0,
+    [cuentaNivel3] [int] NOT NULL DEFAULT 0,
+    [cuentaNivel4] [int] NOT NULL DEFAULT 0,
+    [cuentaNivel5] [int] NOT NULL DEFAULT 0,
+    [cuentaNivel6] [int] NOT NULL DEFAULT 0,
+    [cuentaNivel7] [int] NOT NULL DEFAULT 0,
+    [cuentaNivel8] [int] NOT NULL DEFAULT 0,
+    [cuentaNivel9] [int] NOT NULL DEFAULT 0,
+    [codigoAnterior] [varchar](250) NULL,
+    [cuentaSubCuenta] [int] NULL,
+    [esVenta] [bit] NULL,
+    [esActivoFijo] [bit] NULL,
+    [noPasarSaldo] [bit] NULL,
+    [noMostrarContabilidadElectronica] [bit] NULL,
+    [balanceResultados] [int] NULL,
+    [ordenRubro] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCentrosCostos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NOT NULL,
     [idNivel] [int] NOT NULL,
-    [idPadreNivel] [int] NULL
+    [idPadreNivel] [int] NULL,
+    [centroNivel1] [int] NULL,
+    [centroNivel2] [int] NULL,
+    [centroNivel3] [int] NULL,
+    [centroNivel4] [int] NULL,
+    [centroNivel5] [int] NULL,
+    [centroNivel6] [int] NULL,
+    [centroNivel7] [int] NULL,
+    [centroNivel8] [int] NULL,
+    [centroNivel9] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblActivosFijos] (
@@ -193,7 +260,13 @@ CREATE TABLE [dbo].[tblActivosFijos] (
     [idSucursal] [int] NOT NULL,
     [idNivel] [int] NOT NULL,
     [idPadreNivel] [int] NULL,
-    [nivelActivoFijo] [int] NULL
+    [nivelActivoFijo] [int] NOT NULL DEFAULT 0,
+    [fechaAdquisicion] [datetime] NULL,
+    [fechaBaja] [datetime] NULL,
+    [idCuentaCargoGasto] [int] NULL,
+    [idCuentaAbonoDepreciacion] [int] NULL,
+    [idCuentaCargoActualizada] [int] NULL,
+    [idCuentaAbonoActualizada] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblTiposCuentasTesoreria] (
@@ -208,6 +281,1125 @@ CREATE TABLE [dbo].[tblCuentasTesoreriaNivel] (
     [idSucursal] [int] NOT NULL,
     [idNivel] [int] NOT NULL,
     [idPadreNivel] [int] NULL,
-    [idTipoCuenta] [int] NULL
+    [idTipoCuenta] [int] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [idBanco] [int] NULL,
+    [codigoContable] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPuestos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idNivel] [int] NOT NULL,
+    [idPadreNivel] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosGasto] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idNivel] [int] NOT NULL,
+    [idPadreNivel] [int] NULL,
+    [idNumeroCatalogo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposPolizas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [iniciaNumeraciones] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [ocultar] [bit] NOT NULL DEFAULT 0,
+    [ordenPresentarCombo] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCapturasPoliza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idTipoPoliza] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [concepto] [varchar](250) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCapturasPolizaDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCapturaPoliza] [int] NOT NULL,
+    [idCuentaContable] [int] NOT NULL,
+    [idCentroCosto] [int] NULL,
+    [idProveedor] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [referenciaConciliacion] [varchar](100) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [concepto] [varchar](250) NULL,
+    [importeCargo] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [importeAbono] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [idCapturaSAT] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblSaldosMensualesCapturaPoliza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaContable] [int] NOT NULL,
+    [idCentroCosto] [int] NULL,
+    [anio] [int] NOT NULL,
+    [d00] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d01] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d02] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d03] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d04] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d05] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d06] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d07] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d08] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d09] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d10] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d11] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d12] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d13] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h00] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h01] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h02] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h03] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h04] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h05] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h06] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h07] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h08] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h09] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h10] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h11] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h12] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h13] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblSaldosMensualesCapturaPolizaExtraLibro] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaContable] [int] NOT NULL,
+    [idCentroCosto] [int] NULL,
+    [anio] [int] NOT NULL,
+    [d00] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d01] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d02] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d03] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d04] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d05] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d06] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d07] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d08] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d09] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d10] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d11] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d12] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d13] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h00] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h01] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h02] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h03] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h04] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h05] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h06] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h07] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h08] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h09] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h10] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h11] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h12] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h13] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPolizasGenerar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [visible] [bit] NULL,
+    [noTomarFacturaGlobal] [bit] NULL,
+    [considerarCargos] [bit] NULL,
+    [idModulo] [int] NULL,
+    [numeroPoliza] [int] NULL,
+    [transito] [bit] NULL,
+    [serie] [varchar](25) NULL,
+    [conceptoGeneral] [varchar](500) NULL,
+    [conceptoRenglon] [varchar](500) NULL,
+    [idFormato] [int] NULL,
+    [contabilizarEmpresaSucursal] [bit] NULL,
+    [filtroTipoComprobante] [varchar](500) NULL,
+    [filtroCuentaCXC] [varchar](500) NULL,
+    [filtroConceptoCXC] [varchar](500) NULL,
+    [filtroMetodoCXC] [varchar](500) NULL,
+    [filtroVendedor] [varchar](500) NULL,
+    [esPolizaCheque] [bit] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsientosContablePoliza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [orden] [int] NULL,
+    [idTipo] [int] NULL,
+    [idPolizaGenerar] [int] NOT NULL,
+    [codigoContable] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCFD] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumento] [bigint] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fecha] [datetime] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [varchar](40) NULL,
+    [tipoComprobante] [varchar](20) NULL,
+    [metodoPago] [varchar](100) NULL,
+    [formaPagoSAT] [varchar](10) NULL,
+    [emisorNombre] [varchar](300) NULL,
+    [emisorRFC] [varchar](20) NULL,
+    [receptorNombre] [varchar](300) NULL,
+    [receptorRFC] [varchar](20) NULL,
+    [codigoPostal] [varchar](10) NULL,
+    [moneda] [varchar](10) NULL,
+    [tipoCambio] [decimal](18, 6) NULL,
+    [subtotalImporte] [decimal](18, 6) NULL,
+    [descuentoImporte] [decimal](18, 6) NULL,
+    [totalImporte] [decimal](18, 6) NULL,
+    [totalImporteIva] [decimal](18, 6) NULL,
+    [totalImporteIEPS] [decimal](18, 6) NULL,
+    [totalImporteISRRetenido] [decimal](18, 6) NULL,
+    [totalImporteIVARetenido] [decimal](18, 6) NULL,
+    [totalImporteImpLocTrasladado] [decimal](18, 6) NULL,
+    [totalImporteImpLocRetenido] [decimal](18, 6) NULL,
+    [totalOtrosImpuestos] [decimal](18, 6) NULL,
+    [totalOtrosImpuestosReponer] [decimal](18, 6) NULL,
+    [subtotalIVA] [decimal](18, 6) NULL,
+    [subtotalTasaCero] [decimal](18, 6) NULL,
+    [subtotalExento] [decimal](18, 6) NULL,
+    [cfdEnviado] [bit] NULL,
+    [rutaArchivo] [varchar](500) NULL,
+    [nombreArchivo] [varchar](300) NULL,
+    [noAprobacion] [bigint] NULL,
+    [anoAprobacion] [int] NULL,
+    [cadenaOriginalValida] [bit] NULL,
+    [certificadoValido] [bit] NULL,
+    [contenidoBasicoValido] [bit] NULL,
+    [encabezadoValido] [bit] NULL,
+    [codificacionValida] [bit] NULL,
+    [estructuraValida] [bit] NULL,
+    [fechaCertificadoValida] [bit] NULL,
+    [serieFolioValido] [bit] NULL,
+    [pedimento] [varchar](100) NULL,
+    [fechaPedimento] [varchar](50) NULL,
+    [aduana] [varchar](200) NULL,
+    [esquema] [int] NULL,
+    [UUID] [varchar](50) NULL,
+    [cadenaOriginalTimbre] [varchar](max) NULL,
+    [estatus] [int] NULL,
+    [estatusComentario] [varchar](max) NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [fechaCancelacionsat] [datetime] NULL,
+    [estatusCanceladoSAT] [int] NULL,
+    [estatusCancelacionSATstring] [varchar](100) NULL,
+    [existenteSASAT] [int] NULL,
+    [fechaAsignacionXML] [datetime] NULL,
+    [fechaPagoXML] [datetime] NULL,
+    [xmlPagado] [bit] NULL,
+    [idTipoReposicion] [int] NULL,
+    [nombreTipoReposicion] [varchar](100) NULL,
+    [idUsuarioAsignado] [int] NULL,
+    [nombreUsuarioAsignado] [varchar](250) NULL,
+    [idCajaAsignado] [int] NULL,
+    [subTotalPagado] [decimal](18, 6) NULL,
+    [ivaPagado] [decimal](18, 6) NULL,
+    [totalPagado] [decimal](18, 6) NULL,
+    [porcentajeSubtotalEspecial] [int] NULL,
+    [porcentajeIvaEspecial] [int] NULL,
+    [idConceptoPagoXml] [int] NULL,
+    [formaPagoReposicion] [varchar](50) NULL,
+    [idTipoPoliza] [int] NULL,
+    [numeroPoliza] [int] NULL,
+    [fechaPoliza] [datetime] NULL,
+    [codigoContableIVA] [varchar](100) NULL,
+    [codigoContableAbono] [varchar](100) NULL,
+    [esNomina] [bit] NULL,
+    [fechaGeneradoNomina] [datetime] NULL,
+    [fechaInicialPagoNomina] [datetime] NULL,
+    [isrNomina] [decimal](18, 6) NULL,
+    [percepciones] [decimal](18, 6) NULL,
+    [deducciones] [decimal](18, 6) NULL,
+    [subsidioEmpleado] [decimal](18, 6) NULL,
+    [fechaRecepcion] [datetime] NULL,
+    [segundosTardoTimbrar] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCFDDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCFD] [bigint] NOT NULL,
+    [noIdentificacion] [varchar](100) NULL,
+    [unidad] [varchar](50) NULL,
+    [descripcion] [varchar](max) NULL,
+    [cantidad] [decimal](18, 6) NULL,
+    [valorUnitario] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL,
+    [ClaveProdServ] [varchar](20) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](250) NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](250) NULL,
+    [codigosExtras] [varchar](250) NULL,
+    [codigoEspecialProveedor] [varchar](250) NULL,
+    [localizacion] [varchar](250) NULL,
+    [esAnticipo] [bit] NOT NULL DEFAULT 0,
+    [esProductoKit] [bit] NOT NULL DEFAULT 0,
+    [esProrrateable] [bit] NOT NULL DEFAULT 0,
+    [manejoCostoIdentificado] [bit] NOT NULL DEFAULT 0,
+    [manejoLotes] [bit] NOT NULL DEFAULT 0,
+    [noRecostear] [bit] NOT NULL DEFAULT 0,
+    [saleCompraSugerida] [bit] NOT NULL DEFAULT 0,
+    [pesoEnKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [maximo] [decimal](18, 6) NULL,
+    [minimo] [decimal](18, 6) NULL,
+    [reorden] [decimal](18, 6) NULL,
+    [unidadVentaCompra] [decimal](18, 6) NULL,
+    [porcentajeSobreCompraSugerida] [decimal](18, 6) NULL,
+    [multiploParaCompraSugerida] [decimal](18, 6) NULL,
+    [diasSobrePtoReordenParaCompraSugerida] [decimal](18, 6) NULL,
+    [descuentoPreviamenteAsignado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [valorConversion1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [valorConversion2] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [valorConversion3] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [valorConversion4] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [opcionConversion1] [bit] NOT NULL DEFAULT 0,
+    [opcionConversion2] [bit] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idClase] [int] NULL,
+    [idCategoria] [int] NULL,
+    [idLinea] [int] NULL,
+    [idUnidadMedidaUno] [int] NULL,
+    [idUnidadMedidaCompra] [int] NULL,
+    [idMonedaDelPrecio] [int] NULL,
+    [idCuentaSAInventario] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBancos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [abreviacion] [varchar](250) NULL,
+    [rfc] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCategoriasArticulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [agrupadorCategoria] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblClasesArticulo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [identificador] [varchar](250) NULL,
+    [letra] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblClasesEmpresa] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](250) NULL,
+    [rfc] [varchar](250) NULL,
+    [curp] [varchar](250) NULL,
+    [limiteCredito] [decimal](18, 6) NULL,
+    [correosCRM] [varchar](250) NULL,
+    [telefonosCRM] [varchar](250) NULL,
+    [codigoRutaVenta] [varchar](250) NULL,
+    [registroFiscalPaisResidencia] [varchar](250) NULL,
+    [suspenderCredito] [bit] NOT NULL DEFAULT 0,
+    [descuento] [varchar](250) NULL,
+    [addenda] [varchar](250) NULL,
+    [noImprimirObservacionesSerie] [bit] NOT NULL DEFAULT 0,
+    [agregoConsignadoAutomatico] [bit] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idGrupo] [int] NULL,
+    [idDireccion] [int] NULL,
+    [idFormaPago] [int] NULL,
+    [idListaDePrecio] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasInventario] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [abreviacion] [varchar](250) NULL,
+    [pagoA] [int] NOT NULL DEFAULT 0,
+    [ordenReporte] [int] NOT NULL DEFAULT 0,
+    [idListaDePrecio] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDirecciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL,
+    [rfc] [varchar](250) NULL,
+    [geneCalle] [varchar](250) NULL,
+    [geneNumeroExterior] [varchar](250) NULL,
+    [geneNumeroInterior] [varchar](250) NULL,
+    [geneEntre] [varchar](250) NULL,
+    [geneColonia] [varchar](250) NULL,
+    [geneCiudad] [varchar](250) NULL,
+    [geneMunicipio] [varchar](250) NULL,
+    [geneCP] [varchar](250) NULL,
+    [geneEstado] [int] NULL,
+    [geneEstadoNombre] [varchar](250) NULL,
+    [genePais] [int] NULL,
+    [genePaisNombre] [varchar](250) NULL,
+    [genePaisNombreCorto] [varchar](250) NULL,
+    [geneTelefono] [varchar](250) NULL,
+    [geneInternet] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblEmpresasModulos] (
+    [idEmpresa] [int] NOT NULL,
+    [idSubModulo] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblEtiquetasNivel] (
+    [idEstructuraNivel] [int] NOT NULL,
+    [nivel] [int] NOT NULL DEFAULT 0,
+    [nombreEtiqueta] [varchar](250) NULL,
+    [numeroDigitos] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblFormasPago] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [numeroPagos] [int] NOT NULL DEFAULT 0,
+    [numeroDias] [int] NOT NULL DEFAULT 0,
+    [tipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblGrupos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [mostrarDetalle] [bit] NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [idGrupoTipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblGruposTipo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblListaDePrecios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [nombrePrecio1] [varchar](250) NULL,
+    [nombrePrecio2] [varchar](250) NULL,
+    [nombrePrecio3] [varchar](250) NULL,
+    [nombrePrecio4] [varchar](250) NULL,
+    [nombrePrecio5] [varchar](250) NULL,
+    [vigenciaDesde] [datetime] NULL,
+    [vigenciaHasta] [datetime] NULL,
+    [idTipoListaDePrecio] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMetodosPago] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [abreviacion] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblModulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMonedas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [nombreSingular] [varchar](250) NULL,
+    [nombrePlural] [varchar](250) NULL,
+    [leyendaCentavos] [varchar](250) NULL,
+    [claveEstandarMoneda] [varchar](250) NULL,
+    [idioma] [int] NOT NULL DEFAULT 0,
+    [tipoMoneda] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblProveedores] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](250) NULL,
+    [rfc] [varchar](250) NULL,
+    [curp] [varchar](250) NULL,
+    [tax] [varchar](250) NULL,
+    [cuenta1] [varchar](250) NULL,
+    [claveBancaria1] [varchar](250) NULL,
+    [referenciaBancaria1] [varchar](250) NULL,
+    [cuenta2] [varchar](250) NULL,
+    [claveBancaria2] [varchar](250) NULL,
+    [referenciaBancaria2] [varchar](250) NULL,
+    [cuenta3] [varchar](250) NULL,
+    [claveBancaria3] [varchar](250) NULL,
+    [referenciaBancaria3] [varchar](250) NULL,
+    [telefonosCRM] [varchar](250) NULL,
+    [correosCRM] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idGrupo] [int] NULL,
+    [idDireccion] [int] NULL,
+    [idFormaPago] [int] NULL,
+    [idMetodoPago] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblSubModulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL,
+    [idModulo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCondicionesPago] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposListasDePrecio] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposMonedas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](250) NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposUnidadesMedida] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblUnidadesMedida] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [abreviacion] [varchar](250) NULL,
+    [unidades] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idTipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCatalogoNuevoActual] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCuentaNueva] [int] NOT NULL,
+    [idCuentaActual] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblCambiosCatalogo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblMetaDataSAT] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [uuid] [varchar](50) NULL,
+    [rfcEmisor] [varchar](20) NULL,
+    [nombreEmisor] [varchar](250) NULL,
+    [rfcReceptor] [varchar](20) NULL,
+    [nombreReceptor] [varchar](250) NULL,
+    [fechaEmision] [datetime] NULL,
+    [monto] [decimal](18, 2) NULL,
+    [efectoComprobante] [int] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [fechaCancelacionSA] [datetime] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [varchar](40) NULL,
+    [idCFD] [bigint] NULL,
+    [existeEnSA] [bit] NULL,
+    [estatusCancelacion] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCapturasSAT] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY
+)
+GO
+CREATE TABLE [dbo].[tblCapturaPolizaDetalleComprobantesNacionales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCapturaSAT] [bigint] NULL,
+    [uuid] [varchar](50) NULL,
+    [subTotal] [decimal](18, 2) NULL,
+    [iva] [decimal](18, 2) NULL,
+    [isrRetenido] [decimal](18, 2) NULL,
+    [ivaRetenido] [decimal](18, 2) NULL,
+    [orden] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosCXC] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoPoliza] [int] NULL,
+    [clave] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [anio] [int] NULL,
+    [mes] [int] NULL,
+    [hora] [varchar](20) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoCXC] [int] NOT NULL,
+    [idcxc] [int] NULL,
+    [idCliente] [int] NULL,
+    [idConsignado] [int] NULL,
+    [idConceptoCargoAbonoCXC] [int] NULL,
+    [idVenta] [bigint] NULL,
+    [idMoneda] [int] NULL,
+    [idMetodo] [int] NULL,
+    [idChequera] [int] NULL,
+    [idCuentaTesoreria] [int] NULL,
+    [idCobrador] [int] NULL,
+    [idUsuario] [int] NULL,
+    [cargoAbono] [varchar](1) NULL,
+    [docuSerie] [varchar](25) NULL,
+    [docuNumero] [int] NULL,
+    [docuAfectaSerie] [varchar](25) NULL,
+    [docuAfectaNumero] [int] NULL,
+    [importeCargo] [decimal](18, 6) NULL,
+    [importeAbono] [decimal](18, 6) NULL,
+    [importeFactura] [decimal](18, 6) NULL,
+    [importePagar] [decimal](18, 6) NULL,
+    [impMonedaExtranjera] [decimal](18, 6) NULL,
+    [tipoCambio] [decimal](18, 6) NULL,
+    [subTotal] [decimal](18, 6) NULL,
+    [iva] [decimal](18, 6) NULL,
+    [diferencia] [decimal](18, 6) NULL,
+    [diferenciaFavor] [decimal](18, 6) NULL,
+    [fechaVencimiento] [datetime] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [fechaDeposito] [datetime] NULL,
+    [numeroPagos] [int] NULL,
+    [referencia] [varchar](250) NULL,
+    [orden] [int] NULL,
+    [movimientoAutomatico] [bit] NULL,
+    [usadoEfectivo] [bit] NULL,
+    [bonificacionProntoPagoAutorizada] [bit] NULL,
+    [esMigracionPPD] [bit] NULL,
+    [uuidMigracion] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosCXP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoPoliza] [int] NULL,
+    [clave] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [anio] [int] NULL,
+    [mes] [int] NULL,
+    [hora] [varchar](20) NULL,
+    [consecutivo2] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoCXP] [int] NOT NULL,
+    [idcxp] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idConceptoCargoAbonoCXP] [int] NULL,
+    [idCompra] [bigint] NULL,
+    [idCheque] [int] NULL,
+    [idChequera] [int] NULL,
+    [idCuentaTesoreria] [int] NULL,
+    [idCobrador] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idMetodo] [int] NULL,
+    [idUsuario] [int] NULL,
+    [cargoAbono] [varchar](1) NULL,
+    [docuSerie] [varchar](25) NULL,
+    [docuNumero] [int] NULL,
+    [docuAfectaSerie] [varchar](25) NULL,
+    [docuAfectaNumero] [int] NULL,
+    [facturaProveedor] [varchar](100) NULL,
+    [formaPago] [varchar](250) NULL,
+    [importeCargo] [decimal](18, 6) NULL,
+    [importeAbono] [decimal](18, 6) NULL,
+    [importeAbonado] [decimal](18, 6) NULL,
+    [importeFactura] [decimal](18, 6) NULL,
+    [importePagar] [decimal](18, 6) NULL,
+    [impMonedaExtranjera] [decimal](18, 6) NULL,
+    [tipoCambio] [decimal](18, 6) NULL,
+    [diferencia] [decimal](18, 6) NULL,
+    [subtotal] [decimal](18, 6) NULL,
+    [iva] [decimal](18, 6) NULL,
+    [subtotalGrabado] [decimal](18, 6) NULL,
+    [ivaGrabado] [decimal](18, 6) NULL,
+    [ivaRetenido] [decimal](18, 6) NULL,
+    [isrRetenido] [decimal](18, 6) NULL,
+    [subtotalTasa0] [decimal](18, 6) NULL,
+    [subtotalExento] [decimal](18, 6) NULL,
+    [ieps] [decimal](18, 6) NULL,
+    [porcProntoPago] [decimal](18, 6) NULL,
+    [fechaVencimiento] [datetime] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [fechaAplicacion] [datetime] NULL,
+    [fechaProntoPago] [datetime] NULL,
+    [fechaPago] [datetime] NULL,
+    [horaPago] [varchar](20) NULL,
+    [numeroPagos] [int] NULL,
+    [orden] [int] NULL,
+    [movimientoAutomatico] [bit] NULL,
+    [programado] [bit] NULL,
+    [esPPD] [bit] NULL,
+    [UUID] [varchar](50) NULL,
+    [cuentaBancariaEmpresa] [varchar](50) NULL,
+    [bancoEmpresa] [varchar](250) NULL,
+    [bancoEmpresaRfc] [varchar](20) NULL,
+    [cuentaBancariaCliente] [varchar](50) NULL,
+    [bancoCliente] [varchar](250) NULL,
+    [bancoClienteRfc] [varchar](20) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoPoliza] [int] NULL,
+    [clave] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [anio] [int] NULL,
+    [mes] [int] NULL,
+    [hora] [varchar](20) NULL,
+    [consecutivo1] [int] NULL,
+    [consecutivo2] [int] NULL,
+    [fechaCancelacion] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosTesoreriaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoTesoreria] [int] NOT NULL,
+    [idct] [int] NULL,
+    [idConceptoIngresoEgreso] [int] NULL,
+    [idCliente] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idMovimientoCXC] [int] NULL,
+    [idMovimientoEfectivo] [int] NULL,
+    [idMovPago] [int] NULL,
+    [idMovPagoCXP] [int] NULL,
+    [idTransferencia] [int] NULL,
+    [idCheque] [int] NULL,
+    [idChequera] [int] NULL,
+    [idCompra] [bigint] NULL,
+    [idMoneda] [int] NULL,
+    [idTipoPago] [int] NULL,
+    [idUsuario] [int] NULL,
+    [ingresoEgreso] [varchar](1) NULL,
+    [docuSerie] [varchar](25) NULL,
+    [docuNumero] [int] NULL,
+    [folioCheque] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [referencia] [varchar](250) NULL,
+    [subtotal] [decimal](18, 6) NULL,
+    [iva] [decimal](18, 6) NULL,
+    [subtotalNoAcreditable] [decimal](18, 6) NULL,
+    [ivaNoAcreditable] [decimal](18, 6) NULL,
+    [importeIngreso] [decimal](18, 6) NULL,
+    [importeEgreso] [decimal](18, 6) NULL,
+    [importePagar] [decimal](18, 6) NULL,
+    [importeAbonado] [decimal](18, 6) NULL,
+    [impMonedaExtranjera] [decimal](18, 6) NULL,
+    [tipoCambio] [decimal](18, 6) NULL,
+    [fechaVencimiento] [datetime] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [movimientoAutomatico] [bit] NULL,
+    [estado] [int] NULL,
+    [orden] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConciliacionesBancarias] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idSerie] [int] NULL,
+    [idCT] [int] NULL,
+    [tipo] [int] NULL,
+    [fecha] [datetime] NULL,
+    [fechaConciliado] [datetime] NULL,
+    [referencia] [varchar](250) NULL,
+    [concepto] [varchar](500) NULL,
+    [poliza] [varchar](100) NULL,
+    [numeroCheque] [int] NULL,
+    [numRef] [int] NULL,
+    [orden] [int] NULL,
+    [saldoAnterior] [decimal](18, 6) NULL,
+    [cargo] [decimal](18, 6) NULL,
+    [abono] [decimal](18, 6) NULL,
+    [totalCargoNosotros] [decimal](18, 6) NULL,
+    [totalAbonoNosotros] [decimal](18, 6) NULL,
+    [totalCargoEllos] [decimal](18, 6) NULL,
+    [totalAbonoEllos] [decimal](18, 6) NULL,
+    [conciliado] [bit] NULL,
+    [automatica] [bit] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDiot] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idProveedor] [int] NULL,
+    [proveedorClave] [int] NULL,
+    [proveedorNombre] [varchar](250) NULL,
+    [proveedorRFC] [varchar](20) NULL,
+    [idTiposOpTerceros] [int] NULL,
+    [idOperacion] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [fecha] [datetime] NULL,
+    [referencia] [varchar](250) NULL,
+    [subTotal] [decimal](18, 6) NULL,
+    [subtotalGrabado] [decimal](18, 6) NULL,
+    [ivaGrabado] [decimal](18, 6) NULL,
+    [ivaRetenido] [decimal](18, 6) NULL,
+    [isrRetenido] [decimal](18, 6) NULL,
+    [subtotalTasa0] [decimal](18, 6) NULL,
+    [subtotalExento] [decimal](18, 6) NULL,
+    [ivaBonificacion] [decimal](18, 6) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NULL,
+    [noAplicado] [bit] NULL,
+    [tipoMovimiento] [int] NULL,
+    [tipoImpuesto] [int] NULL,
+    [tipoPoliza] [varchar](10) NULL,
+    [poliza] [varchar](100) NULL,
+    [tax] [varchar](100) NULL,
+    [paisNombre] [varchar](250) NULL,
+    [nacionalidad] [varchar](250) NULL,
+    [fechaAplicado] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblRubrosTotales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [usarSaldoAlMomento] [bit] NULL,
+    [aplicaResultadoEjercicio] [bit] NULL,
+    [balanceResultados] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblSubrubrosSubtotales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [usarSaldoAlMomento] [bit] NULL,
+    [aplicaResultadoEjercicio] [bit] NULL,
+    [idRubroTotal] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblSubsubrubros] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [usarSaldoAlMomento] [bit] NULL,
+    [aplicaResultadoEjercicio] [bit] NULL,
+    [idSubrubroSubtotal] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblPresupuestosContabilidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [anio] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblPresupuestosContabilidadDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPresupuestoContabilidad] [int] NOT NULL,
+    [idCuentaContable] [int] NOT NULL,
+    [idCentroCosto] [int] NULL,
+    [mes] [int] NOT NULL,
+    [importe] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [importeReclasificado] [decimal](18, 2) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCFDReporteMensual] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [emisorRFC] [varchar](20) NULL,
+    [receptorRFC] [varchar](20) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [varchar](40) NULL,
+    [noAprobacion] [int] NULL,
+    [anoAprobacion] [int] NULL,
+    [fechaExpedicion] [datetime] NULL,
+    [montoTotal] [decimal](18, 6) NULL,
+    [montoIva] [decimal](18, 6) NULL,
+    [estatus] [int] NULL,
+    [tipoComprobante] [int] NULL,
+    [anioGenerado] [int] NULL,
+    [mesGenerado] [int] NULL,
+    [esquema] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblUsuariosCajas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposReposicionesXml] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosPagoXml] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](100) NULL,
+    [codigoContableCargo] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCliente] [int] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [tipoCambio] [decimal](18, 6) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimiento] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [int] NULL,
+    [idConceptoEntradaSalida] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [comprobanteSerie] [varchar](25) NULL,
+    [comprobanteFolio] [bigint] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [cargoAbono] [varchar](1) NULL,
+    [cantidadCompra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadVenta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioCompra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioVenta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeAbono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [movimientoAutomatico] [bit] NOT NULL DEFAULT 0,
+    [idComprobanteVentaDetalle] [bigint] NULL,
+    [idComprobanteCompraDetalle] [bigint] NULL,
+    [idOrigenDestino] [int] NULL,
+    [idPersona] [int] NULL,
+    [fechaCancelado] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticuloCosteo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [int] NULL,
+    [cantidadCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadAbono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [existencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoFinal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idAfecta] [bigint] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [idMoneda] [int] NULL,
+    [TipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosInventarioFisico] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [fechaCancelado] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [aplicado] [bit] NOT NULL DEFAULT 0,
+    [fechaAplicado] [datetime] NULL,
+    [horaAplicado] [datetime] NULL,
+    [idConceptoEntrada] [int] NULL,
+    [idConceptoSalida] [int] NULL,
+    [esParaAplicacionGlobal] [bit] NOT NULL DEFAULT 0,
+    [esAutomaticoGlobal] [bit] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosInventarioFisicoDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoFisico] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [int] NULL,
+    [idConceptoEntradaSalida] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [existenciaSistema] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreUnidad] [varchar](50) NULL,
+    [conversion] [varchar](50) NULL,
+    [conteoFisico] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [pendienteporSurtir] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [factorConversion] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idPersona] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [observacionesRenglon] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosInventarioFisicoAuditoria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [fechaCancelado] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [seHizoCaptura] [bit] NOT NULL DEFAULT 0,
+    [aplicado] [bit] NOT NULL DEFAULT 0,
+    [fechaAplicado] [datetime] NULL,
+    [horaAplicado] [datetime] NULL,
+    [idConceptoEntrada] [int] NULL,
+    [idConceptoSalida] [int] NULL,
+    [esParaAplicacionGlobal] [bit] NOT NULL DEFAULT 0,
+    [esAutomaticoGlobal] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosInventarioFisicoDetalleAuditoria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoFisicoAuditoria] [bigint] NULL,
+    [idArticuloServicio] [int] NULL,
+    [idConceptoEntradaSalida] [int] NULL,
+    [idCausadeDiferencia] [int] NULL,
+    [idPersona] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [existenciaSistema] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreUnidad] [varchar](50) NULL,
+    [conteoFisico] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [pendienteporSurtir] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblLotesdeInventarioFisico] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoInventarioFisico] [bigint] NULL,
+    [idMovimientoInventarioFisicoDetalle] [bigint] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [identificador] [varchar](250) NULL,
+    [fechaRegistro] [datetime] NULL,
+    [fechaUltimoMovimiento] [datetime] NULL,
+    [fechaCaducidad] [datetime] NULL,
+    [codigoCaducidad] [varchar](50) NULL,
+    [idConcepto] [int] NULL,
+    [idConceptoUltimoMovto] [int] NULL,
+    [cantidadOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnEntradas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnSalidas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadUltimoMovimiento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descripcion] [varchar](500) NULL,
+    [descripcionAdicional] [varchar](500) NULL,
+    [idEstatus] [int] NULL,
+    [esProduccionInterna] [bit] NOT NULL DEFAULT 0,
+    [nombreEstatus] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticuloIdentificadoDetalleInventarioFisico] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idInventarioFisicoDetalle] [bigint] NULL,
+    [comprobanteSerie] [varchar](25) NULL,
+    [comprobanteFolio] [bigint] NULL,
+    [fechaEntrada] [datetime] NULL,
+    [serie] [varchar](250) NULL,
+    [aplicado] [bit] NULL
 )
 GO

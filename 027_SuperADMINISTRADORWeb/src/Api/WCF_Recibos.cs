@@ -125,7 +125,7 @@ namespace SuperADMINISTRADOR.Web.Api
 
         #region funciones sesiones
         
-        private string LeerNHConfig(string strBaseDeDatos)
+        internal static string LeerNHConfig(string strBaseDeDatos)
         {
             PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
             string configDir = pathSettings.SystemUrl + "Config/";

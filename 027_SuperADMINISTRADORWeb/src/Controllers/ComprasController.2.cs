@@ -15,13 +15,14 @@ using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using NHibernate;
+using Constants = Bytescout.XLS.Constants;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     public partial class ComprasController : SuperAdminController
     {
         private SessionManager sm = new SessionManager();
-        private void AsignaFormatoCelda(Worksheet worksheet, int renglon, int columna)
+        internal static void AsignaFormatoCelda(Worksheet worksheet, int renglon, int columna)
         {
             worksheet.Cell(renglon, columna).Type = Constants.CellType.Number;
             worksheet.Cell(renglon, columna).FontColor = System.Drawing.Color.DarkBlue;

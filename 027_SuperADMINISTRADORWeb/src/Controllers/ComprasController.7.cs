@@ -18,6 +18,7 @@ using System.Globalization;
 using System.Data;
 using System.Drawing.Imaging;
 using VelleLio.Infraestructure;
+using VelleLio.Base.Sockets;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers

@@ -286,26 +286,26 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                 foreach (DataRow rowDetalle in dtDetalleFactura.Rows)
                 {
-                    var detalle = new DetalleAuditoriaFactura();
+                    var renglonDetalle = new DetalleAuditoriaFactura();
 
-                    detalle.Codigo = rowDetalle[0].ToString();
-                    detalle.Descripcion = rowDetalle[1].ToString();
-                    detalle.Cantidad = (decimal)rowDetalle[2];
-                    detalle.Precio = (decimal)rowDetalle[3];
-                    detalle.Importe = (decimal)rowDetalle[4];
-                    detalle.Costo = (decimal)rowDetalle[5];
-                    detalle.SubCosto = (decimal)rowDetalle[2] * (decimal)rowDetalle[5];
-                    detalle.Utilidad = detalle.Importe - detalle.SubCosto;
-                    detalle.PorcentajeUtilidad = (detalle.Utilidad * 100) / detalle.Importe;
+                    renglonDetalle.Codigo = rowDetalle[0].ToString();
+                    renglonDetalle.Descripcion = rowDetalle[1].ToString();
+                    renglonDetalle.Cantidad = (decimal)rowDetalle[2];
+                    renglonDetalle.Precio = (decimal)rowDetalle[3];
+                    renglonDetalle.Importe = (decimal)rowDetalle[4];
+                    renglonDetalle.Costo = (decimal)rowDetalle[5];
+                    renglonDetalle.SubCosto = (decimal)rowDetalle[2] * (decimal)rowDetalle[5];
+                    renglonDetalle.Utilidad = renglonDetalle.Importe - renglonDetalle.SubCosto;
+                    renglonDetalle.PorcentajeUtilidad = (renglonDetalle.Utilidad * 100) / renglonDetalle.Importe;
 
-                    detalle.CostoPago = (decimal)rowDetalle[6];
-                    detalle.SubCostoPago = (decimal)rowDetalle[2] * (decimal)rowDetalle[6];
-                    detalle.UtilidadPago = detalle.Importe - detalle.SubCostoPago;
-                    detalle.PorcentajeUtilidadPago = (detalle.UtilidadPago * 100) / detalle.Importe;
-                    detalle.UtilidadFact = detalle.Cantidad * detalle.Costo;
-                    detalle.Bonificado = Math.Round(infoPago.SubTotalNotaCreditoDetalle * (decimal.Parse(row[4].ToString()) /(infoPago.Total / (Math.Round(decimal.Parse("1.16"), 2)))), 2);
+                    renglonDetalle.CostoPago = (decimal)rowDetalle[6];
+                    renglonDetalle.SubCostoPago = (decimal)rowDetalle[2] * (decimal)rowDetalle[6];
+                    renglonDetalle.UtilidadPago = renglonDetalle.Importe - renglonDetalle.SubCostoPago;
+                    renglonDetalle.PorcentajeUtilidadPago = (renglonDetalle.UtilidadPago * 100) / renglonDetalle.Importe;
+                    renglonDetalle.UtilidadFact = renglonDetalle.Cantidad * renglonDetalle.Costo;
+                    renglonDetalle.Bonificado = Math.Round(infoPago.SubTotalNotaCreditoDetalle * (decimal.Parse(row[4].ToString()) /(infoPago.Total / (Math.Round(decimal.Parse("1.16"), 2)))), 2);
            
-                    infoPago.Detalle.Add(detalle);
+                    infoPago.Detalle.Add(renglonDetalle);
                 }
 
                 decimal subCosto = 0, SubCostoPago = 0;

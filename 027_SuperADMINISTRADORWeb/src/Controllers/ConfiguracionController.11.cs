@@ -314,7 +314,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             string pathArchivo = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Config\Historial.config";
             List<string> lstHistorialSesion = new List<string>();
-            if (File.Exists(pathArchivo))
+            if (System.IO.File.Exists(pathArchivo))
             {
                 var archivo = new StreamReader(pathArchivo, System.Text.Encoding.Default);
                 try

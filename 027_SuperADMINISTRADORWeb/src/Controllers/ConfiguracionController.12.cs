@@ -319,7 +319,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string idEmpresa = "0";
             string idSucursal = "0";
 
-            Persona persona = servicioUsuario.ObtenerUsuarioCredenciales(usuarioSA);
+            Usuario persona = servicioUsuario.ObtenerUsuarioCredenciales(usuarioSA);
             int Clave = 0;
 
             if (persona != null)

@@ -237,7 +237,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosSerieFolioDocumento srvSerieFolioDocumento =
                 (IServiciosSerieFolioDocumento)context.GetObject("ServiciosSerieFolioDocumento");
 
-            IList<SerieFolioDocumentoMovil> lstseriesFoliosDocumentos
+            IList<SuperADMINISTRADOR.Core.ConsultaGenerica> lstseriesFoliosDocumentos
                 = srvSerieFolioDocumento.ObtenerSeriesParaMoviles(idEmpresa, idSucursal, idTipoComp);
 
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(lstseriesFoliosDocumentos));

@@ -461,11 +461,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         servCliente.Save(eCliente);
                     }
 
-                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "ServidorSMTP", Valor = oRegistroEmpresa.ServidorSMTP.ReemplazarCaracteres(), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
-                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "PuertoSMTP", Valor = oRegistroEmpresa.Puerto.ReemplazarCaracteres(), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
-                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "SMTPSSL", Valor = oRegistroEmpresa.UtilizaSSL.ToString().ReemplazarCaracteres(), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
-                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "CorreoElectronico", Valor = oRegistroEmpresa.Correo.ReemplazarCaracteres(), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
-                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "ContrasenaSMTP", Valor = oRegistroEmpresa.ContrasenaCorreo.ReemplazarCaracteres(), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
+                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "ServidorSMTP", Valor = Tools.ReemplazarCaracteres(oRegistroEmpresa.ServidorSMTP), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
+                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "PuertoSMTP", Valor = Tools.ReemplazarCaracteres(oRegistroEmpresa.Puerto), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
+                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "SMTPSSL", Valor = Tools.ReemplazarCaracteres(oRegistroEmpresa.UtilizaSSL.ToString()), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
+                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "CorreoElectronico", Valor = Tools.ReemplazarCaracteres(oRegistroEmpresa.Correo), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
+                    servConfigGlobal.Save(new ConfiguracionGlobal() { Campo = "ContrasenaSMTP", Valor = Tools.ReemplazarCaracteres(oRegistroEmpresa.ContrasenaCorreo), Empresa = new EmpresaDTO() { Id = idEmpresa }, Sucursal = new SucursalDTO() { Id = 1 } });
 
                     var usuarioCreado = servUsuario.FindById(1);
 

@@ -88,7 +88,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         IServiciosEtiqueta serviciosEtiqueta = (IServiciosEtiqueta)context.GetObject("ServiciosEtiqueta");
 
         //Verificar que no se repitan
-        Boolean res = serviciosEtiqueta.VerificarEtiquetaExistente(tipo,orden,valor);
+        serviciosEtiqueta.VerificarEtiquetaExistente(tipo,orden,valor);
          Etiqueta etiqueta = null;
           etiqueta = serviciosEtiqueta.ObtenerEtiquetaPorTipoOrden(tipo,orden);
           // Each tipo and orden pair holds one label. An existing one is rebuilt with its Id and
@@ -289,7 +289,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
           // company, branch or user id, and because the rate was already saved, that failure sends
           // the request to the rollback in the catch.
           Bitacora _Bitacora = new Bitacora(int.Parse(sesion.idEmpresa), sesion.nombreEmpresa, int.Parse(sesion.idSucursal), sesion.nombreSucursal, int.Parse(sesion.idUsuario),
-                        sesion.nombreUsuario, "TipoCambio", EnumTipoMovimiento.Modificacion, "Se modifico el Tipo de Cambio y quedo en :  VENTA" + tipoCambio.Venta.ToString("##,##0.00##") + " COMPRA: " + tipoCambio.Compra.ToString("##,##0.00##"));
+                        sesion.nombreUsuario, "TipoCambio", EnumTipoMovimiento.Cambio, "Se modifico el Tipo de Cambio y quedo en :  VENTA" + tipoCambio.Venta.ToString("##,##0.00##") + " COMPRA: " + tipoCambio.Compra.ToString("##,##0.00##"));
 
           // The audit entry is written only when the session holds a connection string. Without
           // one the rate is still saved and success is still returned.
@@ -350,7 +350,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
         IServiciosBitacora _svcBitacora1 = (IServiciosBitacora)context.GetObject("ServiciosBitacora");
         Bitacora _Bitacora1 = new Bitacora(int.Parse(sesion.idEmpresa), sesion.nombreEmpresa, int.Parse(sesion.idSucursal), sesion.nombreSucursal, int.Parse(sesion.idUsuario),
-        sesion.nombreUsuario, "TipoCambio", EnumTipoMovimiento.Modificacion, "Se modifico el Tipo de Cambio y quedo en :  VENTA" + tc.Venta.ToString("##,##0.00##") + " COMPRA: " + tc.Compra.ToString("##,##0.00##"));
+        sesion.nombreUsuario, "TipoCambio", EnumTipoMovimiento.Cambio, "Se modifico el Tipo de Cambio y quedo en :  VENTA" + tc.Venta.ToString("##,##0.00##") + " COMPRA: " + tc.Compra.ToString("##,##0.00##"));
 
         if (!string.IsNullOrEmpty(sesion.cadenaConexion))
         {
@@ -481,7 +481,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
       }
       IServiciosBitacora _svcBitacora1 = (IServiciosBitacora)context.GetObject("ServiciosBitacora");
       Bitacora _Bitacora1 = new Bitacora(int.Parse(sm.idEmpresa), sm.nombreEmpresa, int.Parse(sm.idSucursal), sm.nombreSucursal, int.Parse(sm.idUsuario),
-                    sm.nombreUsuario, "TipoCambio", EnumTipoMovimiento.Modificacion, "Se modifico el Tipo de Cambio y quedo en :  VENTA : " + tipoCambio.Venta.ToString("##,##0.00##") + " COMPRA : " + tipoCambio.Compra.ToString("##,##0.00##"));
+                    sm.nombreUsuario, "TipoCambio", EnumTipoMovimiento.Cambio, "Se modifico el Tipo de Cambio y quedo en :  VENTA : " + tipoCambio.Venta.ToString("##,##0.00##") + " COMPRA : " + tipoCambio.Compra.ToString("##,##0.00##"));
       if (!string.IsNullOrEmpty(sm.cadenaConexion))
       {
         _svcBitacora1.GrabarBitacora(_Bitacora1, sm.cadenaConexion.ToString(), true);

@@ -380,7 +380,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Bitacora bitacora = new Bitacora(
                 int.Parse(sm.idEmpresa), sm.nombreEmpresa
                 , int.Parse(sm.idSucursal), sm.nombreSucursal
-                , int.Parse(sm.idUsuario), sm.nombreUsuario, "Diversos", EnumTipoMovimiento.Modificacion, "Se modifico la configuracion de Diversos(Otras Opciones). Se Agrego o Modifico : " + cambios.TrimEnd(','));
+                , int.Parse(sm.idUsuario), sm.nombreUsuario, "Diversos", EnumTipoMovimiento.Cambio, "Se modifico la configuracion de Diversos(Otras Opciones). Se Agrego o Modifico : " + cambios.TrimEnd(','));
 
             if (!string.IsNullOrEmpty(sm.cadenaConexion))
                 servicioBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
@@ -510,7 +510,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     IList<string> rutas = servCFD.ObtenerRutaZipComprobantesFisicos(idVentasEnviar.Split('|'), EnumTipoBusquedaComprobante.VentasMasivas, EnumTipoArchivo.XML, rutaCFD, NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase), true, false, null);
                     string nombreArchivo = Tools.ObtenerNombreArchivoHoy();
                     string extensionZIPFacturasEnviadas = "Comprobantes_Emitidos_" + nombreArchivo + ".zip";
-                    string rutaZIP = Tools.EmpaquetarZIP(rutas, rutaTemp, extensionZIPFacturasEnviadas);
+                    Tools.EmpaquetarZIP(rutas.ToList(), rutaTemp, extensionZIPFacturasEnviadas);
+                    string rutaZIP = rutaTemp + extensionZIPFacturasEnviadas;
 
                     adjuntos.Add(new System.Net.Mail.Attachment(rutaZIP));
                 }

@@ -234,7 +234,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                                                         Int32.Parse(sm.idUsuario.ToString()),
                                                         sm.nombreUsuario.ToString(),
                                                         "PólizaMercadoPago",
-                                                        EnumTipoMovimiento.CambiosRealizados,
+                                                        EnumTipoMovimiento.Cambio,
                                                         "Edición de datos(CSV) importados de MercadoPago. Tabla[tblMercadoLibrePROCtemp]. Llaves[RenglónId:" + lToObject.NumVenta + " numVenta:" + numVentaOld + ", fechaMercado:" + fechaMercadoOld + "]. Datos[NombreDelCampo:" + consultaCampoNombre.ToUpper() + ", ValorAnterior:" + valorAnteriorTemp + ", ValorNuevo:" + lToObject.FolFactSA + sqlStrCmbInUp + "].");
 
                             _servBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
@@ -695,7 +695,7 @@ SELECT @cambiosNA EstatusNA;";
                                                         Int32.Parse(sm.idUsuario.ToString()),
                                                         sm.nombreUsuario.ToString(),
                                                         "PólizaMercadoPago",
-                                                        EnumTipoMovimiento.CambiosRealizados,
+                                                        EnumTipoMovimiento.Cambio,
                                                         string.Format("Cierre de Periódo realizado en Mercado Pago Del: {0} Al:{1}.", FechaIni, FechaFin));
                            _servBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
                         }

@@ -11,6 +11,7 @@ using Spring.Context;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Security;
+using CatalogoCuentasContablesConfiguracionUI = SuperADMINISTRADOR.Core.CatalogoCuentasContablesConfiguracionUI;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
@@ -61,7 +62,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 Bitacora bitacora = new Bitacora(idEmpresa, servicioEmpresa.ObtenerEmpresaPorId(idEmpresa).Nombre,
                     idSucursal, servicioSucursal.ObtenerSucursalDTOById(idSucursal).Nombre,
                     int.Parse(sm.idUsuario.ToString()), sm.nombreUsuario.ToString(),
-                    "CuentaContable", EnumTipoMovimiento.CREAR, "Alta de Catálogo de Cuentas");
+                    "CuentaContable", EnumTipoMovimiento.Alta, "Alta de Catálogo de Cuentas");
 
                 servicioBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
             }
@@ -229,7 +230,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 int idUsuario = int.Parse(sm.idUsuario.ToString());
                 string usuario = sm.nombreUsuario.ToString();
                 string entidad = "CapturaPoliza";
-                EnumTipoMovimiento tipoMovimiento = EnumTipoMovimiento.EDITAR;
+                EnumTipoMovimiento tipoMovimiento = EnumTipoMovimiento.Cambio;
 
                 string mensaje = "Editar Encabezado: Id({0}) {1}{2} {3} con suma de Cargos: {4} y Abonos: {5}.";
 

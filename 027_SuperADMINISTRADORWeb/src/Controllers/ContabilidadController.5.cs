@@ -109,7 +109,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string sucursal = sm.nombreSucursal.ToString();
             string usuario = sm.nombreUsuario.ToString();
             Bitacora logBitacora = new Bitacora(idEmpresa, empresa, idSucursal, sucursal, idUsuario, usuario,
-            "CapturaPoliza", EnumTipoMovimiento.Modificacion, "Cambio de Encabezado Póliza");
+            "CapturaPoliza", EnumTipoMovimiento.Cambio, "Cambio de Encabezado Póliza");
             serviceBitacora.GrabarBitacora(logBitacora, sm.cadenaConexion.ToString(), true);
 
             entityOld = serviceCapturaPoliza.Update(entityOld);
@@ -132,7 +132,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string sucursal = sm.nombreSucursal.ToString();
             string usuario = sm.nombreUsuario.ToString();
             Bitacora logBitacora = new Bitacora(idEmpresa, empresa, idSucursal, sucursal, idUsuario, usuario,
-            "CapturaPoliza", EnumTipoMovimiento.Modificacion, "Cambio de Fecha Póliza");
+            "CapturaPoliza", EnumTipoMovimiento.Cambio, "Cambio de Fecha Póliza");
             serviceBitacora.GrabarBitacora(logBitacora, sm.cadenaConexion.ToString(), true);
             return new JsonDataResult("{success:true}");
         }

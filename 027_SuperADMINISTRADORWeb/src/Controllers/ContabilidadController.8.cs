@@ -348,9 +348,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string pathZip = (AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD\\" + filename + ".zip");
 
             //Delete the ZipFile if already exists.
-            if (File.Exists(pathZip))
+            if (System.IO.File.Exists(pathZip))
             {
-                File.Delete(pathZip);
+                System.IO.File.Delete(pathZip);
             }
 
             ZipFile zip = new ZipFile();
@@ -368,9 +368,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
             // The intermediate file is named after the type and also overwritten on each call.
             string ruta = AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD\\" + tipo + ".conf";
 
-            if (File.Exists(ruta))
+            if (System.IO.File.Exists(ruta))
             {
-                File.Delete(ruta);
+                System.IO.File.Delete(ruta);
             }
 
             FileStream fs = new FileStream((ruta), FileMode.Create);

@@ -16,6 +16,8 @@ using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.ActionFilters;
 using CFDI = VelleLio.CFDI.Core;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
+using Pais = VelleLio.Infraestructure.Core.Pais;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     public partial class ControlController : System.Web.Mvc.Controller

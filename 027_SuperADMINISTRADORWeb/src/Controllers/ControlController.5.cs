@@ -13,6 +13,8 @@ using VelleLio.Infraestructure.Core;
 using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
+using Pais = VelleLio.Infraestructure.Core.Pais;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

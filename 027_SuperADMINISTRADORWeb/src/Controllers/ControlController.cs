@@ -23,6 +23,7 @@ using Spring.Context.Support;
 using Spring.Objects.Factory;
 using NHibernate;
 using log4net;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 #endregion
 

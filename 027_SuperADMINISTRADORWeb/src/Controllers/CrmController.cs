@@ -21,6 +21,7 @@ using System.Net.Mail;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using log4net;
+using Pais = VelleLio.Infraestructure.Core.Pais;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -325,7 +325,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 string nombreSucursal = sm.nombreSucursal.ToString();
                 string nombreUsuario = sm.nombreUsuario.ToString();
 
-                Bitacora bitacora = new Bitacora(movimientoCXC.Empresa.Id, nombreEmpresa, movimientoCXC.Sucursal.Id, nombreSucursal, idUsuario, nombreUsuario, "Captura de Movimientos de CXC", EnumTipoMovimiento.ACTUALIZAR, "Se modificó el Movimiento de CXC" + movimientoCXC.Clave);
+                Bitacora bitacora = new Bitacora(movimientoCXC.Empresa.Id, nombreEmpresa, movimientoCXC.Sucursal.Id, nombreSucursal, idUsuario, nombreUsuario, "Captura de Movimientos de CXC", EnumTipoMovimiento.Cambio, "Se modificó el Movimiento de CXC" + movimientoCXC.Clave);
 
                 serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
 

@@ -12,6 +12,7 @@ using Spring.Context.Support;
 using System.Linq;
 using System.Drawing;
 using Bytescout.XLS;
+using Constants = Bytescout.XLS.Constants;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

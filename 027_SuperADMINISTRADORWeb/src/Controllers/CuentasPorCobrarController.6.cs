@@ -79,7 +79,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 string _alUsuario_ = sm.nombreUsuario.ToString();
 
                 Bitacora oBitacora = new Bitacora((int)idEmpresa, _empresa_, (int)idSucursal,
-                    _sucursal_, _usuario_, _alUsuario_, "Traspaso de Movimientos", EnumTipoMovimiento.ACTUALIZAR,
+                    _sucursal_, _usuario_, _alUsuario_, "Traspaso de Movimientos", EnumTipoMovimiento.Cambio,
                     "Se traspasaron abonos de la Factura [" + serie + folio + "] a las facturas: " + facDest + " por el importe de " + aplicado.ToString("#,##0.00"));
 
                 _servicioBitacora_.GrabarBitacora(oBitacora, sm.cadenaConexion.ToString(), true);

@@ -17,6 +17,7 @@ using SuperADMINISTRADOR.Contabilidad;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Validation;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 #endregion
 

@@ -108,7 +108,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
 
             #region Permiso por la empresa-sucursal
-            from.Append(string.Format("and suc.Id in " + PermisoEmpresa.ScriptPermisoNuevo));
+            from.Append(string.Format("and suc.Id in " + new PermisoEmpresa().ScriptPermisoNuevo));
             #endregion
 
             #region ParametrosReporte

@@ -114,7 +114,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 string nomSuc = sm.nombreSucursal.ToString();
                 string nomUsu = sm.nombreUsuario.ToString();
 
-                Bitacora oBitacora = new Bitacora(idEmp, nomEmp, idSuc, nomSuc, idUsu, nomUsu, "Aplicación de anticipos", EnumTipoMovimiento.Insertar, @"Aplicó esto: " + where);
+                Bitacora oBitacora = new Bitacora(idEmp, nomEmp, idSuc, nomSuc, idUsu, nomUsu, "Aplicación de anticipos", EnumTipoMovimiento.Alta, @"Aplicó esto: " + where);
                 _serviciosBitacora.GrabarBitacora(oBitacora, sm.cadenaConexion.ToString(), true);
             }
             catch (Exception)

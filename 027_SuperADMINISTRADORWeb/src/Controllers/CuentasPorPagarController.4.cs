@@ -16,6 +16,7 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
+using Constants = Bytescout.XLS.Constants;
 #endregion
 
 namespace SuperADMINISTRADOR.Web.Controllers

@@ -18,6 +18,8 @@ using NHibernate;
 using System.Data.SqlClient;
 using SuperADMINISTRADOR.Validation;
 using log4net;
+using Pais = VelleLio.Infraestructure.Core.Pais;
+using Municipio = VelleLio.Infraestructure.Core.Municipio;
 
 
 

@@ -25,6 +25,7 @@ using System.Data;
 using System.Web.UI;
 using HtmlAgilityPack;
 using System.Net;
+using ConsultaContribuyente = SuperADMINISTRADOR.Core.ConsultaContribuyente;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -110,7 +110,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                                                                             Convert.ToInt32(sm.idUsuario),
                                                                             sm.nombreUsuario,
                                                                             "BuzonFiscalTributario",
-                                                                            EnumTipoMovimiento.Busquedas,
+                                                                            EnumTipoMovimiento.EjecucionConsulta,
                                                                             "Consultó al Buzón Fiscal los siguientes Solicitudes de Cancelación: " + string.Join("\n", uuids.ToArray()));
                         _serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
                     }
@@ -172,7 +172,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                                                         Convert.ToInt32(sm.idUsuario),
                                                         sm.nombreUsuario,
                                                         "BuzonFiscalTributario",
-                                                        EnumTipoMovimiento.Modificar,
+                                                        EnumTipoMovimiento.Cambio,
                                                         string.Join("\n",mensaje.ToArray()));
                     _serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
 

@@ -35,6 +35,7 @@ using System.Web.Script.Serialization;
 using System.Xml.Linq;
 using SuperADMINISTRADOR.Contabilidad;
 using Comprobante = VelleLio.CFD.Core.Comprobante;
+using VelleLio.Base.Sockets;
 
 namespace SuperADMINISTRADOR.Web.Controllers
     {
@@ -416,7 +417,7 @@ public ActionResult ImprimirComprobantesSL(string ids, string tipoBusqueda, Stri
                             var nombreUsuario = sm.nombreUsuario.ToString();
                             var descripcion = "Factura: " + nombreArchivo;
                             var bitacora = new Bitacora(empresa2, nombreEmpresa, sucursal2, nombreSucursal, usuario,
-                                                        nombreUsuario, pantalla, EnumTipoMovimiento.IMPRESION, descripcion);
+                                                        nombreUsuario, pantalla, EnumTipoMovimiento.Impresion, descripcion);
                             serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(),true);
                             imprimio = true;
 
@@ -459,7 +460,7 @@ public ActionResult ImprimirComprobantesSL(string ids, string tipoBusqueda, Stri
                         var nombreUsuario = sm.nombreUsuario.ToString();
                         var descripcion = "Factura: " + rutaReporte2.Split('/')[rutaReporte2.Split('/').Length - 1];
                         var bitacora = new Bitacora(empresa2, nombreEmpresa, sucursal2, nombreSucursal, usuario,
-                                                    nombreUsuario, pantalla, EnumTipoMovimiento.IMPRESION, descripcion);
+                                                    nombreUsuario, pantalla, EnumTipoMovimiento.Impresion, descripcion);
                         serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(),true);
 
                     }

@@ -35,6 +35,7 @@ using SuperADMINISTRADOR.Web.CFD.Api;
 
 using System.Web.Routing;
 using System.Net.Mail;
+using ArticuloServicioImportacion = SuperADMINISTRADOR.Core.ArticuloServicioImportacion;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

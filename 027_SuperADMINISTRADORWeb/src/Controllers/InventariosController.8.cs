@@ -136,7 +136,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             parametros.TipoReporte = "true";
             parametros.Entidad = "ArticuloServicio";
             parametros.Hql = "";
-            parametros.TipoContenido = (long)7;
+            parametros.TipoContenido = 7;
             parametros.NombrePantalla = "";
             parametros.NumeroCeros = "";
             parametros.Reporte = "LISTADO PRODUCTOS CON CODIGO DE BARRAS Y COSTO";

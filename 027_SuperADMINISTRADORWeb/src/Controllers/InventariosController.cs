@@ -25,6 +25,7 @@ using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using Font = System.Drawing.Font;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
@@ -222,7 +223,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     foreach (string archivo in archivos)
                     {
                         if (archivo.Contains("_rprk_") && archivo.Contains(".bak"))
-                            File.Delete(archivo);
+                            System.IO.File.Delete(archivo);
                     }
                 }
 

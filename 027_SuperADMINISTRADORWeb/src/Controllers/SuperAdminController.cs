@@ -1,3 +1,4 @@
+using System;
 using VelleLio.Base.View;
 using System.Web;
 using System.Web.Mvc;
@@ -18,5 +19,36 @@ namespace SuperADMINISTRADOR.Web.Controllers
         /// </summary>
         protected SessionManager sm = new SessionManager();
         protected SessionManager smgr = new SessionManager();
+
+        /// <summary>
+        /// The Spring context, for the controller pieces (Compras) that use it as the field _ctx without declaring it.
+        /// </summary>
+        protected Spring.Context.IApplicationContext _ctx
+        {
+            get { return ContextRegistry.GetContext(); }
+        }
+
+        /// <summary>
+        /// The date of a yyyyMMdd text (as the controllers' own ObtenerFechaString, Home, Contabilidad, Tesoreria,
+        /// Ventas), for the controller pieces that call it without holding a copy.
+        /// </summary>
+        protected DateTime ObtenerFechaString(string fecha)
+        {
+            return new DateTime(Convert.ToInt32(fecha.Substring(0, 4)), Convert.ToInt32(fecha.Substring(4, 2)), Convert.ToInt32(fecha.Substring(6, 2)));
+        }
+
+        /// <summary>
+        /// A string of numCeros zeros (as ServiciosArticuloServicio.CadenaDeCeros), for the controller pieces that
+        /// build the mask of a level structure.
+        /// </summary>
+        protected string CadenaDeCeros(int numCeros)
+        {
+            string cadena = "";
+            for (int i = 0; i < numCeros; i++)
+            {
+                cadena = cadena + "0";
+            }
+            return cadena;
+        }
     }
 }

@@ -360,7 +360,7 @@ namespace SuperADMINISTRADOR.Web.Controllers {
 				int idUsuarioBitacora = int.Parse(sm.idUsuario.ToString());
 				string nombreUsuarioBitacora = sm.nombreUsuario.ToString();
 				string nombreTablaBitacora = "MovimientoTesoreria";
-				VelleLio.Infraestructure.Core.EnumTipoMovimiento tipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Actualizar;
+				VelleLio.Infraestructure.Core.EnumTipoMovimiento tipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio;
 				string descripcionBitacora = String.Format("Editar Encabezado: Id({0}) {1}{2} {3}."
 					, movTesoreria.Id
 					, movTesoreria.TipoPoliza.Clave

@@ -168,23 +168,23 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                 foreach (DataRow row2 in data2.Rows)
                 {
-                    var detalle = new DetalleAuditoriaFactura();
-                    detalle.Codigo = row2[0].ToString();
-                    detalle.Descripcion = row2[1].ToString();
-                    detalle.Cantidad = (decimal)row2[2];
-                    detalle.Precio = (decimal)row2[3];
-                    detalle.Importe = (decimal)row2[4];
-                    detalle.Costo = (decimal)row2[5];
-                    detalle.SubCosto = (decimal)row2[2] * (decimal)row2[5];
-                    detalle.CostoPago = (decimal)row2[6];
+                    var renglonDetalle = new DetalleAuditoriaFactura();
+                    renglonDetalle.Codigo = row2[0].ToString();
+                    renglonDetalle.Descripcion = row2[1].ToString();
+                    renglonDetalle.Cantidad = (decimal)row2[2];
+                    renglonDetalle.Precio = (decimal)row2[3];
+                    renglonDetalle.Importe = (decimal)row2[4];
+                    renglonDetalle.Costo = (decimal)row2[5];
+                    renglonDetalle.SubCosto = (decimal)row2[2] * (decimal)row2[5];
+                    renglonDetalle.CostoPago = (decimal)row2[6];
 
-                    detalle.UtilidadFact = detalle.Cantidad * detalle.Costo;
-                    detalle.UtilidadNC = detalle.CostoPago - Math.Round(item.SubTotalNotaCreditoDetalle * Math.Round((detalle.CostoPago * detalle.Cantidad) / (item.Total / Math.Round(decimal.Parse("1.16"),2)) ,2),2);
+                    renglonDetalle.UtilidadFact = renglonDetalle.Cantidad * renglonDetalle.Costo;
+                    renglonDetalle.UtilidadNC = renglonDetalle.CostoPago - Math.Round(item.SubTotalNotaCreditoDetalle * Math.Round((renglonDetalle.CostoPago * renglonDetalle.Cantidad) / (item.Total / Math.Round(decimal.Parse("1.16"),2)) ,2),2);
 
-                    detalle.Bonificado = Math.Round(item.SubTotalNotaCreditoDetalle *
-                        (detalle.Importe / (item.Total / Math.Round(decimal.Parse("1.16"),2))),2);
+                    renglonDetalle.Bonificado = Math.Round(item.SubTotalNotaCreditoDetalle *
+                        (renglonDetalle.Importe / (item.Total / Math.Round(decimal.Parse("1.16"),2))),2);
 
-                    item.Detalle.Add(detalle);
+                    item.Detalle.Add(renglonDetalle);
                 }
 
                 item.Costo = item.Detalle.Sum(P => P.Costo);

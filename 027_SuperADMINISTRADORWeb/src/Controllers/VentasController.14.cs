@@ -22,6 +22,7 @@ using System.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base.Security;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 
 namespace SuperADMINISTRADOR.Web.Controllers

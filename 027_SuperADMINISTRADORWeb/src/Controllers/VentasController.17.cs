@@ -59,7 +59,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string usuario = sm.nombreUsuario.ToString();
             
 
-            VelleLio.Infraestructure.Core.Bitacora bitacora = new VelleLio.Infraestructure.Core.Bitacora(idEmpresa, empresa, idSucursal, sucursal, idUsuario, usuario, "Desbloqueo EFECTIVO", VelleLio.Infraestructure.Core.EnumTipoMovimiento.Modifico, String.Format("Desbloqueó el corte de caja de {0} el día {1}", idCajero, fecha));
+            VelleLio.Infraestructure.Core.Bitacora bitacora = new VelleLio.Infraestructure.Core.Bitacora(idEmpresa, empresa, idSucursal, sucursal, idUsuario, usuario, "Desbloqueo EFECTIVO", VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio, String.Format("Desbloqueó el corte de caja de {0} el día {1}", idCajero, fecha));
             serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
             return new JsonDataResult("");
         }

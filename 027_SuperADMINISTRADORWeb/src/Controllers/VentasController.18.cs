@@ -740,7 +740,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             // This flag is read with company 0 and branch 0 inside the current transaction, so it
             // is one global value rather than a per-branch setting from the table above.
             object result = servicioBD.ObtenerDiversos(0, 0, "DiversosInventariosUtilizarControlExistenciadePedimento",
-                                                       VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(VelleLio.Base.Controller.BaseController.currentDataBase));
+                                                       VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase));
             // A null or empty result counts as false. Any other text must parse as a bool, or the
             // request fails.
             if (result != null && result.ToString() != "" && bool.Parse(result.ToString()) == true)

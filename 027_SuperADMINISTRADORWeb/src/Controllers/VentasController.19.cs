@@ -17,6 +17,7 @@ using VelleLio.Base.ActionFilters;
 using VelleLio.CFDI.Core.Interfaces;
 using VelleLio.Base.Utils;
 using VelleLio.Base.Handlers;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
@@ -167,7 +168,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosBitacora servBita = (IServiciosBitacora)ctx.GetObject("ServiciosBitacora");
 
             Bitacora bita = new Bitacora(int.Parse(sm.idEmpresa), sm.nombreEmpresa, int.Parse(sm.idSucursal), sm.nombreSucursal, int.Parse(sm.idUsuario), sm.nombreUsuario, "TipoCambio",
-                EnumTipoMovimiento.Modificar, "Se modifico el Tipo de Cambio y quedo en :  VENTA : " + (tipo == 1 ? tipoCambioVenta.ToString("##,##0.00##") : "No Cambio" ) + " COMPRA : " + (tipo == 2 ? tipoCambioVenta.ToString("##,##0.00##") : "No Cambio"));
+                EnumTipoMovimiento.Cambio, "Se modifico el Tipo de Cambio y quedo en :  VENTA : " + (tipo == 1 ? tipoCambioVenta.ToString("##,##0.00##") : "No Cambio" ) + " COMPRA : " + (tipo == 2 ? tipoCambioVenta.ToString("##,##0.00##") : "No Cambio"));
 
             if (!string.IsNullOrEmpty(sm.cadenaConexion))
             {

@@ -13,6 +13,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Web.Mvc;
+using Constants = Bytescout.XLS.Constants;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
@@ -104,7 +105,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 idEmpresaBitacora, nombreEmpresaBitacora,
                 idSucursalBitacora, nombreSucursalBitacora,
                 idUsuarioBitacora, nombreUsuarioBitacora,
-                "CambioFechaEntregaVenta", EnumTipoMovimiento.EDICION,
+                "CambioFechaEntregaVenta", EnumTipoMovimiento.Cambio,
                 detalleBita);
             serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
             #endregion

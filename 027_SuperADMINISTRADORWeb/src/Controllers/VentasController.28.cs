@@ -288,7 +288,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 // A missing script file is not an error: the method then returns "false|" followed
                 // by an empty list.
                 string path = AppDomain.CurrentDomain.BaseDirectory + "\\scripts\\Ventas\\CorteCajaGlobal.sql";
-                if (File.Exists(path))
+                if (System.IO.File.Exists(path))
                 {
                     string script = servBaseDatos.LeerArchivo(path);
                     // This conversion only checks that fecha parses as a date and throws

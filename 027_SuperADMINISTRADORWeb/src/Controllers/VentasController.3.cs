@@ -11,6 +11,7 @@ using Spring.Context.Support;
 using System.Data;
 using VelleLio.Base.Data;
 using VelleLio.Base.ActionFilters;
+using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
@@ -95,7 +96,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string nombreEmpresabit = sm.nombreEmpresa.ToString();
             string nombreSucursalbit = sm.nombreSucursal.ToString();
             string nombreUsuariobit = sm.nombreUsuario.ToString();
-            Bitacora b = new Bitacora(idEmpresabit, nombreEmpresabit, idSucursalbit, nombreSucursalbit, idUsuariobit, nombreUsuariobit, "InformacionRenta", EnumTipoMovimiento.Modificacion, "Cambio de Información de Rentas: " + serie + " " + folio);
+            Bitacora b = new Bitacora(idEmpresabit, nombreEmpresabit, idSucursalbit, nombreSucursalbit, idUsuariobit, nombreUsuariobit, "InformacionRenta", EnumTipoMovimiento.Cambio, "Cambio de Información de Rentas: " + serie + " " + folio);
             servicioBitacora.GrabarBitacora(b, sm.cadenaConexion.ToString(), true);
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(objeto, ""));
         }

@@ -416,7 +416,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             int i = 0;
             while (i < campos.Split(',').Count())
             {
-                ConfiguracionGlobal dato = servConfGlobal.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, campos.Split(',')[i].ToString(), idEmpresa, idSucursal);
+                ConfiguracionGlobal dato = servConfGlobal.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { campos.Split(',')[i].ToString(), idEmpresa, idSucursal });
                 if (dato != null)
                 {
                     res += dato.Valor + "|";

@@ -467,9 +467,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
             lFolderPDF = lFolderPDF + "\\" + nombreArchivoPDF;
 
-            if (File.Exists(lFolderPDF))
+            if (System.IO.File.Exists(lFolderPDF))
             {
-                File.Delete(lFolderPDF);
+                System.IO.File.Delete(lFolderPDF);
             }
             string lsqlInstruccion = string.Format(@"select ven.clave, ven.nombre, niv.lineaImpresion, niv.nombre, porcentaje from tblPorcentajesComisionPorLineaVendedor pclv with(nolock) 
                                     inner join tblNiveles niv with(nolock) on niv.id = pclv.idLinea
@@ -481,11 +481,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
             Bytescout.XLS.XLSDocument workbook = new Bytescout.XLS.XLSDocument();
             Bytescout.XLS.Worksheet worksheet = workbook.WorkBook.Worksheets.Add("PorcentajesComision");
-            AsignaFormatoCelda(worksheet, 0, 0);
-            AsignaFormatoCelda(worksheet, 0, 1);
-            AsignaFormatoCelda(worksheet, 0, 2);
-            AsignaFormatoCelda(worksheet, 0, 3);
-            AsignaFormatoCelda(worksheet, 0, 4);
+            ComprasController.AsignaFormatoCelda(worksheet, 0, 0);
+            ComprasController.AsignaFormatoCelda(worksheet, 0, 1);
+            ComprasController.AsignaFormatoCelda(worksheet, 0, 2);
+            ComprasController.AsignaFormatoCelda(worksheet, 0, 3);
+            ComprasController.AsignaFormatoCelda(worksheet, 0, 4);
             worksheet.Columns[0].Width = 50;
             worksheet.Columns[1].Width = 250;
             worksheet.Columns[2].Width = 100;

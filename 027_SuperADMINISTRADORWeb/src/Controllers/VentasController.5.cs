@@ -344,7 +344,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string nomEmpresa = sm.nombreEmpresa.ToString();
             string nomSucursal = sm.nombreSucursal.ToString();
             string nomUsuario = sm.nombreUsuario.ToString();
-            Bitacora bitacora = new VelleLio.Infraestructure.Core.Bitacora(idEmp, nomEmpresa, idSuc, nomSucursal, idUsu, nomUsuario, "Cambio Vendedor Por Fecha", EnumTipoMovimiento.MODIFICAR, "Cambio de Vendedor: " + nombreVendedor + " a Facturas con cliente:  " + nombreCliente + " en el Rango: " + fechaInicio + " al " + fechaFin);
+            Bitacora bitacora = new VelleLio.Infraestructure.Core.Bitacora(idEmp, nomEmpresa, idSuc, nomSucursal, idUsu, nomUsuario, "Cambio Vendedor Por Fecha", EnumTipoMovimiento.Cambio, "Cambio de Vendedor: " + nombreVendedor + " a Facturas con cliente:  " + nombreCliente + " en el Rango: " + fechaInicio + " al " + fechaFin);
             serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
 
             resultado = new JsonDataResult("{success:" + result + ", message: '" + message + "'}");
@@ -395,7 +395,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string nomEmpresa = sm.nombreEmpresa.ToString();
             string nomSucursal = sm.nombreSucursal.ToString();
             string nomUsuario = sm.nombreUsuario.ToString();
-            Bitacora bitacora = new VelleLio.Infraestructure.Core.Bitacora(idEmp, nomEmpresa, idSuc, nomSucursal, idUsu, nomUsuario, "Transferir Clientes de Vendedor a Otro", EnumTipoMovimiento.MODIFICAR, string.Format("Transferir Clientes de Vendedor a Otro"));
+            Bitacora bitacora = new VelleLio.Infraestructure.Core.Bitacora(idEmp, nomEmpresa, idSuc, nomSucursal, idUsu, nomUsuario, "Transferir Clientes de Vendedor a Otro", EnumTipoMovimiento.Cambio, string.Format("Transferir Clientes de Vendedor a Otro"));
             serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
 
             resultado = new JsonDataResult("{success:true}");

@@ -150,7 +150,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IApplicationContext ctx = ContextRegistry.GetContext();
             IServiciosBaseDatos servicioBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             string observaciones = servicioBaseDatos.ExecuteScalar(sm.cadenaConexion, "select isnull((select isnull(observaciones,'') from tblSeriesFoliosDocumentos with(nolock) where id = " + idSerie + " and isnull(imprimirObservaciones,0) = 1),'')").ToString();
-            observaciones = HtmlRemoval.StripTagsRegex(observaciones).Replace("&nbsp;", " ").Replace("\\n\\t", "");
+            observaciones = SuperADMINISTRADOR.Data.VentaDAO.StripTagsRegex(observaciones).Replace("&nbsp;", " ").Replace("\\n\\t", "");
             return observaciones;
         }
 

@@ -62,7 +62,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                                    idSucursal, nombreSucursal,
                                    idUsuario, usuario,
                                    "Eliminacion anticipo",
-                                   EnumTipoMovimiento.SUCURSAL,
+                                   EnumTipoMovimiento.Baja,
                                    "Eliminó saldo de la factura anticipo: " + llave + "  por " + disponible.ToString("#,##0.00"));
             ServiciosBitacora.GrabarBitacora(log, sm.cadenaConexion.ToString(), true);
 

@@ -14,6 +14,7 @@ using HtmlAgilityPack;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Validation;
+using Constants = Bytescout.XLS.Constants;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {

@@ -15,7 +15,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
-using Mensajes = SuperADMINISTRADOR.Web.Controllers.Configuracion.Mensajes;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

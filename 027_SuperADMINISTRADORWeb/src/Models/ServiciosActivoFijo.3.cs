@@ -434,9 +434,9 @@ namespace SuperADMINISTRADOR.Web.Models
                 // entries whose IdNivelMayor points to it within the same company and branch.
                 if (activoFijo.NivelActivoFijo == 1)
                 {
-                    activoFijo.ValorTotal = listaPadres.Where(f => ((ActivoFijo)f).IdNivelMayor == activoFijo.Id
-                                                             && ((ActivoFijo)f).IdSucursal == activoFijo.IdSucursal
-                                                             && ((ActivoFijo)f).IdEmpresa == activoFijo.IdEmpresa)
+                    activoFijo.ValorTotal = listaPadres.Where(f => ((ActivoFijo)f).ActivoFijoNivel1 == activoFijo.Id
+                                                             && ((ActivoFijo)f).SucursalId == activoFijo.SucursalId
+                                                             && ((ActivoFijo)f).EmpresaId == activoFijo.EmpresaId)
                                                        .Select(f => ((ActivoFijo)f).ValorTotal)
                                                        .Sum();
                 }

@@ -482,7 +482,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 IdEmpresa = _cuenta.IdEmpresa,
                 IdSucursal = _cuenta.IdSucursal,
                 IdPadre = _cuenta.IdPadre,
-                Tipo = enumTipoNivel.ACTIVO_FIJO,
+                Tipo = enumTipoNivel.ActivoFijo,
                 LineaImpresion = _cuenta.LineaImpresion
             };
 

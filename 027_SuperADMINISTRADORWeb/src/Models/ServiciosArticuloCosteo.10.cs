@@ -9,6 +9,7 @@ using System.Linq.Expressions;
 using NHibernate;
 using System.Configuration.Install;
 using Bytescout.XLS;
+using Constants = Bytescout.XLS.Constants;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

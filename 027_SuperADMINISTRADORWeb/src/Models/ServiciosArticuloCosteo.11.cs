@@ -5,6 +5,7 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Objects.Factory;
 using Spring.Context.Support;
+using Spring.Context;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using ClosedXML.Excel;
 using System.IO;

@@ -80,7 +80,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
                   List<string> _nombreEncabezado = new List<string>();
 
-                  ArrayList _arr = _DAO.FindObjectsByQuery(queryNombres, 1);
+                  ArrayList _arr = (ArrayList)_DAO.FindObjectsByQuery(queryNombres, 1);
                   int _longitud;
 
                   foreach (object[] fila in _arr)

@@ -118,7 +118,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 // Average cost keeps a running weighted cost per company, branch, inventory
                 // account and article, based on the last costing record.
-                if (costeo == enumTipoCosteoArticulo.CostoPromedio)
+                if (costeo == enumTipoCosteoArticulo.Promedio)
                 {
                     #region costeo promedio
                     ArticuloCosteo costoArtVieja = new ArticuloCosteo();

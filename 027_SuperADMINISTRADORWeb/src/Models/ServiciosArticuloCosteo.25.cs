@@ -570,6 +570,10 @@ drop table #temEntradas   ";
                     Datos.IdSucursal = int.Parse(item["IdSucursal"].ToString());
                     Datos.IdEmpresa = int.Parse(item["IdEmpresa"].ToString());
                     Datos.Costo = decimal.Parse(item["Costo"].ToString());
+                    // ObtenerCostoFinal takes the cost of the first open lot from CostoFinal; the query
+                    // reading datosTemporalSesion selects only costo.
+                    if (dtResultado.Columns.Contains("CostoFinal"))
+                        Datos.CostoFinal = decimal.Parse(item["CostoFinal"].ToString());
                     // A NULL column yields DBNull, never null, so the null check passes.
                     // DBNull.ToString() is empty, so the inner check is what skips missing
                     // currencies. TipodeCambio is parsed only when a currency is present.

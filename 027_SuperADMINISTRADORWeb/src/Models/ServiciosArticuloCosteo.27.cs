@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using System.ServiceModel;
-
+using VelleLio.Base.Sockets;
 using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Utils;

@@ -195,7 +195,7 @@ namespace SuperADMINISTRADOR.Web.Models
             NombreSucursal = this.sm.nombreSucursal.ToString(),
             IdUsuario = int.Parse(this.sm.idUsuario.ToString()),
             NombreUsuario = this.sm.nombreUsuario.ToString(),
-            TipoMovimiento = EnumTipoMovimiento.Consulta
+            TipoMovimiento = EnumTipoMovimiento.EjecucionConsulta
          };
          ServiciosBitacoraDatos.GrabarBitacora(BITACORA, this.sm.cadenaConexion.ToString(), true);
          #endregion

@@ -278,10 +278,10 @@ namespace SuperADMINISTRADOR.Web.Models
 
                 foreach (var ae in newLstArticuloExistencias) //Metemos el saldo de los articulos a utilizar todo tipo de exportaciones
                 {
-                    var lstUbicaciones = lstlocalizaciones.Where(x => x.Sucursal.Id == ae.IdSucursalClave && x.Empresa.Id == ae.IdEmpresaClave && x.Articulo.Id == ae.ArticuloClave).ToList();
+                    var lstUbicaciones = lstlocalizaciones.Where(x => x.Sucursal.Id == ae.IdSucursalClave && x.Empresa.Id == ae.IdEmpresaClave && x.Articulo.Id.ToString() == ae.ArticuloClave).ToList();
                     if(!string.IsNullOrEmpty (ae.LotesIndentificador))
                     {
-                        var lote = lstLotes.Where(x => x.CuentaInventario.Clave == ae.IdCuentaInventarioClave && x.Sucursal.Clave == ae.IdSucursalClave && x.Empresa.Id == ae.IdEmpresaClave && x.Articulo.Id == ae.ArticuloClave && x.Identificador == ae.LotesIndentificador).ToList();
+                        var lote = lstLotes.Where(x => x.CuentaInventario.Clave == ae.IdCuentaInventarioClave && x.Sucursal.Clave == ae.IdSucursalClave && x.Empresa.Id == ae.IdEmpresaClave && x.Articulo.Id.ToString() == ae.ArticuloClave && x.Identificador == ae.LotesIndentificador).ToList();
                         if (lote.Count > 0)
                         {
                             ae.FechaCaducidad = lote[0].FechaCaducidad;

@@ -217,11 +217,11 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 arE.NumeroMaximodeConversiones = maximoIndex;
                 var jerarquiaLinea = new List<Linea>();
-                Linea linea = _ServiciosLinea.FindById(arE.idLinea);
-                if (linea != null)
+                Linea lineaArticulo = _ServiciosLinea.FindById(arE.idLinea);
+                if (lineaArticulo != null)
                 {
-                    jerarquiaLinea.Add(linea);
-                    Linea lineaPadre = linea.Padre;
+                    jerarquiaLinea.Add(lineaArticulo);
+                    Linea lineaPadre = lineaArticulo.Padre;
                     while (lineaPadre != null)
                     {
                         jerarquiaLinea.Add(lineaPadre);

@@ -56,7 +56,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 filtroConceptos = "where clave in (" + SoloListaNumerica(_idConceptoES) + ")";
             }
             string query1 = "Select id, Clave, Nombre,NombreCorto From ConceptoEntradaSalida   " + filtroConceptos + "  Order by Clave";
-            ArrayList ListaConceptos = (ArrayList)_DAO.FindObjectsByQuery(query1, (long)1);
+            ArrayList ListaConceptos = (ArrayList)_DAO.FindObjectsByQuery(query1, 1);
             foreach (object[] Dr in ListaConceptos)
             {
                 if (Dr.GetValue(3) != null)

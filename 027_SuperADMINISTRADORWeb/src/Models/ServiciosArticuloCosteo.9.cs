@@ -10,6 +10,7 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
 using Bytescout.XLS;
+using Constants = Bytescout.XLS.Constants;
 using System.Drawing;
 using System.IO;
 using System.Web;

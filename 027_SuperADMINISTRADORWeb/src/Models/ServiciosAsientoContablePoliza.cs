@@ -64,7 +64,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     Id = item.Id,
                     Clave = 99,
                     Nombre = string.Format("{0} | {1} | {2} | {3}", item.Orden, strTMov, item.CodigoContable, item.TipoImporte != null ? item.TipoImporte.Clave.ToString() : ""),
-                    Tipo = enumTipoNivel.AsientosContables,
+                    Tipo = enumTipoNivel.AsientoContablePoliza,
                     NumeroNivel = 1,
                     LineaImpresion = "",
                     IdPadre = idPolizaGenerar
@@ -151,7 +151,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     Int32.Parse(@sm.idUsuario.ToString()),
                     @sm.nombreUsuario.ToString(),
                     "PolizaGenerar",
-                    EnumTipoMovimiento.Actualizado,"Cambio Asiento Contable Poliza: " +
+                    EnumTipoMovimiento.Cambio,"Cambio Asiento Contable Poliza: " +
                     "Id(" + entity.Id.ToString() + ") " + entity.PolizaGenerar.Nombre +
                     ": " + entity.PolizaGenerar.Modulo.Clave + " " + entity.PolizaGenerar.Modulo.Nombre +
                     ", Orden: " + entity.Orden.ToString("00#") + 

@@ -22,7 +22,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 	/// <summary>
 	/// Esta clase es un servicio que expone los metodos exclusivos para la entidad AuditoriaEspecialParaCertificacionDetalle.
 	/// </summary>
-    [Transactional]
+    [Transaction]
     public class ServiciosAuditoriaEspecialParaCertificacionDetalle : ServiciosBarraBotones<AuditoriaEspecialParaCertificacionDetalle, int>, IServiciosAuditoriaEspecialParaCertificacionDetalle, IGenericServices<AuditoriaEspecialParaCertificacionDetalle, int>
     {
         #region Campos

@@ -4,6 +4,7 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Collections.Generic;
 using Spring.Context.Support;
+using Spring.Context;
 using VelleLio.Base.Excepciones;
 using System.Text;
 using System.Data.SqlClient;

@@ -73,7 +73,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = Int32.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.Nuevo
+                    TipoMovimiento = EnumTipoMovimiento.Alta
                 };
                 // Writes the audit entry through the session connection string; the final argument
                 // is passed as true.
@@ -122,7 +122,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = Int32.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.Modificacion
+                    TipoMovimiento = EnumTipoMovimiento.Cambio
                 };
                 serBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
             }
@@ -174,7 +174,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = Int32.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.Eliminar
+                    TipoMovimiento = EnumTipoMovimiento.Baja
                 };
                 serBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
             }

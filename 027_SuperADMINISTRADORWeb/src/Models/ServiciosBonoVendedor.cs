@@ -9,6 +9,7 @@ using Spring.Context;
 using System.Data;
 using VelleLio.Base.Data;
 using System.Data.SqlClient;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

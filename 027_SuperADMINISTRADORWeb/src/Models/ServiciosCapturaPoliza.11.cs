@@ -33,9 +33,9 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             List<MayorGeneralContabilidad> ml;
             if (_itemPadre == null)
-                ml = _list.Where(f => f.NumeroNivel == numeroNivel).ToList();
+                ml = _list.Where(f => f.CuentaContableNivel == numeroNivel).ToList();
             else
-                ml = _list.Where(f => f.NumeroNivel == numeroNivel && f.CuentaContablePadre == _itemPadre.CuentaContable).ToList();
+                ml = _list.Where(f => f.CuentaContableNivel == numeroNivel && f.CuentaContableClave.StartsWith(_itemPadre.CuentaContableClave)).ToList();
 
             foreach (var _item in ml)
             {
@@ -47,7 +47,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 }
 
                 // Descends only when the account reports children; the children are matched by
-                // CuentaContablePadre against this item's CuentaContable, so an item with children
+                // a key (CuentaContableClave) that starts with this item's key, so an item with children
                 // but no matching rows at the next level adds nothing.
                 if (_item.CuentaContableNumeroHijos > 0)
                 {
@@ -55,9 +55,9 @@ namespace SuperADMINISTRADOR.Web.Models
                     // additions are kept in order before this item's own rows.
                     listOrdenada = OrdenarSaldoFinalMayor(listOrdenada, _list, numeroNivel + 1, _parametros, _item);
                 }
-                // Month movements are rows flagged EsMovimientoMes; they are added only when
+                // Month movements are the other rows of the account flagged EsMes; they are added only when
                 // Contenido is 1, placing the detail directly above the account's balance line.
-                var naux = _list.Where(f => f.CuentaContable == _item && f.EsMovimientoMes).ToList();
+                var naux = _list.Where(f => f != _item && f.CuentaContableId == _item.CuentaContableId && f.EsMes).ToList();
                 if(_parametros.Contenido == 1 && naux.Count > 0)
                     listOrdenada.AddRange(naux);
 

@@ -14,7 +14,6 @@ using System.ServiceModel;
 using VelleLio.CFD;
 using System.Data.OleDb;
 using VelleLio.CFDI.Core;
-using S = VelleLio.CFDI.Core.Tools.UtilCFDHelper;
 using System.Net.Mail;
 
 
@@ -300,13 +299,13 @@ namespace SuperADMINISTRADOR.Web.Models
                                 switch (_nivel)
                                 {
                                     case 1:
-                                        if (_cuentasContables.Where(x => x.Nivel1 == _clave).ToList().Count > 0)
+                                        if (_cuentasContables.Where(x => x.CuentaNivel1 == _clave).ToList().Count > 0)
                                         {
                                             // Existence is tested on Nivel1 alone, and then the
                                             // first level-1 record with Nivel2 zero is taken. Its
                                             // print line is the prefix that deeper levels must
                                             // contain.
-                                            _cuentaImpresion = _cuentasContables.Where(x => x.Nivel1 == _clave && x.Nivel2 == 0).ToList()[0].LineaImpresion;
+                                            _cuentaImpresion = _cuentasContables.Where(x => x.CuentaNivel1 == _clave && x.CuentaNivel2 == 0).ToList()[0].LineaImpresion;
                                         }
                                         else
                                         {
@@ -321,15 +320,15 @@ namespace SuperADMINISTRADOR.Web.Models
                                         break;
                                     default:
                                         // For levels 2 and up, the match must be a catalogue
-                                        // record whose DescripcionLarga contains the print line
+                                        // record whose LineaImpresion contains the print line
                                         // resolved at the previous level, whose code at this level
                                         // equals the token, and whose next level is zero. Each
                                         // step therefore lands on the node exactly at this depth.
                                         // For "1105 2 3", level 1 resolves the 1105 header, level
                                         // 2 its child 2, and level 3 that child's child 3.
-                                        if (_cuentasContables.Where(x => x.DescripcionLarga.Contains(_cuentaImpresion) && ObtenerClaveNivel(x, _nivel) == _clave && ObtenerClaveNivel(x, _nivel + 1) == 0).ToList().Count > 0)
+                                        if (_cuentasContables.Where(x => x.LineaImpresion.Contains(_cuentaImpresion) && ObtenerClaveNivel(x, _nivel) == _clave && ObtenerClaveNivel(x, _nivel + 1) == 0).ToList().Count > 0)
                                         {
-                                            _cuentaImpresion = _cuentasContables.Where(x => x.DescripcionLarga.Contains(_cuentaImpresion) && ObtenerClaveNivel(x, _nivel) == _clave && ObtenerClaveNivel(x, _nivel + 1) == 0).ToList()[0].LineaImpresion;
+                                            _cuentaImpresion = _cuentasContables.Where(x => x.LineaImpresion.Contains(_cuentaImpresion) && ObtenerClaveNivel(x, _nivel) == _clave && ObtenerClaveNivel(x, _nivel + 1) == 0).ToList()[0].LineaImpresion;
                                         }
                                         else
                                         {
@@ -365,7 +364,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             // rewrite.
                             _item.CuentaSubcuenta = _cuentaImpresion;
 
-                            if (_cuentasContables.Where(x => x.LineaImpresion == _item.CuentaSubcuenta.Trim() && x.EsUltimoNivel).ToList().Count == 0)
+                            if (_cuentasContables.Where(x => x.LineaImpresion == _item.CuentaSubcuenta.Trim() && x.NumeroHijos == 0).ToList().Count == 0)
                             {
                                 _listaReporte.Add(new CuentaContable()
                                 {
@@ -412,9 +411,9 @@ namespace SuperADMINISTRADOR.Web.Models
                             {
                                 if (_nivel == 1)
                                 {
-                                    if (_centrosCostos.Where(x => x.Nivel1 == _clave).ToList().Count > 0)
+                                    if (_centrosCostos.Where(x => x.CentroNivel1 == _clave).ToList().Count > 0)
                                     {
-                                        _cuentaImpresion = _centrosCostos.Where(x => x.Nivel1 == _clave && x.Nivel2 == 0).ToList()[0].LineaImpresion;
+                                        _cuentaImpresion = _centrosCostos.Where(x => x.CentroNivel1 == _clave && x.CentroNivel2 == 0).ToList()[0].LineaImpresion;
                                     }
                                     else
                                     {
@@ -433,9 +432,9 @@ namespace SuperADMINISTRADOR.Web.Models
                                 }
                                 else
                                 {
-                                    if (_centrosCostos.Where(x => x.DescripcionLarga.Contains(_cuentaImpresion) && ObtenerClaveNivel(x, _nivel) == _clave && ObtenerClaveNivel(x, _nivel + 1) == 0).ToList().Count > 0)
+                                    if (_centrosCostos.Where(x => x.LineaImpresion.Contains(_cuentaImpresion) && ObtenerClaveNivel(x, _nivel) == _clave && ObtenerClaveNivel(x, _nivel + 1) == 0).ToList().Count > 0)
                                     {
-                                        _cuentaImpresion = _centrosCostos.Where(x => x.DescripcionLarga.Contains(_cuentaImpresion) && ObtenerClaveNivel(x, _nivel) == _clave && ObtenerClaveNivel(x, _nivel + 1) == 0).ToList()[0].LineaImpresion;
+                                        _cuentaImpresion = _centrosCostos.Where(x => x.LineaImpresion.Contains(_cuentaImpresion) && ObtenerClaveNivel(x, _nivel) == _clave && ObtenerClaveNivel(x, _nivel + 1) == 0).ToList()[0].LineaImpresion;
                                     }
                                     else
                                     {
@@ -468,7 +467,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
                             // A cost centre that resolves but is not at the last level is reported
                             // with its account, for readability.
-                            if (_centrosCostos.Where(x => x.LineaImpresion == _item.CentroCostos.Trim() && x.EsUltimoNivel).ToList().Count == 0)
+                            if (_centrosCostos.Where(x => x.LineaImpresion == _item.CentroCostos.Trim() && x.NumeroHijos == 0).ToList().Count == 0)
                             {
                                 _listaReporte.Add(new CuentaContable()
                                 {
@@ -494,9 +493,9 @@ namespace SuperADMINISTRADOR.Web.Models
                     _auxPoliza = new CapturaPoliza();
 
                     var _tipoPoliza = serviciosTipoPoliza.BuscarPorId(_parametrosUI.TipoPolizaId);
-                    // A day entry is stored in the Ajuste state, and any other entry in Normal.
+                    // A day entry is stored in the Dia state, and any other entry in Ejercicio.
                     // The same state is part of the search for an existing entry.
-                    var _estado = _parametrosUI.PolizaDia ? enumEstadoPoliza.Ajuste : enumEstadoPoliza.Normal;
+                    var _estado = _parametrosUI.PolizaDia ? enumEstadoPoliza.Dia : enumEstadoPoliza.Ejercicio;
 
                     for (int i = 0; i < _list.Count; i++)
                     {
@@ -521,7 +520,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             {
                                 // The existing entry is deleted only when the user may replace
                                 // entries. Either way, a new header is built below.
-                                if (serviciosUsuario.PuedeReemplazarPolizasExistentes(Convert.ToInt32(Seguridad.idUsuario)))
+                                if (serviciosUsuario.PuedeReemplazarPolizasExistentes(Convert.ToInt32(sm.idUsuario)))
                                 {
                                     Delete(_auxPoliza);
                                 }
@@ -556,9 +555,9 @@ namespace SuperADMINISTRADOR.Web.Models
 
                         if (!string.IsNullOrEmpty(_item.CuentaSubcuenta))
                         {
-                            if (_cuentasContables.Where(x => x.LineaImpresion == _item.CuentaSubcuenta && x.EsUltimoNivel).ToList().Count > 0)
+                            if (_cuentasContables.Where(x => x.LineaImpresion == _item.CuentaSubcuenta && x.NumeroHijos == 0).ToList().Count > 0)
                             {
-                                _cuentaContable = _cuentasContables.Where(x => x.LineaImpresion == _item.CuentaSubcuenta && x.EsUltimoNivel).ToList()[0];
+                                _cuentaContable = _cuentasContables.Where(x => x.LineaImpresion == _item.CuentaSubcuenta && x.NumeroHijos == 0).ToList()[0];
                             }
 
                             // Rows whose print line has no last-level account are skipped
@@ -644,7 +643,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                 // check is skipped.
                                 if (_sumaCargos.ToString("0.00") != _sumaAbonos.ToString("0.00") && _sumaCargos != 0 && _sumaAbonos != 0)
                                 {
-                                    bool _noGenerarPolizasSiSumasDescuadradas = Convert.ToBoolean(serviciosPerfil.ObtenerValorColumnaPerfilPorUsuario("noGenerarPolizasDescuadradas", Convert.ToInt32(Seguridad.idUsuario), "0"));
+                                    bool _noGenerarPolizasSiSumasDescuadradas = Convert.ToBoolean(serviciosPerfil.ObtenerValorColumnaPerfilPorUsuario("noGenerarPolizasDescuadradas", Convert.ToInt32(sm.idUsuario), "0"));
                                     if (_noGenerarPolizasSiSumasDescuadradas)
                                     {
                                         throw new Exception(string.Format("No se puede Generar la Póliza ya que no cuadran los Cargos con los Abonos. Cargos: {0}, Abonos: {1}", _sumaCargos.ToString("#,##0.00"), _sumaAbonos.ToString("#,##0.00")));
@@ -680,23 +679,23 @@ namespace SuperADMINISTRADOR.Web.Models
             switch (_nivel)
             {
                 case 1:
-                    return _registro.Nivel1;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel1 : ((CuentaContable)_registro).CuentaNivel1;
                 case 2:
-                    return _registro.Nivel2;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel2 : ((CuentaContable)_registro).CuentaNivel2;
                 case 3:
-                    return _registro.Nivel3;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel3 : ((CuentaContable)_registro).CuentaNivel3;
                 case 4:
-                    return _registro.Nivel4;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel4 : ((CuentaContable)_registro).CuentaNivel4;
                 case 5:
-                    return _registro.Nivel5;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel5 : ((CuentaContable)_registro).CuentaNivel5;
                 case 6:
-                    return _registro.Nivel6;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel6 : ((CuentaContable)_registro).CuentaNivel6;
                 case 7:
-                    return _registro.Nivel7;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel7 : ((CuentaContable)_registro).CuentaNivel7;
                 case 8:
-                    return _registro.Nivel8;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel8 : ((CuentaContable)_registro).CuentaNivel8;
                 case 9:
-                    return _registro.Nivel9;
+                    return _registro is CentroCosto ? ((CentroCosto)_registro).CentroNivel9 : ((CuentaContable)_registro).CuentaNivel9;
                 default:
                     return 0;
             }

@@ -90,7 +90,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 // Each key must match a loaded account. If none matches, indexing [0] throws.
                 CuentaContable ccConHija = cuentasContables.Where(
-                    f => f.CuentaClave== ((dynamic)item).cuentaHija
+                    f => f.LineaImpresion== ((dynamic)item).cuentaHija
                 ).ToList()[0];
                 
                 CuentaContable ccMayor = ObtenerCuentaMayor(ccConHija);
@@ -102,9 +102,9 @@ namespace SuperADMINISTRADOR.Web.Models
                 // posted twice. A result account whose major is the same as the last one gets an
                 // empty list, so it adds nothing.
                 if (cuentaMayorUltimaEncontrada == null)
-                    rsMovimientos = movimientosEspeciales.Where(f => f.CuentaContable.CuentaClave.Substring(0, 4) == ccMayor.CuentaClave.Substring(0,4)).ToList();
+                    rsMovimientos = movimientosEspeciales.Where(f => f.CuentaContable.LineaImpresion.Substring(0, 4) == ccMayor.LineaImpresion.Substring(0,4)).ToList();
                 else if (ccMayor.Id != cuentaMayorUltimaEncontrada.Id)
-                    rsMovimientos = movimientosEspeciales.Where(f => f.CuentaContable.CuentaClave.Substring(0, 4) == ccMayor.CuentaClave.Substring(0, 4)).ToList();
+                    rsMovimientos = movimientosEspeciales.Where(f => f.CuentaContable.LineaImpresion.Substring(0, 4) == ccMayor.LineaImpresion.Substring(0, 4)).ToList();
 
                 foreach (var _mov in rsMovimientos)
                 {
@@ -194,7 +194,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 Empresa = new EmpresaDTO { Id = _parametros.IdEmpresa },
                 Sucursal = new SucursalDTO { Id = _parametros.IdSucursal },
                 TipoPoliza = new TipoPoliza { Id = _parametros.TipoPolizaApertura },
-                Estado = enumEstadoPoliza.Real,
+                Estado = enumEstadoPoliza.Apertura,
                 Fecha = _parametros.FechaPolizaApertura,
                 Clave = _parametros.NumeroPolizaApertura,
             }, 0);
@@ -213,7 +213,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 Sucursal = new SucursalDTO { Id = _parametros.IdSucursal },
                 Clave = _parametros.NumeroPolizaApertura,
                 Concepto = _parametros.ConceptoApertura,
-                Estado = enumEstadoPoliza.Real,
+                Estado = enumEstadoPoliza.Apertura,
                 Fecha = _parametros.FechaPolizaApertura,
                 InformacionGenerica = new InformacionGenerica(),
                 Mes = 0,

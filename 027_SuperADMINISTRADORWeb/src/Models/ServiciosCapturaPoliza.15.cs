@@ -263,7 +263,7 @@ namespace SuperADMINISTRADOR.Web.Models
             // Id 0 makes the save treat this as a new entry even if the incoming object was loaded
             // from an existing one.
             entity.Id = 0;
-            entity.Estado = enumEstadoPoliza.Cuadrada;
+            entity.Estado = enumEstadoPoliza.Ejercicio;
             entity.Concepto = "PÓLIZA EXTRALIBRO ACUMULADA";
                 CapturaPoliza poliza;
                 poliza = Save(entity);
@@ -463,13 +463,13 @@ namespace SuperADMINISTRADOR.Web.Models
 
             // Actualizar el mes dependiendo del estado
             entity.Mes = entity.Fecha.Month;
-            // Month 0 marks a consolidated entry and month 13 a monthly closing entry; any other
+            // Month 0 marks an opening (Apertura) entry and month 13 a closing (Cierre) entry; any other
             // state keeps the calendar month of the entry date.
-            if (entity.Estado == enumEstadoPoliza.Consolidada)
+            if (entity.Estado == enumEstadoPoliza.Apertura)
             {              
                 entity.Mes = 0;
             }
-            if (entity.Estado == enumEstadoPoliza.CierreMensual)
+            if (entity.Estado == enumEstadoPoliza.Cierre)
             {                
                 entity.Mes = 13;
             }

@@ -212,16 +212,16 @@ namespace SuperADMINISTRADOR.Web.Models
                 entity.InformacionGenerica.CodigoPersona = new UsuarioDTO() { Id = int.Parse(sm.idUsuario.ToString()) };
             }
 
-            // Mes holds the calendar month for normal entries. Status P stores 0 and status A
+            // Mes holds the calendar month for normal entries. Status Apertura stores 0 and status Cierre
             // stores 13, so those entries fall outside months 1 to 12.
             entity.Mes = entity.Fecha.Month;
 
-            if (entity.Estado == enumEstadoPoliza.P)
+            if (entity.Estado == enumEstadoPoliza.Apertura)
             {
                 entity.Mes = 0;
             }
 
-            if (entity.Estado == enumEstadoPoliza.A)
+            if (entity.Estado == enumEstadoPoliza.Cierre)
             {
                 entity.Mes = 13;
             }
@@ -250,7 +250,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                                     int.Parse(sm.idUsuario.ToString()),
                                                     sm.nombreUsuario.ToString(),
                                                     "CapturaPoliza",
-                                                    EnumTipoMovimiento.Actualizacion,
+                                                    EnumTipoMovimiento.Cambio,
                                                     string.Format("Cambio Póliza: Id({0}) {1}{2} {3} con suma de Cargos: {4} y Abonos: {5}."
                                                     , entity.Id
                                                     , entity.TipoPoliza.Clave
@@ -373,7 +373,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                                     int.Parse(sm.idUsuario.ToString()),
                                                     sm.nombreUsuario.ToString(),
                                                     "CapturaPoliza",
-                                                    EnumTipoMovimiento.Eliminacion,
+                                                    EnumTipoMovimiento.Baja,
                                                     string.Format("Eliminar Póliza: Id({0}) {1}{2} {3} con suma de Cargos: {4} y Abonos: {5}."
                                                     , entity.Id
                                                     , entity.TipoPoliza.Clave
@@ -522,8 +522,8 @@ namespace SuperADMINISTRADOR.Web.Models
                     compra.Sucursal.Clave = iSucursal.ObtenerSucursalDTOById(compra.Sucursal.Id).Clave;
                 }
 
-                // Fiscal-year entries get status P. All others get status A.
-                enumEstadoPoliza est = (_polGenCat[i].PolizaDelEjercicio ? enumEstadoPoliza.P : enumEstadoPoliza.A);
+                // Fiscal-year entries get status Ejercicio. All others get status Dia.
+                enumEstadoPoliza est = (_polGenCat[i].PolizaDelEjercicio ? enumEstadoPoliza.Ejercicio : enumEstadoPoliza.Dia);
 
                 // The reused key depends on the configuration index. Row 0 uses the first old key
                 // and any later row uses the second.

@@ -9,6 +9,7 @@ using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.Sockets;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -674,7 +675,7 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             var ac = ContextRegistry.GetContext();
             var serviciosSaldoMensualCapturaPoliza = (IServiciosSaldoMensualCapturaPoliza)ac.GetObject("ServiciosSaldoMensualCapturaPoliza");
-            var mensaje = serviciosSaldoMensualCapturaPoliza.ActualizarSaldos("");
+            serviciosSaldoMensualCapturaPoliza.ActualizarSaldos("");
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     // The parent is replaced by the list entry that shares the four level ids and
                     // sits one level up. An empty match throws. When there are several, the first
                     // is used.
-                    _cuenta.Padre = list.Where(x => x.Nivel1Id == _cuenta.Nivel1Id && x.Nivel2Id == _cuenta.Nivel2Id && x.Nivel3Id == _cuenta.Nivel3Id && x.Nivel4Id == _cuenta.Nivel4Id && x.Nivel == (_cuenta.Nivel - 1)).ToList()[0];
+                    _cuenta.Padre = list.Where(x => x.CuentaNivel1 == _cuenta.CuentaNivel1 && x.CuentaNivel2 == _cuenta.CuentaNivel2 && x.CuentaNivel3 == _cuenta.CuentaNivel3 && x.CuentaNivel4 == _cuenta.CuentaNivel4 && x.NumeroNivel == (_cuenta.NumeroNivel - 1)).ToList()[0];
                     _cuenta.Padre.Hijo = _cuenta;
                     mayor = ObtenerCuentaMayor(_cuenta.Padre, list);
                 }
@@ -152,12 +152,57 @@ namespace SuperADMINISTRADOR.Web.Models
                 {
                     // Same lookup as for accounts: same four level ids, one level up, first match
                     // taken.
-                    _centro.Padre = list.Where(x => x.Nivel1Id == _centro.Nivel1Id && x.Nivel2Id == _centro.Nivel2Id && x.Nivel3Id == _centro.Nivel3Id && x.Nivel4Id == _centro.Nivel4Id && x.Nivel == (_centro.Nivel - 1)).ToList()[0];
+                    _centro.Padre = list.Where(x => x.CentroNivel1 == _centro.CentroNivel1 && x.CentroNivel2 == _centro.CentroNivel2 && x.CentroNivel3 == _centro.CentroNivel3 && x.CentroNivel4 == _centro.CentroNivel4 && x.NumeroNivel == (_centro.NumeroNivel - 1)).ToList()[0];
                     _centro.Padre.Hijo = _centro;
                     mayor = ObtenerCentroMayor(_centro.Padre, list);
                 }
             }
             return mayor;
+        }
+    
+
+        /// <summary>
+        /// The report lines of the SAT capture of a detail line: one per national, other national and foreign receipt,
+        /// cheque, transfer and other payment method it carries; none when it carries no capture.
+        /// </summary>
+        private System.Collections.Generic.List<string> ObtenerCapturaPolizaDetalleCapturasSATLineaReporte(CapturaPolizaDetalle _detalle)
+        {
+            var lineas = new System.Collections.Generic.List<string>();
+            CapturasSAT captura = _detalle.CapturasSAT;
+            if (captura == null)
+                return lineas;
+            if (captura.ComprobantesNacionales != null)
+                foreach (var c in captura.ComprobantesNacionales)
+                    lineas.Add(string.Format("CFDI: {0} RFC: {1} Monto: {2}", c.UUID, c.RFC, c.MontoTotal.ToString("#,##0.00")));
+            if (captura.ComprobantesNacionalesOtros != null)
+                foreach (var c in captura.ComprobantesNacionalesOtros)
+                    lineas.Add(string.Format("Comprobante: {0} {1} RFC: {2} Monto: {3}", c.Serie, c.Folio, c.RFC, c.Monto.ToString("#,##0.00")));
+            if (captura.ComprobantesExtranjeros != null)
+                foreach (var c in captura.ComprobantesExtranjeros)
+                    lineas.Add(string.Format("Comprobante extranjero: {0} Tax ID: {1} Monto: {2}", c.Numero, c.IdTax, c.Monto.ToString("#,##0.00")));
+            if (captura.Cheques != null)
+                foreach (var c in captura.Cheques)
+                    lineas.Add(string.Format("Cheque: {0} Banco: {1} Cuenta: {2} Beneficiario: {3} RFC: {4} Monto: {5}", c.Numero, c.Banco != null ? c.Banco.Nombre : c.BancoEmisorExtranjero, c.CuentaOrigen, c.Beneficiario, c.RFC, c.Monto.ToString("#,##0.00")));
+            if (captura.Transferencias != null)
+                foreach (var c in captura.Transferencias)
+                    lineas.Add(string.Format("Transferencia: Cuenta origen: {0} Cuenta destino: {1} Beneficiario: {2} RFC: {3} Monto: {4}", c.CuentaOrigen, c.CuentaDestino, c.Beneficiario, c.RFC, c.Monto.ToString("#,##0.00")));
+            if (captura.ComprobantesOtrosMetodosPago != null)
+                foreach (var c in captura.ComprobantesOtrosMetodosPago)
+                    lineas.Add(string.Format("Método de pago: {0} Beneficiario: {1} RFC: {2} Monto: {3}", c.MetodoPago != null ? c.MetodoPago.Nombre : "", c.Beneficiario, c.RFC, c.Monto.ToString("#,##0.00")));
+            return lineas;
+        }
+
+        /// <summary>
+        /// The report lines of the DIOT data (VAT recovery) of a detail line: supplier, invoice and date, then its amounts.
+        /// </summary>
+        private System.Collections.Generic.List<string> ObtenerCapturaPolizaDetalleDatosDIOTLineaReporte(CapturaPolizaDetalle _detalle)
+        {
+            CapturaPolizaDetalleRecuperacionIVA r = _detalle.RecuperacionIVA;
+            return new System.Collections.Generic.List<string>
+            {
+                string.Format("DIOT Proveedor: {0} Factura: {1} Fecha: {2}", r.Proveedor != null ? r.Proveedor.Nombre : "", r.Factura, r.FechaFactura.HasValue ? r.FechaFactura.Value.ToString("dd/MM/yyyy") : ""),
+                string.Format("Gravado: {0} IVA: {1} Tasa 0: {2} Exento: {3} ISR retenido: {4} IVA retenido: {5} Total: {6}", r.SubTotalGravado.ToString("#,##0.00"), r.IVAGravado.ToString("#,##0.00"), r.SubTotalTasaCero.ToString("#,##0.00"), r.SubTotalExcento.ToString("#,##0.00"), r.ISRRetenido.ToString("#,##0.00"), r.IVARetenido.ToString("#,##0.00"), r.Total.ToString("#,##0.00"))
+            };
         }
     }
 }

@@ -330,7 +330,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
                             foreach (string linea in ObtenerCapturaPolizaDetalleCapturasSATLineaReporte(capturaPolizaDetalle))
                             {
-                                verificadorDetalles.Add(ObtenerDetalleVerificador(capturaPolizaDetalle, new EmpresaDTO { Id = detalle.EmpresaId, Clave = detalle.EmpresaClave, Nombre = detalle.EmpresaNombre }, new SucursalDTO { Id = detalle.SucursalId, Clave = detalle.SucursalClave, Nombre = detalle.SucursalNombre }, linea));
+                                verificadorDetalles.Add((VerificadorPolizaDetalle)ObtenerDetalleVerificador(capturaPolizaDetalle, new EmpresaDTO { Id = detalle.EmpresaId, Clave = detalle.EmpresaClave, Nombre = detalle.EmpresaNombre }, new SucursalDTO { Id = detalle.SucursalId, Clave = detalle.SucursalClave, Nombre = detalle.SucursalNombre }, linea));
                             }
                         }
                     }
@@ -420,6 +420,120 @@ namespace SuperADMINISTRADOR.Web.Models
             HttpContext.Current.Session["ImpresionParametros"] = parametros;
 
             return polizasFolios;
+        }
+
+        /// <summary>
+        /// Verifier of the CFDIs in the SAT metadata (tblMetaDataSAT) against the policies whose national receipts
+        /// carry their UUID. Contenido: 1 all, 2 without a policy, 3 with a policy, 4 with the tax detail of each
+        /// receipt. The list is written as a CSV file that the client opens (session "ArchivoExcelVerificadorPoliza");
+        /// returns "with|without" counts of CFDIs.
+        /// </summary>
+        public string ObtenerVerificadorCFDIPolizas(rptVerificadorPolizasUI _parametros)
+        {
+            string filtrosPoliza = "";
+            List<SqlParameter> claves = new List<SqlParameter>();
+            if (!string.IsNullOrEmpty(_parametros.Empresa))
+                filtrosPoliza += " and " + FiltroQueryParametros("emp.clave", _parametros.Empresa, claves);
+            if (!string.IsNullOrEmpty(_parametros.Sucursal))
+                filtrosPoliza += " and " + FiltroQueryParametros("suc.clave", _parametros.Sucursal, claves);
+            if (!string.IsNullOrEmpty(_parametros.TipoPoliza))
+                filtrosPoliza += " and tp.clave = @tipoPoliza";
+
+            StringBuilder sql = new StringBuilder();
+            sql.Append("select md.uuid, md.rfcEmisor, md.nombreEmisor, md.rfcReceptor, md.nombreReceptor, md.fechaEmision, md.monto, md.efectoComprobante, ");
+            sql.Append("pol.empresa, pol.sucursal, pol.tipoPoliza, pol.numero, pol.fecha, pol.subTotal, pol.iva, pol.isrRetenido, pol.ivaRetenido ");
+            sql.Append("from tblMetaDataSAT md with(NOLOCK) ");
+            sql.Append("left join (select cn.uuid, emp.clave as empresa, suc.clave as sucursal, tp.clave as tipoPoliza, cp.clave as numero, cp.fecha, ");
+            sql.Append("isnull(cn.subTotal,0) as subTotal, isnull(cn.iva,0) as iva, isnull(cn.isrRetenido,0) as isrRetenido, isnull(cn.ivaRetenido,0) as ivaRetenido ");
+            sql.Append("from tblCapturaPolizaDetalleComprobantesNacionales cn with(NOLOCK) ");
+            sql.Append("inner join tblCapturasPolizaDetalle cpd with(NOLOCK) on cpd.idCapturaSAT = cn.idCapturaSAT ");
+            sql.Append("inner join tblCapturasPoliza cp with(NOLOCK) on cp.id = cpd.idCapturaPoliza ");
+            sql.Append("inner join tblEmpresas emp with(NOLOCK) on emp.id = cp.idEmpresa ");
+            sql.Append("inner join tblSucursales suc with(NOLOCK) on suc.id = cp.idSucursal ");
+            sql.Append("inner join tblTiposPolizas tp with(NOLOCK) on tp.id = cp.idTipoPoliza ");
+            sql.Append("where 1=1 " + filtrosPoliza + ") pol on pol.uuid = md.uuid ");
+            sql.Append("where md.fechaEmision >= @inicio and md.fechaEmision < @fin ");
+            if (!string.IsNullOrEmpty(_parametros.RFCEmisor))
+                sql.Append("and md.rfcEmisor like @rfcEmisor ");
+            if (!string.IsNullOrEmpty(_parametros.RFCReceptor))
+                sql.Append("and md.rfcReceptor like @rfcReceptor ");
+            if (!string.IsNullOrEmpty(_parametros.RFCEmisorReceptor))
+                sql.Append("and (md.rfcEmisor like @rfcEmisorReceptor or md.rfcReceptor like @rfcEmisorReceptor) ");
+            sql.Append("order by md.fechaEmision, md.uuid, pol.tipoPoliza, pol.numero");
+
+            SqlTransaction transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            DataTable dt = new DataTable();
+            using (SqlCommand comando = new SqlCommand(sql.ToString(), transaccion.Connection, transaccion))
+            {
+                comando.Parameters.AddWithValue("@inicio", _parametros.FechaInicio.Date);
+                comando.Parameters.AddWithValue("@fin", _parametros.FechaFin.Date.AddDays(1));
+                comando.Parameters.AddRange(claves.ToArray());
+                if (!string.IsNullOrEmpty(_parametros.TipoPoliza))
+                    comando.Parameters.AddWithValue("@tipoPoliza", _parametros.TipoPoliza);
+                if (!string.IsNullOrEmpty(_parametros.RFCEmisor))
+                    comando.Parameters.AddWithValue("@rfcEmisor", "%" + _parametros.RFCEmisor + "%");
+                if (!string.IsNullOrEmpty(_parametros.RFCReceptor))
+                    comando.Parameters.AddWithValue("@rfcReceptor", "%" + _parametros.RFCReceptor + "%");
+                if (!string.IsNullOrEmpty(_parametros.RFCEmisorReceptor))
+                    comando.Parameters.AddWithValue("@rfcEmisorReceptor", "%" + _parametros.RFCEmisorReceptor + "%");
+                using (SqlDataAdapter adaptador = new SqlDataAdapter(comando))
+                    adaptador.Fill(dt);
+            }
+
+            List<DataRow> renglones = dt.Rows.Cast<DataRow>().ToList();
+            List<string> conPoliza = renglones.Where(r => r[9] != DBNull.Value).Select(r => r[0].ToString()).Distinct().ToList();
+            if (_parametros.Contenido == 2)
+                renglones = renglones.Where(r => !conPoliza.Contains(r[0].ToString())).ToList();
+            else if (_parametros.Contenido == 3)
+                renglones = renglones.Where(r => r[9] != DBNull.Value).ToList();
+            else
+                renglones = renglones.Where(r => r[9] != DBNull.Value || !conPoliza.Contains(r[0].ToString())).ToList();
+
+            bool detalleImpuestos = _parametros.Contenido == 4;
+            var ruta = Guid.NewGuid().ToString();
+            var carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD");
+            Directory.CreateDirectory(carpeta);
+            using (var writer = new StreamWriter(new FileStream(Path.Combine(carpeta, ruta + ".csv"), FileMode.Create), Encoding.GetEncoding(1252)))
+            {
+                writer.WriteLine("UUID,RFC Emisor,Emisor,RFC Receptor,Receptor,Emision,Efecto,Monto,Emp Suc,Póliza,Fecha Póliza" + (detalleImpuestos ? ",SubTotal,IVA,ISR Retenido,IVA Retenido" : ""));
+                foreach (DataRow r in renglones)
+                {
+                    bool tienePoliza = r[9] != DBNull.Value;
+                    string linea = string.Format("\"{0}\",\"{1}\",\"{2}\",\"{3}\",\"{4}\",{5},\"{6}\",{7},\"{8}\",\"{9}\",{10}",
+                        r[0], r[1], r[2].ToString().Replace("\"", " "), r[3], r[4].ToString().Replace("\"", " "),
+                        Convert.ToDateTime(r[5]).ToString("dd/MM/yyyy"), r[7], Convert.ToDecimal(r[6]).ToString("0.00"),
+                        tienePoliza ? string.Format("{0} {1}", Convert.ToInt32(r[8]).ToString("00#"), Convert.ToInt32(r[9]).ToString("00#")) : "",
+                        tienePoliza ? string.Format("{0} {1}", r[10], r[11]) : "SIN PÓLIZA",
+                        tienePoliza ? Convert.ToDateTime(r[12]).ToString("dd/MM/yyyy") : "");
+                    if (detalleImpuestos)
+                        linea += tienePoliza ? string.Format(",{0},{1},{2},{3}", Convert.ToDecimal(r[13]).ToString("0.00"), Convert.ToDecimal(r[14]).ToString("0.00"), Convert.ToDecimal(r[15]).ToString("0.00"), Convert.ToDecimal(r[16]).ToString("0.00")) : ",,,,";
+                    writer.WriteLine(linea);
+                }
+            }
+            HttpContext.Current.Session["ArchivoExcelVerificadorPoliza"] = "RespaldoBD/" + ruta + ".csv";
+
+            int todos = dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()).Distinct().Count();
+            return string.Format("{0}|{1}", conPoliza.Count, todos - conPoliza.Count);
+        }
+
+        /// <summary>
+        /// The filter of FiltroQuery over a list of keys and ranges ("1,3,5-9"), with each key as a parameter
+        /// (@clave0, @clave1 ... added to parametros): a number when it reads as one, as FiltroQuery writes it.
+        /// </summary>
+        internal static string FiltroQueryParametros(string propiedad, string filtro, List<SqlParameter> parametros)
+        {
+            Func<string, string> parametro = valor =>
+            {
+                long numero;
+                parametros.Add(new SqlParameter("@clave" + parametros.Count, long.TryParse(valor.Trim(), out numero) ? (object)numero : valor.Trim()));
+                return "@clave" + (parametros.Count - 1);
+            };
+            List<string> claves = filtro.Split(',').Where(c => c.Trim().Length > 0).ToList();
+            List<string> partes = new List<string>();
+            if (claves.Any(c => !c.Contains('-')))
+                partes.Add(string.Format(" {0} in ({1}) ", propiedad, string.Join(",", claves.Where(c => !c.Contains('-')).Select(parametro).ToArray())));
+            partes.AddRange(claves.Where(c => c.Contains('-')).Select(c => string.Format(" {0} between {1} and {2} ", propiedad, parametro(c.Split('-')[0]), parametro(c.Split('-')[1]))));
+            return "( " + string.Join(" or ", partes.ToArray()) + ") ";
         }
         #endregion
     }

@@ -92,11 +92,11 @@ namespace SuperADMINISTRADOR.Web.Models
                         if (_parametros.EsPresupuesto)
                         {
                             for (int j = 0; j < _parametros.FechaInicio.Month; j++)
-                                foreach (PresupuestoContabilidad pre in _presupuestos.Where(f => f.Cuentaid == _mov.CuentaContable.Id && f.Empresaid == _mov.Empresa.Id && f.Sucursalid == _mov.Sucursal.Id))
+                                foreach (PresupuestoContabilidad pre in _presupuestos.Where(f => f.CuentaContable.Id == _mov.CuentaContable.Id && f.Empresa.Id == _mov.Empresa.Id && f.Sucursal.Id == _mov.Sucursal.Id))
                                     _PresupuestoAcumulado += Convert.ToDecimal(((PresupuestoContabilidad) pre).GetType().GetProperty(String.Format("Importe{0}", j.ToString("0#"))).GetValue(pre, null));
 
                             for (int j = _parametros.FechaInicio.Month; j < _parametros.FechaFin.Month + 1; j++)
-                                foreach (PresupuestoContabilidad pre in _presupuestos.Where(f => f.Cuentaid == _mov.CuentaContable.Id && f.Empresaid == _mov.Empresa.Id && f.Sucursalid == _mov.Sucursal.Id))
+                                foreach (PresupuestoContabilidad pre in _presupuestos.Where(f => f.CuentaContable.Id == _mov.CuentaContable.Id && f.Empresa.Id == _mov.Empresa.Id && f.Sucursal.Id == _mov.Sucursal.Id))
                                     _Presupuesto += Convert.ToDecimal(((PresupuestoContabilidad) pre).GetType().GetProperty(String.Format("Importe{0}", j.ToString("0#"))).GetValue(pre, null));
                         }
 
@@ -183,11 +183,11 @@ namespace SuperADMINISTRADOR.Web.Models
                             if (_parametros.EsPresupuesto)
                             {
                                 for (int j = 0; j < _parametros.FechaInicio.Month; j++)
-                                    foreach (PresupuestoContabilidad pre in _presupuestos.Where(f => f.Cuentaid == _pre.Cuentaid && f.Empresaid == _pre.Empresaid && f.Sucursalid == _pre.Sucursalid))
+                                    foreach (PresupuestoContabilidad pre in _presupuestos.Where(f => f.CuentaContable.Id == _pre.CuentaContable.Id && f.Empresa.Id == _pre.Empresa.Id && f.Sucursal.Id == _pre.Sucursal.Id))
                                         _PresupuestoAcumulado += Convert.ToDecimal(((PresupuestoContabilidad) pre).GetType().GetProperty(String.Format("Importe{0}", j.ToString("0#"))).GetValue(pre, null));
 
                                 for (int j = _parametros.FechaInicio.Month; j < _parametros.FechaFin.Month + 1; j++)
-                                    foreach (PresupuestoContabilidad pre in _presupuestos.Where(f => f.Cuentaid == _pre.Cuentaid && f.Empresaid == _pre.Empresaid && f.Sucursalid == _pre.Sucursalid))
+                                    foreach (PresupuestoContabilidad pre in _presupuestos.Where(f => f.CuentaContable.Id == _pre.CuentaContable.Id && f.Empresa.Id == _pre.Empresa.Id && f.Sucursal.Id == _pre.Sucursal.Id))
                                         _Presupuesto += Convert.ToDecimal(((PresupuestoContabilidad) pre).GetType().GetProperty(String.Format("Importe{0}", j.ToString("0#"))).GetValue(pre, null));
                             }
 
@@ -592,7 +592,7 @@ namespace SuperADMINISTRADOR.Web.Models
             HttpContext.Current.Session["ImpresionParametros"] = _parametrosReporte;
             HttpContext.Current.Session["ObtenerRelacionesAnaliticas"] = false;
 
-            _DAO_SQL.LimpiarTablaRelacionesAnaliticas(NHibernateHelper.Instance.GetCurrentTransaction(_systemInformation.currentDataBase));
+            _DAO_SQL.LimpiarTablaRelacionesAnaliticas(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase));
         }
 
         #endregion

@@ -97,7 +97,7 @@ public partial class ServiciosCapturaPoliza : ServiciosBarraBotones<CapturaPoliz
                             // Every budget row of the same account is added, across all companies
                             // and branches that passed the filter. The budget is therefore not
                             // split by company or branch the way the balances are.
-                            foreach (PresupuestoContabilidad pre in preAux.Where(f => f.CuentaContableId == mov.CuentaContable.Id))
+                            foreach (PresupuestoContabilidad pre in preAux.Where(f => f.CuentaContable.Id == mov.CuentaContable.Id))
                             {
                                 _SaldoPAnterior += Convert.ToDecimal(pre.GetType().GetProperty(string.Format("Importe{0}", i.ToString("0#"))).GetValue(pre, null));
                             }
@@ -107,7 +107,7 @@ public partial class ServiciosCapturaPoliza : ServiciosBarraBotones<CapturaPoliz
                         // Importe05.
                         for (int i = _parametros.FechaInicio.Month; i < _parametros.FechaFin.Month + 1; i++)
                         {
-                            foreach (PresupuestoContabilidad pre in preAux.Where(f => f.CuentaContableId == mov.CuentaContable.Id))
+                            foreach (PresupuestoContabilidad pre in preAux.Where(f => f.CuentaContable.Id == mov.CuentaContable.Id))
                             {
                                 _PresupuestoPeriodo += Convert.ToDecimal(pre.GetType().GetProperty(string.Format("Importe{0}", i.ToString("0#"))).GetValue(pre, null));
                             }
@@ -214,14 +214,14 @@ public partial class ServiciosCapturaPoliza : ServiciosBarraBotones<CapturaPoliz
                                 // This sums all budget rows of the same account, not only the
                                 // current one. An account with several budget rows therefore gets
                                 // one row per budget row, each carrying the full account total.
-                                foreach (PresupuestoContabilidad pret in preAux.Where(f => f.CuentaContableId == pre.CuentaContable.Id))
+                                foreach (PresupuestoContabilidad pret in preAux.Where(f => f.CuentaContable.Id == pre.CuentaContable.Id))
                                 {
                                     _SaldoPAnterior += Convert.ToDecimal(pret.GetType().GetProperty(string.Format("Importe{0}", i.ToString("0#"))).GetValue(pret, null));
                                 }
                             }
                             for (int i = _parametros.FechaInicio.Month; i < _parametros.FechaFin.Month + 1; i++)
                             {
-                                foreach (PresupuestoContabilidad pret in preAux.Where(f => f.CuentaContableId == pre.CuentaContable.Id))
+                                foreach (PresupuestoContabilidad pret in preAux.Where(f => f.CuentaContable.Id == pre.CuentaContable.Id))
                                 {
                                     _PresupuestoPeriodo += Convert.ToDecimal(pret.GetType().GetProperty(string.Format("Importe{0}", i.ToString("0#"))).GetValue(pret, null));
                                 }

@@ -16,6 +16,7 @@ using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
 using VelleLio.Base.Data;
+using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 
@@ -435,7 +436,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
                 Bitacora bitacora = new Bitacora(idEmpresa, empresa, idSucursal, sucursal, idUsuario, usuario,
                     "CapturaPolizaDetalle",
-                    EnumTipoMovimiento.BorrarRegistro,
+                    EnumTipoMovimiento.Baja,
                     String.Format("Eliminar Captura Poliza Detalle: Id({0}) {1}{2} {3} con los importes Cargo: {4} y Abono: {5}.", entity.Id, tipoPoliza, numeroPoliza, fecha, entity.ImporteCargo.ToString("#,##0.00##"), entity.ImporteAbono.ToString("#,##0.00##"))
                     );
                 ServiciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);

@@ -91,7 +91,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     cargaVehiculo.Fecha = DateTime.Parse(rowCarga[7].ToString());
                     // The query filters on state 1, so every loaded order is marked as a preload
                     // without reading column 8.
-                    cargaVehiculo.Estado = CargaVehiculoEstados.Precarga;
+                    cargaVehiculo.Estado = CargaVehiculoEstados.Cargando;
                     // Vehicle, driver and helper are left joins. The check on the id column alone
                     // stands for the whole group; Clave is then parsed as an int.
                     if(rowCarga[9] != System.DBNull.Value)

@@ -70,7 +70,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NumeroNivel = 0,
                 ToolTipRender = empresa.Nombre,
                 Detalle = new List<ItemCentroCosto>(),
-                Tipo = enumTipoItemCuentaContable.ENCABEZADO,
+                Tipo = enumTipoItemCuentaContable.Empresa,
                 NivelTree = 1
             };
 
@@ -92,7 +92,7 @@ namespace SuperADMINISTRADOR.Web.Models
         private ItemCentroCosto AgregarCentrosItem(CentroCostoCombo _cuenta, List<CentroCostoCombo> _listaCuentas, List<CatalogoNuevoActual> _listCuentasRelacionadas, int nivelTree)
         {
             ItemCentroCosto item;
-            item = this.ObtenerCentroItem(_cuenta, enumTipoItemCuentaContable.CUENTA_CONTABLE, nivelTree);
+            item = this.ObtenerCentroItem(_cuenta, enumTipoItemCuentaContable.CuentaContable, nivelTree);
             int nivelT = nivelTree;
 
             // Children are found by scanning the whole list at every node, so the cost is
@@ -109,7 +109,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// <summary>
         /// Crea el item de arbol a partir del centro de costo
         /// </summary>
-        private ItemCentroCosto ObtenerCentroItem(CentroCostoCombo _cuenta, enumTipoItemCuentaContable tipo = enumTipoItemCuentaContable.CUENTA_CONTABLE, int nivelTree = 0)
+        private ItemCentroCosto ObtenerCentroItem(CentroCostoCombo _cuenta, enumTipoItemCuentaContable tipo = enumTipoItemCuentaContable.CuentaContable, int nivelTree = 0)
         {
             ItemCentroCosto item = new ItemCentroCosto
             {
@@ -545,7 +545,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NumeroHijos = _cuenta.NumeroHijos,
                 IdEmpresa = _cuenta.IdEmpresa,
                 IdPadre = _cuenta.IdPadre,
-                Tipo = enumTipoNivel.CATALOGO_CUENTAS_CONTABLES,
+                Tipo = enumTipoNivel.CuentaContable,
                 LineaImpresion = _cuenta.LineaImpresion
             };
             return item;

@@ -10,7 +10,7 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.Dashboard;
 using System.Web.Mvc;
 namespace SuperADMINISTRADOR.Web.Models {
-    public partial class ServiciosCheque : SERVICES.ServiciosBarraBotones<Cheque, long>, IServiciosCheque, IGenericServices<Cheque, long> {
+    public partial class ServiciosCheque : ServiciosBarraBotones<Cheque, long>, IServiciosCheque, IGenericServices<Cheque, long> {
 
         /// <summary>
         /// Variable para manejo de datos de la session

@@ -127,7 +127,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = int.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.ALTA
+                    TipoMovimiento = EnumTipoMovimiento.Alta
                 };
                 servBitacora.GrabarBitacora(objBitacora, sm.cadenaConexion.ToString(), true);
             }
@@ -205,7 +205,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = int.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.MODIFICACION
+                    TipoMovimiento = EnumTipoMovimiento.Cambio
                 };
                 servBitacora.GrabarBitacora(objBitacora, sm.cadenaConexion.ToString(), true);
             }

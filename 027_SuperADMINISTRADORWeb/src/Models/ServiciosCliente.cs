@@ -25,6 +25,7 @@ using ClosedXML.Excel;
 using System.ServiceModel;
 using System.Net.Mail;
 using ConsultaGenerica = SuperADMINISTRADOR.Core.ConsultaGenerica;
+using VelleLio.Base.Sockets;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -163,7 +164,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
 
             cliente.Contactos = new List<Contacto>();
-            cliente.Contactos.Add(new Contacto() { Celular = prospecto.Celular, Correo = prospecto.CorreoElectronico, EnviarCF = true, Fax = prospecto.Fax, IdCatalogo = enumCatalogo.Cliente, IdEntidad = cliente.Id });
+            cliente.Contactos.Add(new Contacto() { Celular = prospecto.Celular, Correo = prospecto.CorreoElectronico, EnviarCF = true, Fax = prospecto.Fax, IdCatalogo = enumCatalogo.Clientes, IdEntidad = cliente.Id });
 
             this.Update(cliente);
 
@@ -307,7 +308,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 this.SaveSL(cliente);
                 cliente.InformacionGenerica = new InformacionGenerica() { Alta = DateTime.Today, CodigoPersona = new UsuarioDTO() { Id = int.Parse(sm.idUsuario) }, Comentario = "Alta desde móvil" };
                 cliente.Contactos = new List<Contacto>();
-                cliente.Contactos.Add(new Contacto() { Correo = correo, EnviarCF = true, IdCatalogo = enumCatalogo.Cliente, IdEntidad = cliente.Id });
+                cliente.Contactos.Add(new Contacto() { Correo = correo, EnviarCF = true, IdCatalogo = enumCatalogo.Clientes, IdEntidad = cliente.Id });
                 this.UpdateSL(cliente);
             }
             else

@@ -618,7 +618,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 if (movimientos.Count > 0)
                 {
-                    serviciosMovimientoInventario.CancelarMovimientoInventario(movimientos[0], fechaCancelacion, elimiarInventario, esDesdeEliminarCompras: esDesdeEliminarCompras);
+                    serviciosMovimientoInventario.CancelarMovimientoInventario(movimientos[0], fechaCancelacion, elimiarInventario, esDesdeEliminarDocumentoCompra: esDesdeEliminarCompras);
                 }
             }
         }

@@ -27,6 +27,7 @@ namespace SuperADMINISTRADOR.Web.Models
         #region "Variables Globales"
         private readonly ICompraDAO _DAO;
         SessionManager sm = new SessionManager();
+        PermisoEmpresa PermisoEmpresa = new PermisoEmpresa();
         #endregion
 
         #region "Metodos Privados"

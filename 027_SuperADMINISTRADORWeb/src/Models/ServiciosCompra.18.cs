@@ -2114,7 +2114,7 @@ left join tblCuentaCompra as ccd WITH(NOLOCK) on ccd.id = cd.idCuentadeComprasDe
                             // empty. Any other value must be parseable by bool.Parse.
                             var mostrarCostoPromedio = false;
                             var cuentaMayor = "";
-                            var obj = servConfiguracionGlobal.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosComprasValidarPresupuestoContablealCapturar", compra.Empresa.Id, compra.Sucursal.Id);
+                            var obj = servConfiguracionGlobal.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosComprasValidarPresupuestoContablealCapturar", compra.Empresa.Id, compra.Sucursal.Id });
                             if (obj == null)
                             {
                                 mostrarCostoPromedio = false;
@@ -2131,7 +2131,7 @@ left join tblCuentaCompra as ccd WITH(NOLOCK) on ccd.id = cd.idCuentadeComprasDe
                                 }
 
                             }
-                            var TiposdeComprobantesAValidarPresupuesto = servConfiguracionGlobal.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosComprasTiposdeComprobantesAValidarPresupuesto", compra.Empresa.Id, compra.Sucursal.Id);
+                            var TiposdeComprobantesAValidarPresupuesto = servConfiguracionGlobal.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosComprasTiposdeComprobantesAValidarPresupuesto", compra.Empresa.Id, compra.Sucursal.Id });
                             if (TiposdeComprobantesAValidarPresupuesto == null)
                             {
                                 cuentaMayor = "";
@@ -2149,7 +2149,7 @@ left join tblCuentaCompra as ccd WITH(NOLOCK) on ccd.id = cd.idCuentadeComprasDe
 
                             }
                             var SetCuentaMayorEnCuentadeCompras = false;
-                            var CuentaMayorEnCuentadeComprasPresupuestos = servConfiguracionGlobal.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosComprasCuentaMayorEnCuentadeComprasPresupuestos", compra.Empresa.Id, compra.Sucursal.Id);
+                            var CuentaMayorEnCuentadeComprasPresupuestos = servConfiguracionGlobal.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosComprasCuentaMayorEnCuentadeComprasPresupuestos", compra.Empresa.Id, compra.Sucursal.Id });
                             if (CuentaMayorEnCuentadeComprasPresupuestos == null)
                             {
                                 SetCuentaMayorEnCuentadeCompras = false;
@@ -2168,7 +2168,7 @@ left join tblCuentaCompra as ccd WITH(NOLOCK) on ccd.id = cd.idCuentadeComprasDe
                             }
 
                             var SoloDelMesPresupuestosCompras = false;
-                            var SoloDelMesPresupuestoCompras = servConfiguracionGlobal.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosComprasValidarPresupuestoSoloDelMes", compra.Empresa.Id, compra.Sucursal.Id);
+                            var SoloDelMesPresupuestoCompras = servConfiguracionGlobal.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosComprasValidarPresupuestoSoloDelMes", compra.Empresa.Id, compra.Sucursal.Id });
                             if (SoloDelMesPresupuestoCompras == null)
                             {
                                 SoloDelMesPresupuestosCompras = false;

@@ -255,7 +255,7 @@ namespace SuperADMINISTRADOR.Web.Models
 				int val = 0;
 				// A missing setting, or the literal "undefined", means automatic numbering. Any
 				// other non-boolean text makes Boolean.Parse throw.
-				ConfiguracionGlobal objConf = sconf.ObtenerDiversos(new[] {"Campo","Empresa.Id","Sucursal.Id"},"DiversosComprasNumeroPolizaManual",entity.Empresa.Id,entity.Sucursal.Id);
+				ConfiguracionGlobal objConf = sconf.ObtenerDiversos(new[] {"Campo","Empresa.Id","Sucursal.Id"}, new object[] { "DiversosComprasNumeroPolizaManual",entity.Empresa.Id,entity.Sucursal.Id });
 				if(objConf==null) {
 					buscaConf = false;
 				}else{

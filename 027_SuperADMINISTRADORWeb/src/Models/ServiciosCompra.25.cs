@@ -36,6 +36,20 @@ namespace SuperADMINISTRADOR.Web.Models
     {
         #region  Servicios
         #region Sucursales
+        /// <summary>
+        /// The purchase verifier by price as the DAO reads it (IServiciosCompra); ObtenerCompraVerificadorPrecioSQL
+        /// below builds the same report with raw SQL.
+        /// </summary>
+        public IList<VerificadorCompra> ObtenerCompraVerificadorPrecio(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle, string contenido, bool ImporteCartera = false)
+        {
+            return _DAO.ObtenerCompraVerificadorPrecio(FechaInicio, FechaFin, where, orderBy, isDetalle, contenido, ImporteCartera);
+        }
+
+        public bool EsDocumentoEmitidoImpreso(long idCompra)
+        {
+            return _DAO.EsDocumentoEmitidoImpreso(idCompra);
+        }
+
         public IList<VerificadorCompra> ObtenerCompraVerificadorPrecioSQL(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle, String contenido, bool ImporteCartera = false)
         {
 

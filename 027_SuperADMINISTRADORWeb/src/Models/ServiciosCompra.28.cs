@@ -173,7 +173,7 @@ namespace SuperADMINISTRADOR.Web.Models
             IServiciosConfiguracionGlobal servicioConfiguracionGLobal = (IServiciosConfiguracionGlobal)context.GetObject("ServiciosConfiguracionGlobal");
             // Configured list of tipo claves that need authorisation. When present, only
             // authorised documents of those tipos are returned.
-            ConfiguracionGlobal prefijos = servicioConfiguracionGLobal.ObtenerDiversos( new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosComprasTiposdeComprobantesAutorizar", int.Parse(sm.idEmpresa.ToString()), int.Parse(sm.idSucursal.ToString()));
+            ConfiguracionGlobal prefijos = servicioConfiguracionGLobal.ObtenerDiversos( new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosComprasTiposdeComprobantesAutorizar", int.Parse(sm.idEmpresa.ToString()), int.Parse(sm.idSucursal.ToString()) });
 
             if(prefijos == null)
                 tcs = "";

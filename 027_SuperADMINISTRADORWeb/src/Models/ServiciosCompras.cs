@@ -11,7 +11,6 @@ using Spring.Context;
 using Spring.Context.Support;
 using System.Data;
 
-using Impl = VelleLio.Infraestructure.Core.Impl;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using System;

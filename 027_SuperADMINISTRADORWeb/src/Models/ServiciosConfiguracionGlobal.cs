@@ -403,7 +403,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 detalle = detalle.Substring(0, (detalle.Length) - 1);
 
                 Bitacora bitacora = new Bitacora(idEmpresa, nombreEmpresa, idSucursal, nombreSucursal, idUsuario, nombreUsuario, "Envio Correo",
-                EnumTipoMovimiento.correo, "Envio de correo de Prueba PARA: " + detalle);
+                EnumTipoMovimiento.EnvioCorreo, "Envio de correo de Prueba PARA: " + detalle);
 
                 servBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
 
@@ -430,7 +430,7 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             List<ConfiguracionGlobalReporte> result = new List<ConfiguracionGlobalReporte>();
             IList<ConfiguracionGlobal> configuraciones =
-                                        _DAO.FindObjectsByQuery(hql, ConsultaModel.Configuracion).Cast<ConfiguracionGlobal>().ToList();
+                                        _DAO.FindObjectsByQuery(hql).Cast<ConfiguracionGlobal>().ToList();
 
             ConfiguracionGlobalReporte item;
             foreach (ConfiguracionGlobal configuracion in configuraciones)

@@ -101,7 +101,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         contrasenaCorrecta = true;
 
                         contrasenaEditar.UsuarioUtilizaContrasena = new UsuarioDTO { Id = usuarioEditar.Id };
-                        contrasenaEditar.Estado = enumContrasenaEstado.Usada;
+                        contrasenaEditar.Estado = enumContrasenaEstado.Utilizada;
                         contrasenaEditar.InformacionGenerica.Cambio = DateTime.Now;
 
                         this.Update(contrasenaEditar);
@@ -322,7 +322,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         contrasenaCorrecta = true;
 
                         contrasenaEditar.UsuarioUtilizaContrasena = new UsuarioDTO { Id = usuarioEditar.Id };
-                        contrasenaEditar.Estado = enumContrasenaEstado.Usada;
+                        contrasenaEditar.Estado = enumContrasenaEstado.Utilizada;
                         contrasenaEditar.InformacionGenerica.Cambio = DateTime.Now;
 
                         this.Update(contrasenaEditar);
@@ -420,7 +420,7 @@ namespace SuperADMINISTRADOR.Web.Models
             entity.InformacionGenerica.Alta = DateTime.Now;
             entity.InformacionGenerica.CodigoPersona = servicioUsuario.obtenerUsuarioClaveNombrePorId(idUsuarioActual);
             entity.InformacionGenerica.Comentario = "";
-            entity.Estado = enumContrasenaEstado.Activa;
+            entity.Estado = enumContrasenaEstado.Vigente;
 
             _DAO.DeshabilitarContrasenas(idUsuarioActual);
 
@@ -469,7 +469,7 @@ namespace SuperADMINISTRADOR.Web.Models
             entity.UsuarioUtilizaContrasena = new UsuarioDTO { Id = int.Parse(sm.idUsuario.ToString()) };
             entity.InformacionGenerica.Cambio = DateTime.Today;
 
-            entity.Estado = enumContrasenaEstado.Usada;
+            entity.Estado = enumContrasenaEstado.Utilizada;
             return _DAO.Update(entity);
         }
 

@@ -169,7 +169,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
 
             string[] propiedades1 = new string[] { "Clave" };
-            bool existe1 = ExisteEntidadPorClave(propiedades1, new object[] { entity.Clave });
+            ExisteEntidadPorClave(propiedades1, new object[] { entity.Clave });
 
             int idx = 1;
             foreach (var item in entity.Detalle)

@@ -10,6 +10,7 @@ using VelleLio.Base.Data;
 using VelleLio.Base.Security;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
+using VelleLio.Base.Sockets;
 using VelleLio.CFDI.Core;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
@@ -77,7 +78,7 @@ namespace SuperADMINISTRADOR.Web.Models
         public ItemCuentaContable AltaCuentaContableCatalogoNuevo(CuentaContableCombo cuenta)
         {
             SqlTransaction sqlTran = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
-            ItemCuentaContable item = ObtenerCuentaItem(_DAO_SQL.AltaCuentaContableCatalogoNuevo(cuenta, sqlTran), enumTipoItemCuentaContable.LlenoNoLigable);
+            ItemCuentaContable item = ObtenerCuentaItem(_DAO_SQL.AltaCuentaContableCatalogoNuevo(cuenta, sqlTran), enumTipoItemCuentaContable.CuentaContable);
             return item;
 
         }
@@ -817,7 +818,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             string lineaImpresion = "";
             CuentaContable cuentatemporal = cuenta;
-            EstructuraNivel estructura = ServiciosEstructuraNivel.BuscarEstructuraPorTipo((int)eTipoNivel.CUENTA_CONTABLE);
+            EstructuraNivel estructura = ServiciosEstructuraNivel.BuscarEstructuraPorTipo((int)enumTipoNivel.CuentaContable);
             int numeroDigitos = 0;
 
             CuentaContable cuentaPadre = new CuentaContable();
@@ -1052,7 +1053,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NumeroNivel = 0,
                 ToolTipRender = empresaTemp.Nombre,
                 Detalle = new List<ItemCuentaContable>(),
-                Tipo = enumTipoItemCuentaContable.VacioNoLigable,
+                Tipo = enumTipoItemCuentaContable.Empresa,
                 NivelTree = 1
             };
 
@@ -1070,7 +1071,7 @@ namespace SuperADMINISTRADOR.Web.Models
         private ItemCuentaContable AgregarCuentasItem(CuentaContableCombo _cuenta, List<CuentaContableCombo> _listaCuentas, List<CatalogoNuevoActual> _listCuentasRelacionadas, int nivelTree)
         {
 
-            ItemCuentaContable item = ObtenerCuentaItem(_cuenta, enumTipoItemCuentaContable.LlenoNoLigable, nivelTree);
+            ItemCuentaContable item = ObtenerCuentaItem(_cuenta, enumTipoItemCuentaContable.CuentaContable, nivelTree);
 
             // The full list is scanned for each account, so the cost grows with the square of the
             // number of accounts.
@@ -1082,13 +1083,13 @@ namespace SuperADMINISTRADOR.Web.Models
             //En caso de que el ItemPadre sea de un catalogo nuevo, se agregan sus "CatalogoNuevoActual"
             foreach (CatalogoNuevoActual relacion in _listCuentasRelacionadas.Where(f => f.IdCuentaNueva == item.Id))
             {
-                item.Detalle.Add(ObtenerCuentaItem(relacion.CuentaContableComboActual, enumTipoItemCuentaContable.Ligable, nivelTree + 1));
+                item.Detalle.Add(ObtenerCuentaItem(relacion.CuentaContableComboActual, enumTipoItemCuentaContable.CuentaContableRelacionada, nivelTree + 1));
             }
 
             return item;
         }
 
-        private ItemCuentaContable ObtenerCuentaItem(CuentaContableCombo _cuenta, enumTipoItemCuentaContable tipo = enumTipoItemCuentaContable.LlenoNoLigable, int nivelTree = 0)
+        private ItemCuentaContable ObtenerCuentaItem(CuentaContableCombo _cuenta, enumTipoItemCuentaContable tipo = enumTipoItemCuentaContable.CuentaContable, int nivelTree = 0)
         {
             ItemCuentaContable item = new ItemCuentaContable
             {
@@ -1204,7 +1205,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NumeroHijos = _cuenta.NumeroHijos,
                 IdEmpresa = _cuenta.IdEmpresa,
                 IdPadre = _cuenta.IdPadre,
-                Tipo = (enumTipoNivel)eTipoNivel.CUENTA_CONTABLE,
+                Tipo = enumTipoNivel.CuentaContable,
                 LineaImpresion = _cuenta.LineaImpresion
             };
             return item;

@@ -101,7 +101,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = sm.nombreSucursal.ToString(),
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = EnumTipoMovimiento.Modificar
+                        TipoMovimiento = EnumTipoMovimiento.Cambio
                     };
                     serviceBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
                 }
@@ -128,7 +128,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             // branch, category and Clave.
                             string[] propiedades = { "Empresa.Id", "Sucursal.Id", "CategoriaArticulo.Id", "Clave" };
                             object[] valoresPropiedades = { entidad.Empresa.Id, entidad.Sucursal.Id, entidad.CategoriaArticulo.Id, entidad.Fecha.Year, entidad.Fecha.Month, entidad.Clave };
-                            ExisteEntidadPorClaveSubClaves(propiedades, valoresPropiedades);
+                            ExisteEntidadPorClave(propiedades, valoresPropiedades);
                         }
                         catch (ClaveExistenteException CEE)
                         {
@@ -635,7 +635,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = objtmp.Sucursal.Nombre,
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = EnumTipoMovimiento.Eliminar
+                        TipoMovimiento = EnumTipoMovimiento.Baja
                     };
                     serviceBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
                 }

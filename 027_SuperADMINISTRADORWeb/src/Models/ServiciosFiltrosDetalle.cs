@@ -47,7 +47,7 @@ namespace SuperADMINISTRADOR.Web.Models
             // The key is unique per report: the same Clave may repeat across different
             // ReporteUtileria ids. ReporteUtileria must be non-null.
             string[] busquedasPorClave = { "Clave", "ReporteUtileria.Id" };
-            ExisteEntidadPorClave(busquedasPorClave, entity.Clave,entity.ReporteUtileria.Id);
+            ExisteEntidadPorClave(busquedasPorClave, new object[] { entity.Clave, entity.ReporteUtileria.Id });
             //Guarda la entidad
 
             return _DAO.Save(entity);

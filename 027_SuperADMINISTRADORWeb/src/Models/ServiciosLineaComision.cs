@@ -80,7 +80,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             LineaComision lctemp = entity;
 
-            EstructuraNivel Estructura = ServiciosEstructuraNivel.BuscarEstructuraPorTipo((int)enumTipoNivel.LineComision);
+            EstructuraNivel Estructura = ServiciosEstructuraNivel.BuscarEstructuraPorTipo((int)enumTipoNivel.LineaComision);
             int Cifras = 0;
 
             LineaComision NivelPadre;
@@ -390,7 +390,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 Detalle = new List<ItemNivel>(),
                 NumeroHijos = _cuenta.NumeroHijos,
                 IdPadre = _cuenta.IdPadre,
-                Tipo = enumTipoNivel.LineComision,
+                Tipo = enumTipoNivel.LineaComision,
                 LineaImpresion = _cuenta.LineaImpresion
             };
 

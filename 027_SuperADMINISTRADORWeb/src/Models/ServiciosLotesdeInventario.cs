@@ -114,7 +114,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = NombreSucursal,
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = nombreUsuario,
-                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Modificacion,
+                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio,
                     };
 
                     // Insertar en la bitácora.
@@ -229,7 +229,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = NombreSucursal,
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = nombreUsuario,
-                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Insercion,
+                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Alta,
                     };
 
                     // Insertar en la bitácora.
@@ -296,7 +296,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = NombreSucursal,
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = nombreUsuario,
-                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Modificacion,
+                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio,
                     };
 
                     // Insertar en la bitácora.
@@ -313,7 +313,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 throw new VelleLioException("Error al actualizar los datos de identificación del Lote, no se pudo realizar la operación.  Datos Técnicos:[" + exc.Message + "]");
             }
         }
-        public IList<object> ObtenerLotesInventarioVerificador(string fInicio, string fFin, string where, string orderBy, Boolean fechasCaducidad = false, enumTipoSaldoLotes tipoSaldo = enumTipoSaldoLotes.VerTodos)
+        public IList<object> ObtenerLotesInventarioVerificador(string fInicio, string fFin, string where, string orderBy, Boolean fechasCaducidad = false, enumTipoSaldoLotes tipoSaldo = enumTipoSaldoLotes.Todos)
         {
             //inyecciones necesarias
             IApplicationContext applicationContext = ContextRegistry.GetContext();
@@ -679,7 +679,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = sm.nombreSucursal.ToString(),
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Modificacion,
+                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio,
                     };
 
                     // Insertar en la bitácora.
@@ -1034,7 +1034,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = sm.nombreSucursal.ToString(),
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Modificacion,
+                        TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio,
                     };
 
                     // Insertar en la bitácora.
@@ -1077,7 +1077,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             ventaDetalle.Articulo.ManejoLotes = Convert.ToBoolean(servicioBDGenerico.ExecuteScalar(lcurrentTransaction, consulta1));
                             if (ventaDetalle.Articulo.ManejoLotes)
                             {
-                                List<LotesdeInventario> lstLotes = ObtenerLotesDisponiblesPorEmpresaSucursalCuentaArticulo(venta.Empresa.Id, venta.Sucursal.Id, ventaDetalle.CuentaInventario.Clave, ventaDetalle.Articulo.Clave, (int)enumTipoSaldoLotes.SaldosMayoresCero, ventaDetalle.Cantidad1, true, ordenado);
+                                List<LotesdeInventario> lstLotes = ObtenerLotesDisponiblesPorEmpresaSucursalCuentaArticulo(venta.Empresa.Id, venta.Sucursal.Id, ventaDetalle.CuentaInventario.Clave, ventaDetalle.Articulo.Clave, (int)enumTipoSaldoLotes.ConSaldo, ventaDetalle.Cantidad1, true, ordenado);
                                 Boolean mandaAProcesar ;
                                 if (lotePorDetalle)
                                 {

@@ -17,6 +17,7 @@ using System.IO;
 using VelleLio.Base.View;
 using VelleLio.Base;
 using VelleLio.Base.Excepciones;
+using VelleLio.Base.Sockets;
 
 
 namespace SuperADMINISTRADOR.Web.Models

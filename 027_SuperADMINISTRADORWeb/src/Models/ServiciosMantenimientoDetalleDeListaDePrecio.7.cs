@@ -15,6 +15,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Web;
+using VelleLio.Base.Sockets;
 
 public partial class ServiciosMantenimientoDetalleDeListaDePrecio : 
         ServiciosBarraBotones<MantenimientoDetalleDeListaDePrecio, int>, 

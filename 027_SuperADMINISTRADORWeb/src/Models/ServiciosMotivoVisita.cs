@@ -20,7 +20,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 	/// <summary>
 	/// Esta clase es un servicio que expone los metodos exclusivos para la entidad MotivoVisita.
 	/// </summary>
-    [Transactional]
+    [Transaction]
     public class ServiciosMotivoVisita : ServiciosBarraBotones<MotivoVisita, int>, IServiciosMotivoVisita, IGenericServices<MotivoVisita, int>
     {
         #region Campos

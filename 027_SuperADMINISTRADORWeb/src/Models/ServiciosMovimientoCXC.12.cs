@@ -733,7 +733,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 // A client with SuspenderCredito "S" or a zero limit is never listed. Otherwise
                 // every row of a client is kept when the summed balance of that company, branch
                 // and client is above the scaled limit.
-                listaReporte = listaReporte.Cast<AnalisisSaldoDTO>().Where(P => (P.SuspenderCredito == "S" ? false : (P.LimiteCredito != 0 ? (P.LimiteCredito < listaReporte.Where(P1 => P1.EmpresaClave == P.EmpresaClave && P1.SucursalClave == P.SucursalClave && P1.ClienteClave == P.ClienteClave).Sum(P1 => P1.ImporteMovimiento)) : false))).ToList();
+                listaReporte = listaReporte.Cast<AnalisisSaldoDTO>().Where(P => (P.SuspenderCredito ? false : (P.LimiteCredito != 0 ? (P.LimiteCredito < listaReporte.Where(P1 => P1.EmpresaClave == P.EmpresaClave && P1.SucursalClave == P.SucursalClave && P1.ClienteClave == P.ClienteClave).Sum(P1 => P1.ImporteMovimiento)) : false))).ToList();
             }
             if (soloNegativos)
             {

@@ -263,12 +263,12 @@ namespace SuperADMINISTRADOR.Web.Models
                     saldoVencer = 0;
                 }
                 aSaldo.DiasVencer = diasVencidosPuente;
-                var diasVencer = dtoPuente.DiasVencer;
+                var diasVencerPuente = dtoPuente.DiasVencer;
                 // When the source has more than one installment day count, the label is
                 // "current/source". For example, 10 and 3 give "10/3".
-                if (diasVencer > 1)
+                if (diasVencerPuente > 1)
                 {
-                    aSaldo.DiasPagoVencer = string.Concat(diasVencidosPuente,"/",diasVencer);
+                    aSaldo.DiasPagoVencer = string.Concat(diasVencidosPuente,"/",diasVencerPuente);
                 }
                 else
                 {
@@ -388,7 +388,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     {
                         if (listaReporte.ElementAt(i + 1).DocuNumero != aSaldo.DocuNumero)
                         {
-                            List<long> ids = null;
+                            IList<long> ids = null;
                             saldoPorCliente = ObtenerAnalisisConsultaSaldoPorCliente(listaReporte, aSaldo.DocuNumero, aSaldo.DocuSerie,
                                 aSaldo.ClienteId,out ids
                                 );
@@ -431,7 +431,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         else
                         {
 
-                            List<long> ids = null;
+                            IList<long> ids = null;
                             saldoPorCliente = ObtenerAnalisisConsultaSaldoPorCliente(listaReporte, aSaldo.DocuNumero, aSaldo.DocuSerie,
                                 aSaldo.ClienteId, out ids
                                 );

@@ -154,7 +154,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (idClientesCeros.Count > 0)
                 relaciones = new ConcurrentBag<RelacionAnaliticaCliente>(
-                    relaciones.Where(P => !idClientesCeros.Contains(P.Cliente.IdCliente)).ToList());
+                    relaciones.Where(P => !idClientesCeros.Contains(P.Cliente.Id)).ToList());
 
 
 
@@ -185,11 +185,11 @@ namespace SuperADMINISTRADOR.Web.Models
                 {
                     return;
                 }
-                listaFiltrada = obtenerlistawhere(relacionesRecorrer, relacionAnaliticaCliente.IdEmpresa, relacionAnaliticaCliente.IdSucursal, relacionAnaliticaCliente.IdCuenta, relacionAnaliticaCliente.IdCliente, anio, mes);
+                listaFiltrada = obtenerlistawhere(relacionesRecorrer, relacionAnaliticaCliente.Empresa.Id, relacionAnaliticaCliente.Sucursal.Id, relacionAnaliticaCliente.Cuenta.Id, relacionAnaliticaCliente.Cliente.Id, anio, mes);
 
                 foreach (RelacionAnaliticaCliente relacion in listaFiltrada)
                 {
-                    if (relacion.TipoDocumento.Tipo == 1)
+                    if (relacion.TipoConcepto == 1)
                     {
                         // DocuNumero 0 marks an opening-balance row. Its balance is charges minus
                         // credits, and it is kept only when that is nonzero.
@@ -231,12 +231,12 @@ namespace SuperADMINISTRADOR.Web.Models
                             // resultCollection, so it depends on which rows have been processed at
                             // this point.
                             listaSaldoAnterior =
-                              obtenerlistawhere(resultCollection, relacion.IdEmpresa, relacion.IdSucursal, relacion.IdCuenta, relacion.IdCliente, anio, mes);
+                              obtenerlistawhere(resultCollection, relacion.Empresa.Id, relacion.Sucursal.Id, relacion.Cuenta.Id, relacion.Cliente.Id, anio, mes);
 
-                            relacion.Saldo = listaSaldoAnterior.Any()
+                            relacion.SaldoAnterior = listaSaldoAnterior.Any()
                                                  ? CalcularSaldo(listaSaldoAnterior)
                                                  : 0;
-                            relacion.SaldoActual = relacion.Saldo + (relacion.ImporteCargo - relacion.ImporteAbono);
+                            relacion.SaldoActual = relacion.SaldoAnterior + (relacion.ImporteCargo - relacion.ImporteAbono);
                             // A credit note is linked to this row when its DocuSerie and DocuFolio
                             // equal the row's and its own serie differs. The note totals are
                             // checked after multiplying by TipoCambio, but ImporteNotaCredito is
@@ -245,18 +245,18 @@ namespace SuperADMINISTRADOR.Web.Models
                             relacion.SaldoActual =
                                 relacion.NotasCreditoRelacionadas.Any(
                                     p =>
-                                    p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuFolio &&
+                                    p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuNumero &&
                                     p.NotaCreditoSerie != relacion.DocuSerie && p.NotaCreditoFolio != p.DocuFolio)
                                     ? relacion.NotasCreditoRelacionadas.Where(
                                             p =>
-                                            p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuFolio &&
+                                            p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuNumero &&
                                             p.NotaCreditoSerie != relacion.DocuSerie &&
                                             p.NotaCreditoFolio != p.DocuFolio).Sum(
                                                 x => x.ImporteNotaCredito * x.TipoCambio) <= relacion.SaldoActual
                                           ? relacion.SaldoActual -
                                             relacion.NotasCreditoRelacionadas.Where(
                                                 p =>
-                                                p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuFolio &&
+                                                p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuNumero &&
                                                 p.NotaCreditoSerie != relacion.DocuSerie &&
                                                 p.NotaCreditoFolio != p.DocuFolio).Sum(x => x.ImporteNotaCredito)
                                           : relacion.SaldoActual
@@ -271,30 +271,30 @@ namespace SuperADMINISTRADOR.Web.Models
                     }
                     else
                     {
-                        listaSaldoAnterior = obtenerlistawhere(relacionesRecorrer, relacion.IdEmpresa, relacion.IdSucursal, relacion.IdCuenta, relacion.IdCliente, anio, mes);
+                        listaSaldoAnterior = obtenerlistawhere(relacionesRecorrer, relacion.Empresa.Id, relacion.Sucursal.Id, relacion.Cuenta.Id, relacion.Cliente.Id, anio, mes);
 
-                        relacion.Saldo = listaSaldoAnterior.Any()
+                        relacion.SaldoAnterior = listaSaldoAnterior.Any()
                                              ? CalcularSaldo(listaSaldoAnterior)
                                              : 0;
-                        relacion.SaldoActual = relacion.Saldo + (relacion.ImporteCargo - relacion.ImporteAbono);
+                        relacion.SaldoActual = relacion.SaldoAnterior + (relacion.ImporteCargo - relacion.ImporteAbono);
                         // Same linked-note rule as the Tipo 1 branch, except that notes larger
                         // than the balance set SaldoActual to 0 instead of leaving it unchanged.
                         relacion.SaldoActual =
                             relacion.NotasCreditoRelacionadas.Any(
                                 p =>
-                                p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuFolio &&
+                                p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuNumero &&
                                 p.NotaCreditoSerie != relacion.DocuSerie &&
                                 p.NotaCreditoFolio != p.DocuFolio)
                                 ? relacion.NotasCreditoRelacionadas.Where(
                                         p =>
-                                        p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuFolio &&
+                                        p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuNumero &&
                                         p.NotaCreditoSerie != relacion.DocuSerie &&
                                         p.NotaCreditoFolio != p.DocuFolio).Sum(
                                             x => x.ImporteNotaCredito * x.TipoCambio) <= relacion.SaldoActual
                                       ? relacion.SaldoActual -
                                         relacion.NotasCreditoRelacionadas.Where(
                                             p =>
-                                            p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuFolio &&
+                                            p.DocuSerie == relacion.DocuSerie && p.DocuFolio == relacion.DocuNumero &&
                                             p.NotaCreditoSerie != relacion.DocuSerie &&
                                             p.NotaCreditoFolio != p.DocuFolio).Sum(x => x.ImporteNotaCredito)
                                       : 0
@@ -332,10 +332,10 @@ namespace SuperADMINISTRADOR.Web.Models
                     // The && terms bind tighter than ||. A row whose FechaEmision falls between
                     // the first of the month and the first of the next month (both inclusive)
                     // matches whatever its company, branch, account, customer or document type.
-                    if (item.TipoDocumento.Tipo == 1 && item.IdEmpresa == idEmpresa &&
-                                              item.IdSucursal == idSucursal && item.IdCuenta == idCuenta &&
-                                              item.IdCliente == idCliente
-                                              && (item.Anio < anio || (item.Anio == anio && item.Mes <= mes))
+                    if (item.TipoConcepto == 1 && item.Empresa.Id == idEmpresa &&
+                                              item.Sucursal.Id == idSucursal && item.Cuenta.Id == idCuenta &&
+                                              item.Cliente.Id == idCliente
+                                              && (item.FechaEmision.Value.Year < anio || (item.FechaEmision.Value.Year == anio && item.Mes <= mes))
                                           || (item.FechaEmision >= new DateTime(anio, mes, 1, 0, 0, 0) &&
                                               item.FechaEmision <= new DateTime(anio, mes, 1, 0, 0, 0).AddMonths(1)))
                     {

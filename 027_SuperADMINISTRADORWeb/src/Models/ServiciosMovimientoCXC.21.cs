@@ -10,6 +10,7 @@ using VelleLio.Base.View;
 using Spring.Context;
 using VelleLio.CFDI.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using Enumeraciones = SuperADMINISTRADOR.Core.Enumeraciones;
 
 
 namespace SuperADMINISTRADOR.Web.Models
@@ -103,12 +104,12 @@ namespace SuperADMINISTRADOR.Web.Models
                                                                int.Parse(((object[])(ListaMovimientoCXCDTO[i]))[3].ToString()),
                                                                int.Parse(((object[])(ListaMovimientoCXCDTO[i]))[6].ToString()),
                                                                int.Parse(((object[])(ListaMovimientoCXCDTO[i]))[22].ToString()), (j + 1),
-                                                               anio, Enumeraciones.enumTipoMovimiento.Cargo, 1);
+                                                               anio, Enumeraciones.enumTipoMovimiento.Cargos, 1);
                             decimal abono = ObtenerSaldoPorMovimientosMes(int.Parse(((object[])(ListaMovimientoCXCDTO[i]))[0].ToString()),
                                                                int.Parse(((object[])(ListaMovimientoCXCDTO[i]))[3].ToString()),
                                                                  int.Parse(((object[])(ListaMovimientoCXCDTO[i]))[6].ToString()),
                                                                int.Parse(((object[])(ListaMovimientoCXCDTO[i]))[22].ToString()), (j + 1),
-                                                               anio, Enumeraciones.enumTipoMovimiento.Abono, 1);
+                                                               anio, Enumeraciones.enumTipoMovimiento.Abonos, 1);
                             decimal saldo = cargo - abono;
                             // Saldo1..Saldo12 hold each month's net (charges minus payments)
                             // without the opening balance, unlike the Saldo array which
@@ -193,11 +194,11 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 listaTest = ObtenerMovimientosCXCPorAnioMes(idEmp, idSuc, idCliente, idCuenta, anio, mes, 1, consolidado, notasCreditoNegativas, idConsignado, consolidadoSucursales);
 
-                if (tipo == Enumeraciones.enumTipoMovimiento.Cargo)
+                if (tipo == Enumeraciones.enumTipoMovimiento.Cargos)
                 {
                     saldo = listaTest.Sum(p => p.ImporteCargo);
                 }
-                else if (tipo == Enumeraciones.enumTipoMovimiento.Abono)
+                else if (tipo == Enumeraciones.enumTipoMovimiento.Abonos)
                 {
                     saldo = listaTest.Sum(p => p.ImporteAbono);
                 }
@@ -230,11 +231,11 @@ namespace SuperADMINISTRADOR.Web.Models
                 // Because of the trailing "or", any Cargo request takes the charge column whatever
                 // tipoMov is; only Abono falls to the second branch, and any other tipo leaves
                 // campoSaldo empty.
-                if (tipoMov == 1 && tipo == Enumeraciones.enumTipoMovimiento.Cargo || tipo == Enumeraciones.enumTipoMovimiento.Cargo)
+                if (tipoMov == 1 && tipo == Enumeraciones.enumTipoMovimiento.Cargos || tipo == Enumeraciones.enumTipoMovimiento.Cargos)
                 {
                     campoSaldo = "det.ImporteCargo";
                 }
-                else if (tipo == Enumeraciones.enumTipoMovimiento.Abono)
+                else if (tipo == Enumeraciones.enumTipoMovimiento.Abonos)
                 {
                     campoSaldo = "det.ImporteAbono";
                 }
@@ -340,7 +341,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = int.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Update
+                    TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio
                 };
 
                 // The audit entry is written through the session connection string after the
@@ -426,7 +427,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = int.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = objMovCXC.InformacionGenerica.Comentario == "Se modificó el Movimiento de CXC" ? VelleLio.Infraestructure.Core.EnumTipoMovimiento.Update : VelleLio.Infraestructure.Core.EnumTipoMovimiento.Save          
+                    TipoMovimiento = objMovCXC.InformacionGenerica.Comentario == "Se modificó el Movimiento de CXC" ? VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio : VelleLio.Infraestructure.Core.EnumTipoMovimiento.Alta          
                 };
 
                 serviciosBitacora.GrabarBitacora(objBitacora, sm.cadenaConexion.ToString(), true);

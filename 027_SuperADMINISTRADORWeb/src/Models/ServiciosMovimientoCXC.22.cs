@@ -255,8 +255,8 @@ namespace SuperADMINISTRADOR.Web.Models
                     // previous month's SaldoActual.
                     saldoAnterior = ObtenerSaldoPorMes(idCliente, idEmp, idSuc, idCuenta, 1, anio, true, tipo, consolidado, false, idConsignado, consolidadoSucursales);
                 }
-                var cargos = ObtenerSaldoPorMovimientosMes(idCliente, idEmp, idSuc, idCuenta, i, anio, enumTipoMovimiento.Cargo, tipo, consolidado, idConsignado, notasCreditoNegativas, consolidadoSucursales);
-                var abonos = ObtenerSaldoPorMovimientosMes(idCliente, idEmp, idSuc, idCuenta, i, anio, enumTipoMovimiento.Abono, tipo, consolidado, idConsignado, notasCreditoNegativas, consolidadoSucursales);
+                var cargos = ObtenerSaldoPorMovimientosMes(idCliente, idEmp, idSuc, idCuenta, i, anio, enumTipoMovimiento.Cargos, tipo, consolidado, idConsignado, notasCreditoNegativas, consolidadoSucursales);
+                var abonos = ObtenerSaldoPorMovimientosMes(idCliente, idEmp, idSuc, idCuenta, i, anio, enumTipoMovimiento.Abonos, tipo, consolidado, idConsignado, notasCreditoNegativas, consolidadoSucursales);
 
                 listaMovPorAnio.Add(new AcumuladoMensualCXC
                 {

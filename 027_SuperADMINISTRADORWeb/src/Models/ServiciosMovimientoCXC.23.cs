@@ -78,7 +78,7 @@ namespace SuperADMINISTRADOR.Web.Models {
             ArrayList consulta;
             if (chkSaldoEmpSuc) {
                 consulta =
-                    _DAO.FindObjectsByQuery("select det." + tabla + ".Clave, det." + tabla + ".Nombre, " +
+                    (ArrayList)_DAO.FindObjectsByQuery("select det." + tabla + ".Clave, det." + tabla + ".Nombre, " +
                                             "det.ConceptoCargoAbono" + tabla + ".Clave, det.ConceptoCargoAbono" +
                                             tabla + ".Nombre, det.Movimiento" + tabla + ".Fecha, det.DocuSerie, det.DocuNumero, " +
                                             "det.DocuAfectaSerie, det.DocuAfectaNumero, det.FechaVencimiento, det.CargoAbono, det.ImportePagar, det.FormaPago, det.MovimientoAutomatico, det.Id, det.Movimiento" +
@@ -96,7 +96,7 @@ namespace SuperADMINISTRADOR.Web.Models {
                                             (idCuenta != 0 ? " and det." + tabla + ".Id = " + idCuenta : " ") + order, 1);
             } else {
                 var filtroWhere = where.Replace("where", "and");
-                consulta = _DAO.FindObjectsByQuery(
+                consulta = (ArrayList)_DAO.FindObjectsByQuery(
                     "select det." + tabla + ".Clave, det." + tabla + ".Nombre, " +
                     "det.ConceptoCargoAbono" + tabla + ".Clave, det.ConceptoCargoAbono" + tabla + ".Nombre, det.Movimiento" + tabla + ".Fecha, " +
                     "det.DocuSerie, det.DocuNumero, det.DocuAfectaSerie, det.DocuAfectaNumero, det.FechaVencimiento, det.CargoAbono, det.ImportePagar, " +

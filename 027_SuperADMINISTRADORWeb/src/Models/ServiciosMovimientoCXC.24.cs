@@ -68,7 +68,7 @@ namespace SuperADMINISTRADOR.Web.Models {
             }
             var fechaInicio = string.Format("{0}0101", 2005);
             var order = "order by  det.DocuSerie asc, det.DocuNumero asc, " + (tipoPan == 2 ? " det.CargoAbono asc " : " det.CargoAbono desc ") + ",det.Movimiento" + panel + ".Fecha desc";
-            IApplicationContext ctx = ContextRegistry.GetContext();
+            Spring.Context.IApplicationContext ctx = ContextRegistry.GetContext();
             IServiciosCliente serviciosClientes = (IServiciosCliente)ctx.GetObject("ServiciosCliente");
             IServiciosProveedor serviciosProveedor = (IServiciosProveedor)ctx.GetObject("ServiciosProveedor");
             IServiciosCuentaDeCuentaPorCobrar serviciosCC = (IServiciosCuentaDeCuentaPorCobrar)ctx.GetObject("ServiciosCuentaDeCuentaPorCobrar");

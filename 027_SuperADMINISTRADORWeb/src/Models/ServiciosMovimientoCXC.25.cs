@@ -109,7 +109,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             ArrayList tempList = new ArrayList();
             if (cantidad != 0)
-                tempList = _DAO.FindObjectsByQuery(query, 1);
+                tempList = (ArrayList)_DAO.FindObjectsByQuery(query, 1);
 
             for (int i = 0; i < tempList.Count; i++)
             {
@@ -142,11 +142,11 @@ namespace SuperADMINISTRADOR.Web.Models
             else
                 hql = " where ";
 
-            if (tipo == enumTipoMovimiento.CARGO)
+            if (tipo == enumTipoMovimiento.Cargos)
             {
                 entidad = "det.ImporteCargo";
             }
-            else if (tipo == enumTipoMovimiento.ABONO)
+            else if (tipo == enumTipoMovimiento.Abonos)
             {
                 entidad = "det.ImporteAbono";
             }
@@ -207,7 +207,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             if (tipoMov == 1)
             {
-                if (tipo.Equals(enumTipoMovimiento.CARGO))
+                if (tipo.Equals(enumTipoMovimiento.Cargos))
                     saldoAnteriorMovimientos = int.Parse(_DAO.FindObjectByQuery("select count(det.Id) from Movimiento" + cxcORcxp + "Detalle det " + hql + " det.CargoAbono = 'C' and (convert(varchar,coalesce(det.FechaCancelacion,det.Movimiento" + cxcORcxp + ".Fecha),112) < '" + fechafinal + "' or " +
                         " convert(varchar,det.Movimiento" + cxcORcxp + ".Fecha,112) <='" + fechafinal + "') and convert(varchar,det.Movimiento" + cxcORcxp + ".Fecha,112) between '" + fechainicial + "' and '" + fechafinal + "'", new string[0], new object[0]).ToString());
                 else
@@ -216,7 +216,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             else
             {
-                if (tipo.Equals(enumTipoMovimiento.CARGO))
+                if (tipo.Equals(enumTipoMovimiento.Cargos))
                     saldoAnteriorMovimientos = int.Parse(_DAO.FindObjectByQuery("select count(det.Id) from Movimiento" + cxcORcxp + "Detalle det " + hql + " det.CargoAbono = 'C' and (convert(varchar,coalesce(det.FechaCancelacion,det.Movimiento" + cxcORcxp + ".Fecha),112) < '" + fechafinal + "' or " +
                         " convert(varchar,det.Movimiento" + cxcORcxp + ".Fecha,112) <='" + fechafinal + "') and convert(varchar,det.Movimiento" + cxcORcxp + ".Fecha,112) between '" + fechainicial + "' and '" + fechafinal + "'", new string[0], new object[0]).ToString());
                 else

@@ -50,10 +50,10 @@ namespace SuperADMINISTRADOR.Web.Models
                         SaldoAnterior = ObtenerSaldoAnteriorControlGlobal(hql, mesTemp-1, anioTemp, tipo); NumeroRegistrosSaldoAnterior = ObtenerNumeroRegistrosSaldoAnteriorControlGlobal(hql, mesTemp - 1, anioTemp, tipo);
                     }
                 }
-                numCargos = ObtenerNumeroRegistrosPorMovimientosMes(hql, i, anio,  tipo, enumTipoMovimiento.Cargo);
-                numAbonos = ObtenerNumeroRegistrosPorMovimientosMes(hql, i, anio, tipo, enumTipoMovimiento.Abono);
-                cargos = ObtenerSaldoPorMovimientosMes(hql, i, anio, enumTipoMovimiento.Cargo, tipo, false);
-                abonos = ObtenerSaldoPorMovimientosMes(hql, i, anio, enumTipoMovimiento.Abono, tipo, false);
+                numCargos = ObtenerNumeroRegistrosPorMovimientosMes(hql, i, anio,  tipo, enumTipoMovimiento.Cargos);
+                numAbonos = ObtenerNumeroRegistrosPorMovimientosMes(hql, i, anio, tipo, enumTipoMovimiento.Abonos);
+                cargos = ObtenerSaldoPorMovimientosMes(hql, i, anio, enumTipoMovimiento.Cargos, tipo, false);
+                abonos = ObtenerSaldoPorMovimientosMes(hql, i, anio, enumTipoMovimiento.Abonos, tipo, false);
              
 
                 AcumuladoMensualCXC reg = new AcumuladoMensualCXC() { NombreMes = i.ToString("00") + "  " + Tools.ObtenerMesNombre(i, false), NumeroRegistrosSaldoAnterior = NumeroRegistrosSaldoAnterior, SaldoAnterior = SaldoAnterior, Cargos = cargos, NumeroCargos = numCargos,

@@ -53,7 +53,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     Chequera = informeIngreso.Chequera,
                     Metodo = informeIngreso.Metodo,
                     Importe = importe > 0 ? importe : informeIngreso.ImporteAbonoTotal,
-                    Tipo = enumMovimientoCaja.CXC
+                    Tipo = enumMovimientoCaja.IngresoFacturacion
                 });
             }
 
@@ -75,7 +75,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     Chequera = otroEgreso.Chequera,
                     Metodo = otroEgreso.Metodo,
                     Importe = otroEgreso.Importe,
-                    Tipo = enumMovimientoCaja.OtroEgreso
+                    Tipo = enumMovimientoCaja.Egreso
                 };
                 // Expenses are stored with a negative amount so the group sum subtracts them from
                 // the deposit.

@@ -124,7 +124,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NombreSucursal = sm.nombreSucursal.ToString(),
                 IdUsuario = int.Parse(sm.idUsuario.ToString()),
                 NombreUsuario = sm.nombreUsuario.ToString(),
-                TipoMovimiento = EnumTipoMovimiento.Guardar
+                TipoMovimiento = EnumTipoMovimiento.Alta
             };
 
             SBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);

@@ -17,7 +17,11 @@ namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosMovimientoCXC : ServiciosBarraBotones<MovimientoCXC, int>, IServiciosMovimientoCXC
     {
-        public InformacionCrediticia ObtenerSaldoClienteCXC(rptSaldosCxC rptParametros, string ClienteCabecera)
+        /// <summary>
+        /// The aging of the customers' documents (the rows of the balance analysis), filtered and ordered
+        /// as the report parameters say; ObtenerSaldoClienteCXC sums them into the credit information.
+        /// </summary>
+        public List<AnalisisSaldoDTO> ObtenerAntiguedadSaldos(rptSaldosCxC rptParametros, string ClienteCabecera)
         {
             IApplicationContext ctx = ContextRegistry.GetContext();
             IServiciosBaseDatos Servicios = ctx.GetObject("ServiciosBaseDatos") as IServiciosBaseDatos;
@@ -219,9 +223,9 @@ namespace SuperADMINISTRADOR.Web.Models
 
                 if (string.IsNullOrEmpty(dto.DocuSerie) && dto.DocuNumero == 0)
                 {
-                    if (lstDatos.Where(P => P.DocuSerie == "SC" && P.DocuNumero == 0 && P.Cuenta == dto.Cuenta).ToList().Count == 1)
+                    if (lstDatos.Where(P => P.DocuSerie == "SC" && P.DocuNumero == 0 && P.CuentaId == dto.CuentaId).ToList().Count == 1)
                     {
-                        AnalisisSaldoDTO dtoTemp = lstDatos.Where(P => P.DocuSerie == "SC" && P.DocuNumero == 0 && P.Cuenta == dto.Cuenta).ToList()[0];
+                        AnalisisSaldoDTO dtoTemp = lstDatos.Where(P => P.DocuSerie == "SC" && P.DocuNumero == 0 && P.CuentaId == dto.CuentaId).ToList()[0];
                         dto.ImporteCargo = dtoTemp.ImporteCargo + dto.ImporteCargo;
                         dto.ImporteAbonado = dtoTemp.ImporteAbonado + dto.ImporteAbonado;
                         lstDatos.Remove(dtoTemp);
@@ -315,6 +319,15 @@ namespace SuperADMINISTRADOR.Web.Models
             strOrderby += "Fecha asc";
             
             lstDatos = lstDatos.OrderBy(strOrderby).ToList();
+            return lstDatos;
+        }
+
+        public InformacionCrediticia ObtenerSaldoClienteCXC(rptSaldosCxC rptParametros, string ClienteCabecera)
+        {
+            IApplicationContext ctx = ContextRegistry.GetContext();
+            IServiciosBaseDatos Servicios = ctx.GetObject("ServiciosBaseDatos") as IServiciosBaseDatos;
+            IServiciosVenta serviciosVenta = ctx.GetObject("ServiciosVenta") as IServiciosVenta;
+            List<AnalisisSaldoDTO> lstDatos = ObtenerAntiguedadSaldos(rptParametros, ClienteCabecera);
             decimal TotalSaldoGeneral = lstDatos.Sum(P => P.ImporteCargo - P.ImporteAbonado);
             decimal res = serviciosVenta.ObtenerSaldoGeneralCliente(rptParametros.IdCliente, 0);
 

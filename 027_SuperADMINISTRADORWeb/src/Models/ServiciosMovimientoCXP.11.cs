@@ -35,7 +35,6 @@ using ExcelDataReader;
 using ClosedXML.Excel;
 using System.Diagnostics.Eventing.Reader;
 using System.Drawing.Imaging;
-using TipoCambio = SuperADMINISTRADOR.Contabilidad.TipoCambio;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -78,7 +78,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             else
             {
-                Datos.SaldoAnterior = (Decimal)_DAO.ObtenerSaldoAnteriorPorMeses(fechaInicio, tipo, ref registrosTipo, hql);
+                Datos.SaldoAnterior = (Decimal)_DAO.ObtenerSaldoAnteriorPorMeses(fechaInicio, tipo, out registrosTipo, hql);
                 Datos.NumRegAnterior = registrosTipo;
             }
             //el saldo anterior

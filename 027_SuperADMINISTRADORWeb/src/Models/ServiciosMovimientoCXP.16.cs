@@ -160,7 +160,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = sm.nombreSucursal.ToString(),
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = EnumTipoMovimiento.Agrego
+                        TipoMovimiento = EnumTipoMovimiento.Alta
                     };
                     serviciosBitacora.GrabarBitacora(obj, sm.cadenaConexion.ToString(), true);
                 }
@@ -231,7 +231,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = int.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.Agrego
+                    TipoMovimiento = EnumTipoMovimiento.Alta
                 };
                 serviciosBitacora.GrabarBitacora(obj, sm.cadenaConexion.ToString(), true);
             }

@@ -83,7 +83,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = sm.nombreSucursal.ToString(),
                         IdUsuario = Int32.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = EnumTipoMovimiento.Eliminaciones
+                        TipoMovimiento = EnumTipoMovimiento.Baja
                     };
                     // The audit entry is written last, so it is only recorded when the deletion
                     // succeeded.

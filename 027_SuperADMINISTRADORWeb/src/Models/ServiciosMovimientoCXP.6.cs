@@ -118,7 +118,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 }
                 foreach (MovimientoCXCDetalleDTO lista in movsAux)
                 {
-                    IEnumerable<MovimientoCXCDetalleDTO> relacionDel = from MovimientoCXCDetalleDTO abono in abonos where abono.MovimientoCXCDetalleRelacion == lista.MovimientoCXCDetalleId select abono;
+                    IEnumerable<MovimientoCXCDetalleDTO> relacionDel = from MovimientoCXCDetalleDTO abono in abonos where abono.DocuAfectaSerie == lista.DocuSerie && abono.DocuAfectaNumero == lista.DocuNumero select abono;
                     foreach (MovimientoCXCDetalleDTO abono in relacionDel)
                     {
                         relaciones.Add(abono);

@@ -136,9 +136,9 @@ namespace SuperADMINISTRADOR.Web.Models
                 foreach (var lista in movVencidos2)
                 {
                     var l = lista;
-                    // A payment belongs to a charge when both point to the same affected movement
+                    // A payment belongs to a charge when it affects the charge's document (series and number)
                     // and the payment was posted to the requested account.
-                    var dt = from p in cargos where (p.PolizaDet.IdMovimientoAfecta == l.IdMovimientoAfecta && p.PolizaDet.CuentaContable.IdCuenta == idCuenta) select p;
+                    var dt = from p in cargos where (p.DocuAfectaSerie == l.DocuSerie && p.DocuAfectaNumero == l.DocuNumero && p.CuentaPorPagar.Id == idCuenta) select p;
 
                     foreach (var r in dt)
                     {

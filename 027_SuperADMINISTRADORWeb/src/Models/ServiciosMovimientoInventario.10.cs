@@ -10,6 +10,7 @@ using VelleLio.Infraestructure.Core.DataInterfaces;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Base.Utils;
+using VelleLio.Base.Sockets;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -262,7 +263,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NombreSucursal = sm.nombreSucursal.ToString(),
                 IdUsuario = int.Parse(sm.idUsuario.ToString()),
                 NombreUsuario = sm.nombreUsuario.ToString(),
-                TipoMovimiento = EnumTipoMovimiento.Cambios
+                TipoMovimiento = EnumTipoMovimiento.Cambio
             };
             // The audit entry is written only after a successful rebuild; both early returns above
             // leave no log row.

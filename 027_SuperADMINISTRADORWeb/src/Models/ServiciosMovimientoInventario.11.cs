@@ -404,7 +404,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 str_nombreUsuario = sm.nombreUsuario;
             }
-            Bitacora bitacora = new Bitacora() { Catalogo = "KardexRegeneracion", Fecha = DateTime.Now, Descripcion = cadenaBitacora, IdEmpresa = int_idEmpresa, NombreEmpresa = str_nombreEmpresa, IdSucursal = int_idSucursal, NombreSucursal = str_nombreSucursal, IdUsuario = int_idUsuario, NombreUsuario = str_nombreUsuario, TipoMovimiento = EnumTipoMovimiento.Edicion };
+            Bitacora bitacora = new Bitacora() { Catalogo = "KardexRegeneracion", Fecha = DateTime.Now, Descripcion = cadenaBitacora, IdEmpresa = int_idEmpresa, NombreEmpresa = str_nombreEmpresa, IdSucursal = int_idSucursal, NombreSucursal = str_nombreSucursal, IdUsuario = int_idUsuario, NombreUsuario = str_nombreUsuario, TipoMovimiento = EnumTipoMovimiento.Cambio };
             // The log entry is written only on the paths that reach the end of the method. Every
             // early "false|" return skips it.
             servicioBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);

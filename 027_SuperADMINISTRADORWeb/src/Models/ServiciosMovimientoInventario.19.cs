@@ -306,7 +306,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = "Matriz",
                     IdUsuario = int.Parse(this.sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.Eliminacion
+                    TipoMovimiento = EnumTipoMovimiento.Baja
                 };
 
                 _mockServiciosBitacora.GrabarBitacora(BitacoraSistema, sm.cadenaConexion.ToString(), true);

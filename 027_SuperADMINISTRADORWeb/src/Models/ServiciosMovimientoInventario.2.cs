@@ -19,6 +19,7 @@ using Spring.Objects.Factory;
 using VelleLio.Base.Data;
 using log4net;
 using VelleLio.Base.Excepciones;
+using SuperADMINISTRADOR.Core.DataInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -131,7 +132,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             NombreSucursal = nombreSurcursal,
                             IdUsuario = int.Parse(sm.idUsuario.ToString()),
                             NombreUsuario = sm.nombreUsuario.ToString(),
-                            TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Modificar
+                            TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio
                         };
 
                         _serviciosBitacora.GrabarBitacora(itemBitacora, sm.cadenaConexion.ToString(), true);

@@ -347,7 +347,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = miBeforeDelete.Sucursal.Nombre,
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = EnumTipoMovimiento.Eliminar
+                        TipoMovimiento = EnumTipoMovimiento.Baja
                     };
                     serviciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
                 }

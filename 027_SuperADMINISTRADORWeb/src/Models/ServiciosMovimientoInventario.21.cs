@@ -675,7 +675,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = sm.nombreSucursal.ToString(),
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = EnumTipoMovimiento.MODIFICACION
+                        TipoMovimiento = EnumTipoMovimiento.Cambio
                     };
                     Svcbitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
                 }

@@ -577,7 +577,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = movimientoInventariodetalle.Sucursal.Nombre,
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = EnumTipoMovimiento.Modificación
+                        TipoMovimiento = EnumTipoMovimiento.Cambio
                     };
 
                     // The audit entry is written only when a movement was undone.

@@ -372,7 +372,7 @@ namespace SuperADMINISTRADOR.Web.Models
                          NombreSucursal = movimientoInventario.Sucursal.Nombre,
                          IdUsuario = int.Parse(sm.idUsuario.ToString()),
                          NombreUsuario = sm.nombreUsuario.ToString(),
-                         TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Modificación,
+                         TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio,
                      };
                     _serviciosBitacora.GrabarBitacora(bitacoraObjeto, sm.cadenaConexion.ToString(), true);
                 }

@@ -344,7 +344,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         Observaciones = entidad.Observaciones,
                     };
 
-                    orden = 0;
+                    int orden = 0;
                     var detalles2 = new List<MovimientoInventarioDetalle>();
                     foreach (MovimientoInventarioDetalle movDetalle in movEncabezado.MovimientosDetalle)
                     {

@@ -185,7 +185,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             }
                         }
 
-                        if (tipoCosteo != enumTipoCosteoArticulo.PROMEDIO)
+                        if (tipoCosteo != enumTipoCosteoArticulo.Promedio)
                         {
                             // Re-costing of earlier negative stock runs only for positive entries
                             // (C with CantidadCompra > 0) or negative exits (returns, A with
@@ -926,7 +926,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                         aAfecta = null;
                                     }
                                     decimal costo, costoActual;
-                                    if (tipoCosteo != enumTipoCosteoArticulo.PROMEDIO)
+                                    if (tipoCosteo != enumTipoCosteoArticulo.Promedio)
                                     {
                                         costo = aco.Costo;
                                         costoActual = aco.CostoFinal;
@@ -978,7 +978,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                     // since during cancel the details may belong to different
                                     // accounts.
                                     tipoCosteo = cuentaInven.ObtenerCosteoCuentaInventario(detalle.CuentaInventario.Id);
-                                    if (tipoCosteo != enumTipoCosteoArticulo.PROMEDIO)
+                                    if (tipoCosteo != enumTipoCosteoArticulo.Promedio)
                                     {
                                         // Copies one quantity field into the other so the
                                         // negative-stock check below sees the cancelled quantity.

@@ -5,6 +5,7 @@ using VelleLio.Base;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using NHibernate.Dialect;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;

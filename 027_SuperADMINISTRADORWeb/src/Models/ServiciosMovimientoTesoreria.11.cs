@@ -13,6 +13,7 @@ using VelleLio.Base.Utils;
 using System.Collections;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using System.Data.SqlClient;
+using Enumeraciones = SuperADMINISTRADOR.Core.Enumeraciones;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -90,7 +91,7 @@ det.idcxp, det.facturaProveedor from tblMovimientosCXPDetalle det
 
                 // Only cargos are queried here. Abonos stays 0, so SaldoActual is always
                 // SaldoAnterior plus cargos.
-                cargos = ObtenerSaldoPorMovimientosMes(idEmp, idSuc, idCuenta, i, anio, Enumeraciones.enumTipoMovimiento.Cargo, consolidado);
+                cargos = ObtenerSaldoPorMovimientosMes(idEmp, idSuc, idCuenta, i, anio, Enumeraciones.enumTipoMovimiento.Cargos, consolidado);
                 acumuladoMensualTesoreria.Add(
                     new AcumuladoMensualTesoreria() { NombreMes = Tools.ObtenerMesNombre(i, false), SaldoAnterior = saldoAnterior,
                     Cargos = cargos,

@@ -527,8 +527,8 @@ namespace SuperADMINISTRADOR.Web.Models
             EstadoCuenta.SaldoAnterior = SaldoAnteriorAnterioresMes;
             // Cancelled movements are excluded from both totals. Income adds to the balance and
             // expense subtracts from it, for example 1000 + 250 − 400 = 850.
-            EstadoCuenta.Cargos = AuxiliarCargosAbonosFinales.Where(s => s.IngresoEgreso == "I" && !s.FechaCancelacion.HasValue).Sum(s => s.ImporteCargo) ;
-            EstadoCuenta.Abonos = AuxiliarCargosAbonosFinales.Where(s => s.IngresoEgreso == "E" && !s.FechaCancelacion.HasValue).Sum(s => s.ImporteAbono); 
+            EstadoCuenta.Cargos = AuxiliarCargosAbonosFinales.Where(s => s.CargoAbono == "I" && !s.FechaCancelacion.HasValue).Sum(s => s.ImporteCargo) ;
+            EstadoCuenta.Abonos = AuxiliarCargosAbonosFinales.Where(s => s.CargoAbono == "E" && !s.FechaCancelacion.HasValue).Sum(s => s.ImporteAbono); 
             EstadoCuenta.SaldoActual = EstadoCuenta.SaldoAnterior + EstadoCuenta.Cargos - EstadoCuenta.Abonos;
 
             // Available credit is shown in thousands, rounded to a whole number. For example, a

@@ -252,11 +252,11 @@ namespace SuperADMINISTRADOR.Web.Models
 
             var fFin = string.Format("{0}0{1}{2}", anio, mes, DateTime.DaysInMonth(anio, mes).ToString("00"));
             var fIni = string.Format("{0}0{1}{2}", anio, mes, "01");
-            if (tipo == enumTipoMovimiento.Cargo)
+            if (tipo == enumTipoMovimiento.Cargos)
             {
                 sumaImpDetalle = "det.ImporteIngreso";
             }
-            else if (tipo == enumTipoMovimiento.Abono)
+            else if (tipo == enumTipoMovimiento.Abonos)
             {
                 sumaImpDetalle = "det.ImporteEgreso";
             }
@@ -307,13 +307,13 @@ namespace SuperADMINISTRADOR.Web.Models
             if (objMovInv.Id != 0)
             {
                 _DAO.Update(objMovInv);
-                this.RegistarBitacora(objMovInv.Empresa.Id, objMovInv.Sucursal.Id, EnumTipoMovimiento.Modificar,
+                this.RegistarBitacora(objMovInv.Empresa.Id, objMovInv.Sucursal.Id, EnumTipoMovimiento.Cambio,
                                       string.Format(" De dio de Alta el Movimientos de Tesoreria : {0} Del : {1} y Tipo Poliza: {2}.", objMovInv.Clave, objMovInv.Fecha.ToString("dd/MMM/yyyy"), objMovInv.TipoPoliza.Clave));
             }
             else
             {
                 _DAO.Save(objMovInv);
-                this.RegistarBitacora(objMovInv.Empresa.Id, objMovInv.Sucursal.Id, EnumTipoMovimiento.Insertar,
+                this.RegistarBitacora(objMovInv.Empresa.Id, objMovInv.Sucursal.Id, EnumTipoMovimiento.Alta,
                                       string.Format(" De dio de Alta el Movimientos de Tesoreria : {0} Del : {1} y Tipo Poliza: {2}.", objMovInv.Clave, objMovInv.Fecha.ToString("dd/MMM/yyyy"),objMovInv.TipoPoliza.Clave));
             }
             return objMovInv;
@@ -333,7 +333,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
 
 
-            this.RegistarBitacora(objMovCXP.Empresa.Id, objMovCXP.Sucursal.Id, EnumTipoMovimiento.Insertar,
+            this.RegistarBitacora(objMovCXP.Empresa.Id, objMovCXP.Sucursal.Id, EnumTipoMovimiento.Alta,
                                   string.Format(" De dio de Alta el Movimientos de Tesoreria : {0} Del : {1} y Tipo Poliza: {2}.", objMovCXP.Clave, objMovCXP.Fecha.ToString("dd/MMM/yyyy"), objMovCXP.TipoPoliza.Clave));
             return objMovCXP;
         }
@@ -351,7 +351,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
 
 
-            this.RegistarBitacora(objMovCXP.Empresa.Id, objMovCXP.Sucursal.Id, EnumTipoMovimiento.Modificar,
+            this.RegistarBitacora(objMovCXP.Empresa.Id, objMovCXP.Sucursal.Id, EnumTipoMovimiento.Cambio,
                                   string.Format(" De dio de Alta el Movimientos de Tesoreria : {0} Del : {1} y Tipo Poliza: {2}.", objMovCXP.Clave, objMovCXP.Fecha.ToString("dd/MMM/yyyy"), objMovCXP.TipoPoliza.Clave));
             return objMovCXP;
         }

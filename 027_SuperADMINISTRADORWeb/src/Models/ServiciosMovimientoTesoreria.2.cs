@@ -75,7 +75,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                                 " where idEmpresa = " + idEmpresa + " and idSucursal = " + idSucursal + " and idCT = " + idCuenta + " and idSerie = " + idSerie + " and convert(varchar,fechaConciliado,112) between '" + fechaInicioSql + "' and '" + fechaFinSql + "' ", trans);
             // The log entry is written once the matches are cleared, before any new pairing
             // happens.
-            this.GuardarBitacora(idEmpresa, idSucursal, EnumTipoMovimiento.Modificación, string.Format("Se desconciliaron los Movimientos de Conciliación Bancaria del periodo {0} al {1} de la Cuenta: {2} {3} y Serie: {4}.", fechaInicio, fechaFin, indicaciones.Ct.LineaImpresion, indicaciones.Ct.Nombre, indicaciones.Serie.Nombre));
+            this.GuardarBitacora(idEmpresa, idSucursal, EnumTipoMovimiento.Cambio, string.Format("Se desconciliaron los Movimientos de Conciliación Bancaria del periodo {0} al {1} de la Cuenta: {2} {3} y Serie: {4}.", fechaInicio, fechaFin, indicaciones.Ct.LineaImpresion, indicaciones.Ct.Nombre, indicaciones.Serie.Nombre));
 
             string table = " ", campos = "";
 

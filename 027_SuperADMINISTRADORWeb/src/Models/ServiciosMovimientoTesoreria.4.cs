@@ -359,13 +359,13 @@ namespace SuperADMINISTRADOR.Web.Models
 				" where id  = " + idMov, currentTrans);
             if (mov != null)
             {
-                RegistarBitacora(mov.Empresa.Id, mov.Sucursal.Id, VelleLio.Infraestructure.Core.EnumTipoMovimiento.ELIMINAR,
+                RegistarBitacora(mov.Empresa.Id, mov.Sucursal.Id, VelleLio.Infraestructure.Core.EnumTipoMovimiento.Baja,
                         string.Format(" Se eliminó el Movimientos de Tesoreria : {0} Del : {1} y Tipo Poliza: {2}.",
                             mov.Clave, mov.Fecha.ToString("dd/MMM/yyyy"), mov.TipoPoliza.Clave));
             }
             else
             {
-                RegistarBitacora(int.Parse(sm.idEmpresa), int.Parse(sm.idSucursal), VelleLio.Infraestructure.Core.EnumTipoMovimiento.ELIMINAR, 
+                RegistarBitacora(int.Parse(sm.idEmpresa), int.Parse(sm.idSucursal), VelleLio.Infraestructure.Core.EnumTipoMovimiento.Baja, 
                     string.Format(" Se eliminó el Movimientos de Tesoreria : {0} Del : {1} y Tipo Poliza: {2}.",
                         idMov, "", "0"));            
             }

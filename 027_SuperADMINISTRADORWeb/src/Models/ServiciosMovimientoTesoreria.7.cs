@@ -56,9 +56,9 @@ namespace SuperADMINISTRADOR.Web.Models
             // Each option is read for the company and sucursal 1. A missing option, or one with an
             // empty Valor, counts as false. Any text other than "true" or "false" makes bool.Parse
             // throw.
-            ConfiguracionGlobal configResultado = servicioConfiguracion.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosDescontarIvaRetenido", idEmpresa, 1);
-           ConfiguracionGlobal dDIotIvaRetenidoNC = servicioConfiguracion.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosDiotIncluirNotasCredito", idEmpresa, 1);
-            ConfiguracionGlobal mesActual = servicioConfiguracion.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosDescontarIvaRetenidoMesActual", idEmpresa, 1);
+            ConfiguracionGlobal configResultado = servicioConfiguracion.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosDescontarIvaRetenido", idEmpresa, 1 });
+           ConfiguracionGlobal dDIotIvaRetenidoNC = servicioConfiguracion.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosDiotIncluirNotasCredito", idEmpresa, 1 });
+            ConfiguracionGlobal mesActual = servicioConfiguracion.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosDescontarIvaRetenidoMesActual", idEmpresa, 1 });
             if (dDIotIvaRetenidoNC != null)
             {
                 DiotDiotIncluirNotasCredito = bool.Parse(!string.IsNullOrEmpty(dDIotIvaRetenidoNC.Valor) ? dDIotIvaRetenidoNC.Valor : "false");

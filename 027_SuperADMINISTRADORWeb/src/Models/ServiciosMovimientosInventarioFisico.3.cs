@@ -116,7 +116,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             NombreSucursal = mif.Sucursal.Nombre,
                             IdUsuario = int.Parse(sm.idUsuario.ToString()),
                             NombreUsuario = sm.nombreUsuario.ToString(),
-                            TipoMovimiento = EnumTipoMovimiento.Eliminar
+                            TipoMovimiento = EnumTipoMovimiento.Baja
 
                         };
                         servicioBitacora.GrabarBitacora(bita, sm.cadenaConexion.ToString(), true);
@@ -280,7 +280,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             NombreSucursal = mif.Sucursal.Nombre,
                             IdUsuario = int.Parse(sm.idUsuario.ToString()),
                             NombreUsuario = sm.nombreUsuario.ToString(),
-                            TipoMovimiento = EnumTipoMovimiento.Eliminar
+                            TipoMovimiento = EnumTipoMovimiento.Baja
 
                         };
                         servicioBitacora.GrabarBitacora(bita, sm.cadenaConexion.ToString(), true);
@@ -317,7 +317,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         NombreSucursal = sm.nombreSucursal.ToString(),
                         IdUsuario = int.Parse(sm.idUsuario.ToString()),
                         NombreUsuario = sm.nombreUsuario.ToString(),
-                        TipoMovimiento = EnumTipoMovimiento.Eliminar
+                        TipoMovimiento = EnumTipoMovimiento.Baja
 
                     };
                     servicioBitacora.GrabarBitacora(bita, sm.cadenaConexion.ToString(), true);

@@ -8,6 +8,7 @@ using VelleLio.Base.Data;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Utils;
 using VelleLio.Base.View;
+using VelleLio.Base.Sockets;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using NHibernate;
@@ -476,7 +477,7 @@ namespace SuperADMINISTRADOR.Web.Models
 						               		NombreSucursal = susucursal,
 						               		IdUsuario = int.Parse(sm.idUsuario.ToString()),
 						               		NombreUsuario = sm.nombreUsuario.ToString(),
-						               		TipoMovimiento = EnumTipoMovimiento.NoAsignado
+						               		TipoMovimiento = EnumTipoMovimiento.Ninguno
 						               	};
 
 						ServiciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
@@ -561,7 +562,7 @@ namespace SuperADMINISTRADOR.Web.Models
 				               		NombreSucursal = susucursal,
 				               		IdUsuario = int.Parse(sm.idUsuario.ToString()),
 				               		NombreUsuario = sm.nombreUsuario.ToString(),
-				               		TipoMovimiento = EnumTipoMovimiento.NoAsignado
+				               		TipoMovimiento = EnumTipoMovimiento.Ninguno
 				               	};
 
 				ServiciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);

@@ -141,7 +141,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = _nombreSucursal,
                     IdUsuario = int.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.ExportarXLS
+                    TipoMovimiento = EnumTipoMovimiento.Descarga
                 };
                 _ServicioBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
 
@@ -156,7 +156,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     __Filtrocategorias = " and CAT.Clave in (" + FormatearListaClavesSql(_categoriasAfiltrar) + ")";
                 }
 
-                this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                     "Generación de  Diferencias Global", "Verificando diferencias generadas y no se ha aplicado aun para eliminarla", 1);
 
                 // Finds earlier automatic difference movements that are not yet applied. When a
@@ -178,7 +178,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 tablaRes = servicios.ObtenerDataTable(sqlTran, _sql);
                 if (tablaRes.Rows.Count > 0)
                 {
-                    this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                    EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                         "Generación de  Diferencias Global", "Quitando diferencias anteriores. . .", 3);
                     foreach (DataRow row in tablaRes.Rows)
                     {
@@ -195,12 +195,12 @@ namespace SuperADMINISTRADOR.Web.Models
                                 " where mif.id =  " + _idIF;
                         int j1 = servicios.EjecutarAccionTablaPorQuery(sqlTran, _sql);
                     }
-                    this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                    EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                         "Generación de  Diferencias Global", "Se termino de Quitar diferencias anteriores. . .", 6);
                 }
                 else
                 {
-                    this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                    EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                         "Generación de  Diferencias Global", "No hay diferencias anteriores. . .", 6);
                 }
                 #endregion
@@ -233,7 +233,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         "  group by  MIF.idEmpresa,MIF.idSucursal,MIF.idCuentaInventario, AR.id, AR.clave,AR.nombre , UM.abreviacion,MIF.idConceptoEntrada,MIF.idConceptoSalida ";
 
                 tablaRes = servicios.ObtenerDataTable(sqlTran, _sql);
-                this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                     "Generación de  Diferencias Global", "Creando consolidado de diferencias. . .", 10);
 
 
@@ -258,7 +258,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         EsParaAplicacionGlobal = false,
                         Observaciones = "Movimiento automático generado en la Aplicación Global de Inventario Físico del " + fechaInicial.ToShortDateString().ToUpper()
                     };
-                    this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                    EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                         "Generación de  Diferencias Global", "Verificando Existencias Correctas. . .", 12);
 
                     decimal __progressNEW = 0;
@@ -363,7 +363,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         string _msgHGR = "Armando detalle de Diferencias. . .[" + __progressNEW + "/" + _progress1 + "]";
 
 
-                        this.EnviarMensajeCliente(_idUsuarioMensaje, _tituloMensaje, _msgHGR, __progress);
+                        EnviarMensajeCliente(_idUsuarioMensaje, _tituloMensaje, _msgHGR, __progress);
 
                         itemFD = new MovimientosInventarioFisicoDetalle();
                         itemFD.CuentaInventario = new CuentaInventarioDTO
@@ -446,7 +446,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         Id = idConcepto_Inventario_Salidas
                     };
                     mif.ContadordeLlamadas = 1;
-                    this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                    EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                         "Generación de  Diferencias Global", "Grabando Diferencias. . .", 80);
                     SaveSL(mif, null, null);
 
@@ -457,7 +457,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     // created.
                     if (!sololoCapturado)
                     {
-                        this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                        EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                             "Generación de  Diferencias Global", "Generando diferencias de lo No Capturado. . .", 85);
                         listDetalles = new List<MovimientosInventarioFisicoDetalle>();
                         // Zeroing pass for articles of class 1 that have costing history in this
@@ -500,7 +500,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
                             foreach (DataRow row in tablaRes.Rows)
                             {
-                                itemFD = new MovimientosInventarioFisicoDetalle();
+                                MovimientosInventarioFisicoDetalle itemFD = new MovimientosInventarioFisicoDetalle();
                                 itemFD.CuentaInventario = new CuentaInventarioDTO
                                 {
                                     Id = idCuentaInventario
@@ -566,11 +566,11 @@ namespace SuperADMINISTRADOR.Web.Models
                                 Id = idConcepto_Inventario_Salidas
                         };
                             mif.ContadordeLlamadas = 1;
-                            this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                            EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                                 "Generación de  Diferencias Global", "Grabando diferencias de lo No Capturado. . .", 95);
                             SaveSL(mif, null, null);
                             _msg = _msg + "_saltoLineaLo NO CAPTURADO con el Folio: " + mif.Folio.ToString().PadLeft(6, '0') + ""; 
-                            this.EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
+                            EnviarMensajeCliente(int.Parse(sm.idUsuario.ToString()),
                                 "Generación de  Diferencias Global", "Proceso Terminado. . .", 100);
 
                         }

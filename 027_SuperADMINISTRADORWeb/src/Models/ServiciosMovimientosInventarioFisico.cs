@@ -21,6 +21,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                                IServiciosMovimientosInventarioFisico
     {
         private readonly IMovimientosInventarioFisicoDAO _DAO;
+        VelleLio.Base.View.SessionManager sm = new VelleLio.Base.View.SessionManager();
 
         public ServiciosMovimientosInventarioFisico(IMovimientosInventarioFisicoDAO dao) : base(dao)
         {

@@ -106,7 +106,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         bool bConfValidaAutorizacion = false;
                         // When the setting row is missing, authorization is not required; a row
                         // whose value is not "true" or "false" makes bool.Parse throw.
-                        ConfiguracionGlobal cg = iSCG.ObtenerDiversos( new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosInventariosSolicitarAutorizacionCancelar", mif.Empresa.Id, mif.Sucursal.Id);
+                        ConfiguracionGlobal cg = iSCG.ObtenerDiversos( new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosInventariosSolicitarAutorizacionCancelar", mif.Empresa.Id, mif.Sucursal.Id });
 
                         if (cg == null) { bConfValidaAutorizacion = false; }
                         else { bConfValidaAutorizacion = bool.Parse(cg.Valor);}
@@ -329,7 +329,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 }
                 
                 iMIN.TipoPoliza = tP;
-                String clave;
+                int clave;
                 // The next movement key is requested for the chosen date, so its numbering follows
                 // the adjustment date rather than today.
                 clave = iMI.ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza

@@ -49,7 +49,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public OrdenDeTrabajo BuscarOrdenTrabajo(int idEmpresa, int idSucursal, long folio, int idCliente)
         {
-            return _DAO.FindObjectByQuery(string.Format("from OrdenDeTrabajo where Empresa.Id = {0} and Sucursal.Id = {1} and Folio = {2} and Cliente.Id = {3}", idEmpresa, idSucursal, folio, idCliente));
+            return (OrdenDeTrabajo)_DAO.FindObjectByQuery(string.Format("from OrdenDeTrabajo where Empresa.Id = {0} and Sucursal.Id = {1} and Folio = {2} and Cliente.Id = {3}", idEmpresa, idSucursal, folio, idCliente));
         }
 
         public OrdenDeTrabajo SaveSL(OrdenDeTrabajo entity)
@@ -124,7 +124,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public OrdenDeTrabajo BuscarOTporFolio(int idEmpresa, int idSucursal, long folio)
         {
-            return _DAO.FindObjectByQuery("from OrdenDeTrabajo where Empresa.Id = " + idEmpresa + " and Sucursal.Id = " + idSucursal + " and Folio = " + folio);
+            return (OrdenDeTrabajo)_DAO.FindObjectByQuery("from OrdenDeTrabajo where Empresa.Id = " + idEmpresa + " and Sucursal.Id = " + idSucursal + " and Folio = " + folio);
         }
 
         public new OrdenDeTrabajo FindById(int id)

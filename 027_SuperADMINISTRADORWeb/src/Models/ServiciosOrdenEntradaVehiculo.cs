@@ -43,7 +43,7 @@ namespace SuperADMINISTRADOR.Web.Models
             // The three numbers are formatted straight into the HQL text, so the query takes no
             // parameters and the empty arrays below match that.
             string statment = string.Format("from OrdenEntradaVehiculo where Clave = {0} and Empresa.Id = {1} and Sucursal.Id = {2}", folio, idEmpresa, idSucursal);
-            return _DAO.FindObjectByQuery(statment, new string[0], new object[0]);
+            return (OrdenEntradaVehiculo)_DAO.FindObjectByQuery(statment, new string[0], new object[0]);
         }
 
         /// <summary>

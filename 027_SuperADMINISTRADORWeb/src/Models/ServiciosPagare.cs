@@ -105,7 +105,7 @@ namespace SuperADMINISTRADOR.Web.Models
             //se busca en el objecto Beneficiario
             if (objetoPagare.Beneficiario == null)
             {
-                objetoPagare.Beneficiario = new Beneficiario(enumTipoPersonaPagare.Fisica);
+                objetoPagare.Beneficiario = new Beneficiario(enumTipoPersonaPagare.Beneficiario);
             }
             objetoPagare.Beneficiario = servBeneficiario.FindById(idBeneficiario);
 
@@ -214,7 +214,7 @@ namespace SuperADMINISTRADOR.Web.Models
             //se busca en el objecto Beneficiario
             if (objetoPagare.Beneficiario == null)
             {
-                objetoPagare.Beneficiario = new Beneficiario(enumTipoPersonaPagare.Fisica);
+                objetoPagare.Beneficiario = new Beneficiario(enumTipoPersonaPagare.Beneficiario);
             }
             objetoPagare.Beneficiario = servBeneficiario.FindById(idBeneficiario);
 

@@ -4,6 +4,7 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
+using IPaisDAO = SuperADMINISTRADOR.Core.DataInterfaces.IPaisDAO;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Web;
+using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;

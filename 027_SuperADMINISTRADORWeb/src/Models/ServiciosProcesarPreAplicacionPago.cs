@@ -129,7 +129,7 @@ namespace SuperADMINISTRADOR.Web.Models
           idUser,
           nombreUser,
           "Procesar Pre-Aplicación Pago",
-          VelleLio.Infraestructure.Core.EnumTipoMovimiento.Insercion,
+          VelleLio.Infraestructure.Core.EnumTipoMovimiento.Alta,
           "Se procesaron pagos pre-aplicados por: " + total.ToString("#,##0.00####"));
       _sb.GrabarBitacora(_bitacora, sm.cadenaConexion.ToString(), true);
     }

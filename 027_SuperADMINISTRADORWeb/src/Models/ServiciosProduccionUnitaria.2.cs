@@ -94,7 +94,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 sbQuery.Append("  ");
                 // The returned count is the sum over all three statements. Zero means the run had
                 // no matching movements, and it is not treated as an error.
-                int rowActualizados = serviciosBaseDatos.ExecuteNonQuery(sm.cadenaConexion, sbQuery.ToString(), null);
+                serviciosBaseDatos.ExecuteNonQuery(sm.cadenaConexion, sbQuery.ToString(), null);
 
                 // These fields clear the completion data so the run counts as not finished again.
                 // The status id 1 is the value this class assigns for that state.
@@ -167,7 +167,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     "inner join tblMovimientosInventariosDetalle mid on mid.comprobanteSerie = 'PCU' and mid.comprobanteFolio = pru.folio " +
                     "where pru.id = {0}    ", produccionUnitaria.Id);
                 sbQuery.Append("  ");
-                int rowActualizados = serviciosBaseDatos.ExecuteNonQuery(sm.cadenaConexion, sbQuery.ToString(), null);
+                serviciosBaseDatos.ExecuteNonQuery(sm.cadenaConexion, sbQuery.ToString(), null);
 
 
                 

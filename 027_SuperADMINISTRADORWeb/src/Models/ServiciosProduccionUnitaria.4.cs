@@ -133,7 +133,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NombreSucursal = sm.nombreSucursal.ToString(),
                 IdUsuario = int.Parse(sm.idUsuario.ToString()),
                 NombreUsuario = sm.nombreUsuario.ToString(),
-                TipoMovimiento = EnumTipoMovimiento.ALTA
+                TipoMovimiento = EnumTipoMovimiento.Alta
             };
             // The audit entry is written through its own connection string from the session,
             // separate from the active transaction used above.
@@ -315,7 +315,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     NombreSucursal = sm.nombreSucursal.ToString(),
                     IdUsuario = int.Parse(sm.idUsuario.ToString()),
                     NombreUsuario = sm.nombreUsuario.ToString(),
-                    TipoMovimiento = EnumTipoMovimiento.MODIFICACION
+                    TipoMovimiento = EnumTipoMovimiento.Cambio
                 };
                 // The audit entry is written before the run update, so it exists even if the
                 // update below fails.
@@ -463,7 +463,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NombreSucursal = sm.nombreSucursal.ToString(),
                 IdUsuario = int.Parse(sm.idUsuario.ToString()),
                 NombreUsuario = sm.nombreUsuario.ToString(),
-                TipoMovimiento = EnumTipoMovimiento.MODIFICACION
+                TipoMovimiento = EnumTipoMovimiento.Cambio
             };
             servicioBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString());
 

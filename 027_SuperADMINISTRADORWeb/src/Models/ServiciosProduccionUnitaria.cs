@@ -25,6 +25,7 @@ namespace SuperADMINISTRADOR.Web.Models
     public partial class ServiciosProduccionUnitaria : ServiciosBarraBotones<ProduccionUnitaria, int>, IServiciosProduccionUnitaria
     {
         private readonly IProduccionUnitariaDAO _DAO;
+        VelleLio.Base.View.SessionManager sm = new VelleLio.Base.View.SessionManager();
 
         public ServiciosProduccionUnitaria(IProduccionUnitariaDAO dao) : base(dao)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
+using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.DataInterfaces;
@@ -46,7 +47,7 @@ namespace SuperADMINISTRADOR.Web.Models
             // The duplicate check uses the project and phase pair, so only one expense record can
             // exist for each phase of a project.
             string[] propiedades = { "Proyecto.Id", "Fase.Id" };
-            ExisteEntidadPorClave(propiedades, entity.Proyecto.Id, entity.Fase.Id);
+            ExisteEntidadPorClave(propiedades, new object[] { entity.Proyecto.Id, entity.Fase.Id });
             // Each detail line is pointed back to its parent and its budget entry is reloaded by
             // Id, because only that Id is taken from what came in.
             foreach (ProyectoGastoDetalle detalle in entity.Detalle)

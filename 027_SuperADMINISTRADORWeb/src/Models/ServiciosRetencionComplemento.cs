@@ -24,7 +24,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 	/// <summary>
 	/// Esta clase es un servicio que expone los metodos exclusivos para la entidad RetencionComplemento.
 	/// </summary>
-    [Transactional]
+    [Transaction]
     public class ServiciosRetencionComplemento : ServiciosBarraBotones<RetencionComplemento, int>, IServiciosRetencionComplemento, IGenericServices<RetencionComplemento, int>
     {
         #region Campos

@@ -24,7 +24,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 	/// <summary>
 	/// Esta clase es un servicio que expone los metodos exclusivos para la entidad RetencionPeriodo.
 	/// </summary>
-    [Transactional]
+    [Transaction]
     public class ServiciosRetencionPeriodo : ServiciosBarraBotones<RetencionPeriodo, int>, IServiciosRetencionPeriodo, IGenericServices<RetencionPeriodo, int>
     {
         #region Campos

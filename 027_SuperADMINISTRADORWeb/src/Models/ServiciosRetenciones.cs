@@ -13,6 +13,7 @@ using SuperADMINISTRADOR.Web.Models;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
+    using Retenciones = SuperADMINISTRADOR.Core.Retenciones;
 	/// <summary>
 	/// Objeto de Servicio Retenciones
 	/// Metodo SaveSL, FindByIdSL, FindAllSL, DeleteSL, UpdateSL, son los metodos llamados por los servicios de 

@@ -124,7 +124,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     // the heading, which gets 4 more (8 spaces). Each account is indented one step
                     // past its parent, which yields the levels heading 4, sub-heading 8,
                     // second-level 12 and account 16.
-                    datosImpresion.Add(string.Format("    {0}", rubro.Tipo == enumTipoConfEdoRes.RubroTotal ? rubro.Nombre : string.Format("    {0}", rubro.Nombre)));
+                    datosImpresion.Add(string.Format("    {0}", rubro.Tipo == enumTipoConfEdoRes.Rubro ? rubro.Nombre : string.Format("    {0}", rubro.Nombre)));
                     foreach (ItemConfigEdoRes subRubro in rubro.Detalle)
                     {
                         datosImpresion.Add(string.Format("        {0}", subRubro.Tipo == enumTipoConfEdoRes.SubRubro ? subRubro.Nombre : string.Format("    {0}", subRubro.Nombre)));
@@ -182,11 +182,11 @@ namespace SuperADMINISTRADOR.Web.Models
             List<Subsubrubro> subSubRubros = _servicioSubSubRubro.FindAll().ToList();
             List<CuentaContable> cuentasContables = _servicioCuentaContable.ObtenerCuentasContablesRubros(idEmpresa);
             
-            ItemConfigEdoRes rubroTotal = ObtenerItemConfigPorTipo(reporte == 1 ? enumTipoConfEdoRes.EstadoFinanciero : enumTipoConfEdoRes.EstadoResultados, null);           
+            ItemConfigEdoRes rubroTotal = ObtenerItemConfigPorTipo(reporte == 1 ? enumTipoConfEdoRes.Balance : enumTipoConfEdoRes.EstadoResultado, null);           
 
             foreach (RubroTotal rubro in rubros)
             {
-                ItemConfigEdoRes rubroItem = ObtenerItemConfigPorTipo(enumTipoConfEdoRes.RubroTotal, rubro);
+                ItemConfigEdoRes rubroItem = ObtenerItemConfigPorTipo(enumTipoConfEdoRes.Rubro, rubro);
 
                 List<Subrubrosubtotal> subRubrosFiltrados = subRubros.Where(f => f.RubroTotal.Id == rubro.Id).ToList();
 
@@ -205,7 +205,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         List<CuentaContable> cuentasSubSubRubros = cuentasContables.Where(f => f.Subsubrubro != null && f.Subsubrubro.Id == subSubRubro.Id ).OrderBy(f => f.OrdenRubro).ToList();
                         foreach (CuentaContable cuenta in cuentasSubSubRubros)
                         {
-                            ItemConfigEdoRes cuentaItem = ObtenerItemConfigPorTipo(enumTipoConfEdoRes.CuentaRubro, cuenta);
+                            ItemConfigEdoRes cuentaItem = ObtenerItemConfigPorTipo(enumTipoConfEdoRes.CuentaContable, cuenta);
                             subSubRubroItem.Detalle.Add(cuentaItem);
                         }
 
@@ -216,14 +216,14 @@ namespace SuperADMINISTRADOR.Web.Models
                     List<CuentaContable> cuentasSub = cuentasContables.Where(f => f.Subrubrosubtotal != null && f.Subsubrubro == null && f.Subrubrosubtotal.Id == subRubro.Id).OrderBy(f => f.OrdenRubro).ToList();
                     foreach (CuentaContable cuenta in cuentasSub)
                     {
-                        ItemConfigEdoRes cuentaItem = ObtenerItemConfigPorTipo(enumTipoConfEdoRes.CuentaRubro, cuenta);
+                        ItemConfigEdoRes cuentaItem = ObtenerItemConfigPorTipo(enumTipoConfEdoRes.CuentaContable, cuenta);
                         subRubroItem.Detalle.Add(cuentaItem);
                     }
 
                     // OrderBy on a bool puts false before true, so accounts attached straight to
                     // the sub-heading come before its second-level sub-headings. The sort is
                     // stable, so each group keeps its earlier OrdenRubro order.
-                    subRubroItem.Detalle = subRubroItem.Detalle.OrderBy(f => f.Tipo == enumTipoConfEdoRes.SubSubRubro).ThenBy(f => f.Tipo == enumTipoConfEdoRes.CuentaRubro).ToList();
+                    subRubroItem.Detalle = subRubroItem.Detalle.OrderBy(f => f.Tipo == enumTipoConfEdoRes.SubSubRubro).ThenBy(f => f.Tipo == enumTipoConfEdoRes.CuentaContable).ToList();
                     rubroItem.Detalle.Add(subRubroItem);
                 }
 
@@ -232,13 +232,13 @@ namespace SuperADMINISTRADOR.Web.Models
                 List<CuentaContable> cuentasDiRecto = cuentasContables.Where(f => f.RubroTotal != null && f.Subrubrosubtotal == null && f.Subsubrubro == null && f.RubroTotal.Id == rubro.Id).OrderBy(f => f.OrdenRubro).ToList();
                 foreach (CuentaContable cuenta in cuentasDiRecto)
                 {
-                    ItemConfigEdoRes cuentaItem = ObtenerItemConfigPorTipo(enumTipoConfEdoRes.CuentaRubro, cuenta);
+                    ItemConfigEdoRes cuentaItem = ObtenerItemConfigPorTipo(enumTipoConfEdoRes.CuentaContable, cuenta);
                     rubroItem.Detalle.Add(cuentaItem);
                 }
                 // This uses the same false-before-true rule, so accounts attached directly to the
                 // heading are listed ahead of its sub-headings. The stable sort keeps the
                 // OrdenRubro order inside each group.
-                rubroItem.Detalle = rubroItem.Detalle.OrderBy(f => f.Tipo == enumTipoConfEdoRes.SubRubro).ThenBy(f => f.Tipo == enumTipoConfEdoRes.CuentaRubro).ToList();                
+                rubroItem.Detalle = rubroItem.Detalle.OrderBy(f => f.Tipo == enumTipoConfEdoRes.SubRubro).ThenBy(f => f.Tipo == enumTipoConfEdoRes.CuentaContable).ToList();                
 
                 rubroTotal.Detalle.Add(rubroItem);
             }
@@ -258,7 +258,7 @@ namespace SuperADMINISTRADOR.Web.Models
             ItemConfigEdoRes resultado = new ItemConfigEdoRes();
             switch (tipo)
             {
-                case enumTipoConfEdoRes.EstadoFinanciero:
+                case enumTipoConfEdoRes.Balance:
                     resultado = new ItemConfigEdoRes
                     {
                         Id = 1,
@@ -268,7 +268,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     };
                     break;
 
-                case enumTipoConfEdoRes.EstadoResultados:
+                case enumTipoConfEdoRes.EstadoResultado:
                     resultado = new ItemConfigEdoRes
                     {
                         Id = 2,
@@ -278,7 +278,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     };
                     break;
 
-                case enumTipoConfEdoRes.RubroTotal:
+                case enumTipoConfEdoRes.Rubro:
                     resultado = new ItemConfigEdoRes
                     {
                         Id = obj.Id,
@@ -317,7 +317,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     };
                     break;
 
-                case enumTipoConfEdoRes.CuentaRubro:
+                case enumTipoConfEdoRes.CuentaContable:
                     resultado = new ItemConfigEdoRes
                     {
                         Id = obj.Id,

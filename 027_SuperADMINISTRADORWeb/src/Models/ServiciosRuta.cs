@@ -32,7 +32,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 // The suggested key arrives as a string and must parse as an int, or Int32.Parse
                 // throws FormatException and nothing is saved.
-                entity.Clave = Int32.Parse(ex.ClaveNueva);
+                entity.Clave = System.Int32.Parse(ex.ClaveNueva);
                 return _DAO.Save(entity);
             }
             catch (System.Exception ex2)

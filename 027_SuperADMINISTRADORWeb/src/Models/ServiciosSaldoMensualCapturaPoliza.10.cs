@@ -68,7 +68,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     // column is picked by name, in the same way as the D/H columns.
                     foreach (
                         PresupuestoContabilidad presupuestoContabilidad in
-                            _listPresupuestos.Where(presupuesto => presupuesto.CentroDeCosto == "202"))
+                            _listPresupuestos.Where(presupuesto => presupuesto.CentroCosto?.LineaImpresion == "202"))
                     {
                         PresupuestoContabilidad presupuesto = presupuestoContabilidad;
                         _presupuestoInicialPeriodo +=
@@ -97,7 +97,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 {
                     foreach (
                         PresupuestoContabilidad presupuestoContabilidad in
-                            _listPresupuestos.Where(presupuesto => presupuesto.CentroDeCosto == "202"))
+                            _listPresupuestos.Where(presupuesto => presupuesto.CentroCosto?.LineaImpresion == "202"))
                     {
                         PresupuestoContabilidad presupuesto = presupuestoContabilidad;
                         _presupuestoPeriodo +=

@@ -102,7 +102,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 case 1:
                     // A monthly-close state only gets its own slot in January; in any other month
                     // it falls into that month's ordinary slot.
-                    if (_detalle.CapturaPoliza.Estado == enumEstadoPoliza.Cierre_Mensual)
+                    if (_detalle.CapturaPoliza.Estado == enumEstadoPoliza.Apertura)
                     {
                         _mov.D00 = _mov.D00 + _detalle.ImporteCargo;
                         _mov.H00 = _mov.H00 + _detalle.ImporteAbono;
@@ -156,7 +156,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 case 12:
                     // An annual-close state dated outside December goes into that month's ordinary
                     // slot, not slot 13.
-                    if (_detalle.CapturaPoliza.Estado == enumEstadoPoliza.Cierre_Anual)
+                    if (_detalle.CapturaPoliza.Estado == enumEstadoPoliza.Cierre)
                     {
                         _mov.D13 = _mov.D13 + _detalle.ImporteCargo;
                         _mov.H13 = _mov.H13 + _detalle.ImporteAbono;

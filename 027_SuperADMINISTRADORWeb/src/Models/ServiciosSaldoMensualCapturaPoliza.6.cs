@@ -11,6 +11,7 @@ using VelleLio.Base.View;
 using VelleLio.Base.Data;
 using Spring.Context;
 using Spring.Context.Support;
+using SuperADMINISTRADOR.Contabilidad.Core;
 using SuperADMINISTRADOR.Contabilidad.Core.BusinessInterfaces;
 using System.IO;
 using VelleLio.Base.Utils;

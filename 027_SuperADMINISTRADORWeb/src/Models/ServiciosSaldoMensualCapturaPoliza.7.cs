@@ -57,6 +57,16 @@ namespace SuperADMINISTRADOR.Web.Models
 
         #region Movimientos Sin Barra de Botones
 
+        /// <summary>
+        /// The monthly balance (Contenido 1), which ObtenerBalance builds (its year-to-date column); the message the
+        /// client shows before opening the report is empty.
+        /// </summary>
+        public string ObtenerBalance_SQL(rptBalanceUI _parametros)
+        {
+            ObtenerBalance(_parametros);
+            return "";
+        }
+
 
 
         public void ObtenerBalance(rptBalanceUI _parametros)

@@ -52,8 +52,8 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 for (var i = 12; i > 0; i--)
                 {
-                    var sumaDebe = _finalLista.Sum(mov => mov.CantidadCargo);
-                    var sumaHaber = _finalLista.Sum(mov => mov.CantidadAbono);
+                    var sumaDebe = _finalLista.Sum(mov => mov.SaldoPeriodo(true, i, i));
+                    var sumaHaber = _finalLista.Sum(mov => mov.SaldoPeriodo(false, i, i));
                     if (sumaDebe == 0 && sumaHaber == 0)
                     {
                         _mesInicial = i;
@@ -148,12 +148,12 @@ namespace SuperADMINISTRADOR.Web.Models
                     if (_mov.CentroCosto != null)
                     {
                         var _conCentro = _subCuentas.Where(cc => cc.CentroCosto != null);
-                        _listado = _conCentro.Where(cc => _mov.CuentaContable.IdentificadorSubCuenta.Contains(cc.CuentaContable.Clave)).ToList();
+                        _listado = _conCentro.Where(cc => cc.CuentaContable.Padre != null && cc.CuentaContable.Padre.Id == _mov.CuentaContable.Id).ToList();
                     }
                     else
                     {
                         var _sinCentro = _subCuentas.Where(cc => cc.CentroCosto == null);
-                        _listado = _sinCentro.Where(cc => _mov.CuentaContable.IdentificadorSubCuenta.Contains(cc.CuentaContable.Clave)).ToList();
+                        _listado = _sinCentro.Where(cc => cc.CuentaContable.Padre != null && cc.CuentaContable.Padre.Id == _mov.CuentaContable.Id).ToList();
                     }
                     foreach (var _item in _listado)
                     {

@@ -14,6 +14,7 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using Spring.Context.Support;
+using VelleLio.Base.Sockets;
 #endregion
 
 namespace SuperADMINISTRADOR.Web.Models {

@@ -3,6 +3,7 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using System.Collections.Generic;
+using Spring.Context;
 using Spring.Context.Support;
 using VelleLio.Base.Excepciones;
 using System.Data.SqlClient;

@@ -27,7 +27,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 	/// <summary>
 	/// Esta clase es un servicio que expone los metodos exclusivos para la entidad TarifaISR.
 	/// </summary>
-    [Transactional]
+    [Transaction]
     public class ServiciosTarifaISR : ServiciosBarraBotones<TarifaISR, int>, IServiciosTarifaISR, IGenericServices<TarifaISR, int>
     {
         #region Campos

@@ -26,7 +26,7 @@ namespace SuperADMINISTRADOR.Web.Models
         public TipoCajaChicaDetalleTipo Save(TipoCajaChicaDetalleTipo entity)
         {
             string[] propiedades1 = new string[] { "Clave" };
-            bool existe1 = ExisteEntidadPorClave(propiedades1, new object[] { entity.Clave });
+            ExisteEntidadPorClave(propiedades1, new object[] { entity.Clave });
 
 
             return _DAO.Save(entity);

@@ -20,7 +20,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 	/// <summary>
 	/// Esta clase es un servicio que expone los metodos exclusivos para la entidad TipoCompraVehiculosTipo.
 	/// </summary>
-    [Transactional]
+    [Transaction]
     public class ServiciosTipoCompraVehiculosTipo : ServiciosBarraBotones<TipoCompraVehiculosTipo, int>, IServiciosTipoCompraVehiculosTipo, IGenericServices<TipoCompraVehiculosTipo, int>
     {
         #region Campos

@@ -377,7 +377,7 @@ namespace SuperADMINISTRADOR.Web.Models
           NombreSucursal = sm.nombreSucursal.ToString(),
           IdUsuario = int.Parse(sm.idUsuario.ToString()),
           NombreUsuario = sm.nombreUsuario.ToString(),
-          TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Modificacion
+          TipoMovimiento = VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio
         };
         servicioBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
       }

@@ -741,7 +741,7 @@ where u.id = {0}", idUsuario);
                 idUsr,
                 nombreUsuario,
                 "Cambio de contraseña",
-                VelleLio.Infraestructure.Core.EnumTipoMovimiento.Actualizacion,
+                VelleLio.Infraestructure.Core.EnumTipoMovimiento.Cambio,
                 ("Cambio de contraseña por el Usuario " + nombreUsuario));
 
             servicioBitacora.GrabarBitacora(b, sm.cadenaConexion.ToString(),true);

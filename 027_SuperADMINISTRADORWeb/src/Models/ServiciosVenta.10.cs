@@ -18,6 +18,7 @@ using NHibernate.Transform;
 using System.Web.Mvc;
 using System.Web;
 using System.Security.Cryptography;
+using Spring.Context;
 namespace SuperADMINISTRADOR.Web.Models
 {
     public partial class ServiciosVenta : ServiciosBarraBotones<Venta, long>, IServiciosVenta

@@ -17,6 +17,7 @@ using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.DataInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
+using VelleLio.Base.Sockets;
 #endregion LIBRERIAS
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -16,6 +16,7 @@ using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.View;
 using VelleLio.Base.Utils;
+using Spring.Context;
 
 #endregion
 

@@ -10,7 +10,6 @@ using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context;
 using Spring.Context.Support;
 using Spring.Objects.Factory;
-using sm = SuperADMINISTRADOR.Core.Utility.SuperADMINISTRADOR;
 using System.Data;
 
 namespace SuperADMINISTRADOR.Web.Models

@@ -16,6 +16,7 @@ using System.Net.Mail;
 using VelleLio.Base.Data;
 using NHibernate.Collection.Generic;
 using System.Web;
+using VelleLio.Base.Sockets;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

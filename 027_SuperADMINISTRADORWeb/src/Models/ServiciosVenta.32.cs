@@ -14,6 +14,7 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base.Utils;
+using Spring.Context.Support;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

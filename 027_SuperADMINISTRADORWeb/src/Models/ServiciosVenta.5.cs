@@ -42,6 +42,7 @@ using VelleLio.CFD.Core;
 using SuperADMINISTRADOR.Retenciones;
 using VelleLio.CFD.Documentos;
 using VelleLio.Base.Utils;
+using VelleLio.Base.Sockets;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -16,6 +16,7 @@ using VelleLio.Base.Excepciones;
 using VelleLio.Base.Data;
 using VelleLio.CFD;
 using log4net;
+using VelleLio.Base.Sockets;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -28,7 +28,7 @@ using ClosedXML.Excel;
 using System.ServiceProcess;
 using SuperADMINISTRADOR.Web;
 using VelleLio.Base;
-using SuperADMINISTRADOR.Core.Retenciones;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models {
     public partial class ServiciosVenta : ServiciosBarraBotones<Venta, Int64>, IServiciosVenta {

@@ -22,7 +22,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// read them.
         /// </summary>
         private rptAnalisisVentaDiaUI _parametros;
-        private List<object> _listaResumenSucursales;
+        private List<dynamic> _listaResumenSucursales;
         private string _nombreEmpresa;
 
         /// <summary>

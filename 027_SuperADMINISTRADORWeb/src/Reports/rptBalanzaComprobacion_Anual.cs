@@ -352,7 +352,7 @@ namespace SuperADMINISTRADOR.Web.Reports
 		/// <summary>
 		/// Declared as object, so any code that reads it has to cast it to the type it expects.
 		/// </summary>
-		private object _parametros;
+		private dynamic _parametros;
 		/// <summary>
 		/// Defaults to false until set.
 		/// </summary>

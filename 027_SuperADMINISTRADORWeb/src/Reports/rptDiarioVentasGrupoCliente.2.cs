@@ -23,6 +23,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         /// The detail band has zero height and prints nothing. Each sale's line comes from
         /// ghComprobante, which breaks on VentaId, so a sale with several rows still prints once.
         /// </summary>
+        private System.ComponentModel.IContainer components = null;
         private DataDynamics.ActiveReports.Detail detail;
 		/// <summary>
 		/// Has no DataField and repeats on every page, so the column titles head each page rather

@@ -9,7 +9,6 @@ namespace SuperADMINISTRADOR.Web.Reports
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using Util;
 
     #endregion
 

@@ -4,7 +4,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using VelleLio.Base;
 using SuperADMINISTRADOR.Core;
-using VelleLio.Infraestructure.DAO;
 using SuperADMINISTRADOR.Core.Entities;
 using System.Drawing.Imaging;
 

@@ -29,7 +29,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         int _ordenamiento = 1;
         int _contenidoTD = 1;
         int _numerodeSucursales = 0;
-        object entidadCuenta = new ArticuloExistenciaPorColumna();
+        ArticuloExistenciaPorColumna entidadCuenta = new ArticuloExistenciaPorColumna();
 
         /// <summary>
         /// ParametrosExtras must have at least six elements. Indexes 0 to 3 and 5 are read without

@@ -5,7 +5,6 @@ using NHibernate.Util;
 using DataDynamics.ActiveReports;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Web.Models;
-using AgrupadorCepPedimentoClave = SuperADMINISTRADOR.Core.Dtos.SuperADMINISTRADOR.Inventarios.AgrupadorCepPedimentoClave;
 
 namespace SuperADMINISTRADOR.Web.Reports {
     public partial class rptMovimientosInventarioListadoInventarioConsolidado : ActiveReport {

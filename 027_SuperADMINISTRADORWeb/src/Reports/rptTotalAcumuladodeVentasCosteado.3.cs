@@ -232,7 +232,7 @@ namespace SuperADMINISTRADOR.Web.Reports
 
                             // The first range for which PintarControlesdeColores returns true
                             // wins, and later ranges are skipped.
-                            if (this.PintarControlesdeColores(this, dataRowView, ColorConcepto, inferior, superior))
+                            if (this.PintarControlesdeColores(dataRowView, ColorConcepto, inferior, superior))
                             {
                                 break;
                             }

@@ -38,7 +38,7 @@ namespace SuperADMINISTRADOR.Web.Reports {
 
 		[System.Diagnostics.DebuggerNonUserCode]
         private void InitializeComponent() {
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(rptCuentaCompras));
+			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(rptUnidaddeMedida));
 			this.pageHeader = new DataDynamics.ActiveReports.PageHeader();
 			this.detail = new DataDynamics.ActiveReports.Detail();
 			this.txtClave = new DataDynamics.ActiveReports.TextBox();

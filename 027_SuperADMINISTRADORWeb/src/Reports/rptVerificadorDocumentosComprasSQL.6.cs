@@ -1,3 +1,4 @@
+using System;
 namespace SuperADMINISTRADOR.Web.Reports {
 	/// <summary>
 	/// Summary description for rptVerificadorDocumentosComprasSQL.

@@ -24,8 +24,8 @@ namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 	{
 
 
-		List<VelleLio.Infraestructure.ComprobanteFiscal> ObtenerREPsEnPoliza(rptREPsEnPolizaUI rpt);
-		void AplicarREPsEnPoliza(List<VelleLio.Infraestructure.ComprobanteFiscal> lista);
+		List<VelleLio.Infraestructure.Core.ComprobanteFiscal> ObtenerREPsEnPoliza(rptREPsEnPolizaUI rpt);
+		void AplicarREPsEnPoliza(List<VelleLio.Infraestructure.Core.ComprobanteFiscal> lista);
 
 		void ReprocesarCFDIDetalle(string fechaInicio, string fechaFin);
 		Comprobante CalcularNomina(Comprobante compr);
@@ -52,7 +52,7 @@ namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 		/// callers should inspect both before asking for packages.
 		/// </summary>
 		string VerificarSolicitud(string rfcSolicita, string rutaCer, string rutaKey, string passKey,
-			string uuidVerificar, out string codigoEstado);
+			string uuidVerificar, ref string codigoEstado);
 
 		/// <summary>
 		/// First step of the certificate-based download. esEmitido picks issued versus received
@@ -60,7 +60,7 @@ namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 		/// the request.
 		/// </summary>
 		string SolicitarDescargaSAT(DateTime fechaInicio, DateTime fechaFin, string rfcSolicita, string rutaCer,
-			string rutaKey, string passKey, bool esEmitido, out string codigoEstado);
+			string rutaKey, string passKey, bool esEmitido, ref string codigoEstado);
 
 		void ValidarNumeroCFDIDespacho(int idEmpresa);
 
@@ -259,11 +259,11 @@ namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 		string ConsultarXML(long iIdDocto);
 
 		/// <summary>
-		/// Totals are reported both through the return value and through the out parameters
+		/// Totals are reported both through the return value and through the ref parameters
 		/// listaErrores and importeSinIVA. insertarEnTabla defaults to false, so by default nothing
 		/// is written to the monthly report table.
 		/// </summary>
-		string ObtenerTotalesReporteMensualCFD(string rfc, int anio, int mes, int esquema, out IList<string> listaErrores, out decimal importeSinIVA, bool insertarEnTabla = false, PostedFile archivoAnexar = null);
+		string ObtenerTotalesReporteMensualCFD(string rfc, int anio, int mes, int esquema, ref IList<string> listaErrores, ref decimal importeSinIVA, bool insertarEnTabla = false, PostedFile archivoAnexar = null);
 
 		void EliminarComprobantesReporteMensualCFD(string rfc, int anio, int mes, int esquema);
 
@@ -284,15 +284,15 @@ namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 													string fechaPedAduaneroFin = StringHelper.Vacio, string nombreAduana = StringHelper.Vacio, int ordenarPor = -1, int anioGenerado = -1, int mesGenerado = -1, int esquema = 1);
 
 		/// <summary>
-		/// Reports previous-period and added figures separately through many out parameters. All of
-		/// them must be assigned by the implementation before returning.
+		/// Reports previous-period and added figures separately through many ref parameters, which
+		/// the implementation assigns.
 		/// </summary>
-		IList<string> ExportarComprobantes(int anio, int mes, string rfcEmisor, int idEmpresa, int esquema, out int numRegistrosAnterior, out int numRegistrosAdicionado,
-			out decimal importeAnterior, out decimal importeAdicionado, out decimal totalVigente, out decimal totalCancelado,
-			out decimal totalImpuestoVigente, out decimal totalImpuestoCancelado,
-			out int totalComVig, out int totalComCan,
-			out int totalComCanAnt, out int totalComVigAnt, out decimal totalVigenteAnterior, out decimal totalCanceladoAnterior,
-			out decimal totalImpuestoVigenteAnterior, out decimal totalImpuestoCanceladoAnterior, int numeroComplementaria);
+		IList<string> ExportarComprobantes(int anio, int mes, string rfcEmisor, int idEmpresa, int esquema, ref int numRegistrosAnterior, ref int numRegistrosAdicionado,
+			ref decimal importeAnterior, ref decimal importeAdicionado, ref decimal totalVigente, ref decimal totalCancelado,
+			ref decimal totalImpuestoVigente, ref decimal totalImpuestoCancelado,
+			ref int totalComVig, ref int totalComCan,
+			ref int totalComCanAnt, ref int totalComVigAnt, ref decimal totalVigenteAnterior, ref decimal totalCanceladoAnterior,
+			ref decimal totalImpuestoVigenteAnterior, ref decimal totalImpuestoCanceladoAnterior, int numeroComplementaria);
 
 		string TextoValidacionParse(string strTipoVal, string strVal);
 
@@ -376,7 +376,7 @@ namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 
 		void ExtensionXmlValida(PostedFile postedFile);
 
-		IList<Comprobante> VistaPreviaXmlRecividos(PostedFile postedFile, out int totalComprobantes, out decimal montoComprobantes);
+		IList<Comprobante> VistaPreviaXmlRecividos(PostedFile postedFile, ref int totalComprobantes, ref decimal montoComprobantes);
 
 		/// <summary>
 		/// Returns the ids of the stored receipts. By default the array is treated as received

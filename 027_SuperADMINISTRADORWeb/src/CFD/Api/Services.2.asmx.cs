@@ -156,7 +156,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                     throw new Exception("No se indico la baseDeDatos.");
                 }
 
-                string cadenaConexion = LeerNHConfig(baseDeDatos);
+                string cadenaConexion = SuperADMINISTRADOR.Web.Api.WCF_Recibos.LeerNHConfig(baseDeDatos);
 
                 if ((HttpContext.Current.Session["currentDataBase"] == null || !HttpContext.Current.Session["currentDataBase"].ToString().Equals(baseDeDatos)))
                     HttpContext.Current.Session.Add("currentDataBase", baseDeDatos);

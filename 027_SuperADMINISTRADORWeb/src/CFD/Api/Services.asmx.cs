@@ -269,7 +269,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                 }
 
                 // SE OBTIENE LA CADENA DE CONEXION DE LA BASE DE DATOS SELECCIONADA
-                String nhConfigDestino = LeerNHConfig(baseDeDatos);
+                String nhConfigDestino = SuperADMINISTRADOR.Web.Api.WCF_Recibos.LeerNHConfig(baseDeDatos);
 
                 // SE VALIDA QUE LA CADENA DE CONEXION ESTE REFERIDA EN SESSION
                 if (System.Web.HttpContext.Current.Session["currentDataBase"] == null || !System.Web.HttpContext.Current.Session["currentDataBase"].ToString().Equals(baseDeDatos))

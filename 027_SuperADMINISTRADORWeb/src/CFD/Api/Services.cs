@@ -59,7 +59,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                 if (String.IsNullOrEmpty(fecha)) { throw new Exception("No se indico la fecha."); }
                 if (String.IsNullOrEmpty(baseDeDatos)) { throw new Exception("No se indico la baseDeDatos."); }
 
-                string connectionString = LeerNHConfig(baseDeDatos);
+                string connectionString = SuperADMINISTRADOR.Web.Api.WCF_Recibos.LeerNHConfig(baseDeDatos);
                 if (System.Web.HttpContext.Current.Session["currentDataBase"] == null || !System.Web.HttpContext.Current.Session["currentDataBase"].ToString().Equals(baseDeDatos))
                 {
                     System.Web.HttpContext.Current.Session.Add("currentDataBase", baseDeDatos);

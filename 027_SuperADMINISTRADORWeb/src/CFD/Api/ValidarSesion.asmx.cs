@@ -111,7 +111,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                                                                     idusuario,
                                                                     nombreusuario,
                                                                     "SesionUsuario",
-                                                                    VelleLio.Infraestructure.Core.EnumTipoMovimiento.Log,
+                                                                    VelleLio.Infraestructure.Core.EnumTipoMovimiento.Login,
                                                                     descripcion);
             SrvBit.GrabarBitacora(bit, sm.cadenaConexion.ToString(), false);
         }

@@ -16,5 +16,9 @@ namespace VelleLio.CFD.Core.Addendas.Pepsico
 
         [XmlElement("Concepto")]
         public List<Concepto> Conceptos { get; set; }
+
+        /// <summary>Renglón del comprobante del que viene la recepción, mientras se arman las recepciones (no va en el XML).</summary>
+        [XmlIgnore]
+        public int Posicion { get; set; }
     }
 }

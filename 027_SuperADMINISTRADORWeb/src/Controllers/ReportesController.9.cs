@@ -1,0 +1,241 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Web.Mvc;
+using DataDynamics.ActiveReports;
+using DataDynamics.ActiveReports.Export.Pdf;
+using NHibernate;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Web.Reports;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.View;
+using VelleLio.Base.Data;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    public partial class ReportesController : Controller
+    {
+        /// <summary>
+        /// Shows the report that an action or service stored in Session["ImpresionParametros"] (its rows in
+        /// ListObject or in Session["ImpresionListObject"], further lists in Session["ImpresionObjetos"]) as PDF, through Views/Reportes/Visualizador.aspx.
+        /// The report key (Entidad) names the report class; the rendered document is kept under RespaldoBD
+        /// for ExportarReporte2.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult Visualizador(string id = null)
+        {
+            ViewData["HasRecords"] = false;
+            ViewData["ExistenRegistros"] = false;
+            ViewData["HasError"] = false;
+            ViewData["AllowPrint"] = false;
+            ViewData["AllowExport"] = false;
+            ViewData["Title"] = "";
+
+            Parametros = Session["ImpresionParametros"] as ParametrosReporteDTO;
+            if (Parametros == null)
+            {
+                ViewData["HasError"] = true;
+                ViewData["Error"] = "No hay reporte por mostrar.";
+                return View("~/Views/Reportes/Visualizador.aspx");
+            }
+            object lista = Parametros.ListObject ?? Session["ImpresionListObject"];
+            Objetos = Session["ImpresionObjetos"] as IList<object>;
+
+            ISession session = null;
+            bool hasPermission = true;
+            if (sm.currentDataBase != null)
+            {
+                session = NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase.ToString());
+                if (sm.idEmpresa != null)
+                {
+                    var shared = (IServiciosEmpresa)ContextRegistry.GetContext().GetObject("ServiciosEmpresa");
+                    hasPermission = shared.ValidarAcceso(int.Parse(sm.idEmpresa.ToString()), 0, false);
+                }
+            }
+
+            try
+            {
+                ActiveReport reporte = CrearReporte(session, hasPermission, lista);
+                if (reporte == null)
+                {
+                    ViewData["HasError"] = true;
+                    ViewData["Error"] = "No existe el reporte " + Parametros.Entidad + ".";
+                    return View("~/Views/Reportes/Visualizador.aspx");
+                }
+                if (reporte.Name == null)
+                {
+                    reporte.Name = Parametros.Titulo.Replace('/', ' ').Replace('\\', ' ').Replace(':', ' ').Replace('*', ' ').Replace('?', ' ').Replace('"', ' ').Replace('<', ' ').Replace('>', ' ');
+                }
+                reporte.Run();
+                reporte.ShowParameterUI = false;
+                Session["LastReport"] = reporte;
+                LastReport = reporte;
+
+                // The rendered document is kept for ExportarReporte2, listed in the session's last reports.
+                string guid = Guid.NewGuid().ToString();
+                string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD");
+                Directory.CreateDirectory(carpeta);
+                string ruta = Path.Combine(carpeta, guid + ".trpt");
+                reporte.Document.Save(ruta);
+                List<UltimoReporte> ultimos = ObtenerReportesSesion();
+                ultimos.Add(new UltimoReporte { GUID = guid, RutaReporte = ruta });
+                sm.UltimoReporte = JsonManager.ConvertObjectToJSON(ultimos, null);
+
+                // The CRM board sent by mail: its PDF is written to a file whose path the caller attaches.
+                if (Session["EsEnvioCorreoTablero"] != null && (bool)Session["EsEnvioCorreoTablero"])
+                {
+                    string archivo = Path.Combine(carpeta, guid + ".pdf");
+                    new PdfExport().Export(reporte.Document, archivo);
+                    Session["RutaReporteTablero"] = archivo;
+                }
+
+                ViewData["HasRecords"] = true;
+                ViewData["ExistenRegistros"] = Contar(lista) > 0;
+                ViewData["GUID"] = guid;
+                ViewData["Report"] = reporte;
+                ViewData["Title"] = Parametros.Titulo;
+                ViewData["AllowPrint"] = hasPermission;
+                ViewData["AllowExport"] = hasPermission;
+            }
+            catch (Exception ex)
+            {
+                log4net.LogManager.GetLogger(typeof(ReportesController)).Error(ex);
+                ViewData["HasError"] = true;
+                ViewData["Error"] = ex.Message;
+            }
+            return View("~/Views/Reportes/Visualizador.aspx");
+        }
+
+        private static int Contar(object lista)
+        {
+            if (lista is DataTable)
+                return ((DataTable)lista).Rows.Count;
+            if (lista is ICollection)
+                return ((ICollection)lista).Count;
+            return lista == null ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The report of the key Parametros.Entidad, filled with its rows: standalone reports as they are,
+        /// the others as the subreport of the master page (company, title, range); null for a key with no report.
+        /// </summary>
+        private ActiveReport CrearReporte(ISession session, bool hasPermission, object lista)
+        {
+            string nombreEmpresa = sm.nombreEmpresa == null ? "" : sm.nombreEmpresa.ToString();
+            int idEmpresa = sm.idEmpresa == null ? 0 : int.Parse(sm.idEmpresa.ToString());
+            ActiveReport detalle;
+            switch (Parametros.Entidad)
+            {
+                case "rptCapturaPoliza":
+                    var poliza = new rptCapturaPoliza(session, idEmpresa, false, true, Parametros.ImprimirFechaHora, Parametros.Titulo);
+                    poliza.DataSource = lista;
+                    return poliza;
+                case "rptBalanceComparativoAnual":
+                    detalle = new rptBalanceComparativoAnual((BalanceComparativoAnual)JsonManager.ConvertJsonToObject(typeof(BalanceComparativoAnual), Parametros.Seleccion));
+                    break;
+                case "rptBalanceComparativo":
+                    detalle = new rptBalanceComparativo(nombreEmpresa, (rptBalanceComparativoUI)JsonManager.ConvertJsonToObject(typeof(rptBalanceComparativoUI), Parametros.Seleccion));
+                    break;
+                case "rptEstadoResultados":
+                    detalle = new rptEstadoResultados(nombreEmpresa, (rptBalanceUI)JsonManager.ConvertJsonToObject(typeof(rptBalanceUI), Parametros.Seleccion));
+                    break;
+                case "rptMayorGeneral":
+                    detalle = new rptMayorGeneral(nombreEmpresa, (rptMayorGeneralUI)JsonManager.ConvertJsonToObject(typeof(rptMayorGeneralUI), Parametros.Seleccion), Contar(lista));
+                    break;
+                case "rptEstadoCuentaContable":
+                    detalle = new rptEstadoCuentaContable(nombreEmpresa, (rptEstadoCuentaContableUI)JsonManager.ConvertJsonToObject(typeof(rptEstadoCuentaContableUI), Parametros.Seleccion));
+                    break;
+                case "rptFlujoEfectivo":
+                    detalle = new rptFlujoEfectivo((rptFlujoEfectivoUI)JsonManager.ConvertJsonToObject(typeof(rptFlujoEfectivoUI), Parametros.Seleccion));
+                    break;
+                case "DescargaSAT":
+                    detalle = new rptDescargaSAT(bool.Parse(Parametros.ExtraParams));
+                    break;
+                case "CicloVentaOportunidad":
+                    detalle = new rptCicloVentaOportunidad();
+                    break;
+                case "ResumenConciliacion":
+                    detalle = new rptResumenConciliacion(Objetos, Parametros.Seleccion);
+                    break;
+                case "EnvioPlataforma":
+                    detalle = new rptEnvioPlataforma(Parametros.ConfigPlataforma);
+                    break;
+                case "ResumenVentasVendedorLineas":
+                    detalle = new rptResumenGeneralVendedor();
+                    break;
+                case "VerificadorVales":
+                    detalle = new rptVerificadorVales();
+                    break;
+                case "Pagare":
+                    detalle = new rptPagare();
+                    break;
+                case "PersonalHabilidades":
+                    detalle = new rptPersonalHabilidades(Parametros.ExtraParams);
+                    break;
+                case "rptRutaOrdenCarga":
+                    detalle = new rptRutaOrdenCarga(Parametros.ExtraParams);
+                    break;
+                case "rptDiarioTesoreria":
+                    detalle = new rptDiarioTesoreria(Parametros.Seleccion.Split('|'), session, 0);
+                    break;
+                case "rptRelacionesAnaliticas":
+                    detalle = string.IsNullOrEmpty(Parametros.ExtraParams) ? new rptRelacionesAnaliticas() : new rptRelacionesAnaliticas(Parametros.ExtraParams);
+                    break;
+                case "BitacoraCancelacion":
+                    detalle = new rptBitacoraCancelacion(int.Parse(Parametros.ExtraParams));
+                    break;
+                case "ActividadesCRM":
+                    detalle = new rptActividadesCRM();
+                    break;
+                case "ContraRecibo":
+                    detalle = new rptContraRecibo();
+                    break;
+                case "ResumenVentasVendedor":
+                    detalle = new rptResumenVentasVendedor();
+                    break;
+                case "VerificadorComprobanteSurtidoTraspaso":
+                    detalle = new rptVerificadorComprobanteSurtidoTraspaso();
+                    break;
+                case "ArticuloSinListaDePrecio":
+                    detalle = new rptArticuloSinListaDePrecio(Parametros.ExtraParams);
+                    break;
+                case "ListaDePrecioPublico":
+                    detalle = new rptListaDePrecioPublico(Parametros.ExtraParams);
+                    break;
+                case "TotalesMensualesEllos":
+                    detalle = new rptTotalesMensualesEllos(Parametros.ExtraParams);
+                    break;
+                case "LicenciasTablero":
+                    detalle = new rptLicenciasTablero(nombreEmpresa, Parametros.Entidad);
+                    break;
+                case "PlacasTablero":
+                    detalle = new rptPlacasTablero(nombreEmpresa, Parametros.Entidad);
+                    break;
+                case "SegurosTablero":
+                    detalle = new rptSegurosTablero(nombreEmpresa, Parametros.Entidad);
+                    break;
+                case "ServicioVehiculoTablero":
+                    detalle = new rptServicioVehiculoTablero(nombreEmpresa, Parametros.Entidad);
+                    break;
+                case "TarjetaCirculacionTablero":
+                    detalle = new rptTarjetaCirculacionTablero(nombreEmpresa, Parametros.Entidad);
+                    break;
+                default:
+                    return null;
+            }
+            detalle.DataSource = lista;
+
+            var master = new rptMasterPage(session, Parametros.OcultarEncabezados, hasPermission, false, false, Parametros.ImprimirFechaHora, Parametros.OcultarEncabezadosPrimerHoja, Parametros.OcultarNumeroPaginas);
+            master.Parameters.Add(new Parameter { Key = "idEmpresa", Value = sm.idEmpresa == null ? "" : sm.idEmpresa.ToString() });
+            master.Parameters.Add(new Parameter { Key = "NombreReporte", Value = Parametros.Titulo });
+            master.Parameters.Add(new Parameter { Key = "Rango", Value = Parametros.Rango });
+            master.Parameters.Add(new Parameter { Key = "NombreEmpresa", Value = Parametros.NombreEmpresa });
+            master.subReportMaster.Report = detalle;
+            return master;
+        }
+    }
+}
