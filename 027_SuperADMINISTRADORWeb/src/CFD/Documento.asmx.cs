@@ -714,7 +714,7 @@ namespace SuperADMINISTRADOR.Web.CFD
 					#region Consulta el número de folio, serie y año de Aprobación en DBA_ImpresoDigital
 					// Rejects a duplicate before anything is generated. If a document with the
 					// same RFC, folio, approval and series already exists, the request stops here.
-					this.cfd = com.ConsultarCFD(strEmiRfc, strFolio, iNoAprobacion, strSerie, iAnoAprobacion, VelleLio.CFD.Documentos.EstatusDoc.Cancelado, VelleLio.CFD.Core.TipoComprobante.Nada);
+					this.cfd = com.ConsultarCFD(strEmiRfc, strFolio, iNoAprobacion, strSerie, iAnoAprobacion, VelleLio.CFD.Documentos.EstatusDoc.Cancelado, VelleLio.CFD.Core.TipoComprobante.Ninguno);
 					if (this.cfd != null)
 					{
 						throw new VelleLio.Base.Excepciones.VelleLioException("El CFD ya se registró anteriormente.");
@@ -1675,9 +1675,9 @@ namespace SuperADMINISTRADOR.Web.CFD
                                     TaxCategory = "RETENIDO"
                                 });
                             }
-                            cAddendaWellario.TotalAllowanceCharge = new VelleLio.CFD.Core.Addendas.Wellario.TotalAllowanceCharge()
+                            cAddendaWellario.TotalAllowanceCharge = new VelleLio.CFD.Core.Complementos.Detallista.TotalAllowanceCharge()
                             {
-                                AllowanceOrChargueType = "ALLOWANCE",
+                                AllowanceOrChargeType = "ALLOWANCE",
                                 SpecialServicesType = "AJ",
                                 Amount = "0"
                             };

@@ -14,6 +14,7 @@ using VelleLio.CFD.Core;
 using VelleLio.CFD;
 using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
@@ -410,7 +411,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosCFD iobj = (IServiciosCFD)ctx.GetObject("ServiciosCFD");
             // Only the ids filter is meaningful here. The other arguments are the neutral values
             // for each criterion.
-            var comprobantes = iobj.ObtenerComprobantes("-1","",null,null,TipoComprobante.ninguno,"",0,"", "", "", "", false, EstatusDoc.tipo_0,0,0,0,0,0,0,TipoCFD.ninguno,false,0, ids, "", "", false, "");
+            var comprobantes = iobj.ObtenerComprobantes("-1","",null,null,TipoComprobante.Ninguno,"",0,"", "", "", "", false, EstatusDoc.Todos,0,0,0,0,0,0,TipoCFD.Ninguno,false,0, ids, "", "", false, "");
             var parametros = new ParametrosReporteDTO();
             var titulo = "";
             // false means zero-rate invoices lose their IVA base, as for non-payroll documents.

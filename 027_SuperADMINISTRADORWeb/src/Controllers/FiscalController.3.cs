@@ -13,8 +13,8 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using Data = VelleLio.Base.Data;
-using Web = VelleLio.Base.Web;
 using Sec = VelleLio.Base.Security;
+using VelleLio.Base.Sockets;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -78,9 +78,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IList<Comprobante> comprobantes = new List<Comprobante>();
             long total = 0;
             TipoComprobante tipo;
-            if (!string.IsNullOrEmpty(tipoComprobante)) tipo = (TipoComprobante)Enum.Parse(typeof(TipoComprobante), tipoComprobante); else tipo = TipoComprobante.Cualquiera;
+            if (!string.IsNullOrEmpty(tipoComprobante)) tipo = (TipoComprobante)Enum.Parse(typeof(TipoComprobante), tipoComprobante); else tipo = TipoComprobante.Ninguno;
             EstatusDoc estatus;
-            if (!string.IsNullOrEmpty(estatusDocumento)) estatus = (EstatusDoc)Enum.Parse(typeof(EstatusDoc), estatusDocumento); else estatus = EstatusDoc.Cualquiera;
+            if (!string.IsNullOrEmpty(estatusDocumento)) estatus = (EstatusDoc)Enum.Parse(typeof(EstatusDoc), estatusDocumento); else estatus = EstatusDoc.NoAplica;
             VelleLio.Infraestructure.Core.EnumTipoBusquedaComprobante tipoBus;
             if (!string.IsNullOrEmpty(tipoBusqueda)) tipoBus = (VelleLio.Infraestructure.Core.EnumTipoBusquedaComprobante)Enum.Parse(typeof(VelleLio.Infraestructure.Core.EnumTipoBusquedaComprobante), tipoBusqueda); else tipoBus = VelleLio.Infraestructure.Core.EnumTipoBusquedaComprobante.Recibido_Cancelado;
 

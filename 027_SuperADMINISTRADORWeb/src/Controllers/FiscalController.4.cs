@@ -45,7 +45,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosCFD serviciosCFD = (IServiciosCFD)ctx.GetObject("ServiciosCFD");
 
             var comprobantes = serviciosCFD.ObtenerComprobantes("-1", "", null, null, 0, "", 0, "", "", "", "", false,
-                                                                EstatusDoc.Todas, 0, 0, 0, 0, 0, 0,
+                                                                EstatusDoc.Todos, 0, 0, 0, 0, 0, 0,
                                                                 TipoCFD.CFD, false, 0, ids, "", "",
                                                                 false, "");
 
@@ -208,7 +208,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IList<Comprobante> listaComprobantes = new List<Comprobante>();
 
             listaComprobantes = serviciosCFD.ObtenerComprobantes("-1", "", null, null, 0, "", 0, "", "", "", "", true,
-                                                                 EstatusDoc.Todas, 0, 0, 0, 0, 0, 0,
+                                                                 EstatusDoc.Todos, 0, 0, 0, 0, 0, 0,
                                                                  TipoCFD.CFD, false, 0, ids, "", "", false, "");
 
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(listaComprobantes, string.Empty));
@@ -227,7 +227,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 if(!string.IsNullOrEmpty(uuid))
                 {
-                    comprobante = serviciosCFD.ObtenerComprobantes("-1", "", null, null, 0, "", 0, "", "", "", "", false,EstatusDoc.Todas, 
+                    comprobante = serviciosCFD.ObtenerComprobantes("-1", "", null, null, 0, "", 0, "", "", "", "", false,EstatusDoc.Todos, 
                                                                     0, 0, 0, 0, 0, 
                                                                     0, TipoCFD.CFD, false, 0, "", 
                                                                     uuid, "", false, "");

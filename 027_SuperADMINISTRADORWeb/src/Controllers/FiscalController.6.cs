@@ -212,7 +212,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             CfdiEstadoSAT resultado = null;
             try
             {
-                var comprobante = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.NA, "", 0, "", "", "", "", true, VelleLio.CFD.Documentos.EstatusDoc.NA, 0, 0, 0, 0, 0, 0, VelleLio.CFD.Documentos.TipoCFD.NA, false, 0, "", uuid).FirstOrDefault();
+                var comprobante = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.Ninguno, "", 0, "", "", "", "", true, VelleLio.CFD.Documentos.EstatusDoc.NoAplica, 0, 0, 0, 0, 0, 0, VelleLio.CFD.Documentos.TipoCFD.NoAplica, false, 0, "", uuid).FirstOrDefault();
                 Venta venta=null;
                 if (comprobante == null && esCFDI)
                     throw new Exception("No se encontró el Comprobante en la tabla tblCfd");

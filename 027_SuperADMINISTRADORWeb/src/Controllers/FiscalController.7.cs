@@ -84,7 +84,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
             CfdiEstadoSAT infoSAT = null;
 
-            Comprobante cfd = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.TODOS, "", 0, "", "", "", "", true, EstatusDoc.ACTIVOS, 0, 0, 0, 0, 0, 0,TipoCFD.TODOS, false, 0, "", uuid).FirstOrDefault();
+            Comprobante cfd = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.Todos, "", 0, "", "", "", "", true, EstatusDoc.Vigente, 0, 0, 0, 0, 0, 0,TipoCFD.Ninguno, false, 0, "", uuid).FirstOrDefault();
 
             try
             {
@@ -130,7 +130,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             IServiciosCFD serviciosCfd = serviciosCFD;
 
-            var comprobantes = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.TODOS, "", 0, "", "", "", "", false, EstatusDoc.ACTIVOS, 0, 0, 0, 0, 0, 0, TipoCFD.TODOS, false, 0, ids);
+            var comprobantes = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.Todos, "", 0, "", "", "", "", false, EstatusDoc.Vigente, 0, 0, 0, 0, 0, 0, TipoCFD.Ninguno, false, 0, ids);
 
             IList<Comprobante> comprobantesNoEncontrados = new List<Comprobante>();
             IList<CfdiCancelado> cfdiCancelados = new List<CfdiCancelado>();
@@ -227,7 +227,7 @@ public ActionResult ImprimirComprobantesSL(string ids, string tipoBusqueda, Stri
             
             if (ids2.Length == 1)
             {
-                comprobante = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.TODOS, "", 0, "", "", "", "", (TipoComprobanteSelect == EnumTipoBusquedaComprobante.EMITIDOS), EstatusDoc.ACTIVOS, 0, 0, long.Parse(ids2[0]), 0, 0, 0, TipoCFD.TODOS, false, 0, "", "", "", esNomina).FirstOrDefault();
+                comprobante = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.Todos, "", 0, "", "", "", "", (TipoComprobanteSelect == EnumTipoBusquedaComprobante.Emitido), EstatusDoc.Vigente, 0, 0, long.Parse(ids2[0]), 0, 0, 0, TipoCFD.Ninguno, false, 0, "", "", "", esNomina).FirstOrDefault();
 
                 if (pantalla == "AsignacionXML") {
         
@@ -386,7 +386,7 @@ public ActionResult ImprimirComprobantesSL(string ids, string tipoBusqueda, Stri
 
                 if (ids2.Length == 1 && !String.IsNullOrEmpty(razon))
                 {
-                    var compleRazon = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.TODOS, "", 0, "", "", "", "", true, EstatusDoc.ACTIVOS, 0, 0, long.Parse(ids), 0, 0, 0, TipoCFD.TODOS, false, 0, "", "", "", false).FirstOrDefault();
+                    var compleRazon = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.Todos, "", 0, "", "", "", "", true, EstatusDoc.Vigente, 0, 0, long.Parse(ids), 0, 0, 0, TipoCFD.Ninguno, false, 0, "", "", "", false).FirstOrDefault();
                     if (compleRazon.IdDocumento > 0)
                     {
                         try
@@ -499,7 +499,7 @@ public ActionResult ImprimirComprobantesSL(string ids, string tipoBusqueda, Stri
 
             string[] ids2 = ids.Split(new char[] { '|' });
             var rutasZip = "";
-            if (TipoComprobanteSelect == EnumTipoBusquedaComprobante.RECIBIDOS)
+            if (TipoComprobanteSelect == EnumTipoBusquedaComprobante.Recibido)
             {
                 rutasZip = serviciosCFD.ObtenerDocumentosCompletos(ids2, TipoComprobanteSelect, EnumTipoArchivo.PDF, "", NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase));
             }

@@ -300,7 +300,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         "",
                         "", 
                         false,
-                        EstatusDoc.PorReemplazar,
+                        EstatusDoc.Rechazado,
                         0,
                         0, 0, 0, 0, 0, 0, false, 0, "", "", "", false, "");
 

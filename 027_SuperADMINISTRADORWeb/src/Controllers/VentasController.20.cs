@@ -250,7 +250,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             IApplicationContext ctx = ContextRegistry.GetContext();
             IServiciosCFD srv = (IServiciosCFD)ctx.GetObject("ServiciosCFD");
-            Comprobante comprobante = srv.ObtenerComprobantes("-1", "", null, null, TipoComprobante.ING, "", 0, "", "", "", "", true, EstatusDoc.Todos, 0, 0, 0, 0, 0, idComprobante, TipoCFD.FACTURABLE, false, 0, "", "", "", false).FirstOrDefault();
+            Comprobante comprobante = srv.ObtenerComprobantes("-1", "", null, null, TipoComprobante.ingreso, "", 0, "", "", "", "", true, EstatusDoc.Todos, 0, 0, 0, 0, 0, idComprobante, TipoCFD.SoloFacturas, false, 0, "", "", "", false).FirstOrDefault();
 
             if (comprobante != null)
             {

@@ -104,7 +104,7 @@ namespace SuperADMINISTRADOR.Web.Models
             // cambiar en capturaPoliza status a generado si tiene una poliza contable.
             if (chequeMod.Poliza != null)
             {
-                chequeMod.Poliza.Estado = enumEstadoPoliza.GENERADA;
+                chequeMod.Poliza.Estado = enumEstadoPoliza.PolizaGenerada;
 
                 _serviciosDB.ExecuteNonQuery("update tblCapturasPoliza set estado = 1 where id = " + chequeMod.Poliza.Id, transaction);
             }

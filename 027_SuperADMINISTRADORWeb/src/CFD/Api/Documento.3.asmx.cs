@@ -10,6 +10,8 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using VelleLio.Base.Utils;
 using VelleLio.CFD;
+using SuperADMINISTRADOR.Core;
+using ArticuloServicioImportacion = SuperADMINISTRADOR.Core.ArticuloServicioImportacion;
 using System.Web.Hosting;
 using System.Data;
 

@@ -1511,9 +1511,9 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                             });
                         }
 
-                        requestForPayment.TotalAllowanceCharge = new TotalAllowanceCharge
+                        requestForPayment.TotalAllowanceCharge = new VelleLio.CFD.Core.Complementos.Detallista.TotalAllowanceCharge
                         {
-                            AllowanceOrChargueType = "ALLOWANCE",
+                            AllowanceOrChargeType = "ALLOWANCE",
                             SpecialServicesType = "AJ",
                             Amount = "0"
                         };
@@ -2048,7 +2048,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                 bool horaFormato24Horas = false;
                 try
                 {
-                    ConfiguracionGlobal config2 = servConfg.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, "DiversosVentasImprimir24HorasInterfaz", iEmp, iSuc);
+                    ConfiguracionGlobal config2 = servConfg.ObtenerDiversos(new string[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosVentasImprimir24HorasInterfaz", iEmp, iSuc });
                     horaFormato24Horas = config2 != null ? (bool.Parse(config2.Valor)) : false;
                 }
                 catch
@@ -2153,12 +2153,12 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                         // The branch id is read from the HTTP session. Calling this without a
                         // session value for idSucursal throws here, after the document has already
                         // been stored.
-                        servVenta.GenerarEsquema70Razonado(strRutaRpx, strRutaAlmacen, adp.ToString(), strLogotipoRpx, out rf7, out path, 1, cadenaAddenda, strRazonesFactura, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty, null, idEmpresa, int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString()), cfd.Id, String.Empty, String.Empty, 0, 0, horaFormato24Horas, false, false, null, cfd, null, "", "", 0, null, "", null, false, null, "", 0, true, false, "", false, false, false, "", "", "", false, "", false, "", "", "", "", "", false);
+                        servVenta.GenerarEsquema70Razonado(strRutaRpx, strRutaAlmacen, adp.ToString(), strLogotipoRpx, ref rf7, ref path, 1, cadenaAddenda, strRazonesFactura, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty, null, idEmpresa, int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString()), cfd.Id, String.Empty, String.Empty, 0, 0, horaFormato24Horas, false, false, null, cfd, null, "", "", 0, null, "", null, false, null, "", 0, true, false, "", false, false, false, "", "", "", false, "", false, "", "", "", "", "", false);
                         strRazonesFactura = pathSettings.RutaDoctosEmitidos.Replace("\\", "/") + path.Replace("\\", "/") + rf7 + ".pdf";
                     }
                     else
                     {
-                        servVenta.GenerarEsquema60Razonado(strRutaRpx, strRutaAlmacen, adp.ToString(), strLogotipoRpx, out rf7, out path, 1, cadenaAddenda, strRazonesFactura, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty, null, idEmpresa, int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString()), cfd.Id, String.Empty, String.Empty, 0, 0, false, "", horaFormato24Horas, false, "", "", 0, null, null, false);
+                        servVenta.GenerarEsquema60Razonado(strRutaRpx, strRutaAlmacen, adp.ToString(), strLogotipoRpx, ref rf7, ref path, 1, cadenaAddenda, strRazonesFactura, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty, null, idEmpresa, int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString()), cfd.Id, String.Empty, String.Empty, 0, 0, false, "", horaFormato24Horas, false, "", "", 0, null, null, false);
                         strRazonesFactura = pathSettings.RutaDoctosEmitidos.Replace("\\", "/") + path.Replace("\\", "/") + rf7 + ".pdf";
                     }
                 }

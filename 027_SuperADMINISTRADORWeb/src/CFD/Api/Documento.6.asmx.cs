@@ -186,7 +186,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
             // Only invoices in Certificado status are found, so an invoice that is already
             // cancelled or not yet certified ends in the exception below.
             cfd = serCFD.ConsultarCFD(strEmiRfc, strFolio, iNoAprobacion, strSerie, iAnoAprobacion,
-                VelleLio.CFD.Documentos.EstatusDoc.Certificado, (VelleLio.CFD.Core.TipoComprobante)iTipo);
+                VelleLio.CFD.Documentos.EstatusDoc.Vigente, (VelleLio.CFD.Core.TipoComprobante)iTipo);
 
             if (cfd == null) { throw new VelleLioException("El CFD a cancelar no existe o hubo un problema con los parámetros: \nEmisor: " + strEmiRfc + "\nFolio: " + strSerie + strFolio + "\nNo. de Aprobación SAT: " + iNoAprobacion + "\nAño de Aprobación SAT: " + iAnoAprobacion + "\n"); }
 
@@ -316,7 +316,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                     // The company and branch ids come from the HTTP session. Without those session
                     // keys, this line throws after the invoice has already been cancelled.
                     servVenta.GenerarEsquema70Razonado(strRutaRpx, strRutaAlmacen, sAddenda, strLogotipoRpx,
-                                    out nomarchivopdf, out strLocationFile, 1, cfd.ArchivoXML, strRazonesFactura, "", "", "", "", "", Convert.ToDateTime(dtFechaCancelacion), int.Parse(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString()), cfd.Id, "", "", 0, 0, false, false, false, null, cfd);
+                                    ref nomarchivopdf, ref strLocationFile, 1, cfd.ArchivoXML, strRazonesFactura, "", "", "", "", "", Convert.ToDateTime(dtFechaCancelacion), int.Parse(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString()), cfd.Id, "", "", 0, 0, false, false, false, null, cfd);
                     // Backslashes are turned into forward slashes so the result can be used as a
                     // URL path, for example "Docs\A\" + "x" becomes "Docs/A/x.pdf".
                     strRazonesFactura = this.pathSettings.RutaDoctosEmitidos.Replace("\\", "/") + strLocationFile.Replace("\\", "/") + nomarchivopdf + ".pdf";
@@ -324,7 +324,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api
                 else
                 {
                     servVenta.GenerarEsquema60Razonado(strRutaRpx, strRutaAlmacen, sAddenda, strLogotipoRpx,
-                                out nomarchivopdf, out strLocationFile, 1, cfd.ArchivoXML, strRazonesFactura, "", "", "", "", "", Convert.ToDateTime(dtFechaCancelacion), int.Parse(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString()), cfd.Id, "", "", 0, 0, false, "", false, false, "", "");
+                                ref nomarchivopdf, ref strLocationFile, 1, cfd.ArchivoXML, strRazonesFactura, "", "", "", "", "", Convert.ToDateTime(dtFechaCancelacion), int.Parse(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString()), cfd.Id, "", "", 0, 0, false, "", false, false, "", "");
                     strRazonesFactura = this.pathSettings.RutaDoctosEmitidos.Replace("\\", "/") + strLocationFile.Replace("\\", "/") + nomarchivopdf + ".pdf";
                 }
             }
