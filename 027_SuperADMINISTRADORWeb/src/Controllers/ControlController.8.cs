@@ -206,7 +206,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     if (((String[])props)[i].Equals("Id"))
                     { 
                         if (!String.IsNullOrEmpty(values.GetValue(i).ToString()))
-                        objeto = EjecutarMetodoServicio(entidad, "FindById", values.GetValue(i).Parse(objeto.GetType().GetProperty(((String[])props)[i]).PropertyType));
+                        objeto = EjecutarMetodoServicio(entidad, "FindById", values[i].Parse(objeto.GetType().GetProperty(((String[])props)[i]).PropertyType));
                     }
                     if (objeto == null)
                     {
@@ -215,7 +215,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                     if (objeto.GetType().GetProperty(((String[])props)[i]) != null)
                     {
-                        objeto.GetType().GetProperty(((String[])props)[i]).SetValue(objeto, (values.GetValue(i)).Parse(objeto.GetType().GetProperty(((String[])props)[i]).PropertyType), null);
+                        objeto.GetType().GetProperty(((String[])props)[i]).SetValue(objeto, (values[i]).Parse(objeto.GetType().GetProperty(((String[])props)[i]).PropertyType), null);
                     }
                 }
                 if (!String.IsNullOrEmpty(filtro))
@@ -342,8 +342,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 case 1:     // Lineas
                     IServiciosLinea srvLinea = (IServiciosLinea)contextoGeneral.GetObject("ServiciosLinea");
-                    itemNivel.Tipo = enumTipoNivel.Lineas;
-                    itemNivel.Id = (int)enumTipoNivel.Lineas;
+                    itemNivel.Tipo = enumTipoNivel.Linea;
+                    itemNivel.Id = (int)enumTipoNivel.Linea;
                     itemNivel.Nombre = "Líneas";
                     itemNivel.Detalle = srvLinea.ObtenerItemsNivel();
 
@@ -386,7 +386,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                 case 98:     // Asiento Contable Poliza
                     IServiciosAsientoContablePoliza srvAsientoContablePoliza = (IServiciosAsientoContablePoliza)contextoGeneral.GetObject("ServiciosAsientoContablePoliza");
-                    itemNivel.Tipo = enumTipoNivel.AsientosContables;
+                    itemNivel.Tipo = enumTipoNivel.AsientoContablePoliza;
                     itemNivel.Id = idPolizaGenerar;
                     itemNivel.IdEmpresa = 0;
                     itemNivel.IdSucursal = 0;
@@ -396,7 +396,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     break;
                 case 99:     // Poliza Generar
                     IServiciosPolizaGenerar srvPolizaGenerar = (IServiciosPolizaGenerar)contextoGeneral.GetObject("ServiciosPolizaGenerar");
-                    itemNivel.Tipo = enumTipoNivel.Polizas;
+                    itemNivel.Tipo = enumTipoNivel.PolizaGenerar;
                     itemNivel.Id = 999;
                     itemNivel.IdEmpresa = 0;
                     itemNivel.IdSucursal = 0;
@@ -406,8 +406,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     break;
                 case 9:     // Polizas Lineas
                     IServiciosLineaComision srvLineaComision = (IServiciosLineaComision)contextoGeneral.GetObject("ServiciosLineaComision");
-                    itemNivel.Tipo = enumTipoNivel.LineasComision;
-                    itemNivel.Id = (int)enumTipoNivel.LineasComision;
+                    itemNivel.Tipo = enumTipoNivel.LineaComision;
+                    itemNivel.Id = (int)enumTipoNivel.LineaComision;
                     itemNivel.Nombre = "Líneas de Comisiones";
                     itemNivel.Detalle = srvLineaComision.ObtenerItemsNivel();
 

@@ -365,7 +365,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var list = servCxC.ObtenerMovimientosCxcVerificador(fechaIni, fechaFin, StringHql2.ToString(), //// HQLMovimientosCxc
                                                                     StringHqlMovimiento.ToString(), esAsc,
                                                                     bool.Parse(parametros.GetValue(15).ToString()),
-                                                                    parametros.GetValue(4).ToString(), campofiltroPadres: campofiltro);
+                                                                    parametros.GetValue(4).ToString(), whereL: campofiltro);
             ////Acumulados
             if (esStat)
             {

@@ -46,7 +46,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     var itd = (int) serviciosBaseDatos.ExecuteScalar(sm.cadenaConexion, 
                         "select td.clave from tblDocumentosVentasEmitidos v with(nolock) inner join tblTiposComprobantesVentas tcv with(nolock) on tcv.id = v.idDocumentoVenta inner join tblTiposDocumentos td with(nolock) on td.id = tcv.idComprobanteTipo where v.id = "+v.ComprobanteId);
                     serviciosVenta.ActualizarEntregas(v.ComprobanteId, itd);
-                    var venta = serviciosVenta.ObtenerVentaPorIdPantalla(cargaEntrega.ComprobanteId, sm.cadenaConexion.ToString(), all: false);
+                    var venta = serviciosVenta.ObtenerVentaPorIdPantalla(cargaEntrega.ComprobanteId, sm.cadenaConexion.ToString(), false);
                     var ventaGenerada = (Venta)JsonManager.ConvertJsonToObject(typeof (Venta),
                         JsonManager.ConvertObjectToJSON(venta));
                     ventaGenerada.Id = 0;
@@ -316,13 +316,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var ced = JsonManager.ConvertJsonToObject(typeof(CargaEntrega), EncryptionHelper.Base64Decode(strCargaEntrega)) as CargaEntrega;
             try
             {
-                var venta = sVenta.ObtenerVentaPorIdPantalla(ced.ComprobanteId, sm.cadenaConexion.ToString(), all: false);
+                var venta = sVenta.ObtenerVentaPorIdPantalla(ced.ComprobanteId, sm.cadenaConexion.ToString(), false);
                 if (venta == null)
                 {
                     throw new Exception("El Comprobante no existe.");
                 }
 
-                var ventaND = sVenta.ObtenerVentaPorIdPantalla(tipoDeComprobante == 30 ? venta.Id:venta.IdFacturaRemisionada == 0 ? venta.Id : venta.IdFacturaRemisionada, sm.cadenaConexion.ToString(), all: false);
+                var ventaND = sVenta.ObtenerVentaPorIdPantalla(tipoDeComprobante == 30 ? venta.Id:venta.IdFacturaRemisionada == 0 ? venta.Id : venta.IdFacturaRemisionada, sm.cadenaConexion.ToString(), false);
                 if (ventaND == null)
                 {
                     throw new Exception("El Comprobante no existe.");
