@@ -40,16 +40,6 @@ namespace SuperADMINISTRADOR.Tests.Services
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);
-            // The chart-of-accounts' company that the accounts' HQL reads (EmpresaDTO.CodigoCatalogoEmpresa), where the
-            // schema script does not create it (yet).
-            try
-            {
-                Ejecutar("alter table tblEmpresas add idCodigoCatalogoEmpresa int null");
-            }
-            catch (SqlException e) when (e.Message.Contains("already exists") || e.Message.Contains("more than once"))
-            {
-            }
-
             aplicacion = new BaseTemporal(
                 "<configuration>\n" +
                 "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +

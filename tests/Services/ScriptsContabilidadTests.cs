@@ -42,34 +42,6 @@ namespace SuperADMINISTRADOR.Tests.Services
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);
-            // Columns and tables the year's balances (ObtenerSaldosAnuales.sql) read where the schema script does not create
-            // them (yet).
-            foreach (string sql in new[]
-            {
-                "alter table tblCuentasContables add cuentaSubCuenta int null",
-                "alter table tblCuentasContables add esVenta bit null",
-                "alter table tblCuentasContables add esActivoFijo bit null",
-                "alter table tblCuentasContables add noPasarSaldo bit null",
-                "alter table tblCuentasContables add noMostrarContabilidadElectronica bit null",
-                "alter table tblCuentasContables add balanceResultados int null",
-                "alter table tblCuentasContables add ordenRubro int null",
-                "alter table tblCentrosCostos add centroNivel1 int null, centroNivel2 int null, centroNivel3 int null, centroNivel4 int null, centroNivel5 int null, centroNivel6 int null, centroNivel7 int null, centroNivel8 int null, centroNivel9 int null",
-                "create table tblRubrosTotales (id int identity(1,1) not null primary key, clave int not null, nombre varchar(250) null, usarSaldoAlMomento bit null, aplicaResultadoEjercicio bit null, balanceResultados int null)",
-                "create table tblSubrubrosSubtotales (id int identity(1,1) not null primary key, clave int not null, nombre varchar(250) null, usarSaldoAlMomento bit null, aplicaResultadoEjercicio bit null, idRubroTotal int null)",
-                "create table tblPresupuestosContabilidad (id int identity(1,1) not null primary key, idEmpresa int not null, idSucursal int null, anio int not null)",
-                "create table tblPresupuestosContabilidadDetalle (id int identity(1,1) not null primary key, idPresupuestoContabilidad int not null, idCuentaContable int not null, idCentroCosto int null, mes int not null, importe decimal(18,2) not null default 0, importeReclasificado decimal(18,2) null)",
-                "create table tblSubsubrubros (id int identity(1,1) not null primary key, clave int not null, nombre varchar(250) null, usarSaldoAlMomento bit null, aplicaResultadoEjercicio bit null, idSubrubroSubtotal int null)",
-            })
-            {
-                try
-                {
-                    Ejecutar(sql);
-                }
-                catch (SqlException e) when (e.Message.Contains("already exists") || e.Message.Contains("more than once"))
-                {
-                }
-            }
-
             aplicacion = new BaseTemporal(
                 "<configuration>\n" +
                 "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +

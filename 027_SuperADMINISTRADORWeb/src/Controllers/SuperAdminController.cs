@@ -43,12 +43,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         /// </summary>
         protected string CadenaDeCeros(int numCeros)
         {
-            string cadena = "";
-            for (int i = 0; i < numCeros; i++)
-            {
-                cadena = cadena + "0";
-            }
-            return cadena;
+            return new string('0', numCeros);
         }
     }
 }
