@@ -169,7 +169,9 @@ namespace SuperADMINISTRADOR.Core
         Mostrador = 10,
         Directorio = 11,
         ParAltaVentaDia = 12,
-        ParAltaVentaMes = 13
+        ParAltaVentaMes = 13,
+        /// <summary>By branch only: subrptAnalisisVentaDia2 hides its group header, footer and branch line for it.</summary>
+        Sucursal = 14
     }
 
     public enum enumTipoSaldoLotes

@@ -143,7 +143,11 @@ namespace SuperADMINISTRADOR.Core
         /// </summary>
         ComisionPendiente = Local,
         ComisionForanea = Foranea,
-        VentaSinComisiones = CargasAdicionales
+        VentaSinComisiones = CargasAdicionales,
+        /// <summary>The two variants of the foreign-destination report (rptComisionesVentasEntregadasForaneas) that it
+        /// totals apart: without the serial of the stock sheets, and only the foreign destinations.</summary>
+        SinSerialHojasStock = 4,
+        SoloDestinosForaneos = 5
     }
 
     public enum enumTipoExistenciaCantidadImporte

@@ -118,5 +118,12 @@ namespace SuperADMINISTRADOR.Core
              get { return _cuentaSubCuenta; }
              set { _cuentaSubCuenta = value; }
          }
+
+         /// <summary>
+         /// The name of the account that an account item stands for (the import of a saved balance or income
+         /// statement layout finds the company's account by this name).
+         /// </summary>
+         [DataMember()]
+         public string CuentaContable { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using Ar = VelleLio.Infraestructure;
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace SuperADMINISTRADOR.Core
@@ -80,5 +81,15 @@ namespace SuperADMINISTRADOR.Core
             get { return _cuentaContable; }
             set { _cuentaContable = value; }
         }
+
+        /// <summary>
+        /// The account type whose accounts this line takes (the inflation adjustment report filters the analytic
+        /// relations by it) and the ids of the further account types it also takes.
+        /// </summary>
+        [DataMember]
+        public TipoCuentaContable TipoCuenta { get; set; }
+
+        [DataMember]
+        public List<int> IdTiposCuentasMultiples { get; set; }
     }
 }

@@ -34,7 +34,14 @@ namespace SuperADMINISTRADOR.Core
             set { _nombre = value; }
         }
 
-
+        /// <summary>
+        /// The movement keys (Clave) of an accounting-entry rule: 1 a charge (as
+        /// ServiciosAsientoContablePoliza reads them: 1 Cargo, 2 Abono, 3 Comentario).
+        /// </summary>
+        public enum Enum
+        {
+            Cargo = 1
+        }
     }
 
 

@@ -2235,6 +2235,12 @@ namespace SuperADMINISTRADOR.Core {
         }
 
         /// <summary>
+        /// For an advance listed by the sales monitor: true once it has been applied (related) to an
+        /// invoice. Not stored with the sale.
+        /// </summary>
+        public bool EsRelacionable { get; set; }
+
+        /// <summary>
         /// Bool que indica si el comprobante se pagó dentro de un CDF
         /// </summary>
         [DataMember]

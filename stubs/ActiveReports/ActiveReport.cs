@@ -139,6 +139,11 @@ namespace DataDynamics.ActiveReports
         public bool MasterReport { get; set; }
         public bool ShowParameterUI { get; set; }
         public string Name { get; set; }
+        /// <summary>The culture that the text boxes format their values with, where they name none.</summary>
+        public System.Globalization.CultureInfo Culture { get; set; }
+        /// <summary>The image printed under each page's content. Kept only: the PDF/XLS/RTF writers of this
+        /// stand-in print texts and lines, no images.</summary>
+        public Image Watermark { get; set; }
         /// <summary>The report whose SubReport runs this one.</summary>
         public ActiveReport ParentReport { get; internal set; }
         internal string Script { get; set; }

@@ -173,12 +173,13 @@ namespace DataDynamics.ActiveReports
         private string Formatear(object value)
         {
             if (value == null || value == DBNull.Value) return "";
+            var culture = Culture ?? (Parent != null && Parent.Report != null ? Parent.Report.Culture : null);
             if (!string.IsNullOrEmpty(OutputFormat))
             {
                 var f = value as IFormattable;
-                if (f != null && !(value is string)) return f.ToString(OutputFormat, Culture);
+                if (f != null && !(value is string)) return f.ToString(OutputFormat, culture);
             }
-            return Convert.ToString(value);
+            return Convert.ToString(value, culture);
         }
 
         internal void Bind(object value) { Value = value; }
@@ -215,14 +216,20 @@ namespace DataDynamics.ActiveReports
         internal override string PrintedText() { return Rtf.PlainText(_text); }
     }
 
-    /// <summary>Prints page number, page count or run date through its FormatString.</summary>
+    /// <summary>Prints page number, page count or run date through its FormatString. With SummaryRunning Group
+    /// and SummaryGroup naming a group header, the pages are numbered and counted within each group.</summary>
     public class ReportInfo : TextControl
     {
         public string FormatString { get; set; }
+        public string SummaryGroup { get; set; }
+        public SummaryRunning SummaryRunning { get; set; }
         internal int PageNumber;
-        internal override string PrintedText()
+        internal override string PrintedText() { return Formatted(PageNumber.ToString()); }
+
+        /// <summary>The FormatString with the run date and the given page number.</summary>
+        internal string Formatted(string pageNumber)
         {
-            return (FormatString ?? "{PageNumber}").Replace("{PageNumber}", PageNumber.ToString())
+            return (FormatString ?? "{PageNumber}").Replace("{PageNumber}", pageNumber)
                 .Replace("{RunDateTime}", DateTime.Now.ToString());
         }
     }

@@ -37,6 +37,9 @@ namespace DataDynamics.ActiveReports.Document
         public Color Color = Color.Black;
         /// <summary>Set where the text is the total page count, known only once all pages are laid out.</summary>
         internal bool PageCountPlaceholder;
+        /// <summary>Set (&gt;= 0) where the text numbers pages within a group: the group's level and its first record;
+        /// "{PageNumber}" and "{PageCount}" are filled in once all pages are laid out.</summary>
+        internal int GroupLevel = -1, GroupKey;
     }
 
     public class Page

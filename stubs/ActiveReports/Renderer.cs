@@ -1,7 +1,8 @@
 // Stands in for ActiveReports (DataDynamics.ActiveReports, commercial, not served): the run of one report.
 // Reads every record of the data source (or of the FetchData event) with the Fields the events set, then
 // walks report header, groups (a group breaks where its header's DataField changes), details and footers,
-// binding controls, computing summaries and laying out sections on pages.
+// binding controls, computing summaries and laying out sections on pages. Page numbers of ReportInfo
+// controls that run per group (SummaryRunning Group, SummaryGroup) count the pages of their group.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,6 +33,8 @@ namespace DataDynamics.ActiveReports
         private readonly List<GroupHeader> _headers = new List<GroupHeader>();
         private readonly List<GroupFooter> _footers = new List<GroupFooter>();
         private int[][] _groupStart, _groupEnd;
+        // Per group level, by the group's first record: the first and last page its body printed on.
+        private int[][] _firstPage, _lastPage;
         private int _cur = -1, _pageStartRecord;
         private Page _page;
         private float _y, _top, _bottom;
@@ -77,6 +80,7 @@ namespace DataDynamics.ActiveReports
             _inBody = false;
             Print(_reportFooter);
             FinishPage();
+            if (!_sub) NumberGroupPages();
             if (!_sub) _r.EndLastPage();
             _r.RaiseReportEnd();
         }
@@ -273,6 +277,8 @@ namespace DataDynamics.ActiveReports
             int n = _headers.Count, count = _records.Count;
             _groupStart = new int[n][];
             _groupEnd = new int[n][];
+            _firstPage = new int[n][];
+            _lastPage = new int[n][];
             var keys = new string[n][];
             for (int i = 0; i < n; i++)
             {
@@ -287,6 +293,8 @@ namespace DataDynamics.ActiveReports
             {
                 _groupStart[i] = new int[count];
                 _groupEnd[i] = new int[count];
+                _firstPage[i] = new int[count];
+                _lastPage[i] = new int[count];
                 int start = 0;
                 for (int k = 0; k < count; k++)
                 {
@@ -306,6 +314,14 @@ namespace DataDynamics.ActiveReports
         {
             for (int i = 0; i <= level; i++) if (keys[i][k] != keys[i][k - 1]) return true;
             return false;
+        }
+
+        /// <summary>The level of the group header of that name, or -1.</summary>
+        private int HeaderLevel(string name)
+        {
+            if (string.IsNullOrEmpty(name)) return -1;
+            for (int i = 0; i < _headers.Count; i++) if (_headers[i].Name == name) return i;
+            return -1;
         }
 
         private int BreakLevel(int k)
@@ -528,8 +544,34 @@ namespace DataDynamics.ActiveReports
                 it.X += MarginLeft;
                 if (it.IsLine) it.X2 += MarginLeft;
                 _page.Items.Add(it);
+                if (!pageSection && !_sub && _cur >= 0) MarkGroupPages();
             }
             _y = Math.Max(maxBottom, _y);
+        }
+
+        /// <summary>Notes the current page as one of the current record's groups' pages.</summary>
+        private void MarkGroupPages()
+        {
+            for (int i = 0; i < _headers.Count; i++)
+            {
+                int g = _groupStart[i][_cur];
+                if (_firstPage[i][g] == 0) _firstPage[i][g] = _page.PageNumber;
+                _lastPage[i][g] = _page.PageNumber;
+            }
+        }
+
+        /// <summary>Fills in the page number and count within their group of the texts that number pages per group.</summary>
+        private void NumberGroupPages()
+        {
+            foreach (Page p in _r.Document.Pages)
+                foreach (var it in p.Items)
+                {
+                    if (it.GroupLevel < 0) continue;
+                    int first = _firstPage[it.GroupLevel][it.GroupKey], last = _lastPage[it.GroupLevel][it.GroupKey];
+                    if (first == 0) first = last = p.PageNumber;
+                    it.Text = it.Text.Replace("{PageNumber}", (p.PageNumber - first + 1).ToString())
+                        .Replace("{PageCount}", (Math.Max(last, p.PageNumber) - first + 1).ToString());
+                }
         }
 
         private List<PageItem> Layout(Section s, out float height)
@@ -543,6 +585,17 @@ namespace DataDynamics.ActiveReports
                 var t = c as TextControl;
                 if (t != null)
                 {
+                    var info = t as ReportInfo;
+                    int level = info != null && info.SummaryRunning == SummaryRunning.Group && !_sub && _cur >= 0 ? HeaderLevel(info.SummaryGroup) : -1;
+                    if (level >= 0)
+                    {
+                        // Numbered within its group: known once all pages are laid out.
+                        var item = TextItem(t, info.Formatted("{PageNumber}"), c.Top + grow, false);
+                        item.GroupLevel = level;
+                        item.GroupKey = _groupStart[level][_cur];
+                        items.Add(item);
+                        continue;
+                    }
                     string text = t.PrintedText();
                     if (t is ReportInfo && text.Contains("{PageCount}"))
                     {

@@ -130,8 +130,10 @@ namespace SqlServerStandIn
 
         // ---------- connection reset, transactions ----------
 
+        /// <summary>As sp_reset_connection: a pooled connection taken again loses its open transaction and its #temp tables.</summary>
         public void Reset(bool keepTransaction)
         {
+            if (Trace) Console.Error.WriteLine("RESET[" + pg.ProcessID + "] tran=" + tranCount + " keep=" + keepTransaction);
             if (tranCount > 0 && !keepTransaction) { Exec("ROLLBACK"); tranCount = 0; }
             if (tranCount == 0) Exec("DISCARD TEMP");
             noCount = false;
@@ -154,6 +156,7 @@ namespace SqlServerStandIn
 
         public void BeginTransactionFromClient(byte isolation)
         {
+            if (Trace) Console.Error.WriteLine("BEGIN[" + pg.ProcessID + "]");
             if (tranCount == 0)
             {
                 Exec("BEGIN ISOLATION LEVEL " + Isolation(isolation));
@@ -244,7 +247,7 @@ namespace SqlServerStandIn
 
         bool RunText(string sql)
         {
-            if (Trace) Console.Error.WriteLine("T-SQL> " + sql);
+            if (Trace) Console.Error.WriteLine("T-SQL[" + pg.ProcessID + "]> " + sql);
             try
             {
                 var script = Translator.Parse(sql);

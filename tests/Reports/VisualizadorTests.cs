@@ -172,6 +172,33 @@ namespace SuperADMINISTRADOR.Tests.Reports
             Assert.Contains(125.5m.ToString("#,##0.00"), textos);
         }
 
+        /// <summary>A key with no case of its own (the kits verifier of InventariosController.8, key ProductoKITVerificador,
+        /// its rows in Session["ImpresionListObject"]) is printed by the report class the key names otherwise.</summary>
+        [Fact]
+        public void VisualizadorMuestraElVerificadorDeProductosKitsPorSuClave()
+        {
+            HttpSessionStateBase sesion;
+            var controlador = Controlador(out sesion);
+            sesion["ImpresionListObject"] = new List<ProductoKITVerificador>
+            {
+                new ProductoKITVerificador { IdArticuloKit = 1, ArticuloClaveKit = "K01", ArticuloNombreKit = "DESPENSA BASICA", ArticuloClave = "A10", ArticuloNombre = "ARROZ 1KG", Cantidad = 2m, UnidadMedida = "PZA" },
+                new ProductoKITVerificador { IdArticuloKit = 1, ArticuloClaveKit = "K01", ArticuloNombreKit = "DESPENSA BASICA", ArticuloClave = "A11", ArticuloNombre = "FRIJOL 1KG", Cantidad = 3m, UnidadMedida = "PZA" },
+            };
+            sesion["ImpresionParametros"] = new ParametrosReporteDTO { Titulo = "VERIFICADOR DE KITS", TipoReporte = "true", Entidad = "ProductoKITVerificador", Hql = "", NombrePantalla = "", NumeroCeros = "", Reporte = "LISTADO PRODUCTOS KITS Y SUS COMPONENTES", ExtraParams = "" };
+
+            var vista = Assert.IsType<ViewResult>(controlador.Visualizador());
+
+            Assert.False((bool)vista.ViewData["HasError"], vista.ViewData["Error"] as string);
+            var reporte = Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]);
+            var pdf = new MemoryStream();
+            new PdfExport().Export(reporte.Document, pdf);
+            var textos = string.Join("\n", TextosPdf(pdf.ToArray()));
+            Assert.Contains("VERIFICADOR DE KITS", textos);
+            Assert.Contains("DESPENSA BASICA", textos);
+            Assert.Contains("ARROZ 1KG", textos);
+            Assert.Contains("FRIJOL 1KG", textos);
+        }
+
         /// <summary>A report key that names no report gives the view's error, not an exception.</summary>
         [Fact]
         public void VisualizadorAvisaDeUnReporteQueNoExiste()

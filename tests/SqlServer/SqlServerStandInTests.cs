@@ -252,6 +252,29 @@ END");
         }
 
         [Fact]
+        public void TempTableOfAnHqlBulkDelete_LivesOnItsConnectionFromCreateToDrop()
+        {
+            using (var c = server.Open())
+            {
+                Run(c, "IF OBJECT_ID('tblPruebaCuentas') IS NOT NULL DROP TABLE tblPruebaCuentas");
+                Run(c, "CREATE TABLE tblPruebaCuentas (idNivel int PRIMARY KEY, idEmpresa int)");
+                Run(c, "INSERT tblPruebaCuentas (idNivel, idEmpresa) VALUES (1, 1), (2, 1), (3, 2)");
+                // The statements of NHibernate's MsSql dialect for a joined-subclass HQL delete, in the request's transaction.
+                var tx = c.BeginTransaction();
+                Run(c, "create table #tblPruebaCuentas (idNivel INT not null) ", tx);
+                var ids = new SqlCommand("insert into #tblPruebaCuentas SELECT c0_.idNivel as idNivel FROM tblPruebaCuentas c0_ WHERE c0_.idEmpresa=@p0", c, tx);
+                ids.Parameters.AddWithValue("@p0", 1);
+                Assert.Equal(2, ids.ExecuteNonQuery());
+                using (var other = server.Open())
+                    Assert.Equal(DBNull.Value, new SqlCommand("SELECT OBJECT_ID('tempdb..#tblPruebaCuentas')", other).ExecuteScalar());
+                Assert.Equal(2, new SqlCommand("DELETE FROM tblPruebaCuentas WHERE (idNivel) IN (select idNivel from #tblPruebaCuentas)", c, tx).ExecuteNonQuery());
+                Run(c, "drop table #tblPruebaCuentas", tx);
+                tx.Commit();
+                Assert.Equal(3, (int)new SqlCommand("SELECT idNivel FROM tblPruebaCuentas", c).ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void UnsupportedStatement_RaisesSqlExceptionNamingIt()
         {
             using (var c = server.Open())

@@ -417,5 +417,11 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         List<AnalisisSaldoDTO> ObtenerAntiguedadSaldos(rptSaldosCxC rptParametros, string ClienteCabecera);
 
         int BuscarNumeroPorFecha(int idEmpresa, int idSucursal, int idTipoPoliza, DateTime fecha);
+
+        /// <summary>
+        /// Whether the session's company database is CALNORIA's (the receivables balance report skips
+        /// its customers-with-balance filter there).
+        /// </summary>
+        bool EsCALNORIA();
     }
 }

@@ -9,7 +9,12 @@
 -- payable and treasury movements, bank reconciliations and the DIOT; the financial-statement headings and the
 -- accounting budgets; the monthly CFD report, cash users, XML replenishment types and payment concepts, the issued
 -- sales documents; the inventory movement lines and their costing records; the physical inventory counts, their
--- audits, lots and identified articles).
+-- audits, lots and identified articles; the purchase document kinds and classes, the purchase documents issued and
+-- their lines; the treasury's payment kinds,
+-- chequebooks, cheques, their lines and branches, deposit confirmations and bank accounts; the amount kinds of the
+-- entry templates; the settings of closing receivable balances and the receivables reports; the vehicles, drivers,
+-- consignees, vehicle loads, their deliveries and exits; the files attached to sales, purchases, fixed assets and
+-- cheques; the average-interest settings and their kinds).
 -- Batches are separated by GO. Later work adds the tables of the other jobs here.
 CREATE TABLE [dbo].[tblBaseDatos] (
     [idBaseDatos] [varchar](30) NOT NULL,
@@ -232,10 +237,10 @@ CREATE TABLE [dbo].[tblCuentasContables] (
     [cuentaSubCuenta] [int] NULL,
     [esVenta] [bit] NULL,
     [esActivoFijo] [bit] NULL,
-    [noPasarSaldo] [bit] NULL,
+    [noPasarSaldo] [bit] NOT NULL DEFAULT 0,
     [noMostrarContabilidadElectronica] [bit] NULL,
     [balanceResultados] [int] NULL,
-    [ordenRubro] [int] NULL
+    [ordenRubro] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCentrosCostos] (
@@ -420,23 +425,25 @@ CREATE TABLE [dbo].[tblPolizasGenerar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
-    [visible] [bit] NULL,
-    [noTomarFacturaGlobal] [bit] NULL,
-    [considerarCargos] [bit] NULL,
+    [visible] [bit] NOT NULL DEFAULT 0,
+    [noTomarFacturaGlobal] [bit] NOT NULL DEFAULT 0,
+    [considerarCargos] [bit] NOT NULL DEFAULT 0,
     [idModulo] [int] NULL,
-    [numeroPoliza] [int] NULL,
-    [transito] [bit] NULL,
+    [numeroPoliza] [int] NOT NULL DEFAULT 0,
+    [transito] [bit] NOT NULL DEFAULT 0,
     [serie] [varchar](25) NULL,
     [conceptoGeneral] [varchar](500) NULL,
     [conceptoRenglon] [varchar](500) NULL,
     [idFormato] [int] NULL,
-    [contabilizarEmpresaSucursal] [bit] NULL,
+    [contabilizarEmpresaSucursal] [bit] NOT NULL DEFAULT 0,
     [filtroTipoComprobante] [varchar](500) NULL,
     [filtroCuentaCXC] [varchar](500) NULL,
     [filtroConceptoCXC] [varchar](500) NULL,
     [filtroMetodoCXC] [varchar](500) NULL,
     [filtroVendedor] [varchar](500) NULL,
-    [esPolizaCheque] [bit] NULL
+    [esPolizaCheque] [bit] NOT NULL DEFAULT 0,
+    [idTipoPoliza] [int] NULL,
+    [idPolizaSiguiente] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblAsientosContablePoliza] (
@@ -445,7 +452,8 @@ CREATE TABLE [dbo].[tblAsientosContablePoliza] (
     [orden] [int] NULL,
     [idTipo] [int] NULL,
     [idPolizaGenerar] [int] NOT NULL,
-    [codigoContable] [varchar](250) NULL
+    [codigoContable] [varchar](250) NULL,
+    [idTipoImporte] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCFD] (
@@ -1231,9 +1239,230 @@ CREATE TABLE [dbo].[tblConceptosPagoXml] (
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [idCliente] [int] NULL,
+    [afectaFolio] [bigint] NOT NULL DEFAULT 0,
+    [afectaSerie] [varchar](250) NULL,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [anioFacturaGlobal] [int] NOT NULL DEFAULT 0,
+    [aplicadoAnticipo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [autorizacionPagarComisiones] [bit] NOT NULL DEFAULT 0,
+    [cadenaDistanciaRuta] [varchar](max) NULL,
+    [cajasCompletas] [int] NOT NULL DEFAULT 0,
+    [cancelacionRechada] [bit] NOT NULL DEFAULT 0,
+    [comentarioRechazoCancelacionFactura] [varchar](max) NULL,
+    [comentarioTableroFacturaCancelada] [varchar](max) NULL,
+    [confirmacionNotaCreditoVacia] [bit] NOT NULL DEFAULT 0,
+    [copioTicket] [bit] NOT NULL DEFAULT 0,
+    [descuentoFinanciero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [disponibleAnticipo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [dividido] [bit] NOT NULL DEFAULT 0,
+    [documentoAfectaCxcFolio] [bigint] NULL,
+    [documentoAfectaCxcSerie] [varchar](250) NULL,
+    [entregarPorNuestraCuenta] [bit] NOT NULL DEFAULT 0,
+    [errorCancelacionSATDespues] [varchar](max) NULL,
+    [esAnticipo] [bit] NOT NULL DEFAULT 0,
+    [esCambioCuentaVenta] [bit] NOT NULL DEFAULT 0,
+    [esComprobanteGeneradoDividido] [bit] NOT NULL DEFAULT 0,
+    [esNotaCreditoAutomatica] [bit] NOT NULL DEFAULT 0,
+    [esSolicitudCancelacionEnCeros] [bit] NOT NULL DEFAULT 0,
+    [estaCopiado] [bit] NOT NULL DEFAULT 0,
+    [estado] [bit] NOT NULL DEFAULT 0,
+    [estatusCancelacionSAT] [varchar](250) NULL,
+    [esVentaEnCorteCaja] [bit] NOT NULL DEFAULT 0,
+    [esVentaGlobal] [bit] NOT NULL DEFAULT 0,
     [fechaCancelacion] [datetime] NULL,
-    [tipoCambio] [decimal](18, 6) NULL
+    [fechaCancelacionSAT] [datetime] NULL,
+    [fechaCancelacionSolicitud] [datetime] NULL,
+    [fechaEmision] [datetime] NULL,
+    [fechaEmisionEntero] [int] NOT NULL DEFAULT 0,
+    [fechaEntrega] [datetime] NULL,
+    [fechaEntregado] [datetime] NULL,
+    [fechaSolicitaCancelacionUsuario] [datetime] NULL,
+    [fechaSurtido] [datetime] NULL,
+    [folio] [bigint] NOT NULL,
+    [folioContratoRenta] [bigint] NOT NULL DEFAULT 0,
+    [folioDocumentoCopia] [bigint] NOT NULL DEFAULT 0,
+    [folioPreImpreso] [bigint] NOT NULL DEFAULT 0,
+    [horaCancelacion] [datetime] NULL,
+    [horaEmision] [datetime] NULL,
+    [idAddendaInbursa] [int] NULL,
+    [idAtendio] [int] NULL,
+    [idChofer] [int] NULL,
+    [idCliente] [int] NULL,
+    [idCobrador] [int] NULL,
+    [idConductoEntrega] [int] NULL,
+    [idConsignadoA] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idCuentaVenta] [int] NULL,
+    [idDatosConvenioResguardo] [int] NULL,
+    [idDepartamentoCliente] [int] NULL,
+    [idDireccionFacturacion] [int] NULL,
+    [idDocumentoRemision] [bigint] NOT NULL DEFAULT 0,
+    [idDocumentoVenta] [int] NOT NULL,
+    [idEgresoAnticipo] [bigint] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL,
+    [idEmpresaTraspaso] [int] NULL,
+    [idEstadoSolicitudNotaCredito] [int] NOT NULL DEFAULT 0,
+    [idFacturaRemisionada] [bigint] NOT NULL DEFAULT 0,
+    [idInformacionRenta] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idMotivoCancelacionSat] [int] NULL,
+    [idMotivoDevolucion] [int] NULL,
+    [idOportunidad] [int] NOT NULL DEFAULT 0,
+    [idOrdenProduccionGenerada] [bigint] NOT NULL DEFAULT 0,
+    [idProspecto] [int] NULL,
+    [idsComprobantesCopiados] [varchar](max) NULL,
+    [idSerie] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL,
+    [idSucursalCopia] [int] NULL,
+    [idSucursalTraspaso] [int] NULL,
+    [idTipoComprobanteAfecta] [int] NULL,
+    [idTipoComprobanteCopia] [int] NULL,
+    [idTipoEntregaCliente] [int] NULL,
+    [idTrabajador] [int] NULL,
+    [idUbicacionEntregadoPor] [int] NULL,
+    [idUsoCfdi] [int] NULL,
+    [idUsuarioAutorizaComprobantesVencidos] [int] NULL,
+    [idUsuarioAutorizaCreditoExcedido] [int] NULL,
+    [idUsuarioAutorizaCreditoSuspendido] [int] NULL,
+    [idUsuarioCancela] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idUsuarioMarcoSurtido] [int] NULL,
+    [idUsuarioSolicitaCancelacion] [int] NULL,
+    [idUsuarioSurtido] [int] NULL,
+    [idVendedor] [int] NULL,
+    [idVentaCopiada] [bigint] NULL,
+    [idVentaCopiadaAfecta] [bigint] NOT NULL DEFAULT 0,
+    [importeLiberado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePagosParcialesAplicados] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeResguardoAplicado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impreso] [bit] NOT NULL DEFAULT 0,
+    [liberadoCredito] [bit] NOT NULL DEFAULT 0,
+    [liberoInventario] [bit] NOT NULL DEFAULT 0,
+    [marcadoSurtidoPorNotaCredito] [bit] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [motivoCancelacionSolicitud] [varchar](max) NULL,
+    [noPermiteProducir] [bit] NOT NULL DEFAULT 0,
+    [notaCreditoAutorizada] [bit] NOT NULL DEFAULT 0,
+    [notaCreditoAutorizadaGenerada] [bit] NOT NULL DEFAULT 0,
+    [numeroGuia] [varchar](250) NULL,
+    [numeroRequisicion] [varchar](250) NULL,
+    [observacionesCancelacion] [varchar](max) NULL,
+    [observacionesSolicitudNotaCredito] [varchar](max) NULL,
+    [ordenCompraCliente] [varchar](250) NULL,
+    [ordenOportunidad] [int] NOT NULL DEFAULT 0,
+    [pagadoPue] [bit] NOT NULL DEFAULT 0,
+    [pagosParcialesAplicados] [int] NOT NULL DEFAULT 0,
+    [pedidoFacturadoEn] [varchar](250) NULL,
+    [pendienteEnvioCancelacionSAT] [bit] NOT NULL DEFAULT 0,
+    [piezasSueltas] [int] NOT NULL DEFAULT 0,
+    [porcentajeUtilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [recetaFacturada] [bit] NOT NULL DEFAULT 0,
+    [requisicionCopiada] [bit] NOT NULL DEFAULT 0,
+    [requisicionesCopiadas] [varchar](max) NULL,
+    [saldoAnteriorParcialidadesActualizado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoEliminadoAnticipo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [seHizoEntradaMercanciaTraspaso] [bit] NOT NULL DEFAULT 0,
+    [serie] [varchar](10) NULL,
+    [serieDocumentoCopia] [varchar](250) NULL,
+    [serieFolioFacturado] [varchar](250) NULL,
+    [serieFolioGeneradaOrdenProduccion] [varchar](250) NULL,
+    [solicitarAutorizacionFacturar] [bit] NOT NULL DEFAULT 0,
+    [subtotalAntesDesglose] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalAnticipoAplicadoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalAnticipoComprobanteSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalAnticipoFacturadoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [surtidaPorCargaEntrega] [bit] NOT NULL DEFAULT 0,
+    [surtido] [bit] NOT NULL DEFAULT 0,
+    [textoComentario] [varchar](max) NULL,
+    [tieneSolicitudCancelacion] [bit] NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoFormaPago] [int] NOT NULL DEFAULT 0,
+    [tipoNotaCredito] [int] NOT NULL DEFAULT 0,
+    [tipoPago] [int] NOT NULL DEFAULT 0,
+    [tiquetFacturado] [bit] NOT NULL DEFAULT 0,
+    [totalCantidadKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalComprobante] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalDescuentoPromedio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalImporteDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalISRRetenidoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalIvaAntesDesglose] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalIvaRetenidoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalIvaTrasladadoAnticipoAplicadoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalIvaTrasladadoAnticipoFacturadoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalIvaTrasladadoAnticipoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalIvaTrasladadoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalParcialidadesAplicar] [int] NOT NULL DEFAULT 0,
+    [totalPiezas] [int] NOT NULL DEFAULT 0,
+    [totalSinAnticipoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalSubtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalSubtotalExentoSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalSubtotalParaIVASinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalSubtotalParaTasaCeroSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalSubtotalSinFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalTKL] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [utilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](250) NULL,
+    [uuidSustitucion] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [aduana] [varchar](250) NULL,
+    [aduanaFecha] [datetime] NULL,
+    [aduanaPedimento] [varchar](250) NULL,
+    [cantidad1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidad2] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnNotaCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEntregada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [codigoBarra] [varchar](250) NULL,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoLista] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoVenta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentaPredial] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL,
+    [descuentoGlobalProrrateado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descuentoUnidadMedida1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descuentoUnidadMedida2] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descuentoUnidadMedidaTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idArticulo] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idDocumentoVentaEmitido] [bigint] NOT NULL,
+    [idMoneda] [int] NULL,
+    [idUnidadMedida1] [int] NULL,
+    [idUnidadMedida2] [int] NULL,
+    [importeIvaDetalle] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeRestanteEntregar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [numeroDecimalesPrecio] [int] NOT NULL DEFAULT 0,
+    [numeroDiasTratamiento] [int] NOT NULL DEFAULT 0,
+    [ordenCompraCliente] [varchar](250) NULL,
+    [ordenCompraFecha] [datetime] NULL,
+    [otrasConversiones] [varchar](250) NULL,
+    [partida] [int] NOT NULL DEFAULT 0,
+    [porcentajeDescuentoPrometio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioBase] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioBaseAntesDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioBaseantesIva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [series] [varchar](250) NULL,
+    [subTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subTotalAntesIva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subTotalCompleto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subTotalIeps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalNotaCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subTotalQueGravaIva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoIeps] [varchar](250) NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalAntesCancelar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [unidadMedida1Nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [imprimir] [varchar](250) NULL,
+    [idComprobanteTipo] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
@@ -1401,5 +1630,375 @@ CREATE TABLE [dbo].[tblArticuloIdentificadoDetalleInventarioFisico] (
     [fechaEntrada] [datetime] NULL,
     [serie] [varchar](250) NULL,
     [aplicado] [bit] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAutorizacionesComprobantes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idDocumento] [int] NOT NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [contrasena] [varchar](250) NULL,
+    [utilizado] [bit] NOT NULL DEFAULT 0,
+    [idUsuarioGenera] [int] NULL,
+    [fechaGenera] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [imprimir] [varchar](250) NULL,
+    [idComprobanteTipo] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idConceptoInventario] [int] NULL,
+    [asignarDatosBancarioProv] [bit] NOT NULL DEFAULT 0,
+    [seUsaraParaValeCombustible] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idDocumentoCompra] [int] NOT NULL,
+    [serie] [varchar](10) NULL,
+    [folio] [bigint] NOT NULL,
+    [estado] [bit] NOT NULL DEFAULT 0,
+    [estadoProcesado] [bit] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NOT NULL,
+    [horaEmision] [datetime] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [horaCancelacion] [datetime] NULL,
+    [idProveedor] [int] NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [facturaProveedor] [varchar](100) NULL,
+    [porcientoIVA] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NULL,
+    [iva] [decimal](18, 6) NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impreso] [bit] NOT NULL DEFAULT 0,
+    [referencia] [varchar](250) NULL,
+    [autorizado] [bit] NOT NULL DEFAULT 0,
+    [comentariosVisita] [varchar](max) NULL,
+    [idCuentaCompra] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idVehiculo] [int] NULL,
+    [idOrigenDestino] [int] NULL,
+    [idConsignadoA] [int] NULL,
+    [idCapturaPoliza] [int] NULL,
+    [idCapturaPolizaCancelada] [int] NULL,
+    [idCapturaPoliza2] [int] NULL,
+    [idCapturaPoliza2Cancelada] [int] NULL,
+    [idSucursalCopia] [int] NULL,
+    [idTipoComprobanteCopia] [int] NULL,
+    [serieDocumentoCopia] [varchar](10) NULL,
+    [folioDocumentoCopia] [bigint] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NOT NULL,
+    [idArticulo] [int] NULL,
+    [descripcion] [varchar](max) NULL,
+    [cantidad1] [decimal](18, 6) NULL,
+    [cantidad2] [decimal](18, 6) NULL,
+    [cantidadPendiente] [decimal](18, 6) NULL,
+    [cantidadSurtida] [decimal](18, 6) NULL,
+    [idUnidadMedida1] [int] NULL,
+    [idUnidadMedida2] [int] NULL,
+    [unidadMedida1Nombre] [varchar](100) NULL,
+    [precioBase] [decimal](18, 6) NULL,
+    [costo] [decimal](18, 6) NULL,
+    [subtotal] [decimal](18, 6) NULL,
+    [subtotalProrra] [decimal](18, 6) NULL,
+    [descuentoGlobalProrrateado] [decimal](18, 6) NULL,
+    [total] [decimal](18, 6) NULL,
+    [idOrigenDestino] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [imprimir] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblChequeras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [abreviacion] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblChequerasTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [abreviacion] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoPago] [int] NULL,
+    [idBanco] [int] NULL,
+    [idTipoPoliza] [int] NULL,
+    [idCuentaTesoreriaNivel] [int] NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [cuentaBanco] [varchar](100) NULL,
+    [folioDesde] [bigint] NULL,
+    [folioHasta] [bigint] NULL,
+    [activo] [bit] NOT NULL DEFAULT 0,
+    [ultimoFolio] [bigint] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCheques] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoPago] [int] NOT NULL,
+    [idChequera] [int] NOT NULL,
+    [folio] [bigint] NOT NULL,
+    [fechaEmision] [datetime] NOT NULL,
+    [horaEmision] [datetime] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [horaCancelacion] [datetime] NULL,
+    [idProveedor] [int] NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [beneficiario] [varchar](250) NULL,
+    [abonar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [estado] [bit] NOT NULL DEFAULT 0,
+    [aplicado] [bit] NOT NULL DEFAULT 0,
+    [fechaAplicado] [datetime] NULL,
+    [impreso] [bit] NOT NULL DEFAULT 0,
+    [factura] [varchar](100) NULL,
+    [conceptoGeneral] [varchar](500) NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idPoliza] [int] NULL,
+    [numeroPoliza] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblChequeDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCheque] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCompra] [bigint] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [facturaProveedor] [varchar](100) NULL,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblChequeSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCheque] [bigint] NOT NULL,
+    [idSucursal] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [concepto] [varchar](500) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [conceptoNotaCredito] [varchar](500) NULL,
+    [importeNotaCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [folioNotaCreditoProveedor] [varchar](100) NULL,
+    [fechaNotaCreditoProveedor] [datetime] NULL,
+    [uuidNotaCreditoProveedor] [varchar](50) NULL,
+    [cuentaCategoria] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfirmacionDeposito] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCuenta] [int] NOT NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposImportes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasBancarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idBanco] [int] NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [abreviacion] [varchar](250) NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [cuentaBanco] [varchar](100) NULL,
+    [folioDesde] [bigint] NULL,
+    [folioHasta] [bigint] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionCerrarSaldos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [limiteAbono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [conceptoCargo] [varchar](250) NULL,
+    [conceptoAbono] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblReportesCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [reporte] [varchar](250) NULL,
+    [tieneRangoFechas] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipo] [int] NULL,
+    [capacidad] [decimal](18, 6) NULL,
+    [odometro] [decimal](18, 6) NULL,
+    [fueraDeServicio] [bit] NOT NULL DEFAULT 0,
+    [omitirParaCarga] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblChoferes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idPersona] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConsignadosA] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [nombreCorto] [varchar](250) NULL,
+    [rfc] [varchar](20) NULL,
+    [rfcValido] [bit] NULL,
+    [curp] [varchar](20) NULL,
+    [tipo] [int] NULL,
+    [idTipoSAT] [int] NULL,
+    [idPersona] [int] NULL,
+    [idDireccion] [int] NULL,
+    [idRegion] [int] NULL,
+    [idZona] [int] NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCargaVehiculo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idVehiculo] [int] NULL,
+    [idChofer] [int] NULL,
+    [idAyudante] [int] NULL,
+    [idAyudante2] [int] NULL,
+    [fecha] [datetime] NULL,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [tipo] [int] NULL,
+    [odometro] [decimal](18, 6) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCargaEntrega] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCargaVehiculo] [int] NOT NULL,
+    [remisionId] [bigint] NULL,
+    [comprobanteId] [bigint] NULL,
+    [serieFolio] [varchar](50) NULL,
+    [clienteClave] [int] NULL,
+    [clienteNombre] [varchar](250) NULL,
+    [volumen] [decimal](18, 6) NULL,
+    [formaPago] [varchar](100) NULL,
+    [observacionesFormaPago] [varchar](500) NULL,
+    [idUsuarioAlta] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblSalidaEntradaVehiculoCargaEntrega] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCargaVehiculo] [int] NULL,
+    [folio] [bigint] NOT NULL,
+    [idVehiculo] [int] NULL,
+    [idChofer] [int] NULL,
+    [idAyudante] [int] NULL,
+    [idAyudante2] [int] NULL,
+    [capacidad] [decimal](18, 6) NULL,
+    [cargaTotal] [decimal](18, 6) NULL,
+    [odometroSalida] [decimal](18, 6) NULL,
+    [odometroEntrada] [decimal](18, 6) NULL,
+    [observaciones] [varchar](500) NULL,
+    [fechaCancelacion] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentaCompra] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tipo] [int] NOT NULL,
+    [idVenta] [bigint] NULL,
+    [idCompra] [bigint] NULL,
+    [idActivoFijo] [int] NULL,
+    [idCheque] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentaCompraDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoVentaCompra] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [documentoNombre] [varchar](250) NULL,
+    [rutaDocumento] [varchar](500) NULL,
+    [comentario] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPromediosIntereses] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblPromediosInteresesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPromedioInteres] [int] NOT NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idTipoPromedioInteres] [int] NULL,
+    [descripcion] [varchar](500) NULL,
+    [idTipoOpcionPromedioInteres] [int] NULL,
+    [idCuentaContable] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposPromedioInteres] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposOpcionPromedioInteres] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
 )
 GO

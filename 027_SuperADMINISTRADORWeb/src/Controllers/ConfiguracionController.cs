@@ -467,7 +467,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
             string date = String.Empty;
 
-            DateTime? fechaMinima = sb.ObtenerFechaMinimaProceso(idEmpresa, SuperadministradorEnumProcesos.Compra);
+            DateTime? fechaMinima = sb.ObtenerFechaMinimaProceso(idEmpresa, 1); // 1: the purchases (accounts-payable) date, fechaMinimaProcesoCXP
             if (fechaMinima.HasValue)
             {
                 date = fechaMinima.Value.ToString("yyyyMMdd");

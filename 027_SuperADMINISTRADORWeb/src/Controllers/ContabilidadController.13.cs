@@ -433,11 +433,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var serviciosTablaSistema = (IServiciosTablaSistema)contexto.GetObject("ServiciosTablaSistema");
 
             IList<TablaSistema> lstTablaSistema = new List<TablaSistema>();
-            var objFilter = new ImportarCatalogoUI { TipoCatalogo = (int)enumTipoTablaSistema.CatalogoCuentasContables };
+            var objFilter = new ImportarCatalogoUI { TipoCatalogo = (int)Catalogos.CuentaContable };
 
             //Para crear el archivo a partir de las columnas de TablaSistema
             Session["idEmpresaFiltrar"] = idEmpresa; 
-            var filePath = serviciosTablaSistema.CrearArchivoCSVContenidoTablaLayout(new TablaSistema(), (int)enumTipoTablaSistema.CatalogoCuentasContables, new System.Collections.ArrayList(), ",");
+            var filePath = serviciosTablaSistema.CrearArchivoCSVContenidoTablaLayout(new TablaSistema(), (int)Catalogos.CuentaContable, new System.Collections.ArrayList(), ",");
             Session["idEmpresaFiltrar"] = null; ; 
             // The CSV file produced from the table layout is read back as the import content.
             var txr = new StreamReader(filePath);

@@ -34,7 +34,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosBaseDatos servicios = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             String respuesta = "";
 
-            BaseDatos baseDatos = servicios.ObtenerBaseDatosXId(baseDatosID,"");
+            VelleLio.Infraestructure.Core.BaseDatos baseDatos = servicios.ObtenerBaseDatosXId(baseDatosID,"");
             if(baseDatos != null)
             {
                 sm.currentDataBase = baseDatos.Servidor.Replace("\\", "")  + "_" + baseDatos.NombreBaseDatos + ".config";

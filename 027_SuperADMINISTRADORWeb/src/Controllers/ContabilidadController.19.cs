@@ -55,11 +55,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
         #region Constructor
         /// <summary>
-        /// Ties this controller to the accounting module and section that the base class uses.
+        /// Calls the base class in the form it is written (SuperAdminController takes no module or section).
         /// </summary>
         public ContabilidadController()
-            : base(VelleLio.Base.Shared.ModulosWebExternos.Contabilidad,
-                ModuleSection.Contabilidad)
+            : base()
         {
         }
 

@@ -105,7 +105,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var servicioCuenta = (IServiciosCuentaContable)serviciosContext.GetObject("ServiciosCuentaContable");
 
             var servicioEmpresa = (IServiciosEmpresa)serviciosContext.GetObject("ServiciosEmpresa");
-            bool EsHoldingAdmin = servicioEmpresa.VerificarModuloEmpresa(idEmpresa, SuperADMINISTRADOR.Core.Enumeraciones.enumModulosEmpresa.CONCENTRA);
+            bool EsHoldingAdmin = servicioEmpresa.VerificarModuloEmpresa(idEmpresa, SuperADMINISTRADOR.Core.Enumeraciones.enumModulosEmpresa.Consolidaciones);
             if (!EsHoldingAdmin)
             {
                 return new JsonDataResult("{success:true,message:''}");
@@ -189,13 +189,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
             decimal _inpcActual = 0;
             decimal _inpcAnterior = 0;
-            if (inpcActual.Where(i => i.Anio == anio).ToList().Count > 0)
+            if (inpcActual.Where(i => i.Clave == anio).ToList().Count > 0)
             {
-              _inpcActual = inpcActual.Where(i => i.Anio == anio).ToList()[0].ObtenerPorMes(mes);
+              _inpcActual = inpcActual.Where(i => i.Clave == anio).ToList()[0].ObtenerPorMes(mes);
             }
-            if (inpcActual.Where(i => i.Anio == (anio - 1)).ToList().Count > 0)
+            if (inpcActual.Where(i => i.Clave == (anio - 1)).ToList().Count > 0)
             {
-              _inpcAnterior = inpcAnterior.Where(i => i.Anio == (anio - 1)).ToList()[0].ObtenerPorMes(12);
+              _inpcAnterior = inpcAnterior.Where(i => i.Clave == (anio - 1)).ToList()[0].ObtenerPorMes(12);
             }
             resultado.INPC = _inpcActual;
             resultado.INPCAnterior = _inpcAnterior;
@@ -276,7 +276,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             AjusteInflacionarioReporte recordAnterior = null;
             foreach (var pid in promedio.Detalle)
             {
-                var l_analiticas = analiticas.Where(a=> a.CuentaContable.TipoCuenta.Clave == pid.TipoCuenta.Clave && pid.IdTiposCuentasMultiples.Contains(a.CuentaContable.TipoCuenta.Id)).ToList();
+                var l_analiticas = analiticas.Where(a=> a.CuentaContable.Tipo.Clave == pid.TipoCuenta.Clave && pid.IdTiposCuentasMultiples.Contains(a.CuentaContable.Tipo.Id)).ToList();
                 if (l_analiticas.Count > 0)
                 {
                     var r = new AjusteInflacionarioReporte();

@@ -543,7 +543,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     IServiciosSubrubrosubtotal subrubroGuardarNegocio = (IServiciosSubrubrosubtotal)context.GetObject("ServiciosSubrubrosubtotal");
                     Subrubrosubtotal subRubro = (Subrubrosubtotal)JsonManager.ConvertJsonToObject(typeof(Subrubrosubtotal), EncryptionHelper.Base64Decode(objEntidad));
                     subrubroGuardarNegocio.Save(subRubro);
-                    ItemConfigEdoRes itemConfigPorTipoSubs = servicioRubroTotal.ObtenerItemConfigPorTipo(enumTipoConfEdoRes.Subrubro, subRubro);
+                    ItemConfigEdoRes itemConfigPorTipoSubs = servicioRubroTotal.ObtenerItemConfigPorTipo(enumTipoConfEdoRes.SubRubro, subRubro);
                     message = EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(itemConfigPorTipoSubs));
                     break;
                 //Subsubrubro
@@ -551,7 +551,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     IServiciosSubsubrubro subsubrubroNegocio = (IServiciosSubsubrubro)context.GetObject("ServiciosSubsubrubro");
                     Subsubrubro subSubRubro = (Subsubrubro)JsonManager.ConvertJsonToObject(typeof(Subsubrubro), EncryptionHelper.Base64Decode(objEntidad));
                     subsubrubroNegocio.Save(subSubRubro);
-                    ItemConfigEdoRes itemConfigPorTipoSubsub = servicioRubroTotal.ObtenerItemConfigPorTipo(enumTipoConfEdoRes.Subsubrubro, subSubRubro);
+                    ItemConfigEdoRes itemConfigPorTipoSubsub = servicioRubroTotal.ObtenerItemConfigPorTipo(enumTipoConfEdoRes.SubSubRubro, subSubRubro);
                     message = EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(itemConfigPorTipoSubsub));
                     break;
             }

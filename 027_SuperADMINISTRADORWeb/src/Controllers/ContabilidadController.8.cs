@@ -53,7 +53,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     Subrubrosubtotal objSubrubro = servicioSubrubro.FindById(idEntidad);
                     objSubrubro.Nombre = nombre;
                     servicioSubrubro.Update(objSubrubro);
-                    ItemConfigEdoRes itemSubrubro = servicioCB.ObtenerItemConfigPorTipo(enumTipoConfEdoRes.Subrubro, objSubrubro);
+                    ItemConfigEdoRes itemSubrubro = servicioCB.ObtenerItemConfigPorTipo(enumTipoConfEdoRes.SubRubro, objSubrubro);
                     message = EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(itemSubrubro, null));
                     break;
                     #endregion
@@ -282,7 +282,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                 // The flag is stored as 1 or 0 rather than a bool.
                 objCuenta.CuentaSubCuenta = subCuentas ? 1 : 0;
-                ItemConfigEdoRes itemConfigEdoRes = servicioRubroTotal.ObtenerItemConfigPorTipo(enumTipoConfEdoRes.CuentaSubCuenta, objCuenta);
+                ItemConfigEdoRes itemConfigEdoRes = servicioRubroTotal.ObtenerItemConfigPorTipo(enumTipoConfEdoRes.CuentaContable, objCuenta);
                 message = EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(itemConfigEdoRes, null));
                 // Flushing writes the new assignment and order during the request; the item above
                 // is built from the in-memory account, so it reflects the values set here.

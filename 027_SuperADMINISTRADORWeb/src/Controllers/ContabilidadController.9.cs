@@ -106,7 +106,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 {
                     //************************/
                     // Rubros y Totales
-                    if (itemPrimerNivel.Tipo == enumTipoConfEdoRes.RubroyTotal)
+                    if (itemPrimerNivel.Tipo == enumTipoConfEdoRes.Rubro)
                     {
                         rubroTotal = new RubroTotal() { AplicaResultadoEjercicio = itemPrimerNivel.AplicaResultadoEjercicio, BalanceResultado = new BalanceResultado() { Id = esBalance == 1 ? 1 : 2 }, Nombre = itemPrimerNivel.Nombre, UsarSaldoAlMomento = itemPrimerNivel.UsarSaldoAlMomento };
                         rubroTotal = svrRubroTotal.Save(rubroTotal);
@@ -116,7 +116,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         {
                             foreach (ItemConfigEdoRes itemSegundoNivel in itemPrimerNivel.Detalle)
                             {
-                                if (itemSegundoNivel.Tipo == enumTipoConfEdoRes.Subrubroysubtotal)
+                                if (itemSegundoNivel.Tipo == enumTipoConfEdoRes.SubRubro)
                                 {
                                     srst = new Subrubrosubtotal() { AplicaResultadoEjercicio = itemSegundoNivel.AplicaResultadoEjercicio, Nombre = itemSegundoNivel.Nombre, RubroTotal = rubroTotal, UsarSaldoAlMomento = itemSegundoNivel.UsarSaldoAlMomento };
                                     srst = svrSubrubrosubtotal.Save(srst);
@@ -128,7 +128,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                                         {
                                             //************************/
                                             // SubRubros
-                                            if (itemTercerNivel.Tipo == enumTipoConfEdoRes.Subsubrubro)
+                                            if (itemTercerNivel.Tipo == enumTipoConfEdoRes.SubSubRubro)
                                             {
                                                 sssrub = new Subsubrubro() { AplicaResultadoEjercicio = itemTercerNivel.AplicaResultadoEjercicio, Nombre = itemTercerNivel.Nombre, Subrubrosubtotal = srst, UsarSaldoAlMomento = itemTercerNivel.UsarSaldoAlMomento };
                                                 sssrub = svrSubsubrubro.Save(sssrub);

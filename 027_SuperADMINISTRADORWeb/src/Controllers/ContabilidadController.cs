@@ -255,7 +255,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var serviciosBitacora = (IServiciosBitacora)ctx.GetObject("ServiciosBitacora");
             SqlTransaction tran = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
 
-            IList<VelleLio.Infraestructure.Core.ConsultaGenerica> entities = new List<VelleLio.Infraestructure.Core.ConsultaGenerica>();
+            IList<SuperADMINISTRADOR.Core.ConsultaGenerica> entities = new List<SuperADMINISTRADOR.Core.ConsultaGenerica>();
             // The distinct years are sorted ascending, so the list runs oldest to newest.
             System.Data.DataTable dt = serviciosBaseDatos.ObtenerDataTable(tran, "select distinct YEAR(fecha) from tblCapturasPoliza order by YEAR(fecha);");
             if (dt.Rows.Count > 0)
@@ -265,7 +265,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     int anio = Convert.ToInt32(dr[0]);
                     // Every field carries the year, so the client can read whichever key or
                     // display field it uses.
-                    entities.Add(new VelleLio.Infraestructure.Core.ConsultaGenerica
+                    entities.Add(new SuperADMINISTRADOR.Core.ConsultaGenerica
                     {
                         Id = anio,
                         Clave = anio.ToString(),
@@ -280,7 +280,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 // With no entries stored, the current year is returned, so the list always has at
                 // least one year to choose from.
                 int anio = DateTime.Now.Year;
-                entities.Add(new VelleLio.Infraestructure.Core.ConsultaGenerica
+                entities.Add(new SuperADMINISTRADOR.Core.ConsultaGenerica
                 {
                     Id = anio,
                     Clave = anio.ToString(),

@@ -336,7 +336,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     cgp.Clave = p.Clave.ToString();
                     cgp.ClaveAnterior = cgp.Clave;
                     cgp.Nombre = p.Nombre;
-                    cgp.Abreviacion = p.NombreCorto;
+                    cgp.Abreviacion = p.Nombre; // the catalogue holds no short name
                     cgp.NombreAnterior = p.Nombre;
                     cgp.ClaveNumero = p.Clave;
                     cgp.ClaveNombre = p.Clave.ToString() + " " + p.Nombre;

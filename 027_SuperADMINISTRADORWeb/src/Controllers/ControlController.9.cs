@@ -10,6 +10,7 @@ using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using BusinessInterfaces = SuperADMINISTRADOR.Core.BusinessInterfaces;
 using Spring.Context.Support;
 using NHibernate;
 using log4net;
@@ -96,7 +97,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         nuevoItem = business2.ObtenerItemNivelPorId(nuevoItem.Id);
                           business2.Notification();
                         break;
-                    case enumTipoNivel.CentroCostos:
+                    case enumTipoNivel.CentroCosto:
                         BusinessInterfaces.IServiciosCentroCosto business3 = (BusinessInterfaces.IServiciosCentroCosto)ContextRegistry.GetContext().GetObject("ServiciosCentroCosto");
                         business3.RepararCentrosCostos();
                         nuevoItem = business3.ObtenerItemNivelPorId(nuevoItem.Id);
@@ -111,7 +112,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         business5.RepararLineasComision();
                         nuevoItem = business5.ObtenerItemNivelPorId(nuevoItem.Id);
                         break;
-                    case enumTipoNivel.CuentaTesoreria:
+                    case enumTipoNivel.CuentaTesoreriaNivel:
                         BusinessInterfaces.IServiciosCuentaTesoreriaNivel business6 = (BusinessInterfaces.IServiciosCuentaTesoreriaNivel)ContextRegistry.GetContext().GetObject("ServiciosCuentaTesoreriaNivel");
                         business6.RepararCuentasTesoreria();
                         nuevoItem = business6.ObtenerItemNivelPorId(nuevoItem.Id);
@@ -162,7 +163,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 switch (itemEliminar.Tipo)
                 {
-                    case enumTipoNivel.NumeroCatalogo:
+                    case enumTipoNivel.ConceptoGasto:
                         
                         entidad = isession.CreateQuery("from " + itemEliminar.Tipo.ToString() + " as ent where ent.Id = " + itemEliminar.Id.ToString()).UniqueResult();
 
@@ -171,7 +172,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             + " and ent.LineaImpresion like :linea")
                             .SetString("linea", (string)entidad.LineaImpresion + "%").List<object>();
                         break;
-                    case enumTipoNivel.CuentaTesoreria:
+                    case enumTipoNivel.CuentaTesoreriaNivel:
                     case enumTipoNivel.ActivoFijo:
                         l = isession.CreateQuery(string.Format("from {0} as ent where ent.LineaImpresion like :linea and ent.Empresa.Id = {1} and ent.Sucursal.Id = {2} ",
                             itemEliminar.Tipo.ToString(), itemEliminar.IdEmpresa, itemEliminar.IdSucursal))
@@ -193,17 +194,17 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         }
                         cuentaContableServ.Notification();
                         break;
-                    case enumTipoNivel.CentroCostos:
+                    case enumTipoNivel.CentroCosto:
                         saldoMensualCapturaPoliza.ActualizarSaldos("");
                         l = isession.CreateQuery(string.Format("from {0} as ent where ent.LineaImpresion like :linea and ent.Empresa.Id = {1}",
                                 itemEliminar.Tipo.ToString(), itemEliminar.IdEmpresa))
                                 .SetString("linea", itemEliminar.LineaImpresion + "%").List<object>();
                         break;
-                    case enumTipoNivel.Auditoria:
+                    case enumTipoNivel.AsientoContablePoliza:
                         baseDatos.ExecuteNonQuery(string.Format("delete tblAsientosContablePoliza where id = {0};", itemEliminar.Id), sqlTransaccion);
                         sqlTransaccion.Commit();
                         break;
-                    case enumTipoNivel.PolizaGenerada:
+                    case enumTipoNivel.PolizaGenerar:
                         baseDatos.ExecuteNonQuery(string.Format("delete tblAsientosContablePoliza where idPolizaGenerar = {0};" 
                         +"delete tblPolizaOrdenadosEspeciales where idPolizaGenerar={0};"
                         + "delete tblPolizasGenerar where id = {0};", itemEliminar.Id), sqlTransaccion);
@@ -269,11 +270,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             IServiciosBaseDatos baseDatos = (IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
             System.Data.SqlClient.SqlTransaction sqlTransaccion = VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(smgr.currentDataBase.ToString());
-            List<VelleLio.Infraestructure.Core.ConsultaGenerica> list = new List<VelleLio.Infraestructure.Core.ConsultaGenerica>(); 
+            List<SuperADMINISTRADOR.Core.ConsultaGenerica> list = new List<SuperADMINISTRADOR.Core.ConsultaGenerica>(); 
             DataTable dtAduanas =  baseDatos.ObtenerDataTable(sqlTransaccion,"select id,clave,nombre from tblc_Aduana with(NOLOCK);");
             foreach ( DataRow row in dtAduanas.Rows)
             {
-                VelleLio.Infraestructure.Core.ConsultaGenerica item = new VelleLio.Infraestructure.Core.ConsultaGenerica()
+                SuperADMINISTRADOR.Core.ConsultaGenerica item = new SuperADMINISTRADOR.Core.ConsultaGenerica()
                 {
                     Id = Convert.ToInt32(row[0]),
                     Clave = row[1].ToString(),

@@ -84,7 +84,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             parametros.NumeroCeros = "";
             parametros.OcultarEncabezados = false;
  
-            var lista = serviciosOportunidad.ObtenerOportunidadesForecast(sb.ToString());
+            System.Collections.Generic.IList<dynamic> lista = serviciosOportunidad.ObtenerOportunidadesForecast(sb.ToString());
 
             foreach (var row in lista)
             {

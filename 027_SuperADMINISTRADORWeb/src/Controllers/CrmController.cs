@@ -323,7 +323,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     {
                         Pais = pais.Id,
                         PaisNombre = pais.Nombre,
-                        PaisNombreCorto = pais.NombreCorto,
+                        PaisNombreCorto = pais.Nombre, // the catalogue holds no short name
                         Estado = estado.Id,
                         EstadoNombre = estadoNombre,
                         Calle = calle,
@@ -345,7 +345,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                     p.Direccion.Pais = pais.Id;
                     p.Direccion.PaisNombre = pais.Nombre;
-                    p.Direccion.PaisNombreCorto = pais.NombreCorto;
+                    p.Direccion.PaisNombreCorto = pais.Nombre;
                     p.Direccion.Estado = estado.Id;
                     p.Direccion.EstadoNombre = estadoNombre;
                     p.Direccion.Calle = calle;

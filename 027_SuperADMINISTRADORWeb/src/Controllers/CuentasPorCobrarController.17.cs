@@ -31,7 +31,7 @@ namespace SuperADMINISTRADOR.Web.Controllers {
 
     public partial class CuentasPorCobrarController : SuperAdminController {
 
-        private string visualizador(ParametrosReporteDTO Parametros, IList<object> ListObject, string TipoEnvio = "") {
+        internal string visualizador(ParametrosReporteDTO Parametros, IList<object> ListObject, string TipoEnvio = "") {
             var sm = new SessionManager();
             this.ViewData["HasRecords"] = false;
             IApplicationContext ctx = ContextRegistry.GetContext();
@@ -156,7 +156,7 @@ namespace SuperADMINISTRADOR.Web.Controllers {
         /// <param name="correo">Va desactivado desde el cliente</param>
         /// <param name="ids">Va desactivado desde el cliente</param>
         /// <param name="considerarTodosAbonos">Si esta en true manda considerar todos los abonos de la factura en el saldo sin importar la cuenta cte</param>
-        private void ConstruccionParaConsultaSaldo(int tipo, IServiciosCliente _SC, string[] parametros, out ParametrosReporteDTO homeParametros, out bool ordenarPorEmpresa, out string hql, out bool verHistorico, out string[] arrOrdenado, out bool mostrarFacturasPagadas, out bool soloNegativos, out int vencimientos, out string entCuenta, out string entCliProv, string claveCliente = "", bool correo = false, bool ids = false, bool considerarTodosAbonos = false) {
+        internal void ConstruccionParaConsultaSaldo(int tipo, IServiciosCliente _SC, string[] parametros, out ParametrosReporteDTO homeParametros, out bool ordenarPorEmpresa, out string hql, out bool verHistorico, out string[] arrOrdenado, out bool mostrarFacturasPagadas, out bool soloNegativos, out int vencimientos, out string entCuenta, out string entCliProv, string claveCliente = "", bool correo = false, bool ids = false, bool considerarTodosAbonos = false) {
             IApplicationContext ctx = ContextRegistry.GetContext();
             IServiciosUsuario srvUsr = (IServiciosUsuario)ctx.GetObject("ServiciosUsuario");
             IServiciosBaseDatos _SBD = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
@@ -255,7 +255,7 @@ namespace SuperADMINISTRADOR.Web.Controllers {
             if (tipo == 1) {
                 if (!ids) {
                     if (claveCliente == "") {
-                        if (!EsCALNORIA()) {
+                        if (!((IServiciosMovimientoCXC)ctx.GetObject("ServiciosMovimientoCXC")).EsCALNORIA()) {
                             IList<int> ClientesIdsSaldo = _SC.ObtenerIdClientesConSaldo(parametros[11].ToString(), true, parametros.GetValue(0).ToString());
                             if (ClientesIdsSaldo.Count > 0) {
                                 string Ids = string.Join(",", ClientesIdsSaldo.ToArray<int>());

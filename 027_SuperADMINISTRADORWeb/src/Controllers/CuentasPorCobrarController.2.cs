@@ -15,7 +15,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
    public partial class CuentasPorCobrarController: SuperAdminController
     {
-       SessionManager sm;
        #region Importacion
 
        /// <summary>

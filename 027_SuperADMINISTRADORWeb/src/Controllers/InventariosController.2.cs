@@ -108,7 +108,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             if (!string.IsNullOrEmpty(idDocumento))
             {
                 List<long> idList = serviciosMovimientoInventario.ObtenerListaIdArticulosEnDocumento(idUsuario, idDocumento, uuid,
-                        tipoDocumento: enumTipoDocumentoRegenerarKardex.Compras);
+                        tipoDocumento: enumTipoDocumentoRegenerarKardex.EntradaPorCompra);
 
                 if (idList.Count > 0)
                 {

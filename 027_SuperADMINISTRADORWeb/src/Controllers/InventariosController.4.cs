@@ -353,7 +353,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             var ctx = ContextRegistry.GetContext();
             var servicio = (IServiciosArticuloCosteo)ctx.GetObject("ServiciosArticuloCosteo");
-            List<ArticuloCosteo> articulosCosteo = servicio.ObtenerListaComprasActivas(idEmpresa, idSucursal, idCuentaInventario, idArticulo);
+            List<ArticuloCosteo> articulosCosteo = servicio.ObtenerListaComprasActivas(idEmpresa, idSucursal, idCuentaInventario, idArticulo, true, null);
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(articulosCosteo, null));
         }
 

@@ -78,7 +78,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
 
             //1 es ProductoProduccionPT //2 es ProductoProduccionPP
-            enumTipoProductoProduccion _tipoProducto = enumTipoProductoProduccion.ProductoProduccionPT;
+            enumTipoProductoProduccion _tipoProducto = enumTipoProductoProduccion.ProductoTerminado;
 
             _parametrosReporteDTO.Titulo = _array.GetValue(0).ToString() + _array.GetValue(9).ToString();
             _parametrosReporteDTO.TipoReporte = "true";
@@ -103,13 +103,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
             switch (idArticuloServicio)
             {
                 case 1:
-                    _tipoProducto = enumTipoProductoProduccion.ProductoProduccionPT;
+                    _tipoProducto = enumTipoProductoProduccion.ProductoTerminado;
                     break;
                 case 2:
-                    _tipoProducto = enumTipoProductoProduccion.ProductoProduccionPP;
+                    _tipoProducto = enumTipoProductoProduccion.MateriaPrima;
                     break;
                 case 3:
-                    _tipoProducto = enumTipoProductoProduccion.ProductoProduccionINSUMO;
+                    _tipoProducto = enumTipoProductoProduccion.Insumos;
                     break;
 
             }
@@ -204,7 +204,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
 
             //1 es ProductoProduccionPT //2 es ProductoProduccionPP
-            enumTipoProductoProduccion _tipoProducto = enumTipoProductoProduccion.ProductoProduccionPT;
+            enumTipoProductoProduccion _tipoProducto = enumTipoProductoProduccion.ProductoTerminado;
 
             idEmpresa = _array.GetValue(1).ToString();
             idSucursal = _array.GetValue(2).ToString();
@@ -218,11 +218,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
             switch (idArticuloServicio)
             {
-                case 1: _tipoProducto = enumTipoProductoProduccion.ProductoProduccionPT;
+                case 1: _tipoProducto = enumTipoProductoProduccion.ProductoTerminado;
                     break;
-                case 2: _tipoProducto = enumTipoProductoProduccion.ProductoProduccionPP;
+                case 2: _tipoProducto = enumTipoProductoProduccion.MateriaPrima;
                     break;
-                case 3: _tipoProducto = enumTipoProductoProduccion.ProductoProduccionINSUMO;
+                case 3: _tipoProducto = enumTipoProductoProduccion.Insumos;
                     break;
             }
             idArticulos = _serviciosProduccionInsumos.ObtenerIdArticulosInsumosParaReporte(_tipoProducto);

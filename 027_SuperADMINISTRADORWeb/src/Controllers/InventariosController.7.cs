@@ -63,7 +63,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosCuentaInventario servCuentasInventario = (IServiciosCuentaInventario)ctx.GetObject("ServiciosCuentaInventario");
             IServiciosArticuloServicio servArticulos = (IServiciosArticuloServicio)ctx.GetObject("ServiciosArticuloServicio");
             IServiciosProduccionInsumos servProduccionInsumos = (IServiciosProduccionInsumos)ctx.GetObject("ServiciosProduccionInsumos");            
-            List<ProduccionInsumos> lst = servProduccionInsumos.ObtenerArticulosInsumosParaLotes(enumTipoProductoProduccion.Insumo);
+            List<ProduccionInsumos> lst = servProduccionInsumos.ObtenerArticulosInsumosParaLotes(enumTipoProductoProduccion.Insumos);
             IList<LotesdeInventario> listaLotes = servLotes.ObtenerLotesporEmpresaSucursalCuentaArticulo(idEmpresa, idSucursal, lst, tipoSaldo);
             
             if (listaLotes == null)

@@ -30,6 +30,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult VisualizadorSL()
         {
             ViewData["HasRecords"] = false;
+            Parametros = Session["ImpresionParametros"] as ParametrosReporteDTO;
+            ListObject = Parametros.ListObject;
             var appContext = ContextRegistry.GetContext();
             Parameter parametroEmpresa = new Parameter();
             Parameter parametroNombreEmpresa = new Parameter();
@@ -458,7 +460,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rpt = rptMaster;
                             break;
                         case "DescuentoListaPrecio":
-                            var rptDescuentoListaPrecio = new rptDescuentoListaPrecio();
+                            var rptDescuentoListaPrecio = new rptBase("");
                             rptDescuentoListaPrecio.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptDescuentoListaPrecio;
                             rpt = rptMaster;
@@ -482,7 +484,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rpt = rptMaster;
                             break;
                         case "TipoCambio":
-                            var rptTiposCambio = new rptTiposCambio();
+                            var rptTiposCambio = new rptBase("");
                             rptTiposCambio.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptTiposCambio;
                             rpt = rptMaster;
@@ -494,13 +496,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rpt = rptMaster;
                             break;
                         case "CuentaDeCuentaPorCobrar":
-                            var rptCuentaPorCobrar = new rptCuentaPorCobrar();
+                            var rptCuentaPorCobrar = new rptBase("");
                             rptCuentaPorCobrar.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptCuentaPorCobrar;
                             rpt = rptMaster;
                             break;
                         case "CuentaDeCuentaPorPagar":
-                            var rptCuentaPorPagar = new rptCuentaPorPagar();
+                            var rptCuentaPorPagar = new rptBase("");
                             rptCuentaPorPagar.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptCuentaPorPagar;
                             rpt = rptMaster;
@@ -512,7 +514,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rpt = rptMaster;
                             break;
                         case "ConceptoCargoAbonoCuentaPorPagar":
-                            var rptConceptoCargoAbonoCuentaPorPagar = new rptConceptoCargoAbonoCuentaPorPagar();
+                            var rptConceptoCargoAbonoCuentaPorPagar = new rptBase("");
                             rptConceptoCargoAbonoCuentaPorPagar.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptConceptoCargoAbonoCuentaPorPagar;
                             rpt = rptMaster;
@@ -524,13 +526,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rpt = rptMaster;
                             break;
                         case "ConceptoEntradaSalida":
-                            var rptConceptoEntradasSalidas = new rptConceptoEySInventario();
+                            var rptConceptoEntradasSalidas = new rptBase("");
                             rptConceptoEntradasSalidas.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptConceptoEntradasSalidas;
                             rpt = rptMaster;
                             break;
                         case "Usuario":
-                            var rptUsuarios = new rptUsuarios(Parametros.NombreEmpresa);
+                            var rptUsuarios = new rptBase("");
                             rptUsuarios.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptUsuarios;
                             rpt = rptMaster;
@@ -630,7 +632,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rpt = rptMaster;
                             break;
                         case "CuentaVenta":
-                            var rptCuentaVenta = new rptCuentaVenta();
+                            var rptCuentaVenta = new rptBase("");
                             rptCuentaVenta.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptCuentaVenta;
                             rpt = rptMaster;
@@ -642,7 +644,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rpt = rptMaster;
                             break;
                         case "ConceptoIngresoEgreso":
-                            var rptConceptoIngresoEgresoTesoreria = new rptConceptoIyETesorerias();
+                            var rptConceptoIngresoEgresoTesoreria = new rptBase("");
                             rptConceptoIngresoEgresoTesoreria.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptConceptoIngresoEgresoTesoreria;
                             rpt = rptMaster;
@@ -654,7 +656,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rpt = rptMaster;
                             break;
                         case "TipoPoliza":
-                            var rptTipoPoliza = new rptTipoPoliza();
+                            var rptTipoPoliza = new rptBase("");
                             rptTipoPoliza.DataSource = ListObject;
                             rptMaster.subReportMaster.Report = rptTipoPoliza;
                             rpt = rptMaster;
@@ -989,7 +991,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             var field = (object[])x;
                             itemCambio.Add(new TipoCambio { Id = (int)Convert.ToInt16(field[0]), Fecha = Convert.ToDateTime(field[1]), Venta = (decimal)Convert.ToDecimal(field[2]), Compra = (decimal)Convert.ToDecimal(field[3]), Moneda = new Moneda { Nombre = field[4].ToString(), Clave = (int)Convert.ToInt16(field[5]) } });
                         }
-                        var rptTipoCambio = new rptTiposCambio();
+                        var rptTipoCambio = new rptBase("");
                         rptTipoCambio.DataSource = itemCambio;
                         rptMaster.subReportMaster.Report = rptTipoCambio;
                         rpt = rptMaster;

@@ -179,6 +179,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptRutaOrdenCarga":
                     detalle = new rptRutaOrdenCarga(Parametros.ExtraParams);
                     break;
+                case "rptDiarioVentas":
+                    detalle = new rptDiarioVentas(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa, Objetos);
+                    break;
                 case "rptDiarioTesoreria":
                     detalle = new rptDiarioTesoreria(Parametros.Seleccion.Split('|'), session, 0);
                     break;
@@ -225,7 +228,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     detalle = new rptTarjetaCirculacionTablero(nombreEmpresa, Parametros.Entidad);
                     break;
                 default:
-                    return null;
+                    detalle = CrearPorNombre(session, idEmpresa, nombreEmpresa);
+                    if (detalle == null)
+                        return null;
+                    break;
             }
             detalle.DataSource = lista;
 
@@ -236,6 +242,106 @@ namespace SuperADMINISTRADOR.Web.Controllers
             master.Parameters.Add(new Parameter { Key = "NombreEmpresa", Value = Parametros.NombreEmpresa });
             master.subReportMaster.Report = detalle;
             return master;
+        }
+
+        /// <summary>Report classes named otherwise than their key (Entidad, or Entidad|Reporte where one key prints several reports).</summary>
+        private static readonly Dictionary<string, string> ClasesPorClave = new Dictionary<string, string>
+        {
+            { "FacturasPagadasLineas", "rptFacturasPagadaPorLinea" },
+            { "FacturasPagadasLineasDiasPago", "rptFacturasPagadaPorLineaDiasPago" },
+            { "ResumenVencimiento", "rptResumenVencimientos" },
+            { "VerificadorFacturasEntregadasCargaEntregaTotales", "rptVerificadordeFacturasEntregadasCargaEntregaTotales" },
+            { "EncuestasdeSatisfaccion", "rptVerificadordeEncuestasdeSatisfaccionalCliente" },
+            { "ProductoKITVerificador", "rptVerificadordeProductosKits" },
+            { "PromesasPagoCliente", "rptVerificadorPromesasPagoCliente" },
+            { "KardexProveedor", "rptKardexProveedorResumenDetalle" },
+            { "COMPARATIVOCOMPRA", "rptComparativoDeCompras" },
+            { "COMPARATIVOCOMPRAART", "rptComparativoDeCompras" },
+            { "COMPARATIVOVENTA", "rptComparativoDeVentas" },
+            { "COMPARATIVOVENTAART", "rptComparativoDeVentas" },
+            { "VehiculoLlantas", "rptVehiculoLlanta" },
+            { "MovimientoCXCDetalle|VERIFICADOR DE MOVIMIENTOS", "rptMovimientosCxco" },
+            { "MovimientoCXPDetalle|SALDOSConColumnas", "rptSaldosCXPColumnas" },
+            { "ArticuloExistenciaMMR", "rptExistenciasconMaximosMinimosyReorden" },
+            { "VerificadorPostProduccionCalidad", "rptVerificadordePostProduccionconParametrosdeCalidad" },
+            { "RelacionAnaliticaProveedor", "rptRelacionesAnaliticasProveedores" },
+            { "RelacionesSATCfdi", "rptRelacionesCFDI" },
+            { "ServiciosProgramadosVehiculo", "rptServicioVehiculoRpt" },
+            { "CuentaContable", "rptCuentasContables" },
+            { "VentasAnualesVendedor", "rptVentasVendedorAnualizado" },
+            { "VentasAnualesVendedorSucursalCategoria", "rptVentasVendedorSucursalCategoriaAnualizado" },
+            { "ComprasAnualesComprador", "rptComprasCompradorAnualizado" },
+            { "ComprasAnualesCompradorSucursalCategoria", "rptComprasCompradorSucursalCategoriaAnualizado" },
+        };
+
+        /// <summary>
+        /// The report of a key with no case above: the class the table gives, else the class named as the key, "rpt" + the key,
+        /// or the class that Parametros.Reporte names; built as the cases above build theirs, with the constructor of most
+        /// parameters that all have a value here; null when none does.
+        /// </summary>
+        private ActiveReport CrearPorNombre(ISession session, int idEmpresa, string nombreEmpresa)
+        {
+            string clase;
+            if (!ClasesPorClave.TryGetValue(Parametros.Entidad + "|" + Parametros.Reporte, out clase))
+                ClasesPorClave.TryGetValue(Parametros.Entidad ?? "", out clase);
+            foreach (string nombre in new[] { clase, Parametros.Entidad, "rpt" + Parametros.Entidad, Parametros.Reporte })
+            {
+                Type tipo = string.IsNullOrEmpty(nombre) ? null : typeof(rptMasterPage).Assembly.GetType("SuperADMINISTRADOR.Web.Reports." + nombre);
+                if (tipo == null || !typeof(ActiveReport).IsAssignableFrom(tipo))
+                    continue;
+                object[] elegidos = null;
+                System.Reflection.ConstructorInfo constructor = null;
+                foreach (var c in tipo.GetConstructors())
+                {
+                    var ps = c.GetParameters();
+                    var valores = new object[ps.Length];
+                    int i = 0;
+                    while (i < ps.Length && ValorDe(ps[i], session, idEmpresa, nombreEmpresa, out valores[i]))
+                        i++;
+                    if (i == ps.Length && (constructor == null || ps.Length > elegidos.Length))
+                    {
+                        constructor = c;
+                        elegidos = valores;
+                    }
+                }
+                return constructor == null ? null : (ActiveReport)constructor.Invoke(elegidos);
+            }
+            return null;
+        }
+
+        /// <summary>The value a report constructor's parameter takes, by its name, as the cases above pass it (the extra
+        /// parameters only when there are some, the report's options from the JSON in Seleccion).</summary>
+        private bool ValorDe(System.Reflection.ParameterInfo p, ISession session, int idEmpresa, string nombreEmpresa, out object valor)
+        {
+            string n = p.Name.ToLowerInvariant();
+            if (p.ParameterType == typeof(string) && n.StartsWith("extra") && !string.IsNullOrEmpty(Parametros.ExtraParams))
+                valor = Parametros.ExtraParams;
+            else if (p.ParameterType == typeof(string[]) && n == "parametrosextras" && !string.IsNullOrEmpty(Parametros.ExtraParams))
+                valor = Parametros.ExtraParams.Split('|');
+            else if (p.ParameterType.IsClass && p.ParameterType != typeof(string) && (n == "parametros" || n == "rptparametros") && !string.IsNullOrEmpty(Parametros.Seleccion))
+                valor = JsonManager.ConvertJsonToObject(p.ParameterType, Parametros.Seleccion);
+            else if (p.ParameterType == typeof(int) && n == "ordenado" && !string.IsNullOrEmpty(Parametros.ExtraParams))
+                valor = int.Parse(Parametros.ExtraParams.Split('|')[0]);
+            else if (p.ParameterType == typeof(bool) && n == "saltosucursal" && !string.IsNullOrEmpty(Parametros.ExtraParams))
+                valor = bool.Parse(Parametros.ExtraParams.Split('|')[1]);
+            else if (p.ParameterType == typeof(string) && n == "controlseleccion")
+                valor = Parametros.Seleccion;
+            else if (p.ParameterType == typeof(bool) && n == "_detalle")
+                valor = string.Equals(Parametros.IsTotalesDetalles, "true", StringComparison.OrdinalIgnoreCase);
+            else if (p.ParameterType == typeof(string) && (n == "nombreempresa" || n == "empresanombre"))
+                valor = nombreEmpresa;
+            else if (p.ParameterType == typeof(string) && n == "nombreentidad")
+                valor = Parametros.Entidad;
+            else if (p.ParameterType == typeof(int) && n == "idempresa")
+                valor = idEmpresa;
+            else if (p.ParameterType == typeof(ISession))
+                valor = session;
+            else
+            {
+                valor = p.IsOptional ? p.DefaultValue : null;
+                return p.IsOptional;
+            }
+            return true;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         private static ActiveReport _lastReport;
 
         //para accounting para obtener ponerlo en estatico (variable)... nombre de variable listaObjeto siempre... en ese caso..
-        public object ListObject
+        public dynamic ListObject
         {
             get { return this._listObject; }
             set { this._listObject = value; }

@@ -40,15 +40,15 @@ namespace SuperADMINISTRADOR.Web.Controllers {
 			global::Spring.Context.IApplicationContext ctx = ContextRegistry.GetContext();
 			global::VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosBaseDatos servicioBD = (ctx.GetObject("ServiciosBaseDatos") as global::VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosBaseDatos);
 			SqlTransaction transaction = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString() );
-			List<VelleLio.Infraestructure.Core.ConsultaGenerica > justificaciones = new List< VelleLio.Infraestructure.Core.ConsultaGenerica >();
+			List<SuperADMINISTRADOR.Core.ConsultaGenerica > justificaciones = new List< SuperADMINISTRADOR.Core.ConsultaGenerica >();
 			int contador = 1;
 
-			VelleLio.Infraestructure.Core.ConsultaGenerica obj = new VelleLio.Infraestructure.Core.ConsultaGenerica();
+			SuperADMINISTRADOR.Core.ConsultaGenerica obj = new SuperADMINISTRADOR.Core.ConsultaGenerica();
 			String strSQL = "select distinct Justificacion from tblConfirmacionDeposito";
 			DataTable dt = servicioBD.ObtenerDataTable(transaction, strSQL);
 			foreach (DataRow row in dt.Rows) {
 				if (!string.IsNullOrEmpty(row[0].ToString())) {
-					obj = new VelleLio.Infraestructure.Core.ConsultaGenerica();
+					obj = new SuperADMINISTRADOR.Core.ConsultaGenerica();
 					obj.Id = contador;
 					obj.Clave = row[0].ToString();
 					obj.Nombre = row[0].ToString();

@@ -174,7 +174,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             {
                                 Empresa = new EmpresaDTO() { Id = entidad.Poliza.Empresa.Id },
                                 Sucursal = new SucursalDTO() { Id = entidad.Poliza.Sucursal.Id },
-                                Estado = enPolizaEjercicio ? enumEstadoPoliza.Preliminar : enumEstadoPoliza.Impresa,
+                                Estado = enPolizaEjercicio ? enumEstadoPoliza.Ejercicio : enumEstadoPoliza.Dia,
                                 Fecha = entidad.FechaEmision,
                                 TipoPoliza = new TipoPoliza() { Id = idTipoPoliza },
                             };
@@ -195,9 +195,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             cpd.CapturasSAT.Id = 0;
                         }
 
-                        // State depends on the ejercicio setting: Preliminar when enabled,
-                        // otherwise Impresa.
-                        entidad.Poliza.Estado = enPolizaEjercicio ? enumEstadoPoliza.Preliminar : enumEstadoPoliza.Impresa;
+                        // State depends on the ejercicio setting: Ejercicio when enabled,
+                        // otherwise Dia.
+                        entidad.Poliza.Estado = enPolizaEjercicio ? enumEstadoPoliza.Ejercicio : enumEstadoPoliza.Dia;
                         entidad.Poliza = serviciosCapturaPoliza.Save(entidad.Poliza);
                     }
                     else

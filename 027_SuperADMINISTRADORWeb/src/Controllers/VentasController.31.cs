@@ -248,7 +248,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     });
                 }
 
-                cargaVehiculo.Estado = CargaVehiculoEstados.Generada;
+                cargaVehiculo.Estado = CargaVehiculoEstados.Cargado;
 
                 foreach (var cargaEntrega in cargaVehiculo.Detalle)
                 {

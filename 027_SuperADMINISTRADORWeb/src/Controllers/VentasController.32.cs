@@ -84,7 +84,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 var consecutivo = 1;
                 foreach (var cargaEntregaDetalle in cargaEntrega.Detalle)
                 {
-                    var documentoDetalle = comprobante.Detalle.Where(d => d.Producto.Id == cargaEntregaDetalle.Producto.Id).ToList()[0];
+                    var documentoDetalle = comprobante.Detalle.Where(d => d.Articulo.Id == cargaEntregaDetalle.Articulo.Id).ToList()[0];
                     var remisionDetalle = (VentaDetalle)JsonManager.ConvertJsonToObject(typeof(VentaDetalle), JsonManager.ConvertObjectToJSON(documentoDetalle, null));
 
                     remisionDetalle.Id = 0;

@@ -362,7 +362,7 @@ namespace SuperADMINISTRADOR.Web.Models
             bool encontrado = false;
             foreach (VentaVendedorAnual vva in ventasAnio2)
             {
-                encontrado = ventas.Where(P => P.NombreVendedor == vva.NombreVendedor).Count() > 0;
+                encontrado = ventas.Where(P => P.NombreCategoria == vva.NombreVendedor).Count() > 0;
                 for (int i = 1; i <= 12; i++)
                 {
                     VentaAcumuladaMensualDetalle vam = new VentaAcumuladaMensualDetalle() { Anio1 = anio1, Anio2 = anio2, NombreCategoria = vva.NombreVendedor };

@@ -111,7 +111,7 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             string clave = string.IsNullOrEmpty(filtroClave) ? "Clave" : filtroClave;
             IEnumerable<string> condiciones = entidades.Skip(1).Select(c => c.Contains("entidad.") ? c : "entidad." + c.Trim());
-            IList r = _genericDAO.FindObjectsByQuery("select max(entidad." + clave + ") from " + Entidad + " entidad" + Donde(condiciones));
+            IList r = _genericDAO.FindObjectsByQuery("select max(entidad." + clave + ") from " + entidades[0] + " entidad" + Donde(condiciones));
             if (r.Count == 0 || r[0] == null) return "1";
             long numero;
             return long.TryParse(Convert.ToString(r[0], CultureInfo.InvariantCulture), out numero) ? (numero + 1).ToString() : "";

@@ -59,7 +59,7 @@ namespace SuperADMINISTRADOR.Web.Models
             // Without an entry type there is no way to find or number an entry, so the method
             // stops here. This check runs for every caller, not only for cancellations.
             if(idTipoPoliza==0){
-                throw new VelleLioException("No se puede cancelar por que no tiene asignado el tipo de poliza el tipo de comprobante.",Enumeraciones.TipoMensaje.Error);
+                throw new VelleLioException("No se puede cancelar por que no tiene asignado el tipo de poliza el tipo de comprobante.");
             }
 			// A missing configuration row counts as false. Any value other than "True" or "False"
 			// makes Convert.ToBoolean throw.

@@ -133,16 +133,16 @@ namespace SuperADMINISTRADOR.Web.Models
                         listaAdjuntos[i].Name = listaAdjuntos[i].Name.Split('/')[listaAdjuntos[i].Name.Split('/').Length - 1];
 
                     CorreoElectronico.Enviar(
-                        correoDesde: configuracion.Correo,
-                        nombreMostrado: configuracion.Nombre,
-                        puerto: configuracion.Puerto,
-                        ssl: configuracion.SSL,
-                        usuario: configuracion.Usuario,
-                        contrasena: configuracion.Contrasena,
-                        correos: destinatariosCC,
+                        correoelectronico: configuracion.Correo,
+                        servidorSMTP: configuracion.Nombre,
+                        puertoSMTP: configuracion.Puerto,
+                        SSL: configuracion.SSL,
+                        usuarioSMTP: configuracion.Usuario,
+                        passwordSMTP: configuracion.Contrasena,
+                        para: destinatariosCC,
                         asunto: "Solicitud de Compra automática [" + solicitud.Serie + solicitud.Folio + "]",
                         mensaje: mensaje,
-                        listaAdjuntos: listaAdjuntos);
+                        adjuntos: listaAdjuntos);
                 }
                 catch 
                 {

@@ -52,7 +52,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     0,
                     0,
                     0,
-                    TipoCFD.Egreso,
+                    TipoCFD.NoAplica,
                     false,
                     0,
                     "",

@@ -46,8 +46,8 @@ namespace SuperADMINISTRADOR.Web.Models {
 
 			// The approval year passed here is the current year at print time, and the document
 			// type is fixed at 10, version "1".
-			var comprobante = new Comprobante(strFolio, dtFecha, iNoAprobacion, DateTime.Now.Year,
-					strFormaDePago, dSubtotal, dTotal, TipoComprobante.Ingreso, lIdDoc, strSerie,
+			var comprobante = new Comprobante(strFolio, dtFecha, (int)iNoAprobacion, DateTime.Now.Year,
+					strFormaDePago, dSubtotal, dTotal, TipoComprobante.ingreso, lIdDoc, strSerie,
 					strCondicionPago, dDescuento, strMotivoDscto, strMetodoDePago, 0, 0, iComprobante, strVersion);
 
 			//El documento es de impresión
@@ -255,7 +255,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 			// The XML is generated first because its text is handed to the PDF generator as
 			// "XmlAlmacenado". The cancellation keys are added only after this call, so they
 			// affect only the PDF.
-			generadorXML.Generar(ref objDocXml, comprobante, stream, parametrosExternos, "", true);
+			generadorXML.Generar(out objDocXml, comprobante, stream, parametrosExternos, "", true);
 			stream.Position = 0;
 			stream.Flush();
 			string xmlAlmacenado = System.Text.Encoding.UTF8.GetString(stream.ToArray());
@@ -288,7 +288,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 
 			// The generator both fills the stream with PDF bytes and returns the report document
 			// through objDoc.
-			generadorPDF.Generar(ref objDoc, comprobante, stream, parametrosExternos, "", true);
+			generadorPDF.Generar(out objDoc, comprobante, stream, parametrosExternos, "", true);
 			DataDynamics.ActiveReports.Document.Document documento = ((DataDynamics.ActiveReports.Document.Document)(objDoc));
 
 			stream.Position = 0;
@@ -466,8 +466,8 @@ namespace SuperADMINISTRADOR.Web.Models {
 			int iComprobante = 10;
 			string strVersion = "1";
 
-			var comprobante = new Comprobante(strFolio, dtFecha, iNoAprobacion, DateTime.Now.Year,
-					strFormaDePago, dSubtotal, dTotal, TipoComprobante.Ingreso, lIdDoc,
+			var comprobante = new Comprobante(strFolio, dtFecha, (int)iNoAprobacion, DateTime.Now.Year,
+					strFormaDePago, dSubtotal, dTotal, TipoComprobante.ingreso, lIdDoc,
 					strSerie, strCondicionPago, dDescuento, strMotivoDscto, strMetodoDePago,
 					0, 0, iComprobante, strVersion);
 
@@ -592,7 +592,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 			var generadorXML = new GeneradorXML();
 			MemoryStream stream = new MemoryStream();
 			Object objDocXml = new Object();
-			generadorXML.Generar(ref objDocXml, comprobante, stream, parametrosExternos, "", true);
+			generadorXML.Generar(out objDocXml, comprobante, stream, parametrosExternos, "", true);
 			stream.Position = 0;
 			stream.Flush();
 			string xmlAlmacenado = System.Text.Encoding.UTF8.GetString(stream.ToArray());
@@ -691,7 +691,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 					parametrosExternos.Add("FolioNegrita", FolioNegrita);
 					// Each copy uses its own generator and stream. Only the returned document is
 					// kept; the stream is discarded.
-					generadorPDF_2.Generar(ref objDoc2, comprobante, stream2b, parametrosExternos, "", true);
+					generadorPDF_2.Generar(out objDoc2, comprobante, stream2b, parametrosExternos, "", true);
 					pages.Add(((DataDynamics.ActiveReports.Document.Document)(objDoc2)));
 					stream2b.Close(); stream2b.Dispose();
 				}

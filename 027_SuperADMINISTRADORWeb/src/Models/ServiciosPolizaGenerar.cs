@@ -73,7 +73,7 @@ namespace SuperADMINISTRADOR.Web.Models
             IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             SqlTransaction sqlTransaction = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
             List<ConciliacionBancaria> _listaComisiones = _parametros.ListaComisionesBancarias.ToList();
-            IList<Poliza> polizasDetalle = new List<Poliza>();
+            List<Poliza> polizasDetalle = new List<Poliza>();
             IList<Poliza> polizasDetalleCargo1 = new List<Poliza>();
             IList<Poliza> polizasDetalleCargo2 = new List<Poliza>();
             
@@ -232,7 +232,7 @@ namespace SuperADMINISTRADOR.Web.Models
             IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             SqlTransaction sqlTransaction = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
             List<ConceptoEstadoCuentaCombustible> _listaCombustibles = _parametros.ListaCombustibles.ToList();
-            IList<Poliza> polizasDetalle = new List<Poliza>();
+            List<Poliza> polizasDetalle = new List<Poliza>();
             IList<Poliza> polizasDetalleCargo1 = new List<Poliza>();
 
             IList<Poliza> polizasDetalleCargoIVA = new List<Poliza>();

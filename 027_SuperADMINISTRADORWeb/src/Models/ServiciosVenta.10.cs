@@ -246,7 +246,7 @@ namespace SuperADMINISTRADOR.Web.Models
                        : true;
             if (!cancelarCerosCorte)
             {
-                base.EliminaRelacionesConCortes(entity.TipoComprobanteVenta.Id, entity.IdSerie, entity.Folio, entity.FechaCancelacion.Value, entity.Id);
+                EliminaRelacionesConCortes(entity.TipoComprobanteVenta.Id, entity.IdSerie, entity.Folio, entity.FechaCancelacion.Value, entity.Id);
             }
 
             #region "**** LIBERACIÓN DE ÓRDENES DE TRABAJO ****"
@@ -292,7 +292,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 entity = Cancelar(entity, bCancelarCeros, strFechaEmision, bValidarCSD);
 
-                Boolean moduloInventario = servicios.VerificarModuloEmpresa(entity.Empresa.Id, Core.Enumeraciones.enumModulosEmpresa.Inventario);
+                Boolean moduloInventario = servicios.VerificarModuloEmpresa(entity.Empresa.Id, Core.Enumeraciones.enumModulosEmpresa.Inventarios);
 
                 if (!entity.EsVistaPrevia && moduloInventario != false && !entity.NoMoverInventario)  //aqui se cancela el movimiento de 
                 {
@@ -393,7 +393,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 // a non-cancelling update.
                 editarTotalmente = true;
 
-                base.Update(entity, bValidarCSD, null, true);
+                Update(entity, bValidarCSD, null, true);
 
                 #region "CALCULO DE UTILIDAD SOBRE PRECIO DE LISTA POR ARTÍCULO O SERVICIO"
                 try
@@ -454,7 +454,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 {
                     if (!entity.EsVistaPrevia)
                     {
-                        Boolean moduloInventario = servicios.VerificarModuloEmpresa(entity.Empresa.Id, Core.Enumeraciones.enumModulosEmpresa.Inventario);
+                        Boolean moduloInventario = servicios.VerificarModuloEmpresa(entity.Empresa.Id, Core.Enumeraciones.enumModulosEmpresa.Inventarios);
 
                         if (moduloInventario)
                         {
@@ -472,7 +472,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     }
 
                     IServiciosBitacora bitacora = (IServiciosBitacora)ctx.GetObject("ServiciosBitacora");
-                    bitacora.GrabarBitacora(new Bitacora(entity.Empresa.Id, sm.nombreEmpresa.ToString(), entity.Sucursal.Id, sm.nombreSucursal.ToString(), int.Parse(sm.idUsuario.ToString()), sm.nombreUsuario.ToString(), "Venta", EnumTipoMovimiento.Edicion, "Se modificó el Comprobante: " + entity.Serie + entity.Folio), sm.cadenaConexion.ToString(), true);
+                    bitacora.GrabarBitacora(new Bitacora(entity.Empresa.Id, sm.nombreEmpresa.ToString(), entity.Sucursal.Id, sm.nombreSucursal.ToString(), int.Parse(sm.idUsuario.ToString()), sm.nombreUsuario.ToString(), "Venta", EnumTipoMovimiento.Cambio, "Se modificó el Comprobante: " + entity.Serie + entity.Folio), sm.cadenaConexion.ToString(), true);
                 }
             }
             return entity;

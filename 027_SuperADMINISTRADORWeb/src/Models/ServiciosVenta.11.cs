@@ -133,7 +133,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NombreSucursal = sm.nombreSucursal.ToString(),
                 IdUsuario = int.Parse(sm.idUsuario.ToString()),
                 NombreUsuario = sm.nombreUsuario.ToString(),
-                TipoMovimiento = EnumTipoMovimiento.Actualizacion,
+                TipoMovimiento = EnumTipoMovimiento.Cambio,
             };
             servBitacora.GrabarBitacora(objBitacora, sm.cadenaConexion.ToString(), true);
         }
@@ -227,7 +227,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// Método encargado de determinar si la cancelación de un comprobante puede o no modificar la cartera de clientes
         /// </summary>
         /// <param name="venta"></param>
-        private void ModificarCarteraClientes(Venta venta, string fechaCancelacion)
+        private void ModificarCarteraClientes(Venta venta, string fechaCancelacion = null)
         {
             Spring.Context.IApplicationContext obj = Spring.Context.Support.ContextRegistry.GetContext();
             IServiciosTipoComprobanteVenta servicioTipoCompVenta = (IServiciosTipoComprobanteVenta)obj.GetObject("ServiciosTipoComprobanteVenta");
@@ -413,7 +413,7 @@ namespace SuperADMINISTRADOR.Web.Models
             on imp.idDocumentoVentaEmitidoDetalle = det.id
             inner join tblArticulos art with(nolock) on art.id = det.idArticulo
             ");
-            query.Append(string.Format(@" where doc.idempresa = {0} and doc.idsucusal = {1} and doc.idDocumentoVenta = {2} and doc.folio = {2}", idEmpresa, idSucursal, idComp, folio));
+            query.Append(string.Format(@" where doc.idempresa = {0} and doc.idsucursal = {1} and doc.idDocumentoVenta = {2} and doc.folio = {3}", idEmpresa, idSucursal, idComp, folio));
             query.Append(string.IsNullOrEmpty(serie) ? " and serie is null " : string.Format(" and serie = '{0}'", serie));
 
             

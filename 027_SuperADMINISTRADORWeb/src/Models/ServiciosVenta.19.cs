@@ -49,7 +49,7 @@ namespace SuperADMINISTRADOR.Web.Models
             IApplicationContext contextoSpring = ContextRegistry.GetContext();
             ServiciosArticuloCliente servAC = (ServiciosArticuloCliente)contextoSpring.GetObject("ServiciosArticuloCliente");
             ServiciosSucursal servSucursal = (ServiciosSucursal)contextoSpring.GetObject("ServiciosSucursal");
-            ServiciosSerieFolioDocumento servSerie = (ServiciosSerieFolioDocumento)contextoSpring.GetObject("ServiciosSerieFolioDocumento");
+            IServiciosSerieFolioDocumento servSerie = (IServiciosSerieFolioDocumento)contextoSpring.GetObject("ServiciosSerieFolioDocumento");
 
             decimal netImpostoTra = 0, netImpostoRet = 0, impostoTraTasa = 0, impostoRetTasa = 0;
             string moneda;
@@ -400,7 +400,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             // idCFD must match a stamped document. When it does not, FirstOrDefault gives null and
             // the next use of comprobanteFiscalDigital throws.
-            Comprobante comprobanteFiscalDigital = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.NONE, "", 0, "", "", "", "", true, EstatusDoc.TIMBRADO, 0, 0, idCFD, 0, 0, 0, 0).FirstOrDefault();
+            Comprobante comprobanteFiscalDigital = serviciosCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.Ninguno, "", 0, "", "", "", "", true, EstatusDoc.Vigente, 0, 0, idCFD, 0, 0, 0, 0).FirstOrDefault();
 
             foreach (XmlNode xmlNodeConcepto in xmlNodeConceptoList)
             {
@@ -411,7 +411,7 @@ namespace SuperADMINISTRADOR.Web.Models
             // file name, so cancelled and active prints do not overwrite each other.
             if ((fechaCancelacion != null))
             {
-                comprobanteFiscalDigital.Estatus = EstatusDoc.CANCELADO;
+                comprobanteFiscalDigital.Estatus = EstatusDoc.Cancelado;
             }
 
             //Nombre del archivo
@@ -491,7 +491,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
                     datosExternosAImprimir.Add("CadenaOriginalComplemento", comprobanteFiscalDigital.CadenaOriginalTimbre);
 
-                    generadorPDF.Generar(ref generarObjeto, comprobanteFiscalDigital, memoryStreamPdf, datosExternosAImprimir);
+                    generadorPDF.Generar(out generarObjeto, comprobanteFiscalDigital, memoryStreamPdf, datosExternosAImprimir, "");
 
                     lstDocument.Add((DataDynamics.ActiveReports.Document.Document)generarObjeto);
                     memoryStreamPdf.Close();

@@ -46,9 +46,9 @@ namespace SuperADMINISTRADOR.Web.Models
 
             // Always built as an income document with version 50; regimesFiscal and digitosCuenta
             // are passed as the payment method and account attributes.
-            VelleLio.CFD.Core.Comprobante comp = new VelleLio.CFD.Core.Comprobante(strFolio, fechaEmision, iNoAprobacion, 0, strFormaDePago, dSubtotal, dTotal,
+            VelleLio.CFD.Core.Comprobante comp = new VelleLio.CFD.Core.Comprobante(strFolio, fechaEmision, (int)iNoAprobacion, 0, strFormaDePago, dSubtotal, dTotal,
                                                                                 VelleLio.CFD.Core.TipoComprobante.ingreso, lIdDoc, strSerie, strCondicionPago, dDescuento, 
-                                                                                strMotivoDscto, strMetodoDePago, 0, 0, version, strMetPago, numCliente);
+                                                                                strMotivoDscto, strMetodoDePago, 0, 0, version.ToString(), strMetPago, numCliente);
             
             //Si el registro esta cancelado le asignamos ese estatus
             if (fechaCancelacion != null)
@@ -81,11 +81,11 @@ namespace SuperADMINISTRADOR.Web.Models
                 // ignored.
                 if (sCveImpTraslado.Equals("IVA"))
                 {
-                    comp.AgregarImpuestoTraslado(VelleLio.CFD.Core.TipoImpuestoTraslado.iva, dImporTraslado, dTasaTraslado);
+                    comp.AgregarImpuestoTraslado(VelleLio.CFD.Core.TipoImpuestoTraslado.IVA, dImporTraslado, dTasaTraslado);
                 }
                 else if (sCveImpTraslado.Equals("IEPS"))
                 {
-                    comp.AgregarImpuestoTraslado(VelleLio.CFD.Core.TipoImpuestoTraslado.ieps, dImporTraslado, dTasaTraslado);
+                    comp.AgregarImpuestoTraslado(VelleLio.CFD.Core.TipoImpuestoTraslado.IEPS, dImporTraslado, dTasaTraslado);
                 }
             }
             if(htImpLoc != null)
@@ -123,11 +123,11 @@ namespace SuperADMINISTRADOR.Web.Models
                 // the amount counts.
                 if (sCveImpRetencion.Equals("IVA"))
                 {
-                    comp.AgregarImpuestoRetencion(VelleLio.CFD.Core.TipoImpuestoRetencion.iva, dImpImpRetencion, 0);
+                    comp.AgregarImpuestoRetencion(VelleLio.CFD.Core.TipoImpuestoRetencion.IVA, dImpImpRetencion, 0);
                 }
                 else if (sCveImpRetencion.Equals("ISR"))
                 {
-                    comp.AgregarImpuestoRetencion(VelleLio.CFD.Core.TipoImpuestoRetencion.isr, dImpImpRetencion, 0);
+                    comp.AgregarImpuestoRetencion(VelleLio.CFD.Core.TipoImpuestoRetencion.ISR, dImpImpRetencion, 0);
                 }
             }
 
@@ -195,7 +195,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         implocal.TrasladosLocales.Add(new VelleLio.CFD.Core.Complementos.TrasladosLocales()
                         {
                             Importe = implocal.TotaldeTraslados,
-                            TasaDeTraslado = comp.Impuesto.TasaImpTrasLoc.ToString("0.00"),
+                            TasadeTraslado = comp.Impuesto.TasaImpTrasLoc.ToString("0.00"),
                             ImpLocTrasladado = etiquetaILT
                         });
                     }
@@ -223,7 +223,7 @@ namespace SuperADMINISTRADOR.Web.Models
             var generaXML = new VelleLio.CFD.Generadores.GeneradorXML();
             var ms = new MemoryStream();
             object doc = new object();
-            generaXML.Generar(ref doc, comp, ms, datos);
+            generaXML.Generar(out doc, comp, ms, datos, "");
             ms.Position = 0;
             ms.Flush();
             // The generated XML is read back as UTF-8 text and passed to the PDF generator, so the
@@ -271,7 +271,7 @@ namespace SuperADMINISTRADOR.Web.Models
             datos.Add("EtiquetaIVA", "");
             datos.Add("EtiquetaISR", "");
             datos.Add("EtiquetaIEPS", "");
-            genera.Generar(ref doc, comp, ms, datos);
+            genera.Generar(out doc, comp, ms, datos, "");
             ms.Position = 0;
             ms.Flush();
             // Base file name is issuer RFC, series plus folio, and receiver RFC joined by
@@ -358,7 +358,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     datos.Remove("Razon");
                 }
                 datos.Add("Razon", principal);
-                genera1.Generar(ref doc1, comp, ms2, datos);
+                genera1.Generar(out doc1, comp, ms2, datos, "");
                 documents.Add((DataDynamics.ActiveReports.Document.Document)doc1);
                 ms2.Close();
                 ms2.Dispose();
@@ -406,7 +406,7 @@ namespace SuperADMINISTRADOR.Web.Models
             string strNombreSucursal = sm.nombreSucursal.ToString();
             string strNombreUsuario = sm.nombreUsuario.ToString();
             // Creamos una nueva entidad de tipo bitacora y le asignamos los datos
-            Bitacora oBitacora = new Bitacora(intIdEmpresa, strNombreEmpresa, intIdSucursal, strNombreSucursal, intIdUsuario, strNombreUsuario, "Venta", EnumTipoMovimiento.Facturacion, "Factura: " + strNombreReporteVenta + ".pdf");
+            Bitacora oBitacora = new Bitacora(intIdEmpresa, strNombreEmpresa, intIdSucursal, strNombreSucursal, intIdUsuario, strNombreUsuario, "Venta", EnumTipoMovimiento.Impresion, "Factura: " + strNombreReporteVenta + ".pdf");
             //Invocamos el metodo para guardar la bitacora enviamo la entidad que contiene los datos y la cadena de conexion
             oSevBitacora.GrabarBitacora(oBitacora, sm.cadenaConexion.ToString(), true);
 

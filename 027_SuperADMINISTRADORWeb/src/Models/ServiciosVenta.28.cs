@@ -842,7 +842,7 @@ namespace SuperADMINISTRADOR.Web.Models {
             // Runs inside the current NHibernate transaction for the session database, so it sees
             // uncommitted changes made earlier in the same transaction. WITH(NOLOCK) in the query
             // also lets it read rows other transactions have not committed.
-            result = oDatos.ObtenerDataTable(NHibernateHelper.Instance.GetCurrentTransaction(DatosSesion.currentDataBase), sql);
+            result = oDatos.ObtenerDataTable(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase), sql);
             // The connection pool is cleared right after the main read. The fallback query below
             // opens its connection again from a cleared pool.
             oDatos.LimpiarPoolConexiones();
@@ -854,7 +854,7 @@ namespace SuperADMINISTRADOR.Web.Models {
             // retry silently reruns the identical query.
             if (result.Rows.Count == 0) {
                 sql = sql.Replace("and doc.totalComprobante >= 0", "");
-                result = oDatos.ObtenerDataTable(NHibernateHelper.Instance.GetCurrentTransaction(DatosSesion.currentDataBase), sql);
+                result = oDatos.ObtenerDataTable(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase), sql);
             }
 
             // venta stays null when both attempts return no rows.
@@ -1738,7 +1738,7 @@ namespace SuperADMINISTRADOR.Web.Models {
                             {
                                 venta.FacturasComplementoPago.Add(new FacturaComplementoPago()
                                 {
-                                    Id = Convert.ToInt64(data[507].ToString()),
+                                    Id = Convert.ToInt32(data[507].ToString()),
                                     Serie = data[508].ToString(),
                                     Folio = Convert.ToInt64(data[509].ToString()),
                                     ImportePagado = Convert.ToDecimal(data[510].ToString()),
@@ -2213,7 +2213,7 @@ namespace SuperADMINISTRADOR.Web.Models {
                             if (haceEstadoCuenta == false)
                             {
                                 haceEstadoCuenta = true;
-                                DataTable complementoPagoDet = oDatos.ObtenerDataTable(DatosSesion.cadenaConexion, "select " +
+                                DataTable complementoPagoDet = oDatos.ObtenerDataTable(sm.cadenaConexion, "select " +
                           "isnull(comPagoDet.id,0),\r\n" +
                           "isnull(comPagoDet.Uuid,''),\r\n" +
                           "isnull(comPagoDet.Serie,''),\r\n" +
@@ -2279,7 +2279,7 @@ namespace SuperADMINISTRADOR.Web.Models {
                             {
                                 venta.FacturasComplementoPagoManual.Add(new FacturaComplementoPagoManual()
                                 {
-                                    Id = Convert.ToInt64(data[535].ToString()),
+                                    Id = Convert.ToInt32(data[535].ToString()),
                                     Serie = data[536].ToString(),
                                     Folio = data[537].ToString(),
                                     ImporteAnterior = Convert.ToDecimal(data[538].ToString()),

@@ -492,7 +492,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 for (int i = 0; i < listaFolios.Count(); i++)
                 {
                     string sqlUpdate = string.Format("UPDATE tblMovimientosCXCDetalle with(rowlock) set bonificacionProntoPagoGenerada = 1 where cargoAbono = 'C' and docuserie = '{0}' and docunumero = {1} ", listaSeries[(i)].Replace("'", "''"), long.Parse(listaFolios[i]));
-                    int rtn = serviciosBaseDatos.ExecuteNonQuery(sqlUpdate, tran);
+                    serviciosBaseDatos.ExecuteNonQuery(sqlUpdate, tran);
                 }
                 return nuevaNotaCredito;
             }

@@ -75,7 +75,7 @@ namespace SuperADMINISTRADOR.Web.Models
             try
             {
                 // Runs before the folio is read and before anything is saved.
-                BloquearTablas();
+                ProtegerTabla();
                 //Enviar mensaje
                 CFSocketServer.EscribirSocket("Generando la Remisión...", HttpContext.Current.Session.SessionID);
 
@@ -556,7 +556,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 string nombreSucursalBitacora = sm.nombreSucursal.ToString();
                 string nombreUsuarioBitacora = sm.nombreUsuario.ToString();
                 Bitacora objBitacora = new Bitacora(idEmpresaBitacora, nombreEmpresaBitacora, idSucursalBitacora, nombreSucursalBitacora, idUsuarioBitacora, nombreUsuarioBitacora,
-                    "GenerarComprobanteAutomatico", EnumTipoMovimiento.ModificacionOperador,
+                    "GenerarComprobanteAutomatico", EnumTipoMovimiento.Cambio,
                     String.Format("Se genero el comprobante: {0}, del comprobante:{1}", objComprobanteGenerado.Serie + objComprobanteGenerado.Folio, objVenta.Serie + objVenta.Folio));
                 // The log uses the source document's company and branch, not the configured ones.
                 _ServiciosBitacora.GrabarBitacora(objBitacora, sm.cadenaConexion.ToString(), true);
@@ -665,7 +665,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         ActualizarSerieFolioDocumento(objnotaC, objSerieFolioFacNC);
 
                         Bitacora objBitacora2 = new Bitacora(idEmpresaBitacora, nombreEmpresaBitacora, idSucursalBitacora, nombreSucursalBitacora, idUsuarioBitacora, nombreUsuarioBitacora,
-                            "GenerarComprobanteAutomatico", EnumTipoMovimiento.ModificacionOperador,
+                            "GenerarComprobanteAutomatico", EnumTipoMovimiento.Cambio,
                             String.Format("Se genero el comprobante: {0}, del comprobante:{1}", objnotaC.Serie + objnotaC.Folio, objComprobanteGenerado.Serie + objComprobanteGenerado.Folio));
                         _ServiciosBitacora.GrabarBitacora(objBitacora2, sm.cadenaConexion.ToString(), true);
                     }

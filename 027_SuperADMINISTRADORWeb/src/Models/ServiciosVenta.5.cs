@@ -1545,7 +1545,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                 if (ventaIdFactura > 0) {
                                     string uuid = ObtenerUUIDVentaPorId(ventaIdFactura);
                                     if (string.IsNullOrEmpty(uuid)) {
-                                        Comprobante comprobante = servicioCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.Empresa, "", decimal.Zero, "", "", "", "", true, EstatusDoc.Cancelados, 0, 0, 0, 0, 0, ventaIdFactura, TipoCFD.Egreso, false, 0, "", "", "", false, "").FirstOrDefault();
+                                        Comprobante comprobante = servicioCFD.ObtenerComprobantes("-1", "", null, null, TipoComprobante.Ninguno, "", decimal.Zero, "", "", "", "", true, EstatusDoc.Cancelado, 0, 0, 0, 0, 0, ventaIdFactura, TipoCFD.NoAplica, false, 0, "", "", "", false, "").FirstOrDefault();
                                         if (comprobante != null) {
                                             uuid = comprobante.UUID;
                                         }

@@ -411,7 +411,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     {
                         // The check sums Disponible over all advances of the same currency type,
                         // not only the advance being applied.
-                        if (anticipos.Where(a => a.TipoMoneda == aplicar.TipoMoneda).Sum(a => a.Disponible) >= aplicar.Utilizado)
+                        if (anticipos.Where(a => a.TipoMoneda == aplicar.TipoMoneda).Sum(a => a.DisponibleAnticipo) >= aplicar.Utilizado)
                         {
                             if (!aplicar.EsMigracion)
                             {
@@ -932,7 +932,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                         tipoDocumentoV,
                                         30,
                                         det.Cantidad1,
-                                        (int)(Enumeraciones.ModulosGenerador.Venta),
+                                        (int)(Core.Enumeraciones.ModulosGenerador.Venta),
                                         entity.Serie.Trim() + entity.Folio.ToString());
 
                                 if (cantidadFinalAProducir > 0)
@@ -1094,7 +1094,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                 prod.ArticuloServicio = mov.Articulo;
                                 prod.NombreArticulo = mov.Articulo.Nombre;
                                 prod.Observaciones = "Generada automaticamente por Existencia Insuficiente para surtir el Documento :" + entityTemporal.Serie + entityTemporal.Folio+ " Generando la Orden de Produccion : " + nuevaVenta.Serie + nuevaVenta.Folio;
-                                prod.EstatusProduccion = new EstatusProduccion() { Id = (int) Enumeraciones.EnumEstatusProduccion.BORRADOR };
+                                prod.EstatusProduccion = new EstatusProduccion() { Id = (int) Core.Enumeraciones.EnumEstatusProduccion.BORRADOR };
                                 if( mov.CuentaInventario != null)
                                 {
                                     prod.CuentaInventarioProductoTerminado = new CuentaInventario() { Id = mov.CuentaInventario.Id };
@@ -1172,7 +1172,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             // Inventory moves require the inventory module, a concept and account on the document
             // type, and a non-cancelled document.
-            if (!entity.NoMoverInventario && !entity.EsVistaPrevia && ServiciosEmpresa.VerificarModuloEmpresa(entity.Empresa.Id, Enumeraciones.enumModulosEmpresa.ModInventarios))
+            if (!entity.NoMoverInventario && !entity.EsVistaPrevia && ServiciosEmpresa.VerificarModuloEmpresa(entity.Empresa.Id, Core.Enumeraciones.enumModulosEmpresa.Inventarios))
             {
                 if (configObj.ConceptoInventario != null && configObj.CuentaInventario != null && !entity.FechaCancelacion.HasValue)
                 {
@@ -1424,7 +1424,7 @@ namespace SuperADMINISTRADOR.Web.Models
                             entityTemporal.Sucursal.Id);
                         if (tarjetaPuntos != null)
                         {
-                            entityTemporal = movimientoTarjeta.GuardarMovimientoTarjetadePuntos(entityTemporal, tarjetaPuntos);
+                            entityTemporal = movimientoTarjeta.GuardarMovimientoTarjetadePuntos(entityTemporal, tarjetaPuntos, false);
                             entityTemporal.SolicitarTarjetaPuntos = false;
                         }
                     }
@@ -2408,7 +2408,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     string NombreSucursal = sm.nombreSucursal.ToString();
                     string NombreUsuario = sm.nombreUsuario.ToString();
 
-                    var bitacora = new VelleLio.Infraestructure.Core.Bitacora(IdEmpresa, NombreEmpresa, IdSucursal, NombreSucursal, IdUsuario, NombreUsuario, "Venta", VelleLio.Infraestructure.Core.EnumTipoMovimiento.Creacion, "Alta Comp Venta: " + entity.Serie + entity.Folio + " " + entity.MensajeCambioCuenta);
+                    var bitacora = new VelleLio.Infraestructure.Core.Bitacora(IdEmpresa, NombreEmpresa, IdSucursal, NombreSucursal, IdUsuario, NombreUsuario, "Venta", VelleLio.Infraestructure.Core.EnumTipoMovimiento.Alta, "Alta Comp Venta: " + entity.Serie + entity.Folio + " " + entity.MensajeCambioCuenta);
                     ServiciosBitacora.GrabarBitacora(bitacora, sm.cadenaConexion.ToString(), true);
                 }
             }

@@ -58,7 +58,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     IServiciosCliente serviciosCliente = (IServiciosCliente)ctx.GetObject("ServiciosCliente");
                     IServiciosConfiguracionGlobal serviciosConfiguracionGlobal = (IServiciosConfiguracionGlobal)ctx.GetObject("ServiciosConfiguracionGlobal");
 
-                    ConfiguracionSMTP smtp = serviciosConfiguracionGlobal.ObtenerSMTPSettings(idEmpresa, idSucursal);
+                    ConfiguracionSMTP smtp = serviciosConfiguracionGlobal.ObtenerSMTPSettings(idEmpresa, idSucursal, false);
                     string fileNamePDF = AppDomain.CurrentDomain.BaseDirectory + "\\Reports\\DocumentosEmitidos\\2018\\09\\18\\", fileNameXML;
 
                     foreach (string enumPDF in System.IO.Directory.GetFiles(fileNamePDF))
@@ -137,7 +137,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
             // Lines with unit H87 cannot be fragmented, so each one's base price must fit within
             // the amount or the split is refused before anything is saved.
-            int detallesPrecioBase = v.Detalle.Where(P => (P.PrecioBase > importe && P.ClaveUnidad == "H87")).Count();
+            int detallesPrecioBase = v.Detalle.Where(P => (P.PrecioBase > importe && P.UnidadMedida1.UnidadMedidaSAT.Clave == "H87")).Count();
             if (detallesPrecioBase > 0)
                 throw new Exception("Existen detalles con el Precio Base mayor al importe deseado y los cuales no se puede fragmentar su unidad.");
 

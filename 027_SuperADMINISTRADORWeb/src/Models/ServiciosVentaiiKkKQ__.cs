@@ -30,7 +30,6 @@ using NHibernate.SqlCommand;
 using NHibernate.Util;
 using System.Media;
 using static System.Net.Mime.MediaTypeNames;
-using static SuperADMINISTRADOR.Web.Controllers.BarraBotonesController;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

@@ -719,7 +719,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             IList<ConfiguracionGlobal> listaConfiguracion = (IList<ConfiguracionGlobal>)HttpContext.Current.Application[aplicacionNombre];
             // This returns null when no setting has the given name.
-            return listaConfiguracion.Where(x => x.Nombre == campo).Select(P => P.Valor).FirstOrDefault();
+            return listaConfiguracion.Where(x => x.Campo == campo).Select(P => P.Valor).FirstOrDefault();
         }
     }
 }

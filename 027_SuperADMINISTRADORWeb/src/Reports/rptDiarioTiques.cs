@@ -10,8 +10,8 @@ namespace SuperADMINISTRADOR.Web.Reports
     {
         private rptDiarioTiqueUI _parametros;
         
-        private IList<Object> _listAM;
-        private IList<Object> _listAA;
+        private IList<dynamic> _listAM;
+        private IList<dynamic> _listAA;
         private string _nombreEmpresa;
 
         private Detail detail;

@@ -81,6 +81,7 @@ namespace SuperADMINISTRADOR.Web.WS_ADD_SORIANA {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.sci-grupo.com.mx/", ConfigurationName="WS_ADD_SORIANA.wseDocReciboSoap")]
     public interface wseDocReciboSoap {
         
         /// <summary>

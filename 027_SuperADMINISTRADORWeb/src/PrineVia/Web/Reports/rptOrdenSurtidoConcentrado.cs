@@ -10,7 +10,7 @@ namespace PrineVia.Web.Reports
 		/// Set by DataInitialize from the first element of DataSource; it stays null until then, so
 		/// FetchData must not run earlier.
 		/// </summary>
-		public PrineVia.Core.Venta objVtaRep = null;
+		public SuperADMINISTRADOR.Core.Venta objVtaRep = null;
 
 		public rptOrdenSurtidoConcentrado()
 		{	
@@ -1108,7 +1108,7 @@ namespace PrineVia.Web.Reports
 		private void rptOrdenSurtidoConcentrada_DataInitialize(object sender, System.EventArgs e)
 		{
 			// Any other DataSource type fails this cast with InvalidCastException.
-			objVtaRep	=(PrineVia.Core.Venta)((System.Collections.Generic.List<PrineVia.Core.Venta>)this.DataSource)[0];							
+			objVtaRep	=(SuperADMINISTRADOR.Core.Venta)((System.Collections.Generic.List<SuperADMINISTRADOR.Core.Venta>)this.DataSource)[0];							
 
 		}
 
@@ -1126,7 +1126,7 @@ namespace PrineVia.Web.Reports
 				{
 					// Detalle is indexed by position, so it must keep a stable order for the whole
 					// run.
-					PrineVia.Core.VentaDetalle detalle = (PrineVia.Core.VentaDetalle)objVtaRep.Detalle[index];
+					SuperADMINISTRADOR.Core.VentaDetalle detalle = (SuperADMINISTRADOR.Core.VentaDetalle)objVtaRep.Detalle[index];
 
 					txt_concepto_clave_articulo.Text	=	detalle.ClaveArticuloRender;
 					txt_otro_nombre.Text				=	detalle.Articulo.Nombre;

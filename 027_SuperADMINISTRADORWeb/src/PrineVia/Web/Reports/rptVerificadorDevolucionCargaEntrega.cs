@@ -26,7 +26,7 @@ namespace PrineVia.Web.Reports
 
         private int contenido = 0;
         private int ordenado = 0;
-        private System.Collections.Generic.IList<PrineVia.Core.RptMovimientoPagosCXPEnt> _objs = null;
+        private System.Collections.Generic.IList<SuperADMINISTRADOR.Core.RptMovimientoPagosCXPEnt> _objs = null;
 
         protected override void Dispose(bool disposing)
 		{

@@ -1,0 +1,433 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using VelleLio.Base;
+using VelleLio.Base.Excepciones;
+using VelleLio.Base.Handlers;
+using VelleLio.CFD;
+using VelleLio.Infraestructure.Core;
+
+namespace SuperADMINISTRADOR.Web.Models
+{
+    /// <summary>
+    /// The series and folios of the sales documents: the series a document of a company's branch takes (its own, or
+    /// one shared through its branch and document-type filters), its folios and certificates in force, the next folio
+    /// and the series' print settings. The purchase side is ServiciosSerieFolioComprobanteCompra, which this follows.
+    /// Members whose callers build or maintain the series (the catalogue screen) or that need the PAC's services are
+    /// not written yet: they throw NotImplementedException.
+    /// </summary>
+    public class ServiciosSerieFolioDocumento : ServiciosBarraBotones<SerieFolioDocumento, int>, IServiciosSerieFolioDocumento
+    {
+        private readonly ISerieFolioDocumentoDAO _DAO;
+        private readonly ISucursalDAO _sucursalDAO;
+        private readonly ITipoComprobanteVentaDAO _tipoComprobanteDAO;
+
+        public ServiciosSerieFolioDocumento(ISerieFolioDocumentoDAO dao, ISucursalDAO sucursalDAO, ITipoComprobanteVentaDAO tipoComprobanteDAO)
+            : base(dao)
+        {
+            _DAO = dao;
+            _sucursalDAO = sucursalDAO;
+            _tipoComprobanteDAO = tipoComprobanteDAO;
+        }
+
+        #region The series of a document
+
+        /// <summary>
+        /// The series of the company with this name for the branch and document type: the one registered for both, else
+        /// one whose branch filter and/or document-type filter (keys, "1,3-5") take them in.
+        /// </summary>
+        public SerieFolioDocumento ObtenerSerieFolioDocumento(int iEmpresa, int iSucursal, int iDocumento, string strSerie, bool nolock = false)
+        {
+            if (iEmpresa == 0 || iSucursal == 0 || iDocumento == 0)
+            {
+                return null;
+            }
+            IList<SerieFolioDocumento> series = _DAO.FindAllByProperties(new[] { "Empresa.Id" }, iEmpresa)
+                .Where(s => (s.Serie ?? "") == (strSerie ?? "")).ToList();
+            SerieFolioDocumento serie = series.FirstOrDefault(s => s.Sucursal.Id == iSucursal && s.TipoComprobante.Id == iDocumento);
+            if (serie != null)
+            {
+                return serie;
+            }
+            bool sucursalEncontrada = series.Any(s => s.Sucursal.Id == iSucursal);
+            bool documentoEncontrado = series.Any(s => s.TipoComprobante.Id == iDocumento);
+            string claveSucursal = Convert.ToString(_sucursalDAO.FindByExpressionsProjections(new[] { "Id" }, new object[] { iSucursal }, new[] { "Clave" }).GetValue(0));
+            string claveDocumento = Convert.ToString(_tipoComprobanteDAO.FindByExpressionsProjections(new[] { "Id" }, new object[] { iDocumento }, new[] { "Clave" }).GetValue(0));
+            if (!sucursalEncontrada && !documentoEncontrado)
+            {
+                return series.FirstOrDefault(s => Desglosar(s.FiltroSucursales).Contains(claveSucursal) && Desglosar(s.FiltroTipoDoctos).Contains(claveDocumento));
+            }
+            if (!sucursalEncontrada)
+            {
+                return series.FirstOrDefault(s => s.TipoComprobante.Id == iDocumento && Desglosar(s.FiltroSucursales).Contains(claveSucursal));
+            }
+            if (!documentoEncontrado)
+            {
+                serie = series.FirstOrDefault(s => s.Sucursal.Id == iSucursal && Desglosar(s.FiltroTipoDoctos).Contains(claveDocumento));
+                if (serie != null)
+                {
+                    serie.TipoDoctoFiltro = _tipoComprobanteDAO.FindById(iDocumento);
+                }
+            }
+            return serie;
+        }
+
+        /// <summary>
+        /// The keys of a filter: "1,3-5" gives 1, 3, 4, 5.
+        /// </summary>
+        private static List<string> Desglosar(string filtro)
+        {
+            List<string> desglose = new List<string>();
+            if (string.IsNullOrEmpty(filtro))
+            {
+                return desglose;
+            }
+            foreach (string parte in filtro.Split(','))
+            {
+                string[] desdeHasta = parte.Split('-');
+                int desde, hasta;
+                if (desdeHasta.Length == 2 && int.TryParse(desdeHasta[0].Trim(), out desde) && int.TryParse(desdeHasta[1].Trim(), out hasta) && desde < hasta)
+                {
+                    for (int p = desde; p <= hasta; p++)
+                    {
+                        if (!desglose.Contains(p.ToString())) desglose.Add(p.ToString());
+                    }
+                }
+                else if (!desglose.Contains(parte.Trim()))
+                {
+                    desglose.Add(parte.Trim());
+                }
+            }
+            return desglose;
+        }
+
+        public SerieFolioDocumento ObtenerSerieFolioDocumentoImpresion(int idEmp, int idSuc, int idDocto, string serie)
+        {
+            return ObtenerSerieFolioDocumento(idEmp, idSuc, idDocto, serie);
+        }
+
+        public SerieFolioDocumento ObtenerSerieFolioDocumentoConsulta(int idEmp, int idSuc, int idDocto, string serie)
+        {
+            return ObtenerSerieFolioDocumento(idEmp, idSuc, idDocto, serie);
+        }
+
+        public SerieFolioDocumento ObtenerSerieImprimir(int idEmpresa, int idSucursal, int idTipoComp, string serie, string conn)
+        {
+            return ObtenerSerieFolioDocumento(idEmpresa, idSucursal, idTipoComp, serie);
+        }
+
+        public SerieFolioDocumento ObtenerSerieParaTicket(int idEmpresa, int idSucursal, int idTipoComp, string serie)
+        {
+            return ObtenerSerieFolioDocumento(idEmpresa, idSucursal, idTipoComp, serie);
+        }
+
+        /// <summary>
+        /// The series, for the sales screen to tell whether its documents may be changed (NoPermiteActualizacion).
+        /// </summary>
+        public SerieFolioDocumento NoPermitirActualizarSerie(int idEmpresa, int idSucursal, int idTipoComp, string serie)
+        {
+            return ObtenerSerieFolioDocumento(idEmpresa, idSucursal, idTipoComp, serie);
+        }
+
+        public SerieFolioDocumento ObtenerSerieFolioDocumentoImpresionPorId(int idSerie)
+        {
+            return _DAO.FindById(idSerie);
+        }
+
+        public SerieFolioDocumento ObtenerSeriePorEmpresaSucursal(int empresa, int sucursal, int documento, string serie)
+        {
+            return _DAO.ObtenerSeriePorEmpresaSucursal(empresa, sucursal, documento, serie);
+        }
+
+        public IList<SerieFolioDocumento> ObtenerSeriesxEmpSucDo(int iEmpresa, int iSucursal, int iDocumento)
+        {
+            return _DAO.ObtenerSeriesxEmpSucDo(iEmpresa, iSucursal, iDocumento);
+        }
+
+        /// <summary>
+        /// The company's series that are shared through a document-type filter (of the branch, or of any branch when
+        /// idSucursal is 0).
+        /// </summary>
+        public IList<SerieFolioDocumento> ObtenerSeriesConFiltros(int idEmpresa, int idSucursal)
+        {
+            return _DAO.FindAllByProperties(new[] { "Empresa.Id" }, idEmpresa)
+                .Where(s => !string.IsNullOrEmpty(s.FiltroTipoDoctos) && (idSucursal == 0 || s.Sucursal.Id == idSucursal)).ToList();
+        }
+
+        /// <summary>
+        /// The ids of the document types that have a series in the branch (of the keys the HQL condition on tc names,
+        /// when given).
+        /// </summary>
+        public IList<int> ObtenerSeriesPorTiposDocumentos(int iEmpresa, int iSucursal, string whereClaveDocumentos)
+        {
+            string hql = "select s.TipoComprobante.Id from SerieFolioDocumento s inner join s.TipoComprobante tc where s.Empresa.Id = " + iEmpresa + " and s.Sucursal.Id = " + iSucursal
+                         + (string.IsNullOrEmpty(whereClaveDocumentos) ? "" : " and " + whereClaveDocumentos);
+            return _DAO.FindObjectsByQuery(hql).Cast<object>().Select(Convert.ToInt32).ToList();
+        }
+
+        #endregion
+
+        #region Settings of a series
+
+        public int ObtenerEsquema(int idSerie)
+        {
+            SerieFolioDocumento serie = _DAO.FindById(idSerie);
+            return serie == null || serie.Esquema == null ? 0 : serie.Esquema.Clave;
+        }
+
+        public string ObtenerEfecto(int idSerie)
+        {
+            SerieFolioDocumento serie = _DAO.FindById(idSerie);
+            return serie == null || serie.TipoComprobante == null ? string.Empty : serie.TipoComprobante.Efecto.ToString();
+        }
+
+        public string ObtenerRazonesSerie(int idEmp, int idSuc, int idTipoCom, string serie)
+        {
+            SerieFolioDocumento s = ObtenerSerieFolioDocumento(idEmp, idSuc, idTipoCom, serie);
+            return s == null ? string.Empty : s.RazonesComprobantes ?? string.Empty;
+        }
+
+        public string ObtenerRazonesSerie(int idSerie)
+        {
+            SerieFolioDocumento s = _DAO.FindById(idSerie);
+            return s == null ? string.Empty : s.RazonesComprobantes ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The rate of the series' tax (0 without one).
+        /// </summary>
+        public decimal ObtenerTasaSerie(int idSerie)
+        {
+            SerieFolioDocumento s = _DAO.FindById(idSerie);
+            return s == null || s.Impuesto == null ? 0 : s.Impuesto.Tasa;
+        }
+
+        /// <summary>
+        /// The ticket printer the series prints to, empty when it prints on paper.
+        /// </summary>
+        public string EsImprimirTiquetera(int iIdEmpresa, int iIdSucursal, int idTipoComprobante, string serie)
+        {
+            SerieFolioDocumento s = ObtenerSerieFolioDocumento(iIdEmpresa, iIdSucursal, idTipoComprobante, serie);
+            return s != null && s.ImprimirTiquetera ? s.NombreTiquetera ?? string.Empty : string.Empty;
+        }
+
+        /// <summary>
+        /// The invoice layouts (.rpx of the invoices' folder), without their extension.
+        /// </summary>
+        public IList<string> ObtenerFormatoImpresion()
+        {
+            PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
+            IList<string> formatos = new List<string>();
+            foreach (FileInfo file in new DirectoryInfo(pathSettings.SystemUrl + pathSettings.RutaFacturas).GetFiles())
+            {
+                if (file.Name.IndexOf(".rpx") != -1)
+                {
+                    formatos.Add(file.Name.Substring(0, file.Name.Length - 4));
+                }
+            }
+            return formatos;
+        }
+
+        public IList<string> ObtenerFormatoImpresion(int tipo)
+        {
+            // Which folder each kind of layout lives in is not known from the callers yet.
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The company whose PAC (stamping provider) settings the documents use.
+        /// </summary>
+        public Empresa ObtenerPacEmpresa(int idEmpresa)
+        {
+            return ((IServiciosEmpresa)ContextRegistry.GetContext().GetObject("ServiciosEmpresa")).FindById(idEmpresa);
+        }
+
+        #endregion
+
+        #region Folios and certificates
+
+        public long ObtenerFolioMayor(int emp, int suc, int doc, string serie, string filtroSucursales = "")
+        {
+            return _DAO.ObtenerFolioMayor(emp, suc, doc, serie, filtroSucursales);
+        }
+
+        /// <summary>
+        /// The range of folios in force on the date (the earliest when several are), or the one holding folioEmitir, which
+        /// must be in force too; throws when there is none.
+        /// </summary>
+        public Folio ObtenerFolioVigente(SerieFolioDocumento entity, DateTime fecha, long folioEmitir = 0)
+        {
+            Folio folio = null;
+            if (entity.HistFolios != null)
+            {
+                if (folioEmitir == 0)
+                {
+                    folio = entity.HistFolios.Where(f => f.VigDesde <= fecha.Date && f.VigHasta >= fecha.Date).OrderBy(f => f.VigDesde).FirstOrDefault();
+                }
+                else
+                {
+                    folio = entity.HistFolios.Where(f => f.FolioDesde <= folioEmitir && f.FolioHasta >= folioEmitir).OrderBy(f => f.VigDesde).FirstOrDefault();
+                    if (folio == null)
+                    {
+                        throw new VelleLioException("El Folio proporcionado no se encuentra dentro del rango de Folios válidos en la instalación de Series y Folios de Comprobantes.", 0);
+                    }
+                    if (!(folio.VigDesde <= fecha && folio.VigHasta >= fecha))
+                    {
+                        folio = null;
+                    }
+                }
+            }
+            if (folio == null)
+            {
+                throw new VelleLioException("Favor de revisar los Folios asignados a la Serie, no se encontro ninguno vigente.", 0);
+            }
+            return folio;
+        }
+
+        /// <summary>
+        /// The certificate (CSD) in force on the date (the earliest when several are); null or an exception when there is
+        /// none, and an exception when it expires within the month if asked.
+        /// </summary>
+        public CSD ObtenerCSDVigente(SerieFolioDocumento entity, DateTime fecha, bool decodificar = true, bool lanzarExcepcion = true, bool lanzarExcepcionProximoVencer = false)
+        {
+            CSD csd = entity.HistCSD == null ? null : entity.HistCSD.Where(c => c.VigDesde <= fecha && c.VigHasta >= fecha).OrderBy(c => c.VigDesde).FirstOrDefault();
+            if (csd == null)
+            {
+                if (lanzarExcepcion)
+                {
+                    throw new VelleLioException("Favor de revisar los Certificados de Sello Digital asignados a la Serie, no se encontro ninguno vigente.", 0);
+                }
+                return null;
+            }
+            if (lanzarExcepcionProximoVencer && csd.VigHasta <= fecha.AddMonths(1))
+            {
+                throw new VelleLioException("El Certificado de Sello Digital de la Serie vence el " + csd.VigHasta.ToString("dd/MM/yyyy") + ".", 0);
+            }
+            return csd;
+        }
+
+        /// <summary>
+        /// Empty while the series has folios and a certificate in force today, else the message that says which is missing.
+        /// </summary>
+        public string ObtenerVigenciaSerie(int iEmpresa, int iSucursal, int iDocumento, string strSerie, bool lanzarExcepcionProximoVencer = false)
+        {
+            SerieFolioDocumento serie = ObtenerSerieFolioDocumento(iEmpresa, iSucursal, iDocumento, strSerie);
+            if (serie == null)
+            {
+                return string.Empty;
+            }
+            try
+            {
+                ObtenerFolioVigente(serie, DateTime.Now);
+                ObtenerCSDVigente(serie, DateTime.Now, false, true, lanzarExcepcionProximoVencer);
+                return string.Empty;
+            }
+            catch (VelleLioException ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// The last folio of the series (the caller adds one): before any document the one before its range in force;
+        /// after, the highest folio issued (DiversosVentasSugerirUltimoFolio, or a document-type filter) or the highest folio of
+        /// the sales of the series (as ServiciosSerieFolioComprobanteCompra does for purchases).
+        /// </summary>
+        public long ObtenerUltimoFolio(int empresa, int sucursal, int documento, string serie)
+        {
+            SerieFolioDocumento serieBuscada = ObtenerSerieFolioDocumento(empresa, sucursal, documento, serie);
+            if (serieBuscada == null)
+            {
+                throw new VelleLioException("No existen datos de Series y Folios de Comprobantes.", 0);
+            }
+            return UltimoFolio(serieBuscada, empresa, sucursal, serie);
+        }
+
+        private long UltimoFolio(SerieFolioDocumento serieBuscada, int empresa, int sucursal, string serie)
+        {
+            if (!(serieBuscada.UltimoFolio > 0))
+            {
+                Folio f = ObtenerFolioVigente(serieBuscada, DateTime.Now);
+                return f.FolioDesde == 0 ? 0 : f.FolioDesde - 1;
+            }
+            int documento = serieBuscada.TipoComprobante.Id;
+            var configuracion = (IServiciosConfiguracionGlobal)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionGlobal");
+            ConfiguracionGlobal sugerir = configuracion.ObtenerDiversos(new[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosVentasSugerirUltimoFolio", empresa, sucursal });
+            bool sugerirUltimoFolio = (sugerir != null && bool.Parse(sugerir.Valor)) || !string.IsNullOrEmpty(serieBuscada.FiltroTipoDoctos);
+            if (sugerirUltimoFolio)
+            {
+                return string.IsNullOrEmpty(serieBuscada.FiltroTipoDoctos) ? ObtenerFolioMayor(empresa, sucursal, documento, serie) : serieBuscada.UltimoFolio;
+            }
+            string hql = "select max(v.Folio) from Venta v where v.Empresa.Id = :empresa and v.Sucursal.Id = :sucursal and v.TipoComprobanteVenta.Id = :documento and "
+                         + (string.IsNullOrEmpty(serie) ? "(v.Serie is null or v.Serie = '')" : "v.Serie = :serie");
+            object maximo = string.IsNullOrEmpty(serie)
+                ? _DAO.FindObjectByQuery(hql, new[] { "empresa", "sucursal", "documento" }, empresa, sucursal, documento)
+                : _DAO.FindObjectByQuery(hql, new[] { "empresa", "sucursal", "documento", "serie" }, empresa, sucursal, documento, serie);
+            return maximo == null ? 0 : Convert.ToInt64(maximo);
+        }
+
+        /// <summary>
+        /// The last folio and, through the out values, the series' settings that the sale being saved takes.
+        /// </summary>
+        public long ObtenerUltimoFolio(int empresa, int sucursal, int documento, string serie, out int esquema, out bool bRetieneISR, out bool bRetieneIVA, out bool bCartaPorte, out bool imprimirPagare, out bool imprimirObservaciones, out bool esImpresionDirecta, out string cuentasVentas, out bool noPermiteEliminar, out SerieFolioDocumento objetoSerie, out string formatoContraRecibo, out int idMetodoPago33, out bool permitirRetencionesDePersonaMoralAFisica, out string regimenFiscal, bool nolock = false)
+        {
+            SerieFolioDocumento s = ObtenerSerieFolioDocumento(empresa, sucursal, documento, serie, nolock);
+            if (s == null)
+            {
+                throw new VelleLioException("No existen datos de Series y Folios de Comprobantes.", 0);
+            }
+            objetoSerie = s;
+            esquema = s.Esquema == null ? 0 : s.Esquema.Clave;
+            bRetieneISR = s.RetenerISR;
+            bRetieneIVA = s.RetenerIVA;
+            bCartaPorte = s.CartaPorte;
+            imprimirPagare = s.ImprimirPagare;
+            imprimirObservaciones = s.ImprimirObservaciones;
+            esImpresionDirecta = s.ImprimirImpresoraPredeterminada;
+            cuentasVentas = s.CuentaVentasNormales;
+            noPermiteEliminar = s.NoPermitirEliminarComprobante;
+            formatoContraRecibo = s.FormatoContraRecibo;
+            idMetodoPago33 = s.MetodoPago33 == null ? 0 : s.MetodoPago33.Id;
+            permitirRetencionesDePersonaMoralAFisica = s.PermitirRetencionesDePersonaMoralAFisica;
+            regimenFiscal = s.RegimenSAT == null ? string.Empty : s.RegimenSAT.Clave;
+            return UltimoFolio(s, empresa, sucursal, serie);
+        }
+
+        #endregion
+
+        #region Not written yet
+
+        // The catalogue screen's builders and maintenance, the PAC's services, the mobile and sharing queries: their
+        // rules are not known from the callers yet.
+        public IList<SuperADMINISTRADOR.Core.ConsultaGenerica> ObtenerSeriesParaMoviles(int idEmpresa, int idSucursal, int idTipoDocto) { throw new NotImplementedException(); }
+        public int ObtenerCuentasVentasNormasles(int idEmpresa, int idSucursal, int tipoComp, string serie) { throw new NotImplementedException(); }
+        public void DisminuirFolioSerieAlEliminar(int idSerie, string cadenaConexion) { throw new NotImplementedException(); }
+        public bool VerificarSeriePac(int idPac, int idEmpresa) { throw new NotImplementedException(); }
+        public bool EsParaComercioElectronico(int idEmpresa, int idSucursal, int idDocto, string serie) { throw new NotImplementedException(); }
+        public string ObtenerCategoriasSerie(int idEmpresa, int idSucursal, int idDocto, string serie) { throw new NotImplementedException(); }
+        public IList<SerieFolioDocumento> ObtenerSerieFolioDocumentoParaFolio(int idEmp, string serie, bool nolock = false) { throw new NotImplementedException(); }
+        public bool ValidarClaveAccesoPorEmpresaPAC(int idEmpresa, string claveAccesoPAC) { throw new NotImplementedException(); }
+        public string ObtenerTiposComprobantesConSeries() { throw new NotImplementedException(); }
+        public bool ExistenSeriesCompartidas() { throw new NotImplementedException(); }
+        public void CambiarPACSerie(int idEmp, int idSuc, int idTipoComp, string serie, int pac, string usuario, string contrasena) { throw new NotImplementedException(); }
+        public IList<VelleLio.Infraestructure.Core.ComprobanteCanceladoCFDI> ObtenerCFDISCancelados(int idSerie, string cadenaConexion, string currentDatabase) { throw new NotImplementedException(); }
+        public string ObtenerNombreFormato(int idEmp, int idSuc, int idTipoComp, string serie) { throw new NotImplementedException(); }
+        public bool VerificarSerieEnUso(int idEmpresa, int idSucursal, int idTipoComprobante, string serie) { throw new NotImplementedException(); }
+        public SerieFolioDocumento ObtenerPorEmpresaTipoDocumento(int idEmpresa, int idSucursal, int idTipoDocumento, int idTipoDocumentoEmitir, bool porClave = false) { throw new NotImplementedException(); }
+        public IList<SerieFolioDocumento> ObtenerSeriesDesdeFiltroDocumento(int iempresa, int isucursal, int idocumento) { throw new NotImplementedException(); }
+        public SerieFolioDocumento ObtenerSerieFolioDocumento(int iId, int iClave, EmpresaDTO oEmpresa, SucursalDTO oSucursal, TipoComprobanteVenta oTipoDocto, string strSerie, string strDescripcion, EsquemaCFD oEsquema, string strFiltroSucursales, string strFiltroTipoDoctos, Array arrayHistFolios, Array arrayHistCSD, string strFormatoImpresion, string strSegundoFormatoImpresion, TipoFolio oCorteFolio, long iUltimoFolio, InformacionGenerica oInformacionGenerica, bool retenerIVA, bool retenerISR, bool bCartaPorte, bool usarDatosPruebaPAC, int iPac, string strUsuarioPac, string strUsuarioPassPac, bool imprimirPagare, string pagare, bool imprimirObservaciones, string observaciones) { throw new NotImplementedException(); }
+        public SerieFolioDocumento ObtenerSerieFolioDocumentoSL(int iId, int iClave, EmpresaDTO oEmpresa, SucursalDTO oSucursal, TipoComprobanteVenta oTipoDocto, string strSerie, string strDescripcion, EsquemaCFD oEsquema, string strFiltroSucursales, string strFiltroTipoDoctos, Array arrayHistFolios, Array arrayHistCSD, string strFormatoImpresion, string strSegundoFormatoImpresion, long iUltimoFolio, InformacionGenerica oInformacionGenerica, bool retenerIVA, bool retenerISR, bool bCartaPorte, bool usarDatosPruebaPAC, int iPac, string strUsuarioPac, string strUsuarioPassPac, bool imprimirPagare, string pagare, bool imprimirObservaciones, bool imprimirImpresoraPredeterminada, string observaciones, string strNumeroAutorizacion, DateTime? dateFechaAutorizacion, bool seleccionarFormato, bool razonarComprobantes, string razonCliente, string razonCancelacion, string razonesComprobantes, string nombreLogotipo, string nombreLogotipoTiquetera, string nombreCedula, string lema, c_RegimenFiscal regimen, string cuentaVentasNormales, int iNumeroRegistrosPagina, string nombreImpresora, bool imprimirTiquetera, string nombreTiquetera, int tipoTiquetera, bool noPermitirEliminarComprobante, bool observacionesComoAddenda, int clienteParaTicket, int tipoComprobanteTicket = 0, int serieTicket = 0, string comentarioGlobalTicket = "", bool incluirFoliosTicket = false) { throw new NotImplementedException(); }
+        public void ObtenerCFDIDisponibles(int empresa, int sucursal, int documento, string serie, string tokenInfinito, out long usados, out long disponibles, out long contratados, SerieFolioDocumento objSerie) { throw new NotImplementedException(); }
+        public void GuardarArchivosCerKeySL(SerieFolioDocumento entity, string nombre) { throw new NotImplementedException(); }
+        public void GuardarArchivoCBBSL(SerieFolioDocumento entity, string nombre) { throw new NotImplementedException(); }
+
+        #endregion
+    }
+}

@@ -1,0 +1,1366 @@
+using System;
+using System.Collections.Generic;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using VelleLio.CFD.Core;
+using VelleLio.Infraestructure.Core;
+using DataDynamics.ActiveReports.Document;
+using SuperADMINISTRADOR.Core.Dashboard;
+using VelleLio.Base.Handlers;
+using SuperADMINISTRADOR.Core.Enumeraciones;
+using System.Data.SqlClient;
+using System.Data;
+using System.Collections;
+using System.Text;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.Data;
+
+namespace SuperADMINISTRADOR.Web.Models
+{
+    /// <summary>
+    /// Members of IServiciosVenta that no other piece of the class holds. Those with a query in VentaDAO
+    /// or ServiciosBaseDatos, and those the credit check of a sale needs, are written; the others throw
+    /// NotImplementedException, each with a note: either no server code calls it, or it is called but its
+    /// logic (tables, rules) is in no file of the sources and is still to be written from its callers.
+    /// </summary>
+    public partial class ServiciosVenta
+    {
+        public void ActualizarComprobanteCuentaVenta(int idCuentaVenta, long idComprobante, string conn)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ActualizarComprobanteCuentaVenta");
+        }
+
+        public void ActualizarEntregas(long idVenta, int tipoDeTipoComprobante = 0)
+        {
+            // Called from Controllers/VentasController.31.cs, Controllers/VentasController.32.cs, Controllers/VentasController.cs, Models/ServiciosCargaEntrega.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ActualizarEntregas");
+        }
+
+        public void actualizaridComprobanteRemision(long remisionId, long comprobanteId)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.actualizaridComprobanteRemision");
+        }
+
+        /// <summary>
+        /// Advances the series' last folio (tblSeriesFoliosDocumentos.ultimoFolio) to the folio the sale just
+        /// took, so that the next document of the series gets the following one; a series already past it
+        /// keeps its number. The callers (.3, .4, .9, .10, NotasCredito) run it right after Save.
+        /// </summary>
+        public void ActualizarSerieFolioDocumento(Venta entity, SerieFolioDocumento sfd)
+        {
+            if (sfd == null)
+                return;
+            SqlTransaction trans = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            using (var cmd = new SqlCommand("update tblSeriesFoliosDocumentos set ultimoFolio = @p0 where id = @p1 and isnull(ultimoFolio, 0) < @p0", trans.Connection, trans))
+            {
+                cmd.Parameters.AddWithValue("@p0", entity.Folio);
+                cmd.Parameters.AddWithValue("@p1", sfd.Id);
+                cmd.ExecuteNonQuery();
+            }
+            if (sfd.UltimoFolio < entity.Folio)
+                sfd.UltimoFolio = entity.Folio;
+        }
+
+        public void ActualizarTicketIdFactura(long idTicket, long idFactura)
+        {
+            BaseDatos().ActualizarTicketIdFactura(idTicket, idFactura, NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase));
+        }
+
+        public void ActualizarTotalesPorFecha(DateTime fechaInicio, DateTime fechaFin)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ActualizarTotalesPorFecha");
+        }
+
+        public void ActualizarXmlsPagados(IList<ResumenPagosXML> lista)
+        {
+            // Called from Controllers/FiscalController.10.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ActualizarXmlsPagados");
+        }
+
+        public IList<VentaDetalle> AcumularRecetasFacturar(string fechaInicio, string fechaFin, string filtro, int idCliente)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.AcumularRecetasFacturar");
+        }
+
+        public Venta AgregarComprobanteOffline(Venta v)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.AgregarComprobanteOffline");
+        }
+
+        public void AplicarPagosPagares(VentaMovimientoCXCPagos venta, decimal importe)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.AplicarPagosPagares");
+        }
+
+        public void AsignarXMLUsuarioCaja(IList<ReposicionXMLDetalle> comps)
+        {
+            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.AsignarXMLUsuarioCaja");
+        }
+
+        public void AuditoriaReCancelarCFDI(IList<Comprobante> comps)
+        {
+            BaseDatos().AuditoriaReCancelarCFDI(comps, NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase), sm.cadenaConexion, sm.idBaseDatos);
+        }
+
+        public void AutorizarEmisionComprobante(int idEmp, int idSuc, int idTipoComp, string serie, long folio, string token, string contrasenaActual)
+        {
+            // Called from Controllers/ConfiguracionController.3.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.AutorizarEmisionComprobante");
+        }
+
+        public void AutorizarFacturasenBaseaDescuento(IList<FacturasAutorizadasParaComision> listaFacturas, int idEmpresa, int idSucursal)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.AutorizarFacturasenBaseaDescuento");
+        }
+
+        public void AutorizarNotasDeCreditoFacturas(IList<VentaNotaCredito> listaFacturas, int idEmpresa, int idSucursal)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.AutorizarNotasDeCreditoFacturas");
+        }
+
+        public void AutorizarResguardoFactura(int idEmp, int idSuc, int idTipoComp, string serie, long folio, string token, string contrasenaActual)
+        {
+            // Called from Controllers/ConfiguracionController.3.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.AutorizarResguardoFactura");
+        }
+
+        public IList<Tique> BusquedaTiques(int start, int limit, string where, out long numRegs)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.BusquedaTiques");
+        }
+
+        public Venta Cancelar(Venta venta, bool bCancelarCeros = false, string strFechaEmision = "", bool bValidarCSD = true)
+        {
+            // Called from Models/ServiciosVenta.10.cs and, with the venta alone, from Save (.7) when the advance egress fails; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.Cancelar");
+        }
+
+        public Venta CancelarComprobante(long id, DateTime fechaCancelacion, string observaciones, int idUsuarioAutoriza, string contrasenaAutoriza, int estadoCancelacionSAT, bool verificarAbonosAlCancelar, bool cancelaCeros, bool validarCsd, bool cancelarAlSustituir = false, bool esPedidoDividirConError = false, int idMotivoCancelacionSAt = 0, string uuidSustituye = "", bool esPantallaCancelar = false, bool esamsarentasalida = false, bool NoMoverInventario = false)
+        {
+            // Called from Controllers/VentasController.21.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.CancelarComprobante");
+        }
+
+        public void CancelarMovimientoInventario(IList<MovimientoInventario> movs, DateTime fechaCancelacion, bool eliminarRelacionDeInventario = false)
+        {
+            // Called from Controllers/VentasController.20.cs, Controllers/VentasController.21.cs, Models/ServiciosVenta.10.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.CancelarMovimientoInventario");
+        }
+
+        public void CancelarMovimientoInventarioModificado(Venta venta)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.CancelarMovimientoInventarioModificado");
+        }
+
+        public IList<ReposicionXMLDetalle> ColocarConceptoXml(IList<ReposicionXMLDetalle> detalle)
+        {
+            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ColocarConceptoXml");
+        }
+
+        public string ConsultarInformacionFacturaOriginalParcialidades(int idEmp, int idSuc, int idtipoComp, string serie, long folio)
+        {
+            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ConsultarInformacionFacturaOriginalParcialidades");
+        }
+
+        public Venta ConsultarTicket(ConsultaTicket ct)
+        {
+            return _DAO.ConsultarTicket(ct).FirstOrDefault();
+        }
+
+        public Array[] ConvertirVentaAfectaEnArray(IList<VentaAfecta> afecta)
+        {
+            // Called from Api/Comercio/Comprobante.svc.cs, Models/ServiciosVenta.29.cs, Models/ServiciosVenta.30.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ConvertirVentaAfectaEnArray");
+        }
+
+        public Array ConvertirVentaDetalleEnArray(IList<VentaDetalle> detalle)
+        {
+            // Called from Api/Comercio/Comprobante.svc.cs, Models/ServiciosVenta.29.cs, Models/ServiciosVenta.30.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ConvertirVentaDetalleEnArray");
+        }
+
+        public Array ConvertirVentaOtroEnArray(IList<VentaOtro> otros)
+        {
+            // Called from Api/Comercio/Comprobante.svc.cs, Models/ServiciosVenta.29.cs, Models/ServiciosVenta.30.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ConvertirVentaOtroEnArray");
+        }
+
+        public Array ConvertirVentaPagoEnArray(IList<VentaPago> pagos)
+        {
+            // Called from Api/Comercio/Comprobante.svc.cs, Models/ServiciosVenta.29.cs, Models/ServiciosVenta.30.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ConvertirVentaPagoEnArray");
+        }
+
+        public void CorregirDatosNotaCredito(long idNotaCredito, int idCuentaventa, int idCXC, string serieOrigina, long folioOrigina, IList<VentaAfecta> listaAfectar, int idEmpAplica, int idSucAplica, decimal remanente)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.CorregirDatosNotaCredito");
+        }
+
+        public void Delete(long idVenta, int iUsuarioAutoriza, string strContrasenaUsuarioAutoriza, bool solicitarAutorizacionEliminar = true)
+        {
+            // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.Delete");
+        }
+
+        public void DesasignarXML(string ids)
+        {
+            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.DesasignarXML");
+        }
+
+        public void DescancelarCeroCancelaRojo(long idComprobante)
+        {
+            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.DescancelarCeroCancelaRojo");
+        }
+
+        public void DescancelarComprobante(long idComprobante)
+        {
+            // Called from Controllers/VentasController.15.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.DescancelarComprobante");
+        }
+
+        public void DescancelarNuevo(long idVenta)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.DescancelarNuevo");
+        }
+
+        public string DescargarComprobantesSL(string ids, string tipoBusqueda, string pantalla)
+        {
+            // Called from Api/Comercio/Comprobante.svc.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.DescargarComprobantesSL");
+        }
+
+        public void DesmarcarFacturaParaNotaCredito(Int64 idFactura)
+        {
+            _DAO.DesmarcarFacturaParaNotaCredito(idFactura);
+        }
+
+        public void DesmarcarFacturaParaNotaCreditoBonificacion(string serie, long folio)
+        {
+            _DAO.DesmarcarFacturaParaNotaCreditoBonificacion(serie, folio);
+        }
+
+        public void DesmarcarTiquesFacturados(long idFactura)
+        {
+            _DAO.DesmarcarTiquesFacturados(idFactura);
+        }
+
+        public string DividirComprobanteFactura(long idPedido)
+        {
+            // Called from Controllers/VentasController.13.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.DividirComprobanteFactura");
+        }
+
+        public void EliminaRelacionesConCortes(int idTipoComp,int idSerie, long folio, DateTime fechaEmision, long idVenta)
+        {
+            // Called from Models/ServiciosVenta.10.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.EliminaRelacionesConCortes");
+        }
+
+        public void EliminarMovimientoCXCDetalleComprobante(long idComprobante)
+        {
+            _DAO.EliminarMovimientoCXCDetalleComprobante(idComprobante);
+        }
+
+        public void EliminarPagosPagares(VentaMovimientoCXCPagos venta, decimal importe)
+        {
+            // Called from Models/ServiciosMovimientoCXC.36.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.EliminarPagosPagares");
+        }
+
+        public void EnviarAnalisisVentasPorCorreo(string titulo, int idEmpresa, int idSucursal)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.EnviarAnalisisVentasPorCorreo");
+        }
+
+        public int EnviarComprobantesOffline(System.ServiceModel.BasicHttpBinding bin)
+        {
+            // Called from Controllers/ConfiguracionController.2.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.EnviarComprobantesOffline");
+        }
+
+        public void EnviarCorreoCE(string correoelectronico, string servidorSMTP, int puertoSMTP, bool SSL, string usuarioSMTP, string passwordSMTP, string para, string nombreEmpresa, string paginaDistribuidor = "http://www.distribuidor.example", string cuerpoCorreo = "", string asunto = "", string tipoComprobante = "", string serieFolio = "", string fechaEmision = "")
+        {
+            // Called from Controllers/VentasController.31.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.EnviarCorreoCE");
+        }
+
+        public void EnviarCorreoComprobanteCBB(string correoelectronico, string servidorSMTP, int puertoSMTP, bool SSL, string usuarioSMTP, string passwordSMTP , string para, string rutaArchivo, string nombreEmpresa, string paginaDistribuidor = "http://www.distribuidor.example" , string cuerpoCorreo = "", string asunto = "", string tipoComprobante = "", string serieFolio = "", string fechaEmision = "")
+        {
+            // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.EnviarCorreoComprobanteCBB");
+        }
+
+        public void EnviarFacturaPorCorreo(long idVenta)
+        {
+            // Called from Api/WCF_Recibos.cs, CFD/Api/Documento.asmx.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.EnviarFacturaPorCorreo");
+        }
+
+        public bool EsCALNORIA()
+        {
+            // The same databases that ServiciosMovimientoCXC.EsCALNORIA names.
+            return sm.idBaseDatos == "637762251137637554" || sm.idBaseDatos == "637762251137637555";
+        }
+
+        public bool EsDocumentoEmitidoImpreso(long idVenta)
+        {
+            return _DAO.EsDocumentoEmitidoImpreso(idVenta);
+        }
+
+        public IList<EvaluacionClienteVentas> EvaluarClientesyVentasporFechadeCumplimiento(string fechaDesde1, string fechaHasta1, string where, bool esDetallado, string ordenPor, string numRegistros, string excluir, string tipoComprobante1 = "", string tipoComprobante2 = "" , string tipoComprobante3 = "")
+        {
+            // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.EvaluarClientesyVentasporFechadeCumplimiento");
+        }
+
+        public bool ExisteFolioEnVenta(ref Int64 lFolio, SerieFolioDocumento oSfd, bool bAlReves = false)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ExisteFolioEnVenta");
+        }
+
+        public bool ExisteSerieEnVenta(SerieFolioDocumento oSfd)
+        {
+            return _DAO.ExisteSerieEnVenta(oSfd);
+        }
+
+        public long GenerarFacturasParcialidadGlobal(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio,string fechaFin, FacturaPagoParcialGlobal pp, bool esVistaPrevia, string uuidsRelacionados = "", long idMovimientoPago = 0)
+        {
+            // Called from Api/WCF_Recibos.cs, CFD/Api/Documento.asmx.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.GenerarFacturasParcialidadGlobal");
+        }
+
+        public string GenerarPdfReciboNomina(IList<ReciboNomina> lista)
+        {
+            // Called from Controllers/FiscalController.7.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.GenerarPdfReciboNomina");
+        }
+
+        public string GenerarSolicitudPedidoDesdeCompraSugerida(int idEmpresa, int idSucursal, int idEmpresaSolicitarA, int idSucursalSolicitarA, int idTipoComprobante, string serie, Venta venta, string _cuentaInventario)
+        {
+            // Called from Controllers/VentasController.7.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.GenerarSolicitudPedidoDesdeCompraSugerida");
+        }
+
+        public void GrabarAplicacionConfiguracionVentaPorSucursal(int idEmpresa, int idSucursal, SqlTransaction transSql)
+        {
+            // Called from Controllers/ConfiguracionController.8.cs, Models/ServiciosVentas.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.GrabarAplicacionConfiguracionVentaPorSucursal");
+        }
+
+        public string GrabarArchivoFactura(Venta v)
+        {
+            // Called from CFD/Api/Documento.7.asmx.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.GrabarArchivoFactura");
+        }
+
+        public void GrabarBitacoraReimpresion(long idComprobante, bool esImpreso, System.Data.SqlClient.SqlTransaction sqlTrans, string motivoReimpresion)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.GrabarBitacoraReimpresion");
+        }
+
+        public MovimientoInventario GuardarMovimientoInventario(Venta venta, TipoComprobanteVenta tcv, NHibernate.IStatelessSession SlSession = null)
+        {
+            // Called from CFD/Api/Services.cs, Controllers/VentasController.4.cs, Models/ServiciosMovimientoInventario.29.cs, Models/ServiciosMovimientoInventario.30.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.GuardarMovimientoInventario");
+        }
+
+        public long GuardarParametrosCFDSL(long id, string tipoBusqueda)
+        {
+            // Called from Api/Comercio/Comprobante.svc.cs, Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.GuardarParametrosCFDSL");
+        }
+
+        public IList<object> GuardarParametrosComprobantesPendientesSurtir(string conn, string query, bool mostrarColSurtidoPerido, int contenido = 1)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtir");
+        }
+
+        public DataTable GuardarParametrosComprobantesPendientesSurtirExcel(string conn, string query, bool mostrarColSurtidoPerido, int contenido = 1)
+        {
+            // Called from Controllers/VentasController.27.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtirExcel");
+        }
+
+        public IList<object> GuardarParametrosHistoricoCliente(string hql)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.GuardarParametrosHistoricoCliente");
+        }
+
+        public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
+        {
+            // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirDocumentosTraspasos");
+        }
+
+        public string ImprimirDocumentoVenta(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "", bool esImpresionCxc = false, bool nogenerarpdf = false, bool sinImportes = false)
+        {
+            // Called from CFD/Api/Documento.7.asmx.cs, Controllers/FiscalController.7.cs, Controllers/VentasController.22.cs, Models/ServiciosVenta.29.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirDocumentoVenta");
+        }
+
+        public IList<Document> ImprimirDocumentoVentaEmitidos(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "")
+        {
+            // Called from Controllers/FiscalController.8.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirDocumentoVentaEmitidos");
+        }
+
+        public void ImprimirEtiquetas(long idComprobante)
+        {
+            // Called from Controllers/VentasController.2.cs, Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirEtiquetas");
+        }
+
+        public IList<MejoresClientes> ImprimirMejoresClientes(string fechaInicio, string fechaFin, string where, int topClientes)
+        {
+            // Called from Controllers/VentasController.3.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirMejoresClientes");
+        }
+
+        public IList<ResumenVentaVendedor> ImprimirResumenVentasVendedor(string fechaInicio, string fechaFin, string where)
+        {
+            // Called from Controllers/VentasController.3.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirResumenVentasVendedor");
+        }
+
+        public IList<ResumenVentaSucursal> ImprimirVentasAcumuladasSucursal(string fechaInicio, string fechaFin, string where)
+        {
+            // Called from Controllers/VentasController.3.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirVentasAcumuladasSucursal");
+        }
+
+        public Object[] ImprimirVentasDeSucursales(string fechaInicio, string fechaFin, string where, string titulo, Object worksheet = null, int indiceRenglonInicial = 1)
+        {
+            // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirVentasDeSucursales");
+        }
+
+        public string ImprimirVentasDeVendedores(string fechaInicio, string fechaFin, string where, string titulo)
+        {
+            // Called from Controllers/VentasController.3.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ImprimirVentasDeVendedores");
+        }
+
+        public void InsertaMovimientoCXC(int idEmpresa, int idSucursal, DateTime fechaEmision, int idCuentaCXC, int idCliente, int idConcepto, string serie, long folio, decimal total, long idVenta, int idUsuario, string tipo = "A", string formaPago = "", bool insertaDocuAfecta = true, int idCobrador = 0, string serieAfecta = "", string folioAfecta = "", long idMercaPago = 0, string fechaDeposito = "")
+        {
+            // Called from Controllers/CuentasPorCobrarController.6.cs, Models/ServiciosVenta.12.cs, Models/ServiciosVenta.4.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.InsertaMovimientoCXC");
+        }
+
+        public void MarcarComprobanteComoActualizable(long idComprobante, bool esActualizable)
+        {
+            // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.MarcarComprobanteComoActualizable");
+        }
+
+        public void MarcarComprobanteComoCopiado(long idComprobante)
+        {
+            _DAO.MarcarComprobanteComoCopiado(idComprobante);
+        }
+
+        /// <summary>
+        /// Sets the sale's printed mark (impreso). A reason for reprinting (VentasController.24) is kept as a
+        /// ReimpresionComprobanteVenta of the sale's company, branch and series-folio, by the session's user.
+        /// </summary>
+        public void MarcarComprobanteComoImpreso(long idComprobante, bool esImpreso, System.Data.SqlClient.SqlTransaction sqlTrans, string motivoReimpresion)
+        {
+            SqlTransaction trans = sqlTrans ?? NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            using (var cmd = new SqlCommand("update tblDocumentosVentasEmitidos set impreso = @p0 where id = @p1", trans.Connection, trans))
+            {
+                cmd.Parameters.AddWithValue("@p0", esImpreso);
+                cmd.Parameters.AddWithValue("@p1", idComprobante);
+                cmd.ExecuteNonQuery();
+            }
+
+            if (string.IsNullOrEmpty(motivoReimpresion))
+                return;
+
+            DataTable venta = Consultar("select idEmpresa, idSucursal, isnull(serie, ''), folio from tblDocumentosVentasEmitidos with(nolock) where id = @p0", idComprobante);
+            if (venta.Rows.Count == 0)
+                return;
+            var reimpresiones = (IServiciosReimpresionComprobanteVenta)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosReimpresionComprobanteVenta");
+            reimpresiones.Save(new ReimpresionComprobanteVenta
+            {
+                Empresa = new EmpresaDTO { Id = Convert.ToInt32(venta.Rows[0][0]) },
+                Sucursal = new SucursalDTO { Id = Convert.ToInt32(venta.Rows[0][1]) },
+                Usuario = new UsuarioDTO { Id = int.Parse(sm.idUsuario) },
+                SerieFolio = venta.Rows[0][2].ToString() + venta.Rows[0][3].ToString(),
+                Motivo = motivoReimpresion,
+                Fecha = DateTime.Now
+            });
+        }
+
+        public void MarcarComprobanteEntregadoAlCliente(long idVenta, int idusuarioEntrega)
+        {
+            _DAO.MarcarComprobanteEntregadoAlCliente(idVenta, idusuarioEntrega);
+        }
+
+        public TableroGastos ObtenerAcumuladoGastosTablero(int idEmpresa, string fecha)
+        {
+            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoGastosTablero");
+        }
+
+        public TableroProduccion ObtenerAcumuladoProduccionTablero(int idEmpresa, string fecha)
+        {
+            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoProduccionTablero");
+        }
+
+        public TableroVentas ObtenerAcumuladoVentasTablero(int idEmpresa, string fecha, string vendedoresExcluir)
+        {
+            // Called from Controllers/VentasController.10.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoVentasTablero");
+        }
+
+        public void ObtenerAnalisisVentaDia(rptAnalisisVentaDiaUI rptParametros)
+        {
+            GuardarParametrosImpresion("rptAnalisisVentaDia", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDia(rptParametros));
+        }
+
+        public void ObtenerAnalisisVentaDiaVendedor(rptAnalisisVentaDiaUI rptParametros)
+        {
+            GuardarParametrosImpresion("rptAnalisisVentaDiaVendedor", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDiaVendedor(rptParametros));
+        }
+
+        public decimal ObtenerAnticiposFacturadosImporte(int idEmpresa, bool acumulado, string fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerAnticiposFacturadosImporte");
+        }
+
+        public decimal ObtenerAnticiposRecibidos(int idEmp, int idSuc, int idTrabajador, int tipo, bool esRecibido, DateTime fecha)
+        {
+            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerAnticiposRecibidos");
+        }
+
+        public decimal ObtenerAplicacionAnticiposCancelados(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha)
+        {
+            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerAplicacionAnticiposCancelados");
+        }
+
+        public void ObtenerArchivoRallanix(string nombre, string fechaInicio, string fechaFin, string hql)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerArchivoRallanix");
+        }
+
+        public decimal ObtenerBonificacionesParaArticuloCosteo(int idEmpresa, int idSucursal, DateTime fechaInicial, DateTime fechaFinal)
+        {
+            return _DAO.ObtenerBonificacionesParaArticuloCosteo(idEmpresa, idSucursal, fechaInicial, fechaFinal);
+        }
+
+        public IList<VentaCantidadAcumulada> ObtenerCantidadesVentasNetasAcumuladas(DateTime fechaInicio, DateTime fechaFin, int idEmpresa = 0, int idSucursal = 0, int idArticulo = 0)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerCantidadesVentasNetasAcumuladas");
+        }
+
+        public List<ComisionVenta> ObtenerComisionesVentas(rptComisionesVentas rptParametros)
+        {
+            return _DAO.ObtenerComisionesVentas(rptParametros);
+        }
+
+        public void ObtenerComisionesVentasEntregadas(rptComisionesVentasEntregadasUI rptParametros)
+        {
+            GuardarParametrosImpresion("rptComisionesVentasEntregadas", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerComisionesVentasEntregadas(rptParametros));
+        }
+
+        public void ObtenerComisionesVentasGeneradas(rptComisionesVentasGeneradas rptParametros)
+        {
+            GuardarParametrosImpresion("rptComisionesVentasGeneradas", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerComisionesVentasGeneradas(rptParametros));
+        }
+
+        public IList<ComparativoVenta> ObtenerComparativoVentas(string fechaDesde1, string fechaHasta1, string fechaDesde2, string fechaHasta2, string where, bool esDetallado, string ordenPor, string numRegistros, string excluir)
+        {
+            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerComparativoVentas");
+        }
+
+        public IList<ComparativoVenta> ObtenerComparativoVentasPorArticulo(string fechaDesde1, string fechaHasta1, string fechaDesde2, string fechaHasta2, string where, bool esDetallado, string ordenPor, string numRegistros, string excluir)
+        {
+            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerComparativoVentasPorArticulo");
+        }
+
+        public IList<Venta> ObtenerComprobantesPendientesPorCopiar(int idEmpresa, int idSucursal, int idTipoComprobante, int idCliente)
+        {
+            // Called from Controllers/VentasController.27.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesPendientesPorCopiar");
+        }
+
+        public ListaComprobanteImportacion ObtenerComprobantesPorArchivo(System.IO.Stream archivo)
+        {
+            // Called from Controllers/FiscalController.8.cs, Controllers/FiscalController.9.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesPorArchivo");
+        }
+
+        public IList<Venta> ObtenerComprobantesPorEtapaOportunidad(int idOportunidad, int orden)
+        {
+            // Called from Controllers/CrmController.4.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesPorEtapaOportunidad");
+        }
+
+        public IList<VentaRelacionada> ObtenerComprobantesRelacionados(int idEmpresa, int idSucursal, int idTipoCom, string serie, long folio, long idVenta)
+        {
+            // Called from Controllers/ComprasController.2.cs, Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesRelacionados");
+        }
+
+        public ConsignadoA ObtenerConsignadoVenta(long idVenta)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerConsignadoVenta");
+        }
+
+        public IList<VentaGrafica> ObtenerDatosGraficaVentas(string where, int agrupado, string fechaInicio, string fechaFin)
+        {
+            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDatosGraficaVentas");
+        }
+
+        public decimal ObtenerDescuentoFinanciero(Venta v)
+        {
+            // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDescuentoFinanciero");
+        }
+
+        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleAnticiposRecibidos(int idEmp, int idSuc, int tipo, bool esRecibido, DateTime fecha, int idTrabajador = 0)
+        {
+            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleAnticiposRecibidos");
+        }
+
+        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleCambiosCuentaVentaAplicados(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
+        {
+            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleCambiosCuentaVentaAplicados");
+        }
+
+        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleNotasCreditoAplicadas(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
+        {
+            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleNotasCreditoAplicadas");
+        }
+
+        public List<VentaDetalleMonitor> ObtenerDetallePedido(int idEmpresa, int idSucursal, long idPedido)
+        {
+            // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDetallePedido");
+        }
+
+        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleVentasPorTipoCuentaDeVenta(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
+        {
+            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleVentasPorTipoCuentaDeVenta");
+        }
+
+        public IList<DiarioBancosCorteCaja> ObtenerDiarioBancosCaja(int idEmpresa, string fecha, int idSucursal)
+        {
+            // Called from Controllers/VentasController.4.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDiarioBancosCaja");
+        }
+
+        public void ObtenerDiarioTiques(rptDiarioTiqueUI rptParametros)
+        {
+            GuardarParametrosImpresion("rptDiarioTiques", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerDiarioTiques(rptParametros));
+        }
+
+        public void ObtenerDiarioVentasGrupoCliente(rptDiariodeVentasUI rptParametros)
+        {
+            GuardarParametrosImpresion("rptDiarioVentasGrupoCliente", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerDiarioVentasGrupoCliente(rptParametros));
+        }
+
+        public int ObtenerDiasFacturaMasAntigua(int idEmp, int idCliente, int idSuc)
+        {
+            // Days since the movement date of the customer's oldest charge document that still has a
+            // balance (charge above the payments and differences applied to it) in the company, and in
+            // the branch when one is given; 0 when none is open.
+            string sql = "select isnull(max(datediff(day, m.fecha, getdate())),0) from tblMovimientosCXCDetalle c inner join tblMovimientosCXC m on m.id = c.idMovimientoCXC" +
+                " where c.fechaCancelacion is null and c.cargoAbono = 'C' and c.idCliente = @p0 and m.idEmpresa = @p1" + (idSuc > 0 ? " and m.idSucursal = @p2" : "") +
+                " and c.importeCargo > (select isnull(sum(isnull(a.importeAbono,0) + isnull(a.diferencia,0)),0) from tblMovimientosCXCDetalle a" +
+                " where a.fechaCancelacion is null and a.cargoAbono = 'A' and a.idCliente = c.idCliente and isnull(a.docuAfectaSerie,'') = isnull(c.docuSerie,'') and a.docuAfectaNumero = c.docuNumero)";
+            object dias = Consultar(sql, idCliente, idEmp, idSuc).Rows[0][0];
+            return dias == DBNull.Value ? 0 : Convert.ToInt32(dias);
+        }
+
+        public Direccion ObtenerDireccionEntregaPorComprobante(long idComprobante)
+        {
+            // Called from Controllers/VentasController.13.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDireccionEntregaPorComprobante");
+        }
+
+        public string ObtenerDocumentosCompletosEmitidos(string ids, bool esVentas = false)
+        {
+            // Called from Controllers/FiscalController.7.cs, Controllers/FiscalController.8.cs, Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDocumentosCompletosEmitidos");
+        }
+
+        public IList<Venta> ObtenerDocumentosFuente(int idEmpresa, int idSucursal, int cliente, string cotizacion, string pedido, string remision, string factura, string serie, long folio, bool validarSerie = false)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerDocumentosFuente");
+        }
+
+        public IList<VentaCorteCaja> ObtenerFacturasCorteCaja(int idEmpresa, int idSucursal, int idCajero, string fecha, bool soloCortes = false)
+        {
+            // Called from Controllers/VentasController.4.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerFacturasCorteCaja");
+        }
+
+        public IList<object> ObtenerFacturasPorEntregar(string hql)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerFacturasPorEntregar");
+        }
+
+        public DateTime ObtenerFechaServisorPac(int empresa, int sucursal, int documento, string serie)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerFechaServisorPac");
+        }
+
+        public DateTime? ObtenerFechaUltimaFactura(int iempresa, int isucursal, int idocumento, string strserie)
+        {
+            return _DAO.ObtenerFechaUltimaFactura(iempresa, isucursal, idocumento, strserie);
+        }
+
+        /// <summary>
+        /// The next folio of a series: the series' last folio (ServiciosSerieFolioDocumento.ObtenerUltimoFolio,
+        /// which throws when the series is not set up) plus one. Save (.7), .9, .10, .29, .30 and
+        /// VentasController.21 then advance the series' ultimoFolio themselves.
+        /// </summary>
+        public long ObtenerFolioFacturaGeneral(int empresa, int sucursal, int documento, string serie, bool nolock = false)
+        {
+            var series = (IServiciosSerieFolioDocumento)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosSerieFolioDocumento");
+            return series.ObtenerUltimoFolio(empresa, sucursal, documento, serie) + 1;
+        }
+
+        /// <summary>The next folio of an order taken by the web service (CFD/Api/Services.asmx): the same as ObtenerFolioFacturaGeneral.</summary>
+        public long ObtenerFolioPedidosWebServices(int empresa, int sucursal, int documento, string serie)
+        {
+            return ObtenerFolioFacturaGeneral(empresa, sucursal, documento, serie);
+        }
+
+        public string ObtenerFoliosCorteCaja(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerFoliosCorteCaja");
+        }
+
+        public string ObtenerFoliosNotasCreditoAplicadas(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerFoliosNotasCreditoAplicadas");
+        }
+
+        public void ObtenerGastosSalidasForaneas(rptGastosSalidasForaneas rptParametros)
+        {
+            GuardarParametrosImpresion("rptGastosSalidasForaneas", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerGastosSalidasForaneas(rptParametros));
+        }
+
+        public IList<VentaBusqueda> ObtenerHistorialPorCliente(int idEmpresa, int idSucursal, int idCliente, string tiposComprobantes, string fechaInicio, string fechaFin, bool esProduccion = false, bool soloNoSurtidos = false)
+        {
+            // Called from Controllers/VentasController.5.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerHistorialPorCliente");
+        }
+
+        public IList<Venta> ObtenerHistoricoVentasPorCliente(int idCliente, int start, int limit, int idTipoComp)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerHistoricoVentasPorCliente");
+        }
+
+        public object[] ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle(long idMovDetalle, int tipo)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle");
+        }
+
+        public Int64 ObtenerIdVentaCanceladoRojo(Int64 idVentaOriginal)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerIdVentaCanceladoRojo");
+        }
+
+        public long ObtenerIDVentaPorUUID(string uuid)
+        {
+            return BaseDatos().ObtenerIDVentaPorUUID(uuid, sm.cadenaConexion);
+        }
+
+        public decimal ObtenerImporteCajaGeneral(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerImporteCajaGeneral");
+        }
+
+        public InformacionFactura ObtenerInformacionFactura(int idEmpresa, int idSucursal, int idDocto, string serie, long folio, string cadenaConexion)
+        {
+            // The invoice and its customer (ServiciosBaseDatos reads them), and what has been paid on it:
+            // the payments and differences of the customer applied to its series and folio, lines not cancelled.
+            DataTable dt = BaseDatos().ObtenerInformacionFactura(idEmpresa, idSucursal, idDocto, serie, folio, cadenaConexion);
+            if (dt.Rows.Count == 0) return null;
+            DataRow r = dt.Rows[0];
+            var informacion = new InformacionFactura
+            {
+                FechaEmision = Convert.ToDateTime(r[1]),
+                Total = r[2] == DBNull.Value ? 0 : Convert.ToDecimal(r[2]),
+                IdCliente = Convert.ToInt32(r[3]),
+                Nombre = r[5] == DBNull.Value ? "" : r[5].ToString(),
+                FechaCancelacion = r[6] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(r[6])
+            };
+            object abonado = Consultar("select isnull(sum(isnull(a.importeAbono,0) + isnull(a.diferencia,0)),0) from tblMovimientosCXCDetalle a" +
+                " where a.fechaCancelacion is null and a.cargoAbono = 'A' and a.idCliente = @p0 and isnull(a.docuAfectaSerie,'') = @p1 and a.docuAfectaNumero = @p2",
+                informacion.IdCliente, serie ?? "", folio).Rows[0][0];
+            informacion.Abonado = abonado == DBNull.Value ? 0 : Convert.ToDecimal(abonado);
+            return informacion;
+        }
+
+        public void ObtenerInformesVentasCajasSL(string parametrosSL)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerInformesVentasCajasSL");
+        }
+
+        public void ObtenerInformesVentasDiariasSL(string parametrosSL)
+        {
+            // The client's (Ventas/InformeDiariodeVenta) values joined by '|': company, branch, voucher type,
+            // report name, from, to, filter (HQL where over v), date range text, font type, and the filter
+            // without the folio for the credit notes. The daily sales report reads them in the session.
+            string[] p = parametrosSL.Split('|');
+            IList<InformeDiarioVenta> informe = _DAO.ObtenerInformesVentasDiarias(p[4], p[5], p[6], " order by e.Clave, s.Clave, t.Clave, v.Serie, v.Folio", _VPDAO, p.Length > 9 ? p[9] : "");
+            GuardarParametrosImpresion("rptInformeDiarioVenta", p[3], 0, p[7], parametrosSL, informe);
+        }
+
+        public void ObtenerListadoTraspasos(rptListadoTraspasosUT rptParametros)
+        {
+            GuardarParametrosImpresion("rptListadoTraspasos", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerListadoTraspasos(rptParametros));
+        }
+
+        public Moneda ObtenerMonedaFactura(long idVenta)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerMonedaFactura");
+        }
+
+        public decimal ObtenerMontoCambiosCuentaVentaAplicados(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerMontoCambiosCuentaVentaAplicados");
+        }
+
+        public decimal ObtenerMontoNotasCreditoAplicadas(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha, bool pagadaConCheque = false)
+        {
+            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerMontoNotasCreditoAplicadas");
+        }
+
+        public MovimientoCXC ObtenerMovimientoCXCVenta(long idVenta)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerMovimientoCXCVenta");
+        }
+
+        public void ObtenerMovimientosSucursal(rptMovimientosSucursalUI rptParametros)
+        {
+            GuardarParametrosImpresion("rptMovimientosSucursal", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerMovimientosSucursal(rptParametros));
+        }
+
+        public IList<VentaNotaCredito> ObtenerNotasCreditoAutomaticas(int idEmpresa, int idSucursal, DateTime fechaInicio, DateTime fechaFin, int idCliente)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerNotasCreditoAutomaticas");
+        }
+
+        public IList<VentaNotaCredito> ObtenerNotasCreditoAutorizadas(int idEmpresa, int idSucursal, DateTime fechaInicio, DateTime fechaFin)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerNotasCreditoAutorizadas");
+        }
+
+        public IList<VentaDiaria> ObtenerNotasCreditoImportes(int idEmpresa, bool acumulado, string fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerNotasCreditoImportes");
+        }
+
+        public long ObtenerNumeroComprobantes(int idEmpresa, int idSucursal, int idTipoComprobante, string serie)
+        {
+            return _DAO.ObtenerNumeroComprobantes(idEmpresa, idSucursal, idTipoComprobante, serie);
+        }
+
+        public int ObtenerNumeroVentasPorCliente(int idCliente, int idTipoComp, int start)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerNumeroVentasPorCliente");
+        }
+
+        public PACSettings obtenerPACById(int id)
+        {
+            // Called from CFD/Api/Documento.5.asmx.cs, CFD/Api/Documento.6.asmx.cs, CFD/Documento.asmx.cs, Controllers/FiscalController.11.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.obtenerPACById");
+        }
+
+        public ListPACSection obtenerPACs()
+        {
+            // Called from Controllers/VentasController.19.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.obtenerPACs");
+        }
+
+        public PendienteEntregar ObtenerPendientesEntregarFactura(Int64 idFact)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerPendientesEntregarFactura");
+        }
+
+        public decimal ObtenerRealPorCuentaProyecto(long idAsignacionPresupuestoDetalle)
+        {
+            return _DAO.ObtenerRealPorCuentaProyecto(idAsignacionPresupuestoDetalle);
+        }
+
+        public IList<RecetaDetalle> ObtenerRecetasFacturarDetalle(string fechaInicio, string fechaFin, string filtro)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerRecetasFacturarDetalle");
+        }
+
+        public IList<FacturasAutorizadasParaComision> ObtenerRelaciondeFacturasParaAutorizar(int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, int idVendedor)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerRelaciondeFacturasParaAutorizar");
+        }
+
+        public string ObtenerRemisionesSalidas(int idEmp, int idSuc, int idTipoCom, string serie, long folio, int tipo)
+        {
+            // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerRemisionesSalidas");
+        }
+
+        public decimal ObtenerSaldoGeneralCliente(int idCliente, int maximodias = 0)
+        {
+            // Open balance of the customer's charge documents (charges less the payments and differences
+            // applied to them, lines not cancelled) whose movement date is at least maximodias days old;
+            // 0 days takes every document.
+            DateTime corte = DateTime.Today.AddDays(-maximodias);
+            object saldo = Consultar(
+                "select (select isnull(sum(c.importeCargo),0) from tblMovimientosCXCDetalle c inner join tblMovimientosCXC m on m.id = c.idMovimientoCXC" +
+                " where c.fechaCancelacion is null and c.cargoAbono = 'C' and c.idCliente = @p0 and m.fecha <= @p1)" +
+                " - (select isnull(sum(isnull(a.importeAbono,0) + isnull(a.diferencia,0)),0) from tblMovimientosCXCDetalle a" +
+                " where a.fechaCancelacion is null and a.cargoAbono = 'A' and a.idCliente = @p0 and exists (select 1 from tblMovimientosCXCDetalle c" +
+                " inner join tblMovimientosCXC m on m.id = c.idMovimientoCXC where c.fechaCancelacion is null and c.cargoAbono = 'C' and c.idCliente = @p0" +
+                " and m.fecha <= @p1 and isnull(c.docuSerie,'') = isnull(a.docuAfectaSerie,'') and c.docuNumero = a.docuAfectaNumero))",
+                idCliente, corte).Rows[0][0];
+            return saldo == DBNull.Value ? 0 : Convert.ToDecimal(saldo);
+        }
+
+        public string[] ObtenerSerieFolioPorId(long idVenta)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerSerieFolioPorId");
+        }
+
+        public string ObtenerSerieFoliosRelacionados(string uuid)
+        {
+            // Called from Controllers/FiscalController.7.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerSerieFoliosRelacionados");
+        }
+
+        public decimal ObtenerTicketSinFacturar(int idEmpresa = 0, int idSucursal = 0, int idUsuario = 0, string fecha = "")
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerTicketSinFacturar");
+        }
+
+        /// <summary>
+        /// Tells a stored comprobante's kind from its XML: a Comprobante of version 2.x is a CFD, of version
+        /// 3.x or later a CFDI; anything else (no XML, another root) is Otro.
+        /// </summary>
+        public SuperADMINISTRADOR.Core.Enumeraciones.enumTipoComprobante ObtenerTipoComprobante(string xml)
+        {
+            if (string.IsNullOrEmpty(xml))
+                return SuperADMINISTRADOR.Core.Enumeraciones.enumTipoComprobante.Otro;
+            System.Xml.Linq.XElement raiz;
+            try
+            {
+                raiz = System.Xml.Linq.XElement.Parse(xml);
+            }
+            catch (System.Xml.XmlException)
+            {
+                return SuperADMINISTRADOR.Core.Enumeraciones.enumTipoComprobante.Otro;
+            }
+            string version = (string)raiz.Attribute("Version") ?? (string)raiz.Attribute("version") ?? "";
+            decimal numero;
+            if (raiz.Name.LocalName != "Comprobante" || !decimal.TryParse(version, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out numero))
+                return SuperADMINISTRADOR.Core.Enumeraciones.enumTipoComprobante.Otro;
+            return numero >= 3 ? SuperADMINISTRADOR.Core.Enumeraciones.enumTipoComprobante.CFDI : SuperADMINISTRADOR.Core.Enumeraciones.enumTipoComprobante.CFD;
+        }
+
+        public ImpresionDirecta ObtenerTique(long idComprobante, int tipoTiquetera, string formatoImpresion = "")
+        {
+            // Called from CFD/Api/Documento.7.asmx.cs, Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerTique");
+        }
+
+        public IList<Tique> ObtenerTiquesFacturar(int idEmpresa, int idSucursal, int idTipoComp, string serie, DateTime? fechaInicio = null, DateTime? fechaFin = null, string folio = "", int idUsuarioElabora = 0 , int idTrabajador = 0)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerTiquesFacturar");
+        }
+
+        public decimal ObtenerTotalVentasPorTipoCuentaDeVenta(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha, bool soloAplicacionesAnticiposCanceladas)
+        {
+            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerTotalVentasPorTipoCuentaDeVenta");
+        }
+
+        public decimal ObtenerTotalVentasPorTipoCuentaDeVentaCopiadaDesdeTicket(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerTotalVentasPorTipoCuentaDeVentaCopiadaDesdeTicket");
+        }
+
+        public decimal ObtenerTotalVentasTarjeta(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerTotalVentasTarjeta");
+        }
+
+        public IList<TraspasoTransito> ObtenerTraspasosTransito(int idEmpresaEnvia = 0, int idSucursalEnvia = 0, int idEmpresaRecibe = 0, int idSucursalRecibe = 0, DateTime? fechaInicio = null, DateTime? fechaFin = null, int idCuentaInventariosTransito = 0)
+        {
+            // Called from Controllers/VentasController.20.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerTraspasosTransito");
+        }
+
+        public string ObtenerUUIDVentaPorId(long idVenta)
+        {
+            DataTable dt = Consultar("select top 1 uuid from tblDocumentosVentasEmitidos where id = @p0", idVenta);
+            return dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value ? "" : dt.Rows[0][0].ToString();
+        }
+
+        public IList<VentaDiariaCategoria> ObtenerVentaCategorias(int idEmpresa, bool acumulado, string fecha)
+        {
+            // Called from Controllers/VentasController.5.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentaCategorias");
+        }
+
+        public IList<VentaDiaria> ObtenerVentaContadoCredito(int idEmpresa, bool acumulado, string fecha)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentaContadoCredito");
+        }
+
+        public Object[] ObtenerVentaCostoTablero(int idEmpresa, bool acumulado, string fecha, int claveEmpresaLineas = 0, int claveSucursalLineas = 0)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentaCostoTablero");
+        }
+
+        public Venta ObtenerVentaImprimir(long idComprobante, string conn)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentaImprimir");
+        }
+
+        public Venta ObtenerVentaParaMatriz(long idVenta, bool esCFD = false)
+        {
+            // Called from CFD/Api/Documento.7.asmx.cs, Controllers/VentasController.22.cs, Controllers/VentasController.7.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentaParaMatriz");
+        }
+
+        public IList<VentaVendedorAnual> ObtenerVentasAnualesCliente(string where, int ordenado, bool miles, string excluir)
+        {
+            // Per customer (key and name), as ObtenerVentasAnualesSucursal does per branch.
+            return VentasAnualesPorNombre("cast(cli.clave as varchar(20)) + ' ' + cli.nombre", where, ordenado, miles, excluir);
+        }
+
+        public IList<VentaVendedorAnual> ObtenerVentasAnualesCondicionPago(string where, int ordenado, bool miles)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasAnualesCondicionPago");
+        }
+
+        public IList<VentaVendedorAnual> ObtenerVentasAnualesVendedor(string where, int ordenado, bool miles, string excluir)
+        {
+            // Per seller, as ObtenerVentasAnualesSucursal does per branch.
+            return VentasAnualesPorNombre("isnull(ven.nombre,'')", where, ordenado, miles, excluir);
+        }
+
+        public IList<VentaVendedorAnual> ObtenerVentasAnualesVendedorCategoria(string where, int ordenado, bool miles, string excluir)
+        {
+            // Called from Controllers/VentasController.36.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasAnualesVendedorCategoria");
+        }
+
+        public IList<VentaVendedorAnual> ObtenerVentasAnualesVendedorSucursalCategoria(string where, int ordenado, bool miles, string excluir)
+        {
+            // Called from Controllers/VentasController.36.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasAnualesVendedorSucursalCategoria");
+        }
+
+        public void ObtenerVentasBonos(rptVentasBonosUI rptParametros)
+        {
+            GuardarParametrosImpresion("rptVentasBonos", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasBonos(rptParametros));
+        }
+
+        public void ObtenerVentasDiariasSL(string parametrosSL)
+        {
+            // Called from Controllers/VentasController.14.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasDiariasSL");
+        }
+
+        public string ObtenerVentasEXCEL(VentasExcelUI _entity)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasEXCEL");
+        }
+
+        public IList<VentaAgrupada> ObtenerVentasFormasPago(int idEmpresa, int idSucursal, string fecha, int idCajero, bool esTotales)
+        {
+            // Called from Controllers/VentasController.35.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasFormasPago");
+        }
+
+        public IList<VentaNeta> ObtenerVentasNetas(IList<Linea> lineas, string fechaInicio, string fechaFin, string where, int tipoAcumulado, string fechaAcumuladoInicio, string fechaAcumuladoFin, string tipoFiltro, int lineasSel, int totalLineas)
+        {
+            // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasNetas");
+        }
+
+        public IList<VentaDetalleArticulosFactura> ObtenerVentasPorArticuloFactura(int empresa, int sucursal, int comprobante, string serie, long folio, string fechaInicio, string fechaFin, string whereFiltros, string rutaArchivo, string dam, string idSuc)
+        {
+            // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasPorArticuloFactura");
+        }
+
+        public IList<LineaVenta> ObtenerVentasPorCategoriaGraficaCRM(string fechaInicio, string fechaFin, int idEmpresa)
+        {
+            SqlTransaction trans = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            IServiciosBaseDatos bd = BaseDatos();
+            return VentasMenosNotas(bd.ObtenerVentasPorCategoriaGraficaCRM(fechaInicio, fechaFin, trans, idEmpresa), bd.ObtenerNotasCreditoPorCategoriaGraficaCRM(fechaInicio, fechaFin, trans, idEmpresa));
+        }
+
+        public IList<LineaVenta> ObtenerVentasPorLineaGraficaCRM(string fechaInicio, string fechaFin, int idEmpresa)
+        {
+            SqlTransaction trans = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            IServiciosBaseDatos bd = BaseDatos();
+            return VentasMenosNotas(bd.ObtenerVentasPorLineaGraficaCRM(fechaInicio, fechaFin, trans, idEmpresa), bd.ObtenerNotasDeCreditoPorLineaGraficaCRM(fechaInicio, fechaFin, trans, idEmpresa));
+        }
+
+        public IList<VentaCostoTablero> ObtenerVentasPorLineaVendedor(string where, string fechaInicio, string fechaFin)
+        {
+            // Called from Controllers/VentasController.4.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasPorLineaVendedor");
+        }
+
+        public IList<SucursalVenta> ObtenerVentasPorSucursalCRM(string fechaInicio, string fechaFin, int idEmpresa)
+        {
+            // Called from Controllers/CrmController.4.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasPorSucursalCRM");
+        }
+
+        public IList<LineaVenta> ObtenerVentasPorVendedorGraficaCRM(string fechaInicio, string fechaFin, int idEmpresa)
+        {
+            SqlTransaction trans = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            IServiciosBaseDatos bd = BaseDatos();
+            IList<LineaVenta> lineas = VentasMenosNotas(bd.ObtenerVentasPorVendedorGraficaCRM(fechaInicio, fechaFin, trans, idEmpresa), bd.ObtenerNotasCreditoPorVendedorGraficaCRM(fechaInicio, fechaFin, trans, idEmpresa));
+            foreach (LineaVenta l in lineas) l.Vendedor = l.Nombre;
+            return lineas;
+        }
+
+        public void ObtenerVentasProducto(rptVentasProductoUI rptParametros)
+        {
+            GuardarParametrosImpresion("rptVentasProducto", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasProducto(rptParametros));
+        }
+
+        public IList<VentaDiaria> ObtenerVentasSucursales(int idEmpresa, bool acumulado, string fecha)
+        {
+            // Called from Controllers/VentasController.5.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasSucursales");
+        }
+
+        public object ObtenerVentasVerificador(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle)
+        {
+            return _DAO.ObtenerVentaVerificador(FechaInicio, FechaFin, where, orderBy, isDetalle);
+        }
+
+        public List<RptVentaVerificadorCartaPorte> ObtenerVentasVerificadorCartaPorte(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle, int contenido)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasVerificadorCartaPorte");
+        }
+
+        public List<RptVentaVerificadorEnt> ObtenerVentasVerificadorSQL(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle, bool monedaNacional = false, bool descripcionCompleta = false, bool mostrarComprobantesSinRelacion = false, bool mostrarSoloNoInventariables = false)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVentasVerificadorSQL");
+        }
+
+        public List<RptVerificadorConsumos> ObtenerVerificadorConsumos(string FechaInicio, string FechaFin, string where, string orderBy)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ObtenerVerificadorConsumos");
+        }
+
+        public void OnlyDelete(long idVenta)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.OnlyDelete");
+        }
+
+        public IList<string> Regenerarcomprobantes(string[] ids)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.Regenerarcomprobantes");
+        }
+
+        public void RegistrarEntregaFactura(long idVenta, int idusuarioEntrega, bool esPorNuestraCuenta)
+        {
+            // Called from Models/ServiciosSalidaVehiculo.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.RegistrarEntregaFactura");
+        }
+
+        /// <summary>
+        /// Marks the document that <paramref name="venta"/> copies (its TipoComprobanteVentaCopia, with this
+        /// series and folio, not cancelled, in this company and branch) as copied (estaCopiado); a cancelled
+        /// venta takes the mark back. False when there is no such document or it is copied already: the
+        /// callers (VentasController.31/.32) then stop with "... Surtida"; Save (.7) calls it again for the
+        /// same copy and ignores the answer.
+        /// </summary>
+        public bool RemisionarComprobante(Venta venta, int iEmpresa, int iSucursal, string strSerieDocumentoCopia, Int64 iFolioDocumentoCopia, SqlTransaction sqlTRans)
+        {
+            if (venta.TipoComprobanteVentaCopia == null)
+                return false;
+
+            SqlTransaction trans = sqlTRans ?? NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            bool cancelada = venta.FechaCancelacion.HasValue;
+            string sql = "update tblDocumentosVentasEmitidos set estaCopiado = @p0 where idEmpresa = @p1 and idSucursal = @p2 and idDocumentoVenta = @p3 and folio = @p4 and fechaCancelacion is null"
+                + " and isnull(serie, '') = @p5 and estaCopiado = @p6";
+            using (var cmd = new SqlCommand(sql, trans.Connection, trans))
+            {
+                cmd.Parameters.AddWithValue("@p0", !cancelada);
+                cmd.Parameters.AddWithValue("@p1", iEmpresa);
+                cmd.Parameters.AddWithValue("@p2", iSucursal);
+                cmd.Parameters.AddWithValue("@p3", venta.TipoComprobanteVentaCopia.Id);
+                cmd.Parameters.AddWithValue("@p4", iFolioDocumentoCopia);
+                cmd.Parameters.AddWithValue("@p5", strSerieDocumentoCopia ?? "");
+                cmd.Parameters.AddWithValue("@p6", cancelada);
+                return cmd.ExecuteNonQuery() > 0;
+            }
+        }
+
+        public void SincronizarCFDICancelado(int idSerie, string cadenaConexion, string currentDatabase)
+        {
+            // Called from Controllers/VentasController.29.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.SincronizarCFDICancelado");
+        }
+
+        public Venta Update(Venta entity, bool bValidarCSD, SqlTransaction sqlTran = null, bool entraImprimir = true)
+        {
+            // Called from Models/ServiciosVenta.10.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.Update");
+        }
+
+        public string ValidarComprobanteCopiado(int idTipo, string serie, long folio, bool esamsarentasalida = false, int idEmp = 0, int idSuc = 0, bool esamsarentaentrada = false)
+        {
+            // Called from Controllers/VentasController.19.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ValidarComprobanteCopiado");
+        }
+
+        /// <summary>
+        /// True when no sale of this company, branch, document type, series and folio exists yet (the
+        /// sales form of ServiciosCompra.ValidarFolioComprobante). Save (.7) and ParametrizarVenta (.5)
+        /// call it without a transaction: the request's transaction is used then.
+        /// </summary>
+        public bool ValidarFolioComprobante(int idempresa, int idsucursal, int idDocumento, string serie, long folio, SqlTransaction transaction = null)
+        {
+            SqlTransaction trans = transaction ?? NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            string sql = "select count(id) from tblDocumentosVentasEmitidos with(nolock) where idEmpresa = @p0 and idSucursal = @p1 and idDocumentoVenta = @p2 and folio = @p3 and "
+                + (string.IsNullOrEmpty(serie) ? "(serie is null or serie = '')" : "serie = @p4");
+            using (var cmd = new SqlCommand(sql, trans.Connection, trans))
+            {
+                cmd.Parameters.AddWithValue("@p0", idempresa);
+                cmd.Parameters.AddWithValue("@p1", idsucursal);
+                cmd.Parameters.AddWithValue("@p2", idDocumento);
+                cmd.Parameters.AddWithValue("@p3", folio);
+                if (!string.IsNullOrEmpty(serie))
+                    cmd.Parameters.AddWithValue("@p4", serie);
+                return Convert.ToInt32(cmd.ExecuteScalar()) == 0;
+            }
+        }
+
+        public StringBuilder ValidaSeriesPermisos(StringBuilder where, string prefijo = "vd.Venta")
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.ValidaSeriesPermisos");
+        }
+
+        public bool VerificarCancelacionPorCheque(long idCheque, DateTime fechaCorte)
+        {
+            // Called from Models/ServiciosCorteCajaGeneral.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.VerificarCancelacionPorCheque");
+        }
+
+        public bool VerificarCancelacionPorDeposito(long idDeposito, DateTime fechaCorte)
+        {
+            // Called from Models/ServiciosCorteCajaGeneral.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.VerificarCancelacionPorDeposito");
+        }
+
+        public bool VerificarCancelacionPorTerminal(long idTerminal, DateTime fechaCorte)
+        {
+            // Called from Models/ServiciosCorteCajaGeneral.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.VerificarCancelacionPorTerminal");
+        }
+
+        public void VerificarComprobanteAbonosAntesCancelar(int idEmpresa, int idSucursal, string serie, long folio, long idVenta, int tipoComp)
+        {
+            // Nothing in the built server code calls it.
+            throw new NotImplementedException("ServiciosVenta.VerificarComprobanteAbonosAntesCancelar");
+        }
+
+        public bool VerificarDocumnentoUtilizadoWebServices(long idDocumento)
+        {
+            // Called from CFD/Api/Services.asmx.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.VerificarDocumnentoUtilizadoWebServices");
+        }
+
+        public decimal VerificarLimites(decimal subtotal, decimal impCalculado, int numerodigitos, decimal tasa)
+        {
+            // The tax amount of a line must lie within the limits that the CFDI rules derive from its base
+            // and rate (tasa in percent) at numerodigitos decimals: (base - 10^-d/2) x rate truncated and
+            // (base + 10^-d/2 - 10^-12) x rate rounded up. An amount outside is moved to the nearer limit.
+            decimal factor = tasa / 100m;
+            decimal mitad = (decimal)Math.Pow(10, -numerodigitos) / 2m;
+            decimal escala = (decimal)Math.Pow(10, numerodigitos);
+            decimal inferior = Math.Truncate((subtotal - mitad) * factor * escala) / escala;
+            decimal superior = Math.Ceiling((subtotal + mitad - 0.000000000001m) * factor * escala) / escala;
+            if (impCalculado < inferior) return inferior;
+            if (impCalculado > superior) return superior;
+            return impCalculado;
+        }
+    }
+}

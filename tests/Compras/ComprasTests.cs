@@ -1,0 +1,151 @@
+// Purchase jobs through the Compras controller actions, with ServiciosCompra as the web application's Spring context
+// builds it, on a company database created by the program's own code on the SQL Server stand-in. Job: the documents
+// related to a purchase document, i.e. copied from it (015 Compras/PopupRelacionesComprobantes,
+// Compras/ObtenerComprobantesRelacionados).
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.Infraestructure;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Web;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Compras
+{
+    public class ComprasTests : IClassFixture<StandInServer>, IDisposable
+    {
+        readonly BaseDatosDAO dao = new BaseDatosDAO();
+        readonly VelleLio.Infraestructure.Core.BaseDatos entidad;
+        readonly string conexion;
+        readonly BaseTemporal aplicacion;
+
+        public ComprasTests(StandInServer server)
+        {
+            string servidor = "127.0.0.1," + server.Port;
+            string nombre = "PRUEBACOMPRAS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
+            string web = BuscarAplicacion();
+            dao.CrearBaseDatos(entidad);
+            dao.CrearTablas(entidad, web);
+            conexion = dao.CrearConexionBaseDatos(entidad);
+            aplicacion = new BaseTemporal(
+                "<configuration>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                "</configuration>\n");
+            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
+            aplicacion.Dato("servidor", servidor);
+            aplicacion.Dato("nombre", nombre);
+            aplicacion.Ejecutar(Registrar);
+        }
+
+        static void Registrar()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            var bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
+            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
+            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
+        }
+
+        /// <summary>Compras/ObtenerComprobantesRelacionados of order A5 (type 1) of branch 1, in a request whose session
+        /// names the company database; keeps the text it answers.</summary>
+        static void RelacionadosDeLaOrden()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                JsonManager.ConvertObjectToJSON(new CompraRelacionada());
+                using (var peticion = new Peticion())
+                {
+                    new SessionManager().currentDataBase = baseDatos;
+                    try
+                    {
+                        new SuperADMINISTRADOR.Web.Controllers.ComprasController().ObtenerComprobantesRelacionados(1, 1, 1, "A", 5)
+                            .ExecuteResult(peticion.ControllerContext());
+                        peticion.Context.Response.Flush();
+                        dominio.SetData("respuesta", peticion.Salida.ToString());
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                // The exceptions of the program's code do not all cross the domain boundary.
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        [Fact]
+        public void RelacionadosSonLasComprasCopiadasDelDocumento()
+        {
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (1, 'ORDEN DE COMPRA')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (2, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 1, 'A', 5, '20240301')");
+            // Two purchases copied from order A5 (the later one cancelled) and one copied from order A6.
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, fechaCancelacion, idSucursalCopia, idTipoComprobanteCopia, serieDocumentoCopia, folioDocumentoCopia) " +
+                     "values (1, 1, 2, 'F', 21, '20240310', '20240311', 1, 1, 'A', 5)");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, idSucursalCopia, idTipoComprobanteCopia, serieDocumentoCopia, folioDocumentoCopia) " +
+                     "values (1, 1, 2, 'F', 20, '20240305', 1, 1, 'A', 5)");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, idSucursalCopia, idTipoComprobanteCopia, serieDocumentoCopia, folioDocumentoCopia) " +
+                     "values (1, 1, 2, 'F', 22, '20240306', 1, 1, 'A', 6)");
+
+            aplicacion.Ejecutar(RelacionadosDeLaOrden);
+
+            var lista = (List<CompraRelacionada>)JsonManager.ConvertJsonToObject(typeof(List<CompraRelacionada>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(2, lista.Count);
+            Assert.Equal(new[] { "F20", "F21" }, new[] { lista[0].SerieFolio, lista[1].SerieFolio });
+            Assert.Equal(new object[] { "FACTURA", "MATRIZ", null }, new object[] { lista[0].Tipo, lista[0].NombreSucursal, lista[0].Cancelacion });
+            Assert.Equal(new DateTime(2024, 3, 11), lista[1].Cancelacion);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                aplicacion.Dispose();
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(entidad);
+            }
+        }
+
+        void Ejecutar(string sql)
+        {
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        static string BuscarAplicacion()
+        {
+            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
+                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+                {
+                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
+                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
+                        return candidato;
+                }
+            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
+        }
+    }
+}

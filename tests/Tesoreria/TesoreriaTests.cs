@@ -1,0 +1,237 @@
+// Treasury jobs through the controller actions, with the services as the web application's Spring context builds
+// them, on a company database created by the program's own code on the SQL Server stand-in. Jobs: the tree of the
+// accounting-entry templates of the cheques (Control/ObtenerNivelesTree tipo 99, ServiciosPolizaGenerar), saving
+// the rules of a template (Control/GuardarActualizarPolizas, ServiciosPolizaGenerar.EliminarPolizasDetalle) and the
+// entry lines of a transfer between treasury accounts (Tesoreria/ObtenerRenglonesPolizaTransferencias).
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.Infraestructure;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Web;
+using VelleLio.Base.Data;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Tesoreria
+{
+    public class TesoreriaTests : IClassFixture<StandInServer>, IDisposable
+    {
+        readonly BaseDatosDAO dao = new BaseDatosDAO();
+        readonly BaseDatos entidad;
+        readonly string conexion;
+        readonly BaseTemporal aplicacion;
+
+        public TesoreriaTests(StandInServer server)
+        {
+            string servidor = "127.0.0.1," + server.Port;
+            string nombre = "PRUEBATESORERIA" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
+            string web = BuscarAplicacion();
+            dao.CrearBaseDatos(entidad);
+            dao.CrearTablas(entidad, web);
+            conexion = dao.CrearConexionBaseDatos(entidad);
+            aplicacion = new BaseTemporal(
+                "<configuration>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                "</configuration>\n");
+            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
+            aplicacion.Dato("servidor", servidor);
+            aplicacion.Dato("nombre", nombre);
+            aplicacion.Ejecutar(Registrar);
+        }
+
+        static void Registrar()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
+            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
+            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
+        }
+
+        /// <summary>
+        /// Runs an action in the application's domain as a request does (the session names the company database,
+        /// company 1 and branch 1; the transaction is committed at the end) and keeps the text it answers.
+        /// </summary>
+        static void EnPeticion(Func<System.Web.Mvc.ActionResult> accion)
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                JsonManager.ConvertObjectToJSON(new ItemNivel());
+                using (var peticion = new Peticion())
+                {
+                    SessionManager sm = new SessionManager();
+                    sm.currentDataBase = baseDatos;
+                    sm.idUsuario = "1";
+                    sm.idEmpresa = "1";
+                    sm.idSucursal = "1";
+                    try
+                    {
+                        accion().ExecuteResult(peticion.ControllerContext());
+                        peticion.Context.Response.Flush();
+                        dominio.SetData("respuesta", peticion.Salida.ToString());
+                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                // The exceptions of the program's code do not all cross the domain boundary.
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        static void ArbolPolizasCheque()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ControlController().ObtenerNivelesTree(99, 0, 0, 1));
+        }
+
+        static void GuardarPlantillaSinRenglones()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ControlController().GuardarActualizarPolizas("AsientoContablePoliza", "ListaAsientoContablePoliza", 1, "[]", null));
+        }
+
+        static void RenglonesTransferencia()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerRenglonesPolizaTransferencias(1, 1, 10, 11, 250m));
+        }
+
+        /// <summary>The base64 text of message:'...' of an action's answer, decoded.</summary>
+        string Mensaje()
+        {
+            string json = (string)aplicacion.Dato("respuesta");
+            string mensaje = json.Substring(json.IndexOf("message:'") + 9);
+            return EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\'')));
+        }
+
+        [Fact]
+        public void ArbolDePolizasDeChequeListaSoloLasPlantillasDeCheque()
+        {
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (1, 'VENTAS DEL DIA', 0)");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (3, 'CHEQUES PROVEEDORES', 1)");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (2, 'CHEQUES NOMINA', 1)");
+
+            aplicacion.Ejecutar(ArbolPolizasCheque);
+
+            var arbol = (List<ItemNivel>)JsonManager.ConvertJsonToObject(typeof(List<ItemNivel>), Mensaje());
+            var plantillas = Assert.Single(arbol).Detalle;
+            Assert.Equal(new[] { "2 CHEQUES NOMINA", "3 CHEQUES PROVEEDORES" }, new[] { plantillas[0].Nombre, plantillas[1].Nombre });
+            Assert.Equal(new[] { 3, 2 }, new[] { plantillas[0].Id, plantillas[1].Id });
+            Assert.Equal(enumTipoNivel.PolizaGenerar, plantillas[0].Tipo);
+        }
+
+        [Fact]
+        public void GuardarLosRenglonesDeUnaPlantillaReemplazaSoloLosDeEsa()
+        {
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (1, 'CHEQUES PROVEEDORES', 1)");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (2, 'CHEQUES NOMINA', 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, codigoContable) values (1, 1, 1, '2100 P')");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, codigoContable) values (2, 2, 1, '1102')");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, codigoContable) values (1, 1, 2, '6100')");
+
+            // The screen sends the whole list of the template's rules as new ones: here none.
+            aplicacion.Ejecutar(GuardarPlantillaSinRenglones);
+
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("2:6100", Consultar("select idPolizaGenerar, codigoContable from tblAsientosContablePoliza"));
+        }
+
+        [Fact]
+        public void TransferenciaCargaLaCuentaDestinoYAbonaLaOrigen()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1102, 'BANCOS', 1, '1102')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1103, 'INVERSIONES', 1, '1103')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 1, null, 1, 1102)");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 2, null, 1, 1103)");
+            // Treasury accounts 10 (origin) and 11 (destination), each with its accounting account.
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 10, '1102')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 11, '1103')");
+
+            aplicacion.Ejecutar(RenglonesTransferencia);
+
+            Assert.StartsWith("{success:true,", (string)aplicacion.Dato("respuesta"));
+            var renglones = (List<CapturaPolizaDetalle>)JsonManager.ConvertJsonToObject(typeof(List<CapturaPolizaDetalle>), Mensaje());
+            Assert.Equal(2, renglones.Count);
+            Assert.Equal(new object[] { "1103", "INVERSIONES", 250m, 0m }, new object[] { renglones[0].CuentaContable.LineaImpresion, renglones[0].CuentaContable.Nombre, renglones[0].ImporteCargo, renglones[0].ImporteAbono });
+            Assert.Equal(new object[] { "1102", "BANCOS", 0m, 250m }, new object[] { renglones[1].CuentaContable.LineaImpresion, renglones[1].CuentaContable.Nombre, renglones[1].ImporteCargo, renglones[1].ImporteAbono });
+        }
+
+        [Fact]
+        public void TransferenciaSinCuentaEnElCatalogoLoDice()
+        {
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 10, '1102')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 11, '1103')");
+
+            aplicacion.Ejecutar(RenglonesTransferencia);
+
+            Assert.Equal("{success:false,message:'La Cuenta de Tesoreria Origen, tiene una cuenta contable configurada: 1102, pero no existe en el catalogo.'}", (string)aplicacion.Dato("respuesta"));
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                aplicacion.Dispose();
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(entidad);
+            }
+        }
+
+        void Ejecutar(string sql)
+        {
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The rows of a query, their columns joined by ':' and the rows by '|'.</summary>
+        string Consultar(string sql)
+        {
+            var filas = new List<string>();
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                using (var lector = new SqlCommand(sql, c).ExecuteReader())
+                    while (lector.Read())
+                        filas.Add(lector[0] + ":" + lector[1]);
+            }
+            return string.Join("|", filas);
+        }
+
+        static string BuscarAplicacion()
+        {
+            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
+                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+                {
+                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
+                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
+                        return candidato;
+                }
+            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
+        }
+    }
+}
