@@ -35,6 +35,8 @@ namespace DataDynamics.ActiveReports
         private int[][] _groupStart, _groupEnd;
         // Per group level, by the group's first record: the first and last page its body printed on.
         private int[][] _firstPage, _lastPage;
+        // The record of the last body section placed on the page: the page footer numbers the pages of its group.
+        private int _pageLastRecord = -1;
         private int _cur = -1, _pageStartRecord;
         private Page _page;
         private float _y, _top, _bottom;
@@ -473,6 +475,7 @@ namespace DataDynamics.ActiveReports
             }
             _page = _r.NewPage();
             _pageStartRecord = Math.Max(_cur, 0);
+            _pageLastRecord = -1;
             var size = _page.Size;
             _y = _top = _r.PageSettings.Margins.Top;
             _bottom = size.Height - _r.PageSettings.Margins.Bottom - (_pageFooter != null && _pageFooter.Visible ? _pageFooter.Height : 0f);
@@ -552,6 +555,7 @@ namespace DataDynamics.ActiveReports
         /// <summary>Notes the current page as one of the current record's groups' pages.</summary>
         private void MarkGroupPages()
         {
+            _pageLastRecord = _cur;
             for (int i = 0; i < _headers.Count; i++)
             {
                 int g = _groupStart[i][_cur];
@@ -586,13 +590,15 @@ namespace DataDynamics.ActiveReports
                 if (t != null)
                 {
                     var info = t as ReportInfo;
-                    int level = info != null && info.SummaryRunning == SummaryRunning.Group && !_sub && _cur >= 0 ? HeaderLevel(info.SummaryGroup) : -1;
+                    int level = info != null && info.SummaryRunning == SummaryRunning.Group && !_sub && _records.Count > 0 ? HeaderLevel(info.SummaryGroup) : -1;
                     if (level >= 0)
                     {
-                        // Numbered within its group: known once all pages are laid out.
+                        // Numbered within its group (a page footer's: the group last printed on the page), known once
+                        // all pages are laid out.
+                        int rec = s is PageFooter && _pageLastRecord >= 0 ? _pageLastRecord : Math.Max(_cur, 0);
                         var item = TextItem(t, info.Formatted("{PageNumber}"), c.Top + grow, false);
                         item.GroupLevel = level;
-                        item.GroupKey = _groupStart[level][_cur];
+                        item.GroupKey = _groupStart[level][rec];
                         items.Add(item);
                         continue;
                     }

@@ -205,7 +205,16 @@ GO
 CREATE TABLE [dbo].[tblLineas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idNivel] [int] NOT NULL,
-    [idPadreNivel] [int] NULL
+    [idPadreNivel] [int] NULL,
+    [lineaNivel1] [int] NOT NULL DEFAULT 0,
+    [lineaNivel2] [int] NOT NULL DEFAULT 0,
+    [lineaNivel3] [int] NOT NULL DEFAULT 0,
+    [lineaNivel4] [int] NOT NULL DEFAULT 0,
+    [lineaNivel5] [int] NOT NULL DEFAULT 0,
+    [lineaNivel6] [int] NOT NULL DEFAULT 0,
+    [lineaNivel7] [int] NOT NULL DEFAULT 0,
+    [lineaNivel8] [int] NOT NULL DEFAULT 0,
+    [lineaNivel9] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblLineaComision] (
@@ -964,7 +973,11 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [usadoEfectivo] [bit] NULL,
     [bonificacionProntoPagoAutorizada] [bit] NULL,
     [esMigracionPPD] [bit] NULL,
-    [uuidMigracion] [varchar](50) NULL
+    [uuidMigracion] [varchar](50) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [importeTraspasado] [decimal](18, 6) NULL,
+    [formaPago] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXP] (
@@ -1237,11 +1250,97 @@ CREATE TABLE [dbo].[tblConceptosPagoXml] (
     [codigoContableCargo] [varchar](50) NULL
 )
 GO
+CREATE TABLE [dbo].[tblSeriesFoliosDocumentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoDocto] [int] NULL,
+    [serie] [varchar](25) NULL,
+    [nombre] [varchar](250) NULL,
+    [idEsquema] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idImpuesto] [int] NULL,
+    [idMetodoPago33] [int] NULL,
+    [idRegimenSAT] [int] NULL,
+    [idPac] [int] NULL,
+    [filtroSucursales] [varchar](max) NULL,
+    [filtroTipoDoctos] [varchar](max) NULL,
+    [ultimoFolio] [bigint] NOT NULL DEFAULT 0,
+    [ultimoFolioAsignadoPreImpreso] [bigint] NOT NULL DEFAULT 0,
+    [formatoImpresion] [varchar](250) NULL,
+    [segundoFormatoImpresion] [varchar](250) NULL,
+    [formatoContraRecibo] [varchar](250) NULL,
+    [formatoPagare] [varchar](250) NULL,
+    [formatoContrato1] [varchar](250) NULL,
+    [formatoContrato2] [varchar](250) NULL,
+    [razonarComprobantes] [bit] NOT NULL DEFAULT 0,
+    [razonesComprobantes] [varchar](max) NULL,
+    [retenerIVA] [bit] NOT NULL DEFAULT 0,
+    [retenerISR] [bit] NOT NULL DEFAULT 0,
+    [permitirRetencionesDePersonaMoralAFisica] [bit] NOT NULL DEFAULT 0,
+    [cartaPorte] [bit] NOT NULL DEFAULT 0,
+    [imprimirPagare] [bit] NOT NULL DEFAULT 0,
+    [imprimirObservaciones] [bit] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [imprimirImpresoraPredeterminada] [bit] NOT NULL DEFAULT 0,
+    [imprimeDirectoTipoTexto] [bit] NOT NULL DEFAULT 0,
+    [nombreImpresora] [varchar](250) NULL,
+    [imprimirTiquetera] [bit] NOT NULL DEFAULT 0,
+    [nombreTiquetera] [varchar](250) NULL,
+    [cuentaVentasNormales] [varchar](250) NULL,
+    [noPermitirEliminarComprobante] [bit] NOT NULL DEFAULT 0,
+    [noPreguntarResguardo] [bit] NOT NULL DEFAULT 0,
+    [esServerWeb] [bit] NOT NULL DEFAULT 0,
+    [pac] [int] NOT NULL DEFAULT 0,
+    [usuarioPac] [varchar](250) NULL,
+    [usuarioPassPac] [varchar](250) NULL,
+    [usarDatosPruebaPAC] [bit] NOT NULL DEFAULT 0,
+    [pacUnoSeleccionado] [bit] NOT NULL DEFAULT 0,
+    [pac2] [int] NOT NULL DEFAULT 0,
+    [usuarioPac2] [varchar](250) NULL,
+    [usuarioPassPac2] [varchar](250) NULL,
+    [usarDatosPruebaPAC2] [bit] NOT NULL DEFAULT 0,
+    [pacDosSeleccionado] [bit] NOT NULL DEFAULT 0,
+    [utilizaCertificadoEmpresa] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblFolios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSerieFolioDocumento] [int] NULL,
+    [vigDesde] [datetime] NULL,
+    [vigHasta] [datetime] NULL,
+    [noAprob] [bigint] NULL,
+    [anoAprob] [int] NULL,
+    [folioDesde] [bigint] NOT NULL DEFAULT 0,
+    [folioHasta] [bigint] NOT NULL DEFAULT 0,
+    [consecutivo] [int] NOT NULL DEFAULT 0,
+    [rutaCBB] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCSDs] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSerieFolioDocumento] [int] NULL,
+    [vigDesde] [datetime] NULL,
+    [vigHasta] [datetime] NULL,
+    [noSerie] [varchar](50) NULL,
+    [rutaCer] [varchar](500) NULL,
+    [rutaKey] [varchar](500) NULL,
+    [contrasena] [varchar](250) NULL,
+    [consecutivo] [int] NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [afectaFolio] [bigint] NOT NULL DEFAULT 0,
     [afectaSerie] [varchar](250) NULL,
     [anio] [int] NOT NULL DEFAULT 0,
+    [ganadaPerdida] [int] NULL,
     [anioFacturaGlobal] [int] NOT NULL DEFAULT 0,
     [aplicadoAnticipo] [decimal](18, 6) NOT NULL DEFAULT 0,
     [autorizacionPagarComisiones] [bit] NOT NULL DEFAULT 0,
@@ -1465,6 +1564,30 @@ CREATE TABLE [dbo].[tblDocumentosVentas] (
     [idComprobanteTipo] [int] NULL
 )
 GO
+CREATE TABLE [dbo].[tblMovimientosInventarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idSucursalContable] [int] NULL,
+    [idTipoPoliza] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [fechaOriginal] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idUsuarioElimina] [int] NULL,
+    [idMonedaDocumentoOrigen] [int] NULL,
+    [tipodeCambioDocumentoOrigen] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMonedaCapturaManual] [int] NULL,
+    [tipodeCambioCapturaManual] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idMovimiento] [bigint] NULL,
@@ -1474,6 +1597,13 @@ CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
     [orden] [int] NOT NULL DEFAULT 0,
     [comprobanteSerie] [varchar](25) NULL,
     [comprobanteFolio] [bigint] NULL,
+    [referencia] [varchar](250) NULL,
+    [idTipoComprobante] [int] NULL,
+    [idTipoComprobanteCompra] [int] NULL,
+    [comprobanteAfectaSerie] [varchar](25) NULL,
+    [comprobanteAfectaFolio] [bigint] NOT NULL DEFAULT 0,
+    [factorConversion] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadDos] [decimal](18, 6) NOT NULL DEFAULT 0,
     [fecha] [datetime] NULL,
     [hora] [datetime] NULL,
     [cargoAbono] [varchar](1) NULL,
@@ -1715,7 +1845,15 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalle] (
     [subtotalProrra] [decimal](18, 6) NULL,
     [descuentoGlobalProrrateado] [decimal](18, 6) NULL,
     [total] [decimal](18, 6) NULL,
-    [idOrigenDestino] [int] NULL
+    [idOrigenDestino] [int] NULL,
+    [partida] [int] NOT NULL DEFAULT 0,
+    [idCuentaInventario] [int] NULL,
+    [codigoBarra] [varchar](100) NULL,
+    [precioVentaSugerido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [facturaProveedor] [varchar](50) NULL,
+    [articuloCostoIdentificadoUtilizado] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblTiposPagos] (
@@ -1817,7 +1955,302 @@ CREATE TABLE [dbo].[tblConfirmacionDeposito] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCuenta] [int] NOT NULL,
     [serie] [varchar](25) NULL,
-    [folio] [bigint] NULL
+    [folio] [bigint] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [idMovimiento] [bigint] NULL,
+    [fecha] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idFormaPago] [int] NULL,
+    [idCliente] [int] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [idEntrega] [int] NOT NULL DEFAULT 0,
+    [formaPagoFolio] [varchar](250) NULL,
+    [cajero] [varchar](250) NULL,
+    [idUsuario] [int] NULL,
+    [fechaSolicitud] [datetime] NULL,
+    [fechaRespuesta] [datetime] NULL,
+    [respuesta] [varchar](max) NULL,
+    [idUsuarioConfirma] [int] NULL,
+    [impresa] [bit] NOT NULL DEFAULT 0,
+    [fechaImpresion] [datetime] NULL,
+    [fechaReImpresion] [datetime] NULL,
+    [fechaAplicacion] [datetime] NULL,
+    [archivoAdjunto] [varchar](250) NULL,
+    [archivoAdjuntoRuta] [varchar](500) NULL,
+    [idUsuarioAutoriza] [int] NULL,
+    [idUsuarioImprime] [int] NULL,
+    [idUsuarioReImprime] [int] NULL,
+    [idUsuarioElimina] [int] NULL,
+    [idUsuarioReactiva] [int] NULL,
+    [idUsuarioTransfiere] [int] NULL,
+    [fechaAutoriza] [datetime] NULL,
+    [fechaElimina] [datetime] NULL,
+    [fechaReactiva] [datetime] NULL,
+    [fechaTransfiere] [datetime] NULL,
+    [fechaVencimiento] [datetime] NULL,
+    [justificacion] [varchar](max) NULL,
+    [eliminado] [bit] NOT NULL DEFAULT 0,
+    [autorizado] [bit] NOT NULL DEFAULT 0,
+    [usadoEnModulo] [bit] NOT NULL DEFAULT 0,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [idDesgloseCorte] [bigint] NOT NULL DEFAULT 0,
+    [idMovimientoPago] [bigint] NOT NULL DEFAULT 0,
+    [idEntregaParcial] [bigint] NOT NULL DEFAULT 0,
+    [idTransfiere] [bigint] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblConfirmacionDepositoCuenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL,
+    [cuenta] [varchar](50) NULL,
+    [idBanco] [int] NULL,
+    [importarDia] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblConfirmacionDepositoConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [logotipoRuta] [varchar](500) NULL,
+    [logotipoNombre] [varchar](250) NULL,
+    [logotipoRutaInterna] [varchar](500) NULL,
+    [marcaAguaRuta] [varchar](500) NULL,
+    [marcaAguaNombre] [varchar](250) NULL,
+    [marcaAguaRutaInterna] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblComisionesBancarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [factura] [varchar](50) NULL,
+    [idTipoTasa] [int] NOT NULL DEFAULT 0,
+    [idCT] [int] NULL,
+    [fecha] [datetime] NULL,
+    [fechaConciliado] [datetime] NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [observacion] [varchar](max) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCFD] [bigint] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblInteresBancarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [factura] [varchar](50) NULL,
+    [idTipoTasa] [int] NOT NULL DEFAULT 0,
+    [idCT] [int] NULL,
+    [fecha] [datetime] NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [observacion] [varchar](max) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCFD] [bigint] NOT NULL DEFAULT 0,
+    [idConcepto] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposChequePagare] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstatusChequePagare] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblChequesPosfechados] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipo] [int] NULL,
+    [idEstatus] [int] NULL,
+    [comentario] [varchar](max) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idBanco] [int] NULL,
+    [numeroCheque] [varchar](50) NULL,
+    [fechaAplicaCheque] [datetime] NULL,
+    [idCliente] [int] NULL,
+    [importeCheque] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblChequesPosfechadosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idChequePosfechado] [bigint] NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [importeOriginalFactura] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abonar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoFactura] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblOrdenSalidaVehiculo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [marcador] [int] NOT NULL DEFAULT 0,
+    [idVehiculo] [int] NULL,
+    [idChofer] [int] NULL,
+    [fechaSalida] [datetime] NULL,
+    [fechaEntrega] [datetime] NULL,
+    [idProveedor] [int] NULL,
+    [contacto] [varchar](250) NULL,
+    [telefono] [varchar](50) NULL,
+    [actividadEquipo] [varchar](max) NULL,
+    [estadoVehiculo] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblImpuestosVentasCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [nombreFactura] [varchar](250) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [capturarImporte] [bit] NOT NULL DEFAULT 0,
+    [esCuota] [bit] NOT NULL DEFAULT 0,
+    [aplicaIvaAerolineas] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL,
+    [idImpuestoTipo] [int] NULL,
+    [idImpLocalRetenido] [int] NULL,
+    [idIVATrasladado] [int] NULL,
+    [IVATrasladadoIncluidoPrecio] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCodigosContablesProveedor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idProveedor] [int] NULL,
+    [codigoContable] [varchar](250) NULL,
+    [codigoContable2] [varchar](250) NULL,
+    [codigoContable3] [varchar](250) NULL,
+    [codigoContable4] [varchar](250) NULL,
+    [codigoContable5] [varchar](250) NULL,
+    [codigoContable6] [varchar](250) NULL,
+    [codigoContable7] [varchar](250) NULL,
+    [codigoContable8] [varchar](250) NULL,
+    [codigoContable9] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPredefinidosArticulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idClase] [int] NOT NULL DEFAULT 0,
+    [idTipo] [int] NOT NULL DEFAULT 0,
+    [idCategoria] [int] NOT NULL DEFAULT 0,
+    [idNivel] [int] NOT NULL DEFAULT 0,
+    [idCuentaInventario] [int] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NOT NULL DEFAULT 0,
+    [idUnidadMedidaUno] [int] NOT NULL DEFAULT 0,
+    [permitirSalidasSinExistencia] [bit] NOT NULL DEFAULT 0,
+    [manejaCentrodeCostosCompras] [bit] NOT NULL DEFAULT 0,
+    [idImpuesto] [int] NOT NULL DEFAULT 0,
+    [idTipoPredefinidoArticulo] [int] NOT NULL DEFAULT 0,
+    [idUnidadMedidaCompra] [int] NOT NULL DEFAULT 0,
+    [margenUtilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idClaveProductoServicioSAT] [int] NOT NULL DEFAULT 0,
+    [claveProductoServicioSATClave] [varchar](250) NULL,
+    [claveProductoServicioSATNombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoTarjetaParaPuntos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [opcion1] [bit] NOT NULL DEFAULT 0,
+    [opcion2] [bit] NOT NULL DEFAULT 0,
+    [porcentajeSobreCompra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [puntosPorUnidaddeMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [vencePorMeses] [bit] NOT NULL DEFAULT 0,
+    [mesesDeVigencia] [int] NOT NULL DEFAULT 0,
+    [vencePorFecha] [bit] NOT NULL DEFAULT 0,
+    [fechaVencimiento] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBitacoraConfiguracionVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NULL,
+    [fecha] [datetime] NULL,
+    [antes] [varchar](max) NULL,
+    [despues] [varchar](max) NULL,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionPedidosVigentes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](250) NULL,
+    [horaMinimaMarcarRojo] [int] NOT NULL DEFAULT 0,
+    [noFacturarConSaldoVencido] [bit] NOT NULL DEFAULT 0,
+    [numeroDiasSaldoVencido] [int] NOT NULL DEFAULT 0,
+    [idUsuarioAutoriza] [int] NULL,
+    [idUsuarioAutoriza2] [int] NULL,
+    [seleccionarSerieAlFacturar] [bit] NOT NULL DEFAULT 0,
+    [noTomarHorasVigencia] [bit] NOT NULL DEFAULT 0,
+    [soloMostrarDelVendedorAsignado] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblTiposImportes] (

@@ -607,10 +607,23 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerComparativoVentasPorArticulo");
         }
 
+        /// <summary>
+        /// The customer's documents of that type in the company and branch still to be copied: not cancelled
+        /// and not marked as copied (EstaCopiado, which MarcarComprobanteComoCopiado sets), in folio order.
+        /// The copy screen (PopupComprobantesPorCopiar, Ventas/ObtenerComprobantesPendientesPorCopiar) lists
+        /// them and marks each one it takes.
+        /// </summary>
         public IList<Venta> ObtenerComprobantesPendientesPorCopiar(int idEmpresa, int idSucursal, int idTipoComprobante, int idCliente)
         {
-            // Called from Controllers/VentasController.27.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesPendientesPorCopiar");
+            return NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase)
+                .CreateQuery("from Venta v where v.Empresa.Id = :emp and v.Sucursal.Id = :suc and v.TipoComprobanteVenta.Id = :tipo and v.Cliente.Id = :cliente"
+                    + " and v.FechaCancelacion is null and (v.EstaCopiado is null or v.EstaCopiado = :copiado) order by v.Serie, v.Folio")
+                .SetParameter("emp", idEmpresa)
+                .SetParameter("suc", idSucursal)
+                .SetParameter("tipo", idTipoComprobante)
+                .SetParameter("cliente", idCliente)
+                .SetParameter("copiado", false)
+                .List<Venta>();
         }
 
         public ListaComprobanteImportacion ObtenerComprobantesPorArchivo(System.IO.Stream archivo)
@@ -625,10 +638,52 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesPorEtapaOportunidad");
         }
 
+        /// <summary>
+        /// The sales documents copied from the given one (their sucursal, type, series and folio of copy name
+        /// it, as the monitor's ObtenerComprobantesRelacionadosMonitor reads them) and, when idVenta is given,
+        /// the document that sale was copied from; as ServiciosCompra.ObtenerComprobantesRelacionados does for
+        /// purchases. The relations popup (PopupRelacionesComprobantes) lists them.
+        /// </summary>
         public IList<VentaRelacionada> ObtenerComprobantesRelacionados(int idEmpresa, int idSucursal, int idTipoCom, string serie, long folio, long idVenta)
         {
-            // Called from Controllers/ComprasController.2.cs, Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesRelacionados");
+            const string columnas = "select v.idEmpresa, v.idSucursal, s.nombre, tc.nombre, v.idDocumentoVenta, isnull(v.serie,''), v.folio, v.fechaEmision, v.fechaCancelacion " +
+                                    "from tblDocumentosVentasEmitidos v with(nolock) " +
+                                    "inner join tblSucursales s with(nolock) on s.id = v.idSucursal " +
+                                    "inner join tblDocumentosVentas tc with(nolock) on tc.id = v.idDocumentoVenta ";
+            var lista = new List<VentaRelacionada>();
+
+            foreach (DataRow dr in Consultar(columnas +
+                         "where v.idEmpresa = @p0 and isnull(v.idSucursalCopia, v.idSucursal) = @p1 and v.idTipoComprobanteCopia = @p2 and isnull(v.serieDocumentoCopia,'') = @p3 and v.folioDocumentoCopia = @p4 " +
+                         "order by v.fechaEmision, v.id", idEmpresa, idSucursal, idTipoCom, serie ?? "", folio).Rows)
+                lista.Add(Relacionada(dr));
+
+            if (idVenta > 0)
+            {
+                foreach (DataRow dr in Consultar(columnas +
+                             "inner join tblDocumentosVentasEmitidos o with(nolock) on isnull(o.idSucursalCopia, o.idSucursal) = v.idSucursal and o.idTipoComprobanteCopia = v.idDocumentoVenta " +
+                             "and isnull(o.serieDocumentoCopia,'') = isnull(v.serie,'') and o.folioDocumentoCopia = v.folio and o.idEmpresa = v.idEmpresa " +
+                             "where o.id = @p0", idVenta).Rows)
+                    lista.Add(Relacionada(dr));
+            }
+            return lista;
+        }
+
+        private static VentaRelacionada Relacionada(DataRow dr)
+        {
+            return new VentaRelacionada
+            {
+                IdEmpresa = Convert.ToInt32(dr[0]),
+                IdSucursal = Convert.ToInt32(dr[1]),
+                NombreSucursal = dr[2].ToString(),
+                NombreComprobante = dr[3].ToString(),
+                Tipo = dr[3].ToString(),
+                IdDocumentoVenta = Convert.ToInt32(dr[4]),
+                Serie = dr[5].ToString(),
+                Folio = Convert.ToInt64(dr[6]),
+                SerieFolio = dr[5].ToString() + dr[6],
+                Emision = Convert.ToDateTime(dr[7]),
+                Cancelacion = dr[8] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(dr[8])
+            };
         }
 
         public ConsignadoA ObtenerConsignadoVenta(long idVenta)
@@ -861,10 +916,10 @@ namespace SuperADMINISTRADOR.Web.Models
             GuardarParametrosImpresion("rptListadoTraspasos", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerListadoTraspasos(rptParametros));
         }
 
+        /// <summary>The currency of the sale.</summary>
         public Moneda ObtenerMonedaFactura(long idVenta)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerMonedaFactura");
+            return FindById(idVenta).Moneda;
         }
 
         public decimal ObtenerMontoCambiosCuentaVentaAplicados(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
@@ -879,10 +934,15 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerMontoNotasCreditoAplicadas");
         }
 
+        /// <summary>
+        /// The receivables voucher of the sale's invoice: ServiciosMovimientoCXC.ObtenerMovimientoFactura for the
+        /// sale's company, branch and customer.
+        /// </summary>
         public MovimientoCXC ObtenerMovimientoCXCVenta(long idVenta)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerMovimientoCXCVenta");
+            Venta venta = FindById(idVenta);
+            var movimientos = (IServiciosMovimientoCXC)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXC");
+            return movimientos.ObtenerMovimientoFactura(venta.Empresa.Id, venta.Sucursal.Id, venta.Cliente.Id, idVenta);
         }
 
         public void ObtenerMovimientosSucursal(rptMovimientosSucursalUI rptParametros)
@@ -919,16 +979,36 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerNumeroVentasPorCliente");
         }
 
+        /// <summary>
+        /// The PAC whose id the company or series keeps (tblEmpresas.pac, tblSeriesFoliosDocumentos.pac):
+        /// its Value is the provider's name that VelleLio.CFD switches on (FiscalController.11/.12,
+        /// ServiciosVenta.21, CFD/Documento).
+        /// </summary>
         public PACSettings obtenerPACById(int id)
         {
-            // Called from CFD/Api/Documento.5.asmx.cs, CFD/Api/Documento.6.asmx.cs, CFD/Documento.asmx.cs, Controllers/FiscalController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.obtenerPACById");
+            foreach (PACSettings pac in obtenerPACs().List)
+            {
+                if (pac.Id == id)
+                    return pac;
+            }
+            throw new VelleLio.Base.Excepciones.VelleLioException("El PAC " + id + " no está configurado, favor de verificar.", 0, "");
         }
 
+        /// <summary>
+        /// The PACs of the application's configuration: the section of type ListPACSection (VelleLio.Base)
+        /// in the application's config file, as pathSettings is read; no section, no PACs. The PAC screen
+        /// lists them through Ventas/ObtenerPacsSL (VentasController.19).
+        /// </summary>
         public ListPACSection obtenerPACs()
         {
-            // Called from Controllers/VentasController.19.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.obtenerPACs");
+            var mapa = new System.Configuration.ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(mapa, System.Configuration.ConfigurationUserLevel.None);
+            foreach (System.Configuration.ConfigurationSection seccion in config.Sections)
+            {
+                if (seccion is ListPACSection)
+                    return (ListPACSection)seccion;
+            }
+            return new ListPACSection();
         }
 
         public PendienteEntregar ObtenerPendientesEntregarFactura(Int64 idFact)
@@ -977,10 +1057,11 @@ namespace SuperADMINISTRADOR.Web.Models
             return saldo == DBNull.Value ? 0 : Convert.ToDecimal(saldo);
         }
 
+        /// <summary>The sale's series and folio; an empty array when there is no such sale.</summary>
         public string[] ObtenerSerieFolioPorId(long idVenta)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerSerieFolioPorId");
+            DataTable dt = Consultar("select isnull(serie,''), folio from tblDocumentosVentasEmitidos with(nolock) where id = @p0", idVenta);
+            return dt.Rows.Count == 0 ? new string[0] : new[] { dt.Rows[0][0].ToString(), dt.Rows[0][1].ToString() };
         }
 
         public string ObtenerSerieFoliosRelacionados(string uuid)
@@ -1085,10 +1166,15 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerVentaImprimir");
         }
 
+        /// <summary>
+        /// The stored sale with its lines, which the callers write to the head office's file
+        /// (GrabarArchivoFactura when esCFD, GrabarArchivoSalidaVenta otherwise: Documento.7,
+        /// VentasController.7) or send to the client as JSON (VentasController.22). Both read the same
+        /// sale: no source gives esCFD another effect on what is read.
+        /// </summary>
         public Venta ObtenerVentaParaMatriz(long idVenta, bool esCFD = false)
         {
-            // Called from CFD/Api/Documento.7.asmx.cs, Controllers/VentasController.22.cs, Controllers/VentasController.7.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentaParaMatriz");
+            return FindById(idVenta);
         }
 
         public IList<VentaVendedorAnual> ObtenerVentasAnualesCliente(string where, int ordenado, bool miles, string excluir)

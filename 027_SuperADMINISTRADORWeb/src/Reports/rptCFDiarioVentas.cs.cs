@@ -114,7 +114,7 @@ namespace SuperADMINISTRADOR.Web.Reports
                     break;
             }
 
-            if (_parametros.TipoReporte == enumTipoReporteDiarioCF.CuentasXPagar)
+            if (_parametros.TipoReporte == enumTipoReporteDiarioCF.Recibido)
             {
                 txtTituloClienteProveedor.Value = "Proveedor";
             }
@@ -600,7 +600,7 @@ namespace SuperADMINISTRADOR.Web.Reports
                 this.ObtenerCaja(gfClienteProveedor, "txtgfClienteProveedorTotal").Value = _sumComprobanteClienteProveedor_Total;
             }
             //Si es cuentas por pagar entonces se cambia el título
-            if (_parametros.TipoReporte == enumTipoReporteDiarioCF.CuentasXPagar)
+            if (_parametros.TipoReporte == enumTipoReporteDiarioCF.Recibido)
             {
                 txtTotalClienteProveedor.Value = "Total Proveedor";
             }

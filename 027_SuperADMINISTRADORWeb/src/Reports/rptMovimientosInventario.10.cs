@@ -5,6 +5,7 @@ using VelleLio.Base;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using VelleLio.Infraestructure;
+using SuperADMINISTRADOR.Core.Entities;
 namespace SuperADMINISTRADOR.Web.Reports
 
 {
