@@ -197,6 +197,8 @@ namespace DataDynamics.ActiveReports
                 case "ToUpper": return Text(v).ToUpper();
                 case "ToLower": return Text(v).ToLower();
                 case "Trim": return Text(v).Trim();
+                case "TrimStart": return Text(v).TrimStart();
+                case "TrimEnd": return Text(v).TrimEnd();
                 case "Replace": return Text(v).Replace(Text(args[0]), Text(args[1]));
                 case "Length": return Text(v).Length;
                 default: throw new FormatException("method " + method);

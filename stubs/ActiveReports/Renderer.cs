@@ -582,10 +582,11 @@ namespace DataDynamics.ActiveReports
         {
             var items = new List<PageItem>();
             height = s.Height;
-            float grow = 0f;
+            float grow = 0f, low = 0f;
             foreach (var c in s.Controls.Items().OrderBy(c => c.Top))
             {
                 if (!c.Visible) continue;
+                low = Math.Max(low, c is Line ? Math.Max(((Line)c).Y1, ((Line)c).Y2) : c.Top + c.Height);
                 var t = c as TextControl;
                 if (t != null)
                 {
@@ -653,7 +654,8 @@ namespace DataDynamics.ActiveReports
                     else if (sub.CanShrink && r.SubHeight < c.Height) grow -= c.Height - r.SubHeight;
                 }
             }
-            height = Math.Max(0f, s.Height + grow);
+            // A section that can grow holds its lowest control (added at run time below its Height, too).
+            height = Math.Max(0f, (s.CanGrow ? Math.Max(s.Height, low) : s.Height) + grow);
             // What starts below the section's bottom is clipped, as on the designed band.
             float bottom = height;
             items.RemoveAll(it => !it.IsLine && it.Y >= bottom - 0.001f);

@@ -1,8 +1,8 @@
 // Sales actions whose ServiciosVenta member (ServiciosVenta.Miembros.cs) is now written, through VentasController with
 // ServiciosVenta as the web application's Spring context builds it, on a company database created by the program's
 // own code on the SQL Server stand-in: the PAC list of the PAC screen (Ventas/ObtenerPacsSL, from the configuration's
-// ListPACSection), the documents still to be copied (Ventas/ObtenerComprobantesPendientesPorCopiar) and the sale read
-// for the head office (Ventas/ObtenerVentaParaMatriz).
+// ListPACSection), the documents still to be copied (Ventas/ObtenerComprobantesPendientesPorCopiar) and the documents
+// related to one (Ventas/ObtenerComprobantesRelacionados).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -75,7 +75,7 @@ namespace SuperADMINISTRADOR.Tests.VentasMiembros
                 // The serializer reads its configuration once, before a request exists (see tests/Compras/ComprasTests).
                 JsonManager.ConvertObjectToJSON(new System.Collections.Generic.List<SuperADMINISTRADOR.Core.ConsultaGenerica>(), "");
                 JsonManager.ConvertObjectToJSON(new System.Collections.Generic.List<SuperADMINISTRADOR.Core.Venta>(), "");
-                JsonManager.ConvertObjectToJSON(new SuperADMINISTRADOR.Core.Venta(), "");
+                JsonManager.ConvertObjectToJSON(new System.Collections.Generic.List<SuperADMINISTRADOR.Core.VentaRelacionada>(), "");
                 using (var peticion = new Peticion())
                 {
                     SessionManager sm = new SessionManager();
@@ -94,7 +94,7 @@ namespace SuperADMINISTRADOR.Tests.VentasMiembros
                         {
                             case "pacs": resultado = ventas.ObtenerPacsSL(); break;
                             case "porCopiar": resultado = ventas.ObtenerComprobantesPendientesPorCopiar(1, 1, 1, 1); break;
-                            default: resultado = ventas.ObtenerVentaParaMatriz((long)dominio.GetData("idVenta"), false); break;
+                            default: resultado = ventas.ObtenerComprobantesRelacionados(1, 1, 2, "A", 8, (long)dominio.GetData("idVenta")); break;
                         }
                         resultado.ExecuteResult(peticion.ControllerContext());
                         peticion.Context.Response.Flush();
@@ -144,21 +144,27 @@ namespace SuperADMINISTRADOR.Tests.VentasMiembros
         }
 
         [Fact]
-        public void LaVentaParaMatrizTraeSusRenglones()
+        public void LasRelacionesDeUnaFacturaSonSuPedidoYLoCopiadoDeEl()
         {
-            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (1, 'FACTURA')");
-            Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'CLIENTE PRUEBA', 1, 1)");
-            Venta(7, 1, "0", "null");
-            long id = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 7"));
-            Ejecutar("insert into tblArticulos (clave, nombre) values ('1', 'TORNILLO')");
-            Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase) values (" + id + ", 1, 'TORNILLO MEDIA PULGADA', 3, 12.5)");
-            aplicacion.Dato("idVenta", id);
+            // Order P-5 (type 1); invoice A-8 (type 2) copied from it; credit note N-9 (type 3) copied from the invoice.
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (1, 'PEDIDO')");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (2, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (3, 'NOTA DE CREDITO')");
+            Venta(5, 1, "0", "null");
+            Ejecutar("update tblDocumentosVentasEmitidos set serie = 'P' where folio = 5");
+            Venta(8, 1, "0", "null");
+            Ejecutar("update tblDocumentosVentasEmitidos set idDocumentoVenta = 2, idSucursalCopia = 1, idTipoComprobanteCopia = 1, serieDocumentoCopia = 'P', folioDocumentoCopia = 5 where folio = 8");
+            Venta(9, 1, "0", "null");
+            Ejecutar("update tblDocumentosVentasEmitidos set idDocumentoVenta = 3, serie = 'N', idSucursalCopia = 1, idTipoComprobanteCopia = 2, serieDocumentoCopia = 'A', folioDocumentoCopia = 8 where folio = 9");
+            aplicacion.Dato("idVenta", Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 8")));
 
-            aplicacion.Dato("accion", "matriz");
+            aplicacion.Dato("accion", "relacionados");
             aplicacion.Ejecutar(Peticion);
             string respuesta = (string)aplicacion.Dato("respuesta");
-            Assert.Contains("\"Folio\":7", respuesta);
-            Assert.Contains("TORNILLO MEDIA PULGADA", respuesta);
+            Assert.Contains("\"SerieFolio\":\"N9\"", respuesta);
+            Assert.Contains("\"SerieFolio\":\"P5\"", respuesta);
+            Assert.DoesNotContain("\"SerieFolio\":\"A8\"", respuesta);
+            Assert.Contains("NOTA DE CREDITO", respuesta);
         }
 
         void Venta(long folio, int idCliente, string copiado, string fechaCancelacion)

@@ -14,7 +14,11 @@
 -- chequebooks, cheques, their lines and branches, deposit confirmations and bank accounts; the amount kinds of the
 -- entry templates; the settings of closing receivable balances and the receivables reports; the vehicles, drivers,
 -- consignees, vehicle loads, their deliveries and exits; the files attached to sales, purchases, fixed assets and
--- cheques; the average-interest settings and their kinds).
+-- cheques; the average-interest settings and their kinds; the sales series with their folio ranges and certificates;
+-- the inventory movements; the deposit-confirmation accounts and settings; the bank fees and interests; the post-dated
+-- cheques, their kinds, statuses and invoices; the vehicle exit orders; the sales and purchase taxes, the suppliers'
+-- accounting codes, the article presets, the loyalty-card kinds, the sales-settings log, the open-order settings and
+-- the labels).
 -- Batches are separated by GO. Later work adds the tables of the other jobs here.
 CREATE TABLE [dbo].[tblBaseDatos] (
     [idBaseDatos] [varchar](30) NOT NULL,
@@ -2251,6 +2255,13 @@ CREATE TABLE [dbo].[tblConfiguracionPedidosVigentes] (
     [seleccionarSerieAlFacturar] [bit] NOT NULL DEFAULT 0,
     [noTomarHorasVigencia] [bit] NOT NULL DEFAULT 0,
     [soloMostrarDelVendedorAsignado] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblEtiquetas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblTiposImportes] (

@@ -1085,6 +1085,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             ViewData["Report"] = rpt;
             ViewData["Title"] = Parametros.Titulo;
             ViewData["AllowPrint"] =(Parametros.Entidad=="_DocumentoVenta");
+            ViewData["AllowExport"] = hasPermission;
             return View();
         }
     }

@@ -763,10 +763,17 @@ namespace SuperADMINISTRADOR.Web.Models
             return dias == DBNull.Value ? 0 : Convert.ToInt32(dias);
         }
 
+        /// <summary>
+        /// Where the document's goods go: the address of its consignee (tblConsignadosA.idDireccion of the sale's
+        /// idConsignadoA), the ship-to that GrabarArchivoSalidaVenta (.34) prints; null when the document has no
+        /// consignee or the consignee no address (the action then answers "" and the guide screen keeps its address).
+        /// </summary>
         public Direccion ObtenerDireccionEntregaPorComprobante(long idComprobante)
         {
-            // Called from Controllers/VentasController.13.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDireccionEntregaPorComprobante");
+            DataTable dt = Consultar("select c.idDireccion from tblDocumentosVentasEmitidos v with(nolock) inner join tblConsignadosA c with(nolock) on c.id = v.idConsignadoA where v.id = @p0", idComprobante);
+            if (dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value)
+                return null;
+            return NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase).Get<Direccion>(Convert.ToInt32(dt.Rows[0][0]));
         }
 
         public string ObtenerDocumentosCompletosEmitidos(string ids, bool esVentas = false)
