@@ -19,17 +19,15 @@ namespace SuperADMINISTRADOR.Data
     /// </summary>
     public class MovimientoInventarioDAO : VelleLio.Infraestructure.Data.GenericNHibernateDAO<MovimientoInventario, int>, SuperADMINISTRADOR.Core.DataInterfaces.IMovimientoInventarioDAO
     {
-        public MovimientoInventarioDAO(string sf) : base(sf) {  }
+        private readonly FaltanteySurtidoDAO _faltanteySurtido;
+        public MovimientoInventarioDAO(string sf) : base(sf) { _faltanteySurtido = new FaltanteySurtidoDAO(sf); }
 
         public MovimientoInventario ObtenerVistaActualMes(string anio, string mes)
         {
             return new MovimientoInventario();
         }
 
-        public IStatelessSession OpenStatelessSession()
-        {
-            return _sf.OpenStatelessSession();
-        }
+        public IStatelessSession OpenStatelessSession() { return _faltanteySurtido.OpenStatelessSession(); }
 
         /// <summary>
         /// Obtiene los Movimientos de Inventario relacionados con un comprobante (Comprobante de Venta) 
@@ -213,22 +211,9 @@ namespace SuperADMINISTRADOR.Data
             #region Ordenamiento
 
             //Ordenamiento por default, porque no se indicó ninguno en el método
-      
-            ICriteria hql = _sf.GetCurrentSession().CreateCriteria(typeof(MovimientoInventario));
-            hql.AddOrder(new NHibernate.Criterion.Order("MI.Empresa.Id", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MI.Sucursal.Id", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MD.CuentaInventario.Id", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MD.ArticuloServicio.Id", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MD.Hora", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MD.Id", true));
-
-            int indexSelect = hql.ToString().IndexOf("\r\n") + 2;
-            int longitud = hql.ToString().Length - hql.ToString().IndexOf("\r\n") - 2;
-            string orderby = hql.ToString().Substring(indexSelect, longitud);
-            if (!string.IsNullOrEmpty(sCriteria))
-            {
-                orderby = " order by " + orderby.Replace(" and ", ", ");
-            }
+            string orderby = ClausulaOrderBy(new NHibernate.Criterion.Order("MI.Empresa.Id", true), new NHibernate.Criterion.Order("MI.Sucursal.Id", true),
+                new NHibernate.Criterion.Order("MD.CuentaInventario.Id", true), new NHibernate.Criterion.Order("MD.ArticuloServicio.Id", true),
+                new NHibernate.Criterion.Order("MD.Hora", true), new NHibernate.Criterion.Order("MD.Id", true));
 
             #endregion
 
@@ -341,66 +326,7 @@ namespace SuperADMINISTRADOR.Data
         /// <param name="where">criterios de busqueda</param>
         /// <param name="orderBy">ordenamiento de la consulta</param>
         /// <returns>Una lista de objetos dinámicos con las comisiones</returns>
-        public IList<Object> ObtenerMovimientosComisionistas(string fInicio, string fFin, string where, string orderBy)
-        {
-
-            List<object> lstResultado = new List<object>();
-            #region Query
-            StringBuilder hql = new StringBuilder();
-            StringBuilder sCriteria = new StringBuilder();
-            Venta venta = new SuperADMINISTRADOR.Core.Venta();
-            VentaDetalle vd = new SuperADMINISTRADOR.Core.VentaDetalle();
-            VentaComision vc = new SuperADMINISTRADOR.Core.VentaComision();
-            MovimientoCXC mcxc = new MovimientoCXC();
-            MovimientoCXCDetalle mcxcd = new MovimientoCXCDetalle();
-
-            hql.Append("select distinct v.Empresa.Clave, v.Empresa.Nombre, v.Sucursal.Clave, v.Sucursal.Nombre, vd.CuentaInventario.Clave, vd.CuentaInventario.Nombre, v.Cliente.Clave, v.Cliente.Nombre, mcxc.Clave, mcxc.TipoPoliza.Clave, CAST(v.FechaEmision AS date), mcxcd.ConceptoCargoAbonoCXC.Clave,  mcxcd.ConceptoCargoAbonoCXC.Nombre,  v.Serie, v.Folio, v.DocumentoAfectaCxcSerie, v.DocumentoAfectaCxcFolio, vc.Usuario.Clave, vc.Usuario.Nombre, vc.Linea.Clave, vc.Linea.LineaImpresion, vc.TipoComision, vc.Base, vc.Importe, vc.Porcentaje ");
-            hql.Append("from	VentaComision as vc, ");
-            hql.Append("VentaDetalle as vd, ");
-            hql.Append("Venta as v, ");
-            hql.Append("MovimientoCXCDetalle as mcxcd, ");
-            hql.Append("MovimientoCXC as mcxc ");
-
-            if (where != "")
-                sCriteria.Append(where + " and ");
-            else
-                sCriteria.Append(" where ");
-
-            sCriteria.Append(" vd.Id = vc.Detalle.Id and v.Id = vd.Venta.Id and mcxcd.Venta.Id = v.Id and mcxc.Id = mcxcd.MovimientoCXC.Id and vc.Importe > 0 and (v.Serie is not null or v.Serie is null) and (v.DocumentoAfectaCxcSerie is not null or v.DocumentoAfectaCxcSerie is null) ");
-
-            if (fFin == "")
-            {
-                sCriteria.Append(" and convert(varchar,v.FechaEmision,112)>='");
-                sCriteria.Append(Convert.ToDateTime(fInicio).ToString("yyyyMMdd"));
-                sCriteria.Append("' ");
-            }
-            else
-            {
-
-                sCriteria.Append(" and ( convert(varchar,v.FechaEmision,112)>='");
-                sCriteria.Append(Convert.ToDateTime(fInicio).ToString("yyyyMMdd"));
-                sCriteria.Append("' and convert(varchar,v.FechaEmision,112)<='");
-                sCriteria.Append(Convert.ToDateTime(fFin).ToString("yyyyMMdd"));
-                sCriteria.Append("' )");
-            }
-
-            hql.Append(sCriteria.ToString() + orderBy);
-
-            #endregion
-            ArrayList resultados = (ArrayList)FindObjectsByQuery(hql.ToString(), 1);
-
-            #region atributos del hql
-            string[] atributos = new string[] { "EmpresaClave", "EmpresaNombre", "SucursalClave", "SucursalNombre", "CuentaClave", "CuentaNombre", "ClienteClave", "ClienteNombre",
-			                "Poliza", "TipoPoliza", "Fecha", "Con", "ConceptoESNombre", "DocuSerie", "Documento", "DocuAfecSerie", "DocumentoAfecta", "ComisionistaClave",
-			                "ComisionistaNombre", "LineaClave", "LineaNombre", "tipoComision", "ImporteVenta", "ImporteComision", "PorcComision"};
-
-            #endregion
-
-            dynamic objetoResultado = Tools.GetDynamicObjects(resultados, atributos, "Comisionista");
-            lstResultado = (List<object>)objetoResultado;
-
-            return lstResultado;
-        }
+        public IList<Object> ObtenerMovimientosComisionistas(string fInicio, string fFin, string where, string orderBy) { return _faltanteySurtido.ObtenerMovimientosComisionistas(fInicio, fFin, where, orderBy); }
 
         /// <summary>
         /// Consulta las comisiones devengadas de los documentos de venta pagados, de las que puede buscar informacion segun una fecha
@@ -870,6 +796,25 @@ namespace SuperADMINISTRADOR.Data
         }
 
         /// <summary>
+        /// Arma la cláusula " order by ..." del HQL con los órdenes dados, tal como los escribe un ICriteria de MovimientoInventario.
+        /// </summary>
+        private string ClausulaOrderBy(params NHibernate.Criterion.Order[] ordenes)
+        {
+            ICriteria hql = _sf.GetCurrentSession().CreateCriteria(typeof(MovimientoInventario));
+            foreach (NHibernate.Criterion.Order orden in ordenes)
+                hql.AddOrder(orden);
+
+            int indexSelect = hql.ToString().IndexOf("\r\n") + 2;
+            int longitud = hql.ToString().Length - hql.ToString().IndexOf("\r\n") - 2;
+            string orderby = hql.ToString().Substring(indexSelect, longitud);
+            if (!string.IsNullOrEmpty(orderby))
+            {
+                orderby = " order by " + orderby.Replace(" and ", ", ");
+            }
+            return orderby;
+        }
+
+        /// <summary>
         /// Consulta la fecha del último inventario físico por empresa, sucursal, cuentaInventario y articulo partiendo de la fecha inicial proporcionada.
         /// </summary>
         /// <param name="fechaInicial">Fecha inicial en donde se considera hacer la búsqueda hacia atrás del inventario físico</param>
@@ -907,22 +852,9 @@ namespace SuperADMINISTRADOR.Data
             #region Ordenamiento
 
             //Ordenamiento por default: Empresa, Sucursal, CuentaInventario, Artículo, Fecha, Hora, Id
-            ICriteria hql = _sf.GetCurrentSession().CreateCriteria(typeof(MovimientoInventario));
-            hql.AddOrder(new NHibernate.Criterion.Order("MI.Empresa.Id", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MI.Sucursal.Id", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MID.CuentaInventario.Id", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MID.ArticuloServicio.Id", true));
-            hql.AddOrder(new NHibernate.Criterion.Order("MID.Fecha", false));
-            hql.AddOrder(new NHibernate.Criterion.Order("MID.Hora", false));
-            hql.AddOrder(new NHibernate.Criterion.Order("MID.Id", false));
-
-            int indexSelect = hql.ToString().IndexOf("\r\n") + 2;
-            int longitud = hql.ToString().Length - hql.ToString().IndexOf("\r\n") - 2;
-            string orderby = hql.ToString().Substring(indexSelect, longitud);
-            if (!string.IsNullOrEmpty(orderby))
-            {
-                orderby = " order by " + orderby.Replace(" and ", ", ");
-            }
+            string orderby = ClausulaOrderBy(new NHibernate.Criterion.Order("MI.Empresa.Id", true), new NHibernate.Criterion.Order("MI.Sucursal.Id", true),
+                new NHibernate.Criterion.Order("MID.CuentaInventario.Id", true), new NHibernate.Criterion.Order("MID.ArticuloServicio.Id", true),
+                new NHibernate.Criterion.Order("MID.Fecha", false), new NHibernate.Criterion.Order("MID.Hora", false), new NHibernate.Criterion.Order("MID.Id", false));
 
             #endregion
 
