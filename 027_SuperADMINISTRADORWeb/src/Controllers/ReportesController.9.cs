@@ -272,6 +272,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "VentasAnualesVendedorSucursalCategoria", "rptVentasVendedorSucursalCategoriaAnualizado" },
             { "ComprasAnualesComprador", "rptComprasCompradorAnualizado" },
             { "ComprasAnualesCompradorSucursalCategoria", "rptComprasCompradorSucursalCategoriaAnualizado" },
+            { "ProduccionUnitaria", "rptVerificadordeProduccionUnitariaResumen" },
         };
 
         /// <summary>
