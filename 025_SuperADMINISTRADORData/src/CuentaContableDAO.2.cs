@@ -561,47 +561,24 @@ namespace SuperADMINISTRADOR.Data
             return sqlTrans ?? NHibernateHelper.Instance.GetCurrentTransaction(_sf.ObtenerBaseDatosActual());
         }
 
-        /// <summary>
-        /// A command in the transaction with the values as parameters @p0, @p1, ...
-        /// </summary>
         private SqlCommand ComandoSQL(SqlTransaction sqlTrans, string sql, object[] valores)
         {
-            SqlTransaction trans = Transaccion(sqlTrans);
-            SqlCommand cmd = trans.Connection.CreateCommand();
-            cmd.Transaction = trans;
-            cmd.CommandText = sql;
-            for (int i = 0; i < valores.Length; i++)
-            {
-                cmd.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
-            }
-            return cmd;
+            return ComandosSQL.Comando(Transaccion(sqlTrans), sql, valores);
         }
 
         private DataTable ConsultarSQL(SqlTransaction sqlTrans, string sql, params object[] valores)
         {
-            DataTable table = new DataTable();
-            using (SqlCommand cmd = ComandoSQL(sqlTrans, sql, valores))
-            using (SqlDataReader reader = cmd.ExecuteReader())
-            {
-                table.Load(reader);
-            }
-            return table;
+            return ComandosSQL.Consultar(ComandoSQL(sqlTrans, sql, valores));
         }
 
         private object EscalarSQL(SqlTransaction sqlTrans, string sql, params object[] valores)
         {
-            using (SqlCommand cmd = ComandoSQL(sqlTrans, sql, valores))
-            {
-                return cmd.ExecuteScalar();
-            }
+            return ComandosSQL.Escalar(ComandoSQL(sqlTrans, sql, valores));
         }
 
         private int EjecutarSQL(SqlTransaction sqlTrans, string sql, params object[] valores)
         {
-            using (SqlCommand cmd = ComandoSQL(sqlTrans, sql, valores))
-            {
-                return cmd.ExecuteNonQuery();
-            }
+            return ComandosSQL.Ejecutar(ComandoSQL(sqlTrans, sql, valores));
         }
 
         #endregion
