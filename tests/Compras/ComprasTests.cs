@@ -20,6 +20,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Compras
 {
+    [Collection("Web")]
     public class ComprasTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

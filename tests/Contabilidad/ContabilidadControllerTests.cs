@@ -25,6 +25,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Contabilidad
 {
+    [Collection("Web")]
     public class ContabilidadControllerTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

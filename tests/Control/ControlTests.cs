@@ -24,6 +24,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Control
 {
+    [Collection("Web")]
     public class ControlTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

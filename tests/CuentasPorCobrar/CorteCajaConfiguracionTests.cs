@@ -18,6 +18,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
 {
+    [Collection("Web")]
     public class CorteCajaConfiguracionTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

@@ -20,6 +20,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Esquema
 {
+    [Collection("Web")]
     public class RubrosTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

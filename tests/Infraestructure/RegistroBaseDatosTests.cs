@@ -14,6 +14,7 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
     /// application's Config folder: the BdNueva node of BaseDatosCreadas.config and the base64 NHibernate
     /// configuration named after the server and the database.
     /// </summary>
+    [Collection("Web")]
     public class RegistroBaseDatosTests
     {
         private static BaseDatos Entidad()

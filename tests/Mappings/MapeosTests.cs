@@ -25,6 +25,7 @@ namespace SuperADMINISTRADOR.Tests.Mappings
     /// from the configuration ServiciosBaseDatos.CrearBaseDatosXML writes for a company database made with the web
     /// app's schema script, against the SQL Server stand-in.
     /// </summary>
+    [Collection("Web")]
     public class MapeosTests : IClassFixture<StandInServer>, IDisposable
     {
         private readonly BaseDatosDAO baseDatos = new BaseDatosDAO();

@@ -26,6 +26,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Reports
 {
+    [Collection("Web")]
     public class VisualizadorSLTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

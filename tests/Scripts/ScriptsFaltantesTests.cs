@@ -28,6 +28,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Scripts
 {
+    [Collection("Web")]
     public class ScriptsFaltantesTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

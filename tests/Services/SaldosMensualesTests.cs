@@ -24,6 +24,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Services
 {
+    [Collection("Web")]
     public class SaldosMensualesTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

@@ -26,6 +26,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Services
 {
+    [Collection("Web")]
     public class ScriptsContabilidadTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

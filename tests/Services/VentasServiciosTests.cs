@@ -99,6 +99,7 @@ namespace SuperADMINISTRADOR.Tests.Services
         }
     }
 
+    [Collection("Web")]
     public class VentasServiciosTests : IClassFixture<StandInServer>
     {
         private const string BaseDatos = "PruebasVentasServicios";

@@ -24,6 +24,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Servicios
 {
+    [Collection("Web")]
     public class ServiciosFaltantesTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

@@ -23,6 +23,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Tesoreria
 {
+    [Collection("Web")]
     public class TesoreriaTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

@@ -20,6 +20,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Ventas
 {
+    [Collection("Web")]
     public class VentasCreditoTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();

@@ -21,6 +21,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.VentasMiembros
 {
+    [Collection("Web")]
     public class VentasMiembrosTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();
