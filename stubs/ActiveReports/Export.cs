@@ -113,14 +113,14 @@ namespace DataDynamics.ActiveReports.Export.Pdf
                     sb.AppendFormat(CultureInfo.InvariantCulture, "0.5 w {0:0.##} {1:0.##} m {2:0.##} {3:0.##} l S\n", it.X * 72f, h - it.Y * 72f, it.X2 * 72f, h - it.Y2 * 72f);
                     continue;
                 }
-                if (string.IsNullOrEmpty(it.Text)) continue;
+                if (string.IsNullOrEmpty(it.Text) || (it.Color.A == 0 && !it.Color.IsEmpty)) continue; // transparent text is not drawn
                 float size = it.FontSize > 0 ? it.FontSize : 10f;
                 float width = it.Text.Length * size * 0.5f;
                 float x = it.X * 72f;
                 if (it.Alignment == TextAlignment.Right) x = (it.X + it.Width) * 72f - width;
                 else if (it.Alignment == TextAlignment.Center) x = (it.X + it.Width / 2f) * 72f - width / 2f;
                 float y = h - it.Y * 72f - size * 0.9f;
-                string color = it.Color.ToArgb() == System.Drawing.Color.Black.ToArgb() || it.Color.A == 0 ? "0 g" :
+                string color = it.Color.ToArgb() == System.Drawing.Color.Black.ToArgb() || it.Color.IsEmpty ? "0 g" :
                     string.Format(CultureInfo.InvariantCulture, "{0:0.###} {1:0.###} {2:0.###} rg", it.Color.R / 255f, it.Color.G / 255f, it.Color.B / 255f);
                 sb.AppendFormat(CultureInfo.InvariantCulture, "BT {0} /{1} {2:0.##} Tf {3:0.##} {4:0.##} Td ({5}) Tj ET\n",
                     color, it.Bold ? "F2" : "F1", size, x, y, Escape(it.Text));

@@ -1,8 +1,11 @@
 // Stands in for ActiveReports (DataDynamics.ActiveReports, commercial, not served): the run of one report.
-// Reads every record of the data source (or of the FetchData event) with the Fields the events set, then
-// walks report header, groups (a group breaks where its header's DataField changes), details and footers,
-// binding controls, computing summaries and laying out sections on pages. Page numbers of ReportInfo
-// controls that run per group (SummaryRunning Group, SummaryGroup) count the pages of their group.
+// Reads the records of the data source (or of the FetchData event) one by one with the Fields the events set,
+// each right before its sections are laid out (so what FetchData sets on controls holds for its own record;
+// the next record is read before the group footers to see the group break, and summaries that need later
+// records read ahead to them), and walks report header, groups (a group breaks where its header's DataField
+// changes), details and footers, binding controls, computing summaries and laying out sections on pages.
+// Page numbers of ReportInfo controls that run per group (SummaryRunning Group, SummaryGroup) count the pages
+// of their group.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,9 +35,14 @@ namespace DataDynamics.ActiveReports
         private Detail _detail;
         private readonly List<GroupHeader> _headers = new List<GroupHeader>();
         private readonly List<GroupFooter> _footers = new List<GroupFooter>();
-        private int[][] _groupStart, _groupEnd;
+        private List<int>[] _groupStart;
         // Per group level, by the group's first record: the first and last page its body printed on.
-        private int[][] _firstPage, _lastPage;
+        private List<int>[] _firstPage, _lastPage;
+        // The records still to read from the data source (null: unbound), the next one's index, and each level's key.
+        private List<object> _source;
+        private int _next;
+        private bool _eof;
+        private string[] _keys;
         // The record of the last body section placed on the page: the page footer numbers the pages of its group.
         private int _pageLastRecord = -1;
         private int _cur = -1, _pageStartRecord;
@@ -55,14 +63,14 @@ namespace DataDynamics.ActiveReports
             SplitSections();
             _r.RaiseReportStart();
             _r.RaiseDataInitialize();
-            ReadRecords();
-            ComputeGroups();
-            int n = _headers.Count, count = _records.Count;
+            StartReading();
+            int n = _headers.Count;
+            bool any = Read(0);
             StartPage();
-            _cur = count > 0 ? 0 : -1;
+            _cur = any ? 0 : -1;
             Print(_reportHeader);
             _inBody = true;
-            for (int k = 0; k < count; k++)
+            for (int k = 0; Read(k); k++)
             {
                 int level = k == 0 ? 0 : BreakLevel(k);
                 if (k > 0)
@@ -74,9 +82,9 @@ namespace DataDynamics.ActiveReports
                 for (int i = level; i < n; i++) Print(_headers[i]);
                 Print(_detail);
             }
-            if (count > 0)
+            if (_records.Count > 0)
             {
-                _cur = count - 1;
+                _cur = _records.Count - 1;
                 for (int i = n - 1; i >= 0; i--) Print(_footers[i]);
             }
             _inBody = false;
@@ -107,32 +115,74 @@ namespace DataDynamics.ActiveReports
 
         #region Data
 
-        private void ReadRecords()
+        private void StartReading()
         {
             var items = Items(_r.DataSource, _r.DataMember);
-            if (items != null)
+            _source = items == null ? null : items.Cast<object>().ToList();
+            int n = _headers.Count;
+            _groupStart = new List<int>[n];
+            _firstPage = new List<int>[n];
+            _lastPage = new List<int>[n];
+            _keys = new string[n];
+            for (int i = 0; i < n; i++) { _groupStart[i] = new List<int>(); _firstPage[i] = new List<int>(); _lastPage[i] = new List<int>(); }
+        }
+
+        /// <summary>Reads the records up to index k, raising FetchData for each as it is read; false when the data end first.</summary>
+        private bool Read(int k)
+        {
+            while (_records.Count <= k && !_eof)
             {
-                foreach (var item in items)
+                if (_source != null)
                 {
+                    if (_next >= _source.Count) { _eof = true; break; }
+                    var item = _source[_next++];
                     foreach (var f in _r.Fields.Items())
                     {
                         object v;
                         if (TryGet(item, f.Name, out v)) f.Value = v;
                     }
                     _r.RaiseFetchData(false);
-                    _records.Add(new Record { Item = item, Fields = Snapshot() });
+                    Add(new Record { Item = item, Fields = Snapshot() });
+                }
+                else if (_r.HasFetchData)
+                {
+                    if (_r.RaiseFetchData(true)) _eof = true;
+                    else Add(new Record { Fields = Snapshot() });
+                }
+                else
+                {
+                    // Unbound and without FetchData: the detail prints once.
+                    Add(new Record { Fields = Snapshot() });
+                    _eof = true;
                 }
             }
-            else if (_r.HasFetchData)
+            return k < _records.Count;
+        }
+
+        /// <summary>Adds a record and, per group level, where its group starts (a break at a level breaks the inner ones).</summary>
+        private void Add(Record rec)
+        {
+            int k = _records.Count;
+            _records.Add(rec);
+            bool breaks = false;
+            for (int i = 0; i < _headers.Count; i++)
             {
-                while (!_r.RaiseFetchData(true))
-                    _records.Add(new Record { Fields = Snapshot() });
+                object v;
+                string key = _headers[i].DataField == "" ? "" : (Lookup(k, _headers[i].DataField, out v) ? Key(v) : "\0");
+                breaks |= k > 0 && key != _keys[i];
+                _keys[i] = key;
+                _groupStart[i].Add(k == 0 || breaks ? k : _groupStart[i][k - 1]);
+                _firstPage[i].Add(0);
+                _lastPage[i].Add(0);
             }
-            else
-            {
-                // Unbound and without FetchData: the detail prints once.
-                _records.Add(new Record { Fields = Snapshot() });
-            }
+        }
+
+        /// <summary>The last record of record k's group at that level (reading ahead to it).</summary>
+        private int GroupEnd(int level, int k)
+        {
+            int e = k;
+            while (Read(e + 1) && _groupStart[level][e + 1] == _groupStart[level][k]) e++;
+            return e;
         }
 
         private Dictionary<string, object> Snapshot()
@@ -274,50 +324,6 @@ namespace DataDynamics.ActiveReports
             return Convert.ToString(v, CultureInfo.InvariantCulture);
         }
 
-        private void ComputeGroups()
-        {
-            int n = _headers.Count, count = _records.Count;
-            _groupStart = new int[n][];
-            _groupEnd = new int[n][];
-            _firstPage = new int[n][];
-            _lastPage = new int[n][];
-            var keys = new string[n][];
-            for (int i = 0; i < n; i++)
-            {
-                keys[i] = new string[count];
-                for (int k = 0; k < count; k++)
-                {
-                    object v;
-                    keys[i][k] = _headers[i].DataField == "" ? "" : (Lookup(k, _headers[i].DataField, out v) ? Key(v) : "\0");
-                }
-            }
-            for (int i = 0; i < n; i++)
-            {
-                _groupStart[i] = new int[count];
-                _groupEnd[i] = new int[count];
-                _firstPage[i] = new int[count];
-                _lastPage[i] = new int[count];
-                int start = 0;
-                for (int k = 0; k < count; k++)
-                {
-                    if (k > 0 && BreaksAt(keys, i, k)) start = k;
-                    _groupStart[i][k] = start;
-                }
-                int end = count - 1;
-                for (int k = count - 1; k >= 0; k--)
-                {
-                    if (k < count - 1 && BreaksAt(keys, i, k + 1)) end = k;
-                    _groupEnd[i][k] = end;
-                }
-            }
-        }
-
-        private static bool BreaksAt(string[][] keys, int level, int k)
-        {
-            for (int i = 0; i <= level; i++) if (keys[i][k] != keys[i][k - 1]) return true;
-            return false;
-        }
-
         /// <summary>The level of the group header of that name, or -1.</summary>
         private int HeaderLevel(string name)
         {
@@ -373,11 +379,12 @@ namespace DataDynamics.ActiveReports
             }
             int count = _records.Count;
             if (count == 0 || _cur < 0) { tb.Bind(null); return; }
-            int a = 0, b = count - 1;
+            // b < 0: up to the end of the data, or of the group at endLevel (read ahead only when needed).
+            int a = 0, b = -1, endLevel = -1;
             if (tb.SummaryType == SummaryType.SubTotal || tb.SummaryType == SummaryType.GroupSubtotal || tb.SummaryType == SummaryType.GroupSubTotal)
             {
                 int level = GroupOf(tb, s);
-                if (level >= 0) { a = _groupStart[level][_cur]; b = _groupEnd[level][_cur]; }
+                if (level >= 0) { a = _groupStart[level][_cur]; endLevel = level; }
                 if (tb.SummaryRunning == SummaryRunning.Group) b = _cur;
             }
             else if (tb.SummaryType == SummaryType.PageTotal)
@@ -386,6 +393,8 @@ namespace DataDynamics.ActiveReports
             }
             if (tb.SummaryRunning == SummaryRunning.All || tb.SummaryType == SummaryType.RunningSum) { a = 0; b = _cur; }
             if (tb.SummaryFunc == SummaryFunc.Custom) return;
+            if (b < 0 && endLevel >= 0) b = GroupEnd(endLevel, _cur);
+            else if (b < 0) { while (Read(_records.Count)) { } b = _records.Count - 1; }
             tb.Bind(Aggregate(tb, a, b));
         }
 

@@ -1251,7 +1251,8 @@ GO
 CREATE TABLE [dbo].[tblConceptosPagoXml] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [nombre] [varchar](100) NULL,
-    [codigoContableCargo] [varchar](50) NULL
+    [codigoContableCargo] [varchar](50) NULL,
+    [orden] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSeriesFoliosDocumentos] (

@@ -227,6 +227,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "TarjetaCirculacionTablero":
                     detalle = new rptTarjetaCirculacionTablero(nombreEmpresa, Parametros.Entidad);
                     break;
+                case "VerificadorPagosAplicados":
+                    detalle = new rptVerificadorPagosAplicados((IList<DepositoNoIdentificado>)((object[])lista)[1]);
+                    lista = ((object[])lista)[0];
+                    break;
                 default:
                     detalle = CrearPorNombre(session, idEmpresa, nombreEmpresa);
                     if (detalle == null)
@@ -272,7 +276,20 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "VentasAnualesVendedorSucursalCategoria", "rptVentasVendedorSucursalCategoriaAnualizado" },
             { "ComprasAnualesComprador", "rptComprasCompradorAnualizado" },
             { "ComprasAnualesCompradorSucursalCategoria", "rptComprasCompradorSucursalCategoriaAnualizado" },
-            { "ProduccionUnitaria", "rptVerificadordeProduccionUnitariaResumen" },
+            { "VerificadorMovimientosProduccionUnitaria", "rptVerificadordeProduccionUnitariaResumen" },
+            { "ArticuloServicio|LISTADO PRODUCTOS CON CODIGO DE BARRAS Y COSTO", "rptArticulosEspecialCodigoBarras" },
+            { "ArticuloConteoFisico", "rptListadoParaTomaInventarioFisicoEspecial" },
+            { "ProductoAcumulaPuntos", "rptRelaciondeProductosQueAcumulanyCanjeanPorPuntos" },
+            { "PeticionCotizacion", "rptCotizacionesAsignadasVendedores" },
+            { "CotizacionGanadaPerdida", "rptSeguimientoCotizaciones" },
+            { "VerificadorDocumentosSalidasyEntradas", "rptVerificadordeSalidasyEntradasdeVehiculosdeReparto" },
+            { "CandadoCostoListaDePrecio", "rptListaDePrecioCostosCandados" },
+            { "SEGUIMIENTO DE COBRANZA", "rptSaldosSeguimiento" },
+            { "VerificadorProgramacionPagos", "rptVerificadorPagosProgramados" },
+            { "MovimientoCXPDetalle|SALDOSRelacionAnaliticas", "rptSaldosCXPAnaliticaEsp" },
+            { "MovimientoInventarioFisicoDetalle", "rptMovimientosInventarioFisico" },
+            { "ReposicionXML", "rptAsignacionXMLSPagar" },
+            { "VentasAcumuladasAnualesporMesProductoCantidad", "rptReporteVentasAnualizadoPorProductoClienteVendedor" },
         };
 
         /// <summary>
@@ -315,24 +332,28 @@ namespace SuperADMINISTRADOR.Web.Controllers
         private bool ValorDe(System.Reflection.ParameterInfo p, ISession session, int idEmpresa, string nombreEmpresa, out object valor)
         {
             string n = p.Name.ToLowerInvariant();
-            if (p.ParameterType == typeof(string) && n.StartsWith("extra") && !string.IsNullOrEmpty(Parametros.ExtraParams))
+            if (p.ParameterType == typeof(string) && (n.StartsWith("extra") || n == "sparametrosextras" || n == "parametros" || n == "contenido" || n == "ordenado" || n == "etiquetas") && !string.IsNullOrEmpty(Parametros.ExtraParams))
+                valor = Parametros.ExtraParams;
+            else if (p.ParameterType == typeof(string) && n == "pparametros")
                 valor = Parametros.ExtraParams;
             else if (p.ParameterType == typeof(string[]) && n == "parametrosextras" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = Parametros.ExtraParams.Split('|');
-            else if (p.ParameterType.IsClass && p.ParameterType != typeof(string) && (n == "parametros" || n == "rptparametros") && !string.IsNullOrEmpty(Parametros.Seleccion))
+            else if (p.ParameterType.IsClass && p.ParameterType != typeof(string) && (n == "parametros" || n == "rptparametros" || n == "extraparams") && !string.IsNullOrEmpty(Parametros.Seleccion))
                 valor = JsonManager.ConvertJsonToObject(p.ParameterType, Parametros.Seleccion);
             else if (p.ParameterType == typeof(int) && n == "ordenado" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = int.Parse(Parametros.ExtraParams.Split('|')[0]);
             else if (p.ParameterType == typeof(bool) && n == "saltosucursal" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = bool.Parse(Parametros.ExtraParams.Split('|')[1]);
             else if (p.ParameterType == typeof(string) && n == "controlseleccion")
-                valor = Parametros.Seleccion;
+                valor = string.IsNullOrEmpty(Parametros.Seleccion) ? Parametros.ExtraParams : Parametros.Seleccion;
             else if (p.ParameterType == typeof(bool) && n == "_detalle")
                 valor = string.Equals(Parametros.IsTotalesDetalles, "true", StringComparison.OrdinalIgnoreCase);
             else if (p.ParameterType == typeof(string) && (n == "nombreempresa" || n == "empresanombre"))
                 valor = nombreEmpresa;
             else if (p.ParameterType == typeof(string) && n == "nombreentidad")
                 valor = Parametros.Entidad;
+            else if (p.ParameterType == typeof(ConfiguracionVentasPorLinea) && Parametros.ConfigVentaPorLinea != null)
+                valor = Parametros.ConfigVentaPorLinea;
             else if (p.ParameterType == typeof(int) && n == "idempresa")
                 valor = idEmpresa;
             else if (p.ParameterType == typeof(ISession))

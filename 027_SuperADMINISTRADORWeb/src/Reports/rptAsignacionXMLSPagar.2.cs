@@ -21,7 +21,7 @@ namespace SuperADMINISTRADOR.Web.Reports
         private TextBox txto3;
         /// <summary>
         /// Shows TotalImporteIva plus IvaTerceros, for example 16.00 + 4.00 = 20.00. The group
-        /// footers instead sum the TotalImporteIvaYTerceros field.
+        /// footers sum the same expression.
         /// </summary>
         private TextBox txto2;
         private TextBox txtr1;
@@ -1717,7 +1717,7 @@ namespace SuperADMINISTRADOR.Web.Reports
             // 
             // txtIvaUsuario
             // 
-            this.txtIvaUsuario.DataField = "TotalImporteIvaYTerceros";
+            this.txtIvaUsuario.DataField = "= TotalImporteIva + IvaTerceros";
             this.txtIvaUsuario.Height = 0.14F;
             this.txtIvaUsuario.Left = 5.319998F;
             this.txtIvaUsuario.MultiLine = false;
@@ -2148,7 +2148,7 @@ namespace SuperADMINISTRADOR.Web.Reports
             // 
             // txtIvaConcepto
             // 
-            this.txtIvaConcepto.DataField = "TotalImporteIvaYTerceros";
+            this.txtIvaConcepto.DataField = "= TotalImporteIva + IvaTerceros";
             this.txtIvaConcepto.Height = 0.14F;
             this.txtIvaConcepto.Left = 5.32F;
             this.txtIvaConcepto.MultiLine = false;

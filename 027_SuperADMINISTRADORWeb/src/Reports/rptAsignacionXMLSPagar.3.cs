@@ -100,8 +100,8 @@ namespace SuperADMINISTRADOR.Web.Reports
                 textBox21.Visible = true;
                 txtUnDesgloce.Visible = true;
                 txto3.DataField = "= TotalISRRetenido.ToString(\"#,##0.00\")";
-                txtr3.DataField = "= TotalSubsidioEmpleado != 0 ? TotalSubsidioEmpleado.ToString(\"#,##0.00\"): \"\"";
-                textBox21.DataField = "= TotalSubsidioEmpleado != 0 ? \"Subsidio: \" : \"\"";
+                txtr3.DataField = "= SubsidioEmpleo != 0 ? SubsidioEmpleo.ToString(\"#,##0.00\"): \"\"";
+                textBox21.DataField = "= SubsidioEmpleo != 0 ? \"Subsidio: \" : \"\"";
                 textBox21.Alignment = TextAlignment.Right;
             }
         }

@@ -60,19 +60,16 @@ namespace  SuperADMINISTRADOR.Web.Reports
 
                 IList<Comprobante> tablaDatosEvaluar;
                 // In payroll mode the concept is not part of the filter, so rows from every
-                // concept for that user, receiver and RFC are summed. In both modes only rows
-                // whose RelacionFacturacionXml is null are counted.
+                // concept for that user, receiver and RFC are summed.
                 if(!esNomina)
-                    tablaDatosEvaluar = lista.Where(P => P.Receptor == usuarioCajaEvaluar.receptor && 
-                                                        P.NombreConcepto == usuarioCajaEvaluar.concepto &&
-                                                        P.NombreUsuario == usuarioCajaEvaluar.nombreUsuario &&
-                                                        P.Emisor.Rfc == usuarioCajaEvaluar.emisorRfc
-                                                        && P.RelacionFacturacionXml == null).ToList().Cast<Comprobante>().ToList();
+                    tablaDatosEvaluar = lista.Where(P => P.ReceptorRfc == usuarioCajaEvaluar.receptor && 
+                                                        P.ConceptoGastoNombre == usuarioCajaEvaluar.concepto &&
+                                                        P.NombreUsuarioReposicion == usuarioCajaEvaluar.nombreUsuario &&
+                                                        P.Emisor.Rfc == usuarioCajaEvaluar.emisorRfc).ToList().Cast<Comprobante>().ToList();
                 else
-                    tablaDatosEvaluar = lista.Where(P => P.Receptor == usuarioCajaEvaluar.receptor &&
-                                                        P.NombreUsuario == usuarioCajaEvaluar.nombreUsuario &&
-                                                        P.Emisor.Rfc == usuarioCajaEvaluar.emisorRfc
-                                                        && P.RelacionFacturacionXml == null).ToList().Cast<Comprobante>().ToList();
+                    tablaDatosEvaluar = lista.Where(P => P.ReceptorRfc == usuarioCajaEvaluar.receptor &&
+                                                        P.NombreUsuarioReposicion == usuarioCajaEvaluar.nombreUsuario &&
+                                                        P.Emisor.Rfc == usuarioCajaEvaluar.emisorRfc).ToList().Cast<Comprobante>().ToList();
 
                 // With no matching rows, the labels, positions and height are left as the previous
                 // group set them.
@@ -162,7 +159,7 @@ namespace  SuperADMINISTRADOR.Web.Reports
                     }
                     else
                     {
-                        decimal totalSubsidioEmpleado = tablaDatosEvaluar.Sum(P => P.TotalSubsidioEmpleado);
+                        decimal totalSubsidioEmpleado = tablaDatosEvaluar.Sum(P => P.SubsidioEmpleo);
                         // The subsidy is listed when it is nonzero, negatives included. It is
                         // separated by a space rather than a newline, so payroll shows a single
                         // line.
@@ -248,16 +245,13 @@ namespace  SuperADMINISTRADOR.Web.Reports
                                            conceptoNombre = agrupador[3] };
 
                 IList<Comprobante> tablaDatosEvaluar;
-                // As in the concept footer, the concept filter is skipped in payroll mode, and
-                // rows with a non-null RelacionFacturacionXml are excluded.
+                // As in the concept footer, the concept filter is skipped in payroll mode.
                 if (!esNomina)
-                    tablaDatosEvaluar = lista.Where(P => P.Receptor == usuarioCajaEvaluar.receptor && P.NombreUsuario == usuarioCajaEvaluar.nombreUSuario &&
-                                                    P.Emisor.Rfc == usuarioCajaEvaluar.emisorRfc && P.NombreConcepto == usuarioCajaEvaluar.conceptoNombre
-                                                    && P.RelacionFacturacionXml == null).ToList().Cast<Comprobante>().ToList();
+                    tablaDatosEvaluar = lista.Where(P => P.ReceptorRfc == usuarioCajaEvaluar.receptor && P.NombreUsuarioReposicion == usuarioCajaEvaluar.nombreUSuario &&
+                                                    P.Emisor.Rfc == usuarioCajaEvaluar.emisorRfc && P.ConceptoGastoNombre == usuarioCajaEvaluar.conceptoNombre).ToList().Cast<Comprobante>().ToList();
                 else
-                    tablaDatosEvaluar = lista.Where(P => P.Receptor == usuarioCajaEvaluar.receptor && P.NombreUsuario == usuarioCajaEvaluar.nombreUSuario &&
-                                                    P.Emisor.Rfc == usuarioCajaEvaluar.emisorRfc
-                                                    && P.RelacionFacturacionXml == null).ToList().Cast<Comprobante>().ToList();
+                    tablaDatosEvaluar = lista.Where(P => P.ReceptorRfc == usuarioCajaEvaluar.receptor && P.NombreUsuarioReposicion == usuarioCajaEvaluar.nombreUSuario &&
+                                                    P.Emisor.Rfc == usuarioCajaEvaluar.emisorRfc).ToList().Cast<Comprobante>().ToList();
 
                 if (tablaDatosEvaluar.Count > 0)
                 {
@@ -337,7 +331,7 @@ namespace  SuperADMINISTRADOR.Web.Reports
                     }
                     else
                     {
-                        decimal totalSubsidioEmpleado = tablaDatosEvaluar.Sum(P => P.TotalSubsidioEmpleado);
+                        decimal totalSubsidioEmpleado = tablaDatosEvaluar.Sum(P => P.SubsidioEmpleo);
                         if( totalSubsidioEmpleado!=0)
                         {
                             Otrost += "Subsidio empleado: ";

@@ -157,7 +157,7 @@ namespace SuperADMINISTRADOR.Web.Reports
                     }
                     else
                     {
-                        decimal subsidioEmpleado = comprobantes.Sum(P => P.TotalSubsidioEmpleado);
+                        decimal subsidioEmpleado = comprobantes.Sum(P => P.SubsidioEmpleo);
                         // The subsidy is listed whenever it is non-zero, including negative
                         // amounts, unlike the other concepts, which need to be positive.
                         if (subsidioEmpleado != 0)

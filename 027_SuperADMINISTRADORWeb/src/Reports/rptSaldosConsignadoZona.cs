@@ -4,7 +4,6 @@ using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using SuperADMINISTRADOR.Web.Reports.Modelo;
-using VelleLio.Infraestructure.Reporting.Graphic.Helpers;
 using AR = DataDynamics.ActiveReports;
 
 namespace SuperADMINISTRADOR.Web.Reports
