@@ -11,7 +11,7 @@ namespace VelleLio.CFD.Core
     /// Total, TipoDeComprobante, Exportacion, MetodoPago, LugarExpedicion, Confirmacion, InformacionGlobal,
     /// CfdiRelacionados, Emisor, Receptor, Conceptos, Impuestos) y los del registro del documento (tblCFD).
     /// </summary>
-    public class Comprobante
+    public partial class Comprobante
     {
         #region Propiedades
         public long Id { get; set; }

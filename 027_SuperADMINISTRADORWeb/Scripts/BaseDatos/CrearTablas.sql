@@ -137,6 +137,7 @@ CREATE TABLE [dbo].[tblUsuarios] (
 )
 GO
 CREATE TABLE [dbo].[tblUsuarioSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idUsuario] [int] NOT NULL,
     [idSucursal] [int] NOT NULL
 )
@@ -572,6 +573,8 @@ CREATE TABLE [dbo].[tblCFDDetalle] (
 GO
 CREATE TABLE [dbo].[tblArticulos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idConversion1] [int] NULL,
+    [idConversion2] [int] NULL,
     [clave] [varchar](250) NULL,
     [nombre] [varchar](250) NULL,
     [nombreCorto] [varchar](250) NULL,
@@ -1566,8 +1569,20 @@ CREATE TABLE [dbo].[tblDocumentosVentas] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NOT NULL,
     [imprimir] [varchar](250) NULL,
-    [idComprobanteTipo] [int] NULL
+    [idComprobanteTipo] [int] NULL,
+    [idEfecto] [int] NULL,
+    [esRegresoAnticipo] [bit] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idConceptoInventario] [int] NULL,
+    [idContracuentaInventario] [int] NULL,
+    [idConceptoContracuentaInventario] [int] NULL,
+    [idContraMovimientoCuentaXCobrarPagoContado] [int] NULL,
+    [horasVigencia] [int] NULL,
+    [alCancelarDejarCantidades] [bit] NULL
 )
+GO
+-- The kinds of sales documents: the queries name them tblTiposComprobantesVentas, the mappings tblDocumentosVentas.
+CREATE VIEW [dbo].[tblTiposComprobantesVentas] AS SELECT * FROM [dbo].[tblDocumentosVentas]
 GO
 CREATE TABLE [dbo].[tblMovimientosInventarios] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -1,0 +1,238 @@
+// The print of the electronic payment receipts (Fiscal/ImprimirReps, report key ImpresionRep, report
+// rptRecibosElectronicosPagos with its payments subreport subRptRecibosElectronicosPagos): the action reads the receipts
+// of the ids from tblCFD (their XML from the _XML database) through the "ServiciosCFD" object of the web application's
+// Spring context and stores them in the session; Reportes/Visualizador prints them as PDF, each receipt with the payments
+// of its payments complement. Run in the application's domain on a company database created by the program's own code
+// on the SQL Server stand-in.
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using DataDynamics.ActiveReports;
+using DataDynamics.ActiveReports.Export.Pdf;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.Infraestructure;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Web;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.Data;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.ReportsRecibos
+{
+    [Collection("Web")]
+    public class RecibosElectronicosPagosTests : IClassFixture<StandInServer>, IDisposable
+    {
+        readonly BaseDatosDAO dao = new BaseDatosDAO();
+        readonly BaseDatos entidad;
+        readonly BaseDatos entidadXML;
+        readonly string conexion;
+        readonly BaseTemporal aplicacion;
+
+        public RecibosElectronicosPagosTests(StandInServer server)
+        {
+            string servidor = "127.0.0.1," + server.Port;
+            string nombre = "PRUEBARECIBOS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
+            entidadXML = RegistroEnAplicacion.Entidad(servidor, nombre + "_XML");
+            string web = BuscarAplicacion();
+            dao.CrearBaseDatos(entidad);
+            dao.CrearTablas(entidad, web);
+            dao.CrearBaseDatos(entidadXML);
+            dao.CrearTablas(entidadXML, web);
+            conexion = dao.CrearConexionBaseDatos(entidad);
+            aplicacion = new BaseTemporal(
+                "<configuration>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                "</configuration>\n");
+            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
+            aplicacion.Dato("servidor", servidor);
+            aplicacion.Dato("nombre", nombre);
+            aplicacion.Ejecutar(Registrar);
+        }
+
+        static void Registrar()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
+            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
+            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
+        }
+
+        /// <summary>
+        /// One request of the user (company 1, branch 1): the screen's print action (received receipts, with their
+        /// payments), then Reportes/Visualizador in the same session; keeps the error Visualizador shows, if any, and the
+        /// texts of the report's PDF.
+        /// </summary>
+        static void ImprimirYVisualizar()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                JsonManager.ConvertObjectToJSON(new ItemNivel());
+                using (var peticion = new Peticion())
+                {
+                    SessionManager sm = new SessionManager();
+                    sm.currentDataBase = baseDatos;
+                    sm.idUsuario = "1";
+                    sm.idEmpresa = "1";
+                    sm.idSucursal = "1";
+                    try
+                    {
+                        var fiscal = new FiscalController();
+                        fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                        fiscal.ImprimirReps("1,2", true, "DE MARZO 2024", false);
+
+                        var reportes = new ReportesController();
+                        reportes.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), reportes);
+                        var vista = (ViewResult)reportes.Visualizador();
+                        dominio.SetData("error", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : null);
+                        var reporte = vista.ViewData["Report"] as ActiveReport;
+                        if (reporte != null)
+                        {
+                            var pdf = new MemoryStream();
+                            new PdfExport().Export(reporte.Document, pdf);
+                            dominio.SetData("textos", TextosPdf(pdf.ToArray()).ToArray());
+                        }
+                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                // The exceptions of the program's code do not all cross the domain boundary.
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        /// <summary>
+        /// A received 3.3 payment receipt (tipo P) with a Pagos 1.0 complement of the payments given as date|amount, stored
+        /// as tblCFD (total: the sum of its payments, as the program stores it) and its XML in the _XML database.
+        /// </summary>
+        void Recibo(int id, string folio, string rfcEmisor, string emisor, string uuid, params string[] pagos)
+        {
+            var c = System.Globalization.CultureInfo.InvariantCulture;
+            decimal total = 0;
+            var complemento = new StringBuilder();
+            foreach (string pago in pagos)
+            {
+                string[] p = pago.Split('|');
+                total += decimal.Parse(p[1], c);
+                complemento.Append("<pago10:Pago FechaPago=\"" + p[0] + "T12:00:00\" FormaDePagoP=\"03\" MonedaP=\"MXN\" Monto=\"" + p[1] + "\">" +
+                    "<pago10:DoctoRelacionado IdDocumento=\"" + uuid.Substring(0, 35) + "9\" MonedaDR=\"MXN\" MetodoDePagoDR=\"PPD\" NumParcialidad=\"1\" " +
+                    "ImpSaldoAnt=\"" + p[1] + "\" ImpPagado=\"" + p[1] + "\" ImpSaldoInsoluto=\"0.00\" /></pago10:Pago>");
+            }
+            string t = total.ToString("0.00", c);
+            Ejecutar(conexion, "SET IDENTITY_INSERT tblCFD ON; insert into tblCFD (id, idEmpresa, idSucursal, fecha, serie, folio, tipoComprobante, metodoPago, " +
+                "emisorNombre, emisorRFC, receptorNombre, receptorRFC, subtotalImporte, descuentoImporte, totalImporte, totalImporteIva, subtotalIVA, " +
+                "totalOtrosImpuestos, totalOtrosImpuestosReponer, cfdEnviado, noAprobacion, anoAprobacion, cadenaOriginalValida, certificadoValido, " +
+                "encabezadoValido, codificacionValida, estructuraValida, fechaCertificadoValida, serieFolioValido, UUID, estatus, esNomina) values (" + id +
+                ", 1, 1, '2024-03-15', 'P', '" + folio + "', '5', '', '" + emisor + "', '" + rfcEmisor + "', 'EMPRESA DE PRUEBA SA', 'EPR010101AAA', 0, 0, " + t +
+                ", 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, '" + uuid + "', 3, 0); SET IDENTITY_INSERT tblCFD OFF");
+            string xml = "<cfdi:Comprobante xmlns:cfdi=\"http://www.sat.gob.mx/cfd/3\" xmlns:pago10=\"http://www.sat.gob.mx/Pagos\" Version=\"3.3\" Serie=\"P\" " +
+                "Folio=\"" + folio + "\" Fecha=\"2024-03-15T09:00:00\" SubTotal=\"0\" Total=\"0\" Moneda=\"XXX\" TipoDeComprobante=\"P\" LugarExpedicion=\"64000\">" +
+                "<cfdi:Emisor Rfc=\"" + rfcEmisor + "\" Nombre=\"" + emisor + "\" RegimenFiscal=\"601\" />" +
+                "<cfdi:Receptor Rfc=\"EPR010101AAA\" Nombre=\"EMPRESA DE PRUEBA SA\" UsoCFDI=\"P01\" />" +
+                "<cfdi:Conceptos><cfdi:Concepto ClaveProdServ=\"84111506\" Cantidad=\"1\" ClaveUnidad=\"ACT\" Descripcion=\"Pago\" ValorUnitario=\"0\" Importe=\"0\" /></cfdi:Conceptos>" +
+                "<cfdi:Complemento><pago10:Pagos Version=\"1.0\">" + complemento + "</pago10:Pagos></cfdi:Complemento></cfdi:Comprobante>";
+            Ejecutar(dao.CrearConexionBaseDatos(entidadXML), "insert into tblCFD_XML (idCFD, documento) values (" + id + ", '" + xml + "')");
+        }
+
+        /// <summary>Two received payment receipts of two issuers, printed with their payments: the PDF lists each receipt,
+        /// the date and amount of each of its payments, and the totals of the receiver and of the report.</summary>
+        [Fact]
+        public void ImprimirRepsMuestraLosRecibosConSusPagosYTotales()
+        {
+            // The company of the session, without an access key: Visualizador asks the licence check (print permission).
+            Ejecutar(conexion, "insert into tblEmpresas (clave, nombre, idClaseEmpresa, claveAcceso, numeroEstaciones, numeroUsuariosCorporativos) values (1, 'EMPRESA DE PRUEBA SA', 1, '', 1, 0)");
+            Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00", "2024-03-02|400.00");
+            Recibo(2, "22", "PCE020202BBB", "Papeleria Central SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|250.00");
+
+            aplicacion.Ejecutar(ImprimirYVisualizar);
+
+            Assert.Null(aplicacion.Dato("error"));
+            string textos = string.Join("\n", (string[])aplicacion.Dato("textos"));
+            Assert.Contains("RECIBOS ELECTÓNICOS DE PAGOS RECIBIDOS DE MARZO 2024", textos);
+            Assert.Contains("GASOLINERA DEL NORTE SA", textos);
+            Assert.Contains("P21", textos);
+            // The payments of the first receipt, from its complement, and that of the second.
+            Assert.Contains(new DateTime(2024, 3, 2).ToString("dd/MM/yyyy"), textos);
+            Assert.Contains(600m.ToString("#,##0.00"), textos);
+            Assert.Contains(400m.ToString("#,##0.00"), textos);
+            Assert.Contains(new DateTime(2024, 3, 12).ToString("dd/MM/yyyy"), textos);
+            Assert.Contains(250m.ToString("#,##0.00"), textos);
+            // The receipt's total, and the receiver's and the report's total of both receipts.
+            Assert.Contains(1000m.ToString("0.00"), textos);
+            Assert.Contains(1250m.ToString("0.00"), textos);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                aplicacion.Dispose();
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(entidadXML);
+                dao.EliminarBaseDatos(entidad);
+            }
+        }
+
+        static void Ejecutar(string cadena, string sql)
+        {
+            using (var c = new SqlConnection(cadena))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The strings that the PDF's pages show (the writer leaves its content streams uncompressed).</summary>
+        static List<string> TextosPdf(byte[] pdf)
+        {
+            var raw = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);
+            var textos = new List<string>();
+            foreach (Match m in Regex.Matches(raw, @"\(((?:\\.|[^\\)])*)\) Tj"))
+            {
+                textos.Add(Regex.Replace(m.Groups[1].Value, @"\\([0-7]{3}|.)",
+                    e => e.Groups[1].Value.Length == 3 ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value));
+            }
+            return textos;
+        }
+
+        static string BuscarAplicacion()
+        {
+            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
+                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+                {
+                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
+                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
+                        return candidato;
+                }
+            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
+        }
+    }
+}
