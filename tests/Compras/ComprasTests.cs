@@ -33,7 +33,7 @@ namespace SuperADMINISTRADOR.Tests.Compras
             string servidor = "127.0.0.1," + server.Port;
             string nombre = "PRUEBACOMPRAS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
             entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = BuscarAplicacion();
+            string web = Aplicacion.Carpeta();
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);
@@ -135,18 +135,6 @@ namespace SuperADMINISTRADOR.Tests.Compras
                 c.Open();
                 new SqlCommand(sql, c).ExecuteNonQuery();
             }
-        }
-
-        static string BuscarAplicacion()
-        {
-            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
-                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                {
-                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
-                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
-                        return candidato;
-                }
-            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
         }
     }
 }

@@ -39,7 +39,7 @@ namespace SuperADMINISTRADOR.Tests.Reports
             string servidor = "127.0.0.1," + server.Port;
             string nombre = "PRUEBACATALOGO" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
             entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = BuscarAplicacion();
+            string web = Aplicacion.Carpeta();
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);
@@ -159,18 +159,6 @@ namespace SuperADMINISTRADOR.Tests.Reports
                 textos.Add(Regex.Replace(m.Groups[1].Value, @"\\([0-7]{3}|.)",
                     e => e.Groups[1].Value.Length == 3 ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value));
             return textos;
-        }
-
-        static string BuscarAplicacion()
-        {
-            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
-                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                {
-                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
-                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
-                        return candidato;
-                }
-            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
         }
     }
 }

@@ -45,7 +45,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsAsignacion
             string nombre = "PRUEBAASIGNACION" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
             entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
             entidadXML = RegistroEnAplicacion.Entidad(servidor, nombre + "_XML");
-            string web = BuscarAplicacion();
+            string web = Aplicacion.Carpeta();
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             dao.CrearBaseDatos(entidadXML);
@@ -107,7 +107,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsAsignacion
                         {
                             var pdf = new MemoryStream();
                             new PdfExport().Export(reporte.Document, pdf);
-                            dominio.SetData("textos", TextosPdf(pdf.ToArray()).ToArray());
+                            dominio.SetData("textos", TextoPdf.Textos(pdf.ToArray()).ToArray());
                         }
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
                     }
@@ -194,31 +194,6 @@ namespace SuperADMINISTRADOR.Tests.ReportsAsignacion
                 c.Open();
                 new SqlCommand(sql, c).ExecuteNonQuery();
             }
-        }
-
-        /// <summary>The strings that the PDF's pages show (the writer leaves its content streams uncompressed).</summary>
-        static List<string> TextosPdf(byte[] pdf)
-        {
-            var raw = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);
-            var textos = new List<string>();
-            foreach (Match m in Regex.Matches(raw, @"\(((?:\\.|[^\\)])*)\) Tj"))
-            {
-                textos.Add(Regex.Replace(m.Groups[1].Value, @"\\([0-7]{3}|.)",
-                    e => e.Groups[1].Value.Length == 3 ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value));
-            }
-            return textos;
-        }
-
-        static string BuscarAplicacion()
-        {
-            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
-                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                {
-                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
-                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
-                        return candidato;
-                }
-            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
         }
     }
 }

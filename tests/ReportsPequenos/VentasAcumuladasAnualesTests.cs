@@ -39,7 +39,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsPequenos
             string servidor = "127.0.0.1," + server.Port;
             string nombre = "PRUEBAACUMULADO" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
             entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = BuscarAplicacion();
+            string web = Aplicacion.Carpeta();
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);
@@ -97,7 +97,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsPequenos
                         if ((bool)vista.ViewData["HasError"]) throw new InvalidOperationException((string)vista.ViewData["Error"]);
                         var pdf = new MemoryStream();
                         new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
-                        dominio.SetData("textos", string.Join("\n", TextosPdf(pdf.ToArray())));
+                        dominio.SetData("textos", string.Join("\n", TextoPdf.Textos(pdf.ToArray())));
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
                     }
                     finally
@@ -170,30 +170,6 @@ namespace SuperADMINISTRADOR.Tests.ReportsPequenos
                 c.Open();
                 new SqlCommand(sql, c).ExecuteNonQuery();
             }
-        }
-
-        static List<string> TextosPdf(byte[] pdf)
-        {
-            var raw = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);
-            var textos = new List<string>();
-            foreach (Match m in Regex.Matches(raw, @"\(((?:\\.|[^\\)])*)\) Tj"))
-            {
-                textos.Add(Regex.Replace(m.Groups[1].Value, @"\\([0-7]{3}|.)",
-                    e => e.Groups[1].Value.Length == 3 ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value));
-            }
-            return textos;
-        }
-
-        static string BuscarAplicacion()
-        {
-            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
-                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                {
-                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
-                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
-                        return candidato;
-                }
-            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.Base;
 using SuperADMINISTRADOR.Tests.SqlServer;
 using SuperADMINISTRADOR.Web.Models;
 using VelleLio.Infraestructure.Core;
@@ -53,7 +54,7 @@ namespace SuperADMINISTRADOR.Tests.Services
             dao.CrearBaseDatos(entidad);
             try
             {
-                dao.CrearTablas(entidad, BuscarAplicacion());
+                dao.CrearTablas(entidad, Aplicacion.Carpeta());
                 string conexion = dao.CrearConexionBaseDatos(entidad);
                 var servicios = new ServiciosBaseDatos(dao);
                 // Company 1 branch 1: "EDIFICIOS" (level 1) holds "BODEGA NORTE" and "BODEGA SUR" (level 2), and the north
@@ -76,7 +77,7 @@ namespace SuperADMINISTRADOR.Tests.Services
                     "  <configSections>\n" +
                     "    <sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup>\n" +
                     "  </configSections>\n" +
-                    "  <spring><context><resource uri=\"file://" + Path.Combine(BuscarAplicacion(), "Config", "objects.xml") + "\" /></context></spring>\n" +
+                    "  <spring><context><resource uri=\"file://" + Path.Combine(Aplicacion.Carpeta(), "Config", "objects.xml") + "\" /></context></spring>\n" +
                     "</configuration>\n");
                 AppDomain dominio = AppDomain.CreateDomain("activo-fijo", null, new AppDomainSetup
                 {
@@ -99,18 +100,6 @@ namespace SuperADMINISTRADOR.Tests.Services
             {
                 dao.EliminarBaseDatos(entidad);
             }
-        }
-
-        static string BuscarAplicacion()
-        {
-            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
-                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                {
-                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
-                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
-                        return candidato;
-                }
-            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
         }
     }
 }

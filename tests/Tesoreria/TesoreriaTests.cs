@@ -36,7 +36,7 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string servidor = "127.0.0.1," + server.Port;
             string nombre = "PRUEBATESORERIA" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
             entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = BuscarAplicacion();
+            string web = Aplicacion.Carpeta();
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);
@@ -221,18 +221,6 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
                         filas.Add(lector[0] + ":" + lector[1]);
             }
             return string.Join("|", filas);
-        }
-
-        static string BuscarAplicacion()
-        {
-            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
-                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                {
-                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
-                    if (File.Exists(Path.Combine(candidato, "Scripts", "BaseDatos", "CrearTablas.sql")))
-                        return candidato;
-                }
-            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
         }
     }
 }
