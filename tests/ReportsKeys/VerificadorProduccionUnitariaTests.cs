@@ -86,6 +86,36 @@ namespace SuperADMINISTRADOR.Tests.ReportsKeys
             Assert.Contains(75m.ToString("#,##0.00"), textos);
         }
 
+        /// <summary>The payables balances by days overdue (CuentasPorPagarController.3's SaldosConVencimientos) share their key and
+        /// Reporte with the column balances; their rows (SaldoVencidoDias) print as rptSaldosCXPColDiasPagos.</summary>
+        [Fact]
+        public void VisualizadorImprimeLosSaldosPorPagarPorDiasDeVencimiento()
+        {
+            var contexto = new Contexto();
+            var controlador = new ReportesController();
+            controlador.ControllerContext = new ControllerContext(contexto, new RouteData(), controlador);
+            contexto.Session.Add("ImpresionListObject", new List<SaldoVencidoDias>
+            {
+                new SaldoVencidoDias { Clave = 7, Nombre = "PROVEEDOR VENCIDO", SucClave = 1, FacturaProveedor = "F-88", Referencia = "R1",
+                    DiasVencidos = 12, Vencido = 1500m, general = 1500m },
+            });
+            contexto.Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = "SALDOS DE CUENTAS POR PAGAR AL 31/05/2024", TipoReporte = "true", Entidad = "MovimientoCXPDetalle",
+                Reporte = "SALDOSConColumnas", Hql = "", IsTotalesDetalles = "", NombrePantalla = "", NumeroCeros = "",
+            });
+
+            var vista = Assert.IsType<ViewResult>(controlador.Visualizador());
+
+            Assert.False((bool)vista.ViewData["HasError"], vista.ViewData["Error"] as string);
+            var pdf = new MemoryStream();
+            new PdfExport().Export(Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]).Document, pdf);
+            var textos = string.Join("\n", TextosPdf(pdf.ToArray()));
+            Assert.Contains("PROVEEDOR VENCIDO", textos);
+            Assert.Contains("F-88", textos);
+            Assert.Contains("1500", textos);
+        }
+
         private static List<string> TextosPdf(byte[] pdf)
         {
             var raw = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);

@@ -231,6 +231,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     detalle = new rptVerificadorPagosAplicados((IList<DepositoNoIdentificado>)((object[])lista)[1]);
                     lista = ((object[])lista)[0];
                     break;
+                case "MovimientoCXPDetalle" when lista is IList<SaldoVencidoDias>:
+                    detalle = new rptSaldosCXPColDiasPagos();
+                    break;
                 case "ImpresionRep":
                     detalle = new rptRecibosElectronicosPagos(bool.Parse(Parametros.ExtraParams.Split('|')[0]), bool.Parse(Parametros.ExtraParams.Split('|')[1]));
                     break;
