@@ -20,14 +20,15 @@ namespace SuperADMINISTRADOR.Data
     public class MovimientoInventarioDAO : VelleLio.Infraestructure.Data.GenericNHibernateDAO<MovimientoInventario, int>, SuperADMINISTRADOR.Core.DataInterfaces.IMovimientoInventarioDAO
     {
         private readonly FaltanteySurtidoDAO _faltanteySurtido;
-        public MovimientoInventarioDAO(string sf) : base(sf) { _faltanteySurtido = new FaltanteySurtidoDAO(sf); }
+        private readonly VentaDAO _ventas;
+        public MovimientoInventarioDAO(string sf) : base(sf) { _faltanteySurtido = new FaltanteySurtidoDAO(sf); _ventas = new VentaDAO(sf); }
 
         public MovimientoInventario ObtenerVistaActualMes(string anio, string mes)
         {
             return new MovimientoInventario();
         }
 
-        public IStatelessSession OpenStatelessSession() { return _faltanteySurtido.OpenStatelessSession(); }
+        public IStatelessSession OpenStatelessSession() { return _sf.OpenStatelessSession(); }
 
         /// <summary>
         /// Obtiene los Movimientos de Inventario relacionados con un comprobante (Comprobante de Venta) 
@@ -639,26 +640,9 @@ namespace SuperADMINISTRADOR.Data
             }
         }
 
-        /// <summary>
-        /// The sale of the branch with this document type, series and folio (not cancelled), as VentaDAO finds it.
-        /// </summary>
         public Venta BuscarVentaPorEmpresaSucursalFolioTipoComprobante(int idEmpresa, int idSucursal, int idTipoComprobante, string serie, Int64 folio, string fecha)
         {
-            ICriteria consultaVta = _sf.GetCurrentSession().CreateCriteria(typeof(Venta))
-                .Add(Restrictions.In("Folio", new[] { folio }))
-                .Add(Restrictions.Eq("Empresa.Id", idEmpresa))
-                .Add(Restrictions.Eq("Sucursal.Id", idSucursal))
-                .Add(Restrictions.Eq("TipoComprobanteVenta.Id", idTipoComprobante));
-            if (string.IsNullOrEmpty(serie))
-            {
-                consultaVta.Add(Restrictions.Or(Restrictions.Eq("Serie", ""), Restrictions.IsNull("Serie")));
-            }
-            else
-            {
-                consultaVta.Add(Restrictions.Eq("Serie", serie));
-            }
-            consultaVta.Add(Restrictions.Ge("Total", Decimal.Parse("0")));
-            return (Venta)consultaVta.UniqueResult();
+            return _ventas.BuscarVentaPorEmpresaSucursalFolioTipoComprobante(idEmpresa, idSucursal, idTipoComprobante, serie, folio, fecha);
         }
 
         /// <summary>

@@ -402,11 +402,9 @@ namespace DataDynamics.ActiveReports
 
         private int GroupOf(TextBox tb, Section s)
         {
-            if (!string.IsNullOrEmpty(tb.SummaryGroup))
-            {
-                for (int i = 0; i < _headers.Count; i++) if (_headers[i].Name == tb.SummaryGroup) return i;
-            }
-            int h = _headers.IndexOf(s as GroupHeader);
+            int h = HeaderLevel(tb.SummaryGroup);
+            if (h >= 0) return h;
+            h = _headers.IndexOf(s as GroupHeader);
             if (h >= 0) return h;
             int f = _footers.IndexOf(s as GroupFooter);
             if (f >= 0) return f;

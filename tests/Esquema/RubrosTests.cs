@@ -33,15 +33,7 @@ namespace SuperADMINISTRADOR.Tests.Esquema
             string servidor = "127.0.0.1," + server.Port;
             string nombre = "PRUEBARUBROS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
             entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = "/work/main/027_SuperADMINISTRADORWeb";
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                if (File.Exists(Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb", "Config", "objects.xml")))
-                {
-                    web = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
-                    break;
-                }
-            }
+            string web = Aplicacion.Carpeta();
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);

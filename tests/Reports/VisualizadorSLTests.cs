@@ -3,11 +3,8 @@
 // database and renders the entity's catalogue report. Runs on a database created by the program's own code on the
 // SQL Server stand-in, in the web application's domain (see tests/Ventas/VentasCreditoTests).
 using System;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Web.Mvc;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
@@ -97,7 +94,7 @@ namespace SuperADMINISTRADOR.Tests.Reports
                         var vista = (ViewResult)new SuperADMINISTRADOR.Web.Controllers.ReportesController { ControllerContext = peticion.ControllerContext() }.VisualizadorSL();
                         var pdf = new MemoryStream();
                         new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
-                        dominio.SetData("textos", string.Join("\n", TextosPdf(pdf.ToArray())));
+                        dominio.SetData("textos", string.Join("\n", TextoPdf.Textos(pdf.ToArray())));
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
                     }
                     finally
@@ -149,16 +146,6 @@ namespace SuperADMINISTRADOR.Tests.Reports
                 c.Open();
                 new SqlCommand(sql, c).ExecuteNonQuery();
             }
-        }
-
-        static List<string> TextosPdf(byte[] pdf)
-        {
-            var raw = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);
-            var textos = new List<string>();
-            foreach (Match m in Regex.Matches(raw, @"\(((?:\\.|[^\\)])*)\) Tj"))
-                textos.Add(Regex.Replace(m.Groups[1].Value, @"\\([0-7]{3}|.)",
-                    e => e.Groups[1].Value.Length == 3 ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value));
-            return textos;
         }
     }
 }

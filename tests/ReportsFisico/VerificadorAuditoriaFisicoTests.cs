@@ -5,8 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Web.Mvc;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
@@ -73,7 +71,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsFisico
                     }
                     var pdf = new MemoryStream();
                     new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
-                    dominio.SetData("textos", string.Join("\n", TextosPdf(pdf.ToArray())));
+                    dominio.SetData("textos", string.Join("\n", TextoPdf.Textos(pdf.ToArray())));
                 }
             }
             catch (Exception e)
@@ -86,7 +84,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsFisico
         [Fact]
         public void ElVerificadorDeAuditoriaEspecialSeImprimeConSusArticulosYTotales()
         {
-            string web = BuscarAplicacion();
+            string web = Aplicacion.Carpeta();
             using (var aplicacion = new BaseTemporal(
                 "<configuration>\n" +
                 "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
@@ -110,30 +108,6 @@ namespace SuperADMINISTRADOR.Tests.ReportsFisico
                 Assert.Contains("1 -NO APLICADO", textos);
                 Assert.Contains("CONTEO DE CIERRE", textos);
             }
-        }
-
-        static string BuscarAplicacion()
-        {
-            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })
-                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                {
-                    string candidato = Path.Combine(dir.FullName, "027_SuperADMINISTRADORWeb");
-                    if (File.Exists(Path.Combine(candidato, "Config", "objects.xml")))
-                        return candidato;
-                }
-            throw new DirectoryNotFoundException("027_SuperADMINISTRADORWeb not found");
-        }
-
-        private static List<string> TextosPdf(byte[] pdf)
-        {
-            var raw = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);
-            var textos = new List<string>();
-            foreach (Match m in Regex.Matches(raw, @"\(((?:\\.|[^\\)])*)\) Tj"))
-            {
-                textos.Add(Regex.Replace(m.Groups[1].Value, @"\\([0-7]{3}|.)",
-                    e => e.Groups[1].Value.Length == 3 ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value));
-            }
-            return textos;
         }
     }
 }

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
 using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.Base;
 using SuperADMINISTRADOR.Web.Controllers;
 using Xunit;
 
@@ -76,7 +75,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsKeys
             var reporte = Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]);
             var pdf = new MemoryStream();
             new PdfExport().Export(reporte.Document, pdf);
-            var textos = string.Join("\n", TextosPdf(pdf.ToArray()));
+            var textos = string.Join("\n", TextoPdf.Textos(pdf.ToArray()));
             Assert.Contains("VERIFICADOR DE MOVIMIENTOS DE PRODUCCION UNITARIA", textos);
             Assert.Contains("CONCRETO 250", textos);
             Assert.Contains("101", textos);
@@ -110,20 +109,10 @@ namespace SuperADMINISTRADOR.Tests.ReportsKeys
             Assert.False((bool)vista.ViewData["HasError"], vista.ViewData["Error"] as string);
             var pdf = new MemoryStream();
             new PdfExport().Export(Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]).Document, pdf);
-            var textos = string.Join("\n", TextosPdf(pdf.ToArray()));
+            var textos = string.Join("\n", TextoPdf.Textos(pdf.ToArray()));
             Assert.Contains("PROVEEDOR VENCIDO", textos);
             Assert.Contains("F-88", textos);
             Assert.Contains("1500", textos);
-        }
-
-        private static List<string> TextosPdf(byte[] pdf)
-        {
-            var raw = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);
-            var textos = new List<string>();
-            foreach (Match m in Regex.Matches(raw, @"\(((?:\\.|[^\\)])*)\) Tj"))
-                textos.Add(Regex.Replace(m.Groups[1].Value, @"\\([0-7]{3}|.)",
-                    e => e.Groups[1].Value.Length == 3 ? ((char)System.Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value));
-            return textos;
         }
     }
 }

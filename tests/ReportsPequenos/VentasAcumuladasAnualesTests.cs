@@ -7,8 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Web.Mvc;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;

@@ -5,11 +5,9 @@
 // of its payments complement. Run in the application's domain on a company database created by the program's own code
 // on the SQL Server stand-in.
 using System;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -23,7 +21,6 @@ using SuperADMINISTRADOR.Tests.SqlServer;
 using SuperADMINISTRADOR.Tests.Web;
 using SuperADMINISTRADOR.Web.Controllers;
 using VelleLio.Base.Data;
-using VelleLio.Base.Security;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Data;

@@ -8,7 +8,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
-using System.Web;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Tests.Base;
 using SuperADMINISTRADOR.Tests.Infraestructure;
@@ -142,8 +141,7 @@ namespace SuperADMINISTRADOR.Tests.Servicios
         /// replaces the first) and once with a wrong password.</summary>
         static void AutorizarEmisionComprobante()
         {
-            EnPeticion(dominio => dominio.SetData("json",
-                Respuesta(new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController().AutorizarEmisionComprobante(1, 1, 5, "A", 10, "PRIMERA", "secreta"))));
+            EnPeticion(dominio => Respuesta(new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController().AutorizarEmisionComprobante(1, 1, 5, "A", 10, "PRIMERA", "secreta")));
             EnPeticion(dominio => dominio.SetData("json2",
                 Respuesta(new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController().AutorizarEmisionComprobante(1, 1, 5, "A", 10, "SEGUNDA", "secreta"))));
             EnPeticion(dominio => dominio.SetData("json3",

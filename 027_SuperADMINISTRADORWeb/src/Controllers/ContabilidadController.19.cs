@@ -55,7 +55,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
         #region Constructor
         /// <summary>
-        /// Calls the base class in the form it is written (SuperAdminController takes no module or section).
+        /// Builds the controller on SuperAdminController, which takes no module or section.
         /// </summary>
         public ContabilidadController()
             : base()

@@ -55,12 +55,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// </summary>
         public void EliminarPolizasDetalle(int idPoliza)
         {
-            SqlTransaction transaction = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
-            using (SqlCommand cmd = new SqlCommand("delete from tblAsientosContablePoliza where idPolizaGenerar = @id", transaction.Connection, transaction))
-            {
-                cmd.Parameters.AddWithValue("@id", idPoliza);
-                cmd.ExecuteNonQuery();
-            }
+            ((IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos")).EliminarPolizaDetalle(idPoliza, sm.currentDataBase);
         }
 
         public IList<Poliza> GenerarPoliza(rptGenerarPolizaBaseUI _parametros, bool exportar = true, int contPolizas = 0, rptGenerarPolizaUI _parametrosUI = null, int ConsecutivoPoliza = 1)

@@ -53,13 +53,7 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             if (sfd == null)
                 return;
-            SqlTransaction trans = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
-            using (var cmd = new SqlCommand("update tblSeriesFoliosDocumentos set ultimoFolio = @p0 where id = @p1 and isnull(ultimoFolio, 0) < @p0", trans.Connection, trans))
-            {
-                cmd.Parameters.AddWithValue("@p0", entity.Folio);
-                cmd.Parameters.AddWithValue("@p1", sfd.Id);
-                cmd.ExecuteNonQuery();
-            }
+            Ejecutar("update tblSeriesFoliosDocumentos set ultimoFolio = @p0 where id = @p1 and isnull(ultimoFolio, 0) < @p0", entity.Folio, sfd.Id);
             if (sfd.UltimoFolio < entity.Folio)
                 sfd.UltimoFolio = entity.Folio;
         }

@@ -1,18 +1,6 @@
 using System;
 using System.Collections.Generic;
-using VelleLio.Infraestructure.Core.BusinessInterfaces;
-using VelleLio.CFD.Core;
-using VelleLio.Infraestructure.Core;
-using DataDynamics.ActiveReports.Document;
-using SuperADMINISTRADOR.Core.Dashboard;
-using VelleLio.Base.Handlers;
-using SuperADMINISTRADOR.Core.Enumeraciones;
-using System.Data.SqlClient;
-using System.Data;
-using System.Collections;
-using System.Text;
 using SuperADMINISTRADOR.Core;
-using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models
 {

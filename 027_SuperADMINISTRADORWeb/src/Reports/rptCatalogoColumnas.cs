@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using DataDynamics.ActiveReports;
 
 namespace SuperADMINISTRADOR.Web.Reports
@@ -46,7 +45,7 @@ namespace SuperADMINISTRADOR.Web.Reports
             });
             this.groupFooter1.Controls.Add(new TextBox
             {
-                Name = "txtTotalRegistros", DataField = columnas.Length > 0 ? columnas[0].Split('|')[1] : "", Left = 2.04F, Top = 0.04F, Width = 0.8F, Height = 0.17F,
+                Name = "txtTotalRegistros", DataField = columnas[0].Split('|')[1], Left = 2.04F, Top = 0.04F, Width = 0.8F, Height = 0.17F,
                 SummaryType = SummaryType.GrandTotal, SummaryFunc = SummaryFunc.Count, CountNullValues = true,
                 Style = "font-family: Arial; font-size: 7pt"
             });

@@ -1,5 +1,3 @@
-using System;
-
 namespace SuperADMINISTRADOR.Web.Reports
 {
     /// <summary>

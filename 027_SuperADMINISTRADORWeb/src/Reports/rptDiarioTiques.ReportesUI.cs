@@ -12,8 +12,7 @@ namespace SuperADMINISTRADOR.Web.Reports
 
             public enum OrdEmpresaSucVenTraUsu
             {
-                Empresa = 1,
-                Ninguno = 2
+                Empresa = 1
             }
 
             public static class OrdenVTU

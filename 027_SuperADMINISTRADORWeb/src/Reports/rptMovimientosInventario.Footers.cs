@@ -4,8 +4,6 @@
 // level's counters (rptMovimientosInventario.8.cs), and GeneraControles, which ReportStart
 // (rptMovimientosInventario.10.cs) calls to lay the account and concept summary rows into reportFooterResumen.
 using System;
-using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Document;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -4,9 +4,6 @@
 // the sibling reports rptVerificadorDocumentosVentasComision/Resumido give these footers).
 using System;
 using System.Drawing;
-using System.Web;
-using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Document;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

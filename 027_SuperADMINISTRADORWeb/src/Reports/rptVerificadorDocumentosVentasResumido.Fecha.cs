@@ -4,8 +4,6 @@
 // reports rptVerificadorDocumentosVentas and rptVerificadorDocumentosVentasComision).
 using System;
 using System.Drawing;
-using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Document;
 
 namespace SuperADMINISTRADOR.Web.Reports
 {

@@ -14,7 +14,6 @@ namespace SuperADMINISTRADOR.Web.Utils
 
     public enum ContenidoReportes
     {
-        Detallado = 1,
         Concentrado = 2
     }
 }
