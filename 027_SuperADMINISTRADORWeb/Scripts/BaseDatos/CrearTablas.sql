@@ -156,7 +156,7 @@ CREATE TABLE [dbo].[tblSesionesUsuarios] (
     [idSucursal] [int] NULL,
     [appComputerId] [varchar](100) NULL,
     [ip] [varchar](50) NULL,
-    [horaInicioSesion] [datetime] NULL,
+    [horaInicioSesion] [datetime] NULL DEFAULT GETDATE(),
     [horaFinSesion] [datetime] NULL,
     [mensaje] [varchar](max) NULL,
     [nombreUsuario] [varchar](250) NULL,

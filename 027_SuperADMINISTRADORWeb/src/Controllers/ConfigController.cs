@@ -12,17 +12,18 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// <summary>
     /// The Config/... actions the client calls that no other controller holds.
     /// </summary>
-    public class ConfigController : SuperAdminController
+    public partial class ConfigController : SuperAdminController
     {
         /// <summary>
         /// The licence check of a company (ServiciosEmpresa.ValidarAcceso): {success:true} when its access key is valid.
-        /// The client logs in without a valid key with the menu disabled.
+        /// The client logs in without a valid key with the menu disabled. The catalogue screens
+        /// (AdministradorPersistencia) send no idEmpresa: the company of the session is checked.
         /// </summary>
         [SessionPerRequestFilter]
-        public ActionResult ValidarClaveAccesoPorEmpresa(int idEmpresa)
+        public ActionResult ValidarClaveAccesoPorEmpresa(int? idEmpresa)
         {
             var serviciosEmpresa = (IServiciosEmpresa)ContextRegistry.GetContext().GetObject("ServiciosEmpresa");
-            bool valida = serviciosEmpresa.ValidarAcceso(idEmpresa);
+            bool valida = serviciosEmpresa.ValidarAcceso(idEmpresa ?? int.Parse(sm.idEmpresa));
             return new JsonDataResult("{success:" + (valida ? "true" : "false") + "}");
         }
 

@@ -59,49 +59,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult VerificarUsuarioSL(bool grabarUsuarioCookie, string baseDatos, string usuarioSA, string contrasenaSA, string servidor, string usuarioBD, string contrasenaBD, int idEmpresa, int idSucursal, string contrasenaEncrypt, string AppComputerID)
         {
-            string mensaje = IniciarSesionBaseDatos(baseDatos, servidor, usuarioSA, contrasenaSA, AppComputerID);
-            if (mensaje == null)
-            {
-                try
-                {
-                    IApplicationContext ctx = ContextRegistry.GetContext();
-                    IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
-                    IServiciosSucursal serviciosSucursal = (IServiciosSucursal)ctx.GetObject("ServiciosSucursal");
-                    SessionManager sesion = new SessionManager();
-
-                    using (SqlConnection conexion = new SqlConnection(sesion.cadenaConexion))
-                    using (SqlCommand comando = new SqlCommand("select e.nombre, s.nombre from tblSucursales s with(nolock) inner join tblEmpresas e with(nolock) on e.id = s.idEmpresa where s.id = @idSucursal and e.id = @idEmpresa;", conexion))
-                    {
-                        comando.Parameters.AddWithValue("@idSucursal", idSucursal);
-                        comando.Parameters.AddWithValue("@idEmpresa", idEmpresa);
-                        conexion.Open();
-                        using (SqlDataReader lector = comando.ExecuteReader())
-                        {
-                            if (lector.Read())
-                            {
-                                sesion.idEmpresa = idEmpresa.ToString();
-                                sesion.idSucursal = idSucursal.ToString();
-                                sesion.nombreEmpresa = lector[0].ToString();
-                                sesion.nombreSucursal = lector[1].ToString();
-                            }
-                        }
-                    }
-
-                    Usuario usuario = new Usuario();
-                    usuario.Id = int.Parse(sesion.idUsuario);
-                    usuario.EsAccesoCorporativo = serviciosBaseDatos.ConsultarUsuarioCorporativo(usuario.Id, sesion.cadenaConexion);
-                    usuario.Ip = Request.ServerVariables["REMOTE_ADDR"];
-                    usuario.AppComputerID = AppComputerID;
-                    // The licence check stays in the client (Config/ValidarClaveAccesoPorEmpresa): without a valid
-                    // key it logs in with the menu disabled, so the seat count does not refuse it here.
-                    // Over the seat count it throws with the message the client shows ("El número de Usuarios ...").
-                    serviciosSucursal.NumeroUsuariosValido(idEmpresa, usuario, false);
-                }
-                catch (Exception exp)
-                {
-                    mensaje = exp.Message;
-                }
-            }
+            string mensaje = IniciarSesionBaseDatos(baseDatos, servidor, usuarioSA, contrasenaSA, AppComputerID) ?? EntrarEmpresaSucursal(idEmpresa, idSucursal, AppComputerID);
 
             if (mensaje != null)
                 return new JsonDataResult("{success:false, message:'" + HttpUtility.JavaScriptStringEncode(mensaje) + "', empresas:[], SessionId:'" + Session.SessionID + "'}");
@@ -121,6 +79,79 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true, message:'', empresas:[], idUsuario:" + sm.idUsuario + ", idEmpresa:" + idEmpresa + ", idSucursal:" + idSucursal
                 + ", currentDataBase:'" + HttpUtility.JavaScriptStringEncode(sm.currentDataBase) + "', NombreUsuarioActual:'" + HttpUtility.JavaScriptStringEncode(sm.nombreUsuario)
                 + "', NombreEmpresaActual:'" + HttpUtility.JavaScriptStringEncode(sm.nombreEmpresa ?? "") + "', SessionId:'" + Session.SessionID + "'}");
+        }
+
+        /// <summary>
+        /// Puts the company and branch (with their names) in the session of the user who logged in and counts the
+        /// seats (ServiciosSucursal.NumeroUsuariosValido). Null when it did, else the message for the client.
+        /// </summary>
+        private string EntrarEmpresaSucursal(int idEmpresa, int idSucursal, string AppComputerID)
+        {
+            string mensaje = null;
+            try
+            {
+                IApplicationContext ctx = ContextRegistry.GetContext();
+                IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
+                IServiciosSucursal serviciosSucursal = (IServiciosSucursal)ctx.GetObject("ServiciosSucursal");
+                SessionManager sesion = new SessionManager();
+
+                using (SqlConnection conexion = new SqlConnection(sesion.cadenaConexion))
+                using (SqlCommand comando = new SqlCommand("select e.nombre, s.nombre from tblSucursales s with(nolock) inner join tblEmpresas e with(nolock) on e.id = s.idEmpresa where s.id = @idSucursal and e.id = @idEmpresa;", conexion))
+                {
+                    comando.Parameters.AddWithValue("@idSucursal", idSucursal);
+                    comando.Parameters.AddWithValue("@idEmpresa", idEmpresa);
+                    conexion.Open();
+                    using (SqlDataReader lector = comando.ExecuteReader())
+                    {
+                        if (lector.Read())
+                        {
+                            sesion.idEmpresa = idEmpresa.ToString();
+                            sesion.idSucursal = idSucursal.ToString();
+                            sesion.nombreEmpresa = lector[0].ToString();
+                            sesion.nombreSucursal = lector[1].ToString();
+                        }
+                    }
+                }
+
+                Usuario usuario = new Usuario();
+                usuario.Id = int.Parse(sesion.idUsuario);
+                usuario.EsAccesoCorporativo = serviciosBaseDatos.ConsultarUsuarioCorporativo(usuario.Id, sesion.cadenaConexion);
+                usuario.Ip = Request.ServerVariables["REMOTE_ADDR"];
+                usuario.AppComputerID = AppComputerID;
+                // The licence check stays in the client (Config/ValidarClaveAccesoPorEmpresa): without a valid
+                // key it logs in with the menu disabled, so the seat count does not refuse it here.
+                // Over the seat count it throws with the message the client shows ("El número de Usuarios ...").
+                serviciosSucursal.NumeroUsuariosValido(idEmpresa, usuario, false);
+            }
+            catch (Exception exp)
+            {
+                mensaje = exp.Message;
+            }
+            return mensaje;
+        }
+
+        /// <summary>
+        /// The switch to another company or branch (015 PopupCambioEmpresaSucursal), after its licence check: the
+        /// session and the user's session row (tblSesionesUsuarios) take the new company and branch. {success, message}.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CambioSucursaloEmpresa(int idEmpresa, int idSucursal, string AppComputerID)
+        {
+            string mensaje = EntrarEmpresaSucursal(idEmpresa, idSucursal, AppComputerID);
+            if (mensaje == null && sm.idSucursal != idSucursal.ToString())
+                mensaje = "No existe la Sucursal indicada en la Empresa.";
+            if (mensaje == null)
+            {
+                IServiciosSesionUsuario serviciosSesionUsuario = (IServiciosSesionUsuario)ContextRegistry.GetContext().GetObject("ServiciosSesionUsuario");
+                SesionUsuario sesion = serviciosSesionUsuario.ObtenerSesionPorUsuarioAppComputerId(int.Parse(sm.idUsuario), AppComputerID);
+                if (sesion != null)
+                {
+                    sesion.Empresa = new EmpresaSesion { Id = idEmpresa, Nombre = sm.nombreEmpresa };
+                    sesion.Sucursal = new SucursalSesion { Id = idSucursal, Nombre = sm.nombreSucursal };
+                    serviciosSesionUsuario.Update(sesion);
+                }
+            }
+            return new JsonDataResult("{success:" + (mensaje == null ? "true" : "false") + ", message:'" + HttpUtility.JavaScriptStringEncode(mensaje ?? "") + "'}");
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -785,11 +785,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>
-        /// limpiar variables de session
+        /// limpiar variables de session: al terminar la petición, para que el filtro SessionPerRequest aún
+        /// confirme la transacción de la base de datos de la sesión.
         /// </summary>
         public void InicializarVariablesSession()
         {
-            System.Web.HttpContext.Current.Session.Clear();
             System.Web.HttpContext.Current.Session.Abandon();
         }
 

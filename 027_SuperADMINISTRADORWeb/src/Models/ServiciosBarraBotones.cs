@@ -273,12 +273,14 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>
-        /// Returns { number of records matching filtro, name of the first } (the name is empty when none).
+        /// The Id, Clave (or Serie) and Nombre of the first record that the client's duplicate query finds: the client
+        /// (AdministradorPersistencia) sends the whole "select e.Id, e.Clave, e.Nombre from X e where ...". None when
+        /// there is no such record.
         /// </summary>
         public String[] ValidarRegistroDuplicado(String filtro, String entidad)
         {
-            IList<T> r = _genericDAO.FindByQueryFiltered("from " + Entidad + " entidad" + Donde(new[] { filtro }), 0, int.MaxValue);
-            return new[] { r.Count.ToString(), r.Count > 0 ? Convert.ToString(Valor(r[0], "Nombre")) : "" };
+            IList r = _genericDAO.FindObjectsByQuery(filtro, 0, 1);
+            return r.Count == 0 ? new string[0] : ((object[])r[0]).Select(v => Convert.ToString(v)).ToArray();
         }
     }
 }

@@ -1460,9 +1460,11 @@ namespace SuperADMINISTRADOR.Web.Models
                     String usurios = ((object[])arreglo[0])[4].ToString();
                     if (String.IsNullOrEmpty(usurios))
                         usurios = "0";
-                    empresa.Clase = new ClaseEmpresa { Id = (int)((object[])arreglo[0])[0] };
+                    // A company saved without a class or access key keeps them null.
+                    if (((object[])arreglo[0])[0] != null)
+                        empresa.Clase = new ClaseEmpresa { Id = (int)((object[])arreglo[0])[0] };
                     empresa.Nombre = ((object[])arreglo[0])[1].ToString();
-                    empresa.ClaveAcceso = ((object[])arreglo[0])[2].ToString();
+                    empresa.ClaveAcceso = ((object[])arreglo[0])[2] as string;
                     empresa.NumeroEstaciones = (int)((object[])arreglo[0])[3];
                     empresa.NumeroUsuariosCorporativos = usurios;
                 }
@@ -1481,6 +1483,9 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             IList<SubModulo> todos = BusquedaModulos().Cast<SubModulo>().ToList();
             Empresa emp = ObtenerEmpresaValidarClave(iEmpresa);
+            // Without a class or an access key there is nothing to validate: the company is refused.
+            if (emp.Clase == null || string.IsNullOrEmpty(emp.ClaveAcceso))
+                return false;
             IList<SubModulo> mods = emp.Modulos;
             string datamods = string.Empty;
             // The catalogue is walked from its last item to its first, so the S/N string is in
