@@ -208,6 +208,65 @@ namespace SuperADMINISTRADOR.Tests.Web
             });
         }
 
+        /// <summary>
+        /// The generic catalogue screens (004 AdministradorPersistencia) behind the licence check, which refuses a
+        /// company saved without an access key: branches, a profile and a user saved by config/GrabarEntidad, the login
+        /// into that company, the search, the duplicate check, the delete, the print, the switch of branch and the exit.
+        /// </summary>
+        [Fact]
+        public void CatalogoGenericoGrabaBuscaEliminaEImprimeEnLaEmpresaDelLogin()
+        {
+            EnBaseDatosRegistrada(new[] { "insert into tblUsuarios (clave, nombre, claveAcceso, contrasena) values (1, 'SUPERVISOR', 'Supervisor', '" + EncryptionHelper.EncriptarMD5("clave1") + "')" },
+                (servidor, nombre) =>
+            {
+                Assert.Equal("{successServer:false}", host.Get("Home/ErrorSL").Body);
+                Assert.Contains("success:true", Post("Configuracion/VerificarUsuarioSL", Login(servidor, nombre, "Supervisor", "clave1")));
+                string empresa = Post("Configuracion/GuardarEmpresaSL", new Dictionary<string, string> { { "jsonEmpresa", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"EMPRESA UNO\",\"Rfc\":\"XAXX010101000\"}" } });
+                Func<string, string, string> id = (tipo, json) => typeof(SuperADMINISTRADOR.Core.Empresa).Assembly.GetType("SuperADMINISTRADOR.Core." + tipo).GetProperty("Id")
+                    .GetValue(VelleLio.Base.View.JsonManager.ConvertJsonToObject(typeof(SuperADMINISTRADOR.Core.Empresa).Assembly.GetType("SuperADMINISTRADOR.Core." + tipo), json)).ToString();
+                string idEmpresa = id("Empresa", empresa);
+                Assert.Equal("{success:false}", Post("Config/ValidarClaveAccesoPorEmpresa", new Dictionary<string, string> { { "idEmpresa", idEmpresa } }));
+
+                Func<string, string, string> grabar = (tipo, json) =>
+                {
+                    string respuesta = Post("config/GrabarEntidad", new Dictionary<string, string> { { "Tipo", tipo }, { "json", EncryptionHelper.Base64Encode(json) } });
+                    Assert.True(respuesta.StartsWith("true|"), respuesta);
+                    return id(tipo, respuesta.Substring(5));
+                };
+                string matriz = grabar("Sucursal", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"MATRIZ\",\"Empresa\":{\"Id\":" + idEmpresa + "},\"InformacionGenerica\":{}}");
+                string norte = grabar("Sucursal", "{\"Id\":0,\"Clave\":2,\"Nombre\":\"NORTE\",\"Empresa\":{\"Id\":" + idEmpresa + "},\"InformacionGenerica\":{}}");
+                string perfil = grabar("Perfil", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"VENTAS\"}");
+                grabar("Usuario", "{\"Id\":0,\"Clave\":2,\"Nombre\":\"CAJERO\",\"ClaveAcceso\":\"Cajero\",\"Contrasena\":\"" + EncryptionHelper.EncriptarMD5("clave2")
+                    + "\",\"Empresa\":{\"Id\":" + idEmpresa + "},\"Sucursal\":{\"Id\":" + matriz + "},\"Perfil\":{\"Id\":" + perfil + "},\"InformacionGenerica\":{}}");
+
+                var login = Login(servidor, nombre, "Cajero", "clave2");
+                login["idEmpresa"] = idEmpresa;
+                login["idSucursal"] = matriz;
+                string entrada = Post("Configuracion/VerificarUsuarioSL", login);
+                Assert.True(entrada.Contains("success:true") && entrada.Contains("NombreEmpresaActual:'EMPRESA UNO'"), entrada);
+
+                string busqueda = Post("Control/BusquedaGenericaSL", new Dictionary<string, string> { { "empresa", idEmpresa }, { "sucursal", matriz }, { "start", "0" }, { "limit", "100" },
+                    { "query", "NOR" }, { "fields", "Nombre" }, { "entidad", "Sucursal" }, { "orden", "Clave" }, { "dirSort", "ASC" }, { "filtro", "" } });
+                Assert.Contains("totalRegistros:1", busqueda);
+                Assert.Contains("\"Nombre\":\"NORTE\"", EncryptionHelper.Base64Decode(busqueda.Split('\'')[1]));
+                Assert.Contains("\"Nombre\":\"VENTAS\"", Post("Control/BuscarEntidadPorIdSL", new Dictionary<string, string> { { "id", perfil }, { "entidad", "Perfil" } }));
+                Assert.Equal(perfil + "|1|VENTAS", Post("Control/ValidarRegistroDuplicado", new Dictionary<string, string> { { "entidad", "Perfil" }, { "filtro", "select e.Id, e.Clave, e.Nombre from Perfil e where e.Nombre like 'ventas'" } }));
+
+                Post("Reportes/GrabarParametrosReporte", new Dictionary<string, string> { { "tipoContenido", "1" }, { "entidad", EncryptionHelper.Base64Encode("Perfil") },
+                    { "hql", EncryptionHelper.Base64Encode("from Perfil ent where 1=1  order by ent.Clave asc") }, { "titulo", EncryptionHelper.Base64Encode("PERFILES") },
+                    { "tipoReporte", "false" }, { "nombrePantalla", EncryptionHelper.Base64Encode("nombre de la pantalla") }, { "numeroCeros", "3" },
+                    { "isTotalesDetalles", EncryptionHelper.Base64Encode("total") }, { "etiquetaClave", "" }, { "etiquetaTotales", "" }, { "ocultarEncabezado", "false" } });
+                string impresion = Post("Reportes/VisualizadorSL", new Dictionary<string, string>());
+                byte[] pdf = Convert.FromBase64String(Regex.Match(impresion, "application/pdf;base64,([^\"]+)").Groups[1].Value);
+                Assert.Contains("VENTAS", string.Join("\n", Base.TextoPdf.Textos(pdf)));
+
+                Assert.Contains("success:true", Post("Configuracion/CambioSucursaloEmpresa", new Dictionary<string, string> { { "idEmpresa", idEmpresa }, { "idSucursal", norte }, { "AppComputerID", "equipo-pruebas" } }));
+                Assert.Contains("success:true", Post("Control/EliminarEntidad", new Dictionary<string, string> { { "entidad", "Perfil" }, { "id", perfil } }));
+                Assert.Equal("", Post("Control/BuscarEntidadPorIdSL", new Dictionary<string, string> { { "id", perfil }, { "entidad", "Perfil" } }));
+                Post("Home/Salir", new Dictionary<string, string>());
+            });
+        }
+
         static string BuscarAplicacion()
         {
             foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory, "/work/main" })

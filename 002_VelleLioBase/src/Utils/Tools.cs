@@ -119,7 +119,10 @@ namespace VelleLio.Base.Utils
             return string.IsNullOrEmpty(valor) || valor == "1" || valor.Equals("true", StringComparison.OrdinalIgnoreCase);
         }
 
-        private static string RutaLocal(string ruta)
+        /// <summary>
+        /// The path on this system of a path the code joins with '\\'.
+        /// </summary>
+        public static string RutaLocal(string ruta)
         {
             return Path.DirectorySeparatorChar == '/' && ruta != null ? ruta.Replace('\\', '/') : ruta;
         }

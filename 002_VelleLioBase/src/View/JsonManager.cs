@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
@@ -118,6 +119,18 @@ namespace VelleLio.Base.View
             if (obj == null)
             {
                 return "null";
+            }
+            // A list of untyped items (the HQL searches' IList) is written as an array of its items' one type.
+            System.Collections.IList lista = obj as System.Collections.IList;
+            if (lista != null && !obj.GetType().IsArray && (!obj.GetType().IsGenericType || obj.GetType().GetGenericArguments()[0] == typeof(object)))
+            {
+                Type[] tipos = lista.Cast<object>().Select(o => o == null ? typeof(object) : o.GetType()).Distinct().ToArray();
+                if (tipos.Length == 1)
+                {
+                    Array arreglo = Array.CreateInstance(tipos[0], lista.Count);
+                    lista.CopyTo(arreglo, 0);
+                    obj = arreglo;
+                }
             }
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(obj.GetType(), knownTypes ?? new Type[0]);
             using (MemoryStream stream = new MemoryStream())

@@ -372,46 +372,46 @@ namespace VelleLio.Infraestructure.Services
             string root = AppDomain.CurrentDomain.BaseDirectory.ToString();
             PathSettings paths = (PathSettings)ConfigurationManager.GetSection("pathSettings");
             string RaizServidor = root + paths.RutaRaiz + baseDatos + @"\";
-            if (!Directory.Exists(RaizServidor))
+            if (!Directory.Exists(Tools.RutaLocal(RaizServidor)))
             {
-                Directory.CreateDirectory(RaizServidor);
+                Directory.CreateDirectory(Tools.RutaLocal(RaizServidor));
             }
-            if (!Directory.Exists(RaizServidor + iEmpresa + @"\"))
+            if (!Directory.Exists(Tools.RutaLocal(RaizServidor + iEmpresa + @"\")))
             {
-                Directory.CreateDirectory(RaizServidor + iEmpresa + @"\");
+                Directory.CreateDirectory(Tools.RutaLocal(RaizServidor + iEmpresa + @"\"));
             }
 
             if (iSucursal > 0)
             {
 
-                if (!Directory.Exists(RaizServidor + iEmpresa + @"\" + iSucursal + @"\"))
+                if (!Directory.Exists(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\")))
                 {
-                    Directory.CreateDirectory(RaizServidor + iEmpresa + @"\" + iSucursal + @"\");
+                    Directory.CreateDirectory(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\"));
                 }
-                if (!Directory.Exists(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaCBB))
+                if (!Directory.Exists(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaCBB)))
                 {
-                    Directory.CreateDirectory(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaCBB);
+                    Directory.CreateDirectory(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaCBB));
                 }
-                if (!Directory.Exists(RaizServidor + iEmpresa + @"\" + iSucursal + @"\CFD\"))
+                if (!Directory.Exists(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\CFD\")))
                 {
-                    Directory.CreateDirectory(RaizServidor + iEmpresa + @"\" + iSucursal + @"\CFD\");
+                    Directory.CreateDirectory(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\CFD\"));
 
                 }
-                if (!Directory.Exists(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaAlmacen))
+                if (!Directory.Exists(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaAlmacen)))
                 {
-                    Directory.CreateDirectory(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaAlmacen);
+                    Directory.CreateDirectory(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaAlmacen));
 
                 }
-                if (!Directory.Exists(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaCertificados))
+                if (!Directory.Exists(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaCertificados)))
                 {
-                    Directory.CreateDirectory(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaCertificados);
+                    Directory.CreateDirectory(Tools.RutaLocal(RaizServidor + iEmpresa + @"\" + iSucursal + @"\" + paths.RutaCertificados));
 
                 }
             }
-            if (!Directory.Exists(RaizServidor + iEmpresa + @"\ReporteMensual\"))
+            if (!Directory.Exists(Tools.RutaLocal(RaizServidor + iEmpresa + @"\ReporteMensual\")))
             {
 
-                Directory.CreateDirectory(RaizServidor + iEmpresa + @"\ReporteMensual\");
+                Directory.CreateDirectory(Tools.RutaLocal(RaizServidor + iEmpresa + @"\ReporteMensual\"));
                 Tools.UpdateDirectory(root + @"CFD\ReporteMensual\", RaizServidor + iEmpresa + @"\ReporteMensual\", overwrite);
             }
         }

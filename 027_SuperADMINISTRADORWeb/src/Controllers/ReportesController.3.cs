@@ -1051,6 +1051,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         rptMaster.subReportMaster.Report = rptSucursales;
                         rpt = rptMaster;
                     }
+                    // The catalogue prints (tipoReporte false) show their rows, as the other reports do.
+                    if (ListObject != null && ListObject.Count > 0)
+                        ViewData["HasRecords"] = true;
                     parametroTitulo.Key = "NombreReporte";
                     parametroTitulo.Value = Parametros.Titulo;
                     var parametroTotales = new DataDynamics.ActiveReports.Parameter();
