@@ -38,6 +38,17 @@ namespace SqlServerStandIn
 SET check_function_bodies = off;
 CREATE SCHEMA IF NOT EXISTS tsql;
 CREATE EXTENSION IF NOT EXISTS citext SCHEMA public;
+-- Character columns (citext) compare as under SQL Server's default collation: without case and without trailing
+-- spaces ('0001 0002' = '0001 0002 '). Indexes on citext made before this ran need a REINDEX.
+DO $$ DECLARE o text[] := ARRAY['eq','=','ne','<>','lt','<','le','<=','gt','>','ge','>=']; BEGIN
+  FOR i IN 0..5 LOOP
+    EXECUTE format('CREATE OR REPLACE FUNCTION public.citext_%s(citext, citext) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT PARALLEL SAFE AS %L',
+      o[2 * i + 1], 'SELECT rtrim(lower($1::text)) ' || o[2 * i + 2] || ' rtrim(lower($2::text))');
+  END LOOP;
+END $$;
+CREATE OR REPLACE FUNCTION public.citext_cmp(citext, citext) RETURNS integer LANGUAGE sql IMMUTABLE STRICT PARALLEL SAFE AS 'SELECT bttextcmp(rtrim(lower($1::text)), rtrim(lower($2::text)))';
+CREATE OR REPLACE FUNCTION public.citext_hash(citext) RETURNS integer LANGUAGE sql IMMUTABLE STRICT PARALLEL SAFE AS 'SELECT hashtext(rtrim(lower($1::text)))';
+CREATE OR REPLACE FUNCTION public.citext_hash_extended(citext, bigint) RETURNS bigint LANGUAGE sql IMMUTABLE STRICT PARALLEL SAFE AS 'SELECT hashtextextended(rtrim(lower($1::text)), $2)';
 CREATE SCHEMA IF NOT EXISTS master;
 CREATE SCHEMA IF NOT EXISTS tempdb;
 -- bit columns are boolean; T-SQL compares and assigns them with 0/1.

@@ -263,7 +263,13 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Contains("success:true", Post("Configuracion/CambioSucursaloEmpresa", new Dictionary<string, string> { { "idEmpresa", idEmpresa }, { "idSucursal", norte }, { "AppComputerID", "equipo-pruebas" } }));
                 Assert.Contains("success:true", Post("Control/EliminarEntidad", new Dictionary<string, string> { { "entidad", "Perfil" }, { "id", perfil } }));
                 Assert.Equal("", Post("Control/BuscarEntidadPorIdSL", new Dictionary<string, string> { { "id", perfil }, { "entidad", "Perfil" } }));
+                // The help editor of the screen's controls keeps the text in the application's Config folder.
+                Assert.Equal("{success:true}", Post("Config/GuardarAyuda", new Dictionary<string, string> { { "idControl", "txtNombre" }, { "pantalla", "busyPerfiles" }, { "textoAyuda", "Nombre del perfil " + nombre } }));
+                Assert.Contains("Nombre del perfil " + nombre, File.ReadAllText(Path.Combine(BuscarAplicacion(), "Config", "Ayudas.config")));
+                // The client's dates are dd/MM/yyyy (Web.config culture es-MX).
+                Assert.Equal("1440", Post("Control/VerificarHoraSesion", new Dictionary<string, string> { { "hora1", "15/12/2026 10:00:00" }, { "hora2", "14/12/2026 10:00:00" } }));
                 Post("Home/Salir", new Dictionary<string, string>());
+                Assert.Equal("{success:true, message:''}", Post("Home/ObtenerGUID", new Dictionary<string, string>()));
             });
         }
 
