@@ -577,6 +577,13 @@ namespace SqlServerStandIn
             }
             if (st is CloseCursorStatement) { CursorOf((CursorStatement)st).Rows = null; return; }
             if (st is DeallocateCursorStatement) { cursors.Remove(((CursorStatement)st).Cursor.Name.Value.ToLowerInvariant()); return; }
+            if (st is AlterIndexStatement && ((AlterIndexStatement)st).AlterIndexType == AlterIndexType.Rebuild)
+            {
+                // ALTER INDEX ... ON t REBUILD: PostgreSQL rebuilds the table's indexes with REINDEX.
+                Do("REINDEX TABLE " + Translator.Ident(((AlterIndexStatement)st).OnName.BaseIdentifier.Value));
+                Done(0, false);
+                return;
+            }
             if (st is BackupDatabaseStatement) { Backup(tr, (BackupDatabaseStatement)st); return; }
             if (st is RestoreStatement) { Restore(tr, (RestoreStatement)st); return; }
             if (st is InsertBulkStatement)

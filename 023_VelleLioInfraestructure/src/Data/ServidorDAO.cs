@@ -26,8 +26,7 @@ namespace VelleLio.Infraestructure.Data
         /// </summary>
         public IList<ConsultaGenerica> ObtenerListaServidoresSL()
         {
-            SqlDataSourceEnumerator instance = SqlDataSourceEnumerator.Instance;
-            DataTable dataSources = instance.GetDataSources();
+            DataTable dataSources = ObtenerServidores();
 
             IList<ConsultaGenerica> listaGenerica = new List<ConsultaGenerica>();
             for (int i = 0; i < dataSources.Rows.Count; i++)
@@ -58,8 +57,7 @@ namespace VelleLio.Infraestructure.Data
         /// </summary>
         public IList<Servidor> ObtenerListaServidores()
         {
-            SqlDataSourceEnumerator instance = SqlDataSourceEnumerator.Instance;
-            DataTable dataSources = instance.GetDataSources();
+            DataTable dataSources = ObtenerServidores();
 
             IList<Servidor> listServidores = new List<Servidor>();
             for (int i = 0; i < dataSources.Rows.Count; i++)
@@ -80,5 +78,27 @@ namespace VelleLio.Infraestructure.Data
             return listServidores.OrderBy(f => f.Nombre).ToList();
         }
 
+        /// <summary>
+        /// The servers the network announces (ServerName, InstanceName). Where the runtime cannot enumerate them
+        /// (Mono has no SQL Browser client), the servers of appSettings ServidoresSQL (separated by ';').
+        /// </summary>
+        private static DataTable ObtenerServidores()
+        {
+            try
+            {
+                return SqlDataSourceEnumerator.Instance.GetDataSources();
+            }
+            catch (System.NotImplementedException)
+            {
+                DataTable tabla = new DataTable();
+                tabla.Columns.Add("ServerName");
+                tabla.Columns.Add("InstanceName");
+                foreach (string servidor in (System.Configuration.ConfigurationManager.AppSettings["ServidoresSQL"] ?? "").Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+                {
+                    tabla.Rows.Add(servidor.Trim(), "");
+                }
+                return tabla;
+            }
+        }
     }
 }

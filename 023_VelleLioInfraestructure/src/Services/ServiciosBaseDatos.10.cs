@@ -234,7 +234,7 @@ namespace VelleLio.Infraestructure.Services
         /// </summary>
         public void CargarPredefinidosSQL(string conn)
         {
-            string archivo = AppDomain.CurrentDomain.BaseDirectory + @"Scripts\BaseDatos\Predefinidos.sql";
+            string archivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "BaseDatos", "Predefinidos.sql");
             _DAO.ExecuteNonQuery(conn, LeerArchivo(archivo));
         }
 

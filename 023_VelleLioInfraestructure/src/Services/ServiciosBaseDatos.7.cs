@@ -324,7 +324,8 @@ namespace VelleLio.Infraestructure.Services
 
 				ActivityLog = "08. Crear Base de Datos XML";
 				logger.Error(ActivityLog);
-				if (Exist_TablaConXML == true)
+				// The companion made with the database (Config/CrearBaseDatos) is kept with its documents.
+				if (Exist_TablaConXML == true && !_DAO.ExisteBaseDatos(newDataBaseXML))
 				{
 					ActualStep = ActualStep + Step;
 					EnviarMensajeCliente(idUsuarioRepara, entity.NombreBaseDatos, $"Creando Base de Datos XML...", Convert.ToInt32(ActualStep));

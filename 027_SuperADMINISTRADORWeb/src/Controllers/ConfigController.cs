@@ -12,7 +12,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// <summary>
     /// The Config/... actions the client calls that no other controller holds.
     /// </summary>
-    public class ConfigController : SuperAdminController
+    public partial class ConfigController : SuperAdminController
     {
         /// <summary>
         /// The licence check of a company (ServiciosEmpresa.ValidarAcceso): {success:true} when its access key is valid.

@@ -368,9 +368,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 {
                     return;
                 }
-                if (!Directory.Exists(dir + "CFD\\CsdTemporal"))
-                { Directory.CreateDirectory(dir + "CFD\\CsdTemporal"); }
-                string[] filePaths = Directory.GetFiles(dir + "CFD\\CsdTemporal");
+                if (!Directory.Exists(Path.Combine(dir, "CFD", "CsdTemporal")))
+                { Directory.CreateDirectory(Path.Combine(dir, "CFD", "CsdTemporal")); }
+                string[] filePaths = Directory.GetFiles(Path.Combine(dir, "CFD", "CsdTemporal"));
                 foreach (string path in filePaths)
                 {
                     if (path.EndsWith(nombreArchivo))
@@ -378,7 +378,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         System.IO.File.Delete(path);
                     }
                 }
-                f.SaveAs(dir + "CFD\\CsdTemporal\\" + nombreArchivo);
+                f.SaveAs(Path.Combine(dir, "CFD", "CsdTemporal", nombreArchivo));
                 GC.Collect();
             }
         }

@@ -102,7 +102,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                     String pathOrigen = AppDomain.CurrentDomain.BaseDirectory + "CsdDemo\\";
                     PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-                    string pathDestino = @pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\" + pathSettings.RutaCertificados;
+                    string pathDestino = (@pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\" + pathSettings.RutaCertificados).Replace('\\', Path.DirectorySeparatorChar);
                     if (!Directory.Exists(pathDestino))
                     {
                         Directory.CreateDirectory(pathDestino);
@@ -293,9 +293,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                     servSFDocumento.Save(eSerieFolioDocumento);
 
-                    String pathOrigen = System.AppDomain.CurrentDomain.BaseDirectory + "CFD\\CsdTemporal";
+                    String pathOrigen = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFD", "CsdTemporal");
                     PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-                    string pathDestino = @pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\" + pathSettings.RutaCertificados;
+                    string pathDestino = (@pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\" + pathSettings.RutaCertificados).Replace('\\', Path.DirectorySeparatorChar);
                     if (!Directory.Exists(pathDestino))
                     {
                         Directory.CreateDirectory(pathDestino);
@@ -304,7 +304,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     foreach (var ubicacionArchivo in obtenerArchivosCsdTemporal)
                     {
                         string archivoAmover = ubicacionArchivo;
-                        string nombreArchivo = archivoAmover.Split('\\')[archivoAmover.Split('\\').Count() - 1];
+                        string nombreArchivo = Path.GetFileName(archivoAmover);
                         //SE COPIA EL CERTIFICADO Y LLAVE 
                         if (ubicacionArchivo.ToLower().EndsWith(".cer") || ubicacionArchivo.ToLower().EndsWith(".key"))
                         {
@@ -475,7 +475,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                     System.GC.Collect();
                     var rutaAplicacion = System.AppDomain.CurrentDomain.BaseDirectory;
-                    var rutaArchivosTemporales = Directory.GetFiles(rutaAplicacion + "CFD\\CsdTemporal");
+                    var rutaArchivosTemporales = Directory.GetFiles(Path.Combine(rutaAplicacion, "CFD", "CsdTemporal"));
                     foreach (var archivoTemporal in rutaArchivosTemporales)
                     {
                         System.IO.File.Delete(archivoTemporal);

@@ -11,6 +11,7 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using VelleLio.Base;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Handlers;
+using VelleLio.Base.Security;
 using VelleLio.CFD;
 using VelleLio.Infraestructure.Core;
 
@@ -400,6 +401,169 @@ namespace SuperADMINISTRADOR.Web.Models
             return UltimoFolio(s, empresa, sucursal, serie);
         }
 
+        /// <summary>
+        /// Whether a series is shared: one whose branch filter or document-type filter lets other branches or document
+        /// types take it.
+        /// </summary>
+        public bool ExistenSeriesCompartidas()
+        {
+            object compartidas = _DAO.FindObjectByQuery("select count(s.Id) from SerieFolioDocumento s where (s.FiltroSucursales is not null and s.FiltroSucursales <> '') or (s.FiltroTipoDoctos is not null and s.FiltroTipoDoctos <> '')");
+            return Convert.ToInt64(compartidas) > 0;
+        }
+
+        /// <summary>
+        /// Whether sales documents of the company, branch and document type were issued with the series.
+        /// </summary>
+        public bool VerificarSerieEnUso(int idEmpresa, int idSucursal, int idTipoComprobante, string serie)
+        {
+            string hql = "select count(v.Id) from Venta v where v.Empresa.Id = :empresa and v.Sucursal.Id = :sucursal and v.TipoComprobanteVenta.Id = :documento and "
+                         + (string.IsNullOrEmpty(serie) ? "(v.Serie is null or v.Serie = '')" : "v.Serie = :serie");
+            object usados = string.IsNullOrEmpty(serie)
+                ? _DAO.FindObjectByQuery(hql, new[] { "empresa", "sucursal", "documento" }, idEmpresa, idSucursal, idTipoComprobante)
+                : _DAO.FindObjectByQuery(hql, new[] { "empresa", "sucursal", "documento", "serie" }, idEmpresa, idSucursal, idTipoComprobante, serie);
+            return Convert.ToInt64(usados) > 0;
+        }
+
+        #endregion
+
+        #region The catalogue screen
+
+        public SerieFolioDocumento ObtenerSerieFolioDocumentoSL(int iId, int iClave, EmpresaDTO oEmpresa, SucursalDTO oSucursal, TipoComprobanteVenta oTipoDocto, string strSerie, string strDescripcion, EsquemaCFD oEsquema, string strFiltroSucursales, string strFiltroTipoDoctos, Array arrayHistFolios, Array arrayHistCSD, string strFormatoImpresion, string strSegundoFormatoImpresion, long iUltimoFolio, InformacionGenerica oInformacionGenerica, bool retenerIVA, bool retenerISR, bool bCartaPorte, bool usarDatosPruebaPAC, int iPac, string strUsuarioPac, string strUsuarioPassPac, bool imprimirPagare, string pagare, bool imprimirObservaciones, bool imprimirImpresoraPredeterminada, string observaciones, string strNumeroAutorizacion, DateTime? dateFechaAutorizacion, bool seleccionarFormato, bool razonarComprobantes, string razonCliente, string razonCancelacion, string razonesComprobantes, string nombreLogotipo, string nombreLogotipoTiquetera, string nombreCedula, string lema, c_RegimenFiscal regimen, string cuentaVentasNormales, int iNumeroRegistrosPagina, string nombreImpresora, bool imprimirTiquetera, string nombreTiquetera, int tipoTiquetera, bool noPermitirEliminarComprobante, bool observacionesComoAddenda, int clienteParaTicket, int tipoComprobanteTicket = 0, int serieTicket = 0, string comentarioGlobalTicket = "", bool incluirFoliosTicket = false)
+        {
+            SerieFolioDocumento sfd = iId > 0 ? _DAO.FindById(iId) : null;
+            if (sfd == null)
+            {
+                sfd = new SerieFolioDocumento();
+            }
+            else if (sfd.Esquema != null && sfd.Esquema.Id != oEsquema.Id && _DAO.EsquemaSerieUtilizada(sfd))
+            {
+                // The caller answers that the scheme of a series in use cannot change.
+                return null;
+            }
+            sfd.Id = iId;
+            sfd.Clave = iClave;
+            sfd.Empresa = oEmpresa;
+            sfd.Sucursal = oSucursal;
+            sfd.TipoComprobante = oTipoDocto;
+            sfd.Serie = string.IsNullOrEmpty(strSerie) ? null : strSerie;
+            sfd.Nombre = strDescripcion;
+            sfd.Esquema = oEsquema;
+            sfd.FiltroSucursales = strFiltroSucursales;
+            sfd.FiltroTipoDoctos = strFiltroTipoDoctos;
+            sfd.FormatoImpresion = strFormatoImpresion;
+            sfd.SegundoFormatoImpresion = strSegundoFormatoImpresion;
+            sfd.UltimoFolio = iUltimoFolio;
+            sfd.InformacionGenerica = oInformacionGenerica;
+            sfd.RetenerIVA = retenerIVA;
+            sfd.RetenerISR = retenerISR;
+            sfd.CartaPorte = bCartaPorte;
+            sfd.UsarDatosPruebaPAC = usarDatosPruebaPAC;
+            sfd.Pac = iPac;
+            sfd.UsuarioPac = strUsuarioPac;
+            if (strUsuarioPassPac != sfd.UsuarioPassPac)
+            {
+                sfd.UsuarioPassPac = EncryptionHelper.Base64Encode(strUsuarioPassPac ?? "");
+            }
+            sfd.ImprimirPagare = imprimirPagare;
+            sfd.Pagare = pagare;
+            sfd.ImprimirObservaciones = imprimirObservaciones;
+            sfd.ImprimirImpresoraPredeterminada = imprimirImpresoraPredeterminada;
+            sfd.Observaciones = observaciones;
+            sfd.NumeroAutorizacion = strNumeroAutorizacion;
+            sfd.FechaAutorizacion = dateFechaAutorizacion;
+            sfd.SeleccionarFormato = seleccionarFormato;
+            sfd.RazonarComprobantes = razonarComprobantes;
+            sfd.RazonCliente = razonCliente;
+            sfd.RazonCancelacion = razonCancelacion;
+            sfd.RazonesComprobantes = razonesComprobantes;
+            sfd.NombreLogotipo = nombreLogotipo;
+            sfd.NombreLogotipoTiquetera = nombreLogotipoTiquetera;
+            sfd.NombreCedula = nombreCedula;
+            sfd.Lema = lema;
+            sfd.RegimenSAT = regimen != null && regimen.Id > 0 ? regimen : null;
+            sfd.CuentaVentasNormales = cuentaVentasNormales;
+            sfd.NumeroRegistrosPagina = iNumeroRegistrosPagina;
+            sfd.NombreImpresora = nombreImpresora;
+            sfd.ImprimirTiquetera = imprimirTiquetera;
+            sfd.NombreTiquetera = nombreTiquetera;
+            sfd.TipoTiquetera = tipoTiquetera;
+            sfd.NoPermitirEliminarComprobante = noPermitirEliminarComprobante;
+            sfd.ObservacionesComoAddenda = observacionesComoAddenda;
+            sfd.ClienteParaTicket = clienteParaTicket > 0 ? new ClienteDTO { Id = clienteParaTicket } : null;
+            sfd.TipoComprobanteTicket = tipoComprobanteTicket > 0 ? new TipoComprobanteVenta { Id = tipoComprobanteTicket } : null;
+            sfd.SerieTicket = serieTicket > 0 ? _DAO.FindById(serieTicket) : null;
+            sfd.ComentarioGlobalTicket = comentarioGlobalTicket;
+            sfd.IncluirFoliosTicket = incluirFoliosTicket;
+            AsignarHistorial(sfd, arrayHistFolios, arrayHistCSD);
+            return sfd;
+        }
+
+        /// <summary>
+        /// The folio ranges and certificates the screen sends (rows of [validFrom, validTo, approvalNumber,
+        /// approvalYear, fromFolio, toFolio, id, order, cbbPath] and [validFrom, validTo, serialNumber, cerPath,
+        /// keyPath, password, id, order]; dates yyyy/MM/dd): rows with an id update theirs, rows with id 0 are added,
+        /// and the ones the screen no longer sends are removed.
+        /// </summary>
+        private static void AsignarHistorial(SerieFolioDocumento sfd, Array foliosEnviados, Array csdEnviados)
+        {
+            if (sfd.HistFolios == null)
+            {
+                sfd.HistFolios = new List<Folio>();
+            }
+            if (sfd.HistCSD == null)
+            {
+                sfd.HistCSD = new List<CSD>();
+            }
+            var fecha = System.Globalization.CultureInfo.InvariantCulture;
+            List<Folio> folios = new List<Folio>();
+            foreach (Array fila in foliosEnviados ?? new Array[0])
+            {
+                int id = Convert.ToInt32(fila.GetValue(6));
+                Folio folio = sfd.HistFolios.FirstOrDefault(f => id > 0 && f.Id == id) ?? new Folio();
+                folio.VigDesde = DateTime.ParseExact(fila.GetValue(0).ToString(), "yyyy/MM/dd", fecha);
+                folio.VigHasta = DateTime.ParseExact(fila.GetValue(1).ToString(), "yyyy/MM/dd", fecha);
+                folio.NoAprob = fila.GetValue(2).ToString() == "" ? (long?)null : long.Parse(fila.GetValue(2).ToString());
+                folio.AnoAprob = fila.GetValue(3).ToString() == "" ? (int?)null : int.Parse(fila.GetValue(3).ToString());
+                folio.FolioDesde = fila.GetValue(4).ToString() == "" ? 0 : long.Parse(fila.GetValue(4).ToString());
+                folio.FolioHasta = fila.GetValue(5).ToString() == "" ? 0 : long.Parse(fila.GetValue(5).ToString());
+                folio.Consecutivo = Convert.ToInt32(fila.GetValue(7));
+                folio.RutaCBB = fila.Length > 8 ? fila.GetValue(8).ToString() : null;
+                folio.SerieFolioDocto = sfd;
+                folios.Add(folio);
+            }
+            foreach (Folio folio in sfd.HistFolios.Except(folios).ToList())
+            {
+                sfd.HistFolios.Remove(folio);
+            }
+            foreach (Folio folio in folios.Where(f => !sfd.HistFolios.Contains(f)))
+            {
+                sfd.HistFolios.Add(folio);
+            }
+            List<CSD> certificados = new List<CSD>();
+            foreach (Array fila in csdEnviados ?? new Array[0])
+            {
+                int id = Convert.ToInt32(fila.GetValue(6));
+                CSD csd = sfd.HistCSD.FirstOrDefault(c => id > 0 && c.Id == id) ?? new CSD();
+                csd.VigDesde = DateTime.ParseExact(fila.GetValue(0).ToString(), "yyyy/MM/dd", fecha);
+                csd.VigHasta = DateTime.ParseExact(fila.GetValue(1).ToString(), "yyyy/MM/dd", fecha);
+                csd.NoSerie = fila.GetValue(2).ToString();
+                csd.RutaCer = fila.GetValue(3).ToString();
+                csd.RutaKey = fila.GetValue(4).ToString();
+                csd.Contrasena = fila.GetValue(5).ToString();
+                csd.Consecutivo = Convert.ToInt32(fila.GetValue(7));
+                csd.SerieFolioDocto = sfd;
+                certificados.Add(csd);
+            }
+            foreach (CSD csd in sfd.HistCSD.Except(certificados).ToList())
+            {
+                sfd.HistCSD.Remove(csd);
+            }
+            foreach (CSD csd in certificados.Where(c => !sfd.HistCSD.Contains(c)))
+            {
+                sfd.HistCSD.Add(csd);
+            }
+        }
+
         #endregion
 
         #region Not written yet
@@ -415,15 +579,12 @@ namespace SuperADMINISTRADOR.Web.Models
         public IList<SerieFolioDocumento> ObtenerSerieFolioDocumentoParaFolio(int idEmp, string serie, bool nolock = false) { throw new NotImplementedException(); }
         public bool ValidarClaveAccesoPorEmpresaPAC(int idEmpresa, string claveAccesoPAC) { throw new NotImplementedException(); }
         public string ObtenerTiposComprobantesConSeries() { throw new NotImplementedException(); }
-        public bool ExistenSeriesCompartidas() { throw new NotImplementedException(); }
         public void CambiarPACSerie(int idEmp, int idSuc, int idTipoComp, string serie, int pac, string usuario, string contrasena) { throw new NotImplementedException(); }
         public IList<VelleLio.Infraestructure.Core.ComprobanteCanceladoCFDI> ObtenerCFDISCancelados(int idSerie, string cadenaConexion, string currentDatabase) { throw new NotImplementedException(); }
         public string ObtenerNombreFormato(int idEmp, int idSuc, int idTipoComp, string serie) { throw new NotImplementedException(); }
-        public bool VerificarSerieEnUso(int idEmpresa, int idSucursal, int idTipoComprobante, string serie) { throw new NotImplementedException(); }
         public SerieFolioDocumento ObtenerPorEmpresaTipoDocumento(int idEmpresa, int idSucursal, int idTipoDocumento, int idTipoDocumentoEmitir, bool porClave = false) { throw new NotImplementedException(); }
         public IList<SerieFolioDocumento> ObtenerSeriesDesdeFiltroDocumento(int iempresa, int isucursal, int idocumento) { throw new NotImplementedException(); }
         public SerieFolioDocumento ObtenerSerieFolioDocumento(int iId, int iClave, EmpresaDTO oEmpresa, SucursalDTO oSucursal, TipoComprobanteVenta oTipoDocto, string strSerie, string strDescripcion, EsquemaCFD oEsquema, string strFiltroSucursales, string strFiltroTipoDoctos, Array arrayHistFolios, Array arrayHistCSD, string strFormatoImpresion, string strSegundoFormatoImpresion, TipoFolio oCorteFolio, long iUltimoFolio, InformacionGenerica oInformacionGenerica, bool retenerIVA, bool retenerISR, bool bCartaPorte, bool usarDatosPruebaPAC, int iPac, string strUsuarioPac, string strUsuarioPassPac, bool imprimirPagare, string pagare, bool imprimirObservaciones, string observaciones) { throw new NotImplementedException(); }
-        public SerieFolioDocumento ObtenerSerieFolioDocumentoSL(int iId, int iClave, EmpresaDTO oEmpresa, SucursalDTO oSucursal, TipoComprobanteVenta oTipoDocto, string strSerie, string strDescripcion, EsquemaCFD oEsquema, string strFiltroSucursales, string strFiltroTipoDoctos, Array arrayHistFolios, Array arrayHistCSD, string strFormatoImpresion, string strSegundoFormatoImpresion, long iUltimoFolio, InformacionGenerica oInformacionGenerica, bool retenerIVA, bool retenerISR, bool bCartaPorte, bool usarDatosPruebaPAC, int iPac, string strUsuarioPac, string strUsuarioPassPac, bool imprimirPagare, string pagare, bool imprimirObservaciones, bool imprimirImpresoraPredeterminada, string observaciones, string strNumeroAutorizacion, DateTime? dateFechaAutorizacion, bool seleccionarFormato, bool razonarComprobantes, string razonCliente, string razonCancelacion, string razonesComprobantes, string nombreLogotipo, string nombreLogotipoTiquetera, string nombreCedula, string lema, c_RegimenFiscal regimen, string cuentaVentasNormales, int iNumeroRegistrosPagina, string nombreImpresora, bool imprimirTiquetera, string nombreTiquetera, int tipoTiquetera, bool noPermitirEliminarComprobante, bool observacionesComoAddenda, int clienteParaTicket, int tipoComprobanteTicket = 0, int serieTicket = 0, string comentarioGlobalTicket = "", bool incluirFoliosTicket = false) { throw new NotImplementedException(); }
         public void ObtenerCFDIDisponibles(int empresa, int sucursal, int documento, string serie, string tokenInfinito, out long usados, out long disponibles, out long contratados, SerieFolioDocumento objSerie) { throw new NotImplementedException(); }
         public void GuardarArchivosCerKeySL(SerieFolioDocumento entity, string nombre) { throw new NotImplementedException(); }
         public void GuardarArchivoCBBSL(SerieFolioDocumento entity, string nombre) { throw new NotImplementedException(); }

@@ -355,10 +355,28 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.GenerarSolicitudPedidoDesdeCompraSugerida");
         }
 
+        /// <summary>
+        /// Keeps in application state, under the key ObtenerDiversosEmpresaSucursal reads
+        /// ("ObjetosDiversos{empresa}{sucursal}_{rfc}"), the settings (tblConfiguracionGlobal) of the company and
+        /// branch, followed by the global ones (no company), so that a branch's value comes first.
+        /// </summary>
         public void GrabarAplicacionConfiguracionVentaPorSucursal(int idEmpresa, int idSucursal, SqlTransaction transSql)
         {
-            // Called from Controllers/ConfiguracionController.8.cs, Models/ServiciosVentas.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GrabarAplicacionConfiguracionVentaPorSucursal");
+            var se = (IServiciosEmpresa)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosEmpresa");
+            IList<ConfiguracionGlobal> lista = new List<ConfiguracionGlobal>();
+            using (SqlCommand comando = new SqlCommand("select campo, valor, idEmpresa from tblConfiguracionGlobal with(nolock) where (idEmpresa = @idEmpresa and idSucursal = @idSucursal) or idEmpresa is null order by case when idEmpresa is null then 1 else 0 end, id", transSql.Connection, transSql))
+            {
+                comando.Parameters.AddWithValue("@idEmpresa", idEmpresa);
+                comando.Parameters.AddWithValue("@idSucursal", idSucursal);
+                using (SqlDataReader lector = comando.ExecuteReader())
+                {
+                    while (lector.Read())
+                    {
+                        lista.Add(new ConfiguracionGlobal { Campo = lector.GetString(0), Valor = lector.IsDBNull(1) ? null : lector.GetString(1) });
+                    }
+                }
+            }
+            System.Web.HttpContext.Current.Application[string.Format("ObjetosDiversos{0}{1}_{2}", idEmpresa, idSucursal, se.BuscarRfcEmpresa(idEmpresa))] = lista;
         }
 
         public string GrabarArchivoFactura(Venta v)
