@@ -2465,3 +2465,48 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [nombre] [varchar](100) NOT NULL
 )
 GO
+-- #22: exchange rates (TipoCambio; Servicios.cs reads id, fecha, venta, compra, idMoneda), the predefined SMTP servers
+-- (ConfiguracionSMTP), the concurrent users per hour (ServiciosUsuario.ObtenerUsuariosConcurrentes) and the settings
+-- of a backup-system replica (RespaldosService: horaActualizarCatalogos, urlServidor, currentDataBase, nombreSucursal).
+CREATE TABLE [dbo].[tblTiposCambio] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMoneda] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [venta] [decimal](18, 6) NULL,
+    [compra] [decimal](18, 6) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionSMTP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [servidor] [varchar](250) NULL,
+    [puerto] [int] NOT NULL DEFAULT 0,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [destinatario] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblUsuariosConcurrentes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [hora] [int] NOT NULL,
+    [numeroUsuariosConcurrentes] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionSistemaDeRespaldo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [horaActualizarCatalogos] [varchar](20) NULL,
+    [urlServidor] [varchar](500) NULL,
+    [currentDataBase] [varchar](250) NULL,
+    [nombreSucursal] [varchar](250) NULL
+)
+GO
