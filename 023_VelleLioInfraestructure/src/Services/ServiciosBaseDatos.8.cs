@@ -25,6 +25,11 @@ namespace VelleLio.Infraestructure.Services
     /// </summary>
     public partial class ServiciosBaseDatos : IServiciosBaseDatos
     {
+        /// <summary>
+        /// The working folder of a backup inside its physical and logical paths, with this system's separator.
+        /// </summary>
+        private static readonly string CarpetaTemporal = "TempSA" + Path.DirectorySeparatorChar;
+
         #region Servicios
 
         /// <summary>
@@ -185,15 +190,15 @@ namespace VelleLio.Infraestructure.Services
             {
                 if (Directory.Exists(strRutaLogica))
                 {
-                    if (!Directory.Exists(strRutaFisica + "TempSA\\"))
+                    if (!Directory.Exists(strRutaFisica + CarpetaTemporal))
                     {
-                        Directory.CreateDirectory(strRutaFisica + "TempSA\\");
+                        Directory.CreateDirectory(strRutaFisica + CarpetaTemporal);
                     }
-                    if (!Directory.Exists(strRutaLogica + "TempSA\\"))
+                    if (!Directory.Exists(strRutaLogica + CarpetaTemporal))
                     {
-                        Directory.CreateDirectory(strRutaLogica + "TempSA\\");
+                        Directory.CreateDirectory(strRutaLogica + CarpetaTemporal);
                     }
-                    LimpiarCarpeta(strRutaLogica + "TempSA\\");
+                    LimpiarCarpeta(strRutaLogica + CarpetaTemporal);
                     nombreArchivoBackUp = string.Format("{0}_{1}.bak", strNombreBaseDatos, sSufijoFecha);
                     nombreArchivoBackUpxml = string.Format("{0}_XML_{1}.bak", strNombreBaseDatos, sSufijoFecha);
                     extencionRespaldo = string.Format("{0}{1}.zip", strNombreBaseDatos, UsarNombreBaseDatosRespaldo ? "" : "_" + sSufijoFecha);
@@ -202,14 +207,14 @@ namespace VelleLio.Infraestructure.Services
                     try
                     {
                         strProcesoActivo = "Respaldando base de datos...";
-                        entity.RutaRespaldo = strRutaFisica + "TempSA\\" + nombreArchivoBackUp;
+                        entity.RutaRespaldo = strRutaFisica + CarpetaTemporal + nombreArchivoBackUp;
                         entity.RutaBasesDatos = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"RespaldoBD\BDFisicas\";
                         RespaldarBaseDatos(entity);
 
                         if (!sinXML)
                         {
                             strProcesoActivo = "Respaldando base de datos XML...";
-                            entityXML.RutaRespaldo = strRutaFisica + "TempSA\\" + nombreArchivoBackUpxml;
+                            entityXML.RutaRespaldo = strRutaFisica + CarpetaTemporal + nombreArchivoBackUpxml;
                             entityXML.RutaBasesDatos = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"RespaldoBD\BDFisicas\";
                             RespaldarBaseDatos(entityXML);
                         }
@@ -236,16 +241,16 @@ namespace VelleLio.Infraestructure.Services
                             try
                             {
                                 /// \brief Restaura la BD
-                                RestaurarBaseDatos(entityRestaurada, strRutaFisica + "TempSA\\" + nombreArchivoBackUp);
+                                RestaurarBaseDatos(entityRestaurada, strRutaFisica + CarpetaTemporal + nombreArchivoBackUp);
                                 /// \brief Aplica los filtros de SA a esa restaura
                                 AplicarFiltrosBaseDatos(entityRestaurada, iEmpresa, iSucursal, strRutaBase + "SABackUpFiltrado.sql");
                                 /// \brief Elimina el BD antigua
-                                if (File.Exists(strRutaFisica + "TempSA\\" + nombreArchivoBackUp))
+                                if (File.Exists(strRutaFisica + CarpetaTemporal + nombreArchivoBackUp))
                                 {
-                                    File.Delete(strRutaFisica + "TempSA\\" + nombreArchivoBackUp);
+                                    File.Delete(strRutaFisica + CarpetaTemporal + nombreArchivoBackUp);
                                 }
                                 /// \brief Respalda la BD
-                                entityRestaurada.RutaRespaldo = strRutaFisica + "TempSA\\" + nombreArchivoBackUp;
+                                entityRestaurada.RutaRespaldo = strRutaFisica + CarpetaTemporal + nombreArchivoBackUp;
                                 RespaldarBaseDatos(entityRestaurada);
                                 /// \brief Eliminar la BD
                                 EliminarBaseDatos(entityRestaurada);
@@ -274,10 +279,10 @@ namespace VelleLio.Infraestructure.Services
 
                     if (strError == "" && strRutaFisica != strRutaLogica)
                     {
-                        MoverArchivo(strRutaFisica, strRutaLogica + "TempSA\\", ref iNumError, ref strError, nombreArchivoBackUp);
+                        MoverArchivo(strRutaFisica, strRutaLogica + CarpetaTemporal, ref iNumError, ref strError, nombreArchivoBackUp);
                         if (!sinXML)
                         {
-                            MoverArchivo(strRutaFisica, strRutaLogica + "TempSA\\", ref iNumError, ref strError, nombreArchivoBackUpxml);
+                            MoverArchivo(strRutaFisica, strRutaLogica + CarpetaTemporal, ref iNumError, ref strError, nombreArchivoBackUpxml);
                         }
                     }
                     if (strError == "")
@@ -287,20 +292,20 @@ namespace VelleLio.Infraestructure.Services
                         strProcesoActivo = "Empaquetando respaldo de la base de datos...";
                         ZipFile zipCompresor = new ZipFile();
                         zipCompresor.UseZip64WhenSaving = Zip64Option.Always;
-                        zipCompresor.AddFile(strRutaLogica + "TempSA\\" + nombreArchivoBackUp, "");
+                        zipCompresor.AddFile(strRutaLogica + CarpetaTemporal + nombreArchivoBackUp, "");
 
                         if (!sinXML && !RespaldarXMLenArchivos)
                         {
-                            zipCompresor.AddFile(strRutaLogica + "TempSA\\" + nombreArchivoBackUpxml, "\\BD_XML");
+                            zipCompresor.AddFile(strRutaLogica + CarpetaTemporal + nombreArchivoBackUpxml, "\\BD_XML");
                         }
                         else if (RespaldarXMLenArchivos)
                         {
                             var zipCompresorXML = new ZipFile();
                             zipCompresorXML.UseZip64WhenSaving = Zip64Option.Always;
-                            zipCompresorXML.AddFile(strRutaLogica + "TempSA\\" + nombreArchivoBackUpxml, "");
+                            zipCompresorXML.AddFile(strRutaLogica + CarpetaTemporal + nombreArchivoBackUpxml, "");
                             zipCompresorXML.BufferSize = 1000000;
                             zipCompresorXML.CodecBufferSize = 1000000;
-                            zipCompresorXML.Save(strRutaLogica + "TempSA\\" + extencionRespaldoBDXML);
+                            zipCompresorXML.Save(strRutaLogica + CarpetaTemporal + extencionRespaldoBDXML);
                             zipCompresorXML.Dispose();
                         }
 
@@ -337,7 +342,7 @@ namespace VelleLio.Infraestructure.Services
                         zipCompresor.ZipError += zipCompresor_ZipError;
                         zipCompresor.BufferSize = 1000000;
                         zipCompresor.CodecBufferSize = 1000000;
-                        zipCompresor.Save(strRutaLogica + "TempSA\\" + extencionRespaldo);
+                        zipCompresor.Save(strRutaLogica + CarpetaTemporal + extencionRespaldo);
                         zipCompresor.Dispose();
 
                         if (File.Exists(strRutaRespaldoBaseDatos + extencionRespaldo))
@@ -355,10 +360,10 @@ namespace VelleLio.Infraestructure.Services
                         }
 
                         /// \brief Eliminar archivo generado para respaldo
-                        File.Delete(strRutaLogica + "TempSA\\" + nombreArchivoBackUp);
+                        File.Delete(strRutaLogica + CarpetaTemporal + nombreArchivoBackUp);
                         if (!sinXML)
                         {
-                            File.Delete(strRutaLogica + "TempSA\\" + nombreArchivoBackUpxml);
+                            File.Delete(strRutaLogica + CarpetaTemporal + nombreArchivoBackUpxml);
                         }
 
 
@@ -372,7 +377,7 @@ namespace VelleLio.Infraestructure.Services
                     {
                         nombreArchivoBackUp = string.Format("{0}_{1}.bak", nombreBackUpBDComercio, sSufijoFecha);
 
-                        entityXMLcfdi.RutaRespaldo = strRutaFisica + "TempSA\\" + nombreArchivoBackUp;
+                        entityXMLcfdi.RutaRespaldo = strRutaFisica + CarpetaTemporal + nombreArchivoBackUp;
                         entityXMLcfdi.RutaBasesDatos = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"RespaldoBD\BDFisicas\";
                         entityXMLcfdi.NombreBaseDatos = nombreBackUpBDComercio;
                         RespaldarBaseDatos(entityXMLcfdi);
@@ -470,22 +475,22 @@ namespace VelleLio.Infraestructure.Services
         private static void MoverArchivo(string strRutaLogica, string strRutaRespaldoBaseDatos, ref int iNumError,
             ref string strError, string strNombreArchivo)
         {
-            if (File.Exists(strRutaLogica + "TempSA\\" + strNombreArchivo))
+            if (File.Exists(strRutaLogica + CarpetaTemporal + strNombreArchivo))
             {
-                File.Move(strRutaLogica + "TempSA\\" + strNombreArchivo, strRutaRespaldoBaseDatos + strNombreArchivo);
+                File.Move(strRutaLogica + CarpetaTemporal + strNombreArchivo, strRutaRespaldoBaseDatos + strNombreArchivo);
             }
             else
             {
-                strError = "El Archivo no existe: " + strRutaLogica + "TempSA\\" + strNombreArchivo;
+                strError = "El Archivo no existe: " + strRutaLogica + CarpetaTemporal + strNombreArchivo;
                 strError = strError.Replace('\'', '_');
                 iNumError = 1;
 
                 for (int contador = 0; contador < 10; contador++)
                 {
                     Thread.Sleep(5000);
-                    if (File.Exists(strRutaLogica + "TempSA\\" + strNombreArchivo))
+                    if (File.Exists(strRutaLogica + CarpetaTemporal + strNombreArchivo))
                     {
-                        File.Move(strRutaLogica + "TempSA\\" + strNombreArchivo, strRutaRespaldoBaseDatos + strNombreArchivo);
+                        File.Move(strRutaLogica + CarpetaTemporal + strNombreArchivo, strRutaRespaldoBaseDatos + strNombreArchivo);
                         strError = "";
                         iNumError = 0;
                         break;
