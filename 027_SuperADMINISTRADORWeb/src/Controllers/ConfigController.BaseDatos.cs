@@ -249,16 +249,16 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 IServiciosBaseDatos servicios = ServiciosBD;
                 BaseDatos bd = EntidadBaseDatos(usuario, contrasena, servidor, baseDatos, false);
-                bd.Grupo = grupo;
                 BaseDatos bdXml = EntidadBaseDatos(usuario, contrasena, servidor, baseDatos + "_XML", false);
                 if (servicios.ExisteBaseDatos(bdXml))
                 {
                     servicios.EliminarBaseDatos(bdXml);
                 }
                 servicios.EliminarBaseDatos(bd);
-                if (BuscarRegistrada(servidor, baseDatos) != null)
+                BaseDatos registrada = BuscarRegistrada(servidor, baseDatos);
+                if (registrada != null)
                 {
-                    servicios.EliminarBaseDatosXML(bd);
+                    servicios.EliminarBaseDatosXML(registrada);
                 }
                 return new JsonDataResult(Respuesta(true, ""));
             }

@@ -500,7 +500,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 if (!System.IO.File.Exists(pathPai))
                 {
 
-                    pathPai = RutaDentroDe(System.AppDomain.CurrentDomain.BaseDirectory + "Uploads\\", nombreArchivo);
+                    pathPai = RutaDentroDe(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Uploads") + Path.DirectorySeparatorChar, nombreArchivo);
                 }
 
                 // The password may arrive Base64-encoded or plain; if decoding throws, the

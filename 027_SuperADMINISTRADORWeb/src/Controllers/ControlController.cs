@@ -96,7 +96,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 HttpRequestBase request = HttpContext.Request;
 
-                string basePath = AppDomain.CurrentDomain.BaseDirectory + @"Uploads\";
+                string basePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Uploads") + Path.DirectorySeparatorChar;
 
                 if (!Directory.Exists(basePath))
                     Directory.CreateDirectory(basePath);

@@ -1,0 +1,265 @@
+// The jobs of the login screen's company databases, the series and folios, the settings, exchange rates and e-mail, and
+// the utilities (users in session, backup and restore), made as the client makes them: HTTP calls to the running
+// application (build/web/start.sh) against the SQL Server stand-in.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using VelleLio.Base.Security;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Web
+{
+    [Collection("Web")]
+    public class BaseDatosUtileriasTests : IClassFixture<WebHost>, IClassFixture<StandInServer>
+    {
+        readonly WebHost host;
+        readonly string servidor;
+        readonly CookieContainer galletas = new CookieContainer();
+        readonly BaseDatosDAO dao = new BaseDatosDAO();
+        readonly ServiciosBaseDatos sql = new ServiciosBaseDatos(new BaseDatosDAO());
+
+        public BaseDatosUtileriasTests(WebHost host, StandInServer server)
+        {
+            this.host = host;
+            servidor = "127.0.0.1," + server.Port;
+        }
+
+        string Llamar(string accion, params string[] parametros)
+        {
+            var peticion = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + host.Port + "/" + accion);
+            peticion.Method = "POST";
+            peticion.Timeout = 300000;
+            peticion.CookieContainer = galletas;
+            peticion.ContentType = "application/x-www-form-urlencoded";
+            byte[] cuerpo = Encoding.UTF8.GetBytes(string.Join("&", parametros.Select(p => p.Substring(0, p.IndexOf('=') + 1) + Uri.EscapeDataString(p.Substring(p.IndexOf('=') + 1)))));
+            using (var s = peticion.GetRequestStream())
+                s.Write(cuerpo, 0, cuerpo.Length);
+            try
+            {
+                using (var respuesta = (HttpWebResponse)peticion.GetResponse())
+                using (var lector = new StreamReader(respuesta.GetResponseStream()))
+                    return lector.ReadToEnd();
+            }
+            catch (WebException e) when (e.Response != null)
+            {
+                using (var lector = new StreamReader(e.Response.GetResponseStream()))
+                    throw new InvalidOperationException(accion + ": " + lector.ReadToEnd());
+            }
+        }
+
+        BaseDatos Entidad(string nombre)
+        {
+            return new BaseDatos { Servidor = servidor, NombreBaseDatos = nombre, Login = "sa", Password = "sa" };
+        }
+
+        object Valor(string nombre, string sql)
+        {
+            return this.sql.ExecuteScalar(dao.CrearConexionBaseDatos(Entidad(nombre)), sql);
+        }
+
+        /// <summary>
+        /// Creates a company database as the login screen does (Config/CrearBaseDatos), runs cuerpo with its name and,
+        /// whatever happens, deletes it as the screen does (Config/EliminarBaseDatosSL).
+        /// </summary>
+        void ConBaseDatos(Action<string> cuerpo)
+        {
+            // The host answers (it starts on the first request).
+            host.Get("Home/ErrorSL");
+            string nombre = "PRUEBAI22" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            Assert.Equal("{success:true,message:''}", Llamar("Config/CrearBaseDatos", "grupo=Pruebas I22", "empresa=Empresa Uno", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + nombre));
+            try
+            {
+                cuerpo(nombre);
+            }
+            finally
+            {
+                Llamar("Config/EliminarBaseDatosSL", "usuario=sa", "contrasena=sa", "servidor=" + servidor, "baseDatos=" + nombre, "grupo=Pruebas I22", "claveAcceso=");
+            }
+        }
+
+        /// <summary>
+        /// The company, branch and user that their screens save (rows by SQL), and the login into them.
+        /// </summary>
+        void Entrar(string nombre)
+        {
+            string conn = dao.CrearConexionBaseDatos(Entidad(nombre));
+            foreach (string fila in new[]
+            {
+                "insert into tblEmpresas (clave, nombre, rfc, idClaseEmpresa) values (1, 'EMPRESA UNO', 'AAA010101AAA', 1)",
+                "insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)",
+                "insert into tblUsuarios (clave, nombre, claveAcceso, contrasena, idPerfil) values (1, 'SUPERVISOR', 'Supervisor', '" + EncryptionHelper.EncriptarMD5("clave1") + "', 1)",
+                "insert into tblImpuestosVentasCompras (clave, nombre) values (2, 'IVA')",
+            })
+                sql.ExecuteNonQuery(conn, fila);
+            // The session takes the database, company and branch (the seat count that follows is the login's).
+            Llamar("Configuracion/VerificarUsuarioSL", "grabarUsuarioCookie=false", "baseDatos=" + nombre, "usuarioSA=Supervisor", "contrasenaSA=clave1", "servidor=" + servidor,
+                "usuarioBD=", "contrasenaBD=", "idEmpresa=1", "idSucursal=1", "contrasenaEncrypt=", "AppComputerID=PC1");
+        }
+
+        [Fact]
+        public void LaBaseDeDatosSeCreaConSusPredefinidosSeListaSeCambiaDeGrupoYSeElimina()
+        {
+            string nombre = null;
+            ConBaseDatos(n =>
+            {
+                nombre = n;
+                Assert.StartsWith("{success:true", Llamar("Config/ExisteBaseDatos", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + n));
+                Assert.StartsWith("{success:true", Llamar("Config/ExisteBaseDatosXML", "servidor=" + servidor, "baseDatos=" + n));
+                Assert.Contains("\"nombre\":\"" + n + "\"", Llamar("Config/ObtenerListaGruposSL"));
+                // The predefined rows: the four company classes, the kinds of sales document, peso and dollar, profile 1.
+                Assert.Equal(4, Convert.ToInt32(Valor(n, "select count(*) from tblClasesEmpresa")));
+                Assert.Equal("FACTURA", Valor(n, "select nombre from tblDocumentosVentas where clave = 1"));
+                Assert.Equal("USD", Valor(n, "select claveEstandarMoneda from tblMonedas where clave = 2"));
+                Assert.Equal("SUPERVISOR", Valor(n, "select nombre from tblPerfiles where clave = 1"));
+                // A second creation with the same name is refused.
+                Assert.Contains("ya existe", Llamar("Config/CrearBaseDatos", "grupo=Otro", "empresa=Otra", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + n));
+
+                Assert.StartsWith("{success:true", Llamar("Config/ModificarBaseDatos", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + n,
+                    "grupo=Pruebas I22", "nuevoGrupo=Pruebas I22 Norte", "nuevaEmpresa=Empresa Norte", "empresa=Empresa Uno"));
+                string grupos = Llamar("Config/ObtenerListaGruposSL");
+                Assert.Contains("\"grupo\":\"Pruebas I22 Norte\",\"imagen\":\"SuperADMINISTRADOR_logo.png\",\"login\":\"c2E=\",\"nombre\":\"" + n + "\",\"nombreEmpresa\":\"Empresa Norte\"", grupos);
+            });
+            Assert.StartsWith("{success:false", Llamar("Config/ExisteBaseDatos", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + nombre));
+            Assert.DoesNotContain(nombre, Llamar("Config/ObtenerListaGruposSL"));
+        }
+
+        [Fact]
+        public void UnaSerieSeGuardaConSusFoliosYDaElUltimoFolioUsado()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string guardada = Llamar("Ventas/GuardarSeriesFoliosDocumentosSL", "iId=0", "iClave=0", "iEmpresa=1", "iSucursal=1", "iTipoDocto=1", "strSerie=A", "strDescripcion=SERIE A", "iEsquema=1",
+                    "arrayHistFolios=[['2026/01/01','2030/12/31','','','1','1000',0,1,''],['2026/01/01','2030/12/31','','','1001','2000',0,2,'']]", "iUltimoFolio=0", "arrayHistCSD=[]",
+                    "usarDatosPruebaPAC=false", "iPac=0", "strUsuarioPac=", "strUsuarioPassPac=", "iNumeroRegistrosPagina=0", "strFormatoImpresion=Factura", "strSegundoFormatoImpresion=",
+                    "strFiltroSucursales=", "strFiltroTipoDoctos=", "retenerIVA=false", "retenerISR=false", "bCartaPorte=false", "imprimirPagare=false", "pagare=", "imprimirObservaciones=false",
+                    "imprimirImpresoraPredeterminada=false", "observaciones=", "seleccionarFormato=false", "razonarComprobantes=false", "razonCliente=", "razonCancelacion=", "razonesComprobantes=",
+                    "idImpuesto=1", "noPermitirActualizar=false", "nombreLogotipo=", "nombreLogotipoTiquetera=", "nombreCedula=", "lema=", "idRegimen=0", "cuentaVentasNormales=",
+                    "strNumeroAutorizacion=", "dateFechaAutorizacion=", "strComentarioIG=", "dateAltaIG=", "dateBajaIG=", "nombreImpresora=", "imprimirTiquetera=false", "nombreTiquetera=",
+                    "tipoTiquetera=0", "noPermitirEliminarComprobante=false", "observacionesComoAddenda=false", "clienteParaTicket=0");
+                Assert.StartsWith("true|", guardada);
+                Assert.Equal(2, Convert.ToInt32(Valor(n, "select count(*) from tblFolios f inner join tblSeriesFoliosDocumentos s on s.id = f.idSerieFolioDocumento where s.serie = 'A'")));
+                Assert.StartsWith("{success:true,message:'0|", Llamar("Ventas/BuscarSerieSL", "empresa=1", "sucursal=1", "documento=1", "serie=A", "nolock=true"));
+                Assert.Equal("False", Llamar("Ventas/VerificarSerieUsadaenComprobantesSL", "idEmpresa=1", "idSucursal=1", "idTipoComprobante=1", "Serie=A"));
+
+                // A sale issued with folio 7 of the series (its save leaves the series' last folio at 7): the screens
+                // take folio 8 next.
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio) values (1, 1, 1, 'A', 7)");
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblSeriesFoliosDocumentos set ultimoFolio = 7 where serie = 'A'");
+                Assert.StartsWith("{success:true,message:'7|", Llamar("Ventas/BuscarSerieSL", "empresa=1", "sucursal=1", "documento=1", "serie=A", "nolock=true"));
+                Assert.Equal("True", Llamar("Ventas/VerificarSerieUsadaenComprobantesSL", "idEmpresa=1", "idSucursal=1", "idTipoComprobante=1", "Serie=A"));
+                Assert.StartsWith("{success:false,message:'No existen datos de Series", Llamar("Ventas/BuscarSerieSL", "empresa=1", "sucursal=1", "documento=1", "serie=Z", "nolock=true"));
+            });
+        }
+
+        [Fact]
+        public void LosTiposDeCambioSeGuardanYSeLeenYElCorreoDePruebaLlegaAlServidorSmtp()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                Assert.Contains("\"Venta\":17.25", Llamar("Configuracion/GuardarTipoCambioSL", "idMoneda=2", "fecha=20261214", "venta=17.25", "compra=17.05"));
+                Llamar("Configuracion/GuardarTipoCambioSL", "idMoneda=2", "fecha=20261215", "venta=17.30", "compra=17.10");
+                Assert.Contains("numeroRegistros:2", Llamar("Configuracion/ObtenerListaTiposCambio", "claveMoneda=2"));
+                Assert.Contains("\"Compra\":17.05", Llamar("Configuracion/ObtenerTipoCambio", "idMoneda=2", "fecha=20261214"));
+                Assert.Equal(new DateTime(2026, 12, 16).ToShortDateString(), Llamar("Configuracion/BuscarSiguienteClaveTipoCambio", "claveMoneda=2"));
+
+                int puerto = PuertoLibre();
+                string buzon = Path.Combine(Path.GetDirectoryName(ExeSmtp()), "Buzon");
+                using (Process smtp = Process.Start(new ProcessStartInfo("mono", "\"" + ExeSmtp() + "\" " + puerto) { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    try
+                    {
+                        smtp.StandardOutput.ReadLine();
+                        Assert.Equal("{success:true}", Llamar("Configuracion/EnviarCorreodePrueba", "servidorSMTP=127.0.0.1", "puertoSMTP=" + puerto, "utilizaSSL=false",
+                            "usuario=" + EncryptionHelper.Base64Encode("ventas"), "contrasena=" + EncryptionHelper.Base64Encode("clave"), "correo=ventas@empresa.mx",
+                            "destinatario=cliente@correo.mx,otro@correo.mx", "idEmp=1", "idSuc=1"));
+                        string correo = Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("ventas@empresa.mx"));
+                        Assert.Contains("X-Envelope-To: cliente@correo.mx, otro@correo.mx", correo);
+                        Assert.Contains("Subject: =?utf-8?Q?Correcta=20configuraci", correo);
+                    }
+                    finally
+                    {
+                        smtp.Kill();
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void LosUsuariosEnSesionSeListanYSeCierraUnaYUnRespaldoSeRecupera()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                sql.ExecuteNonQuery(conn, "insert into tblSesionesUsuarios (idUsuario, idEmpresa, idSucursal, appComputerId, ip, horaInicioSesion, nombreUsuario, claveAcceso) values (7, 1, 1, 'PC7', '10.0.0.7', getdate(), 'VENDEDOR', 'Vendedor')");
+                Assert.Contains("\"NombreUsuario\":\"VENDEDOR\"", Llamar("Utilerias/ObtenerUsuariosConectadosSL"));
+                Assert.StartsWith("{success:true", Llamar("Utilerias/EliminarSession", "idUsuario=7"));
+                Assert.DoesNotContain("VENDEDOR", Llamar("Utilerias/ObtenerUsuariosConectadosSL"));
+                Llamar("Utilerias/GuardarActualizarMinutosSesionUsuario", "baseDatos=", "minutos=45");
+                Assert.Equal("{success:true,message:'45'}", Llamar("Utilerias/ObtenerMinutosSesion", "baseDatos="));
+
+                // Without the backup paths of the settings the screen sends the user to them.
+                Assert.StartsWith("{success:false", Llamar("Utilerias/VerificarRutaFisicaLogica"));
+                string rutas = Path.Combine(Path.GetTempPath(), "sa-respaldo-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(rutas);
+                try
+                {
+                    Assert.StartsWith("{success:true", Llamar("Configuracion/GuardarDiversosSL", "diversos=[{\"Campo\":\"DiversosRutaFisica\",\"Valor\":\"" + rutas + "\"},{\"Campo\":\"DiversosRutaLogica\",\"Valor\":\"" + rutas + "\"}]",
+                        "bGuardarEmpresaSucursal=false", "idEmp=1", "idSuc=1"));
+                    Assert.StartsWith("{success:true", Llamar("Utilerias/VerificarRutaFisicaLogica"));
+                    string respaldo = Llamar("Utilerias/RespaldarInformacionSL", "respaldarArchivos=false", "empresa=0", "sucursal=0", "sinXML=false");
+                    Assert.StartsWith("{success:true,message:'RespaldoBD/" + n + "_", respaldo);
+                    string zip = Path.Combine(Aplicacion.Carpeta(), respaldo.Split('\'')[1]);
+
+                    sql.ExecuteNonQuery(conn, "delete from tblMonedas");
+                    using (var cliente = new WebClient())
+                    {
+                        cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                        cliente.UploadFile("http://127.0.0.1:" + host.Port + "/Control/UploadFile", zip);
+                    }
+                    string recuperado = Llamar("Utilerias/RecuperarInformacion", "CerrarConexiones=1", "recuperarArchivos=false", "reemplazarArchivos=false");
+                    Assert.StartsWith("{success:true", recuperado);
+                    Assert.Contains("Base de datos " + n + "_XML recuperada", recuperado);
+                    Assert.Equal(2, Convert.ToInt32(Valor(n, "select count(*) from tblMonedas")));
+                    File.Delete(zip);
+                }
+                finally
+                {
+                    Directory.Delete(rutas, true);
+                }
+            });
+        }
+
+        static string ExeSmtp()
+        {
+            for (var dir = new DirectoryInfo(Aplicacion.Carpeta()).Parent; dir != null; dir = dir.Parent)
+            {
+                string exe = Path.Combine(dir.FullName, "stubs", "Smtp", "bin", "Debug", "SmtpServer.exe");
+                if (File.Exists(exe))
+                    return exe;
+            }
+            throw new FileNotFoundException("stubs/Smtp/bin/Debug/SmtpServer.exe");
+        }
+
+        static int PuertoLibre()
+        {
+            var escucha = new TcpListener(IPAddress.Loopback, 0);
+            escucha.Start();
+            int puerto = ((IPEndPoint)escucha.LocalEndpoint).Port;
+            escucha.Stop();
+            return puerto;
+        }
+    }
+}
