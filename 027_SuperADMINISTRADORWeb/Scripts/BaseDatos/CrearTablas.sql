@@ -326,8 +326,10 @@ CREATE TABLE [dbo].[tblTiposPolizas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [varchar](10) NOT NULL,
     [nombre] [varchar](100) NULL,
+    [idClasePoliza] [int] NOT NULL DEFAULT 0,
     [iniciaNumeraciones] [int] NOT NULL DEFAULT 0,
     [observaciones] [varchar](max) NULL,
+    [idPersona] [int] NULL,
     [ocultar] [bit] NOT NULL DEFAULT 0,
     [ordenPresentarCombo] [int] NOT NULL DEFAULT 0
 )
@@ -355,6 +357,7 @@ CREATE TABLE [dbo].[tblCapturasPolizaDetalle] (
     [idCuentaContable] [int] NOT NULL,
     [idCentroCosto] [int] NULL,
     [idProveedor] [int] NULL,
+    [idCarteraContabilidadCXP] [bigint] NULL,
     [factura] [varchar](100) NULL,
     [referenciaConciliacion] [varchar](100) NULL,
     [orden] [int] NOT NULL DEFAULT 0,
@@ -2463,5 +2466,90 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NOT NULL
+)
+GO
+-- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the entry settings
+CREATE TABLE [dbo].[tblBitacoraContabilidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [nombreEmpresa] [varchar](250) NULL,
+    [idSucursal] [int] NULL,
+    [nombreSucursal] [varchar](250) NULL,
+    [idUsuario] [int] NULL,
+    [nombreUsuario] [varchar](250) NULL,
+    [catalogo] [varchar](250) NULL,
+    [tipoMovimiento] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [descripcion] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCarteraContabilidadCXP] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCarteraContabilidadCXPTipo] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [fecha] [datetime] NULL,
+    [fechaVencimiento] [datetime] NULL,
+    [concepto] [varchar](250) NULL,
+    [importeCargo] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [importeAbono] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [pagada] [bit] NOT NULL DEFAULT 0,
+    [automatica] [bit] NOT NULL DEFAULT 0,
+    [porcentajeProntoPago] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCarteraContabilidadCXPSaldos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCarteraContabilidadCXPTipo] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [fecha] [datetime] NULL,
+    [saldo] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [porcentajeProntoPago] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCarteraContabilidadCXPSaldosMensuales] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCarteraContabilidadCXPTipo] [int] NULL,
+    [d00] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d01] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d02] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d03] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d04] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d05] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d06] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d07] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d08] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d09] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d10] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d11] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d12] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h00] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h01] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h02] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h03] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h04] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h05] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h06] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h07] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h08] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h09] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h10] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h11] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h12] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCapturaPolizaConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [NoPolizaDescuadrada] [bit] NOT NULL DEFAULT 0
 )
 GO

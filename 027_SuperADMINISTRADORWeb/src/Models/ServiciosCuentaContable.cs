@@ -746,10 +746,20 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         #region guardar, actualizar y Eliminar
+        /// <summary>
+        /// Rebuilds the accounts' keys by level, then their level numbers and print lines (of the company, 0: all) with
+        /// the application's repair script, in the request's transaction.
+        /// </summary>
         public void RepararCuentasContables(int _idEmpresa, int _idCuentaContable)
         {
             SqlTransaction sqlTran = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
             _DAO_SQL.RepararCuentasContables(sqlTran);
+            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "Contabilidad", "SARepararCuentasContables.sql"));
+            using (SqlCommand comando = new SqlCommand(script, sqlTran.Connection, sqlTran))
+            {
+                comando.Parameters.AddWithValue("@idEmpresa", _idEmpresa);
+                comando.ExecuteNonQuery();
+            }
         }
 
         public CuentaContable Save(CuentaContable cuenta)
