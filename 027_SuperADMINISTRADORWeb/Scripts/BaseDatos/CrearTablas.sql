@@ -2500,6 +2500,12 @@ CREATE TABLE [dbo].[tblCarteraContabilidadCXP] (
     [porcentajeProntoPago] [decimal](18, 2) NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[tblCarteraContabilidadCXPTipo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
 CREATE TABLE [dbo].[tblCarteraContabilidadCXPSaldos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NOT NULL,
@@ -2551,5 +2557,13 @@ CREATE TABLE [dbo].[tblCapturaPolizaConfiguracion] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NOT NULL,
     [NoPolizaDescuadrada] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #23: the bank transfers as an entry's delete and print read them (the entry a transfer posted); treasury's table
+CREATE TABLE [dbo].[tblTransferenciasBancarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idPoliza] [int] NULL
 )
 GO

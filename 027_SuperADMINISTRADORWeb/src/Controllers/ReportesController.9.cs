@@ -143,6 +143,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptEstadoResultados":
                     detalle = new rptEstadoResultados(nombreEmpresa, (rptBalanceUI)JsonManager.ConvertJsonToObject(typeof(rptBalanceUI), Parametros.Seleccion));
                     break;
+                case "rptBalanzaComprobacion":
+                    // Contenido 1: four columns; 2 and 3: debtor and creditor balances; 4 and 5: the year by month.
+                    var balanza = (rptBalanzaComprobacionUI)JsonManager.ConvertJsonToObject(typeof(rptBalanzaComprobacionUI), Parametros.Seleccion);
+                    detalle = balanza.Contenido == 2 || balanza.Contenido == 3 ? new rptBalanzaComprobacion_6Col(nombreEmpresa, balanza)
+                        : balanza.Contenido > 3 ? new rptBalanzaComprobacion_Anual(nombreEmpresa, balanza) : (ActiveReport)new rptBalanzaComprobacion(nombreEmpresa, balanza);
+                    break;
                 case "rptMayorGeneral":
                     detalle = new rptMayorGeneral(nombreEmpresa, (rptMayorGeneralUI)JsonManager.ConvertJsonToObject(typeof(rptMayorGeneralUI), Parametros.Seleccion), Contar(lista));
                     break;
