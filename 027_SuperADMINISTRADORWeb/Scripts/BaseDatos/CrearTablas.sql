@@ -2468,7 +2468,8 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [nombre] [varchar](100) NOT NULL
 )
 GO
--- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the entry settings
+-- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the statements' footers,
+-- the entry settings
 CREATE TABLE [dbo].[tblBitacoraContabilidad] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NULL,
@@ -2551,6 +2552,14 @@ CREATE TABLE [dbo].[tblCarteraContabilidadCXPSaldosMensuales] (
     [h10] [decimal](18, 2) NOT NULL DEFAULT 0,
     [h11] [decimal](18, 2) NOT NULL DEFAULT 0,
     [h12] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPiePaginaBalanceEstado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [estadoBalance] [int] NOT NULL DEFAULT 0,
+    [texto] [varchar](max) NULL,
+    [textoHTML] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblCapturaPolizaConfiguracion] (

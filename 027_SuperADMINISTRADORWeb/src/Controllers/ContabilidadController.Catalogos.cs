@@ -24,5 +24,17 @@ namespace SuperADMINISTRADOR.Web.Controllers
             servicios.RepararCuentasContables(item.IdEmpresa, item.Id);
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerItemNivelPorId(item.Id), null));
         }
+
+        /// <summary>
+        /// The chart of accounts' print (015 PopupImpresionCuentasContables): the report's options (rptCuentasContablesUI,
+        /// Base64 JSON) are left in the session for Reportes/Visualizador, which the client opens after the answer.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosCuentasContables(string objParametros)
+        {
+            IServiciosCuentaContable servicios = (IServiciosCuentaContable)ContextRegistry.GetContext().GetObject("ServiciosCuentaContable");
+            servicios.ObtenerCuentasContables((rptCuentasContablesUI)JsonManager.ConvertJsonToObject(typeof(rptCuentasContablesUI), EncryptionHelper.Base64Decode(objParametros)));
+            return new JsonDataResult("{success:true}");
+        }
     }
 }
