@@ -53,7 +53,10 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [usaCFDI40] [bit] NOT NULL DEFAULT 0,
+    [noPermitirTimbrarCFDI] [bit] NOT NULL DEFAULT 0,
+    [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblSucursales] (
@@ -88,7 +91,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [tiposComprobantesCompra] [varchar](500) NULL,
     [tieneAccesoAListas] [bit] NULL,
     [noUsarCosto] [bit] NOT NULL DEFAULT 0,
-    [soloPuedeVisualizarTableroVentas] [bit] NULL
+    [soloPuedeVisualizarTableroVentas] [bit] NULL,
+    [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -136,7 +140,9 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [idRuta] [int] NULL,
     [sueldo] [decimal](18, 2) NULL,
     [numeroProspectosClientes] [int] NULL,
-    [cuentasContables] [varchar](max) NULL
+    [cuentasContables] [varchar](max) NULL,
+    [puedeActualizarComprobantes] [bit] NOT NULL DEFAULT 0,
+    [noValidarPrecios] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblUsuarioSucursales] (
@@ -619,7 +625,9 @@ CREATE TABLE [dbo].[tblArticulos] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [idConversion3] [int] NULL,
+    [idConversion4] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblBancos] (
@@ -684,7 +692,9 @@ CREATE TABLE [dbo].[tblClientes] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [idRegimenSAT] [int] NULL,
+    [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -705,7 +715,8 @@ CREATE TABLE [dbo].[tblCuentasVentas] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [noGeneraCartera] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDirecciones] (
@@ -784,7 +795,8 @@ CREATE TABLE [dbo].[tblMetodosPago] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
-    [abreviacion] [varchar](250) NULL
+    [abreviacion] [varchar](250) NULL,
+    [idMetodoPagoSAT33] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblModulos] (
@@ -1512,7 +1524,8 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [totalTKL] [decimal](18, 6) NOT NULL DEFAULT 0,
     [utilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
     [uUID] [varchar](250) NULL,
-    [uuidSustitucion] [varchar](250) NULL
+    [uuidSustitucion] [varchar](250) NULL,
+    [comentariosVisita] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (
@@ -1581,7 +1594,33 @@ CREATE TABLE [dbo].[tblDocumentosVentas] (
     [idConceptoContracuentaInventario] [int] NULL,
     [idContraMovimientoCuentaXCobrarPagoContado] [int] NULL,
     [horasVigencia] [int] NULL,
-    [alCancelarDejarCantidades] [bit] NULL
+    [alCancelarDejarCantidades] [bit] NULL,
+    [idCuentaxCobrar] [int] NULL,
+    [idConceptoxCobrar] [int] NULL,
+    [idSegundaContraCuenta] [int] NULL,
+    [idSegundoContraConcepto] [int] NULL,
+    [enMercanciaResguardoNoEjecutarInventario] [bit] NOT NULL DEFAULT 0,
+    [noEsResguardo] [bit] NOT NULL DEFAULT 0,
+    [noCancelarSiDocumentoCopiaVigente] [bit] NOT NULL DEFAULT 0,
+    [confirmarSiNoCopia] [bit] NOT NULL DEFAULT 0,
+    [solicitarDatosRentas] [bit] NOT NULL DEFAULT 0,
+    [regresarArticuloRentas] [bit] NOT NULL DEFAULT 0,
+    [siempreGenerarCarteraCXC] [bit] NOT NULL DEFAULT 0,
+    [numeroDiasMedicamentoSurtido] [int] NOT NULL DEFAULT 0,
+    [validarDiasMedicamentoSurtido] [bit] NOT NULL DEFAULT 0,
+    [abrirUsoCfdi] [bit] NOT NULL DEFAULT 0,
+    [baja] [datetime] NULL,
+    [calcularPrecioPorDia] [bit] NOT NULL DEFAULT 0,
+    [conceptosSolicitar] [varchar](max) NULL,
+    [dividirComprobante] [bit] NOT NULL DEFAULT 0,
+    [noPermitirCopiarComprobantes] [bit] NOT NULL DEFAULT 0,
+    [obligarCopiar] [bit] NOT NULL DEFAULT 0,
+    [ordenCompraObligatoriaCredito] [bit] NOT NULL DEFAULT 0,
+    [solicitaContrasenaGrabar] [bit] NOT NULL DEFAULT 0,
+    [solicitarAtencionA] [bit] NOT NULL DEFAULT 0,
+    [solicitarConceptoInventarioAlGrabar] [bit] NOT NULL DEFAULT 0,
+    [textoCancelado] [varchar](250) NULL,
+    [validarCreditoCotizaciones] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- The kinds of sales documents: the queries name them tblTiposComprobantesVentas, the mappings tblDocumentosVentas.
@@ -2463,5 +2502,76 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NOT NULL
+)
+GO
+-- #24: sales documents: the kinds of document (tblTiposDocumentos, by key: 30 invoice, 50 credit note, 21 delivery
+-- note, ... as the sales code compares td.clave; rows in Predefinidos.sql) that each sales document type points at.
+CREATE TABLE [dbo].[tblTiposDocumentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblEsquemasCFDs] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_RegimenFiscal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [personaFisica] [int] NOT NULL DEFAULT 0,
+    [personaMoral] [int] NOT NULL DEFAULT 0,
+    [fechaInicioVigencia] [datetime] NOT NULL DEFAULT GETDATE(),
+    [fechaFinVigencia] [datetime] NULL
+)
+GO
+-- The effect of a sales document type's CFDI (tblEfectosCFD, by the tax authority's key: I income, E expense, T transfer,
+-- P payment), that tblDocumentosVentas.idEfecto names.
+CREATE TABLE [dbo].[tblEfectosCFD] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](5) NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_FormaPago] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosPagos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoVentaEmitido] [bigint] NULL,
+    [idCondicion] [int] NULL,
+    [idMetodoPago] [int] NULL,
+    [vencimiento] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeAbono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [digitos] [varchar](50) NULL,
+    [idBanco] [int] NULL,
+    [idConfirmacionDeposito] [bigint] NOT NULL DEFAULT 0,
+    [idDatosCheque] [int] NULL,
+    [idDatosTerminal] [int] NULL,
+    [idDatosDeposito] [int] NULL
+)
+GO
+-- Advances migrated from another system, still to be applied to a customer's invoices (ObtenerAnticiposPorAplicar, Save).
+CREATE TABLE [dbo].[tblAnticiposMigrados] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [idMoneda] [int] NOT NULL,
+    [uuid] [varchar](50) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [utilizado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [disponible] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NULL
 )
 GO

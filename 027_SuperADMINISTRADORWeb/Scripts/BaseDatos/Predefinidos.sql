@@ -11,3 +11,42 @@ BEGIN
     INSERT INTO tblFormasPago (clave, nombre, numeroPagos, numeroDias) VALUES (1, 'CONTADO', 1, 0)
     INSERT INTO tblFormasPago (clave, nombre, numeroPagos, numeroDias) VALUES (2, 'CREDITO', 1, 30)
 END
+-- #24: the kinds of sales document, by the keys the sales code compares (tblTiposDocumentos.clave).
+IF (SELECT COUNT(*) FROM tblTiposDocumentos) = 0
+BEGIN
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (1, 'TIQUE')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (5, 'COTIZACION')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (10, 'RECIBO DE SERVICIO')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (19, 'PEDIDO')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (21, 'REMISION')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (23, 'TRASPASO')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (24, 'REQUISICION')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (30, 'FACTURA')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (31, 'FACTURA OTROS SERVICIOS')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (40, 'CARGO A CUENTAS POR COBRAR')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (50, 'NOTA DE CREDITO')
+    INSERT INTO tblTiposDocumentos (clave, nombre) VALUES (58, 'RECIBO ELECTRONICO DE PAGO')
+END
+-- #24: the fiscal schemes of a series (tblEsquemasCFDs.clave as the sales and purchase code compare it).
+IF (SELECT COUNT(*) FROM tblEsquemasCFDs) = 0
+BEGIN
+    INSERT INTO tblEsquemasCFDs (clave, nombre) VALUES (10, 'SIN EFECTOS FISCALES')
+    INSERT INTO tblEsquemasCFDs (clave, nombre) VALUES (60, 'CFD')
+    INSERT INTO tblEsquemasCFDs (clave, nombre) VALUES (70, 'CFDI')
+END
+-- #24: the predefined sales document types point at their kind.
+UPDATE tblDocumentosVentas SET idComprobanteTipo = (SELECT id FROM tblTiposDocumentos WHERE clave = 30) WHERE nombre = 'FACTURA' AND idComprobanteTipo IS NULL
+UPDATE tblDocumentosVentas SET idComprobanteTipo = (SELECT id FROM tblTiposDocumentos WHERE clave = 21) WHERE nombre = 'REMISION' AND idComprobanteTipo IS NULL
+UPDATE tblDocumentosVentas SET idComprobanteTipo = (SELECT id FROM tblTiposDocumentos WHERE clave = 50) WHERE nombre = 'NOTA DE CREDITO' AND idComprobanteTipo IS NULL
+UPDATE tblDocumentosVentas SET idComprobanteTipo = (SELECT id FROM tblTiposDocumentos WHERE clave = 19) WHERE nombre = 'PEDIDO' AND idComprobanteTipo IS NULL
+UPDATE tblDocumentosVentas SET idComprobanteTipo = (SELECT id FROM tblTiposDocumentos WHERE clave = 5) WHERE nombre = 'COTIZACION' AND idComprobanteTipo IS NULL
+IF (SELECT COUNT(*) FROM tblEfectosCFD) = 0
+BEGIN
+    INSERT INTO tblEfectosCFD (clave, nombre) VALUES ('I', 'INGRESO')
+    INSERT INTO tblEfectosCFD (clave, nombre) VALUES ('E', 'EGRESO')
+    INSERT INTO tblEfectosCFD (clave, nombre) VALUES ('T', 'TRASLADO')
+    INSERT INTO tblEfectosCFD (clave, nombre) VALUES ('P', 'PAGO')
+END
+UPDATE tblDocumentosVentas SET idEfecto = (SELECT id FROM tblEfectosCFD WHERE clave = 'E') WHERE nombre = 'NOTA DE CREDITO' AND idEfecto IS NULL
+UPDATE tblDocumentosVentas SET idEfecto = (SELECT id FROM tblEfectosCFD WHERE clave = 'T') WHERE nombre = 'REMISION' AND idEfecto IS NULL
+UPDATE tblDocumentosVentas SET idEfecto = (SELECT id FROM tblEfectosCFD WHERE clave = 'I') WHERE idEfecto IS NULL

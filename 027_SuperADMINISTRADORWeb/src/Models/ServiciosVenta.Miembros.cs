@@ -166,8 +166,16 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public string ConsultarInformacionFacturaOriginalParcialidades(int idEmp, int idSuc, int idtipoComp, string serie, long folio)
         {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ConsultarInformacionFacturaOriginalParcialidades");
+            // uuid|metodo de pago (PUE, PPD)|moneda|payments so far|amount paid so far|invoice total, of the
+            // invoice not cancelled; its payments are the receivables credits ('A') that name it.
+            var bd = (IServiciosBaseDatos)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            DataTable factura = bd.ObtenerDataTable(t, "select isnull(v.uUID,''), isnull(v.tipoFormaPago,1), isnull(m.claveEstandarMoneda,'MXN'), v.totalComprobante from tblDocumentosVentasEmitidos v with(nolock) left join tblMonedas m with(nolock) on m.id = v.idMoneda where v.idEmpresa = " + idEmp + " and v.idSucursal = " + idSuc + " and v.idDocumentoVenta = " + idtipoComp + " and isnull(v.serie,'') = '" + (serie ?? "").Replace("'", "''") + "' and v.folio = " + folio + " and v.fechaCancelacion is null");
+            if (factura.Rows.Count == 0)
+                throw new VelleLio.Base.Excepciones.VelleLioException("No existe la factura " + serie + folio + ".", 0, "");
+            DataRow f = factura.Rows[0];
+            DataTable pagos = bd.ObtenerDataTable(t, "select count(det.id), isnull(sum(det.importeAbono),0) from tblMovimientosCXCDetalle det with(nolock) inner join tblMovimientosCXC mov with(nolock) on mov.id = det.idMovimientoCXC where mov.idEmpresa = " + idEmp + " and mov.idSucursal = " + idSuc + " and det.cargoAbono = 'A' and det.fechaCancelacion is null and isnull(det.docuAfectaSerie,'') = '" + (serie ?? "").Replace("'", "''") + "' and det.docuAfectaNumero = " + folio);
+            return string.Join("|", new[] { f[0].ToString(), Convert.ToInt32(f[1]) == 2 ? "PPD" : "PUE", f[2].ToString(), pagos.Rows[0][0].ToString(), Convert.ToDecimal(pagos.Rows[0][1]).ToString(System.Globalization.CultureInfo.InvariantCulture), Convert.ToDecimal(f[3]).ToString(System.Globalization.CultureInfo.InvariantCulture) });
         }
 
         public Venta ConsultarTicket(ConsultaTicket ct)
@@ -177,8 +185,8 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public Array[] ConvertirVentaAfectaEnArray(IList<VentaAfecta> afecta)
         {
-            // Called from Api/Comercio/Comprobante.svc.cs, Models/ServiciosVenta.29.cs, Models/ServiciosVenta.30.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ConvertirVentaAfectaEnArray");
+            // The rows ObtenerVentaAfectaPorArray reads: [id, idSucursal, serie, folio, importe, idVentaOrigen].
+            return (afecta ?? new List<VentaAfecta>()).Select(a => (Array)new object[] { a.Id, a.Sucursal != null ? a.Sucursal.Id : 0, a.Serie ?? "", a.Folio, a.Importe, a.IdVentaOrigen }).ToArray();
         }
 
         public Array ConvertirVentaDetalleEnArray(IList<VentaDetalle> detalle)
@@ -189,14 +197,14 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public Array ConvertirVentaOtroEnArray(IList<VentaOtro> otros)
         {
-            // Called from Api/Comercio/Comprobante.svc.cs, Models/ServiciosVenta.29.cs, Models/ServiciosVenta.30.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ConvertirVentaOtroEnArray");
+            // The rows ObtenerVentaOtroPorArray reads: [id, tipo, etiqueta, valor].
+            return (otros ?? new List<VentaOtro>()).Select(o => (Array)new object[] { o.Id, o.Tipo, o.Etiqueta ?? "", o.Valor ?? "" }).ToArray();
         }
 
         public Array ConvertirVentaPagoEnArray(IList<VentaPago> pagos)
         {
-            // Called from Api/Comercio/Comprobante.svc.cs, Models/ServiciosVenta.29.cs, Models/ServiciosVenta.30.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ConvertirVentaPagoEnArray");
+            // The rows ObtenerFormaDePagoPorArray reads: [id, idFormaPago, idMetodoPago, vencimiento, importe].
+            return (pagos ?? new List<VentaPago>()).Select(p => (Array)new object[] { p.Id, p.Condicion != null ? p.Condicion.Id : 0, p.Metodo != null ? p.Metodo.Id : 0, p.Vencimiento.HasValue ? p.Vencimiento.Value.ToString("dd/MM/yyyy") : "", p.Importe }).ToArray();
         }
 
         public void CorregirDatosNotaCredito(long idNotaCredito, int idCuentaventa, int idCXC, string serieOrigina, long folioOrigina, IList<VentaAfecta> listaAfectar, int idEmpAplica, int idSucAplica, decimal remanente)
@@ -357,6 +365,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void GrabarAplicacionConfiguracionVentaPorSucursal(int idEmpresa, int idSucursal, SqlTransaction transSql)
         {
+            // Called from Controllers/ConfiguracionController.8.cs, Models/ServiciosVentas.cs; its logic is in no file of the sources: still to be written.
             // Called from Controllers/ConfiguracionController.8.cs, Models/ServiciosVentas.cs; its logic is in no file of the sources: still to be written.
             throw new NotImplementedException("ServiciosVenta.GrabarAplicacionConfiguracionVentaPorSucursal");
         }

@@ -1,0 +1,230 @@
+// Sales documents through VentasController as the client calls it (issue 24), with the services as the web
+// application's Spring context builds them, on a company database created by the program's own code on the SQL
+// Server stand-in: an invoice with two lines saved by Ventas/GuardarVentaMovil (its receivable and stock movements),
+// read back and listed, and a sale with no customer refused by the code's own check.
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.Infraestructure;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Web;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Ventas
+{
+    [Collection("Web")]
+    public class VentasDocumentosTests : IClassFixture<StandInServer>, IDisposable
+    {
+        readonly BaseDatosDAO dao = new BaseDatosDAO();
+        readonly BaseDatos entidad;
+        readonly string conexion;
+        readonly BaseTemporal aplicacion;
+
+        public VentasDocumentosTests(StandInServer server)
+        {
+            string servidor = "127.0.0.1," + server.Port;
+            string nombre = "PRUEBADOCTOS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
+            string web = Aplicacion.Carpeta();
+            dao.CrearBaseDatos(entidad);
+            dao.CrearTablas(entidad, web);
+            conexion = dao.CrearConexionBaseDatos(entidad);
+            Ejecutar(File.ReadAllText(Path.Combine(web, "Scripts", "BaseDatos", "Predefinidos.sql")));
+            aplicacion = new BaseTemporal(
+                "<configuration>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                "</configuration>\n");
+            aplicacion.EnlazarCarpetaAplicacion("Scripts");
+            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
+            aplicacion.Dato("servidor", servidor);
+            aplicacion.Dato("nombre", nombre);
+            aplicacion.Dato("conexion", conexion);
+            aplicacion.Ejecutar(Registrar);
+            Catalogos();
+        }
+
+        static void Registrar()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
+            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
+            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
+        }
+
+        /// <summary>
+        /// The catalogues a sale names (no screen of the program saves them here): company 1 and its branch, user 1,
+        /// customer 1, the invoice type (kind 1) with its series A, two articles, the sale account and the receivables
+        /// concept and account the invoice type posts to, the inventory account and its exit concept.
+        /// </summary>
+        void Catalogos()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EKU9003173C9')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (1, 'SUPERVISOR', 'Supervisor', 1)");
+            Ejecutar("insert into tblc_RegimenFiscal (clave, nombre, personaFisica, personaMoral) values ('601', 'General de Ley Personas Morales', 0, 1)");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idRegimenSAT) values (1, 'CLIENTE PRUEBA', 'URE180429TM6', 1, 1, 1)");
+            Ejecutar("if not exists (select 1 from tblDocumentosVentas where id = 1) insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (1, 'FACTURA', (select id from tblTiposDocumentos where clave = 30), (select id from tblEfectosCFD where clave = 'I'))");
+            // The sales settings of the company's configuration screen (tblConfiguracionGlobal), all off.
+            foreach (string campo in new[] { "DiversosVentasComisionesLinea", "DiversosVentasDobleOrdenCompra", "DiversosVentasImprimirComprobanteFuente", "DiversosVentasNoCancelarSiHayMovimientosEfect", "DiversosVentasNoInveCopiar", "DiversosVentasNotasCreditoValidarFactura", "DiversosVentasRemisionValidarImportes", "DiversosVentasNoVentaTrasTansito", "DiversosVentasNoInfoAduana" })
+                Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo + "', 'False', 1, 1)");
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 1, 'A', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T2', 'TUERCA')");
+            Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('01', 'Efectivo')");
+            Ejecutar("insert into tblMetodosPago (clave, nombre, idMetodoPagoSAT33) values (1, 'EFECTIVO', 1)");
+            Ejecutar("insert into tblCuentasVentas (clave, nombre, pagoA) values (1, 'CONTADO', 1)");
+        }
+
+        /// <summary>
+        /// Runs the VentasController action that the domain's "accion" names with the domain's "parametros" (by name;
+        /// the others keep their defaults, as the client leaves them out) as a request of user 1, company 1, branch 1.
+        /// </summary>
+        static void Peticion()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                JsonManager.ConvertObjectToJSON(new List<SuperADMINISTRADOR.Core.Venta>(), "");
+                using (var peticion = new Peticion())
+                {
+                    SessionManager sm = new SessionManager();
+                    sm.currentDataBase = baseDatos;
+                    sm.cadenaConexion = (string)dominio.GetData("conexion");
+                    sm.idUsuario = "1";
+                    sm.idEmpresa = "1";
+                    sm.idSucursal = "1";
+                    sm.nombreEmpresa = "EMPRESA PRUEBA";
+                    sm.nombreSucursal = "MATRIZ";
+                    sm.nombreUsuario = "SUPERVISOR";
+                    try
+                    {
+                        var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
+                        ventas.ControllerContext = peticion.ControllerContext();
+                        NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                        var parametros = (Dictionary<string, object>)dominio.GetData("parametros");
+                        MethodInfo accion = typeof(SuperADMINISTRADOR.Web.Controllers.VentasController).GetMethods()
+                            .First(m => m.Name == (string)dominio.GetData("accion") && m.GetParameters().All(p => p.IsOptional || parametros.ContainsKey(p.Name)));
+                        object[] argumentos = accion.GetParameters().Select(p => parametros.ContainsKey(p.Name) ? Convert.ChangeType(parametros[p.Name], p.ParameterType) : p.DefaultValue).ToArray();
+                        ((System.Web.Mvc.ActionResult)accion.Invoke(ventas, argumentos)).ExecuteResult(peticion.ControllerContext());
+                        peticion.Context.Response.Flush();
+                        dominio.SetData("respuesta", peticion.Salida.ToString());
+                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        string Llamar(string accion, Dictionary<string, object> parametros)
+        {
+            aplicacion.Dato("accion", accion);
+            aplicacion.Dato("parametros", parametros);
+            aplicacion.Ejecutar(Peticion);
+            return (string)aplicacion.Dato("respuesta");
+        }
+
+        /// <summary>The parameters the capture screen sends for an invoice of series A to the customer given.</summary>
+        static Dictionary<string, object> Factura(int cliente, int folio)
+        {
+            string hoy = DateTime.Today.ToString("dd/MM/yyyy");
+            // Detail row: id, customs (1-3), article, quantities 1 and 2, key, cost, inventory account, property
+            // account, description, discounts (12-15), source document, 17, currency, order (19-20), line, series,
+            // then unit price, taxes and totals as ObtenerVentaDetallePorArray reads them.
+            return new Dictionary<string, object>
+            {
+                { "iEmpresa", 1 }, { "iSucursal", 1 }, { "iDocumento", 1 }, { "strSerie", "A" }, { "iFolio", folio },
+                { "strFechaEmision", hoy }, { "strHoraEmision", "10:00:00" }, { "iCliente", cliente }, { "iMoneda", 1 },
+                { "dTipoDeCambio", 1m }, { "iUsuarioElabora", 1 }, { "idCuentaVenta", 1 }, { "bValidarCSD", false },
+                { "strVentaPago", "[[0,1,1,'" + hoy + "',348]]" },
+                { "strVentaDetalle", "[" + Renglon(1, "T1", "TORNILLO", 2, 100) + "," + Renglon(2, "T2", "TUERCA", 1, 100) + "]" },
+                { "strVentaOtro", "[]" },
+            };
+        }
+
+        static string Renglon(int articulo, string clave, string nombre, int cantidad, decimal precio)
+        {
+            var c = Enumerable.Repeat("''", 60).ToArray();
+            c[0] = "0"; c[4] = articulo.ToString(); c[5] = cantidad.ToString(); c[6] = "0"; c[7] = "'" + clave + "'";
+            c[8] = "0"; c[9] = "0"; c[11] = "'" + nombre + "'"; c[12] = "0"; c[13] = "0"; c[14] = "0"; c[15] = "0";
+            c[16] = "0"; c[17] = "0"; c[18] = "1"; c[21] = "1"; c[23] = (cantidad * precio).ToString(); c[25] = (cantidad * precio * 1.16m).ToString(); c[26] = "0"; c[27] = "0"; c[28] = precio.ToString(); c[29] = "'[]'";
+            return "[" + string.Join(",", c) + "]";
+        }
+
+        [Fact]
+        public void UnaFacturaDeDosRenglonesSeGuardaSeLeeYSeLista()
+        {
+            string respuesta = Llamar("GuardarVentaMovil", Factura(1, 1));
+            Assert.StartsWith("{success:true", respuesta);
+            Assert.Equal(2L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidosDetalle")));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidosPagos")));
+
+            // Read back by series and folio, as the gate check screen does.
+            string venta = Llamar("BuscarVentaPorParametros", new Dictionary<string, object> { { "empresa", 1 }, { "sucursal", 1 }, { "comprobante", 1 }, { "serie", "A" }, { "folio", 1L } });
+            Assert.Contains("\"Folio\":1,", venta);
+            Assert.Contains("TORNILLO", venta);
+            Assert.Contains("TUERCA", venta);
+            Assert.Equal("", Llamar("BuscarVentaPorParametros", new Dictionary<string, object> { { "empresa", 1 }, { "sucursal", 1 }, { "comprobante", 1 }, { "serie", "A" }, { "folio", 9L } }));
+        }
+
+        [Fact]
+        public void UnClienteSinRegimenFiscalNoSeFactura()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (2, 'SIN REGIMEN', 'URE180429TM6', 1, 1)");
+            string respuesta = Llamar("GuardarVentaMovil", Factura(2, 1));
+            Assert.Equal("{success:false, message:'Debe de indicar el Régimen fiscal del Cliente, vaya al catálogo de Clientes.', NumError:0}", respuesta);
+            Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidos")));
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                aplicacion.Dispose();
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(entidad);
+            }
+        }
+
+        void Ejecutar(string sql)
+        {
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        object Escalar(string sql)
+        {
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                return new SqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+    }
+}
