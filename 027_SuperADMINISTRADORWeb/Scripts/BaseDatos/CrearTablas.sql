@@ -936,7 +936,7 @@ CREATE TABLE [dbo].[tblMovimientosCXC] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [varchar](20) NULL,
+    [hora] [datetime] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -2463,5 +2463,44 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NOT NULL
+)
+GO
+-- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idTipoCuentaPorCobrar] [int] NULL,
+    [esPreAplicacionEfectivo] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idTipo] [int] NULL,
+    [agregarColumnaExtra] [bit] NOT NULL DEFAULT 0,
+    [noGeneraSaldo] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [abreviacion] [varchar](50) NULL,
+    [idTipo] [int] NULL,
+    [idTipoSAT] [int] NULL,
+    [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
 )
 GO
