@@ -2504,3 +2504,37 @@ CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
     [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[tblPredefinidosClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idClase] [int] NOT NULL DEFAULT 0,
+    [idTipo] [int] NOT NULL DEFAULT 0,
+    [idRegion] [int] NOT NULL DEFAULT 0,
+    [idGrupo] [int] NOT NULL DEFAULT 0,
+    [idLista1] [int] NOT NULL DEFAULT 0,
+    [idLista2] [int] NOT NULL DEFAULT 0,
+    [idTotalesReportes] [int] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NOT NULL DEFAULT 0,
+    [idCondicionPago] [int] NOT NULL DEFAULT 0,
+    [idMetodoPago] [int] NOT NULL DEFAULT 0,
+    [idTipoEntrega] [int] NOT NULL DEFAULT 0,
+    [idConducto] [int] NOT NULL DEFAULT 0,
+    [idVendedor1] [int] NOT NULL DEFAULT 0,
+    [idVendedor2] [int] NOT NULL DEFAULT 0,
+    [idTrabajador] [int] NOT NULL DEFAULT 0,
+    [idUsoCFDI] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](250) NULL,
+    [descuento] [varchar](50) NULL,
+    [limiteCredito] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblContactosCotizacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCliente] [int] NULL,
+    [idProspecto] [int] NULL,
+    [correo] [varchar](250) NULL,
+    [nombre] [varchar](250) NULL,
+    [comentario] [varchar](max) NULL
+)
+GO

@@ -1039,7 +1039,8 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 foreach (DataRow dr in reader.Rows)
                 {
-                    result = int.Parse(dr[0].ToString());
+                    // MAX over a branch with no customers yet is NULL: the first one gets key 1.
+                    result = dr[0] == DBNull.Value ? 0 : int.Parse(dr[0].ToString());
                 }
             }
 
