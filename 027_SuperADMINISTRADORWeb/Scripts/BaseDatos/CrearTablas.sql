@@ -2538,3 +2538,10 @@ CREATE TABLE [dbo].[tblContactosCotizacion] (
     [comentario] [varchar](max) NULL
 )
 GO
+-- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
+CREATE TABLE [dbo].[tblTiposDocumentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
