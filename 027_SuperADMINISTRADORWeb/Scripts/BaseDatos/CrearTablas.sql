@@ -680,6 +680,8 @@ CREATE TABLE [dbo].[tblClientes] (
     [idDireccion] [int] NULL,
     [idFormaPago] [int] NULL,
     [idListaDePrecio] [int] NULL,
+    [idVendedorAsignado] [int] NULL,
+    [idTotalReporte] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -965,6 +967,7 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [docuAfectaNumero] [int] NULL,
     [importeCargo] [decimal](18, 6) NULL,
     [importeAbono] [decimal](18, 6) NULL,
+    [importeAbonado] [decimal](18, 6) NULL,
     [importeFactura] [decimal](18, 6) NULL,
     [importePagar] [decimal](18, 6) NULL,
     [impMonedaExtranjera] [decimal](18, 6) NULL,
@@ -987,7 +990,8 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [importeTraspasado] [decimal](18, 6) NULL,
-    [formaPago] [varchar](250) NULL
+    [formaPago] [varchar](250) NULL,
+    [folioPago] [varchar](50) NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXP] (
@@ -2543,5 +2547,18 @@ CREATE TABLE [dbo].[tblTiposDocumentos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTotalesReportes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0
 )
 GO
