@@ -291,6 +291,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "VerificadorDocumentosSalidasyEntradas", "rptVerificadordeSalidasyEntradasdeVehiculosdeReparto" },
             { "CandadoCostoListaDePrecio", "rptListaDePrecioCostosCandados" },
             { "SEGUIMIENTO DE COBRANZA", "rptSaldosSeguimiento" },
+            { "rptAntiguedadSaldos", "rptSaldosSeguimiento" },
             { "VerificadorProgramacionPagos", "rptVerificadorPagosProgramados" },
             { "MovimientoCXPDetalle|SALDOSRelacionAnaliticas", "rptSaldosCXPAnaliticaEsp" },
             { "MovimientoInventarioFisicoDetalle", "rptMovimientosInventarioFisico" },

@@ -1,0 +1,44 @@
+// The aged balances of the receivables (015 CuentasPorCobrar/SaldosCuentasPorCobrar and GeolocalizacionClientes): the
+// charges with what has been paid of each up to the cut-off date, left in the session for Reportes/Visualizador.
+using System.Linq;
+using System.Web.Mvc;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    public partial class CuentasPorCobrarController
+    {
+        /// <summary>
+        /// strParametros is the screen's rptSaldosCxC as Base64 JSON; ClienteCabecera the head customers' keys whose
+        /// customers count too. Answers the rows as JSON; the print (key rptAntiguedadSaldos, or SEGUIMIENTO DE COBRANZA
+        /// for the collection follow-up, Contenido 5) takes them from the session.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerAntiguedadSaldos(string strParametros, string ClienteCabecera = "")
+        {
+            rptSaldosCxC parametros = (rptSaldosCxC)JsonManager.ConvertJsonToObject(typeof(rptSaldosCxC), EncryptionHelper.Base64Decode(strParametros));
+            string seleccion = JsonManager.ConvertObjectToJSON(parametros);
+            IServiciosMovimientoCXC servicios = (IServiciosMovimientoCXC)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXC");
+            var saldos = servicios.ObtenerAntiguedadSaldos(parametros, ClienteCabecera);
+
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = (parametros.NombreReporte ?? "").ToUpper() + parametros.RangoFechas,
+                TipoReporte = "true",
+                Entidad = parametros.Contenido == 5 ? "SEGUIMIENTO DE COBRANZA" : "rptAntiguedadSaldos",
+                Hql = "",
+                IsTotalesDetalles = parametros.Contenido.ToString(),
+                Seleccion = seleccion,
+                Rango = parametros.RangoFechas
+            });
+            Session.Add("ImpresionListObject", saldos.Cast<object>().ToList());
+            Session.Add("ImpresionObjetos", saldos.Cast<object>().ToList());
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(saldos));
+        }
+    }
+}
