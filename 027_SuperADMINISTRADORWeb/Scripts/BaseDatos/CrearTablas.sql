@@ -691,6 +691,8 @@ CREATE TABLE [dbo].[tblClientes] (
     [idDireccion] [int] NULL,
     [idFormaPago] [int] NULL,
     [idListaDePrecio] [int] NULL,
+    [idVendedorAsignado] [int] NULL,
+    [idTotalReporte] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -951,7 +953,7 @@ CREATE TABLE [dbo].[tblMovimientosCXC] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [varchar](20) NULL,
+    [hora] [datetime] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -980,6 +982,7 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [docuAfectaNumero] [int] NULL,
     [importeCargo] [decimal](18, 6) NULL,
     [importeAbono] [decimal](18, 6) NULL,
+    [importeAbonado] [decimal](18, 6) NULL,
     [importeFactura] [decimal](18, 6) NULL,
     [importePagar] [decimal](18, 6) NULL,
     [impMonedaExtranjera] [decimal](18, 6) NULL,
@@ -1002,7 +1005,8 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [importeTraspasado] [decimal](18, 6) NULL,
-    [formaPago] [varchar](250) NULL
+    [formaPago] [varchar](250) NULL,
+    [folioPago] [varchar](50) NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXP] (
@@ -2516,6 +2520,13 @@ CREATE TABLE [dbo].[tblTiposCambio] (
     [fecha] [datetime] NOT NULL,
     [venta] [decimal](18, 6) NULL,
     [compra] [decimal](18, 6) NULL,
+-- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idTipoCuentaPorCobrar] [int] NULL,
+    [esPreAplicacionEfectivo] [bit] NOT NULL DEFAULT 0,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -2584,6 +2595,67 @@ CREATE TABLE [dbo].[tblCarteraContabilidadCXP] (
 )
 GO
 CREATE TABLE [dbo].[tblCarteraContabilidadCXPTipo] (
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idTipo] [int] NULL,
+    [agregarColumnaExtra] [bit] NOT NULL DEFAULT 0,
+    [noGeneraSaldo] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [abreviacion] [varchar](50) NULL,
+    [idTipo] [int] NULL,
+    [idTipoSAT] [int] NULL,
+    [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPredefinidosClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idClase] [int] NOT NULL DEFAULT 0,
+    [idTipo] [int] NOT NULL DEFAULT 0,
+    [idRegion] [int] NOT NULL DEFAULT 0,
+    [idGrupo] [int] NOT NULL DEFAULT 0,
+    [idLista1] [int] NOT NULL DEFAULT 0,
+    [idLista2] [int] NOT NULL DEFAULT 0,
+    [idTotalesReportes] [int] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NOT NULL DEFAULT 0,
+    [idCondicionPago] [int] NOT NULL DEFAULT 0,
+    [idMetodoPago] [int] NOT NULL DEFAULT 0,
+    [idTipoEntrega] [int] NOT NULL DEFAULT 0,
+    [idConducto] [int] NOT NULL DEFAULT 0,
+    [idVendedor1] [int] NOT NULL DEFAULT 0,
+    [idVendedor2] [int] NOT NULL DEFAULT 0,
+    [idTrabajador] [int] NOT NULL DEFAULT 0,
+    [idUsoCFDI] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](250) NULL,
+    [descuento] [varchar](50) NULL,
+    [limiteCredito] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblContactosCotizacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCliente] [int] NULL,
+    [idProspecto] [int] NULL,
+    [correo] [varchar](250) NULL,
+    [nombre] [varchar](250) NULL,
+    [comentario] [varchar](max) NULL
+)
+GO
+-- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
+CREATE TABLE [dbo].[tblTiposDocumentos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL
@@ -2725,5 +2797,16 @@ CREATE TABLE [dbo].[tblAnticiposMigrados] (
     [utilizado] [decimal](18, 6) NOT NULL DEFAULT 0,
     [disponible] [decimal](18, 6) NOT NULL DEFAULT 0,
     [tipoCambio] [decimal](18, 6) NULL
+CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTotalesReportes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0
 )
 GO
