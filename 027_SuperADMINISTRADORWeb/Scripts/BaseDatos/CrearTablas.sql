@@ -999,7 +999,7 @@ CREATE TABLE [dbo].[tblMovimientosCXP] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [varchar](20) NULL,
+    [hora] [datetime] NULL,
     [consecutivo2] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
@@ -1022,6 +1022,7 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [idMoneda] [int] NULL,
     [idMetodo] [int] NULL,
     [idUsuario] [int] NULL,
+    [idBanco] [int] NULL,
     [cargoAbono] [varchar](1) NULL,
     [docuSerie] [varchar](25) NULL,
     [docuNumero] [int] NULL,
@@ -1048,6 +1049,7 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [ieps] [decimal](18, 6) NULL,
     [porcProntoPago] [decimal](18, 6) NULL,
     [fechaVencimiento] [datetime] NULL,
+    [fechaEmisionProveedor] [datetime] NULL,
     [fechaCancelacion] [datetime] NULL,
     [fechaAplicacion] [datetime] NULL,
     [fechaProntoPago] [datetime] NULL,
@@ -2463,5 +2465,114 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NOT NULL
+)
+GO
+-- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
+CREATE TABLE [dbo].[tblTiposCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [importeTomar] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idClaseCuentaPorPagar] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE VIEW [dbo].[tblClasesConceptosCargosAbonosCuentasPorPagar] AS SELECT id, clave, nombre FROM tblTiposConceptosCargosAbonosCuentasPorPagar
+GO
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idClase] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosPagosCXP] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [idProveedor] [int] NULL,
+    [codigoContableProveedor] [varchar](250) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [abonar] [decimal](18, 6) NULL,
+    [abonado] [decimal](18, 6) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NULL,
+    [disponible] [decimal](18, 6) NULL,
+    [observaciones] [varchar](max) NULL,
+    [idChequera] [int] NULL,
+    [idCuentaTesoreria] [int] NULL,
+    [idMetodo] [int] NULL,
+    [numeroMovimiento] [int] NULL,
+    [cuentaDestino] [varchar](100) NULL,
+    [idBanco] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [fechaElabora] [datetime] NULL,
+    [idsDetalleCajaChica] [varchar](max) NULL,
+    [fechaInicioReposicion] [datetime] NULL,
+    [fechaFinReposicion] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosPagosDetalleCXP] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoPago] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idBanco] [int] NULL,
+    [idVendedor] [int] NULL,
+    [idMoneda] [int] NULL,
+    [facturaProveedor] [varchar](100) NULL,
+    [bonificacion] [decimal](18, 6) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NULL,
+    [fechaEmision] [datetime] NULL,
+    [plazo] [int] NULL,
+    [fechaVence] [datetime] NULL,
+    [subtotalFactura] [decimal](18, 6) NULL,
+    [ivaFactura] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL,
+    [saldo] [decimal](18, 6) NULL,
+    [diferencia] [decimal](18, 6) NULL,
+    [abono] [decimal](18, 6) NULL,
+    [observaciones] [varchar](max) NULL,
+    [formaPago] [varchar](250) NULL,
+    [idMovimientoCXPDetalle] [bigint] NULL,
+    [idProgramacionDetalle] [bigint] NULL,
+    [idCompra] [bigint] NULL,
+    [subtotal] [decimal](18, 6) NULL,
+    [subtotalGrabado] [decimal](18, 6) NULL,
+    [ivaGrabado] [decimal](18, 6) NULL,
+    [ivaRetenido] [decimal](18, 6) NULL,
+    [isrRetenido] [decimal](18, 6) NULL,
+    [subtotalTasa0] [decimal](18, 6) NULL,
+    [subtotalExento] [decimal](18, 6) NULL,
+    [ieps] [decimal](18, 6) NULL,
+    [tipoCambio] [decimal](18, 6) NULL
 )
 GO
