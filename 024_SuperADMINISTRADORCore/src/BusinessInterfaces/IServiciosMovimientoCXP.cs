@@ -17,6 +17,8 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
     public interface IServiciosMovimientoCXP : IGenericServices<MovimientoCXP, int>
     {
         MovimientoCXP ObtenerMovimientoPorId(long id);
+        MovimientoCXP SaveSL(MovimientoCXP objMovCXP);
+        MovimientoCXP UpdateSL(MovimientoCXP objMovCXP);
         /// <summary>
         /// Every filter defaults to zero, so a caller can pass only the values it has; what zero
         /// means for each filter is set by the implementation.

@@ -189,7 +189,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                   var context = Spring.Context.Support.ContextRegistry.GetContext();
                   var servicioMovimientoCXP = ((IServiciosMovimientoCXP)(context["ServiciosMovimientoCXP"]));
 
-                  servicioMovimientoCXP.Save(movimientoCXPNuevo);
+                  movimientoCXPNuevo = movimientoCXPNuevo.Id > 0 ? servicioMovimientoCXP.UpdateSL(movimientoCXPNuevo) : servicioMovimientoCXP.SaveSL(movimientoCXPNuevo);
 
                   var message = EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(movimientoCXPNuevo));
                   return new JsonDataResult("{success:true,message:'" + message + "'}");
