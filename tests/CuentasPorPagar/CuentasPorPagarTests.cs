@@ -62,6 +62,24 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (101, 'FACTURA')");
         }
 
+        /// <summary>A purchase invoice kind (its documents go into inventory and post a credit to the supplier), its
+        /// series A and two articles.</summary>
+        void CatalogosCompras()
+        {
+            Ejecutar("insert into tblTiposMonedas (clave, nombre) values (1, 'NACIONAL')");
+            Ejecutar("insert into tblMonedas (clave, nombre, tipoMoneda) values (1, 'PESOS', 1)");
+            Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (2, 'FACTURA')");
+            Ejecutar("insert into tblCuentasInventario (clave, nombre) values (1, 'ALMACEN')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 1, 1, null, 1, 2, 1)"); // TEMPORAL i28: idConceptoInventario 1
+            Ejecutar("insert into tblSeriesFoliosDocumentosCompras (clave, idEmpresa, idSucursal, idTipoDocto, serie, nombre) values (1, 1, 1, 1, 'A', 'COMPRAS')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (1, 'FERRETERIA', 1)");
+            Ejecutar("insert into tblLineas (idNivel) values (1)");
+            Ejecutar("insert into tblClasesArticulo (clave, nombre) values (1, 'ALMACENABLE')");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T1', 'TORNILLO', 1, 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T2', 'TUERCA', 1, 1)");
+            Ejecutar("insert into tblMovimientosInventarios (idEmpresa, idSucursal, idTipoPoliza, clave, anio, mes, fecha) values (1, 1, 1, 1, 2024, 3, '20240301')"); // TEMPORAL i28
+        }
+
         static void Registrar()
         {
             AppDomain dominio = AppDomain.CurrentDomain;
@@ -193,6 +211,51 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("{success:true, message:'660.000000'}", Respuesta(SaldoProveedor));
         }
 
+        static void GuardarCompra()
+        {
+            EnPeticion<ComprasController>(c => c.GuardarCompraSL("", "", "", (string)AppDomain.CurrentDomain.GetData("compra"), "15/03/2024", ""));
+        }
+
+        static void BuscarCompra()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarCompraPorParametros(1, 1, 1, "A", 1));
+        }
+
+        static CompraDetalle Partida(int idArticulo, decimal cantidad, decimal costo)
+        {
+            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
+                Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Tipo = "IVA", Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
+        }
+
+        [Fact]
+        public void CompraDeDosArticulosSeGuardaSeEncuentraYDejaSuExistenciaYSuCuentaPorPagar()
+        {
+            CatalogosCompras();
+            var compra = new Compra
+            {
+                Empresa = new EmpresaDTO { Id = 1 },
+                Sucursal = new SucursalDTO { Id = 1 },
+                TipoComprobanteCompra = new TipoComprobanteCompra { Id = 1 },
+                IdSerie = 1,
+                Serie = "A",
+                Folio = 1,
+                Proveedor = new ProveedorDTO { Id = 1 },
+                Moneda = new Moneda { Id = 1 },
+                TipoCambio = 1,
+                FacturaProveedor = "FP-77",
+                CuentaInventario = new CuentaInventario { Id = 1 },
+                Detalle = new List<CompraDetalle> { Partida(1, 10, 5m), Partida(2, 4, 25m) }
+            };
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compra)));
+
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+            var leida = (Compra)JsonManager.ConvertJsonToObject(typeof(Compra), Respuesta(BuscarCompra));
+            Assert.Equal(2, leida.Detalle.Count);
+            Assert.Equal(174m, leida.Total);
+            // The supplier's credit in payables: the purchase's total, its series and folio and the supplier's invoice.
+            Assert.Equal("A|174.000000|1|FP-77|A1", Escalar("select concat(cargoAbono,'|',importeAbono,'|',idCompra,'|',facturaProveedor,'|',docuSerie,docuNumero) from tblMovimientosCXPDetalle"));
+        }
+
         public void Dispose()
         {
             try
@@ -202,6 +265,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             finally
             {
                 dao.EliminarBaseDatos(entidad);
+            }
+        }
+
+        object Escalar(string sql)
+        {
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                return new SqlCommand(sql, c).ExecuteScalar();
             }
         }
 

@@ -222,7 +222,8 @@ CREATE TABLE [dbo].[tblLineas] (
     [lineaNivel6] [int] NOT NULL DEFAULT 0,
     [lineaNivel7] [int] NOT NULL DEFAULT 0,
     [lineaNivel8] [int] NOT NULL DEFAULT 0,
-    [lineaNivel9] [int] NOT NULL DEFAULT 0
+    [lineaNivel9] [int] NOT NULL DEFAULT 0,
+    [noGeneraCosto] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblLineaComision] (
@@ -838,7 +839,9 @@ CREATE TABLE [dbo].[tblProveedores] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [noGeneraMovimientoCXP] [bit] NOT NULL DEFAULT 0,
+    [idProveedorCartera] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -1006,7 +1009,9 @@ CREATE TABLE [dbo].[tblMovimientosCXP] (
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
     [concepto] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [consecutivo1] [int] NULL,
+    [fechaCancelacion] [datetime] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
@@ -1070,7 +1075,9 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [bancoEmpresaRfc] [varchar](20) NULL,
     [cuentaBancariaCliente] [varchar](50) NULL,
     [bancoCliente] [varchar](250) NULL,
-    [bancoClienteRfc] [varchar](20) NULL
+    [bancoClienteRfc] [varchar](20) NULL,
+    [numRel] [int] NULL,
+    [estado] [bit] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosTesoreria] (
@@ -1813,7 +1820,19 @@ CREATE TABLE [dbo].[tblDocumentosCompras] (
     [idCuentaInventario] [int] NULL,
     [idConceptoInventario] [int] NULL,
     [asignarDatosBancarioProv] [bit] NOT NULL DEFAULT 0,
-    [seUsaraParaValeCombustible] [bit] NOT NULL DEFAULT 0
+    [seUsaraParaValeCombustible] [bit] NOT NULL DEFAULT 0,
+    [idCxp] [int] NULL,
+    [idConceptoCxp] [int] NULL,
+    [idContraMovimientoCxpPagoContado] [int] NULL,
+    [idContraMovimientoCxpPagoAnticipado] [int] NULL,
+    [idCuentaAnticipoProveedor] [int] NULL,
+    [idConceptoAnticipoProveedor] [int] NULL,
+    [idTipoPoliza] [int] NULL,
+    [idMoneda] [int] NULL,
+    [generaCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
+    [soloGeneraCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
+    [afectaListaDePrecio] [bit] NOT NULL DEFAULT 0,
+    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
@@ -1821,6 +1840,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [idEmpresa] [int] NOT NULL,
     [idSucursal] [int] NOT NULL,
     [idDocumentoCompra] [int] NOT NULL,
+    [idSerie] [int] NULL,
     [serie] [varchar](10) NULL,
     [folio] [bigint] NOT NULL,
     [estado] [bit] NOT NULL DEFAULT 0,
@@ -1834,6 +1854,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [tipoFormaPago] [int] NULL,
     [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](100) NULL,
+    [fechaEmisionProveedor] [datetime] NULL,
     [porcientoIVA] [decimal](18, 6) NOT NULL DEFAULT 0,
     [subtotal] [decimal](18, 6) NULL,
     [iva] [decimal](18, 6) NULL,
@@ -2579,5 +2600,61 @@ CREATE TABLE [dbo].[tblMovimientosPagosDetalleCXP] (
     [subtotalExento] [decimal](18, 6) NULL,
     [ieps] [decimal](18, 6) NULL,
     [tipoCambio] [decimal](18, 6) NULL
+)
+GO
+-- #27 purchases: the series and folios of the purchase documents.
+CREATE TABLE [dbo].[tblSeriesFoliosDocumentosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoDocto] [int] NOT NULL,
+    [idTipoDoctoFiltro] [int] NULL,
+    [idImpuesto] [int] NULL,
+    [idCuentaSAInventario] [int] NULL,
+    [idEsquema] [int] NULL,
+    [idRegimenSAT] [int] NULL,
+    [idGenerarPoliza] [int] NULL,
+    [idGenerarPoliza2] [int] NULL,
+    [serie] [varchar](10) NULL,
+    [nombre] [varchar](250) NULL,
+    [ultimoFolio] [bigint] NOT NULL DEFAULT 0,
+    [filtroSucursales] [varchar](max) NULL,
+    [filtroTipoDoctos] [varchar](max) NULL,
+    [TiposAsignadosPorSerieCompra] [varchar](max) NULL,
+    [numeroRegistrosPagina] [int] NOT NULL DEFAULT 0,
+    [formatoImpresion] [varchar](250) NULL,
+    [segundoFormatoImpresion] [varchar](250) NULL,
+    [formatoAvisoPago] [varchar](250) NULL,
+    [cuerpoCorreo] [varchar](max) NULL,
+    [razonarComprobantes] [bit] NOT NULL DEFAULT 0,
+    [razonesComprobantes] [varchar](max) NULL,
+    [razonProveedor] [varchar](max) NULL,
+    [retenerISR] [bit] NOT NULL DEFAULT 0,
+    [retenerIVA] [bit] NOT NULL DEFAULT 0,
+    [imprimirPagare] [bit] NOT NULL DEFAULT 0,
+    [pagare] [varchar](max) NULL,
+    [otrosCargos] [bit] NOT NULL DEFAULT 0,
+    [imprimirObservaciones] [bit] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [cartaPorte] [bit] NOT NULL DEFAULT 0,
+    [numeroAutorizacion] [varchar](100) NULL,
+    [fechaAutorizacion] [datetime] NULL,
+    [leyendaAutorizacion] [varchar](max) NULL,
+    [nombreLogotipo] [varchar](250) NULL,
+    [nombreLogotipoTiquetera] [varchar](250) NULL,
+    [nombreCedula] [varchar](250) NULL,
+    [lema] [varchar](250) NULL,
+    [noPermitirCapturarRenglones] [bit] NOT NULL DEFAULT 0,
+    [cuentaContableObligatoria] [bit] NOT NULL DEFAULT 0,
+    [origenesDestinosPermitidos] [varchar](max) NULL,
+    [esParaEnvioPlataforma] [bit] NOT NULL DEFAULT 0,
+    [solicitarDepartamentoDetalle] [bit] NOT NULL DEFAULT 0,
+    [solicitarDatosMedicos] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO

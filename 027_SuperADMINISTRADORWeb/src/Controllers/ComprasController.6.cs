@@ -437,19 +437,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                 IList<SerieFolioComprobanteCompra> lstSerieFolioComprobanteCompra = servicioSerieFolioComprobanteCompra.ObtenerSeriesDesdeFiltroComprobante(iempresa, isucursal, idocumento);
 
-                IList<ConsultaGenerica> consultaGenerica = new List<ConsultaGenerica>();
-
-                foreach (SerieFolioComprobanteCompra sfComprobanteCompra in lstSerieFolioComprobanteCompra)
-                {
-                    ConsultaGenerica objConsultaGenerica = new ConsultaGenerica();
-
-                    objConsultaGenerica.Clave = (string)sfComprobanteCompra.Serie == null ? "" : sfComprobanteCompra.Serie;
-                    objConsultaGenerica.Nombre = sfComprobanteCompra.Nombre;
-                    objConsultaGenerica.ClaveNombre = sfComprobanteCompra.Serie + " " + sfComprobanteCompra.Nombre;
-                    objConsultaGenerica.Id = sfComprobanteCompra.Id;
-                    objConsultaGenerica.Extra = sfComprobanteCompra.SolicitarDepartamentoDetalle + " " + sfComprobanteCompra.Tasa.ToString() + " " + sfComprobanteCompra.NoPermitirCapturarRenglones + " " + sfComprobanteCompra.TiposAsignadosPorSerieCompra + " " + sfComprobanteCompra.FiltroTipoDoctos + " " + (sfComprobanteCompra.RazonarComprobantes ? "1" : "0");
-                    consultaGenerica.Add(objConsultaGenerica);
-                }
+                IList<ConsultaGenerica> consultaGenerica = ConsultaSeries(lstSerieFolioComprobanteCompra);
 
                 return new JsonDataResult(JsonManager.ConvertObjectToJSON(consultaGenerica, string.Empty));
 

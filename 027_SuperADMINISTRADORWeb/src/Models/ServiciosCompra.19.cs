@@ -267,14 +267,14 @@ namespace SuperADMINISTRADOR.Web.Models
 				}
 				
 				if(!buscaConf){
-					val =ObtenerNuevoFolioTipoPoliza(entity.TipoComprobanteCompra.TipoPoliza.Id,1,entity.Empresa.Id,entity.Sucursal.Id,FechaCorrecta);
+					val =ObtenerNuevoFolioTipoPoliza(entity.TipoComprobanteCompra.TipoPoliza.Id,2,entity.Empresa.Id,entity.Sucursal.Id,FechaCorrecta);
 				}else{
 					// The manual number is looked up by emission date, not by the posting date. A
 					// result of 0 means no range matched, and numbering falls back to the next
 					// sequential folio.
 					val = ObtenerNumeroPolizaManual(entity.FechaEmision.Value);
 					if(val == 0){
-						val = ObtenerNuevoFolioTipoPoliza(entity.TipoComprobanteCompra.TipoPoliza.Id,1,entity.Empresa.Id,entity.Sucursal.Id,entity.FechaEmision.Value);
+						val = ObtenerNuevoFolioTipoPoliza(entity.TipoComprobanteCompra.TipoPoliza.Id,2,entity.Empresa.Id,entity.Sucursal.Id,entity.FechaEmision.Value);
 					}
 					
 				}
@@ -383,7 +383,7 @@ namespace SuperADMINISTRADOR.Web.Models
 			IServiciosTipoPolizaCXP gs = (IServiciosTipoPolizaCXP) ctx.GetObject("ServiciosTipoPolizaCXP");
             string tipMov = "";
 			// tipoMov 1 selects the MovimientoCXC table and the TipoPoliza lookup; any other value
-			// selects the CXP ones. The payables entry above passes 1.
+			// selects the CXP ones. The payables entry above passes 2.
 			if(tipoMov==1){
 			   tipMov="CXC";
 		    }else{

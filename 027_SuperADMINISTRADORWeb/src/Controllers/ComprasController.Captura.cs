@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Web.Mvc;
+using log4net;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.Data;
+using VelleLio.Base.Excepciones;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    /// <summary>
+    /// The purchase capture (015 Compras/EmitirComprobantesCompras): save, find, print and cancel a purchase document
+    /// and the series the user's profile allows, as the screen calls them.
+    /// </summary>
+    public partial class ComprasController
+    {
+        private static IServiciosCompra ServiciosCompra()
+        {
+            return (IServiciosCompra)ContextRegistry.GetContext().GetObject("ServiciosCompra");
+        }
+
+        private JsonDataResult RespuestaError(Exception ex)
+        {
+            LogManager.GetLogger(GetType()).Error(ex);
+            NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+            VelleLioException error = ex as VelleLioException;
+            return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "', NumError:" + (error == null ? 0 : error.NumeroError) + "}");
+        }
+
+        /// <summary>
+        /// Saves the captured document (compraEnt, base64 JSON of the screen's Compra) as ServiciosCompra.ParametrizarCompra
+        /// prepares it, dated strFechaEmision (dd/MM/yyyy) and the supplier's invoice strfechaFacturaProveedor
+        /// (yyyy-MM-dd); answers its folio in message, which the screen then looks up.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarCompraSL(string strUsuarioElaboraContrasena = "", string strUsuarioAutorizaContrasena = "", string compraOriginal = "",
+            string compraEnt = "", string strFechaEmision = "", string strfechaFacturaProveedor = "")
+        {
+            try
+            {
+                IServiciosCompra servicio = ServiciosCompra();
+                Compra compra = servicio.ParametrizarCompra(strUsuarioElaboraContrasena, strUsuarioAutorizaContrasena, EncryptionHelper.Base64Decode(compraEnt));
+                if (!string.IsNullOrEmpty(strFechaEmision))
+                    compra.FechaEmision = Convert.ToDateTime(strFechaEmision);
+                if (!string.IsNullOrEmpty(strfechaFacturaProveedor))
+                    compra.FechaEmisionProveedor = DateTime.ParseExact(strfechaFacturaProveedor, "yyyy-MM-dd", null);
+                compra = compra.Id > 0 ? servicio.Update(compra) : servicio.Save(compra);
+                return new JsonDataResult("{success:true, message:'" + compra.Folio + "'}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
+        /// <summary>
+        /// A purchase document by its id, or by company, branch, kind, series and folio; the screen reads the bare JSON
+        /// of the Compra, and an empty body as "not found".
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarCompraPorParametros(int empresa = 0, int sucursal = 0, int comprobante = 0, string serie = "", long folio = 0,
+            bool consulta = true, bool obtenerPrecioListaAct = false, bool primero = false, bool ultimo = false, long idCompra = 0)
+        {
+            IServiciosCompra servicio = ServiciosCompra();
+            Compra compra = idCompra > 0 ? servicio.FindById(idCompra) : servicio.BuscarCompraPorEmpresaSucursal(empresa, sucursal, comprobante, serie, folio);
+            return new JsonDataResult(compra == null ? "" : JsonManager.ConvertObjectToJSON(compra, string.Empty));
+        }
+
+        /// <summary>
+        /// Prints the purchase document (ServiciosCompra.ImprimirDocumentoCompra); message holds the file's path without
+        /// its ".pdf", which the screen opens.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ImprimirCompra(long idCompra, bool esEnviarCorreo = false, string compraCadena = "", bool cargosExtrasSubtotales = false,
+            string imprimirComoInventario = "true", bool noManejaCosto = false, int idEmpresa = 0, int idSucursal = 0, int idtipoComp = 0,
+            string serieComp = "", long folioComp = 0, bool esAvisoPago = false, string fechaAviso = "", bool esVistaPrevia = false)
+        {
+            try
+            {
+                IServiciosCompra servicio = ServiciosCompra();
+                Compra compra = idCompra > 0 ? servicio.FindById(idCompra) : servicio.BuscarCompraPorEmpresaSucursal(idEmpresa, idSucursal, idtipoComp, serieComp, folioComp);
+                string ruta = servicio.ImprimirDocumentoCompra(compra, false, false, true, false, "", esEnviarCorreo, cargosExtrasSubtotales,
+                    imprimirComoInventario == "true", noManejaCosto, esAvisoPago, fechaAviso);
+                if (ruta.EndsWith(".pdf"))
+                    ruta = ruta.Substring(0, ruta.Length - 4);
+                return new JsonDataResult("{success:true, message:'" + ruta.Replace("'", "") + "'}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Cancels the purchase document on fechaCancelacion (ServiciosCompra.CancelarCompra: its reversal, payables and
+        /// inventory).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CancelarCompra(long idCompra, string fechaCancelacion, bool esCancelarCero = false, int idUsuarioAutoriza = 0,
+            string UsuarioAutorizaContrasena = "", int idEmpresa = 0, int idSucursal = 0, string compraOriginal = "",
+            string strObservacionesCancelacion = "", int idProveedor = 0, string facturaProveedor = "")
+        {
+            try
+            {
+                ServiciosCompra().CancelarCompra(idCompra, fechaCancelacion, esCancelarCero, idUsuarioAutoriza, UsuarioAutorizaContrasena,
+                    idEmpresa, idSucursal, EncryptionHelper.Base64Decode(compraOriginal), strObservacionesCancelacion ?? "");
+                return new JsonDataResult("{success:true, message:''}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
+        /// <summary>
+        /// The series of a kind of purchase document that the user's profile allows in the company and branch
+        /// (ServiciosSerieFolioComprobanteCompra.CargarSeriesPorPerfil), as the screen's series combo reads them.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CargarSeriesPorPerfil(int idUsuario, int idEmpresa, int idSucursal, int idComprobante)
+        {
+            IServiciosSerieFolioComprobanteCompra servicio = (IServiciosSerieFolioComprobanteCompra)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioComprobanteCompra");
+            IList<SerieFolioComprobanteCompra> series = servicio.CargarSeriesPorPerfil(idUsuario, idEmpresa, idSucursal, idComprobante);
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(ConsultaSeries(series), string.Empty));
+        }
+
+        /// <summary>
+        /// The series as the series combo lists them; Extra carries the department, tax rate, no-lines, assigned kinds,
+        /// document filter and reasons settings, separated by spaces.
+        /// </summary>
+        private static IList<ConsultaGenerica> ConsultaSeries(IList<SerieFolioComprobanteCompra> lstSerieFolioComprobanteCompra)
+        {
+            IList<ConsultaGenerica> consultaGenerica = new List<ConsultaGenerica>();
+
+            foreach (SerieFolioComprobanteCompra sfComprobanteCompra in lstSerieFolioComprobanteCompra)
+            {
+                ConsultaGenerica objConsultaGenerica = new ConsultaGenerica();
+
+                objConsultaGenerica.Clave = (string)sfComprobanteCompra.Serie == null ? "" : sfComprobanteCompra.Serie;
+                objConsultaGenerica.Nombre = sfComprobanteCompra.Nombre;
+                objConsultaGenerica.ClaveNombre = sfComprobanteCompra.Serie + " " + sfComprobanteCompra.Nombre;
+                objConsultaGenerica.Id = sfComprobanteCompra.Id;
+                objConsultaGenerica.Extra = sfComprobanteCompra.SolicitarDepartamentoDetalle + " " + sfComprobanteCompra.Tasa.ToString() + " " + sfComprobanteCompra.NoPermitirCapturarRenglones + " " + sfComprobanteCompra.TiposAsignadosPorSerieCompra + " " + sfComprobanteCompra.FiltroTipoDoctos + " " + (sfComprobanteCompra.RazonarComprobantes ? "1" : "0");
+                consultaGenerica.Add(objConsultaGenerica);
+            }
+            return consultaGenerica;
+        }
+    }
+}
