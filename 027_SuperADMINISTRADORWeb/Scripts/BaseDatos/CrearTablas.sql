@@ -228,7 +228,8 @@ CREATE TABLE [dbo].[tblLineas] (
     [lineaNivel6] [int] NOT NULL DEFAULT 0,
     [lineaNivel7] [int] NOT NULL DEFAULT 0,
     [lineaNivel8] [int] NOT NULL DEFAULT 0,
-    [lineaNivel9] [int] NOT NULL DEFAULT 0
+    [lineaNivel9] [int] NOT NULL DEFAULT 0,
+    [noGeneraCosto] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblLineaComision] (
@@ -855,7 +856,9 @@ CREATE TABLE [dbo].[tblProveedores] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [noGeneraMovimientoCXP] [bit] NOT NULL DEFAULT 0,
+    [idProveedorCartera] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -1018,13 +1021,16 @@ CREATE TABLE [dbo].[tblMovimientosCXP] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [varchar](20) NULL,
+    [hora] [datetime] NULL,
     [consecutivo2] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [concepto] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL,
+    [consecutivo1] [int] NULL,
+    [fechaCancelacion] [datetime] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
@@ -1041,11 +1047,14 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [idMoneda] [int] NULL,
     [idMetodo] [int] NULL,
     [idUsuario] [int] NULL,
+    [idBanco] [int] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
     [cargoAbono] [varchar](1) NULL,
     [docuSerie] [varchar](25) NULL,
-    [docuNumero] [int] NULL,
+    [docuNumero] [bigint] NULL,
     [docuAfectaSerie] [varchar](25) NULL,
-    [docuAfectaNumero] [int] NULL,
+    [docuAfectaNumero] [bigint] NULL,
     [facturaProveedor] [varchar](100) NULL,
     [formaPago] [varchar](250) NULL,
     [importeCargo] [decimal](18, 6) NULL,
@@ -1067,6 +1076,7 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [ieps] [decimal](18, 6) NULL,
     [porcProntoPago] [decimal](18, 6) NULL,
     [fechaVencimiento] [datetime] NULL,
+    [fechaEmisionProveedor] [datetime] NULL,
     [fechaCancelacion] [datetime] NULL,
     [fechaAplicacion] [datetime] NULL,
     [fechaProntoPago] [datetime] NULL,
@@ -1077,13 +1087,16 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [movimientoAutomatico] [bit] NULL,
     [programado] [bit] NULL,
     [esPPD] [bit] NULL,
+    [complementoPago] [bit] NULL,
     [UUID] [varchar](50) NULL,
     [cuentaBancariaEmpresa] [varchar](50) NULL,
     [bancoEmpresa] [varchar](250) NULL,
     [bancoEmpresaRfc] [varchar](20) NULL,
     [cuentaBancariaCliente] [varchar](50) NULL,
     [bancoCliente] [varchar](250) NULL,
-    [bancoClienteRfc] [varchar](20) NULL
+    [bancoClienteRfc] [varchar](20) NULL,
+    [numRel] [int] NULL,
+    [estado] [bit] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosTesoreria] (
@@ -1853,7 +1866,19 @@ CREATE TABLE [dbo].[tblDocumentosCompras] (
     [idCuentaInventario] [int] NULL,
     [idConceptoInventario] [int] NULL,
     [asignarDatosBancarioProv] [bit] NOT NULL DEFAULT 0,
-    [seUsaraParaValeCombustible] [bit] NOT NULL DEFAULT 0
+    [seUsaraParaValeCombustible] [bit] NOT NULL DEFAULT 0,
+    [idCxp] [int] NULL,
+    [idConceptoCxp] [int] NULL,
+    [idContraMovimientoCxpPagoContado] [int] NULL,
+    [idContraMovimientoCxpPagoAnticipado] [int] NULL,
+    [idCuentaAnticipoProveedor] [int] NULL,
+    [idConceptoAnticipoProveedor] [int] NULL,
+    [idTipoPoliza] [int] NULL,
+    [idMoneda] [int] NULL,
+    [generaCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
+    [soloGeneraCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
+    [afectaListaDePrecio] [bit] NOT NULL DEFAULT 0,
+    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
@@ -1861,6 +1886,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [idEmpresa] [int] NOT NULL,
     [idSucursal] [int] NOT NULL,
     [idDocumentoCompra] [int] NOT NULL,
+    [idSerie] [int] NULL,
     [serie] [varchar](10) NULL,
     [folio] [bigint] NOT NULL,
     [estado] [bit] NOT NULL DEFAULT 0,
@@ -1871,8 +1897,10 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [horaCancelacion] [datetime] NULL,
     [idProveedor] [int] NULL,
     [idMoneda] [int] NULL,
+    [tipoFormaPago] [int] NULL,
     [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](100) NULL,
+    [fechaEmisionProveedor] [datetime] NULL,
     [porcientoIVA] [decimal](18, 6) NOT NULL DEFAULT 0,
     [subtotal] [decimal](18, 6) NULL,
     [iva] [decimal](18, 6) NULL,
@@ -2527,6 +2555,19 @@ CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
     [nombre] [varchar](250) NULL,
     [idTipoCuentaPorCobrar] [int] NULL,
     [esPreAplicacionEfectivo] [bit] NOT NULL DEFAULT 0,
+-- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
+CREATE TABLE [dbo].[tblTiposCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [importeTomar] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idClaseCuentaPorPagar] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -2596,6 +2637,15 @@ CREATE TABLE [dbo].[tblCarteraContabilidadCXP] (
 GO
 CREATE TABLE [dbo].[tblCarteraContabilidadCXPTipo] (
 CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
+CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE VIEW [dbo].[tblClasesConceptosCargosAbonosCuentasPorPagar] AS SELECT id, clave, nombre FROM tblTiposConceptosCargosAbonosCuentasPorPagar
+GO
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
@@ -2603,6 +2653,7 @@ CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
     [idTipo] [int] NULL,
     [agregarColumnaExtra] [bit] NOT NULL DEFAULT 0,
     [noGeneraSaldo] [bit] NOT NULL DEFAULT 0,
+    [idClase] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -2808,5 +2859,127 @@ CREATE TABLE [dbo].[tblTotalesReportes] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
     [tipo] [int] NOT NULL DEFAULT 0
+CREATE TABLE [dbo].[tblMovimientosPagosCXP] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [idProveedor] [int] NULL,
+    [codigoContableProveedor] [varchar](250) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [abonar] [decimal](18, 6) NULL,
+    [abonado] [decimal](18, 6) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NULL,
+    [disponible] [decimal](18, 6) NULL,
+    [observaciones] [varchar](max) NULL,
+    [idChequera] [int] NULL,
+    [idCuentaTesoreria] [int] NULL,
+    [idMetodo] [int] NULL,
+    [numeroMovimiento] [int] NULL,
+    [cuentaDestino] [varchar](100) NULL,
+    [idBanco] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [fechaElabora] [datetime] NULL,
+    [idsDetalleCajaChica] [varchar](max) NULL,
+    [fechaInicioReposicion] [datetime] NULL,
+    [fechaFinReposicion] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosPagosDetalleCXP] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoPago] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idBanco] [int] NULL,
+    [idVendedor] [int] NULL,
+    [idMoneda] [int] NULL,
+    [facturaProveedor] [varchar](100) NULL,
+    [bonificacion] [decimal](18, 6) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NULL,
+    [fechaEmision] [datetime] NULL,
+    [plazo] [int] NULL,
+    [fechaVence] [datetime] NULL,
+    [subtotalFactura] [decimal](18, 6) NULL,
+    [ivaFactura] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL,
+    [saldo] [decimal](18, 6) NULL,
+    [diferencia] [decimal](18, 6) NULL,
+    [abono] [decimal](18, 6) NULL,
+    [observaciones] [varchar](max) NULL,
+    [formaPago] [varchar](250) NULL,
+    [idMovimientoCXPDetalle] [bigint] NULL,
+    [idProgramacionDetalle] [bigint] NULL,
+    [idCompra] [bigint] NULL,
+    [subtotal] [decimal](18, 6) NULL,
+    [subtotalGrabado] [decimal](18, 6) NULL,
+    [ivaGrabado] [decimal](18, 6) NULL,
+    [ivaRetenido] [decimal](18, 6) NULL,
+    [isrRetenido] [decimal](18, 6) NULL,
+    [subtotalTasa0] [decimal](18, 6) NULL,
+    [subtotalExento] [decimal](18, 6) NULL,
+    [ieps] [decimal](18, 6) NULL,
+    [tipoCambio] [decimal](18, 6) NULL
+)
+GO
+-- #27 purchases: the series and folios of the purchase documents.
+CREATE TABLE [dbo].[tblSeriesFoliosDocumentosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoDocto] [int] NOT NULL,
+    [idTipoDoctoFiltro] [int] NULL,
+    [idImpuesto] [int] NULL,
+    [idCuentaSAInventario] [int] NULL,
+    [idEsquema] [int] NULL,
+    [idRegimenSAT] [int] NULL,
+    [idGenerarPoliza] [int] NULL,
+    [idGenerarPoliza2] [int] NULL,
+    [serie] [varchar](10) NULL,
+    [nombre] [varchar](250) NULL,
+    [ultimoFolio] [bigint] NOT NULL DEFAULT 0,
+    [filtroSucursales] [varchar](max) NULL,
+    [filtroTipoDoctos] [varchar](max) NULL,
+    [TiposAsignadosPorSerieCompra] [varchar](max) NULL,
+    [numeroRegistrosPagina] [int] NOT NULL DEFAULT 0,
+    [formatoImpresion] [varchar](250) NULL,
+    [segundoFormatoImpresion] [varchar](250) NULL,
+    [formatoAvisoPago] [varchar](250) NULL,
+    [cuerpoCorreo] [varchar](max) NULL,
+    [razonarComprobantes] [bit] NOT NULL DEFAULT 0,
+    [razonesComprobantes] [varchar](max) NULL,
+    [razonProveedor] [varchar](max) NULL,
+    [retenerISR] [bit] NOT NULL DEFAULT 0,
+    [retenerIVA] [bit] NOT NULL DEFAULT 0,
+    [imprimirPagare] [bit] NOT NULL DEFAULT 0,
+    [pagare] [varchar](max) NULL,
+    [otrosCargos] [bit] NOT NULL DEFAULT 0,
+    [imprimirObservaciones] [bit] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [cartaPorte] [bit] NOT NULL DEFAULT 0,
+    [numeroAutorizacion] [varchar](100) NULL,
+    [fechaAutorizacion] [datetime] NULL,
+    [leyendaAutorizacion] [varchar](max) NULL,
+    [nombreLogotipo] [varchar](250) NULL,
+    [nombreLogotipoTiquetera] [varchar](250) NULL,
+    [nombreCedula] [varchar](250) NULL,
+    [lema] [varchar](250) NULL,
+    [noPermitirCapturarRenglones] [bit] NOT NULL DEFAULT 0,
+    [cuentaContableObligatoria] [bit] NOT NULL DEFAULT 0,
+    [origenesDestinosPermitidos] [varchar](max) NULL,
+    [esParaEnvioPlataforma] [bit] NOT NULL DEFAULT 0,
+    [solicitarDepartamentoDetalle] [bit] NOT NULL DEFAULT 0,
+    [solicitarDatosMedicos] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
