@@ -615,7 +615,7 @@ namespace SuperADMINISTRADOR.Data
         /// </summary>
         public string ObtenerClaveSiguienteMovimientoInventarioPorTipoPolizaSQL(int idEmpresa, int idSucursal, int idTipoPoliza, DateTime fecha, int iniciaEnumeracion, IStatelessSession SlSession = null)
         {
-            return "select max(mi.clave) from tblMovimientosInventarios mi " + AmbitoNumeracion(idEmpresa, idSucursal, idTipoPoliza, fecha, iniciaEnumeracion);
+            return "select isnull(max(mi.clave), 0) from tblMovimientosInventarios mi " + AmbitoNumeracion(idEmpresa, idSucursal, idTipoPoliza, fecha, iniciaEnumeracion);
         }
 
         /// <summary>

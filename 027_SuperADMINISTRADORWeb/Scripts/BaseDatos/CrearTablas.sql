@@ -590,6 +590,8 @@ CREATE TABLE [dbo].[tblArticulos] (
     [manejoCostoIdentificado] [bit] NOT NULL DEFAULT 0,
     [manejoLotes] [bit] NOT NULL DEFAULT 0,
     [noRecostear] [bit] NOT NULL DEFAULT 0,
+    [salidasSinExistencia] [bit] NOT NULL DEFAULT 0,
+    [manejoSerie] [bit] NOT NULL DEFAULT 0,
     [saleCompraSugerida] [bit] NOT NULL DEFAULT 0,
     [pesoEnKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
     [maximo] [decimal](18, 6) NULL,
@@ -690,7 +692,8 @@ GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
-    [nombre] [varchar](250) NULL
+    [nombre] [varchar](250) NULL,
+    [tipoCostoVenta] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasVentas] (
@@ -1641,7 +1644,27 @@ CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
     [idComprobanteCompraDetalle] [bigint] NULL,
     [idOrigenDestino] [int] NULL,
     [idPersona] [int] NULL,
-    [fechaCancelado] [datetime] NULL
+    [fechaCancelado] [datetime] NULL,
+    [precioVentaBase] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioVentaReal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observacionesOrigenDestino] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [observacionesOrigenDestinoAlterno] [varchar](250) NULL,
+    [idInformacionAduanera] [bigint] NULL,
+    [idPostProduccionDetalle] [bigint] NULL,
+    [idProveedor] [int] NULL,
+    [idLote] [bigint] NULL,
+    [esVentaKit] [bit] NOT NULL DEFAULT 0,
+    [idArticuloKit] [bigint] NULL,
+    [cantidadEnKit] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [proporcionPrecioKit] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioCompraOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioVentaOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargoOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeAbonoOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idActividad] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblArticuloCosteo] (
@@ -1656,11 +1679,14 @@ CREATE TABLE [dbo].[tblArticuloCosteo] (
     [fecha] [datetime] NULL,
     [existencia] [decimal](18, 6) NOT NULL DEFAULT 0,
     [costoFinal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoPromedioPonderado] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idAfecta] [bigint] NULL,
-    [fechaCancelado] [datetime] NULL,
     [idMovimientoInventarioDetalle] [bigint] NULL,
+    [fechaCancelado] [datetime] NULL,
     [idMoneda] [int] NULL,
-    [TipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0
+    [TipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoFinalOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosInventarioFisico] (
@@ -2463,5 +2489,104 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NOT NULL
+)
+GO
+-- #28: inventory concepts and their kinds, costing methods of the inventory accounts, the customs data and lots of
+-- the movement lines
+CREATE TABLE [dbo].[tblConceptoEntradaSalida] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](250) NULL,
+    [idTipoConceptoEntradaSalida] [int] NULL,
+    [cuentaContable] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposConceptosEntradaSalidaInventario] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCostoVenta] (
+    [id] [int] NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionAduanera] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [idArticuloCosteo] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [idCompraDetalle] [bigint] NULL,
+    [comprobanteSerie] [varchar](25) NULL,
+    [comprobanteFolio] [bigint] NULL,
+    [fechaEntrada] [datetime] NULL,
+    [fechaPedimento] [datetime] NULL,
+    [numeroPedimento] [varchar](250) NULL,
+    [aduana] [varchar](250) NULL,
+    [agenciaAduanal] [varchar](250) NULL,
+    [idArticuloCosteoSalida] [bigint] NULL,
+    [idMovimientoInventarioDetalleSalida] [bigint] NULL,
+    [idVentaDetalle] [bigint] NULL,
+    [comprobanteSerieSalida] [varchar](25) NULL,
+    [comprobanteFolioSalida] [bigint] NULL,
+    [fechaSalida] [datetime] NULL,
+    [cantidadEntrada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadSalida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [existencia] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblLotesdeInventario] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [numero] [varchar](250) NULL,
+    [identificador] [varchar](250) NULL,
+    [fechaRegistro] [datetime] NULL,
+    [fechaUltimoMovimiento] [datetime] NULL,
+    [fechaCaducidad] [datetime] NULL,
+    [codigoCaducidad] [varchar](250) NULL,
+    [idConcepto] [int] NULL,
+    [idConceptoUltimoMovto] [int] NULL,
+    [cantidadOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnSalidas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnEntradas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadUltimoMovimiento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descripcion] [varchar](max) NULL,
+    [descripcionAdicional] [varchar](max) NULL,
+    [idEstatus] [int] NULL,
+    [esProduccionInterna] [bit] NOT NULL DEFAULT 0,
+    [nombreEstatus] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblLotesMovimientosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idLote] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [fecha] [datetime] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [existencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [esEntradaSalida] [varchar](1) NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [idConcepto] [int] NULL,
+    [comprobanteSerie] [varchar](25) NULL,
+    [comprobanteFolio] [bigint] NULL,
+    [idComprobante] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrigenesyDestinos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
 )
 GO

@@ -19,7 +19,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
     public partial class InventariosController : SuperAdminController
     {
 
-        private VelleLio.Base.View.SessionManager smgr;
+        private VelleLio.Base.View.SessionManager smgr = new VelleLio.Base.View.SessionManager();
 
         [SessionPerRequestFilter]
         public ActionResult BuscarArticuloPorEmpresaSucursalClaveSL(string clave, int empresa, int sucursal, bool esCompleto = false, bool esUltimoRegistro = false, string categoriasPermiso = "")

@@ -37,7 +37,7 @@ namespace SuperADMINISTRADOR.Web.Models
             var movimientoInventario = new MovimientoInventario();
             var Propiedades = new[] { "Empresa.Id", "Sucursal.Id", "TipoPoliza.Id", "Clave", "Anio", "Mes" };
             var ValoresAComparar = new object[] { idEmpresa, idSucursal, idTipoPoliza, numero, fecha.Year, fecha.Month };
-            movimientoInventario = ObtenerMovimientoInventarioPorSQLNueva(idEmpresa, idSucursal, idTipoPoliza, fecha.ToString("yyyy/MM/dd"), numero);
+            movimientoInventario = ObtenerMovimientoInventarioPorSQLNueva(idEmpresa, idSucursal, idTipoPoliza, fecha.ToString("yyyyMMdd"), numero);
 
             return movimientoInventario;
         }

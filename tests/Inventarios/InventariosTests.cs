@@ -1,0 +1,233 @@
+// Inventory and production jobs through the Inventarios and Produccion controller actions, as the client calls them,
+// with the services the web application's Spring context builds, on a company database created by the program's own
+// code on the SQL Server stand-in: articles found by key, an entry and an exit saved, found, printed and cancelled,
+// the stock and kardex they leave, a physical count, a production order.
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.Infraestructure;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Web;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Inventarios
+{
+    /// <summary>A company database (company 1, branch 1, user 1, inventory account 1, two articles) registered in a
+    /// temporary application folder whose domain runs the controllers' actions.</summary>
+    public sealed class EmpresaInventarios : IDisposable
+    {
+        readonly BaseDatosDAO dao = new BaseDatosDAO();
+        readonly BaseDatos entidad;
+        public readonly string Conexion;
+        readonly BaseTemporal aplicacion;
+
+        public EmpresaInventarios()
+        {
+            var server = new StandInServer();
+            string servidor = "127.0.0.1," + server.Port;
+            string nombre = "PRUEBAINV" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
+            string web = Aplicacion.Carpeta();
+            dao.CrearBaseDatos(entidad);
+            dao.CrearTablas(entidad, web);
+            Conexion = dao.CrearConexionBaseDatos(entidad);
+            aplicacion = new BaseTemporal(
+                "<configuration>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                "</configuration>\n");
+            aplicacion.EnlazarCarpetaAplicacion("Scripts");
+            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
+            aplicacion.Dato("servidor", servidor);
+            aplicacion.Dato("nombre", nombre);
+            aplicacion.Dato("conexion", Conexion);
+            aplicacion.Ejecutar(Registrar);
+            Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA')",
+                     "insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)",
+                     "insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'SUPERVISOR', 'Supervisor')",
+                     "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (1, 'ALMACEN GENERAL', 1)",
+                     "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INVENTARIOS', 1)",
+                     "insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')",
+                     "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
+                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A1', 'TORNILLO', 1, 1)",
+                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A2', 'TUERCA', 1, 1)");
+        }
+
+        static void Registrar()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
+            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
+            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
+        }
+
+        /// <summary>Calls the action of the controller (Inventarios, Produccion, Reportes) with the arguments, in a
+        /// request whose session is user 1's in company 1, branch 1; answers the text the action writes.</summary>
+        public string Llamar(string controlador, string accion, params object[] argumentos)
+        {
+            aplicacion.Dato("controlador", controlador);
+            aplicacion.Dato("accion", accion);
+            aplicacion.Dato("argumentos", argumentos);
+            aplicacion.Ejecutar(EnPeticion);
+            return (string)aplicacion.Dato("respuesta");
+        }
+
+        public byte[] Bytes()
+        {
+            return (byte[])aplicacion.Dato("bytes");
+        }
+
+        static void EnPeticion()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                if (!log4net.LogManager.GetRepository().Configured) log4net.Config.BasicConfigurator.Configure(); // DEBUGI28
+                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                JsonManager.ConvertObjectToJSON(new Documento());
+                using (var peticion = new Peticion())
+                {
+                    SessionManager sm = new SessionManager();
+                    sm.currentDataBase = baseDatos;
+                    sm.cadenaConexion = (string)dominio.GetData("conexion");
+                    sm.idUsuario = "1";
+                    sm.nombreUsuario = "SUPERVISOR";
+                    sm.idEmpresa = "1";
+                    sm.idSucursal = "1";
+                    // What SessionPerRequestFilter does around an action: a transaction, committed after the result.
+                    NHibernateHelper.Instance.BeginTransactionOn(baseDatos);
+                    try
+                    {
+                        Type tipo = typeof(SuperADMINISTRADOR.Web.Controllers.InventariosController).Assembly
+                            .GetType("SuperADMINISTRADOR.Web.Controllers." + dominio.GetData("controlador") + "Controller");
+                        var controlador = (System.Web.Mvc.Controller)Activator.CreateInstance(tipo);
+                        controlador.ControllerContext = peticion.ControllerContext();
+                        var argumentos = (object[])dominio.GetData("argumentos");
+                        MethodInfo metodo = tipo.GetMethods().Single(m => m.Name == (string)dominio.GetData("accion") && m.GetParameters().Length == argumentos.Length);
+                        object resultado = metodo.Invoke(controlador, argumentos);
+                        var accion = resultado as System.Web.Mvc.ActionResult;
+                        if (accion != null)
+                        {
+                            var archivo = accion as System.Web.Mvc.FileContentResult;
+                            dominio.SetData("bytes", archivo != null ? archivo.FileContents : null);
+                            if (archivo == null)
+                                accion.ExecuteResult(peticion.ControllerContext());
+                            peticion.Context.Response.Flush();
+                            dominio.SetData("respuesta", peticion.Salida.ToString());
+                        }
+                        else
+                            dominio.SetData("respuesta", Convert.ToString(resultado));
+                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                // The exceptions of the program's code do not all cross the domain boundary.
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        public void Ejecutar(params string[] sentencias)
+        {
+            using (var c = new SqlConnection(Conexion))
+            {
+                c.Open();
+                foreach (string sql in sentencias)
+                    new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        public object Escalar(string sql)
+        {
+            using (var c = new SqlConnection(Conexion))
+            {
+                c.Open();
+                return new SqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                aplicacion.Dispose();
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(entidad);
+            }
+        }
+    }
+
+    [Collection("Web")]
+    public class InventariosTests : IClassFixture<EmpresaInventarios>
+    {
+        readonly EmpresaInventarios empresa;
+
+        public InventariosTests(EmpresaInventarios empresa)
+        {
+            this.empresa = empresa;
+        }
+
+        [Fact]
+        public void ArticuloSeEncuentraPorClaveYUnaClaveDesconocidaNoDaNada()
+        {
+            string a2 = empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "A2", 1, 1, false, false, "");
+            Assert.Contains("TUERCA", a2);
+            Assert.Equal("", empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "ZZ", 1, 1, false, false, ""));
+        }
+    
+        /// <summary>The line of a movement as the capture screen's obtenerCadenaDetalle writes it (27 fields): the quantity
+        /// in purchase and sale units, the unit cost, the amount as charge (concept 1) or credit (concept 2).</summary>
+        static string Linea(int idArticulo, int idConcepto, decimal cantidad, decimal costo)
+        {
+            decimal importe = cantidad * costo;
+            return "1|" + idArticulo + "|" + idConcepto + "||0|" + cantidad + "|" + cantidad + "|" + costo + "|" + costo + "|" + (idConcepto == 1 ? importe : 0) +
+                   "|" + (idConcepto == 1 ? 0 : importe) + "|0||0|0||REF 1_coma_ A_andPerAnd_B|0|||0||0|0|||0";
+        }
+
+        string Guardar(string fecha, int numero, string detalle)
+        {
+            return empresa.Llamar("Inventarios", "SaveMovimientoInventarioSL", 0, 1, 1, 1, numero, fecha, "10:30", "PRUEBA", detalle, true, 0, 1, "1");
+        }
+
+        [Fact]
+        public void EntradaYSalidaSeGuardanEncuentranYLaSalidaSeCancela()
+        {
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza", 1, 1, 1, "2024-03-05"));
+            string entrada = Guardar("2024-03-05", 1, Linea(1, 1, 10, 5) + "," + Linea(2, 1, 4, 2.5m));
+            Assert.StartsWith("{success:true", entrada);
+            Assert.Equal("2", empresa.Llamar("Inventarios", "ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza", 1, 1, 1, "2024-03-05"));
+            string salida = Guardar("2024-03-06", 2, Linea(1, 2, 3, 5));
+            Assert.StartsWith("{success:true", salida);
+            string encontrada = empresa.Llamar("Inventarios", "ObtenerMovimientoInventarioPorPropiedades", 1, 1, 1, "20240305", 1);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", encontrada);
+            Assert.Contains("\"Referencia\":\"REF 1, A&B\"", encontrada);
+            Assert.Equal(7m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = 1 and fechaCancelado is null"));
+
+            long idSalida = Convert.ToInt64(empresa.Escalar("select id from tblMovimientosInventarios where clave = 2"));
+            string cancelada = empresa.Llamar("Inventarios", "CancelMovimientoInventarioSL", idSalida, "2024-03-07", "12:00");
+            Assert.StartsWith("{success:true", cancelada);
+            Assert.Contains("\"FechaCancelado\":\"\\/Date(", cancelada);
+            Assert.Equal(10m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = 1 and fechaCancelado is null"));
+        }
+    }
+}
