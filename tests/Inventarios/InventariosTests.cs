@@ -51,9 +51,11 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             aplicacion.Dato("nombre", nombre);
             aplicacion.Dato("conexion", Conexion);
             aplicacion.Ejecutar(Registrar);
-            Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA')",
+            Ejecutar("insert into tblClasesEmpresa (clave, nombre) values (1, 'COMERCIAL')",
+                     "insert into tblEmpresas (clave, nombre, idClaseEmpresa, claveAcceso) values (1, 'EMPRESA', 1, '')",
                      "insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)",
                      "insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'SUPERVISOR', 'Supervisor')",
+                     "insert into tblTiposCostoVenta (id, clave, nombre) values (1, 1, 'PROMEDIO')", // Predefinidos.sql
                      "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (1, 'ALMACEN GENERAL', 1)",
                      "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INVENTARIOS', 1)",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')",
@@ -81,9 +83,19 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             return (string)aplicacion.Dato("respuesta");
         }
 
-        public byte[] Bytes()
+        /// <summary>Calls the action, then Reportes/Visualizador in the same request (the session keeps the report's
+        /// parameters); answers the texts of the PDF it shows, or its error.</summary>
+        public string Imprimir(string controlador, string accion, params object[] argumentos)
         {
-            return (byte[])aplicacion.Dato("bytes");
+            aplicacion.Dato("imprimir", true);
+            try
+            {
+                return Llamar(controlador, accion, argumentos);
+            }
+            finally
+            {
+                aplicacion.Dato("imprimir", false);
+            }
         }
 
         static void EnPeticion()
@@ -98,6 +110,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
                 NHibernateHelper.Instance.CloseSessionOn(baseDatos);
                 JsonManager.ConvertObjectToJSON(new Documento());
+                // The culture of Web.config: the client sends dates as dd/MM/yyyy.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
                 using (var peticion = new Peticion())
                 {
                     SessionManager sm = new SessionManager();
@@ -121,15 +135,22 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                         var accion = resultado as System.Web.Mvc.ActionResult;
                         if (accion != null)
                         {
-                            var archivo = accion as System.Web.Mvc.FileContentResult;
-                            dominio.SetData("bytes", archivo != null ? archivo.FileContents : null);
-                            if (archivo == null)
-                                accion.ExecuteResult(peticion.ControllerContext());
+                            accion.ExecuteResult(peticion.ControllerContext());
                             peticion.Context.Response.Flush();
                             dominio.SetData("respuesta", peticion.Salida.ToString());
                         }
                         else
                             dominio.SetData("respuesta", Convert.ToString(resultado));
+                        if (true.Equals(dominio.GetData("imprimir")))
+                        {
+                            var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                            reportes.ControllerContext = peticion.ControllerContext();
+                            var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                            var pdf = new MemoryStream();
+                            if (!(bool)vista.ViewData["HasError"])
+                                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                            dominio.SetData("respuesta", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : string.Join("\n", TextoPdf.Textos(pdf.ToArray())));
+                        }
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
                     }
                     finally
@@ -228,6 +249,12 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.StartsWith("{success:true", cancelada);
             Assert.Contains("\"FechaCancelado\":\"\\/Date(", cancelada);
             Assert.Equal(10m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = 1 and fechaCancelado is null"));
+
+            // The movement's print (its screen opens the movements verifier): both movements with their costs.
+            string impresion = empresa.Imprimir("Inventarios", "GuardarParametrosVerificadorMovimientosInventarioSL",
+                "VERIFICADOR|05/03/2024|06/03/2024|2|mi.TipoPoliza.Clave,mi.Clave,mi.Fecha,mid.Orden|Ninguno|Ninguno|1|false|false| where e.Clave = 1 |DEL 05/03/2024 AL 06/03/2024||false|false|~~~~~|~~~~|~~~");
+            Assert.Contains("I00002", impresion);
+            Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
         }
     }
 }

@@ -294,6 +294,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "VerificadorProgramacionPagos", "rptVerificadorPagosProgramados" },
             { "MovimientoCXPDetalle|SALDOSRelacionAnaliticas", "rptSaldosCXPAnaliticaEsp" },
             { "MovimientoInventarioFisicoDetalle", "rptMovimientosInventarioFisico" },
+            { "MovimientoInventarioDetalle", "rptMovimientosInventario" },
             { "ReposicionXML", "rptAsignacionXMLSPagar" },
             { "VentasAcumuladasAnualesporMesProductoCantidad", "rptReporteVentasAnualizadoPorProductoClienteVendedor" },
         };
