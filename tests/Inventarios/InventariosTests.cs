@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Tests.Base;
 using SuperADMINISTRADOR.Tests.Infraestructure;
@@ -57,6 +58,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                      "insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'SUPERVISOR', 'Supervisor')",
                      "insert into tblTiposCostoVenta (id, clave, nombre) values (1, 1, 'PROMEDIO')", // Predefinidos.sql
                      "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (1, 'ALMACEN GENERAL', 1)",
+                     "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (2, 'ALMACEN DE PRODUCCION', 1)",
                      "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INVENTARIOS', 1)",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
@@ -218,10 +220,10 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
     
         /// <summary>The line of a movement as the capture screen's obtenerCadenaDetalle writes it (27 fields): the quantity
         /// in purchase and sale units, the unit cost, the amount as charge (concept 1) or credit (concept 2).</summary>
-        static string Linea(int idArticulo, int idConcepto, decimal cantidad, decimal costo)
+        static string Linea(int idArticulo, int idConcepto, decimal cantidad, decimal costo, int idCuenta = 1)
         {
             decimal importe = cantidad * costo;
-            return "1|" + idArticulo + "|" + idConcepto + "||0|" + cantidad + "|" + cantidad + "|" + costo + "|" + costo + "|" + (idConcepto == 1 ? importe : 0) +
+            return idCuenta + "|" + idArticulo + "|" + idConcepto + "||0|" + cantidad + "|" + cantidad + "|" + costo + "|" + costo + "|" + (idConcepto == 1 ? importe : 0) +
                    "|" + (idConcepto == 1 ? 0 : importe) + "|0||0|0||REF 1_coma_ A_andPerAnd_B|0|||0||0|0|||0";
         }
 
@@ -244,7 +246,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"Referencia\":\"REF 1, A&B\"", encontrada);
             Assert.Equal(7m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = 1 and fechaCancelado is null"));
 
-            long idSalida = Convert.ToInt64(empresa.Escalar("select id from tblMovimientosInventarios where clave = 2"));
+            long idSalida = Convert.ToInt64(empresa.Escalar("select id from tblMovimientosInventarios where clave = 2 and mes = 3"));
             string cancelada = empresa.Llamar("Inventarios", "CancelMovimientoInventarioSL", idSalida, "2024-03-07", "12:00");
             Assert.StartsWith("{success:true", cancelada);
             Assert.Contains("\"FechaCancelado\":\"\\/Date(", cancelada);
@@ -255,6 +257,22 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 "VERIFICADOR|05/03/2024|06/03/2024|2|mi.TipoPoliza.Clave,mi.Clave,mi.Fecha,mid.Orden|Ninguno|Ninguno|1|false|false| where e.Clave = 1 |DEL 05/03/2024 AL 06/03/2024||false|false|~~~~~|~~~~|~~~");
             Assert.Contains("I00002", impresion);
             Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
+        }
+    
+        /// <summary>Two entries at 2 and 3 and an exit of 5, in account 2: the stock, and the kardex with the running
+        /// stock and the average cost (10 units for 24).</summary>
+        [Fact]
+        public void ExistenciaYKardexMuestranLosMovimientos()
+        {
+            Assert.StartsWith("{success:true", Guardar("2024-04-01", 1, Linea(2, 1, 6, 2, 2) + "," + Linea(2, 1, 4, 3, 2)));
+            Assert.StartsWith("{success:true", Guardar("2024-04-02", 2, Linea(2, 2, 5, 2.4m, 2)));
+
+            Assert.Equal(5m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 2, false, 2L)));
+            string kardex = empresa.Llamar("Inventarios", "ObtenerKardexParaEstadodeCuenta", "20240401", "20240430", "1", "1", "2", "A2", "", "", "", "");
+            Assert.Equal(new[] { "6.000000", "10.000000", "5.000000" },
+                Regex.Matches(kardex, "\"Existencia\":([0-9.]+)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray());
+            Assert.Contains("\"CantidadAbono\":5.000000,\"CantidadCargo\":0.000000,", kardex);
+            Assert.Contains("\"CostoFinal\":2.400000", kardex);
         }
     }
 }
