@@ -59,7 +59,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                      "insert into tblTiposCostoVenta (id, clave, nombre) values (1, 1, 'PROMEDIO')", // Predefinidos.sql
                      "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (1, 'ALMACEN GENERAL', 1)",
                      "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (2, 'ALMACEN DE PRODUCCION', 1)",
+                     "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (3, 'ALMACEN DE CONTEO', 1)",
                      "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INVENTARIOS', 1)",
+                     "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('D', 'DIARIO', 1)",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
                      "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A1', 'TORNILLO', 1, 1)",
@@ -273,6 +275,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 Regex.Matches(kardex, "\"Existencia\":([0-9.]+)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray());
             Assert.Contains("\"CantidadAbono\":5.000000,\"CantidadCargo\":0.000000,", kardex);
             Assert.Contains("\"CostoFinal\":2.400000", kardex);
+        }
+    
+        /// <summary>A physical count of two articles in account 3 (empty): saved, applied (an entry for each difference) and
+        /// printed.</summary>
+        [Fact]
+        public void ConteoFisicoSeGuardaAplicaEImprime()
+        {
+            string detalle = "3|1|1|0|5|PZA|8|-8|1|0||||0|0|" + "," + "3|2|1|0|2|PZA|3|-3|1|0||||0|0|";
+            string guardado = empresa.Llamar("Inventarios", "SaveMovimientosInventarioFisicoSL", 0, 1, 1, 3, 1, detalle, "2024-05-10", "09:00", "CONTEO", 1, "False", 2, 1);
+            Assert.Equal("\"1|1\"", guardado);
+            int id = int.Parse(guardado.Trim('"').Split('|')[0]);
+            string aplicado = empresa.Llamar("Inventarios", "AplicarAjustesMovimientosInventarioFisicoSL", id, 1, 2);
+            Assert.Contains("\"Aplicado\":true", aplicado);
+            Assert.Equal(8m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 1L)));
+            Assert.Equal(3m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 2L)));
         }
     }
 }
