@@ -64,8 +64,10 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                      "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('D', 'DIARIO', 1)",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
-                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A1', 'TORNILLO', 1, 1)",
-                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A2', 'TUERCA', 1, 1)");
+                     "insert into tblUnidadesMedida (clave, nombre, abreviacion) values (1, 'PIEZA', 'PZA')",
+                     "insert into tblCategoriasArticulos (clave, nombre) values (1, 'FERRETERIA')",
+                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A1', 'TORNILLO', 1, 1, 1, 1)",
+                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A2', 'TUERCA', 1, 1, 1, 1)");
         }
 
         static void Registrar()
@@ -290,6 +292,26 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"Aplicado\":true", aplicado);
             Assert.Equal(8m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 1L)));
             Assert.Equal(3m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 2L)));
+
+            string impresion = empresa.Imprimir("Inventarios", "GuardarParametrosVerificadorMovimientosInventarioFisicoSL",
+                "VERIFICADOR DE CONTEOS|10/05/2024|10/05/2024|1|mi.Folio,mid.Orden|ninguno|ninguno|1|false|false| where (ci.Clave = 3)| DEL 10 MAY 2024||false|false||false|~~~~|false|~~~~~~~||||2");
+            Assert.Contains("A1
+TORNILLO
+0.00
+8.00
+-8.00
+5.00
+-40.00
+40.00
+A2
+TUERCA", impresion);
+            Assert.Contains("Registros:
+2
+0.00
+11.00
+-11.00
+-46.00
+46.00", impresion);
         }
     }
 }

@@ -592,6 +592,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [noRecostear] [bit] NOT NULL DEFAULT 0,
     [salidasSinExistencia] [bit] NOT NULL DEFAULT 0,
     [manejoSerie] [bit] NOT NULL DEFAULT 0,
+    [proveedorAsignado] [int] NULL,
     [saleCompraSugerida] [bit] NOT NULL DEFAULT 0,
     [pesoEnKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
     [maximo] [decimal](18, 6) NULL,

@@ -1,0 +1,61 @@
+using System;
+using System.Web.Mvc;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    /// <summary>
+    /// The physical counts verifier (015 VerificadordeMovimientosdeInventarioFisico), the print of a count.
+    /// </summary>
+    public partial class InventariosController
+    {
+        /// <summary>
+        /// Keeps in the session the report (key MovimientoInventarioFisicoDetalle) of the count lines of the period that
+        /// parametrosSL selects, by position: 0 name, 1 and 2 dates, 3 content (1 totals), 4 first order, 5 and 6 the
+        /// account and company/branch orders ("ninguno" for none), 8 and 9 page breaks, 10 the filters' where, 11 the
+        /// dates' text, 13 rounding, 16 break by folio, 17 the line levels, 18 uncounted articles with stock, 19 the
+        /// optional filters, 23 the decimals.
+        /// </summary>
+        [TransaccionSinBloqueos]
+        public ActionResult GuardarParametrosVerificadorMovimientosInventarioFisicoSL(string parametrosSL)
+        {
+            string[] p = parametrosSL.Split('|');
+            string orden = " order by ";
+            foreach (string campos in new[] { p[6], p[5] })
+            {
+                if (!string.Equals(campos, "ninguno", StringComparison.OrdinalIgnoreCase))
+                {
+                    orden += campos + ",";
+                }
+            }
+            orden += p[4];
+
+            var parametros = new ParametrosReporteDTO
+            {
+                Titulo = p[0] + p[11],
+                TipoReporte = "true",
+                Entidad = "MovimientoInventarioFisicoDetalle",
+                Reporte = "VERIFICADOR DE CAPTURAS DE INVENTARIO FISICO " + p[11],
+                Hql = "",
+                IsTotalesDetalles = p[3] == "1" ? "true" : "false",
+                NombrePantalla = "",
+                NumeroCeros = "",
+                Seleccion = p[4] + "|" + p[8] + "|" + p[9] + "|" + p[5] + "|" + p[6] + "|" + p[16] + "|" + p[13] + "|" + p[23],
+            };
+
+            IServiciosMovimientosInventarioFisico servicio = (IServiciosMovimientosInventarioFisico)ContextRegistry.GetContext().GetObject("ServiciosMovimientosInventarioFisico");
+            var lista = servicio.ObtenerMovimientosInventarioFisicoVerificador(p[1], p[2], p[10], orden, bool.Parse(p[18]), p[17], p[19], bool.Parse(p[13]));
+            if (lista.Count == 0)
+            {
+                return new JsonDataResult("succes:false");
+            }
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", parametros);
+            return new JsonDataResult("{success:true}");
+        }
+    }
+}
