@@ -48,6 +48,7 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
             aplicacion.Dato("servidor", servidor);
             aplicacion.Dato("nombre", nombre);
+            aplicacion.Dato("conexion", conexion);
             aplicacion.Ejecutar(Registrar);
         }
 
@@ -81,6 +82,8 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
                     sm.idUsuario = "1";
                     sm.idEmpresa = "1";
                     sm.idSucursal = "1";
+                    sm.nombreUsuario = "USUARIO";
+                    sm.cadenaConexion = (string)dominio.GetData("conexion");
                     try
                     {
                         accion().ExecuteResult(peticion.ControllerContext());
@@ -116,10 +119,32 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerRenglonesPolizaTransferencias(1, 1, 10, 11, 250m));
         }
 
+        static void GuardarMovimiento()
+        {
+            string json = (string)AppDomain.CurrentDomain.GetData("movimiento");
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarActualizarMovimientoTesoreria(EncryptionHelper.Base64Encode(json), false));
+        }
+
+        static void BuscarMovimiento()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarMovimientoPorNumero(1, 1, 2, "20260310", 7));
+        }
+
+        static void SiguienteNumero()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarNumeroPorTipoPoliza(1, 1, 2, "10/03/2026"));
+        }
+
+        static void EliminarMovimiento()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarMovimientoTesoreria((int)AppDomain.CurrentDomain.GetData("idMov")));
+        }
+
         /// <summary>The base64 text of message:'...' of an action's answer, decoded.</summary>
         string Mensaje()
         {
             string json = (string)aplicacion.Dato("respuesta");
+            Assert.True(json.StartsWith("{success:true"), json);
             string mensaje = json.Substring(json.IndexOf("message:'") + 9);
             return EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\'')));
         }
@@ -186,6 +211,51 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             aplicacion.Ejecutar(RenglonesTransferencia);
 
             Assert.Equal("{success:false,message:'La Cuenta de Tesoreria Origen, tiene una cuenta contable configurada: 1102, pero no existe en el catalogo.'}", (string)aplicacion.Dato("respuesta"));
+        }
+
+        [Fact]
+        public void MovimientoBancarioSeGuardaSeEncuentraPorNumeroYSeElimina()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (2, 'BANCOS')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable) values (1, 1, 1, 1, '1102')");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            // A deposit and a bank charge on treasury account 1, as the screen sends them (dates as the client's JSON).
+            var mov = new MovimientoTesoreria
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 2 },
+                Clave = 7, Fecha = new DateTime(2026, 3, 10), Hora = new DateTime(2026, 3, 10),
+                MovimientosTesoreriaDetalles = new List<MovimientoTesoreriaDetalle>
+                {
+                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, IngresoEgreso = "I", ImporteIngreso = 1500m, Referencia = "DEPOSITO" },
+                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, IngresoEgreso = "E", ImporteEgreso = 35.5m, Referencia = "COMISION" },
+                }
+            };
+            aplicacion.Dato("movimiento", JsonManager.ConvertObjectToJSON(mov));
+            aplicacion.Ejecutar(GuardarMovimiento);
+            Assert.StartsWith("{success:true", (string)aplicacion.Dato("respuesta"));
+            var guardado = (MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje());
+            Assert.NotEqual(0, guardado.Id);
+            Assert.Equal("I:1500.000000|E:35.500000", Consultar("select ingresoEgreso, importeIngreso + importeEgreso from tblMovimientosTesoreriaDetalle order by orden"));
+
+            // Saved again in its place (the screen's save of a movement it found): still one movement with two lines.
+            aplicacion.Dato("movimiento", JsonManager.ConvertObjectToJSON(guardado));
+            aplicacion.Ejecutar(GuardarMovimiento);
+            Assert.Equal("1:2", Consultar("select count(distinct mt.id), count(*) from tblMovimientosTesoreria mt join tblMovimientosTesoreriaDetalle d on d.idMovimientoTesoreria = mt.id"));
+
+            aplicacion.Ejecutar(SiguienteNumero);
+            Assert.Equal(7, ((MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje())).Clave);
+            aplicacion.Ejecutar(BuscarMovimiento);
+            var encontrado = (MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje());
+            Assert.Equal(new[] { "DEPOSITO", "COMISION" }, new[] { encontrado.MovimientosTesoreriaDetalles[0].Referencia, encontrado.MovimientosTesoreriaDetalles[1].Referencia });
+
+            aplicacion.Dato("idMov", encontrado.Id);
+            aplicacion.Ejecutar(EliminarMovimiento);
+            Assert.Equal("0:0", Consultar("select (select count(*) from tblMovimientosTesoreria), (select count(*) from tblMovimientosTesoreriaDetalle)"));
         }
 
         public void Dispose()

@@ -1076,7 +1076,7 @@ CREATE TABLE [dbo].[tblMovimientosTesoreria] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [varchar](20) NULL,
+    [hora] [datetime] NULL,
     [consecutivo1] [int] NULL,
     [consecutivo2] [int] NULL,
     [fechaCancelacion] [datetime] NULL
@@ -2463,5 +2463,25 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NOT NULL
+)
+GO
+-- #29: treasury (income/expense concepts of the bank movements and their kinds), CRM, vehicles, dashboard
+CREATE TABLE [dbo].[tblTiposConceptosIngresoEgresoTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosIngresoEgresoTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idTipoConceptoIngresoEgresoTesoreria] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO

@@ -76,24 +76,23 @@ namespace SuperADMINISTRADOR.Web.Models
             System.DateTime? fechaini = null;
             System.DateTime? fechafin = null;
 
-            // 1 restricts the search to the current month, 2 to the current year; any other value,
+            // 1 restricts the search to the month of fecha, 2 to its year; any other value,
             // including 0 when the type is missing, searches all dates.
             switch (iniciaNumeraciones)
             {
                 case 1:
-                    fechaini = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1);
+                    fechaini = new System.DateTime(fecha.Year, fecha.Month, 1);
                     fechafin = new System.DateTime(fechaini.Value.Year, fechaini.Value.Month, System.DateTime.DaysInMonth(fechaini.Value.Year, fechaini.Value.Month));
                     break;
                 case 2:
-                    fechaini = new System.DateTime(System.DateTime.Now.Year, 1, 1);
+                    fechaini = new System.DateTime(fecha.Year, 1, 1);
                     fechafin = new System.DateTime(fechaini.Value.Year, 12, 31);
                     break;
             }
             string filtroFecha = "";
             if (fechaini != null)
             {
-                // Numbers restart per month or per year depending on the type; the window uses
-                // today's date, not the fecha argument.
+                // Numbers restart per month or per year depending on the type.
                 filtroFecha = string.Format(" and CONVERT(varchar,mov.fecha,112) between '{0}' and '{1}' ", fechaini.Value.ToString("yyyyMMdd"), fechafin.Value.ToString("yyyyMMdd"));
             }
 
