@@ -42,13 +42,15 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             conexion = dao.CrearConexionBaseDatos(entidad);
             aplicacion = new BaseTemporal(
                 "<configuration>\n" +
-                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup>\n" +
+                "  </configSections>\n" +
                 "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
                 "</configuration>\n");
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
             aplicacion.Dato("servidor", servidor);
             aplicacion.Dato("nombre", nombre);
             aplicacion.Dato("conexion", conexion);
+            aplicacion.EnlazarCarpetaAplicacion("Archivos");
             aplicacion.Ejecutar(Registrar);
         }
 
@@ -138,6 +140,23 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
         static void EliminarMovimiento()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarMovimientoTesoreria((int)AppDomain.CurrentDomain.GetData("idMov")));
+        }
+
+        static void PolizaCheque()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GrabarPolizaCheque(1, 1));
+        }
+
+        static void ImprimirCheque()
+        {
+            EnPeticion(() =>
+            {
+                // The action reads the request's session (the pages printed).
+                var controlador = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), controlador);
+                return controlador.ImprimirCheque(1, null);
+            });
+            AppDomain.CurrentDomain.SetData("carpeta", AppDomain.CurrentDomain.BaseDirectory);
         }
 
         /// <summary>The base64 text of message:'...' of an action's answer, decoded.</summary>
@@ -256,6 +275,46 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             aplicacion.Dato("idMov", encontrado.Id);
             aplicacion.Ejecutar(EliminarMovimiento);
             Assert.Equal("0:0", Consultar("select (select count(*) from tblMovimientosTesoreria), (select count(*) from tblMovimientosTesoreriaDetalle)"));
+        }
+
+        [Fact(Skip = "needs the accounting tables of #23 (tblBitacoraContabilidad, tblCarteraContabilidadCXP, tblTiposPolizas.idClasePoliza)")]
+        public void ChequeHaceSuPolizaPorLaPlantillaYSeImprime()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1102, 'BANCOS', 1, '1102')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (2100, 'PROVEEDORES', 1, '2100')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 1, null, 1, 1102)");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 2, null, 2, 2100)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            Ejecutar("insert into tblTiposImportes (clave, nombre) values (49, 'TOTAL')");
+            // The template: the supplier's account charged and the bank credited with the total paid.
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (1, 'CHEQUES PROVEEDORES', 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, idTipo, codigoContable, idTipoImporte) values (1, 1, 1, 1, '2100', 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, idTipo, codigoContable, idTipoImporte) values (2, 2, 1, 2, '1102', 1)");
+            Ejecutar("insert into tblTiposPagos (clave, nombre) values (1, 'CHEQUE')");
+            Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idTipoPoliza, activo) values (1, 'BANCO NORTE', 1, 1)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, beneficiario, abonar, conceptoGeneral) values (1, 1, 1, 1, 15, '20260310', 'PAPELERA DEL NORTE', 1160, 'PAGO FACTURA A-77')");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-77', 1000)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-78', 160)");
+
+            aplicacion.Ejecutar(PolizaCheque);
+            Assert.Equal("{success:true,message:''}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1:1", Consultar("select c.numeroPoliza, p.clave from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
+            Assert.Equal("1160:1160", Consultar("select cast(sum(importeCargo) as int), cast(sum(importeAbono) as int) from tblCapturasPolizaDetalle"));
+
+            aplicacion.Ejecutar(ImprimirCheque);
+            string respuesta = (string)aplicacion.Dato("respuesta");
+            Assert.StartsWith("{success:true, message:'", respuesta);
+            string[] archivos = respuesta.Substring(24).Split('|');
+            Assert.Equal(new[] { "CFD/Temp/Cheque_1.pdf", "CFD/Temp/Poliza_E1.txt" }, new[] { archivos[0], archivos[1] });
+            string carpeta = (string)aplicacion.Dato("carpeta");
+            var textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(carpeta, archivos[0])));
+            Assert.Contains("PAPELERA DEL NORTE", textos);
+            Assert.Contains("$1,160.00", textos);
+            Assert.Contains("M\t2100\t\t1000.00\t0.00", File.ReadAllText(Path.Combine(carpeta, archivos[1])));
+            Assert.Equal("True", Consultar("select impreso, 0 from tblCheques").Split(':')[0]);
         }
 
         public void Dispose()

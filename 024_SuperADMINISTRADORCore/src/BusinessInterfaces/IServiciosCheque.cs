@@ -71,6 +71,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         /// is also recorded.
         /// </summary>
         CapturaPoliza GenerarPolizaCheque(int idPolizaGenerar, long id, Cheque cheque = null, bool grabarPoliza = true);
+        List<CapturaPolizaDetalle> RenglonesPolizaCheque(Cheque oCheque, int idPolizaGenerar, List<ChequeDetalle> lista);
 
         string generacioArchivoTXTPoliza(CapturaPoliza cp, string tipoPoliza);
         string obtenerMensaje();

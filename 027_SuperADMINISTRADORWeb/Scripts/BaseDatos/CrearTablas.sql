@@ -1944,7 +1944,8 @@ CREATE TABLE [dbo].[tblCheques] (
     [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
     [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idPoliza] [int] NULL,
-    [numeroPoliza] [int] NOT NULL DEFAULT 0
+    [numeroPoliza] [int] NOT NULL DEFAULT 0,
+    [numeroAplicaciones] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (

@@ -298,14 +298,74 @@ namespace SuperADMINISTRADOR.Web.Models
             }
         }
 
+        /// <summary>
+        /// The accounting entry of the cheque by the template idPolizaGenerar (RenglonesPolizaCheque over its paid
+        /// invoice lines; a cheque without lines counts as one line of its whole amount), of the chequebook's voucher
+        /// type, dated on the cheque's issue and numbered as the next entry of that type; saved when grabarPoliza,
+        /// in place of the cheque's former entry if it has one. mensaje tells when the template gives no line.
+        /// </summary>
         public CapturaPoliza GenerarPolizaCheque(int idPolizaGenerar, long id, Cheque cheque = null, bool grabarPoliza = true)
         {
-            throw new NotImplementedException("GenerarPolizaCheque");
+            mensaje = string.Empty;
+            IApplicationContext ctx = ContextRegistry.GetContext();
+            IServiciosCapturaPoliza servPoliza = (IServiciosCapturaPoliza)ctx.GetObject("ServiciosCapturaPoliza");
+            if (cheque == null) cheque = FindById(id);
+            List<ChequeDetalle> lineas = cheque.Detalle != null && cheque.Detalle.Count > 0 ? cheque.Detalle.ToList()
+                : new List<ChequeDetalle> { new ChequeDetalle { FacturaProveedor = cheque.Factura, Abono = cheque.Abonar, Importe = cheque.Abonar, Iva = cheque.IvaGrabado } };
+            foreach (ChequeDetalle linea in lineas)
+            {
+                // The stored lines keep only the amount paid: the invoice amount and date are the cheque's.
+                if (linea.Importe == 0) linea.Importe = linea.Abono;
+                if (linea.FechaEmision == DateTime.MinValue) linea.FechaEmision = cheque.FechaEmision;
+            }
+            CapturaPoliza poliza = new CapturaPoliza
+            {
+                Empresa = new EmpresaDTO { Id = cheque.Empresa.Id },
+                Sucursal = new SucursalDTO { Id = cheque.Sucursal.Id },
+                TipoPoliza = cheque.Chequera.TipoPoliza,
+                Fecha = cheque.FechaEmision.Date,
+                Estado = enumEstadoPoliza.Dia,
+                Beneficiario = cheque.Beneficiario,
+                Concepto = string.IsNullOrEmpty(cheque.ConceptoGeneral) ? cheque.Beneficiario : cheque.ConceptoGeneral,
+                CapturaPolizaDetalle = RenglonesPolizaCheque(cheque, idPolizaGenerar, lineas),
+            };
+            if (poliza.CapturaPolizaDetalle.Count == 0)
+            {
+                mensaje = "La póliza de plantilla no tiene asientos.";
+                return null;
+            }
+            if (!grabarPoliza) return poliza;
+            if (cheque.Poliza != null && cheque.Poliza.Id != 0)
+            {
+                poliza.Clave = cheque.Poliza.Clave;
+                servPoliza.Delete(servPoliza.FindById(cheque.Poliza.Id));
+            }
+            else
+            {
+                poliza.Clave = servPoliza.BuscarClaveSiguientePoliza(poliza, false);
+            }
+            return servPoliza.Save(poliza);
         }
 
+        /// <summary>
+        /// The entry as a text file for an outside accounting package (CFD/Temp/Poliza_{type}{number}.txt): a line
+        /// "P date type number concept" and one "M account concept charge credit" per line, fields separated by tabs;
+        /// answers its path under the application.
+        /// </summary>
         public string generacioArchivoTXTPoliza(CapturaPoliza cp, string tipoPoliza)
         {
-            throw new NotImplementedException("generacioArchivoTXTPoliza");
+            var texto = new System.Text.StringBuilder();
+            texto.AppendLine(string.Join("\t", "P", cp.Fecha.ToString("yyyyMMdd"), tipoPoliza, cp.Clave.ToString(), cp.Concepto));
+            foreach (CapturaPolizaDetalle d in cp.CapturaPolizaDetalle)
+            {
+                texto.AppendLine(string.Join("\t", "M", d.CuentaContable == null ? "" : d.CuentaContable.LineaImpresion, d.Concepto,
+                    d.ImporteCargo.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), d.ImporteAbono.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+            }
+            string archivo = "CFD/Temp/Poliza_" + tipoPoliza + cp.Clave + ".txt";
+            string ruta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, archivo);
+            Directory.CreateDirectory(Path.GetDirectoryName(ruta));
+            File.WriteAllText(ruta, texto.ToString());
+            return archivo;
         }
 
         public string obtenerMensaje()
@@ -318,9 +378,38 @@ namespace SuperADMINISTRADOR.Web.Models
             return ImprimirCheque(new List<Cheque> { oEntity }, bEsUpdate, vistaPrevia, segundoFormatoImpresion);
         }
 
+        /// <summary>
+        /// Prints the cheques with their chequebook's print format (its second one when segundoFormatoImpresion is
+        /// given), a layout of the application's treasury formats folder (Archivos/Tesoreria, Web.config's RutaTesoreria;
+        /// the shipped "Cheque" when the chequebook names none), into CFD/Temp/Cheque_{id}.pdf, and marks them printed unless it is a preview;
+        /// answers the PDF's path under the application.
+        /// </summary>
         public String ImprimirCheque(List<Cheque> Cheques, bool bEsUpdate = false, bool vistaPrevia = false, string segundoFormatoImpresion = "")
         {
-            throw new NotImplementedException("ImprimirCheque");
+            if (Cheques.Count == 0) throw new VelleLio.Base.Excepciones.VelleLioException("No hay cheques que imprimir.");
+            ChequeraTesoreria chequera = Cheques[0].Chequera;
+            if (chequera != null && string.IsNullOrEmpty(chequera.FormatoImpresion) && chequera.Id != 0)
+            {
+                chequera = ((IServiciosChequeraTesoreria)ContextRegistry.GetContext().GetObject("ServiciosChequeraTesoreria")).FindById(chequera.Id);
+            }
+            string formato = chequera == null ? null : (string.IsNullOrEmpty(segundoFormatoImpresion) ? chequera.FormatoImpresion : chequera.FormatoImpresion2);
+            if (string.IsNullOrEmpty(formato)) formato = "Cheque";
+            string carpeta = AppDomain.CurrentDomain.BaseDirectory;
+            DataDynamics.ActiveReports.ActiveReport rpt = VelleLio.Base.Utils.Tools.ParametrizarRpt(
+                Path.Combine(carpeta, "Archivos", "Tesoreria", formato + ".rpx"), Cheques, true, null);
+            string archivo = "CFD/Temp/Cheque_" + Cheques[0].Id + (vistaPrevia ? "_vista" : "") + ".pdf";
+            Directory.CreateDirectory(Path.Combine(carpeta, "CFD", "Temp"));
+            using (var exportar = new DataDynamics.ActiveReports.Export.Pdf.PdfExport())
+            {
+                exportar.Export(rpt.Document, Path.Combine(carpeta, archivo));
+            }
+            if (!vistaPrevia)
+            {
+                IServiciosBaseDatos servBD = (IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+                servBD.ExecuteNonQuery("update tblCheques set impreso = 1 where id in (" + string.Join(",", Cheques.Select(c => c.Id.ToString()).ToArray()) + ")",
+                    NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase));
+            }
+            return archivo;
         }
 
         public List<BusquedaTransferenciaResultado> BuscarTransferencias(BusquedaTransferencia parametros)
