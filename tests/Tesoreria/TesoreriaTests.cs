@@ -24,87 +24,9 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Tesoreria
 {
     [Collection("Web")]
-    public class TesoreriaTests : IClassFixture<StandInServer>, IDisposable
+    public class TesoreriaTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
-        readonly BaseDatosDAO dao = new BaseDatosDAO();
-        readonly BaseDatos entidad;
-        readonly string conexion;
-        readonly BaseTemporal aplicacion;
-
-        public TesoreriaTests(StandInServer server)
-        {
-            string servidor = "127.0.0.1," + server.Port;
-            string nombre = "PRUEBATESORERIA" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = Aplicacion.Carpeta();
-            dao.CrearBaseDatos(entidad);
-            dao.CrearTablas(entidad, web);
-            conexion = dao.CrearConexionBaseDatos(entidad);
-            aplicacion = new BaseTemporal(
-                "<configuration>\n" +
-                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup>\n" +
-                "  </configSections>\n" +
-                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
-                "</configuration>\n");
-            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
-            aplicacion.Dato("servidor", servidor);
-            aplicacion.Dato("nombre", nombre);
-            aplicacion.Dato("conexion", conexion);
-            aplicacion.EnlazarCarpetaAplicacion("Archivos");
-            aplicacion.Ejecutar(Registrar);
-        }
-
-        static void Registrar()
-        {
-            AppDomain dominio = AppDomain.CurrentDomain;
-            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
-            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
-            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
-        }
-
-        /// <summary>
-        /// Runs an action in the application's domain as a request does (the session names the company database,
-        /// company 1 and branch 1; the transaction is committed at the end) and keeps the text it answers.
-        /// </summary>
-        static void EnPeticion(Func<System.Web.Mvc.ActionResult> accion)
-        {
-            AppDomain dominio = AppDomain.CurrentDomain;
-            string baseDatos = (string)dominio.GetData("baseDatos");
-            try
-            {
-                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
-                ContextRegistry.GetContext();
-                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
-                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
-                JsonManager.ConvertObjectToJSON(new ItemNivel());
-                using (var peticion = new Peticion())
-                {
-                    SessionManager sm = new SessionManager();
-                    sm.currentDataBase = baseDatos;
-                    sm.idUsuario = "1";
-                    sm.idEmpresa = "1";
-                    sm.idSucursal = "1";
-                    sm.nombreUsuario = "USUARIO";
-                    sm.cadenaConexion = (string)dominio.GetData("conexion");
-                    try
-                    {
-                        accion().ExecuteResult(peticion.ControllerContext());
-                        peticion.Context.Response.Flush();
-                        dominio.SetData("respuesta", peticion.Salida.ToString());
-                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
-                    }
-                    finally
-                    {
-                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                // The exceptions of the program's code do not all cross the domain boundary.
-                throw new InvalidOperationException(e.ToString());
-            }
-        }
+        public TesoreriaTests(StandInServer server) : base(server, "PRUEBATESORERIA") { }
 
         static void ArbolPolizasCheque()
         {
@@ -157,15 +79,6 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
                 return controlador.ImprimirCheque(1, null);
             });
             AppDomain.CurrentDomain.SetData("carpeta", AppDomain.CurrentDomain.BaseDirectory);
-        }
-
-        /// <summary>The base64 text of message:'...' of an action's answer, decoded.</summary>
-        string Mensaje()
-        {
-            string json = (string)aplicacion.Dato("respuesta");
-            Assert.True(json.StartsWith("{success:true"), json);
-            string mensaje = json.Substring(json.IndexOf("message:'") + 9);
-            return EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\'')));
         }
 
         [Fact]
@@ -315,41 +228,6 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Contains("$1,160.00", textos);
             Assert.Contains("M\t2100\t\t1000.00\t0.00", File.ReadAllText(Path.Combine(carpeta, archivos[1])));
             Assert.Equal("True", Consultar("select impreso, 0 from tblCheques").Split(':')[0]);
-        }
-
-        public void Dispose()
-        {
-            try
-            {
-                aplicacion.Dispose();
-            }
-            finally
-            {
-                dao.EliminarBaseDatos(entidad);
-            }
-        }
-
-        void Ejecutar(string sql)
-        {
-            using (var c = new SqlConnection(conexion))
-            {
-                c.Open();
-                new SqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        /// <summary>The rows of a query, their columns joined by ':' and the rows by '|'.</summary>
-        string Consultar(string sql)
-        {
-            var filas = new List<string>();
-            using (var c = new SqlConnection(conexion))
-            {
-                c.Open();
-                using (var lector = new SqlCommand(sql, c).ExecuteReader())
-                    while (lector.Read())
-                        filas.Add(lector[0] + ":" + lector[1]);
-            }
-            return string.Join("|", filas);
         }
     }
 }

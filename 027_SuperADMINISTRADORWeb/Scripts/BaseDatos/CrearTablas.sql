@@ -2486,3 +2486,99 @@ CREATE TABLE [dbo].[tblConceptosIngresoEgresoTesoreria] (
     [codigoUsuario] [int] NULL
 )
 GO
+CREATE TABLE [dbo].[tblProgramacionCheque] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoPago] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abonado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [disponible] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idUsuarioElabora] [int] NULL,
+    [fechaElabora] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblProgramacionChequeDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProgramacionCheque] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idCuenta] [int] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [usado] [bit] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [diasPlazo] [int] NOT NULL DEFAULT 0,
+    [fechaVence] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idMovimientoCXPDetalle] [bigint] NULL,
+    [idCompra] [bigint] NULL,
+    [facturaProveedor] [varchar](100) NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblIndicacionConciliacionSeries] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConciliacionesSaldos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCT] [int] NOT NULL,
+    [idSerie] [int] NULL,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [saldoAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abonos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoActual] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblProspectos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [rfc] [varchar](20) NULL,
+    [idCliente] [int] NOT NULL DEFAULT 0,
+    [claveCliente] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [cargo] [varchar](250) NULL,
+    [departamento] [varchar](250) NULL,
+    [telefono] [varchar](100) NULL,
+    [celular] [varchar](100) NULL,
+    [fax] [varchar](100) NULL,
+    [esCliente] [bit] NOT NULL DEFAULT 0,
+    [correoElectronico] [varchar](250) NULL,
+    [idDireccion] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [nombreEmpresa] [varchar](250) NULL,
+    [observacionesEstado] [varchar](max) NULL,
+    [fechaConversion] [datetime] NULL,
+    [idVendedor] [int] NULL
+)
+GO

@@ -1,0 +1,53 @@
+// CRM jobs through the controller actions: a prospect saved (Crm/GuardarProspecto, with its address) and found by
+// its key (Crm/BuscarProspectoPorClave).
+using System;
+using System.Collections.Generic;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Tesoreria;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Crm
+{
+    [Collection("Web")]
+    public class CrmTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    {
+        public CrmTests(StandInServer server) : base(server, "PRUEBACRM") { }
+
+        static void GuardarProspectos()
+        {
+            // The country and state the screen names come from the postal-code catalogue of the application.
+            var codigos = new ServiciosCodigoPostal(new CodigoPostalDAO(), new PaisDAO(), new EstadoDAO(), new MunicipioDAO(), new CiudadDAO());
+            codigos.GuardarActualizarPaisesSL(new List<VelleLio.Infraestructure.Core.Pais> { new VelleLio.Infraestructure.Core.Pais { Clave = 1, Nombre = "MEXICO" } });
+            codigos.GuardarActualizarEstadosSL(new List<EstadoPais> { new EstadoPais { Clave = "19", Nombre = "NUEVO LEON", Abreviacion = "NL" } }, codigos.ObtenerPaisPorNombre("MEXICO").Id);
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            EnPeticion(() => crm.GuardarProspecto(0, "ANA LOPEZ", "FERRETERA DEL NORTE", "VISITA", "FNO010101AAA", "COMPRAS", "8180000000", "ana@ferretera.mx", "COMPRAS", 1, "MEXICO", 19, "NUEVO LEON", "JUAREZ", "MONTERREY", "64000", "CENTRO", "", "MONTERREY", "", "100"));
+            AppDomain.CurrentDomain.SetData("primero", AppDomain.CurrentDomain.GetData("respuesta"));
+            EnPeticion(() => crm.GuardarProspecto(0, "LUIS PEREZ", "ABARROTES PEREZ", "", "APE010101AAA", "DUEÑO", "8181111111", "luis@perez.mx", "", 1, "MEXICO", 19, "NUEVO LEON", "HIDALGO", "MONTERREY", "64000", "CENTRO", "", "MONTERREY", "", "5"));
+            EnPeticion(() => crm.BuscarProspectoPorClave(1, 1, 2));
+            AppDomain.CurrentDomain.SetData("encontrado", AppDomain.CurrentDomain.GetData("respuesta"));
+            EnPeticion(() => crm.BuscarProspectoPorClave(1, 1, 3));
+        }
+
+        [Fact]
+        public void ProspectoSeGuardaConClaveSiguienteYSeEncuentra()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'VENDEDOR', 'vendedor', 1, 1)");
+
+            aplicacion.Ejecutar(GuardarProspectos);
+
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("primero"));
+            string encontrado = (string)aplicacion.Dato("encontrado");
+            Assert.StartsWith("{success:true, message:'", encontrado);
+            var prospecto = (Prospecto)JsonManager.ConvertJsonToObject(typeof(Prospecto), encontrado.Substring(24, encontrado.Length - 26));
+            Assert.Equal(new object[] { 2, "LUIS PEREZ", "ABARROTES PEREZ", "HIDALGO", true }, new object[] { prospecto.Clave, prospecto.Nombre, prospecto.NombreEmpresa, prospecto.Direccion.Calle, prospecto.Activo });
+            Assert.Equal("{success:false, message:'El Prospecto indicado no existe.'}", (string)aplicacion.Dato("respuesta"));
+        }
+    }
+}
