@@ -1112,7 +1112,7 @@ CREATE TABLE [dbo].[tblMovimientosTesoreria] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [varchar](20) NULL,
+    [hora] [datetime] NULL,
     [consecutivo1] [int] NULL,
     [consecutivo2] [int] NULL,
     [fechaCancelacion] [datetime] NULL
@@ -2045,7 +2045,8 @@ CREATE TABLE [dbo].[tblCheques] (
     [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
     [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idPoliza] [int] NULL,
-    [numeroPoliza] [int] NOT NULL DEFAULT 0
+    [numeroPoliza] [int] NOT NULL DEFAULT 0,
+    [numeroAplicaciones] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
@@ -2665,6 +2666,8 @@ GO
 CREATE TABLE [dbo].[tblCarteraContabilidadCXPTipo] (
 CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
 CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorPagar] (
+-- #29: treasury (income/expense concepts of the bank movements and their kinds), CRM, vehicles, dashboard
+CREATE TABLE [dbo].[tblTiposConceptosIngresoEgresoTesoreria] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL
@@ -2673,6 +2676,7 @@ GO
 CREATE VIEW [dbo].[tblClasesConceptosCargosAbonosCuentasPorPagar] AS SELECT id, clave, nombre FROM tblTiposConceptosCargosAbonosCuentasPorPagar
 GO
 CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
+CREATE TABLE [dbo].[tblConceptosIngresoEgresoTesoreria] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
@@ -2681,6 +2685,7 @@ CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
     [agregarColumnaExtra] [bit] NOT NULL DEFAULT 0,
     [noGeneraSaldo] [bit] NOT NULL DEFAULT 0,
     [idClase] [int] NULL,
+    [idTipoConceptoIngresoEgresoTesoreria] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -3105,5 +3110,99 @@ CREATE TABLE [dbo].[tblOrigenesyDestinos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL
+CREATE TABLE [dbo].[tblProgramacionCheque] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoPago] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abonado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [disponible] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idUsuarioElabora] [int] NULL,
+    [fechaElabora] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblProgramacionChequeDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProgramacionCheque] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idCuenta] [int] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [usado] [bit] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [diasPlazo] [int] NOT NULL DEFAULT 0,
+    [fechaVence] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idMovimientoCXPDetalle] [bigint] NULL,
+    [idCompra] [bigint] NULL,
+    [facturaProveedor] [varchar](100) NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblIndicacionConciliacionSeries] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConciliacionesSaldos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCT] [int] NOT NULL,
+    [idSerie] [int] NULL,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [saldoAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abonos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoActual] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblProspectos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [rfc] [varchar](20) NULL,
+    [idCliente] [int] NOT NULL DEFAULT 0,
+    [claveCliente] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [cargo] [varchar](250) NULL,
+    [departamento] [varchar](250) NULL,
+    [telefono] [varchar](100) NULL,
+    [celular] [varchar](100) NULL,
+    [fax] [varchar](100) NULL,
+    [esCliente] [bit] NOT NULL DEFAULT 0,
+    [correoElectronico] [varchar](250) NULL,
+    [idDireccion] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [nombreEmpresa] [varchar](250) NULL,
+    [observacionesEstado] [varchar](max) NULL,
+    [fechaConversion] [datetime] NULL,
+    [idVendedor] [int] NULL
 )
 GO
