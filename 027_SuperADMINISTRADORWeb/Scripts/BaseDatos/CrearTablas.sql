@@ -2813,12 +2813,6 @@ CREATE TABLE [dbo].[tblTransferenciasBancarias] (
     [idPoliza] [int] NULL
 -- #24: sales documents: the kinds of document (tblTiposDocumentos, by key: 30 invoice, 50 credit note, 21 delivery
 -- note, ... as the sales code compares td.clave; rows in Predefinidos.sql) that each sales document type points at.
-CREATE TABLE [dbo].[tblTiposDocumentos] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](100) NOT NULL
-)
-GO
 CREATE TABLE [dbo].[tblEsquemasCFDs] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
