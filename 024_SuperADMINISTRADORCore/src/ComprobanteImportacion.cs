@@ -18,7 +18,7 @@ namespace SuperADMINISTRADOR.Core
         private string _verCFD = "Ver";
         private String _descripcionValidacion;
         private String _titulo;
-        private IList<ArticuloServicioImportacion> _detalle;
+        private List<ArticuloServicioImportacion> _detalle;
         private String _accion;
         private DateTime? _fechaCancelacion;
         private Decimal _tasaIEPS;
@@ -100,7 +100,7 @@ namespace SuperADMINISTRADOR.Core
             set { _titulo = value; }
         }
         [DataMember]
-        public IList<ArticuloServicioImportacion> Detalle
+        public List<ArticuloServicioImportacion> Detalle
         {
             get { return _detalle; }
             set { _detalle = value; }

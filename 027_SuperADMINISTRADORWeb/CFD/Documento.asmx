@@ -1,1 +1,1 @@
-<%@ WebService Language="C#" Class="SuperADMINISTRADOR.Web.CFD.Documento" %>
+<%@ WebService Language="C#" Class="SuperADMINISTRADOR.Web.CFD.Api.Documento" %>

@@ -242,6 +242,34 @@ namespace SuperADMINISTRADOR.Tests.Web
             });
         }
 
+        /// <summary>
+        /// The web services answer their WSDL (CFD/Documento.asmx, CFD/Compras.asmx and the import service
+        /// CFD/Api/Documento.asmx, whose ComprobanteImportacion XmlSerializer takes) and a call (the WCF services
+        /// through their endpoints in Web.config).
+        /// </summary>
+        [Fact]
+        public void LosServiciosWebDanSuWsdlYContestanUnaLlamada()
+        {
+            host.Get("Home/ErrorSL");
+            foreach (string servicio in new[] { "CFD/Documento.asmx", "CFD/Compras.asmx", "CFD/Api/Documento.asmx" })
+            {
+                var wsdl = host.Get(servicio + "?WSDL");
+                Assert.True(wsdl.Status == HttpStatusCode.OK && wsdl.Body.Contains("<wsdl:definitions"), servicio + ": " + wsdl.Body);
+            }
+            foreach (var llamada in new[] { new[] { "Api/WCF_Recibos.svc", "WCF_Recibos", "Test", "<TestResult>Hello!!</TestResult>" },
+                                              new[] { "Api/Comercio/Comprobante.svc", "Comprobante", "TestService", "<TestServiceResult>true</TestServiceResult>" } })
+            {
+                using (var cliente = new WebClient())
+                {
+                    cliente.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
+                    cliente.Headers["SOAPAction"] = "\"urn:" + llamada[1] + "/" + llamada[2] + "\"";
+                    string respuesta = cliente.UploadString("http://127.0.0.1:" + host.Port + "/" + llamada[0],
+                        "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + llamada[2] + " xmlns=\"\"/></s:Body></s:Envelope>");
+                    Assert.Contains(llamada[3], respuesta);
+                }
+            }
+        }
+
         static string ExeSmtp()
         {
             for (var dir = new DirectoryInfo(Aplicacion.Carpeta()).Parent; dir != null; dir = dir.Parent)
