@@ -2467,7 +2467,8 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
 GO
 -- #22: exchange rates (TipoCambio; Servicios.cs reads id, fecha, venta, compra, idMoneda), the predefined SMTP servers
 -- (ConfiguracionSMTP), the concurrent users per hour (ServiciosUsuario.ObtenerUsuariosConcurrentes) and the settings
--- of a backup-system replica (RespaldosService: horaActualizarCatalogos, urlServidor, currentDataBase, nombreSucursal).
+-- of a backup-system replica (RespaldosService: horaActualizarCatalogos, urlServidor, currentDataBase, nombreSucursal),
+-- and the print-screen presets (ServiciosPredefinidoPantallaImpresion's SQL).
 CREATE TABLE [dbo].[tblTiposCambio] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idMoneda] [int] NOT NULL,
@@ -2500,6 +2501,15 @@ CREATE TABLE [dbo].[tblUsuariosConcurrentes] (
     [fecha] [datetime] NOT NULL,
     [hora] [int] NOT NULL,
     [numeroUsuariosConcurrentes] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPredefinidosPantallaImpresion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [predefinidoPantallaJson] [varchar](max) NULL,
+    [nombrePantalla] [varchar](250) NULL,
+    [idUsuario] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblConfiguracionSistemaDeRespaldo] (
