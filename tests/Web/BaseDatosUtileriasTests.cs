@@ -243,6 +243,30 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         /// <summary>
+        /// A chart of accounts uploaded as the screens upload a file (Config/FileUploadMethod, the file as the body) is
+        /// imported by Utilerias/ImportarCatalogoNuevo; a catalogue that the import service does not take answers its message.
+        /// </summary>
+        [Fact]
+        public void ElCatalogoDeCuentasSubidoSeImporta()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                using (var cliente = new WebClient())
+                {
+                    cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                    cliente.UploadString("http://127.0.0.1:" + host.Port + "/Config/FileUploadMethod?sessionId=file&Filename=catalogo.csv",
+                        "Empresa,CuentaContable,Nombre,NIVEL,Naturaleza,CodigoAgrupadorSAT,BalanceResultados,Rubro,Subrubro,Subsubrubro,CuentaContableAnterior\n" +
+                        "1,1000,ACTIVO,1,D,100,B,,,,\n1,1000 0001,CAJA,2,D,101.01,B,,,,\n");
+                }
+                string opciones = "{\"IdAccion\":0,\"ImportarCatalogo\":true,\"TipoCatalogo\":{0},\"FileString\":\"\",\"NoEliminarRegistros\":false,\"SoloEliminarRegistros\":false,\"ActualizarRegistroExistente\":false}";
+                Assert.Equal("{success:true,message:'2 registros importados.'}", Llamar("Utilerias/ImportarCatalogoNuevo", "strEntity=" + EncryptionHelper.Base64Encode(opciones.Replace("{0}", "8"))));
+                Assert.Equal("101.01", Valor(n, "select codigoAgrupadorSAT from tblCuentasContables where codigoAgrupadorSAT = '101.01'"));
+                Assert.StartsWith("{success:false", Llamar("Utilerias/ImportDataFromFile", "strEntity=" + EncryptionHelper.Base64Encode(opciones.Replace("{0}", "18"))));
+            });
+        }
+
+        /// <summary>
         /// The web services answer their WSDL (CFD/Documento.asmx, CFD/Compras.asmx and the import service
         /// CFD/Api/Documento.asmx, whose ComprobanteImportacion XmlSerializer takes) and a call (the WCF services
         /// through their endpoints in Web.config).
