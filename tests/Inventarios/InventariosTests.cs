@@ -1,0 +1,302 @@
+// Inventory and production jobs through the Inventarios and Produccion controller actions, as the client calls them,
+// with the services the web application's Spring context builds, on a company database created by the program's own
+// code on the SQL Server stand-in: articles found by key, an entry and an exit saved, found, printed and cancelled,
+// the stock and kardex they leave, a physical count, a production order.
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.Infraestructure;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Web;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Inventarios
+{
+    /// <summary>A company database (company 1, branch 1, user 1, inventory account 1, two articles) registered in a
+    /// temporary application folder whose domain runs the controllers' actions.</summary>
+    public sealed class EmpresaInventarios : IDisposable
+    {
+        readonly BaseDatosDAO dao = new BaseDatosDAO();
+        readonly BaseDatos entidad;
+        public readonly string Conexion;
+        readonly BaseTemporal aplicacion;
+
+        public EmpresaInventarios()
+        {
+            var server = new StandInServer();
+            string servidor = "127.0.0.1," + server.Port;
+            string nombre = "PRUEBAINV" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
+            string web = Aplicacion.Carpeta();
+            dao.CrearBaseDatos(entidad);
+            dao.CrearTablas(entidad, web);
+            Conexion = dao.CrearConexionBaseDatos(entidad);
+            aplicacion = new BaseTemporal(
+                "<configuration>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                "</configuration>\n");
+            aplicacion.EnlazarCarpetaAplicacion("Scripts");
+            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
+            aplicacion.Dato("servidor", servidor);
+            aplicacion.Dato("nombre", nombre);
+            aplicacion.Dato("conexion", Conexion);
+            aplicacion.Ejecutar(Registrar);
+            Ejecutar("insert into tblClasesEmpresa (clave, nombre) values (1, 'COMERCIAL')",
+                     "insert into tblEmpresas (clave, nombre, idClaseEmpresa, claveAcceso) values (1, 'EMPRESA', 1, '')",
+                     "insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)",
+                     "insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'SUPERVISOR', 'Supervisor')",
+                     "insert into tblTiposCostoVenta (id, clave, nombre) values (1, 1, 'PROMEDIO')", // Predefinidos.sql
+                     "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (1, 'ALMACEN GENERAL', 1)",
+                     "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (2, 'ALMACEN DE PRODUCCION', 1)",
+                     "insert into tblCuentasInventario (clave, nombre, tipoCostoVenta) values (3, 'ALMACEN DE CONTEO', 1)",
+                     "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INVENTARIOS', 1)",
+                     "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('D', 'DIARIO', 1)",
+                     "insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')",
+                     "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
+                     "insert into tblUnidadesMedida (clave, nombre, abreviacion) values (1, 'PIEZA', 'PZA')",
+                     "insert into tblCategoriasArticulos (clave, nombre) values (1, 'FERRETERIA')",
+                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A1', 'TORNILLO', 1, 1, 1, 1)",
+                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A2', 'TUERCA', 1, 1, 1, 1)");
+        }
+
+        static void Registrar()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
+            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
+            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
+        }
+
+        /// <summary>Calls the action of the controller (Inventarios, Produccion, Reportes) with the arguments, in a
+        /// request whose session is user 1's in company 1, branch 1; answers the text the action writes.</summary>
+        public string Llamar(string controlador, string accion, params object[] argumentos)
+        {
+            aplicacion.Dato("controlador", controlador);
+            aplicacion.Dato("accion", accion);
+            aplicacion.Dato("argumentos", argumentos);
+            aplicacion.Ejecutar(EnPeticion);
+            return (string)aplicacion.Dato("respuesta");
+        }
+
+        /// <summary>Calls the action, then Reportes/Visualizador in the same request (the session keeps the report's
+        /// parameters); answers the texts of the PDF it shows, or its error.</summary>
+        public string Imprimir(string controlador, string accion, params object[] argumentos)
+        {
+            aplicacion.Dato("imprimir", true);
+            try
+            {
+                return Llamar(controlador, accion, argumentos);
+            }
+            finally
+            {
+                aplicacion.Dato("imprimir", false);
+            }
+        }
+
+        static void EnPeticion()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                if (!log4net.LogManager.GetRepository().Configured) log4net.Config.BasicConfigurator.Configure(); // DEBUGI28
+                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                JsonManager.ConvertObjectToJSON(new Documento());
+                // The culture of Web.config: the client sends dates as dd/MM/yyyy.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
+                using (var peticion = new Peticion())
+                {
+                    SessionManager sm = new SessionManager();
+                    sm.currentDataBase = baseDatos;
+                    sm.cadenaConexion = (string)dominio.GetData("conexion");
+                    sm.idUsuario = "1";
+                    sm.nombreUsuario = "SUPERVISOR";
+                    sm.idEmpresa = "1";
+                    sm.idSucursal = "1";
+                    // What SessionPerRequestFilter does around an action: a transaction, committed after the result.
+                    NHibernateHelper.Instance.BeginTransactionOn(baseDatos);
+                    try
+                    {
+                        Type tipo = typeof(SuperADMINISTRADOR.Web.Controllers.InventariosController).Assembly
+                            .GetType("SuperADMINISTRADOR.Web.Controllers." + dominio.GetData("controlador") + "Controller");
+                        var controlador = (System.Web.Mvc.Controller)Activator.CreateInstance(tipo);
+                        controlador.ControllerContext = peticion.ControllerContext();
+                        var argumentos = (object[])dominio.GetData("argumentos");
+                        MethodInfo metodo = tipo.GetMethods().Single(m => m.Name == (string)dominio.GetData("accion") && m.GetParameters().Length == argumentos.Length);
+                        object resultado = metodo.Invoke(controlador, argumentos);
+                        var accion = resultado as System.Web.Mvc.ActionResult;
+                        if (accion != null)
+                        {
+                            accion.ExecuteResult(peticion.ControllerContext());
+                            peticion.Context.Response.Flush();
+                            dominio.SetData("respuesta", peticion.Salida.ToString());
+                        }
+                        else
+                            dominio.SetData("respuesta", Convert.ToString(resultado));
+                        if (true.Equals(dominio.GetData("imprimir")))
+                        {
+                            var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                            reportes.ControllerContext = peticion.ControllerContext();
+                            var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                            var pdf = new MemoryStream();
+                            if (!(bool)vista.ViewData["HasError"])
+                                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                            dominio.SetData("respuesta", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : string.Join("\n", TextoPdf.Textos(pdf.ToArray())));
+                        }
+                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                // The exceptions of the program's code do not all cross the domain boundary.
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        public void Ejecutar(params string[] sentencias)
+        {
+            using (var c = new SqlConnection(Conexion))
+            {
+                c.Open();
+                foreach (string sql in sentencias)
+                    new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        public object Escalar(string sql)
+        {
+            using (var c = new SqlConnection(Conexion))
+            {
+                c.Open();
+                return new SqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                aplicacion.Dispose();
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(entidad);
+            }
+        }
+    }
+
+    [Collection("Web")]
+    public class InventariosTests : IClassFixture<EmpresaInventarios>
+    {
+        readonly EmpresaInventarios empresa;
+
+        public InventariosTests(EmpresaInventarios empresa)
+        {
+            this.empresa = empresa;
+        }
+
+        [Fact]
+        public void ArticuloSeEncuentraPorClaveYUnaClaveDesconocidaNoDaNada()
+        {
+            string a2 = empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "A2", 1, 1, false, false, "");
+            Assert.Contains("TUERCA", a2);
+            Assert.Equal("", empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "ZZ", 1, 1, false, false, ""));
+        }
+    
+        /// <summary>The line of a movement as the capture screen's obtenerCadenaDetalle writes it (27 fields): the quantity
+        /// in purchase and sale units, the unit cost, the amount as charge (concept 1) or credit (concept 2).</summary>
+        static string Linea(int idArticulo, int idConcepto, decimal cantidad, decimal costo, int idCuenta = 1)
+        {
+            decimal importe = cantidad * costo;
+            return idCuenta + "|" + idArticulo + "|" + idConcepto + "||0|" + cantidad + "|" + cantidad + "|" + costo + "|" + costo + "|" + (idConcepto == 1 ? importe : 0) +
+                   "|" + (idConcepto == 1 ? 0 : importe) + "|0||0|0||REF 1_coma_ A_andPerAnd_B|0|||0||0|0|||0";
+        }
+
+        string Guardar(string fecha, int numero, string detalle)
+        {
+            return empresa.Llamar("Inventarios", "SaveMovimientoInventarioSL", 0, 1, 1, 1, numero, fecha, "10:30", "PRUEBA", detalle, true, 0, 1, "1");
+        }
+
+        [Fact]
+        public void EntradaYSalidaSeGuardanEncuentranYLaSalidaSeCancela()
+        {
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza", 1, 1, 1, "2024-03-05"));
+            string entrada = Guardar("2024-03-05", 1, Linea(1, 1, 10, 5) + "," + Linea(2, 1, 4, 2.5m));
+            Assert.StartsWith("{success:true", entrada);
+            Assert.Equal("2", empresa.Llamar("Inventarios", "ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza", 1, 1, 1, "2024-03-05"));
+            string salida = Guardar("2024-03-06", 2, Linea(1, 2, 3, 5));
+            Assert.StartsWith("{success:true", salida);
+            string encontrada = empresa.Llamar("Inventarios", "ObtenerMovimientoInventarioPorPropiedades", 1, 1, 1, "20240305", 1);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", encontrada);
+            Assert.Contains("\"Referencia\":\"REF 1, A&B\"", encontrada);
+            Assert.Equal(7m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = 1 and fechaCancelado is null"));
+
+            long idSalida = Convert.ToInt64(empresa.Escalar("select id from tblMovimientosInventarios where clave = 2 and mes = 3"));
+            string cancelada = empresa.Llamar("Inventarios", "CancelMovimientoInventarioSL", idSalida, "2024-03-07", "12:00");
+            Assert.StartsWith("{success:true", cancelada);
+            Assert.Contains("\"FechaCancelado\":\"\\/Date(", cancelada);
+            Assert.Equal(10m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = 1 and fechaCancelado is null"));
+
+            // The movement's print (its screen opens the movements verifier): both movements with their costs.
+            string impresion = empresa.Imprimir("Inventarios", "GuardarParametrosVerificadorMovimientosInventarioSL",
+                "VERIFICADOR|05/03/2024|06/03/2024|2|mi.TipoPoliza.Clave,mi.Clave,mi.Fecha,mid.Orden|Ninguno|Ninguno|1|false|false| where e.Clave = 1 |DEL 05/03/2024 AL 06/03/2024||false|false|~~~~~|~~~~|~~~");
+            Assert.Contains("I00002", impresion);
+            Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
+        }
+    
+        /// <summary>Two entries at 2 and 3 and an exit of 5, in account 2: the stock, and the kardex with the running
+        /// stock and the average cost (10 units for 24).</summary>
+        [Fact]
+        public void ExistenciaYKardexMuestranLosMovimientos()
+        {
+            Assert.StartsWith("{success:true", Guardar("2024-04-01", 1, Linea(2, 1, 6, 2, 2) + "," + Linea(2, 1, 4, 3, 2)));
+            Assert.StartsWith("{success:true", Guardar("2024-04-02", 2, Linea(2, 2, 5, 2.4m, 2)));
+
+            Assert.Equal(5m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 2, false, 2L)));
+            string kardex = empresa.Llamar("Inventarios", "ObtenerKardexParaEstadodeCuenta", "20240401", "20240430", "1", "1", "2", "A2", "", "", "", "");
+            Assert.Equal(new[] { "6.000000", "10.000000", "5.000000" },
+                Regex.Matches(kardex, "\"Existencia\":([0-9.]+)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray());
+            Assert.Contains("\"CantidadAbono\":5.000000,\"CantidadCargo\":0.000000,", kardex);
+            Assert.Contains("\"CostoFinal\":2.400000", kardex);
+        }
+    
+        /// <summary>A physical count of two articles in account 3 (empty): saved, applied (an entry for each difference) and
+        /// printed.</summary>
+        [Fact]
+        public void ConteoFisicoSeGuardaAplicaEImprime()
+        {
+            string detalle = "3|1|1|0|5|PZA|8|-8|1|0||||0|0|" + "," + "3|2|1|0|2|PZA|3|-3|1|0||||0|0|";
+            string guardado = empresa.Llamar("Inventarios", "SaveMovimientosInventarioFisicoSL", 0, 1, 1, 3, 1, detalle, "2024-05-10", "09:00", "CONTEO", 1, "False", 2, 1);
+            Assert.Equal("\"1|1\"", guardado);
+            int id = int.Parse(guardado.Trim('"').Split('|')[0]);
+            string aplicado = empresa.Llamar("Inventarios", "AplicarAjustesMovimientosInventarioFisicoSL", id, 1, 2);
+            Assert.Contains("\"Aplicado\":true", aplicado);
+            Assert.Equal(8m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 1L)));
+            Assert.Equal(3m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 2L)));
+
+            string impresion = empresa.Imprimir("Inventarios", "GuardarParametrosVerificadorMovimientosInventarioFisicoSL",
+                "VERIFICADOR DE CONTEOS|10/05/2024|10/05/2024|1|mi.Folio,mid.Orden|ninguno|ninguno|1|false|false| where (ci.Clave = 3)| DEL 10 MAY 2024||false|false||false|~~~~|false|~~~~~~~||||2");
+            Assert.Contains("A1\nTORNILLO\n0.00\n8.00\n-8.00\n5.00\n-40.00\n40.00\nA2\nTUERCA", impresion);
+            Assert.Contains("Registros:\n2\n0.00\n11.00\n-11.00\n-46.00\n46.00", impresion);
+        }
+    }
+}
