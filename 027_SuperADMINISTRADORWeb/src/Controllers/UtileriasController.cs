@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Web.Mvc;
@@ -145,16 +144,43 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(tablas));
         }
 
+        private static IServiciosBitacora ServiciosBitacora
+        {
+            get { return (IServiciosBitacora)ContextRegistry.GetContext().GetObject("ServiciosBitacora"); }
+        }
+
         /// <summary>
-        /// The catalogues the log holds entries of: [{Id, Nombre, ClaveNombre}].
+        /// The catalogues the log holds entries of (ServiciosBitacora): [{Id, Nombre, ClaveNombre}].
         /// </summary>
-        [SessionPerRequestFilter]
         public ActionResult ObtenerCatalogosBitacoraSL()
         {
-            DataTable catalogos = ServiciosBD.ObtenerDataTable(sm.cadenaConexion, "select distinct catalogo from tblBitacora with(nolock) where catalogo is not null order by catalogo");
-            int id = 1;
-            var lista = catalogos.Rows.Cast<DataRow>().Select(r => new ConsultaGenerica { Id = id++, Nombre = r[0].ToString(), ClaveNombre = r[0].ToString() }).ToList();
+            var lista = ServiciosBitacora.ObtenerCatalogosBitacora().Select(c => new ConsultaGenerica { Id = c.Id, Nombre = c.Nombre, ClaveNombre = c.Nombre }).ToList();
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(lista));
+        }
+
+        /// <summary>
+        /// The print of the log (Reportes/VisualizadorSL, report Bitacora) with the screen's filters; catalogo is the
+        /// catalogue's id in ObtenerCatalogosBitacoraSL's list.
+        /// </summary>
+        public ActionResult GuardarParametrosBitacora(string nombreReporte, string fechaInicio, string fechaFin, int orden, int tipoOrden, string empresa, string sucursal,
+            string usuario, int catalogo, int tipoMovimiento, string descripcion)
+        {
+            VelleLio.Infraestructure.Core.Catalogo elegido = ServiciosBitacora.ObtenerCatalogosBitacora().FirstOrDefault(c => c.Id == catalogo);
+            IList<Bitacora> entradas = ServiciosBitacora.ObtenerListaBitacora(sm.cadenaConexion, fechaInicio, fechaFin, orden, tipoOrden, empresa ?? "", sucursal ?? "", usuario ?? "",
+                elegido == null ? "" : elegido.Nombre, (EnumTipoMovimiento)tipoMovimiento, descripcion ?? "");
+            Session["ImpresionParametros"] = new ParametrosReporteDTO { Entidad = "Bitacora", ListObject = entradas, TipoReporte = "true", Titulo = nombreReporte, ExtraParams = orden.ToString(),
+                NombreEmpresa = sm.nombreEmpresa, Rango = "Del " + fechaInicio + " al " + fechaFin };
+            return new JsonDataResult(JsonManager.CreateJSONMessage(true, "", ""));
+        }
+
+        /// <summary>
+        /// The print of the users in session (Reportes/VisualizadorSL, report UsuarioSesion).
+        /// </summary>
+        public ActionResult GrabarParametrosUsuariosSesion()
+        {
+            Session["ImpresionParametros"] = new ParametrosReporteDTO { Entidad = "UsuarioSesion", ListObject = Sesiones(sm.cadenaConexion), TipoReporte = "true",
+                Titulo = "Usuarios en Sesión", NombreEmpresa = sm.nombreEmpresa, Rango = "" };
+            return new JsonDataResult(JsonManager.CreateJSONMessage(true, "", ""));
         }
 
         /// <summary>
