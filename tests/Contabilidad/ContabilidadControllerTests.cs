@@ -5,7 +5,8 @@
 // (Contabilidad/BuscarPolizaPorNumero), an account's balances month by month (Contabilidad/ObtenerEstadoCuentaAcumulado)
 // and the users allowed to post to an account (Contabilidad/GuardarPermisosUsuariosCuenta, PermisosUsuariosCuenta); a new
 // company's account structure and its account tree, entries saved, printed and deleted, the monthly balances rebuilt
-// and the trial balance printed through Reportes/Visualizador.
+// and the trial balance printed through Reportes/Visualizador, a supplier's invoice in the payables portfolio, the chart
+// of accounts printed and the year closed.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -368,6 +369,63 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             // BANCOS: 1,160.00 before April, 500.00 charged, 1,660.00 after; VENTAS the same as credits.
             Assert.Contains(string.Join("\n", "1101", "BANCOS", "D", 1160m.ToString("#,##0.00"), 500m.ToString("#,##0.00"), 0m.ToString("#,##0.00"), 1660m.ToString("#,##0.00")), pdf);
             Assert.Contains(string.Join("\n", "4100", "VENTAS", "A", 1160m.ToString("#,##0.00"), 0m.ToString("#,##0.00"), 500m.ToString("#,##0.00"), 1660m.ToString("#,##0.00")), pdf);
+        }
+
+        static void PolizaConCarteraYCatalogo()
+        {
+            long fecha = (long)(new DateTime(2024, 3, 12) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(B64("{\"Id\":0,\"Clave\":1,\"Fecha\":\"\\/Date(" + fecha + ")\\/\",\"Concepto\":\"COMPRA A CREDITO\",\"Estado\":1," +
+                    "\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"TipoPoliza\":{\"Id\":1},\"CapturaPolizaDetalle\":[{\"Orden\":1,\"Concepto\":\"COMPRA\",\"ImporteCargo\":800,\"ImporteAbono\":0,\"CuentaContable\":{\"Id\":1}}," +
+                    "{\"Orden\":2,\"Concepto\":\"FACTURA F-10\",\"ImporteCargo\":0,\"ImporteAbono\":800,\"CuentaContable\":{\"Id\":2},\"CarteraCXP\":{\"Id\":0,\"Factura\":\"F-10\",\"Proveedor\":{\"Id\":1},\"ImporteCargo\":0,\"ImporteAbono\":800}}]}")),
+                c => Contabilidad(c).ReprocesarSaldos(1, 2024),
+                c => Contabilidad(c).GuardarParametrosCuentasContables(B64("{\"NombreReporte\":\"Catalogo de Cuentas Contables\",\"Contenido\":1,\"Orden\":1,\"StrWhere\":\"\"}")),
+                Visualizador);
+        }
+
+        /// <summary>A line that credits a supplier's invoice keeps the payables movement it made, whose balance the rebuild
+        /// gives; the chart of accounts prints its accounts.</summary>
+        [Fact]
+        public void LaFacturaDeProveedorDeUnaPolizaQuedaEnLaCarteraYElCatalogoSeImprime()
+        {
+            EmpresaConCuentas();
+            // The supplier's flag that the entry's save reads comes with the purchases' schema (#27) where it has landed.
+            try { Ejecutar("alter table tblProveedores add noGeneraMovimientoCXP bit null"); } catch (SqlException) { }
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'PROVEEDOR SIETE', 'PSI010101AAA')");
+
+            aplicacion.Ejecutar(PolizaConCarteraYCatalogo);
+
+            Assert.Equal(new object[] { "F-10", 800m, true }, Consultar("select factura, importeAbono, automatica from tblCarteraContabilidadCXP c where exists (select 1 from tblCapturasPolizaDetalle d where d.idCarteraContabilidadCXP = c.id)").Rows[0].ItemArray);
+            Assert.Equal(800m, Consultar("select saldo from tblCarteraContabilidadCXPSaldos where factura = 'F-10'").Rows[0][0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("CATALOGO DE CUENTAS CONTABLES", pdf);
+            Assert.Contains("BANCOS", pdf);
+            Assert.Contains("VENTAS", pdf);
+        }
+
+        static void CierreDelEjercicio()
+        {
+            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(Poliza(0, 1, 3, 1160m, 1160m, "VENTA DE CONTADO")),
+                c => Contabilidad(c).GenerarPolizaCierre(B64("{\"IdEmpresa\":1,\"IdSucursal\":1,\"TipoPolizaCierre\":1,\"NumeroPolizaCierre\":1,\"ConceptoPolizaCierre\":\"CIERRE 2024\"," +
+                    "\"IdCuentaResultadoEjercicio\":3,\"GenerarMovimientosContrariosCierre\":true,\"FechaPolizaCierreRender\":\"20241231\",\"FechaPolizaAperturaRender\":\"20250101\"}")));
+        }
+
+        /// <summary>The year closes: the closing entry (state 5, month 13) cancels the results account's balance against the
+        /// account of the year's result.</summary>
+        [Fact]
+        public void ElCierreDelEjercicioCancelaLasCuentasDeResultadosContraLaDelResultado()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblRubrosTotales (clave, nombre, balanceResultados) values (1, 'INGRESOS', 2)");
+            Ejecutar("update tblCuentasContables set balanceResultados = 2, idRubro = 1 where idNivel = 2");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (3100, 'RESULTADO DEL EJERCICIO', 1, '3100')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 3, 2, 3100)");
+
+            aplicacion.Ejecutar(CierreDelEjercicio);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[1]);
+            var cierre = Consultar("select d.idCuentaContable, d.importeCargo, d.importeAbono from tblCapturasPoliza cp inner join tblCapturasPolizaDetalle d on d.idCapturaPoliza = cp.id where cp.estado = 5 and cp.mes = 13 order by d.idCuentaContable");
+            Assert.Equal(new object[] { 2, 1160m, 0m }, cierre.Rows[0].ItemArray);
+            Assert.Equal(new object[] { 3, 0m, 1160m }, cierre.Rows[1].ItemArray);
         }
 
         public void Dispose()
