@@ -6,7 +6,7 @@
 // and the users allowed to post to an account (Contabilidad/GuardarPermisosUsuariosCuenta, PermisosUsuariosCuenta); a new
 // company's account structure and its account tree, entries saved, printed and deleted, the monthly balances rebuilt
 // and the trial balance printed through Reportes/Visualizador, a supplier's invoice in the payables portfolio, the chart
-// of accounts printed and the year closed.
+// of accounts printed, the year closed and the electronic accounting files of a month.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -426,6 +426,41 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             var cierre = Consultar("select d.idCuentaContable, d.importeCargo, d.importeAbono from tblCapturasPoliza cp inner join tblCapturasPolizaDetalle d on d.idCapturaPoliza = cp.id where cp.estado = 5 and cp.mes = 13 order by d.idCuentaContable");
             Assert.Equal(new object[] { 2, 1160m, 0m }, cierre.Rows[0].ItemArray);
             Assert.Equal(new object[] { 3, 0m, 1160m }, cierre.Rows[1].ItemArray);
+        }
+
+        static void ContabilidadElectronica()
+        {
+            // The XML serializer reads its settings from the web configuration, which a hand-made request lacks: the
+            // serializers of the three files are made here, outside one, and kept for the requests.
+            foreach (Type tipo in new[] { typeof(SuperADMINISTRADOR.Contabilidad.Core.Catalogo), typeof(SuperADMINISTRADOR.Contabilidad.Core.Balanza), typeof(SuperADMINISTRADOR.Contabilidad.Core.Polizas) })
+                new System.Xml.Serialization.XmlSerializer(tipo);
+            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(Poliza(0, 1, 3, 1160m, 1160m, "VENTA DE CONTADO")),
+                c => Contabilidad(c).GenerarXMLCuentasContables(B64("{\"Empresa\":1,\"Anio\":2024,\"Mes\":3,\"Niveles\":2}")),
+                c => Contabilidad(c).GenerarXMLBalanzaMensual(B64("{\"Empresa\":1,\"Anio\":2024,\"Mes\":3,\"TipoEnvio\":\"N\",\"Niveles\":2}")),
+                c => Contabilidad(c).GenerarXMLPolizas(B64("{\"Empresa\":1,\"Sucursal\":1,\"Anio\":2024,\"Mes\":3,\"TipoSolicitud\":\"AF\",\"NumOrden\":\"ABC6912345/12\"}")));
+            string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD");
+            AppDomain.CurrentDomain.SetData("xml", string.Join("\n", new[] { "CT", "BN", "PL" }.Select(f => Path.Combine(carpeta, "AAA010101AAA202403" + f + ".xml")).Where(File.Exists).Select(File.ReadAllText)));
+        }
+
+        /// <summary>The three electronic accounting files of a month (chart of accounts, trial balance, entries) are written
+        /// with the accounts' grouping codes, their balances and the month's entries, unsealed without a certificate.</summary>
+        [Fact]
+        public void LaContabilidadElectronicaEscribeCatalogoBalanzaYPolizasDelMes()
+        {
+            EmpresaConCuentas();
+            Ejecutar("update tblEmpresas set rfc = 'AAA010101AAA'");
+            Ejecutar("update tblCuentasContables set codigoAgrupadorSAT = case idNivel when 1 then '102' else '401' end");
+
+            aplicacion.Ejecutar(ContabilidadElectronica);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Equal("{success:true,fileToDownload:'RespaldoBD/AAA010101AAA202403CT.zip'}", respuestas[1]);
+            Assert.Equal("{success:true,fileToDownload:'RespaldoBD/AAA010101AAA202403BN.zip|1160.00|1160.00'}", respuestas[2]);
+            Assert.Equal("{success:true,fileToDownload:'RespaldoBD/AAA010101AAA202403PL.zip'}", respuestas[3]);
+            string xml = (string)aplicacion.Dato("xml");
+            Assert.Contains("CodAgrup=\"102\" NumCta=\"1101\" Desc=\"BANCOS\" Nivel=\"1\" Natur=\"D\"", xml);
+            Assert.Contains("<Ctas NumCta=\"4100\" SaldoIni=\"0.00\" Debe=\"0.00\" Haber=\"1160.00\" SaldoFin=\"1160.00\" />", xml);
+            Assert.Contains("<Transaccion NumCta=\"1101\" DesCta=\"BANCOS\" Concepto=\"VENTA DE CONTADO\" Debe=\"1160.00\" Haber=\"0.00\" />", xml);
         }
 
         public void Dispose()

@@ -2469,7 +2469,7 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
 )
 GO
 -- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the statements' footers,
--- the entry settings
+-- the electronic accounting's certificates, the entry settings
 CREATE TABLE [dbo].[tblBitacoraContabilidad] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NULL,
@@ -2560,6 +2560,19 @@ CREATE TABLE [dbo].[tblPiePaginaBalanceEstado] (
     [estadoBalance] [int] NOT NULL DEFAULT 0,
     [texto] [varchar](max) NULL,
     [textoHTML] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCSDsContabilidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [vigDesde] [datetime] NOT NULL,
+    [vigHasta] [datetime] NOT NULL,
+    [noSerie] [varchar](50) NULL,
+    [rutaCer] [varchar](500) NULL,
+    [rutaKey] [varchar](500) NULL,
+    [contrasena] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblCapturaPolizaConfiguracion] (

@@ -10,7 +10,7 @@ using VelleLio.Infraestructure.Core;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
-    /// The fixed assets' screen (015 CapturaActivosFijosTree, ServiciosActivoFijo) and an entry's electronic entries
+    /// The fixed assets' screens (015 CapturaActivosFijosTree, CedulaDepreciacionPoliza, ServiciosActivoFijo) and an entry's electronic entries
     /// (015 PopupAsientoContablePoliza): the answers are the JSON the client reads, as the sales and treasury screens'
     /// actions of the same documents answer.
     /// </summary>
@@ -69,6 +69,32 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             IServiciosAsientoContablePoliza servicios = (IServiciosAsientoContablePoliza)ContextRegistry.GetContext().GetObject("ServiciosAsientoContablePoliza");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerAsientosContablesPorPoliza(idPoliza)));
+        }
+
+        /// <summary>The depreciation schedule's entry (015 CedulaDepreciacionPoliza): the answer's message is the new entry's id,
+        /// which the client prints next (ImprimirPolizaDepreciacion).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GenerarPolizaCedulaDepreciacion(string objParametros)
+        {
+            try
+            {
+                IServiciosActivoFijo servicios = (IServiciosActivoFijo)ContextRegistry.GetContext().GetObject("ServiciosActivoFijo");
+                int idPoliza = servicios.GenerarPolizaCedulaDepreciacion((rptCedulaDepreciacionPolizaUI)JsonManager.ConvertJsonToObject(typeof(rptCedulaDepreciacionPolizaUI), VelleLio.Base.Security.EncryptionHelper.Base64Decode(objParametros)));
+                return new JsonDataResult("{success:true,message:'" + idPoliza + "'}");
+            }
+            catch (System.Exception ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("{success:false,message:'" + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + "'}");
+            }
+        }
+
+        /// <summary>The depreciation entry printed as an entry is (ImprimirCapturaPolizaLigero), for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ImprimirPolizaDepreciacion(int idPoliza)
+        {
+            IServiciosCapturaPoliza servicios = (IServiciosCapturaPoliza)ContextRegistry.GetContext().GetObject("ServiciosCapturaPoliza");
+            return new JsonDataResult("{success:true,message:'" + servicios.ImprimirCapturaPoliza(servicios.BuscarPoliza(new CapturaPoliza { Id = idPoliza }, 6)) + "'}");
         }
     }
 }

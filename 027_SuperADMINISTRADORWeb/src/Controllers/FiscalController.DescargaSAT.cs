@@ -8,7 +8,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The tax authority's download screens (015 ctrlBusquedaComprobantes, ctrlBusquedaComprobantesMetaData): the
-    /// companies that download their CFDI and the downloaded metadata, as the JSON lists the client reads.
+    /// companies that download their CFDI and the downloaded metadata, as the JSON lists the client reads; the company
+    /// of a received CFDI's RFC.
     /// </summary>
     public partial class FiscalController
     {
@@ -26,6 +27,29 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosMetaDataSAT servicios = (IServiciosMetaDataSAT)ContextRegistry.GetContext().GetObject("ServiciosMetaDataSAT");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerMetaData(fechaInicio, fFin, tipoComprobante, importe, emisorRFC ?? "", emisorNombre ?? "",
                 receptorRFC ?? "", receptorNombre ?? "", estatusDocumento, uuid ?? "", cuadrarSat)));
+        }
+
+        /// <summary>
+        /// The company and branch of a receiver's RFC (015 PopupXmlsAsignados) as "catalogue company|catalogue
+        /// branch|company|branch": the company with that RFC, its first branch, and the company and branch whose
+        /// catalogues they share (themselves when they share none); 0s when no company has the RFC.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerEmpresaSucursalPorRFC(string rfc)
+        {
+            System.Data.SqlClient.SqlTransaction tran = VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(new VelleLio.Base.View.SessionManager().currentDataBase);
+            string mensaje = "0|0|0|0";
+            using (var comando = new System.Data.SqlClient.SqlCommand("select top 1 isnull(e.idCodigoCatalogoEmpresa, e.id), isnull(s.idCodigoCatalogoSucursal, s.id), e.id, s.id " +
+                "from tblEmpresas e inner join tblSucursales s on s.idEmpresa = e.id where e.rfc = @rfc order by e.clave, s.clave", tran.Connection, tran))
+            {
+                comando.Parameters.AddWithValue("@rfc", rfc ?? "");
+                using (var lector = comando.ExecuteReader())
+                {
+                    if (lector.Read())
+                        mensaje = lector[0] + "|" + lector[1] + "|" + lector[2] + "|" + lector[3];
+                }
+            }
+            return new JsonDataResult("{success:true,message:'" + mensaje + "'}");
         }
     }
 }

@@ -149,7 +149,7 @@ namespace SuperADMINISTRADOR.Web.Models
             else
             {
 
-                string strDirDestino = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"RespaldoBD\";
+                string strDirDestino = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD")).FullName + System.IO.Path.DirectorySeparatorChar;
                 // The file name is RFC, year, two-digit month and a suffix, e.g. RFC
                 // "AAA010101AAA", 2015, month 3 gives "AAA010101AAA201503PL".
                 string _archivoXML = string.Format("{0}{1}{2}PL", _parametros.EmpresaRFC, _parametros.Anio, _parametros.Mes.ToString("0#"));
@@ -213,7 +213,7 @@ namespace SuperADMINISTRADOR.Web.Models
             else
             {
 
-                string strDirDestino = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"RespaldoBD\";
+                string strDirDestino = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD")).FullName + System.IO.Path.DirectorySeparatorChar;
                 string _archivoXML = string.Format("{0}{1}{2}XC", _parametros.EmpresaRFC, _parametros.Anio, _parametros.Mes.ToString("0#"));
                 if (System.IO.File.Exists(strDirDestino + _archivoXML + ".xml"))
                 {
@@ -278,7 +278,7 @@ namespace SuperADMINISTRADOR.Web.Models
             else
             {
 
-                string strDirDestino = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"RespaldoBD\";
+                string strDirDestino = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD")).FullName + System.IO.Path.DirectorySeparatorChar;
                 string _archivoXML = string.Format("{0}{1}{2}XF", _parametros.EmpresaRFC, _parametros.Anio, _parametros.Mes.ToString("0#"));
                 if (System.IO.File.Exists(strDirDestino + _archivoXML + ".xml"))
                 {

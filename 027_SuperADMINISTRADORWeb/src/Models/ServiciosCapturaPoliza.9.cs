@@ -617,7 +617,7 @@ namespace SuperADMINISTRADOR.Web.Models
             String _racimoClave = Guid.NewGuid().ToString();
             // A GUID name keeps concurrent reports from overwriting each other. This is the disk
             // path; the next line is the relative path served to the browser.
-            String _archivo = String.Format("{0}{1}{2}.csv", AppDomain.CurrentDomain.BaseDirectory.ToString(), "RespaldoBD\\", _racimoClave);
+            String _archivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD", _racimoClave + ".csv");
             String _archivoParaWeb = String.Format("{0}{1}.csv", @"RespaldoBD/", _racimoClave);
             Decimal debeTemporal = 0;
             Decimal haberTemporal = 0;

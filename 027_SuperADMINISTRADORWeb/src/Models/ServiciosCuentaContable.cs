@@ -627,7 +627,7 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             else
             {
-                string rutaDoc = AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD\\";
+                string rutaDoc = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD")).FullName + Path.DirectorySeparatorChar;
                 // The file name is RFC + year + two-digit month + "CT". For example, RFC ABC123,
                 // year 2015 and month 3 give "ABC123201503CT".
                 string name = string.Format("{0}{1}{2}CT", _parametros.EmpresaRFC, _parametros.Anio, _parametros.Mes.ToString("0#"));

@@ -70,7 +70,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 ActualizarSaldos("");
                 //Generar la ruta con el nombre XML
                 //La misma que ZIP con la diferencia de extension
-                String _rutaXML = string.Concat(AppDomain.CurrentDomain.BaseDirectory.ToString(), "RespaldoBD\\");
+                String _rutaXML = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD")).FullName + System.IO.Path.DirectorySeparatorChar;
                 // The name is RFC + year + two-digit month + "B" + send type, with month "13" for
                 // the annual file. For example, month 3 of 2015 with send type N gives
                 // RFC201503BN.
