@@ -6,7 +6,7 @@
 // and the users allowed to post to an account (Contabilidad/GuardarPermisosUsuariosCuenta, PermisosUsuariosCuenta); a new
 // company's account structure and its account tree, entries saved, printed and deleted, the monthly balances rebuilt
 // and the trial balance printed through Reportes/Visualizador, a supplier's invoice in the payables portfolio, the chart
-// of accounts printed, the year closed and the electronic accounting files of a month.
+// of accounts printed, the balance sheet printed, the year closed and the electronic accounting files of a month.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -426,6 +426,33 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             var cierre = Consultar("select d.idCuentaContable, d.importeCargo, d.importeAbono from tblCapturasPoliza cp inner join tblCapturasPolizaDetalle d on d.idCapturaPoliza = cp.id where cp.estado = 5 and cp.mes = 13 order by d.idCuentaContable");
             Assert.Equal(new object[] { 2, 1160m, 0m }, cierre.Rows[0].ItemArray);
             Assert.Equal(new object[] { 3, 0m, 1160m }, cierre.Rows[1].ItemArray);
+        }
+
+        static void BalanceGeneral()
+        {
+            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(Poliza(0, 1, 3, 1160m, 1160m, "VENTA DE CONTADO")),
+                c => Contabilidad(c).ReprocesarSaldos(1, 2024),
+                c => Contabilidad(c).ObtenerBalanceEstadoResultado(B64("{\"NombreReporte\":\"Balance General\",\"FechaInicio\":3,\"FechaFin\":3,\"Anio\":2024,\"Contenido\":1," +
+                    "\"EsBalance\":true,\"StrWhere\":\"\",\"RangoFechas\":\"MARZO 2024\"}")),
+                Visualizador);
+        }
+
+        /// <summary>The balance sheet prints the balances of the accounts under its headings (assets first).</summary>
+        [Fact]
+        public void ElBalanceGeneralImprimeLasCuentasBajoSusRubros()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblRubrosTotales (clave, nombre, balanceResultados) values (1, 'ACTIVO', 1)");
+            Ejecutar("insert into tblRubrosTotales (clave, nombre, balanceResultados) values (2, 'PASIVO', 1)");
+            Ejecutar("update tblCuentasContables set balanceResultados = 1, idRubro = 1 where idNivel = 1");
+
+            aplicacion.Ejecutar(BalanceGeneral);
+
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("BALANCE GENERAL", pdf);
+            Assert.Contains("ACTIVO", pdf);
+            Assert.Contains("BANCOS", pdf);
+            Assert.True(pdf.Contains("BANCOS\n" + 1160m.ToString("0.00")), pdf);
         }
 
         static void ContabilidadElectronica()

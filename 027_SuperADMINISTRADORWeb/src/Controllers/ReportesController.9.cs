@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Web.Mvc;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
@@ -148,6 +149,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     var balanza = (rptBalanzaComprobacionUI)JsonManager.ConvertJsonToObject(typeof(rptBalanzaComprobacionUI), Parametros.Seleccion);
                     detalle = balanza.Contenido == 2 || balanza.Contenido == 3 ? new rptBalanzaComprobacion_6Col(nombreEmpresa, balanza)
                         : balanza.Contenido > 3 ? new rptBalanzaComprobacion_Anual(nombreEmpresa, balanza) : (ActiveReport)new rptBalanzaComprobacion(nombreEmpresa, balanza);
+                    break;
+                case "rptBalance":
+                    // The balance's lines carry their heading's position among the balance headings (CuentaContableNaturaleza,
+                    // from 1): assets, liabilities, capital, then the debtor and creditor memorandum accounts.
+                    var lineas = ((IEnumerable)lista).Cast<BalanceContabilidad>().ToList();
+                    Func<int, List<dynamic>> rubro = i => lineas.Where(f => f.CuentaContableNaturaleza == i).ToList<dynamic>();
+                    detalle = new rptBalance(nombreEmpresa, (rptBalanceUI)JsonManager.ConvertJsonToObject(typeof(rptBalanceUI), Parametros.Seleccion), rubro(1), rubro(2), rubro(3), rubro(4), rubro(5));
                     break;
                 case "rptMayorGeneral":
                     detalle = new rptMayorGeneral(nombreEmpresa, (rptMayorGeneralUI)JsonManager.ConvertJsonToObject(typeof(rptMayorGeneralUI), Parametros.Seleccion), Contar(lista));

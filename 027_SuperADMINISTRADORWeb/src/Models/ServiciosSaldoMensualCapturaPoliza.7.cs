@@ -156,16 +156,18 @@ namespace SuperADMINISTRADOR.Web.Models
 
                     .ToList();
 
-            // This maps a heading Id to its zero-based position in Clave order. The position is
-            // stored in CuentaContableNaturaleza. For example, headings with Clave 10, 20 and 30
-            // map to 0, 1 and 2.
+            // This maps a heading Id to its position in Clave order, from 1 as the account kinds
+            // count (Catalogo.TipoCuenta: ACTIVO 1, then liabilities and capital), which
+            // ObtenerImporteBalance reads to take the balance's side. The position is stored in
+            // CuentaContableNaturaleza. For example, headings with Clave 10, 20 and 30 map to 1, 2
+            // and 3.
             var rubrosOrden = new Dictionary<int, int>();
 
             for (int i = 0; i < rubrosTotales.Count; i++)
 
             {
 
-                rubrosOrden.Add(rubrosTotales[i].Id, i);
+                rubrosOrden.Add(rubrosTotales[i].Id, i + 1);
 
             }
 
