@@ -2469,7 +2469,7 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
 )
 GO
 -- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the statements' footers,
--- the electronic accounting's certificates, the entry settings
+-- the electronic accounting's certificates, the entry and entry generation settings
 CREATE TABLE [dbo].[tblBitacoraContabilidad] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NULL,
@@ -2573,6 +2573,24 @@ CREATE TABLE [dbo].[tblCSDsContabilidad] (
     [rutaCer] [varchar](500) NULL,
     [rutaKey] [varchar](500) NULL,
     [contrasena] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionPoliza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NULL,
+    [descargar] [bit] NOT NULL DEFAULT 0,
+    [grabar] [bit] NOT NULL DEFAULT 0,
+    [ruta] [varchar](500) NULL,
+    [nombreArchivo] [varchar](250) NULL,
+    [tipoBaseDatos] [int] NOT NULL DEFAULT 0,
+    [rutaAccess] [varchar](500) NULL,
+    [servidorSQL] [varchar](250) NULL,
+    [usuarioSQL] [varchar](250) NULL,
+    [contrasenaSQL] [varchar](250) NULL,
+    [nombreBaseDatosSQL] [varchar](250) NULL,
+    [usuarioSC] [varchar](250) NULL,
+    [nuevoNavegador] [bit] NOT NULL DEFAULT 0,
+    [noBuscarUltimoNumeroPoliza] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCapturaPolizaConfiguracion] (
