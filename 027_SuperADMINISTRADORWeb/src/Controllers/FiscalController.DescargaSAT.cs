@@ -9,7 +9,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// <summary>
     /// The tax authority's download screens (015 ctrlBusquedaComprobantes, ctrlBusquedaComprobantesMetaData): the
     /// companies that download their CFDI and the downloaded metadata, as the JSON lists the client reads; the company
-    /// of a received CFDI's RFC.
+    /// of a received CFDI's RFC; the end of a session's progress messages.
     /// </summary>
     public partial class FiscalController
     {
@@ -50,6 +50,18 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 }
             }
             return new JsonDataResult("{success:true,message:'" + mensaje + "'}");
+        }
+
+        /// <summary>
+        /// Ends the reading of the session's progress messages (015 SocketService): the session's last message
+        /// (SocketsMessages/&lt;sessionid&gt;.txt, VelleLio.Base.Sockets.CFSocketServer) is removed.
+        /// </summary>
+        public ActionResult LimparSocket()
+        {
+            string archivo = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "SocketsMessages", Session.SessionID + ".txt");
+            if (System.IO.File.Exists(archivo))
+                System.IO.File.Delete(archivo);
+            return new JsonDataResult("{success:true}");
         }
     }
 }
