@@ -24,82 +24,9 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Tesoreria
 {
     [Collection("Web")]
-    public class TesoreriaTests : IClassFixture<StandInServer>, IDisposable
+    public class TesoreriaTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
-        readonly BaseDatosDAO dao = new BaseDatosDAO();
-        readonly BaseDatos entidad;
-        readonly string conexion;
-        readonly BaseTemporal aplicacion;
-
-        public TesoreriaTests(StandInServer server)
-        {
-            string servidor = "127.0.0.1," + server.Port;
-            string nombre = "PRUEBATESORERIA" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = Aplicacion.Carpeta();
-            dao.CrearBaseDatos(entidad);
-            dao.CrearTablas(entidad, web);
-            conexion = dao.CrearConexionBaseDatos(entidad);
-            aplicacion = new BaseTemporal(
-                "<configuration>\n" +
-                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
-                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
-                "</configuration>\n");
-            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
-            aplicacion.Dato("servidor", servidor);
-            aplicacion.Dato("nombre", nombre);
-            aplicacion.Ejecutar(Registrar);
-        }
-
-        static void Registrar()
-        {
-            AppDomain dominio = AppDomain.CurrentDomain;
-            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
-            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
-            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
-        }
-
-        /// <summary>
-        /// Runs an action in the application's domain as a request does (the session names the company database,
-        /// company 1 and branch 1; the transaction is committed at the end) and keeps the text it answers.
-        /// </summary>
-        static void EnPeticion(Func<System.Web.Mvc.ActionResult> accion)
-        {
-            AppDomain dominio = AppDomain.CurrentDomain;
-            string baseDatos = (string)dominio.GetData("baseDatos");
-            try
-            {
-                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
-                ContextRegistry.GetContext();
-                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
-                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
-                JsonManager.ConvertObjectToJSON(new ItemNivel());
-                using (var peticion = new Peticion())
-                {
-                    SessionManager sm = new SessionManager();
-                    sm.currentDataBase = baseDatos;
-                    sm.idUsuario = "1";
-                    sm.idEmpresa = "1";
-                    sm.idSucursal = "1";
-                    try
-                    {
-                        accion().ExecuteResult(peticion.ControllerContext());
-                        peticion.Context.Response.Flush();
-                        dominio.SetData("respuesta", peticion.Salida.ToString());
-                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
-                    }
-                    finally
-                    {
-                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                // The exceptions of the program's code do not all cross the domain boundary.
-                throw new InvalidOperationException(e.ToString());
-            }
-        }
+        public TesoreriaTests(StandInServer server) : base(server, "PRUEBATESORERIA") { }
 
         static void ArbolPolizasCheque()
         {
@@ -116,12 +43,42 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerRenglonesPolizaTransferencias(1, 1, 10, 11, 250m));
         }
 
-        /// <summary>The base64 text of message:'...' of an action's answer, decoded.</summary>
-        string Mensaje()
+        static void GuardarMovimiento()
         {
-            string json = (string)aplicacion.Dato("respuesta");
-            string mensaje = json.Substring(json.IndexOf("message:'") + 9);
-            return EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\'')));
+            string json = (string)AppDomain.CurrentDomain.GetData("movimiento");
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarActualizarMovimientoTesoreria(EncryptionHelper.Base64Encode(json), false));
+        }
+
+        static void BuscarMovimiento()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarMovimientoPorNumero(1, 1, 2, "20260310", 7));
+        }
+
+        static void SiguienteNumero()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarNumeroPorTipoPoliza(1, 1, 2, "10/03/2026"));
+        }
+
+        static void EliminarMovimiento()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarMovimientoTesoreria((int)AppDomain.CurrentDomain.GetData("idMov")));
+        }
+
+        static void PolizaCheque()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GrabarPolizaCheque(1, 1));
+        }
+
+        static void ImprimirCheque()
+        {
+            EnPeticion(() =>
+            {
+                // The action reads the request's session (the pages printed).
+                var controlador = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), controlador);
+                return controlador.ImprimirCheque(1, null);
+            });
+            AppDomain.CurrentDomain.SetData("carpeta", AppDomain.CurrentDomain.BaseDirectory);
         }
 
         [Fact]
@@ -188,39 +145,89 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal("{success:false,message:'La Cuenta de Tesoreria Origen, tiene una cuenta contable configurada: 1102, pero no existe en el catalogo.'}", (string)aplicacion.Dato("respuesta"));
         }
 
-        public void Dispose()
+        [Fact]
+        public void MovimientoBancarioSeGuardaSeEncuentraPorNumeroYSeElimina()
         {
-            try
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (2, 'BANCOS')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable) values (1, 1, 1, 1, '1102')");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            // A deposit and a bank charge on treasury account 1, as the screen sends them (dates as the client's JSON).
+            var mov = new MovimientoTesoreria
             {
-                aplicacion.Dispose();
-            }
-            finally
-            {
-                dao.EliminarBaseDatos(entidad);
-            }
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 2 },
+                Clave = 7, Fecha = new DateTime(2026, 3, 10), Hora = new DateTime(2026, 3, 10),
+                MovimientosTesoreriaDetalles = new List<MovimientoTesoreriaDetalle>
+                {
+                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, IngresoEgreso = "I", ImporteIngreso = 1500m, Referencia = "DEPOSITO" },
+                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, IngresoEgreso = "E", ImporteEgreso = 35.5m, Referencia = "COMISION" },
+                }
+            };
+            aplicacion.Dato("movimiento", JsonManager.ConvertObjectToJSON(mov));
+            aplicacion.Ejecutar(GuardarMovimiento);
+            Assert.StartsWith("{success:true", (string)aplicacion.Dato("respuesta"));
+            var guardado = (MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje());
+            Assert.NotEqual(0, guardado.Id);
+            Assert.Equal("I:1500.000000|E:35.500000", Consultar("select ingresoEgreso, importeIngreso + importeEgreso from tblMovimientosTesoreriaDetalle order by orden"));
+
+            // Saved again in its place (the screen's save of a movement it found): still one movement with two lines.
+            aplicacion.Dato("movimiento", JsonManager.ConvertObjectToJSON(guardado));
+            aplicacion.Ejecutar(GuardarMovimiento);
+            Assert.Equal("1:2", Consultar("select count(distinct mt.id), count(*) from tblMovimientosTesoreria mt join tblMovimientosTesoreriaDetalle d on d.idMovimientoTesoreria = mt.id"));
+
+            aplicacion.Ejecutar(SiguienteNumero);
+            Assert.Equal(7, ((MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje())).Clave);
+            aplicacion.Ejecutar(BuscarMovimiento);
+            var encontrado = (MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje());
+            Assert.Equal(new[] { "DEPOSITO", "COMISION" }, new[] { encontrado.MovimientosTesoreriaDetalles[0].Referencia, encontrado.MovimientosTesoreriaDetalles[1].Referencia });
+
+            aplicacion.Dato("idMov", encontrado.Id);
+            aplicacion.Ejecutar(EliminarMovimiento);
+            Assert.Equal("0:0", Consultar("select (select count(*) from tblMovimientosTesoreria), (select count(*) from tblMovimientosTesoreriaDetalle)"));
         }
 
-        void Ejecutar(string sql)
+        [Fact(Skip = "needs the accounting tables of #23 (tblBitacoraContabilidad, tblCarteraContabilidadCXP, tblTiposPolizas.idClasePoliza)")]
+        public void ChequeHaceSuPolizaPorLaPlantillaYSeImprime()
         {
-            using (var c = new SqlConnection(conexion))
-            {
-                c.Open();
-                new SqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1102, 'BANCOS', 1, '1102')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (2100, 'PROVEEDORES', 1, '2100')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 1, null, 1, 1102)");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 2, null, 2, 2100)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            Ejecutar("insert into tblTiposImportes (clave, nombre) values (49, 'TOTAL')");
+            // The template: the supplier's account charged and the bank credited with the total paid.
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (1, 'CHEQUES PROVEEDORES', 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, idTipo, codigoContable, idTipoImporte) values (1, 1, 1, 1, '2100', 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, idTipo, codigoContable, idTipoImporte) values (2, 2, 1, 2, '1102', 1)");
+            Ejecutar("insert into tblTiposPagos (clave, nombre) values (1, 'CHEQUE')");
+            Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idTipoPoliza, activo) values (1, 'BANCO NORTE', 1, 1)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, beneficiario, abonar, conceptoGeneral) values (1, 1, 1, 1, 15, '20260310', 'PAPELERA DEL NORTE', 1160, 'PAGO FACTURA A-77')");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-77', 1000)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-78', 160)");
 
-        /// <summary>The rows of a query, their columns joined by ':' and the rows by '|'.</summary>
-        string Consultar(string sql)
-        {
-            var filas = new List<string>();
-            using (var c = new SqlConnection(conexion))
-            {
-                c.Open();
-                using (var lector = new SqlCommand(sql, c).ExecuteReader())
-                    while (lector.Read())
-                        filas.Add(lector[0] + ":" + lector[1]);
-            }
-            return string.Join("|", filas);
+            aplicacion.Ejecutar(PolizaCheque);
+            Assert.Equal("{success:true,message:''}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1:1", Consultar("select c.numeroPoliza, p.clave from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
+            Assert.Equal("1160:1160", Consultar("select cast(sum(importeCargo) as int), cast(sum(importeAbono) as int) from tblCapturasPolizaDetalle"));
+
+            aplicacion.Ejecutar(ImprimirCheque);
+            string respuesta = (string)aplicacion.Dato("respuesta");
+            Assert.StartsWith("{success:true, message:'", respuesta);
+            string[] archivos = respuesta.Substring(24).Split('|');
+            Assert.Equal(new[] { "CFD/Temp/Cheque_1.pdf", "CFD/Temp/Poliza_E1.txt" }, new[] { archivos[0], archivos[1] });
+            string carpeta = (string)aplicacion.Dato("carpeta");
+            var textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(carpeta, archivos[0])));
+            Assert.Contains("PAPELERA DEL NORTE", textos);
+            Assert.Contains("$1,160.00", textos);
+            Assert.Contains("M\t2100\t\t1000.00\t0.00", File.ReadAllText(Path.Combine(carpeta, archivos[1])));
+            Assert.Equal("True", Consultar("select impreso, 0 from tblCheques").Split(':')[0]);
         }
     }
 }

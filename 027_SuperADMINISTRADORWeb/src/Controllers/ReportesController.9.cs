@@ -305,9 +305,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "VerificadorDocumentosSalidasyEntradas", "rptVerificadordeSalidasyEntradasdeVehiculosdeReparto" },
             { "CandadoCostoListaDePrecio", "rptListaDePrecioCostosCandados" },
             { "SEGUIMIENTO DE COBRANZA", "rptSaldosSeguimiento" },
+            { "rptAntiguedadSaldos", "rptSaldosSeguimiento" },
             { "VerificadorProgramacionPagos", "rptVerificadorPagosProgramados" },
             { "MovimientoCXPDetalle|SALDOSRelacionAnaliticas", "rptSaldosCXPAnaliticaEsp" },
             { "MovimientoInventarioFisicoDetalle", "rptMovimientosInventarioFisico" },
+            { "MovimientoInventarioDetalle", "rptMovimientosInventario" },
             { "ReposicionXML", "rptAsignacionXMLSPagar" },
             { "VentasAcumuladasAnualesporMesProductoCantidad", "rptReporteVentasAnualizadoPorProductoClienteVendedor" },
         };
