@@ -75,8 +75,19 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Ejecutar("insert into tblc_RegimenFiscal (clave, nombre, personaFisica, personaMoral) values ('601', 'General de Ley Personas Morales', 0, 1)");
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idRegimenSAT) values (1, 'CLIENTE PRUEBA', 'URE180429TM6', 1, 1, 1)");
             Ejecutar("if not exists (select 1 from tblDocumentosVentas where id = 1) insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (1, 'FACTURA', (select id from tblTiposDocumentos where clave = 30), (select id from tblEfectosCFD where clave = 'I'))");
+            // The invoice type posts its exit to the inventory account and concept, and its charge to the receivables
+            // account and concept; the company has the inventory module (sub-module 3).
+            Ejecutar("insert into tblCuentasInventario (clave, nombre) values (1, 'ALMACEN GENERAL')");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('D', 'DIARIO', 1)");
+            Ejecutar("insert into tblConceptoEntradaSalida (clave, nombre) values (51, 'SALIDA POR VENTA')");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre) values (1, 'CLIENTES')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'FACTURA')");
+            Ejecutar("update tblDocumentosVentas set idCuentaInventario = 1, idConceptoInventario = 1, idCuentaxCobrar = 1, idConceptoxCobrar = 1 where id = 1");
+            Ejecutar("insert into tblModulos (nombre) values ('VENTAS'); insert into tblModulos (nombre) values ('COMPRAS'); insert into tblModulos (nombre) values ('INVENTARIOS')");
+            Ejecutar("insert into tblSubModulos (nombre, idModulo) values ('VENTAS', 1); insert into tblSubModulos (nombre, idModulo) values ('COMPRAS', 2); insert into tblSubModulos (nombre, idModulo) values ('INVENTARIOS', 3)");
+            Ejecutar("insert into tblEmpresasModulos (idEmpresa, idSubModulo) values (1, 3)");
             // The sales settings of the company's configuration screen (tblConfiguracionGlobal), all off.
-            foreach (string campo in new[] { "DiversosVentasComisionesLinea", "DiversosVentasDobleOrdenCompra", "DiversosVentasImprimirComprobanteFuente", "DiversosVentasNoCancelarSiHayMovimientosEfect", "DiversosVentasNoInveCopiar", "DiversosVentasNotasCreditoValidarFactura", "DiversosVentasRemisionValidarImportes", "DiversosVentasNoVentaTrasTansito", "DiversosVentasNoInfoAduana" })
+            foreach (string campo in new[] { "DiversosVentasComisionesLinea", "DiversosVentasDobleOrdenCompra", "DiversosVentasImprimirComprobanteFuente", "DiversosVentasNoCancelarSiHayMovimientosEfect", "DiversosVentasNoInveCopiar", "DiversosVentasNotasCreditoValidarFactura", "DiversosVentasRemisionValidarImportes", "DiversosVentasNoVentaTrasTansito", "DiversosVentasNoInfoAduana", "DiversosVentasEnviarFormaPagoCorteCaja" })
                 Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo + "', 'False', 1, 1)");
             Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 1, 'A', (select id from tblEsquemasCFDs where clave = 10), getdate())");
             Ejecutar("insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
@@ -100,6 +111,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
                 NHibernateHelper.Instance.CloseSessionOn(baseDatos);
                 JsonManager.ConvertObjectToJSON(new List<SuperADMINISTRADOR.Core.Venta>(), "");
+                // The culture of the application's Web.config (the client sends dates as dd/MM/yyyy).
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
                 using (var peticion = new Peticion())
                 {
                     SessionManager sm = new SessionManager();
@@ -179,6 +192,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:true", respuesta);
             Assert.Equal(2L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidosDetalle")));
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidosPagos")));
+            // Its charge to the customer and the exit of its two articles.
+            Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeCargo) from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuSerie = 'A' and docuNumero = 1 and idCliente = 1")));
+            Assert.Equal(-3m, Convert.ToDecimal(Escalar("select sum(cantidadVenta) from tblMovimientosInventariosDetalle where comprobanteSerie = 'A' and comprobanteFolio = 1")));
 
             // Read back by series and folio, as the gate check screen does.
             string venta = Llamar("BuscarVentaPorParametros", new Dictionary<string, object> { { "empresa", 1 }, { "sucursal", 1 }, { "comprobante", 1 }, { "serie", "A" }, { "folio", 1L } });
@@ -186,6 +202,23 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("TORNILLO", venta);
             Assert.Contains("TUERCA", venta);
             Assert.Equal("", Llamar("BuscarVentaPorParametros", new Dictionary<string, object> { { "empresa", 1 }, { "sucursal", 1 }, { "comprobante", 1 }, { "serie", "A" }, { "folio", 9L } }));
+        }
+
+        [Fact]
+        public void UnaFacturaSeCancelaConSuCargoYNoDosVeces()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long id = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where serie = 'A' and folio = 1"));
+            var cancelar = new Dictionary<string, object>
+            {
+                { "id", id }, { "fechaCancelacion", DateTime.Today.ToString("dd/MM/yyyy") }, { "observaciones", "ERROR DE CAPTURA" }, { "idUsuarioAutoriza", 0 },
+                { "contrasenaAutoriza", "" }, { "estadoCancelacionSAT", 0 }, { "verificarAbonosAlCancelar", false }, { "cancelaCeros", false }, { "validarCsd", false },
+                { "idMotivoCancelacionSAt", 2 }, { "uuidSustituye", "" },
+            };
+            Assert.StartsWith("{success:true", Llamar("CancelarComprobanteVenta", cancelar));
+            Assert.Equal("ERROR DE CAPTURA", Escalar("select observacionesCancelacion from tblDocumentosVentasEmitidos where id = " + id));
+            Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblMovimientosCXCDetalle where idVenta = " + id + " and fechaCancelacion is null")));
+            Assert.Equal("{success:false, message:'El Comprobante: A 1 ya está cancelado.', NumError:0}", Llamar("CancelarComprobanteVenta", cancelar));
         }
 
         [Fact]

@@ -2575,3 +2575,15 @@ CREATE TABLE [dbo].[tblAnticiposMigrados] (
     [tipoCambio] [decimal](18, 6) NULL
 )
 GO
+-- The time a sale took to issue or cancel (ServiciosVenta.GrabarBitacoraTiempos).
+CREATE TABLE [dbo].[tblBitacoraTiemposVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [horainicio] [varchar](20) NULL,
+    [horafin] [varchar](20) NULL,
+    [duracion] [varchar](50) NULL,
+    [comprobante] [int] NOT NULL DEFAULT 0,
+    [seriefolio] [varchar](100) NULL,
+    [esemision] [bit] NOT NULL DEFAULT 0,
+    [escancelacion] [bit] NOT NULL DEFAULT 0
+)
+GO

@@ -136,20 +136,45 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public Venta Cancelar(Venta venta, bool bCancelarCeros = false, string strFechaEmision = "", bool bValidarCSD = true)
         {
-            // Called from Models/ServiciosVenta.10.cs and, with the venta alone, from Save (.7) when the advance egress fails; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.Cancelar");
+            // The cancellation of Update (.10): the receivables lines of the document are cancelled with it, and the
+            // document keeps its cancellation date, hour, user and observations.
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            ComandoCXC(t, "update tblMovimientosCXCDetalle set fechaCancelacion = @p0 where idVenta = @p1 and fechaCancelacion is null", venta.FechaCancelacion ?? DateTime.Today, venta.Id);
+            venta.CancelarCeros = bCancelarCeros;
+            _DAO.Update(venta);
+            return venta;
         }
 
         public Venta CancelarComprobante(long id, DateTime fechaCancelacion, string observaciones, int idUsuarioAutoriza, string contrasenaAutoriza, int estadoCancelacionSAT, bool verificarAbonosAlCancelar, bool cancelaCeros, bool validarCsd, bool cancelarAlSustituir = false, bool esPedidoDividirConError = false, int idMotivoCancelacionSAt = 0, string uuidSustituye = "", bool esPantallaCancelar = false, bool esamsarentasalida = false, bool NoMoverInventario = false)
         {
-            // Called from Controllers/VentasController.21.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.CancelarComprobante");
+            // The cancellation screen's action: the document is cancelled on the date given (Update with the
+            // cancellation date and hour set), unless it does not exist, is already cancelled, or, when asked,
+            // has credits in the customer's receivables.
+            IServiciosSerieFolioDocumento servicioSerie = (IServiciosSerieFolioDocumento)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosSerieFolioDocumento");
+            IServiciosMovimientoCXC servicioCXC = (IServiciosMovimientoCXC)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXC");
+            Venta venta = _DAO.FindById(id);
+            if (venta == null)
+                throw new VelleLio.Base.Excepciones.VelleLioException("El Comprobante no existe.", 0, "");
+            if (venta.FechaCancelacion.HasValue)
+                throw new VelleLio.Base.Excepciones.VelleLioException("El Comprobante: " + venta.Serie + " " + venta.Folio + " ya está cancelado.", 0, "");
+            if (verificarAbonosAlCancelar && servicioCXC.ObtenerAbonosPorComprobante(venta.Empresa.Id, venta.Sucursal.Id, venta.Serie, venta.Folio) > 0)
+                throw new VelleLio.Base.Excepciones.VelleLioException("No se permite cancelar el Comprobante: " + venta.Serie + " " + venta.Folio + ", tiene movimientos en cartera de Clientes.", 0, "");
+            venta.FechaCancelacion = fechaCancelacion.Date;
+            venta.HoraCancelacion = DateTime.Now;
+            venta.ObservacionesCancelacion = observaciones;
+            venta.UsuarioCancela = new UsuarioDTO { Id = idUsuarioAutoriza > 0 ? idUsuarioAutoriza : int.Parse(sm.idUsuario.ToString()) };
+            venta.EstatusCanceladoSAT = estadoCancelacionSAT;
+            venta.UuidSustitucion = string.IsNullOrEmpty(uuidSustituye) ? venta.UuidSustitucion : uuidSustituye;
+            venta.NoMoverInventario = NoMoverInventario;
+            return Update(venta, servicioSerie.ObtenerEsquema(venta.IdSerie), cancelaCeros, venta.FechaEmision.HasValue ? venta.FechaEmision.Value.ToString("dd/MM/yyyy") : "", validarCsd);
         }
 
         public void CancelarMovimientoInventario(IList<MovimientoInventario> movs, DateTime fechaCancelacion, bool eliminarRelacionDeInventario = false)
         {
-            // Called from Controllers/VentasController.20.cs, Controllers/VentasController.21.cs, Models/ServiciosVenta.10.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.CancelarMovimientoInventario");
+            // Each stock movement of the document is cancelled by the inventory service on the cancellation date.
+            var servicio = (IServiciosMovimientoInventario)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
+            foreach (MovimientoInventario movimiento in movs ?? new List<MovimientoInventario>())
+                servicio.CancelarMovimientoInventario(movimiento, fechaCancelacion, eliminarRelacionDeInventario);
         }
 
         public void CancelarMovimientoInventarioModificado(Venta venta)
@@ -384,8 +409,48 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public MovimientoInventario GuardarMovimientoInventario(Venta venta, TipoComprobanteVenta tcv, NHibernate.IStatelessSession SlSession = null)
         {
-            // Called from CFD/Api/Services.cs, Controllers/VentasController.4.cs, Models/ServiciosMovimientoInventario.29.cs, Models/ServiciosMovimientoInventario.30.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GuardarMovimientoInventario");
+            // The stock exit of a sale: one movement of the sale's date with a line per article line, on the
+            // document type's inventory concept and account (the line's own account first), at the line's cost.
+            var servicio = (IServiciosMovimientoInventario)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
+            DateTime fecha = venta.FechaEmision.Value.Date;
+            var movimiento = new MovimientoInventario
+            {
+                Empresa = new EmpresaDTO { Id = venta.Empresa.Id },
+                Sucursal = new SucursalDTO { Id = venta.Sucursal.Id },
+                TipoPoliza = new TipoPoliza { Id = 1 },
+                Anio = fecha.Year,
+                Mes = fecha.Month,
+                Fecha = fecha,
+                Hora = venta.HoraEmision ?? DateTime.Now,
+                Clave = servicio.ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza(venta.Empresa.Id, venta.Sucursal.Id, 1, fecha, null),
+                MovimientosDetalle = new List<MovimientoInventarioDetalle>()
+            };
+            foreach (VentaDetalle detalle in venta.Detalle.Where(d => d.Articulo != null && d.Articulo.Id > 0))
+            {
+                movimiento.MovimientosDetalle.Add(new MovimientoInventarioDetalle
+                {
+                    MovimientoInventario = movimiento,
+                    ArticuloServicio = new ArticuloDTO { Id = detalle.Articulo.Id },
+                    CantidadVenta = -detalle.Cantidad1,
+                    CargoAbono = "A",
+                    ConceptoEntradaSalida = tcv.ConceptoInventario,
+                    CuentaInventario = detalle.CuentaInventario != null && detalle.CuentaInventario.Id > 0 ? new CuentaInventario { Id = detalle.CuentaInventario.Id } : tcv.CuentaInventario,
+                    ComprobanteVentaDetalle = new VentaDetalleMovimientoInventario { Id = detalle.Id },
+                    TipoComprobanteAfecta = new TipoComprobanteVenta { Id = venta.TipoComprobanteVenta.Id },
+                    ComprobanteSerie = venta.Serie,
+                    ComprobanteFolio = venta.Folio,
+                    CostoUnitarioVenta = detalle.CostoVenta,
+                    ImporteAbono = decimal.Round(detalle.CostoVenta * detalle.Cantidad1, 2),
+                    Fecha = fecha,
+                    Hora = movimiento.Hora,
+                    MovimientoAutomatico = true,
+                    Orden = detalle.Partida > 0 ? detalle.Partida - 1 : movimiento.MovimientosDetalle.Count,
+                    Usuario = new UsuarioDTO { Id = int.Parse(sm.idUsuario.ToString()) }
+                });
+            }
+            if (movimiento.MovimientosDetalle.Count > 0)
+                servicio.SaveSL(movimiento);
+            return movimiento;
         }
 
         public long GuardarParametrosCFDSL(long id, string tipoBusqueda)
@@ -468,8 +533,22 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void InsertaMovimientoCXC(int idEmpresa, int idSucursal, DateTime fechaEmision, int idCuentaCXC, int idCliente, int idConcepto, string serie, long folio, decimal total, long idVenta, int idUsuario, string tipo = "A", string formaPago = "", bool insertaDocuAfecta = true, int idCobrador = 0, string serieAfecta = "", string folioAfecta = "", long idMercaPago = 0, string fechaDeposito = "")
         {
-            // Called from Controllers/CuentasPorCobrarController.6.cs, Models/ServiciosVenta.12.cs, Models/ServiciosVenta.4.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.InsertaMovimientoCXC");
+            // One receivables movement (tblMovimientosCXC, the next key of the company and branch) with one line
+            // (tblMovimientosCXCDetalle): a charge ("C") or a credit ("A") of the document serie/folio to the customer's
+            // account and concept; a credit names the document it settles (serieAfecta/folioAfecta, else the same).
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            object idMovimiento = ComandoCXC(t, @"insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha, anio, mes, hora, alta, codigoUsuario)
+                values (@p0, @p1, (select isnull(max(clave),0) + 1 from tblMovimientosCXC where idEmpresa = @p0 and idSucursal = @p1), @p2, @p3, @p4, @p5, getdate(), @p6);
+                select cast(scope_identity() as int)", idEmpresa, idSucursal, fechaEmision.Date, fechaEmision.Year, fechaEmision.Month, DateTime.Now.ToString("HH:mm:ss"), idUsuario);
+            bool cargo = tipo == "C";
+            ComandoCXC(t, @"insert into tblMovimientosCXCDetalle (idMovimientoCXC, idcxc, idCliente, idConceptoCargoAbonoCXC, idVenta, idUsuario, idCobrador, cargoAbono,
+                docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, importeFactura, referencia, fechaVencimiento, fechaDeposito, idEmpresa, idSucursal)
+                values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19)",
+                idMovimiento, idCuentaCXC, idCliente, idConcepto, idVenta, idUsuario, idCobrador > 0 ? (object)idCobrador : DBNull.Value, tipo,
+                serie ?? "", folio, insertaDocuAfecta ? (string.IsNullOrEmpty(serieAfecta) ? serie ?? "" : serieAfecta) : (object)DBNull.Value,
+                insertaDocuAfecta ? (string.IsNullOrEmpty(folioAfecta) ? folio : long.Parse(folioAfecta)) : (object)DBNull.Value,
+                cargo ? total : 0m, cargo ? 0m : total, total, formaPago ?? "", fechaEmision.Date,
+                string.IsNullOrEmpty(fechaDeposito) ? (object)DBNull.Value : DateTime.Parse(fechaDeposito), idEmpresa, idSucursal);
         }
 
         public void MarcarComprobanteComoActualizable(long idComprobante, bool esActualizable)

@@ -214,5 +214,16 @@ namespace SuperADMINISTRADOR.Web.Models
                 ComplementoPago = venta.ComplementoPago
             }).ToList();
         }
+
+        /// <summary>Runs a statement of the receivables movements with its values as @p0, @p1 … and answers its first value.</summary>
+        private static object ComandoCXC(System.Data.SqlClient.SqlTransaction t, string sql, params object[] valores)
+        {
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, t.Connection, t))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
+                return cmd.ExecuteScalar();
+            }
+        }
     }
 }
