@@ -209,6 +209,11 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
             long id = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where serie = 'A' and folio = 1"));
+            // A user asked to cancel it (no screen of the program saves the request here), so the cancellation screen lists it.
+            Ejecutar("update tblDocumentosVentasEmitidos set tieneSolicitudCancelacion = 1, fechaSolicitaCancelacionUsuario = getdate(), idUsuarioSolicitaCancelacion = 1, motivoCancelacionSolicitud = 'ERROR DE CAPTURA', idMotivoCancelacionSAT = 2 where id = " + id);
+            string lista = Llamar("ObtenerComprobantesCancelar", new Dictionary<string, object>());
+            Assert.Contains("\"SerieFolio\":\"A1\"", lista);
+            Assert.Contains("\"MotivoSAT\":\"02\"", lista);
             var cancelar = new Dictionary<string, object>
             {
                 { "id", id }, { "fechaCancelacion", DateTime.Today.ToString("dd/MM/yyyy") }, { "observaciones", "ERROR DE CAPTURA" }, { "idUsuarioAutoriza", 0 },

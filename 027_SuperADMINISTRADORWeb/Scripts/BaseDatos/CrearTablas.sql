@@ -1525,7 +1525,8 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [utilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
     [uUID] [varchar](250) NULL,
     [uuidSustitucion] [varchar](250) NULL,
-    [comentariosVisita] [varchar](max) NULL
+    [comentariosVisita] [varchar](max) NULL,
+    [idFactura] [bigint] NULL
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (

@@ -5,6 +5,7 @@ using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using log4net;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -13,7 +14,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The sales documents that the client's screens look up: by id (a scanned bar code) or by company, branch, type,
-    /// series and folio. The answer is the sale as JSON, empty when none matches, and "ERROR|message" on failure.
+    /// series and folio (the sale as JSON, empty when none matches, "ERROR|message" on failure), the id alone, the
+    /// date of a series' last document, the payments an invoice has and the tickets of a day still to be invoiced.
     /// </summary>
     public partial class VentasController
     {
@@ -27,7 +29,50 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult BuscarVentaPorParametros(int empresa, int sucursal, int comprobante, string serie, long folio)
         {
-            return VentaComoTexto(() => ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).BuscarIdVentaPorEmpresaSucursal(empresa, sucursal, comprobante, serie ?? "", folio));
+            return VentaComoTexto(() => Ventas().BuscarIdVentaPorEmpresaSucursal(empresa, sucursal, comprobante, serie ?? "", folio));
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult BuscarVentaPorParametrosCompleta(int empresa, int sucursal, int comprobante, string serie, long folio)
+        {
+            return BuscarVentaPorParametros(empresa, sucursal, comprobante, serie, folio);
+        }
+
+        /// <summary>The id of the sale (0 when none), as text.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarIdVentaPorParametros(int empresa, int sucursal, int comprobante, string serie, long folio)
+        {
+            return new JsonDataResult(Ventas().BuscarIdVentaPorEmpresaSucursal(empresa, sucursal, comprobante, serie ?? "", folio).ToString());
+        }
+
+        /// <summary>The issue date and hour of the series' last document as "year|month|day|hour|minute|second", empty when none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerFechaUltimaFacuraSL(int iempresa, int isucursal, int idocumento, string strserie)
+        {
+            DateTime? fecha = Ventas().ObtenerFechaUltimaFactura(iempresa, isucursal, idocumento, string.IsNullOrEmpty(strserie) ? null : strserie);
+            return new JsonDataResult("{success:true, message:'" + (fecha.HasValue ? fecha.Value.ToString("yyyy|M|d|H|m|s") : "") + "'}");
+        }
+
+        /// <summary>How many credits (payments) the customer's receivables hold against the invoice serie/folio of the company.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerNumeroRecibos(int idEmpresa, string serie, long folio)
+        {
+            var bd = (IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            object numero = bd.ExecuteScalar(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase),
+                "select count(det.id) from tblMovimientosCXCDetalle det with(nolock) inner join tblMovimientosCXC mov with(nolock) on mov.id = det.idMovimientoCXC where mov.idEmpresa = " + idEmpresa +
+                " and det.cargoAbono = 'A' and det.fechaCancelacion is null and isnull(det.docuAfectaSerie,'') = '" + (serie ?? "").Replace("'", "''") + "' and det.docuAfectaNumero = " + folio);
+            return new JsonDataResult(Convert.ToInt32(numero).ToString());
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerTicketSinFacturar(int idEmpresa, int idSucursal, int idUsuario, string fecha)
+        {
+            return new JsonDataResult(Ventas().ObtenerTicketSinFacturar(idEmpresa, idSucursal, idUsuario, fecha).ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        private static IServiciosVenta Ventas()
+        {
+            return (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
         }
 
         private ActionResult VentaComoTexto(Func<long> idVenta)
@@ -35,7 +80,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             try
             {
                 long id = idVenta();
-                Venta venta = id > 0 ? ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).FindById(id) : null;
+                Venta venta = id > 0 ? Ventas().FindById(id) : null;
                 return new JsonDataResult(venta == null ? "" : JsonManager.ConvertObjectToJSON(venta));
             }
             catch (Exception ex)

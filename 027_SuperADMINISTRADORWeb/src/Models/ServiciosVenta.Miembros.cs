@@ -1161,8 +1161,17 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public decimal ObtenerTicketSinFacturar(int idEmpresa = 0, int idSucursal = 0, int idUsuario = 0, string fecha = "")
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerTicketSinFacturar");
+            // The tickets (kind 1) of the day still to be invoiced (no invoice id), not cancelled, of the company,
+            // branch and cashier given (0: all): their total, which the cash close checks before it prints.
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            DateTime dia = string.IsNullOrEmpty(fecha) ? DateTime.Today : DateTime.Parse(fecha);
+            object total = ComandoCXC(t, @"select isnull(sum(doc.totalComprobante),0) from tblDocumentosVentasEmitidos doc with(nolock)
+                inner join tblTiposComprobantesVentas tcv with(nolock) on tcv.id = doc.idDocumentoVenta
+                inner join tblTiposDocumentos tdv with(nolock) on tdv.id = tcv.idComprobanteTipo
+                where tdv.clave = 1 and doc.fechaCancelacion is null and isnull(doc.idFactura,0) = 0
+                and (@p0 = 0 or doc.idEmpresa = @p0) and (@p1 = 0 or doc.idSucursal = @p1) and (@p2 = 0 or doc.idTrabajador = @p2)
+                and convert(varchar, doc.fechaEmision, 112) = @p3", idEmpresa, idSucursal, idUsuario, dia.ToString("yyyyMMdd"));
+            return Convert.ToDecimal(total);
         }
 
         /// <summary>
