@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using VelleLio.Base;
@@ -15,7 +16,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// <summary>
     /// The sales documents that the client's screens look up: by id (a scanned bar code) or by company, branch, type,
     /// series and folio (the sale as JSON, empty when none matches, "ERROR|message" on failure), the id alone, the
-    /// date of a series' last document, the payments an invoice has and the tickets of a day still to be invoiced.
+    /// date of a series' last document, the payments an invoice has and the tickets of a day still to be invoiced; and the
+    /// screens' small steps on documents: totals recomputed, a PUE invoice cancelled, an invoice unmarked for credit notes,
+    /// the users who authorize.
     /// </summary>
     public partial class VentasController
     {
@@ -68,6 +71,57 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ObtenerTicketSinFacturar(int idEmpresa, int idSucursal, int idUsuario, string fecha)
         {
             return new JsonDataResult(Ventas().ObtenerTicketSinFacturar(idEmpresa, idSucursal, idUsuario, fecha).ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>Recomputes the totals of the documents whose ids the list gives (comma separated).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ActualizarImportesPorIds(string ids)
+        {
+            Ventas().ActualizarImportesPorIds(ids);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>
+        /// Cancels a PUE invoice (and re-invoices it when asked): "cancelled id|new id" as the screen reads it, or the
+        /// code's own message.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CancelarFacturaPUE(long idCancelar, bool refacturar, string strFechaVencimiento, string concepto, bool bRefacturaPUE = false, int idFormaPago = 0, int estadoCancelacionSat = 0)
+        {
+            try
+            {
+                long idNueva = Ventas().CancelarFacturaPUE(idCancelar, refacturar, strFechaVencimiento, concepto, bRefacturaPUE, idFormaPago, estadoCancelacionSat);
+                return new JsonDataResult("{success:true, message:'" + idCancelar + "|" + idNueva + "'}");
+            }
+            catch (Exception ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                LogManager.GetLogger(HttpContext.Request.Url.ToString()).Error(ex.Message);
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult DesmarcarFacturaParaNotaCredito(long idVenta)
+        {
+            Ventas().DesmarcarFacturaParaNotaCredito(idVenta);
+            return new JsonDataResult("{success:true}");
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult DesmarcarFacturaParaNotaCreditoBonificacion(string serie, long folio)
+        {
+            Ventas().DesmarcarFacturaParaNotaCreditoBonificacion(serie, folio);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>The users who may authorize the session user's documents of the company and branch (id, key, name).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerUsuariosAutorizan(int idUsuario, int idEmpresa = 0, int idSucursal = 0)
+        {
+            var usuarios = ((IServiciosUsuario)ContextRegistry.GetContext().GetObject("ServiciosUsuario")).ObtenerUsuariosAutorizan(idUsuario, idEmpresa, idSucursal);
+            var lista = usuarios.Select(u => new ConsultaGenerica { Id = u.Id, Clave = u.Clave.ToString(), Nombre = u.Nombre }).ToList();
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(lista, ""));
         }
 
         private static IServiciosVenta Ventas()
