@@ -223,6 +223,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:true", Llamar("CancelarComprobanteVenta", cancelar));
             Assert.Equal("ERROR DE CAPTURA", Escalar("select observacionesCancelacion from tblDocumentosVentasEmitidos where id = " + id));
             Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblMovimientosCXCDetalle where idVenta = " + id + " and fechaCancelacion is null")));
+            Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblMovimientosInventarios mi where mi.fechaCancelado is null and exists (select 1 from tblMovimientosInventariosDetalle d where d.idMovimiento = mi.id and d.comprobanteSerie = 'A' and d.comprobanteFolio = 1)")));
             Assert.Equal("{success:false, message:'El Comprobante: A 1 ya está cancelado.', NumError:0}", Llamar("CancelarComprobanteVenta", cancelar));
         }
 

@@ -3271,3 +3271,18 @@ CREATE TABLE [dbo].[tblProspectos] (
     [idVendedor] [int] NULL
 )
 GO
+-- #24: the identified articles (serial numbers) of an inventory movement line that enters or leaves them, which the
+-- stock movements of a sale are read with (ServiciosMovimientoInventario.ObtenerMovimientoInventarioPorComprobanteVenta).
+CREATE TABLE [dbo].[tblArticuloIdentificado] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [idMovimientoInventarioDetalleSalida] [bigint] NULL,
+    [idInformacionAduanera] [bigint] NULL,
+    [serie] [varchar](250) NULL,
+    [fechaEntrada] [datetime] NULL
+)
+GO

@@ -556,7 +556,7 @@ namespace SuperADMINISTRADOR.Web.Models
             SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
             object idMovimiento = ComandoCXC(t, @"insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha, anio, mes, hora, alta, codigoUsuario)
                 values (@p0, @p1, (select isnull(max(clave),0) + 1 from tblMovimientosCXC where idEmpresa = @p0 and idSucursal = @p1), @p2, @p3, @p4, @p5, getdate(), @p6);
-                select cast(scope_identity() as int)", idEmpresa, idSucursal, fechaEmision.Date, fechaEmision.Year, fechaEmision.Month, DateTime.Now.ToString("HH:mm:ss"), idUsuario);
+                select cast(scope_identity() as int)", idEmpresa, idSucursal, fechaEmision.Date, fechaEmision.Year, fechaEmision.Month, DateTime.Now, idUsuario);
             bool cargo = tipo == "C";
             ComandoCXC(t, @"insert into tblMovimientosCXCDetalle (idMovimientoCXC, idcxc, idCliente, idConceptoCargoAbonoCXC, idVenta, idUsuario, idCobrador, cargoAbono,
                 docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, importeFactura, referencia, fechaVencimiento, fechaDeposito, idEmpresa, idSucursal)
