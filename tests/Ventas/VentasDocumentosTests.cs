@@ -228,6 +228,25 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnaNotaDeCreditoAbonaALaFactura()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto, idCuentaxCobrar, idConceptoxCobrar) values (3, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 50), (select id from tblEfectosCFD where clave = 'E'), 1, 1)");
+            int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'NC', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            var nota = Factura(1, 1);
+            nota["iDocumento"] = tipo;
+            nota["strSerie"] = "NC";
+            nota["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100) + "]";
+            nota["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
+            nota["strVentaAfecta"] = "[[0,1,'A',1,116,0]]";
+            nota["idCuentaCXCAfecta"] = 1;
+            string respuesta = Llamar("GuardarVentaMovil", nota);
+            Assert.StartsWith("{success:true", respuesta);
+            Assert.Equal(116m, Convert.ToDecimal(Escalar("select sum(importeAbono) from tblMovimientosCXCDetalle where cargoAbono = 'A' and docuAfectaSerie = 'A' and docuAfectaNumero = 1")));
+        }
+
+        [Fact]
         public void UnClienteSinRegimenFiscalNoSeFactura()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (2, 'SIN REGIMEN', 'URE180429TM6', 1, 1)");
