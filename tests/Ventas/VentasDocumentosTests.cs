@@ -247,6 +247,17 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LasOtrasOpcionesDelCotizadorSeLeen()
+        {
+            // Its save (GuardarActualizarCotizadorOtrasOpciones) stops at the licence check, so the row goes in by SQL.
+            Ejecutar("insert into tblCotizadorOtrasOpciones (formatoCFD, formasPago, firma) values ('COTIZACION', 'CONTADO', 'GERENTE')");
+            Ejecutar("insert into tblCotizadorOtrasOpcionesDetalle (idCotizadorOtrasOpciones, orden, idMoneda, importe) values (1, 1, 1, 1500)");
+            string leidas = Llamar("ObtenerCotizadorOtrasOpciones", new Dictionary<string, object>());
+            Assert.Contains("\"FormatoCFD\":\"COTIZACION\"", leidas);
+            Assert.Contains("\"Importe\":1500", leidas);
+        }
+
+        [Fact]
         public void UnClienteSinRegimenFiscalNoSeFactura()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (2, 'SIN REGIMEN', 'URE180429TM6', 1, 1)");

@@ -3286,3 +3286,30 @@ CREATE TABLE [dbo].[tblArticuloIdentificado] (
     [fechaEntrada] [datetime] NULL
 )
 GO
+-- #24: the automatic credit notes' settings and the quoting screen's other options.
+CREATE TABLE [dbo].[tblConfiguracionNotaCreditoAutomatica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](25) NULL,
+    [idCuentaCXC] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCotizadorOtrasOpciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [formatoCFD] [varchar](250) NULL,
+    [idArticulo] [bigint] NULL,
+    [formasPago] [varchar](max) NULL,
+    [firma] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCotizadorOtrasOpcionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCotizadorOtrasOpciones] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idSubModulo] [int] NULL,
+    [idMoneda] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
