@@ -1549,7 +1549,8 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [utilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
     [uUID] [varchar](250) NULL,
     [uuidSustitucion] [varchar](250) NULL,
-    [comentariosVisita] [varchar](max) NULL
+    [comentariosVisita] [varchar](max) NULL,
+    [idFactura] [bigint] NULL
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (
@@ -2832,6 +2833,18 @@ CREATE TABLE [dbo].[tblAnticiposMigrados] (
     [tipoCambio] [decimal](18, 6) NULL
 )
 GO
+-- The time a sale took to issue or cancel (ServiciosVenta.GrabarBitacoraTiempos).
+CREATE TABLE [dbo].[tblBitacoraTiemposVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [horainicio] [varchar](20) NULL,
+    [horafin] [varchar](20) NULL,
+    [duracion] [varchar](50) NULL,
+    [comprobante] [int] NOT NULL DEFAULT 0,
+    [seriefolio] [varchar](100) NULL,
+    [esemision] [bit] NOT NULL DEFAULT 0,
+    [escancelacion] [bit] NOT NULL DEFAULT 0
+)
+GO
 -- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
 CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -3297,5 +3310,47 @@ CREATE TABLE [dbo].[tblProspectos] (
     [observacionesEstado] [varchar](max) NULL,
     [fechaConversion] [datetime] NULL,
     [idVendedor] [int] NULL
+)
+GO
+-- #24: the identified articles (serial numbers) of an inventory movement line that enters or leaves them, which the
+-- stock movements of a sale are read with (ServiciosMovimientoInventario.ObtenerMovimientoInventarioPorComprobanteVenta).
+CREATE TABLE [dbo].[tblArticuloIdentificado] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [idMovimientoInventarioDetalleSalida] [bigint] NULL,
+    [idInformacionAduanera] [bigint] NULL,
+    [serie] [varchar](250) NULL,
+    [fechaEntrada] [datetime] NULL
+)
+GO
+-- #24: the automatic credit notes' settings and the quoting screen's other options.
+CREATE TABLE [dbo].[tblConfiguracionNotaCreditoAutomatica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](25) NULL,
+    [idCuentaCXC] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCotizadorOtrasOpciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [formatoCFD] [varchar](250) NULL,
+    [idArticulo] [bigint] NULL,
+    [formasPago] [varchar](max) NULL,
+    [firma] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCotizadorOtrasOpcionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCotizadorOtrasOpciones] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idSubModulo] [int] NULL,
+    [idMoneda] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
