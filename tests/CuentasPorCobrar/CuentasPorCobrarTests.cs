@@ -1,0 +1,312 @@
+// Receivables jobs (#26) through the CuentasPorCobrar actions as the client calls them, with the services as the web
+// application's Spring context builds them, on a company database created by the program's own code on the SQL Server
+// stand-in: customers saved from the mobile screen and found by key and RFC; charges and a payment saved through the
+// receivables movement screen, the customer's statement, its due-date summary and the aged balances with their print.
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using DataDynamics.ActiveReports;
+using DataDynamics.ActiveReports.Export.Pdf;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.Infraestructure;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Web;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.Data;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
+{
+    [Collection("Web")]
+    public class CuentasPorCobrarTests : IClassFixture<StandInServer>, IDisposable
+    {
+        readonly BaseDatosDAO dao = new BaseDatosDAO();
+        readonly BaseDatos entidad;
+        readonly string conexion;
+        readonly BaseTemporal aplicacion;
+
+        public CuentasPorCobrarTests(StandInServer server)
+        {
+            string servidor = "127.0.0.1," + server.Port;
+            string nombre = "PRUEBACXC" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
+            string web = Aplicacion.Carpeta();
+            dao.CrearBaseDatos(entidad);
+            dao.CrearTablas(entidad, web);
+            conexion = dao.CrearConexionBaseDatos(entidad);
+            aplicacion = new BaseTemporal(
+                "<configuration>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                "</configuration>\n");
+            aplicacion.EnlazarCarpetaAplicacion("Scripts");
+            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
+            aplicacion.Dato("servidor", servidor);
+            aplicacion.Dato("nombre", nombre);
+            aplicacion.Dato("conexion", conexion);
+            aplicacion.Ejecutar(Registrar);
+            // The rows of the screens of other modules (company, branch, user and its branches, the predefined payment
+            // terms and method) that these jobs read.
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, contrasena, puedeVerCarteraSucursales) values (1, 'SUPERVISOR', 'Supervisor', 'x', 0)");
+            Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            Ejecutar("insert into tblFormasPago (clave, nombre, numeroPagos, numeroDias) values (1, 'CONTADO', 1, 0)");
+            Ejecutar("insert into tblFormasPago (clave, nombre, numeroPagos, numeroDias) values (2, 'CREDITO', 1, 30)");
+            Ejecutar("insert into tblMetodosPago (clave, nombre, abreviacion) values (1, 'EFECTIVO', 'EF')");
+        }
+
+        static void Registrar()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
+            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
+            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
+        }
+
+        /// <summary>
+        /// Runs the calls of one request in the application's domain (the session names the company database, user 1,
+        /// company 1 and branch 1; dates as the es-MX client sends them; committed at the end). A report view answers the
+        /// text of its PDF.
+        /// </summary>
+        static void EnPeticion(Action<Func<Controller, Func<ActionResult>, string>> llamadas)
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("es-MX");
+                // The serializer reads its configuration once, before a request exists (see tests/Tesoreria).
+                JsonManager.ConvertJsonToObject(typeof(List<Auxiliar>), JsonManager.ConvertObjectToJSON(new List<Auxiliar>()));
+                using (var peticion = new Peticion())
+                {
+                    SessionManager sm = new SessionManager();
+                    sm.currentDataBase = baseDatos;
+                    sm.idUsuario = "1";
+                    sm.idEmpresa = "1";
+                    sm.idSucursal = "1";
+                    sm.nombreEmpresa = "EMPRESA PRUEBA";
+                    sm.nombreSucursal = "MATRIZ";
+                    sm.nombreUsuario = "SUPERVISOR";
+                    sm.cadenaConexion = (string)dominio.GetData("conexion");
+                    try
+                    {
+                        llamadas((controlador, accion) =>
+                        {
+                            controlador.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), controlador);
+                            ActionResult resultado = accion();
+                            var vista = resultado as ViewResult;
+                            if (vista != null)
+                            {
+                                var pdf = new MemoryStream();
+                                new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                                return string.Join("\n", TextoPdf.Textos(pdf.ToArray()));
+                            }
+                            peticion.Salida.GetStringBuilder().Clear();
+                            resultado.ExecuteResult(controlador.ControllerContext);
+                            peticion.Context.Response.Flush();
+                            return peticion.Salida.ToString();
+                        });
+                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        /// <summary>Adds an answer to the domain's "respuestas".</summary>
+        static void Guardar(string texto)
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", ((string[])AppDomain.CurrentDomain.GetData("respuestas") ?? new string[0]).Concat(new[] { texto }).ToArray());
+        }
+
+        static ActionResult ClienteMovil(CuentasPorCobrarController c, string nombre, string rfc)
+        {
+            return c.GrabarClienteMovil(1, 1, 0, 0, nombre, nombre.Split(' ')[1], rfc, "cobranza@cliente.mx", "MEXICO", "64000", "JUAREZ", "", "10", "CENTRO",
+                "MONTERREY", "MONTERREY", "NUEVO LEON", "", "8180000000", "");
+        }
+
+        /// <summary>The customer screens: the mobile save refused without the branch's predefined values, then two saved
+        /// with them (the first customer of the branch takes key 1) and found by key, in full and by name and RFC.</summary>
+        static void Clientes()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => ClienteMovil(c, "CLIENTE UNO SA", "CUN010101AAA")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                llamar(control, () => control.GuardarActualizarPaisSL("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MEXICO\"}]"));
+                llamar(control, () => control.GuardarActualizarEstadoSL("[{\"Id\":0,\"Clave\":19,\"Nombre\":\"NUEVO LEON\",\"Abreviacion\":\"NL\"}]", 1));
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionesPredefinidoCliente(0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, "1105", 3, "0"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => ClienteMovil(c, "CLIENTE UNO SA", "CUN010101AAA")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => ClienteMovil(c, "CLIENTE DOS SA", "CDO020202BBB")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarClientePorClaveSL(2, 1, 1)));
+                Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(1, 1, 1)));
+                Guardar(llamar(c, () => c.BuscarRFCNombreClientePorEmpresaSucursalSL("CDO020202BBB", 1, 1, "CLIENTE UNO SA", 0)));
+                Guardar(llamar(c, () => c.BuscarRFCNombreClientePorEmpresaSucursalSL("CDO020202BBB", 1, 1, "CLIENTE DOS SA", 2)));
+                Guardar(llamar(c, () => c.ObtenerClaveMayorCliente(1, 1)));
+                Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(9, 1, 1)));
+            });
+        }
+
+        [Fact]
+        public void LosClientesSeGuardanDesdeElMovilYSeEncuentranPorClaveNombreYRfc()
+        {
+            aplicacion.Ejecutar(Clientes);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Contains("Primero debe de configurar los predefinidos", r[0]);
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, new[] { r[1], r[2] });
+            Assert.Equal("true|2|2|CLIENTE DOS SA", r[3]);
+            var uno = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[4]);
+            Assert.Equal(new object[] { 1, "CLIENTE UNO SA", "CUN010101AAA", "JUAREZ" }, new object[] { uno.Clave, uno.Nombre, uno.Rfc, uno.Direccion.Calle });
+            Assert.Equal("true|1 CLIENTE UNO SA?2 CLIENTE DOS SA|true|true", r[5]);
+            Assert.Equal("false|?|false|false", r[6]);
+            Assert.Equal("3", r[7]);
+            Assert.Equal("false|No se encontró el Cliente indicado.", r[8]);
+        }
+
+        const string Diciembre15 = "\\/Date(1765756800000)\\/", Diciembre17 = "\\/Date(1765929600000)\\/", Noviembre15 = "\\/Date(1763164800000)\\/", Enero14 = "\\/Date(1768348800000)\\/";
+
+        static string Movimiento(int clave, string fecha, string detalles)
+        {
+            return EncryptionHelper.Base64Encode("{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"TipoPoliza\":{\"Id\":1},\"Clave\":" + clave + ",\"Fecha\":\"" + fecha
+                + "\",\"Anio\":2025,\"Mes\":12,\"Hora\":\"" + fecha + "\",\"MovimientosCXCDetalles\":[" + detalles + "]}");
+        }
+
+        /// <summary>The receivables movement screen saves two invoices (charges) and a payment of 500 against the first;
+        /// the statement, the due-date summary and the aged balances at 31/12/2025 read them and the aged balances print.</summary>
+        static void CargosPagoYSaldos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15, ""))));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1,\"FechaVencimiento\":\"" + Enero14 + "\"},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":2},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2,\"FechaVencimiento\":\"" + Noviembre15 + "\"}"))));
+                Guardar(llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 2, "17/12/2025", "10:00", "", CapturaMovimiento: Movimiento(2, Diciembre17,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":2,\"Clave\":101},\"DocuSerie\":\"P\",\"DocuNumero\":1,\"DocuAfectaSerie\":\"A\",\"DocuAfectaNumero\":1,\"ImporteAbono\":500,\"Orden\":1,\"Metodo\":{\"Id\":1}}"))));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerMovimientosCXCPorAnioMes(1, 1, 1, 1, 2025, 12, 1)));
+                Guardar(llamar(c, () => c.ObtenerTotalesMensuales(1, 1, 1, 1, "31/12/2025", 1)));
+                Guardar(llamar(c, () => c.ObtenerResumenVencimientosClienteProveedor("31/12/2025", 1, 1, 2, 1, 1)));
+                string parametros = EncryptionHelper.Base64Encode("{\"NombreReporte\":\"ANALISIS DE ANTIGUEDAD DE SALDOS\",\"RangoFechas\":\" al 31/12/2025 \",\"Contenido\":1,\"Orden\":1,"
+                    + "\"OrdenadoPor1\":1,\"OrdenadoPor2\":1,\"FechaFin\":\"20251231\",\"FechaAl\":\"\\/Date(1767139200000)\\/\",\"Fecha\":\"\\/Date(1767139200000)\\/\",\"SoloComprobantesConSaldo\":true}");
+                Guardar(llamar(c, () => c.ObtenerAntiguedadSaldos(parametros, "")));
+                // The print runs behind the licence check (ValidarAcceso refuses every company here).
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void CargosYPagoDanElEstadoDeCuentaLosVencimientosYLaAntiguedadDeSaldos()
+        {
+            // The due-date summary reads the customer's address and report-totals group: one without them is left out.
+            Ejecutar("insert into tblTotalesReportes (clave, nombre) values (1, 'GENERAL')");
+            Ejecutar("insert into tblDirecciones (geneCalle) values ('JUAREZ')");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idFormaPago, idTotalReporte, idDireccion) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1, 2, 1, 1)");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idFormaPago, idTotalReporte, idDireccion) values (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1, 2, 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
+
+            aplicacion.Ejecutar(CargosPagoYSaldos);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Contains("Debe de indicar al menos un detalle del Movimiento.", r[0]);
+            Assert.StartsWith("{success:true", r[1]);
+            Assert.StartsWith("{success:true", r[2]);
+
+            var auxiliar = (List<Auxiliar>)JsonManager.ConvertJsonToObject(typeof(List<Auxiliar>), r[3]);
+            Assert.Equal(new[] { "C|A1|1160.00|0.00", "A|P1|0.00|500.00" }, auxiliar.Select(a => a.CargoAbono + "|" + a.SerieFolio + "|" + a.ImporteCargo.ToString("0.00", CultureInfo.InvariantCulture) + "|" + a.ImporteAbono.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            var diciembre = ((List<AcumuladoMensualCXC>)JsonManager.ConvertJsonToObject(typeof(List<AcumuladoMensualCXC>), r[4])).Last();
+            Assert.Equal(new[] { 1160m, 500m, 660m }, new[] { diciembre.Cargos, diciembre.Abonos, diciembre.SaldoActual });
+
+            var resumen = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), r[5]);
+            // The first bucket with overdue documents is the one of 31 to 60 days; the last row carries the total.
+            var vencido = resumen.First(v => v.DocumentosVencidos > 0);
+            Assert.Equal(new object[] { "a   60 Días =  2 Meses", 2320m, 2320m }, new object[] { vencido.Vencimiento, vencido.ImporteVencido, resumen.Last().ImporteVencido });
+
+            var saldos = (List<AnalisisSaldoDTO>)JsonManager.ConvertJsonToObject(typeof(List<AnalisisSaldoDTO>), r[6]);
+            Assert.Equal(new[] { "CLIENTE UNO SA|A1|660.00", "CLIENTE DOS SA|A2|2320.00" }, saldos.Select(s => s.ClienteNombre + "|" + s.DocuSerie + s.DocuNumero + "|" + s.ImporteMovimiento.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            Assert.Contains("CLIENTE DOS SA", r[7]);
+            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[7]);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                aplicacion.Dispose();
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(entidad);
+            }
+        }
+
+        void Ejecutar(string sql)
+        {
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+    }
+}
