@@ -53,7 +53,10 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [usaCFDI40] [bit] NOT NULL DEFAULT 0,
+    [noPermitirTimbrarCFDI] [bit] NOT NULL DEFAULT 0,
+    [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblSucursales] (
@@ -88,7 +91,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [tiposComprobantesCompra] [varchar](500) NULL,
     [tieneAccesoAListas] [bit] NULL,
     [noUsarCosto] [bit] NOT NULL DEFAULT 0,
-    [soloPuedeVisualizarTableroVentas] [bit] NULL
+    [soloPuedeVisualizarTableroVentas] [bit] NULL,
+    [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -136,7 +140,9 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [idRuta] [int] NULL,
     [sueldo] [decimal](18, 2) NULL,
     [numeroProspectosClientes] [int] NULL,
-    [cuentasContables] [varchar](max) NULL
+    [cuentasContables] [varchar](max) NULL,
+    [puedeActualizarComprobantes] [bit] NOT NULL DEFAULT 0,
+    [noValidarPrecios] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblUsuarioSucursales] (
@@ -156,7 +162,7 @@ CREATE TABLE [dbo].[tblSesionesUsuarios] (
     [idSucursal] [int] NULL,
     [appComputerId] [varchar](100) NULL,
     [ip] [varchar](50) NULL,
-    [horaInicioSesion] [datetime] NULL,
+    [horaInicioSesion] [datetime] NULL DEFAULT GETDATE(),
     [horaFinSesion] [datetime] NULL,
     [mensaje] [varchar](max) NULL,
     [nombreUsuario] [varchar](250) NULL,
@@ -222,7 +228,8 @@ CREATE TABLE [dbo].[tblLineas] (
     [lineaNivel6] [int] NOT NULL DEFAULT 0,
     [lineaNivel7] [int] NOT NULL DEFAULT 0,
     [lineaNivel8] [int] NOT NULL DEFAULT 0,
-    [lineaNivel9] [int] NOT NULL DEFAULT 0
+    [lineaNivel9] [int] NOT NULL DEFAULT 0,
+    [noGeneraCosto] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblLineaComision] (
@@ -326,8 +333,10 @@ CREATE TABLE [dbo].[tblTiposPolizas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [varchar](10) NOT NULL,
     [nombre] [varchar](100) NULL,
+    [idClasePoliza] [int] NOT NULL DEFAULT 0,
     [iniciaNumeraciones] [int] NOT NULL DEFAULT 0,
     [observaciones] [varchar](max) NULL,
+    [idPersona] [int] NULL,
     [ocultar] [bit] NOT NULL DEFAULT 0,
     [ordenPresentarCombo] [int] NOT NULL DEFAULT 0
 )
@@ -355,6 +364,7 @@ CREATE TABLE [dbo].[tblCapturasPolizaDetalle] (
     [idCuentaContable] [int] NOT NULL,
     [idCentroCosto] [int] NULL,
     [idProveedor] [int] NULL,
+    [idCarteraContabilidadCXP] [bigint] NULL,
     [factura] [varchar](100) NULL,
     [referenciaConciliacion] [varchar](100) NULL,
     [orden] [int] NOT NULL DEFAULT 0,
@@ -590,6 +600,9 @@ CREATE TABLE [dbo].[tblArticulos] (
     [manejoCostoIdentificado] [bit] NOT NULL DEFAULT 0,
     [manejoLotes] [bit] NOT NULL DEFAULT 0,
     [noRecostear] [bit] NOT NULL DEFAULT 0,
+    [salidasSinExistencia] [bit] NOT NULL DEFAULT 0,
+    [manejoSerie] [bit] NOT NULL DEFAULT 0,
+    [proveedorAsignado] [int] NULL,
     [saleCompraSugerida] [bit] NOT NULL DEFAULT 0,
     [pesoEnKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
     [maximo] [decimal](18, 6) NULL,
@@ -619,7 +632,9 @@ CREATE TABLE [dbo].[tblArticulos] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [idConversion3] [int] NULL,
+    [idConversion4] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblBancos] (
@@ -686,13 +701,16 @@ CREATE TABLE [dbo].[tblClientes] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [idRegimenSAT] [int] NULL,
+    [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
-    [nombre] [varchar](250) NULL
+    [nombre] [varchar](250) NULL,
+    [tipoCostoVenta] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasVentas] (
@@ -707,7 +725,8 @@ CREATE TABLE [dbo].[tblCuentasVentas] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [noGeneraCartera] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDirecciones] (
@@ -786,7 +805,8 @@ CREATE TABLE [dbo].[tblMetodosPago] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
-    [abreviacion] [varchar](250) NULL
+    [abreviacion] [varchar](250) NULL,
+    [idMetodoPagoSAT33] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblModulos] (
@@ -840,7 +860,9 @@ CREATE TABLE [dbo].[tblProveedores] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [noGeneraMovimientoCXP] [bit] NOT NULL DEFAULT 0,
+    [idProveedorCartera] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -1003,13 +1025,16 @@ CREATE TABLE [dbo].[tblMovimientosCXP] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [varchar](20) NULL,
+    [hora] [datetime] NULL,
     [consecutivo2] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [concepto] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL,
+    [consecutivo1] [int] NULL,
+    [fechaCancelacion] [datetime] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
@@ -1026,11 +1051,14 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [idMoneda] [int] NULL,
     [idMetodo] [int] NULL,
     [idUsuario] [int] NULL,
+    [idBanco] [int] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
     [cargoAbono] [varchar](1) NULL,
     [docuSerie] [varchar](25) NULL,
-    [docuNumero] [int] NULL,
+    [docuNumero] [bigint] NULL,
     [docuAfectaSerie] [varchar](25) NULL,
-    [docuAfectaNumero] [int] NULL,
+    [docuAfectaNumero] [bigint] NULL,
     [facturaProveedor] [varchar](100) NULL,
     [formaPago] [varchar](250) NULL,
     [importeCargo] [decimal](18, 6) NULL,
@@ -1052,6 +1080,7 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [ieps] [decimal](18, 6) NULL,
     [porcProntoPago] [decimal](18, 6) NULL,
     [fechaVencimiento] [datetime] NULL,
+    [fechaEmisionProveedor] [datetime] NULL,
     [fechaCancelacion] [datetime] NULL,
     [fechaAplicacion] [datetime] NULL,
     [fechaProntoPago] [datetime] NULL,
@@ -1062,13 +1091,16 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [movimientoAutomatico] [bit] NULL,
     [programado] [bit] NULL,
     [esPPD] [bit] NULL,
+    [complementoPago] [bit] NULL,
     [UUID] [varchar](50) NULL,
     [cuentaBancariaEmpresa] [varchar](50) NULL,
     [bancoEmpresa] [varchar](250) NULL,
     [bancoEmpresaRfc] [varchar](20) NULL,
     [cuentaBancariaCliente] [varchar](50) NULL,
     [bancoCliente] [varchar](250) NULL,
-    [bancoClienteRfc] [varchar](20) NULL
+    [bancoClienteRfc] [varchar](20) NULL,
+    [numRel] [int] NULL,
+    [estado] [bit] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosTesoreria] (
@@ -1080,7 +1112,7 @@ CREATE TABLE [dbo].[tblMovimientosTesoreria] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [varchar](20) NULL,
+    [hora] [datetime] NULL,
     [consecutivo1] [int] NULL,
     [consecutivo2] [int] NULL,
     [fechaCancelacion] [datetime] NULL
@@ -1516,7 +1548,8 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [totalTKL] [decimal](18, 6) NOT NULL DEFAULT 0,
     [utilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
     [uUID] [varchar](250) NULL,
-    [uuidSustitucion] [varchar](250) NULL
+    [uuidSustitucion] [varchar](250) NULL,
+    [comentariosVisita] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (
@@ -1585,7 +1618,33 @@ CREATE TABLE [dbo].[tblDocumentosVentas] (
     [idConceptoContracuentaInventario] [int] NULL,
     [idContraMovimientoCuentaXCobrarPagoContado] [int] NULL,
     [horasVigencia] [int] NULL,
-    [alCancelarDejarCantidades] [bit] NULL
+    [alCancelarDejarCantidades] [bit] NULL,
+    [idCuentaxCobrar] [int] NULL,
+    [idConceptoxCobrar] [int] NULL,
+    [idSegundaContraCuenta] [int] NULL,
+    [idSegundoContraConcepto] [int] NULL,
+    [enMercanciaResguardoNoEjecutarInventario] [bit] NOT NULL DEFAULT 0,
+    [noEsResguardo] [bit] NOT NULL DEFAULT 0,
+    [noCancelarSiDocumentoCopiaVigente] [bit] NOT NULL DEFAULT 0,
+    [confirmarSiNoCopia] [bit] NOT NULL DEFAULT 0,
+    [solicitarDatosRentas] [bit] NOT NULL DEFAULT 0,
+    [regresarArticuloRentas] [bit] NOT NULL DEFAULT 0,
+    [siempreGenerarCarteraCXC] [bit] NOT NULL DEFAULT 0,
+    [numeroDiasMedicamentoSurtido] [int] NOT NULL DEFAULT 0,
+    [validarDiasMedicamentoSurtido] [bit] NOT NULL DEFAULT 0,
+    [abrirUsoCfdi] [bit] NOT NULL DEFAULT 0,
+    [baja] [datetime] NULL,
+    [calcularPrecioPorDia] [bit] NOT NULL DEFAULT 0,
+    [conceptosSolicitar] [varchar](max) NULL,
+    [dividirComprobante] [bit] NOT NULL DEFAULT 0,
+    [noPermitirCopiarComprobantes] [bit] NOT NULL DEFAULT 0,
+    [obligarCopiar] [bit] NOT NULL DEFAULT 0,
+    [ordenCompraObligatoriaCredito] [bit] NOT NULL DEFAULT 0,
+    [solicitaContrasenaGrabar] [bit] NOT NULL DEFAULT 0,
+    [solicitarAtencionA] [bit] NOT NULL DEFAULT 0,
+    [solicitarConceptoInventarioAlGrabar] [bit] NOT NULL DEFAULT 0,
+    [textoCancelado] [varchar](250) NULL,
+    [validarCreditoCotizaciones] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- The kinds of sales documents: the queries name them tblTiposComprobantesVentas, the mappings tblDocumentosVentas.
@@ -1645,7 +1704,27 @@ CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
     [idComprobanteCompraDetalle] [bigint] NULL,
     [idOrigenDestino] [int] NULL,
     [idPersona] [int] NULL,
-    [fechaCancelado] [datetime] NULL
+    [fechaCancelado] [datetime] NULL,
+    [precioVentaBase] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioVentaReal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observacionesOrigenDestino] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [observacionesOrigenDestinoAlterno] [varchar](250) NULL,
+    [idInformacionAduanera] [bigint] NULL,
+    [idPostProduccionDetalle] [bigint] NULL,
+    [idProveedor] [int] NULL,
+    [idLote] [bigint] NULL,
+    [esVentaKit] [bit] NOT NULL DEFAULT 0,
+    [idArticuloKit] [bigint] NULL,
+    [cantidadEnKit] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [proporcionPrecioKit] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioCompraOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioVentaOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargoOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeAbonoOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idActividad] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblArticuloCosteo] (
@@ -1660,11 +1739,14 @@ CREATE TABLE [dbo].[tblArticuloCosteo] (
     [fecha] [datetime] NULL,
     [existencia] [decimal](18, 6) NOT NULL DEFAULT 0,
     [costoFinal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoPromedioPonderado] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idAfecta] [bigint] NULL,
-    [fechaCancelado] [datetime] NULL,
     [idMovimientoInventarioDetalle] [bigint] NULL,
+    [fechaCancelado] [datetime] NULL,
     [idMoneda] [int] NULL,
-    [TipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0
+    [TipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoFinalOtraMoneda] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosInventarioFisico] (
@@ -1811,7 +1893,19 @@ CREATE TABLE [dbo].[tblDocumentosCompras] (
     [idCuentaInventario] [int] NULL,
     [idConceptoInventario] [int] NULL,
     [asignarDatosBancarioProv] [bit] NOT NULL DEFAULT 0,
-    [seUsaraParaValeCombustible] [bit] NOT NULL DEFAULT 0
+    [seUsaraParaValeCombustible] [bit] NOT NULL DEFAULT 0,
+    [idCxp] [int] NULL,
+    [idConceptoCxp] [int] NULL,
+    [idContraMovimientoCxpPagoContado] [int] NULL,
+    [idContraMovimientoCxpPagoAnticipado] [int] NULL,
+    [idCuentaAnticipoProveedor] [int] NULL,
+    [idConceptoAnticipoProveedor] [int] NULL,
+    [idTipoPoliza] [int] NULL,
+    [idMoneda] [int] NULL,
+    [generaCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
+    [soloGeneraCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
+    [afectaListaDePrecio] [bit] NOT NULL DEFAULT 0,
+    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
@@ -1819,6 +1913,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [idEmpresa] [int] NOT NULL,
     [idSucursal] [int] NOT NULL,
     [idDocumentoCompra] [int] NOT NULL,
+    [idSerie] [int] NULL,
     [serie] [varchar](10) NULL,
     [folio] [bigint] NOT NULL,
     [estado] [bit] NOT NULL DEFAULT 0,
@@ -1829,8 +1924,10 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [horaCancelacion] [datetime] NULL,
     [idProveedor] [int] NULL,
     [idMoneda] [int] NULL,
+    [tipoFormaPago] [int] NULL,
     [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](100) NULL,
+    [fechaEmisionProveedor] [datetime] NULL,
     [porcientoIVA] [decimal](18, 6) NOT NULL DEFAULT 0,
     [subtotal] [decimal](18, 6) NULL,
     [iva] [decimal](18, 6) NULL,
@@ -1948,7 +2045,8 @@ CREATE TABLE [dbo].[tblCheques] (
     [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
     [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idPoliza] [int] NULL,
-    [numeroPoliza] [int] NOT NULL DEFAULT 0
+    [numeroPoliza] [int] NOT NULL DEFAULT 0,
+    [numeroAplicaciones] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
@@ -2469,6 +2567,230 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
     [nombre] [varchar](100) NOT NULL
 )
 GO
+-- #22: exchange rates (TipoCambio; Servicios.cs reads id, fecha, venta, compra, idMoneda), the predefined SMTP servers
+-- (ConfiguracionSMTP), the concurrent users per hour (ServiciosUsuario.ObtenerUsuariosConcurrentes) and the settings
+-- of a backup-system replica (RespaldosService: horaActualizarCatalogos, urlServidor, currentDataBase, nombreSucursal).
+CREATE TABLE [dbo].[tblTiposCambio] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMoneda] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [venta] [decimal](18, 6) NULL,
+    [compra] [decimal](18, 6) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionSMTP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [servidor] [varchar](250) NULL,
+    [puerto] [int] NOT NULL DEFAULT 0,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [destinatario] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblUsuariosConcurrentes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [hora] [int] NOT NULL,
+    [numeroUsuariosConcurrentes] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionSistemaDeRespaldo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [horaActualizarCatalogos] [varchar](20) NULL,
+    [urlServidor] [varchar](500) NULL,
+    [currentDataBase] [varchar](250) NULL,
+    [nombreSucursal] [varchar](250) NULL
+)
+GO
+-- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the statements' footers,
+-- the entry settings
+CREATE TABLE [dbo].[tblBitacoraContabilidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [nombreEmpresa] [varchar](250) NULL,
+    [idSucursal] [int] NULL,
+    [nombreSucursal] [varchar](250) NULL,
+    [idUsuario] [int] NULL,
+    [nombreUsuario] [varchar](250) NULL,
+    [catalogo] [varchar](250) NULL,
+    [tipoMovimiento] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [descripcion] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCarteraContabilidadCXP] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCarteraContabilidadCXPTipo] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [fecha] [datetime] NULL,
+    [fechaVencimiento] [datetime] NULL,
+    [concepto] [varchar](250) NULL,
+    [importeCargo] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [importeAbono] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [pagada] [bit] NOT NULL DEFAULT 0,
+    [automatica] [bit] NOT NULL DEFAULT 0,
+    [porcentajeProntoPago] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCarteraContabilidadCXPTipo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCarteraContabilidadCXPSaldos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCarteraContabilidadCXPTipo] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [fecha] [datetime] NULL,
+    [saldo] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [porcentajeProntoPago] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCarteraContabilidadCXPSaldosMensuales] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCarteraContabilidadCXPTipo] [int] NULL,
+    [d00] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d01] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d02] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d03] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d04] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d05] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d06] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d07] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d08] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d09] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d10] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d11] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [d12] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h00] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h01] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h02] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h03] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h04] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h05] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h06] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h07] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h08] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h09] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h10] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h11] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [h12] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPiePaginaBalanceEstado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [estadoBalance] [int] NOT NULL DEFAULT 0,
+    [texto] [varchar](max) NULL,
+    [textoHTML] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCapturaPolizaConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [NoPolizaDescuadrada] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #23: the bank transfers as an entry's delete and print read them (the entry a transfer posted); treasury's table
+CREATE TABLE [dbo].[tblTransferenciasBancarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idPoliza] [int] NULL
+)
+GO
+-- #24: sales documents: the kinds of document (tblTiposDocumentos, by key: 30 invoice, 50 credit note, 21 delivery
+-- note, ... as the sales code compares td.clave; rows in Predefinidos.sql) that each sales document type points at.
+CREATE TABLE [dbo].[tblTiposDocumentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblEsquemasCFDs] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_RegimenFiscal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [personaFisica] [int] NOT NULL DEFAULT 0,
+    [personaMoral] [int] NOT NULL DEFAULT 0,
+    [fechaInicioVigencia] [datetime] NOT NULL DEFAULT GETDATE(),
+    [fechaFinVigencia] [datetime] NULL
+)
+GO
+-- The effect of a sales document type's CFDI (tblEfectosCFD, by the tax authority's key: I income, E expense, T transfer,
+-- P payment), that tblDocumentosVentas.idEfecto names.
+CREATE TABLE [dbo].[tblEfectosCFD] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](5) NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_FormaPago] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosPagos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoVentaEmitido] [bigint] NULL,
+    [idCondicion] [int] NULL,
+    [idMetodoPago] [int] NULL,
+    [vencimiento] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeAbono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [digitos] [varchar](50) NULL,
+    [idBanco] [int] NULL,
+    [idConfirmacionDeposito] [bigint] NOT NULL DEFAULT 0,
+    [idDatosCheque] [int] NULL,
+    [idDatosTerminal] [int] NULL,
+    [idDatosDeposito] [int] NULL
+)
+GO
+-- Advances migrated from another system, still to be applied to a customer's invoices (ObtenerAnticiposPorAplicar, Save).
+CREATE TABLE [dbo].[tblAnticiposMigrados] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [idMoneda] [int] NOT NULL,
+    [uuid] [varchar](50) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [utilizado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [disponible] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NULL
+)
+GO
 -- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
 CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -2543,12 +2865,6 @@ CREATE TABLE [dbo].[tblContactosCotizacion] (
 )
 GO
 -- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
-CREATE TABLE [dbo].[tblTiposDocumentos] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL
-)
-GO
 CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -2607,5 +2923,385 @@ CREATE TABLE [dbo].[tblConfiguracionesPagos] (
     [considerarFechaEntregaNC] [bit] NOT NULL DEFAULT 0,
     [numDiaEntrega] [int] NOT NULL DEFAULT 0,
     [deshabilitarFechaPago] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
+CREATE TABLE [dbo].[tblTiposCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [importeTomar] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idClaseCuentaPorPagar] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE VIEW [dbo].[tblClasesConceptosCargosAbonosCuentasPorPagar] AS SELECT id, clave, nombre FROM tblTiposConceptosCargosAbonosCuentasPorPagar
+GO
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idClase] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosPagosCXP] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [idProveedor] [int] NULL,
+    [codigoContableProveedor] [varchar](250) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [abonar] [decimal](18, 6) NULL,
+    [abonado] [decimal](18, 6) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NULL,
+    [disponible] [decimal](18, 6) NULL,
+    [observaciones] [varchar](max) NULL,
+    [idChequera] [int] NULL,
+    [idCuentaTesoreria] [int] NULL,
+    [idMetodo] [int] NULL,
+    [numeroMovimiento] [int] NULL,
+    [cuentaDestino] [varchar](100) NULL,
+    [idBanco] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [fechaElabora] [datetime] NULL,
+    [idsDetalleCajaChica] [varchar](max) NULL,
+    [fechaInicioReposicion] [datetime] NULL,
+    [fechaFinReposicion] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosPagosDetalleCXP] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoPago] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idBanco] [int] NULL,
+    [idVendedor] [int] NULL,
+    [idMoneda] [int] NULL,
+    [facturaProveedor] [varchar](100) NULL,
+    [bonificacion] [decimal](18, 6) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NULL,
+    [fechaEmision] [datetime] NULL,
+    [plazo] [int] NULL,
+    [fechaVence] [datetime] NULL,
+    [subtotalFactura] [decimal](18, 6) NULL,
+    [ivaFactura] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL,
+    [saldo] [decimal](18, 6) NULL,
+    [diferencia] [decimal](18, 6) NULL,
+    [abono] [decimal](18, 6) NULL,
+    [observaciones] [varchar](max) NULL,
+    [formaPago] [varchar](250) NULL,
+    [idMovimientoCXPDetalle] [bigint] NULL,
+    [idProgramacionDetalle] [bigint] NULL,
+    [idCompra] [bigint] NULL,
+    [subtotal] [decimal](18, 6) NULL,
+    [subtotalGrabado] [decimal](18, 6) NULL,
+    [ivaGrabado] [decimal](18, 6) NULL,
+    [ivaRetenido] [decimal](18, 6) NULL,
+    [isrRetenido] [decimal](18, 6) NULL,
+    [subtotalTasa0] [decimal](18, 6) NULL,
+    [subtotalExento] [decimal](18, 6) NULL,
+    [ieps] [decimal](18, 6) NULL,
+    [tipoCambio] [decimal](18, 6) NULL
+)
+GO
+-- #27 purchases: the series and folios of the purchase documents.
+CREATE TABLE [dbo].[tblSeriesFoliosDocumentosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoDocto] [int] NOT NULL,
+    [idTipoDoctoFiltro] [int] NULL,
+    [idImpuesto] [int] NULL,
+    [idCuentaSAInventario] [int] NULL,
+    [idEsquema] [int] NULL,
+    [idRegimenSAT] [int] NULL,
+    [idGenerarPoliza] [int] NULL,
+    [idGenerarPoliza2] [int] NULL,
+    [serie] [varchar](10) NULL,
+    [nombre] [varchar](250) NULL,
+    [ultimoFolio] [bigint] NOT NULL DEFAULT 0,
+    [filtroSucursales] [varchar](max) NULL,
+    [filtroTipoDoctos] [varchar](max) NULL,
+    [TiposAsignadosPorSerieCompra] [varchar](max) NULL,
+    [numeroRegistrosPagina] [int] NOT NULL DEFAULT 0,
+    [formatoImpresion] [varchar](250) NULL,
+    [segundoFormatoImpresion] [varchar](250) NULL,
+    [formatoAvisoPago] [varchar](250) NULL,
+    [cuerpoCorreo] [varchar](max) NULL,
+    [razonarComprobantes] [bit] NOT NULL DEFAULT 0,
+    [razonesComprobantes] [varchar](max) NULL,
+    [razonProveedor] [varchar](max) NULL,
+    [retenerISR] [bit] NOT NULL DEFAULT 0,
+    [retenerIVA] [bit] NOT NULL DEFAULT 0,
+    [imprimirPagare] [bit] NOT NULL DEFAULT 0,
+    [pagare] [varchar](max) NULL,
+    [otrosCargos] [bit] NOT NULL DEFAULT 0,
+    [imprimirObservaciones] [bit] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [cartaPorte] [bit] NOT NULL DEFAULT 0,
+    [numeroAutorizacion] [varchar](100) NULL,
+    [fechaAutorizacion] [datetime] NULL,
+    [leyendaAutorizacion] [varchar](max) NULL,
+    [nombreLogotipo] [varchar](250) NULL,
+    [nombreLogotipoTiquetera] [varchar](250) NULL,
+    [nombreCedula] [varchar](250) NULL,
+    [lema] [varchar](250) NULL,
+    [noPermitirCapturarRenglones] [bit] NOT NULL DEFAULT 0,
+    [cuentaContableObligatoria] [bit] NOT NULL DEFAULT 0,
+    [origenesDestinosPermitidos] [varchar](max) NULL,
+    [esParaEnvioPlataforma] [bit] NOT NULL DEFAULT 0,
+    [solicitarDepartamentoDetalle] [bit] NOT NULL DEFAULT 0,
+    [solicitarDatosMedicos] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+-- #28: inventory concepts and their kinds, costing methods of the inventory accounts, the customs data and lots of
+-- the movement lines
+CREATE TABLE [dbo].[tblConceptoEntradaSalida] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](250) NULL,
+    [idTipoConceptoEntradaSalida] [int] NULL,
+    [cuentaContable] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposConceptosEntradaSalidaInventario] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCostoVenta] (
+    [id] [int] NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionAduanera] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [idArticuloCosteo] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [idCompraDetalle] [bigint] NULL,
+    [comprobanteSerie] [varchar](25) NULL,
+    [comprobanteFolio] [bigint] NULL,
+    [fechaEntrada] [datetime] NULL,
+    [fechaPedimento] [datetime] NULL,
+    [numeroPedimento] [varchar](250) NULL,
+    [aduana] [varchar](250) NULL,
+    [agenciaAduanal] [varchar](250) NULL,
+    [idArticuloCosteoSalida] [bigint] NULL,
+    [idMovimientoInventarioDetalleSalida] [bigint] NULL,
+    [idVentaDetalle] [bigint] NULL,
+    [comprobanteSerieSalida] [varchar](25) NULL,
+    [comprobanteFolioSalida] [bigint] NULL,
+    [fechaSalida] [datetime] NULL,
+    [cantidadEntrada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadSalida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [existencia] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblLotesdeInventario] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [numero] [varchar](250) NULL,
+    [identificador] [varchar](250) NULL,
+    [fechaRegistro] [datetime] NULL,
+    [fechaUltimoMovimiento] [datetime] NULL,
+    [fechaCaducidad] [datetime] NULL,
+    [codigoCaducidad] [varchar](250) NULL,
+    [idConcepto] [int] NULL,
+    [idConceptoUltimoMovto] [int] NULL,
+    [cantidadOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnSalidas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnEntradas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadUltimoMovimiento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descripcion] [varchar](max) NULL,
+    [descripcionAdicional] [varchar](max) NULL,
+    [idEstatus] [int] NULL,
+    [esProduccionInterna] [bit] NOT NULL DEFAULT 0,
+    [nombreEstatus] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblLotesMovimientosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idLote] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [fecha] [datetime] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [existencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [esEntradaSalida] [varchar](1) NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [idConcepto] [int] NULL,
+    [comprobanteSerie] [varchar](25) NULL,
+    [comprobanteFolio] [bigint] NULL,
+    [idComprobante] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrigenesyDestinos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #29: treasury (income/expense concepts of the bank movements and their kinds), CRM, vehicles, dashboard
+CREATE TABLE [dbo].[tblTiposConceptosIngresoEgresoTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosIngresoEgresoTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idTipoConceptoIngresoEgresoTesoreria] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblProgramacionCheque] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoPago] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abonado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [disponible] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idUsuarioElabora] [int] NULL,
+    [fechaElabora] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblProgramacionChequeDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProgramacionCheque] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idCuenta] [int] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [usado] [bit] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [diasPlazo] [int] NOT NULL DEFAULT 0,
+    [fechaVence] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idMovimientoCXPDetalle] [bigint] NULL,
+    [idCompra] [bigint] NULL,
+    [facturaProveedor] [varchar](100) NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblIndicacionConciliacionSeries] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConciliacionesSaldos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCT] [int] NOT NULL,
+    [idSerie] [int] NULL,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [saldoAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abonos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoActual] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblProspectos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [rfc] [varchar](20) NULL,
+    [idCliente] [int] NOT NULL DEFAULT 0,
+    [claveCliente] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [cargo] [varchar](250) NULL,
+    [departamento] [varchar](250) NULL,
+    [telefono] [varchar](100) NULL,
+    [celular] [varchar](100) NULL,
+    [fax] [varchar](100) NULL,
+    [esCliente] [bit] NOT NULL DEFAULT 0,
+    [correoElectronico] [varchar](250) NULL,
+    [idDireccion] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [nombreEmpresa] [varchar](250) NULL,
+    [observacionesEstado] [varchar](max) NULL,
+    [fechaConversion] [datetime] NULL,
+    [idVendedor] [int] NULL
 )
 GO
