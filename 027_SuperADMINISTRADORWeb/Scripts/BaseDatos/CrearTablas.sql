@@ -696,6 +696,7 @@ CREATE TABLE [dbo].[tblClientes] (
     [idFormaPago] [int] NULL,
     [idListaDePrecio] [int] NULL,
     [idVendedorAsignado] [int] NULL,
+    [idVendedorAsignado2] [int] NULL,
     [idTotalReporte] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
@@ -2864,7 +2865,6 @@ CREATE TABLE [dbo].[tblContactosCotizacion] (
     [comentario] [varchar](max) NULL
 )
 GO
--- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
 CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
