@@ -216,7 +216,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         /// <summary>The receivables movement screen saves two invoices (charges) and a payment of 500 against the first;
-        /// the statement, the due-date summary and the aged balances at 31/12/2025 read them and the aged balances print.</summary>
+        /// the statement, the due-date summary, the aged balances at 31/12/2025 and the payment capture read them and the
+        /// aged balances print.</summary>
         static void CargosPagoYSaldos()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -243,6 +244,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 string parametros = EncryptionHelper.Base64Encode("{\"NombreReporte\":\"ANALISIS DE ANTIGUEDAD DE SALDOS\",\"RangoFechas\":\" al 31/12/2025 \",\"Contenido\":1,\"Orden\":1,"
                     + "\"OrdenadoPor1\":1,\"OrdenadoPor2\":1,\"FechaFin\":\"20251231\",\"FechaAl\":\"\\/Date(1767139200000)\\/\",\"Fecha\":\"\\/Date(1767139200000)\\/\",\"SoloComprobantesConSaldo\":true}");
                 Guardar(llamar(c, () => c.ObtenerAntiguedadSaldos(parametros, "")));
+                Guardar(llamar(c, () => c.ObtenerSaldoGeneralCliente(1, 1, 1, 1)));
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
                 // The print runs behind the licence check (ValidarAcceso refuses every company here).
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
@@ -284,8 +287,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
 
             var saldos = (List<AnalisisSaldoDTO>)JsonManager.ConvertJsonToObject(typeof(List<AnalisisSaldoDTO>), r[6]);
             Assert.Equal(new[] { "CLIENTE UNO SA|A1|660.00", "CLIENTE DOS SA|A2|2320.00" }, saldos.Select(s => s.ClienteNombre + "|" + s.DocuSerie + s.DocuNumero + "|" + s.ImporteMovimiento.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
-            Assert.Contains("CLIENTE DOS SA", r[7]);
-            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[7]);
+            // The payment capture of the first customer: its balance and the invoice it still owes.
+            Assert.Equal("{success:true, message:'660.000000'}", r[7]);
+            var pendiente = Assert.Single((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[8]));
+            Assert.Equal("A1|1160.00|660.00", pendiente.Serie + pendiente.Folio + "|" + pendiente.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + pendiente.Saldo.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Contains("CLIENTE DOS SA", r[9]);
+            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[9]);
         }
 
         public void Dispose()
