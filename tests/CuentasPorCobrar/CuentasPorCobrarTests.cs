@@ -239,6 +239,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             {
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.ObtenerMovimientosCXCPorAnioMes(1, 1, 1, 1, 2025, 12, 1)));
+                Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "15-12-2025", 1)));
+                Guardar(llamar(c, () => c.BuscarNumeroPorTipoPoliza(1, 1, 1, "17-12-2025")));
                 Guardar(llamar(c, () => c.ObtenerTotalesMensuales(1, 1, 1, 1, "31/12/2025", 1)));
                 Guardar(llamar(c, () => c.ObtenerResumenVencimientosClienteProveedor("31/12/2025", 1, 1, 2, 1, 1)));
                 string parametros = EncryptionHelper.Base64Encode("{\"NombreReporte\":\"ANALISIS DE ANTIGUEDAD DE SALDOS\",\"RangoFechas\":\" al 31/12/2025 \",\"Contenido\":1,\"Orden\":1,"
@@ -277,22 +279,26 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
 
             var auxiliar = (List<Auxiliar>)JsonManager.ConvertJsonToObject(typeof(List<Auxiliar>), r[3]);
             Assert.Equal(new[] { "C|A1|1160.00|0.00", "A|P1|0.00|500.00" }, auxiliar.Select(a => a.CargoAbono + "|" + a.SerieFolio + "|" + a.ImporteCargo.ToString("0.00", CultureInfo.InvariantCulture) + "|" + a.ImporteAbono.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
-            var diciembre = ((List<AcumuladoMensualCXC>)JsonManager.ConvertJsonToObject(typeof(List<AcumuladoMensualCXC>), r[4])).Last();
+            // The movement screen reads the first movement back by its number of the day, and the last number of the kind.
+            var movimiento = (MovimientoCXC)JsonManager.ConvertJsonToObject(typeof(MovimientoCXC), r[4]);
+            Assert.Equal(new[] { 1160m, 2320m }, movimiento.MovimientosCXCDetalles.Select(d => d.ImporteCargo).ToArray());
+            Assert.Equal("{success:true, message:'2'}", r[5]);
+            var diciembre = ((List<AcumuladoMensualCXC>)JsonManager.ConvertJsonToObject(typeof(List<AcumuladoMensualCXC>), r[6])).Last();
             Assert.Equal(new[] { 1160m, 500m, 660m }, new[] { diciembre.Cargos, diciembre.Abonos, diciembre.SaldoActual });
 
-            var resumen = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), r[5]);
+            var resumen = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), r[7]);
             // The first bucket with overdue documents is the one of 31 to 60 days; the last row carries the total.
             var vencido = resumen.First(v => v.DocumentosVencidos > 0);
             Assert.Equal(new object[] { "a   60 Días =  2 Meses", 2320m, 2320m }, new object[] { vencido.Vencimiento, vencido.ImporteVencido, resumen.Last().ImporteVencido });
 
-            var saldos = (List<AnalisisSaldoDTO>)JsonManager.ConvertJsonToObject(typeof(List<AnalisisSaldoDTO>), r[6]);
+            var saldos = (List<AnalisisSaldoDTO>)JsonManager.ConvertJsonToObject(typeof(List<AnalisisSaldoDTO>), r[8]);
             Assert.Equal(new[] { "CLIENTE UNO SA|A1|660.00", "CLIENTE DOS SA|A2|2320.00" }, saldos.Select(s => s.ClienteNombre + "|" + s.DocuSerie + s.DocuNumero + "|" + s.ImporteMovimiento.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
             // The payment capture of the first customer: its balance and the invoice it still owes.
-            Assert.Equal("{success:true, message:'660.000000'}", r[7]);
-            var pendiente = Assert.Single((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[8]));
+            Assert.Equal("{success:true, message:'660.000000'}", r[9]);
+            var pendiente = Assert.Single((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[10]));
             Assert.Equal("A1|1160.00|660.00", pendiente.Serie + pendiente.Folio + "|" + pendiente.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + pendiente.Saldo.ToString("0.00", CultureInfo.InvariantCulture));
-            Assert.Contains("CLIENTE DOS SA", r[9]);
-            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[9]);
+            Assert.Contains("CLIENTE DOS SA", r[11]);
+            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[11]);
         }
 
         public void Dispose()
