@@ -248,6 +248,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.ObtenerAntiguedadSaldos(parametros, "")));
                 Guardar(llamar(c, () => c.ObtenerSaldoGeneralCliente(1, 1, 1, 1)));
                 Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+                Guardar(llamar(c, () => c.ObtenerSaldoFactura(1, 1, "A", 1)));
                 // The print runs behind the licence check (ValidarAcceso refuses every company here).
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
@@ -297,8 +298,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("{success:true, message:'660.000000'}", r[9]);
             var pendiente = Assert.Single((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[10]));
             Assert.Equal("A1|1160.00|660.00", pendiente.Serie + pendiente.Folio + "|" + pendiente.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + pendiente.Saldo.ToString("0.00", CultureInfo.InvariantCulture));
-            Assert.Contains("CLIENTE DOS SA", r[11]);
-            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[11]);
+            Assert.Equal("{success:true, message:'660.000000|1160.000000|1|CLIENTE UNO SA'}", r[11]);
+            Assert.Contains("CLIENTE DOS SA", r[12]);
+            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[12]);
         }
 
         public void Dispose()
