@@ -696,6 +696,7 @@ CREATE TABLE [dbo].[tblClientes] (
     [idFormaPago] [int] NULL,
     [idListaDePrecio] [int] NULL,
     [idVendedorAsignado] [int] NULL,
+    [idVendedorAsignado2] [int] NULL,
     [idTotalReporte] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
@@ -984,9 +985,9 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [idUsuario] [int] NULL,
     [cargoAbono] [varchar](1) NULL,
     [docuSerie] [varchar](25) NULL,
-    [docuNumero] [int] NULL,
+    [docuNumero] [bigint] NULL,
     [docuAfectaSerie] [varchar](25) NULL,
-    [docuAfectaNumero] [int] NULL,
+    [docuAfectaNumero] [bigint] NULL,
     [importeCargo] [decimal](18, 6) NULL,
     [importeAbono] [decimal](18, 6) NULL,
     [importeAbonado] [decimal](18, 6) NULL,
@@ -1007,7 +1008,7 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [movimientoAutomatico] [bit] NULL,
     [usadoEfectivo] [bit] NULL,
     [bonificacionProntoPagoAutorizada] [bit] NULL,
-    [esMigracionPPD] [bit] NULL,
+    [esMigracionPPD] [int] NULL,
     [uuidMigracion] [varchar](50) NULL,
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
@@ -2918,7 +2919,6 @@ CREATE TABLE [dbo].[tblContactosCotizacion] (
     [comentario] [varchar](max) NULL
 )
 GO
--- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
 CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -2930,6 +2930,53 @@ CREATE TABLE [dbo].[tblTotalesReportes] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
     [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionesPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [maximoSobrante] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noCargarClientes] [bit] NOT NULL DEFAULT 0,
+    [generarAbonoRojoAlCancelarRep] [bit] NOT NULL DEFAULT 0,
+    [registros] [int] NOT NULL DEFAULT 0,
+    [mantenerCuentaBeneficiaria] [bit] NOT NULL DEFAULT 0,
+    [mantenerCliente] [bit] NOT NULL DEFAULT 0,
+    [seriesExcluir] [varchar](max) NULL,
+    [regenerarPagos] [bit] NOT NULL DEFAULT 0,
+    [habilitarMoneda] [bit] NOT NULL DEFAULT 0,
+    [afectaTesoreria] [bit] NOT NULL DEFAULT 0,
+    [noModificarNotasCredito] [bit] NOT NULL DEFAULT 0,
+    [habilitarImporte] [bit] NOT NULL DEFAULT 0,
+    [noEliminarPagosAplicados] [bit] NOT NULL DEFAULT 0,
+    [ajustarFaltante] [bit] NOT NULL DEFAULT 0,
+    [importeFaltanteMaximo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [capturaFechaDeposito] [bit] NOT NULL DEFAULT 0,
+    [noAplicarPagosCartera] [bit] NOT NULL DEFAULT 0,
+    [bancoObligatoria] [bit] NOT NULL DEFAULT 0,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idConceptoFaltante] [int] NULL,
+    [mostrarTodasCuentas] [bit] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](max) NULL,
+    [emitirComprobante] [bit] NOT NULL DEFAULT 0,
+    [idCuentaVenta] [int] NOT NULL DEFAULT 0,
+    [claveArticulo] [varchar](max) NULL,
+    [emitirRep] [bit] NOT NULL DEFAULT 0,
+    [confirmarRep] [bit] NOT NULL DEFAULT 0,
+    [noMostrarLiquidarSaldo] [bit] NOT NULL DEFAULT 0,
+    [formasPagoRep] [varchar](max) NULL,
+    [idEmpresaRep] [int] NOT NULL DEFAULT 0,
+    [idSucursalRep] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobanteRep] [int] NOT NULL DEFAULT 0,
+    [serieRep] [varchar](max) NULL,
+    [porcentajeSaldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [numeroDiasPagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noGuardarPagoErrorREP] [bit] NOT NULL DEFAULT 0,
+    [considerarFechaEntregaNC] [bit] NOT NULL DEFAULT 0,
+    [numDiaEntrega] [int] NOT NULL DEFAULT 0,
+    [deshabilitarFechaPago] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
