@@ -157,6 +157,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<CuentasPorPagarController>(c => c.ObtenerSaldoGeneralProveedor(1, 1, 1, 1));
         }
 
+        static void ResumenVencimientos()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.ObtenerResumenVencimientosSL(1, 1, "30/04/2024", 1, 1));
+        }
+
         string Respuesta(CrossAppDomainDelegate accion)
         {
             aplicacion.Ejecutar(accion);
@@ -209,6 +214,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Contains(leido.MovimientosCXPDetalles, d => d.CargoAbono == "A" && d.ImporteAbono == 1160m && d.DocuNumero == 10);
             Assert.Contains(leido.MovimientosCXPDetalles, d => d.CargoAbono == "C" && d.ImporteCargo == 500m && d.DocuNumero == 11);
             Assert.Equal("{success:true, message:'660.000000'}", Respuesta(SaldoProveedor));
+            // At 30/04/2024 the charge that fell due on 14/04 is in the first band, overdue.
+            string resumen = Respuesta(ResumenVencimientos);
+            string[] partes = resumen.Substring(resumen.IndexOf("message:'") + 9).TrimEnd('}', '\'').Split('|');
+            var bandas = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), partes[0]);
+            Assert.Equal(new object[] { 1, 500m }, new object[] { bandas[0].DocumentosVencidos, bandas[0].ImporteVencido });
+            var totales = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), partes[2]);
+            Assert.Equal(new object[] { "Total General", 500m }, new object[] { totales[2].Vencimiento, totales[2].ImporteVencido });
         }
 
         static void GuardarCompra()
@@ -221,17 +233,28 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<ComprasController>(c => c.BuscarCompraPorParametros(1, 1, 1, "A", 1));
         }
 
-        static CompraDetalle Partida(int idArticulo, decimal cantidad, decimal costo)
+        static void ExportarExistencias()
         {
-            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
-                Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Tipo = "IVA", Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
+            // The screen sends its 25 branch columns, empty where it has no branch; the first row names the branches.
+            var existencias = new List<ExistenciaGlobal> { new ExistenciaGlobal { ClaveArticulo = "", NombreArticulo = "" }, new ExistenciaGlobal { ClaveArticulo = "T1", NombreArticulo = "TORNILLO" } };
+            for (int i = 1; i <= 25; i++)
+                foreach (var e in existencias)
+                    typeof(ExistenciaGlobal).GetProperty("Existencia" + i).SetValue(e, i > 1 ? "" : e.ClaveArticulo == "" ? "MATRIZ" : "10", null);
+            EnPeticion<ComprasController>(c => c.ExportarVentaExcel(JsonManager.ConvertObjectToJSON(existencias)));
         }
 
         [Fact]
-        public void CompraDeDosArticulosSeGuardaSeEncuentraYDejaSuExistenciaYSuCuentaPorPagar()
+        public void ExistenciasSeExportanAUnXlsQueSeDescargaDeArchivosCompras()
         {
-            CatalogosCompras();
-            var compra = new Compra
+            string archivo = Respuesta(ExportarExistencias);
+            Assert.Matches("^Existencia_[0-9]+\\.xls$", archivo);
+            Assert.True(File.Exists(Path.Combine(aplicacion.Dominio.BaseDirectory, "ArchivosCompras", archivo)));
+        }
+
+        /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>
+        static Compra CompraDeDosArticulos()
+        {
+            return new Compra
             {
                 Empresa = new EmpresaDTO { Id = 1 },
                 Sucursal = new SucursalDTO { Id = 1 },
@@ -246,7 +269,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 CuentaInventario = new CuentaInventario { Id = 1 },
                 Detalle = new List<CompraDetalle> { Partida(1, 10, 5m), Partida(2, 4, 25m) }
             };
-            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compra)));
+        }
+
+        static CompraDetalle Partida(int idArticulo, decimal cantidad, decimal costo)
+        {
+            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
+                Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Tipo = "IVA", Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
+        }
+
+        [Fact]
+        public void CompraDeDosArticulosSeGuardaSeEncuentraYDejaSuExistenciaYSuCuentaPorPagar()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
 
             Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
             var leida = (Compra)JsonManager.ConvertJsonToObject(typeof(Compra), Respuesta(BuscarCompra));

@@ -2658,3 +2658,19 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentosCompras] (
     [codigoUsuario] [int] NULL
 )
 GO
+CREATE TABLE [dbo].[tblConfiguracionesPagosCXP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [habilitarImporte] [bit] NOT NULL DEFAULT 0,
+    [ajustarFaltante] [bit] NOT NULL DEFAULT 0,
+    [importeFaltanteMaximo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [afectaTesoreria] [bit] NOT NULL DEFAULT 0,
+    [soloAnticipoSinPagoFactura] [bit] NOT NULL DEFAULT 0,
+    [numMovCXPManual] [bit] NOT NULL DEFAULT 0,
+    [serieAnticipo] [varchar](10) NULL,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [conceptoCxpAbonoAnt] [int] NULL,
+    [concAbonoDismAnt] [int] NULL,
+    [concCargoPagFact] [int] NULL
+)
+GO

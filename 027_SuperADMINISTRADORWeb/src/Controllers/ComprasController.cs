@@ -462,7 +462,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
 
             string fileNameReturn = "Existencia_" + System.DateTime.Now.Ticks + ".xls";
-            path = path + "\\" + fileNameReturn;
+            path = Path.Combine(path, fileNameReturn);
 
 
             if (System.IO.File.Exists(path))

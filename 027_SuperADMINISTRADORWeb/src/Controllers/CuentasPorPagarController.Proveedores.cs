@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Web.Mvc;
 using log4net;
 using Spring.Context;
@@ -50,6 +51,21 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
                 return new JsonDataResult("false|'" + ex.Message.Replace("'", "") + "'");
             }
+        }
+
+        /// <summary>
+        /// The summary of a supplier's documents by how long they are overdue or until they fall due, at fecha
+        /// (dd/MM/yyyy), in one payables account (the screen's account combo, sent as idConcepto): message holds the
+        /// monthly bands, the yearly bands and the short-term, long-term and general totals, as JSON joined by '|'.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerResumenVencimientosSL(int idProveedor, int idConcepto, string fecha, int idEmpresa, int idSucursal)
+        {
+            IServiciosMovimientoCXP servicio = (IServiciosMovimientoCXP)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXP");
+            IList<object> resumen = servicio.ObtenerResumenVencimientosProveedor(idProveedor, idConcepto, fecha, idEmpresa, idSucursal, null);
+            var totales = new List<ResumenVencimiento> { (ResumenVencimiento)resumen[3], (ResumenVencimiento)resumen[4], (ResumenVencimiento)resumen[5] };
+            return new JsonDataResult("{success:true, message:'" + JsonManager.ConvertObjectToJSON(resumen[0], string.Empty) + "|" +
+                                      JsonManager.ConvertObjectToJSON(resumen[1], string.Empty) + "|" + JsonManager.ConvertObjectToJSON(totales, string.Empty) + "'}");
         }
     }
 }
