@@ -9,9 +9,8 @@ using System.Collections.Generic;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.Base;
-using SuperADMINISTRADOR.Tests.Infraestructure;
 using SuperADMINISTRADOR.Tests.SqlServer;
-using SuperADMINISTRADOR.Tests.Web;
+using SuperADMINISTRADOR.Tests.Tesoreria;
 using SuperADMINISTRADOR.Web.Controllers;
 using VelleLio.Base.Data;
 using VelleLio.Base.Security;
@@ -24,34 +23,10 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
 {
     [Collection("Web")]
-    public class CuentasPorPagarTests : IClassFixture<StandInServer>, IDisposable
+    public class CuentasPorPagarTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
-        readonly BaseDatosDAO dao = new BaseDatosDAO();
-        readonly BaseDatos entidad;
-        readonly string conexion;
-        readonly BaseTemporal aplicacion;
-
-        public CuentasPorPagarTests(StandInServer server)
+        public CuentasPorPagarTests(StandInServer server) : base(server, "PRUEBACXP")
         {
-            string servidor = "127.0.0.1," + server.Port;
-            string nombre = "PRUEBACXP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = Aplicacion.Carpeta();
-            dao.CrearBaseDatos(entidad);
-            dao.CrearTablas(entidad, web);
-            conexion = dao.CrearConexionBaseDatos(entidad);
-            aplicacion = new BaseTemporal(
-                "<configuration>\n" +
-                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
-                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
-                "</configuration>\n");
-            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
-            aplicacion.Dato("servidor", servidor);
-            aplicacion.Dato("nombre", nombre);
-            aplicacion.Dato("conexion", conexion);
-            aplicacion.Ejecutar(Registrar);
-
-            Ejecutar("IF OBJECT_ID('tblMetodosPagosIngresos') IS NULL CREATE TABLE tblMetodosPagosIngresos (id int IDENTITY(1,1) PRIMARY KEY, clave int, nombre varchar(250), abreviacion varchar(50))"); // TEMPORAL i26
             Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
             Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'ADMIN', 'admin')");
@@ -70,71 +45,33 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Ejecutar("insert into tblMonedas (clave, nombre, tipoMoneda) values (1, 'PESOS', 1)");
             Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (2, 'FACTURA')");
             Ejecutar("insert into tblCuentasInventario (clave, nombre) values (1, 'ALMACEN')");
-            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 1, 1, null, 1, 2, 1)"); // TEMPORAL i28: idConceptoInventario 1
+            Ejecutar("insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 1, 1, 1, 1, 2, 1)");
             Ejecutar("insert into tblSeriesFoliosDocumentosCompras (clave, idEmpresa, idSucursal, idTipoDocto, serie, nombre) values (1, 1, 1, 1, 'A', 'COMPRAS')");
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (1, 'FERRETERIA', 1)");
             Ejecutar("insert into tblLineas (idNivel) values (1)");
             Ejecutar("insert into tblClasesArticulo (clave, nombre) values (1, 'ALMACENABLE')");
             Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T1', 'TORNILLO', 1, 1)");
             Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T2', 'TUERCA', 1, 1)");
-            Ejecutar("insert into tblMovimientosInventarios (idEmpresa, idSucursal, idTipoPoliza, clave, anio, mes, fecha) values (1, 1, 1, 1, 2024, 3, '20240301')"); // TEMPORAL i28
-        }
-
-        static void Registrar()
-        {
-            AppDomain dominio = AppDomain.CurrentDomain;
-            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
-            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
-            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
         }
 
         /// <summary>
-        /// Runs an action in the application's domain as a request does (the session names the company database,
-        /// company 1, branch 1 and user 1; the transaction is committed at the end) and keeps the text it answers.
+        /// Runs an action of a controller made for the request, in the web application's culture (es-MX: the client
+        /// sends dates as dd/MM/yyyy), with the session's company and branch names that the log of changes reads.
         /// </summary>
-        internal static void EnPeticion<T>(Func<T, System.Web.Mvc.ActionResult> accion) where T : System.Web.Mvc.Controller, new()
+        static void EnPeticion<T>(Func<T, System.Web.Mvc.ActionResult> accion) where T : System.Web.Mvc.Controller, new()
         {
-            AppDomain dominio = AppDomain.CurrentDomain;
-            string baseDatos = (string)dominio.GetData("baseDatos");
-            try
+            EnPeticion(() =>
             {
-                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
-                ContextRegistry.GetContext();
-                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
-                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
-                JsonManager.ConvertObjectToJSON(new MovimientoCXP());
-                // The web application's culture (Web.config): the client sends dates as dd/MM/yyyy.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
-                using (var peticion = new Peticion())
-                {
-                    SessionManager sm = new SessionManager();
-                    sm.currentDataBase = baseDatos;
-                    sm.cadenaConexion = (string)dominio.GetData("conexion");
-                    sm.idUsuario = "1";
-                    sm.idEmpresa = "1";
-                    sm.idSucursal = "1";
-                    sm.nombreUsuario = "ADMIN";
-                    sm.nombreEmpresa = "EMPRESA PRUEBA";
-                    sm.nombreSucursal = "MATRIZ";
-                    try
-                    {
-                        T controlador = new T { ControllerContext = peticion.ControllerContext() };
-                        accion(controlador).ExecuteResult(peticion.ControllerContext());
-                        peticion.Context.Response.Flush();
-                        dominio.SetData("respuesta", peticion.Salida.ToString());
-                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
-                    }
-                    finally
-                    {
-                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                // The exceptions of the program's code do not all cross the domain boundary.
-                throw new InvalidOperationException(e.ToString());
-            }
+                SessionManager sm = new SessionManager();
+                sm.nombreEmpresa = "EMPRESA PRUEBA";
+                sm.nombreSucursal = "MATRIZ";
+                var controlador = new T();
+                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(
+                    new System.Web.Routing.RequestContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData()), controlador);
+                return accion(controlador);
+            });
         }
 
         static void ProveedorPorClave()
@@ -289,18 +226,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(174m, leida.Total);
             // The supplier's credit in payables: the purchase's total, its series and folio and the supplier's invoice.
             Assert.Equal("A|174.000000|1|FP-77|A1", Escalar("select concat(cargoAbono,'|',importeAbono,'|',idCompra,'|',facturaProveedor,'|',docuSerie,docuNumero) from tblMovimientosCXPDetalle"));
-        }
-
-        public void Dispose()
-        {
-            try
-            {
-                aplicacion.Dispose();
-            }
-            finally
-            {
-                dao.EliminarBaseDatos(entidad);
-            }
+            // The stock it enters: each article's quantity at its cost.
+            Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
         }
 
         object Escalar(string sql)
@@ -309,15 +236,6 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             {
                 c.Open();
                 return new SqlCommand(sql, c).ExecuteScalar();
-            }
-        }
-
-        void Ejecutar(string sql)
-        {
-            using (var c = new SqlConnection(conexion))
-            {
-                c.Open();
-                new SqlCommand(sql, c).ExecuteNonQuery();
             }
         }
     }
