@@ -2583,40 +2583,6 @@ CREATE TABLE [dbo].[tblTiposCambio] (
     [codigoUsuario] [int] NULL
 )
 GO
--- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
-CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [idTipoCuentaPorCobrar] [int] NULL,
-    [esPreAplicacionEfectivo] [bit] NOT NULL DEFAULT 0,
-    [alta] [datetime] NULL,
-    [cambio] [datetime] NULL,
-    [baja] [datetime] NULL,
-    [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
-)
-GO
--- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
-CREATE TABLE [dbo].[tblTiposCuentasPorPagar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [importeTomar] [varchar](50) NULL
-)
-GO
-CREATE TABLE [dbo].[tblCuentasDeCuentasPorPagar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [idClaseCuentaPorPagar] [int] NULL,
-    [alta] [datetime] NULL,
-    [cambio] [datetime] NULL,
-    [baja] [datetime] NULL,
-    [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
-)
-GO
 CREATE TABLE [dbo].[tblConfiguracionSMTP] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
@@ -2680,113 +2646,6 @@ CREATE TABLE [dbo].[tblCarteraContabilidadCXP] (
 )
 GO
 CREATE TABLE [dbo].[tblCarteraContabilidadCXPTipo] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL
-)
-GO
-CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [nombreCorto] [varchar](50) NULL,
-    [idTipo] [int] NULL,
-    [agregarColumnaExtra] [bit] NOT NULL DEFAULT 0,
-    [noGeneraSaldo] [bit] NOT NULL DEFAULT 0,
-    [alta] [datetime] NULL,
-    [cambio] [datetime] NULL,
-    [baja] [datetime] NULL,
-    [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
-)
-GO
-CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorPagar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL
-)
-GO
--- #29: treasury (income/expense concepts of the bank movements and their kinds), CRM, vehicles, dashboard
-CREATE TABLE [dbo].[tblTiposConceptosIngresoEgresoTesoreria] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL
-)
-GO
-CREATE VIEW [dbo].[tblClasesConceptosCargosAbonosCuentasPorPagar] AS SELECT id, clave, nombre FROM tblTiposConceptosCargosAbonosCuentasPorPagar
-GO
-CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [nombreCorto] [varchar](50) NULL,
-    [idClase] [int] NULL,
-    [alta] [datetime] NULL,
-    [cambio] [datetime] NULL,
-    [baja] [datetime] NULL,
-    [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
-)
-GO
-CREATE TABLE [dbo].[tblConceptosIngresoEgresoTesoreria] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [nombreCorto] [varchar](50) NULL,
-    [idTipoConceptoIngresoEgresoTesoreria] [int] NULL,
-    [alta] [datetime] NULL,
-    [cambio] [datetime] NULL,
-    [baja] [datetime] NULL,
-    [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
-)
-GO
-CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [abreviacion] [varchar](50) NULL,
-    [idTipo] [int] NULL,
-    [idTipoSAT] [int] NULL,
-    [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE [dbo].[tblPredefinidosClientes] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [idEmpresa] [int] NOT NULL DEFAULT 0,
-    [idSucursal] [int] NOT NULL DEFAULT 0,
-    [idClase] [int] NOT NULL DEFAULT 0,
-    [idTipo] [int] NOT NULL DEFAULT 0,
-    [idRegion] [int] NOT NULL DEFAULT 0,
-    [idGrupo] [int] NOT NULL DEFAULT 0,
-    [idLista1] [int] NOT NULL DEFAULT 0,
-    [idLista2] [int] NOT NULL DEFAULT 0,
-    [idTotalesReportes] [int] NOT NULL DEFAULT 0,
-    [idMoneda] [int] NOT NULL DEFAULT 0,
-    [idCondicionPago] [int] NOT NULL DEFAULT 0,
-    [idMetodoPago] [int] NOT NULL DEFAULT 0,
-    [idTipoEntrega] [int] NOT NULL DEFAULT 0,
-    [idConducto] [int] NOT NULL DEFAULT 0,
-    [idVendedor1] [int] NOT NULL DEFAULT 0,
-    [idVendedor2] [int] NOT NULL DEFAULT 0,
-    [idTrabajador] [int] NOT NULL DEFAULT 0,
-    [idUsoCFDI] [int] NOT NULL DEFAULT 0,
-    [cuentaContable] [varchar](250) NULL,
-    [descuento] [varchar](50) NULL,
-    [limiteCredito] [int] NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE [dbo].[tblContactosCotizacion] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [idCliente] [int] NULL,
-    [idProspecto] [int] NULL,
-    [correo] [varchar](250) NULL,
-    [nombre] [varchar](250) NULL,
-    [comentario] [varchar](max) NULL
-)
-GO
--- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
-CREATE TABLE [dbo].[tblTiposDocumentos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL
@@ -2861,6 +2720,14 @@ CREATE TABLE [dbo].[tblTransferenciasBancarias] (
     [idPoliza] [int] NULL
 )
 GO
+-- #24: sales documents: the kinds of document (tblTiposDocumentos, by key: 30 invoice, 50 credit note, 21 delivery
+-- note, ... as the sales code compares td.clave; rows in Predefinidos.sql) that each sales document type points at.
+CREATE TABLE [dbo].[tblTiposDocumentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
 CREATE TABLE [dbo].[tblEsquemasCFDs] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -2924,6 +2791,80 @@ CREATE TABLE [dbo].[tblAnticiposMigrados] (
     [tipoCambio] [decimal](18, 6) NULL
 )
 GO
+-- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idTipoCuentaPorCobrar] [int] NULL,
+    [esPreAplicacionEfectivo] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idTipo] [int] NULL,
+    [agregarColumnaExtra] [bit] NOT NULL DEFAULT 0,
+    [noGeneraSaldo] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [abreviacion] [varchar](50) NULL,
+    [idTipo] [int] NULL,
+    [idTipoSAT] [int] NULL,
+    [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPredefinidosClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idClase] [int] NOT NULL DEFAULT 0,
+    [idTipo] [int] NOT NULL DEFAULT 0,
+    [idRegion] [int] NOT NULL DEFAULT 0,
+    [idGrupo] [int] NOT NULL DEFAULT 0,
+    [idLista1] [int] NOT NULL DEFAULT 0,
+    [idLista2] [int] NOT NULL DEFAULT 0,
+    [idTotalesReportes] [int] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NOT NULL DEFAULT 0,
+    [idCondicionPago] [int] NOT NULL DEFAULT 0,
+    [idMetodoPago] [int] NOT NULL DEFAULT 0,
+    [idTipoEntrega] [int] NOT NULL DEFAULT 0,
+    [idConducto] [int] NOT NULL DEFAULT 0,
+    [idVendedor1] [int] NOT NULL DEFAULT 0,
+    [idVendedor2] [int] NOT NULL DEFAULT 0,
+    [idTrabajador] [int] NOT NULL DEFAULT 0,
+    [idUsoCFDI] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](250) NULL,
+    [descuento] [varchar](50) NULL,
+    [limiteCredito] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblContactosCotizacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCliente] [int] NULL,
+    [idProspecto] [int] NULL,
+    [correo] [varchar](250) NULL,
+    [nombre] [varchar](250) NULL,
+    [comentario] [varchar](max) NULL
+)
+GO
+-- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
 CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -2935,6 +2876,47 @@ CREATE TABLE [dbo].[tblTotalesReportes] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
     [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
+CREATE TABLE [dbo].[tblTiposCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [importeTomar] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idClaseCuentaPorPagar] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE VIEW [dbo].[tblClasesConceptosCargosAbonosCuentasPorPagar] AS SELECT id, clave, nombre FROM tblTiposConceptosCargosAbonosCuentasPorPagar
+GO
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idClase] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosPagosCXP] (
@@ -3160,6 +3142,26 @@ CREATE TABLE [dbo].[tblOrigenesyDestinos] (
     [nombre] [varchar](250) NULL
 )
 GO
+-- #29: treasury (income/expense concepts of the bank movements and their kinds), CRM, vehicles, dashboard
+CREATE TABLE [dbo].[tblTiposConceptosIngresoEgresoTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosIngresoEgresoTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idTipoConceptoIngresoEgresoTesoreria] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
 CREATE TABLE [dbo].[tblProgramacionCheque] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NOT NULL,
@@ -3256,6 +3258,7 @@ CREATE TABLE [dbo].[tblProspectos] (
     [idVendedor] [int] NULL
 )
 GO
+-- #27 payables: the settings of the supplier payments capture.
 CREATE TABLE [dbo].[tblConfiguracionesPagosCXP] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [habilitarImporte] [bit] NOT NULL DEFAULT 0,
