@@ -188,6 +188,31 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.True(File.Exists(Path.Combine(aplicacion.Dominio.BaseDirectory, "ArchivosCompras", archivo)));
         }
 
+        static void GuardarListaDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.GuardarListaDePrecio(1, (string)AppDomain.CurrentDomain.GetData("lista")));
+        }
+
+        static MantenimientoDetalleDeListaDePrecio PrecioDe(int idArticulo, decimal costo, decimal precio)
+        {
+            return new MantenimientoDetalleDeListaDePrecio { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo, Precio = precio };
+        }
+
+        [Fact]
+        public void ListaDePrecioSeGuardaYUnCambioDePrecioGuardaElAnteriorYSuHistoria()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblListaDePrecios (clave, nombre) values (1, 'PUBLICO')");
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDePrecio> { PrecioDe(1, 5m, 8m), PrecioDe(2, 25m, 40m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDePrecio));
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDePrecio> { PrecioDe(2, 26m, 45m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDePrecio));
+
+            Assert.Equal("1:8.000000|2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio where idListaDePrecio = 1 order by idArticulo"));
+            Assert.Equal("40.000000:26.000000", Consultar("select precioAnterior, costo from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2"));
+            Assert.Equal("8.000000:0.000000|40.000000:0.000000|45.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios order by id"));
+        }
+
         /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>
         static Compra CompraDeDosArticulos()
         {

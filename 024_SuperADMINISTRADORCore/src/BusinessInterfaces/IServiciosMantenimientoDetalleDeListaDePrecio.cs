@@ -8,6 +8,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces{
 	/// </summary>
 	public interface IServiciosMantenimientoDetalleDeListaDePrecio : IGenericServices<MantenimientoDetalleDeListaDePrecio, int>
     {
+        void GuardarListaDePrecio(int idListaPrecio, IList<MantenimientoDetalleDeListaDePrecio> detalles, bool esCopia);
         /// <summary>
         /// idslistas is one string of list ids.
         /// </summary>

@@ -3275,3 +3275,41 @@ CREATE TABLE [dbo].[tblConfiguracionesPagosCXP] (
     [concCargoPagFact] [int] NULL
 )
 GO
+-- #27 price lists: the articles' prices in each list and the history of their changes.
+CREATE TABLE [dbo].[tblMantenimientoDetalleDeListaDePrecio] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idListaDePrecio] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idArticulo] [int] NOT NULL,
+    [costoAnt] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaModificacion] [datetime] NULL,
+    [limiteSuperior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoModificacion] [bit] NOT NULL DEFAULT 0,
+    [editado] [bit] NOT NULL DEFAULT 0,
+    [impuesto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioNeto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [estatus] [bit] NOT NULL DEFAULT 0,
+    [divisor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [candadoPorcentaje] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [oferta] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricosPrecios] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaModificacion] [datetime] NULL,
+    [precio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMantenimientoDetalleDeListaDePrecio] [int] NULL,
+    [idUsuario] [int] NULL,
+    [tipoMod] [varchar](50) NULL,
+    [idArticulo] [int] NULL,
+    [idListaPrecio] [int] NULL,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioAnterior] [decimal](18, 6) NULL
+)
+GO
