@@ -9,9 +9,8 @@ using System.Collections.Generic;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.Base;
-using SuperADMINISTRADOR.Tests.Infraestructure;
 using SuperADMINISTRADOR.Tests.SqlServer;
-using SuperADMINISTRADOR.Tests.Web;
+using SuperADMINISTRADOR.Tests.Tesoreria;
 using SuperADMINISTRADOR.Web.Controllers;
 using VelleLio.Base.Data;
 using VelleLio.Base.Security;
@@ -24,34 +23,10 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
 {
     [Collection("Web")]
-    public class CuentasPorPagarTests : IClassFixture<StandInServer>, IDisposable
+    public class CuentasPorPagarTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
-        readonly BaseDatosDAO dao = new BaseDatosDAO();
-        readonly BaseDatos entidad;
-        readonly string conexion;
-        readonly BaseTemporal aplicacion;
-
-        public CuentasPorPagarTests(StandInServer server)
+        public CuentasPorPagarTests(StandInServer server) : base(server, "PRUEBACXP")
         {
-            string servidor = "127.0.0.1," + server.Port;
-            string nombre = "PRUEBACXP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-            entidad = RegistroEnAplicacion.Entidad(servidor, nombre);
-            string web = Aplicacion.Carpeta();
-            dao.CrearBaseDatos(entidad);
-            dao.CrearTablas(entidad, web);
-            conexion = dao.CrearConexionBaseDatos(entidad);
-            aplicacion = new BaseTemporal(
-                "<configuration>\n" +
-                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
-                "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
-                "</configuration>\n");
-            File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
-            aplicacion.Dato("servidor", servidor);
-            aplicacion.Dato("nombre", nombre);
-            aplicacion.Dato("conexion", conexion);
-            aplicacion.Ejecutar(Registrar);
-
-            Ejecutar("IF OBJECT_ID('tblMetodosPagosIngresos') IS NULL CREATE TABLE tblMetodosPagosIngresos (id int IDENTITY(1,1) PRIMARY KEY, clave int, nombre varchar(250), abreviacion varchar(50))"); // TEMPORAL i26
             Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
             Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'ADMIN', 'admin')");
@@ -70,71 +45,33 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Ejecutar("insert into tblMonedas (clave, nombre, tipoMoneda) values (1, 'PESOS', 1)");
             Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (2, 'FACTURA')");
             Ejecutar("insert into tblCuentasInventario (clave, nombre) values (1, 'ALMACEN')");
-            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 1, 1, null, 1, 2, 1)"); // TEMPORAL i28: idConceptoInventario 1
+            Ejecutar("insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 1, 1, 1, 1, 2, 1)");
             Ejecutar("insert into tblSeriesFoliosDocumentosCompras (clave, idEmpresa, idSucursal, idTipoDocto, serie, nombre) values (1, 1, 1, 1, 'A', 'COMPRAS')");
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (1, 'FERRETERIA', 1)");
             Ejecutar("insert into tblLineas (idNivel) values (1)");
             Ejecutar("insert into tblClasesArticulo (clave, nombre) values (1, 'ALMACENABLE')");
             Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T1', 'TORNILLO', 1, 1)");
             Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T2', 'TUERCA', 1, 1)");
-            Ejecutar("insert into tblMovimientosInventarios (idEmpresa, idSucursal, idTipoPoliza, clave, anio, mes, fecha) values (1, 1, 1, 1, 2024, 3, '20240301')"); // TEMPORAL i28
-        }
-
-        static void Registrar()
-        {
-            AppDomain dominio = AppDomain.CurrentDomain;
-            BaseDatos bd = RegistroEnAplicacion.Entidad((string)dominio.GetData("servidor"), (string)dominio.GetData("nombre"));
-            new ServiciosBaseDatos(new BaseDatosDAO()).CrearBaseDatosXML(bd);
-            dominio.SetData("baseDatos", bd.ServidorWithoutSlash + "_" + bd.NombreBaseDatos + ".config");
         }
 
         /// <summary>
-        /// Runs an action in the application's domain as a request does (the session names the company database,
-        /// company 1, branch 1 and user 1; the transaction is committed at the end) and keeps the text it answers.
+        /// Runs an action of a controller made for the request, in the web application's culture (es-MX: the client
+        /// sends dates as dd/MM/yyyy), with the session's company and branch names that the log of changes reads.
         /// </summary>
-        internal static void EnPeticion<T>(Func<T, System.Web.Mvc.ActionResult> accion) where T : System.Web.Mvc.Controller, new()
+        static void EnPeticion<T>(Func<T, System.Web.Mvc.ActionResult> accion) where T : System.Web.Mvc.Controller, new()
         {
-            AppDomain dominio = AppDomain.CurrentDomain;
-            string baseDatos = (string)dominio.GetData("baseDatos");
-            try
+            EnPeticion(() =>
             {
-                // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
-                ContextRegistry.GetContext();
-                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
-                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
-                JsonManager.ConvertObjectToJSON(new MovimientoCXP());
-                // The web application's culture (Web.config): the client sends dates as dd/MM/yyyy.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
-                using (var peticion = new Peticion())
-                {
-                    SessionManager sm = new SessionManager();
-                    sm.currentDataBase = baseDatos;
-                    sm.cadenaConexion = (string)dominio.GetData("conexion");
-                    sm.idUsuario = "1";
-                    sm.idEmpresa = "1";
-                    sm.idSucursal = "1";
-                    sm.nombreUsuario = "ADMIN";
-                    sm.nombreEmpresa = "EMPRESA PRUEBA";
-                    sm.nombreSucursal = "MATRIZ";
-                    try
-                    {
-                        T controlador = new T { ControllerContext = peticion.ControllerContext() };
-                        accion(controlador).ExecuteResult(peticion.ControllerContext());
-                        peticion.Context.Response.Flush();
-                        dominio.SetData("respuesta", peticion.Salida.ToString());
-                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
-                    }
-                    finally
-                    {
-                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                // The exceptions of the program's code do not all cross the domain boundary.
-                throw new InvalidOperationException(e.ToString());
-            }
+                SessionManager sm = new SessionManager();
+                sm.nombreEmpresa = "EMPRESA PRUEBA";
+                sm.nombreSucursal = "MATRIZ";
+                var controlador = new T();
+                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(
+                    new System.Web.Routing.RequestContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData()), controlador);
+                return accion(controlador);
+            });
         }
 
         static void ProveedorPorClave()
@@ -155,6 +92,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         static void SaldoProveedor()
         {
             EnPeticion<CuentasPorPagarController>(c => c.ObtenerSaldoGeneralProveedor(1, 1, 1, 1));
+        }
+
+        static void ResumenVencimientos()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.ObtenerResumenVencimientosSL(1, 1, "30/04/2024", 1, 1));
         }
 
         string Respuesta(CrossAppDomainDelegate accion)
@@ -209,6 +151,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Contains(leido.MovimientosCXPDetalles, d => d.CargoAbono == "A" && d.ImporteAbono == 1160m && d.DocuNumero == 10);
             Assert.Contains(leido.MovimientosCXPDetalles, d => d.CargoAbono == "C" && d.ImporteCargo == 500m && d.DocuNumero == 11);
             Assert.Equal("{success:true, message:'660.000000'}", Respuesta(SaldoProveedor));
+            // At 30/04/2024 the charge that fell due on 14/04 is in the first band, overdue.
+            string resumen = Respuesta(ResumenVencimientos);
+            string[] partes = resumen.Substring(resumen.IndexOf("message:'") + 9).TrimEnd('}', '\'').Split('|');
+            var bandas = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), partes[0]);
+            Assert.Equal(new object[] { 1, 500m }, new object[] { bandas[0].DocumentosVencidos, bandas[0].ImporteVencido });
+            var totales = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), partes[2]);
+            Assert.Equal(new object[] { "Total General", 500m }, new object[] { totales[2].Vencimiento, totales[2].ImporteVencido });
         }
 
         static void GuardarCompra()
@@ -221,17 +170,53 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<ComprasController>(c => c.BuscarCompraPorParametros(1, 1, 1, "A", 1));
         }
 
-        static CompraDetalle Partida(int idArticulo, decimal cantidad, decimal costo)
+        static void ExportarExistencias()
         {
-            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
-                Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Tipo = "IVA", Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
+            // The screen sends its 25 branch columns, empty where it has no branch; the first row names the branches.
+            var existencias = new List<ExistenciaGlobal> { new ExistenciaGlobal { ClaveArticulo = "", NombreArticulo = "" }, new ExistenciaGlobal { ClaveArticulo = "T1", NombreArticulo = "TORNILLO" } };
+            for (int i = 1; i <= 25; i++)
+                foreach (var e in existencias)
+                    typeof(ExistenciaGlobal).GetProperty("Existencia" + i).SetValue(e, i > 1 ? "" : e.ClaveArticulo == "" ? "MATRIZ" : "10", null);
+            EnPeticion<ComprasController>(c => c.ExportarVentaExcel(JsonManager.ConvertObjectToJSON(existencias)));
         }
 
         [Fact]
-        public void CompraDeDosArticulosSeGuardaSeEncuentraYDejaSuExistenciaYSuCuentaPorPagar()
+        public void ExistenciasSeExportanAUnXlsQueSeDescargaDeArchivosCompras()
+        {
+            string archivo = Respuesta(ExportarExistencias);
+            Assert.Matches("^Existencia_[0-9]+\\.xls$", archivo);
+            Assert.True(File.Exists(Path.Combine(aplicacion.Dominio.BaseDirectory, "ArchivosCompras", archivo)));
+        }
+
+        static void GuardarListaDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.GuardarListaDePrecio(1, (string)AppDomain.CurrentDomain.GetData("lista")));
+        }
+
+        static MantenimientoDetalleDeListaDePrecio PrecioDe(int idArticulo, decimal costo, decimal precio)
+        {
+            return new MantenimientoDetalleDeListaDePrecio { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo, Precio = precio };
+        }
+
+        [Fact]
+        public void ListaDePrecioSeGuardaYUnCambioDePrecioGuardaElAnteriorYSuHistoria()
         {
             CatalogosCompras();
-            var compra = new Compra
+            Ejecutar("insert into tblListaDePrecios (clave, nombre) values (1, 'PUBLICO')");
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDePrecio> { PrecioDe(1, 5m, 8m), PrecioDe(2, 25m, 40m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDePrecio));
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDePrecio> { PrecioDe(2, 26m, 45m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDePrecio));
+
+            Assert.Equal("1:8.000000|2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio where idListaDePrecio = 1 order by idArticulo"));
+            Assert.Equal("40.000000:26.000000", Consultar("select precioAnterior, costo from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2"));
+            Assert.Equal("8.000000:0.000000|40.000000:0.000000|45.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios order by id"));
+        }
+
+        /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>
+        static Compra CompraDeDosArticulos()
+        {
+            return new Compra
             {
                 Empresa = new EmpresaDTO { Id = 1 },
                 Sucursal = new SucursalDTO { Id = 1 },
@@ -246,7 +231,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 CuentaInventario = new CuentaInventario { Id = 1 },
                 Detalle = new List<CompraDetalle> { Partida(1, 10, 5m), Partida(2, 4, 25m) }
             };
-            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compra)));
+        }
+
+        static CompraDetalle Partida(int idArticulo, decimal cantidad, decimal costo)
+        {
+            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
+                Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Tipo = "IVA", Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
+        }
+
+        [Fact]
+        public void CompraDeDosArticulosSeGuardaSeEncuentraYDejaSuExistenciaYSuCuentaPorPagar()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
 
             Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
             var leida = (Compra)JsonManager.ConvertJsonToObject(typeof(Compra), Respuesta(BuscarCompra));
@@ -254,18 +251,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(174m, leida.Total);
             // The supplier's credit in payables: the purchase's total, its series and folio and the supplier's invoice.
             Assert.Equal("A|174.000000|1|FP-77|A1", Escalar("select concat(cargoAbono,'|',importeAbono,'|',idCompra,'|',facturaProveedor,'|',docuSerie,docuNumero) from tblMovimientosCXPDetalle"));
-        }
-
-        public void Dispose()
-        {
-            try
-            {
-                aplicacion.Dispose();
-            }
-            finally
-            {
-                dao.EliminarBaseDatos(entidad);
-            }
+            // The stock it enters: each article's quantity at its cost.
+            Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
         }
 
         object Escalar(string sql)
@@ -274,15 +261,6 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             {
                 c.Open();
                 return new SqlCommand(sql, c).ExecuteScalar();
-            }
-        }
-
-        void Ejecutar(string sql)
-        {
-            using (var c = new SqlConnection(conexion))
-            {
-                c.Open();
-                new SqlCommand(sql, c).ExecuteNonQuery();
             }
         }
     }
