@@ -221,6 +221,17 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("TUERCA", a2);
             Assert.Equal("", empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "ZZ", 1, 1, false, false, ""));
         }
+
+        /// <summary>The grids' search (Inventarios/BuscarArticuloPorEmpresaSucursalSL): the article with its dates, nothing
+        /// for an unknown key.</summary>
+        [Fact]
+        public void LaBusquedaDeLosRenglonesDaElArticuloConSusFechas()
+        {
+            string a1 = empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalSL", "A1", 1, 1, 0, false, false);
+            Assert.Contains("\"Nombre\":\"TORNILLO\"", a1);
+            Assert.Contains("\"InformacionGenerica\":{", a1);
+            Assert.Equal("", empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalSL", "A9", 1, 1, 0, false, false));
+        }
     
         /// <summary>The line of a movement as the capture screen's obtenerCadenaDetalle writes it (27 fields): the quantity
         /// in purchase and sale units, the unit cost, the amount as charge (concept 1) or credit (concept 2).</summary>
@@ -295,23 +306,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
 
             string impresion = empresa.Imprimir("Inventarios", "GuardarParametrosVerificadorMovimientosInventarioFisicoSL",
                 "VERIFICADOR DE CONTEOS|10/05/2024|10/05/2024|1|mi.Folio,mid.Orden|ninguno|ninguno|1|false|false| where (ci.Clave = 3)| DEL 10 MAY 2024||false|false||false|~~~~|false|~~~~~~~||||2");
-            Assert.Contains("A1
-TORNILLO
-0.00
-8.00
--8.00
-5.00
--40.00
-40.00
-A2
-TUERCA", impresion);
-            Assert.Contains("Registros:
-2
-0.00
-11.00
--11.00
--46.00
-46.00", impresion);
+            Assert.Contains("A1\nTORNILLO\n0.00\n8.00\n-8.00\n5.00\n-40.00\n40.00\nA2\nTUERCA", impresion);
+            Assert.Contains("Registros:\n2\n0.00\n11.00\n-11.00\n-46.00\n46.00", impresion);
         }
     }
 }

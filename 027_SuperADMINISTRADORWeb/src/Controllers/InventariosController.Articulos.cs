@@ -1,0 +1,54 @@
+using System;
+using System.Web.Mvc;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    /// <summary>
+    /// The article search of the capture grids (movements, counts, purchases, production...).
+    /// </summary>
+    public partial class InventariosController
+    {
+        /// <summary>
+        /// The article of the key in the company and branch (their catalogue's; with esParaVehiculo, the vehicles'
+        /// company and branch that tblSucursales names), as the grids read it; an empty answer when there is none.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarArticuloPorEmpresaSucursalSL(string clave, int empresa, int sucursal, int idCliente = 0, bool esTraspaso = false, bool esParaVehiculo = false)
+        {
+            try
+            {
+                var ctx = ContextRegistry.GetContext();
+                if (esParaVehiculo)
+                {
+                    Sucursal vehiculos = ((IServiciosSucursal)ctx.GetObject("ServiciosSucursal")).ObtenerSucursalCatalogos(sucursal);
+                    if (vehiculos.EmpresaVehiculo != null)
+                    {
+                        empresa = vehiculos.EmpresaVehiculo.Id;
+                        sucursal = vehiculos.SucursalVehiculo.Id;
+                    }
+                }
+                ArticuloServicio articulo = ((IServiciosArticuloServicio)ctx.GetObject("ServiciosArticuloServicio")).BuscarArticuloPorEmpresaSucursal(clave, empresa, sucursal);
+                if (articulo == null)
+                {
+                    return new JsonDataResult("");
+                }
+                // The grids read its dates (InformacionGenerica.Baja) directly; NHibernate leaves the component null
+                // when all its columns are.
+                articulo.InformacionGenerica = articulo.InformacionGenerica ?? new InformacionGenerica();
+                return new JsonDataResult(JsonManager.ConvertObjectToJSON(articulo, string.Empty));
+            }
+            catch (Exception ex)
+            {
+                log4net.LogManager.GetLogger(HttpContext.Request.Url.ToString()).Error(ex);
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("false|'" + ex.Message + "'");
+            }
+        }
+    }
+}
