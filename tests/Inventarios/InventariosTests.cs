@@ -256,6 +256,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("2", empresa.Llamar("Inventarios", "ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza", 1, 1, 1, "2024-03-05"));
             string salida = Guardar("2024-03-06", 2, Linea(1, 2, 3, 5));
             Assert.StartsWith("{success:true", salida);
+            // A line with no article: the save answers the error and leaves nothing behind.
+            Assert.StartsWith("{success:false,message:", Guardar("2024-03-08", 3, Linea(0, 1, 1, 5)));
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblMovimientosInventarios where clave = 3 and mes = 3"));
             string encontrada = empresa.Llamar("Inventarios", "ObtenerMovimientoInventarioPorPropiedades", 1, 1, 1, "20240305", 1);
             Assert.Contains("\"Nombre\":\"TUERCA\"", encontrada);
             Assert.Contains("\"Referencia\":\"REF 1, A&B\"", encontrada);
