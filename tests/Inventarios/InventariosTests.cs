@@ -66,7 +66,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
                      "insert into tblUnidadesMedida (clave, nombre, abreviacion) values (1, 'PIEZA', 'PZA')",
                      "insert into tblCategoriasArticulos (clave, nombre) values (1, 'FERRETERIA')",
-                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A1', 'TORNILLO', 1, 1, 1, 1)",
+                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idCuentaSAInventario) values ('A1', 'TORNILLO', 1, 1, 1, 1, 1)",
                      "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A2', 'TUERCA', 1, 1, 1, 1)");
         }
 
@@ -220,6 +220,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string a2 = empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "A2", 1, 1, false, false, "");
             Assert.Contains("TUERCA", a2);
             Assert.Equal("", empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "ZZ", 1, 1, false, false, ""));
+            // The costing method of its stock account (tblCuentasInventario.tipoCostoVenta): 1, the average.
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerTipoCostoArticulo", 1L));
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerTipoCostoCuentaInventario", 1));
         }
 
         /// <summary>The grids' search (Inventarios/BuscarArticuloPorEmpresaSucursalSL): the article with its dates, nothing
