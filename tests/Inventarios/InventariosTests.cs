@@ -110,7 +110,6 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string baseDatos = (string)dominio.GetData("baseDatos");
             try
             {
-                if (!log4net.LogManager.GetRepository().Configured) log4net.Config.BasicConfigurator.Configure(); // DEBUGI28
                 // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
                 ContextRegistry.GetContext();
                 NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);

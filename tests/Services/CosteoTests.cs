@@ -121,18 +121,39 @@ namespace SuperADMINISTRADOR.Tests.Services
         }
     }
 
-    public class CosteoTests : IClassFixture<StandInServer>
+    /// <summary>A company database with the program's own schema on the stand-in, dropped after the class's tests.</summary>
+    public sealed class BaseCosteo : IDisposable
     {
-        private const string BaseDatos = "PruebasCosteoInventario";
-        private const string Clave = "SQLSTANDIN_" + BaseDatos + ".config";
+        private readonly VelleLio.Infraestructure.Data.BaseDatosDAO dao = new VelleLio.Infraestructure.Data.BaseDatosDAO();
+        private readonly VelleLio.Infraestructure.Core.BaseDatos entidad;
+        public readonly string Nombre = "PRUEBACOSTEO" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+
+        public BaseCosteo()
+        {
+            entidad = SuperADMINISTRADOR.Tests.Web.RegistroEnAplicacion.Entidad("127.0.0.1," + new StandInServer().Port, Nombre);
+            dao.CrearBaseDatos(entidad);
+            dao.CrearTablas(entidad, Aplicacion.Carpeta());
+        }
+
+        public void Dispose()
+        {
+            dao.EliminarBaseDatos(entidad);
+        }
+    }
+
+    public class CosteoTests : IClassFixture<StandInServer>, IClassFixture<BaseCosteo>
+    {
+        private readonly string BaseDatos;
+        private readonly string Clave;
         private readonly StandInServer server;
 
-        public CosteoTests(StandInServer server)
+        public CosteoTests(StandInServer server, BaseCosteo baseCosteo)
         {
             this.server = server;
-            using (SqlConnection c = server.Open("master"))
-                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.databases WHERE name = '" + BaseDatos + "') CREATE DATABASE " + BaseDatos, c).ExecuteNonQuery();
-            // The columns the costing service's SQL names; the program's own schema script holds no inventory tables yet.
+            BaseDatos = baseCosteo.Nombre;
+            Clave = "SQLSTANDIN_" + BaseDatos + ".config";
+            // Each test starts from empty tables; tblArticuloIdentificado, which the schema lacks, with the columns the
+            // costing service's SQL names.
             Tabla("tblArticuloCosteo", "id bigint IDENTITY(1,1) NOT NULL, idEmpresa int NOT NULL, idSucursal int NOT NULL, idCuentaInventario int NOT NULL, idArticuloServicio bigint NOT NULL, fecha datetime NOT NULL, cantidadCargo decimal(18,4) NOT NULL, cantidadAbono decimal(18,4) NOT NULL, costo decimal(18,4) NOT NULL, costoFinal decimal(18,4) NOT NULL, existencia decimal(18,4) NULL, fechaCancelado datetime NULL, idAfecta bigint NULL, idMovimientoInventarioDetalle bigint NULL, idMoneda int NULL, TipodeCambio decimal(18,4) NULL");
             Tabla("tblMovimientosInventariosDetalle", "id bigint NOT NULL, fechaCancelado datetime NULL");
             Tabla("tblArticulos", "id bigint NOT NULL, clave varchar(30) NOT NULL, nombre varchar(100) NULL, idCategoria int NULL");
@@ -217,7 +238,7 @@ namespace SuperADMINISTRADOR.Tests.Services
         [Fact]
         public void CostoFinal_OfAnAccountCostedByPurchasesIsTheCostOfTheFirstPurchaseWithQuantityLeft()
         {
-            Ejecutar("INSERT INTO tblEmpresas (id, nombre) VALUES (1, 'EMPRESA DE PRUEBA')");
+            Ejecutar("INSERT INTO tblEmpresas (id, clave, nombre) VALUES (1, 1, 'EMPRESA DE PRUEBA')");
             Ejecutar("INSERT INTO tblCuentasInventario (id, clave, nombre, tipoCostoVenta) VALUES (2, 2, 'UEPS', 2)");
             Ejecutar("INSERT INTO tblMovimientosInventariosDetalle (id, fechaCancelado) VALUES (1, NULL); INSERT INTO tblMovimientosInventariosDetalle (id, fechaCancelado) VALUES (2, NULL); INSERT INTO tblMovimientosInventariosDetalle (id, fechaCancelado) VALUES (3, NULL); INSERT INTO tblMovimientosInventariosDetalle (id, fechaCancelado) VALUES (4, NULL); INSERT INTO tblMovimientosInventariosDetalle (id, fechaCancelado) VALUES (5, NULL)");
             string alta = "INSERT INTO tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, fecha, cantidadCargo, cantidadAbono, costo, costoFinal, idMovimientoInventarioDetalle, idAfecta) VALUES ";
@@ -238,6 +259,7 @@ namespace SuperADMINISTRADOR.Tests.Services
         {
             Ejecutar("INSERT INTO tblEmpresas (id, clave, nombre) VALUES (1, 1, 'EMPRESA DE PRUEBA'); INSERT INTO tblSucursales (id, clave, nombre, idEmpresa) VALUES (1, 1, 'MATRIZ', 1)");
             Ejecutar("INSERT INTO tblCuentasInventario (id, clave, nombre) VALUES (1, 1, 'ALMACEN GENERAL'); INSERT INTO tblArticulos (id, clave, nombre, idCategoria) VALUES (10, 'A10', 'TORNILLO', 3)");
+            Ejecutar("INSERT INTO tblCategoriasArticulos (id, clave, nombre) VALUES (3, 3, 'FERRETERIA')");
             Ejecutar("INSERT INTO tblMovimientosInventariosDetalle (id, fechaCancelado) VALUES (7, '20240305'); INSERT INTO tblMovimientosInventariosDetalle (id, fechaCancelado) VALUES (8, NULL)");
             string alta = "INSERT INTO tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, fecha, cantidadCargo, cantidadAbono, costo, costoFinal, existencia, idMovimientoInventarioDetalle, fechaCancelado) VALUES ";
             Ejecutar(alta + "(1, 1, 1, 10, '20240110', 10, 0, 5, 5, 10, 7, NULL)");

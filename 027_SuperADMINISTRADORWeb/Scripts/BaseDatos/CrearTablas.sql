@@ -2493,7 +2493,7 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
 )
 GO
 -- #28: inventory concepts and their kinds, costing methods of the inventory accounts, the customs data and lots of
--- the movement lines
+-- the movement lines, the places of origin and destination, production's operation indicators
 CREATE TABLE [dbo].[tblConceptoEntradaSalida] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
@@ -2586,6 +2586,48 @@ CREATE TABLE [dbo].[tblLotesMovimientosDetalle] (
 )
 GO
 CREATE TABLE [dbo].[tblOrigenesyDestinos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblIndicadoresdeOperacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL,
+    [idTipodeIndicador] [int] NULL,
+    [idPersonaResponsable] [int] NULL,
+    [metaPeriodo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCaptura] [int] NOT NULL DEFAULT 0,
+    [calculo] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblIndicadoresAnualesCapturaManual] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idIndicadordeOperacion] [int] NULL,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes1] [int] NOT NULL DEFAULT 0,
+    [mes2] [int] NOT NULL DEFAULT 0,
+    [mes3] [int] NOT NULL DEFAULT 0,
+    [mes4] [int] NOT NULL DEFAULT 0,
+    [mes5] [int] NOT NULL DEFAULT 0,
+    [mes6] [int] NOT NULL DEFAULT 0,
+    [mes7] [int] NOT NULL DEFAULT 0,
+    [mes8] [int] NOT NULL DEFAULT 0,
+    [mes9] [int] NOT NULL DEFAULT 0,
+    [mes10] [int] NOT NULL DEFAULT 0,
+    [mes11] [int] NOT NULL DEFAULT 0,
+    [mes12] [int] NOT NULL DEFAULT 0,
+    [modificado] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposdeIndicador] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL
