@@ -38,14 +38,14 @@ namespace SuperADMINISTRADOR.Data
         public int ObtenerFolioSiguienteMovimientosInventarioFisico(int idEmpresa, int idSucursal, int idCuentaInventario,DateTime fecha, IStatelessSession SlSession = null)
         {
             string query = string.Format("Select m.Folio from MovimientosInventarioFisico m where m.Empresa.Id = {0} and m.Sucursal.Id = {1} and m.CuentaInventario.Id = {2} and year(m.Fecha) = {3}  order by m.Folio desc ", idEmpresa, idSucursal, idCuentaInventario, fecha.Year);
-            object result = null;
+            object result = new ArrayList();
             if (SlSession == null)
             {
-                result = _sf.GetCurrentSession().CreateQuery(query).SetMaxResults(1).List();
+                _sf.GetCurrentSession().CreateQuery(query).SetMaxResults(1).List((ArrayList)result);
             }
             else
             {
-                result = SlSession.CreateQuery(query).SetMaxResults(1).List();
+                SlSession.CreateQuery(query).SetMaxResults(1).List((ArrayList)result);
             }
             if (((ArrayList)result).Count == 0)
             {

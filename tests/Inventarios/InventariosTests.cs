@@ -108,6 +108,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         {
             AppDomain dominio = AppDomain.CurrentDomain;
             string baseDatos = (string)dominio.GetData("baseDatos");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
@@ -169,6 +170,11 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 // The exceptions of the program's code do not all cross the domain boundary.
                 throw new InvalidOperationException(e.ToString());
             }
+            finally
+            {
+                // The thread goes on to other tests.
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
 
         public void Ejecutar(params string[] sentencias)
@@ -222,6 +228,17 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             // The costing method of its stock account (tblCuentasInventario.tipoCostoVenta): 1, the average.
             Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerTipoCostoArticulo", 1L));
             Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerTipoCostoCuentaInventario", 1));
+        }
+
+        /// <summary>The catalogues the capture screens read: the accounts, an account's costing method, the concepts.</summary>
+        [Fact]
+        public void CatalogosDeCuentasYConceptos()
+        {
+            Assert.Contains("\"Nombre\":\"ALMACEN DE CONTEO\"", empresa.Llamar("Inventarios", "ObtenerListaCuentasInventario"));
+            Assert.Equal("{success:true, message:'\"PROMEDIO\"'}", empresa.Llamar("Inventarios", "ObtenerCuentaInventarioPorId", 1));
+            string conceptos = empresa.Llamar("Inventarios", "ObtenerListaConceptosEntradaSalida");
+            Assert.StartsWith("{success:true, message:'[", conceptos);
+            Assert.Contains("\"Clave\":101,", conceptos);
         }
 
         /// <summary>The grids' search (Inventarios/BuscarArticuloPorEmpresaSucursalSL): the article with its dates, nothing
@@ -300,6 +317,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         [Fact]
         public void ConteoFisicoSeGuardaAplicaEImprime()
         {
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerFolioSiguienteMovimientoInventarioFisico", 1, 1, 3, "2024-05-10"));
             string detalle = "3|1|1|0|5|PZA|8|-8|1|0||||0|0|" + "," + "3|2|1|0|2|PZA|3|-3|1|0||||0|0|";
             string guardado = empresa.Llamar("Inventarios", "SaveMovimientosInventarioFisicoSL", 0, 1, 1, 3, 1, detalle, "2024-05-10", "09:00", "CONTEO", 1, "False", 2, 1);
             Assert.Equal("\"1|1\"", guardado);
@@ -313,6 +331,13 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 "VERIFICADOR DE CONTEOS|10/05/2024|10/05/2024|1|mi.Folio,mid.Orden|ninguno|ninguno|1|false|false| where (ci.Clave = 3)| DEL 10 MAY 2024||false|false||false|~~~~|false|~~~~~~~||||2");
             Assert.Contains("A1\nTORNILLO\n0.00\n8.00\n-8.00\n5.00\n-40.00\n40.00\nA2\nTUERCA", impresion);
             Assert.Contains("Registros:\n2\n0.00\n11.00\n-11.00\n-46.00\n46.00", impresion);
+
+            // Undoing the application takes the adjustments away.
+            string fechaAplicado = Convert.ToDateTime(empresa.Escalar("select fechaAplicado from tblMovimientosInventarioFisico where id = " + id)).ToString("yyyyMMdd");
+            string anulado = empresa.Llamar("Inventarios", "AnularAplicaciondeInventarioFisico", 1, 1, fechaAplicado, "AIF", 1, false, 3);
+            Assert.Equal("Cancelacion de la Aplicación realizada, Correctamente", anulado);
+            Assert.Equal(0m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 1L)));
+            Assert.Equal(false, empresa.Escalar("select aplicado from tblMovimientosInventarioFisico where id = " + id));
         }
     }
 }

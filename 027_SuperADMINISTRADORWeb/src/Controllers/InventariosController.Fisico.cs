@@ -57,5 +57,17 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionParametros", parametros);
             return new JsonDataResult("{success:true}");
         }
+
+        /// <summary>
+        /// Undoes the application of a count (015 CapturadeInventarioFisico): the adjustments with serie and folio of the
+        /// company, branch and account keys on the application day fecha (yyyyMMdd) go, and the count is no longer
+        /// applied. Answers the service's text ("Ocurrio un Error..." on failure).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult AnularAplicaciondeInventarioFisico(int empresa, int sucursal, string fecha, string serie, int folio, bool esGlobal, int cuentaInv)
+        {
+            IServiciosMovimientosInventarioFisico servicio = (IServiciosMovimientosInventarioFisico)ContextRegistry.GetContext().GetObject("ServiciosMovimientosInventarioFisico");
+            return new JsonDataResult(servicio.DesAplicarInventarioFisico(empresa, sucursal, fecha, serie, folio.ToString(), esGlobal, cuentaInv));
+        }
     }
 }
