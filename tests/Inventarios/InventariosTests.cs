@@ -63,6 +63,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                      "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INVENTARIOS', 1)",
                      "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('D', 'DIARIO', 1)",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')",
+                     "insert into tblOrigenesyDestinos (clave, nombre) values (5, 'TALLER')",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
                      "insert into tblUnidadesMedida (clave, nombre, abreviacion) values (1, 'PIEZA', 'PZA')",
                      "insert into tblCategoriasArticulos (clave, nombre) values (1, 'FERRETERIA')",
@@ -239,6 +240,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string conceptos = empresa.Llamar("Inventarios", "ObtenerListaConceptosEntradaSalida");
             Assert.StartsWith("{success:true, message:'[", conceptos);
             Assert.Contains("\"Clave\":101,", conceptos);
+            Assert.Contains("ALMACEN DE PRODUCCION", empresa.Llamar("Inventarios", "ObtenerCuentasInventario"));
+            Assert.Contains("\"Nombre\":\"TALLER\"", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 5));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 6));
         }
 
         /// <summary>The grids' search (Inventarios/BuscarArticuloPorEmpresaSucursalSL): the article with its dates, nothing

@@ -3139,7 +3139,12 @@ GO
 CREATE TABLE [dbo].[tblOrigenesyDestinos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
-    [nombre] [varchar](250) NULL
+    [nombre] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centrodeCosto] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [tipoOrigenDestino] [int] NOT NULL DEFAULT 0,
+    [noMostrar] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblIndicadoresdeOperacion] (

@@ -8,7 +8,8 @@ using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
-    /// The inventory catalogues the screens read: accounts, their costing method, concepts, the next count folio.
+    /// The inventory catalogues the screens read: accounts, their costing method, concepts, origins and destinations,
+    /// the next count folio.
     /// </summary>
     public partial class InventariosController
     {
@@ -49,6 +50,24 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             var servicio = (IServiciosMovimientosInventarioFisico)ContextRegistry.GetContext().GetObject("ServiciosMovimientosInventarioFisico");
             return new JsonDataResult(servicio.ObtenerFolioSiguienteMovimientosInventarioFisico(idEmpresa, idSucursal, idCuentaInventario, Convert.ToDateTime(fecha)).ToString());
+        }
+
+        /// <summary>The inventory accounts, as JSON inside message (015 PopUpResumendeCuentasMovtosInventario).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCuentasInventario()
+        {
+            var servicio = (IServiciosCuentaInventario)ContextRegistry.GetContext().GetObject("ServiciosCuentaInventario");
+            return new JsonDataResult("{success:true, message:'" + JsonManager.ConvertObjectToJSON(servicio.FindAll(), string.Empty) + "'}");
+        }
+
+        /// <summary>The origin or destination of the key oyd (the movement grid's column); an empty answer when there is
+        /// none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerOrigenesyDestinosPorClave(int oyd)
+        {
+            var servicio = (IServiciosOrigenDestino)ContextRegistry.GetContext().GetObject("ServiciosOrigenDestino");
+            var origenDestino = servicio.ObtenerOrigenDestinoPorClave(oyd);
+            return new JsonDataResult(origenDestino == null ? "" : JsonManager.ConvertObjectToJSON(origenDestino, string.Empty));
         }
     }
 }
