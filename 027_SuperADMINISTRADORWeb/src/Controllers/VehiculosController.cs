@@ -18,7 +18,7 @@ using VelleLio.Base.Data;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    public class VehiculosController : SuperAdminController
+    public partial class VehiculosController : SuperAdminController
     {
 
         private SessionManager sm = new SessionManager();

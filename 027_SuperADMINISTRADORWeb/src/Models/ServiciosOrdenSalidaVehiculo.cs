@@ -18,9 +18,10 @@ namespace SuperADMINISTRADOR.Web.Models
             _DAO = dao;
         }
 
+        /// <summary>The order with this id (an Int64 key, looked up as one).</summary>
         public OrdenSalidaVehiculo ObtenerOrdenSalidaVehiculosPorId(int id)
         {
-            return _DAO.FindById(id);
+            return _DAO.FindByProperties(new[] { "Id" }, (long)id);
         }
 
         /// <summary>

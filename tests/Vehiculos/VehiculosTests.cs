@@ -1,0 +1,70 @@
+// Vehicle jobs through the controller actions: an exit order saved as its screen saves it (Vehiculos/OrdenSalidaActual),
+// the next folio (Vehiculos/ObtenerFolioOrdenSalida) and its print (Ventas/ImprimirOrdenSalidaVehiculo, then
+// Reportes/Visualizador).
+using System;
+using System.IO;
+using System.Web.Mvc;
+using DataDynamics.ActiveReports;
+using DataDynamics.ActiveReports.Export.Pdf;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Tesoreria;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Vehiculos
+{
+    [Collection("Web")]
+    public class VehiculosTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    {
+        public VehiculosTests(StandInServer server) : base(server, "PRUEBAVEHICULOS") { }
+
+        static T ConContexto<T>(T controlador) where T : Controller
+        {
+            controlador.ControllerContext = new ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), controlador);
+            return controlador;
+        }
+
+        static void GuardarEImprimir()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var orden = new OrdenSalidaVehiculo
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1,
+                Fecha = new DateTime(2026, 3, 10), FechaSalida = new DateTime(2026, 3, 10), FechaEntrega = new DateTime(2026, 3, 12),
+                Contacto = "TALLER RAMIREZ", Telefono = "8182222222", ActividadEquipo = "AFINACION", EstadoVehiculo = "BUENO",
+            };
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VehiculosController().OrdenSalidaActual(JsonManager.ConvertObjectToJSON(orden)));
+            dominio.SetData("guardada", dominio.GetData("respuesta"));
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VehiculosController().ObtenerFolioOrdenSalida(1, 1));
+            dominio.SetData("folio", dominio.GetData("respuesta"));
+            EnPeticion(() =>
+            {
+                ConContexto(new SuperADMINISTRADOR.Web.Controllers.VentasController()).ImprimirOrdenSalidaVehiculo("1");
+                // The viewer's licence check refuses every company here: the print is read behind it.
+                new VelleLio.Base.View.SessionManager().idEmpresa = null;
+                var vista = (ViewResult)ConContexto(new SuperADMINISTRADOR.Web.Controllers.ReportesController()).Visualizador();
+                var pdf = new MemoryStream();
+                new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new EmptyResult();
+            });
+        }
+
+        [Fact]
+        public void OrdenDeSalidaSeGuardaDaElFolioSiguienteYSeImprime()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+
+            aplicacion.Ejecutar(GuardarEImprimir);
+
+            Assert.Equal("{success:true,message:'1'}", (string)aplicacion.Dato("guardada"));
+            Assert.Equal("2", (string)aplicacion.Dato("folio"));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("TALLER RAMIREZ", textos);
+            Assert.Contains("AFINACION", textos);
+        }
+    }
+}
