@@ -190,7 +190,7 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal("0:0", Consultar("select (select count(*) from tblMovimientosTesoreria), (select count(*) from tblMovimientosTesoreriaDetalle)"));
         }
 
-        [Fact(Skip = "needs the accounting tables of #23 (tblBitacoraContabilidad, tblCarteraContabilidadCXP, tblTiposPolizas.idClasePoliza)")]
+        [Fact]
         public void ChequeHaceSuPolizaPorLaPlantillaYSeImprime()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");

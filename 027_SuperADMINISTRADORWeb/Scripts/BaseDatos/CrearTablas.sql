@@ -2576,26 +2576,6 @@ CREATE TABLE [dbo].[tblTiposCambio] (
     [fecha] [datetime] NOT NULL,
     [venta] [decimal](18, 6) NULL,
     [compra] [decimal](18, 6) NULL,
--- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
-CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [idTipoCuentaPorCobrar] [int] NULL,
-    [esPreAplicacionEfectivo] [bit] NOT NULL DEFAULT 0,
--- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
-CREATE TABLE [dbo].[tblTiposCuentasPorPagar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [importeTomar] [varchar](50) NULL
-)
-GO
-CREATE TABLE [dbo].[tblCuentasDeCuentasPorPagar] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [idClaseCuentaPorPagar] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -2630,6 +2610,8 @@ CREATE TABLE [dbo].[tblConfiguracionSistemaDeRespaldo] (
     [urlServidor] [varchar](500) NULL,
     [currentDataBase] [varchar](250) NULL,
     [nombreSucursal] [varchar](250) NULL
+)
+GO
 -- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the statements' footers,
 -- the entry settings
 CREATE TABLE [dbo].[tblBitacoraContabilidad] (
@@ -2664,81 +2646,6 @@ CREATE TABLE [dbo].[tblCarteraContabilidadCXP] (
 )
 GO
 CREATE TABLE [dbo].[tblCarteraContabilidadCXPTipo] (
-CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
-CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorPagar] (
--- #29: treasury (income/expense concepts of the bank movements and their kinds), CRM, vehicles, dashboard
-CREATE TABLE [dbo].[tblTiposConceptosIngresoEgresoTesoreria] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL
-)
-GO
-CREATE VIEW [dbo].[tblClasesConceptosCargosAbonosCuentasPorPagar] AS SELECT id, clave, nombre FROM tblTiposConceptosCargosAbonosCuentasPorPagar
-GO
-CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
-CREATE TABLE [dbo].[tblConceptosIngresoEgresoTesoreria] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [nombreCorto] [varchar](50) NULL,
-    [idTipo] [int] NULL,
-    [agregarColumnaExtra] [bit] NOT NULL DEFAULT 0,
-    [noGeneraSaldo] [bit] NOT NULL DEFAULT 0,
-    [idClase] [int] NULL,
-    [idTipoConceptoIngresoEgresoTesoreria] [int] NULL,
-    [alta] [datetime] NULL,
-    [cambio] [datetime] NULL,
-    [baja] [datetime] NULL,
-    [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
-)
-GO
-CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [abreviacion] [varchar](50) NULL,
-    [idTipo] [int] NULL,
-    [idTipoSAT] [int] NULL,
-    [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE [dbo].[tblPredefinidosClientes] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [idEmpresa] [int] NOT NULL DEFAULT 0,
-    [idSucursal] [int] NOT NULL DEFAULT 0,
-    [idClase] [int] NOT NULL DEFAULT 0,
-    [idTipo] [int] NOT NULL DEFAULT 0,
-    [idRegion] [int] NOT NULL DEFAULT 0,
-    [idGrupo] [int] NOT NULL DEFAULT 0,
-    [idLista1] [int] NOT NULL DEFAULT 0,
-    [idLista2] [int] NOT NULL DEFAULT 0,
-    [idTotalesReportes] [int] NOT NULL DEFAULT 0,
-    [idMoneda] [int] NOT NULL DEFAULT 0,
-    [idCondicionPago] [int] NOT NULL DEFAULT 0,
-    [idMetodoPago] [int] NOT NULL DEFAULT 0,
-    [idTipoEntrega] [int] NOT NULL DEFAULT 0,
-    [idConducto] [int] NOT NULL DEFAULT 0,
-    [idVendedor1] [int] NOT NULL DEFAULT 0,
-    [idVendedor2] [int] NOT NULL DEFAULT 0,
-    [idTrabajador] [int] NOT NULL DEFAULT 0,
-    [idUsoCFDI] [int] NOT NULL DEFAULT 0,
-    [cuentaContable] [varchar](250) NULL,
-    [descuento] [varchar](50) NULL,
-    [limiteCredito] [int] NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE [dbo].[tblContactosCotizacion] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [idCliente] [int] NULL,
-    [idProspecto] [int] NULL,
-    [correo] [varchar](250) NULL,
-    [nombre] [varchar](250) NULL,
-    [comentario] [varchar](max) NULL
-)
-GO
--- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
-CREATE TABLE [dbo].[tblTiposDocumentos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL
@@ -2811,8 +2718,16 @@ CREATE TABLE [dbo].[tblTransferenciasBancarias] (
     [idEmpresa] [int] NOT NULL,
     [idSucursal] [int] NOT NULL,
     [idPoliza] [int] NULL
+)
+GO
 -- #24: sales documents: the kinds of document (tblTiposDocumentos, by key: 30 invoice, 50 credit note, 21 delivery
 -- note, ... as the sales code compares td.clave; rows in Predefinidos.sql) that each sales document type points at.
+CREATE TABLE [dbo].[tblTiposDocumentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
 CREATE TABLE [dbo].[tblEsquemasCFDs] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -2874,6 +2789,81 @@ CREATE TABLE [dbo].[tblAnticiposMigrados] (
     [utilizado] [decimal](18, 6) NOT NULL DEFAULT 0,
     [disponible] [decimal](18, 6) NOT NULL DEFAULT 0,
     [tipoCambio] [decimal](18, 6) NULL
+)
+GO
+-- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idTipoCuentaPorCobrar] [int] NULL,
+    [esPreAplicacionEfectivo] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idTipo] [int] NULL,
+    [agregarColumnaExtra] [bit] NOT NULL DEFAULT 0,
+    [noGeneraSaldo] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [abreviacion] [varchar](50) NULL,
+    [idTipo] [int] NULL,
+    [idTipoSAT] [int] NULL,
+    [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPredefinidosClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idClase] [int] NOT NULL DEFAULT 0,
+    [idTipo] [int] NOT NULL DEFAULT 0,
+    [idRegion] [int] NOT NULL DEFAULT 0,
+    [idGrupo] [int] NOT NULL DEFAULT 0,
+    [idLista1] [int] NOT NULL DEFAULT 0,
+    [idLista2] [int] NOT NULL DEFAULT 0,
+    [idTotalesReportes] [int] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NOT NULL DEFAULT 0,
+    [idCondicionPago] [int] NOT NULL DEFAULT 0,
+    [idMetodoPago] [int] NOT NULL DEFAULT 0,
+    [idTipoEntrega] [int] NOT NULL DEFAULT 0,
+    [idConducto] [int] NOT NULL DEFAULT 0,
+    [idVendedor1] [int] NOT NULL DEFAULT 0,
+    [idVendedor2] [int] NOT NULL DEFAULT 0,
+    [idTrabajador] [int] NOT NULL DEFAULT 0,
+    [idUsoCFDI] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](250) NULL,
+    [descuento] [varchar](50) NULL,
+    [limiteCredito] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblContactosCotizacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCliente] [int] NULL,
+    [idProspecto] [int] NULL,
+    [correo] [varchar](250) NULL,
+    [nombre] [varchar](250) NULL,
+    [comentario] [varchar](max) NULL
+)
+GO
 CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -2885,6 +2875,49 @@ CREATE TABLE [dbo].[tblTotalesReportes] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
     [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
+CREATE TABLE [dbo].[tblTiposCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [importeTomar] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasDeCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idClaseCuentaPorPagar] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE VIEW [dbo].[tblClasesConceptosCargosAbonosCuentasPorPagar] AS SELECT id, clave, nombre FROM tblTiposConceptosCargosAbonosCuentasPorPagar
+GO
+CREATE TABLE [dbo].[tblConceptosCargosAbonosCuentasPorPagar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idClase] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
 CREATE TABLE [dbo].[tblMovimientosPagosCXP] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NOT NULL,
@@ -3007,6 +3040,8 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentosCompras] (
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
+)
+GO
 -- #28: inventory concepts and their kinds, costing methods of the inventory accounts, the customs data and lots of
 -- the movement lines
 CREATE TABLE [dbo].[tblConceptoEntradaSalida] (
@@ -3104,6 +3139,28 @@ CREATE TABLE [dbo].[tblOrigenesyDestinos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL
+)
+GO
+-- #29: treasury (income/expense concepts of the bank movements and their kinds), CRM, vehicles, dashboard
+CREATE TABLE [dbo].[tblTiposConceptosIngresoEgresoTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConceptosIngresoEgresoTesoreria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL,
+    [idTipoConceptoIngresoEgresoTesoreria] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
 CREATE TABLE [dbo].[tblProgramacionCheque] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NOT NULL,
