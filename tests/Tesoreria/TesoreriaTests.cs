@@ -190,6 +190,41 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal("0:0", Consultar("select (select count(*) from tblMovimientosTesoreria), (select count(*) from tblMovimientosTesoreriaDetalle)"));
         }
 
+        static void PagarPrestamo()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var controlador = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => controlador.BuscarPrestamosConSaldo(1, 1));
+            dominio.SetData("conSaldo", dominio.GetData("respuesta"));
+            EnPeticion(() => controlador.BuscarPrestamosPorId(1));
+            string json = (string)dominio.GetData("respuesta");
+            var prestamo = (Prestamo)JsonManager.ConvertJsonToObject(typeof(Prestamo), EncryptionHelper.Base64Decode(json.Substring(24, json.Length - 26)));
+            // The first period is paid in full, as the screen's grid leaves it.
+            prestamo.PrestamoDetalles[0].Abono = 5250m;
+            prestamo.PrestamoDetalles[0].Saldo = 0m;
+            EnPeticion(() => controlador.GuardarPagosPrestamo(JsonManager.ConvertObjectToJSON(prestamo)));
+        }
+
+        [Fact]
+        public void PrestamoConSaldoSeListaYSusPagosSeGuardan()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            // A loan catalogued by the generic save (config/GrabarEntidad) with its two-period schedule.
+            Ejecutar("insert into tblPrestamo (idEmpresa, idSucursal, clave, nombre, montoPrestamo, numeroPeriodos) values (1, 1, 3, 'CREDITO BANCO NORTE', 10000, 2)");
+            Ejecutar("insert into tblPrestamoDetalles (idPrestamo, numero, fecha, importe, interes, total, saldo) values (1, 1, '20260401', 5000, 250, 5250, 5250)");
+            Ejecutar("insert into tblPrestamoDetalles (idPrestamo, numero, fecha, importe, interes, total, saldo) values (1, 2, '20260501', 5000, 125, 5125, 5125)");
+
+            aplicacion.Ejecutar(PagarPrestamo);
+
+            string conSaldo = (string)aplicacion.Dato("conSaldo");
+            Assert.StartsWith("{success:true, message:'[", conSaldo);
+            var lista = (List<SuperADMINISTRADOR.Core.ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.ConsultaGenerica>), conSaldo.Substring(24, conSaldo.Length - 26));
+            Assert.Equal(new object[] { 1, "3", "CREDITO BANCO NORTE" }, new object[] { Assert.Single(lista).Id, lista[0].Clave, lista[0].Nombre });
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("5250:0|0:5125", Consultar("select cast(abono as int), cast(saldo as int) from tblPrestamoDetalles order by numero"));
+        }
+
         [Fact]
         public void ChequeHaceSuPolizaPorLaPlantillaYSeImprime()
         {

@@ -3257,3 +3257,52 @@ CREATE TABLE [dbo].[tblProspectos] (
     [idVendedor] [int] NULL
 )
 GO
+CREATE TABLE [dbo].[tblTiposPrestamos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPlazos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPrestamo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [idTipoPrestamo] [int] NULL,
+    [nombre] [varchar](250) NULL,
+    [idBanco] [int] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [idMoneda] [int] NULL,
+    [montoPrestamo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [numeroPeriodos] [int] NOT NULL DEFAULT 0,
+    [idPlazo] [int] NULL,
+    [fechaInicio] [datetime] NULL,
+    [fechaLimite] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [interes] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblPrestamoDetalles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPrestamo] [int] NOT NULL,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [interes] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
