@@ -38,13 +38,17 @@ namespace SuperADMINISTRADOR.Tests.Spring
             string[] found = InWebAppDomain(root, probe => new[]
             {
                 probe.Built("ServiciosBaseDatos", "BaseDatosDAO"),
-                probe.Built("ServiciosSesionUsuario", "SesionUsuarioDAO")
+                probe.Built("ServiciosSesionUsuario", "SesionUsuarioDAO"),
+                probe.Built("ServiciosVehiculo", "VehiculoDAO"),
+                probe.Built("ServiciosINPC", "INPCDAO")
             });
 
             Assert.Equal(new[]
             {
                 "VelleLio.Infraestructure.Services.ServiciosBaseDatos holds VelleLio.Infraestructure.Data.BaseDatosDAO",
-                "SuperADMINISTRADOR.Web.Models.ServiciosSesionUsuario holds SuperADMINISTRADOR.Data.SesionUsuarioDAO"
+                "SuperADMINISTRADOR.Web.Models.ServiciosSesionUsuario holds SuperADMINISTRADOR.Data.SesionUsuarioDAO",
+                "SuperADMINISTRADOR.Web.Models.ServiciosVehiculo holds SuperADMINISTRADOR.Data.VehiculoDAO",
+                "SuperADMINISTRADOR.Web.Models.ServiciosINPC holds SuperADMINISTRADOR.Data.INPCDAO"
             }, found);
         }
 
