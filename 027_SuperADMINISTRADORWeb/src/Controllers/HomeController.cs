@@ -1147,7 +1147,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         /// </summary>
         private string ObtenerScriptTablero(string nombreScript, DateTime fechaInicio, DateTime fechaFin)
         {
-            string rutaScript = AppDomain.CurrentDomain.BaseDirectory.ToString() + "Scripts\\Dashboard\\" + nombreScript + ".sql";
+            string rutaScript = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "Dashboard", nombreScript + ".sql");
             return VelleLio.Base.Utils.Tools.LeerArchivo(rutaScript)
                 .Replace("@@FechaInicio", fechaInicio.ToString("yyyyMMdd"))
                 .Replace("@@FechaFin", fechaFin.ToString("yyyyMMdd"));
