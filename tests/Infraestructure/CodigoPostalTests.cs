@@ -45,6 +45,8 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
             dominio.SetData("municipio", servicios.ObtenerMunicipioPorCP(64000, estado).Nombre);
             dominio.SetData("ciudad", servicios.ObtenerCiudadPorCP(64000, estado).Nombre);
             dominio.SetData("sinEstado", servicios.ObtenerEstadoPorCP(99999, mexico).Pais == null);
+            Estado sinEstado = servicios.ObtenerEstadoPorCP(99999, mexico);
+            dominio.SetData("sinCiudad", servicios.ObtenerCiudadPorCP(99999, sinEstado) == null && servicios.ObtenerMunicipioPorCP(99999, sinEstado) == null);
 
             servicios.EliminarEstado(servicios.ObtenerEstados(mexico.Id).First(e => e.Clave == "9").Id, mexico.Id);
             dominio.SetData("restantes", servicios.ObtenerEstados(mexico.Id).Count);
@@ -62,6 +64,7 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
                 Assert.Equal("MONTERREY", aplicacion.Dato("municipio"));
                 Assert.Equal("MONTERREY", aplicacion.Dato("ciudad"));
                 Assert.Equal(true, aplicacion.Dato("sinEstado"));
+                Assert.Equal(true, aplicacion.Dato("sinCiudad"));
                 Assert.Equal(1, aplicacion.Dato("restantes"));
                 Assert.True(File.Exists(aplicacion.RutaConfig("Paises.xml")));
             }

@@ -26,6 +26,8 @@ namespace VelleLio.Infraestructure.Data
         /// </summary>
         public Ciudad ObtenerCiudadPorCP(int codigoPostal, Estado entityEstado)
         {
+            // A postal code of no state gives an empty Estado (EstadoDAO.ObtenerEstadoPorCP): it has no ciudad either.
+            if (entityEstado.Pais == null) return null;
             XmlElement nodo = Nodos(entityEstado.Pais.CiudadesNombreArchivo, "Ciudades")
                 .FirstOrDefault(n => Numero(n, "Estado") == entityEstado.Clave && EnRango(n, codigoPostal));
             return nodo == null ? null : new Ciudad { Id = Numero(nodo, "Id"), Clave = Numero(nodo, "Clave"), Nombre = Valor(nodo, "Nombre") };

@@ -26,6 +26,8 @@ namespace VelleLio.Infraestructure.Data
         /// </summary>
         public Municipio ObtenerMunicipioPorCP(int codigoPostal, Estado entityEstado)
         {
+            // A postal code of no state gives an empty Estado (EstadoDAO.ObtenerEstadoPorCP): it has no municipio either.
+            if (entityEstado.Pais == null) return null;
             XmlElement nodo = Nodos(entityEstado.Pais.MunicipiosNombreArchivo, "Municipios")
                 .FirstOrDefault(n => Numero(n, "Estado") == entityEstado.Clave && EnRango(n, codigoPostal));
             return nodo == null ? null : new Municipio { Id = Numero(nodo, "Id"), Clave = Numero(nodo, "Clave"), Nombre = Valor(nodo, "Nombre") };
