@@ -2725,7 +2725,7 @@ GO
 CREATE TABLE [dbo].[tblTiposDocumentos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
-    [nombre] [varchar](250) NULL
+    [nombre] [varchar](100) NOT NULL
 )
 GO
 CREATE TABLE [dbo].[tblEsquemasCFDs] (
@@ -2864,6 +2864,7 @@ CREATE TABLE [dbo].[tblContactosCotizacion] (
     [comentario] [varchar](max) NULL
 )
 GO
+-- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
 CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -3257,6 +3258,7 @@ CREATE TABLE [dbo].[tblProspectos] (
     [idVendedor] [int] NULL
 )
 GO
+-- #29: the treasury's loans, their payment schedules, kinds and terms
 CREATE TABLE [dbo].[tblTiposPrestamos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
