@@ -59,6 +59,14 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarNumeroPorTipoPoliza(1, 1, 2, "10/03/2026"));
         }
 
+        static void EstadoDeCuenta()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerTotalesMensuales(1, 1, 1, "31/03/2026"));
+            dominio.SetData("meses", dominio.GetData("respuesta"));
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerMovimientosTesoreriaPorAnioMes(1, 1, 1, 2026, 3));
+        }
+
         static void EliminarMovimiento()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarMovimientoTesoreria((int)AppDomain.CurrentDomain.GetData("idMov")));
@@ -154,6 +162,8 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
             Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (2, 'BANCOS')");
             Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable) values (1, 1, 1, 1, '1102')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (10, 'DEPOSITO')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (110, 'COMISION BANCARIA')");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
             // A deposit and a bank charge on treasury account 1, as the screen sends them (dates as the client's JSON).
@@ -163,8 +173,8 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
                 Clave = 7, Fecha = new DateTime(2026, 3, 10), Hora = new DateTime(2026, 3, 10),
                 MovimientosTesoreriaDetalles = new List<MovimientoTesoreriaDetalle>
                 {
-                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, IngresoEgreso = "I", ImporteIngreso = 1500m, Referencia = "DEPOSITO" },
-                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, IngresoEgreso = "E", ImporteEgreso = 35.5m, Referencia = "COMISION" },
+                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, ConceptoIngresoEgreso = new ConceptoIngresoEgresoTesoreria { Id = 1 }, IngresoEgreso = "I", ImporteIngreso = 1500m, Referencia = "DEPOSITO" },
+                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, ConceptoIngresoEgreso = new ConceptoIngresoEgresoTesoreria { Id = 2 }, IngresoEgreso = "E", ImporteEgreso = 35.5m, Referencia = "COMISION" },
                 }
             };
             aplicacion.Dato("movimiento", JsonManager.ConvertObjectToJSON(mov));
@@ -178,6 +188,13 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             aplicacion.Dato("movimiento", JsonManager.ConvertObjectToJSON(guardado));
             aplicacion.Ejecutar(GuardarMovimiento);
             Assert.Equal("1:2", Consultar("select count(distinct mt.id), count(*) from tblMovimientosTesoreria mt join tblMovimientosTesoreriaDetalle d on d.idMovimientoTesoreria = mt.id"));
+
+            // The account's statement shows both: March's income, expenses and closing balance, and its two lines.
+            aplicacion.Ejecutar(EstadoDeCuenta);
+            var marzo = ((List<AcumuladoMensualTesoreria>)JsonManager.ConvertJsonToObject(typeof(List<AcumuladoMensualTesoreria>), (string)aplicacion.Dato("meses")))[2];
+            Assert.Equal(new[] { 1500m, 35.5m, 1464.5m }, new[] { marzo.Cargos, marzo.Abonos, marzo.SaldoActual });
+            var lineas = (List<Auxiliar>)JsonManager.ConvertJsonToObject(typeof(List<Auxiliar>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new[] { 1500m, 0m, 0m, 35.5m }, new[] { lineas[0].ImporteCargo, lineas[0].ImporteAbono, lineas[1].ImporteCargo, lineas[1].ImporteAbono });
 
             aplicacion.Ejecutar(SiguienteNumero);
             Assert.Equal(7, ((MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje())).Clave);

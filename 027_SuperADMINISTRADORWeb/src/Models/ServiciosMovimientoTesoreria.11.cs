@@ -89,9 +89,9 @@ det.idcxp, det.facturaProveedor from tblMovimientosCXPDetalle det
                 decimal cargos = 0;
                 decimal abonos = 0;
 
-                // Only cargos are queried here. Abonos stays 0, so SaldoActual is always
-                // SaldoAnterior plus cargos.
+                // Cargos are the month's income and abonos its expenses.
                 cargos = ObtenerSaldoPorMovimientosMes(idEmp, idSuc, idCuenta, i, anio, Enumeraciones.enumTipoMovimiento.Cargos, consolidado);
+                abonos = ObtenerSaldoPorMovimientosMes(idEmp, idSuc, idCuenta, i, anio, Enumeraciones.enumTipoMovimiento.Abonos, consolidado);
                 acumuladoMensualTesoreria.Add(
                     new AcumuladoMensualTesoreria() { NombreMes = Tools.ObtenerMesNombre(i, false), SaldoAnterior = saldoAnterior,
                     Cargos = cargos,
