@@ -13,10 +13,7 @@ namespace SuperADMINISTRADOR.Tests.Home
     [Collection("Web")]
     public class TableroTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
-        public TableroTests(StandInServer server) : base(server, "PRUEBATABLERO")
-        {
-            aplicacion.EnlazarCarpetaAplicacion("Scripts");
-        }
+        public TableroTests(StandInServer server) : base(server, "PRUEBATABLERO") { }
 
         static void VentaMensual()
         {

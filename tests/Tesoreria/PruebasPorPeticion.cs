@@ -48,6 +48,7 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             aplicacion.Dato("nombre", nombre);
             aplicacion.Dato("conexion", conexion);
             aplicacion.EnlazarCarpetaAplicacion("Archivos");
+            aplicacion.EnlazarCarpetaAplicacion("Scripts");
             aplicacion.Ejecutar(Registrar);
         }
 

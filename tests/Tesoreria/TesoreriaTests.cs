@@ -77,6 +77,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GrabarPolizaCheque(1, 1));
         }
 
+        static void RegenerarPoliza()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().RegenerarChequesPoliza(1, "1"));
+        }
+
         static void ImprimirCheque()
         {
             EnPeticion(() =>
@@ -280,6 +285,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Contains("$1,160.00", textos);
             Assert.Contains("M\t2100\t\t1000.00\t0.00", File.ReadAllText(Path.Combine(carpeta, archivos[1])));
             Assert.Equal("True", Consultar("select impreso, 0 from tblCheques").Split(':')[0]);
+
+            // Made again by the template, the entry takes the former one's place and number.
+            aplicacion.Ejecutar(RegenerarPoliza);
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1:1", Consultar("select (select count(*) from tblCapturasPoliza), c.numeroPoliza from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
         }
     }
 }

@@ -302,7 +302,8 @@ namespace SuperADMINISTRADOR.Web.Models
         /// The accounting entry of the cheque by the template idPolizaGenerar (RenglonesPolizaCheque over its paid
         /// invoice lines; a cheque without lines counts as one line of its whole amount), of the chequebook's voucher
         /// type, dated on the cheque's issue and numbered as the next entry of that type; saved when grabarPoliza,
-        /// in place of the cheque's former entry if it has one. mensaje tells when the template gives no line.
+        /// in place of the cheque's former entry if it has one, and linked to the cheque. mensaje tells when the
+        /// template gives no line.
         /// </summary>
         public CapturaPoliza GenerarPolizaCheque(int idPolizaGenerar, long id, Cheque cheque = null, bool grabarPoliza = true)
         {
@@ -338,13 +339,23 @@ namespace SuperADMINISTRADOR.Web.Models
             if (cheque.Poliza != null && cheque.Poliza.Id != 0)
             {
                 poliza.Clave = cheque.Poliza.Clave;
+                // The entry is unlinked first: an entry a cheque points at cannot be deleted.
+                SqlTransaction transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+                using (var cmd = new SqlCommand("update tblCheques set idPoliza = null where id = @id", transaccion.Connection, transaccion))
+                {
+                    cmd.Parameters.AddWithValue("@id", cheque.Id);
+                    cmd.ExecuteNonQuery();
+                }
                 servPoliza.Delete(servPoliza.FindById(cheque.Poliza.Id));
             }
             else
             {
                 poliza.Clave = servPoliza.BuscarClaveSiguientePoliza(poliza, false);
             }
-            return servPoliza.Save(poliza);
+            poliza = servPoliza.Save(poliza);
+            cheque.Poliza = poliza;
+            cheque.NumeroPoliza = poliza.Clave;
+            return poliza;
         }
 
         /// <summary>
