@@ -111,7 +111,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
                 NHibernateHelper.Instance.CloseSessionOn(baseDatos);
                 JsonManager.ConvertObjectToJSON(new List<SuperADMINISTRADOR.Core.Venta>(), "");
-                // The culture of the application's Web.config (the client sends dates as dd/MM/yyyy).
+                // The culture of the application's Web.config (the client sends dates as dd/MM/yyyy), for this request only.
+                var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
                 using (var peticion = new Peticion())
                 {
@@ -141,6 +142,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     finally
                     {
                         NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                        System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
                     }
                 }
             }
