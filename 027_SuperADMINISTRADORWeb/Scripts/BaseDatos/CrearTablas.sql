@@ -704,7 +704,8 @@ CREATE TABLE [dbo].[tblClientes] (
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL,
     [idRegimenSAT] [int] NULL,
-    [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0
+    [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0,
+    [permiteNoPorDefinirENPPD] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (

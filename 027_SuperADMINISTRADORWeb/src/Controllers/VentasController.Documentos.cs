@@ -18,7 +18,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// series and folio (the sale as JSON, empty when none matches, "ERROR|message" on failure), the id alone, the
     /// date of a series' last document, the payments an invoice has and the tickets of a day still to be invoiced; and the
     /// screens' small steps on documents: totals recomputed, a PUE invoice cancelled, an invoice unmarked for credit notes,
-    /// the users who authorize.
+    /// the users who authorize, whether the payment methods are related to the tax authority's forms, the last purchase
+    /// cost of an article.
     /// </summary>
     public partial class VentasController
     {
@@ -122,6 +123,30 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var usuarios = ((IServiciosUsuario)ContextRegistry.GetContext().GetObject("ServiciosUsuario")).ObtenerUsuariosAutorizan(idUsuario, idEmpresa, idSucursal);
             var lista = usuarios.Select(u => new ConsultaGenerica { Id = u.Id, Clave = u.Clave.ToString(), Nombre = u.Nombre }).ToList();
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(lista, ""));
+        }
+
+        /// <summary>
+        /// success:false while a payment method of the catalogue is not related to the tax authority's payment form
+        /// (idMetodoPagoSAT33), so the main screen asks to relate them.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult VerificarMetodosPagoSAT()
+        {
+            var bd = (IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            int sinRelacion = Convert.ToInt32(bd.ExecuteScalar(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase), "select count(*) from tblMetodosPago with(nolock) where isnull(idMetodoPagoSAT33,0) = 0"));
+            return new JsonDataResult(sinRelacion == 0 ? "{success:true}" : "{success:false}");
+        }
+
+        /// <summary>The unit cost of the article in the company and branch's latest purchase not cancelled (of the inventory account, when given), 0 when none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCostoUltimaCompra(int idEmpresa, int idSucursal, int idCuentaInventario, long idArticulo)
+        {
+            var bd = (IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            object costo = bd.ExecuteScalar(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase),
+                "select top 1 det.costo from tblDocumentosComprasEmitidosDetalle det with(nolock) inner join tblDocumentosComprasEmitidos com with(nolock) on com.id = det.idDocumentoCompraEmitido" +
+                " where com.fechaCancelacion is null and com.idEmpresa = " + idEmpresa + " and com.idSucursal = " + idSucursal + " and det.idArticulo = " + idArticulo +
+                (idCuentaInventario > 0 ? " and det.idCuentaInventario = " + idCuentaInventario : "") + " order by com.fechaEmision desc, com.id desc");
+            return new JsonDataResult((costo == null || costo is DBNull ? 0m : Convert.ToDecimal(costo)).ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         private static IServiciosVenta Ventas()
