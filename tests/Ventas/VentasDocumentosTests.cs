@@ -1,7 +1,8 @@
 // Sales documents through VentasController as the client calls it (issue 24), with the services as the web
 // application's Spring context builds them, on a company database created by the program's own code on the SQL
 // Server stand-in: an invoice with two lines saved by Ventas/GuardarVentaMovil (its receivable and stock movements),
-// read back and listed, and a sale with no customer refused by the code's own check.
+// read back and cancelled, a credit note against it, an advance invoiced and listed to apply, the quoting screen's
+// options, and a customer without tax regime refused by the code's own check.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -257,6 +258,19 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string leidas = Llamar("ObtenerCotizadorOtrasOpciones", new Dictionary<string, object>());
             Assert.Contains("\"FormatoCFD\":\"COTIZACION\"", leidas);
             Assert.Contains("\"Importe\":1500", leidas);
+        }
+
+        [Fact]
+        public void UnAnticipoSeFacturaYQuedaPorAplicar()
+        {
+            // A single line "Anticipo del bien o servicio" makes the invoice an advance with its total available.
+            var anticipo = Factura(1, 1);
+            anticipo["strVentaDetalle"] = "[" + Renglon(1, "T1", "Anticipo del bien o servicio", 1, 500) + "]";
+            anticipo["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',580]]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", anticipo));
+            string porAplicar = Llamar("ObtenerAnticiposPorAplicar", new Dictionary<string, object> { { "idCliente", 1 }, { "idEmpresa", 1 } });
+            Assert.Contains("\"DisponibleAnticipo\":580", porAplicar);
+            Assert.Contains("\"SerieFolio\":\"A1\"", porAplicar);
         }
 
         [Fact]

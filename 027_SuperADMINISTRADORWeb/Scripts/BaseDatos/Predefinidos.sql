@@ -82,3 +82,12 @@ BEGIN
     INSERT INTO tblTiposCostoVenta (id, clave, nombre) VALUES (6, 6, 'ACUMULATIVO')
     INSERT INTO tblTiposCostoVenta (id, clave, nombre) VALUES (7, 7, 'IDENTIFICADO')
 END
+-- #24: the kinds of currency (tblTiposMonedas: 1 national, as the sales code compares it, 2 foreign); the peso is
+-- the national one, the other currencies foreign.
+IF (SELECT COUNT(*) FROM tblTiposMonedas) = 0
+BEGIN
+    INSERT INTO tblTiposMonedas (clave, nombre) VALUES ('1', 'NACIONAL')
+    INSERT INTO tblTiposMonedas (clave, nombre) VALUES ('2', 'EXTRANJERA')
+END
+UPDATE tblMonedas SET tipoMoneda = 1 WHERE claveEstandarMoneda = 'MXN' AND tipoMoneda IS NULL
+UPDATE tblMonedas SET tipoMoneda = 2 WHERE claveEstandarMoneda <> 'MXN' AND tipoMoneda IS NULL

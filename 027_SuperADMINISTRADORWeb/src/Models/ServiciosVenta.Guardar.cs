@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -124,11 +125,12 @@ namespace SuperADMINISTRADOR.Web.Models
         /// <summary>
         /// Advance check of Save (.7) for a document without UsoCfdi. True means the receivables of the
         /// document were settled against the client's advances (Save then skips the regular receivables).
-        /// A client without advances with balance settles nothing: false.
+        /// An advance itself (just saved, so already listed), or a client without other advances with balance,
+        /// settles nothing: false.
         /// </summary>
         private bool VerificarAnticipo(Venta venta, int tipoDocumento)
         {
-            if (venta.Cliente == null || ObtenerAnticiposPorAplicar(venta.Cliente.Id, venta.Empresa.Id).Count == 0)
+            if (venta.Cliente == null || venta.EsAnticipo || !ObtenerAnticiposPorAplicar(venta.Cliente.Id, venta.Empresa.Id).Any(a => a.IdVenta != venta.Id))
                 return false;
             throw new NotImplementedException("ServiciosVenta.VerificarAnticipo: settling a sale against the client's advances is in no file of the sources");
         }
@@ -139,7 +141,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// </summary>
         private bool VerificarAnticipo33(Venta venta, int tipoDocumento)
         {
-            if (venta.Cliente == null || ObtenerAnticiposPorAplicar(venta.Cliente.Id, venta.Empresa.Id).Count == 0)
+            if (venta.Cliente == null || venta.EsAnticipo || !ObtenerAnticiposPorAplicar(venta.Cliente.Id, venta.Empresa.Id).Any(a => a.IdVenta != venta.Id))
                 return false;
             throw new NotImplementedException("ServiciosVenta.VerificarAnticipo33: settling a sale against the client's advances is in no file of the sources");
         }
