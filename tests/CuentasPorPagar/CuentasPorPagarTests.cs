@@ -61,17 +61,26 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         /// </summary>
         static void EnPeticion<T>(Func<T, System.Web.Mvc.ActionResult> accion) where T : System.Web.Mvc.Controller, new()
         {
-            EnPeticion(() =>
+            // The thread goes back to its culture after the request: it runs the other tests too.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
-                SessionManager sm = new SessionManager();
-                sm.nombreEmpresa = "EMPRESA PRUEBA";
-                sm.nombreSucursal = "MATRIZ";
-                var controlador = new T();
-                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(
-                    new System.Web.Routing.RequestContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData()), controlador);
-                return accion(controlador);
-            });
+                EnPeticion(() =>
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
+                    SessionManager sm = new SessionManager();
+                    sm.nombreEmpresa = "EMPRESA PRUEBA";
+                    sm.nombreSucursal = "MATRIZ";
+                    var controlador = new T();
+                    controlador.ControllerContext = new System.Web.Mvc.ControllerContext(
+                        new System.Web.Routing.RequestContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData()), controlador);
+                    return accion(controlador);
+                });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
 
         static void ProveedorPorClave()
@@ -211,6 +220,30 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("1:8.000000|2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio where idListaDePrecio = 1 order by idArticulo"));
             Assert.Equal("40.000000:26.000000", Consultar("select precioAnterior, costo from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2"));
             Assert.Equal("8.000000:0.000000|40.000000:0.000000|45.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios order by id"));
+        }
+
+        static void GuardarListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.GuardarListaDeCosto(1, 3, (string)AppDomain.CurrentDomain.GetData("lista")));
+        }
+
+        static MantenimientoDetalleDeListaDeCosto CostoDe(int idArticulo, decimal costo)
+        {
+            return new MantenimientoDetalleDeListaDeCosto { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo };
+        }
+
+        [Fact]
+        public void ListaDeCostoDelProveedorSeGuardaYUnCambioGuardaElCostoAnteriorYSuHistoria()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDeCosto> { CostoDe(1, 5m), CostoDe(2, 25m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDeCosto));
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDeCosto> { CostoDe(2, 27m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDeCosto));
+
+            Assert.Equal("1:5.000000|2:27.000000", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto where idProveedor = 1 and clavelistaDeCosto = 3 order by idArticulo"));
+            Assert.Equal("25.000000:27.000000", Consultar("select costoAnt, costo from tblMantenimientoDetalleDeListaDeCosto where idArticulo = 2"));
+            Assert.Equal("5.000000:0.000000|25.000000:0.000000|27.000000:25.000000", Consultar("select costo, costoAnterior from tblHistoricosCostos order by id"));
         }
 
         /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>

@@ -8,6 +8,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces{
 	/// </summary>
 	public interface IServiciosMantenimientoDetalleDeListaDeCosto : IGenericServices<MantenimientoDetalleDeListaDeCosto, int>
     {
+        void GuardarListaDeCosto(int idProveedor, int claveListaCosto, IList<MantenimientoDetalleDeListaDeCosto> detalles, bool esCopia);
         /// <summary>
         /// where, orderby and the key lists are raw text joined into the query.
         /// </summary>

@@ -3313,3 +3313,33 @@ CREATE TABLE [dbo].[tblHistoricosPrecios] (
     [precioAnterior] [decimal](18, 6) NULL
 )
 GO
+-- #27 cost lists: the articles' costs in each supplier's list and the history of their changes.
+CREATE TABLE [dbo].[tblMantenimientoDetalleDeListaDeCosto] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clavelistaDeCosto] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idArticulo] [int] NOT NULL,
+    [idListaDePrecio] [int] NULL,
+    [costoAnt] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaModificacion] [datetime] NULL,
+    [tipoModificacion] [bit] NOT NULL DEFAULT 0,
+    [editado] [bit] NOT NULL DEFAULT 0,
+    [estatus] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricosCostos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaModificacion] [datetime] NULL,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoAnterior] [decimal](18, 6) NULL,
+    [idMantenimientoDetalleDeListaDeCosto] [int] NULL,
+    [idUsuario] [int] NULL,
+    [tipoMod] [varchar](50) NULL,
+    [idArticulo] [int] NULL,
+    [idProveedor] [int] NULL,
+    [clavelistaDeCosto] [int] NULL
+)
+GO

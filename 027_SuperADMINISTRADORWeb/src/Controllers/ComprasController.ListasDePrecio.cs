@@ -32,5 +32,26 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 return RespuestaError(ex);
             }
         }
+
+        /// <summary>
+        /// Saves the cost list maintenance's lines (detalles, encoded as the price list's) into the supplier's cost list
+        /// claveListaCosto, or into the supplier's list each line names when the screen copies a list.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarListaDeCosto(int idProveedor, int claveListaCosto, string detalles, bool esCopia = false)
+        {
+            try
+            {
+                var lineas = (List<MantenimientoDetalleDeListaDeCosto>)JsonManager.ConvertJsonToObject(typeof(List<MantenimientoDetalleDeListaDeCosto>),
+                    detalles.Replace("_Ampersam", "&").Replace("_Porcent_", "%"));
+                IServiciosMantenimientoDetalleDeListaDeCosto servicio = (IServiciosMantenimientoDetalleDeListaDeCosto)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDeCosto");
+                servicio.GuardarListaDeCosto(idProveedor, claveListaCosto, lineas, esCopia);
+                return new JsonDataResult("{success:true, message:''}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
     }
 }

@@ -22,7 +22,7 @@ using VelleLio.Base.Sockets;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosMantenimientoDetalleDeListaDeCosto : ServiciosBarraBotones<MantenimientoDetalleDeListaDeCosto, int>, IServiciosMantenimientoDetalleDeListaDeCosto, IGenericServices<MantenimientoDetalleDeListaDeCosto, int>
+    public partial class ServiciosMantenimientoDetalleDeListaDeCosto : ServiciosBarraBotones<MantenimientoDetalleDeListaDeCosto, int>, IServiciosMantenimientoDetalleDeListaDeCosto, IGenericServices<MantenimientoDetalleDeListaDeCosto, int>
     {
         private IMantenimientoDetalleDeListaDeCostoDAO _DAO;
         SessionManager sm = new SessionManager();
