@@ -88,6 +88,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<CuentasPorPagarController>(c => c.BuscarProveedorPorClaveSL(1, 1, (int)AppDomain.CurrentDomain.GetData("clave")));
         }
 
+        static void ProveedorCompletoPorClave()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.BuscarProveedorPorClaveCompletoSL((int)AppDomain.CurrentDomain.GetData("clave"), 1, 1));
+        }
+
         static void GuardarMovimiento()
         {
             EnPeticion<CuentasPorPagarController>(c => c.GuardarActualizarMovimientoCXPSL((string)AppDomain.CurrentDomain.GetData("movimiento")));
@@ -115,12 +120,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         }
 
         [Fact]
-        public void ProveedorPorClaveDaSuIdClaveNombreYRfcOFalseSiNoExiste()
+        public void ProveedorPorClaveDaSusDatosOFalseSiNoExiste()
         {
             aplicacion.Dato("clave", 7);
             Assert.Equal("true|1|7|ACEROS DEL NORTE||ANO010101AA1", Respuesta(ProveedorPorClave));
+            var proveedor = (ProveedorDTO)JsonManager.ConvertJsonToObject(typeof(ProveedorDTO), Respuesta(ProveedorCompletoPorClave));
+            Assert.Equal(new object[] { 1, 7, "ACEROS DEL NORTE" }, new object[] { proveedor.Id, proveedor.Clave, proveedor.Nombre });
             aplicacion.Dato("clave", 8);
             Assert.StartsWith("false|", Respuesta(ProveedorPorClave));
+            Assert.StartsWith("false|", Respuesta(ProveedorCompletoPorClave));
         }
 
         static MovimientoCXPDetalle Renglon(int idConcepto, decimal importe, long folio)

@@ -54,6 +54,20 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>
+        /// The supplier with that key in the company and branch, whole (ProveedorDTO), as the suppliers' and cost lists'
+        /// screens read it; "false|message" when the key does not exist.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarProveedorPorClaveCompletoSL(int claveProveedor, int idEmpresa, int idSucursal)
+        {
+            IServiciosProveedor services = (IServiciosProveedor)ContextRegistry.GetContext().GetObject("ServiciosProveedor");
+            Proveedor proveedor = services.ObtenerProveedorPorClaveEmpresaSucursal(claveProveedor, idEmpresa, idSucursal, 0);
+            if (proveedor == null)
+                return new JsonDataResult("false|No se encontró el Proveedor indicado.");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(services.FindByIdDTO(proveedor.Id), string.Empty));
+        }
+
+        /// <summary>
         /// The summary of a supplier's documents by how long they are overdue or until they fall due, at fecha
         /// (dd/MM/yyyy), in one payables account (the screen's account combo, sent as idConcepto): message holds the
         /// monthly bands, the yearly bands and the short-term, long-term and general totals, as JSON joined by '|'.
