@@ -187,6 +187,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<ComprasController>(c => c.BuscarCompraPorParametros(1, 1, 1, "A", 1));
         }
 
+        static void NumeroDeCompras()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerNumeroComprobantes(1, 1, 1, "A"));
+        }
+
+        static void CompraDeLaFacturaDelProveedor()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerCompraCXPDetalle(1, 1, 1, "FP-77"));
+        }
+
         static void ExportarExistencias()
         {
             // The screen sends its 25 branch columns, empty where it has no branch; the first row names the branches.
@@ -292,6 +302,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(174m, leida.Total);
             // The supplier's credit in payables: the purchase's total, its series and folio and the supplier's invoice.
             Assert.Equal("A|174.000000|1|FP-77|A1", Escalar("select concat(cargoAbono,'|',importeAbono,'|',idCompra,'|',facturaProveedor,'|',docuSerie,docuNumero) from tblMovimientosCXPDetalle"));
+            Assert.Equal("1", Respuesta(NumeroDeCompras));
+            string porFactura = Respuesta(CompraDeLaFacturaDelProveedor);
+            var compraCXP = (CompraCXPDetalle)JsonManager.ConvertJsonToObject(typeof(CompraCXPDetalle), porFactura.Substring(porFactura.IndexOf("message:'") + 9).TrimEnd('}', '\''));
+            Assert.Equal(new object[] { "A", 1L, 174m }, new object[] { compraCXP.Serie, compraCXP.Folio, compraCXP.Total });
             // The stock it enters: each article's quantity at its cost.
             Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
         }

@@ -1052,8 +1052,6 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [idMetodo] [int] NULL,
     [idUsuario] [int] NULL,
     [idBanco] [int] NULL,
-    [idEmpresa] [int] NULL,
-    [idSucursal] [int] NULL,
     [cargoAbono] [varchar](1) NULL,
     [docuSerie] [varchar](25) NULL,
     [docuNumero] [bigint] NULL,

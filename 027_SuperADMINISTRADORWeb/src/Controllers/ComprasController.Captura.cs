@@ -117,6 +117,47 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
         }
 
+        /// <summary>Marks the purchase document as printed or not (the screen's printed indicator).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult MarcarComprobanteComoImpreso(long idComprobante, bool esImpreso)
+        {
+            ServiciosCompra().MarcarComprobanteComoImpreso(idComprobante, esImpreso);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>Marks an order as supplied, with the reason the user gives.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult MarcarComprobanteComoSurtido(long idComprobante, string motivo = "")
+        {
+            ServiciosCompra().MarcarComprobanteComoSurtido(idComprobante, motivo ?? "");
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>How many documents of the kind and series the branch has; the screen shows the bare number.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerNumeroComprobantes(int idEmpresa, int idSucursal, int idTipoComprobante, string serie = "")
+        {
+            return new JsonDataResult(ServiciosCompra().ObtenerNumeroComprobantes(idEmpresa, idSucursal, idTipoComprobante, serie).ToString());
+        }
+
+        /// <summary>The days of each payment term (ids joined by ','), joined by '|' in the same order.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObteneridCondiciones(string idsCondicion)
+        {
+            return new JsonDataResult(ServiciosCompra().ObteneridCondiciones(idsCondicion));
+        }
+
+        /// <summary>
+        /// The purchase that a supplier's invoice was entered in (the payables capture checks the invoice a line names);
+        /// message holds its JSON.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCompraCXPDetalle(int idEmpresa, int idSucursal, int idProveedor, string facturaProveedor, int tipoComprobante = 0)
+        {
+            CompraCXPDetalle compra = ServiciosCompra().ObtenerCompraCXPDetalle(idEmpresa, idSucursal, idProveedor, facturaProveedor);
+            return new JsonDataResult("{success:" + (compra != null ? "true" : "false") + ", message:'" + (compra == null ? "" : JsonManager.ConvertObjectToJSON(compra, string.Empty).Replace("'", "")) + "'}");
+        }
+
         /// <summary>
         /// The series of a kind of purchase document that the user's profile allows in the company and branch
         /// (ServiciosSerieFolioComprobanteCompra.CargarSeriesPorPerfil), as the screen's series combo reads them.
