@@ -29,7 +29,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         {
             Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
-            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'ADMIN', 'admin')");
+            Ejecutar("insert into tblPerfiles (clave, nombre) values (1, 'SUPERVISOR')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (1, 'ADMIN', 'admin', 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('D', 'DIARIO')");
             Ejecutar("insert into tblProveedores (clave, nombre, rfc, idEmpresa, idSucursal) values (7, 'ACEROS DEL NORTE', 'ANO010101AA1', 1, 1)");
             Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'PROVEEDORES')");
@@ -43,10 +44,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         {
             Ejecutar("insert into tblTiposMonedas (clave, nombre) values (1, 'NACIONAL')");
             Ejecutar("insert into tblMonedas (clave, nombre, tipoMoneda) values (1, 'PESOS', 1)");
-            Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (2, 'FACTURA')");
+            // The classes of purchase documents; the purchases by article read class 7, the invoices.
+            string[] clases = { "COTIZACION", "PEDIDO", "ORDEN DE COMPRA", "REMISION", "NOTA DE CREDITO", "DEVOLUCION", "FACTURA" };
+            for (int i = 0; i < clases.Length; i++)
+                Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (" + (i + 1) + ", '" + clases[i] + "')");
             Ejecutar("insert into tblCuentasInventario (clave, nombre) values (1, 'ALMACEN')");
             Ejecutar("insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')");
-            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 1, 1, 1, 1, 2, 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 7, 1, 1, 1, 2, 1)");
             Ejecutar("insert into tblSeriesFoliosDocumentosCompras (clave, idEmpresa, idSucursal, idTipoDocto, serie, nombre) values (1, 1, 1, 1, 'A', 'COMPRAS')");
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (1, 'FERRETERIA', 1)");
             Ejecutar("insert into tblLineas (idNivel) values (1)");
@@ -197,6 +201,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<ComprasController>(c => c.ObtenerCompraCXPDetalle(1, 1, 1, "FP-77"));
         }
 
+        static void ComprasDelArticulo()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarComprasPorArticulo(2, 1, 1));
+        }
+
         static void ExportarExistencias()
         {
             // The screen sends its 25 branch columns, empty where it has no branch; the first row names the branches.
@@ -306,6 +315,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             string porFactura = Respuesta(CompraDeLaFacturaDelProveedor);
             var compraCXP = (CompraCXPDetalle)JsonManager.ConvertJsonToObject(typeof(CompraCXPDetalle), porFactura.Substring(porFactura.IndexOf("message:'") + 9).TrimEnd('}', '\''));
             Assert.Equal(new object[] { "A", 1L, 174m }, new object[] { compraCXP.Serie, compraCXP.Folio, compraCXP.Total });
+            string porArticulo = Respuesta(ComprasDelArticulo);
+            var comprasDelArticulo = (List<CompraProveedor>)JsonManager.ConvertJsonToObject(typeof(List<CompraProveedor>),
+                EncryptionHelper.Base64Decode(porArticulo.Substring(porArticulo.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            Assert.Equal(7, Assert.Single(comprasDelArticulo).Proveedor.Clave);
             // The stock it enters: each article's quantity at its cost.
             Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
         }

@@ -92,7 +92,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [tieneAccesoAListas] [bit] NULL,
     [noUsarCosto] [bit] NOT NULL DEFAULT 0,
     [soloPuedeVisualizarTableroVentas] [bit] NULL,
-    [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0
+    [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
+    [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (

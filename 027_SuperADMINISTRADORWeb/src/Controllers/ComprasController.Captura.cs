@@ -158,6 +158,25 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:" + (compra != null ? "true" : "false") + ", message:'" + (compra == null ? "" : JsonManager.ConvertObjectToJSON(compra, string.Empty).Replace("'", "")) + "'}");
         }
 
+        /// <summary>The purchases of an article (015 Compras/ConsultaPorArticulo); message holds their JSON in base64.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarComprasPorArticulo(long idArticulo, int idEmpresaSesion, int idSucursalSesion)
+        {
+            IList<CompraProveedor> compras = ServiciosCompra().BuscarComprasPorArticulo(idArticulo, idEmpresaSesion, idSucursalSesion);
+            return new JsonDataResult("{success:true, message:'" + EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compras, string.Empty)) + "'}");
+        }
+
+        /// <summary>
+        /// The costs of an article's purchases between two dates (yyyy/MM/dd), in the order and number the screen asks
+        /// (015 Compras/ConsultaCostosPorArticulo); message holds their JSON in base64.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarCostoComprasPorArticulo(long idArticulo, int idEmpresaSesion, int idSucursalSesion, string FechaInicio = "", string FechaFin = "", int Orden = 0, int registros = 5)
+        {
+            IList<CompraProveedor> compras = ServiciosCompra().BuscarCostoComprasPorArticulo(idArticulo, idEmpresaSesion, idSucursalSesion, FechaInicio, FechaFin, Orden, registros);
+            return new JsonDataResult("{success:true, message:'" + EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compras, string.Empty)) + "'}");
+        }
+
         /// <summary>
         /// The series of a kind of purchase document that the user's profile allows in the company and branch
         /// (ServiciosSerieFolioComprobanteCompra.CargarSeriesPorPerfil), as the screen's series combo reads them.
