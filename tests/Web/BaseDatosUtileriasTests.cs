@@ -172,7 +172,8 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Llamar("Configuracion/GuardarTipoCambioSL", "idMoneda=2", "fecha=20261215", "venta=17.30", "compra=17.10");
                 Assert.Contains("numeroRegistros:2", Llamar("Configuracion/ObtenerListaTiposCambio", "claveMoneda=2"));
                 Assert.Contains("\"Compra\":17.05", Llamar("Configuracion/ObtenerTipoCambio", "idMoneda=2", "fecha=20261214"));
-                Assert.Equal(new DateTime(2026, 12, 16).ToShortDateString(), Llamar("Configuracion/BuscarSiguienteClaveTipoCambio", "claveMoneda=2"));
+                // The day after the last rate, as the application's culture (es-MX) writes it.
+                Assert.Equal("16/12/2026", Llamar("Configuracion/BuscarSiguienteClaveTipoCambio", "claveMoneda=2"));
 
                 int puerto = PuertoLibre();
                 string buzon = Path.Combine(Path.GetDirectoryName(ExeSmtp()), "Buzon");
@@ -240,6 +241,58 @@ namespace SuperADMINISTRADOR.Tests.Web
                     Directory.Delete(rutas, true);
                 }
             });
+        }
+
+        /// <summary>
+        /// A chart of accounts uploaded as the screens upload a file (Config/FileUploadMethod, the file as the body) is
+        /// imported by Utilerias/ImportarCatalogoNuevo; a catalogue that the import service does not take answers its message.
+        /// </summary>
+        [Fact]
+        public void ElCatalogoDeCuentasSubidoSeImporta()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                using (var cliente = new WebClient())
+                {
+                    cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                    cliente.UploadString("http://127.0.0.1:" + host.Port + "/Config/FileUploadMethod?sessionId=file&Filename=catalogo.csv",
+                        "Empresa,CuentaContable,Nombre,NIVEL,Naturaleza,CodigoAgrupadorSAT,BalanceResultados,Rubro,Subrubro,Subsubrubro,CuentaContableAnterior\n" +
+                        "1,1000,ACTIVO,1,D,100,B,,,,\n1,1000 0001,CAJA,2,D,101.01,B,,,,\n");
+                }
+                string opciones = "{\"IdAccion\":0,\"ImportarCatalogo\":true,\"TipoCatalogo\":{0},\"FileString\":\"\",\"NoEliminarRegistros\":false,\"SoloEliminarRegistros\":false,\"ActualizarRegistroExistente\":false}";
+                Assert.Equal("{success:true,message:'2 registros importados.'}", Llamar("Utilerias/ImportarCatalogoNuevo", "strEntity=" + EncryptionHelper.Base64Encode(opciones.Replace("{0}", "8"))));
+                Assert.Equal("101.01", Valor(n, "select codigoAgrupadorSAT from tblCuentasContables where codigoAgrupadorSAT = '101.01'"));
+                Assert.StartsWith("{success:false", Llamar("Utilerias/ImportDataFromFile", "strEntity=" + EncryptionHelper.Base64Encode(opciones.Replace("{0}", "18"))));
+            });
+        }
+
+        /// <summary>
+        /// The web services answer their WSDL (CFD/Documento.asmx, CFD/Compras.asmx and the import service
+        /// CFD/Api/Documento.asmx, whose ComprobanteImportacion XmlSerializer takes) and a call (the WCF services
+        /// through their endpoints in Web.config).
+        /// </summary>
+        [Fact]
+        public void LosServiciosWebDanSuWsdlYContestanUnaLlamada()
+        {
+            host.Get("Home/ErrorSL");
+            foreach (string servicio in new[] { "CFD/Documento.asmx", "CFD/Compras.asmx", "CFD/Api/Documento.asmx" })
+            {
+                var wsdl = host.Get(servicio + "?WSDL");
+                Assert.True(wsdl.Status == HttpStatusCode.OK && wsdl.Body.Contains("<wsdl:definitions"), servicio + ": " + wsdl.Body);
+            }
+            foreach (var llamada in new[] { new[] { "Api/WCF_Recibos.svc", "WCF_Recibos", "Test", "<TestResult>Hello!!</TestResult>" },
+                                              new[] { "Api/Comercio/Comprobante.svc", "Comprobante", "TestService", "<TestServiceResult>true</TestServiceResult>" } })
+            {
+                using (var cliente = new WebClient())
+                {
+                    cliente.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
+                    cliente.Headers["SOAPAction"] = "\"urn:" + llamada[1] + "/" + llamada[2] + "\"";
+                    string respuesta = cliente.UploadString("http://127.0.0.1:" + host.Port + "/" + llamada[0],
+                        "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + llamada[2] + " xmlns=\"\"/></s:Body></s:Envelope>");
+                    Assert.Contains(llamada[3], respuesta);
+                }
+            }
         }
 
         static string ExeSmtp()
