@@ -172,7 +172,7 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Llamar("Configuracion/GuardarTipoCambioSL", "idMoneda=2", "fecha=20261215", "venta=17.30", "compra=17.10");
                 Assert.Contains("numeroRegistros:2", Llamar("Configuracion/ObtenerListaTiposCambio", "claveMoneda=2"));
                 Assert.Contains("\"Compra\":17.05", Llamar("Configuracion/ObtenerTipoCambio", "idMoneda=2", "fecha=20261214"));
-                Assert.Equal(new DateTime(2026, 12, 16).ToShortDateString(), Llamar("Configuracion/BuscarSiguienteClaveTipoCambio", "claveMoneda=2"));
+                Assert.Equal(new DateTime(2026, 12, 16).ToString("d", new System.Globalization.CultureInfo("es-MX")), Llamar("Configuracion/BuscarSiguienteClaveTipoCambio", "claveMoneda=2"));
 
                 int puerto = PuertoLibre();
                 string buzon = Path.Combine(Path.GetDirectoryName(ExeSmtp()), "Buzon");
