@@ -244,6 +244,19 @@ namespace SuperADMINISTRADOR.Tests.Web
                 login["idSucursal"] = matriz;
                 string entrada = Post("Configuracion/VerificarUsuarioSL", login);
                 Assert.True(entrada.Contains("success:true") && entrada.Contains("NombreEmpresaActual:'EMPRESA UNO'"), entrada);
+                // The user's session row (tblSesionesUsuarios), which CambioSucursaloEmpresa moves and Salir deletes.
+                Assert.Equal("", Post("Home/CargarSesionUsuario", new Dictionary<string, string>()));
+                Func<string> sesiones = () =>
+                {
+                    using (var conexion = new System.Data.SqlClient.SqlConnection("Data Source=" + servidor + ";Initial Catalog=" + nombre + ";User ID=sa;Password=sa"))
+                    using (var comando = new System.Data.SqlClient.SqlCommand("select count(*), max(idSucursal) from tblSesionesUsuarios where appComputerId = 'equipo-pruebas'", conexion))
+                    {
+                        conexion.Open();
+                        using (var lector = comando.ExecuteReader())
+                            return lector.Read() ? lector[0] + "|" + lector[1] : "";
+                    }
+                };
+                Assert.Equal("1|" + matriz, sesiones());
 
                 string busqueda = Post("Control/BusquedaGenericaSL", new Dictionary<string, string> { { "empresa", idEmpresa }, { "sucursal", matriz }, { "start", "0" }, { "limit", "100" },
                     { "query", "NOR" }, { "fields", "Nombre" }, { "entidad", "Sucursal" }, { "orden", "Clave" }, { "dirSort", "ASC" }, { "filtro", "" } });
@@ -261,6 +274,7 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Contains("VENTAS", string.Join("\n", Base.TextoPdf.Textos(pdf)));
 
                 Assert.Contains("success:true", Post("Configuracion/CambioSucursaloEmpresa", new Dictionary<string, string> { { "idEmpresa", idEmpresa }, { "idSucursal", norte }, { "AppComputerID", "equipo-pruebas" } }));
+                Assert.Equal("1|" + norte, sesiones());
                 Assert.Contains("success:true", Post("Control/EliminarEntidad", new Dictionary<string, string> { { "entidad", "Perfil" }, { "id", perfil } }));
                 Assert.Equal("", Post("Control/BuscarEntidadPorIdSL", new Dictionary<string, string> { { "id", perfil }, { "entidad", "Perfil" } }));
                 // The help editor of the screen's controls keeps the text in the application's Config folder.
@@ -270,6 +284,7 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Equal("1440", Post("Control/VerificarHoraSesion", new Dictionary<string, string> { { "hora1", "15/12/2026 10:00:00" }, { "hora2", "14/12/2026 10:00:00" } }));
                 Post("Home/Salir", new Dictionary<string, string>());
                 Assert.Equal("{success:true, message:''}", Post("Home/ObtenerGUID", new Dictionary<string, string>()));
+                Assert.Equal("0|", sesiones());
             });
         }
 
