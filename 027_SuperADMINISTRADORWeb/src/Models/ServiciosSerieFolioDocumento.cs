@@ -412,6 +412,25 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>
+        /// The ids of the kinds of sales document that have a series, separated by commas (the document types of a
+        /// profile that names none).
+        /// </summary>
+        public string ObtenerTiposComprobantesConSeries()
+        {
+            return string.Join(",", _DAO.FindObjectsByQuery("select distinct s.TipoComprobante.Id from SerieFolioDocumento s").Cast<object>().Select(Convert.ToInt32).OrderBy(id => id));
+        }
+
+        /// <summary>
+        /// The series of the company, branch and document type for the mobile application: Id, the series as Nombre
+        /// and ClaveNombre ("series description").
+        /// </summary>
+        public IList<SuperADMINISTRADOR.Core.ConsultaGenerica> ObtenerSeriesParaMoviles(int idEmpresa, int idSucursal, int idTipoDocto)
+        {
+            return ObtenerSeriesxEmpSucDo(idEmpresa, idSucursal, idTipoDocto)
+                .Select(s => new SuperADMINISTRADOR.Core.ConsultaGenerica { Id = s.Id, Nombre = s.Serie ?? "", ClaveNombre = ((s.Serie ?? "") + " " + s.Nombre).Trim() }).ToList();
+        }
+
+        /// <summary>
         /// Whether sales documents of the company, branch and document type were issued with the series.
         /// </summary>
         public bool VerificarSerieEnUso(int idEmpresa, int idSucursal, int idTipoComprobante, string serie)
@@ -570,7 +589,6 @@ namespace SuperADMINISTRADOR.Web.Models
 
         // The catalogue screen's builders and maintenance, the PAC's services, the mobile and sharing queries: their
         // rules are not known from the callers yet.
-        public IList<SuperADMINISTRADOR.Core.ConsultaGenerica> ObtenerSeriesParaMoviles(int idEmpresa, int idSucursal, int idTipoDocto) { throw new NotImplementedException(); }
         public int ObtenerCuentasVentasNormasles(int idEmpresa, int idSucursal, int tipoComp, string serie) { throw new NotImplementedException(); }
         public void DisminuirFolioSerieAlEliminar(int idSerie, string cadenaConexion) { throw new NotImplementedException(); }
         public bool VerificarSeriePac(int idPac, int idEmpresa) { throw new NotImplementedException(); }
@@ -578,7 +596,6 @@ namespace SuperADMINISTRADOR.Web.Models
         public string ObtenerCategoriasSerie(int idEmpresa, int idSucursal, int idDocto, string serie) { throw new NotImplementedException(); }
         public IList<SerieFolioDocumento> ObtenerSerieFolioDocumentoParaFolio(int idEmp, string serie, bool nolock = false) { throw new NotImplementedException(); }
         public bool ValidarClaveAccesoPorEmpresaPAC(int idEmpresa, string claveAccesoPAC) { throw new NotImplementedException(); }
-        public string ObtenerTiposComprobantesConSeries() { throw new NotImplementedException(); }
         public void CambiarPACSerie(int idEmp, int idSuc, int idTipoComp, string serie, int pac, string usuario, string contrasena) { throw new NotImplementedException(); }
         public IList<VelleLio.Infraestructure.Core.ComprobanteCanceladoCFDI> ObtenerCFDISCancelados(int idSerie, string cadenaConexion, string currentDatabase) { throw new NotImplementedException(); }
         public string ObtenerNombreFormato(int idEmp, int idSuc, int idTipoComp, string serie) { throw new NotImplementedException(); }
