@@ -59,6 +59,14 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarNumeroPorTipoPoliza(1, 1, 2, "10/03/2026"));
         }
 
+        static void EstadoDeCuenta()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerTotalesMensuales(1, 1, 1, "31/03/2026"));
+            dominio.SetData("meses", dominio.GetData("respuesta"));
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerMovimientosTesoreriaPorAnioMes(1, 1, 1, 2026, 3));
+        }
+
         static void EliminarMovimiento()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarMovimientoTesoreria((int)AppDomain.CurrentDomain.GetData("idMov")));
@@ -67,6 +75,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
         static void PolizaCheque()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GrabarPolizaCheque(1, 1));
+        }
+
+        static void RegenerarPoliza()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().RegenerarChequesPoliza(1, "1"));
         }
 
         static void ImprimirCheque()
@@ -154,6 +167,8 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
             Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (2, 'BANCOS')");
             Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable) values (1, 1, 1, 1, '1102')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (10, 'DEPOSITO')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (110, 'COMISION BANCARIA')");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
             // A deposit and a bank charge on treasury account 1, as the screen sends them (dates as the client's JSON).
@@ -163,8 +178,8 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
                 Clave = 7, Fecha = new DateTime(2026, 3, 10), Hora = new DateTime(2026, 3, 10),
                 MovimientosTesoreriaDetalles = new List<MovimientoTesoreriaDetalle>
                 {
-                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, IngresoEgreso = "I", ImporteIngreso = 1500m, Referencia = "DEPOSITO" },
-                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, IngresoEgreso = "E", ImporteEgreso = 35.5m, Referencia = "COMISION" },
+                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, ConceptoIngresoEgreso = new ConceptoIngresoEgresoTesoreria { Id = 1 }, IngresoEgreso = "I", ImporteIngreso = 1500m, Referencia = "DEPOSITO" },
+                    new MovimientoTesoreriaDetalle { CT = new CuentaTesoreriaNivel { Id = 1 }, ConceptoIngresoEgreso = new ConceptoIngresoEgresoTesoreria { Id = 2 }, IngresoEgreso = "E", ImporteEgreso = 35.5m, Referencia = "COMISION" },
                 }
             };
             aplicacion.Dato("movimiento", JsonManager.ConvertObjectToJSON(mov));
@@ -179,6 +194,13 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             aplicacion.Ejecutar(GuardarMovimiento);
             Assert.Equal("1:2", Consultar("select count(distinct mt.id), count(*) from tblMovimientosTesoreria mt join tblMovimientosTesoreriaDetalle d on d.idMovimientoTesoreria = mt.id"));
 
+            // The account's statement shows both: March's income, expenses and closing balance, and its two lines.
+            aplicacion.Ejecutar(EstadoDeCuenta);
+            var marzo = ((List<AcumuladoMensualTesoreria>)JsonManager.ConvertJsonToObject(typeof(List<AcumuladoMensualTesoreria>), (string)aplicacion.Dato("meses")))[2];
+            Assert.Equal(new[] { 1500m, 35.5m, 1464.5m }, new[] { marzo.Cargos, marzo.Abonos, marzo.SaldoActual });
+            var lineas = (List<Auxiliar>)JsonManager.ConvertJsonToObject(typeof(List<Auxiliar>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new[] { 1500m, 0m, 0m, 35.5m }, new[] { lineas[0].ImporteCargo, lineas[0].ImporteAbono, lineas[1].ImporteCargo, lineas[1].ImporteAbono });
+
             aplicacion.Ejecutar(SiguienteNumero);
             Assert.Equal(7, ((MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje())).Clave);
             aplicacion.Ejecutar(BuscarMovimiento);
@@ -190,7 +212,42 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal("0:0", Consultar("select (select count(*) from tblMovimientosTesoreria), (select count(*) from tblMovimientosTesoreriaDetalle)"));
         }
 
-        [Fact(Skip = "needs the accounting tables of #23 (tblBitacoraContabilidad, tblCarteraContabilidadCXP, tblTiposPolizas.idClasePoliza)")]
+        static void PagarPrestamo()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var controlador = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => controlador.BuscarPrestamosConSaldo(1, 1));
+            dominio.SetData("conSaldo", dominio.GetData("respuesta"));
+            EnPeticion(() => controlador.BuscarPrestamosPorId(1));
+            string json = (string)dominio.GetData("respuesta");
+            var prestamo = (Prestamo)JsonManager.ConvertJsonToObject(typeof(Prestamo), EncryptionHelper.Base64Decode(json.Substring(24, json.Length - 26)));
+            // The first period is paid in full, as the screen's grid leaves it.
+            prestamo.PrestamoDetalles[0].Abono = 5250m;
+            prestamo.PrestamoDetalles[0].Saldo = 0m;
+            EnPeticion(() => controlador.GuardarPagosPrestamo(JsonManager.ConvertObjectToJSON(prestamo)));
+        }
+
+        [Fact]
+        public void PrestamoConSaldoSeListaYSusPagosSeGuardan()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            // A loan catalogued by the generic save (config/GrabarEntidad) with its two-period schedule.
+            Ejecutar("insert into tblPrestamo (idEmpresa, idSucursal, clave, nombre, montoPrestamo, numeroPeriodos) values (1, 1, 3, 'CREDITO BANCO NORTE', 10000, 2)");
+            Ejecutar("insert into tblPrestamoDetalles (idPrestamo, numero, fecha, importe, interes, total, saldo) values (1, 1, '20260401', 5000, 250, 5250, 5250)");
+            Ejecutar("insert into tblPrestamoDetalles (idPrestamo, numero, fecha, importe, interes, total, saldo) values (1, 2, '20260501', 5000, 125, 5125, 5125)");
+
+            aplicacion.Ejecutar(PagarPrestamo);
+
+            string conSaldo = (string)aplicacion.Dato("conSaldo");
+            Assert.StartsWith("{success:true, message:'[", conSaldo);
+            var lista = (List<SuperADMINISTRADOR.Core.ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.ConsultaGenerica>), conSaldo.Substring(24, conSaldo.Length - 26));
+            Assert.Equal(new object[] { 1, "3", "CREDITO BANCO NORTE" }, new object[] { Assert.Single(lista).Id, lista[0].Clave, lista[0].Nombre });
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("5250:0|0:5125", Consultar("select cast(abono as int), cast(saldo as int) from tblPrestamoDetalles order by numero"));
+        }
+
+        [Fact]
         public void ChequeHaceSuPolizaPorLaPlantillaYSeImprime()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
@@ -228,6 +285,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Contains("$1,160.00", textos);
             Assert.Contains("M\t2100\t\t1000.00\t0.00", File.ReadAllText(Path.Combine(carpeta, archivos[1])));
             Assert.Equal("True", Consultar("select impreso, 0 from tblCheques").Split(':')[0]);
+
+            // Made again by the template, the entry takes the former one's place and number.
+            aplicacion.Ejecutar(RegenerarPoliza);
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1:1", Consultar("select (select count(*) from tblCapturasPoliza), c.numeroPoliza from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
         }
     }
 }
