@@ -250,16 +250,18 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 IServiciosBaseDatos servicios = ServiciosBD;
                 BaseDatos bd = EntidadBaseDatos(usuario, contrasena, servidor, baseDatos, false);
                 BaseDatos bdXml = EntidadBaseDatos(usuario, contrasena, servidor, baseDatos + "_XML", false);
-                if (servicios.ExisteBaseDatos(bdXml))
-                {
-                    servicios.EliminarBaseDatos(bdXml);
-                }
-                servicios.EliminarBaseDatos(bd);
+                // The entry leaves the menu first: a database that stays registered after it is gone breaks the login
+                // of every other one (the login reads each registered database).
                 BaseDatos registrada = BuscarRegistrada(servidor, baseDatos);
                 if (registrada != null)
                 {
                     servicios.EliminarBaseDatosXML(registrada);
                 }
+                if (servicios.ExisteBaseDatos(bdXml))
+                {
+                    servicios.EliminarBaseDatos(bdXml);
+                }
+                servicios.EliminarBaseDatos(bd);
                 return new JsonDataResult(Respuesta(true, ""));
             }
             catch (Exception ex)
