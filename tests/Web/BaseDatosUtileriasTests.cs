@@ -267,6 +267,41 @@ namespace SuperADMINISTRADOR.Tests.Web
             });
         }
 
+        static string ExeSmtp()
+        {
+            for (var dir = new DirectoryInfo(Aplicacion.Carpeta()).Parent; dir != null; dir = dir.Parent)
+            {
+                string exe = Path.Combine(dir.FullName, "stubs", "Smtp", "bin", "Debug", "SmtpServer.exe");
+                if (File.Exists(exe))
+                    return exe;
+            }
+            throw new FileNotFoundException("stubs/Smtp/bin/Debug/SmtpServer.exe");
+        }
+
+        static int PuertoLibre()
+        {
+            var escucha = new TcpListener(IPAddress.Loopback, 0);
+            escucha.Start();
+            int puerto = ((IPEndPoint)escucha.LocalEndpoint).Port;
+            escucha.Stop();
+            return puerto;
+        }
+    }
+
+    /// <summary>
+    /// The web services, in a host of their own: a host that served these calls answered later database requests at
+    /// times with SqlClient enlisting in a transaction ("transaction manager request 0"), which the stand-in refuses.
+    /// </summary>
+    [Collection("Web")]
+    public class ServiciosWebTests : IClassFixture<WebHost>
+    {
+        readonly WebHost host;
+
+        public ServiciosWebTests(WebHost host)
+        {
+            this.host = host;
+        }
+
         /// <summary>
         /// The web services answer their WSDL (CFD/Documento.asmx, CFD/Compras.asmx and the import service
         /// CFD/Api/Documento.asmx, whose ComprobanteImportacion XmlSerializer takes) and a call (the WCF services
@@ -293,26 +328,6 @@ namespace SuperADMINISTRADOR.Tests.Web
                     Assert.Contains(llamada[3], respuesta);
                 }
             }
-        }
-
-        static string ExeSmtp()
-        {
-            for (var dir = new DirectoryInfo(Aplicacion.Carpeta()).Parent; dir != null; dir = dir.Parent)
-            {
-                string exe = Path.Combine(dir.FullName, "stubs", "Smtp", "bin", "Debug", "SmtpServer.exe");
-                if (File.Exists(exe))
-                    return exe;
-            }
-            throw new FileNotFoundException("stubs/Smtp/bin/Debug/SmtpServer.exe");
-        }
-
-        static int PuertoLibre()
-        {
-            var escucha = new TcpListener(IPAddress.Loopback, 0);
-            escucha.Start();
-            int puerto = ((IPEndPoint)escucha.LocalEndpoint).Port;
-            escucha.Stop();
-            return puerto;
         }
     }
 }
