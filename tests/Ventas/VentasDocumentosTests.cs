@@ -136,6 +136,17 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                         ((System.Web.Mvc.ActionResult)accion.Invoke(ventas, argumentos)).ExecuteResult(peticion.ControllerContext());
                         peticion.Context.Response.Flush();
                         dominio.SetData("respuesta", peticion.Salida.ToString());
+                        if (true.Equals(dominio.GetData("imprimir")))
+                        {
+                            // The report the action stored in the session, as Reportes/Visualizador shows it: its texts.
+                            var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                            reportes.ControllerContext = peticion.ControllerContext();
+                            var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                            var pdf = new MemoryStream();
+                            if (!(bool)vista.ViewData["HasError"])
+                                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                            dominio.SetData("respuesta", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : string.Join("\n", TextoPdf.Textos(pdf.ToArray())));
+                        }
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
                     }
                     finally
@@ -150,8 +161,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             }
         }
 
-        string Llamar(string accion, Dictionary<string, object> parametros)
+        internal string Llamar(string accion, Dictionary<string, object> parametros, bool imprimir = false)
         {
+            aplicacion.Dato("imprimir", imprimir);
             aplicacion.Dato("accion", accion);
             aplicacion.Dato("parametros", parametros);
             aplicacion.Ejecutar(Peticion);
@@ -159,7 +171,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         /// <summary>The parameters the capture screen sends for an invoice of series A to the customer given.</summary>
-        static Dictionary<string, object> Factura(int cliente, int folio)
+        internal static Dictionary<string, object> Factura(int cliente, int folio)
         {
             string hoy = DateTime.Today.ToString("dd/MM/yyyy");
             // Detail row: id, customs (1-3), article, quantities 1 and 2, key, cost, inventory account, property
@@ -278,7 +290,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             }
         }
 
-        void Ejecutar(string sql)
+        internal void Ejecutar(string sql)
         {
             using (var c = new SqlConnection(conexion))
             {
@@ -287,7 +299,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             }
         }
 
-        object Escalar(string sql)
+        internal object Escalar(string sql)
         {
             using (var c = new SqlConnection(conexion))
             {

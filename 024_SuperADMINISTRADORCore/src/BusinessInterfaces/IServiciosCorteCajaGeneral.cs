@@ -18,6 +18,8 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         /// </summary>
         IList<CorteCajaDetalleCredito> ObtenerDetallesCredito(int idEmpresa, int idSucursal, int idCajero, DateTime fecha, int tipoComp);
         long BuscarIdCorteCajaPorParametros(int idEmpresa, int idSucursal, int idCajero, DateTime fecha);
+        IList<ConsultaGenerica> ObtenerCajeros(int idSucursal);
+        string ObtenerImportesCorteCaja(int idEmpresa, int idSucursal, int idCajero, DateTime fecha);
         decimal ObtenerImporteSaldoDelDia(int idEmpresa, int idSucursal, int idCajero, DateTime fecha);
         /// <summary>
         /// The where argument is raw filter text combined into the query, so callers build it and

@@ -87,6 +87,7 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [clave] [int] NULL,
     [nombre] [varchar](100) NOT NULL,
     [accesoWeb] [bit] NOT NULL DEFAULT 0,
+    [noActualizarCorteCajaCerrado] [bit] NOT NULL DEFAULT 0,
     [tiposComprobantes] [varchar](500) NULL,
     [tiposComprobantesCompra] [varchar](500) NULL,
     [tieneAccesoAListas] [bit] NULL,
@@ -3551,5 +3552,142 @@ CREATE TABLE [dbo].[tblPrestamoDetalles] (
     [total] [decimal](18, 6) NOT NULL DEFAULT 0,
     [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
     [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #25 Sales: cash close (the cashier's daily close, its states and its change history)
+CREATE TABLE [dbo].[tblEstadosCortesCajaGeneral] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaGeneral] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCajero] [int] NOT NULL,
+    [idEstado] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaSaldoPendiente] [datetime] NULL,
+    [importePagosCXC] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePagosCXCNoEfectivo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [conteoEfectivo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [pendienteCajera] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [devolucionesCajera] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [devolucionesRebajasSobreVentasCheque] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalPagosTarjetas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [faltanteCajera] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [sumaEfectivo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fondoFijo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [sumaPagadasDiasAnteriores] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ventasDelDia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [otros] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [anticipoEntregado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoPendienteLiquidarVentaDelDia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [aplicacionAnticipos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [traspasosContadoCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [devolucionesRebajasSobreVentas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [devolucionesCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalDesgloseEfectivoFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalDesgloseEntregaParcialFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [dolares] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [montoEntregadoCaja] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalABC] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalParaDeposito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoCargoFavor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ventasCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [anticiposAplicadosCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ventasContado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoFinal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [esSaldoFavor] [bit] NOT NULL DEFAULT 0,
+    [bloquearAlGrabar] [bit] NOT NULL DEFAULT 0,
+    [estaBloqueado] [bit] NOT NULL DEFAULT 0,
+    [estaCerrado] [bit] NOT NULL DEFAULT 0,
+    [capturoEfectivo] [bit] NOT NULL DEFAULT 0,
+    [bloqueadoPorConteoEfectivo] [bit] NOT NULL DEFAULT 0,
+    [cantidadBillete20] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete50] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete100] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete200] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete500] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete1000] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda10c] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda20c] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda50c] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda1] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda2] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda5] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda10] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda20] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda50] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda100] [int] NOT NULL DEFAULT 0,
+    [foliosDevoluciones] [varchar](max) NULL,
+    [observaciones] [varchar](max) NULL,
+    [foliosFacturas] [varchar](max) NULL,
+    [totalesTerminalesSeparados] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCorteGlobalModificaciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaModificacion] [datetime] NULL,
+    [tipoModificacion] [varchar](100) NULL,
+    [idUsuario] [int] NULL,
+    [idCorteCajaGeneral] [bigint] NULL,
+    [idCorteGlobal] [bigint] NULL
+)
+GO
+-- #25: the close's card terminals, deposit slips, PPD cash, cash breakdown and partial deliveries, as its queries read them
+CREATE TABLE [dbo].[tblMovimientosTerminalCorteCaja] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [idSerie] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblFichasDepositoCajaGeneral] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [idSerie] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCorteCajaEfectivoPPD] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [idSerie] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaDesgloseEfectivo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idConfirmacion] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaDesgloseEntregaParcial] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipo] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [referencia] [varchar](max) NULL,
+    [idConfirmacion] [bigint] NULL
 )
 GO

@@ -82,3 +82,10 @@ BEGIN
     INSERT INTO tblTiposCostoVenta (id, clave, nombre) VALUES (6, 6, 'ACUMULATIVO')
     INSERT INTO tblTiposCostoVenta (id, clave, nombre) VALUES (7, 7, 'IDENTIFICADO')
 END
+-- #25: the states of a cash close (CorteCajaGeneral.EstadosCorteCaja: 3 is closed; the client shows 1 as in review, 2 as open)
+IF (SELECT COUNT(*) FROM tblEstadosCortesCajaGeneral) = 0
+BEGIN
+    INSERT INTO tblEstadosCortesCajaGeneral (clave, nombre) VALUES (1, 'EN REVISION')
+    INSERT INTO tblEstadosCortesCajaGeneral (clave, nombre) VALUES (2, 'ABIERTO')
+    INSERT INTO tblEstadosCortesCajaGeneral (clave, nombre) VALUES (3, 'CERRADO')
+END

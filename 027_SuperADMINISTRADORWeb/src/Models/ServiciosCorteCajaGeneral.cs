@@ -2049,5 +2049,63 @@ namespace SuperADMINISTRADOR.Web.Models
             return sm.idBaseDatos == "637762251137637554" || sm.idBaseDatos == "637762251137637555";
         }
 
+        /// <summary>
+        /// A query of the cash close with its values as parameters, in the request's transaction.
+        /// </summary>
+        private DataTable ConsultarCorte(string sql, params object[] valores)
+        {
+            SqlTransaction transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            SqlCommand comando = new SqlCommand(sql, transaccion.Connection, transaccion);
+            for (int i = 0; i < valores.Length; i++)
+            {
+                comando.Parameters.AddWithValue("@p" + i, valores[i]);
+            }
+            DataTable tabla = new DataTable();
+            new SqlDataAdapter(comando).Fill(tabla);
+            return tabla;
+        }
+
+        /// <summary>
+        /// The users of a branch who can be chosen as cashier of a close (active users of the branch or assigned to it).
+        /// </summary>
+        public IList<ConsultaGenerica> ObtenerCajeros(int idSucursal)
+        {
+            DataTable tabla = ConsultarCorte(@"select u.id, u.clave, u.nombre from tblUsuarios u
+                where u.baja is null and (u.idSucursal = @p0 or exists(select 1 from tblUsuarioSucursales us where us.idUsuario = u.id and us.idSucursal = @p0))
+                order by u.nombre", idSucursal);
+            return tabla.Rows.Cast<DataRow>().Select(r => new ConsultaGenerica { Id = Convert.ToInt32(r[0]), Clave = r[1].ToString(), Nombre = r[2].ToString() }).ToList();
+        }
+
+        /// <summary>
+        /// The amounts of a cashier's day that the close screen reads by position, joined by '|': 0 cash sales, 1 credit
+        /// sales, 2 advances delivered, 3 advances applied, 4 advances applied to credit, 5 cash returns, 6 credit returns,
+        /// 7 the returns' folios, 8 the invoices' folios, 9 cash-to-credit transfers, 10 the balance pending from the
+        /// previous close, 11 its date, 12 returns paid by cheque, 13 card payments, 14 whether cash sales already count
+        /// the advances. Sales are the day's uncancelled invoices and tickets (document kinds 1 and 30) that the cashier
+        /// issued, by the sale account's kind (pagoA 1 cash, 2 credit); returns are its credit notes (kind 50). Advances,
+        /// transfers and cheque returns have no document kind in the schema, and card payments are the close's terminals
+        /// (not mapped yet): they are 0.
+        /// </summary>
+        public string ObtenerImportesCorteCaja(int idEmpresa, int idSucursal, int idCajero, DateTime fecha)
+        {
+            DataTable tabla = ConsultarCorte(@"select td.clave, cv.pagoA, doc.totalComprobante, isnull(doc.serie,'') + cast(doc.folio as varchar)
+                from tblDocumentosVentasEmitidos doc
+                inner join tblTiposComprobantesVentas tcv on tcv.id = doc.idDocumentoVenta
+                inner join tblTiposDocumentos td on td.id = tcv.idComprobanteTipo
+                inner join tblCuentasVentas cv on cv.id = doc.idCuentaVenta
+                where doc.fechaCancelacion is null and isnull(doc.esVentaGlobal,0) = 0 and doc.idEmpresa = @p0 and doc.idSucursal = @p1
+                  and doc.idTrabajador = @p2 and convert(varchar, doc.fechaEmision, 112) = @p3 and td.clave in (1,30,50)
+                order by doc.folio", idEmpresa, idSucursal, idCajero, fecha.ToString("yyyyMMdd"));
+            var filas = tabla.Rows.Cast<DataRow>().Select(r => new { Clave = Convert.ToInt32(r[0]), PagoA = Convert.ToInt32(r[1]), Importe = (decimal)r[2], Folio = r[3].ToString() }).ToList();
+            Func<bool, int, decimal> suma = (devolucion, pagoA) => filas.Where(f => (f.Clave == 50) == devolucion && f.PagoA == pagoA).Sum(f => f.Importe);
+            Func<bool, string> folios = devolucion => string.Join(", ", filas.Where(f => (f.Clave == 50) == devolucion).Select(f => f.Folio));
+            DateTime? fechaSaldo = ObtenerFechaSaldoPendienteDiaAnterior(idEmpresa, idSucursal, idCajero, fecha);
+            return string.Join("|", new object[]
+            {
+                suma(false, 1), suma(false, 2), 0m, 0m, 0m, suma(true, 1), suma(true, 2), folios(true), folios(false), 0m,
+                ObtenerSaldoPendienteDiaAnterior(idEmpresa, idSucursal, idCajero, fecha), (fechaSaldo ?? fecha).ToString("dd/MM/yyyy"),
+                0m, 0m, "True"
+            });
+        }
     }
 }

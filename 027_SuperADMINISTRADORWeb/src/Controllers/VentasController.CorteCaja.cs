@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Web.Mvc;
+using log4net;
+using Spring.Context;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.Data;
+using VelleLio.Base.Excepciones;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    /// <summary>
+    /// The cashier's cash close of a day (015 CorteCajaGeneral): its cashiers, its amounts, its search, save and print.
+    /// </summary>
+    public partial class VentasController
+    {
+        private static IServiciosCorteCajaGeneral ServiciosCorte()
+        {
+            return (IServiciosCorteCajaGeneral)ContextRegistry.GetContext().GetObject("ServiciosCorteCajaGeneral");
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCajeros(int idsucursal)
+        {
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(ServiciosCorte().ObtenerCajeros(idsucursal), ""));
+        }
+
+        /// <summary>The close of a company, branch, cashier and day (fecha dd-MM-yyyy), or a new one (Id 0).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarCorteCajaPorParametros(int idEmpresa, int idSucursal, int idCajero, string fecha)
+        {
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(ServiciosCorte().BuscarCorteCajaPorParametros(idEmpresa, idSucursal, idCajero, fecha), ""));
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerImportesCorteCaja(int idEmp, int idSuc, int idTrabajador, string fecha)
+        {
+            return new JsonDataResult(ServiciosCorte().ObtenerImportesCorteCaja(idEmp, idSuc, idTrabajador, Convert.ToDateTime(fecha)));
+        }
+
+        /// <summary>
+        /// Saves the close the screen sends (strJson, '&amp;' sent as ";amp_") under the date strFecha (dd/MM/yyyy); a close of
+        /// the same cashier and day replaces the one saved. Errors answer success:false with the message and its number
+        /// (55: a close of a former day needs an authorisation key).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarCorte(string strJson, string strFecha)
+        {
+            try
+            {
+                CorteCajaGeneral corte = ServiciosCorte().GuardarCorte(strJson, int.Parse(sm.idUsuario.ToString()), strFecha);
+                return new JsonDataResult("{success:true, id:" + corte.Id + "}");
+            }
+            catch (Exception ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                LogManager.GetLogger(typeof(VentasController)).Error(ex);
+                int numero = ex is VelleLioException ? ((VelleLioException)ex).NumeroError : 0;
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "', NumError:" + numero + "}");
+            }
+        }
+
+        /// <summary>Stores the print of a saved close (report key CorteCajaPorCajero) for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosCorteCajaPorCajero(long idCorte, bool tienePPDs)
+        {
+            CorteCajaGeneral corte = ServiciosCorte().FindById(idCorte);
+            ParametrosReporteDTO parametros = new ParametrosReporteDTO();
+            parametros.Titulo = "CORTE DE CAJA " + corte.Fecha.ToString("dd/MM/yyyy");
+            parametros.Entidad = "CorteCajaPorCajero";
+            parametros.Reporte = "CorteCajaPorCajero";
+            parametros.Rango = corte.Cajero == null ? "" : corte.Cajero.Nombre;
+            parametros.Hql = "";
+            parametros.Seleccion = "";
+            Session["ImpresionParametros"] = parametros;
+            Session["ImpresionListObject"] = new List<CorteCajaGeneral> { corte };
+            return new JsonDataResult("");
+        }
+    }
+}

@@ -1,0 +1,105 @@
+// The cashier's cash close through VentasController as the client's CorteCajaGeneral screen calls it (issue 25), on
+// the company database of VentasDocumentosTests with its invoices saved by Ventas/GuardarVentaMovil: the cashiers, the
+// day's amounts, the close saved, read back, saved again for the same day and printed.
+using System;
+using System.Collections.Generic;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Ventas
+{
+    [Collection("Web")]
+    public class VentasCorteCajaTests : IClassFixture<StandInServer>, IDisposable
+    {
+        readonly VentasDocumentosTests ventas;
+
+        public VentasCorteCajaTests(StandInServer server)
+        {
+            ventas = new VentasDocumentosTests(server);
+            // User 1 works at branch 1 (the users' screen saves it in tblUsuarioSucursales).
+            ventas.Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            foreach (string campo in new[] { "DiversosCorteCerrarDiario", "DiversosCorteValidarReferencias" })
+                ventas.Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo + "', 'False', 1, 1)");
+        }
+
+        static Dictionary<string, object> Dia(string fecha)
+        {
+            return new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCajero", 1 }, { "fecha", fecha } };
+        }
+
+        [Fact]
+        public void ElCorteDeUnDiaConDosFacturasSeGuardaSeLeeSeReemplazaYSeImprime()
+        {
+            // Two invoices of 348.00 issued by cashier 1 an hour apart (the capture screen sends its user as "trabajador"; the
+            // same total within minutes is refused as a repeat).
+            for (int folio = 1; folio <= 2; folio++)
+            {
+                var factura = VentasDocumentosTests.Factura(1, folio);
+                factura["trabajador"] = 1;
+                factura["strHoraEmision"] = (9 + folio) + ":00:00";
+                Assert.StartsWith("{success:true", ventas.Llamar("GuardarVentaMovil", factura));
+            }
+            string hoy = DateTime.Today.ToString("dd-MM-yyyy");
+
+            Assert.Contains("SUPERVISOR", ventas.Llamar("ObtenerCajeros", new Dictionary<string, object> { { "idsucursal", 1 } }));
+            string[] importes = ventas.Llamar("ObtenerImportesCorteCaja", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idTrabajador", 1 }, { "fecha", hoy } }).Split('|');
+            Assert.Equal(15, importes.Length);
+            Assert.Equal(696m, decimal.Parse(importes[0]));
+            Assert.Equal("A1, A2", importes[8]);
+
+            // A new close (Id 0) filled as the screen fills it, with the cash counted, saved with its history line.
+            var corte = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(hoy)));
+            Assert.Equal(0L, corte.Id);
+            corte.Empresa = new EmpresaDTO { Id = 1 };
+            corte.Sucursal = new SucursalDTO { Id = 1 };
+            corte.Cajero = new UsuarioDTO { Id = 1 };
+            corte.Fecha = DateTime.Today;
+            corte.VentasContado = 696m;
+            corte.CantidadBillete500 = 1;
+            corte.CantidadBillete100 = 2;
+            corte.SaldoFinal = 4m;
+            corte.CapturoEfectivo = true;
+            corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
+            var guardar = new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte).Replace("&", ";amp_") }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } };
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", guardar));
+
+            var leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(hoy)));
+            Assert.True(leido.Id > 0);
+            Assert.Equal(696m, leido.VentasContado);
+            Assert.Equal(700m, leido.TotalConteoEfectivo);
+            Assert.Single(leido.Historico);
+
+            // The same day saved again replaces its close: one close of the day, with both history lines.
+            leido.Historico = new List<CorteGlobalModificacion>(leido.Historico) { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Actualización" } };
+            leido.CantidadBillete100 = 1;
+            guardar["strJson"] = JsonManager.ConvertObjectToJSON(leido);
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", guardar));
+            Assert.Equal(1L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneral")));
+            leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(hoy)));
+            Assert.Equal(2, leido.Historico.Count);
+            Assert.Equal(600m, leido.TotalConteoEfectivo);
+
+            string impresion = ventas.Llamar("GuardarParametrosCorteCajaPorCajero", new Dictionary<string, object> { { "idCorte", leido.Id }, { "tienePPDs", false } }, true);
+            Assert.Contains("CORTE DE CAJA", impresion);
+            Assert.Contains("696.00", impresion);
+            Assert.Contains("600.00", impresion);
+        }
+
+        [Fact]
+        public void UnCorteConFechaFuturaSeRechaza()
+        {
+            var corte = new CorteCajaGeneral { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cajero = new UsuarioDTO { Id = 1 }, Fecha = DateTime.Today };
+            corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
+            string respuesta = ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.AddDays(1).ToString("dd/MM/yyyy") } });
+            Assert.Equal("{success:false, message:'La fecha no puede ser mayor a la actual , verifique.', NumError:0}", respuesta);
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneral")));
+        }
+
+        public void Dispose()
+        {
+            ventas.Dispose();
+        }
+    }
+}
