@@ -1327,12 +1327,6 @@ namespace SuperADMINISTRADOR.Web.Models
             GuardarParametrosImpresion("rptVentasBonos", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasBonos(rptParametros));
         }
 
-        public void ObtenerVentasDiariasSL(string parametrosSL)
-        {
-            // Called from Controllers/VentasController.14.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasDiariasSL");
-        }
-
         public string ObtenerVentasEXCEL(VentasExcelUI _entity)
         {
             // Nothing in the built server code calls it.

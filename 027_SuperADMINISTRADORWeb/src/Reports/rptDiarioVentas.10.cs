@@ -190,9 +190,9 @@ namespace SuperADMINISTRADOR.Web.Reports
 
             this.nombreEmpresa = ParametrosExtras[14];
             this.IdEmpresa = IdEmpresa;
-            // Loads every CuentaVenta with no filter each time the report is built. The cast
-            // requires the non-generic List() result to be an ArrayList.
-            cuentasVentas = (System.Collections.ArrayList)db.CreateQuery(" from CuentaVenta ").List();
+            // Loads every CuentaVenta with no filter each time the report is built, into an ArrayList (NHibernate 5's
+            // List() is not one).
+            cuentasVentas = new System.Collections.ArrayList(db.CreateQuery(" from CuentaVenta ").List());
         }
         #endregion Constructor
 

@@ -1,8 +1,10 @@
-// The cashier's cash close through VentasController as the client's CorteCajaGeneral screen calls it (issue 25), on
-// the company database of VentasDocumentosTests with its invoices saved by Ventas/GuardarVentaMovil: the cashiers, the
-// day's amounts, the close saved, read back, saved again for the same day and printed.
+// The cashier's cash close and the sales reports through VentasController as the client's screens call them (issue
+// 25), on the company database of VentasDocumentosTests with its invoices saved by Ventas/GuardarVentaMovil: the
+// cashiers, the day's amounts, the close saved, read back, saved again for the same day and printed; the daily sales
+// journal printed.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.SqlServer;
 using VelleLio.Base.View;
@@ -11,11 +13,11 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Ventas
 {
     [Collection("Web")]
-    public class VentasCorteCajaTests : IClassFixture<StandInServer>, IDisposable
+    public class VentasCajaReportesTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly VentasDocumentosTests ventas;
 
-        public VentasCorteCajaTests(StandInServer server)
+        public VentasCajaReportesTests(StandInServer server)
         {
             ventas = new VentasDocumentosTests(server);
             // User 1 works at branch 1 (the users' screen saves it in tblUsuarioSucursales).
@@ -29,11 +31,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             return new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCajero", 1 }, { "fecha", fecha } };
         }
 
-        [Fact]
-        public void ElCorteDeUnDiaConDosFacturasSeGuardaSeLeeSeReemplazaYSeImprime()
+        /// <summary>
+        /// Two invoices of 348.00 issued by cashier 1 an hour apart (the capture screen sends its user as "trabajador"; the
+        /// same total within minutes is refused as a repeat).
+        /// </summary>
+        void DosFacturas()
         {
-            // Two invoices of 348.00 issued by cashier 1 an hour apart (the capture screen sends its user as "trabajador"; the
-            // same total within minutes is refused as a repeat).
             for (int folio = 1; folio <= 2; folio++)
             {
                 var factura = VentasDocumentosTests.Factura(1, folio);
@@ -41,6 +44,29 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 factura["strHoraEmision"] = (9 + folio) + ":00:00";
                 Assert.StartsWith("{success:true", ventas.Llamar("GuardarVentaMovil", factura));
             }
+        }
+
+        [Fact]
+        public void ElDiarioDeVentasImprimeLasFacturasDelPeriodo()
+        {
+            DosFacturas();
+            // The screen's options (DiariodeVentas): title, dates, content 1, ordered by company and branch, no filter.
+            string hoy = DateTime.Today.ToString("yyyy/MM/dd");
+            var parametros = Enumerable.Repeat("False", 39).ToArray();
+            parametros[0] = "DIARIO DE VENTAS"; parametros[1] = hoy; parametros[2] = hoy; parametros[3] = "1"; parametros[4] = "1";
+            parametros[5] = "1"; parametros[8] = ""; parametros[9] = ""; parametros[10] = "DEL " + hoy; parametros[11] = "";
+            parametros[14] = ""; parametros[20] = "0"; parametros[32] = "0"; parametros[35] = "0"; parametros[36] = "";
+            string impresion = ventas.Llamar("GuardarParametrosDiarioVentasSL", new Dictionary<string, object> { { "parametrosSL", string.Join("|", parametros) } }, true);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("A2", impresion);
+            Assert.Contains("696.00", impresion);
+        }
+
+        [Fact]
+        public void ElCorteDeUnDiaConDosFacturasSeGuardaSeLeeSeReemplazaYSeImprime()
+        {
+            DosFacturas();
             string hoy = DateTime.Today.ToString("dd-MM-yyyy");
 
             Assert.Contains("SUPERVISOR", ventas.Llamar("ObtenerCajeros", new Dictionary<string, object> { { "idsucursal", 1 } }));
