@@ -3691,3 +3691,36 @@ CREATE TABLE [dbo].[tblCortesCajaDesgloseEntregaParcial] (
     [idConfirmacion] [bigint] NULL
 )
 GO
+-- #25: the fleet deliveries' settings of a company and branch (the delivery loads read their unit of measure)
+CREATE TABLE [dbo].[tblConfiguracionCargaEntrega] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUnidadMedida] [int] NULL,
+    [idSerie] [int] NULL,
+    [idSerieRegresaMaterial] [int] NULL,
+    [idSerieRegresa] [int] NULL,
+    [idSerieSurteMaterial] [int] NULL,
+    [idVehiculoCliente] [int] NULL,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [logotipo] [varchar](max) NULL,
+    [logotipoRuta] [varchar](max) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [tiposComprobantes] [varchar](max) NULL,
+    [categoriasExcluir] [varchar](max) NULL,
+    [noGenerarOrdenDeCarga] [bit] NOT NULL DEFAULT 0,
+    [imprimirEnPdf] [bit] NOT NULL DEFAULT 0,
+    [noGenerarSalidasPorVenta] [bit] NOT NULL DEFAULT 0,
+    [manejaSalidaEntradaVehiculos] [bit] NOT NULL DEFAULT 0,
+    [vehiculoConEntradaPendiente] [bit] NOT NULL DEFAULT 0,
+    [motivoObligatorio] [bit] NOT NULL DEFAULT 0,
+    [recalcularAlCargar] [bit] NOT NULL DEFAULT 0,
+    [mostrarChoferAyudanteOdometro] [bit] NOT NULL DEFAULT 0,
+    [noMostrarPantallaComprobantesImprimir] [bit] NOT NULL DEFAULT 0,
+    [noRecargarAutomatico] [bit] NOT NULL DEFAULT 0,
+    [minutosParaRecargar] [int] NOT NULL DEFAULT 0,
+    [marcarImpresa] [bit] NOT NULL DEFAULT 0,
+    [mandarCorreoCliente] [bit] NOT NULL DEFAULT 0,
+    [cuerpoCorreoCliente] [varchar](max) NULL,
+    [noAfectaNCSaldoFactura] [bit] NOT NULL DEFAULT 0
+)
+GO
