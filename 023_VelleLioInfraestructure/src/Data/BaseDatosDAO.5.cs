@@ -22,7 +22,7 @@ namespace VelleLio.Infraestructure.Data
         private static void InsertarCabecera(string tabla, int idemp, int idSuc, int anio, int mes, int idTipoPoliza, int clave, string fecha, SqlTransaction trans)
         {
             Ejecutar(trans, "insert into " + tabla + " (idEmpresa, idSucursal, idTipoPoliza, fecha, clave, anio, mes, hora) " +
-                            "values (@p0, @p1, @p2, convert(datetime, @p3, 112), @p4, @p5, @p6, convert(varchar(8), GETDATE(), 108))",
+                            "values (@p0, @p1, @p2, convert(datetime, @p3, 112), @p4, @p5, @p6, GETDATE())",
                             idemp, idSuc, idTipoPoliza, fecha, clave, anio, mes);
         }
 
