@@ -249,6 +249,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.ObtenerSaldoGeneralCliente(1, 1, 1, 1)));
                 Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
                 Guardar(llamar(c, () => c.ObtenerSaldoFactura(1, 1, "A", 1)));
+                Guardar(llamar(c, () => c.ObtenerSaldoClienteCXC("31-12-2025", 1, 1, 1)));
                 // The print runs behind the licence check (ValidarAcceso refuses every company here).
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
@@ -299,8 +300,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             var pendiente = Assert.Single((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[10]));
             Assert.Equal("A1|1160.00|660.00", pendiente.Serie + pendiente.Folio + "|" + pendiente.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + pendiente.Saldo.ToString("0.00", CultureInfo.InvariantCulture));
             Assert.Equal("{success:true, message:'660.000000|1160.000000|1|CLIENTE UNO SA'}", r[11]);
-            Assert.Contains("CLIENTE DOS SA", r[12]);
-            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[12]);
+            var credito = (InformacionCrediticia)JsonManager.ConvertJsonToObject(typeof(InformacionCrediticia), r[12]);
+            Assert.Equal(new[] { 660m, 660m, 0m }, new[] { credito.Utilizado, credito.Vencer, credito.Vencido });
+            Assert.Contains("CLIENTE DOS SA", r[13]);
+            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[13]);
         }
 
         public void Dispose()

@@ -1,5 +1,7 @@
 // The aged balances of the receivables (015 CuentasPorCobrar/SaldosCuentasPorCobrar and GeolocalizacionClientes): the
-// charges with what has been paid of each up to the cut-off date, left in the session for Reportes/Visualizador.
+// charges with what has been paid of each up to the cut-off date, left in the session for Reportes/Visualizador; a
+// customer's credit from them (Ventas/PopupComprobanteCreditoCliente).
+using System;
 using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
@@ -39,6 +41,23 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionListObject", saldos.Cast<object>().ToList());
             Session.Add("ImpresionObjetos", saldos.Cast<object>().ToList());
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(saldos));
+        }
+
+        /// <summary>
+        /// The credit of the customer (key, id) of the company (key) at the date (dd-MM-yyyy): limit, used, overdue, to
+        /// fall due and available, from its aged balances.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerSaldoClienteCXC(string fechaAl, int claveEmpresa, int claveCliente, int idCliente)
+        {
+            DateTime fecha = DateTime.Parse(fechaAl);
+            var parametros = new rptSaldosCxC
+            {
+                NombreReporte = "", RangoFechas = "", Contenido = 1, Orden = 1, OrdenadoPor1 = 1, OrdenadoPor2 = 1, SoloComprobantesConSaldo = true,
+                Fecha = fecha, FechaAl = fecha, FechaFin = fecha.ToString("yyyyMMdd"), Empresa = claveEmpresa.ToString(), Cliente = claveCliente.ToString(), IdCliente = idCliente
+            };
+            IServiciosMovimientoCXC servicios = (IServiciosMovimientoCXC)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXC");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerSaldoClienteCXC(parametros, "")));
         }
     }
 }
