@@ -250,6 +250,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
                 Guardar(llamar(c, () => c.ObtenerSaldoFactura(1, 1, "A", 1)));
                 Guardar(llamar(c, () => c.ObtenerSaldoClienteCXC("31-12-2025", 1, 1, 1)));
+                // The day's deposit of the payment (its bank and account are catalogues of other screens).
+                Guardar(llamar(c, () => c.GrabarDepositosCXC("{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"FechaDeposito\":\"" + Diciembre17 + "\",\"Usuario\":{\"Id\":1},\"Detalle\":[{\"Importe\":500,\"Observaciones\":\"PAGO P1\"}]}")));
+                Guardar(llamar(c, () => c.ObtenerDepositoCXCPorParametros(1, 1, "17/12/2025")));
                 // The print runs behind the licence check (ValidarAcceso refuses every company here).
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
@@ -302,8 +305,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("{success:true, message:'660.000000|1160.000000|1|CLIENTE UNO SA'}", r[11]);
             var credito = (InformacionCrediticia)JsonManager.ConvertJsonToObject(typeof(InformacionCrediticia), r[12]);
             Assert.Equal(new[] { 660m, 660m, 0m }, new[] { credito.Utilizado, credito.Vencer, credito.Vencido });
-            Assert.Contains("CLIENTE DOS SA", r[13]);
-            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[13]);
+            var deposito = (DepositoCXC)JsonManager.ConvertJsonToObject(typeof(DepositoCXC), r[14]);
+            Assert.Equal("500.00|PAGO P1", string.Join(",", deposito.Detalle.Select(d => d.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + d.Observaciones)));
+            Assert.Contains("CLIENTE DOS SA", r[15]);
+            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[15]);
         }
 
         public void Dispose()

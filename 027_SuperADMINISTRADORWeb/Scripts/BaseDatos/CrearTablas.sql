@@ -3305,3 +3305,20 @@ CREATE TABLE [dbo].[tblProspectos] (
     [idVendedor] [int] NULL
 )
 GO
+CREATE TABLE [dbo].[tblDepositosCXC] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fechaDeposito] [datetime] NULL,
+    [idUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDepositosCXCDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDeposito] [bigint] NULL,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
