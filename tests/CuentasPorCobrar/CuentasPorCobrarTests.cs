@@ -241,6 +241,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.ObtenerMovimientosCXCPorAnioMes(1, 1, 1, 1, 2025, 12, 1)));
                 Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "15-12-2025", 1)));
                 Guardar(llamar(c, () => c.BuscarNumeroPorTipoPoliza(1, 1, 1, "17-12-2025")));
+                Guardar(llamar(c, () => c.ObtenerCuentas()));
                 Guardar(llamar(c, () => c.ObtenerTotalesMensuales(1, 1, 1, 1, "31/12/2025", 1)));
                 Guardar(llamar(c, () => c.ObtenerResumenVencimientosClienteProveedor("31/12/2025", 1, 1, 2, 1, 1)));
                 string parametros = EncryptionHelper.Base64Encode("{\"NombreReporte\":\"ANALISIS DE ANTIGUEDAD DE SALDOS\",\"RangoFechas\":\" al 31/12/2025 \",\"Contenido\":1,\"Orden\":1,"
@@ -288,27 +289,29 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             var movimiento = (MovimientoCXC)JsonManager.ConvertJsonToObject(typeof(MovimientoCXC), r[4]);
             Assert.Equal(new[] { 1160m, 2320m }, movimiento.MovimientosCXCDetalles.Select(d => d.ImporteCargo).ToArray());
             Assert.Equal("{success:true, message:'2'}", r[5]);
-            var diciembre = ((List<AcumuladoMensualCXC>)JsonManager.ConvertJsonToObject(typeof(List<AcumuladoMensualCXC>), r[6])).Last();
+            Assert.StartsWith("{success:true, message:'[{", r[6]);
+            Assert.Contains("CLIENTES NACIONALES", r[6]);
+            var diciembre = ((List<AcumuladoMensualCXC>)JsonManager.ConvertJsonToObject(typeof(List<AcumuladoMensualCXC>), r[7])).Last();
             Assert.Equal(new[] { 1160m, 500m, 660m }, new[] { diciembre.Cargos, diciembre.Abonos, diciembre.SaldoActual });
 
-            var resumen = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), r[7]);
+            var resumen = (List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), r[8]);
             // The first bucket with overdue documents is the one of 31 to 60 days; the last row carries the total.
             var vencido = resumen.First(v => v.DocumentosVencidos > 0);
             Assert.Equal(new object[] { "a   60 Días =  2 Meses", 2320m, 2320m }, new object[] { vencido.Vencimiento, vencido.ImporteVencido, resumen.Last().ImporteVencido });
 
-            var saldos = (List<AnalisisSaldoDTO>)JsonManager.ConvertJsonToObject(typeof(List<AnalisisSaldoDTO>), r[8]);
+            var saldos = (List<AnalisisSaldoDTO>)JsonManager.ConvertJsonToObject(typeof(List<AnalisisSaldoDTO>), r[9]);
             Assert.Equal(new[] { "CLIENTE UNO SA|A1|660.00", "CLIENTE DOS SA|A2|2320.00" }, saldos.Select(s => s.ClienteNombre + "|" + s.DocuSerie + s.DocuNumero + "|" + s.ImporteMovimiento.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
             // The payment capture of the first customer: its balance and the invoice it still owes.
-            Assert.Equal("{success:true, message:'660.000000'}", r[9]);
-            var pendiente = Assert.Single((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[10]));
+            Assert.Equal("{success:true, message:'660.000000'}", r[10]);
+            var pendiente = Assert.Single((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[11]));
             Assert.Equal("A1|1160.00|660.00", pendiente.Serie + pendiente.Folio + "|" + pendiente.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + pendiente.Saldo.ToString("0.00", CultureInfo.InvariantCulture));
-            Assert.Equal("{success:true, message:'660.000000|1160.000000|1|CLIENTE UNO SA'}", r[11]);
-            var credito = (InformacionCrediticia)JsonManager.ConvertJsonToObject(typeof(InformacionCrediticia), r[12]);
+            Assert.Equal("{success:true, message:'660.000000|1160.000000|1|CLIENTE UNO SA'}", r[12]);
+            var credito = (InformacionCrediticia)JsonManager.ConvertJsonToObject(typeof(InformacionCrediticia), r[13]);
             Assert.Equal(new[] { 660m, 660m, 0m }, new[] { credito.Utilizado, credito.Vencer, credito.Vencido });
-            var deposito = (DepositoCXC)JsonManager.ConvertJsonToObject(typeof(DepositoCXC), r[14]);
+            var deposito = (DepositoCXC)JsonManager.ConvertJsonToObject(typeof(DepositoCXC), r[15]);
             Assert.Equal("500.00|PAGO P1", string.Join(",", deposito.Detalle.Select(d => d.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + d.Observaciones)));
-            Assert.Contains("CLIENTE DOS SA", r[15]);
-            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[15]);
+            Assert.Contains("CLIENTE DOS SA", r[16]);
+            Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[16]);
         }
 
         public void Dispose()

@@ -1,9 +1,13 @@
 // The receivables movement screen's reads (015 CuentasPorCobrar/MovimientoCXC, Servicios/ServiciosMovimientoCXC): the
 // last number of an entry kind, a movement by its number of the day or of the month, or by its id, as the payables
-// screen's (CuentasPorPagarController) answer them.
+// screen's (CuentasPorPagarController) answer them; the receivables accounts (the movement screen's account keys, the
+// account summary popup) as ObtenerConceptosCXC answers the concepts.
 using System;
+using System.Collections.Generic;
 using System.Web.Mvc;
+using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
 
@@ -49,6 +53,22 @@ namespace SuperADMINISTRADOR.Web.Controllers
             if (movimiento == null || movimiento.MovimientosCXCDetalles == null || movimiento.MovimientosCXCDetalles.Count == 0)
                 return new JsonDataResult("");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(movimiento, ""));
+        }
+
+        /// <summary>The receivables accounts as JSON in the message of a ServerResult.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCuentas()
+        {
+            IServiciosCuentaDeCuentaPorCobrar servicios = (IServiciosCuentaDeCuentaPorCobrar)ContextRegistry.GetContext().GetObject("ServiciosCuentaDeCuentaPorCobrar");
+            IList<CuentaDeCuentaPorCobrar> cuentas = servicios.FindAll();
+            return new JsonDataResult("{success:true, message:'" + JsonManager.ConvertObjectToJSON(cuentas, string.Empty) + "'}");
+        }
+
+        /// <summary>The movement screen's lookup of the accounts of its lines: the receivables accounts, as ObtenerCuentas.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConceptosSL()
+        {
+            return ObtenerCuentas();
         }
     }
 }
