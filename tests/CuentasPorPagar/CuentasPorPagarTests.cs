@@ -29,7 +29,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         {
             Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
-            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'ADMIN', 'admin')");
+            Ejecutar("insert into tblPerfiles (clave, nombre) values (1, 'SUPERVISOR')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (1, 'ADMIN', 'admin', 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('D', 'DIARIO')");
             Ejecutar("insert into tblProveedores (clave, nombre, rfc, idEmpresa, idSucursal) values (7, 'ACEROS DEL NORTE', 'ANO010101AA1', 1, 1)");
             Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'PROVEEDORES')");
@@ -43,10 +44,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         {
             Ejecutar("insert into tblTiposMonedas (clave, nombre) values (1, 'NACIONAL')");
             Ejecutar("insert into tblMonedas (clave, nombre, tipoMoneda) values (1, 'PESOS', 1)");
-            Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (2, 'FACTURA')");
+            // The classes of purchase documents; the purchases by article read class 7, the invoices.
+            string[] clases = { "COTIZACION", "PEDIDO", "ORDEN DE COMPRA", "REMISION", "NOTA DE CREDITO", "DEVOLUCION", "FACTURA" };
+            for (int i = 0; i < clases.Length; i++)
+                Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (" + (i + 1) + ", '" + clases[i] + "')");
             Ejecutar("insert into tblCuentasInventario (clave, nombre) values (1, 'ALMACEN')");
             Ejecutar("insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')");
-            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 1, 1, 1, 1, 2, 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo, idCuentaInventario, idConceptoInventario, idCxp, idConceptoCxp, idTipoPoliza) values (1, 'FACTURA DE COMPRA', 7, 1, 1, 1, 2, 1)");
             Ejecutar("insert into tblSeriesFoliosDocumentosCompras (clave, idEmpresa, idSucursal, idTipoDocto, serie, nombre) values (1, 1, 1, 1, 'A', 'COMPRAS')");
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (1, 'FERRETERIA', 1)");
             Ejecutar("insert into tblLineas (idNivel) values (1)");
@@ -61,22 +65,36 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         /// </summary>
         static void EnPeticion<T>(Func<T, System.Web.Mvc.ActionResult> accion) where T : System.Web.Mvc.Controller, new()
         {
-            EnPeticion(() =>
+            // The thread goes back to its culture after the request: it runs the other tests too.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
-                SessionManager sm = new SessionManager();
-                sm.nombreEmpresa = "EMPRESA PRUEBA";
-                sm.nombreSucursal = "MATRIZ";
-                var controlador = new T();
-                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(
-                    new System.Web.Routing.RequestContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData()), controlador);
-                return accion(controlador);
-            });
+                EnPeticion(() =>
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
+                    SessionManager sm = new SessionManager();
+                    sm.nombreEmpresa = "EMPRESA PRUEBA";
+                    sm.nombreSucursal = "MATRIZ";
+                    var controlador = new T();
+                    controlador.ControllerContext = new System.Web.Mvc.ControllerContext(
+                        new System.Web.Routing.RequestContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData()), controlador);
+                    return accion(controlador);
+                });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
 
         static void ProveedorPorClave()
         {
             EnPeticion<CuentasPorPagarController>(c => c.BuscarProveedorPorClaveSL(1, 1, (int)AppDomain.CurrentDomain.GetData("clave")));
+        }
+
+        static void ProveedorCompletoPorClave()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.BuscarProveedorPorClaveCompletoSL((int)AppDomain.CurrentDomain.GetData("clave"), 1, 1));
         }
 
         static void GuardarMovimiento()
@@ -106,12 +124,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         }
 
         [Fact]
-        public void ProveedorPorClaveDaSuIdClaveNombreYRfcOFalseSiNoExiste()
+        public void ProveedorPorClaveDaSusDatosOFalseSiNoExiste()
         {
             aplicacion.Dato("clave", 7);
             Assert.Equal("true|1|7|ACEROS DEL NORTE||ANO010101AA1", Respuesta(ProveedorPorClave));
+            var proveedor = (ProveedorDTO)JsonManager.ConvertJsonToObject(typeof(ProveedorDTO), Respuesta(ProveedorCompletoPorClave));
+            Assert.Equal(new object[] { 1, 7, "ACEROS DEL NORTE" }, new object[] { proveedor.Id, proveedor.Clave, proveedor.Nombre });
             aplicacion.Dato("clave", 8);
             Assert.StartsWith("false|", Respuesta(ProveedorPorClave));
+            Assert.StartsWith("false|", Respuesta(ProveedorCompletoPorClave));
         }
 
         static MovimientoCXPDetalle Renglon(int idConcepto, decimal importe, long folio)
@@ -170,6 +191,21 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<ComprasController>(c => c.BuscarCompraPorParametros(1, 1, 1, "A", 1));
         }
 
+        static void NumeroDeCompras()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerNumeroComprobantes(1, 1, 1, "A"));
+        }
+
+        static void CompraDeLaFacturaDelProveedor()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerCompraCXPDetalle(1, 1, 1, "FP-77"));
+        }
+
+        static void ComprasDelArticulo()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarComprasPorArticulo(2, 1, 1));
+        }
+
         static void ExportarExistencias()
         {
             // The screen sends its 25 branch columns, empty where it has no branch; the first row names the branches.
@@ -213,6 +249,30 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("8.000000:0.000000|40.000000:0.000000|45.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios order by id"));
         }
 
+        static void GuardarListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.GuardarListaDeCosto(1, 3, (string)AppDomain.CurrentDomain.GetData("lista")));
+        }
+
+        static MantenimientoDetalleDeListaDeCosto CostoDe(int idArticulo, decimal costo)
+        {
+            return new MantenimientoDetalleDeListaDeCosto { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo };
+        }
+
+        [Fact]
+        public void ListaDeCostoDelProveedorSeGuardaYUnCambioGuardaElCostoAnteriorYSuHistoria()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDeCosto> { CostoDe(1, 5m), CostoDe(2, 25m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDeCosto));
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDeCosto> { CostoDe(2, 27m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDeCosto));
+
+            Assert.Equal("1:5.000000|2:27.000000", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto where idProveedor = 1 and clavelistaDeCosto = 3 order by idArticulo"));
+            Assert.Equal("25.000000:27.000000", Consultar("select costoAnt, costo from tblMantenimientoDetalleDeListaDeCosto where idArticulo = 2"));
+            Assert.Equal("5.000000:0.000000|25.000000:0.000000|27.000000:25.000000", Consultar("select costo, costoAnterior from tblHistoricosCostos order by id"));
+        }
+
         /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>
         static Compra CompraDeDosArticulos()
         {
@@ -251,6 +311,14 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(174m, leida.Total);
             // The supplier's credit in payables: the purchase's total, its series and folio and the supplier's invoice.
             Assert.Equal("A|174.000000|1|FP-77|A1", Escalar("select concat(cargoAbono,'|',importeAbono,'|',idCompra,'|',facturaProveedor,'|',docuSerie,docuNumero) from tblMovimientosCXPDetalle"));
+            Assert.Equal("1", Respuesta(NumeroDeCompras));
+            string porFactura = Respuesta(CompraDeLaFacturaDelProveedor);
+            var compraCXP = (CompraCXPDetalle)JsonManager.ConvertJsonToObject(typeof(CompraCXPDetalle), porFactura.Substring(porFactura.IndexOf("message:'") + 9).TrimEnd('}', '\''));
+            Assert.Equal(new object[] { "A", 1L, 174m }, new object[] { compraCXP.Serie, compraCXP.Folio, compraCXP.Total });
+            string porArticulo = Respuesta(ComprasDelArticulo);
+            var comprasDelArticulo = (List<CompraProveedor>)JsonManager.ConvertJsonToObject(typeof(List<CompraProveedor>),
+                EncryptionHelper.Base64Decode(porArticulo.Substring(porArticulo.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            Assert.Equal(7, Assert.Single(comprasDelArticulo).Proveedor.Clave);
             // The stock it enters: each article's quantity at its cost.
             Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
         }
