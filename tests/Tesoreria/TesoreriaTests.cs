@@ -77,6 +77,16 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GrabarPolizaCheque(1, 1));
         }
 
+        static void CombosCheque()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerCombosCheque());
+        }
+
+        static void BuscarCheque()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarChequePorEncabezado(1, 1, 1, 1, 15));
+        }
+
         static void RegenerarPoliza()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().RegenerarChequesPoliza(1, "1"));
@@ -263,11 +273,16 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (1, 'CHEQUES PROVEEDORES', 1)");
             Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, idTipo, codigoContable, idTipoImporte) values (1, 1, 1, 1, '2100', 1)");
             Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, idTipo, codigoContable, idTipoImporte) values (2, 2, 1, 2, '1102', 1)");
-            Ejecutar("insert into tblTiposPagos (clave, nombre) values (1, 'CHEQUE')");
+            Ejecutar("insert into tblTiposPagos (clave, nombre, idTipoPoliza) values (1, 'CHEQUE', 1)");
             Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idTipoPoliza, activo) values (1, 'BANCO NORTE', 1, 1)");
             Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, beneficiario, abonar, conceptoGeneral) values (1, 1, 1, 1, 15, '20260310', 'PAPELERA DEL NORTE', 1160, 'PAGO FACTURA A-77')");
             Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-77', 1000)");
             Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-78', 160)");
+
+            // The screen's combos: the cheque templates and the payment kinds with their voucher type.
+            aplicacion.Ejecutar(CombosCheque);
+            var combos = (CombosCheques)JsonManager.ConvertJsonToObject(typeof(CombosCheques), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { "CHEQUES PROVEEDORES", "CHEQUE", "E" }, new object[] { Assert.Single(combos.Polizas).Nombre, Assert.Single(combos.TiposPagos).Nombre, combos.TiposPagos[0].TipoPoliza.Clave });
 
             aplicacion.Ejecutar(PolizaCheque);
             Assert.Equal("{success:true,message:''}", (string)aplicacion.Dato("respuesta"));
@@ -285,6 +300,10 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Contains("$1,160.00", textos);
             Assert.Contains("M\t2100\t\t1000.00\t0.00", File.ReadAllText(Path.Combine(carpeta, archivos[1])));
             Assert.Equal("True", Consultar("select impreso, 0 from tblCheques").Split(':')[0]);
+
+            aplicacion.Ejecutar(BuscarCheque);
+            var cheque = (Cheque)JsonManager.ConvertJsonToObject(typeof(Cheque), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { "PAPELERA DEL NORTE", 2, 1 }, new object[] { cheque.Beneficiario, cheque.Detalle.Count, cheque.NumeroPoliza });
 
             // Made again by the template, the entry takes the former one's place and number.
             aplicacion.Ejecutar(RegenerarPoliza);

@@ -1112,7 +1112,7 @@ CREATE TABLE [dbo].[tblMovimientosTesoreria] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [datetime] NULL,
+    [hora] [varchar](20) NULL,
     [consecutivo1] [int] NULL,
     [consecutivo2] [int] NULL,
     [fechaCancelacion] [datetime] NULL
@@ -1984,7 +1984,8 @@ CREATE TABLE [dbo].[tblTiposPagos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
-    [imprimir] [varchar](250) NULL
+    [imprimir] [varchar](250) NULL,
+    [idTipoPoliza] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeras] (
@@ -3306,5 +3307,15 @@ CREATE TABLE [dbo].[tblPrestamoDetalles] (
     [total] [decimal](18, 6) NOT NULL DEFAULT 0,
     [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
     [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTiposCheques] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idCuentaCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
 )
 GO

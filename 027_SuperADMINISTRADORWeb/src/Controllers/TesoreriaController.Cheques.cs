@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
@@ -11,14 +12,42 @@ using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
-    /// The regeneration of the cheques' accounting entries (RegenerarPolizasCheque): the cheques of a period and
-    /// filter, and their entries made again by a template.
+    /// The lists the cheque screen fills its combos with, a cheque found by its header (company, branch, payment kind, chequebook and folio), and the regeneration of the
+    /// cheques' accounting entries (RegenerarPolizasCheque): the cheques of a period and filter, and their entries made
+    /// again by a template.
     /// </summary>
     public partial class TesoreriaController
     {
         IServiciosCheque ServiciosCheques
         {
             get { return (IServiciosCheque)ContextRegistry.GetContext().GetObject("ServiciosCheque"); }
+        }
+
+        /// <summary>
+        /// The currencies, income/expense concepts, cheque kinds, the entry templates of cheques and the payment kinds;
+        /// AccesoCatalogoCuentas stays false (no file says which users may add accounts from the entry screen).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCombosCheque()
+        {
+            var ctx = ContextRegistry.GetContext();
+            var combos = new CombosCheques
+            {
+                Monedas = ((IServiciosMoneda)ctx.GetObject("ServiciosMoneda")).FindAll().ToList(),
+                Conceptos = ((IServiciosConceptoIngresoEgresoTesoreria)ctx.GetObject("ServiciosConceptoIngresoEgresoTesoreria")).FindAll().ToList(),
+                TiposCheques = ((IServiciosTipoCheque)ctx.GetObject("ServiciosTipoCheque")).FindAll().ToList(),
+                Polizas = ((IServiciosPolizaGenerar)ctx.GetObject("ServiciosPolizaGenerar")).FindAll().Where(p => p.EsPolizaCheque).ToList(),
+                TiposPagos = ((IServiciosTipoPago)ctx.GetObject("ServiciosTipoPago")).FindAll().ToList(),
+            };
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(combos));
+        }
+
+        /// <summary>The cheque with that header as JSON, or an empty answer when there is none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarChequePorEncabezado(int idEmpresa, int idSucursal, int idTipoPago, int idChequera, long folio)
+        {
+            Cheque cheque = ServiciosCheques.BuscarChequePorEmpresaSucursal(idEmpresa, idSucursal, idTipoPago, idChequera, folio);
+            return new JsonDataResult(cheque == null ? "" : JsonManager.ConvertObjectToJSON(cheque, ""));
         }
 
         /// <summary>The cheques issued in the period of objParametros (Base64 JSON) that match its filter.</summary>
