@@ -67,6 +67,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerMovimientosTesoreriaPorAnioMes(1, 1, 1, 2026, 3));
         }
 
+        static void Indicadores()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerIndicadores(1, 1, 1));
+        }
+
         static void EliminarMovimiento()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarMovimientoTesoreria((int)AppDomain.CurrentDomain.GetData("idMov")));
@@ -210,6 +215,13 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(new[] { 1500m, 35.5m, 1464.5m }, new[] { marzo.Cargos, marzo.Abonos, marzo.SaldoActual });
             var lineas = (List<Auxiliar>)JsonManager.ConvertJsonToObject(typeof(List<Auxiliar>), (string)aplicacion.Dato("respuesta"));
             Assert.Equal(new[] { 1500m, 0m, 0m, 35.5m }, new[] { lineas[0].ImporteCargo, lineas[0].ImporteAbono, lineas[1].ImporteCargo, lineas[1].ImporteAbono });
+
+            // The user's reconciliation settings name the account and series to reconcile.
+            Ejecutar("insert into tblIndicacionConciliacionSeries (clave, nombre, idEmpresa, idSucursal) values (1, 'GENERAL', 1, 1)");
+            Ejecutar("insert into tblIndicacionConciliacion (clave, fechaInicio, fechaFin, idEmpresa, idSucursal, idCt, idSerie, bancariaDeudora, codigoUsuario, alta) values (1, '20260301', '20260331', 1, 1, 1, 1, 1, 1, '20260301')");
+            aplicacion.Ejecutar(Indicadores);
+            var indicacion = (IndicacionConciliacion)JsonManager.ConvertJsonToObject(typeof(IndicacionConciliacion), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { "BANCO NORTE", "GENERAL", true, "1102" }, new object[] { indicacion.Ct.Nombre, indicacion.Serie.Nombre, indicacion.BancariaDeudora, indicacion.Ct.CodigoContable });
 
             aplicacion.Ejecutar(SiguienteNumero);
             Assert.Equal(7, ((MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje())).Clave);

@@ -3319,3 +3319,28 @@ CREATE TABLE [dbo].[tblTiposCheques] (
     [centroCosto] [varchar](250) NULL
 )
 GO
+CREATE TABLE [dbo].[tblIndicacionConciliacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 1,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCt] [int] NULL,
+    [idSerie] [int] NULL,
+    [bancariaDeudora] [bit] NOT NULL DEFAULT 0,
+    [clienteDeudora] [bit] NOT NULL DEFAULT 0,
+    [proveedoresAcreedora] [bit] NOT NULL DEFAULT 0,
+    [digitoDocumento] [int] NOT NULL DEFAULT 0,
+    [serieArchivo] [varchar](50) NULL,
+    [enDolares] [bit] NOT NULL DEFAULT 0,
+    [bloquearCT] [bit] NOT NULL DEFAULT 0,
+    [lineaImpresion] [bit] NOT NULL DEFAULT 0,
+    [noImportarReferencia] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO

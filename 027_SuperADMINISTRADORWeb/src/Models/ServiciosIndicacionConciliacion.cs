@@ -352,7 +352,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 
             // The query text comes from a file under the application's base directory. Moving or
             // renaming the script breaks this method.
-            string nombreArchivo = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Scripts\Tesoreria\ObtenerIndicadores.sql";
+            string nombreArchivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "Tesoreria", "ObtenerIndicadores.sql");
             string contenidoArchivo = Tools.LeerArchivo(nombreArchivo);
             // The user id is placed into the script by plain text replacement of the @@IdUsuario
             // token.
