@@ -63,10 +63,11 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                      "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INVENTARIOS', 1)",
                      "insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('D', 'DIARIO', 1)",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')",
+                     "insert into tblOrigenesyDestinos (clave, nombre) values (5, 'TALLER')",
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
                      "insert into tblUnidadesMedida (clave, nombre, abreviacion) values (1, 'PIEZA', 'PZA')",
                      "insert into tblCategoriasArticulos (clave, nombre) values (1, 'FERRETERIA')",
-                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A1', 'TORNILLO', 1, 1, 1, 1)",
+                     "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idCuentaSAInventario) values ('A1', 'TORNILLO', 1, 1, 1, 1, 1)",
                      "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A2', 'TUERCA', 1, 1, 1, 1)");
         }
 
@@ -108,9 +109,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         {
             AppDomain dominio = AppDomain.CurrentDomain;
             string baseDatos = (string)dominio.GetData("baseDatos");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
-                if (!log4net.LogManager.GetRepository().Configured) log4net.Config.BasicConfigurator.Configure(); // DEBUGI28
                 // Read before a request exists (see tests/Services/ScriptsContabilidadTests).
                 ContextRegistry.GetContext();
                 NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
@@ -170,6 +171,11 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 // The exceptions of the program's code do not all cross the domain boundary.
                 throw new InvalidOperationException(e.ToString());
             }
+            finally
+            {
+                // The thread goes on to other tests.
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
 
         public void Ejecutar(params string[] sentencias)
@@ -220,6 +226,34 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string a2 = empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "A2", 1, 1, false, false, "");
             Assert.Contains("TUERCA", a2);
             Assert.Equal("", empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalClaveSL", "ZZ", 1, 1, false, false, ""));
+            // The costing method of its stock account (tblCuentasInventario.tipoCostoVenta): 1, the average.
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerTipoCostoArticulo", 1L));
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerTipoCostoCuentaInventario", 1));
+        }
+
+        /// <summary>The catalogues the capture screens read: the accounts, an account's costing method, the concepts.</summary>
+        [Fact]
+        public void CatalogosDeCuentasYConceptos()
+        {
+            Assert.Contains("\"Nombre\":\"ALMACEN DE CONTEO\"", empresa.Llamar("Inventarios", "ObtenerListaCuentasInventario"));
+            Assert.Equal("{success:true, message:'\"PROMEDIO\"'}", empresa.Llamar("Inventarios", "ObtenerCuentaInventarioPorId", 1));
+            string conceptos = empresa.Llamar("Inventarios", "ObtenerListaConceptosEntradaSalida");
+            Assert.StartsWith("{success:true, message:'[", conceptos);
+            Assert.Contains("\"Clave\":101,", conceptos);
+            Assert.Contains("ALMACEN DE PRODUCCION", empresa.Llamar("Inventarios", "ObtenerCuentasInventario"));
+            Assert.Contains("\"Nombre\":\"TALLER\"", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 5));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 6));
+        }
+
+        /// <summary>The grids' search (Inventarios/BuscarArticuloPorEmpresaSucursalSL): the article with its dates, nothing
+        /// for an unknown key.</summary>
+        [Fact]
+        public void LaBusquedaDeLosRenglonesDaElArticuloConSusFechas()
+        {
+            string a1 = empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalSL", "A1", 1, 1, 0, false, false);
+            Assert.Contains("\"Nombre\":\"TORNILLO\"", a1);
+            Assert.Contains("\"InformacionGenerica\":{", a1);
+            Assert.Equal("", empresa.Llamar("Inventarios", "BuscarArticuloPorEmpresaSucursalSL", "A9", 1, 1, 0, false, false));
         }
     
         /// <summary>The line of a movement as the capture screen's obtenerCadenaDetalle writes it (27 fields): the quantity
@@ -245,6 +279,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("2", empresa.Llamar("Inventarios", "ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza", 1, 1, 1, "2024-03-05"));
             string salida = Guardar("2024-03-06", 2, Linea(1, 2, 3, 5));
             Assert.StartsWith("{success:true", salida);
+            // A line with no article: the save answers the error and leaves nothing behind.
+            Assert.StartsWith("{success:false,message:", Guardar("2024-03-08", 3, Linea(0, 1, 1, 5)));
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblMovimientosInventarios where clave = 3 and mes = 3"));
             string encontrada = empresa.Llamar("Inventarios", "ObtenerMovimientoInventarioPorPropiedades", 1, 1, 1, "20240305", 1);
             Assert.Contains("\"Nombre\":\"TUERCA\"", encontrada);
             Assert.Contains("\"Referencia\":\"REF 1, A&B\"", encontrada);
@@ -284,6 +321,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         [Fact]
         public void ConteoFisicoSeGuardaAplicaEImprime()
         {
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerFolioSiguienteMovimientoInventarioFisico", 1, 1, 3, "2024-05-10"));
             string detalle = "3|1|1|0|5|PZA|8|-8|1|0||||0|0|" + "," + "3|2|1|0|2|PZA|3|-3|1|0||||0|0|";
             string guardado = empresa.Llamar("Inventarios", "SaveMovimientosInventarioFisicoSL", 0, 1, 1, 3, 1, detalle, "2024-05-10", "09:00", "CONTEO", 1, "False", 2, 1);
             Assert.Equal("\"1|1\"", guardado);
@@ -297,6 +335,13 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 "VERIFICADOR DE CONTEOS|10/05/2024|10/05/2024|1|mi.Folio,mid.Orden|ninguno|ninguno|1|false|false| where (ci.Clave = 3)| DEL 10 MAY 2024||false|false||false|~~~~|false|~~~~~~~||||2");
             Assert.Contains("A1\nTORNILLO\n0.00\n8.00\n-8.00\n5.00\n-40.00\n40.00\nA2\nTUERCA", impresion);
             Assert.Contains("Registros:\n2\n0.00\n11.00\n-11.00\n-46.00\n46.00", impresion);
+
+            // Undoing the application takes the adjustments away.
+            string fechaAplicado = Convert.ToDateTime(empresa.Escalar("select fechaAplicado from tblMovimientosInventarioFisico where id = " + id)).ToString("yyyyMMdd");
+            string anulado = empresa.Llamar("Inventarios", "AnularAplicaciondeInventarioFisico", 1, 1, fechaAplicado, "AIF", 1, false, 3);
+            Assert.Equal("Cancelacion de la Aplicación realizada, Correctamente", anulado);
+            Assert.Equal(0m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 1L)));
+            Assert.Equal(false, empresa.Escalar("select aplicado from tblMovimientosInventarioFisico where id = " + id));
         }
     }
 }

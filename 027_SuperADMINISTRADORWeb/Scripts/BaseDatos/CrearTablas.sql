@@ -696,6 +696,7 @@ CREATE TABLE [dbo].[tblClientes] (
     [idFormaPago] [int] NULL,
     [idListaDePrecio] [int] NULL,
     [idVendedorAsignado] [int] NULL,
+    [idVendedorAsignado2] [int] NULL,
     [idTotalReporte] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
@@ -984,9 +985,9 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [idUsuario] [int] NULL,
     [cargoAbono] [varchar](1) NULL,
     [docuSerie] [varchar](25) NULL,
-    [docuNumero] [int] NULL,
+    [docuNumero] [bigint] NULL,
     [docuAfectaSerie] [varchar](25) NULL,
-    [docuAfectaNumero] [int] NULL,
+    [docuAfectaNumero] [bigint] NULL,
     [importeCargo] [decimal](18, 6) NULL,
     [importeAbono] [decimal](18, 6) NULL,
     [importeAbonado] [decimal](18, 6) NULL,
@@ -1007,7 +1008,7 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [movimientoAutomatico] [bit] NULL,
     [usadoEfectivo] [bit] NULL,
     [bonificacionProntoPagoAutorizada] [bit] NULL,
-    [esMigracionPPD] [bit] NULL,
+    [esMigracionPPD] [int] NULL,
     [uuidMigracion] [varchar](50) NULL,
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
@@ -1549,7 +1550,8 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [utilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
     [uUID] [varchar](250) NULL,
     [uuidSustitucion] [varchar](250) NULL,
-    [comentariosVisita] [varchar](max) NULL
+    [comentariosVisita] [varchar](max) NULL,
+    [idFactura] [bigint] NULL
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (
@@ -2570,7 +2572,8 @@ CREATE TABLE [dbo].[tblTiposDocumentosCompras] (
 GO
 -- #22: exchange rates (TipoCambio; Servicios.cs reads id, fecha, venta, compra, idMoneda), the predefined SMTP servers
 -- (ConfiguracionSMTP), the concurrent users per hour (ServiciosUsuario.ObtenerUsuariosConcurrentes) and the settings
--- of a backup-system replica (RespaldosService: horaActualizarCatalogos, urlServidor, currentDataBase, nombreSucursal).
+-- of a backup-system replica (RespaldosService: horaActualizarCatalogos, urlServidor, currentDataBase, nombreSucursal),
+-- and the print-screen presets (ServiciosPredefinidoPantallaImpresion's SQL).
 CREATE TABLE [dbo].[tblTiposCambio] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idMoneda] [int] NOT NULL,
@@ -2605,6 +2608,15 @@ CREATE TABLE [dbo].[tblUsuariosConcurrentes] (
     [numeroUsuariosConcurrentes] [int] NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[tblPredefinidosPantallaImpresion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [predefinidoPantallaJson] [varchar](max) NULL,
+    [nombrePantalla] [varchar](250) NULL,
+    [idUsuario] [int] NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE [dbo].[tblConfiguracionSistemaDeRespaldo] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [horaActualizarCatalogos] [varchar](20) NULL,
@@ -2614,7 +2626,7 @@ CREATE TABLE [dbo].[tblConfiguracionSistemaDeRespaldo] (
 )
 GO
 -- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the statements' footers,
--- the entry settings
+-- the electronic accounting's certificates, the entry and entry generation settings
 CREATE TABLE [dbo].[tblBitacoraContabilidad] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NULL,
@@ -2707,6 +2719,37 @@ CREATE TABLE [dbo].[tblPiePaginaBalanceEstado] (
     [textoHTML] [varchar](max) NULL
 )
 GO
+CREATE TABLE [dbo].[tblCSDsContabilidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [vigDesde] [datetime] NOT NULL,
+    [vigHasta] [datetime] NOT NULL,
+    [noSerie] [varchar](50) NULL,
+    [rutaCer] [varchar](500) NULL,
+    [rutaKey] [varchar](500) NULL,
+    [contrasena] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionPoliza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NULL,
+    [descargar] [bit] NOT NULL DEFAULT 0,
+    [grabar] [bit] NOT NULL DEFAULT 0,
+    [ruta] [varchar](500) NULL,
+    [nombreArchivo] [varchar](250) NULL,
+    [tipoBaseDatos] [int] NOT NULL DEFAULT 0,
+    [rutaAccess] [varchar](500) NULL,
+    [servidorSQL] [varchar](250) NULL,
+    [usuarioSQL] [varchar](250) NULL,
+    [contrasenaSQL] [varchar](250) NULL,
+    [nombreBaseDatosSQL] [varchar](250) NULL,
+    [usuarioSC] [varchar](250) NULL,
+    [nuevoNavegador] [bit] NOT NULL DEFAULT 0,
+    [noBuscarUltimoNumeroPoliza] [bit] NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE [dbo].[tblCapturaPolizaConfiguracion] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NOT NULL,
@@ -2792,6 +2835,18 @@ CREATE TABLE [dbo].[tblAnticiposMigrados] (
     [tipoCambio] [decimal](18, 6) NULL
 )
 GO
+-- The time a sale took to issue or cancel (ServiciosVenta.GrabarBitacoraTiempos).
+CREATE TABLE [dbo].[tblBitacoraTiemposVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [horainicio] [varchar](20) NULL,
+    [horafin] [varchar](20) NULL,
+    [duracion] [varchar](50) NULL,
+    [comprobante] [int] NOT NULL DEFAULT 0,
+    [seriefolio] [varchar](100) NULL,
+    [esemision] [bit] NOT NULL DEFAULT 0,
+    [escancelacion] [bit] NOT NULL DEFAULT 0
+)
+GO
 -- #26 receivables: the accounts, their charge and credit concepts and the methods by which payments come in.
 CREATE TABLE [dbo].[tblCuentasDeCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -2865,7 +2920,6 @@ CREATE TABLE [dbo].[tblContactosCotizacion] (
     [comentario] [varchar](max) NULL
 )
 GO
--- The classes of sales documents (invoice, credit note, ...) that tblTiposComprobantesVentas.idComprobanteTipo names.
 CREATE TABLE [dbo].[tblTiposConceptosCargosAbonosCuentasPorCobrar] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -2877,6 +2931,53 @@ CREATE TABLE [dbo].[tblTotalesReportes] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
     [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionesPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [maximoSobrante] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noCargarClientes] [bit] NOT NULL DEFAULT 0,
+    [generarAbonoRojoAlCancelarRep] [bit] NOT NULL DEFAULT 0,
+    [registros] [int] NOT NULL DEFAULT 0,
+    [mantenerCuentaBeneficiaria] [bit] NOT NULL DEFAULT 0,
+    [mantenerCliente] [bit] NOT NULL DEFAULT 0,
+    [seriesExcluir] [varchar](max) NULL,
+    [regenerarPagos] [bit] NOT NULL DEFAULT 0,
+    [habilitarMoneda] [bit] NOT NULL DEFAULT 0,
+    [afectaTesoreria] [bit] NOT NULL DEFAULT 0,
+    [noModificarNotasCredito] [bit] NOT NULL DEFAULT 0,
+    [habilitarImporte] [bit] NOT NULL DEFAULT 0,
+    [noEliminarPagosAplicados] [bit] NOT NULL DEFAULT 0,
+    [ajustarFaltante] [bit] NOT NULL DEFAULT 0,
+    [importeFaltanteMaximo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [capturaFechaDeposito] [bit] NOT NULL DEFAULT 0,
+    [noAplicarPagosCartera] [bit] NOT NULL DEFAULT 0,
+    [bancoObligatoria] [bit] NOT NULL DEFAULT 0,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idConceptoFaltante] [int] NULL,
+    [mostrarTodasCuentas] [bit] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](max) NULL,
+    [emitirComprobante] [bit] NOT NULL DEFAULT 0,
+    [idCuentaVenta] [int] NOT NULL DEFAULT 0,
+    [claveArticulo] [varchar](max) NULL,
+    [emitirRep] [bit] NOT NULL DEFAULT 0,
+    [confirmarRep] [bit] NOT NULL DEFAULT 0,
+    [noMostrarLiquidarSaldo] [bit] NOT NULL DEFAULT 0,
+    [formasPagoRep] [varchar](max) NULL,
+    [idEmpresaRep] [int] NOT NULL DEFAULT 0,
+    [idSucursalRep] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobanteRep] [int] NOT NULL DEFAULT 0,
+    [serieRep] [varchar](max) NULL,
+    [porcentajeSaldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [numeroDiasPagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noGuardarPagoErrorREP] [bit] NOT NULL DEFAULT 0,
+    [considerarFechaEntregaNC] [bit] NOT NULL DEFAULT 0,
+    [numDiaEntrega] [int] NOT NULL DEFAULT 0,
+    [deshabilitarFechaPago] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #27 payables: the accounts and their kinds, the charge and credit concepts and their classes, the payments to suppliers.
@@ -3045,7 +3146,7 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentosCompras] (
 )
 GO
 -- #28: inventory concepts and their kinds, costing methods of the inventory accounts, the customs data and lots of
--- the movement lines
+-- the movement lines, the places of origin and destination, production's operation indicators
 CREATE TABLE [dbo].[tblConceptoEntradaSalida] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
@@ -3138,6 +3239,53 @@ CREATE TABLE [dbo].[tblLotesMovimientosDetalle] (
 )
 GO
 CREATE TABLE [dbo].[tblOrigenesyDestinos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centrodeCosto] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [tipoOrigenDestino] [int] NOT NULL DEFAULT 0,
+    [noMostrar] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblIndicadoresdeOperacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL,
+    [idTipodeIndicador] [int] NULL,
+    [idPersonaResponsable] [int] NULL,
+    [metaPeriodo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCaptura] [int] NOT NULL DEFAULT 0,
+    [calculo] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblIndicadoresAnualesCapturaManual] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idIndicadordeOperacion] [int] NULL,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes1] [int] NOT NULL DEFAULT 0,
+    [mes2] [int] NOT NULL DEFAULT 0,
+    [mes3] [int] NOT NULL DEFAULT 0,
+    [mes4] [int] NOT NULL DEFAULT 0,
+    [mes5] [int] NOT NULL DEFAULT 0,
+    [mes6] [int] NOT NULL DEFAULT 0,
+    [mes7] [int] NOT NULL DEFAULT 0,
+    [mes8] [int] NOT NULL DEFAULT 0,
+    [mes9] [int] NOT NULL DEFAULT 0,
+    [mes10] [int] NOT NULL DEFAULT 0,
+    [mes11] [int] NOT NULL DEFAULT 0,
+    [mes12] [int] NOT NULL DEFAULT 0,
+    [modificado] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposdeIndicador] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL
@@ -3257,6 +3405,103 @@ CREATE TABLE [dbo].[tblProspectos] (
     [observacionesEstado] [varchar](max) NULL,
     [fechaConversion] [datetime] NULL,
     [idVendedor] [int] NULL
+)
+GO
+-- #24: the identified articles (serial numbers) of an inventory movement line that enters or leaves them, which the
+-- stock movements of a sale are read with (ServiciosMovimientoInventario.ObtenerMovimientoInventarioPorComprobanteVenta).
+CREATE TABLE [dbo].[tblArticuloIdentificado] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [idMovimientoInventarioDetalleSalida] [bigint] NULL,
+    [idInformacionAduanera] [bigint] NULL,
+    [serie] [varchar](250) NULL,
+    [fechaEntrada] [datetime] NULL
+)
+GO
+-- #24: the automatic credit notes' settings and the quoting screen's other options.
+CREATE TABLE [dbo].[tblConfiguracionNotaCreditoAutomatica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](25) NULL,
+    [idCuentaCXC] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCotizadorOtrasOpciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [formatoCFD] [varchar](250) NULL,
+    [idArticulo] [bigint] NULL,
+    [formasPago] [varchar](max) NULL,
+    [firma] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCotizadorOtrasOpcionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCotizadorOtrasOpciones] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idSubModulo] [int] NULL,
+    [idMoneda] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #27 payables: the settings of the supplier payments capture.
+CREATE TABLE [dbo].[tblConfiguracionesPagosCXP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [habilitarImporte] [bit] NOT NULL DEFAULT 0,
+    [ajustarFaltante] [bit] NOT NULL DEFAULT 0,
+    [importeFaltanteMaximo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [afectaTesoreria] [bit] NOT NULL DEFAULT 0,
+    [soloAnticipoSinPagoFactura] [bit] NOT NULL DEFAULT 0,
+    [numMovCXPManual] [bit] NOT NULL DEFAULT 0,
+    [serieAnticipo] [varchar](10) NULL,
+    [idCuenta] [int] NULL,
+    [idConcepto] [int] NULL,
+    [conceptoCxpAbonoAnt] [int] NULL,
+    [concAbonoDismAnt] [int] NULL,
+    [concCargoPagFact] [int] NULL
+)
+GO
+-- #27 price lists: the articles' prices in each list and the history of their changes.
+CREATE TABLE [dbo].[tblMantenimientoDetalleDeListaDePrecio] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idListaDePrecio] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idArticulo] [int] NOT NULL,
+    [costoAnt] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaModificacion] [datetime] NULL,
+    [limiteSuperior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoModificacion] [bit] NOT NULL DEFAULT 0,
+    [editado] [bit] NOT NULL DEFAULT 0,
+    [impuesto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioNeto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [estatus] [bit] NOT NULL DEFAULT 0,
+    [divisor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [candadoPorcentaje] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [oferta] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricosPrecios] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaModificacion] [datetime] NULL,
+    [precio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMantenimientoDetalleDeListaDePrecio] [int] NULL,
+    [idUsuario] [int] NULL,
+    [tipoMod] [varchar](50) NULL,
+    [idArticulo] [int] NULL,
+    [idListaPrecio] [int] NULL,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioAnterior] [decimal](18, 6) NULL
 )
 GO
 -- #29: the treasury's loans, their payment schedules, kinds and terms

@@ -1,10 +1,12 @@
 using System;
+using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using VelleLio.Base;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using log4net;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -13,7 +15,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The sales documents that the client's screens look up: by id (a scanned bar code) or by company, branch, type,
-    /// series and folio. The answer is the sale as JSON, empty when none matches, and "ERROR|message" on failure.
+    /// series and folio (the sale as JSON, empty when none matches, "ERROR|message" on failure), the id alone, the
+    /// date of a series' last document, the payments an invoice has and the tickets of a day still to be invoiced; and the
+    /// screens' small steps on documents: totals recomputed, a PUE invoice cancelled, an invoice unmarked for credit notes,
+    /// the users who authorize.
     /// </summary>
     public partial class VentasController
     {
@@ -27,7 +32,101 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult BuscarVentaPorParametros(int empresa, int sucursal, int comprobante, string serie, long folio)
         {
-            return VentaComoTexto(() => ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).BuscarIdVentaPorEmpresaSucursal(empresa, sucursal, comprobante, serie ?? "", folio));
+            return VentaComoTexto(() => Ventas().BuscarIdVentaPorEmpresaSucursal(empresa, sucursal, comprobante, serie ?? "", folio));
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult BuscarVentaPorParametrosCompleta(int empresa, int sucursal, int comprobante, string serie, long folio)
+        {
+            return BuscarVentaPorParametros(empresa, sucursal, comprobante, serie, folio);
+        }
+
+        /// <summary>The id of the sale (0 when none), as text.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarIdVentaPorParametros(int empresa, int sucursal, int comprobante, string serie, long folio)
+        {
+            return new JsonDataResult(Ventas().BuscarIdVentaPorEmpresaSucursal(empresa, sucursal, comprobante, serie ?? "", folio).ToString());
+        }
+
+        /// <summary>The issue date and hour of the series' last document as "year|month|day|hour|minute|second", empty when none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerFechaUltimaFacuraSL(int iempresa, int isucursal, int idocumento, string strserie)
+        {
+            DateTime? fecha = Ventas().ObtenerFechaUltimaFactura(iempresa, isucursal, idocumento, string.IsNullOrEmpty(strserie) ? null : strserie);
+            return new JsonDataResult("{success:true, message:'" + (fecha.HasValue ? fecha.Value.ToString("yyyy|M|d|H|m|s") : "") + "'}");
+        }
+
+        /// <summary>How many credits (payments) the customer's receivables hold against the invoice serie/folio of the company.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerNumeroRecibos(int idEmpresa, string serie, long folio)
+        {
+            var bd = (IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            object numero = bd.ExecuteScalar(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase),
+                "select count(det.id) from tblMovimientosCXCDetalle det with(nolock) inner join tblMovimientosCXC mov with(nolock) on mov.id = det.idMovimientoCXC where mov.idEmpresa = " + idEmpresa +
+                " and det.cargoAbono = 'A' and det.fechaCancelacion is null and isnull(det.docuAfectaSerie,'') = '" + (serie ?? "").Replace("'", "''") + "' and det.docuAfectaNumero = " + folio);
+            return new JsonDataResult(Convert.ToInt32(numero).ToString());
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerTicketSinFacturar(int idEmpresa, int idSucursal, int idUsuario, string fecha)
+        {
+            return new JsonDataResult(Ventas().ObtenerTicketSinFacturar(idEmpresa, idSucursal, idUsuario, fecha).ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>Recomputes the totals of the documents whose ids the list gives (comma separated).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ActualizarImportesPorIds(string ids)
+        {
+            Ventas().ActualizarImportesPorIds(ids);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>
+        /// Cancels a PUE invoice (and re-invoices it when asked): "cancelled id|new id" as the screen reads it, or the
+        /// code's own message.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CancelarFacturaPUE(long idCancelar, bool refacturar, string strFechaVencimiento, string concepto, bool bRefacturaPUE = false, int idFormaPago = 0, int estadoCancelacionSat = 0)
+        {
+            try
+            {
+                long idNueva = Ventas().CancelarFacturaPUE(idCancelar, refacturar, strFechaVencimiento, concepto, bRefacturaPUE, idFormaPago, estadoCancelacionSat);
+                return new JsonDataResult("{success:true, message:'" + idCancelar + "|" + idNueva + "'}");
+            }
+            catch (Exception ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                LogManager.GetLogger(HttpContext.Request.Url.ToString()).Error(ex.Message);
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult DesmarcarFacturaParaNotaCredito(long idVenta)
+        {
+            Ventas().DesmarcarFacturaParaNotaCredito(idVenta);
+            return new JsonDataResult("{success:true}");
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult DesmarcarFacturaParaNotaCreditoBonificacion(string serie, long folio)
+        {
+            Ventas().DesmarcarFacturaParaNotaCreditoBonificacion(serie, folio);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>The users who may authorize the session user's documents of the company and branch (id, key, name).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerUsuariosAutorizan(int idUsuario, int idEmpresa = 0, int idSucursal = 0)
+        {
+            var usuarios = ((IServiciosUsuario)ContextRegistry.GetContext().GetObject("ServiciosUsuario")).ObtenerUsuariosAutorizan(idUsuario, idEmpresa, idSucursal);
+            var lista = usuarios.Select(u => new ConsultaGenerica { Id = u.Id, Clave = u.Clave.ToString(), Nombre = u.Nombre }).ToList();
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(lista, ""));
+        }
+
+        private static IServiciosVenta Ventas()
+        {
+            return (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
         }
 
         private ActionResult VentaComoTexto(Func<long> idVenta)
@@ -35,7 +134,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             try
             {
                 long id = idVenta();
-                Venta venta = id > 0 ? ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).FindById(id) : null;
+                Venta venta = id > 0 ? Ventas().FindById(id) : null;
                 return new JsonDataResult(venta == null ? "" : JsonManager.ConvertObjectToJSON(venta));
             }
             catch (Exception ex)
