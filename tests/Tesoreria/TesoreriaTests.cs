@@ -92,6 +92,13 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarChequePorEncabezado(1, 1, 1, 1, 15));
         }
 
+        static void CambiarEncabezado()
+        {
+            var controlador = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => controlador.CambiarChequeEncabezado(1, 1, 1, 1, 16, 1, false));
+            EnPeticion(() => controlador.BuscarChequePorEncabezado(1, 1, 1, 1, 15));
+        }
+
         static void RegenerarPoliza()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().RegenerarChequesPoliza(1, "1"));
@@ -321,6 +328,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             aplicacion.Ejecutar(RegenerarPoliza);
             Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
             Assert.Equal("1:1", Consultar("select (select count(*) from tblCapturasPoliza), c.numeroPoliza from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
+
+            // Moved to folio 16, its entry follows; folio 15 is then free (an empty cheque).
+            aplicacion.Ejecutar(CambiarEncabezado);
+            Assert.Equal("16:16", Consultar("select c.folio, p.clave from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
+            Assert.Equal(0, ((Cheque)JsonManager.ConvertJsonToObject(typeof(Cheque), (string)aplicacion.Dato("respuesta"))).Id);
         }
     }
 }

@@ -42,12 +42,45 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(combos));
         }
 
-        /// <summary>The cheque with that header as JSON, or an empty answer when there is none.</summary>
+        /// <summary>The cheque with that header as JSON, or an empty cheque (Id 0) when there is none.</summary>
         [SessionPerRequestFilter]
         public ActionResult BuscarChequePorEncabezado(int idEmpresa, int idSucursal, int idTipoPago, int idChequera, long folio)
         {
             Cheque cheque = ServiciosCheques.BuscarChequePorEmpresaSucursal(idEmpresa, idSucursal, idTipoPago, idChequera, folio);
-            return new JsonDataResult(cheque == null ? "" : JsonManager.ConvertObjectToJSON(cheque, ""));
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(cheque ?? new Cheque(), ""));
+        }
+
+        /// <summary>
+        /// Moves the cheque id to another header (company, branch, payment kind, chequebook and folio), as the header
+        /// editor does once no cheque holds the new one. Where entries are not numbered monthly, a cheque's entry takes
+        /// the cheque's folio as its number (GuardarCheque), so its entry follows the new folio.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CambiarChequeEncabezado(int idEmpresa, int idSucursal, int idTipoPago, int idChequera, long folio, long id, bool consecutivoMensual)
+        {
+            try
+            {
+                var transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+                string sql = "update tblCheques set idEmpresa = @idEmpresa, idSucursal = @idSucursal, idTipoPago = @idTipoPago, idChequera = @idChequera, folio = @folio where id = @id;" +
+                             (consecutivoMensual ? "" : " update tblCapturasPoliza set clave = @folio where id = (select idPoliza from tblCheques where id = @id);" +
+                                                        " update tblCheques set numeroPoliza = @folio where id = @id and idPoliza is not null;");
+                using (var cmd = new System.Data.SqlClient.SqlCommand(sql, transaccion.Connection, transaccion))
+                {
+                    cmd.Parameters.AddWithValue("@idEmpresa", idEmpresa);
+                    cmd.Parameters.AddWithValue("@idSucursal", idSucursal);
+                    cmd.Parameters.AddWithValue("@idTipoPago", idTipoPago);
+                    cmd.Parameters.AddWithValue("@idChequera", idChequera);
+                    cmd.Parameters.AddWithValue("@folio", folio);
+                    cmd.Parameters.AddWithValue("@id", id);
+                    cmd.ExecuteNonQuery();
+                }
+                return new JsonDataResult("{success:true}");
+            }
+            catch (Exception e)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult(JsonManager.CreateJSONMessage(false, e.Message, ""));
+            }
         }
 
         /// <summary>The cheques issued in the period of objParametros (Base64 JSON) that match its filter.</summary>
