@@ -256,6 +256,24 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => controlador.GuardarPagosPrestamo(JsonManager.ConvertObjectToJSON(prestamo)));
         }
 
+        static void MarcarProgramadosUsados()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().AplicarUsadosProgramacionPagos("1,3"));
+        }
+
+        [Fact]
+        public void PagosProgramadosSeleccionadosQuedanUsados()
+        {
+            Ejecutar("insert into tblProgramacionCheque (idEmpresa, idSucursal, folio) values (1, 1, 1)");
+            Ejecutar("insert into tblProgramacionChequeDetalle (idProgramacionCheque, facturaProveedor, importe) values (1, 'A-1', 100)");
+            Ejecutar("insert into tblProgramacionChequeDetalle (idProgramacionCheque, facturaProveedor, importe) values (1, 'A-2', 200)");
+            Ejecutar("insert into tblProgramacionChequeDetalle (idProgramacionCheque, facturaProveedor, importe) values (1, 'A-3', 300)");
+
+            aplicacion.Ejecutar(MarcarProgramadosUsados);
+
+            Assert.Equal("A-1:True|A-2:False|A-3:True", Consultar("select facturaProveedor, usado from tblProgramacionChequeDetalle order by id"));
+        }
+
         [Fact]
         public void PrestamoConSaldoSeListaYSusPagosSeGuardan()
         {

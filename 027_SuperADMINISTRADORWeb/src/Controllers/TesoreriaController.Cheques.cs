@@ -83,6 +83,17 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
         }
 
+        /// <summary>Marks the scheduled payments listed (ids joined by commas) as used, so no other cheque offers them.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult AplicarUsadosProgramacionPagos(string idProgDeta)
+        {
+            foreach (string id in idProgDeta.Split(','))
+            {
+                ActualizarProgramacionChequeDetalle(true, long.Parse(id));
+            }
+            return new JsonDataResult("{success:true}");
+        }
+
         /// <summary>The cheques issued in the period of objParametros (Base64 JSON) that match its filter.</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerChequesRegenerar(string objParametros)
