@@ -1114,7 +1114,7 @@ CREATE TABLE [dbo].[tblMovimientosTesoreria] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [datetime] NULL,
+    [hora] [varchar](20) NULL,
     [consecutivo1] [int] NULL,
     [consecutivo2] [int] NULL,
     [fechaCancelacion] [datetime] NULL
@@ -1987,7 +1987,8 @@ CREATE TABLE [dbo].[tblTiposPagos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
-    [imprimir] [varchar](250) NULL
+    [imprimir] [varchar](250) NULL,
+    [idTipoPoliza] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeras] (
@@ -3769,5 +3770,40 @@ CREATE TABLE [dbo].[tblConfiguracionCargaEntrega] (
     [mandarCorreoCliente] [bit] NOT NULL DEFAULT 0,
     [cuerpoCorreoCliente] [varchar](max) NULL,
     [noAfectaNCSaldoFactura] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTiposCheques] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idCuentaCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblIndicacionConciliacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 1,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCt] [int] NULL,
+    [idSerie] [int] NULL,
+    [bancariaDeudora] [bit] NOT NULL DEFAULT 0,
+    [clienteDeudora] [bit] NOT NULL DEFAULT 0,
+    [proveedoresAcreedora] [bit] NOT NULL DEFAULT 0,
+    [digitoDocumento] [int] NOT NULL DEFAULT 0,
+    [serieArchivo] [varchar](50) NULL,
+    [enDolares] [bit] NOT NULL DEFAULT 0,
+    [bloquearCT] [bit] NOT NULL DEFAULT 0,
+    [lineaImpresion] [bit] NOT NULL DEFAULT 0,
+    [noImportarReferencia] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
