@@ -343,5 +343,35 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(0m, decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 3, false, 1L)));
             Assert.Equal(false, empresa.Escalar("select aplicado from tblMovimientosInventarioFisico where id = " + id));
         }
+
+        /// <summary>A production order of 4 units of A1 from A2 (3 a unit at 2.5) and A1 (0.5 at 5): the screen's save stops
+        /// at the licence check, so the order and its two component lines go in by SQL as that save would write them;
+        /// found by company, branch, month and folio, and printed with its components.</summary>
+        [Fact]
+        public void OrdenDeProduccionSeEncuentraEImprime()
+        {
+            string json = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"Id\":0,\"Folio\":7,\"Cantidad\":4}"));
+            Assert.StartsWith("false|", empresa.Llamar("Config", "GrabarEntidad", json, "ProduccionUnitaria"));
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblProduccionUnitaria"));
+            empresa.Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, hora, folio, idArticulo, cantidad, costoUnitarioTotal, importeCostoTotal, terminada, idUsuarioElabora, serieOrdendeProduccion, folioOrdendeProduccion) " +
+                             "values (1, 1, '20240617', '20240617 08:00', 7, 1, 4, 10, 40, 0, 1, 'OP', 12)",
+                             "insert into tblProduccionUnitariaArticulosComponentes (idProduccionPertenece, idCuentaInventario, idArticulo, idArticuloPertenece, cantidad, costoUnitario, importe, idConceptoES) " +
+                             "select id, 1, 2, 1, 3, 2.5, 7.5, 2 from tblProduccionUnitaria where folio = 7",
+                             "insert into tblProduccionUnitariaArticulosComponentes (idProduccionPertenece, idCuentaInventario, idArticulo, idArticuloPertenece, cantidad, costoUnitario, importe, idConceptoES) " +
+                             "select id, 1, 1, 1, 0.5, 5, 2.5, 2 from tblProduccionUnitaria where folio = 7");
+
+            string encontrada = empresa.Llamar("Produccion", "ObtenerProduccionUnitariaPorParametros", 1, 1, "2024-06-01", 7);
+            Assert.Contains("\"Folio\":7,", encontrada);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", encontrada);
+            Assert.Contains("\"CostoUnitario\":2.500000", encontrada);
+            Assert.Equal("Producción Unitaria no encontrada", empresa.Llamar("Produccion", "ObtenerProduccionUnitariaPorParametros", 1, 1, "2024-06-01", 8));
+
+            // The screen's print sends the order and the folios typed to print ("7"), which the verifier reads back.
+            string impresion = empresa.Imprimir("Produccion", "GenerarImpresiondeVerificadordeProduccionUnitaria", encontrada, "7");
+            Assert.Contains("VERIFICADOR DE PRODUCCION UNITARIA", impresion);
+            Assert.Contains("17/06/2024 12:00:00 a. m.\n7\n", impresion);
+            Assert.Contains("TORNILLO\nA1\nOP\n12\n", impresion);
+            Assert.Contains("No\n4.000000\nNo", impresion);
+        }
     }
 }

@@ -3553,3 +3553,64 @@ CREATE TABLE [dbo].[tblPrestamoDetalles] (
     [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #28 production: unit production runs and their component lines
+CREATE TABLE [dbo].[tblProduccionUnitaria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [idArticulo] [int] NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [fechaHoraCalculado] [varchar](50) NULL,
+    [fechaHoraAplicado] [varchar](50) NULL,
+    [serieComprobanteGenera] [varchar](20) NULL,
+    [folioComprobanteGenera] [int] NOT NULL DEFAULT 0,
+    [serieOrdendeProduccion] [varchar](20) NULL,
+    [folioOrdendeProduccion] [int] NOT NULL DEFAULT 0,
+    [trazabilidad] [varchar](250) NULL,
+    [idCamionVehiculo] [int] NULL,
+    [idCamionVehiculoAlterno] [int] NULL,
+    [idOperador] [int] NULL,
+    [idOperador1] [int] NULL,
+    [idCuentaInventarioPT] [int] NULL,
+    [idTipoProducto] [int] NULL,
+    [idUbicacionProductoTerminado] [int] NULL,
+    [idEstatusProduccion] [int] NULL,
+    [terminada] [bit] NOT NULL DEFAULT 0,
+    [fechaTerminada] [datetime] NULL,
+    [horaTerminada] [datetime] NULL,
+    [idConceptoEntradasPT] [int] NULL,
+    [idConceptoSalidasMP] [int] NULL,
+    [fechaCancelada] [datetime] NULL,
+    [horaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoBase] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoDirectoIndirecto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuarioModifica] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idUsuarioTermina] [int] NULL,
+    [idUsuarioCancela] [int] NULL,
+    [razonesNoTerminada] [varchar](max) NULL,
+    [cantidadOtraUnidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [razonesCancelacion] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblProduccionUnitariaArticulosComponentes] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProduccionPertenece] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idArticuloPertenece] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idConceptoES] [int] NULL,
+    [eliminado] [bit] NOT NULL DEFAULT 0
+)
+GO

@@ -253,7 +253,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
             eControlParametrosReporte.NombrePantalla = "";
             eControlParametrosReporte.NumeroCeros = "";
             eControlParametrosReporte.Reporte = "VERIFICADOR DE PRODUCCION UNITARIA";
-            eControlParametrosReporte.ExtraParams = "";
+            // As the movement verifier's: zeros | content (1: detail) | first sort (0: none), which rptProduccionUnitariaDetalleTabular reads.
+            eControlParametrosReporte.ExtraParams = "0|1|0";
 
             List<ProduccionUnitaria> ListProduccionUnitariaRpt = new List<ProduccionUnitaria>();
 

@@ -297,6 +297,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "ComprasAnualesComprador", "rptComprasCompradorAnualizado" },
             { "ComprasAnualesCompradorSucursalCategoria", "rptComprasCompradorSucursalCategoriaAnualizado" },
             { "VerificadorMovimientosProduccionUnitaria", "rptVerificadordeProduccionUnitariaResumen" },
+            { "ProduccionUnitaria", "rptProduccionUnitariaDetalleTabular" },
             { "ArticuloServicio|LISTADO PRODUCTOS CON CODIGO DE BARRAS Y COSTO", "rptArticulosEspecialCodigoBarras" },
             { "ArticuloConteoFisico", "rptListadoParaTomaInventarioFisicoEspecial" },
             { "ProductoAcumulaPuntos", "rptRelaciondeProductosQueAcumulanyCanjeanPorPuntos" },
