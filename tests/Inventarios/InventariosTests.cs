@@ -373,5 +373,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("TORNILLO\nA1\nOP\n12\n", impresion);
             Assert.Contains("No\n4.000000\nNo", impresion);
         }
+
+        /// <summary>An indicator calculated from the post-production of A1 and A2 ("[A1]+[A2]"): 4 A1 made in May, 6 A1
+        /// made and 2 A2 consumed in June give June 8 and the year to June 12.</summary>
+        [Fact]
+        public void IndicadorSeAcumulaDeLaPostProduccion()
+        {
+            empresa.Ejecutar("insert into tblIndicadoresdeOperacion (clave, nombre, tipoCaptura, calculo) values (1, 'PRODUCCION', 1, '[A1]+[A2]')",
+                             "insert into tblPostProduccion (idEmpresa, idSucursal, fecha, folio, turno) values (1, 1, '20240510', 1, 1)",
+                             "insert into tblPostProduccion (idEmpresa, idSucursal, fecha, folio, turno) values (1, 1, '20240614', 2, 1)",
+                             "insert into tblPostProduccionDetalle (idPostProduccion, idArticulo, cantidad) values (1, 1, 4)",
+                             "insert into tblPostProduccionDetalle (idPostProduccion, idArticulo, cantidad) values (2, 1, 6)",
+                             "insert into tblPostProduccionComponentesDetalle (idPostProduccion, idArticulo, cantidad) values (2, 2, 2)");
+            string indicadores = empresa.Llamar("Produccion", "ObtenerListaIndicadores", 1, 1, 2024, 6);
+            Assert.Contains("\"AcumualdoMesActual\":8", indicadores);
+            Assert.Contains("\"AcumualdoPeriodo\":12", indicadores);
+        }
     }
 }

@@ -3614,3 +3614,39 @@ CREATE TABLE [dbo].[tblProduccionUnitariaArticulosComponentes] (
     [eliminado] [bit] NOT NULL DEFAULT 0
 )
 GO
+-- #28 production: post-production (a shift's output and the components it consumed), with the columns that the
+-- indicators' and post-production queries name
+CREATE TABLE [dbo].[tblPostProduccion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fecha] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [turno] [int] NULL,
+    [aplicada] [bit] NOT NULL DEFAULT 0,
+    [fechaAplicada] [datetime] NULL,
+    [fechaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPostProduccionDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccion] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idMateriaPrimaClasificada] [int] NULL,
+    [turno] [int] NULL,
+    [trazabilidadDetalle] [varchar](250) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPostProduccionComponentesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccion] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
