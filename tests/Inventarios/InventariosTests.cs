@@ -372,6 +372,11 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("17/06/2024 12:00:00 a. m.\n7\n", impresion);
             Assert.Contains("TORNILLO\nA1\nOP\n12\n", impresion);
             Assert.Contains("No\n4.000000\nNo", impresion);
+            // Its cost calculation loads it by id and stops at the code's own check of the settings (no concept for the
+            // automatic exits of materials is configured here).
+            int idOrden = Convert.ToInt32(empresa.Escalar("select id from tblProduccionUnitaria where folio = 7"));
+            Assert.Equal("Error No se pudo Aplicar la Producción :No se ha registrado Concepto para Salidas automaticas de Materia Prima. ",
+                empresa.Llamar("Produccion", "AplicarProduccionUnitaria", idOrden, true));
         }
 
         /// <summary>An indicator calculated from the post-production of A1 and A2 ("[A1]+[A2]"): 4 A1 made in May, 6 A1
