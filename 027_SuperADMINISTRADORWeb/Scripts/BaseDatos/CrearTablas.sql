@@ -92,7 +92,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [tieneAccesoAListas] [bit] NULL,
     [noUsarCosto] [bit] NOT NULL DEFAULT 0,
     [soloPuedeVisualizarTableroVentas] [bit] NULL,
-    [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0
+    [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
+    [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -704,7 +705,8 @@ CREATE TABLE [dbo].[tblClientes] (
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL,
     [idRegimenSAT] [int] NULL,
-    [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0
+    [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0,
+    [permiteNoPorDefinirENPPD] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -1053,8 +1055,6 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [idMetodo] [int] NULL,
     [idUsuario] [int] NULL,
     [idBanco] [int] NULL,
-    [idEmpresa] [int] NULL,
-    [idSucursal] [int] NULL,
     [cargoAbono] [varchar](1) NULL,
     [docuSerie] [varchar](25) NULL,
     [docuNumero] [bigint] NULL,
@@ -3501,6 +3501,36 @@ CREATE TABLE [dbo].[tblHistoricosPrecios] (
     [idListaPrecio] [int] NULL,
     [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
     [precioAnterior] [decimal](18, 6) NULL
+)
+GO
+-- #27 cost lists: the articles' costs in each supplier's list and the history of their changes.
+CREATE TABLE [dbo].[tblMantenimientoDetalleDeListaDeCosto] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clavelistaDeCosto] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idArticulo] [int] NOT NULL,
+    [idListaDePrecio] [int] NULL,
+    [costoAnt] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaModificacion] [datetime] NULL,
+    [tipoModificacion] [bit] NOT NULL DEFAULT 0,
+    [editado] [bit] NOT NULL DEFAULT 0,
+    [estatus] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricosCostos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaModificacion] [datetime] NULL,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoAnterior] [decimal](18, 6) NULL,
+    [idMantenimientoDetalleDeListaDeCosto] [int] NULL,
+    [idUsuario] [int] NULL,
+    [tipoMod] [varchar](50) NULL,
+    [idArticulo] [int] NULL,
+    [idProveedor] [int] NULL,
+    [clavelistaDeCosto] [int] NULL
 )
 GO
 -- #29: the treasury's loans, their payment schedules, kinds and terms
