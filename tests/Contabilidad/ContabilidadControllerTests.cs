@@ -490,6 +490,40 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("<Transaccion NumCta=\"1101\" DesCta=\"BANCOS\" Concepto=\"VENTA DE CONTADO\" Debe=\"1160.00\" Haber=\"0.00\" />", xml);
         }
 
+        static void Diot()
+        {
+            long fecha = (long)(new DateTime(2024, 3, 15) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(B64("{\"Id\":0,\"Clave\":1,\"Fecha\":\"\\/Date(" + fecha + ")\\/\",\"Concepto\":\"PAGO DE RENTA\",\"Estado\":1," +
+                    "\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"TipoPoliza\":{\"Id\":1},\"CapturaPolizaDetalle\":[{\"Orden\":1,\"Concepto\":\"RENTA MARZO\",\"ImporteCargo\":1000,\"ImporteAbono\":0,\"CuentaContable\":{\"Id\":2}}," +
+                    "{\"Orden\":2,\"Concepto\":\"IVA RENTA MARZO\",\"ImporteCargo\":160,\"ImporteAbono\":0,\"CuentaContable\":{\"Id\":3},\"RecuperacionIVA\":{\"Proveedor\":{\"Id\":1},\"Factura\":\"R-7\",\"SubTotalGravado\":1000,\"IVAGravado\":160}}," +
+                    "{\"Orden\":3,\"Concepto\":\"PAGO\",\"ImporteCargo\":0,\"ImporteAbono\":1160,\"CuentaContable\":{\"Id\":1}}]}")),
+                c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1));
+        }
+
+        /// <summary>The DIOT of a month is made from the VAT recovery of the lines of its entries (accounts with additional
+        /// operation 3): the supplier's taxed subtotal and VAT, by rate.</summary>
+        [Fact]
+        public void LaDiotSeHaceDelIvaDeLasPolizasDelMes()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblCuentasContablesOperacionesAdicionales (clave, nombre) values (3, 'RECUPERACION DE IVA')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1190, 'IVA ACREDITABLE', 1, '1190')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idNaturalezaSaldo, cuentaNivel1, idOperacionAdicional) values (1, 3, 1, 1190, 1)");
+            Ejecutar("insert into tblTiposOpTerceros (clave, nombre) values (4, 'PROVEEDOR NACIONAL')");
+            Ejecutar("insert into tblDiotOperacion (clave, nombre) values (6, 'ARRENDAMIENTO DE INMUEBLES')");
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc, idProveedorTiposOpTerceros, idOperacion) values (7, 'INMOBILIARIA SIETE', 'ISI010101AAA', 1, 1)");
+
+            aplicacion.Ejecutar(Diot);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.StartsWith("{success:true,message:'", respuestas[0]);
+            Assert.StartsWith("{success:true,message:'1000.00|0.00|0.00',Lista:'", respuestas[1]);
+            // The totals by rate: 16 % 1000.00, then 0 %, exempt and the total.
+            Assert.Contains("{\"Importe\":1000.00,\"Nombre\":\"16 %\"", EncryptionHelper.Base64Decode(respuestas[1].Split('\'')[3]));
+            Assert.Equal(new object[] { 7, "ISI010101AAA", "R-7", 1000m, 160m, "16 %", 1, 1 },
+                Consultar("select proveedorClave, proveedorRFC, factura, subtotalGrabado, ivaGrabado, tipoImpuesto, idTiposOpTerceros, idOperacion from tblDiot").Rows[0].ItemArray);
+        }
+
         public void Dispose()
         {
             try

@@ -265,7 +265,8 @@ CREATE TABLE [dbo].[tblCuentasContables] (
     [noPasarSaldo] [bit] NOT NULL DEFAULT 0,
     [noMostrarContabilidadElectronica] [bit] NULL,
     [balanceResultados] [int] NULL,
-    [ordenRubro] [int] NOT NULL DEFAULT 0
+    [ordenRubro] [int] NOT NULL DEFAULT 0,
+    [idOperacionAdicional] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCentrosCostos] (
@@ -372,7 +373,16 @@ CREATE TABLE [dbo].[tblCapturasPolizaDetalle] (
     [concepto] [varchar](250) NULL,
     [importeCargo] [decimal](18, 2) NOT NULL DEFAULT 0,
     [importeAbono] [decimal](18, 2) NOT NULL DEFAULT 0,
-    [idCapturaSAT] [bigint] NULL
+    [idCapturaSAT] [bigint] NULL,
+    [fechaFactura] [datetime] NULL,
+    [subTotalGravado] [decimal](18, 2) NULL,
+    [ivaGravado] [decimal](18, 2) NULL,
+    [isrRetenido] [decimal](18, 2) NULL,
+    [ivaRetenido] [decimal](18, 2) NULL,
+    [subTotalExcento] [decimal](18, 2) NULL,
+    [subTotalTasaCero] [decimal](18, 2) NULL,
+    [otro] [decimal](18, 2) NULL,
+    [descuento] [decimal](18, 2) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSaldosMensualesCapturaPoliza] (
@@ -865,7 +875,12 @@ CREATE TABLE [dbo].[tblProveedores] (
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL,
     [noGeneraMovimientoCXP] [bit] NOT NULL DEFAULT 0,
-    [idProveedorCartera] [int] NULL
+    [idProveedorCartera] [int] NULL,
+    [idProveedorTiposOpTerceros] [int] NULL,
+    [idOperacion] [int] NULL,
+    [idTipoProveedor] [int] NULL,
+    [idNacionalidad] [int] NULL,
+    [noGeneraDIOT] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -1209,8 +1224,8 @@ CREATE TABLE [dbo].[tblDiot] (
     [idMoneda] [int] NULL,
     [tipoCambio] [decimal](18, 6) NULL,
     [noAplicado] [bit] NULL,
-    [tipoMovimiento] [int] NULL,
-    [tipoImpuesto] [int] NULL,
+    [tipoMovimiento] [varchar](50) NULL,
+    [tipoImpuesto] [varchar](50) NULL,
     [tipoPoliza] [varchar](10) NULL,
     [poliza] [varchar](100) NULL,
     [tax] [varchar](100) NULL,
@@ -3581,5 +3596,45 @@ CREATE TABLE [dbo].[tblPrestamoDetalles] (
     [total] [decimal](18, 6) NOT NULL DEFAULT 0,
     [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
     [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #23 DIOT: the accounts' additional operation (3: VAT recovery, read by the DIOT), the suppliers' third-party
+-- kind, operation, kind and nationality that the DIOT reads.
+CREATE TABLE [dbo].[tblCuentasContablesOperacionesAdicionales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposOpTerceros] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDiotOperacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposProveedores] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idTipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposProveedoresClases] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblNacionalidades] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL
 )
 GO
