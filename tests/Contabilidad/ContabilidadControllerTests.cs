@@ -6,7 +6,8 @@
 // and the users allowed to post to an account (Contabilidad/GuardarPermisosUsuariosCuenta, PermisosUsuariosCuenta); a new
 // company's account structure and its account tree, entries saved, printed and deleted, the monthly balances rebuilt
 // and the trial balance printed through Reportes/Visualizador, a supplier's invoice in the payables portfolio, the chart
-// of accounts printed, the balance sheet printed, the year closed and the electronic accounting files of a month.
+// of accounts printed, the balance sheet printed, the year closed, the electronic accounting files of a month, and the
+// DIOT made from the entries' VAT, printed by its verifier and its rows of a month listed and left out (Tesoreria/...Diot...).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -490,20 +491,19 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("<Transaccion NumCta=\"1101\" DesCta=\"BANCOS\" Concepto=\"VENTA DE CONTADO\" Debe=\"1160.00\" Haber=\"0.00\" />", xml);
         }
 
-        static void Diot()
+        /// <summary>An entry that pays a rent: the rent (1000.00), its VAT (160.00) on the VAT account with the landlord's invoice
+        /// R-7 as its VAT recovery, and the bank.</summary>
+        static System.Web.Mvc.ActionResult PolizaConIva(System.Web.Mvc.ControllerContext c)
         {
             long fecha = (long)(new DateTime(2024, 3, 15) - new DateTime(1970, 1, 1)).TotalMilliseconds;
-            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(B64("{\"Id\":0,\"Clave\":1,\"Fecha\":\"\\/Date(" + fecha + ")\\/\",\"Concepto\":\"PAGO DE RENTA\",\"Estado\":1," +
-                    "\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"TipoPoliza\":{\"Id\":1},\"CapturaPolizaDetalle\":[{\"Orden\":1,\"Concepto\":\"RENTA MARZO\",\"ImporteCargo\":1000,\"ImporteAbono\":0,\"CuentaContable\":{\"Id\":2}}," +
-                    "{\"Orden\":2,\"Concepto\":\"IVA RENTA MARZO\",\"ImporteCargo\":160,\"ImporteAbono\":0,\"CuentaContable\":{\"Id\":3},\"RecuperacionIVA\":{\"Proveedor\":{\"Id\":1},\"Factura\":\"R-7\",\"SubTotalGravado\":1000,\"IVAGravado\":160}}," +
-                    "{\"Orden\":3,\"Concepto\":\"PAGO\",\"ImporteCargo\":0,\"ImporteAbono\":1160,\"CuentaContable\":{\"Id\":1}}]}")),
-                c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1));
+            return Contabilidad(c).GuardarActualizarCapturaPoliza(B64("{\"Id\":0,\"Clave\":1,\"Fecha\":\"\\/Date(" + fecha + ")\\/\",\"Concepto\":\"PAGO DE RENTA\",\"Estado\":1," +
+                "\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"TipoPoliza\":{\"Id\":1},\"CapturaPolizaDetalle\":[{\"Orden\":1,\"Concepto\":\"RENTA MARZO\",\"ImporteCargo\":1000,\"ImporteAbono\":0,\"CuentaContable\":{\"Id\":2}}," +
+                "{\"Orden\":2,\"Concepto\":\"IVA RENTA MARZO\",\"ImporteCargo\":160,\"ImporteAbono\":0,\"CuentaContable\":{\"Id\":3},\"RecuperacionIVA\":{\"Proveedor\":{\"Id\":1},\"Factura\":\"R-7\",\"SubTotalGravado\":1000,\"IVAGravado\":160}}," +
+                "{\"Orden\":3,\"Concepto\":\"PAGO\",\"ImporteCargo\":0,\"ImporteAbono\":1160,\"CuentaContable\":{\"Id\":1}}]}"));
         }
 
-        /// <summary>The DIOT of a month is made from the VAT recovery of the lines of its entries (accounts with additional
-        /// operation 3): the supplier's taxed subtotal and VAT, by rate.</summary>
-        [Fact]
-        public void LaDiotSeHaceDelIvaDeLasPolizasDelMes()
+        /// <summary>The VAT account (additional operation 3) and the landlord with its DIOT kinds.</summary>
+        void CuentaDeIvaYProveedor()
         {
             EmpresaConCuentas();
             Ejecutar("insert into tblCuentasContablesOperacionesAdicionales (clave, nombre) values (3, 'RECUPERACION DE IVA')");
@@ -512,6 +512,22 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Ejecutar("insert into tblTiposOpTerceros (clave, nombre) values (4, 'PROVEEDOR NACIONAL')");
             Ejecutar("insert into tblDiotOperacion (clave, nombre) values (6, 'ARRENDAMIENTO DE INMUEBLES')");
             Ejecutar("insert into tblProveedores (clave, nombre, rfc, idProveedorTiposOpTerceros, idOperacion) values (7, 'INMOBILIARIA SIETE', 'ISI010101AAA', 1, 1)");
+        }
+
+        static void Diot()
+        {
+            Acciones(PolizaConIva,
+                c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1),
+                c => new TesoreriaController().GuardarParametrosDeclaracion("VERIFICADOR DE LA DECLARACION MARZO 2024,01/03/2024,31/03/2024,0,d.proveedorRFC,ninguno,False,,MARZO 2024"),
+                Visualizador);
+        }
+
+        /// <summary>The DIOT of a month is made from the VAT recovery of the lines of its entries (accounts with additional
+        /// operation 3): the supplier's taxed subtotal and VAT, by rate; its verifier prints them.</summary>
+        [Fact]
+        public void LaDiotSeHaceDelIvaDeLasPolizasDelMesYSeImprime()
+        {
+            CuentaDeIvaYProveedor();
 
             aplicacion.Ejecutar(Diot);
 
@@ -522,6 +538,38 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("{\"Importe\":1000.00,\"Nombre\":\"16 %\"", EncryptionHelper.Base64Decode(respuestas[1].Split('\'')[3]));
             Assert.Equal(new object[] { 7, "ISI010101AAA", "R-7", 1000m, 160m, "16 %", 1, 1 },
                 Consultar("select proveedorClave, proveedorRFC, factura, subtotalGrabado, ivaGrabado, tipoImpuesto, idTiposOpTerceros, idOperacion from tblDiot").Rows[0].ItemArray);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("INMOBILIARIA SIETE", pdf);
+            Assert.Contains("R-7", pdf);
+            Assert.Contains(1000m.ToString("#,##0.00"), pdf);
+            Assert.Contains(160m.ToString("#,##0.00"), pdf);
+        }
+
+        static void MantenimientoDiot()
+        {
+            Acciones(PolizaConIva,
+                c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1),
+                c => new TesoreriaController().CargarMovimientosDiotMes(1, 3, 2024, " and isnull(d.ivaRetenido,0)=0 "),
+                c => new TesoreriaController().CambiarEstadoMovimientoDiot(1, 3, 2024, false),
+                c => new TesoreriaController().CargarMovimientosDiotMes(1, 3, 2024, ""));
+        }
+
+        /// <summary>The rows of the month are listed; one left out of the month stays listed as not applied.</summary>
+        [Fact]
+        public void LosRenglonesDeLaDiotDelMesSeListanYUnoSeDejaFuera()
+        {
+            CuentaDeIvaYProveedor();
+
+            aplicacion.Ejecutar(MantenimientoDiot);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            string antes = EncryptionHelper.Base64Decode(respuestas[2].Split('\'')[1]);
+            Assert.Contains("\"ProveedorRFC\":\"ISI010101AAA\"", antes);
+            Assert.Contains("\"IvaGrabado\":160", antes);
+            Assert.Contains("\"NoAplicado\":false", antes);
+            Assert.Equal("{success:true}", respuestas[3]);
+            Assert.Contains("\"NoAplicado\":true", EncryptionHelper.Base64Decode(respuestas[4].Split('\'')[1]));
+            Assert.True((bool)Consultar("select noAplicado from tblDiot").Rows[0][0]);
         }
 
         public void Dispose()

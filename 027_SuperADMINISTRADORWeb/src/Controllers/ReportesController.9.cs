@@ -157,6 +157,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     Func<int, List<dynamic>> rubro = i => lineas.Where(f => f.CuentaContableNaturaleza == i).ToList<dynamic>();
                     detalle = new rptBalance(nombreEmpresa, (rptBalanceUI)JsonManager.ConvertJsonToObject(typeof(rptBalanceUI), Parametros.Seleccion), rubro(1), rubro(2), rubro(3), rubro(4), rubro(5));
                     break;
+                case "rptDeclaracionesDiot":
+                    detalle = new rptDeclaracionesDiot(Parametros.IsTotalesDetalles, Parametros.Seleccion);
+                    break;
                 case "rptMayorGeneral":
                     detalle = new rptMayorGeneral(nombreEmpresa, (rptMayorGeneralUI)JsonManager.ConvertJsonToObject(typeof(rptMayorGeneralUI), Parametros.Seleccion), Contar(lista));
                     break;

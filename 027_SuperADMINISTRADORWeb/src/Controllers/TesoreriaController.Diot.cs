@@ -1,0 +1,48 @@
+using System.Web.Mvc;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    /// <summary>The DIOT's screens (015 Tesoreria/Diot): its rows of a month, applied or left out, and its verifier.</summary>
+    public partial class TesoreriaController
+    {
+        static IServiciosDiot ServiciosDiot()
+        {
+            return (IServiciosDiot)ContextRegistry.GetContext().GetObject("ServiciosDiot");
+        }
+
+        /// <summary>The rows of the month (MantenimientoDeclaracion): the list of Diot, JSON in Base64, in the message.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult CargarMovimientosDiotMes(int idEmpresa, int mes, int anio, string where = "")
+        {
+            var lista = ServiciosDiot().ObtenerMovimientosDiotMes(idEmpresa, mes, anio, where ?? "");
+            return new JsonDataResult("{success:true,message:'" + EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lista)) + "'}");
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult CambiarEstadoMovimientoDiot(int idDiot, int mes, int anio, bool noAplicado)
+        {
+            ServiciosDiot().CambiarEstadoMovimientoDiot(idDiot, mes, anio, noAplicado);
+            return new JsonDataResult("{success:true}");
+        }
+
+        [SessionPerRequestFilter]
+        public ActionResult CambiarEstadoMovimientoDiotVarios(string ids, int mes, int anio, bool noAplicado)
+        {
+            ServiciosDiot().CambiarEstadoMovimientoDiotVarios(ids, mes, anio, noAplicado);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>The declaration's verifier, left for Reportes/Visualizador; no spreadsheet (an empty message).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosDeclaracion(string parametrosSL)
+        {
+            ServiciosDiot().ObtenerMovimientosDiot(parametrosSL);
+            return new JsonDataResult("{success:true,message:''}");
+        }
+    }
+}
