@@ -208,6 +208,24 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnaFacturaSeImprimeConSusImportes()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
+            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+
+            string respuesta = Llamar("ImprimirVentaPDF", new Dictionary<string, object> { { "idVenta", 1L } });
+
+            Assert.Equal("{success:true,message:'Archivos/DoctosEmitidos/1/1_A1.pdf'}", respuesta);
+            List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, "Archivos", "DoctosEmitidos", "1", "1_A1.pdf")));
+            Assert.Contains("CLIENTE PRUEBA", textos);
+            Assert.Contains("TUERCA", textos);
+            Assert.Contains("$200.00", textos);
+            Assert.Contains("$300.00", textos);
+            Assert.Contains("$348.00", textos);
+        }
+
+        [Fact]
         public void UnaFacturaSeCancelaConSuCargoYNoDosVeces()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));

@@ -500,12 +500,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ImprimirDocumentosTraspasos");
         }
 
-        public string ImprimirDocumentoVenta(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "", bool esImpresionCxc = false, bool nogenerarpdf = false, bool sinImportes = false)
-        {
-            // Called from CFD/Api/Documento.7.asmx.cs, Controllers/FiscalController.7.cs, Controllers/VentasController.22.cs, Models/ServiciosVenta.29.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ImprimirDocumentoVenta");
-        }
-
         public IList<Document> ImprimirDocumentoVentaEmitidos(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "")
         {
             // Called from Controllers/FiscalController.8.cs; its logic is in no file of the sources: still to be written.

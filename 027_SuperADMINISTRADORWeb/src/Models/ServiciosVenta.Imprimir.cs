@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+
+namespace SuperADMINISTRADOR.Web.Models
+{
+    public partial class ServiciosVenta
+    {
+        /// <summary>
+        /// Prints the sale with its series' print format (the one chosen on screen first; the shipped "Factura" when the
+        /// series names none), a layout of the sales formats folder (Archivos/Facturas, Web.config's RutaFacturas), one
+        /// line a detail, into Archivos/DoctosEmitidos/{company}/{type}_{series}{folio}.pdf; answers that path under the
+        /// application without ".pdf", as its callers add it. With nogenerarpdf nothing is written and "" answered.
+        /// </summary>
+        public string ImprimirDocumentoVenta(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "", bool esImpresionCxc = false, bool nogenerarpdf = false, bool sinImportes = false)
+        {
+            if (oEntity == null) throw new VelleLio.Base.Excepciones.VelleLioException("El Comprobante no existe.");
+            if (nogenerarpdf) return "";
+            string formato = formatoImprimirDesdePantalla;
+            if (string.IsNullOrEmpty(formato))
+            {
+                var serie = ((IServiciosSerieFolioDocumento)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioDocumento"))
+                    .ObtenerSerieFolioDocumentoImpresion(oEntity.Empresa.Id, oEntity.Sucursal.Id, oEntity.TipoComprobanteVenta.Id, oEntity.Serie);
+                formato = serie == null || string.IsNullOrEmpty(serie.FormatoImpresion) ? "Factura" : serie.FormatoImpresion;
+            }
+            string carpeta = AppDomain.CurrentDomain.BaseDirectory;
+            DataDynamics.ActiveReports.ActiveReport rpt = VelleLio.Base.Utils.Tools.ParametrizarRpt(
+                Path.Combine(carpeta, "Archivos", "Facturas", formato + ".rpx"), oEntity.Detalle, !sinImportes, null);
+            string ruta = "Archivos/DoctosEmitidos/" + oEntity.Empresa.Id + "/" + oEntity.TipoComprobanteVenta.Id + "_" + oEntity.Serie + oEntity.Folio;
+            Directory.CreateDirectory(Path.Combine(carpeta, "Archivos", "DoctosEmitidos", oEntity.Empresa.Id.ToString()));
+            using (var exportar = new DataDynamics.ActiveReports.Export.Pdf.PdfExport())
+            {
+                exportar.Export(rpt.Document, Path.Combine(carpeta, ruta + ".pdf"));
+            }
+            return ruta;
+        }
+    }
+}
