@@ -16,7 +16,6 @@ namespace SuperADMINISTRADOR.Web.Models
         /// </summary>
         public string ImprimirDocumentoVenta(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "", bool esImpresionCxc = false, bool nogenerarpdf = false, bool sinImportes = false)
         {
-            if (oEntity == null) throw new VelleLio.Base.Excepciones.VelleLioException("El Comprobante no existe.");
             if (nogenerarpdf) return "";
             string formato = formatoImprimirDesdePantalla;
             if (string.IsNullOrEmpty(formato))
