@@ -88,6 +88,16 @@ namespace SuperADMINISTRADOR.Tests.Data
         }
 
         [Fact]
+        public void EncuentraLaCuentaPorSuLineaDeImpresionAunqueLleveEspaciosAlFinal()
+        {
+            CuentaContableCombo bancos = Alta(1, "BANCOS", 1, "0001", null);
+            CuentaContableCombo nacionales = Alta(2, "BANCOS NACIONALES", 2, "0001 0002", bancos.Id);
+
+            Assert.Equal(nacionales.Id, dao.ObtenerCuentaContableComboPorLineaImpresion(1, "0001 0002 ", trans).Id);
+            Assert.Null(dao.ObtenerCuentaContableComboPorLineaImpresion(1, "0001 0003", trans));
+        }
+
+        [Fact]
         public void EliminaLasSubcuentasDeTodaLaRamaYRehaceLosNiveles()
         {
             CuentaContableCombo bancos = Alta(102, "BANCOS", 1, "102", null);
