@@ -64,6 +64,19 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LasVentasPorProductoImprimenLosArticulosVendidos()
+        {
+            // The articles' inventory account (the articles' screen), by which the report groups them.
+            ventas.Ejecutar("update tblArticulos set idCuentaSAInventario = 1");
+            DosFacturas();
+            var parametros = new rptVentasProductoUI { NombreReporte = "VENTAS POR PRODUCTO", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 1, OrdenadoPor = 1, StrWhere = "", RangoFechas = "" };
+            string impresion = ventas.Llamar("GuardarParametroVentasProducto", new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("TUERCA", impresion);
+            Assert.Contains("400.00", impresion);
+        }
+
+        [Fact]
         public void ElCorteDeUnDiaConDosFacturasSeGuardaSeLeeSeReemplazaYSeImprime()
         {
             DosFacturas();
