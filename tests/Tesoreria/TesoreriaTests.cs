@@ -67,6 +67,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerMovimientosTesoreriaPorAnioMes(1, 1, 1, 2026, 3));
         }
 
+        static void Indicadores()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerIndicadores(1, 1, 1));
+        }
+
         static void EliminarMovimiento()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarMovimientoTesoreria((int)AppDomain.CurrentDomain.GetData("idMov")));
@@ -75,6 +80,23 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
         static void PolizaCheque()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GrabarPolizaCheque(1, 1));
+        }
+
+        static void CombosCheque()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerCombosCheque());
+        }
+
+        static void BuscarCheque()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarChequePorEncabezado(1, 1, 1, 1, 15));
+        }
+
+        static void CambiarEncabezado()
+        {
+            var controlador = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => controlador.CambiarChequeEncabezado(1, 1, 1, 1, 16, 1, false));
+            EnPeticion(() => controlador.BuscarChequePorEncabezado(1, 1, 1, 1, 15));
         }
 
         static void RegenerarPoliza()
@@ -201,6 +223,13 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             var lineas = (List<Auxiliar>)JsonManager.ConvertJsonToObject(typeof(List<Auxiliar>), (string)aplicacion.Dato("respuesta"));
             Assert.Equal(new[] { 1500m, 0m, 0m, 35.5m }, new[] { lineas[0].ImporteCargo, lineas[0].ImporteAbono, lineas[1].ImporteCargo, lineas[1].ImporteAbono });
 
+            // The user's reconciliation settings name the account and series to reconcile.
+            Ejecutar("insert into tblIndicacionConciliacionSeries (clave, nombre, idEmpresa, idSucursal) values (1, 'GENERAL', 1, 1)");
+            Ejecutar("insert into tblIndicacionConciliacion (clave, fechaInicio, fechaFin, idEmpresa, idSucursal, idCt, idSerie, bancariaDeudora, codigoUsuario, alta) values (1, '20260301', '20260331', 1, 1, 1, 1, 1, 1, '20260301')");
+            aplicacion.Ejecutar(Indicadores);
+            var indicacion = (IndicacionConciliacion)JsonManager.ConvertJsonToObject(typeof(IndicacionConciliacion), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { "BANCO NORTE", "GENERAL", true, "1102" }, new object[] { indicacion.Ct.Nombre, indicacion.Serie.Nombre, indicacion.BancariaDeudora, indicacion.Ct.CodigoContable });
+
             aplicacion.Ejecutar(SiguienteNumero);
             Assert.Equal(7, ((MovimientoTesoreria)JsonManager.ConvertJsonToObject(typeof(MovimientoTesoreria), Mensaje())).Clave);
             aplicacion.Ejecutar(BuscarMovimiento);
@@ -225,6 +254,24 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             prestamo.PrestamoDetalles[0].Abono = 5250m;
             prestamo.PrestamoDetalles[0].Saldo = 0m;
             EnPeticion(() => controlador.GuardarPagosPrestamo(JsonManager.ConvertObjectToJSON(prestamo)));
+        }
+
+        static void MarcarProgramadosUsados()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().AplicarUsadosProgramacionPagos("1,3"));
+        }
+
+        [Fact]
+        public void PagosProgramadosSeleccionadosQuedanUsados()
+        {
+            Ejecutar("insert into tblProgramacionCheque (idEmpresa, idSucursal, folio) values (1, 1, 1)");
+            Ejecutar("insert into tblProgramacionChequeDetalle (idProgramacionCheque, facturaProveedor, importe) values (1, 'A-1', 100)");
+            Ejecutar("insert into tblProgramacionChequeDetalle (idProgramacionCheque, facturaProveedor, importe) values (1, 'A-2', 200)");
+            Ejecutar("insert into tblProgramacionChequeDetalle (idProgramacionCheque, facturaProveedor, importe) values (1, 'A-3', 300)");
+
+            aplicacion.Ejecutar(MarcarProgramadosUsados);
+
+            Assert.Equal("A-1:True|A-2:False|A-3:True", Consultar("select facturaProveedor, usado from tblProgramacionChequeDetalle order by id"));
         }
 
         [Fact]
@@ -263,11 +310,16 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblPolizasGenerar (clave, nombre, esPolizaCheque) values (1, 'CHEQUES PROVEEDORES', 1)");
             Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, idTipo, codigoContable, idTipoImporte) values (1, 1, 1, 1, '2100', 1)");
             Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idPolizaGenerar, idTipo, codigoContable, idTipoImporte) values (2, 2, 1, 2, '1102', 1)");
-            Ejecutar("insert into tblTiposPagos (clave, nombre) values (1, 'CHEQUE')");
+            Ejecutar("insert into tblTiposPagos (clave, nombre, idTipoPoliza) values (1, 'CHEQUE', 1)");
             Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idTipoPoliza, activo) values (1, 'BANCO NORTE', 1, 1)");
             Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, beneficiario, abonar, conceptoGeneral) values (1, 1, 1, 1, 15, '20260310', 'PAPELERA DEL NORTE', 1160, 'PAGO FACTURA A-77')");
             Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-77', 1000)");
             Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-78', 160)");
+
+            // The screen's combos: the cheque templates and the payment kinds with their voucher type.
+            aplicacion.Ejecutar(CombosCheque);
+            var combos = (CombosCheques)JsonManager.ConvertJsonToObject(typeof(CombosCheques), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { "CHEQUES PROVEEDORES", "CHEQUE", "E" }, new object[] { Assert.Single(combos.Polizas).Nombre, Assert.Single(combos.TiposPagos).Nombre, combos.TiposPagos[0].TipoPoliza.Clave });
 
             aplicacion.Ejecutar(PolizaCheque);
             Assert.Equal("{success:true,message:''}", (string)aplicacion.Dato("respuesta"));
@@ -286,10 +338,19 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Contains("M\t2100\t\t1000.00\t0.00", File.ReadAllText(Path.Combine(carpeta, archivos[1])));
             Assert.Equal("True", Consultar("select impreso, 0 from tblCheques").Split(':')[0]);
 
+            aplicacion.Ejecutar(BuscarCheque);
+            var cheque = (Cheque)JsonManager.ConvertJsonToObject(typeof(Cheque), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { "PAPELERA DEL NORTE", 2, 1 }, new object[] { cheque.Beneficiario, cheque.Detalle.Count, cheque.NumeroPoliza });
+
             // Made again by the template, the entry takes the former one's place and number.
             aplicacion.Ejecutar(RegenerarPoliza);
             Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
             Assert.Equal("1:1", Consultar("select (select count(*) from tblCapturasPoliza), c.numeroPoliza from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
+
+            // Moved to folio 16, its entry follows; folio 15 is then free (an empty cheque).
+            aplicacion.Ejecutar(CambiarEncabezado);
+            Assert.Equal("16:16", Consultar("select c.folio, p.clave from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
+            Assert.Equal(0, ((Cheque)JsonManager.ConvertJsonToObject(typeof(Cheque), (string)aplicacion.Dato("respuesta"))).Id);
         }
     }
 }

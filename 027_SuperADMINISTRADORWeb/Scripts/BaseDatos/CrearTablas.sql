@@ -266,7 +266,8 @@ CREATE TABLE [dbo].[tblCuentasContables] (
     [noPasarSaldo] [bit] NOT NULL DEFAULT 0,
     [noMostrarContabilidadElectronica] [bit] NULL,
     [balanceResultados] [int] NULL,
-    [ordenRubro] [int] NOT NULL DEFAULT 0
+    [ordenRubro] [int] NOT NULL DEFAULT 0,
+    [idOperacionAdicional] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCentrosCostos] (
@@ -373,7 +374,16 @@ CREATE TABLE [dbo].[tblCapturasPolizaDetalle] (
     [concepto] [varchar](250) NULL,
     [importeCargo] [decimal](18, 2) NOT NULL DEFAULT 0,
     [importeAbono] [decimal](18, 2) NOT NULL DEFAULT 0,
-    [idCapturaSAT] [bigint] NULL
+    [idCapturaSAT] [bigint] NULL,
+    [fechaFactura] [datetime] NULL,
+    [subTotalGravado] [decimal](18, 2) NULL,
+    [ivaGravado] [decimal](18, 2) NULL,
+    [isrRetenido] [decimal](18, 2) NULL,
+    [ivaRetenido] [decimal](18, 2) NULL,
+    [subTotalExcento] [decimal](18, 2) NULL,
+    [subTotalTasaCero] [decimal](18, 2) NULL,
+    [otro] [decimal](18, 2) NULL,
+    [descuento] [decimal](18, 2) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSaldosMensualesCapturaPoliza] (
@@ -866,7 +876,12 @@ CREATE TABLE [dbo].[tblProveedores] (
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL,
     [noGeneraMovimientoCXP] [bit] NOT NULL DEFAULT 0,
-    [idProveedorCartera] [int] NULL
+    [idProveedorCartera] [int] NULL,
+    [idProveedorTiposOpTerceros] [int] NULL,
+    [idOperacion] [int] NULL,
+    [idTipoProveedor] [int] NULL,
+    [idNacionalidad] [int] NULL,
+    [noGeneraDIOT] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -1114,7 +1129,7 @@ CREATE TABLE [dbo].[tblMovimientosTesoreria] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [datetime] NULL,
+    [hora] [varchar](20) NULL,
     [consecutivo1] [int] NULL,
     [consecutivo2] [int] NULL,
     [fechaCancelacion] [datetime] NULL
@@ -1210,8 +1225,8 @@ CREATE TABLE [dbo].[tblDiot] (
     [idMoneda] [int] NULL,
     [tipoCambio] [decimal](18, 6) NULL,
     [noAplicado] [bit] NULL,
-    [tipoMovimiento] [int] NULL,
-    [tipoImpuesto] [int] NULL,
+    [tipoMovimiento] [varchar](50) NULL,
+    [tipoImpuesto] [varchar](50) NULL,
     [tipoPoliza] [varchar](10) NULL,
     [poliza] [varchar](100) NULL,
     [tax] [varchar](100) NULL,
@@ -1987,7 +2002,8 @@ CREATE TABLE [dbo].[tblTiposPagos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
-    [imprimir] [varchar](250) NULL
+    [imprimir] [varchar](250) NULL,
+    [idTipoPoliza] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeras] (
@@ -3407,6 +3423,23 @@ CREATE TABLE [dbo].[tblProspectos] (
     [idVendedor] [int] NULL
 )
 GO
+CREATE TABLE [dbo].[tblDepositosCXC] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fechaDeposito] [datetime] NULL,
+    [idUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDepositosCXCDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDeposito] [bigint] NULL,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
 -- #24: the identified articles (serial numbers) of an inventory movement line that enters or leaves them, which the
 -- stock movements of a sale are read with (ServiciosMovimientoInventario.ObtenerMovimientoInventarioPorComprobanteVenta).
 CREATE TABLE [dbo].[tblArticuloIdentificado] (
@@ -3752,5 +3785,177 @@ CREATE TABLE [dbo].[tblConfiguracionCargaEntrega] (
     [mandarCorreoCliente] [bit] NOT NULL DEFAULT 0,
     [cuerpoCorreoCliente] [varchar](max) NULL,
     [noAfectaNCSaldoFactura] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTiposCheques] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idCuentaCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblIndicacionConciliacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 1,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCt] [int] NULL,
+    [idSerie] [int] NULL,
+    [bancariaDeudora] [bit] NOT NULL DEFAULT 0,
+    [clienteDeudora] [bit] NOT NULL DEFAULT 0,
+    [proveedoresAcreedora] [bit] NOT NULL DEFAULT 0,
+    [digitoDocumento] [int] NOT NULL DEFAULT 0,
+    [serieArchivo] [varchar](50) NULL,
+    [enDolares] [bit] NOT NULL DEFAULT 0,
+    [bloquearCT] [bit] NOT NULL DEFAULT 0,
+    [lineaImpresion] [bit] NOT NULL DEFAULT 0,
+    [noImportarReferencia] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+-- #28 production: unit production runs and their component lines
+CREATE TABLE [dbo].[tblProduccionUnitaria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [idArticulo] [int] NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [fechaHoraCalculado] [varchar](50) NULL,
+    [fechaHoraAplicado] [varchar](50) NULL,
+    [serieComprobanteGenera] [varchar](20) NULL,
+    [folioComprobanteGenera] [int] NOT NULL DEFAULT 0,
+    [serieOrdendeProduccion] [varchar](20) NULL,
+    [folioOrdendeProduccion] [int] NOT NULL DEFAULT 0,
+    [trazabilidad] [varchar](250) NULL,
+    [idCamionVehiculo] [int] NULL,
+    [idCamionVehiculoAlterno] [int] NULL,
+    [idOperador] [int] NULL,
+    [idOperador1] [int] NULL,
+    [idCuentaInventarioPT] [int] NULL,
+    [idTipoProducto] [int] NULL,
+    [idUbicacionProductoTerminado] [int] NULL,
+    [idEstatusProduccion] [int] NULL,
+    [terminada] [bit] NOT NULL DEFAULT 0,
+    [fechaTerminada] [datetime] NULL,
+    [horaTerminada] [datetime] NULL,
+    [idConceptoEntradasPT] [int] NULL,
+    [idConceptoSalidasMP] [int] NULL,
+    [fechaCancelada] [datetime] NULL,
+    [horaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoBase] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoDirectoIndirecto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuarioModifica] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idUsuarioTermina] [int] NULL,
+    [idUsuarioCancela] [int] NULL,
+    [razonesNoTerminada] [varchar](max) NULL,
+    [cantidadOtraUnidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [razonesCancelacion] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblProduccionUnitariaArticulosComponentes] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProduccionPertenece] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idArticuloPertenece] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idConceptoES] [int] NULL,
+    [eliminado] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #28 production: post-production (a shift's output and the components it consumed), with the columns that the
+-- indicators' and post-production queries name
+CREATE TABLE [dbo].[tblPostProduccion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fecha] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [turno] [int] NULL,
+    [aplicada] [bit] NOT NULL DEFAULT 0,
+    [fechaAplicada] [datetime] NULL,
+    [fechaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPostProduccionDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccion] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idMateriaPrimaClasificada] [int] NULL,
+    [turno] [int] NULL,
+    [trazabilidadDetalle] [varchar](250) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPostProduccionComponentesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccion] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #23 DIOT: the accounts' additional operation (3: VAT recovery, read by the DIOT), the suppliers' third-party
+-- kind, operation, kind and nationality that the DIOT reads.
+CREATE TABLE [dbo].[tblCuentasContablesOperacionesAdicionales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposOpTerceros] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDiotOperacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposProveedores] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idTipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposProveedoresClases] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblNacionalidades] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL
 )
 GO
