@@ -7,7 +7,8 @@
 // company's account structure and its account tree, entries saved, printed and deleted, the monthly balances rebuilt
 // and the trial balance printed through Reportes/Visualizador, a supplier's invoice in the payables portfolio, the chart
 // of accounts printed, the balance sheet printed, the year closed, the electronic accounting files of a month, and the
-// DIOT made from the entries' VAT, printed by its verifier and its rows of a month listed and left out (Tesoreria/...Diot...).
+// DIOT made from the entries' VAT, printed by its verifier, its rows of a month listed and left out and its form A29
+// (Tesoreria/...Diot...).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -570,6 +571,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal("{success:true}", respuestas[3]);
             Assert.Contains("\"NoAplicado\":true", EncryptionHelper.Base64Decode(respuestas[4].Split('\'')[1]));
             Assert.True((bool)Consultar("select noAplicado from tblDiot").Rows[0][0]);
+        }
+
+        static void FormaA29()
+        {
+            Acciones(PolizaConIva,
+                c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1),
+                c => new TesoreriaController().GenerarFormaA29(1, "20240301", "20240331"),
+                Visualizador);
+            var texto = new MemoryStream();
+            using (var zip = Ionic.Zip.ZipFile.Read(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Diot", "DEC_A29.zip")))
+                zip["DEC_A29.txt"].Extract(texto);
+            AppDomain.CurrentDomain.SetData("a29", System.Text.Encoding.UTF8.GetString(texto.ToArray()));
+        }
+
+        /// <summary>The form A29 of the period has a line per supplier with its kinds, RFC and the whole pesos paid at 16 %.</summary>
+        [Fact]
+        public void LaFormaA29LlevaUnRenglonPorProveedorConLoPagadoPorTasa()
+        {
+            CuentaDeIvaYProveedor();
+
+            aplicacion.Ejecutar(FormaA29);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[2]);
+            Assert.Equal("04|06|ISI010101AAA|||||1000|||||||||||||||\r\n", (string)aplicacion.Dato("a29"));
+            Assert.Contains("INMOBILIARIA SIETE", (string)aplicacion.Dato("pdf"));
         }
 
         public void Dispose()

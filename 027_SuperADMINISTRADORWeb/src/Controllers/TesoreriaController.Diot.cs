@@ -37,6 +37,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true}");
         }
 
+        /// <summary>The form A29 of the period (dates yyyyMMdd): Diot/DEC_A29.zip, and its totals for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GenerarFormaA29(int idEmpresa, string fechaInicio, string fechaFin)
+        {
+            ServiciosDiot().GenerarFormaA29(idEmpresa, fechaInicio, fechaFin);
+            return new JsonDataResult("{success:true}");
+        }
+
         /// <summary>The declaration's verifier, left for Reportes/Visualizador; no spreadsheet (an empty message).</summary>
         [SessionPerRequestFilter]
         public ActionResult GuardarParametrosDeclaracion(string parametrosSL)

@@ -76,9 +76,50 @@ namespace SuperADMINISTRADOR.Web.Models
             System.Web.HttpContext.Current.Session["ImpresionParametros"] = parametros;
         }
 
+        /// <summary>
+        /// The form A29 of the applied rows of the period (dates yyyyMMdd): the batch file of the tax authority, one line per
+        /// supplier of 22 fields closed by '|' (third-party kind, operation, RFC, foreign tax id, name, country,
+        /// nationality, then whole pesos: 15/16 %, 15 %, VAT not creditable, 10/11 %, 10 %, VAT not creditable, imports at
+        /// 15/16 % and its VAT, at 10/11 % and its VAT, imports exempt, 0 %, exempt, VAT withheld, VAT of returns), zipped as
+        /// Diot/DEC_A29.zip under the application; the totals of the period are left for Reportes/Visualizador.
+        /// </summary>
         public void GenerarFormaA29(Int32 idEmpresa, string fechaInicio, string fechaFin)
         {
-            throw new NotImplementedException();
+            var lineas = Obtener("d.idEmpresa = @idEmpresa and (d.noAplicado is null or d.noAplicado = 0) and convert(varchar, isnull(d.fechaAplicado, d.fecha), 112) between @desde and @hasta",
+                "d.proveedorRFC, d.id", new SqlParameter("@idEmpresa", idEmpresa), new SqlParameter("@desde", fechaInicio), new SqlParameter("@hasta", fechaFin)).Select(r => r.Item1).ToList();
+            Func<IEnumerable<Diot>, Func<Diot, bool>, Func<Diot, decimal>, string> suma = (filas, cual, importe) =>
+            {
+                decimal total = Math.Round(filas.Where(cual).Sum(importe), MidpointRounding.AwayFromZero);
+                return total == 0 ? "" : total.ToString("0");
+            };
+            Func<Diot, string> tasa = d => (d.TipoImpuesto ?? "").Replace(" ", "").ToUpperInvariant();
+            Func<Diot, decimal> subTotal = d => d.SubTotal != 0 ? d.SubTotal : d.SubtotalGrabado;
+            var texto = new System.Text.StringBuilder();
+            foreach (var proveedor in lineas.GroupBy(d => new { Tipo = d.TiposOpTerceros.Clave, Operacion = d.Operacion.Clave, d.ProveedorRFC, d.Tax, d.ProveedorNombre, d.PaisNombre, d.Nacionalidad }))
+            {
+                bool extranjero = proveedor.Key.Tipo == 5;
+                texto.Append(string.Join("|", new[]
+                {
+                    proveedor.Key.Tipo.ToString("00"), proveedor.Key.Operacion.ToString("00"), extranjero ? "" : proveedor.Key.ProveedorRFC,
+                    extranjero ? proveedor.Key.Tax : "", extranjero ? proveedor.Key.ProveedorNombre : "", extranjero ? proveedor.Key.PaisNombre : "", extranjero ? proveedor.Key.Nacionalidad : "",
+                    suma(proveedor, d => (tasa(d).StartsWith("16%") || tasa(d).StartsWith("15%")) && !tasa(d).Contains("IMP"), subTotal), suma(proveedor, d => tasa(d).StartsWith("15%") && !tasa(d).Contains("IMP"), subTotal), "",
+                    suma(proveedor, d => (tasa(d).StartsWith("11%") || tasa(d).StartsWith("10%")) && !tasa(d).Contains("IMP"), subTotal), suma(proveedor, d => tasa(d).StartsWith("10%") && !tasa(d).Contains("IMP"), subTotal), "",
+                    suma(proveedor, d => (tasa(d).StartsWith("16%") || tasa(d).StartsWith("15%")) && tasa(d).Contains("IMP"), subTotal), "",
+                    suma(proveedor, d => (tasa(d).StartsWith("11%") || tasa(d).StartsWith("10%")) && tasa(d).Contains("IMP"), subTotal), "", "",
+                    suma(proveedor, d => tasa(d).StartsWith("0%"), d => d.SubTotal + d.SubtotalTasa0), suma(proveedor, d => tasa(d) == "E", d => d.SubTotal + d.SubtotalExento),
+                    suma(proveedor, d => true, d => d.IvaRetenido), suma(proveedor, d => true, d => d.IvaBonificacion)
+                }) + "|\r\n");
+            }
+            string carpeta = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Diot");
+            System.IO.Directory.CreateDirectory(carpeta);
+            using (var zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("DEC_A29.txt", texto.ToString(), new System.Text.UTF8Encoding(false));
+                zip.Save(System.IO.Path.Combine(carpeta, "DEC_A29.zip"));
+            }
+            DateTime desde = DateTime.ParseExact(fechaInicio, "yyyyMMdd", null), hasta = DateTime.ParseExact(fechaFin, "yyyyMMdd", null);
+            ObtenerMovimientosDiot(string.Join(",", "FORMA A29 OPERACIONES CON TERCEROS", desde.ToString("dd/MM/yyyy"), hasta.ToString("dd/MM/yyyy"), "2", "d.proveedorRFC", "ninguno", "False",
+                " and d.idEmpresa = " + idEmpresa + " and (d.noAplicado is null or d.noAplicado = 0)", desde.ToString("dd/MM/yyyy") + " AL " + hasta.ToString("dd/MM/yyyy")));
         }
 
         /// <summary>A row applied to the month given (its last day) or, when it is applied, left out of every month.</summary>
