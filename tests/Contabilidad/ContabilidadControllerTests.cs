@@ -8,7 +8,7 @@
 // and the trial balance printed through Reportes/Visualizador, a supplier's invoice in the payables portfolio, the chart
 // of accounts printed, the balance sheet printed, the year closed, the electronic accounting files of a month, and the
 // DIOT made from the entries' VAT, printed by its verifier, its rows of a month listed and left out and its form A29
-// (Tesoreria/...Diot...).
+// (Tesoreria/...Diot...), a row applied in another month and rows put under the global supplier.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -571,6 +571,47 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal("{success:true}", respuestas[3]);
             Assert.Contains("\"NoAplicado\":true", EncryptionHelper.Base64Decode(respuestas[4].Split('\'')[1]));
             Assert.True((bool)Consultar("select noAplicado from tblDiot").Rows[0][0]);
+        }
+
+        static void FechaDeAplicacionDiot()
+        {
+            Acciones(PolizaConIva,
+                c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1),
+                c => new TesoreriaController().ActualizarFechaAplicacionDiot(1, "20240430"),
+                c => new TesoreriaController().CargarMovimientosDiotMes(1, 4, 2024, ""));
+        }
+
+        /// <summary>A row given a date of application in April is listed among April's.</summary>
+        [Fact]
+        public void UnRenglonDeLaDiotSeAplicaEnElMesDeSuFecha()
+        {
+            CuentaDeIvaYProveedor();
+
+            aplicacion.Ejecutar(FechaDeAplicacionDiot);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Equal("{success:true}", respuestas[2]);
+            Assert.Contains("\"Factura\":\"R-7\"", EncryptionHelper.Base64Decode(respuestas[3].Split('\'')[1]));
+        }
+
+        static void ProveedorGlobalDiot()
+        {
+            Acciones(PolizaConIva,
+                c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1),
+                c => new TesoreriaController().CambiarProveedorGlobalDIOT(2, "1"));
+        }
+
+        /// <summary>The rows chosen are declared under the global supplier: its key, name, RFC and kinds.</summary>
+        [Fact]
+        public void LosRenglonesDeLaDiotSeDeclaranBajoElProveedorGlobal()
+        {
+            CuentaDeIvaYProveedor();
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc, idProveedorTiposOpTerceros, idOperacion) values (99, 'PROVEEDOR GLOBAL', 'XAXX010101000', 1, 1)");
+
+            aplicacion.Ejecutar(ProveedorGlobalDiot);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[2]);
+            Assert.Equal(new object[] { 2, 99, "PROVEEDOR GLOBAL", "XAXX010101000", 160m }, Consultar("select idProveedor, proveedorClave, proveedorNombre, proveedorRFC, ivaGrabado from tblDiot").Rows[0].ItemArray);
         }
 
         static void FormaA29()

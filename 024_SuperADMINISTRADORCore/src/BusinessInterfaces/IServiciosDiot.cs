@@ -20,5 +20,13 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
        /// Ids arrive as one string for the batch status change.
        /// </summary>
        void CambiarEstadoMovimientoDiotVarios(String ids, int mes, int anio, bool noAplicado);
+       /// <summary>
+       /// The date (yyyyMMdd, or empty for none) in whose month a row is applied.
+       /// </summary>
+       void ActualizarFechaAplicacionDiot(int idDiot, string fecha);
+       /// <summary>
+       /// The rows whose ids are given (joined by commas) declared under one supplier (the global supplier).
+       /// </summary>
+       void CambiarProveedorGlobalDIOT(int idProveedor, string idsDiot);
     }
 }

@@ -37,6 +37,22 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true}");
         }
 
+        /// <summary>The date (yyyyMMdd, empty for none) in whose month a row is applied (PopupFechaModRegDiot).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ActualizarFechaAplicacionDiot(int idDiot, string fecha = "")
+        {
+            ServiciosDiot().ActualizarFechaAplicacionDiot(idDiot, fecha);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>The rows given declared under the global supplier (MantenimientoDeclaracionProveedorGlobal).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult CambiarProveedorGlobalDIOT(int idProveedor, string idsDiot)
+        {
+            ServiciosDiot().CambiarProveedorGlobalDIOT(idProveedor, idsDiot);
+            return new JsonDataResult("{success:true}");
+        }
+
         /// <summary>The form A29 of the period (dates yyyyMMdd): Diot/DEC_A29.zip, and its totals for Reportes/Visualizador.</summary>
         [SessionPerRequestFilter]
         public ActionResult GenerarFormaA29(int idEmpresa, string fechaInicio, string fechaFin)

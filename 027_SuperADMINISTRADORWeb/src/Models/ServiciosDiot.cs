@@ -131,15 +131,31 @@ namespace SuperADMINISTRADOR.Web.Models
         /// <summary>The same for the rows whose ids are given, joined by commas; noAplicado is their state now.</summary>
         public void CambiarEstadoMovimientoDiotVarios(String ids, int mes, int anio, bool noAplicado)
         {
-            SqlTransaction transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
             foreach (int id in ids.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(i => int.Parse(i)))
-            {
-                var comando = new SqlCommand("update tblDiot set noAplicado = @noAplicado, fechaAplicado = @fechaAplicado where id = @id", transaccion.Connection, transaccion);
-                comando.Parameters.AddWithValue("@noAplicado", !noAplicado);
-                comando.Parameters.AddWithValue("@fechaAplicado", noAplicado ? (object)new DateTime(anio, mes, DateTime.DaysInMonth(anio, mes)) : DBNull.Value);
-                comando.Parameters.AddWithValue("@id", id);
-                comando.ExecuteNonQuery();
-            }
+                Ejecutar("update tblDiot set noAplicado = @noAplicado, fechaAplicado = @fechaAplicado where id = @id", new SqlParameter("@noAplicado", !noAplicado),
+                    new SqlParameter("@fechaAplicado", noAplicado ? (object)new DateTime(anio, mes, DateTime.DaysInMonth(anio, mes)) : DBNull.Value), new SqlParameter("@id", id));
+        }
+
+        public void ActualizarFechaAplicacionDiot(int idDiot, string fecha)
+        {
+            Ejecutar("update tblDiot set fechaAplicado = @fecha where id = @id", new SqlParameter("@fecha", string.IsNullOrEmpty(fecha) ? (object)DBNull.Value : DateTime.ParseExact(fecha, "yyyyMMdd", null)),
+                new SqlParameter("@id", idDiot));
+        }
+
+        /// <summary>The supplier's key, name, RFC and DIOT kinds replace the rows' own.</summary>
+        public void CambiarProveedorGlobalDIOT(int idProveedor, string idsDiot)
+        {
+            foreach (int id in idsDiot.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(i => int.Parse(i)))
+                Ejecutar("update tblDiot set idProveedor = p.id, proveedorClave = p.clave, proveedorNombre = p.nombre, proveedorRFC = p.rfc, idTiposOpTerceros = p.idProveedorTiposOpTerceros," +
+                    " idOperacion = p.idOperacion, tax = p.tax from tblDiot inner join tblProveedores p on p.id = @idProveedor where tblDiot.id = @id", new SqlParameter("@idProveedor", idProveedor), new SqlParameter("@id", id));
+        }
+
+        void Ejecutar(string sql, params SqlParameter[] parametros)
+        {
+            SqlTransaction transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            var comando = new SqlCommand(sql, transaccion.Connection, transaccion);
+            comando.Parameters.AddRange(parametros);
+            comando.ExecuteNonQuery();
         }
 
         /// <summary>The rows of tblDiot that the condition (on d, e, tot, dop) gives, each with its company's key and name.</summary>
