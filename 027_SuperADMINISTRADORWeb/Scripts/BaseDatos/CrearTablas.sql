@@ -87,6 +87,7 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [clave] [int] NULL,
     [nombre] [varchar](100) NOT NULL,
     [accesoWeb] [bit] NOT NULL DEFAULT 0,
+    [noActualizarCorteCajaCerrado] [bit] NOT NULL DEFAULT 0,
     [tiposComprobantes] [varchar](500) NULL,
     [tiposComprobantesCompra] [varchar](500) NULL,
     [tieneAccesoAListas] [bit] NULL,
@@ -1128,7 +1129,7 @@ CREATE TABLE [dbo].[tblMovimientosTesoreria] (
     [fecha] [datetime] NOT NULL,
     [anio] [int] NULL,
     [mes] [int] NULL,
-    [hora] [datetime] NULL,
+    [hora] [varchar](20) NULL,
     [consecutivo1] [int] NULL,
     [consecutivo2] [int] NULL,
     [fechaCancelacion] [datetime] NULL
@@ -2001,7 +2002,8 @@ CREATE TABLE [dbo].[tblTiposPagos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
-    [imprimir] [varchar](250) NULL
+    [imprimir] [varchar](250) NULL,
+    [idTipoPoliza] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeras] (
@@ -3421,6 +3423,23 @@ CREATE TABLE [dbo].[tblProspectos] (
     [idVendedor] [int] NULL
 )
 GO
+CREATE TABLE [dbo].[tblDepositosCXC] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fechaDeposito] [datetime] NULL,
+    [idUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDepositosCXCDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDeposito] [bigint] NULL,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
 -- #24: the identified articles (serial numbers) of an inventory movement line that enters or leaves them, which the
 -- stock movements of a sale are read with (ServiciosMovimientoInventario.ObtenerMovimientoInventarioPorComprobanteVenta).
 CREATE TABLE [dbo].[tblArticuloIdentificado] (
@@ -3596,6 +3615,308 @@ CREATE TABLE [dbo].[tblPrestamoDetalles] (
     [total] [decimal](18, 6) NOT NULL DEFAULT 0,
     [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
     [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #25 Sales: cash close (the cashier's daily close, its states and its change history)
+CREATE TABLE [dbo].[tblEstadosCortesCajaGeneral] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaGeneral] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCajero] [int] NOT NULL,
+    [idEstado] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaSaldoPendiente] [datetime] NULL,
+    [importePagosCXC] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePagosCXCNoEfectivo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [conteoEfectivo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [pendienteCajera] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [devolucionesCajera] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [devolucionesRebajasSobreVentasCheque] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalPagosTarjetas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [faltanteCajera] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [sumaEfectivo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fondoFijo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [sumaPagadasDiasAnteriores] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ventasDelDia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [otros] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [anticipoEntregado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoPendienteLiquidarVentaDelDia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [aplicacionAnticipos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [traspasosContadoCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [devolucionesRebajasSobreVentas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [devolucionesCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalDesgloseEfectivoFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalDesgloseEntregaParcialFormula] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [dolares] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [montoEntregadoCaja] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalABC] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalParaDeposito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoCargoFavor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ventasCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [anticiposAplicadosCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ventasContado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoFinal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [esSaldoFavor] [bit] NOT NULL DEFAULT 0,
+    [bloquearAlGrabar] [bit] NOT NULL DEFAULT 0,
+    [estaBloqueado] [bit] NOT NULL DEFAULT 0,
+    [estaCerrado] [bit] NOT NULL DEFAULT 0,
+    [capturoEfectivo] [bit] NOT NULL DEFAULT 0,
+    [bloqueadoPorConteoEfectivo] [bit] NOT NULL DEFAULT 0,
+    [cantidadBillete20] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete50] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete100] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete200] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete500] [int] NOT NULL DEFAULT 0,
+    [cantidadBillete1000] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda10c] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda20c] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda50c] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda1] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda2] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda5] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda10] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda20] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda50] [int] NOT NULL DEFAULT 0,
+    [cantidadMoneda100] [int] NOT NULL DEFAULT 0,
+    [foliosDevoluciones] [varchar](max) NULL,
+    [observaciones] [varchar](max) NULL,
+    [foliosFacturas] [varchar](max) NULL,
+    [totalesTerminalesSeparados] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCorteGlobalModificaciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaModificacion] [datetime] NULL,
+    [tipoModificacion] [varchar](100) NULL,
+    [idUsuario] [int] NULL,
+    [idCorteCajaGeneral] [bigint] NULL,
+    [idCorteGlobal] [bigint] NULL
+)
+GO
+-- #25: the close's card terminals, deposit slips, PPD cash, cash breakdown and partial deliveries, as its queries read them
+CREATE TABLE [dbo].[tblMovimientosTerminalCorteCaja] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [idSerie] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblFichasDepositoCajaGeneral] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [idSerie] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCorteCajaEfectivoPPD] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [idSerie] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaDesgloseEfectivo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [idConfirmacion] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaDesgloseEntregaParcial] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipo] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [referencia] [varchar](max) NULL,
+    [idConfirmacion] [bigint] NULL
+)
+GO
+-- #25: the fleet deliveries' settings of a company and branch (the delivery loads read their unit of measure)
+CREATE TABLE [dbo].[tblConfiguracionCargaEntrega] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUnidadMedida] [int] NULL,
+    [idSerie] [int] NULL,
+    [idSerieRegresaMaterial] [int] NULL,
+    [idSerieRegresa] [int] NULL,
+    [idSerieSurteMaterial] [int] NULL,
+    [idVehiculoCliente] [int] NULL,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [logotipo] [varchar](max) NULL,
+    [logotipoRuta] [varchar](max) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [tiposComprobantes] [varchar](max) NULL,
+    [categoriasExcluir] [varchar](max) NULL,
+    [noGenerarOrdenDeCarga] [bit] NOT NULL DEFAULT 0,
+    [imprimirEnPdf] [bit] NOT NULL DEFAULT 0,
+    [noGenerarSalidasPorVenta] [bit] NOT NULL DEFAULT 0,
+    [manejaSalidaEntradaVehiculos] [bit] NOT NULL DEFAULT 0,
+    [vehiculoConEntradaPendiente] [bit] NOT NULL DEFAULT 0,
+    [motivoObligatorio] [bit] NOT NULL DEFAULT 0,
+    [recalcularAlCargar] [bit] NOT NULL DEFAULT 0,
+    [mostrarChoferAyudanteOdometro] [bit] NOT NULL DEFAULT 0,
+    [noMostrarPantallaComprobantesImprimir] [bit] NOT NULL DEFAULT 0,
+    [noRecargarAutomatico] [bit] NOT NULL DEFAULT 0,
+    [minutosParaRecargar] [int] NOT NULL DEFAULT 0,
+    [marcarImpresa] [bit] NOT NULL DEFAULT 0,
+    [mandarCorreoCliente] [bit] NOT NULL DEFAULT 0,
+    [cuerpoCorreoCliente] [varchar](max) NULL,
+    [noAfectaNCSaldoFactura] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTiposCheques] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idCuentaCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblIndicacionConciliacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 1,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCt] [int] NULL,
+    [idSerie] [int] NULL,
+    [bancariaDeudora] [bit] NOT NULL DEFAULT 0,
+    [clienteDeudora] [bit] NOT NULL DEFAULT 0,
+    [proveedoresAcreedora] [bit] NOT NULL DEFAULT 0,
+    [digitoDocumento] [int] NOT NULL DEFAULT 0,
+    [serieArchivo] [varchar](50) NULL,
+    [enDolares] [bit] NOT NULL DEFAULT 0,
+    [bloquearCT] [bit] NOT NULL DEFAULT 0,
+    [lineaImpresion] [bit] NOT NULL DEFAULT 0,
+    [noImportarReferencia] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+-- #28 production: unit production runs and their component lines
+CREATE TABLE [dbo].[tblProduccionUnitaria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [idArticulo] [int] NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [fechaHoraCalculado] [varchar](50) NULL,
+    [fechaHoraAplicado] [varchar](50) NULL,
+    [serieComprobanteGenera] [varchar](20) NULL,
+    [folioComprobanteGenera] [int] NOT NULL DEFAULT 0,
+    [serieOrdendeProduccion] [varchar](20) NULL,
+    [folioOrdendeProduccion] [int] NOT NULL DEFAULT 0,
+    [trazabilidad] [varchar](250) NULL,
+    [idCamionVehiculo] [int] NULL,
+    [idCamionVehiculoAlterno] [int] NULL,
+    [idOperador] [int] NULL,
+    [idOperador1] [int] NULL,
+    [idCuentaInventarioPT] [int] NULL,
+    [idTipoProducto] [int] NULL,
+    [idUbicacionProductoTerminado] [int] NULL,
+    [idEstatusProduccion] [int] NULL,
+    [terminada] [bit] NOT NULL DEFAULT 0,
+    [fechaTerminada] [datetime] NULL,
+    [horaTerminada] [datetime] NULL,
+    [idConceptoEntradasPT] [int] NULL,
+    [idConceptoSalidasMP] [int] NULL,
+    [fechaCancelada] [datetime] NULL,
+    [horaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoBase] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoDirectoIndirecto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCostoTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitarioTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuarioModifica] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idUsuarioTermina] [int] NULL,
+    [idUsuarioCancela] [int] NULL,
+    [razonesNoTerminada] [varchar](max) NULL,
+    [cantidadOtraUnidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [razonesCancelacion] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblProduccionUnitariaArticulosComponentes] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProduccionPertenece] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idArticuloPertenece] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idConceptoES] [int] NULL,
+    [eliminado] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #28 production: post-production (a shift's output and the components it consumed), with the columns that the
+-- indicators' and post-production queries name
+CREATE TABLE [dbo].[tblPostProduccion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fecha] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [turno] [int] NULL,
+    [aplicada] [bit] NOT NULL DEFAULT 0,
+    [fechaAplicada] [datetime] NULL,
+    [fechaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPostProduccionDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccion] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idMateriaPrimaClasificada] [int] NULL,
+    [turno] [int] NULL,
+    [trazabilidadDetalle] [varchar](250) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPostProduccionComponentesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccion] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
 -- #23 DIOT: the accounts' additional operation (3: VAT recovery, read by the DIOT), the suppliers' third-party
