@@ -220,6 +220,31 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void DosFacturasSeListanEnElMonitorConSusImportes()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            // The second, of one line (1×100 + VAT), later in the day (the save refuses the same total within three minutes).
+            var segunda = Factura(1, 2);
+            segunda["strHoraEmision"] = "10:05:00";
+            segunda["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
+            segunda["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", segunda));
+            // The monitor's configuration (no screen saves it here): its invoice step is the invoice type.
+            Ejecutar("insert into tblConfiguracionMonitorDocumentosVentas (idEmpresa, idSucursal, idTipoComprobantePaso2) values (1, 1, 1)");
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+
+            string lista = Llamar("ObtenerMonitordeDocumentosdeVenta", new Dictionary<string, object> { { "fechaDesde", hoy }, { "fechaHasta", hoy }, { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idUsuarioSesion", 1 }, { "filtroDocumento", 2 }, { "filtroSerie", "" }, { "ordenCompra", 0 }, { "remision", 0 }, { "facturas", 0 } });
+
+            // Both, in folio order, with their totals and the customer's balance (348 + 116).
+            int primera = lista.IndexOf("\"FolioDocumento1\":1,"), otra = lista.IndexOf("\"FolioDocumento1\":2,");
+            Assert.True(primera >= 0 && otra > primera, lista);
+            Assert.Contains("\"TotalComprobante1\":348.00", lista.Substring(0, otra));
+            Assert.Contains("\"TotalComprobante1\":116.00", lista.Substring(otra));
+            Assert.Contains("\"CreditoUsado\":464.0", lista);
+            Assert.Contains("\"Remisionar\":\"Generar CFDI\"", lista);
+        }
+
+        [Fact]
         public void UnaFacturaSeImprimeConSusImportes()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));

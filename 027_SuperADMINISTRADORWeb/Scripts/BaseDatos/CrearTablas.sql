@@ -93,6 +93,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [tieneAccesoAListas] [bit] NULL,
     [noUsarCosto] [bit] NOT NULL DEFAULT 0,
     [soloPuedeVisualizarTableroVentas] [bit] NULL,
+    [puedeAutorizarCXCTablero] [bit] NULL,
+    [puedeAutorizarInventarioTablero] [bit] NULL,
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0
 )
@@ -3957,5 +3959,44 @@ CREATE TABLE [dbo].[tblNacionalidades] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
     [nombreCorto] [varchar](50) NULL
+)
+GO
+-- i24c: the sales documents monitor's configuration (ConfiguraciondeMonitorDocumentosdeVentas), one row a company and branch
+CREATE TABLE [dbo].[tblConfiguracionMonitorDocumentosVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](50) NULL,
+    [idImpuestoExtranjero] [int] NOT NULL DEFAULT 0,
+    [idCuentaCXCAnticipo] [int] NOT NULL DEFAULT 0,
+    [idConceptoCXCAnticipo] [int] NOT NULL DEFAULT 0,
+    [idEmpresaFac] [int] NOT NULL DEFAULT 0,
+    [idSucursalFac] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobanteFac] [int] NOT NULL DEFAULT 0,
+    [serieFac] [varchar](50) NULL,
+    [idTipoComprobantePaso1] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobantePaso2] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobantePaso3] [int] NOT NULL DEFAULT 0,
+    [serieCotizacionFacturarSinRemision] [varchar](500) NULL,
+    [idCuentaInventarioProductos] [int] NOT NULL DEFAULT 0,
+    [idCuentaInventarioApartado] [int] NOT NULL DEFAULT 0,
+    [idEmpresaAnticipo] [int] NOT NULL DEFAULT 0,
+    [idSucursalAnticipo] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobanteAnticipo] [int] NOT NULL DEFAULT 0,
+    [idSerieAnticipo] [int] NOT NULL DEFAULT 0,
+    [serieAnticipo] [varchar](50) NULL,
+    [idArticuloAnticipo] [bigint] NOT NULL DEFAULT 0,
+    [claveArticuloAnticipo] [varchar](50) NULL,
+    [idEmpresaNC] [int] NOT NULL DEFAULT 0,
+    [idSucursalNC] [int] NOT NULL DEFAULT 0,
+    [idTipoComprobanteNC] [int] NOT NULL DEFAULT 0,
+    [idSerieNC] [int] NOT NULL DEFAULT 0,
+    [serieNC] [varchar](50) NULL,
+    [idArticuloNC] [bigint] NOT NULL DEFAULT 0,
+    [claveArticuloNC] [varchar](50) NULL,
+    [condicionPagoNC] [varchar](500) NULL,
+    [condicionPagoCFDI] [varchar](500) NULL,
+    [condicionPagoOS] [varchar](500) NULL
 )
 GO
