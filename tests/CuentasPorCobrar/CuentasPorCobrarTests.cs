@@ -1,7 +1,8 @@
 // Receivables jobs (#26) through the CuentasPorCobrar actions as the client calls them, with the services as the web
 // application's Spring context builds them, on a company database created by the program's own code on the SQL Server
 // stand-in: customers saved from the mobile screen and found by key and RFC; charges and a payment saved through the
-// receivables movement screen, the customer's statement, its due-date summary and the aged balances with their print.
+// receivables movement screen, the customer's statement, its due-date summary and the aged balances with their print;
+// a payment saved from the payment capture screen, read back and listed.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -312,6 +313,62 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("500.00|PAGO P1", string.Join(",", deposito.Detalle.Select(d => d.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + d.Observaciones)));
             Assert.Contains("CLIENTE DOS SA", r[16]);
             Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[16]);
+        }
+
+        static string Pago(int idCliente, decimal abonoA2)
+        {
+            return EncryptionHelper.Base64Encode("{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Cuenta\":{\"Id\":1},\"Concepto\":{\"Id\":2},\"Cliente\":{\"Id\":" + idCliente
+                + "},\"Metodo\":{\"Id\":1},\"UsuarioElabora\":{\"Id\":1},\"Fecha\":\"" + Diciembre17 + "\",\"FechaCadena\":\"17/12/2025\",\"FechaElabora\":\"" + Diciembre17
+                + "\",\"Abonar\":" + (300 + abonoA2) + ",\"Abonado\":" + (300 + abonoA2) + ",\"Observaciones\":\"TRANSFERENCIA\",\"Detalle\":["
+                + "{\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Cuenta\":{\"Id\":1},\"Serie\":\"A\",\"Folio\":1,\"FechaEmision\":\"" + Diciembre15 + "\",\"FechaVence\":\"" + Enero14
+                + "\",\"Importe\":1160,\"SaldoAntesAbono\":1160,\"Abono\":300,\"Saldo\":860,\"TipoCambio\":1},"
+                + "{\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Cuenta\":{\"Id\":1},\"Serie\":\"A\",\"Folio\":2,\"FechaEmision\":\"" + Diciembre15 + "\",\"FechaVence\":\"" + Noviembre15
+                + "\",\"Importe\":2320,\"SaldoAntesAbono\":2320,\"Abono\":" + abonoA2 + ",\"Saldo\":" + (2320 - abonoA2) + ",\"TipoCambio\":1}]}");
+        }
+
+        /// <summary>The payment capture screen saves a payment of two invoices, reads it back and lists the customer's
+        /// payments; a payment above an invoice's balance and one with no customer are refused.</summary>
+        static void PagoCapturado()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarMovimientoPago(Pago(1, 200), "1")));
+                Guardar(llamar(c, () => c.GuardarMovimientoPago(Pago(1, 2500), "1")));
+                Guardar(llamar(c, () => c.GuardarMovimientoPago(Pago(0, 200), "1")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarMovimientoPagoPorId(1)));
+                Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, false, 1)));
+                Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, true, 1)));
+            });
+        }
+
+        [Fact]
+        public void ElPagoCapturadoSeGuardaSeLeeYSeListaPorCliente()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
+
+            aplicacion.Ejecutar(PagoCapturado);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true, message:'1'}", r[0]);
+            Assert.Equal("{success:false, message:'El importe capturado es mayor al saldo, verifique.'}", r[1]);
+            Assert.Equal("{success:false, message:'Debe de indicar un Cliente.'}", r[2]);
+            var pago = (MovimientoPago)JsonManager.ConvertJsonToObject(typeof(MovimientoPago), r[3]);
+            Assert.Equal("1|CLIENTE UNO SA|PAGO|500.00|1", pago.Folio + "|" + pago.Cliente.Nombre + "|" + pago.Concepto.Nombre + "|" + pago.Abonado.ToString("0.00", CultureInfo.InvariantCulture) + "|" + pago.TipoMetodo);
+            Assert.Equal(new[] { "A1|300.00|860.00", "A2|200.00|2120.00" }, pago.Detalle.OrderBy(d => d.Folio).Select(d => d.SerieFolio + "|" + d.Abono.ToString("0.00", CultureInfo.InvariantCulture) + "|" + d.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            var lista = (List<MovimientoPago>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoPago>), r[4]);
+            Assert.Equal(new long[] { 1 }, lista.Select(p => p.Id).ToArray());
+            Assert.Equal("1", r[5]);
         }
 
         public void Dispose()

@@ -4,12 +4,17 @@ using SuperADMINISTRADOR.Core;
 using System.Collections.Generic;
 using System.Collections;
 using System;
+using System.Globalization;
+using VelleLio.Base.View;
+using VelleLio.Base.Excepciones;
+using VelleLio.Base.Data;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
-    /// The Spring object ServiciosMovimientoPago (IServiciosMovimientoPago): its catalogue through MovimientoPagoDAO. The other members read
+    /// The Spring object ServiciosMovimientoPago (IServiciosMovimientoPago): its catalogue through MovimientoPagoDAO. ObtenerMovimientoPago, ObtenerMovimientosPagosCliente
+    /// and ObtenerNumeroMovimientosPagosCliente for the payment capture screen (#26). The other members read
     /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
     /// </summary>
     public class ServiciosMovimientoPago : ServiciosBarraBotones<MovimientoPago, long>, IServiciosMovimientoPago
@@ -89,22 +94,47 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<MovimientoPago> ObtenerMovimientosPagosCliente(int idClient, int start, int limite,int idEmpresa,bool esCheque=false)
         {
-            throw new NotImplementedException("ObtenerMovimientosPagosCliente");
+            string hql = "from MovimientoPago m where m.Cliente.Id = " + idClient + (idEmpresa > 0 ? " and m.Empresa.Id = " + idEmpresa : "")
+                + (esCheque ? " and m.Chequera is not null" : "") + " order by m.Fecha desc, m.Id desc";
+            return _DAO.FindByQueryFiltered(hql, start, limite);
         }
 
         public int ObtenerNumeroMovimientosPagosCliente(int idClient)
         {
-            throw new NotImplementedException("ObtenerNumeroMovimientosPagosCliente");
+            return Convert.ToInt32(_DAO.FindObjectsByQuery("select count(m.Id) from MovimientoPago m where m.Cliente.Id = " + idClient)[0]);
         }
 
+        /// <summary>
+        /// The payment the capture screen sends (JSON): the customer and each line's credit checked as the screen checks them, the
+        /// next folio, the date of its text form, the user's time and the lines joined to it.
+        /// </summary>
         public MovimientoPago ObtenerMovimientoPago(string json, string currentDB, bool grabarCXC = true)
         {
-            throw new NotImplementedException("ObtenerMovimientoPago");
+            MovimientoPago mp = (MovimientoPago)JsonManager.ConvertJsonToObject(typeof(MovimientoPago), json);
+            return ObtenerMovimientoPago(mp, currentDB);
         }
 
         public MovimientoPago ObtenerMovimientoPago(MovimientoPago c, string currentDB)
         {
-            throw new NotImplementedException("ObtenerMovimientoPago");
+            if (c.Cliente == null || c.Cliente.Id == 0)
+                throw new VelleLioException("Debe de indicar un Cliente.", 0, "");
+            if (c.Detalle == null)
+                c.Detalle = new List<MovimientoPagoDetalle>();
+            foreach (MovimientoPagoDetalle det in c.Detalle)
+            {
+                if (!det.AplicaDiferenciaFaltante && !det.AplicaParaPagoAnticipado && det.Abono > det.SaldoAntesAbono)
+                    throw new VelleLioException("El importe capturado es mayor al saldo, verifique.", 0, "");
+                det.MovimientoPago = c;
+            }
+            if (!String.IsNullOrEmpty(c.FechaCadena))
+                c.Fecha = DateTime.ParseExact(c.FechaCadena, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            if (c.Id == 0)
+            {
+                long? folio = NHibernateHelper.Instance.GetSessionFrom(currentDB).CreateQuery("select max(m.Folio) from MovimientoPago m").UniqueResult<long?>();
+                c.Folio = folio.HasValue ? folio.Value + 1 : 1;
+                c.FechaElabora = DateTime.Now;
+            }
+            return c;
         }
 
         public IList<MovimientoPagoReporte> ObtenerMovimientosReporte(string query, bool soloPesos)
