@@ -334,7 +334,18 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             EnPeticion(llamar =>
             {
                 var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.GuardarMovimientoPago(Pago(1, 200), "1")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.GuardarMovimientoPago(Pago(1, 2500), "1")));
                 Guardar(llamar(c, () => c.GuardarMovimientoPago(Pago(0, 200), "1")));
             });
@@ -344,6 +355,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.BuscarMovimientoPagoPorId(1)));
                 Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, false, 1)));
                 Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, true, 1)));
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
             });
         }
 
@@ -351,6 +363,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         public void ElPagoCapturadoSeGuardaSeLeeYSeListaPorCliente()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
             Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
             Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
@@ -369,6 +382,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             var lista = (List<MovimientoPago>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoPago>), r[4]);
             Assert.Equal(new long[] { 1 }, lista.Select(p => p.Id).ToArray());
             Assert.Equal("1", r[5]);
+            // The payment credits the receivables: the invoices still owed, with what is left of each.
+            var pendientes = (List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[6]);
+            Assert.Equal(new[] { "A1|860.00", "A2|2120.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
         }
 
         public void Dispose()

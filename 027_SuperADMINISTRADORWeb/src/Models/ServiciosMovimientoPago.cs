@@ -8,6 +8,11 @@ using System.Globalization;
 using VelleLio.Base.View;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Data;
+using System.Data.SqlClient;
+using NHibernate;
+using Spring.Context;
+using Spring.Context.Support;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models
@@ -111,10 +116,15 @@ namespace SuperADMINISTRADOR.Web.Models
         public MovimientoPago ObtenerMovimientoPago(string json, string currentDB, bool grabarCXC = true)
         {
             MovimientoPago mp = (MovimientoPago)JsonManager.ConvertJsonToObject(typeof(MovimientoPago), json);
-            return ObtenerMovimientoPago(mp, currentDB);
+            return ObtenerMovimientoPago(mp, currentDB, grabarCXC);
         }
 
         public MovimientoPago ObtenerMovimientoPago(MovimientoPago c, string currentDB)
+        {
+            return ObtenerMovimientoPago(c, currentDB, true);
+        }
+
+        private MovimientoPago ObtenerMovimientoPago(MovimientoPago c, string currentDB, bool grabarCXC)
         {
             if (c.Cliente == null || c.Cliente.Id == 0)
                 throw new VelleLioException("Debe de indicar un Cliente.", 0, "");
@@ -133,8 +143,61 @@ namespace SuperADMINISTRADOR.Web.Models
                 long? folio = NHibernateHelper.Instance.GetSessionFrom(currentDB).CreateQuery("select max(m.Folio) from MovimientoPago m").UniqueResult<long?>();
                 c.Folio = folio.HasValue ? folio.Value + 1 : 1;
                 c.FechaElabora = DateTime.Now;
+                if (grabarCXC)
+                    GrabarAbonosCXC(c, currentDB);
             }
             return c;
+        }
+
+        /// <summary>
+        /// Each line of the payment as a credit of the receivables in the day's movement of the first kind of policy (as
+        /// ServiciosMovimientoCXC.GenerarAbonosComprobantesPorId makes it): the document it pays, the payment's concept,
+        /// method and folio; the line keeps the credit's id.
+        /// </summary>
+        private void GrabarAbonosCXC(MovimientoPago c, string currentDB)
+        {
+            IApplicationContext ctx = ContextRegistry.GetContext();
+            IServiciosBaseDatos sbd = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
+            IServiciosMovimientoCXC scxc = (IServiciosMovimientoCXC)ctx.GetObject("ServiciosMovimientoCXC");
+            ISession sesion = NHibernateHelper.Instance.GetSessionFrom(currentDB);
+            SqlTransaction trans = NHibernateHelper.Instance.GetCurrentTransaction(currentDB);
+            int idTipoPoliza = Convert.ToInt32(sesion.CreateSQLQuery("select min(id) from tblTiposPolizas").UniqueResult());
+            foreach (MovimientoPagoDetalle det in c.Detalle)
+            {
+                int idPolizaDia = scxc.ObtenerIdPolizaDelDia(c.Fecha, idTipoPoliza, det.Empresa.Id, det.Sucursal.Id);
+                if (idPolizaDia == 0)
+                {
+                    int numero = scxc.BuscarNumeroPorTipoPoliza(det.Empresa.Id, det.Sucursal.Id, idTipoPoliza, c.Fecha) + 1;
+                    sbd.InsertarCabeceraMovimientoCXC(det.Empresa.Id, det.Sucursal.Id, c.Fecha.Year, c.Fecha.Month, idTipoPoliza, numero, c.Fecha.ToString("yyyyMMdd"), trans);
+                    idPolizaDia = scxc.ObtenerIdPolizaDelDia(c.Fecha, idTipoPoliza, det.Empresa.Id, det.Sucursal.Id);
+                }
+                MovimientoCXCDetalle abono = new MovimientoCXCDetalle
+                {
+                    MovimientoCXC = sesion.Load<MovimientoCXC>(idPolizaDia),
+                    CXC = sesion.Load<CuentaDeCuentaPorCobrar>(det.Cuenta.Id),
+                    Cliente = sesion.Load<ClienteDTO>(c.Cliente.Id),
+                    ConceptoCargoAbonoCXC = c.Concepto == null || c.Concepto.Id == 0 ? null : sesion.Load<ConceptoCargoAbonoCuentaPorCobrar>(c.Concepto.Id),
+                    Metodo = c.Metodo == null ? null : sesion.Load<MetodoPagoIngreso>(c.Metodo.Id),
+                    Moneda = c.Moneda == null ? null : sesion.Load<Moneda>(c.Moneda.Id),
+                    Usuario = c.UsuarioElabora == null ? null : sesion.Load<UsuarioDTO>(c.UsuarioElabora.Id),
+                    IdEmpresa = det.Empresa.Id,
+                    IdSucursal = det.Sucursal.Id,
+                    CargoAbono = "A",
+                    DocuSerie = "",
+                    DocuNumero = c.Folio,
+                    DocuAfectaSerie = (det.Serie ?? "").ToUpper(),
+                    DocuAfectaNumero = det.Folio,
+                    ImporteAbono = det.Abono,
+                    ImportePagar = det.Abono,
+                    FechaVencimiento = c.Fecha,
+                    FechaDeposito = c.FechaDeposito,
+                    FormaPago = c.Observaciones,
+                    FolioPago = c.Folio.ToString(),
+                    MovimientoAutomatico = true
+                };
+                sesion.Save(abono);
+                det.IdMovimientoCXCDetalle = abono.Id;
+            }
         }
 
         public IList<MovimientoPagoReporte> ObtenerMovimientosReporte(string query, bool soloPesos)
