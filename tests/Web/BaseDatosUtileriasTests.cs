@@ -267,6 +267,33 @@ namespace SuperADMINISTRADOR.Tests.Web
             });
         }
 
+        /// <summary>
+        /// The login screen's repair (Config/RepararBaseDatos) rebuilds the receivables' balances from their movements:
+        /// a charge of 1000 with a credit of 400 (and a cancelled one) ends with 400 paid and 600 left.
+        /// </summary>
+        [Fact]
+        public void LaReparacionReconstruyeElSaldoDeCuentasPorCobrar()
+        {
+            ConBaseDatos(n =>
+            {
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                // The customer payments that the repair's step 14.4 reads are #26's tables (branch i26b): made here while that branch is not in main.
+                if (!dao.ExisteTabla(conn, "tblMovimientosPagosDetalle"))
+                    sql.ExecuteNonQuery(conn, "create table tblMovimientosPagos (id bigint identity(1,1) primary key, idCuentaBancaria int null, idChequera int null); " +
+                        "create table tblMovimientosPagosDetalle (id bigint identity(1,1) primary key, idMovimientoPago bigint not null, idMovimientoCXCDetalle bigint null)");
+                // A CFD that holds its currency: step 26 fills the currencies from the _XML companion with SQL Server's XML
+                // methods (WITH XMLNAMESPACES, nodes/value), which the stand-in does not translate, only while none holds one.
+                sql.ExecuteNonQuery(conn, "insert into tblCFD (moneda) values ('MXN')");
+                sql.ExecuteNonQuery(conn, "insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '20261201')");
+                foreach (string fila in new[] { "'C', 'A', 5, null, null, 1000, 0, null", "'A', 'R', 1, 'A', 5, 0, 400, null", "'A', 'R', 2, 'A', 5, 0, 300, '20261202'" })
+                    sql.ExecuteNonQuery(conn, "insert into tblMovimientosCXCDetalle (idMovimientoCXC, idEmpresa, cargoAbono, docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, " +
+                        "importeCargo, importeAbono, fechaCancelacion) values (1, 1, " + fila + ")");
+                Assert.Equal("{success:true,message:''}", Llamar("Config/RepararBaseDatos", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + n, "validarEspacio=false"));
+                Assert.Equal(600m, Convert.ToDecimal(Valor(n, "select diferencia from tblMovimientosCXCDetalle where cargoAbono = 'C'")));
+                Assert.Equal(400m, Convert.ToDecimal(Valor(n, "select importeAbonado from tblMovimientosCXCDetalle where cargoAbono = 'C'")));
+            });
+        }
+
         static string ExeSmtp()
         {
             for (var dir = new DirectoryInfo(Aplicacion.Carpeta()).Parent; dir != null; dir = dir.Parent)

@@ -494,7 +494,7 @@ namespace VelleLio.Infraestructure.Services
         {
             if (!_DAO.ExisteTabla(conn, "tblc_UsoCFDI") || Convert.ToInt32(BaseDatosDAO.Escalar(conn, "select count(*) from tblc_UsoCFDI")) == 0)
             {
-                string archivo = AppDomain.CurrentDomain.BaseDirectory + @"Scripts\Catalogos\CFDI33.sql";
+                string archivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "Catalogos", "CFDI33.sql");
                 _DAO.ExecuteNonQuery(conn, LeerArchivo(archivo));
             }
         }

@@ -1032,7 +1032,9 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [idSucursal] [int] NULL,
     [importeTraspasado] [decimal](18, 6) NULL,
     [formaPago] [varchar](250) NULL,
-    [folioPago] [varchar](50) NULL
+    [folioPago] [varchar](50) NULL,
+    [idCuentaBancaria] [int] NULL,
+    [idBanco] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXP] (
@@ -1503,6 +1505,7 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [liberoInventario] [bit] NOT NULL DEFAULT 0,
     [marcadoSurtidoPorNotaCredito] [bit] NOT NULL DEFAULT 0,
     [mes] [int] NOT NULL DEFAULT 0,
+    [dia] [int] NOT NULL DEFAULT 0,
     [motivoCancelacionSolicitud] [varchar](max) NULL,
     [noPermiteProducir] [bit] NOT NULL DEFAULT 0,
     [notaCreditoAutorizada] [bit] NOT NULL DEFAULT 0,
@@ -3957,5 +3960,18 @@ CREATE TABLE [dbo].[tblNacionalidades] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NULL,
     [nombreCorto] [varchar](50) NULL
+)
+GO
+-- #22 repair (i22b): the series and customs entries of the purchase lines, as the purchase's read
+-- (ServiciosCompra), the identified articles' update and the repair's step 21 (numeroPedimento) name them
+CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComprobanteCompraEmitidoDetalle] [bigint] NOT NULL,
+    [idArticuloIdentificado] [bigint] NULL,
+    [aduana] [varchar](250) NULL,
+    [serie] [varchar](100) NULL,
+    [pedimento] [varchar](100) NULL,
+    [numeroPedimento] [varchar](50) NULL,
+    [fechaPedimento] [datetime] NULL
 )
 GO
