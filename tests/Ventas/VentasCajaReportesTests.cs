@@ -41,6 +41,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             {
                 var factura = VentasDocumentosTests.Factura(1, folio);
                 factura["trabajador"] = 1;
+                factura["vendedor"] = 1;
                 factura["strHoraEmision"] = (9 + folio) + ":00:00";
                 Assert.StartsWith("{success:true", ventas.Llamar("GuardarVentaMovil", factura));
             }
@@ -134,6 +135,36 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string respuesta = ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.AddDays(1).ToString("dd/MM/yyyy") } });
             Assert.Equal("{success:false, message:'La fecha no puede ser mayor a la actual , verifique.', NumError:0}", respuesta);
             Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneral")));
+        }
+
+        [Fact]
+        public void ElComparativoAnualImprimeLasVentasDelMesEnMiles()
+        {
+            // The comparison reads the articles' category and their advance flag (the articles' screen sets both).
+            ventas.Ejecutar("insert into tblCategoriasArticulos (clave, nombre) values (1, 'GENERAL')");
+            ventas.Ejecutar("update tblArticulos set idCategoria = 1, esAnticipo = 0");
+            DosFacturas();
+            int anio = DateTime.Today.Year;
+            var parametros = new Dictionary<string, object> { { "where", "" }, { "titulo", "COMPARATIVO DE VENTAS" }, { "anio1", anio - 1 }, { "anio2", anio }, { "ordenado", 1 }, { "filtros", "" }, { "excluir", "" } };
+            string impresion = ventas.Llamar("GuardarParametrosVentasAnualesAcumuladas", parametros, true);
+            Assert.Contains("COMPARATIVO DE VENTAS DEL " + (anio - 1) + " Y " + anio, impresion);
+            // The two invoices' subtotals (300.00 each) in thousands, in the current year's column and as the difference.
+            Assert.Contains("0.60", impresion);
+            Assert.Contains("100", impresion);
+        }
+
+        [Fact]
+        public void ElHistoricoDelClienteImprimeLosArticulosDeSusFacturas()
+        {
+            DosFacturas();
+            var parametros = new Dictionary<string, object> { { "fechaDesde", "" }, { "fechaHasta", DateTime.Today.ToString("yyyyMMdd") }, { "where", "( cli.Clave = 1 )" }, { "titulo", "HISTÓRICO POR CLIENTE" } };
+            string impresion = ventas.Llamar("GuardarParametrosHistoricoCliente", parametros, true);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("A2", impresion);
+            // Another customer's history is empty.
+            parametros["where"] = "( cli.Clave = 99 )";
+            Assert.DoesNotContain("TORNILLO", ventas.Llamar("GuardarParametrosHistoricoCliente", parametros, true));
         }
 
         public void Dispose()

@@ -1,3 +1,4 @@
+using System;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
@@ -17,6 +18,64 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var parametros = (rptVentasProductoUI)JsonManager.ConvertJsonToObject(typeof(rptVentasProductoUI), objParametros);
             ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerVentasProducto(parametros);
             return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>
+        /// The monthly sales of two years compared (015 ComparativoVentaAnual): ordenado 1 by month (Entidad
+        /// VentasComparativoAnual); 2 to 7 by month and category, salesman, branch, customer type, sale account or main line
+        /// (VentasComparativoAnualCategoria). ExtraParams carries the years and the filters' text for the report's columns.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosVentasAnualesAcumuladas(string where, string titulo, int anio1, int anio2, int ordenado, string filtros = "", string excluir = "")
+        {
+            IServiciosVenta servicios = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+            ParametrosReporteDTO parametros = new ParametrosReporteDTO
+            {
+                Titulo = titulo + " DEL " + anio1 + " Y " + anio2, TipoReporte = "true", Hql = "", IsTotalesDetalles = "", NombrePantalla = "",
+                NumeroCeros = "", Seleccion = "", Rango = "", ExtraParams = anio1 + "|" + anio2 + "|" + filtros
+            };
+            // The screen's orders 2..7 are the service's kinds 1, 2, 3, 5, 6 and 7 (its kind 4 is not offered).
+            int[] tipos = { 0, 0, 1, 2, 3, 5, 6, 7 };
+            if (ordenado <= 1 || ordenado >= tipos.Length)
+            {
+                parametros.Entidad = "VentasComparativoAnual";
+                parametros.ListObject = servicios.ObtenerVentasAnualesAcumuladas(where ?? "", anio1, anio2, excluir);
+            }
+            else
+            {
+                parametros.Entidad = "VentasComparativoAnualCategoria";
+                parametros.ListObject = servicios.ObtenerVentasComparativoAnualCategoria(where ?? "", anio1, anio2, tipos[ordenado], excluir);
+            }
+            Session["ImpresionParametros"] = parametros;
+            return new JsonDataResult("");
+        }
+
+        /// <summary>
+        /// The customer's history of articles bought (015 ConsultaPorCliente): fechaDesde (may be empty) and fechaHasta as
+        /// yyyyMMdd, where the screen's filter without its "where" (company, branch, customer, series, folio, article over the
+        /// aliases emp, suc, cli, v and art of the query below); the uncancelled documents' lines by customer, date and folio
+        /// (report key HistoricoCliente).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosHistoricoCliente(string fechaDesde, string fechaHasta, string where, string titulo)
+        {
+            string hasta = DateTime.ParseExact(fechaHasta, "yyyyMMdd", null).ToString("yyyyMMdd");
+            string desde = string.IsNullOrEmpty(fechaDesde) ? "" : DateTime.ParseExact(fechaDesde, "yyyyMMdd", null).ToString("yyyyMMdd");
+            string hql = "select emp.Clave, emp.Nombre, suc.Clave, suc.Nombre, cli.Clave, cli.Nombre, v.Serie, v.Folio, v.FechaEmision, usu.Clave, "
+                + "usu.Nombre, art.Clave, art.Nombre, vd.Cantidad1, um.Nombre, vd.PrecioBase, vd.DescuentoUnidadMedidaTotal from VentaDetalle vd join vd.Venta v "
+                + "join v.Empresa emp join v.Sucursal suc join v.Cliente cli join vd.Articulo art left join v.UsuarioElabora usu left join vd.UnidadMedida1 um "
+                + "where v.FechaCancelacion is null and convert(varchar, v.FechaEmision, 112) <= '" + hasta + "' "
+                + (desde.Length > 0 ? "and convert(varchar, v.FechaEmision, 112) >= '" + desde + "' " : "")
+                + (string.IsNullOrWhiteSpace(where) ? "" : "and " + where + " ")
+                + "order by cli.Clave, v.FechaEmision, v.Serie, v.Folio, vd.Partida";
+            ParametrosReporteDTO parametros = new ParametrosReporteDTO
+            {
+                Titulo = titulo, Entidad = "HistoricoCliente", TipoReporte = "true", Hql = "", IsTotalesDetalles = "", NombrePantalla = "",
+                NumeroCeros = "", Seleccion = "", Rango = "",
+                ListObject = ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).GuardarParametrosHistoricoCliente(hql)
+            };
+            Session["ImpresionParametros"] = parametros;
+            return new JsonDataResult("");
         }
     }
 }

@@ -488,12 +488,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtirExcel");
         }
 
-        public IList<object> GuardarParametrosHistoricoCliente(string hql)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.GuardarParametrosHistoricoCliente");
-        }
-
         public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
         {
             // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
