@@ -296,7 +296,7 @@ namespace SuperADMINISTRADOR.Data
                 "0,0,0,0,0,0,0 " +           
                 "FROM Sucursal as suc, CuentaVenta as cv, Moneda moneda " +
                 _camposLlaveSubtotalesVistaDatosSQL_And +
-                (rptParametros.IdEmpresa != 0 ? "WHERE suc.Empresa.Id = " + rptParametros.IdEmpresa + " " : rptParametros.StrWhere) +
+                (rptParametros.IdEmpresa != 0 ? "WHERE suc.Empresa.Id = " + rptParametros.IdEmpresa + " " : rptParametros.StrWhere.Trim() != "" ? rptParametros.StrWhere : "WHERE 1=1 ") +
                    (rptParametros.TipoReporte == enumTipoReporteAnalisisVentaDia.Grupo ? "and cv.PagoA in (1,2,3) " : "and cv.PagoA in (1,2) ") +
                 "and suc.Nombre <> 'CATÁLOGOS' " +
                 _vistaDatosSQL +

@@ -167,6 +167,25 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.DoesNotContain("TORNILLO", ventas.Llamar("GuardarParametrosHistoricoCliente", parametros, true));
         }
 
+        [Fact]
+        public void ElAnalisisDeVentasDelDiaImprimeLasVentasDeLaSucursal()
+        {
+            DosFacturas();
+            // As the screen sends it: company and branch 0, the month's first day to today, no company filter, by seller.
+            var parametros = new rptAnalisisVentaDiaUI
+            {
+                NombreReporte = "ANALISIS DE VENTAS", FechaInicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), FechaFin = DateTime.Today,
+                StrWhere = "", RangoFechas = "", ExcluirClientes = "", ExcluirArticulos = "", TipoReporte = enumTipoReporteAnalisisVentaDia.Vendedor
+            };
+            string impresion = ventas.Llamar("GuardarParametrosAnalisisVentaDia", new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("ANALISIS DE VENTAS", impresion);
+            Assert.Contains("MATRIZ", impresion);
+            // The seller's day: the two invoices' totals as sales, their subtotals before VAT.
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("696.00", impresion);
+            Assert.Contains("600.00", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -4083,3 +4083,23 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [fechaPedimento] [datetime] NULL
 )
 GO
+-- #25: the months (predefined 1 to 12) and the branches' monthly sales budgets that the daily sales analysis reads
+CREATE TABLE [dbo].[tblMeses] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](50) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idMes] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursalesDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionPresupuesto] [int] NULL,
+    [idSucursal] [int] NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO

@@ -77,5 +77,19 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session["ImpresionParametros"] = parametros;
             return new JsonDataResult("");
         }
+
+        /// <summary>
+        /// The daily sales analysis (015 AnalisisDeVentas and its print pop-ups): objParametros is the screen's
+        /// rptAnalisisVentaDiaUI as JSON (the month's first day to the day chosen, the company filter in StrWhere over the
+        /// query's alias suc); printed under the report key rptAnalisisVentaDia.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosAnalisisVentaDia(string objParametros)
+        {
+            var parametros = (rptAnalisisVentaDiaUI)JsonManager.ConvertJsonToObject(typeof(rptAnalisisVentaDiaUI), objParametros);
+            parametros.StrWhere = parametros.StrWhere ?? "";
+            ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerAnalisisVentaDia(parametros);
+            return new JsonDataResult("{success:true}");
+        }
     }
 }
