@@ -100,20 +100,7 @@ UPDATE tblMonedas SET tipoMoneda = 1 WHERE claveEstandarMoneda = 'MXN' AND tipoM
 UPDATE tblMonedas SET tipoMoneda = 2 WHERE claveEstandarMoneda <> 'MXN' AND tipoMoneda IS NULL
 -- #25: the months of the year (tblMeses), the key of the branches' monthly sales budgets
 IF (SELECT COUNT(*) FROM tblMeses) = 0
-BEGIN
-    INSERT INTO tblMeses (clave, nombre) VALUES (1, 'ENERO')
-    INSERT INTO tblMeses (clave, nombre) VALUES (2, 'FEBRERO')
-    INSERT INTO tblMeses (clave, nombre) VALUES (3, 'MARZO')
-    INSERT INTO tblMeses (clave, nombre) VALUES (4, 'ABRIL')
-    INSERT INTO tblMeses (clave, nombre) VALUES (5, 'MAYO')
-    INSERT INTO tblMeses (clave, nombre) VALUES (6, 'JUNIO')
-    INSERT INTO tblMeses (clave, nombre) VALUES (7, 'JULIO')
-    INSERT INTO tblMeses (clave, nombre) VALUES (8, 'AGOSTO')
-    INSERT INTO tblMeses (clave, nombre) VALUES (9, 'SEPTIEMBRE')
-    INSERT INTO tblMeses (clave, nombre) VALUES (10, 'OCTUBRE')
-    INSERT INTO tblMeses (clave, nombre) VALUES (11, 'NOVIEMBRE')
-    INSERT INTO tblMeses (clave, nombre) VALUES (12, 'DICIEMBRE')
-END
+    INSERT INTO tblMeses (clave, nombre) VALUES (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO'), (4, 'ABRIL'), (5, 'MAYO'), (6, 'JUNIO'), (7, 'JULIO'), (8, 'AGOSTO'), (9, 'SEPTIEMBRE'), (10, 'OCTUBRE'), (11, 'NOVIEMBRE'), (12, 'DICIEMBRE')
 -- #25: the predefined currencies' singular and plural names (the sales analysis and the amounts in words read them)
 UPDATE tblMonedas SET nombreSingular = 'PESO', nombrePlural = 'PESOS' WHERE claveEstandarMoneda = 'MXN' AND nombrePlural IS NULL
 UPDATE tblMonedas SET nombreSingular = 'DOLAR', nombrePlural = 'DOLARES' WHERE claveEstandarMoneda = 'USD' AND nombrePlural IS NULL
