@@ -186,6 +186,23 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("600.00", impresion);
         }
 
+        [Fact]
+        public void LosMovimientosPorSucursalImprimenLasFacturasDelDia()
+        {
+            DosFacturas();
+            // The screen's keys: invoices (document class 30) at the point of sale, any sale account, receivables concepts 1 and 2.
+            var parametros = new rptMovimientosSucursalUI
+            {
+                NombreReporte = "MOVIMIENTOS POR SUCURSAL", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 2, StrWhere = "", RangoFechas = "",
+                TipoComprobanteFacturacion = "30", CuentaVentaFacturacion = "", ConceptoAbono = "1", ConceptoAbonoDiverso = "2"
+            };
+            string impresion = ventas.Llamar("GuardarParametrosMovimientosSucursal", new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("MOVIMIENTOS POR SUCURSAL", impresion);
+            // Each invoice as billed and as paid (the cash sale's payment), and the branch's total.
+            Assert.Contains("Facturación A 1", impresion.Replace("\n", " "));
+            Assert.Contains("Total Abono 696.00", impresion.Replace("\n", " "));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

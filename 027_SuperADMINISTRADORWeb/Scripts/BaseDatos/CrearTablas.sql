@@ -4103,3 +4103,23 @@ CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursalesDetalle] (
     [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #25: the sales moved from one sale account to another (CambioCuentaVenta), as the movements by branch read them
+CREATE TABLE [dbo].[tblCambiosCuentasVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idTrabajador] [int] NULL,
+    [idCuentaOriginal] [int] NULL,
+    [idCuentaNueva] [int] NULL,
+    [idUsuario] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [comentario] [varchar](max) NULL,
+    [fechaEmision] [datetime] NULL
+)
+GO

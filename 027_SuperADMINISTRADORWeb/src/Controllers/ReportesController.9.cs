@@ -199,6 +199,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptDiarioVentas":
                     detalle = new rptDiarioVentas(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa, Objetos);
                     break;
+                case "rptMovimientosSucursal":
+                    // Its two further lists are kept by the report and read nowhere.
+                    detalle = new rptMovimientosSucursal((rptMovimientosSucursalUI)JsonManager.ConvertJsonToObject(typeof(rptMovimientosSucursalUI), Parametros.Seleccion), nombreEmpresa, null, null);
+                    break;
                 case "rptDiarioTesoreria":
                     detalle = new rptDiarioTesoreria(Parametros.Seleccion.Split('|'), session, 0);
                     break;

@@ -91,5 +91,19 @@ namespace SuperADMINISTRADOR.Web.Controllers
             ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerAnalisisVentaDia(parametros);
             return new JsonDataResult("{success:true}");
         }
+
+        /// <summary>
+        /// The movements by branch (015 MovimientosSucursal): objParametros is the screen's rptMovimientosSucursalUI as JSON
+        /// (the document classes, sale accounts and receivables concepts as lists of keys, the filter over the alias v);
+        /// printed under the report key rptMovimientosSucursal.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosMovimientosSucursal(string objParametros)
+        {
+            var parametros = (rptMovimientosSucursalUI)JsonManager.ConvertJsonToObject(typeof(rptMovimientosSucursalUI), objParametros);
+            parametros.StrWhere = parametros.StrWhere ?? "";
+            ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerMovimientosSucursal(parametros);
+            return new JsonDataResult("{success:true}");
+        }
     }
 }
