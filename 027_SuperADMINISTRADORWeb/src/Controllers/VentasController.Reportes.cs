@@ -15,8 +15,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult GuardarParametroVentasProducto(string objParametros)
         {
-            var parametros = (rptVentasProductoUI)JsonManager.ConvertJsonToObject(typeof(rptVentasProductoUI), objParametros);
-            ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerVentasProducto(parametros);
+            return ImprimirReporteVenta<rptVentasProductoUI>(objParametros, (servicios, parametros) => servicios.ObtenerVentasProducto(parametros));
+        }
+
+        /// <summary>Reads the screen's options (objParametros, JSON of <typeparamref name="T"/>) and has the sales service store the report.</summary>
+        private static ActionResult ImprimirReporteVenta<T>(string objParametros, Action<IServiciosVenta, T> guardar)
+        {
+            guardar((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta"), (T)JsonManager.ConvertJsonToObject(typeof(T), objParametros));
             return new JsonDataResult("{success:true}");
         }
 
@@ -86,10 +91,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult GuardarParametrosAnalisisVentaDia(string objParametros)
         {
-            var parametros = (rptAnalisisVentaDiaUI)JsonManager.ConvertJsonToObject(typeof(rptAnalisisVentaDiaUI), objParametros);
-            parametros.StrWhere = parametros.StrWhere ?? "";
-            ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerAnalisisVentaDia(parametros);
-            return new JsonDataResult("{success:true}");
+            return ImprimirReporteVenta<rptAnalisisVentaDiaUI>(objParametros, (servicios, parametros) =>
+            {
+                parametros.StrWhere = parametros.StrWhere ?? "";
+                servicios.ObtenerAnalisisVentaDia(parametros);
+            });
         }
 
         /// <summary>
@@ -100,10 +106,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult GuardarParametrosMovimientosSucursal(string objParametros)
         {
-            var parametros = (rptMovimientosSucursalUI)JsonManager.ConvertJsonToObject(typeof(rptMovimientosSucursalUI), objParametros);
-            parametros.StrWhere = parametros.StrWhere ?? "";
-            ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerMovimientosSucursal(parametros);
-            return new JsonDataResult("{success:true}");
+            return ImprimirReporteVenta<rptMovimientosSucursalUI>(objParametros, (servicios, parametros) =>
+            {
+                parametros.StrWhere = parametros.StrWhere ?? "";
+                servicios.ObtenerMovimientosSucursal(parametros);
+            });
         }
     }
 }
