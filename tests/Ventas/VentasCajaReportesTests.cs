@@ -203,6 +203,20 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("Total Abono 696.00", impresion.Replace("\n", " "));
         }
 
+        [Fact]
+        public void ElHistorialDelClienteSeLeePorPaginasConSuTotal()
+        {
+            DosFacturas();
+            var pagina = new Dictionary<string, object> { { "idCliente", 1 }, { "start", 0 }, { "esTotales", false }, { "limit", 1 }, { "idTipoComp", 1 } };
+            // The latest first, one a page: the second invoice, then the first.
+            var primera = (List<Venta>)JsonManager.ConvertJsonToObject(typeof(List<Venta>), ventas.Llamar("ObtenerHistoricoVentasPorCliente", pagina));
+            Assert.Equal(2L, primera.Single().Folio);
+            pagina["start"] = 1;
+            Assert.Equal(1L, ((List<Venta>)JsonManager.ConvertJsonToObject(typeof(List<Venta>), ventas.Llamar("ObtenerHistoricoVentasPorCliente", pagina))).Single().Folio);
+            pagina["esTotales"] = true;
+            Assert.Equal("2", ventas.Llamar("ObtenerHistoricoVentasPorCliente", pagina));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

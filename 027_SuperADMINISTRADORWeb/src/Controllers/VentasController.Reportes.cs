@@ -112,5 +112,18 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 servicios.ObtenerMovimientosSucursal(parametros);
             });
         }
+
+        /// <summary>
+        /// A customer's documents of the kind chosen, a page at a time (015 ClientesDeudores): the page's documents, or with
+        /// esTotales their number, as the screen's pager asks.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerHistoricoVentasPorCliente(int idCliente, int start, bool esTotales, int limit, int idTipoComp)
+        {
+            IServiciosVenta servicios = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+            if (esTotales)
+                return new JsonDataResult(servicios.ObtenerHistoricoVentasPorCliente(idCliente, 0, int.MaxValue, idTipoComp).Count.ToString());
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerHistoricoVentasPorCliente(idCliente, start, limit, idTipoComp)));
+        }
     }
 }

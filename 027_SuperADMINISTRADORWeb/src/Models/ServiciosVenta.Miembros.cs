@@ -938,12 +938,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerHistorialPorCliente");
         }
 
-        public IList<Venta> ObtenerHistoricoVentasPorCliente(int idCliente, int start, int limit, int idTipoComp)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerHistoricoVentasPorCliente");
-        }
-
         public object[] ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle(long idMovDetalle, int tipo)
         {
             // Nothing in the built server code calls it.

@@ -27,5 +27,16 @@ namespace SuperADMINISTRADOR.Web.Models
                 SerieFolio = ((string)r[6] ?? "") + Convert.ToInt64(r[7])
             }).ToList();
         }
+
+        /// <summary>
+        /// A customer's documents of one kind (015 ClientesDeudores, its sales history), the latest first, from row
+        /// <paramref name="start"/>, at most <paramref name="limit"/>.
+        /// </summary>
+        public IList<Venta> ObtenerHistoricoVentasPorCliente(int idCliente, int start, int limit, int idTipoComp)
+        {
+            return NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase)
+                .CreateQuery("from Venta v where v.Cliente.Id = :cliente and v.TipoComprobanteVenta.Id = :tipo order by v.FechaEmision desc, v.Serie desc, v.Folio desc")
+                .SetParameter("cliente", idCliente).SetParameter("tipo", idTipoComp).SetFirstResult(start).SetMaxResults(limit).List<Venta>();
+        }
     }
 }
