@@ -213,7 +213,7 @@ namespace SuperADMINISTRADOR.Data
             { strCadenaOrden.Append(string.Format(", {0} {1}, {2} {1} ", "v.Empresa.Clave", strOrden, "v.Sucursal.Clave")); }
 
             //Orden predeterminado.
-            strCadenaOrden.Append(string.Format("{0} {1},  ", "v.Id", strOrden));
+            strCadenaOrden.Append(string.Format(", {0} {1} ", "v.Id", strOrden));
 
             strCadena.Append( strCadenaWhere.ToString() + strCadenaOrden.ToString());
 

@@ -217,6 +217,27 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("2", ventas.Llamar("ObtenerHistoricoVentasPorCliente", pagina));
         }
 
+        [Fact]
+        public void ElDiarioDeTiquesImprimeLosTiquesDelDiaPorUsuario()
+        {
+            DosFacturas();
+            // The kind of the two documents is then made a ticket (class 1, as the kinds' screen sets it): the journal reads
+            // the documents by their kind's class.
+            ventas.Ejecutar("update tblDocumentosVentas set idComprobanteTipo = (select id from tblTiposDocumentos where clave = 1) where id = 1");
+            var parametros = new rptDiarioTiqueUI
+            {
+                NombreReporte = "DIARIO DE TIQUES", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 1, Orden = 1, OrdenadoPor = 1,
+                StrWhere = "", RangoFechas = ""
+            };
+            string impresion = ventas.Llamar("GuardarParametroDiarioTiques", new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("DIARIO DE TIQUES", impresion);
+            // By the user who made them: both tickets, their subtotals and totals added.
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("A2", impresion);
+            Assert.Contains("600.00", impresion);
+            Assert.Contains("696.00", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

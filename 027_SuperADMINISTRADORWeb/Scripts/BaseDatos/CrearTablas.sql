@@ -4123,3 +4123,15 @@ CREATE TABLE [dbo].[tblCambiosCuentasVentas] (
     [fechaEmision] [datetime] NULL
 )
 GO
+-- #25: the taxes of the sales documents' lines, as the code's SQL reads them (the tickets' journal sums their 'G' amounts)
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoVentaEmitidoDetalle] [bigint] NULL,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [base] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreImpuesto] [varchar](100) NULL,
+    [tipo] [varchar](5) NULL
+)
+GO

@@ -199,10 +199,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptDiarioVentas":
                     detalle = new rptDiarioVentas(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa, Objetos);
                     break;
-                case "rptMovimientosSucursal":
-                    // Its two further lists are kept by the report and read nowhere.
-                    detalle = new rptMovimientosSucursal((rptMovimientosSucursalUI)JsonManager.ConvertJsonToObject(typeof(rptMovimientosSucursalUI), Parametros.Seleccion), nombreEmpresa, null, null);
-                    break;
                 case "rptDiarioTesoreria":
                     detalle = new rptDiarioTesoreria(Parametros.Seleccion.Split('|'), session, 0);
                     break;
@@ -384,6 +380,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = Parametros.Entidad;
             else if (p.ParameterType == typeof(ConfiguracionVentasPorLinea) && Parametros.ConfigVentaPorLinea != null)
                 valor = Parametros.ConfigVentaPorLinea;
+            else if (p.ParameterType == typeof(IList<object>) && (n == "listam" || n == "listaa"))
+                valor = null; // the month's and year's totals that no service stores: the reports leave them out when null
             else if (p.ParameterType == typeof(int) && n == "idempresa")
                 valor = idEmpresa;
             else if (p.ParameterType == typeof(ISession))

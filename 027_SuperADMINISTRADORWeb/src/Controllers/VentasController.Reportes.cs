@@ -125,5 +125,19 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 return new JsonDataResult(servicios.ObtenerHistoricoVentasPorCliente(idCliente, 0, int.MaxValue, idTipoComp).Count.ToString());
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerHistoricoVentasPorCliente(idCliente, start, limit, idTipoComp)));
         }
+
+        /// <summary>
+        /// The tickets' journal (015 PopupDiarioTiques): objParametros is the screen's rptDiarioTiqueUI as JSON (the filter
+        /// over the alias v); the tickets of the range by user, seller or delivery man, printed under rptDiarioTiques.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametroDiarioTiques(string objParametros)
+        {
+            return ImprimirReporteVenta<rptDiarioTiqueUI>(objParametros, (servicios, parametros) =>
+            {
+                parametros.StrWhere = parametros.StrWhere ?? "";
+                servicios.ObtenerDiarioTiques(parametros);
+            });
+        }
     }
 }
