@@ -121,6 +121,10 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(2, leido.Historico.Count);
             Assert.Equal(600m, leido.TotalConteoEfectivo);
 
+            // The screen's "last" button finds the day of the close.
+            var ultimo = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCajero", 1 }, { "esprimero", false } };
+            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), ventas.Llamar("ObtenerPrimerUltimoCorte", ultimo));
+
             string impresion = ventas.Llamar("GuardarParametrosCorteCajaPorCajero", new Dictionary<string, object> { { "idCorte", leido.Id }, { "tienePPDs", false } }, true);
             Assert.Contains("CORTE DE CAJA", impresion);
             Assert.Contains("696.00", impresion);
@@ -135,6 +139,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string respuesta = ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.AddDays(1).ToString("dd/MM/yyyy") } });
             Assert.Equal("{success:false, message:'La fecha no puede ser mayor a la actual , verifique.', NumError:0}", respuesta);
             Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneral")));
+            // With no close, the screen's "first" button finds no day.
+            Assert.Equal("", ventas.Llamar("ObtenerPrimerUltimoCorte", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCajero", 1 }, { "esprimero", true } }));
         }
 
         [Fact]

@@ -20,6 +20,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         long BuscarIdCorteCajaPorParametros(int idEmpresa, int idSucursal, int idCajero, DateTime fecha);
         IList<ConsultaGenerica> ObtenerCajeros(int idSucursal);
         string ObtenerImportesCorteCaja(int idEmpresa, int idSucursal, int idCajero, DateTime fecha);
+        DateTime? ObtenerPrimerUltimoCorte(int idEmpresa, int idSucursal, int idCajero, bool esPrimero);
         decimal ObtenerImporteSaldoDelDia(int idEmpresa, int idSucursal, int idCajero, DateTime fecha);
         /// <summary>
         /// The where argument is raw filter text combined into the query, so callers build it and

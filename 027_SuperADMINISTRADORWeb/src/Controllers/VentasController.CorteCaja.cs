@@ -80,5 +80,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session["ImpresionListObject"] = new List<CorteCajaGeneral> { corte };
             return new JsonDataResult("");
         }
+
+        /// <summary>The date (dd/MM/yyyy) of the cashier's first or last close, which the close screen then looks up; empty when none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerPrimerUltimoCorte(int idEmpresa, int idSucursal, int idCajero, bool esprimero)
+        {
+            DateTime? fecha = ServiciosCorte().ObtenerPrimerUltimoCorte(idEmpresa, idSucursal, idCajero, esprimero);
+            return new JsonDataResult(fecha.HasValue ? fecha.Value.ToString("dd/MM/yyyy") : "");
+        }
     }
 }

@@ -2065,6 +2065,14 @@ namespace SuperADMINISTRADOR.Web.Models
             return tabla;
         }
 
+        /// <summary>The date of a cashier's first (or last) close at a company and branch; null when there is none.</summary>
+        public DateTime? ObtenerPrimerUltimoCorte(int idEmpresa, int idSucursal, int idCajero, bool esPrimero)
+        {
+            object fecha = ConsultarCorte("select " + (esPrimero ? "min" : "max") + "(fecha) from tblCortesCajaGeneral where idEmpresa = @p0 and idSucursal = @p1 and idCajero = @p2",
+                idEmpresa, idSucursal, idCajero).Rows[0][0];
+            return fecha == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(fecha);
+        }
+
         /// <summary>
         /// The users of a branch who can be chosen as cashier of a close (active users of the branch or assigned to it).
         /// </summary>
