@@ -313,6 +313,70 @@ namespace SuperADMINISTRADOR.Tests.Web
             escucha.Stop();
             return puerto;
         }
+
+        /// <summary>
+        /// Two branches ask for support (Utilerias/GuardarSolicitudSoporteTecnico), the new requests are listed, one is
+        /// solved (ActualizarSoporte) and leaves the list, and the print of the day shows both with the solution.
+        /// </summary>
+        [Fact]
+        public void LasSolicitudesDeSoporteSeGuardanSeAtiendenYSeImprimen()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+                foreach (var solicitud in new[] { "1|No imprime la factura", "2|Falta el logotipo" })
+                    Assert.Equal("{success:true,message:''}", Llamar("Utilerias/GuardarSolicitudSoporteTecnico", "idEmp=1", "idSuc=" + solicitud.Split('|')[0],
+                        "jsonSolicitud={\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":" + solicitud.Split('|')[0] + "},\"UsuarioSolicita\":{\"Id\":1},\"Reporte\":\"" + solicitud.Split('|')[1] + "\",\"Estado\":{\"Id\":1}}"));
+                string nuevos = Llamar("Utilerias/ObtenerSoportesNuevos", "fecha=");
+                Assert.Contains("\"Reporte\":\"No imprime la factura\"", nuevos);
+                Assert.Contains("\"Nombre\":\"NORTE\"", nuevos);
+                string id = System.Text.RegularExpressions.Regex.Match(nuevos, "\"Id\":(\\d+),\"Reporte\":\"No imprime").Groups[1].Value;
+                Assert.Equal("{success:true,message:''}", Llamar("Utilerias/ActualizarSoporte", "idSoporte=" + id, "idEstado=2", "solucion=Se configuro la impresora"));
+                Assert.DoesNotContain("No imprime la factura", Llamar("Utilerias/ObtenerSoportesNuevos", "fecha=" + DateTime.Today.ToString("dd/MM/yyyy")));
+                Assert.StartsWith("{success:false", Llamar("Utilerias/ActualizarSoporte", "idSoporte=999", "idEstado=2", "solucion=x"));
+
+                string hoy = DateTime.Today.ToString("yyyyMMdd");
+                Assert.Equal("{success:true,message:''}", Llamar("Utilerias/GuardarParametrosSoporteTecnico", "parametros=|" + hoy + "|" + hoy + "|SOLICITUDES DE SOPORTE"));
+                string impresion = Llamar("Reportes/VisualizadorSL");
+                string textos = string.Join("\n", TextoPdf.Textos(Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(impresion, "application/pdf;base64,([^\"]+)").Groups[1].Value)));
+                Assert.Contains("Se configuro la impresora", textos);
+                Assert.Contains("Falta el logotipo", textos);
+            });
+        }
+
+        /// <summary>
+        /// The company's own certificates (Config/VerificaCertificadosEmpresa) count once it names them and their files
+        /// are in CertificadosEmpresas_SAT; the temporary password (Configuracion/EstablecerContrasenaTemporal) asks for
+        /// the user's own password, then stops at the licence check.
+        /// </summary>
+        [Fact]
+        public void LosCertificadosDeLaEmpresaSeVerificanYLaContrasenaTemporalPideLaDelUsuario()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                Assert.StartsWith("{success:false", Llamar("Config/VerificaCertificadosEmpresa", "idEmpresa=1"));
+                string carpeta = Path.Combine(WebHost.FindRoot(), "027_SuperADMINISTRADORWeb", "CertificadosEmpresas_SAT");
+                Directory.CreateDirectory(carpeta);
+                try
+                {
+                    File.WriteAllText(Path.Combine(carpeta, n + ".cer"), "cer");
+                    File.WriteAllText(Path.Combine(carpeta, n + ".key"), "key");
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblEmpresas set certificado = '" + n + ".cer', clavePrivada = '" + n + ".key' where id = 1");
+                    Assert.Equal("{success:true,message:''}", Llamar("Config/VerificaCertificadosEmpresa", "idEmpresa=1"));
+                }
+                finally
+                {
+                    Directory.Delete(carpeta, true);
+                }
+
+                Func<string, string> contrasena = actual => Llamar("Configuracion/EstablecerContrasenaTemporal", "objEntity=" +
+                    EncryptionHelper.Base64Encode("{\"Token\":\"482913\",\"ContrasenaActual\":\"" + actual + "\",\"Clave\":482913,\"Nombre\":\"482913\"}"));
+                Assert.Equal("{success:false,message:'La contraseña actual es incorrecta, verifique.'}", contrasena("otra"));
+                Assert.Contains("clave de acceso", contrasena("clave1"));
+            });
+        }
     }
 
     /// <summary>

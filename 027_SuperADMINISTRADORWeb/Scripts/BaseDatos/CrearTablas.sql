@@ -56,7 +56,10 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [codigoUsuario] [int] NULL,
     [usaCFDI40] [bit] NOT NULL DEFAULT 0,
     [noPermitirTimbrarCFDI] [bit] NOT NULL DEFAULT 0,
-    [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0
+    [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0,
+    [certificado] [varchar](250) NULL,
+    [clavePrivada] [varchar](250) NULL,
+    [contrasenaClavePrivada] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSucursales] (
@@ -4081,5 +4084,25 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [pedimento] [varchar](100) NULL,
     [numeroPedimento] [varchar](50) NULL,
     [fechaPedimento] [datetime] NULL
+)
+GO
+-- #22 (i22): the technical-support requests of the utilities (Utilerias/GuardarSolicitudSoporteTecnico,
+-- ObtenerSoportesNuevos, ActualizarSoporte) and their states
+CREATE TABLE [dbo].[tblEstadosSoporteTecnico] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblSoportesTecnicos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idUsuarioSolicita] [int] NOT NULL,
+    [idUsuarioAtiende] [int] NULL,
+    [idEstado] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [reporte] [varchar](max) NULL,
+    [solucion] [varchar](max) NULL
 )
 GO

@@ -98,3 +98,11 @@ BEGIN
 END
 UPDATE tblMonedas SET tipoMoneda = 1 WHERE claveEstandarMoneda = 'MXN' AND tipoMoneda IS NULL
 UPDATE tblMonedas SET tipoMoneda = 2 WHERE claveEstandarMoneda <> 'MXN' AND tipoMoneda IS NULL
+-- #22: the states of a technical-support request (1 new, as ObtenerSoportesNuevos reads it; 2 the solution screen's
+-- default)
+IF (SELECT COUNT(*) FROM tblEstadosSoporteTecnico) = 0
+BEGIN
+    INSERT INTO tblEstadosSoporteTecnico (clave, nombre) VALUES (1, 'NUEVO')
+    INSERT INTO tblEstadosSoporteTecnico (clave, nombre) VALUES (2, 'RESUELTO')
+    INSERT INTO tblEstadosSoporteTecnico (clave, nombre) VALUES (3, 'EN PROCESO')
+END

@@ -141,6 +141,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rptMaster.subReportMaster.Report = rptUsuariosSesion;
                             rpt = rptMaster;
                             break;
+                        case "SoporteTecnico":
+                            var rptSoporteTecnico = new rptSoporteTecnico();
+                            rptSoporteTecnico.DataSource = ListObject;
+                            rptMaster.subReportMaster.Report = rptSoporteTecnico;
+                            rpt = rptMaster;
+                            break;
                         case "CFDDetalleValidacion":
                             var rptResultadoValidacionCFDImpreso = new rptResultadoValidacionCFDImpreso(Parametros.ExtraParams);
                             rptResultadoValidacionCFDImpreso.DataSource = ListObject;
