@@ -377,6 +377,123 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Contains("clave de acceso", contrasena("clave1"));
             });
         }
+
+        string Subir(string ruta, string cuerpo)
+        {
+            using (var cliente = new WebClient())
+            {
+                cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                return cliente.UploadString("http://127.0.0.1:" + host.Port + "/" + ruta, cuerpo);
+            }
+        }
+
+        /// <summary>
+        /// An uploaded policies file is shown before its import (Utilerias/ImportDataFromFilePreview: the policy with its
+        /// two lines), and the accounting entries of a policy to generate are exported as their layout (ObtenerArchivoTabla).
+        /// </summary>
+        [Fact]
+        public void LasPolizasSubidasSeVenAntesDeImportarseYLosAsientosSeExportan()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                Subir("Config/FileUploadMethod?sessionId=file&Filename=polizas.csv", "Empresa,Sucursal,Cuenta,Mes,Tipo,Numero,Fecha,Concepto,Detalle,Movimiento,Importe,Orden\r\n" +
+                    "1,1,1105001,12,D,7,15/12/2026,VENTAS DEL DIA,COBRO,C,1000,1\r\n1,1,4101001,12,D,7,15/12/2026,VENTAS DEL DIA,VENTA,A,1000,2\r\n");
+                string vista = Llamar("Utilerias/ImportDataFromFilePreview", "strEntity=" + EncryptionHelper.Base64Encode("{\"IdAccion\":0,\"ImportarCatalogo\":true,\"TipoCatalogo\":10,\"FileString\":\"\",\"NoEliminarRegistros\":true}"));
+                string polizas = EncryptionHelper.Base64Decode(vista.Split('\'')[1]);
+                Assert.Contains("\"ConceptoPolizaDetalle\":\"COBRO\"", polizas);
+                Assert.Contains("\"CuentaContable\":\"4101001\"", polizas);
+                Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(polizas, "\"NumeroPoliza\":7,\"SucursalClave\":1,\"TipoPoliza\":\"D\"}\\]").Count);
+
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                sql.ExecuteNonQuery(conn, "insert into tblPolizasGenerar (clave, nombre) values (1, 'VENTAS DEL DIA')");
+                sql.ExecuteNonQuery(conn, "insert into tblAsientosContablePoliza (clave, orden, idTipo, idPolizaGenerar, codigoContable, idTipoImporte) values (1, 1, 1, 1, '1105-001', 2)");
+                string archivo = Llamar("Utilerias/ObtenerArchivoTabla", "nombreTabla=1", "esCatalogo=True", "catalogo=16");
+                Assert.StartsWith("{success:true,tablas:'AsientosContables',fileToDownload:'RespaldoBD/", archivo);
+                using (var zip = Ionic.Zip.ZipFile.Read(new MemoryStream(new WebClient().DownloadData("http://127.0.0.1:" + host.Port + "/" + archivo.Split('\'')[3]))))
+                using (var lector = new StreamReader(zip["AsientosContables.csv"].OpenReader()))
+                    Assert.EndsWith("\n1,1105-001,2", lector.ReadToEnd().TrimEnd());
+            });
+        }
+
+        /// <summary>
+        /// Another registered company database is merged into the session's (Utilerias/UnirBaseDatos from a database):
+        /// its rows are added and it is gone.
+        /// </summary>
+        [Fact]
+        public void OtraBaseDeDatosSeUneALaDeLaSesion()
+        {
+            ConBaseDatos(n =>
+            {
+                string copia = null;
+                ConBaseDatos(c =>
+                {
+                    copia = c;
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(c)), "insert into tblEstadosSoporteTecnico (clave, nombre) values (9, 'DE LA COPIA')");
+                    Entrar(n);
+                    Assert.Equal("{success:true,message:''}", Llamar("Utilerias/UnirBaseDatos", "unirDesde=1", "reemplezarArchivos=0",
+                        "strBaseDatos=" + EncryptionHelper.Base64Encode("{\"Login\":\"sa\",\"NombreBaseDatos\":\"" + c + "\",\"Password\":\"sa\",\"Servidor\":\"" + servidor + "\"}")));
+                });
+                Assert.Equal("DE LA COPIA", Valor(n, "select nombre from tblEstadosSoporteTecnico where clave = 9"));
+                Assert.StartsWith("{success:false", Llamar("Config/ExisteBaseDatos", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + copia));
+            });
+        }
+
+        /// <summary>
+        /// The utilities' report screen: its report is read (Utilerias/ObtenerReporteUtileria), its layout uploaded
+        /// (RecuperarRPXSL) is a print format (ObtenerFormatoImpresion) and prints with the screen's filter
+        /// (GuardarParametroReporteUtilerias, Reportes/VisualizadorSL); a balance-audit layout of the circular-report
+        /// screen is listed and downloaded (DescargarReporteCircularSL).
+        /// </summary>
+        [Fact]
+        public void ElReporteDeUtileriasSeLeeYSeImprimeConSuFiltroYUnFormatoCircularSeDescarga()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                foreach (string fila in new[]
+                {
+                    "insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (2, 'VENDEDOR', 'Vendedor', 1)",
+                    "insert into tblReportesUtilerias (clave, nombre, horizontal) values (1, 'USUARIOS', 1)",
+                    "insert into tblReportesUtileriasContenidos (clave, nombre, idReporteUtileria) values (1, 'A Totales', 1)",
+                    "insert into tblReportesUtileriasFiltros (clave, nombre, idReporteUtileria) values (1, 'Usuario', 1)",
+                })
+                    sql.ExecuteNonQuery(conn, fila);
+                Assert.Equal("{\"Clave\":1,\"ContenidoDetalle\":[{\"Clave\":1,\"Id\":1,\"Nombre\":\"A Totales\"}],\"DespuesPorDetalle\":[],\"FiltrosDetalle\":[{\"Clave\":1,\"Id\":1,\"Nombre\":\"Usuario\"}]," +
+                    "\"Horizontal\":true,\"Id\":1,\"Nombre\":\"USUARIOS\",\"OrdenadoPrimeroDetalle\":[],\"TieneRangoFechas\":false,\"TieneSaltoEmpresaSucursal\":false}", Llamar("Utilerias/ObtenerReporteUtileria", "idReporteUtileria=1"));
+
+                string layout = "<ActiveReportsLayout Version=\"3.1\" PrintWidth=\"10800\" DocumentName=\"USUARIOS\" ScriptLang=\"C#\" MasterReport=\"0\">" +
+                    "<DataSources><SqlDBDataSource SQL=\"select RU.clave as Clave, RU.nombre as Nombre from tblUsuarios RU order by RU.clave\" ConnectionString=\"\" /></DataSources>" +
+                    "<Sections><Section Type=\"Detail\" Name=\"Detalle\" Height=\"300\"><Control Type=\"AR.Field\" Name=\"txtNombre\" DataField=\"Nombre\" Left=\"0\" Top=\"0\" Width=\"4000\" Height=\"300\" Text=\"\" />" +
+                    "</Section></Sections></ActiveReportsLayout>";
+                string nombre = "USUARIOS" + n;
+                string especiales = Path.Combine(WebHost.FindRoot(), "027_SuperADMINISTRADORWeb", "Reports", "Especiales");
+                try
+                {
+                    Subir("Utilerias/RecuperarRPXSL?nombre=" + nombre + "&origen=Utilerias", layout);
+                    Assert.Contains("\"Nombre\":\"" + nombre + "\"", EncryptionHelper.Base64Decode(Llamar("Utilerias/ObtenerFormatoImpresion").Split('\'')[1]));
+                    Assert.Equal("{success:true,message:''}", Llamar("Utilerias/GuardarParametroReporteUtilerias", "objParametros=" + EncryptionHelper.Base64Encode(
+                        "{\"NombreReporte\":\"USUARIOS\",\"NombreRPX\":\"" + nombre + ".rpx\",\"Contenido\":1,\"Orden\":1,\"DespuesPor\":1,\"StrWhere\":\" where (RU.nombre like '%VEND%')\",\"Horizontal\":true,\"Filtros\":\"VEND\"}")));
+                    string impresion = Llamar("Reportes/VisualizadorSL");
+                    string textos = string.Join("\n", TextoPdf.Textos(Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(impresion, "application/pdf;base64,([^\"]+)").Groups[1].Value)));
+                    Assert.Contains("VENDEDOR", textos);
+                    Assert.DoesNotContain("SUPERVISOR", textos);
+
+                    Subir("Utilerias/RecuperarRPXSL?nombre=" + nombre + "&origen=AuditoriaSaldoCXP&esEtiqueta=False&esCsv=False", layout);
+                    Assert.Contains("\"Nombre\":\"" + nombre + "\"", Llamar("Utilerias/ObtenerReporteRpxSL", @"Ruta=Reports\Especiales\CuentasPorPagar\AuditoriaSaldo", "esCsv=False"));
+                    string descarga = Llamar("Utilerias/DescargarReporteCircularSL", "nombreReporte=" + nombre, "esEtiqueta=False", "tipo=2", "esCsv=False");
+                    Assert.Equal("{success:true|Reports/Especiales/CuentasPorPagar/AuditoriaSaldo/" + nombre + ".zip}", descarga);
+                    using (var zip = Ionic.Zip.ZipFile.Read(new MemoryStream(new WebClient().DownloadData("http://127.0.0.1:" + host.Port + "/" + descarga.Split('|')[1].TrimEnd('}')))))
+                        Assert.True(zip.ContainsEntry(nombre + ".rpx"));
+                }
+                finally
+                {
+                    foreach (string archivo in Directory.GetFiles(especiales, nombre + ".*", SearchOption.AllDirectories))
+                        File.Delete(archivo);
+                }
+            });
+        }
     }
 
     /// <summary>

@@ -82,6 +82,11 @@ namespace VelleLio.Infraestructure.Data
                         "from tblCuentasContables cc inner join tblNiveles n on n.id = cc.idNivel inner join tblEmpresas emp on emp.id = cc.idEmpresa " +
                         "where (@p0 = 0 or cc.idEmpresa = @p0) order by emp.clave, n.numeroNivel, n.lineaImpresion",
                         idEmpresa == null ? 0 : Convert.ToInt32(idEmpresa));
+                case (int)Catalogos.AsientoContable:
+                    // The entries of the policy to generate whose id the table's name carries, in the columns the schema holds.
+                    return BaseDatosDAO.Consultar(Conexion(),
+                        "select a.idTipo as [Tipo Mov], a.codigoContable as [Código Contable], a.idTipoImporte as [Tipo Importe] " +
+                        "from tblAsientosContablePoliza a where a.idPolizaGenerar = @p0 order by a.orden, a.clave", Convert.ToInt32(entity.Nombre));
                 default:
                     throw new NotSupportedException(string.Format("El layout del catálogo {0} no está disponible.", catalogo));
             }

@@ -118,7 +118,7 @@ namespace VelleLio.Infraestructure.Services
                 nombreArchivo= svrBD.ObtenerNombreBaseDatos(nc);
             }
             
-            string directorioAArchivar = AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD\\";            
+            string directorioAArchivar = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD") + Path.DirectorySeparatorChar;            
             // The random suffix keeps repeated exports of the same name from overwriting one
             // another in the backup folder.
             string nombreArchivoCompletoZip = string.Format("{0}_{1}.zip", nombreArchivo, ObtenerNombreRandom());

@@ -99,7 +99,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [puedeAutorizarCXCTablero] [bit] NULL,
     [puedeAutorizarInventarioTablero] [bit] NULL,
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
-    [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0
+    [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
+    [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -149,7 +150,8 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [numeroProspectosClientes] [int] NULL,
     [cuentasContables] [varchar](max) NULL,
     [puedeActualizarComprobantes] [bit] NOT NULL DEFAULT 0,
-    [noValidarPrecios] [bit] NOT NULL DEFAULT 0
+    [noValidarPrecios] [bit] NOT NULL DEFAULT 0,
+    [noModificarPolizaEjercicio] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblUsuarioSucursales] (
@@ -4104,5 +4106,44 @@ CREATE TABLE [dbo].[tblSoportesTecnicos] (
     [fecha] [datetime] NOT NULL,
     [reporte] [varchar](max) NULL,
     [solucion] [varchar](max) NULL
+)
+GO
+-- #22 (i22): the reports of the utilities' report screen (Utilerias/ObtenerReporteUtileria) and their lists of
+-- contents, orders, second orders and filters
+CREATE TABLE [dbo].[tblReportesUtilerias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [tieneRangoFechas] [bit] NOT NULL DEFAULT 0,
+    [tieneSaltoEmpresaSucursal] [bit] NOT NULL DEFAULT 0,
+    [horizontal] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblReportesUtileriasContenidos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteUtileria] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblReportesUtileriasOrdenes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteUtileria] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblReportesUtileriasDespuesPor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteUtileria] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblReportesUtileriasFiltros] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteUtileria] [int] NOT NULL
 )
 GO

@@ -377,11 +377,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             int pos = -1;
                             string command = "";
                             var reporte = new DataDynamics.ActiveReports.ActiveReport();
-                            reporte.AddScriptReference(@AppDomain.CurrentDomain.BaseDirectory + @"\bin\SuperADMINISTRADOR.Core.dll");
-                            reporte.AddScriptReference(@AppDomain.CurrentDomain.BaseDirectory + @"\bin\VelleLio.Base.dll");
+                            reporte.AddScriptReference(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin", "SuperADMINISTRADOR.Core.dll"));
+                            reporte.AddScriptReference(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin", "VelleLio.Base.dll"));
                             reporte.AddNamedItem("mostrarControles", true);
                             reporte.AddNamedItem("formaContado", false);
-                            ubicacionRPX = @AppDomain.CurrentDomain.BaseDirectory + @"Reports\Especiales\Utilerias\" + Parametros.Reporte + ".rpx";
+                            ubicacionRPX = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Especiales", "Utilerias", Parametros.Reporte + ".rpx");
                             XmlReader layoutReader = XmlReader.Create(ubicacionRPX);
                             reporte.LoadLayout(layoutReader);
                             for (int i = 0; i < reporte.Parameters.Count; i++)

@@ -79,6 +79,23 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 return new JsonDataResult(JsonManager.CreateJSONMessage(false, "Necesita seleccionar un archivo de respaldo.", ""));
             }
+            BaseDatos bd = ServiciosBD.ObtenerBaseDatosEntidad(sm.cadenaConexion);
+            if (CerrarConexiones == "1")
+            {
+                ServiciosBD.LimpiarPoolConexiones();
+            }
+            List<string> detalles = RestaurarRespaldo(archivo, bd, recuperarArchivos, reemplazarArchivos);
+            return new JsonDataResult(JsonManager.CreateJSONMessage(detalles.Count > 0, detalles.Count > 0 ? "" : "El archivo no contiene un respaldo de base de datos.",
+                "detalles:'" + HttpUtility.JavaScriptStringEncode(string.Join("<br>", detalles)) + "'"));
+        }
+
+        /// <summary>
+        /// Restores the backup zip's databases over bd (the .bak of BD_XML over its _XML companion) and, with
+        /// recuperarArchivos, its company files into the web app (over the present ones with reemplazarArchivos); what
+        /// was restored, one line each. The upload is let go.
+        /// </summary>
+        private List<string> RestaurarRespaldo(PostedFile archivo, BaseDatos bd, bool recuperarArchivos, bool reemplazarArchivos)
+        {
             string temporal = Path.Combine(RutasRespaldo()["logica"], "TempSA", "Recuperar") + Path.DirectorySeparatorChar;
             if (Directory.Exists(temporal))
             {
@@ -91,11 +108,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 using (ZipFile zip = ZipFile.Read(archivo.FileFisic))
                 {
                     zip.ExtractAll(temporal, ExtractExistingFileAction.OverwriteSilently);
-                }
-                BaseDatos bd = ServiciosBD.ObtenerBaseDatosEntidad(sm.cadenaConexion);
-                if (CerrarConexiones == "1")
-                {
-                    ServiciosBD.LimpiarPoolConexiones();
                 }
                 foreach (string bak in Directory.GetFiles(temporal, "*.bak", SearchOption.AllDirectories))
                 {
@@ -127,8 +139,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 Session["file"] = null;
                 Directory.Delete(temporal, true);
             }
-            return new JsonDataResult(JsonManager.CreateJSONMessage(detalles.Count > 0, detalles.Count > 0 ? "" : "El archivo no contiene un respaldo de base de datos.",
-                "detalles:'" + HttpUtility.JavaScriptStringEncode(string.Join("<br>", detalles)) + "'"));
+            return detalles;
         }
 
         /// <summary>
