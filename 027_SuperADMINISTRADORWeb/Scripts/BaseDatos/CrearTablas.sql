@@ -4147,3 +4147,23 @@ CREATE TABLE [dbo].[tblReportesUtileriasFiltros] (
     [idReporteUtileria] [int] NOT NULL
 )
 GO
+-- #22 (i22): the temporary authorization passwords (Configuracion/EstablecerContrasenaTemporal, ServiciosContrasena)
+CREATE TABLE [dbo].[tblContrasenas] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [token] [varchar](250) NULL,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [esCliente] [bit] NOT NULL DEFAULT 0,
+    [esProveedor] [bit] NOT NULL DEFAULT 0,
+    [importeAutorizar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCliente] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idUsuarioUtilizaContrasena] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
