@@ -159,6 +159,19 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.StartsWith("{success:true,message:'7|", Llamar("Ventas/BuscarSerieSL", "empresa=1", "sucursal=1", "documento=1", "serie=A", "nolock=true"));
                 Assert.Equal("True", Llamar("Ventas/VerificarSerieUsadaenComprobantesSL", "idEmpresa=1", "idSucursal=1", "idTipoComprobante=1", "Serie=A"));
                 Assert.StartsWith("{success:false,message:'No existen datos de Series", Llamar("Ventas/BuscarSerieSL", "empresa=1", "sucursal=1", "documento=1", "serie=Z", "nolock=true"));
+
+                // Folios 8 and 9 cancelled here, 7 and 8 stamped: the series' audit of cancelled CFDIs lists 8 (the SAT has
+                // not recorded its cancellation); the series' print formats are the invoices' layouts.
+                foreach (string fila in new[]
+                {
+                    "update tblDocumentosVentasEmitidos set estado = 1 where folio = 7",
+                    "insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, estado) values (1, 1, 1, 'A', 8, 0)",
+                    "insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, estado) values (1, 1, 1, 'A', 9, 0)",
+                    "insert into tblCFD (idDocumento, cfdEnviado) select id, 1 from tblDocumentosVentasEmitidos where folio in (7, 8)",
+                })
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), fila);
+                Assert.Equal("[{\"Folio\":8,\"Serie\":\"A\"}]", Llamar("Fiscal/ObtenerCFDISCancelados", "idSerie=" + Valor(n, "select id from tblSeriesFoliosDocumentos where serie = 'A'")));
+                Assert.Contains("\"Nombre\":\"Factura\"", Llamar("Ventas/ObtenerFormatoImpresionSL", "Tipo=1"));
             });
         }
 

@@ -220,13 +220,13 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>
-        /// The invoice layouts (.rpx of the invoices' folder), without their extension.
+        /// The invoice layouts (.rpx of the invoices' folder, RutaFacturas in the web app), without their extension.
         /// </summary>
         public IList<string> ObtenerFormatoImpresion()
         {
             PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
             IList<string> formatos = new List<string>();
-            foreach (FileInfo file in new DirectoryInfo(pathSettings.SystemUrl + pathSettings.RutaFacturas).GetFiles())
+            foreach (FileInfo file in new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, pathSettings.RutaFacturas.Replace('\\', Path.DirectorySeparatorChar))).GetFiles())
             {
                 if (file.Name.IndexOf(".rpx") != -1)
                 {
@@ -236,10 +236,13 @@ namespace SuperADMINISTRADOR.Web.Models
             return formatos;
         }
 
+        /// <summary>
+        /// The invoice layouts for a kind of print (its callers, the quotation's options and the CFDI 3.3 wizard, ask for
+        /// kind 1, the CFDs).
+        /// </summary>
         public IList<string> ObtenerFormatoImpresion(int tipo)
         {
-            // Which folder each kind of layout lives in is not known from the callers yet.
-            throw new NotImplementedException();
+            return ObtenerFormatoImpresion();
         }
 
         /// <summary>
@@ -585,6 +588,44 @@ namespace SuperADMINISTRADOR.Web.Models
 
         #endregion
 
+        #region PAC and cancelled CFDIs
+
+        /// <summary>
+        /// The access key of the third PAC: the company's licence check (ServiciosEmpresa.ValidarClaveAccesoPorEmpresa).
+        /// </summary>
+        public bool ValidarClaveAccesoPorEmpresaPAC(int idEmpresa, string claveAccesoPAC)
+        {
+            return ((IServiciosEmpresa)ContextRegistry.GetContext().GetObject("ServiciosEmpresa")).ValidarClaveAccesoPorEmpresa(idEmpresa, claveAccesoPAC);
+        }
+
+        /// <summary>
+        /// The stamped sales of the series (its company, kind of document and series) cancelled here (estado 0) whose
+        /// cancellation the SAT has not recorded yet (no fechaCancelacionSAT).
+        /// </summary>
+        public IList<VelleLio.Infraestructure.Core.ComprobanteCanceladoCFDI> ObtenerCFDISCancelados(int idSerie, string cadenaConexion, string currentDatabase)
+        {
+            var cancelados = new List<VelleLio.Infraestructure.Core.ComprobanteCanceladoCFDI>();
+            using (var conexion = new System.Data.SqlClient.SqlConnection(cadenaConexion))
+            using (var comando = new System.Data.SqlClient.SqlCommand("select d.serie, d.folio from tblDocumentosVentasEmitidos d " +
+                "inner join tblSeriesFoliosDocumentos s on s.idEmpresa = d.idEmpresa and s.idTipoDocto = d.idDocumentoVenta and s.serie = d.serie " +
+                "where s.id = @idSerie and d.estado = 0 and d.fechaCancelacionSAT is null " +
+                "and exists (select 1 from tblCFD c where c.idDocumento = d.id and c.cfdEnviado = 1)", conexion))
+            {
+                comando.Parameters.AddWithValue("@idSerie", idSerie);
+                conexion.Open();
+                using (var lector = comando.ExecuteReader())
+                {
+                    while (lector.Read())
+                    {
+                        cancelados.Add(new VelleLio.Infraestructure.Core.ComprobanteCanceladoCFDI { Serie = lector.GetString(0), Folio = lector.GetInt64(1) });
+                    }
+                }
+            }
+            return cancelados;
+        }
+
+        #endregion
+
         #region Not written yet
 
         // The catalogue screen's builders and maintenance, the PAC's services, the mobile and sharing queries: their
@@ -595,9 +636,7 @@ namespace SuperADMINISTRADOR.Web.Models
         public bool EsParaComercioElectronico(int idEmpresa, int idSucursal, int idDocto, string serie) { throw new NotImplementedException(); }
         public string ObtenerCategoriasSerie(int idEmpresa, int idSucursal, int idDocto, string serie) { throw new NotImplementedException(); }
         public IList<SerieFolioDocumento> ObtenerSerieFolioDocumentoParaFolio(int idEmp, string serie, bool nolock = false) { throw new NotImplementedException(); }
-        public bool ValidarClaveAccesoPorEmpresaPAC(int idEmpresa, string claveAccesoPAC) { throw new NotImplementedException(); }
         public void CambiarPACSerie(int idEmp, int idSuc, int idTipoComp, string serie, int pac, string usuario, string contrasena) { throw new NotImplementedException(); }
-        public IList<VelleLio.Infraestructure.Core.ComprobanteCanceladoCFDI> ObtenerCFDISCancelados(int idSerie, string cadenaConexion, string currentDatabase) { throw new NotImplementedException(); }
         public string ObtenerNombreFormato(int idEmp, int idSuc, int idTipoComp, string serie) { throw new NotImplementedException(); }
         public SerieFolioDocumento ObtenerPorEmpresaTipoDocumento(int idEmpresa, int idSucursal, int idTipoDocumento, int idTipoDocumentoEmitir, bool porClave = false) { throw new NotImplementedException(); }
         public IList<SerieFolioDocumento> ObtenerSeriesDesdeFiltroDocumento(int iempresa, int isucursal, int idocumento) { throw new NotImplementedException(); }
