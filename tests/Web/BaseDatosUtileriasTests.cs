@@ -507,6 +507,27 @@ namespace SuperADMINISTRADOR.Tests.Web
                 }
             });
         }
+
+        /// <summary>
+        /// The backup system's settings (Configuracion/GuardarConfiguracionSistemaDeRespaldo) are saved, changed in
+        /// place and read back, with the last catalogue update of its log (ObtenerUltimaActualizacionCatalogos).
+        /// </summary>
+        [Fact]
+        public void LaConfiguracionDelSistemaDeRespaldoSeGuardaYSeLee()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                foreach (string hora in new[] { "02:00", "03:30" })
+                    Llamar("Configuracion/GuardarConfiguracionSistemaDeRespaldo", "urlServidor=http://127.0.0.1/", "hora=" + hora, "descargoConfiguroPrimeraVez=true",
+                        "currentDatabase=" + servidor + "_" + n + ".config", "nombresucursal=MATRIZ");
+                Assert.Equal("{\"CurrentDataBase\":\"" + servidor + "_" + n + ".config\",\"DescargoConfiguroPrimeraVez\":true,\"EsSistemaRespaldo\":true,\"HoraActualizarCatalogos\":\"03:30\"," +
+                    "\"Id\":1,\"NombreSucursal\":\"MATRIZ\",\"UltimaVez\":null,\"UrlServidor\":\"http:\\/\\/127.0.0.1\\/\"}", Llamar("Configuracion/ObtenerConfiguracionSistemaDeRespaldo"));
+                Assert.Equal("", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblBitacoraActualizacionSistemaRespaldo (fechaActualizacion, estatus, tiempo, mensaje) values ('20261215 02:00', 1, '00:03:20', 'ACTUALIZADO')");
+                Assert.Contains("\"Mensaje\":\"ACTUALIZADO\",\"Tiempo\":\"PT3M20S\"", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
+            });
+        }
     }
 
     /// <summary>

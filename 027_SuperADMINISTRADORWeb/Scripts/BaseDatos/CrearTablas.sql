@@ -2648,7 +2648,18 @@ CREATE TABLE [dbo].[tblConfiguracionSistemaDeRespaldo] (
     [horaActualizarCatalogos] [varchar](20) NULL,
     [urlServidor] [varchar](500) NULL,
     [currentDataBase] [varchar](250) NULL,
-    [nombreSucursal] [varchar](250) NULL
+    [nombreSucursal] [varchar](250) NULL,
+    [esSistemaRespaldo] [bit] NOT NULL DEFAULT 0,
+    [descargoConfiguroPrimeraVez] [bit] NOT NULL DEFAULT 0,
+    [ultimaVez] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBitacoraActualizacionSistemaRespaldo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaActualizacion] [datetime] NOT NULL,
+    [estatus] [bit] NOT NULL DEFAULT 0,
+    [tiempo] [time] NOT NULL,
+    [mensaje] [varchar](max) NULL
 )
 GO
 -- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the statements' footers,
