@@ -195,6 +195,7 @@ $$ SELECT CASE lower(prop)
     WHEN 'isusertable' THEN (SELECT count(*)::int FROM pg_class WHERE oid = id AND relkind = 'r')
     WHEN 'istable' THEN (SELECT count(*)::int FROM pg_class WHERE oid = id AND relkind = 'r')
     WHEN 'isview' THEN (SELECT count(*)::int FROM pg_class WHERE oid = id AND relkind = 'v')
+    WHEN 'tablehasidentity' THEN (SELECT least(count(*), 1)::int FROM pg_attribute WHERE attrelid = id AND attidentity <> '')
     ELSE NULL END $$;
 -- Names and types as the T-SQL wrote them are kept as comments (name, a tab, type); these read them back.
 CREATE OR REPLACE FUNCTION tsql.written_table(rel oid, relname name) RETURNS text LANGUAGE sql STABLE AS

@@ -490,17 +490,18 @@ namespace SqlServerStandIn
                     }
                 return;
             }
-            if (st is SetOnOffStatement || st is SetTransactionIsolationLevelStatement
-                || st is SetRowCountStatement && ((SetRowCountStatement)st).NumberRows is IntegerLiteral && ((IntegerLiteral)((SetRowCountStatement)st).NumberRows).Value == "0")
-                return;
-            if (st is AlterTableConstraintModificationStatement) return;
-            if (st is AlterDatabaseSetStatement) { Done(0, false); return; }   // COMPATIBILITY_LEVEL, recovery, user access: nothing to do on PostgreSQL   // CHECK / NOCHECK CONSTRAINT: PostgreSQL keeps constraints on
+            // SET IDENTITY_INSERT is a SetOnOffStatement too: it is taken first.
             if (st is SetIdentityInsertStatement)
             {
                 var s = (SetIdentityInsertStatement)st;
                 if (!s.IsOn) SyncIdentity(tr, s.Table);
                 return;
             }
+            if (st is SetOnOffStatement || st is SetTransactionIsolationLevelStatement
+                || st is SetRowCountStatement && ((SetRowCountStatement)st).NumberRows is IntegerLiteral && ((IntegerLiteral)((SetRowCountStatement)st).NumberRows).Value == "0")
+                return;
+            if (st is AlterTableConstraintModificationStatement) return;
+            if (st is AlterDatabaseSetStatement) { Done(0, false); return; }   // COMPATIBILITY_LEVEL, recovery, user access: nothing to do on PostgreSQL   // CHECK / NOCHECK CONSTRAINT: PostgreSQL keeps constraints on
             if (st is ExecuteStatement) { Execute(tr, (ExecuteStatement)st); return; }
             if (st is CreateDatabaseStatement)
             {

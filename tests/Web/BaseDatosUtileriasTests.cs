@@ -448,6 +448,9 @@ namespace SuperADMINISTRADOR.Tests.Web
                         "strBaseDatos=" + EncryptionHelper.Base64Encode("{\"Login\":\"sa\",\"NombreBaseDatos\":\"" + c + "\",\"Password\":\"sa\",\"Servidor\":\"" + servidor + "\"}")));
                 });
                 Assert.Equal("DE LA COPIA", Valor(n, "select nombre from tblEstadosSoporteTecnico where clave = 9"));
+                // The identities move on past the rows taken in: a new row gets a number of its own.
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblEstadosSoporteTecnico (clave, nombre) values (10, 'NUEVO ESTADO')");
+                Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblEstadosSoporteTecnico where clave = 10")));
                 Assert.StartsWith("{success:false", Llamar("Config/ExisteBaseDatos", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + copia));
             });
         }

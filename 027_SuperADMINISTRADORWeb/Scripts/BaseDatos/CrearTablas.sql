@@ -4178,3 +4178,29 @@ CREATE TABLE [dbo].[tblContrasenas] (
     [codigoUsuario] [int] NULL
 )
 GO
+-- #22 (i22): the changes of folios to preprinted ones (Configuracion/GuardarFolioPreImpreso) and the management
+-- dashboards' settings (Configuracion/GuardarConfiguracionTablerosDeDireccion)
+CREATE TABLE [dbo].[tblCambioFolioPreImpreso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoComprobante] [int] NOT NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL,
+    [folioPreImpreso] [bigint] NOT NULL,
+    [idUsuario] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [comentarios] [varchar](max) NULL,
+    [activo] [bit] NOT NULL DEFAULT 1
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionTableroDireccion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tiposComprobantesVentas] [varchar](max) NULL,
+    [tiposComprobantesCompras] [varchar](max) NULL,
+    [categoriasVentas] [varchar](max) NULL,
+    [categoriasCompras] [varchar](max) NULL,
+    [cuentasCxc] [varchar](max) NULL,
+    [cuentasCxp] [varchar](max) NULL
+)
+GO
