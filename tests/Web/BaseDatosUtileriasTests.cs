@@ -513,10 +513,11 @@ namespace SuperADMINISTRADOR.Tests.Web
 
         /// <summary>
         /// The backup system's settings (Configuracion/GuardarConfiguracionSistemaDeRespaldo) are saved, changed in
-        /// place and read back, with the last catalogue update of its log (ObtenerUltimaActualizacionCatalogos).
+        /// place and read back, with the last catalogue update of its log (ObtenerUltimaActualizacionCatalogos); so are the
+        /// management dashboards' settings (GuardarConfiguracionTablerosDeDireccion).
         /// </summary>
         [Fact]
-        public void LaConfiguracionDelSistemaDeRespaldoSeGuardaYSeLee()
+        public void LasConfiguracionesDelSistemaDeRespaldoYDeLosTablerosSeGuardanYSeLeen()
         {
             ConBaseDatos(n =>
             {
@@ -529,6 +530,31 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Equal("", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
                 sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblBitacoraActualizacionSistemaRespaldo (fechaActualizacion, estatus, tiempo, mensaje) values ('20261215 02:00', 1, '00:03:20', 'ACTUALIZADO')");
                 Assert.Contains("\"Mensaje\":\"ACTUALIZADO\",\"Tiempo\":\"PT3M20S\"", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
+
+                Assert.Equal("", Llamar("Configuracion/ObtenerConfiguracionTablerosDeDireccion"));
+                foreach (string json in new[] { "{\"Id\":0,\"TiposComprobantesVentas\":\"1,2\",\"CuentasCxc\":\"1\"}", "{\"Id\":1,\"TiposComprobantesVentas\":\"1,2,3\",\"CuentasCxc\":\"1\"}" })
+                    Llamar("Configuracion/GuardarConfiguracionTablerosDeDireccion", "json=" + json);
+                Assert.Contains("\"Id\":1,\"TiposComprobantesCompras\":null,\"TiposComprobantesVentas\":\"1,2,3\"", Llamar("Configuracion/ObtenerConfiguracionTablerosDeDireccion"));
+            });
+        }
+
+        /// <summary>
+        /// A folio changed to a preprinted one (Configuracion/GuardarFolioPreImpreso) is handed once to the sale that
+        /// asks for it (ObtenerFolioAutorizado) and the changes print (ImprimirCambiosFolios, Reportes/Visualizador).
+        /// </summary>
+        [Fact]
+        public void UnFolioPreimpresoSeAutorizaSeUsaUnaVezYSeImprime()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                Assert.Equal("{success:true}", Llamar("Configuracion/GuardarFolioPreImpreso", "idEmp=1", "idSuc=1", "idTipoComp=1", "serie=A", "folio=8", "folioPreimpreso=5008", "comentarios=FORMATO DANADO"));
+                string[] folio = { "idEmp=1", "idSuc=1", "idTipoComp=1", "serie=A", "folio=8" };
+                Assert.Equal("5008", Llamar("Configuracion/ObtenerFolioAutorizado", folio));
+                Assert.Equal("", Llamar("Configuracion/ObtenerFolioAutorizado", folio));
+                string hoy = DateTime.Today.ToString("yyyyMMdd");
+                Assert.Equal("{success:true}", Llamar("Configuracion/ImprimirCambiosFolios", "where=", "fechaInicio=" + hoy, "fechaFin=" + hoy, "serie=A", "folio=", "rango=CAMBIOS DE FOLIOS"));
+                Assert.Contains("src=\"data:application/pdf;base64,", Llamar("Reportes/Visualizador"));
             });
         }
     }
