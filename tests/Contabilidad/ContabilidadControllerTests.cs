@@ -639,6 +639,51 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("INMOBILIARIA SIETE", (string)aplicacion.Dato("pdf"));
         }
 
+        /// <summary>The generation screen's parameters (015 GeneracionPoliza): sales of March 2024 by template 1, entry D 9 of
+        /// 31/03/2024, with the layout (format 2).</summary>
+        const string GenerarVentas = "{\"FechaInicioRender\":\"20240301\",\"FechaFinRender\":\"20240331\",\"Contenido\":1,\"idModuloGenerar\":1,\"TipoPoliza\":\"D\"," +
+            "\"NumeroPoliza\":9,\"FechaPolizaRender\":\"20240331\",\"ConceptoGeneral\":\"VENTAS DE MARZO\",\"ConceptoRenglon\":\"VENTA\",\"idFormato\":2,\"IdPolizaGenerar\":1," +
+            "\"Where\":\" where (v.Empresa.Clave = 1)\",\"ConsolidarCuentas\":true}";
+
+        static void GenerarPolizaDeVentas()
+        {
+            long fecha = (long)(new DateTime(2024, 3, 31) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            Acciones(c => Contabilidad(c).BuscarPolizaGenerar(1),
+                c => Contabilidad(c).GenerarPoliza(B64(GenerarVentas)),
+                Visualizador,
+                c => Contabilidad(c).GenerarPolizaSA(B64(GenerarVentas), B64("{\"IdEmpresa\":1,\"IdSucursal\":1,\"TipoPolizaId\":1,\"NumeroPoliza\":9,\"Concepto\":\"VENTAS DE MARZO\"," +
+                    "\"Mes\":3,\"Anio\":2024,\"FechaPoliza\":\"\\/Date(" + fecha + ")\\/\",\"PolizaEjercicio\":true,\"GrabarPoliza\":true}")));
+        }
+
+        [Fact]
+        public void LaPolizaDeLasVentasDelMesSeGeneraPorLasReglasDeSuPlantillaSeImprimeYSeGuarda()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (2108, 'IVA TRASLADADO', 1, '2108')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 3, 2, 2108)");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (1, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, estado, fechaEmision, totalSubtotalSinFormula, totalIvaTrasladadoSinFormula, totalComprobante) " +
+                "values (1, 1, 1, 'A', 15, 1, '2024-03-05', 1000, 160, 1160), (1, 1, 1, 'A', 16, 1, '2024-03-20', 500, 80, 580), (1, 1, 1, 'A', 17, 1, '2024-04-02', 100, 16, 116)");
+            Ejecutar("insert into tblTiposImportes (clave, nombre) values (1, 'SUBTOTAL'), (45, 'IVA'), (49, 'TOTAL')");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, idModulo, idTipoPoliza) values (1, 'VENTAS', 1, 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idTipo, idPolizaGenerar, codigoContable, idTipoImporte) values (1, 1, 1, 1, '1101', 3), (2, 2, 2, 1, '4100', 1), (3, 3, 2, 1, '2108', 2)");
+
+            aplicacion.Ejecutar(GenerarPolizaDeVentas);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.StartsWith("{success:true,message:", respuestas[0]);
+            Assert.Contains("VENTAS", respuestas[0]);
+            Assert.Equal("{success:true,message:\"\",Lista:''}", respuestas[1]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("PÓLIZA D 9 VENTAS", pdf);
+            Assert.Contains("1740.00\n1\n1\n1\nVENTA", pdf);
+            Assert.Contains("4100\n1\n1500.00", pdf);
+            Assert.Contains("2108\n1\n240.00", pdf);
+            Assert.Equal("{success:true,message:\"\"}", respuestas[3]);
+            Assert.Equal(new object[] { "1740.00|0.00", "0.00|1500.00", "0.00|240.00" }, Consultar("select d.importeCargo, d.importeAbono from tblCapturasPolizaDetalle d inner join tblCapturasPoliza p on p.id = d.idCapturaPoliza where p.clave = 9 order by d.orden")
+                .Rows.Cast<DataRow>().Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}|{1:0.00}", r[0], r[1])).ToArray());
+        }
+
         public void Dispose()
         {
             try

@@ -169,6 +169,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptFlujoEfectivo":
                     detalle = new rptFlujoEfectivo((rptFlujoEfectivoUI)JsonManager.ConvertJsonToObject(typeof(rptFlujoEfectivoUI), Parametros.Seleccion));
                     break;
+                case "GenerarPolizas":
+                    detalle = new rptGenerarPolizas(session, idEmpresa, Parametros.ExtraParams);
+                    break;
                 case "DescargaSAT":
                     detalle = new rptDescargaSAT(bool.Parse(Parametros.ExtraParams));
                     break;

@@ -19,8 +19,8 @@ namespace SuperADMINISTRADOR.Web.Models
     /// The members of IServiciosPolizaGenerar and the helpers that ServiciosPolizaGenerar(.2) use and
     /// no piece of the class holds: the entry templates (tblPolizasGenerar) and their rules
     /// (tblAsientosContablePoliza), their tree for the template screens, the layout text, the audit
-    /// record. The generation by module (GenerarPoliza, GenerarPolizaGastos) rests on the queries of
-    /// each module, which exist in no part: those say so when called.
+    /// record. The generation by module (GenerarPoliza) is in ServiciosPolizaGenerar.Generacion.cs;
+    /// GenerarPolizaGastos rests on the query of the expense module, which exists in no part: it says so when called.
     /// </summary>
     public partial class ServiciosPolizaGenerar
     {
@@ -60,7 +60,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<Poliza> GenerarPoliza(rptGenerarPolizaBaseUI _parametros, bool exportar = true, int contPolizas = 0, rptGenerarPolizaUI _parametrosUI = null, int ConsecutivoPoliza = 1)
         {
-            throw new NotImplementedException("GenerarPoliza: the source query of each module (the select lists that ObtenerRegistros reads) exists in no part");
+            return GenerarPolizaPorModulo(_parametros, ConsecutivoPoliza);
         }
 
         public IList<Poliza> GenerarPolizaGastos(rptGenerarPolizaBaseUI _parametros, rptGenerarPolizaUI _parametrosUI)

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+
+namespace SuperADMINISTRADOR.Web.Models
+{
+    /// <summary>
+    /// The generation of an entry from a module's documents by a template (015 GeneracionPoliza): the module's source
+    /// query (the select list that ObtenerRegistros reads for that module) over the documents of the period that the
+    /// screen's filters leave, then each of the template's rules (tblAsientosContablePoliza, by their order) gives a
+    /// line on its account with the document's subtotal, VAT (TipoImporte 45) or total (49) as a charge or a credit.
+    /// The first element is the entry's header (concept, kind, number), as GenerarPolizaGeneracionPolizas reads it.
+    /// Only the sales module (1) has its source query here.
+    /// </summary>
+    public partial class ServiciosPolizaGenerar
+    {
+        private IList<Poliza> GenerarPolizaPorModulo(rptGenerarPolizaBaseUI parametros, int consecutivoPoliza)
+        {
+            PolizaGenerar plantilla = _DAO.FindById(parametros.IdPolizaGenerar);
+            if (plantilla == null)
+                throw new Exception("No existe la póliza a generar con el id: " + parametros.IdPolizaGenerar);
+            int modulo = parametros.idModuloGenerar > 0 ? parametros.idModuloGenerar : (plantilla.Modulo != null ? plantilla.Modulo.Id : 0);
+            IList<ResultadoConsulta> registros = ObtenerRegistros(ConsultaModulo(modulo, parametros), consecutivoPoliza, modulo, plantilla.ConsiderarCargos) ?? new List<ResultadoConsulta>();
+
+            DateTime fechaPoliza = DateTime.ParseExact(parametros.FechaPolizaRender, "yyyyMMdd", CultureInfo.InvariantCulture);
+            List<Poliza> polizas = new List<Poliza>
+            {
+                new Poliza { ConceptoGeneral = parametros.ConceptoGeneral, TipoPoliza = parametros.TipoPoliza, NumeroPoliza = parametros.NumeroPoliza, FechaPoliza = fechaPoliza }
+            };
+            List<AsientoContablePoliza> reglas = (plantilla.AsientosContables ?? new List<AsientoContablePoliza>()).OrderBy(r => r.Orden).ToList();
+            foreach (ResultadoConsulta registro in registros)
+            {
+                foreach (AsientoContablePoliza regla in reglas)
+                {
+                    int clave = regla.TipoImporte != null ? regla.TipoImporte.Clave : 0;
+                    decimal importe = clave == (int)TipoImporte.Enum.IVA ? registro.Iva : clave == (int)TipoImporte.Enum.Total ? registro.Total : registro.Subtotal;
+                    if (importe == 0 || string.IsNullOrEmpty(regla.CodigoContable) || regla.TipoMovimiento == null || regla.TipoMovimiento.Clave > 2)
+                        continue;
+                    bool cargo = regla.TipoMovimiento.Clave == (int)TipoMovimiento.Enum.Cargo;
+                    string cuenta = regla.CodigoContable.Trim();
+                    string concepto = parametros.ConsolidarCuentas ? parametros.ConceptoRenglon
+                        : string.Format("{0} {1}{2} {3}", parametros.ConceptoRenglon, registro.Serie, registro.Folio, registro.NombreClienteProveedor).Trim();
+                    Poliza linea = parametros.ConsolidarCuentas ? polizas.FirstOrDefault(p => p.CuentaSubcuenta == cuenta && p.TipoMovimientoGenerico == (cargo ? 1 : 2)) : null;
+                    if (linea == null)
+                    {
+                        linea = new Poliza
+                        {
+                            Cuenta = cuenta, CuentaSubcuenta = cuenta, CuentaSubcuentaAgrupador = cuenta, ConceptoRenglon = concepto,
+                            TipoMovimiento = cargo ? "1" : "2", TipoMovimientoGenerico = cargo ? 1 : 2, FechaPoliza = fechaPoliza, FechaEmision = registro.FechaEmision,
+                            TipoPoliza = parametros.TipoPoliza, NumeroPoliza = parametros.NumeroPoliza, ConceptoGeneral = parametros.ConceptoGeneral,
+                            Empresa = registro.Empresa, EmpresaNombre = registro.EmpresaNombre, IdEmpresa = registro.IdEmpresa, Sucursal = registro.Sucursal,
+                            SucursalNombre = registro.SucursalNombre, TipoImporte = clave, OrdenAsiento = regla.Orden
+                        };
+                        polizas.Add(linea);
+                    }
+                    linea.Importe += importe;
+                }
+            }
+            return polizas;
+        }
+
+        /// <summary>
+        /// The HQL of a module's documents in the period, with the screen's filters (its Where, written over the alias
+        /// v), in the column order that ObtenerRegistros reads for that module; a column that no mapped property gives
+        /// is a constant.
+        /// </summary>
+        private string ConsultaModulo(int modulo, rptGenerarPolizaBaseUI parametros)
+        {
+            string filtro = (parametros.Where ?? "").Trim();
+            if (filtro.StartsWith("where", StringComparison.OrdinalIgnoreCase))
+                filtro = "and " + filtro.Substring(5);
+            string inicio = DateTime.ParseExact(parametros.FechaInicioRender, "yyyyMMdd", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd");
+            string fin = DateTime.ParseExact(parametros.FechaFinRender, "yyyyMMdd", CultureInfo.InvariantCulture).AddDays(1).ToString("yyyy-MM-dd");
+            switch (modulo)
+            {
+                case 1:
+                    return "select v.Empresa.Id, v.Empresa.Clave, v.Empresa.Nombre, v.Sucursal.Id, v.Sucursal.Clave, v.Sucursal.Nombre, " +
+                        "v.TotalSubtotalSinFormula, v.TotalIvaTrasladadoSinFormula, v.Total, tcv.Clave, tcv.Nombre, v.Serie, v.Folio, v.Estado, " +
+                        "coalesce(cv.Clave, 0), v.FechaEmision, v.Id, cli.Nombre, v.AfectaSerie, v.AfectaFolio, '', v.TotalSubtotalParaIVASinFormula, " +
+                        "v.TotalSubtotalParaTasaCeroSinFormula, '', v.SubtotalAnticipoComprobanteSinFormula, v.TotalIvaTrasladadoAnticipoSinFormula, " +
+                        "v.TotalSinAnticipoSinFormula, v.SubtotalAnticipoAplicadoSinFormula, v.TotalIvaTrasladadoAnticipoAplicadoSinFormula, " +
+                        "v.TotalIvaTrasladadoAnticipoFacturadoSinFormula, v.SubtotalAnticipoFacturadoSinFormula, 0, coalesce(v.TipoCambio, 1), " +
+                        "v.TotalSubtotalParaIVASinFormula, mon.Clave, v.FechaEmision, '', v.TotalIvaRetenidoSinFormula, '', 0, 0, '', '', '', " +
+                        "coalesce(v.TipoNotaCredito, 0), '' " +
+                        "from Venta v inner join v.TipoComprobanteVenta tcv left join v.CuentaVenta cv left join v.Cliente cli left join v.Moneda mon " +
+                        "where v.FechaEmision >= '" + inicio + "' and v.FechaEmision < '" + fin + "' " + filtro + " order by v.FechaEmision, v.Serie, v.Folio";
+                default:
+                    throw new Exception("El módulo " + modulo + " no tiene consulta de origen para generar la póliza.");
+            }
+        }
+    }
+}
