@@ -684,6 +684,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
                 .Rows.Cast<DataRow>().Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}|{1:0.00}", r[0], r[1])).ToArray());
         }
 
+        static void ConfiguracionesFotografia()
+        {
+            Acciones(c => Contabilidad(c).ObtenerConfiguracionesFotografia(),
+                c => Contabilidad(c).GuardarConfiguracionesFotografia("{\"Id\":0,\"IncluirBancos\":true,\"CuentasCxC\":\"1105\",\"NumeroPlazo\":3,\"Plazo\":{\"Id\":2},\"ArticulosCalidad\":null}"),
+                c => Contabilidad(c).ObtenerConfiguracionesFotografia(),
+                c => Contabilidad(c).GuardarConfiguracionesFotografia("{\"Id\":1,\"IncluirBancos\":false,\"IncluirProveedores\":true,\"CuentasCxC\":\"1105,1106\",\"NumeroPlazo\":3,\"ArticulosCalidad\":null}"),
+                c => Contabilidad(c).ObtenerConfiguracionesFotografia());
+        }
+
+        [Fact]
+        public void LaConfiguracionDeLaFotografiaSeGuardaSeLeeYSeCambia()
+        {
+            aplicacion.Ejecutar(ConfiguracionesFotografia);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Equal("", respuestas[0]);
+            Assert.Equal("{success:true}", respuestas[1]);
+            Assert.Contains("\"CuentasCxC\":\"1105\",", respuestas[2]);
+            Assert.Contains("\"IncluirBancos\":true,", respuestas[2]);
+            Assert.Contains("\"Plazo\":{\"Clave\":0,\"Id\":2", respuestas[2]);
+            Assert.Contains("\"CuentasCxC\":\"1105,1106\",", respuestas[4]);
+            Assert.Contains("\"IncluirProveedores\":true,", respuestas[4]);
+            Assert.Equal(1, Consultar("select count(*) from tblConfiguracionesFotografia").Rows[0][0]);
+        }
+
         public void Dispose()
         {
             try

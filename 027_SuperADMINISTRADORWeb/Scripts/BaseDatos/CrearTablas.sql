@@ -4083,3 +4083,47 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [fechaPedimento] [datetime] NULL
 )
 GO
+-- #23: the company snapshot's settings (ConfiguracionesFotografia) and its quality items (tblArticulosCalidadFotografia,
+-- as ServiciosConfiguracionesFotografia's delete names it)
+CREATE TABLE [dbo].[tblConfiguracionesFotografia] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [incluirBancos] [bit] NOT NULL DEFAULT 0,
+    [incluirInventarios] [bit] NOT NULL DEFAULT 0,
+    [incluirCarteradeClientes] [bit] NOT NULL DEFAULT 0,
+    [incluirAcreedoresDiversos] [bit] NOT NULL DEFAULT 0,
+    [incluirProveedores] [bit] NOT NULL DEFAULT 0,
+    [incluirControlCompras] [bit] NOT NULL DEFAULT 0,
+    [proveedorEnt] [varchar](250) NULL,
+    [articuloEnt] [varchar](250) NULL,
+    [proveedorVic] [varchar](250) NULL,
+    [articuloVic] [varchar](250) NULL,
+    [fechaInicio] [datetime] NULL,
+    [clienteMatPri] [varchar](250) NULL,
+    [articuloMatPrim] [varchar](250) NULL,
+    [otrosTextoEtiqueta1] [varchar](250) NULL,
+    [otrosTextoEtiqueta2] [varchar](250) NULL,
+    [otrosTextoEtiqueta3] [varchar](250) NULL,
+    [otrosTextoEtiquetaSeccion] [varchar](250) NULL,
+    [cuentasCxCDolares] [varchar](250) NULL,
+    [cuentasCxC] [varchar](250) NULL,
+    [empresasCxC] [varchar](250) NULL,
+    [cuentasCxP] [varchar](250) NULL,
+    [cuentasCxPDolares] [varchar](250) NULL,
+    [empresasCxP] [varchar](250) NULL,
+    [capturarPrecioenOtraMoneda] [bit] NOT NULL DEFAULT 0,
+    [idMonedaDelPrecio] [int] NULL,
+    [idUnidadMedidaInventario] [int] NULL,
+    [inventarioGlobalEmpresaSucursal] [bit] NOT NULL DEFAULT 0,
+    [tipoComprobanteMatPrim] [varchar](250) NULL,
+    [idPlazo] [int] NULL,
+    [numeroPlazo] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblArticulosCalidadFotografia] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idConfiguracionFotografia] [bigint] NOT NULL,
+    [idCuentaInventario] [int] NULL,
+    [idCalificadorCalidad] [int] NULL,
+    [idArticulo] [int] NULL
+)
+GO
