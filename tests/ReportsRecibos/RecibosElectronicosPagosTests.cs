@@ -3,7 +3,8 @@
 // of the ids from tblCFD (their XML from the _XML database) through the "ServiciosCFD" object of the web application's
 // Spring context and stores them in the session; Reportes/Visualizador prints them as PDF, each receipt with the payments
 // of its payments complement. Run in the application's domain on a company database created by the program's own code
-// on the SQL Server stand-in.
+// on the SQL Server stand-in. The stored CFDI's screen downloads the selected ones as a zip of their XML
+// (Fiscal/DescargarComprobantesSL) and deletes a payroll CFDI (Fiscal/EliminarCFDI).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -76,6 +77,55 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
         /// </summary>
         static void ImprimirYVisualizar()
         {
+            EnPeticion(peticion =>
+            {
+                AppDomain dominio = AppDomain.CurrentDomain;
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.ImprimirReps("1,2", true, "DE MARZO 2024", false);
+
+                var reportes = new ReportesController();
+                reportes.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), reportes);
+                var vista = (ViewResult)reportes.Visualizador();
+                dominio.SetData("error", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : null);
+                var reporte = vista.ViewData["Report"] as ActiveReport;
+                if (reporte != null)
+                {
+                    var pdf = new MemoryStream();
+                    new PdfExport().Export(reporte.Document, pdf);
+                    dominio.SetData("textos", TextoPdf.Textos(pdf.ToArray()).ToArray());
+                }
+            });
+        }
+
+        /// <summary>The stored CFDI's screen: the two receipts downloaded as one zip (the answer to "json"), then the
+        /// second, a payroll CFDI, deleted (its answer after a new line).</summary>
+        static void DescargarYEliminar()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.DescargarComprobantesSL("1|2|", "Recibido", "Administración de CFDI").ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                string descarga = peticion.Salida.ToString();
+                fiscal.EliminarCFDI(2).ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                AppDomain.CurrentDomain.SetData("json", descarga + "\n" + peticion.Salida.ToString().Substring(descarga.Length));
+                string zip = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, descarga.Split('\'')[1]);
+                using (var archivo = Ionic.Zip.ZipFile.Read(zip))
+                {
+                    var xml = new MemoryStream();
+                    archivo[1].Extract(xml);
+                    AppDomain.CurrentDomain.SetData("zip", archivo.Count + "\n" + Encoding.UTF8.GetString(xml.ToArray()));
+                }
+                File.Delete(zip);
+            });
+        }
+
+        /// <summary>One request of the user (company 1, branch 1) in the application's domain, committed at its end.</summary>
+        static void EnPeticion(Action<Peticion> accion)
+        {
             AppDomain dominio = AppDomain.CurrentDomain;
             string baseDatos = (string)dominio.GetData("baseDatos");
             try
@@ -94,21 +144,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                     sm.idSucursal = "1";
                     try
                     {
-                        var fiscal = new FiscalController();
-                        fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
-                        fiscal.ImprimirReps("1,2", true, "DE MARZO 2024", false);
-
-                        var reportes = new ReportesController();
-                        reportes.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), reportes);
-                        var vista = (ViewResult)reportes.Visualizador();
-                        dominio.SetData("error", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : null);
-                        var reporte = vista.ViewData["Report"] as ActiveReport;
-                        if (reporte != null)
-                        {
-                            var pdf = new MemoryStream();
-                            new PdfExport().Export(reporte.Document, pdf);
-                            dominio.SetData("textos", TextoPdf.Textos(pdf.ToArray()).ToArray());
-                        }
+                        accion(peticion);
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
                     }
                     finally
@@ -183,6 +219,29 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             // The receipt's total, and the receiver's and the report's total of both receipts.
             Assert.Contains(1000m.ToString("0.00"), textos);
             Assert.Contains(1250m.ToString("0.00"), textos);
+        }
+
+        /// <summary>Two stored CFDI downloaded as one zip of their XML; the second, a payroll CFDI, deleted with its XML.</summary>
+        [Fact]
+        public void LosComprobantesSeleccionadosSeDescarganEnUnZipYElDeNominaSeElimina()
+        {
+            Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00");
+            Recibo(2, "22", "PCE020202BBB", "Papeleria Central SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|250.00");
+            Ejecutar(conexion, "update tblCFD set esNomina = 1 where id = 2");
+
+            aplicacion.Ejecutar(DescargarYEliminar);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.StartsWith("{success:true,message:'RespaldoBD/Comprobantes_", respuestas[0]);
+            string zip = (string)aplicacion.Dato("zip");
+            Assert.StartsWith("2\n", zip);
+            Assert.Contains("Folio=\"22\"", zip);
+            Assert.Equal("{success:true,message:''}", respuestas[1]);
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("select count(*) from tblCFD", c).ExecuteScalar()));
+            }
         }
 
         public void Dispose()
