@@ -59,6 +59,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
             aplicacion.Dato("servidor", servidor);
             aplicacion.Dato("nombre", nombre);
+            aplicacion.Dato("conexion", conexion);
             aplicacion.Ejecutar(Registrar);
         }
 
@@ -142,6 +143,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                     sm.idUsuario = "1";
                     sm.idEmpresa = "1";
                     sm.idSucursal = "1";
+                    sm.cadenaConexion = (string)dominio.GetData("conexion");
                     try
                     {
                         accion(peticion);
@@ -227,12 +229,12 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
         {
             Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00");
             Recibo(2, "22", "PCE020202BBB", "Papeleria Central SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|250.00");
-            Ejecutar(conexion, "update tblCFD set esNomina = 1 where id = 2");
+            Ejecutar(conexion, "update tblCFD set esNomina = 1 where id = 2; update tblCFD set nombreArchivo = emisorRFC + '_P' + folio");
 
             aplicacion.Ejecutar(DescargarYEliminar);
 
             string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
-            Assert.StartsWith("{success:true,message:'RespaldoBD/Comprobantes_", respuestas[0]);
+            Assert.StartsWith("{success:true,message:'CFD/Temp/Comprobantes_", respuestas[0]);
             string zip = (string)aplicacion.Dato("zip");
             Assert.StartsWith("2\n", zip);
             Assert.Contains("Folio=\"22\"", zip);
