@@ -8,12 +8,14 @@ using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The stored CFDI's screen (015 ctrlBusquedaComprobantes): the selected CFDI downloaded as one zip, and a
-    /// payroll CFDI deleted with its files.
+    /// payroll CFDI deleted with its files; the selected CFDI sent by mail.
     /// </summary>
     public partial class FiscalController
     {
@@ -31,6 +33,36 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string zip = serviciosCFD.ObtenerRutaZipComprobantesFisicos((ids ?? "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries),
                 (EnumTipoBusquedaComprobante)Enum.Parse(typeof(EnumTipoBusquedaComprobante), tipoBusqueda, true), EnumTipoArchivo.PDF_XML, rutaCFD)[0];
             return new JsonDataResult("{success:true,message:'" + zip.Replace(AppDomain.CurrentDomain.BaseDirectory, "").Replace(@"\", "/") + "'}");
+        }
+
+        /// <summary>
+        /// The selected CFDI sent by mail (015 PopupComprobanteEnvioCorreo) to the addresses given (joined by ',' or ';'),
+        /// from the sales mail account of the session's company and branch, with the message the screen wrote (its
+        /// characters come back from the placeholders the screen puts in their place).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult EnviarComprobantes(string ids, string tipoBusqueda, string cuentaCorreo, bool bEmpaquetar, string mensajeCorreo)
+        {
+            IServiciosCFD serviciosCFD = (IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD");
+            IServiciosConfiguracionGlobal serviciosConfiguracionGlobal = (IServiciosConfiguracionGlobal)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionGlobal");
+            ConfiguracionSMTP smtp = serviciosConfiguracionGlobal.ObtenerSMTPSettings(Convert.ToInt32(sm.idEmpresa), Convert.ToInt32(sm.idSucursal), false, 1);
+            if (smtp == null || string.IsNullOrEmpty(smtp.Nombre))
+                return new JsonDataResult("{success:false,message:'No está configurado el servidor de correo (SMTP) de la empresa y sucursal.'}");
+            string rutaCFD = ObtenerRutaFisicaCFD();
+            if (string.IsNullOrEmpty(rutaCFD))
+                rutaCFD = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFD");
+            string mensaje = (mensajeCorreo ?? "").Replace("_amp_", "&").Replace("_mas_", "+").Replace("_menor_", "<").Replace("_mayor_", ">");
+            try
+            {
+                serviciosCFD.EnviarComprobantes((ids ?? "").Replace('|', ','), tipoBusqueda, smtp.Correo, (cuentaCorreo ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries),
+                    Convert.ToString(sm.nombreEmpresa), rutaCFD, smtp.Nombre, smtp.Puerto, smtp.SSL, smtp.Usuario, smtp.Contrasena, bEmpaquetar,
+                    NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString()), Request.Url.GetLeftPart(UriPartial.Authority) + Request.ApplicationPath, mensaje);
+            }
+            catch (Exception ex)
+            {
+                return new JsonDataResult("{success:false,message:" + Newtonsoft.Json.JsonConvert.ToString(ex.Message) + "}");
+            }
+            return new JsonDataResult("{success:true,message:''}");
         }
 
         /// <summary>
