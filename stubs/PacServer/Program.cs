@@ -1,7 +1,8 @@
 // Stands in for the remote services the PAC clients call: the PAC's REST services (authenticate, stamp v4,
 // cancel by CSD, balance, related documents, pending requests, accept/reject), its SOAP services
 // (AutenticarBasico, TimbrarXMLV4, TimbrarRetencionXMLV2), the USLib vendor library's service (stamp, cancel,
-// plan) and the tax authority's CFDI status service (ConsultaCFDIService Consulta).
+// plan), the tax authority's CFDI status service (ConsultaCFDIService Consulta) and its CFDI download (the CFDI
+// stamped here of a taxpayer as issuer or receiver, /sat/descarga).
 // An HttpListener on 127.0.0.1 at the port set in App.config ("Puerto").
 using System;
 using System.Collections.Concurrent;
@@ -58,6 +59,8 @@ namespace PacServer
                     Soap(ctx, cuerpo);
                 else if (ruta.StartsWith("/uslib/"))
                     UsLib(ctx, ruta, cuerpo);
+                else if (ruta == "/sat/descarga")
+                    DescargaSat(ctx);
                 else if (ruta == "/security/authenticate")
                     Autenticar(ctx);
                 else if (!Autorizado(ctx))
@@ -253,6 +256,39 @@ namespace PacServer
                 return new { uuid, estatusUUID = estatus };
             }).ToArray();
             Json(ctx, 200, new { status = "success", data = new { folios } });
+        }
+
+        /// <summary>
+        /// The tax authority's download of a taxpayer's CFDI: those stamped here whose issuer (tipo 1) or receiver
+        /// (tipo 2) is the RFC, dated (their Fecha) from desde to hasta (yyyy-MM-dd), optionally only one UUID or one
+        /// issuer; each with its UUID, status and XML. Without an RFC or a password the taxpayer is refused.
+        /// </summary>
+        static void DescargaSat(HttpListenerContext ctx)
+        {
+            var q = ctx.Request.QueryString;
+            string rfc = q["rfc"] ?? "", uuid = q["uuid"] ?? "", emisor = q["rfcEmisor"] ?? "";
+            if (rfc == "" || string.IsNullOrEmpty(q["contrasena"]))
+            {
+                Json(ctx, 401, new { status = "error", message = "El RFC o la Contraseña (CIEC) no es correcta, verifique." });
+                return;
+            }
+            bool emitidos = q["tipo"] != "2";
+            DateTime desde = DateTime.ParseExact(q["desde"], "yyyy-MM-dd", CultureInfo.InvariantCulture);
+            DateTime hasta = DateTime.ParseExact(q["hasta"], "yyyy-MM-dd", CultureInfo.InvariantCulture).AddDays(1);
+            var lista = registro.Todos().Where(t => t.Xml != null && string.Equals(emitidos ? t.RfcEmisor : t.RfcReceptor, rfc, StringComparison.OrdinalIgnoreCase)
+                    && (uuid == "" || string.Equals(t.Uuid, uuid, StringComparison.OrdinalIgnoreCase))
+                    && (emisor == "" || string.Equals(t.RfcEmisor, emisor, StringComparison.OrdinalIgnoreCase)))
+                .Select(t => new { t.Uuid, t.Estado, t.Xml, Fecha = FechaCfdi(t.Xml) })
+                .Where(t => t.Fecha >= desde && t.Fecha < hasta)
+                .Select(t => new { t.Uuid, t.Estado, t.Xml }).ToList();
+            Json(ctx, 200, new { status = "success", data = lista });
+        }
+
+        static DateTime FechaCfdi(string xml)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return DateTime.Parse(doc.DocumentElement.GetAttribute("Fecha"), CultureInfo.InvariantCulture);
         }
 
         static void Json(HttpListenerContext ctx, int estado, object valor)

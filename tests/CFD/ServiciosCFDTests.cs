@@ -113,6 +113,13 @@ namespace SuperADMINISTRADOR.Tests.CFD
             return Peticion(s => s.AlmacenarCFDRecibidos(new[] { xml }).ToArray());
         }
 
+        /// <summary>The tax authority's download of the CFDI of an RFC of the last two days (tipo 1 issued, 2 received), one UUID: UUID|already stored.</summary>
+        public string[] DescargarDelSat(string rfc, int tipo, string uuid)
+        {
+            return Peticion(s => s.DescargaMasivaSAT(new Parametros { Rfc = rfc, Contrasena = "ciec", Tipo = (enumTipoComprobante)tipo, Uuid = uuid,
+                FechaInicial = DateTime.Today.AddDays(-1), FechaFinal = DateTime.Today }).Select(c => c.UUID + "|" + c.ExistenteSASAT).ToArray());
+        }
+
         public string[] Recibidos()
         {
             return Peticion(s => s.ObtenerComprobantes(emitidos: false).Select(c => c.Id + "|" + c.UUID + "|" + c.Emisor.Rfc + "|" + c.Total.ToString("0.00")).ToArray());
@@ -252,6 +259,7 @@ namespace SuperADMINISTRADOR.Tests.CFD
                 + "<add key=\"http://services.test.sw.com.mx\" value=\"" + destino + "\" />"
                 + "<add key=\"http://consultaqrfacturaelectronicatest.sw.com.mx\" value=\"" + destino + "\" />"
                 + "<add key=\"https://consultaqr.facturaelectronica.sat.gob.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"ServicioDescargaSAT\" value=\"" + destino + "/sat/descarga\" />"
                 + "</appSettings></configuration>");
             dominio = AppDomain.CreateDomain("ServiciosCFD", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             servicio = (ServiciosCFDEnDominio)dominio.CreateInstanceAndUnwrap(typeof(ServiciosCFDEnDominio).Assembly.FullName, typeof(ServiciosCFDEnDominio).FullName);
@@ -307,6 +315,17 @@ namespace SuperADMINISTRADOR.Tests.CFD
 
             string recibido = Assert.Single(servicio.Recibidos());
             Assert.Equal(id + "|1A2B3C4D-0B1A-4C5E-9E57-3A2B1C0D9E8F|PRO010101AAA|580.00", recibido);
+        }
+
+        [Fact]
+        public void DescargaMasivaSAT_GuardaLosRecibidosDelSatUnaSolaVez()
+        {
+            string uuid = servicio.Facturar("104", RfcEmisor, RfcReceptor, rutaCer, rutaKey, Contrasena, dir + Path.DirectorySeparatorChar);
+
+            Assert.Equal(new[] { uuid + "|0" }, servicio.DescargarDelSat(RfcReceptor, 2, uuid));
+            Assert.Contains(servicio.Recibidos(), r => r.Contains("|" + uuid + "|" + RfcEmisor + "|116.00"));
+            Assert.Equal(new[] { uuid + "|1" }, servicio.DescargarDelSat(RfcReceptor, 2, uuid));
+            Assert.Single(servicio.Recibidos());
         }
 
         /// <summary>The receiving end of one SMTP conversation (RFC 5321, no extensions): the recipients and the message.</summary>

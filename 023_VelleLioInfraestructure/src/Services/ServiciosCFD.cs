@@ -1274,8 +1274,67 @@ namespace VelleLio.Infraestructure.Services
         }
 
         public IList<Comprobante> DescargaMasivaSATNueva(Parametros parametros) { throw SinServicioSAT(); }
-        public IList<Comprobante> DescargaMasivaSATConFiel(Parametros parametros) { throw SinServicioSAT(); }
-        public IList<Comprobante> DescargaMasivaSAT(Parametros parametros) { throw SinServicioSAT(); }
+        /// <summary>The download of DescargaMasivaSAT with the taxpayer's e.firma (Cer, Key and its password PassKey) in place of its password.</summary>
+        public IList<Comprobante> DescargaMasivaSATConFiel(Parametros parametros)
+        {
+            if (!File.Exists(parametros.Cer ?? "") || !File.Exists(parametros.Key ?? ""))
+                throw new CFDException("No se encontraron los archivos de la FIEL (.cer y .key) de la empresa.");
+            parametros.Contrasena = parametros.PassKey;
+            return DescargaMasivaSAT(parametros);
+        }
+        /// <summary>
+        /// The tax authority's CFDI of the taxpayer (parametros.Rfc, its password Contrasena) issued (Tipo Emitido) or
+        /// received in FechaInicial..FechaFinal, optionally one UUID or one issuer (RfcEmisor), from its download service
+        /// (setting ServicioDescargaSAT); each one that is not stored yet, or every one with SobrescribirXLM, is stored as
+        /// AlmacenarCFDRecibidos stores it (cancelled when the authority says so). Answers them all, ExistenteSASAT 1 for
+        /// those that were stored already.
+        /// </summary>
+        public IList<Comprobante> DescargaMasivaSAT(Parametros parametros)
+        {
+            string servicio = System.Configuration.ConfigurationManager.AppSettings["ServicioDescargaSAT"];
+            if (string.IsNullOrEmpty(servicio))
+                throw SinServicioSAT();
+            bool emitidos = parametros.Tipo != enumTipoComprobante.Recibido;
+            string url = servicio + "?rfc=" + Uri.EscapeDataString(parametros.Rfc ?? "") + "&contrasena=" + Uri.EscapeDataString(parametros.Contrasena ?? "") +
+                "&tipo=" + (emitidos ? 1 : 2) + "&desde=" + parametros.FechaInicial.ToString("yyyy-MM-dd") + "&hasta=" + parametros.FechaFinal.ToString("yyyy-MM-dd") +
+                "&uuid=" + Uri.EscapeDataString(parametros.Uuid ?? "") + "&rfcEmisor=" + Uri.EscapeDataString(parametros.RfcEmisor ?? "");
+            string respuesta;
+            try
+            {
+                using (System.Net.WebClient cliente = new System.Net.WebClient { Encoding = Encoding.UTF8 })
+                    respuesta = cliente.DownloadString(url);
+            }
+            catch (System.Net.WebException ex) when (ex.Response != null)
+            {
+                using (StreamReader lector = new StreamReader(ex.Response.GetResponseStream(), Encoding.UTF8))
+                    respuesta = lector.ReadToEnd();
+            }
+            var serializador = new System.Web.Script.Serialization.JavaScriptSerializer { MaxJsonLength = int.MaxValue };
+            var contenido = (Dictionary<string, object>)serializador.DeserializeObject(respuesta);
+            if (!"success".Equals(contenido["status"]))
+                throw new CFDException(Convert.ToString(contenido["message"]));
+            SqlTransaction trans = Transaccion();
+            List<Comprobante> resultado = new List<Comprobante>();
+            foreach (Dictionary<string, object> cfdi in ((object[])contenido["data"]).Cast<Dictionary<string, object>>())
+            {
+                string uuid = Convert.ToString(cfdi["Uuid"]), xml = Convert.ToString(cfdi["Xml"]);
+                Comprobante existente = ObtenerComprobantes(UUID: uuid, emitidos: emitidos).FirstOrDefault();
+                if (existente != null && !parametros.SobrescribirXLM)
+                {
+                    existente.ExistenteSASAT = 1;
+                    resultado.Add(existente);
+                    continue;
+                }
+                if (existente != null)
+                    Eliminar(trans, existente.Id, existente.RutaFisica, existente.NombreArchivo);
+                Comprobante nuevo = CFDDAO.XmlToComprobante(xml, false);
+                nuevo.Id = AlmacenarCFDRecibidos(new[] { xml }, emitidos)[0];
+                if ("Cancelado".Equals(cfdi["Estado"]))
+                    _DAO.CambiarEstatus(nuevo.Id, EstatusDoc.Cancelado, "Cancelado en el SAT", trans);
+                resultado.Add(nuevo);
+            }
+            return resultado;
+        }
         public IList<Comprobante> DescargaXml(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string idPaquete, string rutaDescarga, int tipoDescarga) { throw SinServicioSAT(); }
 
         public string VerificarSolicitud(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string uuidVerificar, ref string codigoEstado)

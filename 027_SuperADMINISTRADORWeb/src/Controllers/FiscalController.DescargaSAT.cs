@@ -1,14 +1,18 @@
+using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
+using VelleLio.CFD.Core;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
-    /// The tax authority's download screens (015 ctrlBusquedaComprobantes, ctrlBusquedaComprobantesMetaData): the
-    /// companies that download their CFDI and the downloaded metadata, as the JSON lists the client reads; the company
+    /// The tax authority's download screens (015 ctrlDescargarSAT(Fiel), ctrlBusquedaComprobantes, ctrlBusquedaComprobantesMetaData):
+    /// the download of a company's CFDI, the companies that download their CFDI and the downloaded metadata, as the JSON lists the client reads; the company
     /// of a received CFDI's RFC; the end of a session's progress messages.
     /// </summary>
     public partial class FiscalController
@@ -27,6 +31,66 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosMetaDataSAT servicios = (IServiciosMetaDataSAT)ContextRegistry.GetContext().GetObject("ServiciosMetaDataSAT");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerMetaData(fechaInicio, fFin, tipoComprobante, importe, emisorRFC ?? "", emisorNombre ?? "",
                 receptorRFC ?? "", receptorNombre ?? "", estatusDocumento, uuid ?? "", cuadrarSat)));
+        }
+
+        /// <summary>
+        /// The download of the company's CFDI from the tax authority (015 ctrlDescargarSAT): issued (tipo 1) or received (2)
+        /// in the dates given, with the password given or else the company's (claveCIEC); answers "in the authority's
+        /// service|already stored|downloaded|0|0", or "ERROR|reason".
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarComprobantesSAT(string fechainicio, string fechaFin, int idEmpresa, bool validarEstado, int tipo, int anio, int mes, int dia,
+            string rfcEmisor, int tipoCFDI, string ciec, string nombreArchivo, int sobrescribirXML, string uuid)
+        {
+            return DescargarSAT(fechainicio, fechaFin, idEmpresa, validarEstado, tipo, rfcEmisor, tipoCFDI, ciec, nombreArchivo, sobrescribirXML, uuid, false);
+        }
+
+        /// <summary>The same download with the company's e.firma (015 ctrlDescargarSATFiel: FielEmpresas_SAT/ files and password of tblEmpresas).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarComprobantesSATFIEL(string fechainicio, string fechaFin, int idEmpresa, bool validarEstado, int tipo, int anio, int mes, int dia,
+            string rfcEmisor, int tipoCFDI, string ciec, string nombreArchivo, int sobrescribirXML, string uuid)
+        {
+            return DescargarSAT(fechainicio, fechaFin, idEmpresa, validarEstado, tipo, rfcEmisor, tipoCFDI, ciec, nombreArchivo, sobrescribirXML, uuid, true);
+        }
+
+        private ActionResult DescargarSAT(string fechainicio, string fechaFin, int idEmpresa, bool validarEstado, int tipo, string rfcEmisor, int tipoCFDI,
+            string ciec, string nombreArchivo, int sobrescribirXML, string uuid, bool conFiel)
+        {
+            IServiciosCFD serviciosCFD = (IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD");
+            System.Data.SqlClient.SqlTransaction tran = VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            var fechas = new System.Globalization.CultureInfo("es-MX");
+            var parametros = new Parametros
+            {
+                CadenaConexion = System.Convert.ToString(sm.cadenaConexion), Uuid = uuid ?? "", NombreArchivo = nombreArchivo ?? "", TipoCFDI = tipoCFDI,
+                ValidarEstado = validarEstado, RfcEmisor = rfcEmisor ?? "", Tipo = tipo == 2 ? enumTipoComprobante.Recibido : enumTipoComprobante.Emitido,
+                FechaInicial = System.DateTime.Parse(fechainicio, fechas), FechaFinal = System.DateTime.Parse(fechaFin, fechas), SobrescribirXLM = sobrescribirXML == 1
+            };
+            using (var comando = new System.Data.SqlClient.SqlCommand("select rfc, isnull(claveCIEC, ''), isnull(nombreFielCer, ''), isnull(nombreFielKey, ''), isnull(contrasenaFiel, '') " +
+                "from tblEmpresas where id = @id", tran.Connection, tran))
+            {
+                comando.Parameters.AddWithValue("@id", idEmpresa);
+                using (var lector = comando.ExecuteReader())
+                {
+                    if (!lector.Read())
+                        return new JsonDataResult("ERROR|No existe la empresa.");
+                    string carpetaFiel = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "FielEmpresas_SAT");
+                    parametros.Rfc = lector.GetString(0);
+                    parametros.Contrasena = string.IsNullOrEmpty(ciec) ? lector.GetString(1) : ciec;
+                    parametros.Cer = System.IO.Path.Combine(carpetaFiel, lector.GetString(2));
+                    parametros.Key = System.IO.Path.Combine(carpetaFiel, lector.GetString(3));
+                    parametros.PassKey = lector.GetString(4);
+                }
+            }
+            try
+            {
+                System.Collections.Generic.IList<Comprobante> comprobantes = conFiel ? serviciosCFD.DescargaMasivaSATConFiel(parametros) : serviciosCFD.DescargaMasivaSAT(parametros);
+                int existentes = comprobantes.Count(c => c.ExistenteSASAT == 1);
+                return new JsonDataResult(comprobantes.Count + "|" + existentes + "|" + (comprobantes.Count - existentes) + "|0|0");
+            }
+            catch (System.Exception ex)
+            {
+                return new JsonDataResult("ERROR|" + ex.Message);
+            }
         }
 
         /// <summary>
