@@ -120,6 +120,21 @@ namespace SuperADMINISTRADOR.Tests.CFD
                 FechaInicial = DateTime.Today.AddDays(-1), FechaFinal = DateTime.Today }).Select(c => c.UUID + "|" + c.ExistenteSASAT).ToArray());
         }
 
+        /// <summary>The stored issued CFDI of the RFC of the last two days against the tax authority's: ingresos agree, their UUIDs that differ, and the number in force at the authority.</summary>
+        public string[] Conciliar(string rfc)
+        {
+            return Peticion(s =>
+            {
+                var r = s.ConciliarSASAT(DateTime.Today.AddDays(-1), DateTime.Today, rfc, "ciec", "", "", "", new string[0]);
+                return new[] { r.ComprobantesSA[0].Cuadra.ToString(), string.Join(",", r.ComprobantesSA[0].IngresosErrores.Select(c => c.UUID)), r.ComprobantesSAT[0].NumeroRegistrosVigentes.ToString() };
+            });
+        }
+
+        public bool Eliminar(long id)
+        {
+            return Peticion(s => { s.Eliminar(id); return true; });
+        }
+
         public string[] Recibidos()
         {
             return Peticion(s => s.ObtenerComprobantes(emitidos: false).Select(c => c.Id + "|" + c.UUID + "|" + c.Emisor.Rfc + "|" + c.Total.ToString("0.00")).ToArray());
@@ -326,6 +341,21 @@ namespace SuperADMINISTRADOR.Tests.CFD
             Assert.Contains(servicio.Recibidos(), r => r.Contains("|" + uuid + "|" + RfcEmisor + "|116.00"));
             Assert.Equal(new[] { uuid + "|1" }, servicio.DescargarDelSat(RfcReceptor, 2, uuid));
             Assert.Single(servicio.Recibidos());
+        }
+
+        [Fact]
+        public void ConciliarSASAT_SenalaElEmitidoQueNoEstaGuardado()
+        {
+            string guardado = servicio.Facturar("105", RfcEmisor, RfcReceptor, rutaCer, rutaKey, Contrasena, dir + Path.DirectorySeparatorChar);
+            string borrado = servicio.Facturar("106", RfcEmisor, RfcReceptor, rutaCer, rutaKey, Contrasena, dir + Path.DirectorySeparatorChar);
+            servicio.Eliminar(long.Parse(servicio.Consultar(RfcEmisor, "106")[0]));
+
+            string[] conciliacion = servicio.Conciliar(RfcEmisor);
+
+            Assert.Equal("False", conciliacion[0]);
+            Assert.Contains(borrado, conciliacion[1].Split(','));
+            Assert.DoesNotContain(guardado, conciliacion[1].Split(','));
+            Assert.True(int.Parse(conciliacion[2]) >= 2);
         }
 
         /// <summary>The receiving end of one SMTP conversation (RFC 5321, no extensions): the recipients and the message.</summary>

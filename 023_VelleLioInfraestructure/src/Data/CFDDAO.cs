@@ -1384,11 +1384,11 @@ namespace VelleLio.Infraestructure.Data
                 }
                 if (fechaInicio != null && !fechaInicio.Equals(DateTime.MinValue))
                 {
-                    comando.Parameters.AddWithValue("@fechaInicio", fechaInicio);
+                    comando.Parameters.AddWithValue("@fechaInicio", fechaInicio.Value.ToString("yyyyMMdd"));
                 }
                 if (fechaFin != null && !fechaFin.Equals(DateTime.MinValue))
                 {
-                    comando.Parameters.AddWithValue("@fechaFin", fechaFin);
+                    comando.Parameters.AddWithValue("@fechaFin", fechaFin.Value.ToString("yyyyMMdd"));
                 }
                 if (tipoComprobante != 0)
                 {
@@ -1848,11 +1848,11 @@ namespace VelleLio.Infraestructure.Data
                 }
                 if (fechaInicio != null && !fechaInicio.Equals(DateTime.MinValue))
                 {
-                    comando.Parameters.AddWithValue("@fechaInicio", fechaInicio);
+                    comando.Parameters.AddWithValue("@fechaInicio", fechaInicio.Value.ToString("yyyyMMdd"));
                 }
                 if (fechaFin != null && !fechaFin.Equals(DateTime.MinValue))
                 {
-                    comando.Parameters.AddWithValue("@fechaFin", fechaFin);
+                    comando.Parameters.AddWithValue("@fechaFin", fechaFin.Value.ToString("yyyyMMdd"));
                 }
                 if (tipoComprobante != 0)
                 {
@@ -2632,11 +2632,11 @@ namespace VelleLio.Infraestructure.Data
                 }
                 if (fechaInicio != null && !fechaInicio.Equals(DateTime.MinValue))
                 {
-                    comando.Parameters.AddWithValue("@fechaInicio", fechaInicio);
+                    comando.Parameters.AddWithValue("@fechaInicio", fechaInicio.Value.ToString("yyyyMMdd"));
                 }
                 if (fechaFin != null && !fechaFin.Equals(DateTime.MinValue))
                 {
-                    comando.Parameters.AddWithValue("@fechaFin", fechaFin);
+                    comando.Parameters.AddWithValue("@fechaFin", fechaFin.Value.ToString("yyyyMMdd"));
                 }
                 if (tipoComprobante != 0)
                 {

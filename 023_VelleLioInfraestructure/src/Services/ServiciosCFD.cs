@@ -1266,7 +1266,7 @@ namespace VelleLio.Infraestructure.Services
 
         #endregion
 
-        #region Descarga masiva del SAT (servicio del SAT, que no se tiene aquí)
+        #region Descarga masiva del SAT
 
         private static NotSupportedException SinServicioSAT()
         {
@@ -1291,31 +1291,11 @@ namespace VelleLio.Infraestructure.Services
         /// </summary>
         public IList<Comprobante> DescargaMasivaSAT(Parametros parametros)
         {
-            string servicio = System.Configuration.ConfigurationManager.AppSettings["ServicioDescargaSAT"];
-            if (string.IsNullOrEmpty(servicio))
-                throw SinServicioSAT();
             bool emitidos = parametros.Tipo != enumTipoComprobante.Recibido;
-            string url = servicio + "?rfc=" + Uri.EscapeDataString(parametros.Rfc ?? "") + "&contrasena=" + Uri.EscapeDataString(parametros.Contrasena ?? "") +
-                "&tipo=" + (emitidos ? 1 : 2) + "&desde=" + parametros.FechaInicial.ToString("yyyy-MM-dd") + "&hasta=" + parametros.FechaFinal.ToString("yyyy-MM-dd") +
-                "&uuid=" + Uri.EscapeDataString(parametros.Uuid ?? "") + "&rfcEmisor=" + Uri.EscapeDataString(parametros.RfcEmisor ?? "");
-            string respuesta;
-            try
-            {
-                using (System.Net.WebClient cliente = new System.Net.WebClient { Encoding = Encoding.UTF8 })
-                    respuesta = cliente.DownloadString(url);
-            }
-            catch (System.Net.WebException ex) when (ex.Response != null)
-            {
-                using (StreamReader lector = new StreamReader(ex.Response.GetResponseStream(), Encoding.UTF8))
-                    respuesta = lector.ReadToEnd();
-            }
-            var serializador = new System.Web.Script.Serialization.JavaScriptSerializer { MaxJsonLength = int.MaxValue };
-            var contenido = (Dictionary<string, object>)serializador.DeserializeObject(respuesta);
-            if (!"success".Equals(contenido["status"]))
-                throw new CFDException(Convert.ToString(contenido["message"]));
             SqlTransaction trans = Transaccion();
             List<Comprobante> resultado = new List<Comprobante>();
-            foreach (Dictionary<string, object> cfdi in ((object[])contenido["data"]).Cast<Dictionary<string, object>>())
+            foreach (Dictionary<string, object> cfdi in ConsultarServicioSAT(parametros.Rfc, parametros.Contrasena, emitidos, parametros.FechaInicial, parametros.FechaFinal,
+                parametros.Uuid, parametros.RfcEmisor))
             {
                 string uuid = Convert.ToString(cfdi["Uuid"]), xml = Convert.ToString(cfdi["Xml"]);
                 Comprobante existente = ObtenerComprobantes(UUID: uuid, emitidos: emitidos).FirstOrDefault();
@@ -1335,6 +1315,36 @@ namespace VelleLio.Infraestructure.Services
             }
             return resultado;
         }
+
+        /// <summary>
+        /// The CFDI that the tax authority's download service (setting ServicioDescargaSAT) gives of an RFC as issuer or
+        /// receiver in a period (optionally one UUID or one issuer): each its Uuid, Estado and Xml.
+        /// </summary>
+        private IEnumerable<Dictionary<string, object>> ConsultarServicioSAT(string rfc, string contrasena, bool emitidos, DateTime desde, DateTime hasta, string uuid, string rfcEmisor)
+        {
+            string servicio = System.Configuration.ConfigurationManager.AppSettings["ServicioDescargaSAT"];
+            if (string.IsNullOrEmpty(servicio))
+                throw SinServicioSAT();
+            string url = servicio + "?rfc=" + Uri.EscapeDataString(rfc ?? "") + "&contrasena=" + Uri.EscapeDataString(contrasena ?? "") +
+                "&tipo=" + (emitidos ? 1 : 2) + "&desde=" + desde.ToString("yyyy-MM-dd") + "&hasta=" + hasta.ToString("yyyy-MM-dd") +
+                "&uuid=" + Uri.EscapeDataString(uuid ?? "") + "&rfcEmisor=" + Uri.EscapeDataString(rfcEmisor ?? "");
+            string respuesta;
+            try
+            {
+                using (System.Net.WebClient cliente = new System.Net.WebClient { Encoding = Encoding.UTF8 })
+                    respuesta = cliente.DownloadString(url);
+            }
+            catch (System.Net.WebException ex) when (ex.Response != null)
+            {
+                using (StreamReader lector = new StreamReader(ex.Response.GetResponseStream(), Encoding.UTF8))
+                    respuesta = lector.ReadToEnd();
+            }
+            var serializador = new System.Web.Script.Serialization.JavaScriptSerializer { MaxJsonLength = int.MaxValue };
+            var contenido = (Dictionary<string, object>)serializador.DeserializeObject(respuesta);
+            if (!"success".Equals(contenido["status"]))
+                throw new CFDException(Convert.ToString(contenido["message"]));
+            return ((object[])contenido["data"]).Cast<Dictionary<string, object>>().ToList();
+        }
         public IList<Comprobante> DescargaXml(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string idPaquete, string rutaDescarga, int tipoDescarga) { throw SinServicioSAT(); }
 
         public string VerificarSolicitud(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string uuidVerificar, ref string codigoEstado)
@@ -1347,9 +1357,53 @@ namespace VelleLio.Infraestructure.Services
             throw SinServicioSAT();
         }
 
+        /// <summary>
+        /// The CFDI issued by the RFC in the period as stored here (ComprobantesSA) and as the tax authority's service
+        /// gives them (ComprobantesSAT, with the password clave), by kind (ingreso, egreso, traslado, pago): the number and
+        /// amount of those in force and cancelled; Cuadra when both sides agree, and the stored summary's errors of its
+        /// kind are the CFDI that stand on one side only or with another status.
+        /// </summary>
         public RespuestaMetaData ConciliarSASAT(DateTime fechaInicio, DateTime fechafin, string rfc, string clave, string rutaGuardar, string nombrearchivo, string sessionid, string[] fileContent, bool validarEstatusCancelacion = false, bool subirNomina = true)
         {
-            throw SinServicioSAT();
+            List<Comprobante> sat = ConsultarServicioSAT(rfc, clave, true, fechaInicio, fechafin, "", "").Select(c =>
+            {
+                Comprobante com = CFDDAO.XmlToComprobante(Convert.ToString(c["Xml"]), false);
+                com.Estatus = "Cancelado".Equals(c["Estado"]) ? EstatusDoc.Cancelado : EstatusDoc.Vigente;
+                return com;
+            }).ToList();
+            List<Comprobante> sa = ObtenerComprobantes(fechaInicio: fechaInicio.Date, fechaFin: fechafin.Date.AddDays(1).AddSeconds(-1), emisorRFC: rfc, emitidos: true).ToList();
+            Func<Comprobante, string> clave2 = c => (c.UUID ?? "").ToUpperInvariant() + "|" + (c.Estatus == EstatusDoc.Cancelado);
+            RespuestaMetaData respuesta = new RespuestaMetaData { RfcEmpresa = rfc, RangoFechas = fechaInicio.ToString("dd/MM/yyyy") + " - " + fechafin.ToString("dd/MM/yyyy"),
+                ComprobantesSA = new List<ResumenMedaData>(), ComprobantesSAT = new List<ResumenMedaData>() };
+            foreach (TipoComprobante tipo in new[] { TipoComprobante.ingreso, TipoComprobante.egreso, TipoComprobante.traslado, TipoComprobante.pago })
+            {
+                List<Comprobante> deSA = sa.Where(c => c.TipoDeComprobante == tipo).ToList(), deSAT = sat.Where(c => c.TipoDeComprobante == tipo).ToList();
+                ResumenMedaData resumenSA = Resumir(deSA, tipo), resumenSAT = Resumir(deSAT, tipo);
+                HashSet<string> clavesSA = new HashSet<string>(deSA.Select(clave2)), clavesSAT = new HashSet<string>(deSAT.Select(clave2));
+                List<Comprobante> errores = deSA.Where(c => !clavesSAT.Contains(clave2(c))).Concat(deSAT.Where(c => !clavesSA.Contains(clave2(c)))).ToList();
+                resumenSA.Cuadra = resumenSAT.Cuadra = errores.Count == 0 && resumenSA.ImporteVigentes == resumenSAT.ImporteVigentes && resumenSA.ImporteCancelados == resumenSAT.ImporteCancelados;
+                switch (tipo)
+                {
+                    case TipoComprobante.ingreso: resumenSA.IngresosErrores = errores; break;
+                    case TipoComprobante.egreso: resumenSA.EgresosErrores = errores; break;
+                    case TipoComprobante.traslado: resumenSA.TrasladoErrores = errores; break;
+                    default: resumenSA.PagoErrores = errores; break;
+                }
+                respuesta.ComprobantesSA.Add(resumenSA);
+                respuesta.ComprobantesSAT.Add(resumenSAT);
+            }
+            return respuesta;
+        }
+
+        private static ResumenMedaData Resumir(List<Comprobante> comprobantes, TipoComprobante tipo)
+        {
+            Func<Comprobante, bool> cancelado = c => c.Estatus == EstatusDoc.Cancelado;
+            return new ResumenMedaData
+            {
+                Tipo = (int)tipo, TipoComprobante = tipo.ToString().ToUpperInvariant(),
+                NumeroRegistrosVigentes = comprobantes.Count(c => !cancelado(c)), ImporteVigentes = comprobantes.Where(c => !cancelado(c)).Sum(c => c.Total),
+                NumeroRegistrosCancelados = comprobantes.Count(cancelado), ImporteCancelados = comprobantes.Where(cancelado).Sum(c => c.Total)
+            };
         }
 
         #endregion

@@ -4,6 +4,7 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.View;
+using SuperADMINISTRADOR.Core;
 using VelleLio.CFD.Core;
 using VelleLio.Infraestructure.Core;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
@@ -12,7 +13,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The tax authority's download screens (015 ctrlDescargarSAT(Fiel), ctrlBusquedaComprobantes, ctrlBusquedaComprobantesMetaData):
-    /// the download of a company's CFDI, the companies that download their CFDI and the downloaded metadata, as the JSON lists the client reads; the company
+    /// the download of a company's CFDI and their conciliation with those stored, the companies that download their CFDI and the downloaded metadata, as the JSON lists the client reads; the company
     /// of a received CFDI's RFC; the end of a session's progress messages.
     /// </summary>
     public partial class FiscalController
@@ -51,6 +52,53 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string rfcEmisor, int tipoCFDI, string ciec, string nombreArchivo, int sobrescribirXML, string uuid)
         {
             return DescargarSAT(fechainicio, fechaFin, idEmpresa, validarEstado, tipo, rfcEmisor, tipoCFDI, ciec, nombreArchivo, sobrescribirXML, uuid, true);
+        }
+
+        /// <summary>
+        /// The company's issued CFDI stored here against the tax authority's (015 ctrlConciliacionSAT; dates dd-MM-yyyy), by
+        /// kind: Base64 of the JSON list of ResumenConciliacion (numbers and amounts in force and cancelled on each side,
+        /// whether they agree and the CFDI that differ), or "ERROR|reason".
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ConciliarSaConSAT(int idEmpresa, string fechaInicio, string fechaFin, string nombreArchivo)
+        {
+            IServiciosCFD serviciosCFD = (IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD");
+            System.Data.SqlClient.SqlTransaction tran = VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            string rfc = "", nombre = "", ciec = "";
+            using (var comando = new System.Data.SqlClient.SqlCommand("select rfc, nombre, isnull(claveCIEC, '') from tblEmpresas where id = @id", tran.Connection, tran))
+            {
+                comando.Parameters.AddWithValue("@id", idEmpresa);
+                using (var lector = comando.ExecuteReader())
+                {
+                    if (!lector.Read())
+                        return new JsonDataResult("ERROR|No existe la empresa.");
+                    rfc = lector.GetString(0);
+                    nombre = lector.GetString(1);
+                    ciec = lector.GetString(2);
+                }
+            }
+            try
+            {
+                var formato = System.Globalization.CultureInfo.InvariantCulture;
+                VelleLio.Infraestructure.MetaData.RespuestaMetaData respuesta = serviciosCFD.ConciliarSASAT(System.DateTime.ParseExact(fechaInicio, "dd-MM-yyyy", formato),
+                    System.DateTime.ParseExact(fechaFin, "dd-MM-yyyy", formato), rfc, ciec, "", nombreArchivo, Session.SessionID, new string[0]);
+                var lista = respuesta.ComprobantesSA.Select((sa, i) =>
+                {
+                    var sat = respuesta.ComprobantesSAT[i];
+                    return new ResumenConciliacion
+                    {
+                        Cuadra = sa.Cuadra, RfcEmpresa = rfc, EfectoComprobante = sa.TipoComprobante,
+                        NumeroVigentes = sa.NumeroRegistrosVigentes, NumeroCancelados = sa.NumeroRegistrosCancelados, ImporteVigentes = sa.ImporteVigentes, ImporteCancelados = sa.ImporteCancelados,
+                        NumeroVigentesSAT = sat.NumeroRegistrosVigentes, NumeroCanceladosSAT = sat.NumeroRegistrosCancelados, ImporteVigentesSAT = sat.ImporteVigentes, ImporteCanceladosSAT = sat.ImporteCancelados,
+                        ListaErrores = sa.IngresosErrores ?? sa.EgresosErrores ?? sa.TrasladoErrores ?? sa.PagoErrores
+                    };
+                }).ToList();
+                return new JsonDataResult(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lista, "")));
+            }
+            catch (System.Exception ex)
+            {
+                return new JsonDataResult("ERROR|" + ex.Message);
+            }
         }
 
         private ActionResult DescargarSAT(string fechainicio, string fechaFin, int idEmpresa, bool validarEstado, int tipo, string rfcEmisor, int tipoCFDI,
