@@ -4,7 +4,8 @@
 // Spring context and stores them in the session; Reportes/Visualizador prints them as PDF, each receipt with the payments
 // of its payments complement. Run in the application's domain on a company database created by the program's own code
 // on the SQL Server stand-in. The stored CFDI's screen downloads the selected ones as a zip of their XML
-// (Fiscal/DescargarComprobantesSL) and deletes a payroll CFDI (Fiscal/EliminarCFDI).
+// (Fiscal/DescargarComprobantesSL) and deletes a payroll CFDI (Fiscal/EliminarCFDI); the taxpayers' list screen
+// lists the situations (Fiscal/ObtenerSituaciones).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -121,6 +122,19 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                     AppDomain.CurrentDomain.SetData("zip", archivo.Count + "\n" + Encoding.UTF8.GetString(xml.ToArray()));
                 }
                 File.Delete(zip);
+            });
+        }
+
+        /// <summary>The combo of situations of the taxpayers' list screen (the answer to "json").</summary>
+        static void Situaciones()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.ObtenerSituaciones().ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                AppDomain.CurrentDomain.SetData("json", peticion.Salida.ToString());
             });
         }
 
@@ -244,6 +258,20 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                 c.Open();
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("select count(*) from tblCFD", c).ExecuteScalar()));
             }
+        }
+
+        /// <summary>The situations of the taxpayers' list, each once and in order.</summary>
+        [Fact]
+        public void LasSituacionesDeLosContribuyentesSeListanUnaVezCadaUna()
+        {
+            Ejecutar(conexion, "insert into tblConsultaContribuyente (clave, nombre, rFC, situacion) values (1, 'A SA', 'AAA010101AAA', 'Presunto'), " +
+                "(2, 'B SA', 'BBB010101BBB', 'Definitivo'), (3, 'C SA', 'CCC010101CCC', 'Presunto')");
+
+            aplicacion.Ejecutar(Situaciones);
+
+            string json = (string)aplicacion.Dato("json");
+            Assert.Equal(2, json.Split(new[] { "\"Nombre\":" }, StringSplitOptions.None).Length - 1);
+            Assert.True(json.IndexOf("\"Nombre\":\"Definitivo\"") < json.IndexOf("\"Nombre\":\"Presunto\""));
         }
 
         public void Dispose()

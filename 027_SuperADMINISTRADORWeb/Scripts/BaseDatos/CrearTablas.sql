@@ -4130,3 +4130,13 @@ CREATE TABLE [dbo].[tblArticulosCalidadFotografia] (
     [idArticulo] [int] NULL
 )
 GO
+-- #23: the tax authority's list of taxpayers with presumably non-existent operations (ConsultaContribuyente, imported
+-- as catalogue 25; FiscalController's query names its columns)
+CREATE TABLE [dbo].[tblConsultaContribuyente] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](500) NULL,
+    [rFC] [varchar](20) NULL,
+    [situacion] [varchar](250) NULL
+)
+GO

@@ -165,6 +165,27 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>
+        /// The situations of the taxpayers of the authority's list (015 ConsultaContribuyentesConOperacionesPresuntamenteInexistentes'
+        /// combo), in order, as ConsultaGenerica items numbered from 1.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerSituaciones()
+        {
+            System.Data.SqlClient.SqlTransaction tran = VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            var lista = new System.Collections.Generic.List<SuperADMINISTRADOR.Core.ConsultaGenerica>();
+            using (var comando = new System.Data.SqlClient.SqlCommand("select distinct situacion from tblConsultaContribuyente where isnull(situacion, '') <> '' order by situacion", tran.Connection, tran))
+            using (var lector = comando.ExecuteReader())
+            {
+                while (lector.Read())
+                {
+                    string situacion = lector.GetString(0);
+                    lista.Add(new SuperADMINISTRADOR.Core.ConsultaGenerica { Id = lista.Count + 1, Clave = (lista.Count + 1).ToString(), Nombre = situacion, ClaveNombre = situacion });
+                }
+            }
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(lista, ""));
+        }
+
+        /// <summary>
         /// Ends the reading of the session's progress messages (015 SocketService): the session's last message
         /// (SocketsMessages/&lt;sessionid&gt;.txt, VelleLio.Base.Sockets.CFSocketServer) is removed.
         /// </summary>
