@@ -5,7 +5,7 @@
 // of its payments complement. Run in the application's domain on a company database created by the program's own code
 // on the SQL Server stand-in. The stored CFDI's screen downloads the selected ones as a zip of their XML
 // (Fiscal/DescargarComprobantesSL) and deletes a payroll CFDI (Fiscal/EliminarCFDI); the taxpayers' list screen
-// lists the situations (Fiscal/ObtenerSituaciones).
+// lists the situations (Fiscal/ObtenerSituaciones); the journal of received CFDI prints (Fiscal/GuardarParametroDiarioCF).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -81,23 +81,42 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
         {
             EnPeticion(peticion =>
             {
-                AppDomain dominio = AppDomain.CurrentDomain;
                 var fiscal = new FiscalController();
                 fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
                 fiscal.ImprimirReps("1,2", true, "DE MARZO 2024", false);
-
-                var reportes = new ReportesController();
-                reportes.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), reportes);
-                var vista = (ViewResult)reportes.Visualizador();
-                dominio.SetData("error", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : null);
-                var reporte = vista.ViewData["Report"] as ActiveReport;
-                if (reporte != null)
-                {
-                    var pdf = new MemoryStream();
-                    new PdfExport().Export(reporte.Document, pdf);
-                    dominio.SetData("textos", TextoPdf.Textos(pdf.ToArray()).ToArray());
-                }
+                Visualizar(peticion);
             });
+        }
+
+        /// <summary>The journal of received CFDI of March 2024 (015 DiarioComprobantes), printed.</summary>
+        static void DiarioRecibidos()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                long inicio = (long)(new DateTime(2024, 3, 1) - new DateTime(1970, 1, 1)).TotalMilliseconds, fin = (long)(new DateTime(2024, 3, 31) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+                fiscal.GuardarParametroDiarioCF(VelleLio.Base.Security.EncryptionHelper.Base64Encode("{\"TipoReporte\":2,\"Contenido\":1,\"OrdenadoPor\":1,\"TipoComprobante\":4,\"EstadoSAT\":1," +
+                    "\"NombreReporte\":\"DIARIO DE COMPROBANTES RECIBIDOS\",\"FechaInicio\":\"\\/Date(" + inicio + ")\\/\",\"FechaFin\":\"\\/Date(" + fin + ")\\/\"}"));
+                Visualizar(peticion);
+            });
+        }
+
+        /// <summary>Reportes/Visualizador in the request's session: the error it shows, if any, to "error", the texts of the report's PDF to "textos".</summary>
+        static void Visualizar(Peticion peticion)
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            var reportes = new ReportesController();
+            reportes.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), reportes);
+            var vista = (ViewResult)reportes.Visualizador();
+            dominio.SetData("error", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : null);
+            var reporte = vista.ViewData["Report"] as ActiveReport;
+            if (reporte != null)
+            {
+                var pdf = new MemoryStream();
+                new PdfExport().Export(reporte.Document, pdf);
+                dominio.SetData("textos", TextoPdf.Textos(pdf.ToArray()).ToArray());
+            }
         }
 
         /// <summary>The stored CFDI's screen: the two receipts downloaded as one zip (the answer to "json"), then the
@@ -272,6 +291,25 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             string json = (string)aplicacion.Dato("json");
             Assert.Equal(2, json.Split(new[] { "\"Nombre\":" }, StringSplitOptions.None).Length - 1);
             Assert.True(json.IndexOf("\"Nombre\":\"Definitivo\"") < json.IndexOf("\"Nombre\":\"Presunto\""));
+        }
+
+        /// <summary>The journal of the received CFDI of a month in force: the cancelled one is left out.</summary>
+        [Fact]
+        public void ElDiarioDeComprobantesRecibidosImprimeLosVigentesDelMes()
+        {
+            Ejecutar(conexion, "insert into tblEmpresas (clave, nombre, idClaseEmpresa, claveAcceso, numeroEstaciones, numeroUsuariosCorporativos) values (1, 'EMPRESA DE PRUEBA SA', 1, '', 1, 0)");
+            Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00");
+            Recibo(2, "22", "PCE020202BBB", "Papeleria Central SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|250.00");
+            Ejecutar(conexion, "update tblCFD set estatus = 2 where id = 2");
+
+            aplicacion.Ejecutar(DiarioRecibidos);
+
+            Assert.Null(aplicacion.Dato("error"));
+            string textos = string.Join("\n", (string[])aplicacion.Dato("textos"));
+            Assert.Contains("DIARIO DE COMPROBANTES RECIBIDOS", textos);
+            Assert.Contains("P21", textos);
+            Assert.Contains("Gasolinera del Norte SA", textos);
+            Assert.DoesNotContain("P22", textos);
         }
 
         public void Dispose()

@@ -1095,11 +1095,52 @@ namespace VelleLio.Infraestructure.Data
 
         public IList<object> ObtenerDiarioCF(rptDiarioCFUI rptParametros)
         {
-            IList<object> result = new List<object>();
+            return ObtenerDiarioCF(rptParametros, null);
+        }
 
+        /// <summary>
+        /// The lines of the CFDI issued or received (TipoReporte) in the period with the screen's filters, one
+        /// ComprobanteFiscal a concept (a CFDI without concepts gives one line), the other party as "cliente", by kind,
+        /// day, status, party and CFDI (by party and CFDI when OrdenadoPor is 2).
+        /// </summary>
+        public IList<object> ObtenerDiarioCF(rptDiarioCFUI p, SqlTransaction sqlTrans)
+        {
+            bool emitido = p.TipoReporte != enumTipoReporteDiarioCF.Recibido;
+            StringBuilder sb = new StringBuilder("select c.id, c.fecha, isnull(c.serie, '') + isnull(c.folio, ''), " +
+                (emitido ? "c.receptorRFC, c.receptorNombre" : "c.emisorRFC, c.emisorNombre") + ", c.tipoComprobante, c.estatus, isnull(c.formaPagoSAT, ''), " +
+                "c.subtotalImporte, c.totalImporteIva, c.totalImporteIEPS, c.totalImporteISRRetenido, c.totalImporteIVARetenido, c.totalImporteImpLocTrasladado, " +
+                "c.totalImporteImpLocRetenido, c.totalImporte, isnull(c.UUID, ''), isnull(d.id, 0), isnull(d.noIdentificacion, ''), isnull(d.descripcion, ''), " +
+                "isnull(d.cantidad, 0), isnull(d.unidad, ''), isnull(d.valorUnitario, 0), isnull(d.importe, 0), isnull(d.ClaveProdServ, '') " +
+                "from tblCFD c left join tblCFDDetalle d on d.idCFD = c.id where c.cfdEnviado = @p0 and Convert(varchar, c.fecha, 112) between @p1 and @p2 ");
+            List<object> valores = new List<object> { emitido, p.FechaInicio.ToString("yyyyMMdd"), p.FechaFin.ToString("yyyyMMdd") };
+            if (p.TipoComprobante >= 1 && p.TipoComprobante <= 3) { sb.Append("and c.tipoComprobante = @p" + valores.Count + " "); valores.Add(p.TipoComprobante.ToString()); }
+            if (p.EstadoSAT == 1 || p.EstadoSAT == 2) { sb.Append("and c.estatus " + (p.EstadoSAT == 2 ? "=" : "<>") + " @p" + valores.Count + " "); valores.Add((int)EstatusDoc.Cancelado); }
+            if (!string.IsNullOrEmpty(p.Serie)) { sb.Append("and c.serie = @p" + valores.Count + " "); valores.Add(p.Serie); }
+            if (!string.IsNullOrEmpty(p.Folio)) { sb.Append("and c.folio = @p" + valores.Count + " "); valores.Add(p.Folio); }
+            if (!string.IsNullOrEmpty(p.RFCEmisor)) { sb.Append("and c.emisorRFC = @p" + valores.Count + " "); valores.Add(p.RFCEmisor); }
+            if (!string.IsNullOrEmpty(p.RFCReceptor)) { sb.Append("and c.receptorRFC = @p" + valores.Count + " "); valores.Add(p.RFCReceptor); }
+            sb.Append("order by c.tipoComprobante, Convert(varchar, c.fecha, 112), c.estatus, c.id, d.id");
+            List<ComprobanteFiscal> filas = new List<ComprobanteFiscal>();
+            foreach (DataRow r in ObtenerDataTableParametros(sb.ToString(), sqlTrans, valores.ToArray()).Rows)
+            {
+                int tipo = int.TryParse(Convert.ToString(r[5]), out tipo) ? tipo : 0;
+                filas.Add(new ComprobanteFiscal
+                {
+                    Id = Convert.ToInt64(r[0]), Fecha = Convert.ToDateTime(r[1]).Date, SerieFolio = Convert.ToString(r[2]), ClienteRFC = Convert.ToString(r[3]),
+                    ClienteNombre = Convert.ToString(r[4]), TipoComprobanteNombre = Enum.IsDefined(typeof(TipoComprobante), tipo) ? ((TipoComprobante)tipo).ToString().ToUpperInvariant() : Convert.ToString(r[5]),
+                    EstadoSAT = Convert.ToInt32(r[6]) == (int)EstatusDoc.Cancelado ? "CANCELADO" : "VIGENTE", FormaPago = Convert.ToString(r[7]),
+                    Subtotal = Decimal(r[8]), IVA = Decimal(r[9]), IEPS = Decimal(r[10]), ISRRetenido = Decimal(r[11]), IVARetenido = Decimal(r[12]),
+                    ImpLocTrasladado = Decimal(r[13]), ImpLocRetenido = Decimal(r[14]), Total = Decimal(r[15]), UUID = Convert.ToString(r[16]),
+                    IdConcepto = Convert.ToInt64(r[17]), NoIdentificacion = Convert.ToString(r[18]), Descripcion = Convert.ToString(r[19]), Cantidad = Decimal(r[20]),
+                    Unidad = Convert.ToString(r[21]), ValorUnitario = Decimal(r[22]), Importe = Decimal(r[23]), ClaveProdServicio = Convert.ToString(r[24])
+                });
+            }
+            return (p.OrdenadoPor == 2 ? filas.OrderBy(f => f.ClienteRFC).ThenBy(f => f.Id).ThenBy(f => f.IdConcepto).ToList() : filas).Cast<object>().ToList();
+        }
 
-
-            return result;
+        private static decimal Decimal(object valor)
+        {
+            return valor == null || valor is DBNull ? 0 : Convert.ToDecimal(valor);
         }
 
         #endregion

@@ -916,7 +916,7 @@ namespace VelleLio.Infraestructure.Services
 
         public IList<object> ObtenerDiarioCF(rptDiarioCFUI rptParametros)
         {
-            return _DAO.ObtenerDiarioCF(rptParametros);
+            return DAO.ObtenerDiarioCF(rptParametros, Transaccion());
         }
 
         public object BusquedaGenericaSQL(string textoBusqueda, string campos, int limite, string where)

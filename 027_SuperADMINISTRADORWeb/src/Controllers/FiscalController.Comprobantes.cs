@@ -15,7 +15,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The stored CFDI's screen (015 ctrlBusquedaComprobantes): the selected CFDI downloaded as one zip, and a
-    /// payroll CFDI deleted with its files; the selected CFDI sent by mail.
+    /// payroll CFDI deleted with its files; the selected CFDI sent by mail; the journal of CFDI.
     /// </summary>
     public partial class FiscalController
     {
@@ -62,6 +62,41 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 return new JsonDataResult("{success:false,message:" + Newtonsoft.Json.JsonConvert.ToString(ex.Message) + "}");
             }
+            return new JsonDataResult("{success:true,message:''}");
+        }
+
+        /// <summary>
+        /// The journal of issued or received CFDI (015 DiarioComprobantes, Base64 of its rptDiarioCFUI): printed by the
+        /// report key DiarioCF (rptCFDiarioVentas), or, when exported directly, written to RespaldoBD/&lt;name&gt;.csv, whose
+        /// name the message gives.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametroDiarioCF(string objParametros)
+        {
+            IServiciosCFD serviciosCFD = (IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD");
+            string json = VelleLio.Base.Security.EncryptionHelper.Base64Decode(objParametros);
+            rptDiarioCFUI parametros = (rptDiarioCFUI)JsonManager.ConvertJsonToObject(typeof(rptDiarioCFUI), json);
+            System.Collections.Generic.IList<object> filas = serviciosCFD.ObtenerDiarioCF(parametros);
+            if (parametros.ExportarDirectoExcel)
+            {
+                string nombre = "DiarioCFDI_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+                string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD");
+                Directory.CreateDirectory(carpeta);
+                var csv = new System.Text.StringBuilder("Tipo,Fecha,Serie y folio,RFC,Nombre,Estado,Subtotal,IVA,Total,UUID,Concepto,Cantidad,Valor unitario,Importe\r\n");
+                foreach (ComprobanteFiscal f in filas)
+                    csv.AppendLine(string.Join(",", new[] { f.TipoComprobanteNombre, f.Fecha.ToString("dd/MM/yyyy"), f.SerieFolio, f.ClienteRFC, "\"" + (f.ClienteNombre ?? "").Replace("\"", "\"\"") + "\"",
+                        f.EstadoSAT, f.Subtotal.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), f.IVA.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture),
+                        f.Total.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), f.UUID, "\"" + (f.Descripcion ?? "").Replace("\"", "\"\"") + "\"",
+                        f.Cantidad.ToString(System.Globalization.CultureInfo.InvariantCulture), f.ValorUnitario.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        f.Importe.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) }));
+                System.IO.File.WriteAllText(Path.Combine(carpeta, nombre + ".csv"), csv.ToString(), new System.Text.UTF8Encoding(true));
+                return new JsonDataResult("{success:true,message:'" + nombre + "'}");
+            }
+            Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = (parametros.NombreReporte ?? "DIARIO DE COMPROBANTES").ToUpper(), TipoReporte = "true", Entidad = "DiarioCF", Hql = "",
+                Rango = parametros.RangoFechas, IsTotalesDetalles = parametros.Contenido.ToString(), Seleccion = json, ListObject = filas
+            };
             return new JsonDataResult("{success:true,message:''}");
         }
 

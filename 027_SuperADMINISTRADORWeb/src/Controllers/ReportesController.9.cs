@@ -169,6 +169,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptFlujoEfectivo":
                     detalle = new rptFlujoEfectivo((rptFlujoEfectivoUI)JsonManager.ConvertJsonToObject(typeof(rptFlujoEfectivoUI), Parametros.Seleccion));
                     break;
+                case "DiarioCF":
+                    // The journal of CFDI (Fiscal/GuardarParametroDiarioCF): the columns of the other taxes only where a CFDI has them.
+                    var filasCF = ((IEnumerable)lista).Cast<VelleLio.Infraestructure.Core.ComprobanteFiscal>().ToList();
+                    detalle = new rptCFDiarioVentas(nombreEmpresa, (VelleLio.Infraestructure.Core.rptDiarioCFUI)JsonManager.ConvertJsonToObject(typeof(VelleLio.Infraestructure.Core.rptDiarioCFUI), Parametros.Seleccion),
+                        filasCF.Any(f => f.IEPS != 0), filasCF.Any(f => f.ISRRetenido != 0), filasCF.Any(f => f.IVARetenido != 0), filasCF.Any(f => f.ImpLocTrasladado != 0), filasCF.Any(f => f.ImpLocRetenido != 0));
+                    break;
                 case "GenerarPolizas":
                     detalle = new rptGenerarPolizas(session, idEmpresa, Parametros.ExtraParams);
                     break;
