@@ -227,6 +227,25 @@ namespace SuperADMINISTRADOR.Tests.CFD
             Directory.CreateDirectory(dir);
             rutaCer = Path.Combine(dir, "csd.cer");
             rutaKey = Path.Combine(dir, "csd.key");
+            CrearCsd(rutaCer, rutaKey, RfcEmisor, NoCertificado, Contrasena);
+
+            string destino = "http://127.0.0.1:" + pac.Port;
+            config = Path.Combine(dir, "web.config");
+            File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>"
+                + "<add key=\"https://services.sw.com.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"https://services.test.sw.com.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"http://services.test.sw.com.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"http://consultaqrfacturaelectronicatest.sw.com.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"https://consultaqr.facturaelectronica.sat.gob.mx\" value=\"" + destino + "\" />"
+                + "</appSettings></configuration>");
+            dominio = AppDomain.CreateDomain("ServiciosCFD", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            servicio = (ServiciosCFDEnDominio)dominio.CreateInstanceAndUnwrap(typeof(ServiciosCFDEnDominio).Assembly.FullName, typeof(ServiciosCFDEnDominio).FullName);
+            servicio.Preparar(clave, conexion);
+        }
+
+        /// <summary>A test CSD of the issuer (.cer DER, .key PKCS#8 encrypted): its number in the serial, its RFC in x500UniqueIdentifier.</summary>
+        internal static void CrearCsd(string rutaCer, string rutaKey, string RfcEmisor, string NoCertificado, string Contrasena)
+        {
             var generador = new RsaKeyPairGenerator();
             generador.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
             AsymmetricCipherKeyPair llaves = generador.GenerateKeyPair();
@@ -243,19 +262,6 @@ namespace SuperADMINISTRADOR.Tests.CFD
             File.WriteAllBytes(rutaCer, cg.Generate(new Asn1SignatureFactory("SHA256WITHRSA", llaves.Private)).GetEncoded());
             File.WriteAllBytes(rutaKey, EncryptedPrivateKeyInfoFactory.CreateEncryptedPrivateKeyInfo("PBEwithSHA-1and3-keyDESEDE-CBC", Contrasena.ToCharArray(),
                 new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, 2048, PrivateKeyInfoFactory.CreatePrivateKeyInfo(llaves.Private)).GetEncoded());
-
-            string destino = "http://127.0.0.1:" + pac.Port;
-            config = Path.Combine(dir, "web.config");
-            File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>"
-                + "<add key=\"https://services.sw.com.mx\" value=\"" + destino + "\" />"
-                + "<add key=\"https://services.test.sw.com.mx\" value=\"" + destino + "\" />"
-                + "<add key=\"http://services.test.sw.com.mx\" value=\"" + destino + "\" />"
-                + "<add key=\"http://consultaqrfacturaelectronicatest.sw.com.mx\" value=\"" + destino + "\" />"
-                + "<add key=\"https://consultaqr.facturaelectronica.sat.gob.mx\" value=\"" + destino + "\" />"
-                + "</appSettings></configuration>");
-            dominio = AppDomain.CreateDomain("ServiciosCFD", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-            servicio = (ServiciosCFDEnDominio)dominio.CreateInstanceAndUnwrap(typeof(ServiciosCFDEnDominio).Assembly.FullName, typeof(ServiciosCFDEnDominio).FullName);
-            servicio.Preparar(clave, conexion);
         }
 
         public void Dispose()

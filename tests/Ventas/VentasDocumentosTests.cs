@@ -24,14 +24,14 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Ventas
 {
     [Collection("Web")]
-    public class VentasDocumentosTests : IClassFixture<StandInServer>, IDisposable
+    public class VentasDocumentosTests : IClassFixture<StandInServer>, IClassFixture<SuperADMINISTRADOR.Tests.PAC.PacServerFixture>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();
         readonly BaseDatos entidad;
         readonly string conexion;
         readonly BaseTemporal aplicacion;
 
-        public VentasDocumentosTests(StandInServer server)
+        public VentasDocumentosTests(StandInServer server, SuperADMINISTRADOR.Tests.PAC.PacServerFixture pac = null)
         {
             string servidor = "127.0.0.1," + server.Port;
             string nombre = "PRUEBADOCTOS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
@@ -41,10 +41,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);
             Ejecutar(File.ReadAllText(Path.Combine(web, "Scripts", "BaseDatos", "Predefinidos.sql")));
+            // The web app's PAC addresses (the PAC stand-in), its PAC list and its CFD document types, as Web.config has them.
+            var webConfig = System.Xml.Linq.XDocument.Load(Path.Combine(web, "Web.config")).Root;
             aplicacion = new BaseTemporal(
                 "<configuration>\n" +
-                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup>" +
+                string.Concat(webConfig.Element("configSections").Elements("section").Where(e => (string)e.Attribute("name") != "log4net" && (string)e.Attribute("name") != "pathSettings")) + "</configSections>\n" +
                 "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                string.Concat(new[] { "appSettings", "pacs", "documentos" }.Select(n => webConfig.Element(n))).Replace(":18089", ":" + (pac == null ? 18089 : pac.Port)) +
                 "</configuration>\n");
             aplicacion.EnlazarCarpetaAplicacion("Scripts");
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
@@ -117,6 +121,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
                 using (var peticion = new Peticion())
                 {
+                    // Outside a web host Mono's web configuration cannot open a file: the domain reads its own
+                    // configuration (which carries Web.config's sections), as the hosted application reads Web.config.
+                    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(System.Web.Configuration.WebConfigurationManager).TypeHandle);
+                    var configuracion = typeof(System.Configuration.ConfigurationManager);
+                    configuracion.GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null,
+                        new[] { Activator.CreateInstance(configuracion.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
                     SessionManager sm = new SessionManager();
                     sm.currentDataBase = baseDatos;
                     sm.cadenaConexion = (string)dominio.GetData("conexion");
@@ -128,6 +138,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     sm.nombreUsuario = "SUPERVISOR";
                     try
                     {
+                        if (dominio.GetData("cuerpo") is byte[] cuerpo)
+                            typeof(System.Web.HttpRequest).GetField("input_stream", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(peticion.Context.Request, new MemoryStream(cuerpo));
                         var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
                         ventas.ControllerContext = peticion.ControllerContext();
                         NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
@@ -164,8 +176,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             }
         }
 
-        internal string Llamar(string accion, Dictionary<string, object> parametros, bool imprimir = false)
+        internal string Llamar(string accion, Dictionary<string, object> parametros, bool imprimir = false, byte[] cuerpo = null)
         {
+            aplicacion.Dato("cuerpo", cuerpo);
             aplicacion.Dato("imprimir", imprimir);
             aplicacion.Dato("accion", accion);
             aplicacion.Dato("parametros", parametros);
@@ -260,6 +273,72 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("$200.00", textos);
             Assert.Contains("$300.00", textos);
             Assert.Contains("$348.00", textos);
+        }
+
+        [Fact]
+        public void UnaCotizacionSeGuardaYSeImprime()
+        {
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (5, 'COTIZACION', (select id from tblTiposDocumentos where clave = 5), (select id from tblEfectosCFD where clave = 'I'))");
+            int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'C', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
+            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+            var cotizacion = Factura(1, 1);
+            cotizacion["iDocumento"] = tipo;
+            cotizacion["strSerie"] = "C";
+
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", cotizacion));
+
+            List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, "Archivos", "DoctosEmitidos", "1", tipo + "_C1.pdf")));
+            Assert.Contains("TUERCA", textos);
+            Assert.Contains("$348.00", textos);
+            // A quote moves neither stock nor receivables.
+            Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblMovimientosCXCDetalle")));
+        }
+
+        [Fact]
+        public void UnaFacturaSeTimbraConElCsdDeSuSerieAlImprimirla()
+        {
+            // The company's companion database of the stamped XMLs, as the login screen creates it.
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            try
+            {
+                Timbrar(xmls.NombreBaseDatos);
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+        }
+
+        void Timbrar(string baseXml)
+        {
+            dao.CrearTablas(new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = baseXml }, Aplicacion.Carpeta());
+            // Series A is a CFDI series of the PAC 4 (its test user) with a CSD of the company, whose files its screen uploads.
+            Ejecutar("insert into tblDirecciones (geneCP) values ('42501'); update tblEmpresas set idDireccion = 1; update tblClientes set idDireccion = 1");
+            Ejecutar("update tblSeriesFoliosDocumentos set idEsquema = (select id from tblEsquemasCFDs where clave = 70), pac = 4, usuarioPac = 'demo', usuarioPassPac = 'MTIzNDU2Nzg5', pacUnoSeleccionado = 1 where serie = 'A'");
+            Ejecutar("insert into tblCSDs (vigDesde, vigHasta, noSerie, rutaCer, rutaKey, contrasena, consecutivo, idSerieFolioDocumento) values (dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), '30001000000400002434', 'csd.cer', 'csd.key', 'MTIzNDU2Nzhh', 1, 1)");
+            string cer = Path.Combine(aplicacion.Directorio, "csd.cer"), key = Path.Combine(aplicacion.Directorio, "csd.key");
+            SuperADMINISTRADOR.Tests.CFD.ServiciosCFDTests.CrearCsd(cer, key, "EKU9003173C9", "30001000000400002434", "12345678a");
+            Assert.Equal("{success:true}", Llamar("GrabarCBBsCSDsOnServer", new Dictionary<string, object> { { "idSF", 1 }, { "nombre", "csd.cer" }, { "tipo", 2 } }, cuerpo: File.ReadAllBytes(cer)));
+            Assert.Equal("{success:true}", Llamar("GrabarCBBsCSDsOnServer", new Dictionary<string, object> { { "idSF", 1 }, { "nombre", "csd.key" }, { "tipo", 3 } }, cuerpo: File.ReadAllBytes(key)));
+            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
+            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+
+            // The screen prints it for the customer (tipo 1) after saving it: that print stamps it.
+            Assert.Equal("{success:true, message:'Archivos/DoctosEmitidos/1/1_A1'}", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 1 } }));
+
+            string uuid = (string)Escalar("select uUID from tblDocumentosVentasEmitidos where id = 1");
+            Assert.Matches("^[0-9A-Fa-f-]{36}$", uuid);
+            string xml = Convert.ToString(Escalar("select documento from [" + baseXml + "].dbo.tblCFD_XML where idCFD = (select id from tblCFD where UUID = '" + uuid + "')"));
+            Assert.Contains("Total=\"348.00\"", xml);
+            Assert.Contains("TotalImpuestosTrasladados=\"48.00\"", xml);
+            Assert.Contains("TimbreFiscalDigital", xml);
+            // Printed again, it keeps its stamp.
+            Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 2 } }));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD")));
         }
 
         [Fact]

@@ -186,7 +186,7 @@ namespace SuperADMINISTRADOR.Web.Models
         public string ObtenerEfecto(int idSerie)
         {
             SerieFolioDocumento serie = _DAO.FindById(idSerie);
-            return serie == null || serie.TipoComprobante == null ? string.Empty : serie.TipoComprobante.Efecto.ToString();
+            return serie == null || serie.TipoComprobante == null || serie.TipoComprobante.Efecto == null ? string.Empty : serie.TipoComprobante.Efecto.Clave;
         }
 
         public string ObtenerRazonesSerie(int idEmp, int idSuc, int idTipoCom, string serie)

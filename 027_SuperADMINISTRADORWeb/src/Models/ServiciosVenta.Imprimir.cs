@@ -13,17 +13,18 @@ namespace SuperADMINISTRADOR.Web.Models
         /// series names none), a layout of the sales formats folder (Archivos/Facturas, Web.config's RutaFacturas), one
         /// line a detail, into Archivos/DoctosEmitidos/{company}/{type}_{series}{folio}.pdf; answers that path under the
         /// application without ".pdf", as its callers add it. With nogenerarpdf nothing is written and "" answered.
+        /// With bEjecutarEsquema, a sale of a CFDI series (scheme 70) not yet stamped nor cancelled is stamped first.
         /// </summary>
         public string ImprimirDocumentoVenta(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "", bool esImpresionCxc = false, bool nogenerarpdf = false, bool sinImportes = false)
         {
+            var serie = ((IServiciosSerieFolioDocumento)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioDocumento"))
+                .ObtenerSerieFolioDocumentoImpresion(oEntity.Empresa.Id, oEntity.Sucursal.Id, oEntity.TipoComprobanteVenta.Id, oEntity.Serie);
+            if (bEjecutarEsquema && serie != null && serie.Esquema != null && serie.Esquema.Clave == 70 && string.IsNullOrEmpty(oEntity.Uuid) && !oEntity.FechaCancelacion.HasValue)
+                TimbrarVenta(oEntity, serie, bValidarCSD);
             if (nogenerarpdf) return "";
             string formato = formatoImprimirDesdePantalla;
             if (string.IsNullOrEmpty(formato))
-            {
-                var serie = ((IServiciosSerieFolioDocumento)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioDocumento"))
-                    .ObtenerSerieFolioDocumentoImpresion(oEntity.Empresa.Id, oEntity.Sucursal.Id, oEntity.TipoComprobanteVenta.Id, oEntity.Serie);
                 formato = serie == null || string.IsNullOrEmpty(serie.FormatoImpresion) ? "Factura" : serie.FormatoImpresion;
-            }
             string carpeta = AppDomain.CurrentDomain.BaseDirectory;
             DataDynamics.ActiveReports.ActiveReport rpt = VelleLio.Base.Utils.Tools.ParametrizarRpt(
                 Path.Combine(carpeta, "Archivos", "Facturas", formato + ".rpx"), oEntity.Detalle, !sinImportes, null);
