@@ -315,9 +315,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         void Timbrar(string baseXml)
         {
             dao.CrearTablas(new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = baseXml }, Aplicacion.Carpeta());
-            // Series A is a CFDI series of the PAC 4 (its test user) with a CSD of the company, whose files its screen uploads.
+            // Series A is a CFDI series of the PAC 4 (its test service and user) with a CSD of the company, whose files its screen uploads.
             Ejecutar("insert into tblDirecciones (geneCP) values ('42501'); update tblEmpresas set idDireccion = 1; update tblClientes set idDireccion = 1");
-            Ejecutar("update tblSeriesFoliosDocumentos set idEsquema = (select id from tblEsquemasCFDs where clave = 70), pac = 4, usuarioPac = 'demo', usuarioPassPac = 'MTIzNDU2Nzg5', pacUnoSeleccionado = 1 where serie = 'A'");
+            Ejecutar("update tblSeriesFoliosDocumentos set idEsquema = (select id from tblEsquemasCFDs where clave = 70), pac = 4, usuarioPac = 'demo', usuarioPassPac = 'MTIzNDU2Nzg5', pacUnoSeleccionado = 1, usarDatosPruebaPAC = 1 where serie = 'A'");
             Ejecutar("insert into tblCSDs (vigDesde, vigHasta, noSerie, rutaCer, rutaKey, contrasena, consecutivo, idSerieFolioDocumento) values (dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), '30001000000400002434', 'csd.cer', 'csd.key', 'MTIzNDU2Nzhh', 1, 1)");
             string cer = Path.Combine(aplicacion.Directorio, "csd.cer"), key = Path.Combine(aplicacion.Directorio, "csd.key");
             SuperADMINISTRADOR.Tests.CFD.ServiciosCFDTests.CrearCsd(cer, key, "EKU9003173C9", "30001000000400002434", "12345678a");
@@ -339,6 +339,17 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             // Printed again, it keeps its stamp.
             Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 2 } }));
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD")));
+
+            // Cancelled on the cancellation screen, its CFDI is cancelled at the PAC too.
+            var cancelar = new Dictionary<string, object>
+            {
+                { "id", 1L }, { "fechaCancelacion", DateTime.Today.ToString("dd/MM/yyyy") }, { "observaciones", "ERROR DE CAPTURA" }, { "idUsuarioAutoriza", 0 },
+                { "contrasenaAutoriza", "" }, { "estadoCancelacionSAT", 0 }, { "verificarAbonosAlCancelar", false }, { "cancelaCeros", false }, { "validarCsd", false },
+                { "idMotivoCancelacionSAt", 2 }, { "uuidSustituye", "" },
+            };
+            string cancelada = Llamar("CancelarComprobanteVenta", cancelar);
+            Assert.True(cancelada.StartsWith("{success:true"), cancelada);
+            Assert.Equal(2, Convert.ToInt32(Escalar("select estatus from tblCFD where UUID = '" + uuid + "'")));
         }
 
         [Fact]

@@ -138,6 +138,9 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             // The cancellation of Update (.10): the receivables lines of the document are cancelled with it, and the
             // document keeps its cancellation date, hour, user and observations.
+            // A stamped sale's CFDI is cancelled at the PAC first.
+            if (!string.IsNullOrEmpty(venta.Uuid) && !venta.EsVistaPrevia)
+                CancelarTimbre(venta, bValidarCSD);
             SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
             ComandoCXC(t, "update tblMovimientosCXCDetalle set fechaCancelacion = @p0 where idVenta = @p1 and fechaCancelacion is null", venta.FechaCancelacion ?? DateTime.Today, venta.Id);
             venta.CancelarCeros = bCancelarCeros;
@@ -166,6 +169,7 @@ namespace SuperADMINISTRADOR.Web.Models
             venta.EstatusCanceladoSAT = estadoCancelacionSAT;
             venta.UuidSustitucion = string.IsNullOrEmpty(uuidSustituye) ? venta.UuidSustitucion : uuidSustituye;
             venta.NoMoverInventario = NoMoverInventario;
+            venta.MotivoCancelacionSat = new c_MotivosCancelacion { Id = idMotivoCancelacionSAt };
             return Update(venta, servicioSerie.ObtenerEsquema(venta.IdSerie), cancelaCeros, venta.FechaEmision.HasValue ? venta.FechaEmision.Value.ToString("dd/MM/yyyy") : "", validarCsd);
         }
 

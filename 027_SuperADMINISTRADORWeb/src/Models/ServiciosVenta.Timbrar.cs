@@ -6,7 +6,9 @@ using System.IO;
 using System.Linq;
 using VelleLio.Base.Excepciones;
 using VelleLio.Base.Security;
+using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -31,10 +33,8 @@ namespace SuperADMINISTRADOR.Web.Models
         /// </summary>
         private void TimbrarVenta(Venta venta, SerieFolioDocumento serie, bool bValidarCSD)
         {
-            CSD csd = (serie.HistCSD ?? new List<CSD>()).Where(h => h.VigDesde <= DateTime.Now && h.VigHasta >= DateTime.Today).OrderBy(h => h.VigDesde).LastOrDefault();
-            if (csd == null)
-                throw new VelleLioException("La serie " + serie.Serie + " no tiene un Certificado de Sello Digital vigente, favor de verificar.", 0, "");
-            string certificados = Path.Combine(CarpetaSerie(sm.idBaseDatos, venta.Empresa.Id, venta.Sucursal.Id, serie.Id), "Certificados");
+            string certificados;
+            CSD csd = CsdVigente(venta, serie, out certificados);
 
             DataRow emisor = Consultar("select e.rfc, e.nombre, isnull(d.geneCP,''), isnull((select clave from tblc_RegimenFiscal where id = @p1),'') " +
                 "from tblEmpresas e left join tblDirecciones d on d.id = e.idDireccion where e.id = @p0",
@@ -82,13 +82,47 @@ namespace SuperADMINISTRADOR.Web.Models
                 impTrasl, new List<string[]>(), conceptos, "", almacen, "", "", null, false, bValidarCSD,
                 "MXN", venta.TipoCambio == 0 ? "1" : venta.TipoCambio.ToString(c), usaPac2 ? serie.Pac2 : serie.Pac,
                 usaPac2 ? serie.UsuarioPac2 : serie.UsuarioPac, usaPac2 ? serie.UsuarioPassPac2 : serie.UsuarioPassPac,
-                idEmpresa: venta.Empresa.Id, idSucursal: venta.Sucursal.Id, noGenerarPDF: true, esVersion33: true,
+                idEmpresa: venta.Empresa.Id, idSucursal: venta.Sucursal.Id, esDemo: usaPac2 ? serie.UsarDatosPruebaPAC2 : serie.UsarDatosPruebaPAC, noGenerarPDF: true, esVersion33: true,
                 usoCFDIClave: venta.UsoCfdi != null && !string.IsNullOrEmpty(venta.UsoCfdi.Clave) ? venta.UsoCfdi.Clave : "G03",
                 htImpTraslDetalle: trasladosDetalle, regimenFiscalClave: emisor[3].ToString(), codigoPostalEmision: emisor[2].ToString(),
                 strRegimenFiscalReceptor: receptor[3].ToString(), usaCFDI40: true, idCliente: venta.Cliente.Id);
 
             venta.Uuid = Consultar("select top 1 UUID from tblCFD where idDocumento = @p0 and serie = @p1 and folio = @p2 order by id desc", venta.Id, venta.Serie, venta.Folio.ToString()).Rows[0][0].ToString();
             Ejecutar("update tblDocumentosVentasEmitidos set uUID = @p0 where id = @p1", venta.Uuid, venta.Id);
+        }
+
+        /// <summary>The series' CSD in force today (the latest to start), and the folder of its files.</summary>
+        private CSD CsdVigente(Venta venta, SerieFolioDocumento serie, out string certificados)
+        {
+            CSD csd = (serie.HistCSD ?? new List<CSD>()).Where(h => h.VigDesde <= DateTime.Now && h.VigHasta >= DateTime.Today).OrderBy(h => h.VigDesde).LastOrDefault();
+            if (csd == null)
+                throw new VelleLioException("La serie " + serie.Serie + " no tiene un Certificado de Sello Digital vigente, favor de verificar.", 0, "");
+            certificados = Path.Combine(CarpetaSerie(sm.idBaseDatos, venta.Empresa.Id, venta.Sucursal.Id, serie.Id), "Certificados");
+            return csd;
+        }
+
+        /// <summary>
+        /// Cancels a stamped sale's CFDI at the series' PAC (GenerarEsquema70's cancel path, with the CSD in force) on its
+        /// cancellation date, for the tax authority's reason the cancellation screen chose (two digits, "02" when none)
+        /// and the UUID that replaces it.
+        /// </summary>
+        private void CancelarTimbre(Venta venta, bool bValidarCSD)
+        {
+            var serie = ((IServiciosSerieFolioDocumento)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioDocumento"))
+                .ObtenerSerieFolioDocumentoImpresion(venta.Empresa.Id, venta.Sucursal.Id, venta.TipoComprobanteVenta.Id, venta.Serie);
+            string certificados;
+            CSD csd = CsdVigente(venta, serie, out certificados);
+            string rfc = Consultar("select rfc from tblEmpresas where id = @p0", venta.Empresa.Id).Rows[0][0].ToString();
+            bool usaPac2 = serie.PacDosSeleccionado && serie.Pac2 > 0;
+            GenerarEsquema70(venta.Folio.ToString(), venta.FechaEmision ?? DateTime.Now, 0, 0, "", 0m, 0m, 1, venta.Id, venta.Serie, "", 0m, "", "",
+                rfc, "", "", "", "", "", "", "", "", "", "", "", true, "", "", "", "", "", "", "", "", "", "",
+                "", "", "", "", "", "", "", "", "", "", "", "",
+                Path.Combine(certificados, csd.RutaCer), Path.Combine(certificados, csd.RutaKey), EncryptionHelper.Base64Decode(csd.Contrasena ?? ""),
+                null, null, null, "", "", "", "", venta.FechaCancelacion, true, bValidarCSD, "MXN", "1", usaPac2 ? serie.Pac2 : serie.Pac,
+                usaPac2 ? serie.UsuarioPac2 : serie.UsuarioPac, usaPac2 ? serie.UsuarioPassPac2 : serie.UsuarioPassPac,
+                observacionesCancelacion: venta.ObservacionesCancelacion ?? "", noGenerarPDF: true, idEmpresa: venta.Empresa.Id, idSucursal: venta.Sucursal.Id, esDemo: usaPac2 ? serie.UsarDatosPruebaPAC2 : serie.UsarDatosPruebaPAC, uuid: venta.Uuid,
+                motivoCancelacionSAT: (venta.MotivoCancelacionSat != null && venta.MotivoCancelacionSat.Id > 0 ? venta.MotivoCancelacionSat.Id : 2).ToString("00"),
+                folioSustitucionSAT: venta.UuidSustitucion ?? "");
         }
     }
 }
