@@ -4261,3 +4261,55 @@ CREATE TABLE [dbo].[tblConsultaContribuyente] (
     [situacion] [varchar](250) NULL
 )
 GO
+-- #25: the months (predefined 1 to 12) and the branches' monthly sales budgets that the daily sales analysis reads
+CREATE TABLE [dbo].[tblMeses] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](50) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idMes] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursalesDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionPresupuesto] [int] NULL,
+    [idSucursal] [int] NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #25: the sales moved from one sale account to another (CambioCuentaVenta), as the movements by branch read them
+CREATE TABLE [dbo].[tblCambiosCuentasVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idTrabajador] [int] NULL,
+    [idCuentaOriginal] [int] NULL,
+    [idCuentaNueva] [int] NULL,
+    [idUsuario] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [comentario] [varchar](max) NULL,
+    [fechaEmision] [datetime] NULL
+)
+GO
+-- #25: the taxes of the sales documents' lines, as the code's SQL reads them (the tickets' journal sums their 'G' amounts)
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoVentaEmitidoDetalle] [bigint] NULL,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [base] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreImpuesto] [varchar](100) NULL,
+    [tipo] [varchar](5) NULL
+)
+GO

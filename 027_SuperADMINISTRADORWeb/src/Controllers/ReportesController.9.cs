@@ -389,6 +389,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = Parametros.Entidad;
             else if (p.ParameterType == typeof(ConfiguracionVentasPorLinea) && Parametros.ConfigVentaPorLinea != null)
                 valor = Parametros.ConfigVentaPorLinea;
+            else if (p.ParameterType == typeof(IList<object>) && (n == "listam" || n == "listaa"))
+                valor = null; // the month's and year's totals that no service stores: the reports leave them out when null
             else if (p.ParameterType == typeof(int) && n == "idempresa")
                 valor = idEmpresa;
             else if (p.ParameterType == typeof(ISession))
