@@ -2,7 +2,7 @@
 // application's Spring context builds them, on a company database created by the program's own code on the SQL Server
 // stand-in: customers saved from the mobile screen and found by key and RFC; charges and a payment saved through the
 // receivables movement screen, the customer's statement, its due-date summary and the aged balances with their print;
-// a payment saved from the payment capture screen, read back and listed.
+// a payment saved from the payment capture screen, read back, listed, its receipt printed and deleted.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -356,11 +356,43 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, false, 1)));
                 Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, true, 1)));
                 Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+                // The receipt's print, behind the licence check.
+                llamar(c, () => c.GuardarParametrosReciboPago(1));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        /// <summary>The payment is deleted from the capture screen: refused while it has an electronic receipt, then
+        /// deleted, its credits gone from the receivables and the payment kept among the deleted ones.</summary>
+        static void PagoEliminado()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.EliminarMovimientoPago(1)));
+            });
+        }
+
+        static void PagoSinReciboEliminado()
+        {
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.EliminarMovimientoPagoYCancelar(1, false, "ERROR_amp_CAPTURA", 2, "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+                Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, true, 1)));
             });
         }
 
         [Fact]
-        public void ElPagoCapturadoSeGuardaSeLeeYSeListaPorCliente()
+        public void ElPagoCapturadoSeGuardaSeLeeSeListaSeImprimeYSeElimina()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
@@ -385,6 +417,22 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             // The payment credits the receivables: the invoices still owed, with what is left of each.
             var pendientes = (List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[6]);
             Assert.Equal(new[] { "A1|860.00", "A2|2120.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            Assert.Contains("RECIBO DE PAGO 1 CLIENTE UNO SA $500.00", r[7]);
+            Assert.Contains("A2", r[7]);
+
+            // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
+            // it has none; the invoices owe their whole amount again.
+            Ejecutar("update tblMovimientosPagos set idReciboElectronico = 7 where id = 1");
+            aplicacion.Ejecutar(PagoEliminado);
+            Ejecutar("update tblMovimientosPagos set idReciboElectronico = 0 where id = 1");
+            aplicacion.Ejecutar(PagoSinReciboEliminado);
+            r = (string[])aplicacion.Dato("respuestas");
+            Assert.Contains("NumError:1}", r[0]);
+            Assert.Equal("{success:true, message:'0'}", r[1]);
+            pendientes = (List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[2]);
+            Assert.Equal(new[] { "A1|1160.00", "A2|2320.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            Assert.Equal("0", r[3]);
+            Assert.Equal("1|500.000000", Consultar("select count(*), max(importe) from tblMovimientoPagoCXCEliminado where folioPago = 1 and idUsuarioElimino = 1"));
         }
 
         public void Dispose()
@@ -396,6 +444,17 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             finally
             {
                 dao.EliminarBaseDatos(entidad);
+            }
+        }
+
+        string Consultar(string sql)
+        {
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                var lector = new SqlCommand(sql, c).ExecuteReader();
+                lector.Read();
+                return lector[0] + "|" + lector[1];
             }
         }
 

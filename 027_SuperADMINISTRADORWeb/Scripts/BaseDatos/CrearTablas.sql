@@ -4083,3 +4083,17 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [fechaPedimento] [datetime] NULL
 )
 GO
+-- #26 deleted payments (i26c): the customer payments deleted from the payment capture screen
+CREATE TABLE [dbo].[tblMovimientoPagoCXCEliminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [fechaPago] [datetime] NOT NULL,
+    [folioPago] [bigint] NOT NULL DEFAULT 0,
+    [formaPago] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuarioElaboro] [int] NOT NULL,
+    [idUsuarioElimino] [int] NOT NULL,
+    [fechaElimina] [datetime] NOT NULL
+)
+GO

@@ -19,7 +19,8 @@ namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
     /// The Spring object ServiciosMovimientoPago (IServiciosMovimientoPago): its catalogue through MovimientoPagoDAO. ObtenerMovimientoPago, ObtenerMovimientosPagosCliente
-    /// and ObtenerNumeroMovimientosPagosCliente for the payment capture screen (#26). The other members read
+    /// and ObtenerNumeroMovimientosPagosCliente for the payment capture screen (#26), with the deletion of a payment
+    /// (EliminarMovimientoPago, EliminarMovimientoPagoYCancelar). The other members read
     /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
     /// </summary>
     public class ServiciosMovimientoPago : ServiciosBarraBotones<MovimientoPago, long>, IServiciosMovimientoPago
@@ -42,9 +43,25 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("GenerarMovimientoCancelacion");
         }
 
+        /// <summary>
+        /// The payment's electronic receipt (its payment complement, a document of tblDocumentosVentasEmitidos) cancelled with
+        /// the reason, the SAT's reason key and the substituting UUID, then the payment deleted; the id of the cancelled
+        /// receipt, 0 when the payment had none.
+        /// </summary>
         public long EliminarMovimientoPagoYCancelar(long idEliminar,string motivoCancelacion,bool generarAbonoRojo=false,int idSAT = 0, string folioSustitucion = "", bool esChequeDevuelto = false, string etiquetaChequeDevuelto= "")
         {
-            throw new NotImplementedException("EliminarMovimientoPagoYCancelar");
+            MovimientoPago mp = FindById(idEliminar);
+            if (mp == null)
+                throw new VelleLioException("El pago no existe.", 0, "");
+            long idRecibo = mp.IdReciboElectronico;
+            if (idRecibo != 0)
+            {
+                IServiciosVenta sv = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+                sv.CancelarComprobante(idRecibo, DateTime.Today, (esChequeDevuelto ? etiquetaChequeDevuelto + " " : "") + motivoCancelacion,
+                    mp.UsuarioElabora == null ? 0 : mp.UsuarioElabora.Id, "", 0, false, false, false, false, false, idSAT, folioSustitucion ?? "");
+            }
+            EliminarMovimientoPago(idEliminar, false, generarAbonoRojo);
+            return idRecibo;
         }
 
         public void EliminarMovimientoPagoYCancelarComplemento(long idEliminar)
@@ -92,9 +109,40 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ObtenerIdMovimientoPagoNotaCredito");
         }
 
+        /// <summary>
+        /// Deletes the payment: refused (error 1) while it has an electronic receipt and validaComplemento asks; its credits
+        /// in the receivables are deleted or, with generoAbonoRojo,
+        /// kept and reversed by negative credits of today; the payment is kept in tblMovimientoPagoCXCEliminado.
+        /// </summary>
         public void EliminarMovimientoPago(long idEliminar, bool validaComplemento = true, bool generoAbonoRojo=false)
         {
-            throw new NotImplementedException("EliminarMovimientoPago");
+            MovimientoPago mp = FindById(idEliminar);
+            if (mp == null)
+                throw new VelleLioException("El pago no existe.", 0, "");
+            if (validaComplemento && mp.IdReciboElectronico != 0)
+                throw new VelleLioException("El pago tiene un Recibo Electrónico de Pago, debe cancelarse para eliminar el pago.", 1, "");
+            SessionManager sm = new SessionManager();
+            NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            ISession sesion = NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase);
+            if (generoAbonoRojo)
+                GrabarAbonosCXC(mp, sm.currentDataBase, -1, DateTime.Today);
+            else
+                foreach (MovimientoPagoDetalle det in mp.Detalle)
+                    if (det.IdMovimientoCXCDetalle.HasValue && det.IdMovimientoCXCDetalle != 0)
+                        _DAO.EliminarMovimientoCXCRelacionado(det.IdMovimientoCXCDetalle.Value);
+            sesion.Save(new MovimientoPagoCXCEliminado
+            {
+                Empresa = mp.Empresa,
+                Cliente = sesion.Load<ClienteDTO>(mp.Cliente.Id),
+                FechaPago = mp.Fecha,
+                FolioPago = mp.Folio,
+                FormaPago = mp.Observaciones,
+                Importe = mp.Abonado,
+                UsuarioElaboro = mp.UsuarioElabora ?? sesion.Load<UsuarioDTO>(Convert.ToInt32(sm.idUsuario)),
+                UsuarioElimino = sesion.Load<UsuarioDTO>(Convert.ToInt32(sm.idUsuario)),
+                FechaElimina = DateTime.Now
+            });
+            Delete(mp);
         }
 
         public IList<MovimientoPago> ObtenerMovimientosPagosCliente(int idClient, int start, int limite,int idEmpresa,bool esCheque=false)
@@ -152,10 +200,12 @@ namespace SuperADMINISTRADOR.Web.Models
         /// <summary>
         /// Each line of the payment as a credit of the receivables in the day's movement of the first kind of policy (as
         /// ServiciosMovimientoCXC.GenerarAbonosComprobantesPorId makes it): the document it pays, the payment's concept,
-        /// method and folio; the line keeps the credit's id.
+        /// method and folio; the line keeps the credit's id. With signo -1 and a date, the credits that reverse them (a
+        /// deleted payment's red credits).
         /// </summary>
-        private void GrabarAbonosCXC(MovimientoPago c, string currentDB)
+        private void GrabarAbonosCXC(MovimientoPago c, string currentDB, decimal signo = 1, DateTime? fecha = null)
         {
+            DateTime dia = fecha ?? c.Fecha;
             IApplicationContext ctx = ContextRegistry.GetContext();
             IServiciosBaseDatos sbd = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             IServiciosMovimientoCXC scxc = (IServiciosMovimientoCXC)ctx.GetObject("ServiciosMovimientoCXC");
@@ -164,12 +214,12 @@ namespace SuperADMINISTRADOR.Web.Models
             int idTipoPoliza = Convert.ToInt32(sesion.CreateSQLQuery("select min(id) from tblTiposPolizas").UniqueResult());
             foreach (MovimientoPagoDetalle det in c.Detalle)
             {
-                int idPolizaDia = scxc.ObtenerIdPolizaDelDia(c.Fecha, idTipoPoliza, det.Empresa.Id, det.Sucursal.Id);
+                int idPolizaDia = scxc.ObtenerIdPolizaDelDia(dia, idTipoPoliza, det.Empresa.Id, det.Sucursal.Id);
                 if (idPolizaDia == 0)
                 {
-                    int numero = scxc.BuscarNumeroPorTipoPoliza(det.Empresa.Id, det.Sucursal.Id, idTipoPoliza, c.Fecha) + 1;
-                    sbd.InsertarCabeceraMovimientoCXC(det.Empresa.Id, det.Sucursal.Id, c.Fecha.Year, c.Fecha.Month, idTipoPoliza, numero, c.Fecha.ToString("yyyyMMdd"), trans);
-                    idPolizaDia = scxc.ObtenerIdPolizaDelDia(c.Fecha, idTipoPoliza, det.Empresa.Id, det.Sucursal.Id);
+                    int numero = scxc.BuscarNumeroPorTipoPoliza(det.Empresa.Id, det.Sucursal.Id, idTipoPoliza, dia) + 1;
+                    sbd.InsertarCabeceraMovimientoCXC(det.Empresa.Id, det.Sucursal.Id, dia.Year, dia.Month, idTipoPoliza, numero, dia.ToString("yyyyMMdd"), trans);
+                    idPolizaDia = scxc.ObtenerIdPolizaDelDia(dia, idTipoPoliza, det.Empresa.Id, det.Sucursal.Id);
                 }
                 MovimientoCXCDetalle abono = new MovimientoCXCDetalle
                 {
@@ -187,9 +237,9 @@ namespace SuperADMINISTRADOR.Web.Models
                     DocuNumero = c.Folio,
                     DocuAfectaSerie = (det.Serie ?? "").ToUpper(),
                     DocuAfectaNumero = det.Folio,
-                    ImporteAbono = det.Abono,
-                    ImportePagar = det.Abono,
-                    FechaVencimiento = c.Fecha,
+                    ImporteAbono = signo * det.Abono,
+                    ImportePagar = signo * det.Abono,
+                    FechaVencimiento = dia,
                     FechaDeposito = c.FechaDeposito,
                     FormaPago = c.Observaciones,
                     FolioPago = c.Folio.ToString(),
