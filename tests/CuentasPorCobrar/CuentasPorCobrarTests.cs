@@ -107,6 +107,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                     sm.nombreSucursal = "MATRIZ";
                     sm.nombreUsuario = "SUPERVISOR";
                     sm.cadenaConexion = (string)dominio.GetData("conexion");
+                    // As SessionPerRequestFilter opens each request.
+                    NHibernateHelper.Instance.BeginTransactionOn(baseDatos);
                     try
                     {
                         llamadas((controlador, accion) =>
@@ -188,6 +190,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.BuscarRFCNombreClientePorEmpresaSucursalSL("CDO020202BBB", 1, 1, "CLIENTE DOS SA", 2)));
                 Guardar(llamar(c, () => c.ObtenerClaveMayorCliente(1, 1)));
                 Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(9, 1, 1)));
+                // The sale screen's read of the customer.
+                Guardar(llamar(c, () => c.ObtenerClientePorClaveEmpresaSucursalVentas(2, 1, 1)));
             });
         }
 
@@ -206,6 +210,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("false|?|false|false", r[6]);
             Assert.Equal("3", r[7]);
             Assert.Equal("false|No se encontró el Cliente indicado.", r[8]);
+            var venta = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[9]);
+            Assert.Equal(new object[] { 2, "CLIENTE DOS SA", "CDO020202BBB", "JUAREZ" }, new object[] { venta.Clave, venta.Nombre, venta.Rfc, venta.Direccion.Calle });
         }
 
         const string Diciembre15 = "\\/Date(1765756800000)\\/", Diciembre17 = "\\/Date(1765929600000)\\/", Noviembre15 = "\\/Date(1763164800000)\\/", Enero14 = "\\/Date(1768348800000)\\/";
@@ -433,6 +439,40 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "A1|1160.00", "A2|2320.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
             Assert.Equal("0", r[3]);
             Assert.Equal("1|500.000000", Consultar("select count(*), max(importe) from tblMovimientoPagoCXCEliminado where folioPago = 1 and idUsuarioElimino = 1"));
+        }
+
+        /// <summary>The payment reception's settings: none at first, saved, saved again (the one row replaced) and read.</summary>
+        static void ConfiguracionRecepcion()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerConfiguracionRecepcionPagos()));
+                llamar(c, () => c.GuardarConfiguracionRecepcionPagos("{\"Id\":0,\"Dias\":3,\"CuentaCXC\":\"1\",\"Servidor\":\"127.0.0.1\"}"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionRecepcionPagos("{\"Id\":0,\"Dias\":5,\"GeneracionAutomatica\":true,\"CuentaCXC\":\"1,2\",\"Servidor\":\"127.0.0.1\"}"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerConfiguracionRecepcionPagos()));
+            });
+        }
+
+        [Fact]
+        public void LaConfiguracionDeRecepcionDePagosSeGuardaYSeLee()
+        {
+            aplicacion.Ejecutar(ConfiguracionRecepcion);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("", r[0]);
+            var configuracion = (ConfiguracionRecepcionPagos)JsonManager.ConvertJsonToObject(typeof(ConfiguracionRecepcionPagos), r[1]);
+            Assert.Equal(new object[] { 5, true, "1,2", "127.0.0.1" }, new object[] { configuracion.Dias, configuracion.GeneracionAutomatica, configuracion.CuentaCXC, configuracion.Servidor });
+            Assert.Equal("1|5", Consultar("select count(*), max(dias) from tblConfiguracionRecepcionPagos"));
         }
 
         public void Dispose()

@@ -4097,3 +4097,23 @@ CREATE TABLE [dbo].[tblMovimientoPagoCXCEliminado] (
     [fechaElimina] [datetime] NOT NULL
 )
 GO
+-- #26 payment reception (i26c): the settings of the payment complements' reception
+CREATE TABLE [dbo].[tblConfiguracionRecepcionPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [dias] [int] NOT NULL DEFAULT 0,
+    [generacionAutomatica] [bit] NOT NULL DEFAULT 0,
+    [filtroConcepto] [varchar](max) NULL,
+    [tomarPagosDeCorteCajaGeneral] [bit] NOT NULL DEFAULT 0,
+    [cuentaCXC] [varchar](max) NULL,
+    [generarPorAbono] [bit] NOT NULL DEFAULT 0,
+    [servidor] [varchar](250) NULL,
+    [puerto] [varchar](50) NULL,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correoElectronico] [varchar](250) NULL,
+    [destinatario] [varchar](max) NULL,
+    [rutaServicio] [varchar](max) NULL,
+    [unSoloXML] [bit] NOT NULL DEFAULT 0
+)
+GO
