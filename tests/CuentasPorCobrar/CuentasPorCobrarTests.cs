@@ -192,6 +192,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(9, 1, 1)));
                 // The sale screen's read of the customer.
                 Guardar(llamar(c, () => c.ObtenerClientePorClaveEmpresaSucursalVentas(2, 1, 1)));
+                // The customer screens' read by key (and of the last key).
+                Guardar(llamar(c, () => c.ObtenerClienteSoloIDs(1, 1, 1)));
+                Guardar(llamar(c, () => c.ObtenerClienteSoloIDs(1, 1, 0, true)));
             });
         }
 
@@ -212,6 +215,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("false|No se encontró el Cliente indicado.", r[8]);
             var venta = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[9]);
             Assert.Equal(new object[] { 2, "CLIENTE DOS SA", "CDO020202BBB", "JUAREZ" }, new object[] { venta.Clave, venta.Nombre, venta.Rfc, venta.Direccion.Calle });
+            var solo = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[10]);
+            Assert.Equal(new object[] { 1, "CLIENTE UNO SA", "CUN010101AAA", "JUAREZ", "MATRIZ" }, new object[] { solo.Clave, solo.Nombre, solo.Rfc, solo.Direccion.Calle, solo.Sucursal.Nombre });
+            Assert.Equal(2, ((Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[11])).Clave);
         }
 
         const string Diciembre15 = "\\/Date(1765756800000)\\/", Diciembre17 = "\\/Date(1765929600000)\\/", Noviembre15 = "\\/Date(1763164800000)\\/", Enero14 = "\\/Date(1768348800000)\\/";
