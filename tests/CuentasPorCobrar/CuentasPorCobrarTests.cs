@@ -1,7 +1,8 @@
 // Receivables jobs (#26) through the CuentasPorCobrar actions as the client calls them, with the services as the web
 // application's Spring context builds them, on a company database created by the program's own code on the SQL Server
 // stand-in: customers saved from the mobile screen and found by key and RFC; charges and a payment saved through the
-// receivables movement screen, the customer's statement, its due-date summary and the aged balances with their print;
+// receivables movement screen, the customer's statement, its due-date summary, the aged balances and the analytical
+// relations with their prints;
 // a payment saved from the payment capture screen, read back, listed, its receipt printed and deleted.
 using System;
 using System.Collections.Generic;
@@ -272,6 +273,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
+            // The customers' analytical relations of December by totals, and their print.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerRelacionesAnaliticas(EncryptionHelper.Base64Encode("{\"NombreReporte\":\"RELACIONES ANALITICAS\",\"Contenido\":2,\"OrdenadoPrimero\":1,\"Orden\":1,\"OrdenadoDespuesPor\":1,\"Mes\":12,\"Mes2\":12,\"Anio\":2025}"))));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
         }
 
         [Fact]
@@ -325,6 +335,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("500.00|PAGO P1", string.Join(",", deposito.Detalle.Select(d => d.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + d.Observaciones)));
             Assert.Contains("CLIENTE DOS SA", r[16]);
             Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[16]);
+            Assert.Equal("{success:true}", r[17]);
+            // Customer one: 1160 charged, 500 paid, 660 owed; customer two: 2320 owed.
+            Assert.Contains("RELACIONES ANALITICAS", r[18]);
+            Assert.Contains("CLIENTE UNO SA\n0.00\n1\n500.000000\n660.00\n1160.000000", r[18]);
+            Assert.Contains("CLIENTE DOS SA\n0.00\n2\n0.00\n2,320.00", r[18]);
         }
 
         static string Pago(int idCliente, decimal abonoA2)

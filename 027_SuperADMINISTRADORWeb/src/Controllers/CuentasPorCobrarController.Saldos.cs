@@ -1,6 +1,7 @@
 // The aged balances of the receivables (015 CuentasPorCobrar/SaldosCuentasPorCobrar and GeolocalizacionClientes): the
 // charges with what has been paid of each up to the cut-off date, left in the session for Reportes/Visualizador; a
-// customer's credit from them (Ventas/PopupComprobanteCreditoCliente).
+// customer's credit from them (Ventas/PopupComprobanteCreditoCliente); the customers' analytical relations by totals
+// (VerificadorRelacionesAnaliticasClientes).
 using System;
 using System.Linq;
 using System.Web.Mvc;
@@ -58,6 +59,57 @@ namespace SuperADMINISTRADOR.Web.Controllers
             };
             IServiciosMovimientoCXC servicios = (IServiciosMovimientoCXC)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXC");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerSaldoClienteCXC(parametros, "")));
+        }
+
+        /// <summary>
+        /// strParametros is the screen's rptRelacionAnalitica as Base64 JSON (totals by customer, Contenido 2, or by
+        /// branch, 3): the totals are left in the session for Reportes/Visualizador (report rptRelacionesAnaliticas).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerRelacionesAnaliticas(string strParametros)
+        {
+            try
+            {
+                var parametros = (rptRelacionAnalitica)JsonManager.ConvertJsonToObject(typeof(rptRelacionAnalitica), EncryptionHelper.Base64Decode(strParametros));
+                var servicios = (IServiciosMovimientoCXC)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXC");
+                // Each total as the row the report reads (RelacionAnaliticaCliente).
+                var lista = servicios.ObtenerRelacionesAnaliticasTotalesPorSucursal(parametros).Select(r => new RelacionAnaliticaCliente
+                {
+                    Empresa = new EmpresaDTO { Id = r.EmpresaId, Clave = r.EmpresaClave, Nombre = r.EmpresaNombre },
+                    Sucursal = new SucursalDTO { Id = r.SucursalId, Clave = r.SucursalClave, Nombre = r.SucursalNombre },
+                    Cuenta = new CuentaDeCuentaPorCobrar { Id = r.CuentaId, Clave = r.CuentaClave, Nombre = r.CuentaNombre },
+                    Cliente = new ClienteDTO { Id = r.ClienteId, Clave = r.ClienteClave, Nombre = r.ClienteNombre },
+                    EmpresaClave = r.EmpresaClave.ToString(),
+                    SucursalClave = r.SucursalClave.ToString(),
+                    CuentaClave = r.CuentaClave.ToString(),
+                    ClienteClave = r.ClienteClave.ToString(),
+                    SaldoAnterior = r.SaldoAnterior,
+                    ImporteCargo = r.Cargo,
+                    ImporteAbono = r.Abono,
+                    SaldoActual = r.SaldoActual
+                }).ToList();
+                Session.Add("ImpresionParametros", new ParametrosReporteDTO
+                {
+                    Titulo = parametros.NombreReporte,
+                    TipoReporte = "true",
+                    Entidad = "rptRelacionesAnaliticas",
+                    Reporte = "rptRelacionesAnaliticas",
+                    Hql = "",
+                    IsTotalesDetalles = parametros.Contenido.ToString(),
+                    NombrePantalla = "",
+                    NumeroCeros = "",
+                    Seleccion = "",
+                    ExtraParams = parametros.Contenido + "|" + parametros.SaltoGrupoClientes.ToString().ToLower() + "|" + parametros.SaltoEmpSuc.ToString().ToLower()
+                        + "|" + parametros.OrdenadoPrimero + "|" + parametros.Orden,
+                    OcultarEncabezados = false
+                });
+                Session.Add("ImpresionListObject", lista);
+                return new JsonDataResult("{success:true}");
+            }
+            catch (Exception ex)
+            {
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
         }
     }
 }
