@@ -282,6 +282,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
+            // The dashboard's receivables panel at 31/12/2025 (the panel's settings count the payments' concept 101).
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerTableroCXC(1, "31-12-2025", 1)));
+            });
         }
 
         [Fact]
@@ -298,6 +304,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
             Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
+            Ejecutar("insert into tblConfiguracionPanelInformacionGlobal (conceptosCXC) values ('101')");
 
             aplicacion.Ejecutar(CargosPagoYSaldos);
 
@@ -340,6 +347,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("RELACIONES ANALITICAS", r[18]);
             Assert.Contains("CLIENTE UNO SA\n0.00\n1\n500.000000\n660.00\n1160.000000", r[18]);
             Assert.Contains("CLIENTE DOS SA\n0.00\n2\n0.00\n2,320.00", r[18]);
+            var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[19]);
+            Assert.Equal(new[] { 2980m, 2980m, 500m, 500m, 0m }, new[] { tablero.SaldoFecha, tablero.Saldo030, tablero.CobranzaAnioActual, tablero.CobranzaMesActualAnioActual, tablero.CobranzaMesAnteriorAnioActual });
         }
 
         static string Pago(int idCliente, decimal abonoA2)

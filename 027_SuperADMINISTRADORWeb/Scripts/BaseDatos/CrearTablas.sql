@@ -4117,3 +4117,24 @@ CREATE TABLE [dbo].[tblConfiguracionRecepcionPagos] (
     [unSoloXML] [bit] NOT NULL DEFAULT 0
 )
 GO
+-- #26 dashboard (i26c): the settings of the dashboard's panels (the receivables panel's collections read them)
+CREATE TABLE [dbo].[tblConfiguracionPanelInformacionGlobal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [cuentasCXC] [varchar](max) NULL,
+    [conceptosCXC] [varchar](max) NULL,
+    [diasVencidos] [int] NOT NULL DEFAULT 0,
+    [importeVencido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentasCXP] [varchar](max) NULL,
+    [comprobantesCompra] [varchar](max) NULL,
+    [comprobantesCombustible] [varchar](max) NULL,
+    [vendedoresExcluir] [varchar](max) NULL,
+    [servidor] [varchar](250) NULL,
+    [puerto] [varchar](50) NULL,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [correosPredefinidos] [varchar](max) NULL,
+    [tipoComprobanteVenta] [varchar](max) NULL
+)
+GO

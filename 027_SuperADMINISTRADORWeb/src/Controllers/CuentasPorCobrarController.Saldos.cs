@@ -1,7 +1,7 @@
 // The aged balances of the receivables (015 CuentasPorCobrar/SaldosCuentasPorCobrar and GeolocalizacionClientes): the
 // charges with what has been paid of each up to the cut-off date, left in the session for Reportes/Visualizador; a
 // customer's credit from them (Ventas/PopupComprobanteCreditoCliente); the customers' analytical relations by totals
-// (VerificadorRelacionesAnaliticasClientes).
+// (VerificadorRelacionesAnaliticasClientes); the dashboard's receivables panel (Home/Principal).
 using System;
 using System.Linq;
 using System.Web.Mvc;
@@ -110,6 +110,20 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
             }
+        }
+
+        /// <summary>
+        /// The dashboard's receivables panel of the company (claveEmpresa, idEmpresa) at fechaAl (dd-MM-yyyy): its balance
+        /// by age with the year before's, and its collections (TableroCXC as JSON).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerTableroCXC(int claveEmpresa, string fechaAl, int idEmpresa)
+        {
+            var servicios = (IServiciosMovimientoCXC)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXC");
+            DateTime fecha = DateTime.ParseExact(fechaAl, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            var parametros = new rptSaldosCxC { NombreReporte = "", RangoFechas = "", StrWhere = "", Empresa = claveEmpresa.ToString(), Fecha = fecha, FechaAl = fecha, FechaFin = fecha.ToString("yyyyMMdd") };
+            TableroCXC tablero = servicios.ColocarDatosCobranza(servicios.ObtenerImportesCartera(parametros, ""), idEmpresa, fecha);
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(tablero));
         }
     }
 }

@@ -40,7 +40,7 @@ namespace SuperADMINISTRADOR.Web.Models
             var confg = ServiciosConfiguracionPanelInformacionGlobal.FindAll().FirstOrDefault();
                 
 
-            string archivo = AppDomain.CurrentDomain.BaseDirectory + "Scripts\\CuentasPorCobrar\\TableroCXC.sql";
+            string archivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "CuentasPorCobrar", "TableroCXC.sql");
 
             string cadena = ServiciosBaseDatos.LeerArchivo(archivo);
 
