@@ -1036,7 +1036,8 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [formaPago] [varchar](250) NULL,
     [folioPago] [varchar](50) NULL,
     [idCuentaBancaria] [int] NULL,
-    [idBanco] [int] NULL
+    [idBanco] [int] NULL,
+    [complementoPago] [bit] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXP] (
