@@ -196,12 +196,17 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 // The customer screens' read by key (and of the last key).
                 Guardar(llamar(c, () => c.ObtenerClienteSoloIDs(1, 1, 1)));
                 Guardar(llamar(c, () => c.ObtenerClienteSoloIDs(1, 1, 0, true)));
+                // The payment catalogues of the customer: terms and method by id, the branch's cash term.
+                Guardar(llamar(c, () => c.ObtenerCondicionPagoPorId(2)));
+                Guardar(llamar(c, () => c.ObtenerMetodoPagoPorId(1)));
+                Guardar(llamar(c, () => c.BuscarFormaPagoContado()));
             });
         }
 
         [Fact]
         public void LosClientesSeGuardanDesdeElMovilYSeEncuentranPorClaveNombreYRfc()
         {
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosFormaPagoContado', '1', 1, 1)");
             aplicacion.Ejecutar(Clientes);
 
             string[] r = (string[])aplicacion.Dato("respuestas");
@@ -219,6 +224,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             var solo = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[10]);
             Assert.Equal(new object[] { 1, "CLIENTE UNO SA", "CUN010101AAA", "JUAREZ", "MATRIZ" }, new object[] { solo.Clave, solo.Nombre, solo.Rfc, solo.Direccion.Calle, solo.Sucursal.Nombre });
             Assert.Equal(2, ((Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[11])).Clave);
+            var credito = (FormaPago)JsonManager.ConvertJsonToObject(typeof(FormaPago), r[12]);
+            Assert.Equal("CREDITO|30", credito.Nombre + "|" + credito.NumeroDias);
+            Assert.Equal("EFECTIVO", ((MetodoPago)JsonManager.ConvertJsonToObject(typeof(MetodoPago), r[13])).Nombre);
+            Assert.Equal("CONTADO", ((FormaPago)JsonManager.ConvertJsonToObject(typeof(FormaPago), r[14])).Nombre);
         }
 
         const string Diciembre15 = "\\/Date(1765756800000)\\/", Diciembre17 = "\\/Date(1765929600000)\\/", Noviembre15 = "\\/Date(1763164800000)\\/", Enero14 = "\\/Date(1768348800000)\\/";

@@ -1,0 +1,50 @@
+// The customer's payment catalogues as the client's shared customer service reads them (015 Servicios/ServiciosCliente):
+// a payment term or payment method by id, and the branch's cash payment term.
+using System.Linq;
+using System.Web.Mvc;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    public partial class CuentasPorCobrarController
+    {
+        private static IServiciosFormaPago ServiciosFormaPago()
+        {
+            return (IServiciosFormaPago)ContextRegistry.GetContext().GetObject("ServiciosFormaPago");
+        }
+
+        private static JsonDataResult JsonONada(object entidad)
+        {
+            return new JsonDataResult(entidad == null ? "" : JsonManager.ConvertObjectToJSON(entidad));
+        }
+
+        /// <summary>The payment term (FormaPago) of the id as JSON; empty when there is none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCondicionPagoPorId(int idCondicionPago)
+        {
+            return JsonONada(ServiciosFormaPago().FindById(idCondicionPago));
+        }
+
+        /// <summary>The payment method of the id as JSON; empty when there is none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerMetodoPagoPorId(int idMetodoPago)
+        {
+            return JsonONada(((IServiciosMetodoPago)ContextRegistry.GetContext().GetObject("ServiciosMetodoPago")).FindById(idMetodoPago));
+        }
+
+        /// <summary>The first payment term that the session's company and branch count as cash (their setting
+        /// DiversosFormaPagoContado), as JSON; empty when none does.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarFormaPagoContado()
+        {
+            IServiciosFormaPago servicios = ServiciosFormaPago();
+            var empresa = new EmpresaDTO { Id = int.Parse(sm.idEmpresa.ToString()) };
+            var sucursal = new SucursalDTO { Id = int.Parse(sm.idSucursal.ToString()) };
+            return JsonONada(servicios.FindAll().OrderBy(f => f.Clave).FirstOrDefault(f => servicios.VerificarFormaPagoContado(f, empresa, sucursal)));
+        }
+    }
+}
