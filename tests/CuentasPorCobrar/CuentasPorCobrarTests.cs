@@ -291,6 +291,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
+            // The statement of customer one at 31/12/2025, printed.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosEstadodeCuentaSL("ESTADO DE CUENTA CLIENTE UNO", 1, 1, "2025/12/31", 1, 1, false, mes1: 12, mes2: 12)));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
             // The dashboard's receivables panel at 31/12/2025 (the panel's settings count the payments' concept 101).
             EnPeticion(llamar =>
             {
@@ -356,7 +365,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("RELACIONES ANALITICAS", r[18]);
             Assert.Contains("CLIENTE UNO SA\n0.00\n1\n500.000000\n660.00\n1160.000000", r[18]);
             Assert.Contains("CLIENTE DOS SA\n0.00\n2\n0.00\n2,320.00", r[18]);
-            var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[19]);
+            Assert.Equal("{success:true}", r[19]);
+            // The statement: the invoice A1 of 1160, the payment P1 of 500 against it, 660 owed.
+            Assert.Contains("ESTADO DE CUENTA CLIENTE UNO", r[20]);
+            Assert.Contains("FAC\n15/12/2025\n1160.000000", r[20]);
+            Assert.Contains("PAG\n17/12/2025\n0\n500.000000\n660.00", r[20]);
+            var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[21]);
             Assert.Equal(new[] { 2980m, 2980m, 500m, 500m, 0m }, new[] { tablero.SaldoFecha, tablero.Saldo030, tablero.CobranzaAnioActual, tablero.CobranzaMesActualAnioActual, tablero.CobranzaMesAnteriorAnioActual });
         }
 

@@ -1,6 +1,7 @@
 // The customer's statement screen (015 CuentasPorCobrar/EstadoCuenta, also Tesoreria/EstadoCuenta and the petty-cash and
 // fuel screens): its customers by account, the monthly totals, the movements of a month, the due-date summary and the
-// document a movement comes from, each answered from ServiciosMovimientoCXC (tipo 1 receivables, 2 payables).
+// document a movement comes from, each answered from ServiciosMovimientoCXC (tipo 1 receivables, 2 payables); the
+// statement's print (PopupImpresionEstadoDeCuenta).
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
@@ -66,6 +67,39 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
                 return new JsonDataResult(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The statement of the customer (idCliente, account idCuenta) at fechaCortes (yyyy/MM/dd), by month or for the
+        /// months mes1 to mes2 (anualizado), with the columns of days col1 to col3 when given, left in the session for
+        /// Reportes/Visualizador (report ESTADO DE CUENTA, or ESTADO DE CUENTA ANUALIZADO); parametrosSL starts with the title.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosEstadodeCuentaSL(string parametrosSL, int idCliente, int idCuenta, string fechaCortes, int idEmpresa, int idSucursal, bool anualizado,
+            string col1 = "", string col2 = "", string col3 = "", int tipo = 1, int mes1 = 0, int mes2 = 0, bool chkSaldoEmpSuc = false, int ordenado = 0,
+            bool chkNotasCredito = false, string where = "", bool chkSaldoSuc = false, int idConsignado = 0, string nombreEmpresa = "")
+        {
+            DateTime corte = DateTime.ParseExact(fechaCortes, "yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            int porEstatus = string.IsNullOrEmpty(col1) && string.IsNullOrEmpty(col2) && string.IsNullOrEmpty(col3) ? 0 : 1;
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = (parametrosSL ?? "").Split('|')[0],
+                TipoReporte = "true",
+                Entidad = anualizado ? "ESTADO DE CUENTA ANUALIZADO" : "ESTADO DE CUENTA",
+                Hql = "",
+                IsTotalesDetalles = "",
+                OcultarEncabezados = false,
+                NombrePantalla = "",
+                NumeroCeros = "",
+                Rango = "al " + corte.ToShortDateString(),
+                ExtraParams = corte.ToShortDateString() + "|" + anualizado + "|" + porEstatus + "|" + col1 + "|" + col2 + "|" + col3 + "|" + tipo
+            });
+            IServiciosMovimientoCXC servicios = ServiciosEstadoCuenta();
+            IList<EstadodeCuenta> estado = anualizado
+                ? servicios.ObtenerEstadodeCuentaAnualizado(idEmpresa, idSucursal, idCliente, idCuenta, corte.Year, corte.Month, true, corte, col1, col2, col3, tipo, porEstatus, mes1, mes2, chkSaldoEmpSuc, ordenado, chkNotasCredito, where, chkSaldoSuc, idConsignado)
+                : servicios.ObtenerMovimientosCXCPorAnio(idEmpresa, idSucursal, idCliente, idCuenta, corte.Year, corte.Month, false, corte, col1, col2, col3, tipo, porEstatus, mes1, mes2, chkSaldoEmpSuc, ordenado, chkNotasCredito, idConsignado, where);
+            Session.Add("ImpresionListObject", new List<object>(estado));
+            return new JsonDataResult("{success:true}");
         }
     }
 }

@@ -214,6 +214,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "ContraRecibo":
                     detalle = new rptContraRecibo();
                     break;
+                case "ESTADO DE CUENTA":
+                    detalle = new rptEstadodeCuenta(Parametros.ExtraParams, 1);
+                    break;
+                case "ESTADO DE CUENTA ANUALIZADO":
+                    detalle = new rptEstadodeCuentaAnualizado();
+                    break;
                 case "ResumenVentasVendedor":
                     detalle = new rptResumenVentasVendedor();
                     break;
