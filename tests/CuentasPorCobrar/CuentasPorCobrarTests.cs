@@ -494,6 +494,75 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("1|500.000000", Consultar("select count(*), max(importe) from tblMovimientoPagoCXCEliminado where folioPago = 1 and idUsuarioElimino = 1"));
         }
 
+        /// <summary>A payment saved as pre-applied (parked in account 1) is listed with the summary, processed to account 2
+        /// and 20/12/2025 with its print, found among the runs of that date and undone.</summary>
+        static void PreAplicacion()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string pago = EncryptionHelper.Base64Encode(EncryptionHelper.Base64Decode(Pago(1, 200)).Replace("\"Abonar\"", "\"EsPreAplicacionPago\":true,\"Abonar\""));
+                llamar(c, () => c.GuardarMovimientoPago(pago, "1"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPreAplicadosPendientes("20251217", "20251217", "")));
+                Guardar(llamar(c, () => c.ObtenerDatosPreAplicacion()));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ProcesarPreAplicacionPagos("1|500", 2, 1, "20-12-2025", "17-12-2025", 500, 0)));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPreAplicadosPendientes("20251217", "20251217", "")));
+                Guardar(llamar(c, () => c.ObtenerHistoricoPreAplicacionPagos("20251220")));
+                Guardar(llamar(c, () => c.EliminarMovimientoPreAplicacion(1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPreAplicadosPendientes("20251217", "20251217", " where (Cliente.Clave = 1)")));
+            });
+        }
+
+        [Fact]
+        public void ElPagoPreAplicadoSeProcesaSeImprimeYSeDeshace()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'PRE-PAGOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (2, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
+
+            aplicacion.Ejecutar(PreAplicacion);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            var pendiente = Assert.Single((List<PreAplicacionPago>)JsonManager.ConvertJsonToObject(typeof(List<PreAplicacionPago>), r[0]));
+            Assert.Equal("1|CLIENTE UNO SA|500.00|PRE-PAGOS", pendiente.IdPago + "|" + pendiente.ClienteNombre + "|" + pendiente.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + pendiente.CuentaNombre);
+            Assert.Equal("17/12/2025|N/A|500.00|0.00", r[1]);
+            Assert.Equal("{success:true}", r[2]);
+            Assert.Contains("PRE-APLICACION DE PAGOS PROCESADA 500.00", r[3]);
+            Assert.Contains("CLIENTES NACIONALES", r[3]);
+            Assert.Equal("[]", r[4]);
+            var corrida = Assert.Single((List<PreAplicacionPagoHistorico>)JsonManager.ConvertJsonToObject(typeof(List<PreAplicacionPagoHistorico>), r[5]));
+            Assert.Equal("SUPERVISOR|500.00", corrida.UsuarioNombre + "|" + corrida.Importe.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Equal("{success:true}", r[6]);
+            // Undone: the payment is pre-applied again on its date, its credits back in the parking account.
+            Assert.Equal("PRE-PAGOS", Assert.Single((List<PreAplicacionPago>)JsonManager.ConvertJsonToObject(typeof(List<PreAplicacionPago>), r[7])).CuentaNombre);
+            Assert.Equal("2|1", Consultar("select count(*), max(idcxc) from tblMovimientosCXCDetalle where cargoAbono = 'A'"));
+        }
+
         /// <summary>The payment reception's settings: none at first, saved, saved again (the one row replaced) and read.</summary>
         static void ConfiguracionRecepcion()
         {

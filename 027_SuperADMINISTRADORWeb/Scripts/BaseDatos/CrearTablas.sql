@@ -4139,3 +4139,17 @@ CREATE TABLE [dbo].[tblConfiguracionPanelInformacionGlobal] (
     [tipoComprobanteVenta] [varchar](max) NULL
 )
 GO
+-- #26 pre-applied payments (i26c): the runs that moved them to their final account and date
+CREATE TABLE [dbo].[tblProcesarPreAplicacionPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCxcPrePago] [int] NOT NULL DEFAULT 0,
+    [idCxcFinal] [int] NOT NULL DEFAULT 0,
+    [idsPagos] [varchar](max) NULL,
+    [fechaAnterior] [datetime] NOT NULL,
+    [fechaFinal] [datetime] NOT NULL,
+    [fechaProceso] [datetime] NOT NULL,
+    [idUsuarioProcesa] [int] NOT NULL DEFAULT 0,
+    [totalProcesado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [anioMes] [int] NOT NULL DEFAULT 0
+)
+GO
