@@ -300,6 +300,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
+            // The due-date summary of customer two, before and after its invoice's due date moves to 31/01/2026.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerResumenVencimientosCliente("31/12/2025", 2, 1)));
+                Guardar(llamar(c, () => c.CambiarFechaVencimiento(0, "A", "2", "20260131")));
+                Guardar(llamar(c, () => c.ObtenerResumenVencimientosCliente("31/12/2025", 2, 1)));
+                Guardar(llamar(c, () => c.ObtenerContactosCotizacion(1)));
+            });
             // The dashboard's receivables panel at 31/12/2025 (the panel's settings count the payments' concept 101).
             EnPeticion(llamar =>
             {
@@ -323,6 +332,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
             Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
             Ejecutar("insert into tblConfiguracionPanelInformacionGlobal (conceptosCXC) values ('101')");
+            Ejecutar("insert into tblContactosCotizacion (idCliente, correo, nombre) values (1, 'compras@cliente.mx', 'COMPRAS')");
+            Ejecutar("insert into tblContactosCotizacion (idCliente, correo, nombre) values (1, 'pagos@cliente.mx', 'PAGOS')");
 
             aplicacion.Ejecutar(CargosPagoYSaldos);
 
@@ -370,7 +381,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("ESTADO DE CUENTA CLIENTE UNO", r[20]);
             Assert.Contains("FAC\n15/12/2025\n1160.000000", r[20]);
             Assert.Contains("PAG\n17/12/2025\n0\n500.000000\n660.00", r[20]);
-            var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[21]);
+            // Customer two's invoice, overdue at 31/12/2025 until it falls due on 31/01/2026.
+            Func<string, decimal> vencidoDe = json => ((List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), json)).Single(v => v.Vencimiento == "Total GENERAL").ImporteVencido;
+            Assert.Equal(new[] { 2320m, 0m }, new[] { vencidoDe(r[21]), vencidoDe(r[23]) });
+            Assert.Equal("{success:true}", r[22]);
+            Assert.Equal(new[] { "COMPRAS|compras@cliente.mx", "PAGOS|pagos@cliente.mx" }, ((List<ContactoCotizacion>)JsonManager.ConvertJsonToObject(typeof(List<ContactoCotizacion>), r[24])).Select(k => k.Nombre + "|" + k.Correo).ToArray());
+            var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[25]);
             Assert.Equal(new[] { 2980m, 2980m, 500m, 500m, 0m }, new[] { tablero.SaldoFecha, tablero.Saldo030, tablero.CobranzaAnioActual, tablero.CobranzaMesActualAnioActual, tablero.CobranzaMesAnteriorAnioActual });
         }
 
