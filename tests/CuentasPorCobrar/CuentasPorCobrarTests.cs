@@ -200,6 +200,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.ObtenerCondicionPagoPorId(2)));
                 Guardar(llamar(c, () => c.ObtenerMetodoPagoPorId(1)));
                 Guardar(llamar(c, () => c.BuscarFormaPagoContado()));
+                // The credit authorisation's password check, the branch's catalogue company and branch.
+                Guardar(llamar(c, () => c.ValidarContrasenaUsuarioCreditoVentas(1, "x", 1, 1)));
+                Guardar(llamar(c, () => c.ValidarContrasenaUsuarioCreditoVentas(1, "mal", 1, 1)));
+                Guardar(llamar(c, () => c.ObtenerEmpresaSucursalCatalogo(1, 1)));
             });
         }
 
@@ -228,6 +232,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("CREDITO|30", credito.Nombre + "|" + credito.NumeroDias);
             Assert.Equal("EFECTIVO", ((MetodoPago)JsonManager.ConvertJsonToObject(typeof(MetodoPago), r[13])).Nombre);
             Assert.Equal("CONTADO", ((FormaPago)JsonManager.ConvertJsonToObject(typeof(FormaPago), r[14])).Nombre);
+            Assert.Equal(new[] { "{success:true, message:''}", "{success:false, message:''}", "{success:true, empresa:1, sucursal:1}" }, new[] { r[15], r[16], r[17] });
         }
 
         const string Diciembre15 = "\\/Date(1765756800000)\\/", Diciembre17 = "\\/Date(1765929600000)\\/", Noviembre15 = "\\/Date(1763164800000)\\/", Enero14 = "\\/Date(1768348800000)\\/";

@@ -1,5 +1,6 @@
 // The customer's payment catalogues as the client's shared customer service reads them (015 Servicios/ServiciosCliente):
-// a payment term or payment method by id, and the branch's cash payment term.
+// a payment term or payment method by id, and the branch's cash payment term; the company and branch whose catalogue a
+// branch uses (ClientesDeudores) and a user's password checked to authorise credit (Ventas/PopupAutorizacionesCredito).
 using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
@@ -45,6 +46,28 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var empresa = new EmpresaDTO { Id = int.Parse(sm.idEmpresa.ToString()) };
             var sucursal = new SucursalDTO { Id = int.Parse(sm.idSucursal.ToString()) };
             return JsonONada(servicios.FindAll().OrderBy(f => f.Clave).FirstOrDefault(f => servicios.VerificarFormaPagoContado(f, empresa, sucursal)));
+        }
+
+        /// <summary>The company and branch whose customer catalogue the branch uses (its catalogue codes, else itself), as
+        /// the ServerResult's empresa and sucursal.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerEmpresaSucursalCatalogo(int idEmpresa, int idSucursal)
+        {
+            Sucursal sucursal = ((IServiciosSucursal)ContextRegistry.GetContext().GetObject("ServiciosSucursal")).ObtenerSucursalCatalogos(idSucursal);
+            if (sucursal != null && sucursal.CodigoCatalogoEmpresa != null && sucursal.CodigoCatalogoSucursal != null)
+            {
+                idEmpresa = sucursal.CodigoCatalogoEmpresa.Id;
+                idSucursal = sucursal.CodigoCatalogoSucursal.Id;
+            }
+            return new JsonDataResult("{success:true, empresa:" + idEmpresa + ", sucursal:" + idSucursal + "}");
+        }
+
+        /// <summary>Whether the password is the user's, the user who authorises the customer's credit.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ValidarContrasenaUsuarioCreditoVentas(int idusuario, string contrasena, int idCliente = 0, int tipo = 0)
+        {
+            bool valida = ((IServiciosUsuario)ContextRegistry.GetContext().GetObject("ServiciosUsuario")).ValidarContrasenaUsuario(idusuario, contrasena);
+            return new JsonDataResult("{success:" + valida.ToString().ToLower() + ", message:''}");
         }
     }
 }
