@@ -314,6 +314,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.ObtenerResumenVencimientosCliente("31/12/2025", 2, 1)));
                 Guardar(llamar(c, () => c.ObtenerContactosCotizacion(1)));
             });
+            // The cash cut's deposits: two saved, then the first one's amount changed.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string deposito = "{\"Id\":{0},\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"FechaInicio\":\"" + Diciembre17 + "\",\"FechaFin\":\"" + Diciembre17 + "\",\"Metodo\":{\"Id\":1},\"Importe\":{1}}";
+                Guardar(llamar(c, () => c.GuardarActualizarDeposito("[" + deposito.Replace("{0}", "0").Replace("{1}", "300") + "," + deposito.Replace("{0}", "0").Replace("{1}", "200") + "]")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string deposito = "{\"Id\":1,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"FechaInicio\":\"" + Diciembre17 + "\",\"FechaFin\":\"" + Diciembre17 + "\",\"Metodo\":{\"Id\":1},\"Importe\":350}";
+                Guardar(llamar(c, () => c.GuardarActualizarDeposito("[" + deposito + "]")));
+            });
             // The dashboard's receivables panel at 31/12/2025 (the panel's settings count the payments' concept 101).
             EnPeticion(llamar =>
             {
@@ -391,7 +404,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { 2320m, 0m }, new[] { vencidoDe(r[21]), vencidoDe(r[23]) });
             Assert.Equal("{success:true}", r[22]);
             Assert.Equal(new[] { "COMPRAS|compras@cliente.mx", "PAGOS|pagos@cliente.mx" }, ((List<ContactoCotizacion>)JsonManager.ConvertJsonToObject(typeof(List<ContactoCotizacion>), r[24])).Select(k => k.Nombre + "|" + k.Correo).ToArray());
-            var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[25]);
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, new[] { r[25], r[26] });
+            Assert.Equal("2|550.000000", Consultar("select count(*), sum(importe) from tblDepositos"));
+            var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[27]);
             Assert.Equal(new[] { 2980m, 2980m, 500m, 500m, 0m }, new[] { tablero.SaldoFecha, tablero.Saldo030, tablero.CobranzaAnioActual, tablero.CobranzaMesActualAnioActual, tablero.CobranzaMesAnteriorAnioActual });
         }
 

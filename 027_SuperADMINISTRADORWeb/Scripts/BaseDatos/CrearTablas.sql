@@ -4153,3 +4153,16 @@ CREATE TABLE [dbo].[tblProcesarPreAplicacionPagos] (
     [anioMes] [int] NOT NULL DEFAULT 0
 )
 GO
+-- #26 cash-cut deposits (i26c): the deposits of a cash cut's income by bank account and payment method
+CREATE TABLE [dbo].[tblDepositos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [fechaInicio] [datetime] NOT NULL,
+    [fechaFin] [datetime] NOT NULL,
+    [idChequera] [int] NULL,
+    [idMetodo] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
