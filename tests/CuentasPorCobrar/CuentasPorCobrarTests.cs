@@ -333,6 +333,18 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.ObtenerTableroCXC(1, "31-12-2025", 1)));
             });
+            // The header of the second invoice's line changed: it moves to a new movement, number 5 of 16/12/2025.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.CambiarCabeceraMovCXC(1, 1, 1, "20251216", 5, 2025, 12, "20251216", "2", 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "16-12-2025", 5)));
+                Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "15-12-2025", 1)));
+            });
         }
 
         [Fact]
@@ -408,6 +420,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("2|550.000000", Consultar("select count(*), sum(importe) from tblDepositos"));
             var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[27]);
             Assert.Equal(new[] { 2980m, 2980m, 500m, 500m, 0m }, new[] { tablero.SaldoFecha, tablero.Saldo030, tablero.CobranzaAnioActual, tablero.CobranzaMesActualAnioActual, tablero.CobranzaMesAnteriorAnioActual });
+            Assert.Equal("{success:true}", r[28]);
+            Func<string, decimal[]> cargos = json => ((MovimientoCXC)JsonManager.ConvertJsonToObject(typeof(MovimientoCXC), json)).MovimientosCXCDetalles.Select(d => d.ImporteCargo).ToArray();
+            Assert.Equal(new[] { 2320m }, cargos(r[29]));
+            Assert.Equal(new[] { 1160m }, cargos(r[30]));
         }
 
         static string Pago(int idCliente, decimal abonoA2)

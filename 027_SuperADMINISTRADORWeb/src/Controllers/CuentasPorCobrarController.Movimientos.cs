@@ -1,14 +1,17 @@
 // The receivables movement screen's reads (015 CuentasPorCobrar/MovimientoCXC, Servicios/ServiciosMovimientoCXC): the
 // last number of an entry kind, a movement by its number of the day or of the month, or by its id, as the payables
 // screen's (CuentasPorPagarController) answer them; the receivables accounts (the movement screen's account keys, the
-// account summary popup) as ObtenerConceptosCXC answers the concepts.
+// account summary popup) as ObtenerConceptosCXC answers the concepts; the header of a movement's lines changed
+// (PopupEditarEncabezadoMovimiento).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
+using VelleLio.Base.Data;
 using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Controllers
@@ -69,6 +72,44 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ObtenerConceptosSL()
         {
             return ObtenerCuentas();
+        }
+
+        /// <summary>
+        /// The lines idsDetalles (ids by commas) of the movement idEncabezado go to the company, branch, entry kind, number
+        /// and date (yyyyMMdd) given: the movement itself changes when they are all its lines, else they move to a new
+        /// movement with those data.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CambiarCabeceraMovCXC(int idEmp, int idSuc, int idtipoPoliza, string fecha, int numero, int anio, int mes, string hora, string idsDetalles, int idEncabezado)
+        {
+            try
+            {
+                var sesion = NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase);
+                var transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+                long[] ids = idsDetalles.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(long.Parse).ToArray();
+                DateTime dia = DateTime.ParseExact(fecha, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                int otras = Convert.ToInt32(sesion.CreateSQLQuery("select count(*) as lineas from tblMovimientosCXCDetalle where idMovimientoCXC = :id and id not in (:ids)")
+                    .SetInt32("id", idEncabezado).SetParameterList("ids", ids).UniqueResult());
+                int idDestino = idEncabezado;
+                if (otras == 0)
+                    sesion.CreateSQLQuery("update tblMovimientosCXC set idEmpresa = :emp, idSucursal = :suc, idTipoPoliza = :tipo, clave = :numero, fecha = :fecha, anio = :anio, mes = :mes, hora = :fecha where id = :id")
+                        .SetInt32("emp", idEmp).SetInt32("suc", idSuc).SetInt32("tipo", idtipoPoliza).SetInt32("numero", numero).SetDateTime("fecha", dia)
+                        .SetInt32("anio", anio).SetInt32("mes", mes).SetInt32("id", idEncabezado).ExecuteUpdate();
+                else
+                {
+                    var sbd = (VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+                    sbd.InsertarCabeceraMovimientoCXC(idEmp, idSuc, anio, mes, idtipoPoliza, numero, fecha, transaccion);
+                    idDestino = ServiciosEstadoCuenta().ObtenerIdMovimientoCXC(idEmp, idSuc, idtipoPoliza, numero, dia.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
+                }
+                sesion.CreateSQLQuery("update tblMovimientosCXCDetalle set idMovimientoCXC = :destino, idEmpresa = :emp, idSucursal = :suc where id in (:ids)")
+                    .SetInt32("destino", idDestino).SetInt32("emp", idEmp).SetInt32("suc", idSuc).SetParameterList("ids", ids).ExecuteUpdate();
+                return new JsonDataResult("{success:true}");
+            }
+            catch (Exception ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
         }
     }
 }
