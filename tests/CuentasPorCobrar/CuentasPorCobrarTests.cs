@@ -344,6 +344,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "16-12-2025", 5)));
                 Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "15-12-2025", 1)));
+                Guardar(llamar(c, () => c.ObtenerCuentasDeCuentasPorPagar()));
             });
         }
 
@@ -362,6 +363,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
             Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
             Ejecutar("insert into tblConfiguracionPanelInformacionGlobal (conceptosCXC) values ('101')");
+            Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'PROVEEDORES NACIONALES')");
             Ejecutar("insert into tblContactosCotizacion (idCliente, correo, nombre) values (1, 'compras@cliente.mx', 'COMPRAS')");
             Ejecutar("insert into tblContactosCotizacion (idCliente, correo, nombre) values (1, 'pagos@cliente.mx', 'PAGOS')");
 
@@ -424,6 +426,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Func<string, decimal[]> cargos = json => ((MovimientoCXC)JsonManager.ConvertJsonToObject(typeof(MovimientoCXC), json)).MovimientosCXCDetalles.Select(d => d.ImporteCargo).ToArray();
             Assert.Equal(new[] { 2320m }, cargos(r[29]));
             Assert.Equal(new[] { 1160m }, cargos(r[30]));
+            Assert.StartsWith("{success:true, message:'[{", r[31]);
+            Assert.Contains("PROVEEDORES NACIONALES", r[31]);
         }
 
         static string Pago(int idCliente, decimal abonoA2)

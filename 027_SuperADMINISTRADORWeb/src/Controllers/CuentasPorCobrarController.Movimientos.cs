@@ -67,6 +67,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true, message:'" + JsonManager.ConvertObjectToJSON(cuentas, string.Empty) + "'}");
         }
 
+        /// <summary>The payables accounts, as ObtenerCuentas answers the receivables' (the inventory movement screen reads
+        /// the keys of its lines' accounts from them).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCuentasDeCuentasPorPagar()
+        {
+            var servicios = (IServiciosCuentaDeCuentaPorPagar)ContextRegistry.GetContext().GetObject("ServiciosCuentaDeCuentaPorPagar");
+            return new JsonDataResult("{success:true, message:'" + JsonManager.ConvertObjectToJSON(servicios.FindAll(), string.Empty) + "'}");
+        }
+
         /// <summary>The movement screen's lookup of the accounts of its lines: the receivables accounts, as ObtenerCuentas.</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerConceptosSL()
