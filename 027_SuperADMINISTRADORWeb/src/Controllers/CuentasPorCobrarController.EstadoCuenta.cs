@@ -1,7 +1,7 @@
 // The customer's statement screen (015 CuentasPorCobrar/EstadoCuenta, also Tesoreria/EstadoCuenta and the petty-cash and
 // fuel screens): its customers by account, the monthly totals, the movements of a month, the due-date summary and the
 // document a movement comes from, each answered from ServiciosMovimientoCXC (tipo 1 receivables, 2 payables); the
-// statement's print (PopupImpresionEstadoDeCuenta).
+// statement's print (PopupImpresionEstadoDeCuenta) and the documents' history (HistorioComprobante).
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
@@ -99,6 +99,36 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 ? servicios.ObtenerEstadodeCuentaAnualizado(idEmpresa, idSucursal, idCliente, idCuenta, corte.Year, corte.Month, true, corte, col1, col2, col3, tipo, porEstatus, mes1, mes2, chkSaldoEmpSuc, ordenado, chkNotasCredito, where, chkSaldoSuc, idConsignado)
                 : servicios.ObtenerMovimientosCXCPorAnio(idEmpresa, idSucursal, idCliente, idCuenta, corte.Year, corte.Month, false, corte, col1, col2, col3, tipo, porEstatus, mes1, mes2, chkSaldoEmpSuc, ordenado, chkNotasCredito, idConsignado, where);
             Session.Add("ImpresionListObject", new List<object>(estado));
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>
+        /// The history of the receivables documents (each document with what affected it) from parametros[0] to [1]
+        /// (yyyyMMdd; no start when empty), with the screen's filter [2] (on emp, suc, grupo, vendedor, cli, cuenta and
+        /// det), the range's text [3], only the payments [4] and grouped by company and branch [6], left in the session
+        /// for Reportes/Visualizador (report HistoricoComprobantes).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosHistoricoComprobantes(string[] parametros)
+        {
+            string where = " where CONVERT(varchar, cxc.fecha, 112) " + (string.IsNullOrEmpty(parametros[0]) ? "" : ">= '" + parametros[0].Replace("'", "") + "' and CONVERT(varchar, cxc.fecha, 112) ")
+                + "<= '" + parametros[1].Replace("'", "") + "'" + (string.IsNullOrWhiteSpace(parametros[2]) ? "" : " and " + parametros[2]);
+            IList<HistoricoPago> historico = ServiciosEstadoCuenta().ObtenerHistoricoComprobantes(where, sm.cadenaConexion.ToString(), bool.Parse(parametros[6]));
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = "HISTORICO DE COMPROBANTES " + parametros[3],
+                TipoReporte = "true",
+                Entidad = "HistoricoComprobantes",
+                Hql = "",
+                IsTotalesDetalles = "",
+                OcultarEncabezados = false,
+                NombrePantalla = "",
+                NumeroCeros = "",
+                Seleccion = "",
+                Rango = parametros[3],
+                ExtraParams = parametros[4]
+            });
+            Session.Add("ImpresionListObject", historico);
             return new JsonDataResult("{success:true}");
         }
     }

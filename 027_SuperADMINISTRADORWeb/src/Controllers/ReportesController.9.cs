@@ -220,6 +220,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "ESTADO DE CUENTA ANUALIZADO":
                     detalle = new rptEstadodeCuentaAnualizado();
                     break;
+                case "HistoricoComprobantes":
+                    detalle = new rptHistoricoComprobantes(bool.Parse(Parametros.ExtraParams));
+                    break;
                 case "ResumenVentasVendedor":
                     detalle = new rptResumenVentasVendedor();
                     break;
