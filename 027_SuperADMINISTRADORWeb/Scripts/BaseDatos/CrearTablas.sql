@@ -1044,7 +1044,8 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [formaPago] [varchar](250) NULL,
     [folioPago] [varchar](50) NULL,
     [idCuentaBancaria] [int] NULL,
-    [idBanco] [int] NULL
+    [idBanco] [int] NULL,
+    [complementoPago] [bit] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXP] (
@@ -4311,5 +4312,87 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [nombreImpuesto] [varchar](100) NULL,
     [tipo] [varchar](5) NULL
+)
+GO
+-- #26 deleted payments (i26c): the customer payments deleted from the payment capture screen
+CREATE TABLE [dbo].[tblMovimientoPagoCXCEliminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [fechaPago] [datetime] NOT NULL,
+    [folioPago] [bigint] NOT NULL DEFAULT 0,
+    [formaPago] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuarioElaboro] [int] NOT NULL,
+    [idUsuarioElimino] [int] NOT NULL,
+    [fechaElimina] [datetime] NOT NULL
+)
+GO
+-- #26 payment reception (i26c): the settings of the payment complements' reception
+CREATE TABLE [dbo].[tblConfiguracionRecepcionPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [dias] [int] NOT NULL DEFAULT 0,
+    [generacionAutomatica] [bit] NOT NULL DEFAULT 0,
+    [filtroConcepto] [varchar](max) NULL,
+    [tomarPagosDeCorteCajaGeneral] [bit] NOT NULL DEFAULT 0,
+    [cuentaCXC] [varchar](max) NULL,
+    [generarPorAbono] [bit] NOT NULL DEFAULT 0,
+    [servidor] [varchar](250) NULL,
+    [puerto] [varchar](50) NULL,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correoElectronico] [varchar](250) NULL,
+    [destinatario] [varchar](max) NULL,
+    [rutaServicio] [varchar](max) NULL,
+    [unSoloXML] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #26 dashboard (i26c): the settings of the dashboard's panels (the receivables panel's collections read them)
+CREATE TABLE [dbo].[tblConfiguracionPanelInformacionGlobal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [cuentasCXC] [varchar](max) NULL,
+    [conceptosCXC] [varchar](max) NULL,
+    [diasVencidos] [int] NOT NULL DEFAULT 0,
+    [importeVencido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentasCXP] [varchar](max) NULL,
+    [comprobantesCompra] [varchar](max) NULL,
+    [comprobantesCombustible] [varchar](max) NULL,
+    [vendedoresExcluir] [varchar](max) NULL,
+    [servidor] [varchar](250) NULL,
+    [puerto] [varchar](50) NULL,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [correosPredefinidos] [varchar](max) NULL,
+    [tipoComprobanteVenta] [varchar](max) NULL
+)
+GO
+-- #26 pre-applied payments (i26c): the runs that moved them to their final account and date
+CREATE TABLE [dbo].[tblProcesarPreAplicacionPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCxcPrePago] [int] NOT NULL DEFAULT 0,
+    [idCxcFinal] [int] NOT NULL DEFAULT 0,
+    [idsPagos] [varchar](max) NULL,
+    [fechaAnterior] [datetime] NOT NULL,
+    [fechaFinal] [datetime] NOT NULL,
+    [fechaProceso] [datetime] NOT NULL,
+    [idUsuarioProcesa] [int] NOT NULL DEFAULT 0,
+    [totalProcesado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [anioMes] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #26 cash-cut deposits (i26c): the deposits of a cash cut's income by bank account and payment method
+CREATE TABLE [dbo].[tblDepositos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [fechaInicio] [datetime] NOT NULL,
+    [fechaFin] [datetime] NOT NULL,
+    [idChequera] [int] NULL,
+    [idMetodo] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO

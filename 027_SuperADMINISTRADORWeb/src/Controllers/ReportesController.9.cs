@@ -223,6 +223,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "ContraRecibo":
                     detalle = new rptContraRecibo();
                     break;
+                case "ESTADO DE CUENTA":
+                    detalle = new rptEstadodeCuenta(Parametros.ExtraParams, 1);
+                    break;
+                case "ESTADO DE CUENTA ANUALIZADO":
+                    detalle = new rptEstadodeCuentaAnualizado();
+                    break;
+                case "HistoricoComprobantes":
+                    detalle = new rptHistoricoComprobantes(bool.Parse(Parametros.ExtraParams));
+                    break;
                 case "ResumenVentasVendedor":
                     detalle = new rptResumenVentasVendedor();
                     break;
