@@ -181,6 +181,61 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(new object[] { "Total General", 500m }, new object[] { totales[2].Vencimiento, totales[2].ImporteVencido });
         }
 
+        static void GuardarPago()
+        {
+            // The screen sends the payment, its settings and the advances chosen (none).
+            EnPeticion<CuentasPorPagarController>(c => c.GuardarMovimientoPago((string)AppDomain.CurrentDomain.GetData("pago"),
+                JsonManager.ConvertObjectToJSON(new ConfiguracionPagoCXP()), EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(new List<ProgramacionChequeDetalle>()))));
+        }
+
+        static void PagosDelProveedor()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.ObtenerMovimientosPagosProveedor(1));
+        }
+
+        static void PagoPorId()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.BuscarMovimientoPagoPorId((long)AppDomain.CurrentDomain.GetData("idPago")));
+        }
+
+        [Fact]
+        public void PagoDeUnaFacturaSeGuardaConSuCargoSeListaYBajaElSaldoDelProveedor()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (2, 'PAGO')");
+            // The payments' movements are of the accounting kind 2 (the code names it).
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('E', 'EGRESOS')");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (3, 'TRANSFERENCIA', 'TR')");
+            var factura = new MovimientoCXP { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 1 }, Clave = 1,
+                Fecha = new DateTime(2024, 3, 15), MovimientosCXPDetalles = new List<MovimientoCXPDetalle> { Renglon(2, 1160m, 10) } };
+            aplicacion.Dato("movimiento", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(factura)));
+            Assert.StartsWith("{success:true", Respuesta(GuardarMovimiento));
+            // 1000 of invoice F10 (1160), by transfer.
+            var pago = new MovimientoPagoCXP
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cuenta = new CuentaDeCuentaPorPagar { Id = 1 },
+                Proveedor = new ProveedorDTO { Id = 1 }, Abonar = 1000m, Abonado = 1000m, Moneda = new Moneda { Id = 1 }, TipoCambio = 1,
+                Observaciones = "TRANSFERENCIA", Metodo = new MetodoPagoIngreso { Id = 1 }, UsuarioElabora = new UsuarioDTO { Id = 1 },
+                Concepto = new ConceptoCargoAbonoCuentaPorPagar { Id = 3 }, Fecha = new DateTime(2024, 3, 20),
+                Detalle = new List<MovimientoPagoDetalleCXP> { new MovimientoPagoDetalleCXP { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                    Cuenta = new CuentaDeCuentaPorPagarDTO { Id = 1 }, Serie = "F", Folio = 10, FacturaProveedor = "A-10", Importe = 1160m, Abono = 1000m, Saldo = 160m,
+                    Subtotal = 1000m, SubtotalGrabado = 1000m, IvaGrabado = 160m, Moneda = new Moneda { Id = 1 }, TipoCambio = 1 } }
+            };
+            aplicacion.Dato("pago", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(pago)));
+
+            string guardado = Respuesta(GuardarPago);
+            Assert.Matches("^\\{success:true, message:'[0-9]+'\\}$", guardado);
+            aplicacion.Dato("idPago", long.Parse(guardado.Substring(guardado.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            // The payment's charge in payables, on the invoice it pays, and the line of the payment that names it.
+            Assert.Equal("C|1000.000000|F10|A-10|862.069000", Escalar("select concat(cargoAbono,'|',importeCargo,'|',docuAfectaSerie,docuAfectaNumero,'|',facturaProveedor,'|',subtotalGrabado) from tblMovimientosCXPDetalle where cargoAbono = 'C'"));
+            Assert.Equal(Escalar("select id from tblMovimientosCXPDetalle where cargoAbono = 'C'"), Escalar("select idMovimientoCXPDetalle from tblMovimientosPagosDetalleCXP"));
+            Assert.Equal("{success:true, message:'160.000000'}", Respuesta(SaldoProveedor));
+            var pagos = (List<MovimientoPagoCXP>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoPagoCXP>), Respuesta(PagosDelProveedor));
+            Assert.Equal(new object[] { 1L, "PAGO", 1000m, "TRANSFERENCIA" }, new object[] { pagos[0].Folio, pagos[0].Concepto.Nombre, pagos[0].Abonado, pagos[0].Metodo.Nombre });
+            var leido = (MovimientoPagoCXP)JsonManager.ConvertJsonToObject(typeof(MovimientoPagoCXP), Respuesta(PagoPorId));
+            Assert.Equal(1000m, Assert.Single(leido.Detalle).Abono);
+        }
+
         static void GuardarCompra()
         {
             EnPeticion<ComprasController>(c => c.GuardarCompraSL("", "", "", (string)AppDomain.CurrentDomain.GetData("compra"), "15/03/2024", ""));

@@ -63,14 +63,15 @@ namespace VelleLio.Infraestructure.Data
             return InsertarDetalle("spInsertarDetalleMovimientoCXCAbono", pm, trans);
         }
 
+        /// <summary>A payables line of a payment, a charge or a credit as its cargoAbono (the 9th value) says.</summary>
         public long InsertarDetalleMovimientoCXPCargo(List<string> pm, SqlTransaction trans)
         {
-            return InsertarDetalle("spInsertarDetalleMovimientoCXPCargo", pm, trans);
+            return InsertarDetalle("spInsertarDetalleMovimientoCXP", pm, trans);
         }
 
         public long InsertarDetalleMovimientoCXPAbono(List<string> pm, SqlTransaction trans)
         {
-            return InsertarDetalle("spInsertarDetalleMovimientoCXPAbono", pm, trans);
+            return InsertarDetalle("spInsertarDetalleMovimientoCXP", pm, trans);
         }
 
         public long InsertarDetalleMovimientoCXPCargoTeso(List<string> pm, SqlTransaction trans)

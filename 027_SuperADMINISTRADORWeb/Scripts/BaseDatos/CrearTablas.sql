@@ -4083,3 +4083,41 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [fechaPedimento] [datetime] NULL
 )
 GO
+-- #27 supplier payments: a payables line that a payment makes (ServiciosMovimientoPagoCXP, through
+-- BaseDatosDAO.InsertarDetalleMovimientoCXPCargo and ...Abono), its arguments in the order the callers pass them: the
+-- amount (19th) is the charge of a charge line ('C', 9th) and the credit of a credit line ('A'), the 10th the other
+-- side (0); the last eight (the taxes of the document paid) come only with the lines that pay a document. It returns
+-- the new line's id.
+CREATE PROCEDURE [dbo].[spInsertarDetalleMovimientoCXP]
+    @idMovimientoCXP int, @idCXP int, @idProveedor int, @idConceptoCargoAbonoCXP int, @docuSerie varchar(25),
+    @orden int, @docuNumero bigint, @movimientoAutomatico bit, @cargoAbono varchar(1), @importeContrario decimal(18, 6),
+    @fechaVencimiento varchar(8), @importePagar decimal(18, 6), @idCompra bigint, @idUsuario int, @idMoneda int,
+    @idMetodo int, @docuAfectaSerie varchar(25), @docuAfectaNumero bigint, @importe decimal(18, 6),
+    @formaPago varchar(250), @facturaProveedor varchar(100), @diferencia decimal(18, 6) = 0,
+    @importeFactura decimal(18, 6) = 0, @tipoCambio decimal(18, 6) = 1, @idCuentaTesoreria int = NULL,
+    @ivaGrabado decimal(18, 6) = 0, @ivaRetenido decimal(18, 6) = 0, @isrRetenido decimal(18, 6) = 0,
+    @subtotalTasa0 decimal(18, 6) = 0, @subtotalExento decimal(18, 6) = 0, @ieps decimal(18, 6) = 0,
+    @subtotal decimal(18, 6) = 0, @subtotalGrabado decimal(18, 6) = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @importeCargo decimal(18, 6) = @importe, @importeAbono decimal(18, 6) = @importeContrario
+    IF @cargoAbono = 'A'
+    BEGIN
+        SET @importeCargo = @importeContrario
+        SET @importeAbono = @importe
+    END
+    INSERT INTO tblMovimientosCXPDetalle (idMovimientoCXP, idcxp, idProveedor, idConceptoCargoAbonoCXP, docuSerie, orden,
+        docuNumero, movimientoAutomatico, cargoAbono, importeCargo, importeAbono, fechaVencimiento, importePagar, idCompra,
+        idUsuario, idMoneda, idMetodo, docuAfectaSerie, docuAfectaNumero, formaPago, facturaProveedor, diferencia,
+        importeFactura, tipoCambio, idCuentaTesoreria, ivaGrabado, ivaRetenido, isrRetenido, subtotalTasa0, subtotalExento,
+        ieps, subtotal, subtotalGrabado, importeAbonado, impMonedaExtranjera, iva, porcProntoPago, numeroPagos, programado,
+        numRel, estado)
+    VALUES (@idMovimientoCXP, @idCXP, @idProveedor, @idConceptoCargoAbonoCXP, @docuSerie, @orden, @docuNumero,
+        @movimientoAutomatico, @cargoAbono, @importeCargo, @importeAbono, CONVERT(datetime, @fechaVencimiento, 112),
+        @importePagar, @idCompra, @idUsuario, @idMoneda, @idMetodo, @docuAfectaSerie, @docuAfectaNumero, @formaPago,
+        @facturaProveedor, @diferencia, @importeFactura, @tipoCambio, @idCuentaTesoreria, @ivaGrabado, @ivaRetenido,
+        @isrRetenido, @subtotalTasa0, @subtotalExento, @ieps, @subtotal, @subtotalGrabado, 0, 0, 0, 0, 0, 0, 0, 0)
+    SELECT SCOPE_IDENTITY() AS id
+END
+GO
