@@ -55,8 +55,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (1, 'FERRETERIA', 1)");
             Ejecutar("insert into tblLineas (idNivel) values (1)");
             Ejecutar("insert into tblClasesArticulo (clave, nombre) values (1, 'ALMACENABLE')");
-            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T1', 'TORNILLO', 1, 1)");
-            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T2', 'TUERCA', 1, 1)");
+            Ejecutar("insert into tblUnidadesMedida (clave, nombre, abreviacion, unidades) values (1, 'PIEZA', 'PZA', 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase, idCuentaSAInventario) values ('T1', 'TORNILLO', 1, 1, 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase, idCuentaSAInventario) values ('T2', 'TUERCA', 1, 1, 1)");
         }
 
         /// <summary>
@@ -183,9 +184,14 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
 
         static void GuardarPago()
         {
-            // The screen sends the payment, its settings and the advances chosen (none).
+            // The screen sends the payment, the settings it read and the advances chosen (none).
             EnPeticion<CuentasPorPagarController>(c => c.GuardarMovimientoPago((string)AppDomain.CurrentDomain.GetData("pago"),
-                JsonManager.ConvertObjectToJSON(new ConfiguracionPagoCXP()), EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(new List<ProgramacionChequeDetalle>()))));
+                (string)AppDomain.CurrentDomain.GetData("configuracion"), EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(new List<ProgramacionChequeDetalle>()))));
+        }
+
+        static void ConfiguracionPagos()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.ObtenerConfiguracionPagos());
         }
 
         static void PagosDelProveedor()
@@ -222,6 +228,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                     Subtotal = 1000m, SubtotalGrabado = 1000m, IvaGrabado = 160m, Moneda = new Moneda { Id = 1 }, TipoCambio = 1 } }
             };
             aplicacion.Dato("pago", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(pago)));
+            aplicacion.Dato("configuracion", Respuesta(ConfiguracionPagos));
 
             string guardado = Respuesta(GuardarPago);
             Assert.Matches("^\\{success:true, message:'[0-9]+'\\}$", guardado);
@@ -343,6 +350,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 Moneda = new Moneda { Id = 1 },
                 TipoCambio = 1,
                 FacturaProveedor = "FP-77",
+                HoraEmision = new DateTime(2024, 3, 15, 10, 30, 0),
                 CuentaInventario = new CuentaInventario { Id = 1 },
                 Detalle = new List<CompraDetalle> { Partida(1, 10, 5m), Partida(2, 4, 25m) }
             };
@@ -350,7 +358,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
 
         static CompraDetalle Partida(int idArticulo, decimal cantidad, decimal costo)
         {
-            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
+            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, UnidadMedida1 = new UnidadMedida { Id = 1 }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
                 Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Tipo = "IVA", Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
         }
 
@@ -376,6 +384,25 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(7, Assert.Single(comprasDelArticulo).Proveedor.Clave);
             // The stock it enters: each article's quantity at its cost.
             Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
+        }
+
+        static void CancelarCompra()
+        {
+            EnPeticion<ComprasController>(c => c.CancelarCompra(1, "16/03/2024", idEmpresa: 1, idSucursal: 1));
+        }
+
+        [Fact]
+        public void CompraCanceladaQuedaConSuFechaYRegresaSuExistenciaYSuCuentaPorPagar()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            Assert.Equal("{success:true, message:''}", Respuesta(CancelarCompra));
+            Assert.Equal("False:16/03/2024", Consultar("select estado, convert(varchar, fechaCancelacion, 103) from tblDocumentosComprasEmitidos where id = 1"));
+            // The stock it had entered leaves again, and its credit to the supplier is reversed.
+            Assert.Equal("1:0.000000|2:0.000000", Consultar("select idArticuloServicio, sum(cantidadCompra) from tblMovimientosInventariosDetalle group by idArticuloServicio order by idArticuloServicio"));
+            Assert.Equal("{success:true, message:'0'}", Respuesta(SaldoProveedor));
         }
 
         object Escalar(string sql)

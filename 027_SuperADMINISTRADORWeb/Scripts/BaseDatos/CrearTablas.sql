@@ -96,7 +96,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [puedeAutorizarCXCTablero] [bit] NULL,
     [puedeAutorizarInventarioTablero] [bit] NULL,
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
-    [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0
+    [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
+    [fechasMinimoProceso] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -648,7 +649,16 @@ CREATE TABLE [dbo].[tblArticulos] (
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL,
     [idConversion3] [int] NULL,
-    [idConversion4] [int] NULL
+    [idConversion4] [int] NULL,
+    [activarConversiones] [bit] NOT NULL DEFAULT 0,
+    [activarConversionesCompras] [bit] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentaContablePolizaCompras] [varchar](250) NULL,
+    [idImpuestoLista] [int] NULL,
+    [idTipo] [int] NULL,
+    [manejoDescripcionAdicionalCompras] [bit] NOT NULL DEFAULT 0,
+    [manejoOtrosCodigos] [bit] NOT NULL DEFAULT 0,
+    [noImprimirEnFactura] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblBancos] (
@@ -883,7 +893,12 @@ CREATE TABLE [dbo].[tblProveedores] (
     [idOperacion] [int] NULL,
     [idTipoProveedor] [int] NULL,
     [idNacionalidad] [int] NULL,
-    [noGeneraDIOT] [int] NOT NULL DEFAULT 0
+    [noGeneraDIOT] [int] NOT NULL DEFAULT 0,
+    [idRegimenSAT] [int] NULL,
+    [idVendedorAsignado] [int] NULL,
+    [limiteCredito] [int] NOT NULL DEFAULT 0,
+    [porcDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcDescuentoAdicional] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -923,7 +938,9 @@ CREATE TABLE [dbo].[tblUnidadesMedida] (
     [abreviacion] [varchar](250) NULL,
     [unidades] [int] NOT NULL DEFAULT 0,
     [observaciones] [varchar](max) NULL,
-    [idTipo] [int] NULL
+    [idTipo] [int] NULL,
+    [decimales] [int] NOT NULL DEFAULT 0,
+    [idUnidadMedidaSAT] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCatalogoNuevoActual] (
@@ -1971,13 +1988,119 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [idSucursalCopia] [int] NULL,
     [idTipoComprobanteCopia] [int] NULL,
     [serieDocumentoCopia] [varchar](10) NULL,
-    [folioDocumentoCopia] [bigint] NOT NULL DEFAULT 0
+    [folioDocumentoCopia] [bigint] NOT NULL DEFAULT 0,
+    [actualizarMatenimiento] [bit] NOT NULL DEFAULT 0,
+    [aduana] [varchar](250) NULL,
+    [afectaFolio] [bigint] NULL,
+    [afectaserie] [varchar](250) NULL,
+    [agenciaAduanal] [varchar](250) NULL,
+    [bajoEspecifAprobEnvio] [bit] NOT NULL DEFAULT 0,
+    [calidadProductoEnvio] [varchar](250) NULL,
+    [CantidadFacturada] [varchar](250) NULL,
+    [CantidadRecibida] [varchar](250) NULL,
+    [CantidadReclamada] [varchar](250) NULL,
+    [certificadoFumigacionTarima] [bit] NOT NULL DEFAULT 0,
+    [certificadoOrigenEnvio] [bit] NOT NULL DEFAULT 0,
+    [comentarioTablero] [varchar](max) NULL,
+    [condicionCompraEnvio] [varchar](250) NULL,
+    [condicionPagoEnvio] [varchar](250) NULL,
+    [contactosOrdenCompra] [varchar](max) NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [descripcionOtrosEnvio] [varchar](max) NULL,
+    [descuentoGlobalPorImporte] [bit] NOT NULL DEFAULT 0,
+    [descuentoGlobalProrrateado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [detallePaqueteEnvio] [varchar](250) NULL,
+    [entregaEnAgenciaAduanal] [varchar](250) NULL,
+    [enviadaEnPlataforma] [bit] NOT NULL DEFAULT 0,
+    [esCorrectivo] [bit] NOT NULL DEFAULT 0,
+    [esParaEnvioPlataforma] [bit] NOT NULL DEFAULT 0,
+    [esPreventivo] [bit] NOT NULL DEFAULT 0,
+    [estaCopiado] [bit] NOT NULL DEFAULT 0,
+    [eTAMexicoEnvio] [varchar](250) NULL,
+    [eTDEnvio] [varchar](250) NULL,
+    [fabricanteEnvio] [varchar](250) NULL,
+    [facturaEnvio] [bit] NOT NULL DEFAULT 0,
+    [fechaEntrega] [datetime] NULL,
+    [fechaEstimadaEntregaVehiculo] [datetime] NULL,
+    [fechaImportacion] [datetime] NULL,
+    [fechaLimiteEnvioPlataforma] [datetime] NULL,
+    [fechaSalidaVehiculo] [datetime] NULL,
+    [idAgenciaAduanera] [int] NULL,
+    [idChofer] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idConductoEntrega] [int] NULL,
+    [idCuentaContable] [int] NULL,
+    [idCuentaCXPAfecta] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idDepartamento] [int] NULL,
+    [idEstatusCompra] [int] NULL,
+    [idFaseProyecto] [int] NULL,
+    [idFormaPagoSAT] [int] NULL,
+    [idInformacionMedica] [int] NULL,
+    [idMetodoPagoSAT] [int] NULL,
+    [idPaqueteria] [int] NULL,
+    [idProyecto] [int] NULL,
+    [idsComprobantesCopiados] [varchar](max) NULL,
+    [idServicioVehiculo] [int] NULL,
+    [idSucursalDestino] [int] NULL,
+    [idTipoCompraVehiculos] [int] NULL,
+    [idTipoComprobanteAfecta] [int] NULL,
+    [idTipoEntregaProveedor] [int] NULL,
+    [idTrabajador] [int] NULL,
+    [idUsoCFDI] [int] NULL,
+    [idUsuarioActualizo] [int] NULL,
+    [idusuarioautoriza] [int] NULL,
+    [idUsuarioEntrega] [int] NULL,
+    [idUsuarioRecibe] [int] NULL,
+    [idVendedor] [int] NULL,
+    [importeDescuentoGen] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [imprimirComentarioGlobal] [bit] NOT NULL DEFAULT 0,
+    [kosherEnvio] [bit] NOT NULL DEFAULT 0,
+    [listaEmpaqueEnvio] [bit] NOT NULL DEFAULT 0,
+    [marcadorActual] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [marcadorAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [marcadorVehiculo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [mSDSFabricanteEnvio] [bit] NOT NULL DEFAULT 0,
+    [noImprimirPrecios] [bit] NOT NULL DEFAULT 0,
+    [numDiasProntoPago] [int] NOT NULL DEFAULT 0,
+    [numeroGuia] [varchar](250) NULL,
+    [numeroNotaCredito] [varchar](250) NULL,
+    [numeroRastreoEnvio] [bit] NOT NULL DEFAULT 0,
+    [NumPagAntRel] [int] NOT NULL DEFAULT 0,
+    [numPedimento] [varchar](250) NULL,
+    [observacionesCancelacion] [varchar](max) NULL,
+    [observacionesImpEnvio] [varchar](max) NULL,
+    [origenEnvio] [varchar](250) NULL,
+    [origenProductoEnvio] [varchar](250) NULL,
+    [otrosEnvio] [bit] NOT NULL DEFAULT 0,
+    [pagoA] [int] NOT NULL DEFAULT 0,
+    [porcDescProntoPago] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcPrecioVenta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [procesoInventario] [bit] NOT NULL DEFAULT 0,
+    [puertoDestinoEnvio] [varchar](250) NULL,
+    [seguroCdMexicoEnvio] [bit] NOT NULL DEFAULT 0,
+    [tarimasEnvio] [varchar](250) NULL,
+    [textoComentario] [varchar](max) NULL,
+    [textoObservaciones] [bit] NOT NULL DEFAULT 0,
+    [textoPagare] [bit] NOT NULL DEFAULT 0,
+    [textoVeredicto] [varchar](max) NULL,
+    [totalCantidadKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalImporteDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [usuarioActualizoFecha] [datetime] NULL,
+    [usuarioActualizoHora] [datetime] NULL,
+    [usuarioAutorizaFecha] [datetime] NULL,
+    [usuarioAutorizaHora] [datetime] NULL,
+    [usuarioElaboraFecha] [datetime] NULL,
+    [usuarioElaboraHora] [datetime] NULL,
+    [usuarioEntregaFecha] [datetime] NULL,
+    [usuariorecibefecha] [datetime] NULL,
+    [uUIDsNota] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalle] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idDocumentoCompraEmitido] [bigint] NOT NULL,
-    [idArticulo] [int] NULL,
+    [idArticulo] [bigint] NULL,
     [descripcion] [varchar](max) NULL,
     [cantidad1] [decimal](18, 6) NULL,
     [cantidad2] [decimal](18, 6) NULL,
@@ -2000,7 +2123,39 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalle] (
     [idMoneda] [int] NULL,
     [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](50) NULL,
-    [articuloCostoIdentificadoUtilizado] [bit] NOT NULL DEFAULT 0
+    [articuloCostoIdentificadoUtilizado] [bit] NOT NULL DEFAULT 0,
+    [aduana] [varchar](250) NULL,
+    [aduanaFecha] [datetime] NULL,
+    [aduanaPedimento] [varchar](250) NULL,
+    [cargoExtraTasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoExtraTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [centrodeCosto] [varchar](250) NULL,
+    [costoCompra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoCorreo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUltimaCompra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](250) NULL,
+    [cuentaPredial] [varchar](250) NULL,
+    [descripcionOrden] [varchar](250) NULL,
+    [descuentoUnidadMedida1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descuentoUnidadMedida1Extras] [varchar](250) NULL,
+    [descuentoUnidadMedidaTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCentroCosto] [int] NULL,
+    [idCuentaContable] [int] NULL,
+    [idCuentadeComprasDetalle] [int] NULL,
+    [idDepartamento] [int] NULL,
+    [IdDetalleSolComp] [bigint] NULL,
+    [idProveedor] [int] NULL,
+    [importeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaProrra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [medidas] [varchar](250) NULL,
+    [precioVentaActual] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [seleccionadoParaCargo] [bit] NOT NULL DEFAULT 0,
+    [series] [varchar](250) NULL,
+    [subTotalIeps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subTotalQueGravaIva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoIeps] [varchar](250) NULL,
+    [totalKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalProrra] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblTiposPagos] (
@@ -2488,7 +2643,8 @@ CREATE TABLE [dbo].[tblConsignadosA] (
     [idRegion] [int] NULL,
     [idZona] [int] NULL,
     [codigoContable] [varchar](250) NULL,
-    [centroCosto] [varchar](250) NULL
+    [centroCosto] [varchar](250) NULL,
+    [registroFiscalPaisResidencia] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblCargaVehiculo] (
@@ -4120,4 +4276,229 @@ BEGIN
         @isrRetenido, @subtotalTasa0, @subtotalExento, @ieps, @subtotal, @subtotalGrabado, 0, 0, 0, 0, 0, 0, 0, 0)
     SELECT SCOPE_IDENTITY() AS id
 END
+GO
+-- #27 purchases: the tables that a purchase document's full read (ServiciosCompra.BuscarCompraPorEmpresaSucursalSQL, which
+-- its cancel, copies and requests go through) joins: its payments, line taxes, extra fields, affected documents, extra
+-- charges and advances, the supplier's contacts, and the catalogues its header names (delivery kind, customs agency,
+-- purchase account, status, parcel service, department, vehicle purchase kind, article kind, CFDI use).
+CREATE TABLE [dbo].[tblDocumentosComprasEmitidosPagos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NOT NULL,
+    [idCondicion] [int] NULL,
+    [idMetodoPago] [int] NULL,
+    [vencimiento] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [digitos] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalleImpuestos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitidoDetalle] [bigint] NOT NULL,
+    [idImpuesto] [int] NULL,
+    [idImpuestoTipo] [int] NULL,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [tipo] [varchar](50) NULL,
+    [nombreImpuesto] [varchar](250) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [base] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [incluidoEnPrecio] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosComprasEmitidosOtros] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NOT NULL,
+    [etiqueta] [varchar](250) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [valor] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblComprobantesComprasEmitidosAfecta] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NOT NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCargosExtrasCompras] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCompra] [bigint] NOT NULL,
+    [idCargoCompra] [int] NULL,
+    [idCargoExtraCompraCategoria] [int] NULL,
+    [idOtroCargo] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCFD] [bigint] NULL,
+    [idCxp] [int] NULL,
+    [idMoneda] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [fechaFactura] [datetime] NULL,
+    [fechaFacturaVence] [datetime] NULL,
+    [uUID] [varchar](50) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 1,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeToneladaValor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noGeneraCartera] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblOtrosCargosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [etiqueta] [varchar](250) NULL,
+    [idClaseOtroCargo] [int] NULL,
+    [UnidadMedidaCargo] [int] NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePorUnidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeTonelada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [datoConversionArticulo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [prorrateado] [bit] NOT NULL DEFAULT 0,
+    [seleccionarArticulosProrratear] [bit] NOT NULL DEFAULT 0,
+    [apareceTotales] [bit] NOT NULL DEFAULT 0,
+    [aplicaComoCargo] [bit] NOT NULL DEFAULT 0,
+    [tomarTotal] [bit] NOT NULL DEFAULT 0,
+    [porPorcentaje] [bit] NOT NULL DEFAULT 0,
+    [porUnidad] [bit] NOT NULL DEFAULT 0,
+    [manejaIva] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblClaseOtrosCargos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAnticiposConSaldoCXP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCxp] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idMoneda] [int] NULL,
+    [fecha] [datetime] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeAplicar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeAplicar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 1,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [poliza] [varchar](50) NULL,
+    [polizaFecha] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblContactos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [puesto] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [enviarCF] [bit] NOT NULL DEFAULT 0,
+    [saldo] [bit] NOT NULL DEFAULT 0,
+    [messenger] [varchar](250) NULL,
+    [telTrabajo] [varchar](50) NULL,
+    [telCasa] [varchar](50) NULL,
+    [celular] [varchar](50) NULL,
+    [nextel] [varchar](50) NULL,
+    [fax] [varchar](50) NULL,
+    [otros] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblContactosProveedores] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idContacto] [int] NOT NULL,
+    [idProveedor] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblContactosConsignadosA] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idContacto] [int] NOT NULL,
+    [idConsignadoA] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoEntregaProveedor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAgenciasAduaneras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [responsable] [varchar](250) NULL,
+    [idDireccion] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentaCompra] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [cuentaContablePresupuesto] [varchar](250) NULL,
+    [idCxp] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstatusCompra] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPaqueteria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDepartamento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoCompraVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposArticulo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [cuentaContable] [varchar](250) NULL
+)
+GO
+-- The uses of the CFDI (the repair's step 20 fills the table from Scripts/Catalogos/CFDI33.sql while it is empty).
+CREATE TABLE [dbo].[tblc_UsoCFDI] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [personaFisica] [bit] NOT NULL DEFAULT 0,
+    [personaMoral] [bit] NOT NULL DEFAULT 0
+)
 GO

@@ -1,15 +1,7 @@
 -- The SAT catalogues of CFDI 3.3 that a company database may lack (ServiciosBaseDatos.VerificarCatalogosCFDI33, the
--- repair's step 20, runs this when tblc_UsoCFDI is missing or empty): the uses of the CFDI (c_UsoCFDI), with whether
--- a natural person (personaFisica) and a company (personaMoral) may use each, as the screens filter them.
-IF OBJECT_ID('tblc_UsoCFDI') IS NULL
-CREATE TABLE [dbo].[tblc_UsoCFDI] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [varchar](10) NOT NULL,
-    [nombre] [varchar](250) NULL,
-    [personaFisica] [bit] NOT NULL DEFAULT 0,
-    [personaMoral] [bit] NOT NULL DEFAULT 0
-);
-
+-- repair's step 20, runs this when tblc_UsoCFDI is empty; the schema script makes the table): the uses of the CFDI
+-- (c_UsoCFDI), with whether a natural person (personaFisica) and a company (personaMoral) may use each, as the screens
+-- filter them.
 INSERT INTO tblc_UsoCFDI (clave, nombre, personaFisica, personaMoral) VALUES
 ('G01', 'Adquisición de mercancias', 1, 1),
 ('G02', 'Devoluciones, descuentos o bonificaciones', 1, 1),

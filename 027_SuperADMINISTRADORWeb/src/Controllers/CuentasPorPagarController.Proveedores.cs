@@ -81,5 +81,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true, message:'" + JsonManager.ConvertObjectToJSON(resumen[0], string.Empty) + "|" +
                                       JsonManager.ConvertObjectToJSON(resumen[1], string.Empty) + "|" + JsonManager.ConvertObjectToJSON(totales, string.Empty) + "'}");
         }
+
+        /// <summary>The settings of the supplier payments capture (an empty one while none is saved), as JSON.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConfiguracionPagos()
+        {
+            IServiciosConfiguracionPagoCXP servicios = (IServiciosConfiguracionPagoCXP)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionPagoCXP");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerConfiguracionPagosCXP(), string.Empty));
+        }
     }
 }
