@@ -6,6 +6,7 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.Base;
@@ -86,6 +87,24 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
+        }
+
+        /// <summary>
+        /// Runs a print's action and then the report viewer in the same request (behind the licence check, as the
+        /// other prints' tests do) and answers the text of the PDF it renders.
+        /// </summary>
+        static void Imprimir<T>(Func<T, System.Web.Mvc.ActionResult> parametros) where T : System.Web.Mvc.Controller, new()
+        {
+            EnPeticion<T>(c =>
+            {
+                parametros(c);
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController { ControllerContext = new System.Web.Mvc.ControllerContext(c.ControllerContext.HttpContext, new System.Web.Routing.RouteData(), c) };
+                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                return new System.Web.Mvc.ContentResult { Content = string.Join("\n", TextoPdf.Textos(pdf.ToArray())) };
+            });
         }
 
         static void ProveedorPorClave()
@@ -296,6 +315,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             return new MantenimientoDetalleDeListaDePrecio { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo, Precio = precio };
         }
 
+        static void ImprimirHistoricoPrecios()
+        {
+            Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoPreciosSL(2, 1));
+        }
+
         [Fact]
         public void ListaDePrecioSeGuardaYUnCambioDePrecioGuardaElAnteriorYSuHistoria()
         {
@@ -309,6 +333,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("1:8.000000|2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio where idListaDePrecio = 1 order by idArticulo"));
             Assert.Equal("40.000000:26.000000", Consultar("select precioAnterior, costo from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2"));
             Assert.Equal("8.000000:0.000000|40.000000:0.000000|45.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios order by id"));
+            // The history of the nut's price prints both changes.
+            string historia = Respuesta(ImprimirHistoricoPrecios);
+            Assert.Contains("HISTORICO DE PRECIOS", historia);
+            Assert.True(historia.Contains("40.00") && historia.Contains("45.00") && !historia.Contains("TORNILLO"), historia);
         }
 
         static void GuardarListaDeCosto()
@@ -319,6 +347,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         static MantenimientoDetalleDeListaDeCosto CostoDe(int idArticulo, decimal costo)
         {
             return new MantenimientoDetalleDeListaDeCosto { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo };
+        }
+
+        static void ImprimirHistoricoCostos()
+        {
+            Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoCostosSL(2, 1, 3));
+        }
+
+        static void DetalleListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarDetalleListaDeCosto(1, 3, ""));
         }
 
         [Fact]
@@ -333,6 +371,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("1:5.000000|2:27.000000", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto where idProveedor = 1 and clavelistaDeCosto = 3 order by idArticulo"));
             Assert.Equal("25.000000:27.000000", Consultar("select costoAnt, costo from tblMantenimientoDetalleDeListaDeCosto where idArticulo = 2"));
             Assert.Equal("5.000000:0.000000|25.000000:0.000000|27.000000:25.000000", Consultar("select costo, costoAnterior from tblHistoricosCostos order by id"));
+            // The screen reads the list back, and prints the nut's history of costs.
+            Respuesta(DetalleListaDeCosto);
+            var lineas = (List<MantenimientoDetalleDeListaDeCosto>)JsonManager.ConvertJsonToObject(typeof(List<MantenimientoDetalleDeListaDeCosto>), Mensaje());
+            Assert.Equal(new object[] { "T1:5", "T2:27" }, lineas.OrderBy(l => l.Articulo.Clave).Select(l => (object)(l.Articulo.Clave + ":" + decimal.ToInt32(l.Costo))).ToArray());
+            string historia = Respuesta(ImprimirHistoricoCostos);
+            Assert.Contains("HISTORICO DE COSTOS", historia);
+            Assert.True(historia.Contains("25.00") && historia.Contains("27.00") && historia.Contains("ACEROS DEL NORTE"), historia);
         }
 
         /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>

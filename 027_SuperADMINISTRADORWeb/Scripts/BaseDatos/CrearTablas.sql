@@ -658,7 +658,8 @@ CREATE TABLE [dbo].[tblArticulos] (
     [idTipo] [int] NULL,
     [manejoDescripcionAdicionalCompras] [bit] NOT NULL DEFAULT 0,
     [manejoOtrosCodigos] [bit] NOT NULL DEFAULT 0,
-    [noImprimirEnFactura] [bit] NOT NULL DEFAULT 0
+    [noImprimirEnFactura] [bit] NOT NULL DEFAULT 0,
+    [porcentageUtilidad] [varchar](50) NULL
 )
 GO
 CREATE TABLE [dbo].[tblBancos] (

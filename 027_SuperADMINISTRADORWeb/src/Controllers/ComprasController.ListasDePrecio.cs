@@ -53,5 +53,47 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 return RespuestaError(ex);
             }
         }
+
+        /// <summary>
+        /// The price list maintenance's print of an article's price history in the list (each change, its date, kind
+        /// and user), which the screen opens in the report viewer (Entidad "HistoricoPrecios").
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosHistoricoPreciosSL(long idArticulo, int idListaDePrecio)
+        {
+            IServiciosMantenimientoDetalleDeListaDePrecio servicio = (IServiciosMantenimientoDetalleDeListaDePrecio)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDePrecio");
+            return ParametrosHistorico("HistoricoPrecios", "HISTORICO DE PRECIOS", servicio.obtenerHistoricoPrecios(idArticulo, idListaDePrecio));
+        }
+
+        /// <summary>
+        /// The cost list maintenance's print of an article's cost history in the supplier's list (Entidad
+        /// "HistoricoCostos").
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosHistoricoCostosSL(long idArticulo, int idProveedor, int claveListaDeCosto)
+        {
+            IServiciosMantenimientoDetalleDeListaDeCosto servicio = (IServiciosMantenimientoDetalleDeListaDeCosto)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDeCosto");
+            return ParametrosHistorico("HistoricoCostos", "HISTORICO DE COSTOS", servicio.obtenerHistoricoCostos(idArticulo, idProveedor, claveListaDeCosto));
+        }
+
+        private ActionResult ParametrosHistorico(string entidad, string titulo, System.Collections.IEnumerable lineas)
+        {
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO { Titulo = titulo, TipoReporte = "true", Entidad = entidad, Reporte = titulo, Hql = "",
+                IsTotalesDetalles = "", NombrePantalla = "", NumeroCeros = "", ExtraParams = "", Rango = "", OcultarEncabezados = false });
+            Session.Add("ImpresionListObject", new List<object>(System.Linq.Enumerable.Cast<object>(lineas)));
+            return new JsonDataResult("");
+        }
+
+        /// <summary>
+        /// The lines of the supplier's cost list claveListaCosto that match the screen's filter (where, a condition that
+        /// begins with "and"): with tipo 1 message holds them as base64 JSON.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarDetalleListaDeCosto(int idProveedor, int idListaCosto, string where = "", int tipo = 1)
+        {
+            IServiciosMantenimientoDetalleDeListaDeCosto servicio = (IServiciosMantenimientoDetalleDeListaDeCosto)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDeCosto");
+            IList<MantenimientoDetalleDeListaDeCosto> lineas = servicio.BuscarDetalleEnListaCosto(idProveedor, idListaCosto, where ?? "");
+            return new JsonDataResult("{success:true, message:'" + VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lineas, string.Empty)) + "'}");
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// Saves the articles' costs of a supplier's cost list (Compras/GuardarListaDeCosto: the supplier and the list's
         /// key, or, when the screen copies a list, the supplier and key each line names): an article already in the list
         /// gets the new cost, the previous one kept, and a new one is added; each change is written to the costs'
-        /// history (tblHistoricosCostos, kind "Mantenimiento", as the price lists' history).
+        /// history (tblHistoricosCostos, kind "Manual", as the price lists' history).
         /// </summary>
         public void GuardarListaDeCosto(int idProveedor, int claveListaCosto, IList<MantenimientoDetalleDeListaDeCosto> detalles, bool esCopia)
         {
@@ -40,7 +40,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 }
 
                 using (SqlCommand cmd = new SqlCommand("INSERT INTO tblHistoricosCostos (fechaModificacion,costo,costoAnterior,idMantenimientoDetalleDeListaDeCosto,idUsuario,tipoMod,idArticulo,idProveedor,clavelistaDeCosto) " +
-                                                       "VALUES (GETDATE(), @p0, @p1, @p2, @p3, 'Mantenimiento', @p4, @p5, @p6)", transaccion.Connection, transaccion))
+                                                       "VALUES (GETDATE(), @p0, @p1, @p2, @p3, 'Manual', @p4, @p5, @p6)", transaccion.Connection, transaccion))
                 {
                     cmd.Parameters.AddWithValue("@p0", guardado.Costo);
                     cmd.Parameters.AddWithValue("@p1", guardado.CostoAnt);

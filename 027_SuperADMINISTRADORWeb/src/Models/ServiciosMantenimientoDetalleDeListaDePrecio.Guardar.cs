@@ -12,7 +12,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// Saves the articles' prices of the price list maintenance (Compras/GuardarListaDePrecio) into the list
         /// idListaPrecio, or into the list each line names when the screen copies a list (esCopia): an article already in
         /// the list gets the new cost, price and settings, the previous price kept, and a new one is added; each change
-        /// is written to the prices' history (tblHistoricosPrecios, as the list imports write it, kind "Mantenimiento").
+        /// is written to the prices' history (tblHistoricosPrecios, as the list imports write it, kind "Manual", as ModificarListas writes a change made on a screen).
         /// </summary>
         public void GuardarListaDePrecio(int idListaPrecio, IList<MantenimientoDetalleDeListaDePrecio> detalles, bool esCopia)
         {
@@ -46,7 +46,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 }
 
                 using (SqlCommand cmd = new SqlCommand("INSERT INTO tblHistoricosPrecios (fechaModificacion,precio,idMantenimientoDetalleDeListaDePrecio,idUsuario,tipoMod,idArticulo,idListaPrecio,costo,precioAnterior) " +
-                                                       "VALUES (GETDATE(), @p0, @p1, @p2, 'Mantenimiento', @p3, @p4, @p5, @p6)", transaccion.Connection, transaccion))
+                                                       "VALUES (GETDATE(), @p0, @p1, @p2, 'Manual', @p3, @p4, @p5, @p6)", transaccion.Connection, transaccion))
                 {
                     cmd.Parameters.AddWithValue("@p0", guardado.Precio);
                     cmd.Parameters.AddWithValue("@p1", guardado.Id);
