@@ -6,6 +6,7 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.Base;
@@ -55,8 +56,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (1, 'FERRETERIA', 1)");
             Ejecutar("insert into tblLineas (idNivel) values (1)");
             Ejecutar("insert into tblClasesArticulo (clave, nombre) values (1, 'ALMACENABLE')");
-            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T1', 'TORNILLO', 1, 1)");
-            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase) values ('T2', 'TUERCA', 1, 1)");
+            Ejecutar("insert into tblUnidadesMedida (clave, nombre, abreviacion, unidades) values (1, 'PIEZA', 'PZA', 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase, idCuentaSAInventario) values ('T1', 'TORNILLO', 1, 1, 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase, idCuentaSAInventario) values ('T2', 'TUERCA', 1, 1, 1)");
         }
 
         /// <summary>
@@ -85,6 +87,24 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
+        }
+
+        /// <summary>
+        /// Runs a print's action and then the report viewer in the same request (behind the licence check, as the
+        /// other prints' tests do) and answers the text of the PDF it renders.
+        /// </summary>
+        static void Imprimir<T>(Func<T, System.Web.Mvc.ActionResult> parametros) where T : System.Web.Mvc.Controller, new()
+        {
+            EnPeticion<T>(c =>
+            {
+                parametros(c);
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController { ControllerContext = new System.Web.Mvc.ControllerContext(c.ControllerContext.HttpContext, new System.Web.Routing.RouteData(), c) };
+                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                return new System.Web.Mvc.ContentResult { Content = string.Join("\n", TextoPdf.Textos(pdf.ToArray())) };
+            });
         }
 
         static void ProveedorPorClave()
@@ -181,6 +201,67 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(new object[] { "Total General", 500m }, new object[] { totales[2].Vencimiento, totales[2].ImporteVencido });
         }
 
+        static void GuardarPago()
+        {
+            // The screen sends the payment, the settings it read and the advances chosen (none).
+            EnPeticion<CuentasPorPagarController>(c => c.GuardarMovimientoPago((string)AppDomain.CurrentDomain.GetData("pago"),
+                (string)AppDomain.CurrentDomain.GetData("configuracion"), EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(new List<ProgramacionChequeDetalle>()))));
+        }
+
+        static void ConfiguracionPagos()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.ObtenerConfiguracionPagos());
+        }
+
+        static void PagosDelProveedor()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.ObtenerMovimientosPagosProveedor(1));
+        }
+
+        static void PagoPorId()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.BuscarMovimientoPagoPorId((long)AppDomain.CurrentDomain.GetData("idPago")));
+        }
+
+        [Fact]
+        public void PagoDeUnaFacturaSeGuardaConSuCargoSeListaYBajaElSaldoDelProveedor()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (2, 'PAGO')");
+            // The payments' movements are of the accounting kind 2 (the code names it).
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('E', 'EGRESOS')");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (3, 'TRANSFERENCIA', 'TR')");
+            var factura = new MovimientoCXP { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 1 }, Clave = 1,
+                Fecha = new DateTime(2024, 3, 15), MovimientosCXPDetalles = new List<MovimientoCXPDetalle> { Renglon(2, 1160m, 10) } };
+            aplicacion.Dato("movimiento", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(factura)));
+            Assert.StartsWith("{success:true", Respuesta(GuardarMovimiento));
+            // 1000 of invoice F10 (1160), by transfer.
+            var pago = new MovimientoPagoCXP
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cuenta = new CuentaDeCuentaPorPagar { Id = 1 },
+                Proveedor = new ProveedorDTO { Id = 1 }, Abonar = 1000m, Abonado = 1000m, Moneda = new Moneda { Id = 1 }, TipoCambio = 1,
+                Observaciones = "TRANSFERENCIA", Metodo = new MetodoPagoIngreso { Id = 1 }, UsuarioElabora = new UsuarioDTO { Id = 1 },
+                Concepto = new ConceptoCargoAbonoCuentaPorPagar { Id = 3 }, Fecha = new DateTime(2024, 3, 20),
+                Detalle = new List<MovimientoPagoDetalleCXP> { new MovimientoPagoDetalleCXP { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                    Cuenta = new CuentaDeCuentaPorPagarDTO { Id = 1 }, Serie = "F", Folio = 10, FacturaProveedor = "A-10", Importe = 1160m, Abono = 1000m, Saldo = 160m,
+                    Subtotal = 1000m, SubtotalGrabado = 1000m, IvaGrabado = 160m, Moneda = new Moneda { Id = 1 }, TipoCambio = 1 } }
+            };
+            aplicacion.Dato("pago", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(pago)));
+            aplicacion.Dato("configuracion", Respuesta(ConfiguracionPagos));
+
+            string guardado = Respuesta(GuardarPago);
+            Assert.Matches("^\\{success:true, message:'[0-9]+'\\}$", guardado);
+            aplicacion.Dato("idPago", long.Parse(guardado.Substring(guardado.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            // The payment's charge in payables, on the invoice it pays, and the line of the payment that names it.
+            Assert.Equal("C|1000.000000|F10|A-10|862.069000", Escalar("select concat(cargoAbono,'|',importeCargo,'|',docuAfectaSerie,docuAfectaNumero,'|',facturaProveedor,'|',subtotalGrabado) from tblMovimientosCXPDetalle where cargoAbono = 'C'"));
+            Assert.Equal(Escalar("select id from tblMovimientosCXPDetalle where cargoAbono = 'C'"), Escalar("select idMovimientoCXPDetalle from tblMovimientosPagosDetalleCXP"));
+            Assert.Equal("{success:true, message:'160.000000'}", Respuesta(SaldoProveedor));
+            var pagos = (List<MovimientoPagoCXP>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoPagoCXP>), Respuesta(PagosDelProveedor));
+            Assert.Equal(new object[] { 1L, "PAGO", 1000m, "TRANSFERENCIA" }, new object[] { pagos[0].Folio, pagos[0].Concepto.Nombre, pagos[0].Abonado, pagos[0].Metodo.Nombre });
+            var leido = (MovimientoPagoCXP)JsonManager.ConvertJsonToObject(typeof(MovimientoPagoCXP), Respuesta(PagoPorId));
+            Assert.Equal(1000m, Assert.Single(leido.Detalle).Abono);
+        }
+
         static void GuardarCompra()
         {
             EnPeticion<ComprasController>(c => c.GuardarCompraSL("", "", "", (string)AppDomain.CurrentDomain.GetData("compra"), "15/03/2024", ""));
@@ -234,6 +315,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             return new MantenimientoDetalleDeListaDePrecio { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo, Precio = precio };
         }
 
+        static void ImprimirHistoricoPrecios()
+        {
+            Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoPreciosSL(2, 1));
+        }
+
         [Fact]
         public void ListaDePrecioSeGuardaYUnCambioDePrecioGuardaElAnteriorYSuHistoria()
         {
@@ -247,6 +333,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("1:8.000000|2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio where idListaDePrecio = 1 order by idArticulo"));
             Assert.Equal("40.000000:26.000000", Consultar("select precioAnterior, costo from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2"));
             Assert.Equal("8.000000:0.000000|40.000000:0.000000|45.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios order by id"));
+            // The history of the nut's price prints both changes.
+            string historia = Respuesta(ImprimirHistoricoPrecios);
+            Assert.Contains("HISTORICO DE PRECIOS", historia);
+            Assert.True(historia.Contains("40.00") && historia.Contains("45.00") && !historia.Contains("TORNILLO"), historia);
         }
 
         static void GuardarListaDeCosto()
@@ -257,6 +347,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         static MantenimientoDetalleDeListaDeCosto CostoDe(int idArticulo, decimal costo)
         {
             return new MantenimientoDetalleDeListaDeCosto { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo };
+        }
+
+        static void ImprimirHistoricoCostos()
+        {
+            Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoCostosSL(2, 1, 3));
+        }
+
+        static void DetalleListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarDetalleListaDeCosto(1, 3, ""));
         }
 
         [Fact]
@@ -271,6 +371,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("1:5.000000|2:27.000000", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto where idProveedor = 1 and clavelistaDeCosto = 3 order by idArticulo"));
             Assert.Equal("25.000000:27.000000", Consultar("select costoAnt, costo from tblMantenimientoDetalleDeListaDeCosto where idArticulo = 2"));
             Assert.Equal("5.000000:0.000000|25.000000:0.000000|27.000000:25.000000", Consultar("select costo, costoAnterior from tblHistoricosCostos order by id"));
+            // The screen reads the list back, and prints the nut's history of costs.
+            Respuesta(DetalleListaDeCosto);
+            var lineas = (List<MantenimientoDetalleDeListaDeCosto>)JsonManager.ConvertJsonToObject(typeof(List<MantenimientoDetalleDeListaDeCosto>), Mensaje());
+            Assert.Equal(new object[] { "T1:5", "T2:27" }, lineas.OrderBy(l => l.Articulo.Clave).Select(l => (object)(l.Articulo.Clave + ":" + decimal.ToInt32(l.Costo))).ToArray());
+            string historia = Respuesta(ImprimirHistoricoCostos);
+            Assert.Contains("HISTORICO DE COSTOS", historia);
+            Assert.True(historia.Contains("25.00") && historia.Contains("27.00") && historia.Contains("ACEROS DEL NORTE"), historia);
         }
 
         /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>
@@ -288,6 +395,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 Moneda = new Moneda { Id = 1 },
                 TipoCambio = 1,
                 FacturaProveedor = "FP-77",
+                HoraEmision = new DateTime(2024, 3, 15, 10, 30, 0),
                 CuentaInventario = new CuentaInventario { Id = 1 },
                 Detalle = new List<CompraDetalle> { Partida(1, 10, 5m), Partida(2, 4, 25m) }
             };
@@ -295,7 +403,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
 
         static CompraDetalle Partida(int idArticulo, decimal cantidad, decimal costo)
         {
-            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
+            return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, UnidadMedida1 = new UnidadMedida { Id = 1 }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
                 Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Tipo = "IVA", Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
         }
 
@@ -321,6 +429,25 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(7, Assert.Single(comprasDelArticulo).Proveedor.Clave);
             // The stock it enters: each article's quantity at its cost.
             Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
+        }
+
+        static void CancelarCompra()
+        {
+            EnPeticion<ComprasController>(c => c.CancelarCompra(1, "16/03/2024", idEmpresa: 1, idSucursal: 1));
+        }
+
+        [Fact]
+        public void CompraCanceladaQuedaConSuFechaYRegresaSuExistenciaYSuCuentaPorPagar()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            Assert.Equal("{success:true, message:''}", Respuesta(CancelarCompra));
+            Assert.Equal("False:16/03/2024", Consultar("select estado, convert(varchar, fechaCancelacion, 103) from tblDocumentosComprasEmitidos where id = 1"));
+            // The stock it had entered leaves again, and its credit to the supplier is reversed.
+            Assert.Equal("1:0.000000|2:0.000000", Consultar("select idArticuloServicio, sum(cantidadCompra) from tblMovimientosInventariosDetalle group by idArticuloServicio order by idArticuloServicio"));
+            Assert.Equal("{success:true, message:'0'}", Respuesta(SaldoProveedor));
         }
 
         object Escalar(string sql)
