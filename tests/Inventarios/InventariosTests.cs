@@ -128,6 +128,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                     sm.nombreUsuario = "SUPERVISOR";
                     sm.idEmpresa = "1";
                     sm.idSucursal = "1";
+                    sm.nombreEmpresa = "EMPRESA";
+                    sm.nombreSucursal = "MATRIZ";
                     // What SessionPerRequestFilter does around an action: a transaction, committed after the result.
                     NHibernateHelper.Instance.BeginTransactionOn(baseDatos);
                     try
@@ -316,6 +318,33 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"CostoFinal\":2.400000", kardex);
         }
     
+        /// <summary>The kardex print of the history screen (its 32 positional values): two entries and an exit of A3 (an
+        /// article of line 1, sub-line 1) in July with their running stock and costs, as the costing records keep them.</summary>
+        [Fact]
+        public void KardexConCosteosSeImprime()
+        {
+            empresa.Ejecutar("insert into tblClasesArticulo (clave, nombre) values (1, 'ARTICULO')",
+                             "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (7, 'HERRAMIENTA', 1, '7')",
+                             "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'MANUAL', 2, '7 1')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 7 from tblNiveles where nombre = 'HERRAMIENTA'",
+                             "insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) select h.id, p.id, 7, 1 from tblNiveles h, tblNiveles p where h.nombre = 'MANUAL' and p.nombre = 'HERRAMIENTA'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'A3', 'MARTILLO', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'MANUAL'");
+            int a3 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A3'"));
+            Assert.StartsWith("{success:true", Guardar("2024-07-02", 1, Linea(a3, 1, 6, 10) + "," + Linea(a3, 1, 2, 14)));
+            Assert.StartsWith("{success:true", Guardar("2024-07-03", 2, Linea(a3, 2, 5, 11)));
+
+            string impresion = empresa.Imprimir("Inventarios", "GenerarImpresiondeMovimientosdeInventarioconCosteos", (object)new[] {
+                "KARDEX DEL 01 JUL 2024 AL 31 JUL 2024", "01/07/2024", "31/07/2024", "1", "1", "1", "", "", "A3", "", "", "", "false", "false", "false", "false",
+                "", "false", "false", "False", "2", "False", "", "1", "1", "1", "", "", "", "1", "False", "" });
+            Assert.Contains("KARDEX DEL 01 JUL 2024 AL 31 JUL 2024", impresion);
+            Assert.Contains("HERRAMIENTA\n7\nLínea:\nMANUAL\n7 1\nSubLínea:\nA3\nMARTILLO", impresion);
+            // Each movement with its unit cost, the average after it and its stock; the exit is not marked cancelled.
+            Assert.Contains("11.00\n28.000000000000\n14.00\nCOMPRAS\n1\n02/07/2024", impresion);
+            Assert.Contains("11.00\n55.000000000000\n11.00\nCONSUMOS\n101\n03/07/2024", impresion);
+            Assert.Contains("\n3.00\n2\n33.000000000000\n", impresion);
+            Assert.Contains("8.000000\n88.000000000000\nTotal Entradas\nA3\n5.000000\n55.000000000000\nTotal Salidas", impresion);
+        }
+
         /// <summary>A physical count of two articles in account 3 (empty): saved, applied (an entry for each difference) and
         /// printed.</summary>
         [Fact]

@@ -103,7 +103,7 @@ namespace SuperADMINISTRADOR.Web.Models
                Referencia = String.IsNullOrEmpty(dr[76].ToString())? "":dr[76].ToString()
 
             };
-            ar.FechaCancelado = String.IsNullOrEmpty(dr[77].ToString()) ? new DateTime() : Convert.ToDateTime(dr[77].ToString());
+            ar.FechaCancelado = String.IsNullOrEmpty(dr[77].ToString()) ? (DateTime?)null : Convert.ToDateTime(dr[77].ToString());
 
             string[] tokens = dr[17].ToString().Split(' ');
             int useTokens = tokens.Length;

@@ -97,7 +97,7 @@ namespace SuperADMINISTRADOR.Web.Reports
             }
         }
 
-		private void groupFooterSucursal_Format(object sender, System.EventArgs e)
+		private void groupFooterSucursal_BeforePrint(object sender, System.EventArgs e)
 		{
             OcultarTotalesCuentaSucursalEmpresa = "false";
             
@@ -153,7 +153,7 @@ namespace SuperADMINISTRADOR.Web.Reports
             }
         }
 
-		private void groupFooterEmpresa_Format(object sender, System.EventArgs e)
+		private void groupFooterEmpresa_BeforePrint(object sender, System.EventArgs e)
 		{
             OcultarTotalesCuentaSucursalEmpresa = "false";
 
@@ -381,5 +381,33 @@ namespace SuperADMINISTRADOR.Web.Reports
                 }
             }
         }
-    }
+
+        /// <summary>
+        /// Before the rows are read: FetchData's row index starts again at the first row, and the quantities and
+        /// costs print with the number of decimals the long parameter form gives.
+        /// </summary>
+        private void rptMovimientosInventarioHistoricoMovimientos_DataInitialize(object sender, System.EventArgs e)
+        {
+            this.y = 0;
+            string formato = "#,##0." + new string('0', _numeroDecimalesFormato);
+            foreach (DataDynamics.ActiveReports.TextBox campo in new[] { txtCantidad, txtCostoUnitario, txtCostoFinal, txtExistencia, txtExistenciaAnterior })
+            {
+                campo.OutputFormat = formato;
+            }
+        }
+
+        /// <summary>The company header's visibility is decided per row in FetchData; its page break in the company footer.</summary>
+        private void groupEmpresa_Format(object sender, System.EventArgs e)
+        {
+        }
+
+        private void groupEmpresa_BeforePrint(object sender, System.EventArgs e)
+        {
+        }
+
+        /// <summary>The account footer is laid out in its Format handler, as the article footer is.</summary>
+        private void groupFooterCuentaInventario_BeforePrint(object sender, System.EventArgs e)
+        {
+        }
+}
 }
