@@ -233,6 +233,31 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerTipoCostoCuentaInventario", 1));
         }
 
+        /// <summary>The mobile article save (Inventarios/GrabarArtMovil) changes A2's codes and location and answers the
+        /// catalogue's company|branch, 0|0 for a branch with its own.</summary>
+        [Fact]
+        public void ArticuloMovilSeGuardaConSuUbicacion()
+        {
+            // An article that its screen saved has its date of entry.
+            empresa.Ejecutar("update tblArticulos set alta = '20240101' where id = 2");
+            Assert.Equal("0|0", empresa.Llamar("Inventarios", "GrabarArtMovil", 2, 1, 1, "A2", "TUERCA", "TCA", "750100", "P-9", "PASILLO 4", 1));
+            Assert.Equal("PASILLO 4|750100|P-9", empresa.Escalar("select localizacion + '|' + codigosExtras + '|' + codigoEspecialProveedor from tblArticulos where id = 2"));
+        }
+
+        /// <summary>The settings the captures read at their start (Inventarios/ObtenerConfiguraciones): 19 values, those of
+        /// the branch, False where none is set.</summary>
+        [Fact]
+        public void LasConfiguracionesDeLasCapturasSeLeenEnSuOrden()
+        {
+            empresa.Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosConceptosParaOrigenesyDestinos', '1,101', 1, 1)",
+                             "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosCapturarOrigenEnEntradas', 'True', 1, 1)",
+                             "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosUtilizarControlExistenciadePedimento', '1', 1, 1)");
+            string[] valores = empresa.Llamar("Inventarios", "ObtenerConfiguraciones", 1, 1).Trim('"').Split('|');
+            Assert.Equal(19, valores.Length);
+            Assert.Equal(new[] { "1,101", "True", "False", "False", "False", "True", "False" }, valores.Take(7).ToArray());
+            Assert.Equal("", valores[13]);
+        }
+
         /// <summary>The catalogues the capture screens read: the accounts, an account's costing method, the concepts.</summary>
         [Fact]
         public void CatalogosDeCuentasYConceptos()

@@ -10,7 +10,7 @@ using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
-    /// The article search of the capture grids (movements, counts, purchases, production...).
+    /// The article search of the capture grids (movements, counts, purchases, production...) and the mobile article save.
     /// </summary>
     public partial class InventariosController
     {
@@ -42,6 +42,32 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 // when all its columns are.
                 articulo.InformacionGenerica = articulo.InformacionGenerica ?? new InformacionGenerica();
                 return new JsonDataResult(JsonManager.ConvertObjectToJSON(articulo, string.Empty));
+            }
+            catch (Exception ex)
+            {
+                log4net.LogManager.GetLogger(HttpContext.Request.Url.ToString()).Error(ex);
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("false|'" + ex.Message + "'");
+            }
+        }
+
+        /// <summary>
+        /// Saves the article as the mobile capture gives it (new when idArticulo is 0, with the branch's article presets;
+        /// else its names, codes and location), and answers the company|branch whose catalogue the branch uses (0|0 for
+        /// its own), as Configuracion/VerificarComparteCatalogos does.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GrabarArtMovil(int idArticulo, int idEmpresa, int idSucursal, string clave, string nombre, string nombreCorto, string codigosExtras,
+            string codigoEspecialProveedor, string localizacion, int idUsuario)
+        {
+            try
+            {
+                var ctx = ContextRegistry.GetContext();
+                IServiciosArticuloServicio servicio = (IServiciosArticuloServicio)ctx.GetObject("ServiciosArticuloServicio");
+                servicio.Save(servicio.ObtenerArticuloMovil(idArticulo, idEmpresa, idSucursal, clave, nombre, nombreCorto, codigosExtras, codigoEspecialProveedor, localizacion, idUsuario));
+                Sucursal catalogo = ((IServiciosSucursal)ctx.GetObject("ServiciosSucursal")).ObtenerSucursalCatalogos(idSucursal);
+                bool comparte = catalogo.CodigoCatalogoEmpresa != null && catalogo.CodigoCatalogoSucursal != null;
+                return new JsonDataResult(comparte ? catalogo.CodigoCatalogoEmpresa.Id + "|" + catalogo.CodigoCatalogoSucursal.Id : "0|0");
             }
             catch (Exception ex)
             {
