@@ -183,20 +183,19 @@ namespace SuperADMINISTRADOR.Data
             }
 
 
-            ArrayList idMax = null;
+            ArrayList idMax = new ArrayList();
             // A stateless session, when given, is used instead of the current session so the
             // lookup can run in the caller's context.
             if (SlSession==null)
             { 
-                 idMax = (ArrayList)_sf.GetCurrentSession().CreateQuery(HQLQuery).SetMaxResults(1).List();
+                 _sf.GetCurrentSession().CreateQuery(HQLQuery).SetMaxResults(1).List(idMax);
             }
             else
             {
-                idMax = (ArrayList)SlSession.CreateQuery(HQLQuery).SetMaxResults(1).List();
+                SlSession.CreateQuery(HQLQuery).SetMaxResults(1).List(idMax);
                 
             }
 
-            // The cast to ArrayList depends on the list type the query returns.
             if (idMax.Count == 0)
             {
                 return 1;

@@ -433,6 +433,29 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 empresa.Llamar("Produccion", "AplicarProduccionUnitaria", idOrden, true));
         }
 
+        /// <summary>A post-production capture of the afternoon shift: its header saved (the screen sends its lines with it,
+        /// and the save keeps the header), found by company, branch, shift, date and folio; a second capture sent with the
+        /// same folio takes the next one.</summary>
+        [Fact]
+        public void PostProduccionSeGuardaYEncuentra()
+        {
+            // The morning shift is the first (the indicators' post-productions are of shift 1).
+            empresa.Ejecutar("insert into tblProduccionTurnos (clave, nombre, horaInicia, horaTermina) values (7, 'MATUTINO', '06:00', '14:00')",
+                             "insert into tblProduccionTurnos (clave, nombre, horaInicia, horaTermina) values (8, 'VESPERTINO', '14:00', '22:00')");
+            int turno = Convert.ToInt32(empresa.Escalar("select id from tblProduccionTurnos where clave = 8"));
+            Assert.Equal("1", empresa.Llamar("Produccion", "ObtenerFolioSiguientePostProduccion", 1, 1, turno, "2024-08-01"));
+            string guardada = empresa.Llamar("Produccion", "SavePostProduccionSL", 0, 1, 1, "2024-08-01", "", 1, "", turno, "[]", "[]", false, "", "", 0, 0, "", "", false,
+                "PRIMERA _comilla_CORRIDA_comilla_", 1, 1, 1);
+            Assert.Contains("\"Folio\":1,", guardada);
+            string segunda = empresa.Llamar("Produccion", "SavePostProduccionSL", 0, 1, 1, "2024-08-01", "", 1, "", turno, "[]", "[]", false, "", "", 0, 0, "", "", false, "", 1, 1, 1);
+            Assert.Contains("\"Folio\":2,", segunda);
+
+            string encontrada = empresa.Llamar("Produccion", "ObtenerPostProduccionPorPropiedades", 1, 1, turno, "2024-08-01", 1, false);
+            Assert.Contains("\"Observaciones\":\"PRIMERA _comilla_CORRIDA_comilla_\"", encontrada);
+            Assert.Contains("\"Nombre\":\"VESPERTINO\"", encontrada);
+            Assert.Equal("Producción no encontrada", empresa.Llamar("Produccion", "ObtenerPostProduccionPorPropiedades", 1, 1, turno, "2024-08-01", 9, false));
+        }
+
         /// <summary>An indicator calculated from the post-production of A1 and A2 ("[A1]+[A2]"): 4 A1 made in May, 6 A1
         /// made and 2 A2 consumed in June give June 8 and the year to June 12.</summary>
         [Fact]

@@ -3895,11 +3895,31 @@ CREATE TABLE [dbo].[tblPostProduccion] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
     [folio] [int] NOT NULL DEFAULT 0,
+    [trazabilidad] [varchar](250) NULL,
     [turno] [int] NULL,
     [aplicada] [bit] NOT NULL DEFAULT 0,
     [fechaAplicada] [datetime] NULL,
+    [horaAplicada] [datetime] NULL,
+    [idConceptoESEntradas] [int] NULL,
+    [idConceptoESSalidas] [int] NULL,
     [fechaCancelada] [datetime] NULL,
+    [horaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [idJefedeTurno] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idUsuarioAplico] [int] NULL,
+    [idUsuarioCancela] [int] NULL,
+    [razonesNoAplicada] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblProduccionTurnos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [horaInicia] [varchar](20) NULL,
+    [horaTermina] [varchar](20) NULL,
     [observaciones] [varchar](max) NULL
 )
 GO

@@ -21,9 +21,39 @@ namespace SuperADMINISTRADOR.Web.Models
             _DAO = dao;
         }
 
+        /// <summary>
+        /// The header of a post-production capture as the screen sends it (the stored one when id is not 0): fecha
+        /// yyyy-MM-dd, hora and the other dates and hours empty for none (hora empty: now), ids 0 for none. A new
+        /// capture whose folio is already used in its shift and period takes the next one, which the screen reports.
+        /// Its lines (detallePostProduccion, components) are saved apart.
+        /// </summary>
         public PostProduccion ParametrizarMovimientoPostProduccion(int id, int idEmpresa, int idSucursal, string fecha, string hora, int folio, string trazabilidad, int turno, Array[] detallePostProduccion, Array[] detalleComponenetesPostProduccion, bool aplicada, string fechaAplicada, string horaAplicada, int idConceptodeEntrada, int idConceptodeSalida, string fechaCancelada, string horaCancelada, bool cancelada, string observaciones, int idJefedeTurno, int idUsuarioElabora, int idUsuarioCancela)
         {
-            throw new NotImplementedException("ParametrizarMovimientoPostProduccion");
+            PostProduccion entidad = id == 0 ? new PostProduccion() : _DAO.FindById(id);
+            DateTime dia = Convert.ToDateTime(fecha);
+            if (id == 0 && folio != 0 && _DAO.BuscarPostProduccionPorEmpresaSucursal(idEmpresa, idSucursal, turno, dia, folio) != null)
+            {
+                folio = _DAO.ObtenerFolioSiguientePostProduccion(idEmpresa, idSucursal, turno, dia);
+            }
+            entidad.Empresa = new EmpresaDTO { Id = idEmpresa };
+            entidad.Sucursal = new SucursalDTO { Id = idSucursal };
+            entidad.Fecha = dia.Date;
+            entidad.Hora = string.IsNullOrEmpty(hora) ? DateTime.Now : Convert.ToDateTime(hora);
+            entidad.Folio = folio;
+            entidad.Trazabilidad = trazabilidad ?? "";
+            entidad.Turno = turno == 0 ? null : new ProduccionTurno { Id = turno };
+            entidad.Aplicada = aplicada;
+            entidad.FechaAplicada = string.IsNullOrEmpty(fechaAplicada) ? (DateTime?)null : Convert.ToDateTime(fechaAplicada);
+            entidad.HoraAplicada = string.IsNullOrEmpty(horaAplicada) ? (DateTime?)null : Convert.ToDateTime(horaAplicada);
+            entidad.ConceptoESEntradas = idConceptodeEntrada == 0 ? null : new ConceptoEntradaSalida { Id = idConceptodeEntrada };
+            entidad.ConceptoESSalidas = idConceptodeSalida == 0 ? null : new ConceptoEntradaSalida { Id = idConceptodeSalida };
+            entidad.FechaCancelada = cancelada && !string.IsNullOrEmpty(fechaCancelada) ? Convert.ToDateTime(fechaCancelada) : (DateTime?)null;
+            entidad.HoraCancelada = cancelada && !string.IsNullOrEmpty(horaCancelada) ? Convert.ToDateTime(horaCancelada) : (DateTime?)null;
+            entidad.Observaciones = observaciones ?? "";
+            entidad.JefedeTurno = idJefedeTurno == 0 ? null : new UsuarioDTO(idJefedeTurno);
+            entidad.UsuarioElabora = idUsuarioElabora == 0 ? null : new UsuarioDTO(idUsuarioElabora);
+            entidad.UsuarioCancela = cancelada && idUsuarioCancela != 0 ? new UsuarioDTO(idUsuarioCancela) : null;
+            return entidad;
         }
 
         public PostProduccion ObtenerPostProduccionPorPropiedades(int idEmpresa, int idSucursal, int turno, DateTime fecha, int folio, bool esBusquedaPorFecha = false)
