@@ -426,6 +426,10 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("17/06/2024 12:00:00 a. m.\n7\n", impresion);
             Assert.Contains("TORNILLO\nA1\nOP\n12\n", impresion);
             Assert.Contains("No\n4.000000\nNo", impresion);
+            // The order itself: the article to make and what each component takes for the 4 units.
+            string orden = empresa.Imprimir("Produccion", "GenerarImpresiondeOrdendeProduccionUnitaria", encontrada);
+            Assert.Contains("Folio:\n7\nFecha:\n17/06/2024\nOrden de Producción:\nOP\n12\nProducto:\nA1\nTORNILLO\nCantidad:\n4.00", orden);
+            Assert.Contains("A2\nTUERCA\n3.00\n12.00\n2.50\n30.00\nA1\nTORNILLO\n0.50\n2.00\n5.00\n10.00\nTotal:\n40.00", orden);
             // Its cost calculation loads it by id and stops at the code's own check of the settings (no concept for the
             // automatic exits of materials is configured here).
             int idOrden = Convert.ToInt32(empresa.Escalar("select id from tblProduccionUnitaria where folio = 7"));
