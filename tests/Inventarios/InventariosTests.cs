@@ -272,6 +272,24 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 6));
         }
 
+        /// <summary>The article screen's helpers: a line by id and the first line of a level (a new article's default),
+        /// the number that follows a key's prefix (Ctrl+F9), and the answer of a prefix whose keys go on with letters.</summary>
+        [Fact]
+        public void LineasYSiguienteClaveDelCatalogoDeArticulos()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'ABARROTES', 2, '0 1')",
+                             "insert into tblLineas (idNivel, lineaNivel2) select id, 1 from tblNiveles where nombre = 'ABARROTES'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('TOR-0007', 'TORNILLO 7', 1, 1)",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('TOR-0012', 'TORNILLO 12', 1, 1)");
+            int id = Convert.ToInt32(empresa.Escalar("select id from tblNiveles where nombre = 'ABARROTES'"));
+            Assert.Contains("\"Nombre\":\"ABARROTES\"", empresa.Llamar("Inventarios", "ObtenerLineaSL", id, 1));
+            Assert.Contains("\"LineaImpresion\":\"0 1\"", empresa.Llamar("Inventarios", "ObtenerPrimerLineaSL", 2, 1));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerPrimerLineaSL", 9, 1));
+            Assert.Equal("13", empresa.Llamar("Inventarios", "ObtenerConsecutivo", "TOR-"));
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerListaArticulosClaveParcial", "CLV", 1, 1));
+            Assert.StartsWith("ERROR|", empresa.Llamar("Inventarios", "ObtenerListaArticulosClaveParcial", "T", 1, 1));
+        }
+
         /// <summary>The grids' search (Inventarios/BuscarArticuloPorEmpresaSucursalSL): the article with its dates, nothing
         /// for an unknown key.</summary>
         [Fact]

@@ -9,7 +9,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The inventory catalogues the screens read: accounts, their costing method, concepts, origins and destinations,
-    /// the next count folio.
+    /// the next count folio, the lines of articles, the next article key.
     /// </summary>
     public partial class InventariosController
     {
@@ -50,6 +50,54 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             var servicio = (IServiciosMovimientosInventarioFisico)ContextRegistry.GetContext().GetObject("ServiciosMovimientosInventarioFisico");
             return new JsonDataResult(servicio.ObtenerFolioSiguienteMovimientosInventarioFisico(idEmpresa, idSucursal, idCuentaInventario, Convert.ToDateTime(fecha)).ToString());
+        }
+
+        /// <summary>The same next count folio for the count and audit captures, which may send no date (today's period).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerFolioSiguienteInventarioFisico(int idEmpresa, int idSucursal, int idCuentaInventario, string fecha = null)
+        {
+            return ObtenerFolioSiguienteMovimientoInventarioFisico(idEmpresa, idSucursal, idCuentaInventario, string.IsNullOrEmpty(fecha) ? DateTime.Today.ToString("yyyy-MM-dd") : fecha);
+        }
+
+        /// <summary>The line of the id (ctrlNivel's levels of articles) for the level control; empty when there is none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerLineaSL(int id, int tipoNivel)
+        {
+            var linea = ((IServiciosLinea)ContextRegistry.GetContext().GetObject("ServiciosLinea")).FindById(id);
+            return new JsonDataResult(linea == null ? "" : JsonManager.ConvertObjectToJSON(linea, string.Empty));
+        }
+
+        /// <summary>The first line (in print order) of the level nivel, the article screen's default for a new article;
+        /// empty when the level has none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerPrimerLineaSL(int nivel, int tipoNivel)
+        {
+            var linea = ((IServiciosLinea)ContextRegistry.GetContext().GetObject("ServiciosLinea")).ObtenerLineaUltimoNivel(nivel);
+            return new JsonDataResult(linea == null ? "" : JsonManager.ConvertObjectToJSON(linea, string.Empty));
+        }
+
+        /// <summary>The number that follows the highest article key that starts with claveParcial in the company and
+        /// branch ("1" when none does); "ERROR|message" when that key does not go on with a number.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerListaArticulosClaveParcial(string claveParcial, int idEmpresa, int idSucursal)
+        {
+            try
+            {
+                var servicio = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+                return new JsonDataResult(servicio.ObtenerListaArticulosClaveParcial(claveParcial, idEmpresa, idSucursal));
+            }
+            catch (Exception ex)
+            {
+                return new JsonDataResult("ERROR|" + ex.Message);
+            }
+        }
+
+        /// <summary>The article screen's Ctrl+F9: the number that follows the prefix's keys in the session's company and
+        /// branch, which the screen appends to the prefix.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConsecutivo(string prefijo)
+        {
+            return ObtenerListaArticulosClaveParcial(prefijo, int.Parse(sm.idEmpresa.ToString()), int.Parse(sm.idSucursal.ToString()));
         }
 
         /// <summary>The inventory accounts, as JSON inside message (015 PopUpResumendeCuentasMovtosInventario).</summary>

@@ -102,10 +102,10 @@ namespace SuperADMINISTRADOR.Web.Models
             return filtro.Replace(" cmd ", " and ");
         }
 
+        /// <summary>The first line, in print order, of the level niveles (the last level of the article screen's control); null when it has none.</summary>
         public Linea ObtenerLineaUltimoNivel(int niveles)
         {
-            // No caller.
-            throw new NotImplementedException();
+            return ObtenerLineasReporte(" where li.NumeroNivel = " + niveles).FirstOrDefault();
         }
 
         public List<LineaCombo> ObtenerLineaCombo()
