@@ -388,6 +388,28 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("8.000000\n88.000000000000\nTotal Entradas\nA3\n5.000000\n55.000000000000\nTotal Salidas", impresion);
         }
 
+        /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,
+        /// and once received, a second reception answers the code's own check.</summary>
+        [Fact]
+        public void TraspasoEnTransitoSeListaYNoSeRecibeDosVeces()
+        {
+            empresa.Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)",
+                             "insert into tblTiposDocumentos (clave, nombre) values (23, 'TRASPASO DE SALIDA')",
+                             "insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo) select 9, 'TRASPASO', id from tblTiposDocumentos where clave = 23",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, idEmpresaTraspaso, idSucursalTraspaso, fechaEmision, horaEmision, textoComentario) " +
+                             "select 15, 'T', d.id, 1, 1, 1, s.id, '20240902', '20240902 10:00', 'URGENTE' from tblDocumentosVentas d, tblSucursales s where d.clave = 9 and s.clave = 2",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal) select id, 1, 'TORNILLO', 5, 5, 25 from tblDocumentosVentasEmitidos where folio = 15");
+            string listado = empresa.Imprimir("Inventarios", "GuardarParametrosListadoTraspasos",
+                "{\"NombreReporte\":\"LISTADO DE TRASPASOS\",\"TipoReporte\":1,\"FechaInicio\":\"\\/Date(1725148800000)\\/\",\"FechaFin\":\"\\/Date(1727654400000)\\/\"," +
+                "\"Contenido\":2,\"OrdenadoPor\":1,\"StrWhere\":\"\",\"RangoFechas\":\"DEL 01 SEP 2024 AL 30 SEP 2024\"}");
+            Assert.Contains("En Tránsito\nSucursal Origen:\n1\nMATRIZ\n02/09/2024\n15\n1\nMATRIZ\n2\nNORTE\nURGENTE\nA1\nTORNILLO\n5\n5.00\n25.00", listado);
+
+            long idTraspaso = Convert.ToInt64(empresa.Escalar("select id from tblDocumentosVentasEmitidos where folio = 15"));
+            empresa.Ejecutar("update tblDocumentosVentasEmitidos set seHizoEntradaMercanciaTraspaso = 1 where folio = 15");
+            Assert.Equal("El traspaso ya habia sido recibido anteriormente, se quitara de la lista, favor de verificarlo en los movimientos de Inventario",
+                empresa.Llamar("Inventarios", "RecibirTraspasosenTransito", 1, 1, idTraspaso, 1, 2, 1, 1));
+        }
+
         /// <summary>A physical count of two articles in account 3 (empty): saved, applied (an entry for each difference) and
         /// printed.</summary>
         [Fact]
