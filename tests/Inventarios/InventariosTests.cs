@@ -290,6 +290,17 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.StartsWith("ERROR|", empresa.Llamar("Inventarios", "ObtenerListaArticulosClaveParcial", "T", 1, 1));
         }
 
+        /// <summary>The discounts and commissions screen's new record: a row for each price list.</summary>
+        [Fact]
+        public void DescuentosNuevosTienenUnRenglonPorListaDePrecios()
+        {
+            empresa.Ejecutar("insert into tblListaDePrecios (clave, nombre) values (1, 'MENUDEO')",
+                             "insert into tblListaDePrecios (clave, nombre) values (2, 'MAYOREO')");
+            string renglones = empresa.Llamar("Inventarios", "ObtenerListasPreciosSL");
+            Assert.Equal(2, Regex.Matches(renglones, "\"PorcentajeClientes\":\"0\"").Count);
+            Assert.Contains("\"Nombre\":\"MAYOREO\"", renglones);
+        }
+
         /// <summary>The grids' search (Inventarios/BuscarArticuloPorEmpresaSucursalSL): the article with its dates, nothing
         /// for an unknown key.</summary>
         [Fact]

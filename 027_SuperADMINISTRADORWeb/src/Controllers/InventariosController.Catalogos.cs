@@ -59,6 +59,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return ObtenerFolioSiguienteMovimientoInventarioFisico(idEmpresa, idSucursal, idCuentaInventario, string.IsNullOrEmpty(fecha) ? DateTime.Today.ToString("yyyy-MM-dd") : fecha);
         }
 
+        /// <summary>The discounts and commissions screen's rows for a new record: one per price list, at zero.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerListasPreciosSL()
+        {
+            var servicio = (IServiciosDescuentoListaPrecio)ContextRegistry.GetContext().GetObject("ServiciosDescuentoListaPrecio");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerListasDePreciosParaDescuento(), string.Empty));
+        }
+
         /// <summary>The line of the id (ctrlNivel's levels of articles) for the level control; empty when there is none.</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerLineaSL(int id, int tipoNivel)

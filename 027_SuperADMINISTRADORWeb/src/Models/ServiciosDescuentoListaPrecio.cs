@@ -317,8 +317,12 @@ namespace SuperADMINISTRADOR.Web.Models
 
             Spring.Context.IApplicationContext ctx = Spring.Context.Support.ContextRegistry.GetContext();
 
-            // The list is always returned empty.
+            // One row per price list, its percentages at zero, for a new record's grid.
             IList<PorcentajeDescuentoListaPrecio> listasPreciosD = new List<PorcentajeDescuentoListaPrecio>();
+            foreach (ListaDePrecio lista in ((IServiciosListaDePrecio)ctx.GetObject("ServiciosListaDePrecio")).FindAll())
+            {
+                listasPreciosD.Add(new PorcentajeDescuentoListaPrecio { Nombre = lista.Nombre, PorcentajeClientes = "0", PorcentajeVentas = "0", PorcentajeTrabajos = "0" });
+            }
 
 
 
