@@ -10,7 +10,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The kardex print of the movements with their costs (015 HistoricodeMovimientosCostosyExistencias, EstadodeCuentaInventarios
-    /// and the other screens that send the same positional array).
+    /// and the other screens that send the same positional array) and the stock and costs listing (015
+    /// VerificadordeCostosyExistenciasPorArticulo).
     /// </summary>
     public partial class InventariosController
     {
@@ -50,6 +51,41 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 // The report's constructor reads: 0 to 3 the page breaks by article, account, branch and company,
                 // 5 the hiding of repeated totals, 7 exits as negatives, 8 the decimals.
                 ExtraParams = string.Join("|", p[12], p[13], p[15], p[14], "", "False", "", p[19], string.IsNullOrEmpty(p[20]) ? "2" : p[20]),
+            };
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", parametros);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>
+        /// Keeps in the session the stock and costs listing (report rptMovimientosInventarioListadoInventarioCosteado) at
+        /// the date that parametrosSL gives, by position: 0 title, 1 date, 2 which stock (0 all, 1 with stock, 2 negative,
+        /// 3 zero), 3 to 5 companies, branches and accounts, 6 and 7 line and sub-line, 8 article, 10 and 11 page breaks by
+        /// account and by company and branch, 16 the date's text, 19 the second unit, 20 decimals, 21 categories, 22 order,
+        /// 23 content, 24 stock of the branches in the consolidated account, 25 supplier, 26 order by quantity or amount,
+        /// 27 article name, 28 the five line levels, 29 article kind, 30 replacement cost, 32 no cost columns, 33 short
+        /// names, 34 last purchase cost.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GenerarImpresiondeExistenciasoconCostos(string[] parametrosSL)
+        {
+            string[] p = parametrosSL;
+            IServiciosArticuloCosteo servicio = (IServiciosArticuloCosteo)ContextRegistry.GetContext().GetObject("ServiciosArticuloCosteo");
+            var lista = servicio.ObtenerListadeExistenciasPorParametros(p[1], int.Parse(p[2]), p[3], p[4], p[5], p[6], p[7], p[8], true, p[21], int.Parse(p[22]), p[25],
+                int.Parse(p[26]), p[27], p[28], p[29], bool.Parse(p[24]), bool.Parse(p[30]), int.Parse(p[23]), bool.Parse(p[33]), bool.Parse(p[34]));
+            var parametros = new ParametrosReporteDTO
+            {
+                Titulo = p[0],
+                TipoReporte = "true",
+                Entidad = "MovimientosInventarioListadoInventarioCosteado",
+                Reporte = p[0],
+                Rango = p[16],
+                Hql = "",
+                NombrePantalla = "",
+                NumeroCeros = "",
+                // The report's constructor reads: 0 to 3 the page breaks by article, account, branch and company, 5 the
+                // hiding of repeated totals, 9 the second unit, 10 decimals, 11 order, 12 content, 14 no cost columns.
+                ExtraParams = string.Join("|", "false", p[10], p[11], p[11], "", "False", "", "", "", p[19], p[20], p[22], p[23], "", p[32]),
             };
             Session.Add("ImpresionListObject", lista);
             Session.Add("ImpresionParametros", parametros);
