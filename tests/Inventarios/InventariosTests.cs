@@ -67,6 +67,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
                      "insert into tblUnidadesMedida (clave, nombre, abreviacion) values (1, 'PIEZA', 'PZA')",
                      "insert into tblCategoriasArticulos (clave, nombre) values (1, 'FERRETERIA')",
+                     // The listings leave out the articles of class 2, the services.
+                     "insert into tblClasesArticulo (clave, nombre) values (1, 'ARTICULO')",
+                     "insert into tblClasesArticulo (clave, nombre) values (2, 'SERVICIO')",
                      "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idCuentaSAInventario) values ('A1', 'TORNILLO', 1, 1, 1, 1, 1)",
                      "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A2', 'TUERCA', 1, 1, 1, 1)");
         }
@@ -377,12 +380,11 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         [Fact]
         public void KardexConCosteosSeImprime()
         {
-            empresa.Ejecutar("insert into tblClasesArticulo (clave, nombre) values (1, 'ARTICULO')",
-                             "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (7, 'HERRAMIENTA', 1, '7')",
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (7, 'HERRAMIENTA', 1, '7')",
                              "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'MANUAL', 2, '7 1')",
                              "insert into tblLineas (idNivel, lineaNivel1) select id, 7 from tblNiveles where nombre = 'HERRAMIENTA'",
                              "insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) select h.id, p.id, 7, 1 from tblNiveles h, tblNiveles p where h.nombre = 'MANUAL' and p.nombre = 'HERRAMIENTA'",
-                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'A3', 'MARTILLO', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'MANUAL'");
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'A3', 'MARTILLO', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'MANUAL' and c.clave = 1");
             int a3 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A3'"));
             Assert.StartsWith("{success:true", Guardar("2024-07-02", 1, Linea(a3, 1, 6, 10) + "," + Linea(a3, 1, 2, 14)));
             Assert.StartsWith("{success:true", Guardar("2024-07-03", 2, Linea(a3, 2, 5, 11)));
@@ -419,6 +421,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             empresa.Ejecutar("update tblDocumentosVentasEmitidos set seHizoEntradaMercanciaTraspaso = 1 where folio = 15");
             Assert.Equal("El traspaso ya habia sido recibido anteriormente, se quitara de la lista, favor de verificarlo en los movimientos de Inventario",
                 empresa.Llamar("Inventarios", "RecibirTraspasosenTransito", 1, 1, idTraspaso, 1, 2, 1, 1));
+        }
+
+        /// <summary>The listing to take a count (015 ListadoParaTomadeInventarioFisico's 23 values) of account 1 for A4, an
+        /// article of a line with 4 in stock at 2.</summary>
+        [Fact]
+        public void ListadoParaTomarElInventarioFisico()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (4, 'CLAVOS', 1, '4')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 4 from tblNiveles where nombre = 'CLAVOS'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'A4', 'CLAVO', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'CLAVOS' and c.clave = 1");
+            int a4 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A4'"));
+            Assert.StartsWith("{success:true", Guardar("2024-10-02", 1, Linea(a4, 1, 4, 2)));
+            string listado = empresa.Imprimir("Inventarios", "GenerarImpresiondeListadoParaTomadeInventarioFisico", (object)new[] {
+                "LISTADO PARA TOMA DE INVENTARIO", "1", "1", "1", "~~~~", "", "A4", "false", "false", "false", "false", "", "False", "1", "1", "1", "", "", "False", "False", "False", "False", "False" });
+            Assert.Contains("Cuenta de Inventario:\nALMACEN GENERAL\n1\nCLAVOS\nLínea:\n4\nSubLínea:\nA4\nCLAVO\nPZA\n", listado);
         }
 
         /// <summary>A physical count of two articles in account 3 (empty): saved, applied (an entry for each difference) and

@@ -4103,3 +4103,12 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [fechaPedimento] [datetime] NULL
 )
 GO
+-- #28: the articles' locations per branch, which the article save writes and the count listings read
+CREATE TABLE [dbo].[tblLocalizacionesArticulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [localizacion] [varchar](250) NULL
+)
+GO
