@@ -399,6 +399,12 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("11.00\n55.000000000000\n11.00\nCONSUMOS\n101\n03/07/2024", impresion);
             Assert.Contains("\n3.00\n2\n33.000000000000\n", impresion);
             Assert.Contains("8.000000\n88.000000000000\nTotal Entradas\nA3\n5.000000\n55.000000000000\nTotal Salidas", impresion);
+            // The summary by concept of the same screen: the purchases' entries and the consumptions' exit.
+            string resumen = empresa.Imprimir("Inventarios", "GenerarImpresionResumendeKardexPorconcepto", (object)new[] {
+                "KARDEX RESUMEN POR CONCEPTOS", "20240701", "20240731", "1", "1", "1", "", "", "A3", "", "", "", "false", "false", "false", "false",
+                "", "false", "false", "False", "2", "False", "", "", "", "1", "1", "1" });
+            Assert.Contains("0.000000\n8.000000\n1\n88.000000000000\nCOMPRAS\n0.000000000000\nE\n", resumen);
+            Assert.Contains("5.000000\n0.000000\n101\n0.000000000000\nCONSUMOS\n55.000000000000\nS\n", resumen);
         }
 
         /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,

@@ -91,5 +91,33 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionParametros", parametros);
             return new JsonDataResult("{success:true}");
         }
+
+        /// <summary>
+        /// Keeps in the session the kardex summary by concept (report rptKardexResumenPorConceptoSolo) of the history
+        /// screen's values, by position: 0 title, 1 and 2 dates (yyyyMMdd), 3 to 5 company, branch and account keys, 8
+        /// article keys, 9 concept keys: each concept's entries and exits with their quantities and costs.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GenerarImpresionResumendeKardexPorconcepto(string[] parametrosSL)
+        {
+            string[] p = parametrosSL;
+            var produccion = new ProduccionController();
+            IServiciosMovimientoInventario servicio = (IServiciosMovimientoInventario)ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
+            var lista = servicio.GenerarImpresionResumendeKardexPorconcepto(p[1], p[2], produccion.ExtraeClaves(p[3], 1), produccion.ExtraeClaves(p[4], 2), produccion.ExtraeClaves(p[5], 3),
+                p[9], ExtraeClaves(p[8], 4, int.Parse(sm.idEmpresa.ToString()), int.Parse(sm.idSucursal.ToString())), false, false);
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = p[0],
+                TipoReporte = "true",
+                Entidad = "KardexResumenPorConceptoSolo",
+                Reporte = p[0],
+                Hql = "",
+                IsTotalesDetalles = "false",
+                NombrePantalla = "",
+                NumeroCeros = "",
+            });
+            return new JsonDataResult("{success:true}");
+        }
     }
 }
