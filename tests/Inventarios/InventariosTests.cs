@@ -247,6 +247,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("PASILLO 4|750100|P-9", empresa.Escalar("select localizacion + '|' + codigosExtras + '|' + codigoEspecialProveedor from tblArticulos where id = 2"));
         }
 
+        /// <summary>The new articles' predefined values of the branch: none at first, saved, read back and changed.</summary>
+        [Fact]
+        public void PredefinidosDeArticulosSeGuardanYLeen()
+        {
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerConfiguracionesPredefinidoArticulo", 1, 1, 1));
+            string guardado = empresa.Llamar("Inventarios", "GuardarConfiguracionesPredefinidoArticulo", 0, 1, 1, 1, 0, 1, 0, 1, 1, 1, true, 1, 0, 0, false, 1, "25.5");
+            int id = int.Parse(Regex.Match(guardado, "\"Id\":([0-9]+)").Groups[1].Value);
+            Assert.Contains("\"MargenUtilidad\":25.5", empresa.Llamar("Inventarios", "ObtenerConfiguracionesPredefinidoArticulo", 1, 1, 1));
+            empresa.Llamar("Inventarios", "GuardarConfiguracionesPredefinidoArticulo", id, 1, 1, 1, 0, 1, 0, 2, 1, 1, false, 1, 0, 0, false, 1, "30");
+            string leido = empresa.Llamar("Inventarios", "ObtenerConfiguracionesPredefinidoArticulo", 1, 1, 1);
+            Assert.Contains("\"IdCuentaInventario\":2,", leido);
+            Assert.Contains("\"PermitirSalidasSinExistencia\":false", leido);
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblPredefinidosArticulos"));
+        }
+
         /// <summary>The settings the captures read at their start (Inventarios/ObtenerConfiguraciones): 19 values, those of
         /// the branch, False where none is set.</summary>
         [Fact]

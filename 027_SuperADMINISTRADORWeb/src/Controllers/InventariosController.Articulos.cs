@@ -10,7 +10,8 @@ using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
-    /// The article search of the capture grids (movements, counts, purchases, production...) and the mobile article save.
+    /// The article search of the capture grids (movements, counts, purchases, production...), the mobile article save, the
+    /// new articles' predefined values.
     /// </summary>
     public partial class InventariosController
     {
@@ -75,6 +76,45 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
                 return new JsonDataResult("false|'" + ex.Message + "'");
             }
+        }
+
+        /// <summary>The new articles' predefined values of the company and branch (kind idTipo, 1 by default); empty when
+        /// there are none yet.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConfiguracionesPredefinidoArticulo(int idEmpresa, int idSucursal, int idTipo = 1)
+        {
+            var servicio = (IServiciosPredefinidoArticulo)ContextRegistry.GetContext().GetObject("ServiciosPredefinidoArticulo");
+            PredefinidoArticulo predefinido = servicio.ObtenerPredefinidos(idEmpresa, idSucursal, idTipo);
+            return new JsonDataResult(predefinido == null ? "" : JsonManager.ConvertObjectToJSON(predefinido, string.Empty));
+        }
+
+        /// <summary>Saves the new articles' predefined values of the company and branch (015 PopupPredefinidoArticulo; id 0
+        /// for the first time) and answers them.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarConfiguracionesPredefinidoArticulo(int id, int idEmpresa, int idSucursal, int IdClase, int IdTipo, int IdCategoria, int IdNivel,
+            int IdCuentaInventario, int IdMoneda, int IdUnidadMedidaUno, bool PermitirSalidasSinExistencia, int IdUnidadMedidaCompra, int IdImpuesto,
+            int IdClaveProductoServicioSAT, bool ManejaCentrodeCostosCompras, int IdTipoPredefinidoArticulo, string margenUtilidad)
+        {
+            var servicio = (IServiciosPredefinidoArticulo)ContextRegistry.GetContext().GetObject("ServiciosPredefinidoArticulo");
+            PredefinidoArticulo predefinido = id == 0 ? new PredefinidoArticulo() : servicio.FindById(id);
+            predefinido.IdEmpresa = idEmpresa;
+            predefinido.IdSucursal = idSucursal;
+            predefinido.IdClase = IdClase;
+            predefinido.IdTipo = IdTipo;
+            predefinido.IdCategoria = IdCategoria;
+            predefinido.IdNivel = IdNivel;
+            predefinido.IdCuentaInventario = IdCuentaInventario;
+            predefinido.IdMoneda = IdMoneda;
+            predefinido.IdUnidadMedidaUno = IdUnidadMedidaUno;
+            predefinido.PermitirSalidasSinExistencia = PermitirSalidasSinExistencia;
+            predefinido.IdUnidadMedidaCompra = IdUnidadMedidaCompra;
+            predefinido.IdImpuesto = IdImpuesto;
+            predefinido.IdClaveProductoServicioSAT = IdClaveProductoServicioSAT;
+            predefinido.ManejaCentrodeCostosCompras = ManejaCentrodeCostosCompras;
+            predefinido.IdTipoPredefinidoArticulo = IdTipoPredefinidoArticulo;
+            predefinido.MargenUtilidad = decimal.Parse(margenUtilidad, System.Globalization.CultureInfo.CurrentCulture);
+            predefinido = id == 0 ? servicio.Save(predefinido) : servicio.Update(predefinido);
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(predefinido, string.Empty));
         }
     }
 }
