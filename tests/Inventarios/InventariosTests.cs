@@ -288,6 +288,10 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("ALMACEN DE PRODUCCION", empresa.Llamar("Inventarios", "ObtenerCuentasInventario"));
             Assert.Contains("\"Nombre\":\"TALLER\"", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 5));
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 6));
+            empresa.Ejecutar("insert into tblOrigenesyDestinos (clave, nombre, tipoOrigenDestino) values (9, 'RUTA NORTE', 2)",
+                             "insert into tblOrigenesyDestinos (clave, nombre, tipoOrigenDestino) values (8, 'RUTA SUR', 2)");
+            string rutas = empresa.Llamar("Inventarios", "ObtenerListadeOrigenesyDestinos", 1, 1, 2);
+            Assert.Equal(new[] { "RUTA SUR", "RUTA NORTE" }, Regex.Matches(rutas, "\"Nombre\":\"([A-Z ]+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray());
         }
 
         /// <summary>The article screen's helpers: a line by id and the first line of a level (a new article's default),

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -57,6 +58,16 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ObtenerFolioSiguienteInventarioFisico(int idEmpresa, int idSucursal, int idCuentaInventario, string fecha = null)
         {
             return ObtenerFolioSiguienteMovimientoInventarioFisico(idEmpresa, idSucursal, idCuentaInventario, string.IsNullOrEmpty(fecha) ? DateTime.Today.ToString("yyyy-MM-dd") : fecha);
+        }
+
+        /// <summary>The origins and destinations of the kind idTipoOD, by key (015 PopupDispersiondeDetallesInventarioPorDestino;
+        /// the catalogue is the same for every company and branch).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerListadeOrigenesyDestinos(int idEmpresa, int idSucursal, int idTipoOD)
+        {
+            var servicio = (IServiciosOrigenDestino)ContextRegistry.GetContext().GetObject("ServiciosOrigenDestino");
+            var lista = servicio.FindAll().Where(o => o.TipoOrigenDestino == idTipoOD).OrderBy(o => o.Clave).ToList();
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(lista, string.Empty));
         }
 
         /// <summary>The discounts and commissions screen's rows for a new record: one per price list, at zero.</summary>
