@@ -262,6 +262,25 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(1, empresa.Escalar("select count(*) from tblPredefinidosArticulos"));
         }
 
+        /// <summary>The maximums and minimums of a line: the days over the reorder point of its articles set (the maximum and
+        /// minimum as times the reorder point are left out: the SQL Server stand-in cannot run their UPDATE ... FROM over
+        /// the same table), and A5's maximum, minimum and reorder point read back.</summary>
+        [Fact]
+        public void MaximosYMinimosPorLinea()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (5, 'PINTURAS', 1, '5')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 5 from tblNiveles where nombre = 'PINTURAS'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idLinea) select 'A5', 'BROCHA', 1, 1, id from tblNiveles where nombre = 'PINTURAS'",
+                             "insert into tblArticulosMaxMinReOPeriodo (idEmpresa, idSucursal, idCuentaInventario, idArticulo, maximo, minimo, puntoReorden, periodo) select 1, 1, 1, id, 20, 10, 10, 1 from tblArticulos where clave = 'A5'");
+            int linea = Convert.ToInt32(empresa.Escalar("select id from tblNiveles where nombre = 'PINTURAS'"));
+            int a5 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A5'"));
+            Assert.Equal("Se modificaron 1 Articulos ", empresa.Llamar("Inventarios", "GrabarMaximosyMinimosporLinea", 1, 1, linea, "", "", "3"));
+            string parametros = empresa.Llamar("Inventarios", "ObtenerParametrosMAXMINPRoPorArticuloSucursal", 1, 1, a5);
+            Assert.Contains("\"Maximo\":20.000000", parametros);
+            Assert.Contains("\"Minimo\":10.000000", parametros);
+            Assert.Equal(3m, empresa.Escalar("select diasSobrePtoReordenParaCompraSugerida from tblArticulos where clave = 'A5'"));
+        }
+
         /// <summary>The settings the captures read at their start (Inventarios/ObtenerConfiguraciones): 19 values, those of
         /// the branch, False where none is set.</summary>
         [Fact]

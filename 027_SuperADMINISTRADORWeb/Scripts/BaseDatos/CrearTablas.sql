@@ -4103,12 +4103,32 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [fechaPedimento] [datetime] NULL
 )
 GO
--- #28: the articles' locations per branch, which the article save writes and the count listings read
+-- #28: the articles' locations per branch, which the article save writes and the count listings read; the articles'
+-- maximums, minimums and reorder points per branch and period
 CREATE TABLE [dbo].[tblLocalizacionesArticulos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idArticulo] [bigint] NOT NULL,
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [localizacion] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [maximo] [decimal](18, 6) NULL,
+    [minimo] [decimal](18, 6) NULL,
+    [puntoReorden] [decimal](18, 6) NULL,
+    [ventaTotalPeriodos] [decimal](18, 6) NULL,
+    [ventaPromedioPeriodos] [decimal](18, 6) NULL,
+    [periodosConsiderados] [int] NULL,
+    [porFacturacion] [bit] NULL,
+    [periodo] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [fechaCambio] [datetime] NULL
 )
 GO

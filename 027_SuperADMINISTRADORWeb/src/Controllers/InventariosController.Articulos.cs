@@ -11,7 +11,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The article search of the capture grids (movements, counts, purchases, production...), the mobile article save, the
-    /// new articles' predefined values.
+    /// new articles' predefined values, the maximums and minimums.
     /// </summary>
     public partial class InventariosController
     {
@@ -115,6 +115,27 @@ namespace SuperADMINISTRADOR.Web.Controllers
             predefinido.MargenUtilidad = decimal.Parse(margenUtilidad, System.Globalization.CultureInfo.CurrentCulture);
             predefinido = id == 0 ? servicio.Save(predefinido) : servicio.Update(predefinido);
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(predefinido, string.Empty));
+        }
+
+        /// <summary>
+        /// Sets, for the articles of the line idLinea in the company and branch, the maximum and minimum as those times
+        /// their reorder point, and the days over the reorder point for the suggested purchases (an empty or zero value
+        /// changes nothing); answers how many changed.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GrabarMaximosyMinimosporLinea(int idEmpresa, int idSucursal, int idLinea, string maximo, string minimo, string diasSobrePtoReO)
+        {
+            Func<string, decimal> numero = texto => string.IsNullOrEmpty(texto) ? 0 : decimal.Parse(texto, System.Globalization.CultureInfo.CurrentCulture);
+            var servicio = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+            return new JsonDataResult(servicio.GrabarMaximosyMinimosporLinea(idEmpresa, idSucursal, idLinea, numero(maximo), numero(minimo), numero(diasSobrePtoReO)));
+        }
+
+        /// <summary>The maximum, minimum and reorder point of the article in the company (and branch, unless 0).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerParametrosMAXMINPRoPorArticuloSucursal(int idEmpresa, int idSucursal, int idArticulo)
+        {
+            var servicio = (IServiciosArticulosMaxMinReOPeriodo)ContextRegistry.GetContext().GetObject("ServiciosArticulosMaxMinReOPeriodo");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerParametrosMAXMINPRoPorArticuloSucursal(idEmpresa, idSucursal, idArticulo), string.Empty));
         }
     }
 }
