@@ -4072,11 +4072,31 @@ CREATE TABLE [dbo].[tblPostProduccion] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
     [folio] [int] NOT NULL DEFAULT 0,
+    [trazabilidad] [varchar](250) NULL,
     [turno] [int] NULL,
     [aplicada] [bit] NOT NULL DEFAULT 0,
     [fechaAplicada] [datetime] NULL,
+    [horaAplicada] [datetime] NULL,
+    [idConceptoESEntradas] [int] NULL,
+    [idConceptoESSalidas] [int] NULL,
     [fechaCancelada] [datetime] NULL,
+    [horaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [idJefedeTurno] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idUsuarioAplico] [int] NULL,
+    [idUsuarioCancela] [int] NULL,
+    [razonesNoAplicada] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblProduccionTurnos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [horaInicia] [varchar](20) NULL,
+    [horaTermina] [varchar](20) NULL,
     [observaciones] [varchar](max) NULL
 )
 GO
@@ -4814,5 +4834,34 @@ CREATE TABLE [dbo].[tblc_UsoCFDI] (
     [nombre] [varchar](250) NULL,
     [personaFisica] [bit] NOT NULL DEFAULT 0,
     [personaMoral] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #28: the articles' locations per branch, which the article save writes and the count listings read; the articles'
+-- maximums, minimums and reorder points per branch and period
+CREATE TABLE [dbo].[tblLocalizacionesArticulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [localizacion] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [maximo] [decimal](18, 6) NULL,
+    [minimo] [decimal](18, 6) NULL,
+    [puntoReorden] [decimal](18, 6) NULL,
+    [ventaTotalPeriodos] [decimal](18, 6) NULL,
+    [ventaPromedioPeriodos] [decimal](18, 6) NULL,
+    [periodosConsiderados] [int] NULL,
+    [porFacturacion] [bit] NULL,
+    [periodo] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [fechaCambio] [datetime] NULL
 )
 GO

@@ -10,7 +10,8 @@ using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
-    /// The article search of the capture grids (movements, counts, purchases, production...).
+    /// The article search of the capture grids (movements, counts, purchases, production...), the mobile article save, the
+    /// new articles' predefined values, the maximums and minimums.
     /// </summary>
     public partial class InventariosController
     {
@@ -49,6 +50,92 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
                 return new JsonDataResult("false|'" + ex.Message + "'");
             }
+        }
+
+        /// <summary>
+        /// Saves the article as the mobile capture gives it (new when idArticulo is 0, with the branch's article presets;
+        /// else its names, codes and location), and answers the company|branch whose catalogue the branch uses (0|0 for
+        /// its own), as Configuracion/VerificarComparteCatalogos does.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GrabarArtMovil(int idArticulo, int idEmpresa, int idSucursal, string clave, string nombre, string nombreCorto, string codigosExtras,
+            string codigoEspecialProveedor, string localizacion, int idUsuario)
+        {
+            try
+            {
+                var ctx = ContextRegistry.GetContext();
+                IServiciosArticuloServicio servicio = (IServiciosArticuloServicio)ctx.GetObject("ServiciosArticuloServicio");
+                servicio.Save(servicio.ObtenerArticuloMovil(idArticulo, idEmpresa, idSucursal, clave, nombre, nombreCorto, codigosExtras, codigoEspecialProveedor, localizacion, idUsuario));
+                Sucursal catalogo = ((IServiciosSucursal)ctx.GetObject("ServiciosSucursal")).ObtenerSucursalCatalogos(idSucursal);
+                bool comparte = catalogo.CodigoCatalogoEmpresa != null && catalogo.CodigoCatalogoSucursal != null;
+                return new JsonDataResult(comparte ? catalogo.CodigoCatalogoEmpresa.Id + "|" + catalogo.CodigoCatalogoSucursal.Id : "0|0");
+            }
+            catch (Exception ex)
+            {
+                log4net.LogManager.GetLogger(HttpContext.Request.Url.ToString()).Error(ex);
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("false|'" + ex.Message + "'");
+            }
+        }
+
+        /// <summary>The new articles' predefined values of the company and branch (kind idTipo, 1 by default); empty when
+        /// there are none yet.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConfiguracionesPredefinidoArticulo(int idEmpresa, int idSucursal, int idTipo = 1)
+        {
+            var servicio = (IServiciosPredefinidoArticulo)ContextRegistry.GetContext().GetObject("ServiciosPredefinidoArticulo");
+            PredefinidoArticulo predefinido = servicio.ObtenerPredefinidos(idEmpresa, idSucursal, idTipo);
+            return new JsonDataResult(predefinido == null ? "" : JsonManager.ConvertObjectToJSON(predefinido, string.Empty));
+        }
+
+        /// <summary>Saves the new articles' predefined values of the company and branch (015 PopupPredefinidoArticulo; id 0
+        /// for the first time) and answers them.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarConfiguracionesPredefinidoArticulo(int id, int idEmpresa, int idSucursal, int IdClase, int IdTipo, int IdCategoria, int IdNivel,
+            int IdCuentaInventario, int IdMoneda, int IdUnidadMedidaUno, bool PermitirSalidasSinExistencia, int IdUnidadMedidaCompra, int IdImpuesto,
+            int IdClaveProductoServicioSAT, bool ManejaCentrodeCostosCompras, int IdTipoPredefinidoArticulo, string margenUtilidad)
+        {
+            var servicio = (IServiciosPredefinidoArticulo)ContextRegistry.GetContext().GetObject("ServiciosPredefinidoArticulo");
+            PredefinidoArticulo predefinido = id == 0 ? new PredefinidoArticulo() : servicio.FindById(id);
+            predefinido.IdEmpresa = idEmpresa;
+            predefinido.IdSucursal = idSucursal;
+            predefinido.IdClase = IdClase;
+            predefinido.IdTipo = IdTipo;
+            predefinido.IdCategoria = IdCategoria;
+            predefinido.IdNivel = IdNivel;
+            predefinido.IdCuentaInventario = IdCuentaInventario;
+            predefinido.IdMoneda = IdMoneda;
+            predefinido.IdUnidadMedidaUno = IdUnidadMedidaUno;
+            predefinido.PermitirSalidasSinExistencia = PermitirSalidasSinExistencia;
+            predefinido.IdUnidadMedidaCompra = IdUnidadMedidaCompra;
+            predefinido.IdImpuesto = IdImpuesto;
+            predefinido.IdClaveProductoServicioSAT = IdClaveProductoServicioSAT;
+            predefinido.ManejaCentrodeCostosCompras = ManejaCentrodeCostosCompras;
+            predefinido.IdTipoPredefinidoArticulo = IdTipoPredefinidoArticulo;
+            predefinido.MargenUtilidad = decimal.Parse(margenUtilidad, System.Globalization.CultureInfo.CurrentCulture);
+            predefinido = id == 0 ? servicio.Save(predefinido) : servicio.Update(predefinido);
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(predefinido, string.Empty));
+        }
+
+        /// <summary>
+        /// Sets, for the articles of the line idLinea in the company and branch, the maximum and minimum as those times
+        /// their reorder point, and the days over the reorder point for the suggested purchases (an empty or zero value
+        /// changes nothing); answers how many changed.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GrabarMaximosyMinimosporLinea(int idEmpresa, int idSucursal, int idLinea, string maximo, string minimo, string diasSobrePtoReO)
+        {
+            Func<string, decimal> numero = texto => string.IsNullOrEmpty(texto) ? 0 : decimal.Parse(texto, System.Globalization.CultureInfo.CurrentCulture);
+            var servicio = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+            return new JsonDataResult(servicio.GrabarMaximosyMinimosporLinea(idEmpresa, idSucursal, idLinea, numero(maximo), numero(minimo), numero(diasSobrePtoReO)));
+        }
+
+        /// <summary>The maximum, minimum and reorder point of the article in the company (and branch, unless 0).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerParametrosMAXMINPRoPorArticuloSucursal(int idEmpresa, int idSucursal, int idArticulo)
+        {
+            var servicio = (IServiciosArticulosMaxMinReOPeriodo)ContextRegistry.GetContext().GetObject("ServiciosArticulosMaxMinReOPeriodo");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerParametrosMAXMINPRoPorArticuloSucursal(idEmpresa, idSucursal, idArticulo), string.Empty));
         }
     }
 }
