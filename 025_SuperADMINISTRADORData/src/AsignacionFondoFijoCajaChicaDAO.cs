@@ -45,7 +45,8 @@ namespace SuperADMINISTRADOR.Data
         public int ObtenerUltimoMesFondoFijoCaja(int anio)
         {
             int tipoPoliza = 0;
-            List<int> Clave = base.FindObjectsByQuery("select MAX(Clave.Id) from AsignacionFondoFijoCajaChica ap where ap.Anio = " + anio).Cast<int>().ToList();
+            // A year with no fund has no maximum (null): its first month is 1.
+            List<int> Clave = base.FindObjectsByQuery("select MAX(Clave.Id) from AsignacionFondoFijoCajaChica ap where ap.Anio = " + anio).Cast<int?>().Select(m => m ?? 0).ToList();
 
             // Values above 12 leave the result at 0.
             if (Clave[0] <= 12)

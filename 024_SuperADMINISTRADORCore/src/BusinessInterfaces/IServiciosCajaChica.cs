@@ -33,5 +33,13 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         void AplicarMovUsadosEnCheque(string movCajaChica);
         bool CajaChicaEnCheque(int id);
         bool CajaChicaDetalleEnCheque(long id);
+        /// <summary>The id of the day's box, made with no lines when there is none.</summary>
+        int GuardarEncabezado(CajaChica caja);
+        /// <summary>Saves a line of the box and answers its id.</summary>
+        long GuardarDetalle(CajaChicaDetalle linea, int idCajaChica, int idUsuario);
+        /// <summary>Saves the whole box with its lines and answers it as saved.</summary>
+        CajaChica GuardarCajaChica(CajaChica caja, int idUsuario);
+        /// <summary>Deletes a line that no cheque uses.</summary>
+        void EliminarDetalle(long id);
     }
 }

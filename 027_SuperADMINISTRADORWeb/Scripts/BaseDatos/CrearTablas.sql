@@ -95,6 +95,7 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [soloPuedeVisualizarTableroVentas] [bit] NULL,
     [puedeAutorizarCXCTablero] [bit] NULL,
     [puedeAutorizarInventarioTablero] [bit] NULL,
+    [bloquearAltaTiposCajaChica] [bit] NOT NULL DEFAULT 0,
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0
 )
@@ -4081,5 +4082,149 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [pedimento] [varchar](100) NULL,
     [numeroPedimento] [varchar](50) NULL,
     [fechaPedimento] [datetime] NULL
+)
+GO
+-- #29 petty cash: its kinds (tblTiposCajaChica with their kind), the kinds of expense of a line with their kind,
+-- sub-kinds and the concepts used under each sub-kind, the cuts, the box of a day (tblCajasChica) with its lines
+-- (tblCajasChicaDetalle: the columns that the cheque, payment and DIOT SQL name) and their invoices' UUIDs, the fixed
+-- fund of a month by kind (tblAsignacionesFondoFijoCajaChica) and the months (tblMeses, Predefinidos.sql)
+CREATE TABLE [dbo].[tblTiposCajaChicaTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [idTipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [idTipo] [int] NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [aplicaVehiculo] [bit] NOT NULL DEFAULT 0,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleSubTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChicaDetalle] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleSubTiposConceptos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChicaDetalleSubTipo] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblCajasChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoCajaChica] [int] NOT NULL,
+    [anio] [int] NOT NULL,
+    [mes] [int] NOT NULL,
+    [dia] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCajasChicaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCajaChica] [int] NOT NULL,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [idTipoCajaChicaDetalle] [int] NULL,
+    [idTipoCajaChicaDetalleSubTipo] [int] NULL,
+    [idVehiculo] [int] NULL,
+    [idCorte] [int] NULL,
+    [idUsuario] [int] NULL,
+    [concepto] [varchar](500) NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [codigoContableProveedor] [varchar](50) NULL,
+    [referencia] [varchar](250) NULL,
+    [factura] [varchar](100) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaFactura] [datetime] NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impuestoHotelero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](50) NULL,
+    [rutaPDF] [varchar](500) NULL,
+    [revisado] [bit] NOT NULL DEFAULT 0,
+    [autorizo_caja_detalle] [bit] NOT NULL DEFAULT 0,
+    [fecha_autorizo_caja_detalle] [datetime] NULL,
+    [usuario_autorizo_caja_detalle] [varchar](100) NULL,
+    [usadoCheque] [bit] NOT NULL DEFAULT 0,
+    [idCheque] [int] NULL,
+    [folioCheque] [int] NOT NULL DEFAULT 0,
+    [chequera] [int] NOT NULL DEFAULT 0,
+    [usadoDiot] [bit] NOT NULL DEFAULT 0,
+    [usadoPagoCXP] [bit] NOT NULL DEFAULT 0,
+    [idMovPago] [int] NULL,
+    [lineaImpresion] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCajasChicaDetalleXML] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCajaChicaDetalle] [bigint] NOT NULL,
+    [uUID] [varchar](50) NULL,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblMeses] (
+    [id] [int] NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](20) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChica] [int] NOT NULL,
+    [anio] [int] NOT NULL,
+    [mes] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChicaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionFondoFijoCajaChica] [int] NOT NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NOT NULL
 )
 GO

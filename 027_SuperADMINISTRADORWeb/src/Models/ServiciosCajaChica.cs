@@ -5,12 +5,18 @@ using System.Collections.Generic;
 using System;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Infraestructure.Core;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using Spring.Context.Support;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
-    /// The Spring object ServiciosCajaChica (IServiciosCajaChica): its catalogue through CajaChicaDAO. The other members read
-    /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
+    /// The Spring object ServiciosCajaChica (IServiciosCajaChica): the petty-cash box of a day with its lines, through
+    /// CajaChicaDAO. The verifier report and the repeated-invoice check have no caller here and throw naming themselves.
     /// </summary>
     public class ServiciosCajaChica : ServiciosBarraBotones<CajaChica, int>, IServiciosCajaChica
     {
@@ -22,9 +28,121 @@ namespace SuperADMINISTRADOR.Web.Models
             _DAO = dao;
         }
 
+        static SqlTransaction Transaccion
+        {
+            get { return NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase); }
+        }
+
+        static SqlCommand Comando(string sql, params object[] valores)
+        {
+            var cmd = new SqlCommand(sql, Transaccion.Connection, Transaccion);
+            for (int i = 0; i < valores.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
+            return cmd;
+        }
+
+        /// <summary>
+        /// The box of the day of the company, branch and petty-cash kind (a new, unsaved one with no lines when there is
+        /// none), its lines of the cut idCorte where one is given, and its balance: the month's fixed fund in force on
+        /// that day less what the kind's boxes spent in the month up to that day.
+        /// </summary>
         public CajaChica BuscarMovimientoPorMesDia(int idEmpresa, int idSucursal, int idTipoCajaChica, int anio, int mes, int dia, int idCorte = 0)
         {
-            throw new NotImplementedException("BuscarMovimientoPorMesDia");
+            CajaChica caja = _DAO.FindByProperties(new[] { "Empresa.Id", "Sucursal.Id", "TipoCajaChica.Id", "Anio", "Mes", "Dia" }, idEmpresa, idSucursal, idTipoCajaChica, anio, mes, dia);
+            if (caja == null)
+                caja = new CajaChica
+                {
+                    Empresa = new EmpresaDTO { Id = idEmpresa }, Sucursal = new SucursalDTO { Id = idSucursal },
+                    TipoCajaChica = new TipoCajaChica { Id = idTipoCajaChica }, Anio = anio, Mes = mes, Dia = dia,
+                    Fecha = new DateTime(anio, mes, dia), Detalle = new List<CajaChicaDetalle>()
+                };
+            else if (idCorte > 0)
+                caja.Detalle = caja.Detalle.Where(d => d.Corte != null && d.Corte.Id == idCorte).ToList();
+            caja.Saldo = Saldo(idEmpresa, idSucursal, idTipoCajaChica, anio, mes, dia);
+            return caja;
+        }
+
+        static decimal Saldo(int idEmpresa, int idSucursal, int idTipoCajaChica, int anio, int mes, int dia)
+        {
+            using (var cmd = Comando(@"select isnull((select sum(d.importe) from tblAsignacionesFondoFijoCajaChicaDetalle d
+                    inner join tblAsignacionesFondoFijoCajaChica a on a.id = d.idAsignacionFondoFijoCajaChica
+                    where a.idTipoCajaChica = @p2 and a.anio = @p3 and a.mes = @p4 and d.fechaInicio <= @p6), 0)
+                - isnull((select sum(ccd.total) from tblCajasChicaDetalle ccd inner join tblCajasChica cc on cc.id = ccd.idCajaChica
+                    where cc.idEmpresa = @p0 and cc.idSucursal = @p1 and cc.idTipoCajaChica = @p2 and cc.anio = @p3 and cc.mes = @p4
+                    and cc.dia <= @p5), 0)", idEmpresa, idSucursal, idTipoCajaChica, anio, mes, dia, new DateTime(anio, mes, dia)))
+                return Convert.ToDecimal(cmd.ExecuteScalar());
+        }
+
+        /// <summary>The id of the day's box, made with no lines when there is none.</summary>
+        public int GuardarEncabezado(CajaChica caja)
+        {
+            CajaChica guardada = BuscarMovimientoPorMesDia(caja.Empresa.Id, caja.Sucursal.Id, caja.TipoCajaChica.Id, caja.Anio, caja.Mes, caja.Dia);
+            if (guardada.Id == 0)
+                _DAO.Save(guardada);
+            return guardada.Id;
+        }
+
+        /// <summary>
+        /// Saves a line of the box idCajaChica (new, or in its place), numbered after the box's last one when new, with
+        /// its invoices' UUIDs.
+        /// </summary>
+        public long GuardarDetalle(CajaChicaDetalle linea, int idCajaChica, int idUsuario)
+        {
+            linea.CajaChica = new CajaChica { Id = idCajaChica };
+            using (var cmd = Comando("select mes from tblCajasChica where id = @p0", idCajaChica))
+                linea.Mes = Convert.ToInt32(cmd.ExecuteScalar());
+            if (linea.Usuario == null || linea.Usuario.Id == 0)
+                linea.Usuario = new UsuarioDTO { Id = idUsuario };
+            if (linea.Id == 0)
+                using (var cmd = Comando("select isnull(max(orden), 0) + 1 from tblCajasChicaDetalle where idCajaChica = @p0", idCajaChica))
+                    linea.Orden = Convert.ToInt32(cmd.ExecuteScalar());
+            else
+                using (var cmd = Comando("delete tblCajasChicaDetalleXML where idCajaChicaDetalle = @p0", linea.Id))
+                    cmd.ExecuteNonQuery();
+            foreach (var xml in linea.ComprobantesXML ?? new List<CajaChicaDetalleXML>())
+            {
+                xml.Id = 0;
+                xml.CajaChicaDetalle = linea;
+            }
+            // The session may hold the box's lines as read: the line sent is saved in their place.
+            var sesion = NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase);
+            sesion.Flush();
+            sesion.Clear();
+            sesion.SaveOrUpdate(linea);
+            sesion.Flush();
+            return linea.Id;
+        }
+
+        /// <summary>
+        /// Saves the whole box with its lines as the screen sends them: the lines it no longer holds are deleted (the
+        /// screen refuses a box whose lines a cheque uses), the others saved in their order.
+        /// </summary>
+        public CajaChica GuardarCajaChica(CajaChica caja, int idUsuario)
+        {
+            if (caja.Id == 0)
+                caja.Id = GuardarEncabezado(caja);
+            var detalle = caja.Detalle ?? new List<CajaChicaDetalle>();
+            string conservar = string.Join(",", detalle.Where(d => d.Id != 0).Select(d => d.Id.ToString()).ToArray());
+            string filtro = "idCajaChica = @p0" + (conservar.Length > 0 ? " and id not in (" + conservar + ")" : "");
+            using (var cmd = Comando("delete tblCajasChicaDetalleXML where idCajaChicaDetalle in (select id from tblCajasChicaDetalle where " + filtro + "); delete tblCajasChicaDetalle where " + filtro, caja.Id))
+                cmd.ExecuteNonQuery();
+            for (int i = 0; i < detalle.Count; i++)
+            {
+                detalle[i].Orden = i + 1;
+                GuardarDetalle(detalle[i], caja.Id, idUsuario);
+            }
+            NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase).Clear();
+            CajaChica guardada = _DAO.FindById(caja.Id);
+            guardada.Saldo = Saldo(guardada.Empresa.Id, guardada.Sucursal.Id, guardada.TipoCajaChica.Id, guardada.Anio, guardada.Mes, guardada.Dia);
+            _DAO.Update(guardada);
+            return guardada;
+        }
+
+        /// <summary>Deletes a line (and its UUIDs) that no cheque uses.</summary>
+        public void EliminarDetalle(long id)
+        {
+            using (var cmd = Comando("delete tblCajasChicaDetalleXML where idCajaChicaDetalle = @p0; delete tblCajasChicaDetalle where id = @p0 and usadoCheque = 0", id))
+                cmd.ExecuteNonQuery();
         }
 
         public List<RptVerificadorCajaChicaEnt> ObtenerVerificadorCajaChica(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle, string autorizado = "")
@@ -32,9 +150,24 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ObtenerVerificadorCajaChica");
         }
 
+        /// <summary>
+        /// The lines of the kind's boxes of the company and branch dated from finicio to ffin (yyyy/MM/dd), for a
+        /// cheque that replenishes the box: those no cheque or supplier payment uses, or with enCheque all of them
+        /// (the cheque's own lines among them).
+        /// </summary>
         public List<CajaChicaDetalle> ObtenerMovimientosCajaChica(int iEmpresa, int iSucursal, int iTipoCaja, string finicio, string ffin,bool enCheque=false)
         {
-            throw new NotImplementedException("ObtenerMovimientosCajaChica");
+            DateTime inicio = DateTime.ParseExact(finicio, "yyyy/MM/dd", CultureInfo.InvariantCulture);
+            DateTime fin = DateTime.ParseExact(ffin, "yyyy/MM/dd", CultureInfo.InvariantCulture);
+            var ids = new List<long>();
+            using (var cmd = Comando(@"select ccd.id from tblCajasChicaDetalle ccd inner join tblCajasChica cc on cc.id = ccd.idCajaChica
+                    where cc.idEmpresa = @p0 and cc.idSucursal = @p1 and cc.idTipoCajaChica = @p2 and cc.fecha between @p3 and @p4"
+                    + (enCheque ? "" : " and ccd.usadoCheque = 0 and ccd.usadoPagoCXP = 0") + " order by cc.fecha, ccd.orden", iEmpresa, iSucursal, iTipoCaja, inicio, fin))
+            using (var lector = cmd.ExecuteReader())
+                while (lector.Read())
+                    ids.Add(lector.GetInt64(0));
+            var lineas = (IServiciosCajaChicaDetalle)ContextRegistry.GetContext().GetObject("ServiciosCajaChicaDetalle");
+            return ids.Select(id => lineas.FindById(id)).ToList();
         }
 
         public String ValidarExisteFactura(int idEmp, int idSuc, int idProv, string factura, int idDet)
@@ -42,19 +175,31 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ValidarExisteFactura");
         }
 
+        /// <summary>Marks the lines (ids joined by commas) as used in a cheque, so that the DIOT reads them.</summary>
         public void AplicarMovUsadosEnCheque(string movCajaChica)
         {
-            throw new NotImplementedException("AplicarMovUsadosEnCheque");
+            using (var cmd = Comando("update tblCajasChicaDetalle set usadoCheque = 1 where id in (" + Ids(movCajaChica) + ")"))
+                cmd.ExecuteNonQuery();
         }
 
+        /// <summary>The ids of a list joined by commas, each read as a number.</summary>
+        static string Ids(string lista)
+        {
+            return string.Join(",", lista.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(i => long.Parse(i.Trim()).ToString()).ToArray());
+        }
+
+        /// <summary>Whether a line of the box is used in a cheque.</summary>
         public bool CajaChicaEnCheque(int id)
         {
-            throw new NotImplementedException("CajaChicaEnCheque");
+            using (var cmd = Comando("select count(*) from tblCajasChicaDetalle where idCajaChica = @p0 and usadoCheque = 1", id))
+                return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
         }
 
+        /// <summary>Whether the line is used in a cheque.</summary>
         public bool CajaChicaDetalleEnCheque(long id)
         {
-            throw new NotImplementedException("CajaChicaDetalleEnCheque");
+            using (var cmd = Comando("select count(*) from tblCajasChicaDetalle where id = @p0 and usadoCheque = 1", id))
+                return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
         }
     }
 }

@@ -1,0 +1,196 @@
+// Petty cash through the controller actions as the capture screen (CapturaCajaChica) and the fixed-fund screen
+// (AsignacionFondoFijoCajaChica) call them, on a company database created by the program's own code.
+using System;
+using System.Collections.Generic;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Tesoreria
+{
+    [Collection("Web")]
+    public class CajaChicaTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    {
+        public CajaChicaTests(StandInServer server) : base(server, "PRUEBACAJACHICA") { }
+
+        static string Dato(string nombre)
+        {
+            return (string)AppDomain.CurrentDomain.GetData(nombre);
+        }
+
+        static void Encabezado()
+        {
+            EnPeticion(() => new TesoreriaController().GuardarEncabezadoCajaChica(1, 1, 1, 2026, 3, 10));
+        }
+
+        static void GuardarLinea()
+        {
+            EnPeticion(() => new TesoreriaController().GuardarActualizarCajaChicaDetalle(EncryptionHelper.Base64Encode(Dato("linea")), 1));
+        }
+
+        static void GuardarCaja()
+        {
+            EnPeticion(() => new TesoreriaController().GuardarActualizarCajaChica(EncryptionHelper.Base64Encode(Dato("caja"))));
+        }
+
+        static void BuscarCaja()
+        {
+            EnPeticion(() => new TesoreriaController().BuscarMovimientoPorMesDia(1, 1, 1, 2026, 3, 10));
+        }
+
+        static void UsarEnCheque()
+        {
+            var c = new TesoreriaController();
+            EnPeticion(() => c.AplicarMovUsadosEnCheque(Dato("ids")));
+            EnPeticion(() => c.CajaChicaDetalleEliminar(Dato("ids").Split(',')[0]));
+            EnPeticion(() => c.CajaChicaEnCheque(1));
+        }
+
+        static void Reposicion()
+        {
+            EnPeticion(() => new TesoreriaController().ObtenerMovimientosCajaChica(1, 1, 1, "2026/03/01", "2026/03/31"));
+            AppDomain.CurrentDomain.SetData("respuesta", Dato("respuesta").Replace("message: '", "message:'"));
+        }
+
+        static void GuardarFondo()
+        {
+            EnPeticion(() => new TesoreriaController().GuardarActualizarAsignacionFondoFijoCajaChica(Dato("fondo")));
+        }
+
+        static void BuscarFondo()
+        {
+            var c = new TesoreriaController();
+            EnPeticion(() => c.ObtenerUltimoMesFondoFijoCaja(2026));
+            AppDomain.CurrentDomain.SetData("ultimo", AppDomain.CurrentDomain.GetData("respuesta"));
+            EnPeticion(() => c.BuscarFondoFijoCaja(1, 2026, 3));
+        }
+
+        static void Opciones()
+        {
+            var c = new TesoreriaController();
+            EnPeticion(() => c.ObtenerConfiguracionesCajaChicaSL(1, 1));
+            string respuestas = Dato("respuesta");
+            EnPeticion(() => c.bloquearAltaTiposCajaChica());
+            respuestas += Dato("respuesta");
+            EnPeticion(() => c.ObtenerAplicaVehiculo(2));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + Dato("respuesta"));
+        }
+
+        void Catalogos()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblTiposCajaChica (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'CAJA OFICINA')");
+            Ejecutar("insert into tblTiposCajaChicaDetalle (idEmpresa, clave, nombre, aplicaVehiculo) values (1, 1, 'PAPELERIA', 0)");
+            Ejecutar("insert into tblTiposCajaChicaDetalle (idEmpresa, clave, nombre, aplicaVehiculo) values (1, 2, 'GASOLINA', 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'PAPELERA DEL NORTE')");
+        }
+
+        static CajaChicaDetalle Linea(long id, int tipo, string concepto, decimal total)
+        {
+            return new CajaChicaDetalle
+            {
+                Id = id, Proveedor = new ProveedorDTO { Id = 1 }, Tipo = new TipoCajaChicaDetalle { Id = tipo }, Concepto = concepto,
+                Factura = "F-" + concepto.Length, Subtotal = total / 1.16m, Iva = total - total / 1.16m, Total = total,
+                ComprobantesXML = new List<CajaChicaDetalleXML> { new CajaChicaDetalleXML { Orden = 1, UUID = "UUID-" + concepto } }
+            };
+        }
+
+        [Fact]
+        public void LaCajaDelDiaSeCapturaLineaALineaSeGuardaEnteraYSeMarcaUsadaEnCheque()
+        {
+            Catalogos();
+            Ejecutar("insert into tblAsignacionesFondoFijoCajaChica (idTipoCajaChica, anio, mes) values (1, 2026, 3)");
+            Ejecutar("insert into tblAsignacionesFondoFijoCajaChicaDetalle (idAsignacionFondoFijoCajaChica, importe, fechaInicio) values (1, 5000, '20260301')");
+            // The screen makes the header first, then saves each line as it is captured.
+            aplicacion.Ejecutar(Encabezado);
+            Assert.Equal("{success:true,message:'1'}", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Dato("linea", JsonManager.ConvertObjectToJSON(Linea(0, 1, "HOJAS", 116m)));
+            aplicacion.Ejecutar(GuardarLinea);
+            Assert.Equal("{success:true,message:'1'}", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Dato("linea", JsonManager.ConvertObjectToJSON(Linea(0, 2, "GASOLINA", 580m)));
+            aplicacion.Ejecutar(GuardarLinea);
+
+            // The save of the whole box: the first line changed, the second kept, a third added.
+            var caja = new CajaChica
+            {
+                Id = 1, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoCajaChica = new TipoCajaChica { Id = 1 },
+                Anio = 2026, Mes = 3, Dia = 10, Fecha = new DateTime(2026, 3, 10),
+                Detalle = new List<CajaChicaDetalle> { Linea(1, 1, "HOJAS Y SOBRES", 232m), Linea(2, 2, "GASOLINA", 580m), Linea(0, 1, "CLIPS", 58m) }
+            };
+            aplicacion.Dato("caja", JsonManager.ConvertObjectToJSON(caja));
+            aplicacion.Ejecutar(GuardarCaja);
+            var guardada = (CajaChica)JsonManager.ConvertJsonToObject(typeof(CajaChica), Mensaje());
+            Assert.Equal(5000m - 870m, guardada.Saldo);
+            Assert.Equal("1:HOJAS Y SOBRES|2:GASOLINA|3:CLIPS", Consultar("select id, concepto from tblCajasChicaDetalle order by orden"));
+            Assert.Equal("1:UUID-HOJAS Y SOBRES|2:UUID-GASOLINA|3:UUID-CLIPS", Consultar("select idCajaChicaDetalle, uUID from tblCajasChicaDetalleXML order by idCajaChicaDetalle"));
+
+            aplicacion.Ejecutar(BuscarCaja);
+            var encontrada = (CajaChica)JsonManager.ConvertJsonToObject(typeof(CajaChica), Mensaje());
+            Assert.Equal(new object[] { 1, 3, 4130m, "PAPELERIA" }, new object[] { encontrada.Id, encontrada.Detalle.Count, encontrada.Saldo, encontrada.Detalle[0].Tipo.Nombre });
+
+            // Marked as used in a cheque: the cheque's replenishment no longer offers them, and a used line is not deleted.
+            aplicacion.Dato("ids", "1,3");
+            aplicacion.Ejecutar(UsarEnCheque);
+            Assert.Equal("{success:true,message:'1'}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1:True|2:False|3:True", Consultar("select id, usadoCheque from tblCajasChicaDetalle order by id"));
+            aplicacion.Ejecutar(Reposicion);
+            var libres = (List<CajaChicaDetalle>)JsonManager.ConvertJsonToObject(typeof(List<CajaChicaDetalle>), Mensaje());
+            Assert.Equal(new object[] { 2L, 580m }, new object[] { Assert.Single(libres).Id, libres[0].Total });
+        }
+
+        [Fact]
+        public void ElFondoFijoDelMesSeGuardaSeCambiaYProponeElMesSiguiente()
+        {
+            Catalogos();
+            Ejecutar("insert into tblMeses (id, clave, nombre) values (3, 3, 'MARZO')");
+            var fondo = new AsignacionFondoFijoCajaChica
+            {
+                Anio = 2026, Clave = new Mes { Id = 3 }, TipoCajaChica = new TipoCajaChica { Id = 1 },
+                AsignacionFondoFijoCajaChicaDetalles = new List<AsignacionFondoFijoCajaChicaDetalle>
+                {
+                    new AsignacionFondoFijoCajaChicaDetalle { Importe = 3000m, FechaInicio = new DateTime(2026, 3, 1) },
+                    new AsignacionFondoFijoCajaChicaDetalle { Importe = 1000m, FechaInicio = new DateTime(2026, 3, 15) },
+                }
+            };
+            aplicacion.Dato("fondo", JsonManager.ConvertObjectToJSON(fondo));
+            aplicacion.Ejecutar(GuardarFondo);
+            var guardado = (AsignacionFondoFijoCajaChica)JsonManager.ConvertJsonToObject(typeof(AsignacionFondoFijoCajaChica), Mensaje());
+            Assert.Equal(2, guardado.AsignacionFondoFijoCajaChicaDetalles.Count);
+
+            // Saved again with the first amount changed, the second dropped and another added.
+            guardado.AsignacionFondoFijoCajaChicaDetalles = new List<AsignacionFondoFijoCajaChicaDetalle>(guardado.AsignacionFondoFijoCajaChicaDetalles);
+            guardado.AsignacionFondoFijoCajaChicaDetalles.RemoveAt(1);
+            guardado.AsignacionFondoFijoCajaChicaDetalles[0].Importe = 3500m;
+            guardado.AsignacionFondoFijoCajaChicaDetalles.Add(new AsignacionFondoFijoCajaChicaDetalle { Importe = 500m, FechaInicio = new DateTime(2026, 3, 20) });
+            aplicacion.Dato("fondo", JsonManager.ConvertObjectToJSON(guardado));
+            aplicacion.Ejecutar(GuardarFondo);
+            Assert.Equal("3500.000000:1|500.000000:1", Consultar("select importe, idAsignacionFondoFijoCajaChica from tblAsignacionesFondoFijoCajaChicaDetalle order by fechaInicio"));
+
+            aplicacion.Ejecutar(BuscarFondo);
+            Assert.Equal("4", (string)aplicacion.Dato("ultimo"));
+            string json = (string)aplicacion.Dato("respuesta");
+            Assert.StartsWith("{success:true", json);
+            var encontrado = (AsignacionFondoFijoCajaChica)JsonManager.ConvertJsonToObject(typeof(AsignacionFondoFijoCajaChica), json.Substring(json.IndexOf("message:'") + 9).TrimEnd('}').TrimEnd('\'').Replace("\\'", "'"));
+            Assert.Equal(new object[] { 3, "MARZO", 2 }, new object[] { encontrado.Clave.Id, encontrado.Clave.Nombre, encontrado.AsignacionFondoFijoCajaChicaDetalles.Count });
+        }
+
+        [Fact]
+        public void LasOpcionesDeLaCapturaSeLeenDeLaConfiguracionYDelPerfil()
+        {
+            Catalogos();
+            Ejecutar("insert into tblPerfiles (clave, nombre, bloquearAltaTiposCajaChica) values (1, 'CAJERO', 1)");
+            Ejecutar("update tblUsuarios set idPerfil = 1");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosCajaChicaProveedor', '1', 1, 1)");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosCajaChicaUtilizaCortes', 'true', 1, 1)");
+
+            aplicacion.Ejecutar(Opciones);
+
+            Assert.Equal("{success:true,message:'1|true|false'}{success:true,message:'1'}{success:true,message:'1'}", (string)aplicacion.Dato("respuesta"));
+        }
+    }
+}
