@@ -79,6 +79,18 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             AppDomain.CurrentDomain.SetData("respuesta", respuestas + Dato("respuesta"));
         }
 
+        static void GenerarDiot()
+        {
+            EnPeticion(() =>
+            {
+                // The web application runs in es-MX (Web.config), whose dates the DIOT's SQL is built with.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
+                var controlador = new TesoreriaController();
+                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), controlador);
+                return controlador.GenerarDiot(1, 3, 2026);
+            });
+        }
+
         void Catalogos()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
@@ -177,6 +189,25 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.StartsWith("{success:true", json);
             var encontrado = (AsignacionFondoFijoCajaChica)JsonManager.ConvertJsonToObject(typeof(AsignacionFondoFijoCajaChica), json.Substring(json.IndexOf("message:'") + 9).TrimEnd('}').TrimEnd('\'').Replace("\\'", "'"));
             Assert.Equal(new object[] { 3, "MARZO", 2 }, new object[] { encontrado.Clave.Id, encontrado.Clave.Nombre, encontrado.AsignacionFondoFijoCajaChicaDetalles.Count });
+        }
+
+        [Fact]
+        public void LaDiotDelMesTomaLosGastosDeCajaChicaUsadosEnCheque()
+        {
+            Catalogos();
+            Ejecutar("update tblProveedores set rfc = 'PNO010101AAA'");
+            Ejecutar("insert into tblCajasChica (idEmpresa, idSucursal, idTipoCajaChica, anio, mes, dia, fecha) values (1, 1, 1, 2026, 3, 10, '20260310')");
+            Ejecutar("insert into tblCajasChicaDetalle (idCajaChica, idProveedor, factura, subtotal, iva, total, subtotalGrabado, ivaGrabado, usadoCheque) values (1, 1, 'A-1', 100, 16, 116, 100, 16, 1)");
+            Ejecutar("insert into tblCajasChicaDetalle (idCajaChica, idProveedor, factura, subtotal, iva, total, subtotalGrabado, ivaGrabado, usadoCheque) values (1, 1, 'A-2', 50, 8, 58, 50, 8, 0)");
+
+            aplicacion.Ejecutar(GenerarDiot);
+
+            string json = (string)aplicacion.Dato("respuesta");
+            Assert.True(json.StartsWith("{success:true"), json);
+            Assert.Equal("PNO010101AAA:100.000000", Consultar("select proveedorRFC, subtotalGrabado from tblDiot"));
+            string lista = json.Substring(json.IndexOf("Lista:'") + 7);
+            var totales = (List<DiotTotal>)JsonManager.ConvertJsonToObject(typeof(List<DiotTotal>), EncryptionHelper.Base64Decode(lista.Substring(0, lista.IndexOf('\''))));
+            Assert.Equal(new object[] { "Total", 100m }, new object[] { totales[totales.Count - 1].Nombre, totales[totales.Count - 1].Importe });
         }
 
         [Fact]

@@ -1178,6 +1178,12 @@ CREATE TABLE [dbo].[tblMovimientosTesoreriaDetalle] (
     [fechaCancelacion] [datetime] NULL,
     [movimientoAutomatico] [bit] NULL,
     [estado] [int] NULL,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [orden] [int] NULL
 )
 GO
@@ -4226,5 +4232,14 @@ CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChicaDetalle] (
     [idAsignacionFondoFijoCajaChica] [int] NOT NULL,
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [fechaInicio] [datetime] NOT NULL
+)
+GO
+-- #29 DIOT from treasury: the CFDI UUIDs of a purchase (ServiciosCompra.21 writes idCompra, uuid, tipo; the treasury's
+-- DIOT reads the first of a purchase)
+CREATE TABLE [dbo].[tblDocumentosComprasXmls] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCompra] [bigint] NOT NULL,
+    [uUID] [varchar](50) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0
 )
 GO
