@@ -352,5 +352,38 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal("16:16", Consultar("select c.folio, p.clave from tblCheques c join tblCapturasPoliza p on p.id = c.idPoliza"));
             Assert.Equal(0, ((Cheque)JsonManager.ConvertJsonToObject(typeof(Cheque), (string)aplicacion.Dato("respuesta"))).Id);
         }
+
+        static void ComisionYOpciones()
+        {
+            var c = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => c.BuscarComision(1, 1, 2));
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => c.BuscarComision(1, 1, 3));
+            respuestas += "\n" + (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => c.ObtenerConfiguracionesComisiones(1, 1));
+            respuestas += "\n" + (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => c.ObtenerConfiguracionesCheque(1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + (string)AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LaComisionBancariaSeEncuentraPorClaveYLasPantallasLeenSusOpciones()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblComisionesBancarias (idEmpresa, idSucursal, clave, nombre, subtotal, iva, total) values (1, 1, 2, 'MANEJO DE CUENTA', 100, 16, 116)");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosComisionesProveedor', '7', 1, 1)");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosChequesConsecutivoMensual', 'true', 1, 1)");
+
+            aplicacion.Ejecutar(ComisionYOpciones);
+
+            string[] respuestas = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            var comision = (ComisionBancaria)JsonManager.ConvertJsonToObject(typeof(ComisionBancaria), respuestas[0]);
+            Assert.Equal(new object[] { "MANEJO DE CUENTA", 116m }, new object[] { comision.Nombre, comision.Total });
+            Assert.Equal(0, ((ComisionBancaria)JsonManager.ConvertJsonToObject(typeof(ComisionBancaria), respuestas[1])).Id);
+            Assert.Equal("{success:true,message:'false|1|7|0'}", respuestas[2]);
+            string[] cheque = respuestas[3].Substring(23).TrimEnd('}', '\'').Split('|');
+            Assert.Equal(new[] { "29", "0", "", "true", "false" }, new[] { cheque.Length.ToString(), cheque[0], cheque[2], cheque[21], cheque[28] });
+        }
     }
 }

@@ -7,6 +7,8 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
     {
         ComisionBancaria BuscarFacturaProveedorComision(int idProveedor, string facturaProveedor, int idComision);
         int SiguienteClaveComisionporEmpresaSucursal(int idEmpresa, int idSucursal);
+        /// <summary>The fee of the company's branch with that key (Id 0 when there is none).</summary>
+        ComisionBancaria BuscarComision(int idEmpresa, int idSucursal, int clave);
         /// <summary>
         /// One call handles a whole batch of bank reconciliations.
         /// </summary>

@@ -155,9 +155,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult ObtenerConfiguracionesCajaChicaSL(int iEmpresa, int iSucursal)
         {
-            Hashtable conf = ((IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos")).ObtenerDiversos(iEmpresa, iSucursal);
-            return Respuesta(Diverso(conf, "DiversosCajaChicaProveedor", "0") + "|" + Diverso(conf, "DiversosCajaChicaUtilizaCortes", "false")
-                + "|" + Diverso(conf, "DiversosCajaChicaSolicitaCuentaContable", "false"));
+            return Diversos(iEmpresa, iSucursal, "DiversosCajaChicaProveedor", "0", "DiversosCajaChicaUtilizaCortes", "false",
+                "DiversosCajaChicaSolicitaCuentaContable", "false");
         }
 
         /// <summary>A setting's value, or the default where it is not set (or the screen saved "undefined").</summary>

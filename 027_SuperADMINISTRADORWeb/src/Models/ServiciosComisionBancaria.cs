@@ -32,6 +32,12 @@ namespace SuperADMINISTRADOR.Web.Models
             return r.Count > 0 ? r[0] : null;
         }
 
+        /// <summary>The fee of the company's branch with that key (a new one, Id 0, when there is none).</summary>
+        public ComisionBancaria BuscarComision(int idEmpresa, int idSucursal, int clave)
+        {
+            return _DAO.FindByProperties(new[] { "Empresa.Id", "Sucursal.Id", "Clave" }, idEmpresa, idSucursal, clave) ?? new ComisionBancaria();
+        }
+
         /// <summary>
         /// One above the highest key of the company's branch (1 for its first fee).
         /// </summary>
