@@ -385,5 +385,47 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string[] cheque = respuestas[3].Substring(23).TrimEnd('}', '\'').Split('|');
             Assert.Equal(new[] { "29", "0", "", "true", "false" }, new[] { cheque.Length.ToString(), cheque[0], cheque[2], cheque[21], cheque[28] });
         }
+
+        static void DiarioDeTesoreria()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            EnPeticion(() =>
+            {
+                string parametros = string.Join("|", new[] { "DIARIO DE TESORERIA", "2026/03/01", "2026/03/31", "1", "1", "2", "True", "True", " where c.estado = 1", "DEL 01/03/2026 AL 31/03/2026", "False" });
+                new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarParametrosDiarioTesoreriaSL(parametros);
+                dominio.SetData("filas", ((System.Collections.IList)((ParametrosReporteDTO)System.Web.HttpContext.Current.Session["ImpresionParametros"]).ListObject).Count);
+                // The viewer's licence check refuses every company here: the print is read behind it.
+                new SessionManager().idEmpresa = null;
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+        }
+
+        [Fact]
+        public void ElDiarioDeTesoreriaImprimeLosChequesVigentesDelPeriodo()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'PAPELERA DEL NORTE')");
+            Ejecutar("insert into tblTiposPagos (clave, nombre) values (1, 'CHEQUE')");
+            Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idEmpresa, idSucursal, idTipoPago) values (1, 'BANCO NORTE', 1, 1, 1)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, abonar, estado) values (1, 1, 1, 1, 15, '20260310', 1, 1160, 1)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, abonar, estado) values (1, 1, 1, 1, 16, '20260311', 1, 777, 0)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, abonar, estado) values (1, 1, 1, 1, 17, '20260401', 1, 999, 1)");
+
+            aplicacion.Ejecutar(DiarioDeTesoreria);
+
+            Assert.Equal(1, (int)aplicacion.Dato("filas"));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.True(textos.Contains("PAPELERA DEL NORTE"), textos);
+            Assert.Contains("|15|", textos);
+            Assert.Contains("|1160.000000|", textos);
+            Assert.DoesNotContain("777", textos);
+        }
     }
 }

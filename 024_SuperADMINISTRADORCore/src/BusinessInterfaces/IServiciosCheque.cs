@@ -97,5 +97,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         void GuardarActualizarDocumentoVentaCompra(long idCheque, string comentario, int idUsuario, PostedFile doc, int idDocumento);
 
 
+        /// <summary>The treasury journal's cheques of the period, left for Reportes/Visualizador (rptDiarioTesoreria).</summary>
+        void ObtenerDiarioTesoreriaSL(string parametrosSL);
     }
 }

@@ -2077,7 +2077,8 @@ CREATE TABLE [dbo].[tblCheques] (
     [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idPoliza] [int] NULL,
     [numeroPoliza] [int] NOT NULL DEFAULT 0,
-    [numeroAplicaciones] [int] NOT NULL DEFAULT 0
+    [numeroAplicaciones] [int] NOT NULL DEFAULT 0,
+    [tipoChequera] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
