@@ -91,6 +91,28 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             });
         }
 
+        static void Verificador()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            EnPeticion(() =>
+            {
+                var controlador = new TesoreriaController();
+                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), controlador);
+                // As the capture screen prints its day: lines, by kind and date, no company break, its company, branch and kind.
+                controlador.GuardarParametrosVerificadorCajaChica(string.Join("|", new[] { "VERIFICADOR DE CAJA CHICA", "20260310", "20260310", "1", "cc.fecha", "ninguno", "False",
+                    " where (e.Clave = 1) and (s.Clave = 1) and (tcc.clave = 1) ", "DEL 10/03/2026", "0" }));
+                dominio.SetData("filas", ((System.Collections.IList)((ParametrosReporteDTO)System.Web.HttpContext.Current.Session["ImpresionParametros"]).ListObject).Count);
+                // The viewer's licence check refuses every company here: the print is read behind it.
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                var pdf = new System.IO.MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)((System.Web.Mvc.ViewResult)reportes.Visualizador()).ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", SuperADMINISTRADOR.Tests.Base.TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+        }
+
         void Catalogos()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
@@ -189,6 +211,22 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.StartsWith("{success:true", json);
             var encontrado = (AsignacionFondoFijoCajaChica)JsonManager.ConvertJsonToObject(typeof(AsignacionFondoFijoCajaChica), json.Substring(json.IndexOf("message:'") + 9).TrimEnd('}').TrimEnd('\'').Replace("\\'", "'"));
             Assert.Equal(new object[] { 3, "MARZO", 2 }, new object[] { encontrado.Clave.Id, encontrado.Clave.Nombre, encontrado.AsignacionFondoFijoCajaChicaDetalles.Count });
+        }
+
+        [Fact]
+        public void ElVerificadorImprimeLasLineasDeLaCajaDelDia()
+        {
+            Catalogos();
+            Ejecutar("insert into tblCajasChica (idEmpresa, idSucursal, idTipoCajaChica, anio, mes, dia, fecha) values (1, 1, 1, 2026, 3, 10, '20260310')");
+            Ejecutar("insert into tblCajasChica (idEmpresa, idSucursal, idTipoCajaChica, anio, mes, dia, fecha) values (1, 1, 1, 2026, 3, 11, '20260311')");
+            Ejecutar("insert into tblCajasChicaDetalle (idCajaChica, idProveedor, idTipoCajaChicaDetalle, concepto, subtotal, iva, total) values (1, 1, 1, 'HOJAS', 100, 16, 116)");
+            Ejecutar("insert into tblCajasChicaDetalle (idCajaChica, idProveedor, idTipoCajaChicaDetalle, concepto, subtotal, iva, total) values (2, 1, 1, 'TONER', 500, 80, 580)");
+
+            aplicacion.Ejecutar(Verificador);
+
+            Assert.Equal(1, (int)aplicacion.Dato("filas"));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.True(textos.Contains("HOJAS") && textos.Contains("PAPELERA DEL NORTE") && !textos.Contains("TONER"), textos);
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
     /// The Spring object ServiciosCajaChica (IServiciosCajaChica): the petty-cash box of a day with its lines, through
-    /// CajaChicaDAO. The verifier report and the repeated-invoice check have no caller here and throw naming themselves.
+    /// CajaChicaDAO, and its verifier. The repeated-invoice check has no caller here and throws naming itself.
     /// </summary>
     public class ServiciosCajaChica : ServiciosBarraBotones<CajaChica, int>, IServiciosCajaChica
     {
@@ -145,9 +145,52 @@ namespace SuperADMINISTRADOR.Web.Models
                 cmd.ExecuteNonQuery();
         }
 
+        /// <summary>
+        /// The verifier's lines of the boxes dated FechaInicio to FechaFin (yyyyMMdd) that pass the screen's filter (where:
+        /// SQL over e, s, tcc, cc, ccd, p, with its own "where"), by company, branch, kind and date (orderBy, the screen's
+        /// only ordering, cc.fecha); autorizado "2" keeps the authorized lines, "3" the others, any other value all.
+        /// isDetalle is the report's own choice (it hides the lines); the totals need them all.
+        /// </summary>
         public List<RptVerificadorCajaChicaEnt> ObtenerVerificadorCajaChica(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle, string autorizado = "")
         {
-            throw new NotImplementedException("ObtenerVerificadorCajaChica");
+            where = (where ?? "").Trim();
+            string sql = @"select ccd.id, e.clave, e.nombre, s.clave, s.nombre, isnull(p.clave,0), isnull(p.nombre,''), tcc.clave, tcc.nombre, cc.anio, cc.mes, cc.dia,
+                    cc.fecha, isnull(ccd.concepto,''), isnull(ccd.referencia,''), ccd.subtotalTasa0, ccd.subtotalExento, ccd.subtotal, ccd.iva, ccd.ivaRetenido,
+                    ccd.isrRetenido, ccd.total, isnull(u.clave,0), isnull(u.nombre,''), cc.id, ccd.folioCheque, ccd.chequera, isnull(co.id,0), isnull(co.clave,0),
+                    isnull(co.nombre,''), isnull(t.id,0), isnull(t.clave,0), isnull(t.nombre,''), isnull(st.id,0), isnull(st.clave,0), isnull(st.nombre,''),
+                    ccd.autorizo_caja_detalle, isnull(ccd.uUID,''), isnull(ccd.factura,'')
+                from tblCajasChicaDetalle ccd
+                inner join tblCajasChica cc on cc.id = ccd.idCajaChica
+                inner join tblEmpresas e on e.id = cc.idEmpresa
+                inner join tblSucursales s on s.id = cc.idSucursal
+                inner join tblTiposCajaChica tcc on tcc.id = cc.idTipoCajaChica
+                left join tblProveedores p on p.id = ccd.idProveedor
+                left join tblUsuarios u on u.id = ccd.idUsuario
+                left join tblCortesCajaChica co on co.id = ccd.idCorte
+                left join tblTiposCajaChicaDetalle t on t.id = ccd.idTipoCajaChicaDetalle
+                left join tblTiposCajaChicaDetalleSubTipos st on st.id = ccd.idTipoCajaChicaDetalleSubTipo "
+                + (where.Length > 0 ? where + " and " : " where ") + "cc.fecha between @p0 and @p1"
+                + (autorizado == "2" ? " and ccd.autorizo_caja_detalle = 1" : autorizado == "3" ? " and ccd.autorizo_caja_detalle = 0" : "")
+                + " order by e.clave, s.clave, tcc.clave, cc.fecha, ccd.orden";
+            var filas = new List<RptVerificadorCajaChicaEnt>();
+            using (var cmd = Comando(sql, DateTime.ParseExact(FechaInicio, "yyyyMMdd", null), DateTime.ParseExact(FechaFin, "yyyyMMdd", null)))
+            using (var r = cmd.ExecuteReader())
+                while (r.Read())
+                    filas.Add(new RptVerificadorCajaChicaEnt
+                    {
+                        IdDetalle = r.GetInt64(0), EmpresaClave = Convert.ToInt32(r[1]), EmpresaNombre = r[2].ToString(), SucursalClave = Convert.ToInt32(r[3]),
+                        SucursalNombre = r[4].ToString(), ProveedorClave = Convert.ToInt32(r[5]), ProveedorNombre = r[6].ToString(),
+                        TipoCajaChicaClave = Convert.ToInt32(r[7]), TipoCajaChicaNombre = r[8].ToString(), Anio = Convert.ToInt32(r[9]), Mes = Convert.ToInt32(r[10]),
+                        Dia = Convert.ToInt32(r[11]), Fecha = Convert.ToDateTime(r[12]), FechaDetalle = Convert.ToDateTime(r[12]), Concepto = r[13].ToString(),
+                        Referencia = r[14].ToString(), SubtotalTasa0 = Convert.ToDecimal(r[15]), SubtotalExento = Convert.ToDecimal(r[16]), Subtotal = Convert.ToDecimal(r[17]),
+                        Iva = Convert.ToDecimal(r[18]), IvaRetenido = Convert.ToDecimal(r[19]), IsrRetenido = Convert.ToDecimal(r[20]), Total = Convert.ToDecimal(r[21]),
+                        UsuarioClave = Convert.ToInt32(r[22]), UsuarioNombre = r[23].ToString(), IdCajaChica = Convert.ToInt32(r[24]), FolioCheque = Convert.ToInt32(r[25]),
+                        Chequera = Convert.ToInt32(r[26]), IdCorte = Convert.ToInt32(r[27]), CorteClave = Convert.ToInt32(r[28]), CorteNombre = r[29].ToString(),
+                        TipoDetalleId = Convert.ToInt32(r[30]), TipoDetalleClave = Convert.ToInt32(r[31]), TipoDetalleNombre = r[32].ToString(),
+                        SubTipoDetalleId = Convert.ToInt32(r[33]), SubTipoDetalleClave = Convert.ToInt32(r[34]), SubTipoDetalleNombre = r[35].ToString(),
+                        Autorizado = Convert.ToBoolean(r[36]) ? "SI" : "NO", Uuid = r[37].ToString(), TieneUuid = r[37].ToString().Length > 0, Factura = r[38].ToString()
+                    });
+            return filas;
         }
 
         /// <summary>
