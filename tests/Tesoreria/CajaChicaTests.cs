@@ -113,6 +113,37 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             });
         }
 
+        static void Gastos()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var gasto = new Gasto
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "RENTA MARZO", Factura = "R-10",
+                Fecha = new DateTime(2026, 3, 5), Proveedor = new ProveedorDTO { Id = 1 }, Subtotal = 1000m, Iva = 160m, Total = 1160m,
+                InformacionGenerica = new InformacionGenerica()
+            };
+            string respuestas = "";
+            foreach (string factura in new[] { "R-10", "R-11" })
+            {
+                gasto.Factura = factura;
+                EnPeticion(() => new ConfigController().GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(gasto)), "Gasto"));
+                respuestas += Dato("respuesta").Substring(0, 4);
+                gasto.Clave = 2;
+            }
+            var c = new TesoreriaController();
+            EnPeticion(() => c.SiguienteClaveGastoporEmpresaSucursal(1, 1));
+            respuestas += "|" + Dato("respuesta");
+            EnPeticion(() => c.BuscarFacturaProveedorGasto(1, "R-10", 2));
+            respuestas += "|" + Dato("respuesta").Contains("RENTA MARZO");
+            EnPeticion(() => c.BuscarGastoClave(1, 1, 2));
+            dominio.SetData("respuesta", respuestas + "|" + Dato("respuesta"));
+        }
+
+        static void GastosDelProveedor()
+        {
+            EnPeticion(() => new TesoreriaController().ObtenerGastosProveedor(1, 1, 1, ""));
+        }
+
         void Catalogos()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
@@ -227,6 +258,27 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(1, (int)aplicacion.Dato("filas"));
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("HOJAS") && textos.Contains("PAPELERA DEL NORTE") && !textos.Contains("TONER"), textos);
+        }
+
+        [Fact]
+        public void LosGastosSeGuardanSeNumeranYSeOfrecenAlChequeQueNoLosPaga()
+        {
+            Catalogos();
+
+            aplicacion.Ejecutar(Gastos);
+
+            string[] respuestas = ((string)aplicacion.Dato("respuesta")).Split('|');
+            Assert.Equal(new[] { "truetrue", "3", "True" }, new[] { respuestas[0], respuestas[1], respuestas[2] });
+            Assert.Equal("1:R-10|2:R-11", Consultar("select clave, factura from tblGastos order by clave"));
+            Ejecutar("update tblGastos set idCheque = 9 where clave = 1");
+            string json = respuestas[3];
+            var encontrado = (Gasto)JsonManager.ConvertJsonToObject(typeof(Gasto), EncryptionHelper.Base64Decode(json.Substring(23, json.Length - 25)));
+            Assert.Equal(new object[] { "R-11", 1160m, "PAPELERA DEL NORTE" }, new object[] { encontrado.Factura, encontrado.Total, encontrado.Proveedor.Nombre });
+            // The expense a cheque pays is no longer offered to another.
+            aplicacion.Ejecutar(GastosDelProveedor);
+            string lista = (string)aplicacion.Dato("respuesta");
+            var gastos = (List<Gasto>)JsonManager.ConvertJsonToObject(typeof(List<Gasto>), EncryptionHelper.Base64Decode(lista.Substring(lista.IndexOf('\'') + 1, lista.LastIndexOf('\'') - lista.IndexOf('\'') - 1)));
+            Assert.Equal("R-11", Assert.Single(gastos).Factura);
         }
 
         [Fact]

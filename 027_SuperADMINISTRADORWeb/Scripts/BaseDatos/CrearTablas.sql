@@ -4244,3 +4244,87 @@ CREATE TABLE [dbo].[tblDocumentosComprasXmls] (
     [tipo] [int] NOT NULL DEFAULT 0
 )
 GO
+-- #29 expenses: an expense of a supplier (tblGastos, the columns that Tesoreria/BuscarGastoClave, the cheque's SQL
+-- and its application to payables name) with its class, category and kind
+CREATE TABLE [dbo].[tblClasesGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblGastoCategorias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL,
+    [filtroTipos] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [factura] [varchar](100) NULL,
+    [facturaFecha] [datetime] NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaVecimiento] [datetime] NULL,
+    [fechaAplicacion] [datetime] NULL,
+    [idProveedor] [int] NOT NULL,
+    [idAcreedor] [int] NULL,
+    [idClase] [int] NULL,
+    [idCategoria] [int] NULL,
+    [idTipo] [int] NULL,
+    [idConceptoIngresoEgresoTesoreria] [int] NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [formaPago] [varchar](250) NULL,
+    [observacion] [varchar](max) NULL,
+    [idSolicita] [int] NULL,
+    [idAutoriza] [int] NULL,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [idPersona] [int] NULL,
+    [estado] [bit] NOT NULL DEFAULT 0,
+    [idTipoTasa] [int] NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](50) NULL,
+    [idCheque] [bigint] NOT NULL DEFAULT 0,
+    [idct] [int] NULL,
+    [datosBancarios] [varchar](500) NULL,
+    [codigoContableProveedor] [varchar](50) NULL,
+    [codigoContableAcreedor] [varchar](50) NULL,
+    [rutaPDF] [varchar](500) NULL,
+    [revisado] [bit] NOT NULL DEFAULT 0,
+    [idVehiculo] [int] NULL,
+    [idTipoServicioVehiculo] [int] NULL,
+    [autorizado] [bit] NOT NULL DEFAULT 0,
+    [usuario_autoriza_gasto] [varchar](100) NULL,
+    [fecha_autoriza_gasto] [datetime] NULL,
+    [autoriza_gasto] [bit] NOT NULL DEFAULT 0
+)
+GO
