@@ -427,5 +427,49 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Contains("|1160.000000|", textos);
             Assert.DoesNotContain("777", textos);
         }
+
+        static void VerificadorDeCheques()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            EnPeticion(() =>
+            {
+                var parametros = new rptVerificadorComprobantesTesoreria
+                {
+                    NombreReporte = "VERIFICADOR DE CHEQUES", FechaInicio = new DateTime(2026, 3, 1), FechaFin = new DateTime(2026, 3, 31), Contenido = 1,
+                    OrdenadoPor = 2, Orden = 1, RangoFechas = "MARZO 2026", StrWhere = " where  (c.Estado = 1)  and c.tipoChequera=0"
+                };
+                var tesoreria = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                tesoreria.ObtenerVerificadorCheques(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(parametros)));
+                dominio.SetData("filas", ((System.Collections.IList)((ParametrosReporteDTO)System.Web.HttpContext.Current.Session["ImpresionParametros"]).ListObject).Count);
+                // The viewer's licence check refuses every company here: the print is read behind it.
+                new SessionManager().idEmpresa = null;
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)((System.Web.Mvc.ViewResult)reportes.Visualizador()).ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+        }
+
+        [Fact]
+        public void ElVerificadorDeChequesImprimeLasFacturasQuePagaCadaCheque()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'PAPELERA DEL NORTE')");
+            Ejecutar("insert into tblTiposPagos (clave, nombre) values (1, 'CHEQUE')");
+            Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idEmpresa, idSucursal, idTipoPago) values (1, 'BANCO NORTE', 1, 1, 1)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, abonar, estado) values (1, 1, 1, 1, 15, '20260310', 1, 1160, 1)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, abonar, estado) values (1, 1, 1, 1, 16, '20260311', 1, 777, 0)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-77', 1000)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-78', 160)");
+
+            aplicacion.Ejecutar(VerificadorDeCheques);
+
+            Assert.Equal(2, (int)aplicacion.Dato("filas"));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.True(textos.Contains("A-77") && textos.Contains("A-78") && textos.Contains("PAPELERA DEL NORTE") && !textos.Contains("777"), textos);
+        }
     }
 }

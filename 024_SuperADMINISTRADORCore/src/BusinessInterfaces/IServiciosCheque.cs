@@ -99,5 +99,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
 
         /// <summary>The treasury journal's cheques of the period, left for Reportes/Visualizador (rptDiarioTesoreria).</summary>
         void ObtenerDiarioTesoreriaSL(string parametrosSL);
+        /// <summary>The cheque verifier's rows, left for Reportes/Visualizador (rptVerificadorCheques).</summary>
+        void ObtenerVerificadorChequesSL(rptVerificadorComprobantesTesoreria parametros);
     }
 }

@@ -17,6 +17,16 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true}");
         }
 
+        /// <summary>The cheque verifier (VerificadordeCheques): strObjParametros is Base64 JSON of its choices.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerVerificadorCheques(string strObjParametros)
+        {
+            var parametros = (Core.rptVerificadorComprobantesTesoreria)JsonManager.ConvertJsonToObject(typeof(Core.rptVerificadorComprobantesTesoreria),
+                VelleLio.Base.Security.EncryptionHelper.Base64Decode(strObjParametros));
+            ((IServiciosCheque)ContextRegistry.GetContext().GetObject("ServiciosCheque")).ObtenerVerificadorChequesSL(parametros);
+            return new JsonDataResult("{success:true}");
+        }
+
         /// <summary>
         /// The petty-cash verifier (VerificadorCajaChica, and the capture's print of its day): parametrosSL is the
         /// screen's '|'-joined array (0 title, 1 and 2 the dates yyyyMMdd, 3 content: 1 lines, 4 the ordering, 5 the
