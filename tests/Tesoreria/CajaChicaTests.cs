@@ -144,6 +144,15 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new TesoreriaController().ObtenerGastosProveedor(1, 1, 1, ""));
         }
 
+        static void MantenimientoDiot()
+        {
+            var c = new TesoreriaController();
+            var diot = new Diot { Id = 1, ProveedorClave = 5, ProveedorNombre = "PAPELERA DEL NORTE", ProveedorRFC = "PNO010101AAA", Factura = "A-1 CORREGIDA",
+                Fecha = new DateTime(2026, 3, 10), SubTotal = 100m, SubtotalGrabado = 90m, IvaGrabado = 14.4m };
+            EnPeticion(() => c.ActualizarDeclaracion(JsonManager.ConvertObjectToJSON(diot)));
+            EnPeticion(() => c.MarcarNoUsado(JsonManager.ConvertObjectToJSON(diot), 3, 2026));
+        }
+
         void Catalogos()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
@@ -298,6 +307,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string lista = json.Substring(json.IndexOf("Lista:'") + 7);
             var totales = (List<DiotTotal>)JsonManager.ConvertJsonToObject(typeof(List<DiotTotal>), EncryptionHelper.Base64Decode(lista.Substring(0, lista.IndexOf('\''))));
             Assert.Equal(new object[] { "Total", 100m }, new object[] { totales[totales.Count - 1].Nombre, totales[totales.Count - 1].Importe });
+
+            // The declaration's maintenance corrects the row and then marks it as not used: left out of the month.
+            aplicacion.Ejecutar(MantenimientoDiot);
+            Assert.Equal("A-1 CORREGIDA:90.000000", Consultar("select factura, subtotalGrabado from tblDiot"));
+            Assert.Equal("True:", Consultar("select noAplicado, fechaAplicado from tblDiot"));
         }
 
         [Fact]
