@@ -221,7 +221,9 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
         public void ElFondoFijoDelMesSeGuardaSeCambiaYProponeElMesSiguiente()
         {
             Catalogos();
-            Ejecutar("insert into tblMeses (id, clave, nombre) values (3, 3, 'MARZO')");
+            Ejecutar("insert into tblMeses (clave, nombre) values (1, 'ENERO')");
+            Ejecutar("insert into tblMeses (clave, nombre) values (2, 'FEBRERO')");
+            Ejecutar("insert into tblMeses (clave, nombre) values (3, 'MARZO')");
             var fondo = new AsignacionFondoFijoCajaChica
             {
                 Anio = 2026, Clave = new Mes { Id = 3 }, TipoCajaChica = new TipoCajaChica { Id = 1 },

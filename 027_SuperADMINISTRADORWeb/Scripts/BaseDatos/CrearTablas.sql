@@ -4094,7 +4094,7 @@ GO
 -- #29 petty cash: its kinds (tblTiposCajaChica with their kind), the kinds of expense of a line with their kind,
 -- sub-kinds and the concepts used under each sub-kind, the cuts, the box of a day (tblCajasChica) with its lines
 -- (tblCajasChicaDetalle: the columns that the cheque, payment and DIOT SQL name) and their invoices' UUIDs, the fixed
--- fund of a month by kind (tblAsignacionesFondoFijoCajaChica) and the months (tblMeses, Predefinidos.sql)
+-- fund of a month by kind (tblAsignacionesFondoFijoCajaChica; its month is a row of #25's tblMeses)
 CREATE TABLE [dbo].[tblTiposCajaChicaTipos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
@@ -4213,12 +4213,6 @@ CREATE TABLE [dbo].[tblCajasChicaDetalleXML] (
     [idCajaChicaDetalle] [bigint] NOT NULL,
     [uUID] [varchar](50) NULL,
     [orden] [int] NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE [dbo].[tblMeses] (
-    [id] [int] NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [nombre] [varchar](20) NOT NULL
 )
 GO
 CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChica] (

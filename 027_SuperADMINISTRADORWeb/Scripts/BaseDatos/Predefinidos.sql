@@ -98,19 +98,3 @@ BEGIN
 END
 UPDATE tblMonedas SET tipoMoneda = 1 WHERE claveEstandarMoneda = 'MXN' AND tipoMoneda IS NULL
 UPDATE tblMonedas SET tipoMoneda = 2 WHERE claveEstandarMoneda <> 'MXN' AND tipoMoneda IS NULL
--- #29: the months (tblMeses), which the fixed fund of petty cash is assigned by
-IF (SELECT COUNT(*) FROM tblMeses) = 0
-BEGIN
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (1, 1, 'ENERO')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (2, 2, 'FEBRERO')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (3, 3, 'MARZO')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (4, 4, 'ABRIL')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (5, 5, 'MAYO')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (6, 6, 'JUNIO')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (7, 7, 'JULIO')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (8, 8, 'AGOSTO')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (9, 9, 'SEPTIEMBRE')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (10, 10, 'OCTUBRE')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (11, 11, 'NOVIEMBRE')
-    INSERT INTO tblMeses (id, clave, nombre) VALUES (12, 12, 'DICIEMBRE')
-END
