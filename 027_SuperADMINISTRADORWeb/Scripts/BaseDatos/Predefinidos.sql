@@ -98,3 +98,9 @@ BEGIN
 END
 UPDATE tblMonedas SET tipoMoneda = 1 WHERE claveEstandarMoneda = 'MXN' AND tipoMoneda IS NULL
 UPDATE tblMonedas SET tipoMoneda = 2 WHERE claveEstandarMoneda <> 'MXN' AND tipoMoneda IS NULL
+-- #25: the months of the year (tblMeses), the key of the branches' monthly sales budgets
+IF (SELECT COUNT(*) FROM tblMeses) = 0
+    INSERT INTO tblMeses (clave, nombre) VALUES (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO'), (4, 'ABRIL'), (5, 'MAYO'), (6, 'JUNIO'), (7, 'JULIO'), (8, 'AGOSTO'), (9, 'SEPTIEMBRE'), (10, 'OCTUBRE'), (11, 'NOVIEMBRE'), (12, 'DICIEMBRE')
+-- #25: the predefined currencies' singular and plural names (the sales analysis and the amounts in words read them)
+UPDATE tblMonedas SET nombreSingular = 'PESO', nombrePlural = 'PESOS' WHERE claveEstandarMoneda = 'MXN' AND nombrePlural IS NULL
+UPDATE tblMonedas SET nombreSingular = 'DOLAR', nombrePlural = 'DOLARES' WHERE claveEstandarMoneda = 'USD' AND nombrePlural IS NULL
