@@ -2015,7 +2015,9 @@ CREATE TABLE [dbo].[tblTiposPagos] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
     [imprimir] [varchar](250) NULL,
-    [idTipoPoliza] [int] NULL
+    [idTipoPoliza] [int] NULL,
+    [idCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeras] (
@@ -2078,7 +2080,8 @@ CREATE TABLE [dbo].[tblCheques] (
     [idPoliza] [int] NULL,
     [numeroPoliza] [int] NOT NULL DEFAULT 0,
     [numeroAplicaciones] [int] NOT NULL DEFAULT 0,
-    [tipoChequera] [int] NOT NULL DEFAULT 0
+    [tipoChequera] [int] NOT NULL DEFAULT 0,
+    [idUsuarioElabora] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
