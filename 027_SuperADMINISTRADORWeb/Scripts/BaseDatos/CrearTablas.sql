@@ -101,6 +101,7 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [soloPuedeVisualizarTableroVentas] [bit] NULL,
     [puedeAutorizarCXCTablero] [bit] NULL,
     [puedeAutorizarInventarioTablero] [bit] NULL,
+    [bloquearAltaTiposCajaChica] [bit] NOT NULL DEFAULT 0,
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
     [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0,
@@ -1204,6 +1205,12 @@ CREATE TABLE [dbo].[tblMovimientosTesoreriaDetalle] (
     [fechaCancelacion] [datetime] NULL,
     [movimientoAutomatico] [bit] NULL,
     [estado] [int] NULL,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [orden] [int] NULL
 )
 GO
@@ -2173,7 +2180,9 @@ CREATE TABLE [dbo].[tblTiposPagos] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
     [imprimir] [varchar](250) NULL,
-    [idTipoPoliza] [int] NULL
+    [idTipoPoliza] [int] NULL,
+    [idCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeras] (
@@ -2235,7 +2244,9 @@ CREATE TABLE [dbo].[tblCheques] (
     [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idPoliza] [int] NULL,
     [numeroPoliza] [int] NOT NULL DEFAULT 0,
-    [numeroAplicaciones] [int] NOT NULL DEFAULT 0
+    [numeroAplicaciones] [int] NOT NULL DEFAULT 0,
+    [tipoChequera] [int] NOT NULL DEFAULT 0,
+    [idUsuarioElabora] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
@@ -4278,6 +4289,237 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [pedimento] [varchar](100) NULL,
     [numeroPedimento] [varchar](50) NULL,
     [fechaPedimento] [datetime] NULL
+)
+GO
+-- #29 petty cash: its kinds (tblTiposCajaChica with their kind), the kinds of expense of a line with their kind,
+-- sub-kinds and the concepts used under each sub-kind, the cuts, the box of a day (tblCajasChica) with its lines
+-- (tblCajasChicaDetalle: the columns that the cheque, payment and DIOT SQL name) and their invoices' UUIDs, the fixed
+-- fund of a month by kind (tblAsignacionesFondoFijoCajaChica; its month is a row of #25's tblMeses)
+CREATE TABLE [dbo].[tblTiposCajaChicaTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [idTipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [idTipo] [int] NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [aplicaVehiculo] [bit] NOT NULL DEFAULT 0,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleSubTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChicaDetalle] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleSubTiposConceptos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChicaDetalleSubTipo] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblCajasChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoCajaChica] [int] NOT NULL,
+    [anio] [int] NOT NULL,
+    [mes] [int] NOT NULL,
+    [dia] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCajasChicaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCajaChica] [int] NOT NULL,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [idTipoCajaChicaDetalle] [int] NULL,
+    [idTipoCajaChicaDetalleSubTipo] [int] NULL,
+    [idVehiculo] [int] NULL,
+    [idCorte] [int] NULL,
+    [idUsuario] [int] NULL,
+    [concepto] [varchar](500) NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [codigoContableProveedor] [varchar](50) NULL,
+    [referencia] [varchar](250) NULL,
+    [factura] [varchar](100) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaFactura] [datetime] NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impuestoHotelero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](50) NULL,
+    [rutaPDF] [varchar](500) NULL,
+    [revisado] [bit] NOT NULL DEFAULT 0,
+    [autorizo_caja_detalle] [bit] NOT NULL DEFAULT 0,
+    [fecha_autorizo_caja_detalle] [datetime] NULL,
+    [usuario_autorizo_caja_detalle] [varchar](100) NULL,
+    [usadoCheque] [bit] NOT NULL DEFAULT 0,
+    [idCheque] [int] NULL,
+    [folioCheque] [int] NOT NULL DEFAULT 0,
+    [chequera] [int] NOT NULL DEFAULT 0,
+    [usadoDiot] [bit] NOT NULL DEFAULT 0,
+    [usadoPagoCXP] [bit] NOT NULL DEFAULT 0,
+    [idMovPago] [int] NULL,
+    [lineaImpresion] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCajasChicaDetalleXML] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCajaChicaDetalle] [bigint] NOT NULL,
+    [uUID] [varchar](50) NULL,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChica] [int] NOT NULL,
+    [anio] [int] NOT NULL,
+    [mes] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChicaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionFondoFijoCajaChica] [int] NOT NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NOT NULL
+)
+GO
+-- #29 DIOT from treasury: the CFDI UUIDs of a purchase (ServiciosCompra.21 writes idCompra, uuid, tipo; the treasury's
+-- DIOT reads the first of a purchase)
+CREATE TABLE [dbo].[tblDocumentosComprasXmls] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCompra] [bigint] NOT NULL,
+    [uUID] [varchar](50) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #29 expenses: an expense of a supplier (tblGastos, the columns that Tesoreria/BuscarGastoClave, the cheque's SQL
+-- and its application to payables name) with its class, category and kind
+CREATE TABLE [dbo].[tblClasesGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblGastoCategorias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL,
+    [filtroTipos] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [factura] [varchar](100) NULL,
+    [facturaFecha] [datetime] NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaVecimiento] [datetime] NULL,
+    [fechaAplicacion] [datetime] NULL,
+    [idProveedor] [int] NOT NULL,
+    [idAcreedor] [int] NULL,
+    [idClase] [int] NULL,
+    [idCategoria] [int] NULL,
+    [idTipo] [int] NULL,
+    [idConceptoIngresoEgresoTesoreria] [int] NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [formaPago] [varchar](250) NULL,
+    [observacion] [varchar](max) NULL,
+    [idSolicita] [int] NULL,
+    [idAutoriza] [int] NULL,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [idPersona] [int] NULL,
+    [estado] [bit] NOT NULL DEFAULT 0,
+    [idTipoTasa] [int] NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](50) NULL,
+    [idCheque] [bigint] NOT NULL DEFAULT 0,
+    [idct] [int] NULL,
+    [datosBancarios] [varchar](500) NULL,
+    [codigoContableProveedor] [varchar](50) NULL,
+    [codigoContableAcreedor] [varchar](50) NULL,
+    [rutaPDF] [varchar](500) NULL,
+    [revisado] [bit] NOT NULL DEFAULT 0,
+    [idVehiculo] [int] NULL,
+    [idTipoServicioVehiculo] [int] NULL,
+    [autorizado] [bit] NOT NULL DEFAULT 0,
+    [usuario_autoriza_gasto] [varchar](100) NULL,
+    [fecha_autoriza_gasto] [datetime] NULL,
+    [autoriza_gasto] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #22 (i22): the technical-support requests of the utilities (Utilerias/GuardarSolicitudSoporteTecnico,
