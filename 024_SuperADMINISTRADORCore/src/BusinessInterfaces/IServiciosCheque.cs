@@ -97,5 +97,9 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         void GuardarActualizarDocumentoVentaCompra(long idCheque, string comentario, int idUsuario, PostedFile doc, int idDocumento);
 
 
+        /// <summary>The treasury journal's cheques of the period, left for Reportes/Visualizador (rptDiarioTesoreria).</summary>
+        void ObtenerDiarioTesoreriaSL(string parametrosSL);
+        /// <summary>The cheque verifier's rows, left for Reportes/Visualizador (rptVerificadorCheques).</summary>
+        void ObtenerVerificadorChequesSL(rptVerificadorComprobantesTesoreria parametros);
     }
 }
