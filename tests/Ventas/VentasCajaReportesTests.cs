@@ -244,6 +244,34 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("696.00", impresion);
         }
 
+        /// <summary>
+        /// The commission lines' catalogue as its tree screen reads it: the next key of a level, a key's name, the combo's
+        /// records and a line by id; then the catalogue deleted. Two roots and a child, put in by SQL (the catalogue saves
+        /// through the generic save of 004, which this class does not call).
+        /// </summary>
+        [Fact]
+        public void ElCatalogoDeLineasDeComisionSeLeeYSeElimina()
+        {
+            foreach (var linea in new[] { "1, 'PRODUCTOS', 1, '1'", "2, 'SERVICIOS', 1, '2'", "1, 'REFACCIONES', 2, '1 1'" })
+                ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (" + linea + ")");
+            ventas.Ejecutar("insert into tblLineaComision (idNivel) select id from tblNiveles where numeroNivel = 1");
+            ventas.Ejecutar("insert into tblLineaComision (idNivel, idPadreNivel) select n.id, p.id from tblNiveles n, tblNiveles p where n.nombre = 'REFACCIONES' and p.nombre = 'PRODUCTOS'");
+            int productos = Convert.ToInt32(ventas.Escalar("select id from tblNiveles where nombre = 'PRODUCTOS'"));
+            Func<string, Dictionary<string, object>, string> mensaje = (accion, p) => System.Text.RegularExpressions.Regex.Match(ventas.Llamar(accion, p), "message:'(.*)'}$").Groups[1].Value;
+
+            Assert.Equal("3", mensaje("ObtenerClaveSiguienteLineaComision", new Dictionary<string, object> { { "idPadre", 0 } }));
+            Assert.Equal("2", mensaje("ObtenerClaveSiguienteLineaComision", new Dictionary<string, object> { { "idPadre", productos } }));
+            Assert.Equal("2 SERVICIOS", mensaje("BuscarNombreLineaPorClave", new Dictionary<string, object> { { "idPadre", 0 }, { "clave", 2 } }));
+            Assert.Equal("", mensaje("BuscarNombreLineaPorClave", new Dictionary<string, object> { { "idPadre", productos }, { "clave", 2 } }));
+            string combo = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(mensaje("ObtenerLineasComisionCombo", new Dictionary<string, object>())));
+            Assert.Equal(new[] { productos + "¬1¬PRODUCTOS¬1¬1¬0¬0¬1¬1¬False", "REFACCIONES¬1 1¬2¬0¬" + productos }, combo.Split('|').Take(2).Select((r, i) => i == 0 ? r : string.Join("¬", r.Split('¬').Skip(2).Take(5))).ToArray());
+            Assert.Contains("\"Nombre\":\"SERVICIOS\"", ventas.Llamar("ObtenerLineaComisionPorId", new Dictionary<string, object> { { "idLinea", productos + 1 } }));
+
+            Assert.StartsWith("{success:true", ventas.Llamar("EliminarCatalogoLineasComision", new Dictionary<string, object>()));
+            Assert.Equal(0, Convert.ToInt32(ventas.Escalar("select count(*) from tblNiveles where nombre in ('PRODUCTOS', 'SERVICIOS', 'REFACCIONES')")));
+            Assert.Equal("", mensaje("ObtenerLineasComisionCombo", new Dictionary<string, object>()));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -29,5 +29,10 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         /// A key is only unique under its parent.
         /// </summary>
         string BuscarNombreCuentaPorClave(int idPadre, int clave);
+
+        /// <summary>
+        /// Deletes every commission line and its level; the reason when it cannot, else empty.
+        /// </summary>
+        string EliminarCatalogo();
     }
 }

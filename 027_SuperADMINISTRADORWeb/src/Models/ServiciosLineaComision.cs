@@ -464,5 +464,22 @@ namespace SuperADMINISTRADOR.Web.Models
 
             return result;
         }
+
+        public string EliminarCatalogo()
+        {
+            IServiciosBaseDatos ServiciosBD = (IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            SqlTransaction transaction = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            try
+            {
+                // The lines first (they point at their levels and parents), then their levels.
+                ServiciosBD.ExecuteNonQuery("select idNivel into #lineasComision from tblLineaComision; delete from tblLineaComision; "
+                    + "delete from tblNiveles where id in (select idNivel from #lineasComision); drop table #lineasComision;", transaction);
+                return "";
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
     }
 }
