@@ -1,7 +1,7 @@
 // The cashier's cash close and the sales reports through VentasController as the client's screens call them (issue
 // 25), on the company database of VentasDocumentosTests with its invoices saved by Ventas/GuardarVentaMovil: the
 // cashiers, the day's amounts, the close saved, read back, saved again for the same day and printed; the daily sales
-// journal printed.
+// journal printed; the commission lines' catalogue and the generated commissions' settings.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -270,6 +270,26 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:true", ventas.Llamar("EliminarCatalogoLineasComision", new Dictionary<string, object>()));
             Assert.Equal(0, Convert.ToInt32(ventas.Escalar("select count(*) from tblNiveles where nombre in ('PRODUCTOS', 'SERVICIOS', 'REFACCIONES')")));
             Assert.Equal("", mensaje("ObtenerLineasComisionCombo", new Dictionary<string, object>()));
+        }
+
+        /// <summary>
+        /// The generated commissions' settings: the defaults while none are stored; their save stops at the licence check
+        /// (ValidarAcceso refuses every company here), so the settings are then put in by SQL and read back.
+        /// </summary>
+        [Fact]
+        public void LaConfiguracionDeComisionesGeneradasSeLee()
+        {
+            var configuracion = (ComisionVentaGeneradaConfiguracion)JsonManager.ConvertJsonToObject(typeof(ComisionVentaGeneradaConfiguracion), ventas.Llamar("ObtenerComisionVentaGeneradaConfiguracion", new Dictionary<string, object>()));
+            Assert.Equal(0, configuracion.Id);
+            Assert.False(configuracion.GenerarComisiones);
+            configuracion.GenerarComisiones = true;
+            string obj = VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(configuracion));
+            Assert.Contains("clave de acceso", Assert.Throws<InvalidOperationException>(() => ventas.Llamar("GuardarComisionVentaGeneradaConfiguracion", new Dictionary<string, object> { { "obj", obj } })).Message);
+
+            ventas.Ejecutar("insert into tblComisionesVentasGeneradasConfiguracion (generarComisiones, mostrarComisionesNoPagadas, estatus, agruparComprobante) values (1, 0, '1,99', 1)");
+            configuracion = (ComisionVentaGeneradaConfiguracion)JsonManager.ConvertJsonToObject(typeof(ComisionVentaGeneradaConfiguracion), ventas.Llamar("ObtenerComisionVentaGeneradaConfiguracion", new Dictionary<string, object>()));
+            Assert.True(configuracion.Id > 0 && configuracion.GenerarComisiones && configuracion.AgruparComprobante);
+            Assert.Equal("1,99", configuracion.Estatus);
         }
 
         public void Dispose()

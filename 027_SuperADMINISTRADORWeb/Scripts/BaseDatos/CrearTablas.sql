@@ -5107,3 +5107,16 @@ CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
     [fechaCambio] [datetime] NULL
 )
 GO
+-- #25: the generated sales commissions' settings (ComisionVentaGeneradaConfiguracion, one row)
+CREATE TABLE [dbo].[tblComisionesVentasGeneradasConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [generarComisiones] [bit] NOT NULL DEFAULT 0,
+    [mostrarComisionesNoPagadas] [bit] NOT NULL DEFAULT 0,
+    [estatus] [varchar](100) NULL,
+    [idTipoPoliza] [int] NULL,
+    [idCuentaCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL,
+    [agruparComprobante] [bit] NOT NULL DEFAULT 0,
+    [idConceptoCXPCancelada] [int] NULL
+)
+GO
