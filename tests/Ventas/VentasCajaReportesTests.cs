@@ -101,6 +101,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             corte.CantidadBillete100 = 2;
             corte.SaldoFinal = 4m;
             corte.CapturoEfectivo = true;
+            // The deposit account (the close's settings catalogue, here by SQL): one of branch 1, one of branch 2.
+            ventas.Ejecutar("insert into tblCuentasDepositoCorteCaja (idSucursal, nombreBanco, numeroCuenta) values (1, 'BANCO UNO', '0012345')");
+            ventas.Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            ventas.Ejecutar("insert into tblCuentasDepositoCorteCaja (idSucursal, nombreBanco, numeroCuenta) values (2, 'BANCO DOS', '999')");
+            var cuentas = (List<ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<ConsultaGenerica>), ventas.Llamar("ObtenerCuentasDeposito", new Dictionary<string, object> { { "idSucursal", 1 } }));
+            Assert.Equal("BANCO UNO 0012345", cuentas.Single().Nombre);
+            corte.CuentaDeposito = new CuentaDepositoCorteCaja { Id = cuentas.Single().Id };
             corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
             var guardar = new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte).Replace("&", ";amp_") }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } };
             Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", guardar));
@@ -110,6 +117,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(696m, leido.VentasContado);
             Assert.Equal(700m, leido.TotalConteoEfectivo);
             Assert.Single(leido.Historico);
+            Assert.Equal("0012345", leido.CuentaDeposito.NumeroCuenta);
 
             // The same day saved again replaces its close: one close of the day, with both history lines.
             leido.Historico = new List<CorteGlobalModificacion>(leido.Historico) { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Actualización" } };

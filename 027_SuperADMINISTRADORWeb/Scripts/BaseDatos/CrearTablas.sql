@@ -3823,6 +3823,7 @@ CREATE TABLE [dbo].[tblCortesCajaGeneral] (
     [idSucursal] [int] NOT NULL,
     [idCajero] [int] NOT NULL,
     [idEstado] [int] NULL,
+    [idCuentaDeposito] [int] NULL,
     [fecha] [datetime] NOT NULL,
     [fechaSaldoPendiente] [datetime] NULL,
     [importePagosCXC] [decimal](18, 6) NOT NULL DEFAULT 0,
@@ -5118,5 +5119,15 @@ CREATE TABLE [dbo].[tblComisionesVentasGeneradasConfiguracion] (
     [idConceptoCXP] [int] NULL,
     [agruparComprobante] [bit] NOT NULL DEFAULT 0,
     [idConceptoCXPCancelada] [int] NULL
+)
+GO
+-- #25: the branches' deposit accounts of the cash close (CuentaDepositoCorteCaja)
+CREATE TABLE [dbo].[tblCuentasDepositoCorteCaja] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSucursal] [int] NULL,
+    [nombreBanco] [varchar](100) NULL,
+    [numeroCuenta] [varchar](50) NULL,
+    [referencia] [varchar](100) NULL,
+    [codigoContable] [varchar](50) NULL
 )
 GO

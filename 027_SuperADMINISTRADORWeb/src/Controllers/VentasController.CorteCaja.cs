@@ -29,6 +29,21 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(ServiciosCorte().ObtenerCajeros(idsucursal), ""));
         }
 
+        /// <summary>
+        /// The deposit accounts of a branch for the close's account combo (those of the cash close settings' catalogue with
+        /// that branch or with none): Id, Clave the account number, Nombre and ClaveNombre the bank and number.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCuentasDeposito(int idSucursal)
+        {
+            var servicios = (IServiciosCuentaDepositoCorteCaja)ContextRegistry.GetContext().GetObject("ServiciosCuentaDepositoCorteCaja");
+            var cuentas = new List<ConsultaGenerica>();
+            foreach (CuentaDepositoCorteCaja cuenta in servicios.FindAll())
+                if (cuenta.Sucursal == null || cuenta.Sucursal.Id == idSucursal)
+                    cuentas.Add(new ConsultaGenerica { Id = cuenta.Id, Clave = cuenta.NumeroCuenta, Nombre = cuenta.NombreBanco + " " + cuenta.NumeroCuenta, ClaveNombre = cuenta.NombreBanco + " " + cuenta.NumeroCuenta });
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(cuentas, ""));
+        }
+
         /// <summary>The close of a company, branch, cashier and day (fecha dd-MM-yyyy), or a new one (Id 0).</summary>
         [SessionPerRequestFilter]
         public ActionResult BuscarCorteCajaPorParametros(int idEmpresa, int idSucursal, int idCajero, string fecha)
