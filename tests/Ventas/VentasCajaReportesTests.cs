@@ -108,6 +108,16 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             var cuentas = (List<ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<ConsultaGenerica>), ventas.Llamar("ObtenerCuentasDeposito", new Dictionary<string, object> { { "idSucursal", 1 } }));
             Assert.Equal("BANCO UNO 0012345", cuentas.Single().Nombre);
             corte.CuentaDeposito = new CuentaDepositoCorteCaja { Id = cuentas.Single().Id };
+            // Two cheques captured in the close's cheques grid (by hand: no sale's cheque data), on a bank of the catalogue.
+            ventas.Ejecutar("insert into tblBancos (clave, nombre) values (1, 'BANCO DEL NORTE')");
+            corte.Cheques = new List<ChequeCajaGeneral>();
+            foreach (var cheque in new[] { "1001|1|150", "1002|2|46.5" })
+                corte.Cheques.Add(new ChequeCajaGeneral
+                {
+                    NumeroCheque = cheque.Split('|')[0], Folio = long.Parse(cheque.Split('|')[1]), Importe = decimal.Parse(cheque.Split('|')[2], System.Globalization.CultureInfo.InvariantCulture),
+                    Banco = new Banco { Id = 1 }, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1, Clave = 1, Nombre = "FACTURA" },
+                    Nombre = "CLIENTE PRUEBA", Fecha = DateTime.Today
+                });
             corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
             var guardar = new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte).Replace("&", ";amp_") }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } };
             Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", guardar));
@@ -137,6 +147,15 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("CORTE DE CAJA", impresion);
             Assert.Contains("696.00", impresion);
             Assert.Contains("600.00", impresion);
+
+            // The close's cheques print (its cheques' grid button), after the close was saved twice: each cheque once.
+            impresion = ventas.Llamar("GuardarParametrosCorteCajaCheques", new Dictionary<string, object> { { "idCorte", leido.Id } }, true);
+            Assert.Contains("CHEQUES DEL CORTE DE CAJA", impresion);
+            Assert.Contains("BANCO DEL NORTE", impresion);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("1002", impresion);
+            Assert.Contains("46.50", impresion);
+            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneralCheques where idCorteCajaGeneral = " + leido.Id)));
         }
 
         [Fact]

@@ -5131,3 +5131,27 @@ CREATE TABLE [dbo].[tblCuentasDepositoCorteCaja] (
     [codigoContable] [varchar](50) NULL
 )
 GO
+-- #25: the cheques of a cash close (ChequeCajaGeneral, CorteCajaGeneral.Cheques)
+CREATE TABLE [dbo].[tblCortesCajaGeneralCheques] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCajaGeneral] [bigint] NOT NULL,
+    [idBanco] [int] NULL,
+    [numeroCheque] [varchar](50) NULL,
+    [numeroAutorizacion] [varchar](50) NULL,
+    [numeroCuentaProteccion] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [nombre] [varchar](250) NULL,
+    [observaciones] [varchar](500) NULL,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [claveTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [nombreTipoComprobante] [varchar](100) NULL,
+    [idSerie] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](20) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idDatosCheque] [bigint] NOT NULL DEFAULT 0,
+    [automatico] [bit] NOT NULL DEFAULT 0,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO

@@ -96,6 +96,20 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("");
         }
 
+        /// <summary>The cheques of a close (015 CorteCajaCheques' print), for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosCorteCajaCheques(long idCorte)
+        {
+            CorteCajaGeneral corte = ServiciosCorte().FindById(idCorte);
+            Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "CHEQUES DEL CORTE DE CAJA " + corte.Fecha.ToString("dd/MM/yyyy"), Entidad = "CorteCajaCheques", Reporte = "CorteCajaCheques",
+                Rango = corte.Cajero == null ? "" : corte.Cajero.Nombre, Hql = "", Seleccion = ""
+            };
+            Session["ImpresionListObject"] = new List<ChequeCajaGeneral>(corte.Cheques ?? new List<ChequeCajaGeneral>());
+            return new JsonDataResult("");
+        }
+
         /// <summary>The date (dd/MM/yyyy) of the cashier's first or last close, which the close screen then looks up; empty when none.</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerPrimerUltimoCorte(int idEmpresa, int idSucursal, int idCajero, bool esprimero)
