@@ -118,6 +118,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     Banco = new Banco { Id = 1 }, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1, Clave = 1, Nombre = "FACTURA" },
                     Nombre = "CLIENTE PRUEBA", Fecha = DateTime.Today
                 });
+            // And two deposit slips of its deposits' grid, by hand as well.
+            corte.FichasDeposito = new List<FichaDepositoCajaGeneral>
+            {
+                new FichaDepositoCajaGeneral { Banco = new Banco { Id = 1 }, Referencia = "REF-77", Importe = 200m, Fecha = DateTime.Today, Folio = 1, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 } },
+                new FichaDepositoCajaGeneral { Banco = new Banco { Id = 1 }, Referencia = "REF-78", Importe = 12.25m, Fecha = DateTime.Today, Folio = 2, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 } }
+            };
             corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
             var guardar = new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte).Replace("&", ";amp_") }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } };
             Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", guardar));
@@ -156,6 +162,11 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("1002", impresion);
             Assert.Contains("46.50", impresion);
             Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneralCheques where idCorteCajaGeneral = " + leido.Id)));
+            impresion = ventas.Llamar("GuardarParametrosCorteCajaDepositos", new Dictionary<string, object> { { "idCorte", leido.Id } }, true);
+            Assert.Contains("DEPÓSITOS DEL CORTE DE CAJA", impresion);
+            Assert.Contains("REF-78", impresion);
+            Assert.Contains("12.25", impresion);
+            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblFichasDepositoCajaGeneral")));
         }
 
         [Fact]

@@ -3916,8 +3916,21 @@ CREATE TABLE [dbo].[tblFichasDepositoCajaGeneral] (
     [idCorteCaja] [bigint] NOT NULL,
     [idTipoComprobante] [int] NULL,
     [idSerie] [int] NULL,
+    [serie] [varchar](20) NULL,
     [folio] [bigint] NOT NULL DEFAULT 0,
+    [folioSustituye] [bigint] NOT NULL DEFAULT 0,
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeDeposito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMetodoPagoIngreso] [int] NULL,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [referencia] [varchar](100) NULL,
+    [fecha] [datetime] NULL,
+    [observaciones] [varchar](500) NULL,
+    [observacionesConfirmado] [varchar](500) NULL,
+    [idDatosDeposito] [bigint] NOT NULL DEFAULT 0,
+    [automatico] [bit] NOT NULL DEFAULT 0,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
     [tieneComplemento] [bit] NOT NULL DEFAULT 0
 )
 GO

@@ -101,12 +101,26 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult GuardarParametrosCorteCajaCheques(long idCorte)
         {
             CorteCajaGeneral corte = ServiciosCorte().FindById(idCorte);
+            return ImprimirDetalleCorte(corte, "CHEQUES", "CorteCajaCheques", new List<ChequeCajaGeneral>(corte.Cheques ?? new List<ChequeCajaGeneral>()));
+        }
+
+        /// <summary>The deposit slips of a close (015 CorteCajaDepositos' print), for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosCorteCajaDepositos(long idCorte)
+        {
+            CorteCajaGeneral corte = ServiciosCorte().FindById(idCorte);
+            return ImprimirDetalleCorte(corte, "DEPÓSITOS", "CorteCajaDepositos", new List<FichaDepositoCajaGeneral>(corte.FichasDeposito ?? new List<FichaDepositoCajaGeneral>()));
+        }
+
+        /// <summary>Stores one of the close's detail lists for its report (Entidad entidad), titled with what it lists and the close's day.</summary>
+        private ActionResult ImprimirDetalleCorte(CorteCajaGeneral corte, string que, string entidad, object renglones)
+        {
             Session["ImpresionParametros"] = new ParametrosReporteDTO
             {
-                Titulo = "CHEQUES DEL CORTE DE CAJA " + corte.Fecha.ToString("dd/MM/yyyy"), Entidad = "CorteCajaCheques", Reporte = "CorteCajaCheques",
+                Titulo = que + " DEL CORTE DE CAJA " + corte.Fecha.ToString("dd/MM/yyyy"), Entidad = entidad, Reporte = entidad,
                 Rango = corte.Cajero == null ? "" : corte.Cajero.Nombre, Hql = "", Seleccion = ""
             };
-            Session["ImpresionListObject"] = new List<ChequeCajaGeneral>(corte.Cheques ?? new List<ChequeCajaGeneral>());
+            Session["ImpresionListObject"] = renglones;
             return new JsonDataResult("");
         }
 
