@@ -118,7 +118,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     Banco = new Banco { Id = 1 }, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1, Clave = 1, Nombre = "FACTURA" },
                     Nombre = "CLIENTE PRUEBA", Fecha = DateTime.Today
                 });
-            // And two deposit slips of its deposits' grid, by hand as well.
+            // Two card movements of its terminals' grid and two deposit slips of its deposits' grid, by hand as well.
+            corte.Terminales = new List<CorteCajaMovimientoTerminal>
+            {
+                new CorteCajaMovimientoTerminal { Banco = new Banco { Id = 1 }, NumeroLote = "55", Referencia = "TRJ-1", Importe = 80m, Folio = 1, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 } },
+                new CorteCajaMovimientoTerminal { Banco = new Banco { Id = 1 }, NumeroLote = "56", Referencia = "TRJ-2", Importe = 33.75m, Folio = 2, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 } }
+            };
             corte.FichasDeposito = new List<FichaDepositoCajaGeneral>
             {
                 new FichaDepositoCajaGeneral { Banco = new Banco { Id = 1 }, Referencia = "REF-77", Importe = 200m, Fecha = DateTime.Today, Folio = 1, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 } },
@@ -167,6 +172,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("REF-78", impresion);
             Assert.Contains("12.25", impresion);
             Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblFichasDepositoCajaGeneral")));
+            // The batch number is kept with six digits, as the save pads it.
+            impresion = ventas.Llamar("GuardarParametrosCorteCajaTerminales", new Dictionary<string, object> { { "idCorte", leido.Id } }, true);
+            Assert.Contains("TERMINALES DEL CORTE DE CAJA", impresion);
+            Assert.Contains("000056", impresion);
+            Assert.Contains("TRJ-2", impresion);
+            Assert.Contains("33.75", impresion);
+            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblMovimientosTerminalCorteCaja")));
         }
 
         [Fact]

@@ -3906,8 +3906,18 @@ CREATE TABLE [dbo].[tblMovimientosTerminalCorteCaja] (
     [idCorteCaja] [bigint] NOT NULL,
     [idTipoComprobante] [int] NULL,
     [idSerie] [int] NULL,
+    [serie] [varchar](20) NULL,
     [folio] [bigint] NOT NULL DEFAULT 0,
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [idMetodoPago] [int] NULL,
+    [numeroLote] [varchar](50) NULL,
+    [referencia] [varchar](100) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [idDatosTerminalVenta] [bigint] NOT NULL DEFAULT 0,
+    [automatico] [bit] NOT NULL DEFAULT 0,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
     [tieneComplemento] [bit] NOT NULL DEFAULT 0
 )
 GO

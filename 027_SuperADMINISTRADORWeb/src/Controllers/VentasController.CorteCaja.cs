@@ -112,6 +112,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return ImprimirDetalleCorte(corte, "DEPÓSITOS", "CorteCajaDepositos", new List<FichaDepositoCajaGeneral>(corte.FichasDeposito ?? new List<FichaDepositoCajaGeneral>()));
         }
 
+        /// <summary>The bank terminal movements of a close (015 PopupTransaccionesTerminal's print), for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosCorteCajaTerminales(long idCorte)
+        {
+            CorteCajaGeneral corte = ServiciosCorte().FindById(idCorte);
+            return ImprimirDetalleCorte(corte, "TERMINALES", "CorteCajaTerminales", new List<CorteCajaMovimientoTerminal>(corte.Terminales ?? new List<CorteCajaMovimientoTerminal>()));
+        }
+
         /// <summary>Stores one of the close's detail lists for its report (Entidad entidad), titled with what it lists and the close's day.</summary>
         private ActionResult ImprimirDetalleCorte(CorteCajaGeneral corte, string que, string entidad, object renglones)
         {
