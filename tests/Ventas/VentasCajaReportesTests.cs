@@ -181,6 +181,40 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblMovimientosTerminalCorteCaja")));
         }
 
+        /// <summary>
+        /// A cheque the close took from a sale's payment (IdDatosCheque) whose invoice was cancelled by the close's day is
+        /// kept with no amount and marked; that of an invoice in force keeps its amount.
+        /// </summary>
+        [Fact]
+        public void UnChequeDeUnaFacturaCanceladaQuedaEnCeroEnElCorte()
+        {
+            DosFacturas();
+            // The sales' cheque data 1 and 2 paid invoices A1 and A2 (the capture's payment grid); A2 is then cancelled.
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDatosCheques (idBanco, numerocheque, importe) values (1, 'CH1', 348)");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDatosCheques (idBanco, numerocheque, importe) values (1, 'CH2', 348)");
+            ventas.Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosCheque = (select folio from tblDocumentosVentasEmitidos d where d.id = idDocumentoVentaEmitido)");
+            ventas.Ejecutar("update tblDocumentosVentasEmitidos set fechaCancelacion = getdate() where folio = 2");
+            ventas.Ejecutar("insert into tblBancos (clave, nombre) values (1, 'BANCO DEL NORTE')");
+            var corte = new CorteCajaGeneral { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cajero = new UsuarioDTO { Id = 1 }, Fecha = DateTime.Today };
+            corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
+            corte.Cheques = new List<ChequeCajaGeneral>();
+            foreach (long datos in new long[] { 1, 2 })
+                corte.Cheques.Add(new ChequeCajaGeneral
+                {
+                    IdDatosCheque = datos, Automatico = true, NumeroCheque = "CH" + datos, Importe = 348m, Observaciones = "FACTURA A" + datos, Fecha = DateTime.Today, Folio = datos,
+                    Banco = new Banco { Id = 1 }, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 }
+                });
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } }));
+
+            var leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
+            var cancelado = leido.Cheques.Single(c => c.IdDatosCheque == 2);
+            Assert.Equal(0m, cancelado.Importe);
+            Assert.Contains("[Cancelada]", cancelado.Observaciones);
+            Assert.Equal(348m, leido.Cheques.Single(c => c.IdDatosCheque == 1).Importe);
+            // Both sales' cheques are marked as taken into the close.
+            Assert.Equal(2, Convert.ToInt32(ventas.Escalar("select count(*) from tblDocumentosVentasEmitidosDatosCheques where conciliado = 1")));
+        }
+
         [Fact]
         public void UnCorteConFechaFuturaSeRechaza()
         {

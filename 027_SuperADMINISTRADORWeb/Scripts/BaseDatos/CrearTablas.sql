@@ -5178,3 +5178,18 @@ CREATE TABLE [dbo].[tblCortesCajaGeneralCheques] (
     [tieneComplemento] [bit] NOT NULL DEFAULT 0
 )
 GO
+-- #25: the sales' cheque payment data (the cash close reads a day's cheques from it and marks them reconciled)
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosCheques] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [numerocheque] [varchar](50) NULL,
+    [numeroAutorizacion] [varchar](50) NULL,
+    [numeroCuentaProteccion] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO

@@ -1499,24 +1499,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ValidaSeriesPermisos");
         }
 
-        public bool VerificarCancelacionPorCheque(long idCheque, DateTime fechaCorte)
-        {
-            // Called from Models/ServiciosCorteCajaGeneral.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.VerificarCancelacionPorCheque");
-        }
-
-        public bool VerificarCancelacionPorDeposito(long idDeposito, DateTime fechaCorte)
-        {
-            // Called from Models/ServiciosCorteCajaGeneral.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.VerificarCancelacionPorDeposito");
-        }
-
-        public bool VerificarCancelacionPorTerminal(long idTerminal, DateTime fechaCorte)
-        {
-            // Called from Models/ServiciosCorteCajaGeneral.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.VerificarCancelacionPorTerminal");
-        }
-
         public void VerificarComprobanteAbonosAntesCancelar(int idEmpresa, int idSucursal, string serie, long folio, long idVenta, int tipoComp)
         {
             // Nothing in the built server code calls it.
