@@ -1344,7 +1344,7 @@ namespace SqlServerStandIn
             string target = SchemaOf(db);
             if (fromSchema != target)
                 text = Regex.Replace(text, "(?<![A-Za-z0-9_\"])" + Regex.Escape(fromSchema) + "\\.", target + ".").Replace("CREATE SCHEMA " + fromSchema + ";", "CREATE SCHEMA " + target + ";")
-                    .Replace("ALTER SCHEMA " + fromSchema + " ", "ALTER SCHEMA " + target + " ");
+                    .Replace("ALTER SCHEMA " + fromSchema + " ", "ALTER SCHEMA " + target + " ").Replace("COMMENT ON SCHEMA " + fromSchema + " ", "COMMENT ON SCHEMA " + target + " ");
             if (SchemaExists(db)) Do("DROP SCHEMA " + target + " CASCADE");
             string tmp = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(tmp, text);

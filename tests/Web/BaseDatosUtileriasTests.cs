@@ -557,6 +557,45 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Contains("src=\"data:application/pdf;base64,", Llamar("Reportes/Visualizador"));
             });
         }
+
+        /// <summary>
+        /// The backup of one company (Utilerias/RespaldarInformacionSL with empresa, SABackUpFiltrado.sql on a copy) holds
+        /// only that company's rows: restored (RecuperarInformacion), the other company and its branch are gone.
+        /// </summary>
+        [Fact]
+        public void ElRespaldoDeUnaEmpresaSoloGuardaSusDatos()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                sql.ExecuteNonQuery(conn, "insert into tblEmpresas (clave, nombre, rfc, idClaseEmpresa) values (2, 'EMPRESA DOS', 'BBB010101BBB', 1)");
+                sql.ExecuteNonQuery(conn, "insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'OTRA MATRIZ', 2)");
+                string rutas = Path.Combine(Path.GetTempPath(), "sa-respaldo-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(rutas);
+                try
+                {
+                    Llamar("Configuracion/GuardarDiversosSL", "diversos=[{\"Campo\":\"DiversosRutaFisica\",\"Valor\":\"" + rutas + "\"},{\"Campo\":\"DiversosRutaLogica\",\"Valor\":\"" + rutas + "\"}]",
+                        "bGuardarEmpresaSucursal=false", "idEmp=1", "idSuc=1");
+                    string respaldo = Llamar("Utilerias/RespaldarInformacionSL", "respaldarArchivos=false", "empresa=1", "sucursal=0", "sinXML=false");
+                    Assert.StartsWith("{success:true,message:'RespaldoBD/" + n + "_", respaldo);
+                    string zip = Path.Combine(Aplicacion.Carpeta(), respaldo.Split('\'')[1]);
+                    using (var cliente = new WebClient())
+                    {
+                        cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                        cliente.UploadFile("http://127.0.0.1:" + host.Port + "/Control/UploadFile", zip);
+                    }
+                    Assert.StartsWith("{success:true", Llamar("Utilerias/RecuperarInformacion", "CerrarConexiones=1", "recuperarArchivos=false", "reemplazarArchivos=false"));
+                    Assert.Equal("1|EMPRESA UNO", Valor(n, "select cast(count(*) as varchar) + '|' + max(nombre) from tblEmpresas"));
+                    Assert.Equal("1|MATRIZ", Valor(n, "select cast(count(*) as varchar) + '|' + max(nombre) from tblSucursales"));
+                    File.Delete(zip);
+                }
+                finally
+                {
+                    Directory.Delete(rutas, true);
+                }
+            });
+        }
     }
 
     /// <summary>
