@@ -916,7 +916,7 @@ namespace VelleLio.Infraestructure.Services
 
         public IList<object> ObtenerDiarioCF(rptDiarioCFUI rptParametros)
         {
-            return _DAO.ObtenerDiarioCF(rptParametros);
+            return DAO.ObtenerDiarioCF(rptParametros, Transaccion());
         }
 
         public object BusquedaGenericaSQL(string textoBusqueda, string campos, int limite, string where)
@@ -1266,7 +1266,7 @@ namespace VelleLio.Infraestructure.Services
 
         #endregion
 
-        #region Descarga masiva del SAT (servicio del SAT, que no se tiene aquí)
+        #region Descarga masiva del SAT
 
         private static NotSupportedException SinServicioSAT()
         {
@@ -1274,8 +1274,77 @@ namespace VelleLio.Infraestructure.Services
         }
 
         public IList<Comprobante> DescargaMasivaSATNueva(Parametros parametros) { throw SinServicioSAT(); }
-        public IList<Comprobante> DescargaMasivaSATConFiel(Parametros parametros) { throw SinServicioSAT(); }
-        public IList<Comprobante> DescargaMasivaSAT(Parametros parametros) { throw SinServicioSAT(); }
+        /// <summary>The download of DescargaMasivaSAT with the taxpayer's e.firma (Cer, Key and its password PassKey) in place of its password.</summary>
+        public IList<Comprobante> DescargaMasivaSATConFiel(Parametros parametros)
+        {
+            if (!File.Exists(parametros.Cer ?? "") || !File.Exists(parametros.Key ?? ""))
+                throw new CFDException("No se encontraron los archivos de la FIEL (.cer y .key) de la empresa.");
+            parametros.Contrasena = parametros.PassKey;
+            return DescargaMasivaSAT(parametros);
+        }
+        /// <summary>
+        /// The tax authority's CFDI of the taxpayer (parametros.Rfc, its password Contrasena) issued (Tipo Emitido) or
+        /// received in FechaInicial..FechaFinal, optionally one UUID or one issuer (RfcEmisor), from its download service
+        /// (setting ServicioDescargaSAT); each one that is not stored yet, or every one with SobrescribirXLM, is stored as
+        /// AlmacenarCFDRecibidos stores it (cancelled when the authority says so). Answers them all, ExistenteSASAT 1 for
+        /// those that were stored already.
+        /// </summary>
+        public IList<Comprobante> DescargaMasivaSAT(Parametros parametros)
+        {
+            bool emitidos = parametros.Tipo != enumTipoComprobante.Recibido;
+            SqlTransaction trans = Transaccion();
+            List<Comprobante> resultado = new List<Comprobante>();
+            foreach (Dictionary<string, object> cfdi in ConsultarServicioSAT(parametros.Rfc, parametros.Contrasena, emitidos, parametros.FechaInicial, parametros.FechaFinal,
+                parametros.Uuid, parametros.RfcEmisor))
+            {
+                string uuid = Convert.ToString(cfdi["Uuid"]), xml = Convert.ToString(cfdi["Xml"]);
+                Comprobante existente = ObtenerComprobantes(UUID: uuid, emitidos: emitidos).FirstOrDefault();
+                if (existente != null && !parametros.SobrescribirXLM)
+                {
+                    existente.ExistenteSASAT = 1;
+                    resultado.Add(existente);
+                    continue;
+                }
+                if (existente != null)
+                    Eliminar(trans, existente.Id, existente.RutaFisica, existente.NombreArchivo);
+                Comprobante nuevo = CFDDAO.XmlToComprobante(xml, false);
+                nuevo.Id = AlmacenarCFDRecibidos(new[] { xml }, emitidos)[0];
+                if ("Cancelado".Equals(cfdi["Estado"]))
+                    _DAO.CambiarEstatus(nuevo.Id, EstatusDoc.Cancelado, "Cancelado en el SAT", trans);
+                resultado.Add(nuevo);
+            }
+            return resultado;
+        }
+
+        /// <summary>
+        /// The CFDI that the tax authority's download service (setting ServicioDescargaSAT) gives of an RFC as issuer or
+        /// receiver in a period (optionally one UUID or one issuer): each its Uuid, Estado and Xml.
+        /// </summary>
+        private IEnumerable<Dictionary<string, object>> ConsultarServicioSAT(string rfc, string contrasena, bool emitidos, DateTime desde, DateTime hasta, string uuid, string rfcEmisor)
+        {
+            string servicio = System.Configuration.ConfigurationManager.AppSettings["ServicioDescargaSAT"];
+            if (string.IsNullOrEmpty(servicio))
+                throw SinServicioSAT();
+            string url = servicio + "?rfc=" + Uri.EscapeDataString(rfc ?? "") + "&contrasena=" + Uri.EscapeDataString(contrasena ?? "") +
+                "&tipo=" + (emitidos ? 1 : 2) + "&desde=" + desde.ToString("yyyy-MM-dd") + "&hasta=" + hasta.ToString("yyyy-MM-dd") +
+                "&uuid=" + Uri.EscapeDataString(uuid ?? "") + "&rfcEmisor=" + Uri.EscapeDataString(rfcEmisor ?? "");
+            string respuesta;
+            try
+            {
+                using (System.Net.WebClient cliente = new System.Net.WebClient { Encoding = Encoding.UTF8 })
+                    respuesta = cliente.DownloadString(url);
+            }
+            catch (System.Net.WebException ex) when (ex.Response != null)
+            {
+                using (StreamReader lector = new StreamReader(ex.Response.GetResponseStream(), Encoding.UTF8))
+                    respuesta = lector.ReadToEnd();
+            }
+            var serializador = new System.Web.Script.Serialization.JavaScriptSerializer { MaxJsonLength = int.MaxValue };
+            var contenido = (Dictionary<string, object>)serializador.DeserializeObject(respuesta);
+            if (!"success".Equals(contenido["status"]))
+                throw new CFDException(Convert.ToString(contenido["message"]));
+            return ((object[])contenido["data"]).Cast<Dictionary<string, object>>().ToList();
+        }
         public IList<Comprobante> DescargaXml(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string idPaquete, string rutaDescarga, int tipoDescarga) { throw SinServicioSAT(); }
 
         public string VerificarSolicitud(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string uuidVerificar, ref string codigoEstado)
@@ -1288,9 +1357,53 @@ namespace VelleLio.Infraestructure.Services
             throw SinServicioSAT();
         }
 
+        /// <summary>
+        /// The CFDI issued by the RFC in the period as stored here (ComprobantesSA) and as the tax authority's service
+        /// gives them (ComprobantesSAT, with the password clave), by kind (ingreso, egreso, traslado, pago): the number and
+        /// amount of those in force and cancelled; Cuadra when both sides agree, and the stored summary's errors of its
+        /// kind are the CFDI that stand on one side only or with another status.
+        /// </summary>
         public RespuestaMetaData ConciliarSASAT(DateTime fechaInicio, DateTime fechafin, string rfc, string clave, string rutaGuardar, string nombrearchivo, string sessionid, string[] fileContent, bool validarEstatusCancelacion = false, bool subirNomina = true)
         {
-            throw SinServicioSAT();
+            List<Comprobante> sat = ConsultarServicioSAT(rfc, clave, true, fechaInicio, fechafin, "", "").Select(c =>
+            {
+                Comprobante com = CFDDAO.XmlToComprobante(Convert.ToString(c["Xml"]), false);
+                com.Estatus = "Cancelado".Equals(c["Estado"]) ? EstatusDoc.Cancelado : EstatusDoc.Vigente;
+                return com;
+            }).ToList();
+            List<Comprobante> sa = ObtenerComprobantes(fechaInicio: fechaInicio.Date, fechaFin: fechafin.Date.AddDays(1).AddSeconds(-1), emisorRFC: rfc, emitidos: true).ToList();
+            Func<Comprobante, string> clave2 = c => (c.UUID ?? "").ToUpperInvariant() + "|" + (c.Estatus == EstatusDoc.Cancelado);
+            RespuestaMetaData respuesta = new RespuestaMetaData { RfcEmpresa = rfc, RangoFechas = fechaInicio.ToString("dd/MM/yyyy") + " - " + fechafin.ToString("dd/MM/yyyy"),
+                ComprobantesSA = new List<ResumenMedaData>(), ComprobantesSAT = new List<ResumenMedaData>() };
+            foreach (TipoComprobante tipo in new[] { TipoComprobante.ingreso, TipoComprobante.egreso, TipoComprobante.traslado, TipoComprobante.pago })
+            {
+                List<Comprobante> deSA = sa.Where(c => c.TipoDeComprobante == tipo).ToList(), deSAT = sat.Where(c => c.TipoDeComprobante == tipo).ToList();
+                ResumenMedaData resumenSA = Resumir(deSA, tipo), resumenSAT = Resumir(deSAT, tipo);
+                HashSet<string> clavesSA = new HashSet<string>(deSA.Select(clave2)), clavesSAT = new HashSet<string>(deSAT.Select(clave2));
+                List<Comprobante> errores = deSA.Where(c => !clavesSAT.Contains(clave2(c))).Concat(deSAT.Where(c => !clavesSA.Contains(clave2(c)))).ToList();
+                resumenSA.Cuadra = resumenSAT.Cuadra = errores.Count == 0 && resumenSA.ImporteVigentes == resumenSAT.ImporteVigentes && resumenSA.ImporteCancelados == resumenSAT.ImporteCancelados;
+                switch (tipo)
+                {
+                    case TipoComprobante.ingreso: resumenSA.IngresosErrores = errores; break;
+                    case TipoComprobante.egreso: resumenSA.EgresosErrores = errores; break;
+                    case TipoComprobante.traslado: resumenSA.TrasladoErrores = errores; break;
+                    default: resumenSA.PagoErrores = errores; break;
+                }
+                respuesta.ComprobantesSA.Add(resumenSA);
+                respuesta.ComprobantesSAT.Add(resumenSAT);
+            }
+            return respuesta;
+        }
+
+        private static ResumenMedaData Resumir(List<Comprobante> comprobantes, TipoComprobante tipo)
+        {
+            Func<Comprobante, bool> cancelado = c => c.Estatus == EstatusDoc.Cancelado;
+            return new ResumenMedaData
+            {
+                Tipo = (int)tipo, TipoComprobante = tipo.ToString().ToUpperInvariant(),
+                NumeroRegistrosVigentes = comprobantes.Count(c => !cancelado(c)), ImporteVigentes = comprobantes.Where(c => !cancelado(c)).Sum(c => c.Total),
+                NumeroRegistrosCancelados = comprobantes.Count(cancelado), ImporteCancelados = comprobantes.Where(cancelado).Sum(c => c.Total)
+            };
         }
 
         #endregion

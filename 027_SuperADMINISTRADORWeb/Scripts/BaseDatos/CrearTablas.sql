@@ -32,6 +32,9 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [rfc] [varchar](20) NULL,
     [curp] [varchar](20) NULL,
     [claveCIEC] [varchar](100) NULL,
+    [nombreFielCer] [varchar](250) NULL,
+    [nombreFielKey] [varchar](250) NULL,
+    [contrasenaFiel] [varchar](100) NULL,
     [nombreTimbrar] [varchar](250) NULL,
     [idDireccion] [int] NULL,
     [idListaDePrecio] [int] NULL,
@@ -98,9 +101,11 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [soloPuedeVisualizarTableroVentas] [bit] NULL,
     [puedeAutorizarCXCTablero] [bit] NULL,
     [puedeAutorizarInventarioTablero] [bit] NULL,
+    [bloquearAltaTiposCajaChica] [bit] NOT NULL DEFAULT 0,
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
-    [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0
+    [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0,
+    [fechasMinimoProceso] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -653,7 +658,17 @@ CREATE TABLE [dbo].[tblArticulos] (
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL,
     [idConversion3] [int] NULL,
-    [idConversion4] [int] NULL
+    [idConversion4] [int] NULL,
+    [activarConversiones] [bit] NOT NULL DEFAULT 0,
+    [activarConversionesCompras] [bit] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentaContablePolizaCompras] [varchar](250) NULL,
+    [idImpuestoLista] [int] NULL,
+    [idTipo] [int] NULL,
+    [manejoDescripcionAdicionalCompras] [bit] NOT NULL DEFAULT 0,
+    [manejoOtrosCodigos] [bit] NOT NULL DEFAULT 0,
+    [noImprimirEnFactura] [bit] NOT NULL DEFAULT 0,
+    [porcentageUtilidad] [varchar](50) NULL
 )
 GO
 CREATE TABLE [dbo].[tblBancos] (
@@ -888,7 +903,12 @@ CREATE TABLE [dbo].[tblProveedores] (
     [idOperacion] [int] NULL,
     [idTipoProveedor] [int] NULL,
     [idNacionalidad] [int] NULL,
-    [noGeneraDIOT] [int] NOT NULL DEFAULT 0
+    [noGeneraDIOT] [int] NOT NULL DEFAULT 0,
+    [idRegimenSAT] [int] NULL,
+    [idVendedorAsignado] [int] NULL,
+    [limiteCredito] [int] NOT NULL DEFAULT 0,
+    [porcDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcDescuentoAdicional] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -928,7 +948,9 @@ CREATE TABLE [dbo].[tblUnidadesMedida] (
     [abreviacion] [varchar](250) NULL,
     [unidades] [int] NOT NULL DEFAULT 0,
     [observaciones] [varchar](max) NULL,
-    [idTipo] [int] NULL
+    [idTipo] [int] NULL,
+    [decimales] [int] NOT NULL DEFAULT 0,
+    [idUnidadMedidaSAT] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCatalogoNuevoActual] (
@@ -1041,7 +1063,8 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [formaPago] [varchar](250) NULL,
     [folioPago] [varchar](50) NULL,
     [idCuentaBancaria] [int] NULL,
-    [idBanco] [int] NULL
+    [idBanco] [int] NULL,
+    [complementoPago] [bit] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXP] (
@@ -1182,6 +1205,12 @@ CREATE TABLE [dbo].[tblMovimientosTesoreriaDetalle] (
     [fechaCancelacion] [datetime] NULL,
     [movimientoAutomatico] [bit] NULL,
     [estado] [int] NULL,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [orden] [int] NULL
 )
 GO
@@ -1976,13 +2005,119 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [idSucursalCopia] [int] NULL,
     [idTipoComprobanteCopia] [int] NULL,
     [serieDocumentoCopia] [varchar](10) NULL,
-    [folioDocumentoCopia] [bigint] NOT NULL DEFAULT 0
+    [folioDocumentoCopia] [bigint] NOT NULL DEFAULT 0,
+    [actualizarMatenimiento] [bit] NOT NULL DEFAULT 0,
+    [aduana] [varchar](250) NULL,
+    [afectaFolio] [bigint] NULL,
+    [afectaserie] [varchar](250) NULL,
+    [agenciaAduanal] [varchar](250) NULL,
+    [bajoEspecifAprobEnvio] [bit] NOT NULL DEFAULT 0,
+    [calidadProductoEnvio] [varchar](250) NULL,
+    [CantidadFacturada] [varchar](250) NULL,
+    [CantidadRecibida] [varchar](250) NULL,
+    [CantidadReclamada] [varchar](250) NULL,
+    [certificadoFumigacionTarima] [bit] NOT NULL DEFAULT 0,
+    [certificadoOrigenEnvio] [bit] NOT NULL DEFAULT 0,
+    [comentarioTablero] [varchar](max) NULL,
+    [condicionCompraEnvio] [varchar](250) NULL,
+    [condicionPagoEnvio] [varchar](250) NULL,
+    [contactosOrdenCompra] [varchar](max) NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [descripcionOtrosEnvio] [varchar](max) NULL,
+    [descuentoGlobalPorImporte] [bit] NOT NULL DEFAULT 0,
+    [descuentoGlobalProrrateado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [detallePaqueteEnvio] [varchar](250) NULL,
+    [entregaEnAgenciaAduanal] [varchar](250) NULL,
+    [enviadaEnPlataforma] [bit] NOT NULL DEFAULT 0,
+    [esCorrectivo] [bit] NOT NULL DEFAULT 0,
+    [esParaEnvioPlataforma] [bit] NOT NULL DEFAULT 0,
+    [esPreventivo] [bit] NOT NULL DEFAULT 0,
+    [estaCopiado] [bit] NOT NULL DEFAULT 0,
+    [eTAMexicoEnvio] [varchar](250) NULL,
+    [eTDEnvio] [varchar](250) NULL,
+    [fabricanteEnvio] [varchar](250) NULL,
+    [facturaEnvio] [bit] NOT NULL DEFAULT 0,
+    [fechaEntrega] [datetime] NULL,
+    [fechaEstimadaEntregaVehiculo] [datetime] NULL,
+    [fechaImportacion] [datetime] NULL,
+    [fechaLimiteEnvioPlataforma] [datetime] NULL,
+    [fechaSalidaVehiculo] [datetime] NULL,
+    [idAgenciaAduanera] [int] NULL,
+    [idChofer] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idConductoEntrega] [int] NULL,
+    [idCuentaContable] [int] NULL,
+    [idCuentaCXPAfecta] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idDepartamento] [int] NULL,
+    [idEstatusCompra] [int] NULL,
+    [idFaseProyecto] [int] NULL,
+    [idFormaPagoSAT] [int] NULL,
+    [idInformacionMedica] [int] NULL,
+    [idMetodoPagoSAT] [int] NULL,
+    [idPaqueteria] [int] NULL,
+    [idProyecto] [int] NULL,
+    [idsComprobantesCopiados] [varchar](max) NULL,
+    [idServicioVehiculo] [int] NULL,
+    [idSucursalDestino] [int] NULL,
+    [idTipoCompraVehiculos] [int] NULL,
+    [idTipoComprobanteAfecta] [int] NULL,
+    [idTipoEntregaProveedor] [int] NULL,
+    [idTrabajador] [int] NULL,
+    [idUsoCFDI] [int] NULL,
+    [idUsuarioActualizo] [int] NULL,
+    [idusuarioautoriza] [int] NULL,
+    [idUsuarioEntrega] [int] NULL,
+    [idUsuarioRecibe] [int] NULL,
+    [idVendedor] [int] NULL,
+    [importeDescuentoGen] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [imprimirComentarioGlobal] [bit] NOT NULL DEFAULT 0,
+    [kosherEnvio] [bit] NOT NULL DEFAULT 0,
+    [listaEmpaqueEnvio] [bit] NOT NULL DEFAULT 0,
+    [marcadorActual] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [marcadorAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [marcadorVehiculo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [mSDSFabricanteEnvio] [bit] NOT NULL DEFAULT 0,
+    [noImprimirPrecios] [bit] NOT NULL DEFAULT 0,
+    [numDiasProntoPago] [int] NOT NULL DEFAULT 0,
+    [numeroGuia] [varchar](250) NULL,
+    [numeroNotaCredito] [varchar](250) NULL,
+    [numeroRastreoEnvio] [bit] NOT NULL DEFAULT 0,
+    [NumPagAntRel] [int] NOT NULL DEFAULT 0,
+    [numPedimento] [varchar](250) NULL,
+    [observacionesCancelacion] [varchar](max) NULL,
+    [observacionesImpEnvio] [varchar](max) NULL,
+    [origenEnvio] [varchar](250) NULL,
+    [origenProductoEnvio] [varchar](250) NULL,
+    [otrosEnvio] [bit] NOT NULL DEFAULT 0,
+    [pagoA] [int] NOT NULL DEFAULT 0,
+    [porcDescProntoPago] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcPrecioVenta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [procesoInventario] [bit] NOT NULL DEFAULT 0,
+    [puertoDestinoEnvio] [varchar](250) NULL,
+    [seguroCdMexicoEnvio] [bit] NOT NULL DEFAULT 0,
+    [tarimasEnvio] [varchar](250) NULL,
+    [textoComentario] [varchar](max) NULL,
+    [textoObservaciones] [bit] NOT NULL DEFAULT 0,
+    [textoPagare] [bit] NOT NULL DEFAULT 0,
+    [textoVeredicto] [varchar](max) NULL,
+    [totalCantidadKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalImporteDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [usuarioActualizoFecha] [datetime] NULL,
+    [usuarioActualizoHora] [datetime] NULL,
+    [usuarioAutorizaFecha] [datetime] NULL,
+    [usuarioAutorizaHora] [datetime] NULL,
+    [usuarioElaboraFecha] [datetime] NULL,
+    [usuarioElaboraHora] [datetime] NULL,
+    [usuarioEntregaFecha] [datetime] NULL,
+    [usuariorecibefecha] [datetime] NULL,
+    [uUIDsNota] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalle] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idDocumentoCompraEmitido] [bigint] NOT NULL,
-    [idArticulo] [int] NULL,
+    [idArticulo] [bigint] NULL,
     [descripcion] [varchar](max) NULL,
     [cantidad1] [decimal](18, 6) NULL,
     [cantidad2] [decimal](18, 6) NULL,
@@ -2005,7 +2140,39 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalle] (
     [idMoneda] [int] NULL,
     [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](50) NULL,
-    [articuloCostoIdentificadoUtilizado] [bit] NOT NULL DEFAULT 0
+    [articuloCostoIdentificadoUtilizado] [bit] NOT NULL DEFAULT 0,
+    [aduana] [varchar](250) NULL,
+    [aduanaFecha] [datetime] NULL,
+    [aduanaPedimento] [varchar](250) NULL,
+    [cargoExtraTasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoExtraTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [centrodeCosto] [varchar](250) NULL,
+    [costoCompra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoCorreo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUltimaCompra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](250) NULL,
+    [cuentaPredial] [varchar](250) NULL,
+    [descripcionOrden] [varchar](250) NULL,
+    [descuentoUnidadMedida1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descuentoUnidadMedida1Extras] [varchar](250) NULL,
+    [descuentoUnidadMedidaTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCentroCosto] [int] NULL,
+    [idCuentaContable] [int] NULL,
+    [idCuentadeComprasDetalle] [int] NULL,
+    [idDepartamento] [int] NULL,
+    [IdDetalleSolComp] [bigint] NULL,
+    [idProveedor] [int] NULL,
+    [importeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaProrra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [medidas] [varchar](250) NULL,
+    [precioVentaActual] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [seleccionadoParaCargo] [bit] NOT NULL DEFAULT 0,
+    [series] [varchar](250) NULL,
+    [subTotalIeps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subTotalQueGravaIva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoIeps] [varchar](250) NULL,
+    [totalKilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalProrra] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblTiposPagos] (
@@ -2013,7 +2180,9 @@ CREATE TABLE [dbo].[tblTiposPagos] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
     [imprimir] [varchar](250) NULL,
-    [idTipoPoliza] [int] NULL
+    [idTipoPoliza] [int] NULL,
+    [idCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeras] (
@@ -2075,7 +2244,9 @@ CREATE TABLE [dbo].[tblCheques] (
     [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idPoliza] [int] NULL,
     [numeroPoliza] [int] NOT NULL DEFAULT 0,
-    [numeroAplicaciones] [int] NOT NULL DEFAULT 0
+    [numeroAplicaciones] [int] NOT NULL DEFAULT 0,
+    [tipoChequera] [int] NOT NULL DEFAULT 0,
+    [idUsuarioElabora] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
@@ -2493,7 +2664,8 @@ CREATE TABLE [dbo].[tblConsignadosA] (
     [idRegion] [int] NULL,
     [idZona] [int] NULL,
     [codigoContable] [varchar](250) NULL,
-    [centroCosto] [varchar](250) NULL
+    [centroCosto] [varchar](250) NULL,
+    [registroFiscalPaisResidencia] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblCargaVehiculo] (
@@ -3911,11 +4083,31 @@ CREATE TABLE [dbo].[tblPostProduccion] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
     [folio] [int] NOT NULL DEFAULT 0,
+    [trazabilidad] [varchar](250) NULL,
     [turno] [int] NULL,
     [aplicada] [bit] NOT NULL DEFAULT 0,
     [fechaAplicada] [datetime] NULL,
+    [horaAplicada] [datetime] NULL,
+    [idConceptoESEntradas] [int] NULL,
+    [idConceptoESSalidas] [int] NULL,
     [fechaCancelada] [datetime] NULL,
+    [horaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [idJefedeTurno] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idUsuarioAplico] [int] NULL,
+    [idUsuarioCancela] [int] NULL,
+    [razonesNoAplicada] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblProduccionTurnos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [horaInicia] [varchar](20) NULL,
+    [horaTermina] [varchar](20) NULL,
     [observaciones] [varchar](max) NULL
 )
 GO
@@ -4099,6 +4291,237 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [fechaPedimento] [datetime] NULL
 )
 GO
+-- #29 petty cash: its kinds (tblTiposCajaChica with their kind), the kinds of expense of a line with their kind,
+-- sub-kinds and the concepts used under each sub-kind, the cuts, the box of a day (tblCajasChica) with its lines
+-- (tblCajasChicaDetalle: the columns that the cheque, payment and DIOT SQL name) and their invoices' UUIDs, the fixed
+-- fund of a month by kind (tblAsignacionesFondoFijoCajaChica; its month is a row of #25's tblMeses)
+CREATE TABLE [dbo].[tblTiposCajaChicaTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [idTipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [idTipo] [int] NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [aplicaVehiculo] [bit] NOT NULL DEFAULT 0,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleSubTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChicaDetalle] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleSubTiposConceptos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChicaDetalleSubTipo] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblCajasChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoCajaChica] [int] NOT NULL,
+    [anio] [int] NOT NULL,
+    [mes] [int] NOT NULL,
+    [dia] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCajasChicaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCajaChica] [int] NOT NULL,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [idTipoCajaChicaDetalle] [int] NULL,
+    [idTipoCajaChicaDetalleSubTipo] [int] NULL,
+    [idVehiculo] [int] NULL,
+    [idCorte] [int] NULL,
+    [idUsuario] [int] NULL,
+    [concepto] [varchar](500) NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [codigoContableProveedor] [varchar](50) NULL,
+    [referencia] [varchar](250) NULL,
+    [factura] [varchar](100) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaFactura] [datetime] NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impuestoHotelero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](50) NULL,
+    [rutaPDF] [varchar](500) NULL,
+    [revisado] [bit] NOT NULL DEFAULT 0,
+    [autorizo_caja_detalle] [bit] NOT NULL DEFAULT 0,
+    [fecha_autorizo_caja_detalle] [datetime] NULL,
+    [usuario_autorizo_caja_detalle] [varchar](100) NULL,
+    [usadoCheque] [bit] NOT NULL DEFAULT 0,
+    [idCheque] [int] NULL,
+    [folioCheque] [int] NOT NULL DEFAULT 0,
+    [chequera] [int] NOT NULL DEFAULT 0,
+    [usadoDiot] [bit] NOT NULL DEFAULT 0,
+    [usadoPagoCXP] [bit] NOT NULL DEFAULT 0,
+    [idMovPago] [int] NULL,
+    [lineaImpresion] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCajasChicaDetalleXML] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCajaChicaDetalle] [bigint] NOT NULL,
+    [uUID] [varchar](50) NULL,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChica] [int] NOT NULL,
+    [anio] [int] NOT NULL,
+    [mes] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChicaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionFondoFijoCajaChica] [int] NOT NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NOT NULL
+)
+GO
+-- #29 DIOT from treasury: the CFDI UUIDs of a purchase (ServiciosCompra.21 writes idCompra, uuid, tipo; the treasury's
+-- DIOT reads the first of a purchase)
+CREATE TABLE [dbo].[tblDocumentosComprasXmls] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCompra] [bigint] NOT NULL,
+    [uUID] [varchar](50) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #29 expenses: an expense of a supplier (tblGastos, the columns that Tesoreria/BuscarGastoClave, the cheque's SQL
+-- and its application to payables name) with its class, category and kind
+CREATE TABLE [dbo].[tblClasesGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblGastoCategorias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL,
+    [filtroTipos] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [factura] [varchar](100) NULL,
+    [facturaFecha] [datetime] NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaVecimiento] [datetime] NULL,
+    [fechaAplicacion] [datetime] NULL,
+    [idProveedor] [int] NOT NULL,
+    [idAcreedor] [int] NULL,
+    [idClase] [int] NULL,
+    [idCategoria] [int] NULL,
+    [idTipo] [int] NULL,
+    [idConceptoIngresoEgresoTesoreria] [int] NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [formaPago] [varchar](250) NULL,
+    [observacion] [varchar](max) NULL,
+    [idSolicita] [int] NULL,
+    [idAutoriza] [int] NULL,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [idPersona] [int] NULL,
+    [estado] [bit] NOT NULL DEFAULT 0,
+    [idTipoTasa] [int] NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](50) NULL,
+    [idCheque] [bigint] NOT NULL DEFAULT 0,
+    [idct] [int] NULL,
+    [datosBancarios] [varchar](500) NULL,
+    [codigoContableProveedor] [varchar](50) NULL,
+    [codigoContableAcreedor] [varchar](50) NULL,
+    [rutaPDF] [varchar](500) NULL,
+    [revisado] [bit] NOT NULL DEFAULT 0,
+    [idVehiculo] [int] NULL,
+    [idTipoServicioVehiculo] [int] NULL,
+    [autorizado] [bit] NOT NULL DEFAULT 0,
+    [usuario_autoriza_gasto] [varchar](100) NULL,
+    [fecha_autoriza_gasto] [datetime] NULL,
+    [autoriza_gasto] [bit] NOT NULL DEFAULT 0
+)
+GO
 -- #22 (i22): the technical-support requests of the utilities (Utilerias/GuardarSolicitudSoporteTecnico,
 -- ObtenerSoportesNuevos, ActualizarSoporte) and their states
 CREATE TABLE [dbo].[tblEstadosSoporteTecnico] (
@@ -4202,5 +4625,485 @@ CREATE TABLE [dbo].[tblConfiguracionTableroDireccion] (
     [categoriasCompras] [varchar](max) NULL,
     [cuentasCxc] [varchar](max) NULL,
     [cuentasCxp] [varchar](max) NULL
+)
+GO
+-- #23: the company snapshot's settings (ConfiguracionesFotografia) and its quality items (tblArticulosCalidadFotografia,
+-- as ServiciosConfiguracionesFotografia's delete names it)
+CREATE TABLE [dbo].[tblConfiguracionesFotografia] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [incluirBancos] [bit] NOT NULL DEFAULT 0,
+    [incluirInventarios] [bit] NOT NULL DEFAULT 0,
+    [incluirCarteradeClientes] [bit] NOT NULL DEFAULT 0,
+    [incluirAcreedoresDiversos] [bit] NOT NULL DEFAULT 0,
+    [incluirProveedores] [bit] NOT NULL DEFAULT 0,
+    [incluirControlCompras] [bit] NOT NULL DEFAULT 0,
+    [proveedorEnt] [varchar](250) NULL,
+    [articuloEnt] [varchar](250) NULL,
+    [proveedorVic] [varchar](250) NULL,
+    [articuloVic] [varchar](250) NULL,
+    [fechaInicio] [datetime] NULL,
+    [clienteMatPri] [varchar](250) NULL,
+    [articuloMatPrim] [varchar](250) NULL,
+    [otrosTextoEtiqueta1] [varchar](250) NULL,
+    [otrosTextoEtiqueta2] [varchar](250) NULL,
+    [otrosTextoEtiqueta3] [varchar](250) NULL,
+    [otrosTextoEtiquetaSeccion] [varchar](250) NULL,
+    [cuentasCxCDolares] [varchar](250) NULL,
+    [cuentasCxC] [varchar](250) NULL,
+    [empresasCxC] [varchar](250) NULL,
+    [cuentasCxP] [varchar](250) NULL,
+    [cuentasCxPDolares] [varchar](250) NULL,
+    [empresasCxP] [varchar](250) NULL,
+    [capturarPrecioenOtraMoneda] [bit] NOT NULL DEFAULT 0,
+    [idMonedaDelPrecio] [int] NULL,
+    [idUnidadMedidaInventario] [int] NULL,
+    [inventarioGlobalEmpresaSucursal] [bit] NOT NULL DEFAULT 0,
+    [tipoComprobanteMatPrim] [varchar](250) NULL,
+    [idPlazo] [int] NULL,
+    [numeroPlazo] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblArticulosCalidadFotografia] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idConfiguracionFotografia] [bigint] NOT NULL,
+    [idCuentaInventario] [int] NULL,
+    [idCalificadorCalidad] [int] NULL,
+    [idArticulo] [int] NULL
+)
+GO
+-- #23: the tax authority's list of taxpayers with presumably non-existent operations (ConsultaContribuyente, imported
+-- as catalogue 25; FiscalController's query names its columns)
+CREATE TABLE [dbo].[tblConsultaContribuyente] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](500) NULL,
+    [rFC] [varchar](20) NULL,
+    [situacion] [varchar](250) NULL
+)
+GO
+-- #25: the months (predefined 1 to 12) and the branches' monthly sales budgets that the daily sales analysis reads
+CREATE TABLE [dbo].[tblMeses] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](50) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idMes] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursalesDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionPresupuesto] [int] NULL,
+    [idSucursal] [int] NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #25: the sales moved from one sale account to another (CambioCuentaVenta), as the movements by branch read them
+CREATE TABLE [dbo].[tblCambiosCuentasVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idTrabajador] [int] NULL,
+    [idCuentaOriginal] [int] NULL,
+    [idCuentaNueva] [int] NULL,
+    [idUsuario] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [comentario] [varchar](max) NULL,
+    [fechaEmision] [datetime] NULL
+)
+GO
+-- #25: the taxes of the sales documents' lines, as the code's SQL reads them (the tickets' journal sums their 'G' amounts)
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoVentaEmitidoDetalle] [bigint] NULL,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [base] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreImpuesto] [varchar](100) NULL,
+    [tipo] [varchar](5) NULL
+)
+GO
+-- #26 deleted payments (i26c): the customer payments deleted from the payment capture screen
+CREATE TABLE [dbo].[tblMovimientoPagoCXCEliminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [fechaPago] [datetime] NOT NULL,
+    [folioPago] [bigint] NOT NULL DEFAULT 0,
+    [formaPago] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuarioElaboro] [int] NOT NULL,
+    [idUsuarioElimino] [int] NOT NULL,
+    [fechaElimina] [datetime] NOT NULL
+)
+GO
+-- #26 payment reception (i26c): the settings of the payment complements' reception
+CREATE TABLE [dbo].[tblConfiguracionRecepcionPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [dias] [int] NOT NULL DEFAULT 0,
+    [generacionAutomatica] [bit] NOT NULL DEFAULT 0,
+    [filtroConcepto] [varchar](max) NULL,
+    [tomarPagosDeCorteCajaGeneral] [bit] NOT NULL DEFAULT 0,
+    [cuentaCXC] [varchar](max) NULL,
+    [generarPorAbono] [bit] NOT NULL DEFAULT 0,
+    [servidor] [varchar](250) NULL,
+    [puerto] [varchar](50) NULL,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correoElectronico] [varchar](250) NULL,
+    [destinatario] [varchar](max) NULL,
+    [rutaServicio] [varchar](max) NULL,
+    [unSoloXML] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #26 dashboard (i26c): the settings of the dashboard's panels (the receivables panel's collections read them)
+CREATE TABLE [dbo].[tblConfiguracionPanelInformacionGlobal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [cuentasCXC] [varchar](max) NULL,
+    [conceptosCXC] [varchar](max) NULL,
+    [diasVencidos] [int] NOT NULL DEFAULT 0,
+    [importeVencido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentasCXP] [varchar](max) NULL,
+    [comprobantesCompra] [varchar](max) NULL,
+    [comprobantesCombustible] [varchar](max) NULL,
+    [vendedoresExcluir] [varchar](max) NULL,
+    [servidor] [varchar](250) NULL,
+    [puerto] [varchar](50) NULL,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [correosPredefinidos] [varchar](max) NULL,
+    [tipoComprobanteVenta] [varchar](max) NULL
+)
+GO
+-- #26 pre-applied payments (i26c): the runs that moved them to their final account and date
+CREATE TABLE [dbo].[tblProcesarPreAplicacionPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCxcPrePago] [int] NOT NULL DEFAULT 0,
+    [idCxcFinal] [int] NOT NULL DEFAULT 0,
+    [idsPagos] [varchar](max) NULL,
+    [fechaAnterior] [datetime] NOT NULL,
+    [fechaFinal] [datetime] NOT NULL,
+    [fechaProceso] [datetime] NOT NULL,
+    [idUsuarioProcesa] [int] NOT NULL DEFAULT 0,
+    [totalProcesado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [anioMes] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #26 cash-cut deposits (i26c): the deposits of a cash cut's income by bank account and payment method
+CREATE TABLE [dbo].[tblDepositos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [fechaInicio] [datetime] NOT NULL,
+    [fechaFin] [datetime] NOT NULL,
+    [idChequera] [int] NULL,
+    [idMetodo] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #27 supplier payments: a payables line that a payment makes (ServiciosMovimientoPagoCXP, through
+-- BaseDatosDAO.InsertarDetalleMovimientoCXPCargo and ...Abono), its arguments in the order the callers pass them: the
+-- amount (19th) is the charge of a charge line ('C', 9th) and the credit of a credit line ('A'), the 10th the other
+-- side (0); the last eight (the taxes of the document paid) come only with the lines that pay a document. It returns
+-- the new line's id.
+CREATE PROCEDURE [dbo].[spInsertarDetalleMovimientoCXP]
+    @idMovimientoCXP int, @idCXP int, @idProveedor int, @idConceptoCargoAbonoCXP int, @docuSerie varchar(25),
+    @orden int, @docuNumero bigint, @movimientoAutomatico bit, @cargoAbono varchar(1), @importeContrario decimal(18, 6),
+    @fechaVencimiento varchar(8), @importePagar decimal(18, 6), @idCompra bigint, @idUsuario int, @idMoneda int,
+    @idMetodo int, @docuAfectaSerie varchar(25), @docuAfectaNumero bigint, @importe decimal(18, 6),
+    @formaPago varchar(250), @facturaProveedor varchar(100), @diferencia decimal(18, 6) = 0,
+    @importeFactura decimal(18, 6) = 0, @tipoCambio decimal(18, 6) = 1, @idCuentaTesoreria int = NULL,
+    @ivaGrabado decimal(18, 6) = 0, @ivaRetenido decimal(18, 6) = 0, @isrRetenido decimal(18, 6) = 0,
+    @subtotalTasa0 decimal(18, 6) = 0, @subtotalExento decimal(18, 6) = 0, @ieps decimal(18, 6) = 0,
+    @subtotal decimal(18, 6) = 0, @subtotalGrabado decimal(18, 6) = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @importeCargo decimal(18, 6) = @importe, @importeAbono decimal(18, 6) = @importeContrario
+    IF @cargoAbono = 'A'
+    BEGIN
+        SET @importeCargo = @importeContrario
+        SET @importeAbono = @importe
+    END
+    INSERT INTO tblMovimientosCXPDetalle (idMovimientoCXP, idcxp, idProveedor, idConceptoCargoAbonoCXP, docuSerie, orden,
+        docuNumero, movimientoAutomatico, cargoAbono, importeCargo, importeAbono, fechaVencimiento, importePagar, idCompra,
+        idUsuario, idMoneda, idMetodo, docuAfectaSerie, docuAfectaNumero, formaPago, facturaProveedor, diferencia,
+        importeFactura, tipoCambio, idCuentaTesoreria, ivaGrabado, ivaRetenido, isrRetenido, subtotalTasa0, subtotalExento,
+        ieps, subtotal, subtotalGrabado, importeAbonado, impMonedaExtranjera, iva, porcProntoPago, numeroPagos, programado,
+        numRel, estado)
+    VALUES (@idMovimientoCXP, @idCXP, @idProveedor, @idConceptoCargoAbonoCXP, @docuSerie, @orden, @docuNumero,
+        @movimientoAutomatico, @cargoAbono, @importeCargo, @importeAbono, CONVERT(datetime, @fechaVencimiento, 112),
+        @importePagar, @idCompra, @idUsuario, @idMoneda, @idMetodo, @docuAfectaSerie, @docuAfectaNumero, @formaPago,
+        @facturaProveedor, @diferencia, @importeFactura, @tipoCambio, @idCuentaTesoreria, @ivaGrabado, @ivaRetenido,
+        @isrRetenido, @subtotalTasa0, @subtotalExento, @ieps, @subtotal, @subtotalGrabado, 0, 0, 0, 0, 0, 0, 0, 0)
+    SELECT SCOPE_IDENTITY() AS id
+END
+GO
+-- #27 purchases: the tables that a purchase document's full read (ServiciosCompra.BuscarCompraPorEmpresaSucursalSQL, which
+-- its cancel, copies and requests go through) joins: its payments, line taxes, extra fields, affected documents, extra
+-- charges and advances, the supplier's contacts, and the catalogues its header names (delivery kind, customs agency,
+-- purchase account, status, parcel service, department, vehicle purchase kind, article kind, CFDI use).
+CREATE TABLE [dbo].[tblDocumentosComprasEmitidosPagos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NOT NULL,
+    [idCondicion] [int] NULL,
+    [idMetodoPago] [int] NULL,
+    [vencimiento] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [digitos] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalleImpuestos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitidoDetalle] [bigint] NOT NULL,
+    [idImpuesto] [int] NULL,
+    [idImpuestoTipo] [int] NULL,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [tipo] [varchar](50) NULL,
+    [nombreImpuesto] [varchar](250) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [base] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [incluidoEnPrecio] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosComprasEmitidosOtros] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NOT NULL,
+    [etiqueta] [varchar](250) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [valor] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblComprobantesComprasEmitidosAfecta] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NOT NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCargosExtrasCompras] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCompra] [bigint] NOT NULL,
+    [idCargoCompra] [int] NULL,
+    [idCargoExtraCompraCategoria] [int] NULL,
+    [idOtroCargo] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCFD] [bigint] NULL,
+    [idCxp] [int] NULL,
+    [idMoneda] [int] NULL,
+    [factura] [varchar](100) NULL,
+    [fechaFactura] [datetime] NULL,
+    [fechaFacturaVence] [datetime] NULL,
+    [uUID] [varchar](50) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 1,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeToneladaValor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noGeneraCartera] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblOtrosCargosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [etiqueta] [varchar](250) NULL,
+    [idClaseOtroCargo] [int] NULL,
+    [UnidadMedidaCargo] [int] NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePorUnidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeTonelada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [datoConversionArticulo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [prorrateado] [bit] NOT NULL DEFAULT 0,
+    [seleccionarArticulosProrratear] [bit] NOT NULL DEFAULT 0,
+    [apareceTotales] [bit] NOT NULL DEFAULT 0,
+    [aplicaComoCargo] [bit] NOT NULL DEFAULT 0,
+    [tomarTotal] [bit] NOT NULL DEFAULT 0,
+    [porPorcentaje] [bit] NOT NULL DEFAULT 0,
+    [porUnidad] [bit] NOT NULL DEFAULT 0,
+    [manejaIva] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblClaseOtrosCargos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAnticiposConSaldoCXP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoCompraEmitido] [bigint] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCxp] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idConcepto] [int] NULL,
+    [idMoneda] [int] NULL,
+    [fecha] [datetime] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeAplicar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeAplicar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 1,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [poliza] [varchar](50) NULL,
+    [polizaFecha] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblContactos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [puesto] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [enviarCF] [bit] NOT NULL DEFAULT 0,
+    [saldo] [bit] NOT NULL DEFAULT 0,
+    [messenger] [varchar](250) NULL,
+    [telTrabajo] [varchar](50) NULL,
+    [telCasa] [varchar](50) NULL,
+    [celular] [varchar](50) NULL,
+    [nextel] [varchar](50) NULL,
+    [fax] [varchar](50) NULL,
+    [otros] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblContactosProveedores] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idContacto] [int] NOT NULL,
+    [idProveedor] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblContactosConsignadosA] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idContacto] [int] NOT NULL,
+    [idConsignadoA] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoEntregaProveedor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAgenciasAduaneras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [responsable] [varchar](250) NULL,
+    [idDireccion] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentaCompra] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [cuentaContablePresupuesto] [varchar](250) NULL,
+    [idCxp] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstatusCompra] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPaqueteria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [nombreCorto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDepartamento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoCompraVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposArticulo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [cuentaContable] [varchar](250) NULL
+)
+GO
+-- The uses of the CFDI (the repair's step 20 fills the table from Scripts/Catalogos/CFDI33.sql while it is empty).
+CREATE TABLE [dbo].[tblc_UsoCFDI] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [personaFisica] [bit] NOT NULL DEFAULT 0,
+    [personaMoral] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #28: the articles' locations per branch, which the article save writes and the count listings read; the articles'
+-- maximums, minimums and reorder points per branch and period
+CREATE TABLE [dbo].[tblLocalizacionesArticulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [localizacion] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [maximo] [decimal](18, 6) NULL,
+    [minimo] [decimal](18, 6) NULL,
+    [puntoReorden] [decimal](18, 6) NULL,
+    [ventaTotalPeriodos] [decimal](18, 6) NULL,
+    [ventaPromedioPeriodos] [decimal](18, 6) NULL,
+    [periodosConsiderados] [int] NULL,
+    [porFacturacion] [bit] NULL,
+    [periodo] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [fechaCambio] [datetime] NULL
 )
 GO
