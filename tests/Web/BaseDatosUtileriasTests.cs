@@ -531,6 +531,8 @@ namespace SuperADMINISTRADOR.Tests.Web
                 sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblBitacoraActualizacionSistemaRespaldo (fechaActualizacion, estatus, tiempo, mensaje) values ('20261215 02:00', 1, '00:03:20', 'ACTUALIZADO')");
                 Assert.Contains("\"Mensaje\":\"ACTUALIZADO\",\"Tiempo\":\"PT3M20S\"", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
 
+                // The companies, branches and policy kinds of the user (his profile's allowed policy kinds, none: all).
+                Assert.StartsWith("{success:true", Llamar("Configuracion/ObtenerEmpresasSucursalesCombo"));
                 Assert.Equal("", Llamar("Configuracion/ObtenerConfiguracionTablerosDeDireccion"));
                 foreach (string json in new[] { "{\"Id\":0,\"TiposComprobantesVentas\":\"1,2\",\"CuentasCxc\":\"1\"}", "{\"Id\":1,\"TiposComprobantesVentas\":\"1,2,3\",\"CuentasCxc\":\"1\"}" })
                     Llamar("Configuracion/GuardarConfiguracionTablerosDeDireccion", "json=" + json);

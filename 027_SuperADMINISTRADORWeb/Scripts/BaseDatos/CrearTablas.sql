@@ -105,7 +105,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
     [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0,
-    [fechasMinimoProceso] [varchar](max) NULL
+    [fechasMinimoProceso] [varchar](max) NULL,
+    [tiposPolizasPermiso] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
