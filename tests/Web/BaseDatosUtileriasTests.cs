@@ -514,7 +514,7 @@ namespace SuperADMINISTRADOR.Tests.Web
         /// <summary>
         /// The backup system's settings (Configuracion/GuardarConfiguracionSistemaDeRespaldo) are saved, changed in
         /// place and read back, with the last catalogue update of its log (ObtenerUltimaActualizacionCatalogos); so are the
-        /// management dashboards' settings (GuardarConfiguracionTablerosDeDireccion).
+        /// management dashboards' and the e-commerce database's settings, and the branches' last updates are listed.
         /// </summary>
         [Fact]
         public void LasConfiguracionesDelSistemaDeRespaldoYDeLosTablerosSeGuardanYSeLeen()
@@ -537,6 +537,11 @@ namespace SuperADMINISTRADOR.Tests.Web
                 foreach (string json in new[] { "{\"Id\":0,\"TiposComprobantesVentas\":\"1,2\",\"CuentasCxc\":\"1\"}", "{\"Id\":1,\"TiposComprobantesVentas\":\"1,2,3\",\"CuentasCxc\":\"1\"}" })
                     Llamar("Configuracion/GuardarConfiguracionTablerosDeDireccion", "json=" + json);
                 Assert.Contains("\"Id\":1,\"TiposComprobantesCompras\":null,\"TiposComprobantesVentas\":\"1,2,3\"", Llamar("Configuracion/ObtenerConfiguracionTablerosDeDireccion"));
+
+                Llamar("Configuracion/GuardarConfigEcommerce", "json={\"Id\":0,\"Servidor\":\"" + servidor + "\",\"Usuario\":\"sa\",\"Password\":\"sa\",\"BaseDatos\":\"TIENDA\"}");
+                Assert.Equal("{\"BaseDatos\":\"TIENDA\",\"Id\":1,\"Password\":\"sa\",\"Servidor\":\"" + servidor + "\",\"Usuario\":\"sa\"}", Llamar("Configuracion/ObtenerConfigEcommerce"));
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblUltimaActualizacionSucursal (nombreSucursal, fechaUltimaActualizacion) values ('NORTE', '20261215 02:00')");
+                Assert.Contains("\"NombreSucursal\":\"NORTE\"", Llamar("Configuracion/ObtenerActualizacionesSucursales"));
             });
         }
 

@@ -5108,3 +5108,19 @@ CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
     [fechaCambio] [datetime] NULL
 )
 GO
+-- #22 (i22): the e-commerce database's settings (Configuracion/GuardarConfigEcommerce) and the last catalogue update of
+-- each branch of a backup system (Configuracion/ObtenerActualizacionesSucursales)
+CREATE TABLE [dbo].[tblConfiguracionBaseDatosEcommerce] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [servidor] [varchar](250) NULL,
+    [usuario] [varchar](250) NULL,
+    [password] [varchar](250) NULL,
+    [baseDatos] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblUltimaActualizacionSucursal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombreSucursal] [varchar](250) NULL,
+    [fechaUltimaActualizacion] [datetime] NULL
+)
+GO
