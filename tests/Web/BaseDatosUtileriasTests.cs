@@ -172,6 +172,8 @@ namespace SuperADMINISTRADOR.Tests.Web
                     sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), fila);
                 Assert.Equal("[{\"Folio\":8,\"Serie\":\"A\"}]", Llamar("Fiscal/ObtenerCFDISCancelados", "idSerie=" + Valor(n, "select id from tblSeriesFoliosDocumentos where serie = 'A'")));
                 Assert.Contains("\"Nombre\":\"Factura\"", Llamar("Ventas/ObtenerFormatoImpresionSL", "Tipo=1"));
+                // The promissory note the series' screen loads as its template.
+                Assert.Contains("pagaré(mos) incondicionalmente", Llamar("Ventas/ObtenerPagareVelleLioSL"));
             });
         }
 

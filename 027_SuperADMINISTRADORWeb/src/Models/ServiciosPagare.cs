@@ -538,7 +538,7 @@ namespace SuperADMINISTRADOR.Web.Models
             IServiciosBaseDatos servBase = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
 
             //Ruta de PagareVelleLio.txt
-            string path = (AppDomain.CurrentDomain.BaseDirectory.ToString()) + @"Documentos\PagareVelleLio.txt";
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documentos", "PagareVelleLio.txt");
             string pagareVelleLio = servBase.LeerArchivo(path);
 
             return pagareVelleLio;
