@@ -172,6 +172,20 @@ namespace SuperADMINISTRADOR.Tests.Web
                     sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), fila);
                 Assert.Equal("[{\"Folio\":8,\"Serie\":\"A\"}]", Llamar("Fiscal/ObtenerCFDISCancelados", "idSerie=" + Valor(n, "select id from tblSeriesFoliosDocumentos where serie = 'A'")));
                 Assert.Contains("\"Nombre\":\"Factura\"", Llamar("Ventas/ObtenerFormatoImpresionSL", "Tipo=1"));
+                // The series' own certificate and key (a self-signed pair, key password 12345678a) as the screen uploads them
+                // (the file as the body) and checks them.
+                string nombre = "csd" + n;
+                using (var cliente = new WebClient())
+                {
+                    cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                    cliente.UploadData("http://127.0.0.1:" + host.Port + "/Configuracion/SubirCertificado?nombreArchivo=" + nombre + ".cer", Convert.FromBase64String(
+                        "MIICADCCAWmgAwIBAgIUNN62FmRUx0NZspP/JihwxvlMRNIwDQYJKoZIhvcNAQELBQAwETEPMA0GA1UEAwwGUFJVRUJBMCAXDTI2MTIxNTA1MDUyMFoYDzIxMjYxMTIxMDUwNTIwWjARMQ8wDQYDVQQDDAZQUlVFQkEwgZ8wDQYJKoZIhvcNAQEBBQADgY0AMIGJAoGBAMhqxxO1TXxzkLyHJYzU6pA6xMJNAFbki+GNxqkexZCErUXqWgybt37/CBfbob+ddBmtroLjt5eIgpLXOzE6fRg5it4hstSiCcLC7xSRaQBIH4gwo0wjSkx81tgvCII3AENb/3pFoVWU6CCC1iQPOvs8j60LU1Ag18RdeJKxyCV9AgMBAAGjUzBRMB0GA1UdDgQWBBQ2rpdmZOpzGbyyexqWdEd1W2UKzjAfBgNVHSMEGDAWgBQ2rpdmZOpzGbyyexqWdEd1W2UKzjAPBgNVHRMBAf8EBTADAQH/MA0GCSqGSIb3DQEBCwUAA4GBAJJcPWMsOkgMPB/Y+pUPznG+Y+zj0XAn1KR/6wghp46bCjsPvuYVl/EQp2QYRSU8VF9eZg6lFCNjkQoJThfYR0qQFksh6MOoT/NCEBORi9zjoPUxcoLZOhHl0ViXtBhB+L1RmUOCPFk39Hd+PpUFkqRgMElqdirUHytiJPJ0kPHO"));
+                    cliente.UploadData("http://127.0.0.1:" + host.Port + "/Configuracion/SubirKey?nombreArchivo=" + nombre + ".key", Convert.FromBase64String(
+                        "MIIC1DBOBgkqhkiG9w0BBQ0wQTApBgkqhkiG9w0BBQwwHAQIWxO/mMVk+C4CAggAMAwGCCqGSIb3DQIJBQAwFAYIKoZIhvcNAwcECJguw3wjUeISBIICgCDio5lq9IX7VailjVSC3gmjMdvqfG+Zhv2fC26C6ZIL+f5AZl9AG/hG84C5lpU5TRWj/xapjxpoXTcr3lwgIBMVRXpSLiLMCix4XMTlGjGI6FWy1mkVJVbWv8Mns51sKgdh/0m7fzO+aUez6Ktu6qpEnNU0k91S5FDwFhZqThyZaWv99enJwehK4t3A1Vq6j7rudjmnPgz3gK9OwXHZyevL3wdH1ExDaYDeMFjUX+A1KeCIP8MspyQ6TyO10sQAIj2aH2Dbx1SXXti4suKYulj2jc5MO6tCntQZIIUtsImJ10tAlsxU985wnj7Yg6+xOkisjjo6kdlNVPPwJre3jIqe5Hi43ZIdzt8xbdVrcrNWUArHlFxdtpb7qEV/ORxrqEUNzB3J9zlXN6NEmnW9iStLzex+zfDhG8gU9ViJcKgDfEJJ9nPNyCS57bCEfzLRYimNFNz9fZHU/CFDpCT4dGaHDSzDO7keSUg3t2QSB7iMYCqv2TyueHzW3BXxCRevS/xl0sCHEstJHklok96UJgriGPD1+s2SJWZXGkoHBg7coPnTJQ0fg4p/YwvNmZEr5dEgKdRYHIRLiucD/jAVeusMie0qYTxlNvwZqGmIcudFxTQBWonsYABQP9ACZcY5B9qGXUrGqhWGqopwZufYbR57563RZMau6Cg3+t1ob64V/oReP5/oIv52OpqTftOFsmxkyJHfCQ8A6e2NUBLQudsGaeDxlBq6y4WqbUK4bZ6tzutaSwhUoQY+h7iyO2Q9fUX09PqXAKdUNXCGgz80uK0VbidnGrRcZPiRB0lMA751GZnPVWI8pOq3iAp/6lVnvQmCjhJ28zbPdAqJ3ATJkdw="));
+                }
+                Assert.Matches(@"^\{success:true, message:'\d\d/\d\d/\d{4}\|\d\d/\d\d/\d{4}\|'\}$", Llamar("Configuracion/ObtenerDatosCertificado", "nombreArchivo=" + nombre));
+                Assert.Equal("{success:true}", Llamar("Configuracion/ValidarPasswordKey", "nombreArchivo=" + nombre, "pass=" + EncryptionHelper.Base64Encode("12345678a")));
+                Assert.StartsWith("{success:false", Llamar("Configuracion/ValidarPasswordKey", "nombreArchivo=" + nombre, "pass=" + EncryptionHelper.Base64Encode("otra")));
                 // The promissory note the series' screen loads as its template.
                 Assert.Contains("pagaré(mos) incondicionalmente", Llamar("Ventas/ObtenerPagareVelleLioSL"));
             });

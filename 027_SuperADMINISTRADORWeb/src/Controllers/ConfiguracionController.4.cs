@@ -373,7 +373,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
 
                 string dirFiles =
-                      System.AppDomain.CurrentDomain.BaseDirectory + "KeySubir\\";
+                      Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "KeySubir") + Path.DirectorySeparatorChar;
 
                 string fileName = nombreArchivo;
 
@@ -495,7 +495,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                 // Looks first for "<name>.key" under KeySubir and falls back to the bare name
                 // under Uploads; only the fallback path is used if the first file is missing.
-                string pathPai = RutaDentroDe(System.AppDomain.CurrentDomain.BaseDirectory + "KeySubir\\", nombreArchivo + ".key");
+                string pathPai = RutaDentroDe(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "KeySubir") + Path.DirectorySeparatorChar, nombreArchivo + ".key");
 
                 if (!System.IO.File.Exists(pathPai))
                 {
@@ -571,7 +571,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
 
                 string dirFiles =
-                     System.AppDomain.CurrentDomain.BaseDirectory + "CsdSubir\\";
+                     Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CsdSubir") + Path.DirectorySeparatorChar;
 
                 string fileName = nombreArchivo;
 
@@ -629,7 +629,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
 
 
-                string dirFiles = System.AppDomain.CurrentDomain.BaseDirectory + "CsdSubir\\";
+                string dirFiles = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CsdSubir") + Path.DirectorySeparatorChar;
 
                 Org.BouncyCastle.X509.X509CertificateParser certParser = new Org.BouncyCastle.X509.X509CertificateParser();
 
