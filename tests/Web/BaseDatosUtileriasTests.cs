@@ -38,7 +38,7 @@ namespace SuperADMINISTRADOR.Tests.Web
         {
             var peticion = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + host.Port + "/" + accion);
             peticion.Method = "POST";
-            peticion.Timeout = 300000;
+            peticion.Timeout = 600000; // the repair takes minutes on a busy stand-in (nginx waits up to 10)
             peticion.CookieContainer = galletas;
             peticion.ContentType = "application/x-www-form-urlencoded";
             byte[] cuerpo = Encoding.UTF8.GetBytes(string.Join("&", parametros.Select(p => p.Substring(0, p.IndexOf('=') + 1) + Uri.EscapeDataString(p.Substring(p.IndexOf('=') + 1)))));
