@@ -5,7 +5,8 @@
 // of its payments complement. Run in the application's domain on a company database created by the program's own code
 // on the SQL Server stand-in. The stored CFDI's screen downloads the selected ones as a zip of their XML
 // (Fiscal/DescargarComprobantesSL) and deletes a payroll CFDI (Fiscal/EliminarCFDI); the taxpayers' list screen
-// lists the situations (Fiscal/ObtenerSituaciones); the journal of received CFDI prints (Fiscal/GuardarParametroDiarioCF).
+// lists the situations (Fiscal/ObtenerSituaciones); the journal of received CFDI prints (Fiscal/GuardarParametroDiarioCF),
+// and so does the auxiliary of operations above $100,000.00 (Fiscal/GuardarParametrosVentasMayoresCienMil).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -98,6 +99,18 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                 long inicio = (long)(new DateTime(2024, 3, 1) - new DateTime(1970, 1, 1)).TotalMilliseconds, fin = (long)(new DateTime(2024, 3, 31) - new DateTime(1970, 1, 1)).TotalMilliseconds;
                 fiscal.GuardarParametroDiarioCF(VelleLio.Base.Security.EncryptionHelper.Base64Encode("{\"TipoReporte\":2,\"Contenido\":1,\"OrdenadoPor\":1,\"TipoComprobante\":4,\"EstadoSAT\":1," +
                     "\"NombreReporte\":\"DIARIO DE COMPROBANTES RECIBIDOS\",\"FechaInicio\":\"\\/Date(" + inicio + ")\\/\",\"FechaFin\":\"\\/Date(" + fin + ")\\/\"}"));
+                Visualizar(peticion);
+            });
+        }
+
+        /// <summary>The auxiliary of operations above $100,000.00 of March 2024 of company 1 (015 DelaracionFormulario35), printed.</summary>
+        static void OperacionesMayores()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.GuardarParametrosVentasMayoresCienMil(1, 3, 2024, "Marzo");
                 Visualizar(peticion);
             });
         }
@@ -310,6 +323,26 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             Assert.Contains("P21", textos);
             Assert.Contains("Gasolinera del Norte SA", textos);
             Assert.DoesNotContain("P22", textos);
+        }
+
+        /// <summary>A customer whose income CFDI of the month add up to more than $100,000.00 is listed with their sum; one below is not.</summary>
+        [Fact]
+        public void ElAuxiliarDeOperacionesMayoresACienMilListaAlClienteQueLasSuma()
+        {
+            Ejecutar(conexion, "insert into tblEmpresas (clave, nombre, idClaseEmpresa, claveAcceso, numeroEstaciones, numeroUsuariosCorporativos) values (1, 'EMPRESA DE PRUEBA SA', 1, '', 1, 0)");
+            Recibo(1, "21", "EPR010101AAA", "EMPRESA DE PRUEBA SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|60000.00");
+            Recibo(2, "22", "EPR010101AAA", "EMPRESA DE PRUEBA SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|50000.00");
+            Recibo(3, "23", "EPR010101AAA", "EMPRESA DE PRUEBA SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E83", "2024-03-12|90000.00");
+            Ejecutar(conexion, "update tblCFD set cfdEnviado = 1, tipoComprobante = '1', subtotalImporte = totalImporte; update tblCFD set receptorRFC = 'OTR010101AAA' where id = 3");
+
+            aplicacion.Ejecutar(OperacionesMayores);
+
+            Assert.Null(aplicacion.Dato("error"));
+            string textos = string.Join("\n", (string[])aplicacion.Dato("textos"));
+            Assert.Contains("OPERACIONES SUPERIORES A $100,000.00", textos);
+            Assert.Contains("EPR010101AAA", textos);
+            Assert.Contains("110000", textos);
+            Assert.DoesNotContain("OTR010101AAA", textos);
         }
 
         public void Dispose()

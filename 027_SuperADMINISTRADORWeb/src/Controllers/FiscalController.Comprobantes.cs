@@ -15,7 +15,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The stored CFDI's screen (015 ctrlBusquedaComprobantes): the selected CFDI downloaded as one zip, and a
-    /// payroll CFDI deleted with its files; the selected CFDI sent by mail; the journal of CFDI.
+    /// payroll CFDI deleted with its files; the selected CFDI sent by mail; the journal of CFDI; the customers above $100,000.00 of a month.
     /// </summary>
     public partial class FiscalController
     {
@@ -96,6 +96,41 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 Titulo = (parametros.NombreReporte ?? "DIARIO DE COMPROBANTES").ToUpper(), TipoReporte = "true", Entidad = "DiarioCF", Hql = "",
                 Rango = parametros.RangoFechas, IsTotalesDetalles = parametros.Contenido.ToString(), Seleccion = json, ListObject = filas
+            };
+            return new JsonDataResult("{success:true,message:''}");
+        }
+
+        /// <summary>
+        /// The auxiliary of the informative return of operations above $100,000.00 (015 DelaracionFormulario35): the
+        /// customers of the company whose issued CFDI of income in force of the month add up to more than 100,000.00 (their
+        /// number and amounts), printed by the report key VentasMayoresCienMil.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosVentasMayoresCienMil(int idEmpresa, int mes, int anio, string nombreMes)
+        {
+            SqlTransaction tran = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            var filas = new System.Collections.Generic.List<ComprobanteFiscal>();
+            using (SqlCommand comando = new SqlCommand("select receptorRFC, max(receptorNombre), count(*), sum(subtotalImporte), sum(totalImporteIva), sum(totalImporte) from tblCFD " +
+                "where cfdEnviado = 1 and idEmpresa = @idEmpresa and tipoComprobante = @ingreso and estatus <> @cancelado and fecha >= @desde and fecha < @hasta " +
+                "group by receptorRFC having sum(totalImporte) > 100000 order by receptorRFC", tran.Connection, tran))
+            {
+                DateTime desde = new DateTime(anio, mes, 1);
+                comando.Parameters.AddWithValue("@idEmpresa", idEmpresa);
+                comando.Parameters.AddWithValue("@ingreso", ((int)VelleLio.CFD.Core.TipoComprobante.ingreso).ToString());
+                comando.Parameters.AddWithValue("@cancelado", (int)VelleLio.CFD.Documentos.EstatusDoc.Cancelado);
+                comando.Parameters.AddWithValue("@desde", desde);
+                comando.Parameters.AddWithValue("@hasta", desde.AddMonths(1));
+                using (SqlDataReader lector = comando.ExecuteReader())
+                {
+                    while (lector.Read())
+                        filas.Add(new ComprobanteFiscal { ClienteRFC = lector.GetString(0), ClienteNombre = Convert.ToString(lector[1]), Cantidad = Convert.ToDecimal(lector[2]),
+                            Subtotal = Convert.ToDecimal(lector[3]), IVA = Convert.ToDecimal(lector[4]), Total = Convert.ToDecimal(lector[5]) });
+                }
+            }
+            Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "AUXILIAR PARA DECLARACIÓN INFORMATIVA DE OPERACIONES SUPERIORES A $100,000.00", TipoReporte = "true", Entidad = "VentasMayoresCienMil", Hql = "",
+                Rango = ((nombreMes ?? "") + " " + anio).ToUpper(), ListObject = new System.Collections.Generic.List<object>(filas)
             };
             return new JsonDataResult("{success:true,message:''}");
         }
