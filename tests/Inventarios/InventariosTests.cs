@@ -67,6 +67,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                      "insert into tblConceptoEntradaSalida (clave, nombre) values (101, 'CONSUMOS')",
                      "insert into tblUnidadesMedida (clave, nombre, abreviacion) values (1, 'PIEZA', 'PZA')",
                      "insert into tblCategoriasArticulos (clave, nombre) values (1, 'FERRETERIA')",
+                     // The listings leave out the articles of class 2, the services.
+                     "insert into tblClasesArticulo (clave, nombre) values (1, 'ARTICULO')",
+                     "insert into tblClasesArticulo (clave, nombre) values (2, 'SERVICIO')",
                      "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idCuentaSAInventario) values ('A1', 'TORNILLO', 1, 1, 1, 1, 1)",
                      "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A2', 'TUERCA', 1, 1, 1, 1)");
         }
@@ -128,6 +131,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                     sm.nombreUsuario = "SUPERVISOR";
                     sm.idEmpresa = "1";
                     sm.idSucursal = "1";
+                    sm.nombreEmpresa = "EMPRESA";
+                    sm.nombreSucursal = "MATRIZ";
                     // What SessionPerRequestFilter does around an action: a transaction, committed after the result.
                     NHibernateHelper.Instance.BeginTransactionOn(baseDatos);
                     try
@@ -231,6 +236,65 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerTipoCostoCuentaInventario", 1));
         }
 
+        /// <summary>The mobile article save (Inventarios/GrabarArtMovil) changes A2's codes and location and answers the
+        /// catalogue's company|branch, 0|0 for a branch with its own.</summary>
+        [Fact]
+        public void ArticuloMovilSeGuardaConSuUbicacion()
+        {
+            // An article that its screen saved has its date of entry.
+            empresa.Ejecutar("update tblArticulos set alta = '20240101' where id = 2");
+            Assert.Equal("0|0", empresa.Llamar("Inventarios", "GrabarArtMovil", 2, 1, 1, "A2", "TUERCA", "TCA", "750100", "P-9", "PASILLO 4", 1));
+            Assert.Equal("PASILLO 4|750100|P-9", empresa.Escalar("select localizacion + '|' + codigosExtras + '|' + codigoEspecialProveedor from tblArticulos where id = 2"));
+        }
+
+        /// <summary>The new articles' predefined values of the branch: none at first, saved, read back and changed.</summary>
+        [Fact]
+        public void PredefinidosDeArticulosSeGuardanYLeen()
+        {
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerConfiguracionesPredefinidoArticulo", 1, 1, 1));
+            string guardado = empresa.Llamar("Inventarios", "GuardarConfiguracionesPredefinidoArticulo", 0, 1, 1, 1, 0, 1, 0, 1, 1, 1, true, 1, 0, 0, false, 1, "25.5");
+            int id = int.Parse(Regex.Match(guardado, "\"Id\":([0-9]+)").Groups[1].Value);
+            Assert.Contains("\"MargenUtilidad\":25.5", empresa.Llamar("Inventarios", "ObtenerConfiguracionesPredefinidoArticulo", 1, 1, 1));
+            empresa.Llamar("Inventarios", "GuardarConfiguracionesPredefinidoArticulo", id, 1, 1, 1, 0, 1, 0, 2, 1, 1, false, 1, 0, 0, false, 1, "30");
+            string leido = empresa.Llamar("Inventarios", "ObtenerConfiguracionesPredefinidoArticulo", 1, 1, 1);
+            Assert.Contains("\"IdCuentaInventario\":2,", leido);
+            Assert.Contains("\"PermitirSalidasSinExistencia\":false", leido);
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblPredefinidosArticulos"));
+        }
+
+        /// <summary>The maximums and minimums of a line: the days over the reorder point of its articles set (the maximum and
+        /// minimum as times the reorder point are left out: the SQL Server stand-in cannot run their UPDATE ... FROM over
+        /// the same table), and A5's maximum, minimum and reorder point read back.</summary>
+        [Fact]
+        public void MaximosYMinimosPorLinea()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (5, 'PINTURAS', 1, '5')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 5 from tblNiveles where nombre = 'PINTURAS'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idLinea) select 'A5', 'BROCHA', 1, 1, id from tblNiveles where nombre = 'PINTURAS'",
+                             "insert into tblArticulosMaxMinReOPeriodo (idEmpresa, idSucursal, idCuentaInventario, idArticulo, maximo, minimo, puntoReorden, periodo) select 1, 1, 1, id, 20, 10, 10, 1 from tblArticulos where clave = 'A5'");
+            int linea = Convert.ToInt32(empresa.Escalar("select id from tblNiveles where nombre = 'PINTURAS'"));
+            int a5 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A5'"));
+            Assert.Equal("Se modificaron 1 Articulos ", empresa.Llamar("Inventarios", "GrabarMaximosyMinimosporLinea", 1, 1, linea, "", "", "3"));
+            string parametros = empresa.Llamar("Inventarios", "ObtenerParametrosMAXMINPRoPorArticuloSucursal", 1, 1, a5);
+            Assert.Contains("\"Maximo\":20.000000", parametros);
+            Assert.Contains("\"Minimo\":10.000000", parametros);
+            Assert.Equal(3m, empresa.Escalar("select diasSobrePtoReordenParaCompraSugerida from tblArticulos where clave = 'A5'"));
+        }
+
+        /// <summary>The settings the captures read at their start (Inventarios/ObtenerConfiguraciones): 19 values, those of
+        /// the branch, False where none is set.</summary>
+        [Fact]
+        public void LasConfiguracionesDeLasCapturasSeLeenEnSuOrden()
+        {
+            empresa.Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosConceptosParaOrigenesyDestinos', '1,101', 1, 1)",
+                             "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosCapturarOrigenEnEntradas', 'True', 1, 1)",
+                             "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosUtilizarControlExistenciadePedimento', '1', 1, 1)");
+            string[] valores = empresa.Llamar("Inventarios", "ObtenerConfiguraciones", 1, 1).Trim('"').Split('|');
+            Assert.Equal(19, valores.Length);
+            Assert.Equal(new[] { "1,101", "True", "False", "False", "False", "True", "False" }, valores.Take(7).ToArray());
+            Assert.Equal("", valores[13]);
+        }
+
         /// <summary>The catalogues the capture screens read: the accounts, an account's costing method, the concepts.</summary>
         [Fact]
         public void CatalogosDeCuentasYConceptos()
@@ -243,6 +307,39 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("ALMACEN DE PRODUCCION", empresa.Llamar("Inventarios", "ObtenerCuentasInventario"));
             Assert.Contains("\"Nombre\":\"TALLER\"", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 5));
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerOrigenesyDestinosPorClave", 6));
+            empresa.Ejecutar("insert into tblOrigenesyDestinos (clave, nombre, tipoOrigenDestino) values (9, 'RUTA NORTE', 2)",
+                             "insert into tblOrigenesyDestinos (clave, nombre, tipoOrigenDestino) values (8, 'RUTA SUR', 2)");
+            string rutas = empresa.Llamar("Inventarios", "ObtenerListadeOrigenesyDestinos", 1, 1, 2);
+            Assert.Equal(new[] { "RUTA SUR", "RUTA NORTE" }, Regex.Matches(rutas, "\"Nombre\":\"([A-Z ]+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray());
+        }
+
+        /// <summary>The article screen's helpers: a line by id and the first line of a level (a new article's default),
+        /// the number that follows a key's prefix (Ctrl+F9), and the answer of a prefix whose keys go on with letters.</summary>
+        [Fact]
+        public void LineasYSiguienteClaveDelCatalogoDeArticulos()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'ABARROTES', 2, '0 1')",
+                             "insert into tblLineas (idNivel, lineaNivel2) select id, 1 from tblNiveles where nombre = 'ABARROTES'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('TOR-0007', 'TORNILLO 7', 1, 1)",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('TOR-0012', 'TORNILLO 12', 1, 1)");
+            int id = Convert.ToInt32(empresa.Escalar("select id from tblNiveles where nombre = 'ABARROTES'"));
+            Assert.Contains("\"Nombre\":\"ABARROTES\"", empresa.Llamar("Inventarios", "ObtenerLineaSL", id, 1));
+            Assert.Contains("\"LineaImpresion\":\"0 1\"", empresa.Llamar("Inventarios", "ObtenerPrimerLineaSL", 2, 1));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerPrimerLineaSL", 9, 1));
+            Assert.Equal("13", empresa.Llamar("Inventarios", "ObtenerConsecutivo", "TOR-"));
+            Assert.Equal("1", empresa.Llamar("Inventarios", "ObtenerListaArticulosClaveParcial", "CLV", 1, 1));
+            Assert.StartsWith("ERROR|", empresa.Llamar("Inventarios", "ObtenerListaArticulosClaveParcial", "T", 1, 1));
+        }
+
+        /// <summary>The discounts and commissions screen's new record: a row for each price list.</summary>
+        [Fact]
+        public void DescuentosNuevosTienenUnRenglonPorListaDePrecios()
+        {
+            empresa.Ejecutar("insert into tblListaDePrecios (clave, nombre) values (1, 'MENUDEO')",
+                             "insert into tblListaDePrecios (clave, nombre) values (2, 'MAYOREO')");
+            string renglones = empresa.Llamar("Inventarios", "ObtenerListasPreciosSL");
+            Assert.Equal(2, Regex.Matches(renglones, "\"PorcentajeClientes\":\"0\"").Count);
+            Assert.Contains("\"Nombre\":\"MAYOREO\"", renglones);
         }
 
         /// <summary>The grids' search (Inventarios/BuscarArticuloPorEmpresaSucursalSL): the article with its dates, nothing
@@ -300,6 +397,22 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
         }
     
+        /// <summary>A lot of 6 A1 that a November entry brought: its movements with the line's concept and account.</summary>
+        [Fact]
+        public void MovimientosDeUnLote()
+        {
+            Assert.StartsWith("{success:true", Guardar("2024-11-04", 1, Linea(1, 1, 6, 5)));
+            empresa.Ejecutar("insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, cantidadOriginal, cantidadEnEntradas, saldo) values (1, 1, 1, 1, 'L-77', 6, 6, 6)",
+                             "insert into tblLotesMovimientosDetalle (idLote, idMovimientoInventarioDetalle, fecha, cantidad, existencia, esEntradaSalida, idCuentaInventario, idArticulo, idConcepto) " +
+                             "select l.id, d.id, '20241104', 6, 6, 'E', 1, 1, 1 from tblLotesdeInventario l, tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where l.numero = 'L-77' and m.mes = 11 and m.clave = 1");
+            long lote = Convert.ToInt64(empresa.Escalar("select id from tblLotesdeInventario where numero = 'L-77'"));
+            string movimientos = empresa.Llamar("Inventarios", "ObtenerDetalledeMovimientosPorLote", lote);
+            Assert.StartsWith("[{\"Cantidad\":6.000000,", movimientos);
+            Assert.Contains("\"CantidadOriginal\":6.000000", movimientos);
+            Assert.Contains("\"Nombre\":\"COMPRAS\"", movimientos);
+            Assert.Contains("\"Nombre\":\"ALMACEN GENERAL\"", movimientos);
+        }
+    
         /// <summary>Two entries at 2 and 3 and an exit of 5, in account 2: the stock, and the kardex with the running
         /// stock and the average cost (10 units for 24).</summary>
         [Fact]
@@ -316,6 +429,75 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"CostoFinal\":2.400000", kardex);
         }
     
+        /// <summary>The kardex print of the history screen (its 32 positional values): two entries and an exit of A3 (an
+        /// article of line 1, sub-line 1) in July with their running stock and costs, as the costing records keep them.</summary>
+        [Fact]
+        public void KardexConCosteosSeImprime()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (7, 'HERRAMIENTA', 1, '7')",
+                             "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'MANUAL', 2, '7 1')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 7 from tblNiveles where nombre = 'HERRAMIENTA'",
+                             "insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) select h.id, p.id, 7, 1 from tblNiveles h, tblNiveles p where h.nombre = 'MANUAL' and p.nombre = 'HERRAMIENTA'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'A3', 'MARTILLO', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'MANUAL' and c.clave = 1");
+            int a3 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A3'"));
+            Assert.StartsWith("{success:true", Guardar("2024-07-02", 1, Linea(a3, 1, 6, 10) + "," + Linea(a3, 1, 2, 14)));
+            Assert.StartsWith("{success:true", Guardar("2024-07-03", 2, Linea(a3, 2, 5, 11)));
+
+            string impresion = empresa.Imprimir("Inventarios", "GenerarImpresiondeMovimientosdeInventarioconCosteos", (object)new[] {
+                "KARDEX DEL 01 JUL 2024 AL 31 JUL 2024", "01/07/2024", "31/07/2024", "1", "1", "1", "", "", "A3", "", "", "", "false", "false", "false", "false",
+                "", "false", "false", "False", "2", "False", "", "1", "1", "1", "", "", "", "1", "False", "" });
+            Assert.Contains("KARDEX DEL 01 JUL 2024 AL 31 JUL 2024", impresion);
+            Assert.Contains("HERRAMIENTA\n7\nLínea:\nMANUAL\n7 1\nSubLínea:\nA3\nMARTILLO", impresion);
+            // Each movement with its unit cost, the average after it and its stock; the exit is not marked cancelled.
+            Assert.Contains("11.00\n28.000000000000\n14.00\nCOMPRAS\n1\n02/07/2024", impresion);
+            Assert.Contains("11.00\n55.000000000000\n11.00\nCONSUMOS\n101\n03/07/2024", impresion);
+            Assert.Contains("\n3.00\n2\n33.000000000000\n", impresion);
+            Assert.Contains("8.000000\n88.000000000000\nTotal Entradas\nA3\n5.000000\n55.000000000000\nTotal Salidas", impresion);
+            // The summary by concept of the same screen: the purchases' entries and the consumptions' exit.
+            string resumen = empresa.Imprimir("Inventarios", "GenerarImpresionResumendeKardexPorconcepto", (object)new[] {
+                "KARDEX RESUMEN POR CONCEPTOS", "20240701", "20240731", "1", "1", "1", "", "", "A3", "", "", "", "false", "false", "false", "false",
+                "", "false", "false", "False", "2", "False", "", "", "", "1", "1", "1" });
+            Assert.Contains("0.000000\n8.000000\n1\n88.000000000000\nCOMPRAS\n0.000000000000\nE\n", resumen);
+            Assert.Contains("5.000000\n0.000000\n101\n0.000000000000\nCONSUMOS\n55.000000000000\nS\n", resumen);
+        }
+
+        /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,
+        /// and once received, a second reception answers the code's own check.</summary>
+        [Fact]
+        public void TraspasoEnTransitoSeListaYNoSeRecibeDosVeces()
+        {
+            empresa.Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)",
+                             "insert into tblTiposDocumentos (clave, nombre) values (23, 'TRASPASO DE SALIDA')",
+                             "insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo) select 9, 'TRASPASO', id from tblTiposDocumentos where clave = 23",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, idEmpresaTraspaso, idSucursalTraspaso, fechaEmision, horaEmision, textoComentario) " +
+                             "select 15, 'T', d.id, 1, 1, 1, s.id, '20240902', '20240902 10:00', 'URGENTE' from tblDocumentosVentas d, tblSucursales s where d.clave = 9 and s.clave = 2",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal) select id, 1, 'TORNILLO', 5, 5, 25 from tblDocumentosVentasEmitidos where folio = 15");
+            string listado = empresa.Imprimir("Inventarios", "GuardarParametrosListadoTraspasos",
+                "{\"NombreReporte\":\"LISTADO DE TRASPASOS\",\"TipoReporte\":1,\"FechaInicio\":\"\\/Date(1725148800000)\\/\",\"FechaFin\":\"\\/Date(1727654400000)\\/\"," +
+                "\"Contenido\":2,\"OrdenadoPor\":1,\"StrWhere\":\"\",\"RangoFechas\":\"DEL 01 SEP 2024 AL 30 SEP 2024\"}");
+            Assert.Contains("En Tránsito\nSucursal Origen:\n1\nMATRIZ\n02/09/2024\n15\n1\nMATRIZ\n2\nNORTE\nURGENTE\nA1\nTORNILLO\n5\n5.00\n25.00", listado);
+
+            long idTraspaso = Convert.ToInt64(empresa.Escalar("select id from tblDocumentosVentasEmitidos where folio = 15"));
+            empresa.Ejecutar("update tblDocumentosVentasEmitidos set seHizoEntradaMercanciaTraspaso = 1 where folio = 15");
+            Assert.Equal("El traspaso ya habia sido recibido anteriormente, se quitara de la lista, favor de verificarlo en los movimientos de Inventario",
+                empresa.Llamar("Inventarios", "RecibirTraspasosenTransito", 1, 1, idTraspaso, 1, 2, 1, 1));
+        }
+
+        /// <summary>The listing to take a count (015 ListadoParaTomadeInventarioFisico's 23 values) of account 1 for A4, an
+        /// article of a line with 4 in stock at 2.</summary>
+        [Fact]
+        public void ListadoParaTomarElInventarioFisico()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (4, 'CLAVOS', 1, '4')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 4 from tblNiveles where nombre = 'CLAVOS'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'A4', 'CLAVO', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'CLAVOS' and c.clave = 1");
+            int a4 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A4'"));
+            Assert.StartsWith("{success:true", Guardar("2024-10-02", 1, Linea(a4, 1, 4, 2)));
+            string listado = empresa.Imprimir("Inventarios", "GenerarImpresiondeListadoParaTomadeInventarioFisico", (object)new[] {
+                "LISTADO PARA TOMA DE INVENTARIO", "1", "1", "1", "~~~~", "", "A4", "false", "false", "false", "false", "", "False", "1", "1", "1", "", "", "False", "False", "False", "False", "False" });
+            Assert.Contains("Cuenta de Inventario:\nALMACEN GENERAL\n1\nCLAVOS\nLínea:\n4\nSubLínea:\nA4\nCLAVO\nPZA\n", listado);
+        }
+
         /// <summary>A physical count of two articles in account 3 (empty): saved, applied (an entry for each difference) and
         /// printed.</summary>
         [Fact]
@@ -372,11 +554,38 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("17/06/2024 12:00:00 a. m.\n7\n", impresion);
             Assert.Contains("TORNILLO\nA1\nOP\n12\n", impresion);
             Assert.Contains("No\n4.000000\nNo", impresion);
+            // The order itself: the article to make and what each component takes for the 4 units.
+            string orden = empresa.Imprimir("Produccion", "GenerarImpresiondeOrdendeProduccionUnitaria", encontrada);
+            Assert.Contains("Folio:\n7\nFecha:\n17/06/2024\nOrden de Producción:\nOP\n12\nProducto:\nA1\nTORNILLO\nCantidad:\n4.00", orden);
+            Assert.Contains("A2\nTUERCA\n3.00\n12.00\n2.50\n30.00\nA1\nTORNILLO\n0.50\n2.00\n5.00\n10.00\nTotal:\n40.00", orden);
             // Its cost calculation loads it by id and stops at the code's own check of the settings (no concept for the
             // automatic exits of materials is configured here).
             int idOrden = Convert.ToInt32(empresa.Escalar("select id from tblProduccionUnitaria where folio = 7"));
             Assert.Equal("Error No se pudo Aplicar la Producción :No se ha registrado Concepto para Salidas automaticas de Materia Prima. ",
                 empresa.Llamar("Produccion", "AplicarProduccionUnitaria", idOrden, true));
+        }
+
+        /// <summary>A post-production capture of the afternoon shift: its header saved (the screen sends its lines with it,
+        /// and the save keeps the header), found by company, branch, shift, date and folio; a second capture sent with the
+        /// same folio takes the next one.</summary>
+        [Fact]
+        public void PostProduccionSeGuardaYEncuentra()
+        {
+            // The morning shift is the first (the indicators' post-productions are of shift 1).
+            empresa.Ejecutar("insert into tblProduccionTurnos (clave, nombre, horaInicia, horaTermina) values (7, 'MATUTINO', '06:00', '14:00')",
+                             "insert into tblProduccionTurnos (clave, nombre, horaInicia, horaTermina) values (8, 'VESPERTINO', '14:00', '22:00')");
+            int turno = Convert.ToInt32(empresa.Escalar("select id from tblProduccionTurnos where clave = 8"));
+            Assert.Equal("1", empresa.Llamar("Produccion", "ObtenerFolioSiguientePostProduccion", 1, 1, turno, "2024-08-01"));
+            string guardada = empresa.Llamar("Produccion", "SavePostProduccionSL", 0, 1, 1, "2024-08-01", "", 1, "", turno, "[]", "[]", false, "", "", 0, 0, "", "", false,
+                "PRIMERA _comilla_CORRIDA_comilla_", 1, 1, 1);
+            Assert.Contains("\"Folio\":1,", guardada);
+            string segunda = empresa.Llamar("Produccion", "SavePostProduccionSL", 0, 1, 1, "2024-08-01", "", 1, "", turno, "[]", "[]", false, "", "", 0, 0, "", "", false, "", 1, 1, 1);
+            Assert.Contains("\"Folio\":2,", segunda);
+
+            string encontrada = empresa.Llamar("Produccion", "ObtenerPostProduccionPorPropiedades", 1, 1, turno, "2024-08-01", 1, false);
+            Assert.Contains("\"Observaciones\":\"PRIMERA _comilla_CORRIDA_comilla_\"", encontrada);
+            Assert.Contains("\"Nombre\":\"VESPERTINO\"", encontrada);
+            Assert.Equal("Producción no encontrada", empresa.Llamar("Produccion", "ObtenerPostProduccionPorPropiedades", 1, 1, turno, "2024-08-01", 9, false));
         }
 
         /// <summary>An indicator calculated from the post-production of A1 and A2 ("[A1]+[A2]"): 4 A1 made in May, 6 A1

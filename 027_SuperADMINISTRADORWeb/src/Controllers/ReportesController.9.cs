@@ -223,6 +223,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "ContraRecibo":
                     detalle = new rptContraRecibo();
                     break;
+                case "ESTADO DE CUENTA":
+                    detalle = new rptEstadodeCuenta(Parametros.ExtraParams, 1);
+                    break;
+                case "ESTADO DE CUENTA ANUALIZADO":
+                    detalle = new rptEstadodeCuentaAnualizado();
+                    break;
+                case "HistoricoComprobantes":
+                    detalle = new rptHistoricoComprobantes(bool.Parse(Parametros.ExtraParams));
+                    break;
                 case "ResumenVentasVendedor":
                     detalle = new rptResumenVentasVendedor();
                     break;
@@ -389,6 +398,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = Parametros.Entidad;
             else if (p.ParameterType == typeof(ConfiguracionVentasPorLinea) && Parametros.ConfigVentaPorLinea != null)
                 valor = Parametros.ConfigVentaPorLinea;
+            else if (p.ParameterType == typeof(IList<object>) && (n == "listam" || n == "listaa"))
+                valor = null; // the month's and year's totals that no service stores: the reports leave them out when null
             else if (p.ParameterType == typeof(int) && n == "idempresa")
                 valor = idEmpresa;
             else if (p.ParameterType == typeof(ISession))
