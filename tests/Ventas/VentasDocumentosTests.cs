@@ -406,7 +406,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
-        public void UnAnticipoSeFacturaYQuedaPorAplicar()
+        public void UnAnticipoSeFacturaYSeAplicaALaSiguienteFactura()
         {
             // A single line "Anticipo del bien o servicio" makes the invoice an advance with its total available.
             var anticipo = Factura(1, 1);
@@ -416,6 +416,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string porAplicar = Llamar("ObtenerAnticiposPorAplicar", new Dictionary<string, object> { { "idCliente", 1 }, { "idEmpresa", 1 } });
             Assert.Contains("\"DisponibleAnticipo\":580", porAplicar);
             Assert.Contains("\"SerieFolio\":\"A1\"", porAplicar);
+
+            // The customer's next invoice (348) is settled against it: its charge, a credit of the advance, 232 left.
+            var factura = Factura(1, 2);
+            factura["strHoraEmision"] = "10:05:00";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeAbono) from tblMovimientosCXCDetalle where cargoAbono = 'A' and docuSerie = 'A' and docuNumero = 1 and docuAfectaNumero = 2")));
+            Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeCargo) from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuNumero = 2")));
+            Assert.Contains("\"DisponibleAnticipo\":232", Llamar("ObtenerAnticiposPorAplicar", new Dictionary<string, object> { { "idCliente", 1 }, { "idEmpresa", 1 } }));
         }
 
         [Fact]

@@ -25,6 +25,9 @@ namespace VelleLio.CFD.Models
                 case "VelleLio.CFDI.PAC_SYRELIN":
                     iProveedorPAC = new VelleLio.CFDI.PAC_SYRELIN.PAC();
                     break;
+                case "VelleLio.CFDI.PAC_SW":
+                    iProveedorPAC = new VelleLio.CFDI.PAC_SW.PAC();
+                    break;
                 default:
                     break;
             }

@@ -1,17 +1,23 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Web.Mvc;
+using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Web.Models;
+using VelleLio.Base.Data;
 using VelleLio.Base.View;
+using VelleLio.CFDI.Core;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The files of a sales series that its screen (SeriesFoliosComprobantes) sends after saving it: its CBBs and the
-    /// certificate and key of its CSDs, which the stamping of its sales reads.
+    /// certificate and key of its CSDs, which the stamping of its sales reads; and the search of the CFDIs stamped at its PAC.
     /// </summary>
     public partial class VentasController
     {
@@ -28,6 +34,37 @@ namespace SuperADMINISTRADOR.Web.Controllers
             using (FileStream archivo = System.IO.File.Create(Path.Combine(carpeta, Path.GetFileName(nombre))))
                 Request.InputStream.CopyTo(archivo);
             return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>
+        /// The CFDIs stamped at the PAC of the series (company, branch, type and series of the screen) that match the
+        /// screen's search (parametros, a CFDIParametrosBuscar as JSON): the PAC, its user and password are the
+        /// series', the issuer the company. Answers the PAC's CFDIResponseBuscar as JSON; one with no CFDIs and the
+        /// PAC's message when it answers none or fails.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCFDIsTimbrados(int idEmpresa, int idSucursal, int idTipoComprobante, string serie, string parametros)
+        {
+            IApplicationContext ctx = ContextRegistry.GetContext();
+            CFDIResponseBuscar respuesta;
+            try
+            {
+                var buscar = (CFDIParametrosBuscar)JsonManager.ConvertJsonToObject(typeof(CFDIParametrosBuscar), parametros);
+                var objetoSerie = ((IServiciosSerieFolioDocumento)ctx.GetObject("ServiciosSerieFolioDocumento")).ObtenerSerieFolioDocumentoImpresion(idEmpresa, idSucursal, idTipoComprobante, serie);
+                bool usaPac2 = objetoSerie.PacDosSeleccionado && objetoSerie.Pac2 > 0;
+                buscar.PAC = ((IServiciosVenta)ctx.GetObject("ServiciosVenta")).obtenerPACById(usaPac2 ? objetoSerie.Pac2 : objetoSerie.Pac).Value;
+                buscar.Usuario = usaPac2 ? objetoSerie.UsuarioPac2 : objetoSerie.UsuarioPac;
+                buscar.Password = usaPac2 ? objetoSerie.UsuarioPassPac2 : objetoSerie.UsuarioPassPac;
+                buscar.emisorRFC = ((IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos")).ExecuteScalar(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase),
+                    "select rfc from tblEmpresas where id = " + idEmpresa).ToString();
+                respuesta = ((IServiciosCFD)ctx.GetObject("ServiciosCFD")).ObtenerCFDIsTimbrados(buscar)
+                    ?? new CFDIResponseBuscar { cfdis = new List<CFDIDatos>(), mensaje = "El PAC no devolvió comprobantes." };
+            }
+            catch (Exception ex)
+            {
+                respuesta = new CFDIResponseBuscar { cfdis = new List<CFDIDatos>(), mensaje = ex.Message };
+            }
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(respuesta, ""));
         }
     }
 }

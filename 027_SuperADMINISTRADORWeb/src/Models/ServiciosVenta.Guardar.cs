@@ -123,27 +123,49 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>
-        /// Advance check of Save (.7) for a document without UsoCfdi. True means the receivables of the
-        /// document were settled against the client's advances (Save then skips the regular receivables).
-        /// An advance itself (just saved, so already listed), or a client without other advances with balance,
-        /// settles nothing: false.
+        /// Advance check of Save (.7) for a document without UsoCfdi (the scheme before CFDI 3.3, where a client's
+        /// advances settle its next invoices by themselves). True means the receivables of the document were posted
+        /// here, settled against the client's advances (Save then skips the regular receivables): its charge as usual,
+        /// then one credit per advance with balance, oldest first, up to the document's total, in the account and
+        /// concept of its type, each taken from the advance's available balance. An advance itself, a credit note, or a
+        /// client without other advances with balance settles nothing: false.
         /// </summary>
         private bool VerificarAnticipo(Venta venta, int tipoDocumento)
         {
-            if (venta.Cliente == null || venta.EsAnticipo || !ObtenerAnticiposPorAplicar(venta.Cliente.Id, venta.Empresa.Id).Any(a => a.IdVenta != venta.Id))
+            if (venta.Cliente == null || venta.EsAnticipo || tipoDocumento == 50)
                 return false;
-            throw new NotImplementedException("ServiciosVenta.VerificarAnticipo: settling a sale against the client's advances is in no file of the sources");
+            List<AnticiposConSaldo> anticipos = ObtenerAnticiposPorAplicar(venta.Cliente.Id, venta.Empresa.Id)
+                .Where(a => a.IdVenta != venta.Id && !a.EsMigracion && a.DisponibleAnticipo > 0).OrderBy(a => a.FechaEmision).ToList();
+            if (!anticipos.Any())
+                return false;
+            ModificarCarteraClientes(venta);
+            TipoComprobanteVenta tipo = ((SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosTipoComprobanteVenta)Spring.Context.Support.ContextRegistry.GetContext()
+                .GetObject("ServiciosTipoComprobanteVenta")).ObtenerTipoComprobanteCXC(venta.TipoComprobanteVenta.Id);
+            if (tipo.ConceptoxCobrar == null || tipo.CuentaxCobrar == null)
+                return true;
+            decimal pendiente = venta.Total;
+            foreach (AnticiposConSaldo anticipo in anticipos)
+            {
+                decimal aplicar = Math.Min(anticipo.DisponibleAnticipo, pendiente);
+                if (aplicar <= 0)
+                    break;
+                InsertaMovimientoCXC(venta.Empresa.Id, venta.Sucursal.Id, venta.FechaEmision ?? DateTime.Today, tipo.CuentaxCobrar.Id, venta.Cliente.Id, tipo.ConceptoxCobrar.Id,
+                    anticipo.Serie, anticipo.Folio, aplicar, venta.Id, venta.UsuarioElabora == null ? 0 : venta.UsuarioElabora.Id, "A", "Anticipo " + anticipo.SerieFolio, true, 0,
+                    venta.Serie, venta.Folio.ToString());
+                Ejecutar("update tblDocumentosVentasEmitidos set aplicadoAnticipo = aplicadoAnticipo + @p0, disponibleAnticipo = disponibleAnticipo - @p0 where id = @p1", aplicar, anticipo.IdVenta);
+                pendiente -= aplicar;
+            }
+            return true;
         }
 
         /// <summary>
-        /// The CFDI 3.3 form of VerificarAnticipo (document with UsoCfdi). A client without advances with
-        /// balance settles nothing: false.
+        /// The CFDI 3.3 form of VerificarAnticipo (document with UsoCfdi). Under CFDI 3.3 an advance settles an invoice
+        /// only through the advances the invoice relates (its related CFDIs), which Save applies itself with their
+        /// egress note; nothing is settled here, so the invoice's receivables post as usual: false.
         /// </summary>
         private bool VerificarAnticipo33(Venta venta, int tipoDocumento)
         {
-            if (venta.Cliente == null || venta.EsAnticipo || !ObtenerAnticiposPorAplicar(venta.Cliente.Id, venta.Empresa.Id).Any(a => a.IdVenta != venta.Id))
-                return false;
-            throw new NotImplementedException("ServiciosVenta.VerificarAnticipo33: settling a sale against the client's advances is in no file of the sources");
+            return false;
         }
 
         /// <summary>
