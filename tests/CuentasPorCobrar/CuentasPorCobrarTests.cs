@@ -1,8 +1,9 @@
 // Receivables jobs (#26) through the CuentasPorCobrar actions as the client calls them, with the services as the web
 // application's Spring context builds them, on a company database created by the program's own code on the SQL Server
 // stand-in: customers saved from the mobile screen and found by key and RFC; charges and a payment saved through the
-// receivables movement screen, the customer's statement, its due-date summary and the aged balances with their print;
-// a payment saved from the payment capture screen, read back and listed.
+// receivables movement screen, the customer's statement, its due-date summary, the aged balances and the analytical
+// relations with their prints;
+// a payment saved from the payment capture screen, read back, listed, its receipt printed and deleted.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -107,6 +108,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                     sm.nombreSucursal = "MATRIZ";
                     sm.nombreUsuario = "SUPERVISOR";
                     sm.cadenaConexion = (string)dominio.GetData("conexion");
+                    // As SessionPerRequestFilter opens each request.
+                    NHibernateHelper.Instance.BeginTransactionOn(baseDatos);
                     try
                     {
                         llamadas((controlador, accion) =>
@@ -188,12 +191,26 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.BuscarRFCNombreClientePorEmpresaSucursalSL("CDO020202BBB", 1, 1, "CLIENTE DOS SA", 2)));
                 Guardar(llamar(c, () => c.ObtenerClaveMayorCliente(1, 1)));
                 Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(9, 1, 1)));
+                // The sale screen's read of the customer.
+                Guardar(llamar(c, () => c.ObtenerClientePorClaveEmpresaSucursalVentas(2, 1, 1)));
+                // The customer screens' read by key (and of the last key).
+                Guardar(llamar(c, () => c.ObtenerClienteSoloIDs(1, 1, 1)));
+                Guardar(llamar(c, () => c.ObtenerClienteSoloIDs(1, 1, 0, true)));
+                // The payment catalogues of the customer: terms and method by id, the branch's cash term.
+                Guardar(llamar(c, () => c.ObtenerCondicionPagoPorId(2)));
+                Guardar(llamar(c, () => c.ObtenerMetodoPagoPorId(1)));
+                Guardar(llamar(c, () => c.BuscarFormaPagoContado()));
+                // The credit authorisation's password check, the branch's catalogue company and branch.
+                Guardar(llamar(c, () => c.ValidarContrasenaUsuarioCreditoVentas(1, "x", 1, 1)));
+                Guardar(llamar(c, () => c.ValidarContrasenaUsuarioCreditoVentas(1, "mal", 1, 1)));
+                Guardar(llamar(c, () => c.ObtenerEmpresaSucursalCatalogo(1, 1)));
             });
         }
 
         [Fact]
         public void LosClientesSeGuardanDesdeElMovilYSeEncuentranPorClaveNombreYRfc()
         {
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosFormaPagoContado', '1', 1, 1)");
             aplicacion.Ejecutar(Clientes);
 
             string[] r = (string[])aplicacion.Dato("respuestas");
@@ -206,6 +223,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("false|?|false|false", r[6]);
             Assert.Equal("3", r[7]);
             Assert.Equal("false|No se encontró el Cliente indicado.", r[8]);
+            var venta = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[9]);
+            Assert.Equal(new object[] { 2, "CLIENTE DOS SA", "CDO020202BBB", "JUAREZ" }, new object[] { venta.Clave, venta.Nombre, venta.Rfc, venta.Direccion.Calle });
+            var solo = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[10]);
+            Assert.Equal(new object[] { 1, "CLIENTE UNO SA", "CUN010101AAA", "JUAREZ", "MATRIZ" }, new object[] { solo.Clave, solo.Nombre, solo.Rfc, solo.Direccion.Calle, solo.Sucursal.Nombre });
+            Assert.Equal(2, ((Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[11])).Clave);
+            var credito = (FormaPago)JsonManager.ConvertJsonToObject(typeof(FormaPago), r[12]);
+            Assert.Equal("CREDITO|30", credito.Nombre + "|" + credito.NumeroDias);
+            Assert.Equal("EFECTIVO", ((MetodoPago)JsonManager.ConvertJsonToObject(typeof(MetodoPago), r[13])).Nombre);
+            Assert.Equal("CONTADO", ((FormaPago)JsonManager.ConvertJsonToObject(typeof(FormaPago), r[14])).Nombre);
+            Assert.Equal(new[] { "{success:true, message:''}", "{success:false, message:''}", "{success:true, empresa:1, sucursal:1}" }, new[] { r[15], r[16], r[17] });
         }
 
         const string Diciembre15 = "\\/Date(1765756800000)\\/", Diciembre17 = "\\/Date(1765929600000)\\/", Noviembre15 = "\\/Date(1763164800000)\\/", Enero14 = "\\/Date(1768348800000)\\/";
@@ -260,6 +287,65 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
+            // The customers' analytical relations of December by totals, and their print.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerRelacionesAnaliticas(EncryptionHelper.Base64Encode("{\"NombreReporte\":\"RELACIONES ANALITICAS\",\"Contenido\":2,\"OrdenadoPrimero\":1,\"Orden\":1,\"OrdenadoDespuesPor\":1,\"Mes\":12,\"Mes2\":12,\"Anio\":2025}"))));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+            // The statement of customer one at 31/12/2025, printed.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosEstadodeCuentaSL("ESTADO DE CUENTA CLIENTE UNO", 1, 1, "2025/12/31", 1, 1, false, mes1: 12, mes2: 12)));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+            // The due-date summary of customer two, before and after its invoice's due date moves to 31/01/2026.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerResumenVencimientosCliente("31/12/2025", 2, 1)));
+                Guardar(llamar(c, () => c.CambiarFechaVencimiento(0, "A", "2", "20260131")));
+                Guardar(llamar(c, () => c.ObtenerResumenVencimientosCliente("31/12/2025", 2, 1)));
+                Guardar(llamar(c, () => c.ObtenerContactosCotizacion(1)));
+            });
+            // The cash cut's deposits: two saved, then the first one's amount changed.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string deposito = "{\"Id\":{0},\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"FechaInicio\":\"" + Diciembre17 + "\",\"FechaFin\":\"" + Diciembre17 + "\",\"Metodo\":{\"Id\":1},\"Importe\":{1}}";
+                Guardar(llamar(c, () => c.GuardarActualizarDeposito("[" + deposito.Replace("{0}", "0").Replace("{1}", "300") + "," + deposito.Replace("{0}", "0").Replace("{1}", "200") + "]")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string deposito = "{\"Id\":1,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"FechaInicio\":\"" + Diciembre17 + "\",\"FechaFin\":\"" + Diciembre17 + "\",\"Metodo\":{\"Id\":1},\"Importe\":350}";
+                Guardar(llamar(c, () => c.GuardarActualizarDeposito("[" + deposito + "]")));
+            });
+            // The dashboard's receivables panel at 31/12/2025 (the panel's settings count the payments' concept 101).
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerTableroCXC(1, "31-12-2025", 1)));
+            });
+            // The header of the second invoice's line changed: it moves to a new movement, number 5 of 16/12/2025.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.CambiarCabeceraMovCXC(1, 1, 1, "20251216", 5, 2025, 12, "20251216", "2", 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "16-12-2025", 5)));
+                Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "15-12-2025", 1)));
+                Guardar(llamar(c, () => c.ObtenerCuentasDeCuentasPorPagar()));
+            });
         }
 
         [Fact]
@@ -276,6 +362,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
             Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
+            Ejecutar("insert into tblConfiguracionPanelInformacionGlobal (conceptosCXC) values ('101')");
+            Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'PROVEEDORES NACIONALES')");
+            Ejecutar("insert into tblContactosCotizacion (idCliente, correo, nombre) values (1, 'compras@cliente.mx', 'COMPRAS')");
+            Ejecutar("insert into tblContactosCotizacion (idCliente, correo, nombre) values (1, 'pagos@cliente.mx', 'PAGOS')");
 
             aplicacion.Ejecutar(CargosPagoYSaldos);
 
@@ -313,6 +403,31 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("500.00|PAGO P1", string.Join(",", deposito.Detalle.Select(d => d.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + d.Observaciones)));
             Assert.Contains("CLIENTE DOS SA", r[16]);
             Assert.Contains("ANALISIS DE ANTIGUEDAD DE SALDOS", r[16]);
+            Assert.Equal("{success:true}", r[17]);
+            // Customer one: 1160 charged, 500 paid, 660 owed; customer two: 2320 owed.
+            Assert.Contains("RELACIONES ANALITICAS", r[18]);
+            Assert.Contains("CLIENTE UNO SA\n0.00\n1\n500.000000\n660.00\n1160.000000", r[18]);
+            Assert.Contains("CLIENTE DOS SA\n0.00\n2\n0.00\n2,320.00", r[18]);
+            Assert.Equal("{success:true}", r[19]);
+            // The statement: the invoice A1 of 1160, the payment P1 of 500 against it, 660 owed.
+            Assert.Contains("ESTADO DE CUENTA CLIENTE UNO", r[20]);
+            Assert.Contains("FAC\n15/12/2025\n1160.000000", r[20]);
+            Assert.Contains("PAG\n17/12/2025\n0\n500.000000\n660.00", r[20]);
+            // Customer two's invoice, overdue at 31/12/2025 until it falls due on 31/01/2026.
+            Func<string, decimal> vencidoDe = json => ((List<ResumenVencimiento>)JsonManager.ConvertJsonToObject(typeof(List<ResumenVencimiento>), json)).Single(v => v.Vencimiento == "Total GENERAL").ImporteVencido;
+            Assert.Equal(new[] { 2320m, 0m }, new[] { vencidoDe(r[21]), vencidoDe(r[23]) });
+            Assert.Equal("{success:true}", r[22]);
+            Assert.Equal(new[] { "COMPRAS|compras@cliente.mx", "PAGOS|pagos@cliente.mx" }, ((List<ContactoCotizacion>)JsonManager.ConvertJsonToObject(typeof(List<ContactoCotizacion>), r[24])).Select(k => k.Nombre + "|" + k.Correo).ToArray());
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, new[] { r[25], r[26] });
+            Assert.Equal("2|550.000000", Consultar("select count(*), sum(importe) from tblDepositos"));
+            var tablero = (TableroCXC)JsonManager.ConvertJsonToObject(typeof(TableroCXC), r[27]);
+            Assert.Equal(new[] { 2980m, 2980m, 500m, 500m, 0m }, new[] { tablero.SaldoFecha, tablero.Saldo030, tablero.CobranzaAnioActual, tablero.CobranzaMesActualAnioActual, tablero.CobranzaMesAnteriorAnioActual });
+            Assert.Equal("{success:true}", r[28]);
+            Func<string, decimal[]> cargos = json => ((MovimientoCXC)JsonManager.ConvertJsonToObject(typeof(MovimientoCXC), json)).MovimientosCXCDetalles.Select(d => d.ImporteCargo).ToArray();
+            Assert.Equal(new[] { 2320m }, cargos(r[29]));
+            Assert.Equal(new[] { 1160m }, cargos(r[30]));
+            Assert.StartsWith("{success:true, message:'[{", r[31]);
+            Assert.Contains("PROVEEDORES NACIONALES", r[31]);
         }
 
         static string Pago(int idCliente, decimal abonoA2)
@@ -356,11 +471,43 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, false, 1)));
                 Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, true, 1)));
                 Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+                // The receipt's print, behind the licence check.
+                llamar(c, () => c.GuardarParametrosReciboPago(1));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        /// <summary>The payment is deleted from the capture screen: refused while it has an electronic receipt, then
+        /// deleted, its credits gone from the receivables and the payment kept among the deleted ones.</summary>
+        static void PagoEliminado()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.EliminarMovimientoPago(1)));
+            });
+        }
+
+        static void PagoSinReciboEliminado()
+        {
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.EliminarMovimientoPagoYCancelar(1, false, "ERROR_amp_CAPTURA", 2, "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+                Guardar(llamar(c, () => c.ObtenerMovimientosPagosCliente(1, 0, 10, true, 1)));
             });
         }
 
         [Fact]
-        public void ElPagoCapturadoSeGuardaSeLeeYSeListaPorCliente()
+        public void ElPagoCapturadoSeGuardaSeLeeSeListaSeImprimeYSeElimina()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
@@ -385,6 +532,125 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             // The payment credits the receivables: the invoices still owed, with what is left of each.
             var pendientes = (List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[6]);
             Assert.Equal(new[] { "A1|860.00", "A2|2120.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            Assert.Contains("RECIBO DE PAGO 1 CLIENTE UNO SA $500.00", r[7]);
+            Assert.Contains("A2", r[7]);
+
+            // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
+            // it has none; the invoices owe their whole amount again.
+            Ejecutar("update tblMovimientosPagos set idReciboElectronico = 7 where id = 1");
+            aplicacion.Ejecutar(PagoEliminado);
+            Ejecutar("update tblMovimientosPagos set idReciboElectronico = 0 where id = 1");
+            aplicacion.Ejecutar(PagoSinReciboEliminado);
+            r = (string[])aplicacion.Dato("respuestas");
+            Assert.Contains("NumError:1}", r[0]);
+            Assert.Equal("{success:true, message:'0'}", r[1]);
+            pendientes = (List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[2]);
+            Assert.Equal(new[] { "A1|1160.00", "A2|2320.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            Assert.Equal("0", r[3]);
+            Assert.Equal("1|500.000000", Consultar("select count(*), max(importe) from tblMovimientoPagoCXCEliminado where folioPago = 1 and idUsuarioElimino = 1"));
+        }
+
+        /// <summary>A payment saved as pre-applied (parked in account 1) is listed with the summary, processed to account 2
+        /// and 20/12/2025 with its print, found among the runs of that date and undone.</summary>
+        static void PreAplicacion()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string pago = EncryptionHelper.Base64Encode(EncryptionHelper.Base64Decode(Pago(1, 200)).Replace("\"Abonar\"", "\"EsPreAplicacionPago\":true,\"Abonar\""));
+                llamar(c, () => c.GuardarMovimientoPago(pago, "1"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPreAplicadosPendientes("20251217", "20251217", "")));
+                Guardar(llamar(c, () => c.ObtenerDatosPreAplicacion()));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ProcesarPreAplicacionPagos("1|500", 2, 1, "20-12-2025", "17-12-2025", 500, 0)));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPreAplicadosPendientes("20251217", "20251217", "")));
+                Guardar(llamar(c, () => c.ObtenerHistoricoPreAplicacionPagos("20251220")));
+                Guardar(llamar(c, () => c.EliminarMovimientoPreAplicacion(1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPreAplicadosPendientes("20251217", "20251217", " where (Cliente.Clave = 1)")));
+            });
+        }
+
+        [Fact]
+        public void ElPagoPreAplicadoSeProcesaSeImprimeYSeDeshace()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'PRE-PAGOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (2, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
+
+            aplicacion.Ejecutar(PreAplicacion);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            var pendiente = Assert.Single((List<PreAplicacionPago>)JsonManager.ConvertJsonToObject(typeof(List<PreAplicacionPago>), r[0]));
+            Assert.Equal("1|CLIENTE UNO SA|500.00|PRE-PAGOS", pendiente.IdPago + "|" + pendiente.ClienteNombre + "|" + pendiente.Importe.ToString("0.00", CultureInfo.InvariantCulture) + "|" + pendiente.CuentaNombre);
+            Assert.Equal("17/12/2025|N/A|500.00|0.00", r[1]);
+            Assert.Equal("{success:true}", r[2]);
+            Assert.Contains("PRE-APLICACION DE PAGOS PROCESADA 500.00", r[3]);
+            Assert.Contains("CLIENTES NACIONALES", r[3]);
+            Assert.Equal("[]", r[4]);
+            var corrida = Assert.Single((List<PreAplicacionPagoHistorico>)JsonManager.ConvertJsonToObject(typeof(List<PreAplicacionPagoHistorico>), r[5]));
+            Assert.Equal("SUPERVISOR|500.00", corrida.UsuarioNombre + "|" + corrida.Importe.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Equal("{success:true}", r[6]);
+            // Undone: the payment is pre-applied again on its date, its credits back in the parking account.
+            Assert.Equal("PRE-PAGOS", Assert.Single((List<PreAplicacionPago>)JsonManager.ConvertJsonToObject(typeof(List<PreAplicacionPago>), r[7])).CuentaNombre);
+            Assert.Equal("2|1", Consultar("select count(*), max(idcxc) from tblMovimientosCXCDetalle where cargoAbono = 'A'"));
+        }
+
+        /// <summary>The payment reception's settings: none at first, saved, saved again (the one row replaced) and read.</summary>
+        static void ConfiguracionRecepcion()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerConfiguracionRecepcionPagos()));
+                llamar(c, () => c.GuardarConfiguracionRecepcionPagos("{\"Id\":0,\"Dias\":3,\"CuentaCXC\":\"1\",\"Servidor\":\"127.0.0.1\"}"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionRecepcionPagos("{\"Id\":0,\"Dias\":5,\"GeneracionAutomatica\":true,\"CuentaCXC\":\"1,2\",\"Servidor\":\"127.0.0.1\"}"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerConfiguracionRecepcionPagos()));
+            });
+        }
+
+        [Fact]
+        public void LaConfiguracionDeRecepcionDePagosSeGuardaYSeLee()
+        {
+            aplicacion.Ejecutar(ConfiguracionRecepcion);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("", r[0]);
+            var configuracion = (ConfiguracionRecepcionPagos)JsonManager.ConvertJsonToObject(typeof(ConfiguracionRecepcionPagos), r[1]);
+            Assert.Equal(new object[] { 5, true, "1,2", "127.0.0.1" }, new object[] { configuracion.Dias, configuracion.GeneracionAutomatica, configuracion.CuentaCXC, configuracion.Servidor });
+            Assert.Equal("1|5", Consultar("select count(*), max(dias) from tblConfiguracionRecepcionPagos"));
         }
 
         public void Dispose()
@@ -396,6 +662,17 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             finally
             {
                 dao.EliminarBaseDatos(entidad);
+            }
+        }
+
+        string Consultar(string sql)
+        {
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                var lector = new SqlCommand(sql, c).ExecuteReader();
+                lector.Read();
+                return lector[0] + "|" + lector[1];
             }
         }
 

@@ -41,6 +41,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             {
                 var factura = VentasDocumentosTests.Factura(1, folio);
                 factura["trabajador"] = 1;
+                factura["vendedor"] = 1;
                 factura["strHoraEmision"] = (9 + folio) + ":00:00";
                 Assert.StartsWith("{success:true", ventas.Llamar("GuardarVentaMovil", factura));
             }
@@ -134,6 +135,107 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string respuesta = ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.AddDays(1).ToString("dd/MM/yyyy") } });
             Assert.Equal("{success:false, message:'La fecha no puede ser mayor a la actual , verifique.', NumError:0}", respuesta);
             Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneral")));
+        }
+
+        [Fact]
+        public void ElComparativoAnualImprimeLasVentasDelMesEnMiles()
+        {
+            // The comparison reads the articles' category and their advance flag (the articles' screen sets both).
+            ventas.Ejecutar("insert into tblCategoriasArticulos (clave, nombre) values (1, 'GENERAL')");
+            ventas.Ejecutar("update tblArticulos set idCategoria = 1, esAnticipo = 0");
+            DosFacturas();
+            int anio = DateTime.Today.Year;
+            var parametros = new Dictionary<string, object> { { "where", "" }, { "titulo", "COMPARATIVO DE VENTAS" }, { "anio1", anio - 1 }, { "anio2", anio }, { "ordenado", 1 }, { "filtros", "" }, { "excluir", "" } };
+            string impresion = ventas.Llamar("GuardarParametrosVentasAnualesAcumuladas", parametros, true);
+            Assert.Contains("COMPARATIVO DE VENTAS DEL " + (anio - 1) + " Y " + anio, impresion);
+            // The two invoices' subtotals (300.00 each) in thousands, in the current year's column and as the difference.
+            Assert.Contains("0.60", impresion);
+            Assert.Contains("100", impresion);
+        }
+
+        [Fact]
+        public void ElHistoricoDelClienteImprimeLosArticulosDeSusFacturas()
+        {
+            DosFacturas();
+            var parametros = new Dictionary<string, object> { { "fechaDesde", "" }, { "fechaHasta", DateTime.Today.ToString("yyyyMMdd") }, { "where", "( cli.Clave = 1 )" }, { "titulo", "HISTÓRICO POR CLIENTE" } };
+            string impresion = ventas.Llamar("GuardarParametrosHistoricoCliente", parametros, true);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("A2", impresion);
+            // Another customer's history is empty.
+            parametros["where"] = "( cli.Clave = 99 )";
+            Assert.DoesNotContain("TORNILLO", ventas.Llamar("GuardarParametrosHistoricoCliente", parametros, true));
+        }
+
+        [Fact]
+        public void ElAnalisisDeVentasDelDiaImprimeLasVentasDeLaSucursal()
+        {
+            DosFacturas();
+            // As the screen sends it: company and branch 0, the month's first day to today, no company filter, by seller.
+            var parametros = new rptAnalisisVentaDiaUI
+            {
+                NombreReporte = "ANALISIS DE VENTAS", FechaInicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), FechaFin = DateTime.Today,
+                StrWhere = "", RangoFechas = "", ExcluirClientes = "", ExcluirArticulos = "", TipoReporte = enumTipoReporteAnalisisVentaDia.Vendedor
+            };
+            string impresion = ventas.Llamar("GuardarParametrosAnalisisVentaDia", new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("ANALISIS DE VENTAS", impresion);
+            Assert.Contains("MATRIZ", impresion);
+            // The seller's day: the two invoices' totals as sales, their subtotals before VAT.
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("696.00", impresion);
+            Assert.Contains("600.00", impresion);
+        }
+
+        [Fact]
+        public void LosMovimientosPorSucursalImprimenLasFacturasDelDia()
+        {
+            DosFacturas();
+            // The screen's keys: invoices (document class 30) at the point of sale, any sale account, receivables concepts 1 and 2.
+            var parametros = new rptMovimientosSucursalUI
+            {
+                NombreReporte = "MOVIMIENTOS POR SUCURSAL", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 2, StrWhere = "", RangoFechas = "",
+                TipoComprobanteFacturacion = "30", CuentaVentaFacturacion = "", ConceptoAbono = "1", ConceptoAbonoDiverso = "2"
+            };
+            string impresion = ventas.Llamar("GuardarParametrosMovimientosSucursal", new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("MOVIMIENTOS POR SUCURSAL", impresion);
+            // Each invoice as billed and as paid (the cash sale's payment), and the branch's total.
+            Assert.Contains("Facturación A 1", impresion.Replace("\n", " "));
+            Assert.Contains("Total Abono 696.00", impresion.Replace("\n", " "));
+        }
+
+        [Fact]
+        public void ElHistorialDelClienteSeLeePorPaginasConSuTotal()
+        {
+            DosFacturas();
+            var pagina = new Dictionary<string, object> { { "idCliente", 1 }, { "start", 0 }, { "esTotales", false }, { "limit", 1 }, { "idTipoComp", 1 } };
+            // The latest first, one a page: the second invoice, then the first.
+            var primera = (List<Venta>)JsonManager.ConvertJsonToObject(typeof(List<Venta>), ventas.Llamar("ObtenerHistoricoVentasPorCliente", pagina));
+            Assert.Equal(2L, primera.Single().Folio);
+            pagina["start"] = 1;
+            Assert.Equal(1L, ((List<Venta>)JsonManager.ConvertJsonToObject(typeof(List<Venta>), ventas.Llamar("ObtenerHistoricoVentasPorCliente", pagina))).Single().Folio);
+            pagina["esTotales"] = true;
+            Assert.Equal("2", ventas.Llamar("ObtenerHistoricoVentasPorCliente", pagina));
+        }
+
+        [Fact]
+        public void ElDiarioDeTiquesImprimeLosTiquesDelDiaPorUsuario()
+        {
+            DosFacturas();
+            // The kind of the two documents is then made a ticket (class 1, as the kinds' screen sets it): the journal reads
+            // the documents by their kind's class.
+            ventas.Ejecutar("update tblDocumentosVentas set idComprobanteTipo = (select id from tblTiposDocumentos where clave = 1) where id = 1");
+            var parametros = new rptDiarioTiqueUI
+            {
+                NombreReporte = "DIARIO DE TIQUES", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 1, Orden = 1, OrdenadoPor = 1,
+                StrWhere = "", RangoFechas = ""
+            };
+            string impresion = ventas.Llamar("GuardarParametroDiarioTiques", new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("DIARIO DE TIQUES", impresion);
+            // By the user who made them: both tickets, their subtotals and totals added.
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("A2", impresion);
+            Assert.Contains("600.00", impresion);
+            Assert.Contains("696.00", impresion);
         }
 
         public void Dispose()
