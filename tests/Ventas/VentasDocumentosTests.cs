@@ -353,6 +353,20 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LaSerieCambiaDePacCuandoElPacAceptaLaCuenta()
+        {
+            var cambio = new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idTipoComp", 1 }, { "serie", "A" }, { "pac", 4 }, { "usuario", "demo" }, { "contrasena", "123456789" } };
+            Assert.Equal("{success:true, message:''}", Llamar("CambiarPACSerie", cambio));
+            Assert.Equal("4|demo|MTIzNDU2Nzg5", Escalar("select cast(pac as varchar(5)) + '|' + usuarioPac + '|' + usuarioPassPac from tblSeriesFoliosDocumentos where serie = 'A'"));
+
+            // A PAC the list does not hold is refused and the series keeps its PAC.
+            cambio["pac"] = 9;
+            cambio["usuario"] = "otro";
+            Assert.Equal("{success:false, message:'El PAC 9 no está configurado, favor de verificar.'}", Llamar("CambiarPACSerie", cambio));
+            Assert.Equal("demo", Escalar("select usuarioPac from tblSeriesFoliosDocumentos where serie = 'A'"));
+        }
+
+        [Fact]
         public void UnaFacturaSeCancelaConSuCargoYNoDosVeces()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));

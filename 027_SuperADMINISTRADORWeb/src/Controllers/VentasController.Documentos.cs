@@ -82,6 +82,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true}");
         }
 
+        /// <summary>Recomputes the totals of the document of the company, branch, type, series and folio (the cancellation screen's).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ActualizarImportes(int idEmpresa, int idsucursal, int idTipoComp, string serie, long folio)
+        {
+            return ActualizarImportesPorIds(Ventas().BuscarIdVentaPorEmpresaSucursal(idEmpresa, idsucursal, idTipoComp, serie ?? "", folio).ToString());
+        }
+
         /// <summary>
         /// Cancels a PUE invoice (and re-invoices it when asked): "cancelled id|new id" as the screen reads it, or the
         /// code's own message.
