@@ -275,24 +275,28 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("$348.00", textos);
         }
 
-        [Fact]
-        public void UnaCotizacionSeGuardaYSeImprime()
+        [Theory]
+        [InlineData(5, "COTIZACION")]
+        [InlineData(1, "TIQUE")]
+        [InlineData(10, "RECIBO DE SERVICIO")]
+        public void UnaCotizacionOUnTiqueSeGuardaYSeImprime(int clave, string nombre)
         {
-            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (5, 'COTIZACION', (select id from tblTiposDocumentos where clave = 5), (select id from tblEfectosCFD where clave = 'I'))");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (" + clave + ", '" + nombre + "', (select id from tblTiposDocumentos where clave = " + clave + "), (select id from tblEfectosCFD where clave = 'I'))");
             int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
             Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'C', (select id from tblEsquemasCFDs where clave = 10), getdate())");
             Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
             aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
-            var cotizacion = Factura(1, 1);
-            cotizacion["iDocumento"] = tipo;
-            cotizacion["strSerie"] = "C";
+            var documento = Factura(1, 1);
+            documento["iDocumento"] = tipo;
+            documento["strSerie"] = "C";
 
-            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", cotizacion));
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", documento));
 
+            // Save prints it.
             List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, "Archivos", "DoctosEmitidos", "1", tipo + "_C1.pdf")));
             Assert.Contains("TUERCA", textos);
             Assert.Contains("$348.00", textos);
-            // A quote moves neither stock nor receivables.
+            // Its type names no receivables account: no charge.
             Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblMovimientosCXCDetalle")));
         }
 

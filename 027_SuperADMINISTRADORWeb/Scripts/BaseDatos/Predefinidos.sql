@@ -112,3 +112,7 @@ IF (SELECT COUNT(*) FROM tblMeses) = 0
 -- #25: the predefined currencies' singular and plural names (the sales analysis and the amounts in words read them)
 UPDATE tblMonedas SET nombreSingular = 'PESO', nombrePlural = 'PESOS' WHERE claveEstandarMoneda = 'MXN' AND nombrePlural IS NULL
 UPDATE tblMonedas SET nombreSingular = 'DOLAR', nombrePlural = 'DOLARES' WHERE claveEstandarMoneda = 'USD' AND nombrePlural IS NULL
+-- #24: the kinds of payment condition (tblTiposCondicionesPago, 1 cash, 2 credit) that the predefined forms of payment point at (a ticket reads its condition through them)
+IF (SELECT COUNT(*) FROM tblTiposCondicionesPago) = 0
+    INSERT INTO tblTiposCondicionesPago (clave, nombre) VALUES (1, 'CONTADO'), (2, 'CREDITO')
+UPDATE tblFormasPago SET tipo = (SELECT t.id FROM tblTiposCondicionesPago t WHERE t.clave = tblFormasPago.clave) WHERE tipo IS NULL AND clave IN (1, 2)
