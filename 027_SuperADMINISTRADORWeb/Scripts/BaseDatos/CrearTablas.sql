@@ -3824,6 +3824,7 @@ CREATE TABLE [dbo].[tblCortesCajaGeneral] (
     [idSucursal] [int] NOT NULL,
     [idCajero] [int] NOT NULL,
     [idEstado] [int] NULL,
+    [idCuentaDeposito] [int] NULL,
     [fecha] [datetime] NOT NULL,
     [fechaSaldoPendiente] [datetime] NULL,
     [importePagosCXC] [decimal](18, 6) NOT NULL DEFAULT 0,
@@ -5122,5 +5123,28 @@ CREATE TABLE [dbo].[tblUltimaActualizacionSucursal] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [nombreSucursal] [varchar](250) NULL,
     [fechaUltimaActualizacion] [datetime] NULL
+)
+GO
+-- #25: the generated sales commissions' settings (ComisionVentaGeneradaConfiguracion, one row)
+CREATE TABLE [dbo].[tblComisionesVentasGeneradasConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [generarComisiones] [bit] NOT NULL DEFAULT 0,
+    [mostrarComisionesNoPagadas] [bit] NOT NULL DEFAULT 0,
+    [estatus] [varchar](100) NULL,
+    [idTipoPoliza] [int] NULL,
+    [idCuentaCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL,
+    [agruparComprobante] [bit] NOT NULL DEFAULT 0,
+    [idConceptoCXPCancelada] [int] NULL
+)
+GO
+-- #25: the branches' deposit accounts of the cash close (CuentaDepositoCorteCaja)
+CREATE TABLE [dbo].[tblCuentasDepositoCorteCaja] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSucursal] [int] NULL,
+    [nombreBanco] [varchar](100) NULL,
+    [numeroCuenta] [varchar](50) NULL,
+    [referencia] [varchar](100) NULL,
+    [codigoContable] [varchar](50) NULL
 )
 GO
