@@ -1390,6 +1390,24 @@ namespace SqlServerStandIn
             return null;
         }
 
+        public IList<string> InsertColumns(string pgTable)
+        {
+            var all = new List<string>();
+            bool skipped = false;
+            Guarded(() =>
+            {
+            using (var cmd = new NpgsqlCommand("SELECT a.attname, a.attidentity <> '' OR a.attgenerated <> '' FROM pg_attribute a " +
+                "WHERE a.attrelid = to_regclass(@t) AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum", pg))
+            {
+                cmd.Parameters.AddWithValue("t", pgTable);
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read()) { if (r.GetBoolean(1)) skipped = true; else all.Add(r.GetString(0)); }
+            }
+            return 0;
+            });
+            return skipped ? all : null;
+        }
+
         public string ErrorFunction(string name)
         {
             if (caught == null) return "NULL";

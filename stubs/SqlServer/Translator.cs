@@ -21,6 +21,9 @@ namespace SqlServerStandIn
         string GlobalVariable(string name);
         string CurrentDatabase { get; }
         string ErrorFunction(string name);
+        /// <summary>The columns an INSERT without a column list fills (all but IDENTITY and computed ones, in order),
+        /// or null when the table has none of those (or is not found).</summary>
+        IList<string> InsertColumns(string pgTable);
     }
 
     public class PgStatement
@@ -753,9 +756,15 @@ namespace SqlServerStandIn
             if (s.OutputClause != null) throw Unsupported(s.OutputClause);
             if (s.OutputIntoClause != null) throw Unsupported(s.OutputIntoClause);
             var sb = new StringBuilder("INSERT INTO ").Append(Emit(s.Target));
+            var values = s.InsertSource as ValuesInsertSource;
             if (s.Columns.Count > 0)
                 sb.Append(" (").Append(string.Join(", ", s.Columns.Select(c => Ident(c.MultiPartIdentifier.Identifiers.Last().Value)))).Append(')');
-            var values = s.InsertSource as ValuesInsertSource;
+            else if (values == null || !values.IsDefaultValues)
+            {
+                // SQL Server fills the columns but the IDENTITY (and computed) ones; PostgreSQL would fill them too.
+                var cols = ctx.InsertColumns(Emit(s.Target));
+                if (cols != null) sb.Append(" (").Append(string.Join(", ", cols.Select(Ident))).Append(')');
+            }
             if (values != null && values.IsDefaultValues) sb.Append(" DEFAULT VALUES");
             else if (s.InsertSource is ExecuteInsertSource) throw Unsupported(s.InsertSource);
             else sb.Append(' ').Append(Emit(s.InsertSource));
@@ -808,6 +817,9 @@ namespace SqlServerStandIn
             string fromText = string.Join(", ", u.FromClause.TableReferences.Select(t => Emit(t)));
             if (inFrom == null)
                 return "UPDATE " + Emit(u.Target) + " SET " + string.Join(", ", sets) + " FROM " + fromText + (where != null ? " WHERE " + where : "");
+            // UPDATE alias SET ... FROM tbl alias (alone): the table under its alias, whose columns the WHERE names unqualified.
+            if (u.FromClause.TableReferences.Count == 1 && u.FromClause.TableReferences[0] == inFrom)
+                return "UPDATE " + Emit(inFrom) + " SET " + string.Join(", ", sets) + (where != null ? " WHERE " + where : "");
             // UPDATE alias SET ... FROM tbl alias JOIN ...: update the table itself, joined to the FROM row by ctid.
             string refName = inFrom.Alias != null ? Ident(inFrom.Alias.Value) : ObjectName(inFrom.SchemaObject);
             string cond = "__upd.ctid = " + refName + ".ctid";

@@ -346,6 +346,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.BuscarMovimientoPorNumeroCompleto(1, 1, 1, "15-12-2025", 1)));
                 Guardar(llamar(c, () => c.ObtenerCuentasDeCuentasPorPagar()));
             });
+            // The documents' history of December (every document, not grouped) and its print.
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosHistoricoComprobantes(new[] { "20251201", "20251231", "", "DICIEMBRE 2025", "false", "", "false" })));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
         }
 
         [Fact]
@@ -428,6 +437,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { 1160m }, cargos(r[30]));
             Assert.StartsWith("{success:true, message:'[{", r[31]);
             Assert.Contains("PROVEEDORES NACIONALES", r[31]);
+            Assert.Equal("{success:true}", r[32]);
+            // The history: customer two's invoice of 2320 unpaid; customer one's invoice of 1160 with the payment against it.
+            Assert.Contains("HISTORICO DE COMPROBANTES DICIEMBRE 2025", r[33]);
+            Assert.Contains("CLIENTE DOS SA\n16/12/2025", r[33]);
+            Assert.Contains("2320.000000\n2320.000000", r[33]);
+            Assert.Contains("1160.000000\n1160.000000", r[33]);
         }
 
         static string Pago(int idCliente, decimal abonoA2)
