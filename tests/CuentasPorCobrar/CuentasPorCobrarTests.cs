@@ -494,6 +494,34 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        /// <summary>A payment of two stamped PPD invoices (the capture screen sends each one's sale) and the lists of
+        /// payments that still lack their payment complement: the reception screen's and the capture's.</summary>
+        static void PagoParaComplemento()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string pago = EncryptionHelper.Base64Decode(Pago(1, 200)).Replace("\"Serie\":\"A\",\"Folio\":1,", "\"IdVenta\":1,\"Serie\":\"A\",\"Folio\":1,")
+                    .Replace("\"Serie\":\"A\",\"Folio\":2,", "\"IdVenta\":2,\"Serie\":\"A\",\"Folio\":2,");
+                Guardar(llamar(c, () => c.GuardarMovimientoPago(EncryptionHelper.Base64Encode(pago), "1")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosParcialidades(1, 0, "20251201", "20251231", "", "")));
+                Guardar(llamar(c, () => c.ObtenerPagosParcialidadesAutomatico(1, 1, "20251217", "20251217", " and (mov.id = 1) ")));
+                Guardar(llamar(c, () => c.ObtenerPagosParcialidades(1, 0, "20251201", "20251231", "", "2")));
+            });
+        }
+
         /// <summary>The payment is deleted from the capture screen: refused while it has an electronic receipt, then
         /// deleted, its credits gone from the receivables and the payment kept among the deleted ones.</summary>
         static void PagoEliminado()
@@ -654,6 +682,42 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.ObtenerConfiguracionRecepcionPagos()));
             });
+        }
+
+        [Fact]
+        public void ElPagoDeFacturasPPDSeListaParaSuComplementoDePago()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (101, 'PAGO', 'PAG', 1)");
+            Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('03', 'TRANSFERENCIA ELECTRONICA DE FONDOS')");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion, idTipoSAT) values (1, 'TRANSFERENCIA', 'TR', 1)");
+            // Two invoices stamped as paid in instalments (PPD) by the sales module.
+            Ejecutar("insert into tblTiposDocumentos (clave, nombre) values (30, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo) values (1, 'FACTURA', 1)");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, idCliente, serie, folio, uUID, tipoFormaPago, totalComprobante, idMoneda) "
+                + "values (1, 1, 1, 1, 'A', 1, 'AAAAAAAA-0000-0000-0000-000000000001', 2, 1160, 1), (1, 1, 1, 1, 'A', 2, 'AAAAAAAA-0000-0000-0000-000000000002', 2, 2320, 1)");
+
+            Ejecutar("insert into tblDocumentosVentasEmitidosPagos (idDocumentoVentaEmitido, idMetodoPago, idCondicion) values (1, 1, 2), (2, 1, 2)");
+
+            aplicacion.Ejecutar(PagoParaComplemento);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true, message:'1'}", r[0]);
+            // The payment of 500 to pay with its complement: the two PPD invoices, their UUIDs and balances before it.
+            Func<string, string> pago = json =>
+            {
+                var p = Assert.Single((List<FacturaPagoParcialGlobal>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPagoParcialGlobal>), json));
+                return p.IdMovimientoPago + "|" + p.RfcReceptor + "|" + p.FormaPago + "|" + p.MonedaPagoSat + "|" + p.ImporteAbonado.ToString("0.00", CultureInfo.InvariantCulture) + "|"
+                    + string.Join(",", p.Detalle.Select(d => d.Serie + d.Folio + ":" + d.Uuid.Substring(35) + ":" + d.EsPPD + ":" + d.SaldoAnterior.ToString("0.00", CultureInfo.InvariantCulture) + ":" + d.Abonado.ToString("0.00", CultureInfo.InvariantCulture)));
+            };
+            Assert.Equal("1|CUN010101AAA|03|MXN|500.00|A1:1:True:1160.00:300.00,A2:2:True:2320.00:200.00", pago(r[1]));
+            Assert.Equal(pago(r[1]), pago(r[2]));
+            // Another customer's payments only: none.
+            Assert.Equal("[]", r[3]);
         }
 
         [Fact]

@@ -708,6 +708,7 @@ CREATE TABLE [dbo].[tblClasesEmpresa] (
 GO
 CREATE TABLE [dbo].[tblClientes] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMetodoPago] [int] NULL,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
     [nombreCorto] [varchar](250) NULL,
@@ -864,7 +865,8 @@ CREATE TABLE [dbo].[tblMonedas] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [idMonedaSAT] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblProveedores] (
@@ -1439,6 +1441,7 @@ CREATE TABLE [dbo].[tblCSDs] (
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComplementoPago] [int] NULL,
     [afectaFolio] [bigint] NOT NULL DEFAULT 0,
     [afectaSerie] [varchar](250) NULL,
     [anio] [int] NOT NULL DEFAULT 0,
@@ -5105,5 +5108,43 @@ CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
     [periodo] [int] NOT NULL DEFAULT 0,
     [fecha] [datetime] NULL,
     [fechaCambio] [datetime] NULL
+)
+GO
+-- #26: the payment complements (REP): the tax authority's currencies, each stamped complement's payment and the CFDIs
+-- it pays
+CREATE TABLE [dbo].[tblMonedasSAT] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](3) NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosComplementosPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaPago] [datetime] NULL,
+    [formaDePagoP] [varchar](2) NULL,
+    [monedaP] [varchar](3) NULL,
+    [tipoCambioP] [varchar](20) NULL,
+    [monto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [numOperacion] [varchar](250) NULL,
+    [rfcEmisorCtaOrd] [varchar](13) NULL,
+    [nomBancoOrdExt] [varchar](300) NULL,
+    [ctaOrdenante] [varchar](50) NULL,
+    [rfcEmisorCtaBen] [varchar](13) NULL,
+    [ctaBeneficiario] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosComplementosPagosDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComplementoPago] [int] NOT NULL,
+    [uuid] [varchar](40) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [varchar](40) NULL,
+    [monedaDR] [varchar](3) NULL,
+    [tipoCambioDR] [varchar](20) NULL,
+    [metodoDePagoDR] [varchar](3) NULL,
+    [numeroParcialidad] [int] NOT NULL DEFAULT 0,
+    [impSaldoAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impPagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impSaldoInsoluto] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO

@@ -112,3 +112,7 @@ IF (SELECT COUNT(*) FROM tblMeses) = 0
 -- #25: the predefined currencies' singular and plural names (the sales analysis and the amounts in words read them)
 UPDATE tblMonedas SET nombreSingular = 'PESO', nombrePlural = 'PESOS' WHERE claveEstandarMoneda = 'MXN' AND nombrePlural IS NULL
 UPDATE tblMonedas SET nombreSingular = 'DOLAR', nombrePlural = 'DOLARES' WHERE claveEstandarMoneda = 'USD' AND nombrePlural IS NULL
+-- #26: the tax authority's currencies (c_Moneda) that the payment complement names, and the predefined currencies' link
+IF (SELECT COUNT(*) FROM tblMonedasSAT) = 0
+    INSERT INTO tblMonedasSAT (clave, nombre) VALUES ('MXN', 'Peso Mexicano'), ('USD', 'Dolar americano'), ('EUR', 'Euro')
+UPDATE tblMonedas SET idMonedaSAT = (SELECT s.id FROM tblMonedasSAT s WHERE s.clave = tblMonedas.claveEstandarMoneda) WHERE idMonedaSAT IS NULL
