@@ -101,6 +101,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController { ControllerContext = new System.Web.Mvc.ControllerContext(c.ControllerContext.HttpContext, new System.Web.Routing.RouteData(), c) };
                 var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                if (vista.ViewData["Report"] == null)
+                    return new System.Web.Mvc.ContentResult { Content = "Error: " + vista.ViewData["Error"] };
                 var pdf = new MemoryStream();
                 new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
                 return new System.Web.Mvc.ContentResult { Content = string.Join("\n", TextoPdf.Textos(pdf.ToArray())) };
@@ -213,6 +215,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<CuentasPorPagarController>(c => c.ObtenerConfiguracionPagos());
         }
 
+        static void ImprimirSaldos()
+        {
+            // The balances screen's 36 values (SaldosCuentasPorPagar.ImprimirClic), at 30/04/2024, by supplier key, no filter.
+            string[] parametros = { "30/04/2024", "False", "False", "ANÁLISIS DE ANTIGÜEDAD DE SALDOS DE CUENTAS POR PAGAR", "1", "det.Proveedor.Clave", "ninguno", "ninguno",
+                "False", "False", "False", "", "Al 30/04/2024", "false", "false", "", "", "false", "false", "0", "false", "", "", "1", "false", "False", "False", "0", "0",
+                "false", "false", "False", "False", "False", "False", "False" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosSaldosCXPSL(string.Join("|", parametros)));
+        }
+
         static void PagosDelProveedor()
         {
             EnPeticion<CuentasPorPagarController>(c => c.ObtenerMovimientosPagosProveedor(1));
@@ -228,6 +239,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         {
             CatalogosCompras();
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (2, 'PAGO')");
+            // The user's branch (the balances show the branches the user may see).
+            Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            // The balances read the supplier's address and report-totals group: one without them is left out.
+            Ejecutar("insert into tblTotalesReportes (clave, nombre) values (1, 'GENERAL')");
+            Ejecutar("insert into tblDirecciones (geneCalle) values ('HIDALGO')");
+            Ejecutar("update tblProveedores set idTotalReporte = 1, idDireccion = 1");
             // The payments' movements are of the accounting kind 2 (the code names it).
             Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('E', 'EGRESOS')");
             Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (3, 'TRANSFERENCIA', 'TR')");
@@ -260,6 +277,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(new object[] { 1L, "PAGO", 1000m, "TRANSFERENCIA" }, new object[] { pagos[0].Folio, pagos[0].Concepto.Nombre, pagos[0].Abonado, pagos[0].Metodo.Nombre });
             var leido = (MovimientoPagoCXP)JsonManager.ConvertJsonToObject(typeof(MovimientoPagoCXP), Respuesta(PagoPorId));
             Assert.Equal(1000m, Assert.Single(leido.Detalle).Abono);
+            // The payables balances print the invoice's 160 left, overdue at 30/04/2024.
+            string saldos = Respuesta(ImprimirSaldos);
+            Assert.True(saldos.Contains("ANÁLISIS DE ANTIGÜEDAD DE SALDOS DE CUENTAS POR PAGAR") && saldos.Contains("ACEROS DEL NORTE") && saldos.Contains("F10") && saldos.Contains("160.00"), saldos);
         }
 
         static void GuardarCompra()

@@ -899,7 +899,8 @@ CREATE TABLE [dbo].[tblProveedores] (
     [idVendedorAsignado] [int] NULL,
     [limiteCredito] [int] NOT NULL DEFAULT 0,
     [porcDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [porcDescuentoAdicional] [varchar](250) NULL
+    [porcDescuentoAdicional] [varchar](250) NULL,
+    [idTotalReporte] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (

@@ -289,12 +289,12 @@ namespace SuperADMINISTRADOR.Web.Controllers {
                 SbExtraTabla.Append(parametros.GetValue(11).ToString());
                 if (!VerCarteraSucursales) {
                     base.Session.Add("SucursalesPermiso", sucursalesPermisoFiltro);
-                    SbExtraTabla.Append(String.Format("and (det.MovimientoCXC.Sucursal.Id in ( " + sucursalesPermisoFiltro + " ) and convert(varchar,det." + entidad + ".Fecha,112) <= '{0}') ", fechaFiltrada));
+                    SbExtraTabla.Append(String.Format("and (det." + entidad + ".Sucursal.Id in ( " + sucursalesPermisoFiltro + " ) and convert(varchar,det." + entidad + ".Fecha,112) <= '{0}') ", fechaFiltrada));
                 }
             } else {
                 if (!VerCarteraSucursales) {
                     base.Session.Add("SucursalesPermiso", sucursalesPermisoFiltro);
-                    SbExtraTabla.Append(String.Format("where (det.MovimientoCXC.Sucursal.Id in ( " + sucursalesPermisoFiltro + ") and convert(varchar,det." + entidad + ".Fecha,112) <= '{0}' )", fechaFiltrada));
+                    SbExtraTabla.Append(String.Format("where (det." + entidad + ".Sucursal.Id in ( " + sucursalesPermisoFiltro + ") and convert(varchar,det." + entidad + ".Fecha,112) <= '{0}' )", fechaFiltrada));
                 }
             }
 

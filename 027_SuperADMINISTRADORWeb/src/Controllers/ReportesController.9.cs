@@ -251,6 +251,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "MovimientoCXPDetalle" when lista is IList<SaldoVencidoDias>:
                     detalle = new rptSaldosCXPColDiasPagos();
                     break;
+                case "MovimientoCXPDetalle" when Parametros.Reporte == "SALDOS":
+                    detalle = new rptSaldosCXP(Parametros.Seleccion, idEmpresa);
+                    break;
                 case "ImpresionRep":
                     detalle = new rptRecibosElectronicosPagos(bool.Parse(Parametros.ExtraParams.Split('|')[0]), bool.Parse(Parametros.ExtraParams.Split('|')[1]));
                     break;
