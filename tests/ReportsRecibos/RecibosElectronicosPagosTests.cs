@@ -3,7 +3,9 @@
 // of the ids from tblCFD (their XML from the _XML database) through the "ServiciosCFD" object of the web application's
 // Spring context and stores them in the session; Reportes/Visualizador prints them as PDF, each receipt with the payments
 // of its payments complement. Run in the application's domain on a company database created by the program's own code
-// on the SQL Server stand-in.
+// on the SQL Server stand-in. The stored CFDI's screen downloads the selected ones as a zip of their XML
+// (Fiscal/DescargarComprobantesSL) and deletes a payroll CFDI (Fiscal/EliminarCFDI); the taxpayers' list screen
+// lists the situations (Fiscal/ObtenerSituaciones); the journal of received CFDI prints (Fiscal/GuardarParametroDiarioCF).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -58,6 +60,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
             aplicacion.Dato("servidor", servidor);
             aplicacion.Dato("nombre", nombre);
+            aplicacion.Dato("conexion", conexion);
             aplicacion.Ejecutar(Registrar);
         }
 
@@ -76,6 +79,87 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
         /// </summary>
         static void ImprimirYVisualizar()
         {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.ImprimirReps("1,2", true, "DE MARZO 2024", false);
+                Visualizar(peticion);
+            });
+        }
+
+        /// <summary>The journal of received CFDI of March 2024 (015 DiarioComprobantes), printed.</summary>
+        static void DiarioRecibidos()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                long inicio = (long)(new DateTime(2024, 3, 1) - new DateTime(1970, 1, 1)).TotalMilliseconds, fin = (long)(new DateTime(2024, 3, 31) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+                fiscal.GuardarParametroDiarioCF(VelleLio.Base.Security.EncryptionHelper.Base64Encode("{\"TipoReporte\":2,\"Contenido\":1,\"OrdenadoPor\":1,\"TipoComprobante\":4,\"EstadoSAT\":1," +
+                    "\"NombreReporte\":\"DIARIO DE COMPROBANTES RECIBIDOS\",\"FechaInicio\":\"\\/Date(" + inicio + ")\\/\",\"FechaFin\":\"\\/Date(" + fin + ")\\/\"}"));
+                Visualizar(peticion);
+            });
+        }
+
+        /// <summary>Reportes/Visualizador in the request's session: the error it shows, if any, to "error", the texts of the report's PDF to "textos".</summary>
+        static void Visualizar(Peticion peticion)
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            var reportes = new ReportesController();
+            reportes.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), reportes);
+            var vista = (ViewResult)reportes.Visualizador();
+            dominio.SetData("error", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : null);
+            var reporte = vista.ViewData["Report"] as ActiveReport;
+            if (reporte != null)
+            {
+                var pdf = new MemoryStream();
+                new PdfExport().Export(reporte.Document, pdf);
+                dominio.SetData("textos", TextoPdf.Textos(pdf.ToArray()).ToArray());
+            }
+        }
+
+        /// <summary>The stored CFDI's screen: the two receipts downloaded as one zip (the answer to "json"), then the
+        /// second, a payroll CFDI, deleted (its answer after a new line).</summary>
+        static void DescargarYEliminar()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.DescargarComprobantesSL("1|2|", "Recibido", "Administración de CFDI").ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                string descarga = peticion.Salida.ToString();
+                fiscal.EliminarCFDI(2).ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                AppDomain.CurrentDomain.SetData("json", descarga + "\n" + peticion.Salida.ToString().Substring(descarga.Length));
+                string zip = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, descarga.Split('\'')[1]);
+                using (var archivo = Ionic.Zip.ZipFile.Read(zip))
+                {
+                    var xml = new MemoryStream();
+                    archivo[1].Extract(xml);
+                    AppDomain.CurrentDomain.SetData("zip", archivo.Count + "\n" + Encoding.UTF8.GetString(xml.ToArray()));
+                }
+                File.Delete(zip);
+            });
+        }
+
+        /// <summary>The combo of situations of the taxpayers' list screen (the answer to "json").</summary>
+        static void Situaciones()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.ObtenerSituaciones().ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                AppDomain.CurrentDomain.SetData("json", peticion.Salida.ToString());
+            });
+        }
+
+        /// <summary>One request of the user (company 1, branch 1) in the application's domain, committed at its end.</summary>
+        static void EnPeticion(Action<Peticion> accion)
+        {
             AppDomain dominio = AppDomain.CurrentDomain;
             string baseDatos = (string)dominio.GetData("baseDatos");
             try
@@ -92,23 +176,10 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                     sm.idUsuario = "1";
                     sm.idEmpresa = "1";
                     sm.idSucursal = "1";
+                    sm.cadenaConexion = (string)dominio.GetData("conexion");
                     try
                     {
-                        var fiscal = new FiscalController();
-                        fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
-                        fiscal.ImprimirReps("1,2", true, "DE MARZO 2024", false);
-
-                        var reportes = new ReportesController();
-                        reportes.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), reportes);
-                        var vista = (ViewResult)reportes.Visualizador();
-                        dominio.SetData("error", (bool)vista.ViewData["HasError"] ? (string)vista.ViewData["Error"] : null);
-                        var reporte = vista.ViewData["Report"] as ActiveReport;
-                        if (reporte != null)
-                        {
-                            var pdf = new MemoryStream();
-                            new PdfExport().Export(reporte.Document, pdf);
-                            dominio.SetData("textos", TextoPdf.Textos(pdf.ToArray()).ToArray());
-                        }
+                        accion(peticion);
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
                     }
                     finally
@@ -183,6 +254,62 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             // The receipt's total, and the receiver's and the report's total of both receipts.
             Assert.Contains(1000m.ToString("0.00"), textos);
             Assert.Contains(1250m.ToString("0.00"), textos);
+        }
+
+        /// <summary>Two stored CFDI downloaded as one zip of their XML; the second, a payroll CFDI, deleted with its XML.</summary>
+        [Fact]
+        public void LosComprobantesSeleccionadosSeDescarganEnUnZipYElDeNominaSeElimina()
+        {
+            Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00");
+            Recibo(2, "22", "PCE020202BBB", "Papeleria Central SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|250.00");
+            Ejecutar(conexion, "update tblCFD set esNomina = 1 where id = 2; update tblCFD set nombreArchivo = emisorRFC + '_P' + folio");
+
+            aplicacion.Ejecutar(DescargarYEliminar);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.StartsWith("{success:true,message:'CFD/Temp/Comprobantes_", respuestas[0]);
+            string zip = (string)aplicacion.Dato("zip");
+            Assert.StartsWith("2\n", zip);
+            Assert.Contains("Folio=\"22\"", zip);
+            Assert.Equal("{success:true,message:''}", respuestas[1]);
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("select count(*) from tblCFD", c).ExecuteScalar()));
+            }
+        }
+
+        /// <summary>The situations of the taxpayers' list, each once and in order.</summary>
+        [Fact]
+        public void LasSituacionesDeLosContribuyentesSeListanUnaVezCadaUna()
+        {
+            Ejecutar(conexion, "insert into tblConsultaContribuyente (clave, nombre, rFC, situacion) values (1, 'A SA', 'AAA010101AAA', 'Presunto'), " +
+                "(2, 'B SA', 'BBB010101BBB', 'Definitivo'), (3, 'C SA', 'CCC010101CCC', 'Presunto')");
+
+            aplicacion.Ejecutar(Situaciones);
+
+            string json = (string)aplicacion.Dato("json");
+            Assert.Equal(2, json.Split(new[] { "\"Nombre\":" }, StringSplitOptions.None).Length - 1);
+            Assert.True(json.IndexOf("\"Nombre\":\"Definitivo\"") < json.IndexOf("\"Nombre\":\"Presunto\""));
+        }
+
+        /// <summary>The journal of the received CFDI of a month in force: the cancelled one is left out.</summary>
+        [Fact]
+        public void ElDiarioDeComprobantesRecibidosImprimeLosVigentesDelMes()
+        {
+            Ejecutar(conexion, "insert into tblEmpresas (clave, nombre, idClaseEmpresa, claveAcceso, numeroEstaciones, numeroUsuariosCorporativos) values (1, 'EMPRESA DE PRUEBA SA', 1, '', 1, 0)");
+            Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00");
+            Recibo(2, "22", "PCE020202BBB", "Papeleria Central SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|250.00");
+            Ejecutar(conexion, "update tblCFD set estatus = 2 where id = 2");
+
+            aplicacion.Ejecutar(DiarioRecibidos);
+
+            Assert.Null(aplicacion.Dato("error"));
+            string textos = string.Join("\n", (string[])aplicacion.Dato("textos"));
+            Assert.Contains("DIARIO DE COMPROBANTES RECIBIDOS", textos);
+            Assert.Contains("P21", textos);
+            Assert.Contains("Gasolinera del Norte SA", textos);
+            Assert.DoesNotContain("P22", textos);
         }
 
         public void Dispose()

@@ -32,6 +32,9 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [rfc] [varchar](20) NULL,
     [curp] [varchar](20) NULL,
     [claveCIEC] [varchar](100) NULL,
+    [nombreFielCer] [varchar](250) NULL,
+    [nombreFielKey] [varchar](250) NULL,
+    [contrasenaFiel] [varchar](100) NULL,
     [nombreTimbrar] [varchar](250) NULL,
     [idDireccion] [int] NULL,
     [idListaDePrecio] [int] NULL,
@@ -56,7 +59,10 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [codigoUsuario] [int] NULL,
     [usaCFDI40] [bit] NOT NULL DEFAULT 0,
     [noPermitirTimbrarCFDI] [bit] NOT NULL DEFAULT 0,
-    [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0
+    [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0,
+    [certificado] [varchar](250) NULL,
+    [clavePrivada] [varchar](250) NULL,
+    [contrasenaClavePrivada] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSucursales] (
@@ -95,8 +101,10 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [soloPuedeVisualizarTableroVentas] [bit] NULL,
     [puedeAutorizarCXCTablero] [bit] NULL,
     [puedeAutorizarInventarioTablero] [bit] NULL,
+    [bloquearAltaTiposCajaChica] [bit] NOT NULL DEFAULT 0,
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
+    [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0,
     [fechasMinimoProceso] [varchar](max) NULL
 )
 GO
@@ -147,7 +155,8 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [numeroProspectosClientes] [int] NULL,
     [cuentasContables] [varchar](max) NULL,
     [puedeActualizarComprobantes] [bit] NOT NULL DEFAULT 0,
-    [noValidarPrecios] [bit] NOT NULL DEFAULT 0
+    [noValidarPrecios] [bit] NOT NULL DEFAULT 0,
+    [noModificarPolizaEjercicio] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblUsuarioSucursales] (
@@ -1055,7 +1064,8 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [formaPago] [varchar](250) NULL,
     [folioPago] [varchar](50) NULL,
     [idCuentaBancaria] [int] NULL,
-    [idBanco] [int] NULL
+    [idBanco] [int] NULL,
+    [complementoPago] [bit] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMovimientosCXP] (
@@ -1196,6 +1206,12 @@ CREATE TABLE [dbo].[tblMovimientosTesoreriaDetalle] (
     [fechaCancelacion] [datetime] NULL,
     [movimientoAutomatico] [bit] NULL,
     [estado] [int] NULL,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [orden] [int] NULL
 )
 GO
@@ -2165,7 +2181,9 @@ CREATE TABLE [dbo].[tblTiposPagos] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
     [imprimir] [varchar](250) NULL,
-    [idTipoPoliza] [int] NULL
+    [idTipoPoliza] [int] NULL,
+    [idCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeras] (
@@ -2227,7 +2245,9 @@ CREATE TABLE [dbo].[tblCheques] (
     [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idPoliza] [int] NULL,
     [numeroPoliza] [int] NOT NULL DEFAULT 0,
-    [numeroAplicaciones] [int] NOT NULL DEFAULT 0
+    [numeroAplicaciones] [int] NOT NULL DEFAULT 0,
+    [tipoChequera] [int] NOT NULL DEFAULT 0,
+    [idUsuarioElabora] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
@@ -2801,7 +2821,18 @@ CREATE TABLE [dbo].[tblConfiguracionSistemaDeRespaldo] (
     [horaActualizarCatalogos] [varchar](20) NULL,
     [urlServidor] [varchar](500) NULL,
     [currentDataBase] [varchar](250) NULL,
-    [nombreSucursal] [varchar](250) NULL
+    [nombreSucursal] [varchar](250) NULL,
+    [esSistemaRespaldo] [bit] NOT NULL DEFAULT 0,
+    [descargoConfiguroPrimeraVez] [bit] NOT NULL DEFAULT 0,
+    [ultimaVez] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBitacoraActualizacionSistemaRespaldo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaActualizacion] [datetime] NOT NULL,
+    [estatus] [bit] NOT NULL DEFAULT 0,
+    [tiempo] [time] NOT NULL,
+    [mensaje] [varchar](max) NULL
 )
 GO
 -- #23: accounting: the entries' log, the payables portfolio of the entries with its balances, the statements' footers,
@@ -4053,11 +4084,31 @@ CREATE TABLE [dbo].[tblPostProduccion] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
     [folio] [int] NOT NULL DEFAULT 0,
+    [trazabilidad] [varchar](250) NULL,
     [turno] [int] NULL,
     [aplicada] [bit] NOT NULL DEFAULT 0,
     [fechaAplicada] [datetime] NULL,
+    [horaAplicada] [datetime] NULL,
+    [idConceptoESEntradas] [int] NULL,
+    [idConceptoESSalidas] [int] NULL,
     [fechaCancelada] [datetime] NULL,
+    [horaCancelada] [datetime] NULL,
+    [observaciones] [varchar](max) NULL,
+    [idJefedeTurno] [int] NULL,
+    [idUsuarioElabora] [int] NULL,
+    [idUsuarioAplico] [int] NULL,
+    [idUsuarioCancela] [int] NULL,
+    [razonesNoAplicada] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblProduccionTurnos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [horaInicia] [varchar](20) NULL,
+    [horaTermina] [varchar](20) NULL,
     [observaciones] [varchar](max) NULL
 )
 GO
@@ -4239,6 +4290,530 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosDetalleSeriesPedimentos] (
     [pedimento] [varchar](100) NULL,
     [numeroPedimento] [varchar](50) NULL,
     [fechaPedimento] [datetime] NULL
+)
+GO
+-- #29 petty cash: its kinds (tblTiposCajaChica with their kind), the kinds of expense of a line with their kind,
+-- sub-kinds and the concepts used under each sub-kind, the cuts, the box of a day (tblCajasChica) with its lines
+-- (tblCajasChicaDetalle: the columns that the cheque, payment and DIOT SQL name) and their invoices' UUIDs, the fixed
+-- fund of a month by kind (tblAsignacionesFondoFijoCajaChica; its month is a row of #25's tblMeses)
+CREATE TABLE [dbo].[tblTiposCajaChicaTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [idTipo] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [idTipo] [int] NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [aplicaVehiculo] [bit] NOT NULL DEFAULT 0,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleSubTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChicaDetalle] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCajaChicaDetalleSubTiposConceptos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChicaDetalleSubTipo] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblCajasChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoCajaChica] [int] NOT NULL,
+    [anio] [int] NOT NULL,
+    [mes] [int] NOT NULL,
+    [dia] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCajasChicaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCajaChica] [int] NOT NULL,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [idTipoCajaChicaDetalle] [int] NULL,
+    [idTipoCajaChicaDetalleSubTipo] [int] NULL,
+    [idVehiculo] [int] NULL,
+    [idCorte] [int] NULL,
+    [idUsuario] [int] NULL,
+    [concepto] [varchar](500) NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [codigoContableProveedor] [varchar](50) NULL,
+    [referencia] [varchar](250) NULL,
+    [factura] [varchar](100) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaFactura] [datetime] NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ieps] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impuestoHotelero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](50) NULL,
+    [rutaPDF] [varchar](500) NULL,
+    [revisado] [bit] NOT NULL DEFAULT 0,
+    [autorizo_caja_detalle] [bit] NOT NULL DEFAULT 0,
+    [fecha_autorizo_caja_detalle] [datetime] NULL,
+    [usuario_autorizo_caja_detalle] [varchar](100) NULL,
+    [usadoCheque] [bit] NOT NULL DEFAULT 0,
+    [idCheque] [int] NULL,
+    [folioCheque] [int] NOT NULL DEFAULT 0,
+    [chequera] [int] NOT NULL DEFAULT 0,
+    [usadoDiot] [bit] NOT NULL DEFAULT 0,
+    [usadoPagoCXP] [bit] NOT NULL DEFAULT 0,
+    [idMovPago] [int] NULL,
+    [lineaImpresion] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCajasChicaDetalleXML] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCajaChicaDetalle] [bigint] NOT NULL,
+    [uUID] [varchar](50) NULL,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idTipoCajaChica] [int] NOT NULL,
+    [anio] [int] NOT NULL,
+    [mes] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesFondoFijoCajaChicaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionFondoFijoCajaChica] [int] NOT NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NOT NULL
+)
+GO
+-- #29 DIOT from treasury: the CFDI UUIDs of a purchase (ServiciosCompra.21 writes idCompra, uuid, tipo; the treasury's
+-- DIOT reads the first of a purchase)
+CREATE TABLE [dbo].[tblDocumentosComprasXmls] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCompra] [bigint] NOT NULL,
+    [uUID] [varchar](50) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #29 expenses: an expense of a supplier (tblGastos, the columns that Tesoreria/BuscarGastoClave, the cheque's SQL
+-- and its application to payables name) with its class, category and kind
+CREATE TABLE [dbo].[tblClasesGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblGastoCategorias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL,
+    [filtroTipos] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL,
+    [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [factura] [varchar](100) NULL,
+    [facturaFecha] [datetime] NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaVecimiento] [datetime] NULL,
+    [fechaAplicacion] [datetime] NULL,
+    [idProveedor] [int] NOT NULL,
+    [idAcreedor] [int] NULL,
+    [idClase] [int] NULL,
+    [idCategoria] [int] NULL,
+    [idTipo] [int] NULL,
+    [idConceptoIngresoEgresoTesoreria] [int] NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [formaPago] [varchar](250) NULL,
+    [observacion] [varchar](max) NULL,
+    [idSolicita] [int] NULL,
+    [idAutoriza] [int] NULL,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [idPersona] [int] NULL,
+    [estado] [bit] NOT NULL DEFAULT 0,
+    [idTipoTasa] [int] NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaGrabado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [isrRetenido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalTasa0] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalExento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotalNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [ivaNoAcreditable] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [uUID] [varchar](50) NULL,
+    [idCheque] [bigint] NOT NULL DEFAULT 0,
+    [idct] [int] NULL,
+    [datosBancarios] [varchar](500) NULL,
+    [codigoContableProveedor] [varchar](50) NULL,
+    [codigoContableAcreedor] [varchar](50) NULL,
+    [rutaPDF] [varchar](500) NULL,
+    [revisado] [bit] NOT NULL DEFAULT 0,
+    [idVehiculo] [int] NULL,
+    [idTipoServicioVehiculo] [int] NULL,
+    [autorizado] [bit] NOT NULL DEFAULT 0,
+    [usuario_autoriza_gasto] [varchar](100) NULL,
+    [fecha_autoriza_gasto] [datetime] NULL,
+    [autoriza_gasto] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #22 (i22): the technical-support requests of the utilities (Utilerias/GuardarSolicitudSoporteTecnico,
+-- ObtenerSoportesNuevos, ActualizarSoporte) and their states
+CREATE TABLE [dbo].[tblEstadosSoporteTecnico] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblSoportesTecnicos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idUsuarioSolicita] [int] NOT NULL,
+    [idUsuarioAtiende] [int] NULL,
+    [idEstado] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [reporte] [varchar](max) NULL,
+    [solucion] [varchar](max) NULL
+)
+GO
+-- #22 (i22): the reports of the utilities' report screen (Utilerias/ObtenerReporteUtileria) and their lists of
+-- contents, orders, second orders and filters
+CREATE TABLE [dbo].[tblReportesUtilerias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [tieneRangoFechas] [bit] NOT NULL DEFAULT 0,
+    [tieneSaltoEmpresaSucursal] [bit] NOT NULL DEFAULT 0,
+    [horizontal] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblReportesUtileriasContenidos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteUtileria] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblReportesUtileriasOrdenes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteUtileria] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblReportesUtileriasDespuesPor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteUtileria] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblReportesUtileriasFiltros] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteUtileria] [int] NOT NULL
+)
+GO
+-- #22 (i22): the temporary authorization passwords (Configuracion/EstablecerContrasenaTemporal, ServiciosContrasena)
+CREATE TABLE [dbo].[tblContrasenas] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [token] [varchar](250) NULL,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [esCliente] [bit] NOT NULL DEFAULT 0,
+    [esProveedor] [bit] NOT NULL DEFAULT 0,
+    [importeAutorizar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCliente] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idUsuarioUtilizaContrasena] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+-- #22 (i22): the changes of folios to preprinted ones (Configuracion/GuardarFolioPreImpreso) and the management
+-- dashboards' settings (Configuracion/GuardarConfiguracionTablerosDeDireccion)
+CREATE TABLE [dbo].[tblCambioFolioPreImpreso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoComprobante] [int] NOT NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL,
+    [folioPreImpreso] [bigint] NOT NULL,
+    [idUsuario] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [comentarios] [varchar](max) NULL,
+    [activo] [bit] NOT NULL DEFAULT 1
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionTableroDireccion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tiposComprobantesVentas] [varchar](max) NULL,
+    [tiposComprobantesCompras] [varchar](max) NULL,
+    [categoriasVentas] [varchar](max) NULL,
+    [categoriasCompras] [varchar](max) NULL,
+    [cuentasCxc] [varchar](max) NULL,
+    [cuentasCxp] [varchar](max) NULL
+)
+GO
+-- #23: the company snapshot's settings (ConfiguracionesFotografia) and its quality items (tblArticulosCalidadFotografia,
+-- as ServiciosConfiguracionesFotografia's delete names it)
+CREATE TABLE [dbo].[tblConfiguracionesFotografia] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [incluirBancos] [bit] NOT NULL DEFAULT 0,
+    [incluirInventarios] [bit] NOT NULL DEFAULT 0,
+    [incluirCarteradeClientes] [bit] NOT NULL DEFAULT 0,
+    [incluirAcreedoresDiversos] [bit] NOT NULL DEFAULT 0,
+    [incluirProveedores] [bit] NOT NULL DEFAULT 0,
+    [incluirControlCompras] [bit] NOT NULL DEFAULT 0,
+    [proveedorEnt] [varchar](250) NULL,
+    [articuloEnt] [varchar](250) NULL,
+    [proveedorVic] [varchar](250) NULL,
+    [articuloVic] [varchar](250) NULL,
+    [fechaInicio] [datetime] NULL,
+    [clienteMatPri] [varchar](250) NULL,
+    [articuloMatPrim] [varchar](250) NULL,
+    [otrosTextoEtiqueta1] [varchar](250) NULL,
+    [otrosTextoEtiqueta2] [varchar](250) NULL,
+    [otrosTextoEtiqueta3] [varchar](250) NULL,
+    [otrosTextoEtiquetaSeccion] [varchar](250) NULL,
+    [cuentasCxCDolares] [varchar](250) NULL,
+    [cuentasCxC] [varchar](250) NULL,
+    [empresasCxC] [varchar](250) NULL,
+    [cuentasCxP] [varchar](250) NULL,
+    [cuentasCxPDolares] [varchar](250) NULL,
+    [empresasCxP] [varchar](250) NULL,
+    [capturarPrecioenOtraMoneda] [bit] NOT NULL DEFAULT 0,
+    [idMonedaDelPrecio] [int] NULL,
+    [idUnidadMedidaInventario] [int] NULL,
+    [inventarioGlobalEmpresaSucursal] [bit] NOT NULL DEFAULT 0,
+    [tipoComprobanteMatPrim] [varchar](250) NULL,
+    [idPlazo] [int] NULL,
+    [numeroPlazo] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblArticulosCalidadFotografia] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idConfiguracionFotografia] [bigint] NOT NULL,
+    [idCuentaInventario] [int] NULL,
+    [idCalificadorCalidad] [int] NULL,
+    [idArticulo] [int] NULL
+)
+GO
+-- #23: the tax authority's list of taxpayers with presumably non-existent operations (ConsultaContribuyente, imported
+-- as catalogue 25; FiscalController's query names its columns)
+CREATE TABLE [dbo].[tblConsultaContribuyente] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](500) NULL,
+    [rFC] [varchar](20) NULL,
+    [situacion] [varchar](250) NULL
+)
+GO
+-- #25: the months (predefined 1 to 12) and the branches' monthly sales budgets that the daily sales analysis reads
+CREATE TABLE [dbo].[tblMeses] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](50) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idMes] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosSucursalesDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionPresupuesto] [int] NULL,
+    [idSucursal] [int] NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #25: the sales moved from one sale account to another (CambioCuentaVenta), as the movements by branch read them
+CREATE TABLE [dbo].[tblCambiosCuentasVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idTrabajador] [int] NULL,
+    [idCuentaOriginal] [int] NULL,
+    [idCuentaNueva] [int] NULL,
+    [idUsuario] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [comentario] [varchar](max) NULL,
+    [fechaEmision] [datetime] NULL
+)
+GO
+-- #25: the taxes of the sales documents' lines, as the code's SQL reads them (the tickets' journal sums their 'G' amounts)
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDocumentoVentaEmitidoDetalle] [bigint] NULL,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [base] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreImpuesto] [varchar](100) NULL,
+    [tipo] [varchar](5) NULL
+)
+GO
+-- #26 deleted payments (i26c): the customer payments deleted from the payment capture screen
+CREATE TABLE [dbo].[tblMovimientoPagoCXCEliminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [fechaPago] [datetime] NOT NULL,
+    [folioPago] [bigint] NOT NULL DEFAULT 0,
+    [formaPago] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuarioElaboro] [int] NOT NULL,
+    [idUsuarioElimino] [int] NOT NULL,
+    [fechaElimina] [datetime] NOT NULL
+)
+GO
+-- #26 payment reception (i26c): the settings of the payment complements' reception
+CREATE TABLE [dbo].[tblConfiguracionRecepcionPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [dias] [int] NOT NULL DEFAULT 0,
+    [generacionAutomatica] [bit] NOT NULL DEFAULT 0,
+    [filtroConcepto] [varchar](max) NULL,
+    [tomarPagosDeCorteCajaGeneral] [bit] NOT NULL DEFAULT 0,
+    [cuentaCXC] [varchar](max) NULL,
+    [generarPorAbono] [bit] NOT NULL DEFAULT 0,
+    [servidor] [varchar](250) NULL,
+    [puerto] [varchar](50) NULL,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correoElectronico] [varchar](250) NULL,
+    [destinatario] [varchar](max) NULL,
+    [rutaServicio] [varchar](max) NULL,
+    [unSoloXML] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #26 dashboard (i26c): the settings of the dashboard's panels (the receivables panel's collections read them)
+CREATE TABLE [dbo].[tblConfiguracionPanelInformacionGlobal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [cuentasCXC] [varchar](max) NULL,
+    [conceptosCXC] [varchar](max) NULL,
+    [diasVencidos] [int] NOT NULL DEFAULT 0,
+    [importeVencido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentasCXP] [varchar](max) NULL,
+    [comprobantesCompra] [varchar](max) NULL,
+    [comprobantesCombustible] [varchar](max) NULL,
+    [vendedoresExcluir] [varchar](max) NULL,
+    [servidor] [varchar](250) NULL,
+    [puerto] [varchar](50) NULL,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [correosPredefinidos] [varchar](max) NULL,
+    [tipoComprobanteVenta] [varchar](max) NULL
+)
+GO
+-- #26 pre-applied payments (i26c): the runs that moved them to their final account and date
+CREATE TABLE [dbo].[tblProcesarPreAplicacionPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCxcPrePago] [int] NOT NULL DEFAULT 0,
+    [idCxcFinal] [int] NOT NULL DEFAULT 0,
+    [idsPagos] [varchar](max) NULL,
+    [fechaAnterior] [datetime] NOT NULL,
+    [fechaFinal] [datetime] NOT NULL,
+    [fechaProceso] [datetime] NOT NULL,
+    [idUsuarioProcesa] [int] NOT NULL DEFAULT 0,
+    [totalProcesado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [anioMes] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #26 cash-cut deposits (i26c): the deposits of a cash cut's income by bank account and payment method
+CREATE TABLE [dbo].[tblDepositos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [fechaInicio] [datetime] NOT NULL,
+    [fechaFin] [datetime] NOT NULL,
+    [idChequera] [int] NULL,
+    [idMetodo] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
 -- #27 supplier payments: a payables line that a payment makes (ServiciosMovimientoPagoCXP, through
@@ -4502,5 +5077,34 @@ CREATE TABLE [dbo].[tblc_UsoCFDI] (
     [nombre] [varchar](250) NULL,
     [personaFisica] [bit] NOT NULL DEFAULT 0,
     [personaMoral] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #28: the articles' locations per branch, which the article save writes and the count listings read; the articles'
+-- maximums, minimums and reorder points per branch and period
+CREATE TABLE [dbo].[tblLocalizacionesArticulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [bigint] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [localizacion] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [maximo] [decimal](18, 6) NULL,
+    [minimo] [decimal](18, 6) NULL,
+    [puntoReorden] [decimal](18, 6) NULL,
+    [ventaTotalPeriodos] [decimal](18, 6) NULL,
+    [ventaPromedioPeriodos] [decimal](18, 6) NULL,
+    [periodosConsiderados] [int] NULL,
+    [porFacturacion] [bit] NULL,
+    [periodo] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [fechaCambio] [datetime] NULL
 )
 GO

@@ -98,3 +98,17 @@ BEGIN
 END
 UPDATE tblMonedas SET tipoMoneda = 1 WHERE claveEstandarMoneda = 'MXN' AND tipoMoneda IS NULL
 UPDATE tblMonedas SET tipoMoneda = 2 WHERE claveEstandarMoneda <> 'MXN' AND tipoMoneda IS NULL
+-- #22: the states of a technical-support request (1 new, as ObtenerSoportesNuevos reads it; 2 the solution screen's
+-- default)
+IF (SELECT COUNT(*) FROM tblEstadosSoporteTecnico) = 0
+BEGIN
+    INSERT INTO tblEstadosSoporteTecnico (clave, nombre) VALUES (1, 'NUEVO')
+    INSERT INTO tblEstadosSoporteTecnico (clave, nombre) VALUES (2, 'RESUELTO')
+    INSERT INTO tblEstadosSoporteTecnico (clave, nombre) VALUES (3, 'EN PROCESO')
+END
+-- #25: the months of the year (tblMeses), the key of the branches' monthly sales budgets
+IF (SELECT COUNT(*) FROM tblMeses) = 0
+    INSERT INTO tblMeses (clave, nombre) VALUES (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO'), (4, 'ABRIL'), (5, 'MAYO'), (6, 'JUNIO'), (7, 'JULIO'), (8, 'AGOSTO'), (9, 'SEPTIEMBRE'), (10, 'OCTUBRE'), (11, 'NOVIEMBRE'), (12, 'DICIEMBRE')
+-- #25: the predefined currencies' singular and plural names (the sales analysis and the amounts in words read them)
+UPDATE tblMonedas SET nombreSingular = 'PESO', nombrePlural = 'PESOS' WHERE claveEstandarMoneda = 'MXN' AND nombrePlural IS NULL
+UPDATE tblMonedas SET nombreSingular = 'DOLAR', nombrePlural = 'DOLARES' WHERE claveEstandarMoneda = 'USD' AND nombrePlural IS NULL
