@@ -287,6 +287,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<ComprasController>(c => c.GuardarCompraSL("", "", "", (string)AppDomain.CurrentDomain.GetData("compra"), "15/03/2024", ""));
         }
 
+        static void TiposDeCompraDelPerfil()
+        {
+            EnPeticion<ComprasController>(c => c.CargarTiposComprobantesPorPerfil(1, 1, 1));
+        }
+
         static void BuscarCompra()
         {
             EnPeticion<ComprasController>(c => c.BuscarCompraPorParametros(1, 1, 1, "A", 1));
@@ -431,6 +436,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         public void CompraDeDosArticulosSeGuardaSeEncuentraYDejaSuExistenciaYSuCuentaPorPagar()
         {
             CatalogosCompras();
+            // The capture's kinds: the invoice kind, which has a series here, with its inventory account and class.
+            var tipos = (List<SuperADMINISTRADOR.Core.ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.ConsultaGenerica>), Respuesta(TiposDeCompraDelPerfil));
+            Assert.Equal(new object[] { 1, "FACTURA DE COMPRA", "1 7 0 False False False" }, new object[] { Assert.Single(tipos).Id, tipos[0].Nombre, tipos[0].Extra });
             aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
 
             Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));

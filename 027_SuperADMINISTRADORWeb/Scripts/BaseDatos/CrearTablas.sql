@@ -1963,7 +1963,17 @@ CREATE TABLE [dbo].[tblDocumentosCompras] (
     [generaCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
     [soloGeneraCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
     [afectaListaDePrecio] [bit] NOT NULL DEFAULT 0,
-    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0
+    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0,
+    [idContracuentaInventario] [int] NULL,
+    [idConceptoContracuentaInventario] [int] NULL,
+    [baja] [datetime] NULL,
+    [comprobantesCopiar] [varchar](250) NULL,
+    [manejaOrigenDestino] [bit] NOT NULL DEFAULT 0,
+    [datosVehiculoObligatorio] [bit] NOT NULL DEFAULT 0,
+    [tiposAsignadosPorTCCompra] [varchar](250) NULL,
+    [copiarUsuarioFechaAutoriza] [bit] NOT NULL DEFAULT 0,
+    [modificaSoloUsuarioElabora] [bit] NOT NULL DEFAULT 0,
+    [modoCopiarComprobante] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (

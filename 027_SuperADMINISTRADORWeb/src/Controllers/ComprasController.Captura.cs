@@ -210,5 +210,33 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
             return consultaGenerica;
         }
+
+        /// <summary>
+        /// The kinds of purchase documents the user's profile may issue that have a series in the company and branch, as
+        /// the capture's combo reads them: Extra holds the inventory account, the class's key, the counter inventory
+        /// account and the switches origin/destination, only the maker modifies and copy the authorizing user; Extra2
+        /// the price list switch, the vehicle data switch, the kinds it copies and the kinds assigned by exchange rate.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CargarTiposComprobantesPorPerfil(int idUsuario, int idEmpresa, int idSucursal)
+        {
+            IServiciosTipoComprobanteCompra servicio = (IServiciosTipoComprobanteCompra)ContextRegistry.GetContext().GetObject("ServiciosTipoComprobanteCompra");
+            var tipos = new List<ConsultaGenerica>();
+            foreach (TipoComprobanteCompra c in servicio.CargarTiposComprobantesPorPerfil(idUsuario, idEmpresa, idSucursal))
+            {
+                tipos.Add(new ConsultaGenerica
+                {
+                    Id = c.Id,
+                    Clave = c.Clave.ToString(),
+                    Nombre = c.Nombre,
+                    ClaveNombre = c.Clave.ToString("00") + " " + c.Nombre,
+                    Extra = string.Format("{0} {1} {2} {3} {4} {5}", c.CuentaInventario == null ? 0 : c.CuentaInventario.Id, c.Tipo == null ? 0 : c.Tipo.Clave,
+                        c.ContracuentaInventario == null ? 0 : c.ContracuentaInventario.Id, c.ManejaOrigenDestino, c.ModificaSoloUsuarioElabora, c.CopiarUsuarioFechaAutoriza),
+                    Extra2 = string.Format("{0} {1} {2} {3}", c.AfectaListaDePrecio, c.DatosVehiculoObligatorio, (c.ComprobantesCopiar ?? "").Replace(" ", ""),
+                        (c.TiposAsignadosPorTCCompra ?? "").Replace(" ", ""))
+                });
+            }
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(tipos, string.Empty));
+        }
     }
 }

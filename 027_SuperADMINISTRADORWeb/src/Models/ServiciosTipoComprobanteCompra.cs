@@ -171,7 +171,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 // The script path is relative to the application base directory, so the file must
                 // ship under Scripts\Compras.
-                string path = AppDomain.CurrentDomain.BaseDirectory.ToString() + "Scripts\\Compras\\CargarTiposComprobantesPorPerfil.sql";
+                string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "Compras", "CargarTiposComprobantesPorPerfil.sql");
                 string sql = Tools.LeerArchivo(path);
                 var dt = objServiciosBD.ObtenerDataTable(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase), sql);
 
