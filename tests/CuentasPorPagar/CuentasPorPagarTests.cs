@@ -459,6 +459,26 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
         }
 
+        static void FolioDelProveedor()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarFolioFacturaProveedorSL(7, 1, 1, (string)AppDomain.CurrentDomain.GetData("folio")));
+        }
+
+        [Fact]
+        public void FacturaDelProveedorYaCapturadaSeAvisaConLaCompraQueLaTiene()
+        {
+            CatalogosCompras();
+            // The check reads the invoices' class (key 30).
+            Ejecutar("update tblTiposDocumentosCompras set clave = 30 where clave = 7");
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            aplicacion.Dato("folio", "FP-77");
+            Assert.Equal("{success:false, message:'1,1,1,FACTURA DE COMPRA,1,A'}", Respuesta(FolioDelProveedor));
+            aplicacion.Dato("folio", "FP-78");
+            Assert.Equal("{success:true, message:''}", Respuesta(FolioDelProveedor));
+        }
+
         static void CancelarCompra()
         {
             EnPeticion<ComprasController>(c => c.CancelarCompra(1, "16/03/2024", idEmpresa: 1, idSucursal: 1));

@@ -238,5 +238,21 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(tipos, string.Empty));
         }
+
+        /// <summary>
+        /// Whether the supplier's invoice FolioProveedor is already in another purchase invoice of the company that is not
+        /// cancelled: success false with that purchase's company and branch keys, folio, kind's name and key and series
+        /// joined by ',' (the screen's warning), else success true.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarFolioFacturaProveedorSL(int claveProveedor, int idEmpresa, int idSucursal, string FolioProveedor, long idCompra = 0)
+        {
+            IServiciosProveedor proveedores = (IServiciosProveedor)ContextRegistry.GetContext().GetObject("ServiciosProveedor");
+            Proveedor proveedor = proveedores.ObtenerProveedorPorClaveEmpresaSucursal(claveProveedor, idEmpresa, idSucursal, 0);
+            System.Collections.IList compras = proveedor == null ? new List<object>() : ServiciosCompra().BuscarFolioFacturaProveedorSL(proveedor.Id, FolioProveedor, (int)idCompra, idEmpresa);
+            if (compras.Count == 0)
+                return new JsonDataResult("{success:true, message:''}");
+            return new JsonDataResult("{success:false, message:'" + string.Join(",", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>((object[])compras[0]), v => Convert.ToString(v).Replace("'", "").Replace(",", " "))) + "'}");
+        }
     }
 }
