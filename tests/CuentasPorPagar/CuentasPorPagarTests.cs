@@ -340,6 +340,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             return new MantenimientoDetalleDeListaDePrecio { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo, Precio = precio };
         }
 
+        static void QuitarDeListaDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.EliminarDetalleMantenimientoListaPrecioSL(1, 1));
+        }
+
         static void ImprimirHistoricoPrecios()
         {
             Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoPreciosSL(2, 1));
@@ -362,6 +367,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             string historia = Respuesta(ImprimirHistoricoPrecios);
             Assert.Contains("HISTORICO DE PRECIOS", historia);
             Assert.True(historia.Contains("40.00") && historia.Contains("45.00") && !historia.Contains("TORNILLO"), historia);
+            // The screw is taken out of the list.
+            Respuesta(QuitarDeListaDePrecio);
+            Assert.Equal("2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio"));
         }
 
         static void GuardarListaDeCosto()
@@ -377,6 +385,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         static void ImprimirHistoricoCostos()
         {
             Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoCostosSL(2, 1, 3));
+        }
+
+        static void QuitarDeListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.EliminarDetalleMantenimientoListaCostoSL(2, 1, 3));
         }
 
         static void DetalleListaDeCosto()
@@ -403,6 +416,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             string historia = Respuesta(ImprimirHistoricoCostos);
             Assert.Contains("HISTORICO DE COSTOS", historia);
             Assert.True(historia.Contains("25.00") && historia.Contains("27.00") && historia.Contains("ACEROS DEL NORTE"), historia);
+            Respuesta(QuitarDeListaDeCosto);
+            Assert.Equal("1:5.000000", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto"));
         }
 
         /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>

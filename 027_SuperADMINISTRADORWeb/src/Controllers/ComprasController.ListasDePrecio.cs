@@ -95,5 +95,35 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IList<MantenimientoDetalleDeListaDeCosto> lineas = servicio.BuscarDetalleEnListaCosto(idProveedor, idListaCosto, where ?? "");
             return new JsonDataResult("{success:true, message:'" + VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lineas, string.Empty)) + "'}");
         }
+
+        /// <summary>Takes an article out of the price list (the maintenance's delete of a line).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarDetalleMantenimientoListaPrecioSL(long idArticulo, int idListaDePrecio)
+        {
+            ServiciosListaDePrecio().EliminarDetalleMantenimientoListaPrecioSL(idArticulo, idListaDePrecio);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>Takes the articles ids (their ids joined by ',') out of the price list.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarlosDetallesMantenimientoListaPrecioSL(string ids, int idListaDePrecio)
+        {
+            ServiciosListaDePrecio().EliminarlosDetallesMantenimientoListaPrecioSL(ids, idListaDePrecio);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>Takes an article out of the supplier's cost list.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarDetalleMantenimientoListaCostoSL(long idArticulo, int idProveedor, int claveListaDeCosto)
+        {
+            IServiciosMantenimientoDetalleDeListaDeCosto servicio = (IServiciosMantenimientoDetalleDeListaDeCosto)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDeCosto");
+            servicio.EliminarDetalleMantenimientoListaCostoSL(idArticulo, idProveedor, claveListaDeCosto);
+            return new JsonDataResult("{success:true}");
+        }
+
+        private static IServiciosMantenimientoDetalleDeListaDePrecio ServiciosListaDePrecio()
+        {
+            return (IServiciosMantenimientoDetalleDeListaDePrecio)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDePrecio");
+        }
     }
 }
