@@ -340,6 +340,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             return new MantenimientoDetalleDeListaDePrecio { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo, Precio = precio };
         }
 
+        static void DetalleListaDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarDetalleListaDePrecio(1));
+        }
+
         static void QuitarDeListaDePrecio()
         {
             EnPeticion<ComprasController>(c => c.EliminarDetalleMantenimientoListaPrecioSL(1, 1));
@@ -363,6 +368,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("1:8.000000|2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio where idListaDePrecio = 1 order by idArticulo"));
             Assert.Equal("40.000000:26.000000", Consultar("select precioAnterior, costo from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2"));
             Assert.Equal("8.000000:0.000000|40.000000:0.000000|45.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios order by id"));
+            // The screen reads the list back.
+            Respuesta(DetalleListaDePrecio);
+            var lineas = (List<MantenimientoDetalleDeListaDePrecio>)JsonManager.ConvertJsonToObject(typeof(List<MantenimientoDetalleDeListaDePrecio>), Mensaje());
+            Assert.Equal(new object[] { "T1:8", "T2:45" }, lineas.OrderBy(l => l.Articulo.Clave).Select(l => (object)(l.Articulo.Clave + ":" + decimal.ToInt32(l.Precio))).ToArray());
             // The history of the nut's price prints both changes.
             string historia = Respuesta(ImprimirHistoricoPrecios);
             Assert.Contains("HISTORICO DE PRECIOS", historia);

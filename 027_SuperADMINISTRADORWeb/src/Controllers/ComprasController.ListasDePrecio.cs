@@ -96,6 +96,17 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true, message:'" + VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lineas, string.Empty)) + "'}");
         }
 
+        /// <summary>
+        /// The lines of the price list idListaPrecio that match the screen's filter (where, a condition that begins with
+        /// "and") and lines l1..l5: with tipo 1 message holds them as base64 JSON.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarDetalleListaDePrecio(int idListaPrecio, string where = "", string l1 = "", string l2 = "", string l3 = "", string l4 = "", string l5 = "", int tipo = 1)
+        {
+            IList<MantenimientoDetalleDeListaDePrecio> lineas = ServiciosListaDePrecio().BuscarDetalleEnListaPrecio(idListaPrecio, where ?? "", l1, l2, l3, l4, l5);
+            return new JsonDataResult("{success:true, message:'" + VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lineas, string.Empty)) + "'}");
+        }
+
         /// <summary>Takes an article out of the price list (the maintenance's delete of a line).</summary>
         [SessionPerRequestFilter]
         public ActionResult EliminarDetalleMantenimientoListaPrecioSL(long idArticulo, int idListaDePrecio)
