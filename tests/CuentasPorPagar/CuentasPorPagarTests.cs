@@ -345,6 +345,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<ComprasController>(c => c.BuscarDetalleListaDePrecio(1));
         }
 
+        static void ArticuloEnListaDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarArticuloEnListaPrecio(1, (string)AppDomain.CurrentDomain.GetData("clave"), 1, 1));
+        }
+
         static void QuitarDeListaDePrecio()
         {
             EnPeticion<ComprasController>(c => c.EliminarDetalleMantenimientoListaPrecioSL(1, 1));
@@ -372,6 +377,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Respuesta(DetalleListaDePrecio);
             var lineas = (List<MantenimientoDetalleDeListaDePrecio>)JsonManager.ConvertJsonToObject(typeof(List<MantenimientoDetalleDeListaDePrecio>), Mensaje());
             Assert.Equal(new object[] { "T1:8", "T2:45" }, lineas.OrderBy(l => l.Articulo.Clave).Select(l => (object)(l.Articulo.Clave + ":" + decimal.ToInt32(l.Precio))).ToArray());
+            // The grid's lookup of an article by its key: the nut's line in the list; a key of no article, no article.
+            Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1");
+            aplicacion.Dato("clave", "T2");
+            var linea = (MantenimientoDetalleDeListaDePrecio)JsonManager.ConvertJsonToObject(typeof(MantenimientoDetalleDeListaDePrecio), Respuesta(ArticuloEnListaDePrecio));
+            Assert.Equal(new object[] { "TUERCA", 45m }, new object[] { linea.Articulo.Nombre, linea.Precio });
+            aplicacion.Dato("clave", "T9");
+            Assert.Null(((MantenimientoDetalleDeListaDePrecio)JsonManager.ConvertJsonToObject(typeof(MantenimientoDetalleDeListaDePrecio), Respuesta(ArticuloEnListaDePrecio))).Articulo);
             // The history of the nut's price prints both changes.
             string historia = Respuesta(ImprimirHistoricoPrecios);
             Assert.Contains("HISTORICO DE PRECIOS", historia);
@@ -394,6 +406,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         static void ImprimirHistoricoCostos()
         {
             Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoCostosSL(2, 1, 3));
+        }
+
+        static void ArticuloEnListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarArticuloEnListaCosto(1, 3, "T1", 1, 1));
         }
 
         static void QuitarDeListaDeCosto()
@@ -425,6 +442,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             string historia = Respuesta(ImprimirHistoricoCostos);
             Assert.Contains("HISTORICO DE COSTOS", historia);
             Assert.True(historia.Contains("25.00") && historia.Contains("27.00") && historia.Contains("ACEROS DEL NORTE"), historia);
+            Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1");
+            var linea = (MantenimientoDetalleDeListaDeCosto)JsonManager.ConvertJsonToObject(typeof(MantenimientoDetalleDeListaDeCosto), Respuesta(ArticuloEnListaDeCosto));
+            Assert.Equal(new object[] { "TORNILLO", 5m }, new object[] { linea.Articulo.Nombre, linea.Costo });
             Respuesta(QuitarDeListaDeCosto);
             Assert.Equal("1:5.000000", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto"));
         }

@@ -834,7 +834,8 @@ CREATE TABLE [dbo].[tblListaDePrecios] (
     [nombrePrecio5] [varchar](250) NULL,
     [vigenciaDesde] [datetime] NULL,
     [vigenciaHasta] [datetime] NULL,
-    [idTipoListaDePrecio] [int] NULL
+    [idTipoListaDePrecio] [int] NULL,
+    [impuesto] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMetodosPago] (

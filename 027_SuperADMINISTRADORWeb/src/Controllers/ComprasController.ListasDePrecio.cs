@@ -132,6 +132,41 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true}");
         }
 
+        /// <summary>
+        /// The article of key clave (in the company and branch's catalogue, of the categories categoriaPermiso allows) as
+        /// the price list maintenance's grid reads it: its line in the list idLista when it has one, else a new line with
+        /// the article; with no such article, a line without one (the screen then opens the article search).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarArticuloEnListaPrecio(int idLista, string clave, int empresa, int sucursal, string categoriaPermiso = "")
+        {
+            ArticuloDTO articulo = ArticuloPorClave(clave, empresa, sucursal, categoriaPermiso);
+            var linea = articulo == null ? new MantenimientoDetalleDeListaDePrecio() : ServiciosListaDePrecio().ObtenerMantemientoDetalleListaPrecio(articulo, idLista);
+            if (articulo != null && linea.Id == 0)
+                linea.Articulo = articulo;
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(linea, string.Empty));
+        }
+
+        /// <summary>The article of key clave as the supplier's cost list maintenance reads it (see BuscarArticuloEnListaPrecio).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarArticuloEnListaCosto(int idProveedor, int lista, string clave, int empresa, int sucursal, string categoriaPermiso = "")
+        {
+            IServiciosMantenimientoDetalleDeListaDeCosto servicio = (IServiciosMantenimientoDetalleDeListaDeCosto)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDeCosto");
+            ArticuloDTO articulo = ArticuloPorClave(clave, empresa, sucursal, categoriaPermiso);
+            int id = articulo == null ? 0 : servicio.BuscarArticuloEnListaCosto(idProveedor, lista, articulo.Id);
+            var linea = id > 0 ? servicio.FindById(id) : new MantenimientoDetalleDeListaDeCosto { Articulo = articulo };
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(linea, string.Empty));
+        }
+
+        private static ArticuloDTO ArticuloPorClave(string clave, int empresa, int sucursal, string categoriaPermiso)
+        {
+            IServiciosArticuloServicio articulos = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+            ArticuloServicio a = articulos.BuscarArticuloPorEmpresaSucursal(clave, empresa, sucursal, true, false, categoriaPermiso ?? "");
+            return a == null ? null : new ArticuloDTO { Id = a.Id, Clave = a.Clave, Nombre = a.Nombre, PorcentajeUtilidad = a.PorcentajeUtilidad,
+                Conversion1 = a.Conversion1, Conversion2 = a.Conversion2, Conversion3 = a.Conversion3, Conversion4 = a.Conversion4,
+                ValorConversion1 = a.ValorConversion1, ValorConversion2 = a.ValorConversion2, ValorConversion3 = a.ValorConversion3, ValorConversion4 = a.ValorConversion4 };
+        }
+
         private static IServiciosMantenimientoDetalleDeListaDePrecio ServiciosListaDePrecio()
         {
             return (IServiciosMantenimientoDetalleDeListaDePrecio)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDePrecio");
