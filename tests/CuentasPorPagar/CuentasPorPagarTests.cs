@@ -101,6 +101,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController { ControllerContext = new System.Web.Mvc.ControllerContext(c.ControllerContext.HttpContext, new System.Web.Routing.RouteData(), c) };
                 var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                if (vista.ViewData["Report"] == null)
+                    return new System.Web.Mvc.ContentResult { Content = "Error: " + vista.ViewData["Error"] };
                 var pdf = new MemoryStream();
                 new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
                 return new System.Web.Mvc.ContentResult { Content = string.Join("\n", TextoPdf.Textos(pdf.ToArray())) };
@@ -213,6 +215,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<CuentasPorPagarController>(c => c.ObtenerConfiguracionPagos());
         }
 
+        static void ImprimirSaldos()
+        {
+            // The balances screen's 36 values (SaldosCuentasPorPagar.ImprimirClic), at 30/04/2024, by supplier key, no filter.
+            string[] parametros = { "30/04/2024", "False", "False", "ANÁLISIS DE ANTIGÜEDAD DE SALDOS DE CUENTAS POR PAGAR", "1", "det.Proveedor.Clave", "ninguno", "ninguno",
+                "False", "False", "False", "", "Al 30/04/2024", "false", "false", "", "", "false", "false", "0", "false", "", "", "1", "false", "False", "False", "0", "0",
+                "false", "false", "False", "False", "False", "False", "False" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosSaldosCXPSL(string.Join("|", parametros)));
+        }
+
         static void PagosDelProveedor()
         {
             EnPeticion<CuentasPorPagarController>(c => c.ObtenerMovimientosPagosProveedor(1));
@@ -228,6 +239,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         {
             CatalogosCompras();
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (2, 'PAGO')");
+            // The user's branch (the balances show the branches the user may see).
+            Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            // The balances read the supplier's address and report-totals group: one without them is left out.
+            Ejecutar("insert into tblTotalesReportes (clave, nombre) values (1, 'GENERAL')");
+            Ejecutar("insert into tblDirecciones (geneCalle) values ('HIDALGO')");
+            Ejecutar("update tblProveedores set idTotalReporte = 1, idDireccion = 1");
             // The payments' movements are of the accounting kind 2 (the code names it).
             Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('E', 'EGRESOS')");
             Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (3, 'TRANSFERENCIA', 'TR')");
@@ -260,11 +277,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(new object[] { 1L, "PAGO", 1000m, "TRANSFERENCIA" }, new object[] { pagos[0].Folio, pagos[0].Concepto.Nombre, pagos[0].Abonado, pagos[0].Metodo.Nombre });
             var leido = (MovimientoPagoCXP)JsonManager.ConvertJsonToObject(typeof(MovimientoPagoCXP), Respuesta(PagoPorId));
             Assert.Equal(1000m, Assert.Single(leido.Detalle).Abono);
+            // The payables balances print the invoice's 160 left, overdue at 30/04/2024.
+            string saldos = Respuesta(ImprimirSaldos);
+            Assert.True(saldos.Contains("ANÁLISIS DE ANTIGÜEDAD DE SALDOS DE CUENTAS POR PAGAR") && saldos.Contains("ACEROS DEL NORTE") && saldos.Contains("F10") && saldos.Contains("160.00"), saldos);
         }
 
         static void GuardarCompra()
         {
             EnPeticion<ComprasController>(c => c.GuardarCompraSL("", "", "", (string)AppDomain.CurrentDomain.GetData("compra"), "15/03/2024", ""));
+        }
+
+        static void TiposDeCompraDelPerfil()
+        {
+            EnPeticion<ComprasController>(c => c.CargarTiposComprobantesPorPerfil(1, 1, 1));
         }
 
         static void BuscarCompra()
@@ -315,6 +340,21 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             return new MantenimientoDetalleDeListaDePrecio { Articulo = new ArticuloDTO { Id = idArticulo }, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Costo = costo, Precio = precio };
         }
 
+        static void DetalleListaDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarDetalleListaDePrecio(1));
+        }
+
+        static void ArticuloEnListaDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarArticuloEnListaPrecio(1, (string)AppDomain.CurrentDomain.GetData("clave"), 1, 1));
+        }
+
+        static void QuitarDeListaDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.EliminarDetalleMantenimientoListaPrecioSL(1, 1));
+        }
+
         static void ImprimirHistoricoPrecios()
         {
             Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoPreciosSL(2, 1));
@@ -333,10 +373,24 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("1:8.000000|2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio where idListaDePrecio = 1 order by idArticulo"));
             Assert.Equal("40.000000:26.000000", Consultar("select precioAnterior, costo from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2"));
             Assert.Equal("8.000000:0.000000|40.000000:0.000000|45.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios order by id"));
+            // The screen reads the list back.
+            Respuesta(DetalleListaDePrecio);
+            var lineas = (List<MantenimientoDetalleDeListaDePrecio>)JsonManager.ConvertJsonToObject(typeof(List<MantenimientoDetalleDeListaDePrecio>), Mensaje());
+            Assert.Equal(new object[] { "T1:8", "T2:45" }, lineas.OrderBy(l => l.Articulo.Clave).Select(l => (object)(l.Articulo.Clave + ":" + decimal.ToInt32(l.Precio))).ToArray());
+            // The grid's lookup of an article by its key: the nut's line in the list; a key of no article, no article.
+            Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1");
+            aplicacion.Dato("clave", "T2");
+            var linea = (MantenimientoDetalleDeListaDePrecio)JsonManager.ConvertJsonToObject(typeof(MantenimientoDetalleDeListaDePrecio), Respuesta(ArticuloEnListaDePrecio));
+            Assert.Equal(new object[] { "TUERCA", 45m }, new object[] { linea.Articulo.Nombre, linea.Precio });
+            aplicacion.Dato("clave", "T9");
+            Assert.Null(((MantenimientoDetalleDeListaDePrecio)JsonManager.ConvertJsonToObject(typeof(MantenimientoDetalleDeListaDePrecio), Respuesta(ArticuloEnListaDePrecio))).Articulo);
             // The history of the nut's price prints both changes.
             string historia = Respuesta(ImprimirHistoricoPrecios);
             Assert.Contains("HISTORICO DE PRECIOS", historia);
             Assert.True(historia.Contains("40.00") && historia.Contains("45.00") && !historia.Contains("TORNILLO"), historia);
+            // The screw is taken out of the list.
+            Respuesta(QuitarDeListaDePrecio);
+            Assert.Equal("2:45.000000", Consultar("select idArticulo, precio from tblMantenimientoDetalleDeListaDePrecio"));
         }
 
         static void GuardarListaDeCosto()
@@ -352,6 +406,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         static void ImprimirHistoricoCostos()
         {
             Imprimir<ComprasController>(c => c.GuardarParametrosHistoricoCostosSL(2, 1, 3));
+        }
+
+        static void ArticuloEnListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarArticuloEnListaCosto(1, 3, "T1", 1, 1));
+        }
+
+        static void QuitarDeListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.EliminarDetalleMantenimientoListaCostoSL(2, 1, 3));
         }
 
         static void DetalleListaDeCosto()
@@ -378,6 +442,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             string historia = Respuesta(ImprimirHistoricoCostos);
             Assert.Contains("HISTORICO DE COSTOS", historia);
             Assert.True(historia.Contains("25.00") && historia.Contains("27.00") && historia.Contains("ACEROS DEL NORTE"), historia);
+            Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1");
+            var linea = (MantenimientoDetalleDeListaDeCosto)JsonManager.ConvertJsonToObject(typeof(MantenimientoDetalleDeListaDeCosto), Respuesta(ArticuloEnListaDeCosto));
+            Assert.Equal(new object[] { "TORNILLO", 5m }, new object[] { linea.Articulo.Nombre, linea.Costo });
+            Respuesta(QuitarDeListaDeCosto);
+            Assert.Equal("1:5.000000", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto"));
         }
 
         /// <summary>Invoice A1 of supplier 1 (its invoice FP-77): 10 screws at 5 and 4 nuts at 25, plus VAT.</summary>
@@ -411,6 +480,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         public void CompraDeDosArticulosSeGuardaSeEncuentraYDejaSuExistenciaYSuCuentaPorPagar()
         {
             CatalogosCompras();
+            // The capture's kinds: the invoice kind, which has a series here, with its inventory account and class.
+            var tipos = (List<SuperADMINISTRADOR.Core.ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.ConsultaGenerica>), Respuesta(TiposDeCompraDelPerfil));
+            Assert.Equal(new object[] { 1, "FACTURA DE COMPRA", "1 7 0 False False False" }, new object[] { Assert.Single(tipos).Id, tipos[0].Nombre, tipos[0].Extra });
             aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
 
             Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
@@ -429,6 +501,26 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(7, Assert.Single(comprasDelArticulo).Proveedor.Clave);
             // The stock it enters: each article's quantity at its cost.
             Assert.Equal("1:C:10.000000:5.000000,2:C:4.000000:25.000000", Escalar("select string_agg(concat(idArticuloServicio,':',cargoAbono,':',cantidadCompra,':',costoUnitarioCompra), ',') from tblMovimientosInventariosDetalle"));
+        }
+
+        static void FolioDelProveedor()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarFolioFacturaProveedorSL(7, 1, 1, (string)AppDomain.CurrentDomain.GetData("folio")));
+        }
+
+        [Fact]
+        public void FacturaDelProveedorYaCapturadaSeAvisaConLaCompraQueLaTiene()
+        {
+            CatalogosCompras();
+            // The check reads the invoices' class (key 30).
+            Ejecutar("update tblTiposDocumentosCompras set clave = 30 where clave = 7");
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            aplicacion.Dato("folio", "FP-77");
+            Assert.Equal("{success:false, message:'1,1,1,FACTURA DE COMPRA,1,A'}", Respuesta(FolioDelProveedor));
+            aplicacion.Dato("folio", "FP-78");
+            Assert.Equal("{success:true, message:''}", Respuesta(FolioDelProveedor));
         }
 
         static void CancelarCompra()

@@ -836,7 +836,8 @@ CREATE TABLE [dbo].[tblListaDePrecios] (
     [nombrePrecio5] [varchar](250) NULL,
     [vigenciaDesde] [datetime] NULL,
     [vigenciaHasta] [datetime] NULL,
-    [idTipoListaDePrecio] [int] NULL
+    [idTipoListaDePrecio] [int] NULL,
+    [impuesto] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMetodosPago] (
@@ -911,7 +912,8 @@ CREATE TABLE [dbo].[tblProveedores] (
     [idVendedorAsignado] [int] NULL,
     [limiteCredito] [int] NOT NULL DEFAULT 0,
     [porcDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [porcDescuentoAdicional] [varchar](250) NULL
+    [porcDescuentoAdicional] [varchar](250) NULL,
+    [idTotalReporte] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -1966,7 +1968,17 @@ CREATE TABLE [dbo].[tblDocumentosCompras] (
     [generaCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
     [soloGeneraCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
     [afectaListaDePrecio] [bit] NOT NULL DEFAULT 0,
-    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0
+    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0,
+    [idContracuentaInventario] [int] NULL,
+    [idConceptoContracuentaInventario] [int] NULL,
+    [baja] [datetime] NULL,
+    [comprobantesCopiar] [varchar](250) NULL,
+    [manejaOrigenDestino] [bit] NOT NULL DEFAULT 0,
+    [datosVehiculoObligatorio] [bit] NOT NULL DEFAULT 0,
+    [tiposAsignadosPorTCCompra] [varchar](250) NULL,
+    [copiarUsuarioFechaAutoriza] [bit] NOT NULL DEFAULT 0,
+    [modificaSoloUsuarioElabora] [bit] NOT NULL DEFAULT 0,
+    [modoCopiarComprobante] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
