@@ -397,6 +397,24 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
         }
     
+        /// <summary>A lot of 6 A6 that a November entry brought: its movements with the line's concept and account.</summary>
+        [Fact]
+        public void MovimientosDeUnLote()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A6', 'PIJA', 1, 1, 1, 1)");
+            int a6 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A6'"));
+            Assert.StartsWith("{success:true", Guardar("2024-11-04", 1, Linea(a6, 1, 6, 5)));
+            empresa.Ejecutar("insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, cantidadOriginal, cantidadEnEntradas, saldo) values (1, 1, 1, " + a6 + ", 'L-77', 6, 6, 6)",
+                             "insert into tblLotesMovimientosDetalle (idLote, idMovimientoInventarioDetalle, fecha, cantidad, existencia, esEntradaSalida, idCuentaInventario, idArticulo, idConcepto) " +
+                             "select l.id, d.id, '20241104', 6, 6, 'E', 1, l.idArticulo, 1 from tblLotesdeInventario l, tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where l.numero = 'L-77' and m.mes = 11 and m.clave = 1");
+            long lote = Convert.ToInt64(empresa.Escalar("select id from tblLotesdeInventario where numero = 'L-77'"));
+            string movimientos = empresa.Llamar("Inventarios", "ObtenerDetalledeMovimientosPorLote", lote);
+            Assert.StartsWith("[{\"Cantidad\":6.000000,", movimientos);
+            Assert.Contains("\"CantidadOriginal\":6.000000", movimientos);
+            Assert.Contains("\"Nombre\":\"COMPRAS\"", movimientos);
+            Assert.Contains("\"Nombre\":\"ALMACEN GENERAL\"", movimientos);
+        }
+    
         /// <summary>Two entries at 2 and 3 and an exit of 5, in account 2: the stock, and the kardex with the running
         /// stock and the average cost (10 units for 24).</summary>
         [Fact]

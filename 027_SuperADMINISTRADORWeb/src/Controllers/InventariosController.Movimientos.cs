@@ -12,7 +12,8 @@ using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
-    /// The inventory movement capture (015 CapturaMovimientosdeInventario): its next number, search, save and cancel.
+    /// The inventory movement capture (015 CapturaMovimientosdeInventario): its next number, search, save and cancel; a
+    /// lot's movements.
     /// </summary>
     public partial class InventariosController
     {
@@ -130,6 +131,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 detalle.Add(renglon);
             }
             return detalle.ToArray();
+        }
+
+        /// <summary>The movements of the lot idLote (015 LotesdeInventarios): each with its movement line's concept, account,
+        /// article and document, and the lot's quantities.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerDetalledeMovimientosPorLote(long idLote)
+        {
+            var servicio = (IServiciosLotesMovimientosDetalle)ContextRegistry.GetContext().GetObject("ServiciosLotesMovimientosDetalle");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerDetalledeMovimientosPorLote(idLote), string.Empty));
         }
     }
 }
