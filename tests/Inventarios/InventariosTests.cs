@@ -455,6 +455,12 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("11.00\n55.000000000000\n11.00\nCONSUMOS\n101\n03/07/2024", impresion);
             Assert.Contains("\n3.00\n2\n33.000000000000\n", impresion);
             Assert.Contains("8.000000\n88.000000000000\nTotal Entradas\nA3\n5.000000\n55.000000000000\nTotal Salidas", impresion);
+
+            // The stock and costs listing at the end of July (015 VerificadordeCostosyExistenciasPorArticulo's 36 values).
+            string existencias = empresa.Imprimir("Inventarios", "GenerarImpresiondeExistenciasoconCostos", (object)new[] {
+                "EXISTENCIAS", "31/07/2024", "0", "1", "1", "1", "", "", "A3", "false", "False", "False", "false", "", "false", "false", "AL 31 JUL 2024",
+                "false", "false", "False", "2", "", "1", "2", "False", "", "1", "", "~~~~~", "", "False", "False", "False", "False", "False", "False" });
+            Assert.Contains("\nTotal Articulo:\n0\n3\n33.000000000000\nA3\n", existencias);
             // The summary by concept of the same screen: the purchases' entries and the consumptions' exit.
             string resumen = empresa.Imprimir("Inventarios", "GenerarImpresionResumendeKardexPorconcepto", (object)new[] {
                 "KARDEX RESUMEN POR CONCEPTOS", "20240701", "20240731", "1", "1", "1", "", "", "A3", "", "", "", "false", "false", "false", "false",
