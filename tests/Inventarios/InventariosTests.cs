@@ -281,6 +281,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(3m, empresa.Escalar("select diasSobrePtoReordenParaCompraSugerida from tblArticulos where clave = 'A5'"));
         }
 
+        /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
+        /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
+        /// generic save, behind the licence check).</summary>
+        [Fact]
+        public void VerificadorDeProductosKit()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (6, 'PAQUETES', 1, '6')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 6 from tblNiveles where nombre = 'PAQUETES'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, esProductoKit) select 'KIT-1', 'JUEGO DE TORNILLERIA', 1, 1, 1, 1, id, 1 from tblNiveles where nombre = 'PAQUETES'",
+                             "insert into tblArticuloKIT (idArticuloPertenece, idArticulo, idCuentaInventario, idConceptoES, cantidad, orden) select id, 1, 1, 2, 2, 1 from tblArticulos where clave = 'KIT-1'",
+                             "insert into tblArticuloKIT (idArticuloPertenece, idArticulo, idCuentaInventario, idConceptoES, cantidad, orden) select id, 2, 1, 2, 4, 2 from tblArticulos where clave = 'KIT-1'");
+            string verificador = empresa.Imprimir("Inventarios", "GenerarImpresiondeVerificadordeProductosKits", "", "PRODUCTOS KIT");
+            Assert.Contains("JUEGO DE TORNILLERIA\nKIT-1\nArticulo KIT\nCONSUMOS\nA1\nTORNILLO\n2.000000\nPIEZA\n1\nALMACEN GENERAL\n101\nCONSUMOS\nA2\nTUERCA\n4.000000", verificador);
+        }
+
         /// <summary>The settings the captures read at their start (Inventarios/ObtenerConfiguraciones): 19 values, those of
         /// the branch, False where none is set.</summary>
         [Fact]

@@ -5079,7 +5079,7 @@ CREATE TABLE [dbo].[tblc_UsoCFDI] (
 )
 GO
 -- #28: the articles' locations per branch, which the article save writes and the count listings read; the articles'
--- maximums, minimums and reorder points per branch and period
+-- maximums, minimums and reorder points per branch and period; the components of a kit article
 CREATE TABLE [dbo].[tblLocalizacionesArticulos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idArticulo] [bigint] NOT NULL,
@@ -5105,5 +5105,15 @@ CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
     [periodo] [int] NOT NULL DEFAULT 0,
     [fecha] [datetime] NULL,
     [fechaCambio] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticuloKIT] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticuloPertenece] [bigint] NULL,
+    [idArticulo] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idConceptoES] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0
 )
 GO
