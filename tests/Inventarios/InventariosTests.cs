@@ -281,6 +281,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(3m, empresa.Escalar("select diasSobrePtoReordenParaCompraSugerida from tblArticulos where clave = 'A5'"));
         }
 
+        /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
+        /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
+        /// generic save, behind the licence check).</summary>
+        [Fact]
+        public void VerificadorDeProductosKit()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (6, 'PAQUETES', 1, '6')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 6 from tblNiveles where nombre = 'PAQUETES'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, esProductoKit) select 'KIT-1', 'JUEGO DE TORNILLERIA', 1, 1, 1, 1, id, 1 from tblNiveles where nombre = 'PAQUETES'",
+                             "insert into tblArticuloKIT (idArticuloPertenece, idArticulo, idCuentaInventario, idConceptoES, cantidad, orden) select id, 1, 1, 2, 2, 1 from tblArticulos where clave = 'KIT-1'",
+                             "insert into tblArticuloKIT (idArticuloPertenece, idArticulo, idCuentaInventario, idConceptoES, cantidad, orden) select id, 2, 1, 2, 4, 2 from tblArticulos where clave = 'KIT-1'");
+            string verificador = empresa.Imprimir("Inventarios", "GenerarImpresiondeVerificadordeProductosKits", "", "PRODUCTOS KIT");
+            Assert.Contains("JUEGO DE TORNILLERIA\nKIT-1\nArticulo KIT\nCONSUMOS\nA1\nTORNILLO\n2.000000\nPIEZA\n1\nALMACEN GENERAL\n101\nCONSUMOS\nA2\nTUERCA\n4.000000", verificador);
+        }
+
         /// <summary>The settings the captures read at their start (Inventarios/ObtenerConfiguraciones): 19 values, those of
         /// the branch, False where none is set.</summary>
         [Fact]
@@ -397,14 +412,16 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
         }
     
-        /// <summary>A lot of 6 A1 that a November entry brought: its movements with the line's concept and account.</summary>
+        /// <summary>A lot of 6 A6 that a November entry brought: its movements with the line's concept and account.</summary>
         [Fact]
         public void MovimientosDeUnLote()
         {
-            Assert.StartsWith("{success:true", Guardar("2024-11-04", 1, Linea(1, 1, 6, 5)));
-            empresa.Ejecutar("insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, cantidadOriginal, cantidadEnEntradas, saldo) values (1, 1, 1, 1, 'L-77', 6, 6, 6)",
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A6', 'PIJA', 1, 1, 1, 1)");
+            int a6 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A6'"));
+            Assert.StartsWith("{success:true", Guardar("2024-11-04", 1, Linea(a6, 1, 6, 5)));
+            empresa.Ejecutar("insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, cantidadOriginal, cantidadEnEntradas, saldo) values (1, 1, 1, " + a6 + ", 'L-77', 6, 6, 6)",
                              "insert into tblLotesMovimientosDetalle (idLote, idMovimientoInventarioDetalle, fecha, cantidad, existencia, esEntradaSalida, idCuentaInventario, idArticulo, idConcepto) " +
-                             "select l.id, d.id, '20241104', 6, 6, 'E', 1, 1, 1 from tblLotesdeInventario l, tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where l.numero = 'L-77' and m.mes = 11 and m.clave = 1");
+                             "select l.id, d.id, '20241104', 6, 6, 'E', 1, l.idArticulo, 1 from tblLotesdeInventario l, tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where l.numero = 'L-77' and m.mes = 11 and m.clave = 1");
             long lote = Convert.ToInt64(empresa.Escalar("select id from tblLotesdeInventario where numero = 'L-77'"));
             string movimientos = empresa.Llamar("Inventarios", "ObtenerDetalledeMovimientosPorLote", lote);
             Assert.StartsWith("[{\"Cantidad\":6.000000,", movimientos);
@@ -453,6 +470,12 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("11.00\n55.000000000000\n11.00\nCONSUMOS\n101\n03/07/2024", impresion);
             Assert.Contains("\n3.00\n2\n33.000000000000\n", impresion);
             Assert.Contains("8.000000\n88.000000000000\nTotal Entradas\nA3\n5.000000\n55.000000000000\nTotal Salidas", impresion);
+
+            // The stock and costs listing at the end of July (015 VerificadordeCostosyExistenciasPorArticulo's 36 values).
+            string existencias = empresa.Imprimir("Inventarios", "GenerarImpresiondeExistenciasoconCostos", (object)new[] {
+                "EXISTENCIAS", "31/07/2024", "0", "1", "1", "1", "", "", "A3", "false", "False", "False", "false", "", "false", "false", "AL 31 JUL 2024",
+                "false", "false", "False", "2", "", "1", "2", "False", "", "1", "", "~~~~~", "", "False", "False", "False", "False", "False", "False" });
+            Assert.Contains("\nTotal Articulo:\n0\n3\n33.000000000000\nA3\n", existencias);
             // The summary by concept of the same screen: the purchases' entries and the consumptions' exit.
             string resumen = empresa.Imprimir("Inventarios", "GenerarImpresionResumendeKardexPorconcepto", (object)new[] {
                 "KARDEX RESUMEN POR CONCEPTOS", "20240701", "20240731", "1", "1", "1", "", "", "A3", "", "", "", "false", "false", "false", "false",
