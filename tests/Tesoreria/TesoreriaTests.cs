@@ -471,5 +471,42 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("A-77") && textos.Contains("A-78") && textos.Contains("PAPELERA DEL NORTE") && !textos.Contains("777"), textos);
         }
+
+        static void AplicarCheque()
+        {
+            EnPeticion(() =>
+            {
+                var controlador = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), controlador);
+                return controlador.AplicarMovimientosCXPTesoreria(1, "12/03/2026");
+            });
+        }
+
+        [Fact]
+        public void ElChequeSeAplicaALasFacturasDelProveedor()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'PAPELERA DEL NORTE')");
+            Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'PROVEEDORES')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (20, 'PAGO CON CHEQUE')");
+            // The payment kind names the payables account and concept that its cheques are applied with.
+            Ejecutar("insert into tblTiposPagos (clave, nombre, idCXP, idConceptoCXP) values (1, 'CHEQUE', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idEmpresa, idSucursal, idTipoPago, idTipoPoliza, activo) values (1, 'BANCO NORTE', 1, 1, 1, 1, 1)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, abonar, estado, idUsuarioElabora) values (1, 1, 1, 1, 15, '20260310', 1, 1160, 1, 1)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-77', 1000)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-78', 160)");
+
+            aplicacion.Ejecutar(AplicarCheque);
+
+            Assert.Equal("{success:true, message:'True'}", (string)aplicacion.Dato("respuesta"));
+            // A payables entry of the chequebook's voucher type on the applied date, charging each invoice paid.
+            Assert.Equal("A-77:1000.000000|A-78:160.000000", Consultar("select facturaProveedor, importeCargo from tblMovimientosCXPDetalle where idCheque = 1 order by importeCargo desc"));
+            Assert.Equal("20260312:1", Consultar("select convert(varchar(8), m.fecha, 112), m.clave from tblMovimientosCXP m"));
+            Assert.Equal("True:1", Consultar("select aplicado, numeroAplicaciones from tblCheques"));
+            Assert.Equal("0:2", Consultar("select count(*) - count(idMovimientoCXPDetalle), count(*) from tblChequeDetalle"));
+        }
     }
 }

@@ -2093,7 +2093,9 @@ CREATE TABLE [dbo].[tblChequeDetalle] (
     [serie] [varchar](25) NULL,
     [folio] [bigint] NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](100) NULL,
-    [abono] [decimal](18, 6) NOT NULL DEFAULT 0
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMovimientoCXPDetalle] [bigint] NULL,
+    [idMovimientoCXPDetalleAbonoLiquida] [bigint] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblChequeSucursales] (
@@ -4364,4 +4366,31 @@ CREATE TABLE [dbo].[tblCambiosCuentasVentas] (
     [comentario] [varchar](max) NULL,
     [fechaEmision] [datetime] NULL
 )
+GO
+-- #29 a cheque applied to payables: its payables charge line (ServiciosCheque.ModificarCarteraProveedores, through
+-- ServiciosMovimientoCXP.InsertarDetalleMovimientoCXPCargoTeso), its arguments in the order that member passes them:
+-- the 10th is the credit, the 19th the charge, the 24th the cheque. It returns the new line's id.
+CREATE PROCEDURE [dbo].[spInsertarDetalleMovimientoCXPCargoTeso]
+    @idMovimientoCXP int, @idCXP int, @idProveedor int, @idConceptoCargoAbonoCXP int, @docuSerie varchar(25),
+    @orden int, @docuNumero bigint, @movimientoAutomatico bit, @cargoAbono varchar(1), @importeAbono decimal(18, 6),
+    @fechaVencimiento varchar(8), @importePagar decimal(18, 6), @idCompra bigint, @idUsuario int, @idMoneda int,
+    @idMetodo int, @docuAfectaSerie varchar(25), @docuAfectaNumero bigint, @importeCargo decimal(18, 6),
+    @formaPago varchar(250), @facturaProveedor varchar(100), @diferencia decimal(18, 6), @importeFactura decimal(18, 6),
+    @idCheque int, @ivaGrabado decimal(18, 6), @ivaRetenido decimal(18, 6), @isrRetenido decimal(18, 6),
+    @subtotalTasa0 decimal(18, 6), @subtotalExento decimal(18, 6), @ieps decimal(18, 6), @tipoCambio decimal(18, 6)
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tblMovimientosCXPDetalle (idMovimientoCXP, idcxp, idProveedor, idConceptoCargoAbonoCXP, docuSerie, orden,
+        docuNumero, movimientoAutomatico, cargoAbono, importeCargo, importeAbono, fechaVencimiento, importePagar, idCompra,
+        idUsuario, idMoneda, idMetodo, docuAfectaSerie, docuAfectaNumero, formaPago, facturaProveedor, diferencia,
+        importeFactura, idCheque, ivaGrabado, ivaRetenido, isrRetenido, subtotalTasa0, subtotalExento, ieps, tipoCambio,
+        importeAbonado, impMonedaExtranjera, porcProntoPago, numeroPagos, programado, numRel, estado)
+    VALUES (@idMovimientoCXP, @idCXP, @idProveedor, @idConceptoCargoAbonoCXP, @docuSerie, @orden, @docuNumero,
+        @movimientoAutomatico, @cargoAbono, @importeCargo, @importeAbono, CONVERT(datetime, @fechaVencimiento, 112),
+        @importePagar, @idCompra, @idUsuario, @idMoneda, @idMetodo, @docuAfectaSerie, @docuAfectaNumero, @formaPago,
+        @facturaProveedor, @diferencia, @importeFactura, @idCheque, @ivaGrabado, @ivaRetenido, @isrRetenido,
+        @subtotalTasa0, @subtotalExento, @ieps, @tipoCambio, 0, 0, 0, 0, 0, 0, 0)
+    SELECT SCOPE_IDENTITY() AS id
+END
 GO
