@@ -113,6 +113,28 @@ namespace SuperADMINISTRADOR.Tests.CFD
             return Peticion(s => s.AlmacenarCFDRecibidos(new[] { xml }).ToArray());
         }
 
+        /// <summary>The tax authority's download of the CFDI of an RFC of the last two days (tipo 1 issued, 2 received), one UUID: UUID|already stored.</summary>
+        public string[] DescargarDelSat(string rfc, int tipo, string uuid)
+        {
+            return Peticion(s => s.DescargaMasivaSAT(new Parametros { Rfc = rfc, Contrasena = "ciec", Tipo = (enumTipoComprobante)tipo, Uuid = uuid,
+                FechaInicial = DateTime.Today.AddDays(-1), FechaFinal = DateTime.Today }).Select(c => c.UUID + "|" + c.ExistenteSASAT).ToArray());
+        }
+
+        /// <summary>The stored issued CFDI of the RFC of the last two days against the tax authority's: ingresos agree, their UUIDs that differ, and the number in force at the authority.</summary>
+        public string[] Conciliar(string rfc)
+        {
+            return Peticion(s =>
+            {
+                var r = s.ConciliarSASAT(DateTime.Today.AddDays(-1), DateTime.Today, rfc, "ciec", "", "", "", new string[0]);
+                return new[] { r.ComprobantesSA[0].Cuadra.ToString(), string.Join(",", r.ComprobantesSA[0].IngresosErrores.Select(c => c.UUID)), r.ComprobantesSAT[0].NumeroRegistrosVigentes.ToString() };
+            });
+        }
+
+        public bool Eliminar(long id)
+        {
+            return Peticion(s => { s.Eliminar(id); return true; });
+        }
+
         public string[] Recibidos()
         {
             return Peticion(s => s.ObtenerComprobantes(emitidos: false).Select(c => c.Id + "|" + c.UUID + "|" + c.Emisor.Rfc + "|" + c.Total.ToString("0.00")).ToArray());
@@ -227,6 +249,26 @@ namespace SuperADMINISTRADOR.Tests.CFD
             Directory.CreateDirectory(dir);
             rutaCer = Path.Combine(dir, "csd.cer");
             rutaKey = Path.Combine(dir, "csd.key");
+            CrearCsd(rutaCer, rutaKey, RfcEmisor, NoCertificado, Contrasena);
+
+            string destino = "http://127.0.0.1:" + pac.Port;
+            config = Path.Combine(dir, "web.config");
+            File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>"
+                + "<add key=\"https://services.sw.com.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"https://services.test.sw.com.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"http://services.test.sw.com.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"http://consultaqrfacturaelectronicatest.sw.com.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"https://consultaqr.facturaelectronica.sat.gob.mx\" value=\"" + destino + "\" />"
+                + "<add key=\"ServicioDescargaSAT\" value=\"" + destino + "/sat/descarga\" />"
+                + "</appSettings></configuration>");
+            dominio = AppDomain.CreateDomain("ServiciosCFD", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            servicio = (ServiciosCFDEnDominio)dominio.CreateInstanceAndUnwrap(typeof(ServiciosCFDEnDominio).Assembly.FullName, typeof(ServiciosCFDEnDominio).FullName);
+            servicio.Preparar(clave, conexion);
+        }
+
+        /// <summary>A test CSD of the issuer (.cer DER, .key PKCS#8 encrypted): its number in the serial, its RFC in x500UniqueIdentifier.</summary>
+        internal static void CrearCsd(string rutaCer, string rutaKey, string RfcEmisor, string NoCertificado, string Contrasena)
+        {
             var generador = new RsaKeyPairGenerator();
             generador.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
             AsymmetricCipherKeyPair llaves = generador.GenerateKeyPair();
@@ -243,19 +285,6 @@ namespace SuperADMINISTRADOR.Tests.CFD
             File.WriteAllBytes(rutaCer, cg.Generate(new Asn1SignatureFactory("SHA256WITHRSA", llaves.Private)).GetEncoded());
             File.WriteAllBytes(rutaKey, EncryptedPrivateKeyInfoFactory.CreateEncryptedPrivateKeyInfo("PBEwithSHA-1and3-keyDESEDE-CBC", Contrasena.ToCharArray(),
                 new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, 2048, PrivateKeyInfoFactory.CreatePrivateKeyInfo(llaves.Private)).GetEncoded());
-
-            string destino = "http://127.0.0.1:" + pac.Port;
-            config = Path.Combine(dir, "web.config");
-            File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>"
-                + "<add key=\"https://services.sw.com.mx\" value=\"" + destino + "\" />"
-                + "<add key=\"https://services.test.sw.com.mx\" value=\"" + destino + "\" />"
-                + "<add key=\"http://services.test.sw.com.mx\" value=\"" + destino + "\" />"
-                + "<add key=\"http://consultaqrfacturaelectronicatest.sw.com.mx\" value=\"" + destino + "\" />"
-                + "<add key=\"https://consultaqr.facturaelectronica.sat.gob.mx\" value=\"" + destino + "\" />"
-                + "</appSettings></configuration>");
-            dominio = AppDomain.CreateDomain("ServiciosCFD", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-            servicio = (ServiciosCFDEnDominio)dominio.CreateInstanceAndUnwrap(typeof(ServiciosCFDEnDominio).Assembly.FullName, typeof(ServiciosCFDEnDominio).FullName);
-            servicio.Preparar(clave, conexion);
         }
 
         public void Dispose()
@@ -307,6 +336,32 @@ namespace SuperADMINISTRADOR.Tests.CFD
 
             string recibido = Assert.Single(servicio.Recibidos());
             Assert.Equal(id + "|1A2B3C4D-0B1A-4C5E-9E57-3A2B1C0D9E8F|PRO010101AAA|580.00", recibido);
+        }
+
+        [Fact]
+        public void DescargaMasivaSAT_GuardaLosRecibidosDelSatUnaSolaVez()
+        {
+            string uuid = servicio.Facturar("104", RfcEmisor, RfcReceptor, rutaCer, rutaKey, Contrasena, dir + Path.DirectorySeparatorChar);
+
+            Assert.Equal(new[] { uuid + "|0" }, servicio.DescargarDelSat(RfcReceptor, 2, uuid));
+            Assert.Contains(servicio.Recibidos(), r => r.Contains("|" + uuid + "|" + RfcEmisor + "|116.00"));
+            Assert.Equal(new[] { uuid + "|1" }, servicio.DescargarDelSat(RfcReceptor, 2, uuid));
+            Assert.Single(servicio.Recibidos());
+        }
+
+        [Fact]
+        public void ConciliarSASAT_SenalaElEmitidoQueNoEstaGuardado()
+        {
+            string guardado = servicio.Facturar("105", RfcEmisor, RfcReceptor, rutaCer, rutaKey, Contrasena, dir + Path.DirectorySeparatorChar);
+            string borrado = servicio.Facturar("106", RfcEmisor, RfcReceptor, rutaCer, rutaKey, Contrasena, dir + Path.DirectorySeparatorChar);
+            servicio.Eliminar(long.Parse(servicio.Consultar(RfcEmisor, "106")[0]));
+
+            string[] conciliacion = servicio.Conciliar(RfcEmisor);
+
+            Assert.Equal("False", conciliacion[0]);
+            Assert.Contains(borrado, conciliacion[1].Split(','));
+            Assert.DoesNotContain(guardado, conciliacion[1].Split(','));
+            Assert.True(int.Parse(conciliacion[2]) >= 2);
         }
 
         /// <summary>The receiving end of one SMTP conversation (RFC 5321, no extensions): the recipients and the message.</summary>

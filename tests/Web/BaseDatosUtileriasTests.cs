@@ -159,6 +159,19 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.StartsWith("{success:true,message:'7|", Llamar("Ventas/BuscarSerieSL", "empresa=1", "sucursal=1", "documento=1", "serie=A", "nolock=true"));
                 Assert.Equal("True", Llamar("Ventas/VerificarSerieUsadaenComprobantesSL", "idEmpresa=1", "idSucursal=1", "idTipoComprobante=1", "Serie=A"));
                 Assert.StartsWith("{success:false,message:'No existen datos de Series", Llamar("Ventas/BuscarSerieSL", "empresa=1", "sucursal=1", "documento=1", "serie=Z", "nolock=true"));
+
+                // Folios 8 and 9 cancelled here, 7 and 8 stamped: the series' audit of cancelled CFDIs lists 8 (the SAT has
+                // not recorded its cancellation); the series' print formats are the invoices' layouts.
+                foreach (string fila in new[]
+                {
+                    "update tblDocumentosVentasEmitidos set estado = 1 where folio = 7",
+                    "insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, estado) values (1, 1, 1, 'A', 8, 0)",
+                    "insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, estado) values (1, 1, 1, 'A', 9, 0)",
+                    "insert into tblCFD (idDocumento, cfdEnviado) select id, 1 from tblDocumentosVentasEmitidos where folio in (7, 8)",
+                })
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), fila);
+                Assert.Equal("[{\"Folio\":8,\"Serie\":\"A\"}]", Llamar("Fiscal/ObtenerCFDISCancelados", "idSerie=" + Valor(n, "select id from tblSeriesFoliosDocumentos where serie = 'A'")));
+                Assert.Contains("\"Nombre\":\"Factura\"", Llamar("Ventas/ObtenerFormatoImpresionSL", "Tipo=1"));
             });
         }
 
@@ -312,6 +325,237 @@ namespace SuperADMINISTRADOR.Tests.Web
             int puerto = ((IPEndPoint)escucha.LocalEndpoint).Port;
             escucha.Stop();
             return puerto;
+        }
+
+        /// <summary>
+        /// Two branches ask for support (Utilerias/GuardarSolicitudSoporteTecnico), the new requests are listed, one is
+        /// solved (ActualizarSoporte) and leaves the list, and the print of the day shows both with the solution.
+        /// </summary>
+        [Fact]
+        public void LasSolicitudesDeSoporteSeGuardanSeAtiendenYSeImprimen()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+                foreach (var solicitud in new[] { "1|No imprime la factura", "2|Falta el logotipo" })
+                    Assert.Equal("{success:true,message:''}", Llamar("Utilerias/GuardarSolicitudSoporteTecnico", "idEmp=1", "idSuc=" + solicitud.Split('|')[0],
+                        "jsonSolicitud={\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":" + solicitud.Split('|')[0] + "},\"UsuarioSolicita\":{\"Id\":1},\"Reporte\":\"" + solicitud.Split('|')[1] + "\",\"Estado\":{\"Id\":1}}"));
+                string nuevos = Llamar("Utilerias/ObtenerSoportesNuevos", "fecha=");
+                Assert.Contains("\"Reporte\":\"No imprime la factura\"", nuevos);
+                Assert.Contains("\"Nombre\":\"NORTE\"", nuevos);
+                string id = System.Text.RegularExpressions.Regex.Match(nuevos, "\"Id\":(\\d+),\"Reporte\":\"No imprime").Groups[1].Value;
+                Assert.Equal("{success:true,message:''}", Llamar("Utilerias/ActualizarSoporte", "idSoporte=" + id, "idEstado=2", "solucion=Se configuro la impresora"));
+                Assert.DoesNotContain("No imprime la factura", Llamar("Utilerias/ObtenerSoportesNuevos", "fecha=" + DateTime.Today.ToString("dd/MM/yyyy")));
+                Assert.StartsWith("{success:false", Llamar("Utilerias/ActualizarSoporte", "idSoporte=999", "idEstado=2", "solucion=x"));
+
+                string hoy = DateTime.Today.ToString("yyyyMMdd");
+                Assert.Equal("{success:true,message:''}", Llamar("Utilerias/GuardarParametrosSoporteTecnico", "parametros=|" + hoy + "|" + hoy + "|SOLICITUDES DE SOPORTE"));
+                string impresion = Llamar("Reportes/VisualizadorSL");
+                string textos = string.Join("\n", TextoPdf.Textos(Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(impresion, "application/pdf;base64,([^\"]+)").Groups[1].Value)));
+                Assert.Contains("Se configuro la impresora", textos);
+                Assert.Contains("Falta el logotipo", textos);
+            });
+        }
+
+        /// <summary>
+        /// The company's own certificates (Config/VerificaCertificadosEmpresa) count once it names them and their files
+        /// are in CertificadosEmpresas_SAT; the temporary password (Configuracion/EstablecerContrasenaTemporal) asks for
+        /// the user's own password, then stops at the licence check.
+        /// </summary>
+        [Fact]
+        public void LosCertificadosDeLaEmpresaSeVerificanYLaContrasenaTemporalPideLaDelUsuario()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                Assert.StartsWith("{success:false", Llamar("Config/VerificaCertificadosEmpresa", "idEmpresa=1"));
+                string carpeta = Path.Combine(WebHost.FindRoot(), "027_SuperADMINISTRADORWeb", "CertificadosEmpresas_SAT");
+                Directory.CreateDirectory(carpeta);
+                try
+                {
+                    File.WriteAllText(Path.Combine(carpeta, n + ".cer"), "cer");
+                    File.WriteAllText(Path.Combine(carpeta, n + ".key"), "key");
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblEmpresas set certificado = '" + n + ".cer', clavePrivada = '" + n + ".key' where id = 1");
+                    Assert.Equal("{success:true,message:''}", Llamar("Config/VerificaCertificadosEmpresa", "idEmpresa=1"));
+                }
+                finally
+                {
+                    Directory.Delete(carpeta, true);
+                }
+
+                Func<string, string> contrasena = actual => Llamar("Configuracion/EstablecerContrasenaTemporal", "objEntity=" +
+                    EncryptionHelper.Base64Encode("{\"Token\":\"482913\",\"ContrasenaActual\":\"" + actual + "\",\"Clave\":482913,\"Nombre\":\"482913\"}"));
+                Assert.Equal("{success:false,message:'La contraseña actual es incorrecta, verifique.'}", contrasena("otra"));
+                Assert.Contains("clave de acceso", contrasena("clave1"));
+            });
+        }
+
+        string Subir(string ruta, string cuerpo)
+        {
+            using (var cliente = new WebClient())
+            {
+                cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                return cliente.UploadString("http://127.0.0.1:" + host.Port + "/" + ruta, cuerpo);
+            }
+        }
+
+        /// <summary>
+        /// An uploaded policies file is shown before its import (Utilerias/ImportDataFromFilePreview: the policy with its
+        /// two lines), and the accounting entries of a policy to generate are exported as their layout (ObtenerArchivoTabla).
+        /// </summary>
+        [Fact]
+        public void LasPolizasSubidasSeVenAntesDeImportarseYLosAsientosSeExportan()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                Subir("Config/FileUploadMethod?sessionId=file&Filename=polizas.csv", "Empresa,Sucursal,Cuenta,Mes,Tipo,Numero,Fecha,Concepto,Detalle,Movimiento,Importe,Orden\r\n" +
+                    "1,1,1105001,12,D,7,15/12/2026,VENTAS DEL DIA,COBRO,C,1000,1\r\n1,1,4101001,12,D,7,15/12/2026,VENTAS DEL DIA,VENTA,A,1000,2\r\n");
+                string vista = Llamar("Utilerias/ImportDataFromFilePreview", "strEntity=" + EncryptionHelper.Base64Encode("{\"IdAccion\":0,\"ImportarCatalogo\":true,\"TipoCatalogo\":10,\"FileString\":\"\",\"NoEliminarRegistros\":true}"));
+                string polizas = EncryptionHelper.Base64Decode(vista.Split('\'')[1]);
+                Assert.Contains("\"ConceptoPolizaDetalle\":\"COBRO\"", polizas);
+                Assert.Contains("\"CuentaContable\":\"4101001\"", polizas);
+                Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(polizas, "\"NumeroPoliza\":7,\"SucursalClave\":1,\"TipoPoliza\":\"D\"}\\]").Count);
+
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                sql.ExecuteNonQuery(conn, "insert into tblPolizasGenerar (clave, nombre) values (1, 'VENTAS DEL DIA')");
+                sql.ExecuteNonQuery(conn, "insert into tblAsientosContablePoliza (clave, orden, idTipo, idPolizaGenerar, codigoContable, idTipoImporte) values (1, 1, 1, 1, '1105-001', 2)");
+                string archivo = Llamar("Utilerias/ObtenerArchivoTabla", "nombreTabla=1", "esCatalogo=True", "catalogo=16");
+                Assert.StartsWith("{success:true,tablas:'AsientosContables',fileToDownload:'RespaldoBD/", archivo);
+                using (var zip = Ionic.Zip.ZipFile.Read(new MemoryStream(new WebClient().DownloadData("http://127.0.0.1:" + host.Port + "/" + archivo.Split('\'')[3]))))
+                using (var lector = new StreamReader(zip["AsientosContables.csv"].OpenReader()))
+                    Assert.EndsWith("\n1,1105-001,2", lector.ReadToEnd().TrimEnd());
+            });
+        }
+
+        /// <summary>
+        /// Another registered company database is merged into the session's (Utilerias/UnirBaseDatos from a database):
+        /// its rows are added and it is gone.
+        /// </summary>
+        [Fact]
+        public void OtraBaseDeDatosSeUneALaDeLaSesion()
+        {
+            ConBaseDatos(n =>
+            {
+                string copia = null;
+                ConBaseDatos(c =>
+                {
+                    copia = c;
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(c)), "insert into tblEstadosSoporteTecnico (clave, nombre) values (9, 'DE LA COPIA')");
+                    Entrar(n);
+                    Assert.Equal("{success:true,message:''}", Llamar("Utilerias/UnirBaseDatos", "unirDesde=1", "reemplezarArchivos=0",
+                        "strBaseDatos=" + EncryptionHelper.Base64Encode("{\"Login\":\"sa\",\"NombreBaseDatos\":\"" + c + "\",\"Password\":\"sa\",\"Servidor\":\"" + servidor + "\"}")));
+                });
+                Assert.Equal("DE LA COPIA", Valor(n, "select nombre from tblEstadosSoporteTecnico where clave = 9"));
+                // The identities move on past the rows taken in: a new row gets a number of its own.
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblEstadosSoporteTecnico (clave, nombre) values (10, 'NUEVO ESTADO')");
+                Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblEstadosSoporteTecnico where clave = 10")));
+                Assert.StartsWith("{success:false", Llamar("Config/ExisteBaseDatos", "usuario=c2E=", "contrasena=c2E=", "servidor=" + servidor, "baseDatos=" + copia));
+            });
+        }
+
+        /// <summary>
+        /// The utilities' report screen: its report is read (Utilerias/ObtenerReporteUtileria), its layout uploaded
+        /// (RecuperarRPXSL) is a print format (ObtenerFormatoImpresion) and prints with the screen's filter
+        /// (GuardarParametroReporteUtilerias, Reportes/VisualizadorSL); a balance-audit layout of the circular-report
+        /// screen is listed and downloaded (DescargarReporteCircularSL).
+        /// </summary>
+        [Fact]
+        public void ElReporteDeUtileriasSeLeeYSeImprimeConSuFiltroYUnFormatoCircularSeDescarga()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                foreach (string fila in new[]
+                {
+                    "insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (2, 'VENDEDOR', 'Vendedor', 1)",
+                    "insert into tblReportesUtilerias (clave, nombre, horizontal) values (1, 'USUARIOS', 1)",
+                    "insert into tblReportesUtileriasContenidos (clave, nombre, idReporteUtileria) values (1, 'A Totales', 1)",
+                    "insert into tblReportesUtileriasFiltros (clave, nombre, idReporteUtileria) values (1, 'Usuario', 1)",
+                })
+                    sql.ExecuteNonQuery(conn, fila);
+                Assert.Equal("{\"Clave\":1,\"ContenidoDetalle\":[{\"Clave\":1,\"Id\":1,\"Nombre\":\"A Totales\"}],\"DespuesPorDetalle\":[],\"FiltrosDetalle\":[{\"Clave\":1,\"Id\":1,\"Nombre\":\"Usuario\"}]," +
+                    "\"Horizontal\":true,\"Id\":1,\"Nombre\":\"USUARIOS\",\"OrdenadoPrimeroDetalle\":[],\"TieneRangoFechas\":false,\"TieneSaltoEmpresaSucursal\":false}", Llamar("Utilerias/ObtenerReporteUtileria", "idReporteUtileria=1"));
+
+                string layout = "<ActiveReportsLayout Version=\"3.1\" PrintWidth=\"10800\" DocumentName=\"USUARIOS\" ScriptLang=\"C#\" MasterReport=\"0\">" +
+                    "<DataSources><SqlDBDataSource SQL=\"select RU.clave as Clave, RU.nombre as Nombre from tblUsuarios RU order by RU.clave\" ConnectionString=\"\" /></DataSources>" +
+                    "<Sections><Section Type=\"Detail\" Name=\"Detalle\" Height=\"300\"><Control Type=\"AR.Field\" Name=\"txtNombre\" DataField=\"Nombre\" Left=\"0\" Top=\"0\" Width=\"4000\" Height=\"300\" Text=\"\" />" +
+                    "</Section></Sections></ActiveReportsLayout>";
+                string nombre = "USUARIOS" + n;
+                string especiales = Path.Combine(WebHost.FindRoot(), "027_SuperADMINISTRADORWeb", "Reports", "Especiales");
+                try
+                {
+                    Subir("Utilerias/RecuperarRPXSL?nombre=" + nombre + "&origen=Utilerias", layout);
+                    Assert.Contains("\"Nombre\":\"" + nombre + "\"", EncryptionHelper.Base64Decode(Llamar("Utilerias/ObtenerFormatoImpresion").Split('\'')[1]));
+                    Assert.Equal("{success:true,message:''}", Llamar("Utilerias/GuardarParametroReporteUtilerias", "objParametros=" + EncryptionHelper.Base64Encode(
+                        "{\"NombreReporte\":\"USUARIOS\",\"NombreRPX\":\"" + nombre + ".rpx\",\"Contenido\":1,\"Orden\":1,\"DespuesPor\":1,\"StrWhere\":\" where (RU.nombre like '%VEND%')\",\"Horizontal\":true,\"Filtros\":\"VEND\"}")));
+                    string impresion = Llamar("Reportes/VisualizadorSL");
+                    string textos = string.Join("\n", TextoPdf.Textos(Convert.FromBase64String(System.Text.RegularExpressions.Regex.Match(impresion, "application/pdf;base64,([^\"]+)").Groups[1].Value)));
+                    Assert.Contains("VENDEDOR", textos);
+                    Assert.DoesNotContain("SUPERVISOR", textos);
+
+                    Subir("Utilerias/RecuperarRPXSL?nombre=" + nombre + "&origen=AuditoriaSaldoCXP&esEtiqueta=False&esCsv=False", layout);
+                    Assert.Contains("\"Nombre\":\"" + nombre + "\"", Llamar("Utilerias/ObtenerReporteRpxSL", @"Ruta=Reports\Especiales\CuentasPorPagar\AuditoriaSaldo", "esCsv=False"));
+                    string descarga = Llamar("Utilerias/DescargarReporteCircularSL", "nombreReporte=" + nombre, "esEtiqueta=False", "tipo=2", "esCsv=False");
+                    Assert.Equal("{success:true|Reports/Especiales/CuentasPorPagar/AuditoriaSaldo/" + nombre + ".zip}", descarga);
+                    using (var zip = Ionic.Zip.ZipFile.Read(new MemoryStream(new WebClient().DownloadData("http://127.0.0.1:" + host.Port + "/" + descarga.Split('|')[1].TrimEnd('}')))))
+                        Assert.True(zip.ContainsEntry(nombre + ".rpx"));
+                }
+                finally
+                {
+                    foreach (string archivo in Directory.GetFiles(especiales, nombre + ".*", SearchOption.AllDirectories))
+                        File.Delete(archivo);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The backup system's settings (Configuracion/GuardarConfiguracionSistemaDeRespaldo) are saved, changed in
+        /// place and read back, with the last catalogue update of its log (ObtenerUltimaActualizacionCatalogos); so are the
+        /// management dashboards' settings (GuardarConfiguracionTablerosDeDireccion).
+        /// </summary>
+        [Fact]
+        public void LasConfiguracionesDelSistemaDeRespaldoYDeLosTablerosSeGuardanYSeLeen()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                foreach (string hora in new[] { "02:00", "03:30" })
+                    Llamar("Configuracion/GuardarConfiguracionSistemaDeRespaldo", "urlServidor=http://127.0.0.1/", "hora=" + hora, "descargoConfiguroPrimeraVez=true",
+                        "currentDatabase=" + servidor + "_" + n + ".config", "nombresucursal=MATRIZ");
+                Assert.Equal("{\"CurrentDataBase\":\"" + servidor + "_" + n + ".config\",\"DescargoConfiguroPrimeraVez\":true,\"EsSistemaRespaldo\":true,\"HoraActualizarCatalogos\":\"03:30\"," +
+                    "\"Id\":1,\"NombreSucursal\":\"MATRIZ\",\"UltimaVez\":null,\"UrlServidor\":\"http:\\/\\/127.0.0.1\\/\"}", Llamar("Configuracion/ObtenerConfiguracionSistemaDeRespaldo"));
+                Assert.Equal("", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblBitacoraActualizacionSistemaRespaldo (fechaActualizacion, estatus, tiempo, mensaje) values ('20261215 02:00', 1, '00:03:20', 'ACTUALIZADO')");
+                Assert.Contains("\"Mensaje\":\"ACTUALIZADO\",\"Tiempo\":\"PT3M20S\"", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
+
+                Assert.Equal("", Llamar("Configuracion/ObtenerConfiguracionTablerosDeDireccion"));
+                foreach (string json in new[] { "{\"Id\":0,\"TiposComprobantesVentas\":\"1,2\",\"CuentasCxc\":\"1\"}", "{\"Id\":1,\"TiposComprobantesVentas\":\"1,2,3\",\"CuentasCxc\":\"1\"}" })
+                    Llamar("Configuracion/GuardarConfiguracionTablerosDeDireccion", "json=" + json);
+                Assert.Contains("\"Id\":1,\"TiposComprobantesCompras\":null,\"TiposComprobantesVentas\":\"1,2,3\"", Llamar("Configuracion/ObtenerConfiguracionTablerosDeDireccion"));
+            });
+        }
+
+        /// <summary>
+        /// A folio changed to a preprinted one (Configuracion/GuardarFolioPreImpreso) is handed once to the sale that
+        /// asks for it (ObtenerFolioAutorizado) and the changes print (ImprimirCambiosFolios, Reportes/Visualizador).
+        /// </summary>
+        [Fact]
+        public void UnFolioPreimpresoSeAutorizaSeUsaUnaVezYSeImprime()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                Assert.Equal("{success:true}", Llamar("Configuracion/GuardarFolioPreImpreso", "idEmp=1", "idSuc=1", "idTipoComp=1", "serie=A", "folio=8", "folioPreimpreso=5008", "comentarios=FORMATO DANADO"));
+                string[] folio = { "idEmp=1", "idSuc=1", "idTipoComp=1", "serie=A", "folio=8" };
+                Assert.Equal("5008", Llamar("Configuracion/ObtenerFolioAutorizado", folio));
+                Assert.Equal("", Llamar("Configuracion/ObtenerFolioAutorizado", folio));
+                string hoy = DateTime.Today.ToString("yyyyMMdd");
+                Assert.Equal("{success:true}", Llamar("Configuracion/ImprimirCambiosFolios", "where=", "fechaInicio=" + hoy, "fechaFin=" + hoy, "serie=A", "folio=", "rango=CAMBIOS DE FOLIOS"));
+                Assert.Contains("src=\"data:application/pdf;base64,", Llamar("Reportes/Visualizador"));
+            });
         }
     }
 

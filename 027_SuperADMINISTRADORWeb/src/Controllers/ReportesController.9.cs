@@ -169,6 +169,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptFlujoEfectivo":
                     detalle = new rptFlujoEfectivo((rptFlujoEfectivoUI)JsonManager.ConvertJsonToObject(typeof(rptFlujoEfectivoUI), Parametros.Seleccion));
                     break;
+                case "DiarioCF":
+                    // The journal of CFDI (Fiscal/GuardarParametroDiarioCF): the columns of the other taxes only where a CFDI has them.
+                    var filasCF = ((IEnumerable)lista).Cast<VelleLio.Infraestructure.Core.ComprobanteFiscal>().ToList();
+                    detalle = new rptCFDiarioVentas(nombreEmpresa, (VelleLio.Infraestructure.Core.rptDiarioCFUI)JsonManager.ConvertJsonToObject(typeof(VelleLio.Infraestructure.Core.rptDiarioCFUI), Parametros.Seleccion),
+                        filasCF.Any(f => f.IEPS != 0), filasCF.Any(f => f.ISRRetenido != 0), filasCF.Any(f => f.IVARetenido != 0), filasCF.Any(f => f.ImpLocTrasladado != 0), filasCF.Any(f => f.ImpLocRetenido != 0));
+                    break;
+                case "GenerarPolizas":
+                    detalle = new rptGenerarPolizas(session, idEmpresa, Parametros.ExtraParams);
+                    break;
                 case "DescargaSAT":
                     detalle = new rptDescargaSAT(bool.Parse(Parametros.ExtraParams));
                     break;
@@ -199,10 +208,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptDiarioVentas":
                     detalle = new rptDiarioVentas(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa, Objetos);
                     break;
-                case "rptMovimientosSucursal":
-                    // Its two further lists are kept by the report and read nowhere.
-                    detalle = new rptMovimientosSucursal((rptMovimientosSucursalUI)JsonManager.ConvertJsonToObject(typeof(rptMovimientosSucursalUI), Parametros.Seleccion), nombreEmpresa, null, null);
-                    break;
                 case "rptDiarioTesoreria":
                     detalle = new rptDiarioTesoreria(Parametros.Seleccion.Split('|'), session, 0);
                     break;
@@ -217,6 +222,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     break;
                 case "ContraRecibo":
                     detalle = new rptContraRecibo();
+                    break;
+                case "ESTADO DE CUENTA":
+                    detalle = new rptEstadodeCuenta(Parametros.ExtraParams, 1);
+                    break;
+                case "ESTADO DE CUENTA ANUALIZADO":
+                    detalle = new rptEstadodeCuentaAnualizado();
+                    break;
+                case "HistoricoComprobantes":
+                    detalle = new rptHistoricoComprobantes(bool.Parse(Parametros.ExtraParams));
                     break;
                 case "ResumenVentasVendedor":
                     detalle = new rptResumenVentasVendedor();
@@ -384,6 +398,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = Parametros.Entidad;
             else if (p.ParameterType == typeof(ConfiguracionVentasPorLinea) && Parametros.ConfigVentaPorLinea != null)
                 valor = Parametros.ConfigVentaPorLinea;
+            else if (p.ParameterType == typeof(IList<object>) && (n == "listam" || n == "listaa"))
+                valor = null; // the month's and year's totals that no service stores: the reports leave them out when null
             else if (p.ParameterType == typeof(int) && n == "idempresa")
                 valor = idEmpresa;
             else if (p.ParameterType == typeof(ISession))
