@@ -508,5 +508,44 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal("True:1", Consultar("select aplicado, numeroAplicaciones from tblCheques"));
             Assert.Equal("0:2", Consultar("select count(*) - count(idMovimientoCXPDetalle), count(*) from tblChequeDetalle"));
         }
+
+        static void VerificadorDeMovimientos()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            EnPeticion(() =>
+            {
+                string parametros = string.Join("|", new[] { "VERIFICADOR DE MOVIMIENTOS", "01/03/2026", "31/03/2026", "1", "mt.Fecha,mt.Clave", "ninguno", "ninguno",
+                    "False", "False", " where  ( mt.FechaCancelacion is null) ", "MARZO 2026", "", "false", "", "", "", "", "", "True" });
+                new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarParametrosVerificadorMovimientosTesoreria(parametros);
+                // The viewer's licence check refuses every company here: the print is read behind it.
+                new SessionManager().idEmpresa = null;
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)((System.Web.Mvc.ViewResult)reportes.Visualizador()).ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+        }
+
+        [Fact]
+        public void ElVerificadorDeMovimientosImprimeLasLineasVigentesDelPeriodo()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 1, '1102')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (10, 'DEPOSITO')");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblMovimientosTesoreria (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes) values (1, 1, 1, 7, '20260310', 2026, 3)");
+            Ejecutar("insert into tblMovimientosTesoreria (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes, fechaCancelacion) values (1, 1, 1, 8, '20260311', 2026, 3, '20260312')");
+            Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (1, 1, 1, 'I', 'DEPOSITO MARZO', 1500, 0, 0)");
+            Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (2, 1, 1, 'I', 'CANCELADO', 999, 0, 0)");
+
+            aplicacion.Ejecutar(VerificadorDeMovimientos);
+
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.True(textos.Contains("DEPOSITO MARZO") && textos.Contains("BANCO NORTE") && textos.Contains("I 7") && !textos.Contains("CANCELADO"), textos);
+        }
     }
 }

@@ -87,5 +87,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         /// </summary>
         IList<ConciliacionBancariaEliminar> GuardarMovimientosEstadoCuentaConciliacionNosotros(int idEmp, int idSuc, int idCuenTeso, int idSerie, string movNosotros, string fechaInicio, string fechaFin, string SaldoAnterior, string totalCargosNosotros, string totalAbonosNosotros);
         IList<ConciliacionBancariaEliminar> GuardarMovimientosEstadoCuentaConciliacionEllos(int idEmp, int idSuc, int idCuenTeso, int idSerie, string movEllos, string fechaInicio, string fechaFin, string SaldoAnteriorEllos, string totalCargosEllos, string totalAbonosEllos);
+        /// <summary>The treasury movements' verifier lines, left for Reportes/Visualizador (rptVerificadorMovimientosTesoreria).</summary>
+        void ObtenerVerificadorMovimientosTesoreriaSL(string parametrosSL);
     }
 }

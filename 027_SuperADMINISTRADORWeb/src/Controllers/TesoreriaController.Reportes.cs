@@ -17,6 +17,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true}");
         }
 
+        /// <summary>The treasury movements' verifier (VerificadorMovimientosTesoreria): parametrosSL is the screen's '|'-joined array.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosVerificadorMovimientosTesoreria(string parametrosSL)
+        {
+            ((IServiciosMovimientoTesoreria)ContextRegistry.GetContext().GetObject("ServiciosMovimientoTesoreria")).ObtenerVerificadorMovimientosTesoreriaSL(parametrosSL);
+            return new JsonDataResult("{success:true}");
+        }
+
         /// <summary>The cheque verifier (VerificadordeCheques): strObjParametros is Base64 JSON of its choices.</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerVerificadorCheques(string strObjParametros)
