@@ -153,6 +153,32 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => c.MarcarNoUsado(JsonManager.ConvertObjectToJSON(diot), 3, 2026));
         }
 
+        static void Vales()
+        {
+            var vale = new Vale
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Descripcion = "ANTICIPO DE VIATICOS", Proveedor = "JUAN PEREZ",
+                Tipo = new TipoVale { Id = 1 }, Total = 500m, Fecha = new DateTime(2026, 3, 10), InformacionGenerica = new InformacionGenerica()
+            };
+            string respuestas = "";
+            for (int i = 0; i < 2; i++)
+            {
+                EnPeticion(() =>
+                {
+                    // A refused save logs the request's address.
+                    var config = new ConfigController();
+                    config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                    return config.GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(vale)), "Vale");
+                });
+                respuestas += Dato("respuesta").Substring(0, Math.Min(40, Dato("respuesta").Length)) + "\n";
+            }
+            var c = new TesoreriaController();
+            EnPeticion(() => c.SiguienteClaveValeporEmpresaSucursal(1, 1));
+            respuestas += Dato("respuesta") + "\n";
+            EnPeticion(() => c.BuscarValePorFolio(1, 1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + Dato("respuesta"));
+        }
+
         void Catalogos()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
@@ -290,6 +316,22 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string lista = (string)aplicacion.Dato("respuesta");
             var gastos = (List<Gasto>)JsonManager.ConvertJsonToObject(typeof(List<Gasto>), EncryptionHelper.Base64Decode(lista.Substring(lista.IndexOf('\'') + 1, lista.LastIndexOf('\'') - lista.IndexOf('\'') - 1)));
             Assert.Equal("R-11", Assert.Single(gastos).Factura);
+        }
+
+        [Fact]
+        public void ElValeSeGuardaUnaSolaVezPorFolioYSeEncuentra()
+        {
+            Catalogos();
+            Ejecutar("insert into tblTiposVales (clave, nombre) values (1, 'VIATICOS')");
+
+            aplicacion.Ejecutar(Vales);
+
+            string[] respuestas = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.StartsWith("true|", respuestas[0]);
+            Assert.Equal("false|Ya existe un Vale con ese Folio.", respuestas[1]);
+            Assert.Equal("2", respuestas[2]);
+            var vale = (Vale)JsonManager.ConvertJsonToObject(typeof(Vale), respuestas[3]);
+            Assert.Equal(new object[] { "ANTICIPO DE VIATICOS", 500m, "VIATICOS" }, new object[] { vale.Descripcion, vale.Total, vale.Tipo.Nombre });
         }
 
         [Fact]

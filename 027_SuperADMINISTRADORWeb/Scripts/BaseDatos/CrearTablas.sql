@@ -5136,3 +5136,34 @@ CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
     [fechaCambio] [datetime] NULL
 )
 GO
+-- #29 vouchers (vales) of the treasury: a voucher by company, branch and key (the columns ServiciosVale's SQL and the
+-- cheque's save name) and its kind
+CREATE TABLE [dbo].[tblTiposVales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblVales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [descripcion] [varchar](500) NULL,
+    [proveedor] [varchar](250) NULL,
+    [idTipo] [int] NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL,
+    [idCheque] [bigint] NULL,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL,
+    [autorizo] [bit] NOT NULL DEFAULT 0,
+    [fecha_autorizo] [datetime] NULL,
+    [usuario_autorizo] [varchar](100) NULL
+)
+GO
