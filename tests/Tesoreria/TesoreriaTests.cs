@@ -547,5 +547,29 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("DEPOSITO MARZO") && textos.Contains("BANCO NORTE") && textos.Contains("I 7") && !textos.Contains("CANCELADO"), textos);
         }
+
+        static void Conciliados()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerMovimientosDelPeriodoConciliados(1, 1, 1, 1, "20260301", "20260331", 2));
+        }
+
+        [Fact]
+        public void LaConciliacionMuestraLosMovimientosDelBancoDelPeriodo()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblIndicacionConciliacionSeries (clave, nombre, idEmpresa, idSucursal) values (1, 'GENERAL', 1, 1)");
+            // The bank's statement (tipo 2): a deposit and a fee in March, one line of April; our side (tipo 1) apart.
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono, conciliado, saldoAnterior) values (1, 1, 1, 1, 2, '20260310', 'DEP 1', 'DEPOSITO', 0, 1500, 0, 100)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono, conciliado) values (1, 1, 1, 1, 2, '20260315', 'COM 1', 'COMISION', 35.5, 0, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono, conciliado) values (1, 1, 1, 1, 2, '20260402', 'DEP 2', 'DEPOSITO', 0, 99, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono, conciliado) values (1, 1, 1, 1, 1, '20260310', 'NOS 1', 'DEPOSITO', 1500, 0, 0)");
+
+            aplicacion.Ejecutar(Conciliados);
+
+            var lineas = (List<ConciliacionBancaria>)JsonManager.ConvertJsonToObject(typeof(List<ConciliacionBancaria>), Mensaje());
+            Assert.Equal(new[] { "DEP 1", "COM 1" }, new[] { lineas[0].Referencia, lineas[1].Referencia });
+            Assert.Equal(new object[] { 2, 100m, 35.5m, "GENERAL", 1 }, new object[] { lineas.Count, lineas[0].SaldoAnterior, lineas[1].Cargo, lineas[0].Serie.Nombre, lineas[0].SucursalOrigen });
+        }
     }
 }

@@ -1237,7 +1237,10 @@ CREATE TABLE [dbo].[tblConciliacionesBancarias] (
     [totalCargoEllos] [decimal](18, 6) NULL,
     [totalAbonoEllos] [decimal](18, 6) NULL,
     [conciliado] [bit] NULL,
-    [automatica] [bit] NULL
+    [automatica] [bit] NULL,
+    [movimientoTesDetalle] [int] NULL,
+    [sucursalOrigen] [int] NULL,
+    [idCapturaPolizaDetalle] [bigint] NULL
 )
 GO
 CREATE TABLE [dbo].[tblDiot] (
