@@ -571,5 +571,38 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(new[] { "DEP 1", "COM 1" }, new[] { lineas[0].Referencia, lineas[1].Referencia });
             Assert.Equal(new object[] { 2, 100m, 35.5m, "GENERAL", 1 }, new object[] { lineas.Count, lineas[0].SaldoAnterior, lineas[1].Cargo, lineas[0].Serie.Nombre, lineas[0].SucursalOrigen });
         }
+
+        static void ComisionesDelEstadoDeCuenta()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarComisionesBancarias());
+        }
+
+        [Fact]
+        public void LasComisionesDelEstadoDeCuentaSeReconocenPorLasReglasDeLaCuenta()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'BANCO NORTE SA')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (2, 'BANCOS')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable, proveedorDIOT, IVAComisiones) values (1, 1, 1, 1, '1102', 1, 16)");
+            Ejecutar("insert into tblIndicacionConciliacionSeries (clave, nombre, idEmpresa, idSucursal) values (1, 'GENERAL', 1, 1)");
+            Ejecutar("insert into tblIndicacionConciliacion (clave, fechaInicio, fechaFin, idEmpresa, idSucursal, idCt, idSerie, bancariaDeudora, codigoUsuario, alta) values (1, '20260301', '20260331', 1, 1, 1, 1, 1, 1, '20260301')");
+            // The account's rule: any reference whose concept names COMISION is a fee of branch MATRIZ, to account 6100.
+            Ejecutar("insert into tblReferenciasComisiones (idCt, idSucursal, comisionReferencia, comisionConcepto, comisionCodigoContable, ivaReferencia, ivaConcepto) values (1, 1, '', 'COMISION', '6100', '', 'IVA')");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono) values (1, 1, 1, 1, 2, '20260305', 'R1', 'COMISION MANEJO DE CUENTA', 116, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono) values (1, 1, 1, 1, 2, '20260306', 'R2', 'DEPOSITO', 0, 1500)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono) values (1, 1, 1, 1, 2, '20260307', 'R3', 'COMISION SPEI', 5.8, 0)");
+            // R3's fee was already made.
+            Ejecutar("insert into tblComisionesBancarias (idEmpresa, idSucursal, clave, nombre, factura, idCT, fecha, total) values (1, 1, 1, 'COMISION SPEI', 'R3', 1, '20260307', 5.8)");
+
+            aplicacion.Ejecutar(ComisionesDelEstadoDeCuenta);
+
+            var lineas = (List<ConciliacionBancaria>)JsonManager.ConvertJsonToObject(typeof(List<ConciliacionBancaria>), (string)aplicacion.Dato("respuesta"));
+            var comision = Assert.Single(lineas);
+            Assert.Equal(new object[] { "R1", 116m, "6100", 16m, "BANCO NORTE SA", "MATRIZ" },
+                new object[] { comision.Referencia, comision.Cargo, comision.CuentaContableGasto, comision.IVAComisiones, comision.Proveedor.Nombre, comision.Sucursal.Nombre });
+        }
     }
 }

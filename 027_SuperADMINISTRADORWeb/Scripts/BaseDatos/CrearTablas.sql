@@ -328,7 +328,9 @@ CREATE TABLE [dbo].[tblCuentasTesoreriaNivel] (
     [idTipoCuenta] [int] NOT NULL DEFAULT 0,
     [idMoneda] [int] NULL,
     [idBanco] [int] NULL,
-    [codigoContable] [varchar](250) NULL
+    [codigoContable] [varchar](250) NULL,
+    [proveedorDIOT] [int] NULL,
+    [IVAComisiones] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPuestos] (
@@ -5168,5 +5170,21 @@ CREATE TABLE [dbo].[tblVales] (
     [autorizo] [bit] NOT NULL DEFAULT 0,
     [fecha_autorizo] [datetime] NULL,
     [usuario_autorizo] [varchar](100) NULL
+)
+GO
+-- #29 bank fees from the bank's statement: the rules of an account (tblReferenciasComisiones) that tell a fee and its
+-- VAT by the line's reference and concept (Tesoreria/GuardarReferenciasComisiones, BuscarComisionesBancarias)
+CREATE TABLE [dbo].[tblReferenciasComisiones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCt] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [comisionReferencia] [varchar](500) NULL,
+    [comisionConcepto] [varchar](500) NULL,
+    [comisionConceptoTodas] [bit] NOT NULL DEFAULT 0,
+    [comisionCodigoContable] [varchar](50) NULL,
+    [ivaReferencia] [varchar](500) NULL,
+    [ivaConcepto] [varchar](500) NULL,
+    [ivaConceptoTodas] [bit] NOT NULL DEFAULT 0,
+    [ivaCodigoContable] [varchar](50) NULL
 )
 GO
