@@ -1344,7 +1344,7 @@ namespace SqlServerStandIn
             string target = SchemaOf(db);
             if (fromSchema != target)
                 text = Regex.Replace(text, "(?<![A-Za-z0-9_\"])" + Regex.Escape(fromSchema) + "\\.", target + ".").Replace("CREATE SCHEMA " + fromSchema + ";", "CREATE SCHEMA " + target + ";")
-                    .Replace("ALTER SCHEMA " + fromSchema + " ", "ALTER SCHEMA " + target + " ");
+                    .Replace("ALTER SCHEMA " + fromSchema + " ", "ALTER SCHEMA " + target + " ").Replace("COMMENT ON SCHEMA " + fromSchema + " ", "COMMENT ON SCHEMA " + target + " ");
             if (SchemaExists(db)) Do("DROP SCHEMA " + target + " CASCADE");
             string tmp = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(tmp, text);
@@ -1388,6 +1388,24 @@ namespace SqlServerStandIn
                 case "@@FETCH_STATUS": return fetchStatus.ToString(CultureInfo.InvariantCulture);
             }
             return null;
+        }
+
+        public IList<string> InsertColumns(string pgTable)
+        {
+            var all = new List<string>();
+            bool skipped = false;
+            Guarded(() =>
+            {
+            using (var cmd = new NpgsqlCommand("SELECT a.attname, a.attidentity <> '' OR a.attgenerated <> '' FROM pg_attribute a " +
+                "WHERE a.attrelid = to_regclass(@t) AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum", pg))
+            {
+                cmd.Parameters.AddWithValue("t", pgTable);
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read()) { if (r.GetBoolean(1)) skipped = true; else all.Add(r.GetString(0)); }
+            }
+            return 0;
+            });
+            return skipped ? all : null;
         }
 
         public string ErrorFunction(string name)

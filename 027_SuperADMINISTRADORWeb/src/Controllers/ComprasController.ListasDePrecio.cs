@@ -95,5 +95,81 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IList<MantenimientoDetalleDeListaDeCosto> lineas = servicio.BuscarDetalleEnListaCosto(idProveedor, idListaCosto, where ?? "");
             return new JsonDataResult("{success:true, message:'" + VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lineas, string.Empty)) + "'}");
         }
+
+        /// <summary>
+        /// The lines of the price list idListaPrecio that match the screen's filter (where, a condition that begins with
+        /// "and") and lines l1..l5: with tipo 1 message holds them as base64 JSON.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarDetalleListaDePrecio(int idListaPrecio, string where = "", string l1 = "", string l2 = "", string l3 = "", string l4 = "", string l5 = "", int tipo = 1)
+        {
+            IList<MantenimientoDetalleDeListaDePrecio> lineas = ServiciosListaDePrecio().BuscarDetalleEnListaPrecio(idListaPrecio, where ?? "", l1, l2, l3, l4, l5);
+            return new JsonDataResult("{success:true, message:'" + VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lineas, string.Empty)) + "'}");
+        }
+
+        /// <summary>Takes an article out of the price list (the maintenance's delete of a line).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarDetalleMantenimientoListaPrecioSL(long idArticulo, int idListaDePrecio)
+        {
+            ServiciosListaDePrecio().EliminarDetalleMantenimientoListaPrecioSL(idArticulo, idListaDePrecio);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>Takes the articles ids (their ids joined by ',') out of the price list.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarlosDetallesMantenimientoListaPrecioSL(string ids, int idListaDePrecio)
+        {
+            ServiciosListaDePrecio().EliminarlosDetallesMantenimientoListaPrecioSL(ids, idListaDePrecio);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>Takes an article out of the supplier's cost list.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarDetalleMantenimientoListaCostoSL(long idArticulo, int idProveedor, int claveListaDeCosto)
+        {
+            IServiciosMantenimientoDetalleDeListaDeCosto servicio = (IServiciosMantenimientoDetalleDeListaDeCosto)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDeCosto");
+            servicio.EliminarDetalleMantenimientoListaCostoSL(idArticulo, idProveedor, claveListaDeCosto);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>
+        /// The article of key clave (in the company and branch's catalogue, of the categories categoriaPermiso allows) as
+        /// the price list maintenance's grid reads it: its line in the list idLista when it has one, else a new line with
+        /// the article; with no such article, a line without one (the screen then opens the article search).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarArticuloEnListaPrecio(int idLista, string clave, int empresa, int sucursal, string categoriaPermiso = "")
+        {
+            ArticuloDTO articulo = ArticuloPorClave(clave, empresa, sucursal, categoriaPermiso);
+            var linea = articulo == null ? new MantenimientoDetalleDeListaDePrecio() : ServiciosListaDePrecio().ObtenerMantemientoDetalleListaPrecio(articulo, idLista);
+            if (articulo != null && linea.Id == 0)
+                linea.Articulo = articulo;
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(linea, string.Empty));
+        }
+
+        /// <summary>The article of key clave as the supplier's cost list maintenance reads it (see BuscarArticuloEnListaPrecio).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarArticuloEnListaCosto(int idProveedor, int lista, string clave, int empresa, int sucursal, string categoriaPermiso = "")
+        {
+            IServiciosMantenimientoDetalleDeListaDeCosto servicio = (IServiciosMantenimientoDetalleDeListaDeCosto)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDeCosto");
+            ArticuloDTO articulo = ArticuloPorClave(clave, empresa, sucursal, categoriaPermiso);
+            int id = articulo == null ? 0 : servicio.BuscarArticuloEnListaCosto(idProveedor, lista, articulo.Id);
+            var linea = id > 0 ? servicio.FindById(id) : new MantenimientoDetalleDeListaDeCosto { Articulo = articulo };
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(linea, string.Empty));
+        }
+
+        private static ArticuloDTO ArticuloPorClave(string clave, int empresa, int sucursal, string categoriaPermiso)
+        {
+            IServiciosArticuloServicio articulos = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+            ArticuloServicio a = articulos.BuscarArticuloPorEmpresaSucursal(clave, empresa, sucursal, true, false, categoriaPermiso ?? "");
+            return a == null ? null : new ArticuloDTO { Id = a.Id, Clave = a.Clave, Nombre = a.Nombre, PorcentajeUtilidad = a.PorcentajeUtilidad,
+                Conversion1 = a.Conversion1, Conversion2 = a.Conversion2, Conversion3 = a.Conversion3, Conversion4 = a.Conversion4,
+                ValorConversion1 = a.ValorConversion1, ValorConversion2 = a.ValorConversion2, ValorConversion3 = a.ValorConversion3, ValorConversion4 = a.ValorConversion4 };
+        }
+
+        private static IServiciosMantenimientoDetalleDeListaDePrecio ServiciosListaDePrecio()
+        {
+            return (IServiciosMantenimientoDetalleDeListaDePrecio)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDePrecio");
+        }
     }
 }
