@@ -118,6 +118,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     Banco = new Banco { Id = 1 }, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1, Clave = 1, Nombre = "FACTURA" },
                     Nombre = "CLIENTE PRUEBA", Fecha = DateTime.Today
                 });
+            // The two invoices left to settle (its pending invoices' grid), partly paid.
+            corte.FacturasPorLiquidar = new List<ComprobantePendienteLiquidar>
+            {
+                new ComprobantePendienteLiquidar { Folio = 1, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Fecha = DateTime.Today, Importe = 348m, Abono = 100m, Saldo = 248m },
+                new ComprobantePendienteLiquidar { Folio = 2, Serie = new SerieFolioDocumentoDTO { Id = 1, Serie = "A" }, TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Fecha = DateTime.Today, Importe = 348m, Abono = 0m, Saldo = 348m }
+            };
             // Two card movements of its terminals' grid and two deposit slips of its deposits' grid, by hand as well.
             corte.Terminales = new List<CorteCajaMovimientoTerminal>
             {
@@ -179,6 +185,11 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("TRJ-2", impresion);
             Assert.Contains("33.75", impresion);
             Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblMovimientosTerminalCorteCaja")));
+            impresion = ventas.Llamar("GuardarParametrosCorteCajaFacturasPendientes", new Dictionary<string, object> { { "idCorte", leido.Id } }, true);
+            Assert.Contains("FACTURAS PENDIENTES DEL CORTE DE CAJA", impresion);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("248.00", impresion);
+            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaFacturasPendientes where idCorteCaja = " + leido.Id)));
         }
 
         /// <summary>

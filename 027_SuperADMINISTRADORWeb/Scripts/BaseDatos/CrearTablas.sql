@@ -5354,3 +5354,18 @@ CREATE TABLE [dbo].[tblReferenciasComisiones] (
     [ivaCodigoContable] [varchar](50) NULL
 )
 GO
+-- #25: the documents left to settle in a cash close (ComprobantePendienteLiquidar, CorteCajaGeneral.FacturasPorLiquidar)
+CREATE TABLE [dbo].[tblCortesCajaFacturasPendientes] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NOT NULL DEFAULT 0,
+    [idSerie] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](20) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idCliente] [int] NULL,
+    [fecha] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO

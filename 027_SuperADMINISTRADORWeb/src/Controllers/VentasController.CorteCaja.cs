@@ -120,6 +120,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return ImprimirDetalleCorte(corte, "TERMINALES", "CorteCajaTerminales", new List<CorteCajaMovimientoTerminal>(corte.Terminales ?? new List<CorteCajaMovimientoTerminal>()));
         }
 
+        /// <summary>The documents left to settle in a close (015 CorteCajaFacturasPendientes' print), for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosCorteCajaFacturasPendientes(long idCorte)
+        {
+            CorteCajaGeneral corte = ServiciosCorte().FindById(idCorte);
+            return ImprimirDetalleCorte(corte, "FACTURAS PENDIENTES", "CorteCajaFacturasPendientes", new List<ComprobantePendienteLiquidar>(corte.FacturasPorLiquidar ?? new List<ComprobantePendienteLiquidar>()));
+        }
+
         /// <summary>Stores one of the close's detail lists for its report (Entidad entidad), titled with what it lists and the close's day.</summary>
         private ActionResult ImprimirDetalleCorte(CorteCajaGeneral corte, string que, string entidad, object renglones)
         {
