@@ -34,14 +34,14 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
 {
     [Collection("Web")]
-    public class CuentasPorCobrarTests : IClassFixture<StandInServer>, IDisposable
+    public class CuentasPorCobrarTests : IClassFixture<StandInServer>, IClassFixture<SuperADMINISTRADOR.Tests.PAC.PacServerFixture>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();
         readonly BaseDatos entidad;
         readonly string conexion;
         readonly BaseTemporal aplicacion;
 
-        public CuentasPorCobrarTests(StandInServer server)
+        public CuentasPorCobrarTests(StandInServer server, SuperADMINISTRADOR.Tests.PAC.PacServerFixture pac = null)
         {
             string servidor = "127.0.0.1," + server.Port;
             string nombre = "PRUEBACXC" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
@@ -50,10 +50,14 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             dao.CrearBaseDatos(entidad);
             dao.CrearTablas(entidad, web);
             conexion = dao.CrearConexionBaseDatos(entidad);
+            // The web app's PAC addresses (the PAC stand-in), its PAC list and its CFD document types, as Web.config has them.
+            var webConfig = System.Xml.Linq.XDocument.Load(Path.Combine(web, "Web.config")).Root;
             aplicacion = new BaseTemporal(
                 "<configuration>\n" +
-                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
+                "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup>" +
+                string.Concat(webConfig.Element("configSections").Elements("section").Where(e => (string)e.Attribute("name") != "log4net" && (string)e.Attribute("name") != "pathSettings")) + "</configSections>\n" +
                 "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
+                string.Concat(new[] { "appSettings", "pacs", "documentos" }.Select(n => webConfig.Element(n))).Replace(":18089", ":" + (pac == null ? 18089 : pac.Port)) +
                 "</configuration>\n");
             aplicacion.EnlazarCarpetaAplicacion("Scripts");
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
@@ -684,8 +688,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
-        [Fact]
-        public void ElPagoDeFacturasPPDSeListaParaSuComplementoDePago()
+        /// <summary>Customer 1, the receivables catalogues and two invoices stamped as paid in instalments (PPD) by the sales
+        /// module, with their payment terms.</summary>
+        void FacturasPPD()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
@@ -702,7 +707,81 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 + "values (1, 1, 1, 1, 'A', 1, 'AAAAAAAA-0000-0000-0000-000000000001', 2, 1160, 1), (1, 1, 1, 1, 'A', 2, 'AAAAAAAA-0000-0000-0000-000000000002', 2, 2320, 1)");
 
             Ejecutar("insert into tblDocumentosVentasEmitidosPagos (idDocumentoVentaEmitido, idMetodoPago, idCondicion) values (1, 1, 2), (2, 1, 2)");
+        }
 
+        /// <summary>The payment's complement stamped from the capture screen, and the reception screen's list afterwards.</summary>
+        static void ComplementoTimbrado()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                // Outside a web host Mono's web configuration cannot open a file: the domain reads its own configuration
+                // (which carries Web.config's sections), as the hosted application reads Web.config (see tests/Ventas).
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(System.Web.Configuration.WebConfigurationManager).TypeHandle);
+                var configuracion = typeof(System.Configuration.ConfigurationManager);
+                configuracion.GetMethod("ChangeConfigurationSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null,
+                    new[] { Activator.CreateInstance(configuracion.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
+                string pago = llamar(c, () => c.ObtenerPagosParcialidadesAutomatico(1, 1, "20251217", "20251217", " and (mov.id = 1) "));
+                string json = JsonManager.ConvertObjectToJSON(((List<FacturaPagoParcialGlobal>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPagoParcialGlobal>), pago)).Single());
+                Guardar(llamar(c, () => c.GenerarFacturasParcialidadGlobal(1, 0, "20251217", "20251217", 2, "P", json.Replace("&", "_amp_").Replace("+", "_mas_"), false, "", 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosParcialidades(1, 0, "20251201", "20251231", "", "")));
+            });
+        }
+
+        [Fact]
+        public void ElComplementoDePagoSeTimbraConLaSerieDeLosRecibos()
+        {
+            FacturasPPD();
+            // The company and customer as the tax authority's test service knows them; the receipts' kind and its series P,
+            // a CFDI series of the PAC 4 (its test service) with a CSD of the company, whose files its screen uploads.
+            Ejecutar("insert into tblDirecciones (geneCP) values ('42501'); update tblEmpresas set idDireccion = 1, rfc = 'EKU9003173C9'; update tblClientes set idDireccion = 1, rfc = 'URE180429TM6'");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (20, 'RECIBO ELECTRONICO DE PAGO')");
+            Ejecutar("insert into tblEsquemasCFDs (clave, nombre) values (70, 'CFDI')");
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta, pac, usuarioPac, usuarioPassPac, pacUnoSeleccionado, usarDatosPruebaPAC) "
+                + "values (1, 1, 2, 'P', (select id from tblEsquemasCFDs where clave = 70), getdate(), 4, 'demo', 'MTIzNDU2Nzg5', 1, 1)");
+            Ejecutar("insert into tblCSDs (vigDesde, vigHasta, noSerie, rutaCer, rutaKey, contrasena, consecutivo, idSerieFolioDocumento) values (dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), '30001000000400002434', 'csd.cer', 'csd.key', 'MTIzNDU2Nzhh', 1, 1)");
+            string certificados = Path.Combine(aplicacion.Directorio, "Archivos", "1", "1", "1", "Certificados");
+            Directory.CreateDirectory(certificados);
+            SuperADMINISTRADOR.Tests.CFD.ServiciosCFDTests.CrearCsd(Path.Combine(certificados, "csd.cer"), Path.Combine(certificados, "csd.key"), "EKU9003173C9", "30001000000400002434", "12345678a");
+
+            // The company's companion database of the stamped XMLs, as the login screen creates it.
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            string[] r;
+            string xml;
+            try
+            {
+                dao.CrearTablas(xmls, Aplicacion.Carpeta());
+                aplicacion.Ejecutar(PagoParaComplemento);
+                aplicacion.Ejecutar(ComplementoTimbrado);
+                r = (string[])aplicacion.Dato("respuestas");
+                xml = Consultar("select documento, 0 from [" + xmls.NombreBaseDatos + "].dbo.tblCFD_XML");
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+            // The receipt (document 3, after the two invoices) is a stamped CFDI of kind P paying each invoice's first instalment.
+            Assert.Equal("{success:true, message:'3'}", r[0]);
+            Assert.Contains("TipoDeComprobante=\"P\"", xml);
+            Assert.Contains("TimbreFiscalDigital", xml);
+            Assert.Contains("<pago20:Pago FechaPago=\"2025-12-17T12:00:00\" FormaDePagoP=\"03\" MonedaP=\"MXN\" TipoCambioP=\"1\" Monto=\"500.00\"", xml);
+            Assert.Contains("IdDocumento=\"AAAAAAAA-0000-0000-0000-000000000001\" Serie=\"A\" Folio=\"1\" MonedaDR=\"MXN\" EquivalenciaDR=\"1\" NumParcialidad=\"1\" ImpSaldoAnt=\"1160.00\" ImpPagado=\"300.00\" ImpSaldoInsoluto=\"860.00\"", xml);
+            // The payment keeps it as its electronic receipt and no longer waits for a complement.
+            Assert.Equal("3|1", Consultar("select idReciboElectronico, (select count(*) from tblDocumentosVentasEmitidos where id = 3 and uUID is not null) from tblMovimientosPagos where id = 1"));
+            Assert.Equal("2|2120.000000", Consultar("select count(*), max(impSaldoInsoluto) from tblDocumentosVentasEmitidosComplementosPagosDetalle"));
+            Assert.Equal("[]", r[1]);
+        }
+
+        [Fact]
+        public void ElPagoDeFacturasPPDSeListaParaSuComplementoDePago()
+        {
+            FacturasPPD();
             aplicacion.Ejecutar(PagoParaComplemento);
 
             string[] r = (string[])aplicacion.Dato("respuestas");

@@ -3,7 +3,9 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
+using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
@@ -30,6 +32,28 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ObtenerPagosParcialidadesAutomatico(int idempresa, int idSucursal, string fechaInicio, string fechaFin, string filtros)
         {
             return PagosParcialidades(idempresa, idSucursal, fechaInicio, fechaFin, filtros, false, "");
+        }
+
+        /// <summary>
+        /// Stamps the payment complement (REP) of the payment the screen sends (jsonFactura, '&amp;' and '+' sent as _amp_ and
+        /// _mas_) as a document of kind idTipocomp and series serie of company idempresa (branch idSucursal, the payment's
+        /// when 0): answers its document's id ({success:true, message:'id'}), or the error.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GenerarFacturasParcialidadGlobal(int idempresa, int idSucursal, string fechaInicio, string fechaFin, int idTipocomp, string serie, string jsonFactura,
+            bool esVistaPrevia = false, string uuidsRelacionados = "", long idMovimientoPago = 0)
+        {
+            try
+            {
+                var pago = (FacturaPagoParcialGlobal)JsonManager.ConvertJsonToObject(typeof(FacturaPagoParcialGlobal), jsonFactura.Replace("_amp_", "&").Replace("_mas_", "+"));
+                var ventas = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+                long id = ventas.GenerarFacturasParcialidadGlobal(idTipocomp, serie ?? "", idempresa, idSucursal, fechaInicio, fechaFin, pago, esVistaPrevia, uuidsRelacionados ?? "", idMovimientoPago);
+                return new JsonDataResult("{success:true, message:'" + id + "'}");
+            }
+            catch (Exception ex)
+            {
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "\\'") + "'}");
+            }
         }
 
         private ActionResult PagosParcialidades(int idempresa, int idSucursal, string fechaInicio, string fechaFin, string filtros, bool validaCuentas, string filtroCliente)

@@ -374,12 +374,6 @@ namespace SuperADMINISTRADOR.Web.Models
             return _DAO.ExisteSerieEnVenta(oSfd);
         }
 
-        public long GenerarFacturasParcialidadGlobal(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio,string fechaFin, FacturaPagoParcialGlobal pp, bool esVistaPrevia, string uuidsRelacionados = "", long idMovimientoPago = 0)
-        {
-            // Called from Api/WCF_Recibos.cs, CFD/Api/Documento.asmx.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GenerarFacturasParcialidadGlobal");
-        }
-
         public string GenerarPdfReciboNomina(IList<ReciboNomina> lista)
         {
             // Called from Controllers/FiscalController.7.cs; its logic is in no file of the sources: still to be written.
