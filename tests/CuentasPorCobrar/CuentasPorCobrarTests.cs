@@ -799,6 +799,39 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("[]", r[3]);
         }
 
+        /// <summary>The transfer settings' popup: read with none saved, saved twice (the second replaces the first), read.</summary>
+        static void ConfiguracionTraspasos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerConfiguracionTraspasosPagos()));
+                llamar(c, () => c.GuardarConfiguracionTraspasosPagos(1, 2));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionTraspasosPagos(3, 4));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerConfiguracionTraspasosPagos()));
+            });
+        }
+
+        [Fact]
+        public void LaConfiguracionDeTraspasosDePagosSeGuardaYSeLee()
+        {
+            aplicacion.Ejecutar(ConfiguracionTraspasos);
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("", r[0]);
+            var configuracion = (ConfiguracionTraspasoPago)JsonManager.ConvertJsonToObject(typeof(ConfiguracionTraspasoPago), r[1]);
+            Assert.Equal(new[] { 3, 4 }, new[] { configuracion.IdConceptoCargo, configuracion.IdConceptoAbono });
+            Assert.Equal("1|3", Consultar("select count(*), max(idConceptoCargo) from tblConfiguracionTraspasoPagos"));
+        }
+
         [Fact]
         public void LaConfiguracionDeRecepcionDePagosSeGuardaYSeLee()
         {

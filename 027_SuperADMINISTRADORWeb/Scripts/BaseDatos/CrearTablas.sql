@@ -5148,3 +5148,10 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosComplementosPagosDetalle] (
     [impSaldoInsoluto] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #26: the settings of the transfer of receivables movements (the charge and credit concepts it posts)
+CREATE TABLE [dbo].[tblConfiguracionTraspasoPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idConceptoCargo] [int] NOT NULL DEFAULT 0,
+    [idConceptoAbono] [int] NOT NULL DEFAULT 0
+)
+GO

@@ -47,6 +47,16 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true}");
         }
 
+        /// <summary>The settings of the movements' transfer (the charge and credit concepts) as JSON; empty when none was
+        /// saved (015 PopupConfiguracionTraspasoPago).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConfiguracionTraspasosPagos()
+        {
+            var servicios = (IServiciosConfiguracionTraspasoPago)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionTraspasoPago");
+            ConfiguracionTraspasoPago configuracion = servicios.FindAll().FirstOrDefault();
+            return new JsonDataResult(configuracion == null ? "" : JsonManager.ConvertObjectToJSON(configuracion));
+        }
+
         /// <summary>The payment settings (ConfiguracionPago), as ObtenerConfiguracionPagos answers them.</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerConfiguracionPagosParcialidades()
