@@ -354,6 +354,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             EnPeticion(llamar =>
             {
                 var c = new CuentasPorCobrarController();
+                // The transfer screen's invoice A1 (any account) and an invoice that does not exist.
+                Guardar(llamar(c, () => c.ObtenerSaldoFacturaTraspaso(1, 1, "A", "1", 0)));
+                Guardar(llamar(c, () => c.ObtenerSaldoFacturaTraspaso(1, 1, "A", "9", 0)));
                 Guardar(llamar(c, () => c.GuardarParametrosHistoricoComprobantes(new[] { "20251201", "20251231", "", "DICIEMBRE 2025", "false", "", "false" })));
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
@@ -441,12 +444,14 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { 1160m }, cargos(r[30]));
             Assert.StartsWith("{success:true, message:'[{", r[31]);
             Assert.Contains("PROVEEDORES NACIONALES", r[31]);
-            Assert.Equal("{success:true}", r[32]);
+            Assert.Equal("{success:true, message:'660.000000|1160.000000|1|CLIENTE UNO SA|1|1|0.000000'}", r[32]);
+            Assert.Equal("0", r[33].Split('|')[2]);
+            Assert.Equal("{success:true}", r[34]);
             // The history: customer two's invoice of 2320 unpaid; customer one's invoice of 1160 with the payment against it.
-            Assert.Contains("HISTORICO DE COMPROBANTES DICIEMBRE 2025", r[33]);
-            Assert.Contains("CLIENTE DOS SA\n16/12/2025", r[33]);
-            Assert.Contains("2320.000000\n2320.000000", r[33]);
-            Assert.Contains("1160.000000\n1160.000000", r[33]);
+            Assert.Contains("HISTORICO DE COMPROBANTES DICIEMBRE 2025", r[35]);
+            Assert.Contains("CLIENTE DOS SA\n16/12/2025", r[35]);
+            Assert.Contains("2320.000000\n2320.000000", r[35]);
+            Assert.Contains("1160.000000\n1160.000000", r[35]);
         }
 
         static string Pago(int idCliente, decimal abonoA2)

@@ -62,27 +62,50 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ObtenerSaldoFactura(int empresa, int sucursal, string serie, long folio, int idCliente = 0)
         {
             decimal saldo = ServiciosEstadoCuenta().ObtenerSaldoPorComprobante(empresa, sucursal, serie, folio, 0, idCliente, false);
-            string total = "0", clave = "0", nombre = "";
+            string[] cargos = CargosFactura(empresa, serie, folio, idCliente, 0);
+            return new JsonDataResult("{success:true, message:'" + saldo.ToString(CultureInfo.CurrentCulture) + "|" + cargos[2] + "|" + cargos[0] + "|" + HttpUtility.JavaScriptStringEncode(cargos[1]) + "'}");
+        }
+
+        /// <summary>
+        /// The invoice a transfer of movements takes from or gives to (015 TraspasoMovimientosCartera): its balance (in
+        /// account idCXC, any when 0) as "balance|total|customer key|customer name|customer id|account id|amount already
+        /// transferred" in the message of a ServerResult; key 0 when the company has no such charge.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerSaldoFacturaTraspaso(int empresa, int sucursal, string serie, string folio, int idCXC = 0)
+        {
+            long numero;
+            if (!long.TryParse(folio, out numero)) numero = 0;
+            decimal saldo = ServiciosEstadoCuenta().ObtenerSaldoPorComprobante(empresa, sucursal, serie, numero, idCXC);
+            string[] cargos = CargosFactura(empresa, serie, numero, 0, idCXC);
+            return new JsonDataResult("{success:true, message:'" + saldo.ToString(CultureInfo.CurrentCulture) + "|" + cargos[2] + "|" + cargos[0] + "|" + HttpUtility.JavaScriptStringEncode(cargos[1])
+                + "|" + cargos[3] + "|" + cargos[4] + "|" + cargos[5] + "'}");
+        }
+
+        /// <summary>
+        /// The charges of an invoice (series and folio) in the company, of customer idCliente and account idCXC (any when 0):
+        /// customer key, name, total charged, customer id, (first) account id and amount already transferred; key 0 when none.
+        /// </summary>
+        private string[] CargosFactura(int empresa, string serie, long folio, int idCliente, int idCXC)
+        {
             var transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
-            using (var comando = new SqlCommand("select cli.clave, cli.nombre, sum(det.importeCargo) from tblMovimientosCXCDetalle det inner join tblMovimientosCXC mov on mov.id = det.idMovimientoCXC"
-                + " inner join tblClientes cli on cli.id = det.idCliente where det.cargoAbono = 'C' and isnull(det.docuSerie, '') = @serie and det.docuNumero = @folio"
-                + " and mov.idEmpresa = @idEmpresa and (@idCliente = 0 or det.idCliente = @idCliente) group by cli.clave, cli.nombre", transaccion.Connection, transaccion))
+            using (var comando = new SqlCommand("select cli.clave, cli.nombre, sum(det.importeCargo), cli.id, min(det.idCXC), sum(isnull(det.importeTraspasado, 0)) from tblMovimientosCXCDetalle det"
+                + " inner join tblMovimientosCXC mov on mov.id = det.idMovimientoCXC inner join tblClientes cli on cli.id = det.idCliente where det.cargoAbono = 'C' and isnull(det.docuSerie, '') = @serie"
+                + " and det.docuNumero = @folio and mov.idEmpresa = @idEmpresa and (@idCliente = 0 or det.idCliente = @idCliente) and (@idCXC = 0 or det.idCXC = @idCXC) group by cli.clave, cli.nombre, cli.id",
+                transaccion.Connection, transaccion))
             {
                 comando.Parameters.AddWithValue("@serie", serie ?? "");
                 comando.Parameters.AddWithValue("@folio", folio);
                 comando.Parameters.AddWithValue("@idEmpresa", empresa);
                 comando.Parameters.AddWithValue("@idCliente", idCliente);
+                comando.Parameters.AddWithValue("@idCXC", idCXC);
                 using (SqlDataReader lector = comando.ExecuteReader())
                 {
-                    if (lector.Read())
-                    {
-                        clave = lector[0].ToString();
-                        nombre = lector[1].ToString();
-                        total = Convert.ToDecimal(lector[2]).ToString(CultureInfo.CurrentCulture);
-                    }
+                    if (!lector.Read()) return new[] { "0", "", "0", "0", "0", "0" };
+                    return new[] { lector[0].ToString(), lector[1].ToString(), Convert.ToDecimal(lector[2]).ToString(CultureInfo.CurrentCulture), lector[3].ToString(), lector[4].ToString(),
+                        Convert.ToDecimal(lector[5]).ToString(CultureInfo.CurrentCulture) };
                 }
             }
-            return new JsonDataResult("{success:true, message:'" + saldo.ToString(CultureInfo.CurrentCulture) + "|" + total + "|" + clave + "|" + HttpUtility.JavaScriptStringEncode(nombre) + "'}");
         }
     }
 }
