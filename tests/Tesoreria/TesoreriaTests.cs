@@ -471,5 +471,138 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("A-77") && textos.Contains("A-78") && textos.Contains("PAPELERA DEL NORTE") && !textos.Contains("777"), textos);
         }
+
+        static void AplicarCheque()
+        {
+            EnPeticion(() =>
+            {
+                var controlador = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                controlador.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), controlador);
+                return controlador.AplicarMovimientosCXPTesoreria(1, "12/03/2026");
+            });
+        }
+
+        [Fact]
+        public void ElChequeSeAplicaALasFacturasDelProveedor()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'PAPELERA DEL NORTE')");
+            Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'PROVEEDORES')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (20, 'PAGO CON CHEQUE')");
+            // The payment kind names the payables account and concept that its cheques are applied with.
+            Ejecutar("insert into tblTiposPagos (clave, nombre, idCXP, idConceptoCXP) values (1, 'CHEQUE', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idEmpresa, idSucursal, idTipoPago, idTipoPoliza, activo) values (1, 'BANCO NORTE', 1, 1, 1, 1, 1)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, abonar, estado, idUsuarioElabora) values (1, 1, 1, 1, 15, '20260310', 1, 1160, 1, 1)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-77', 1000)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-78', 160)");
+
+            aplicacion.Ejecutar(AplicarCheque);
+
+            Assert.Equal("{success:true, message:'True'}", (string)aplicacion.Dato("respuesta"));
+            // A payables entry of the chequebook's voucher type on the applied date, charging each invoice paid.
+            Assert.Equal("A-77:1000.000000|A-78:160.000000", Consultar("select facturaProveedor, importeCargo from tblMovimientosCXPDetalle where idCheque = 1 order by importeCargo desc"));
+            Assert.Equal("20260312:1", Consultar("select convert(varchar(8), m.fecha, 112), m.clave from tblMovimientosCXP m"));
+            Assert.Equal("True:1", Consultar("select aplicado, numeroAplicaciones from tblCheques"));
+            Assert.Equal("0:2", Consultar("select count(*) - count(idMovimientoCXPDetalle), count(*) from tblChequeDetalle"));
+        }
+
+        static void VerificadorDeMovimientos()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            EnPeticion(() =>
+            {
+                string parametros = string.Join("|", new[] { "VERIFICADOR DE MOVIMIENTOS", "01/03/2026", "31/03/2026", "1", "mt.Fecha,mt.Clave", "ninguno", "ninguno",
+                    "False", "False", " where  ( mt.FechaCancelacion is null) ", "MARZO 2026", "", "false", "", "", "", "", "", "True" });
+                new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarParametrosVerificadorMovimientosTesoreria(parametros);
+                // The viewer's licence check refuses every company here: the print is read behind it.
+                new SessionManager().idEmpresa = null;
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)((System.Web.Mvc.ViewResult)reportes.Visualizador()).ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+        }
+
+        [Fact]
+        public void ElVerificadorDeMovimientosImprimeLasLineasVigentesDelPeriodo()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 1, '1102')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (10, 'DEPOSITO')");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblMovimientosTesoreria (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes) values (1, 1, 1, 7, '20260310', 2026, 3)");
+            Ejecutar("insert into tblMovimientosTesoreria (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes, fechaCancelacion) values (1, 1, 1, 8, '20260311', 2026, 3, '20260312')");
+            Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (1, 1, 1, 'I', 'DEPOSITO MARZO', 1500, 0, 0)");
+            Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (2, 1, 1, 'I', 'CANCELADO', 999, 0, 0)");
+
+            aplicacion.Ejecutar(VerificadorDeMovimientos);
+
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.True(textos.Contains("DEPOSITO MARZO") && textos.Contains("BANCO NORTE") && textos.Contains("I 7") && !textos.Contains("CANCELADO"), textos);
+        }
+
+        static void Conciliados()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerMovimientosDelPeriodoConciliados(1, 1, 1, 1, "20260301", "20260331", 2));
+        }
+
+        [Fact]
+        public void LaConciliacionMuestraLosMovimientosDelBancoDelPeriodo()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblIndicacionConciliacionSeries (clave, nombre, idEmpresa, idSucursal) values (1, 'GENERAL', 1, 1)");
+            // The bank's statement (tipo 2): a deposit and a fee in March, one line of April; our side (tipo 1) apart.
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono, conciliado, saldoAnterior) values (1, 1, 1, 1, 2, '20260310', 'DEP 1', 'DEPOSITO', 0, 1500, 0, 100)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono, conciliado) values (1, 1, 1, 1, 2, '20260315', 'COM 1', 'COMISION', 35.5, 0, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono, conciliado) values (1, 1, 1, 1, 2, '20260402', 'DEP 2', 'DEPOSITO', 0, 99, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono, conciliado) values (1, 1, 1, 1, 1, '20260310', 'NOS 1', 'DEPOSITO', 1500, 0, 0)");
+
+            aplicacion.Ejecutar(Conciliados);
+
+            var lineas = (List<ConciliacionBancaria>)JsonManager.ConvertJsonToObject(typeof(List<ConciliacionBancaria>), Mensaje());
+            Assert.Equal(new[] { "DEP 1", "COM 1" }, new[] { lineas[0].Referencia, lineas[1].Referencia });
+            Assert.Equal(new object[] { 2, 100m, 35.5m, "GENERAL", 1 }, new object[] { lineas.Count, lineas[0].SaldoAnterior, lineas[1].Cargo, lineas[0].Serie.Nombre, lineas[0].SucursalOrigen });
+        }
+
+        static void ComisionesDelEstadoDeCuenta()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().BuscarComisionesBancarias());
+        }
+
+        [Fact]
+        public void LasComisionesDelEstadoDeCuentaSeReconocenPorLasReglasDeLaCuenta()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'BANCO NORTE SA')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (2, 'BANCOS')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable, proveedorDIOT, IVAComisiones) values (1, 1, 1, 1, '1102', 1, 16)");
+            Ejecutar("insert into tblIndicacionConciliacionSeries (clave, nombre, idEmpresa, idSucursal) values (1, 'GENERAL', 1, 1)");
+            Ejecutar("insert into tblIndicacionConciliacion (clave, fechaInicio, fechaFin, idEmpresa, idSucursal, idCt, idSerie, bancariaDeudora, codigoUsuario, alta) values (1, '20260301', '20260331', 1, 1, 1, 1, 1, 1, '20260301')");
+            // The account's rule: any reference whose concept names COMISION is a fee of branch MATRIZ, to account 6100.
+            Ejecutar("insert into tblReferenciasComisiones (idCt, idSucursal, comisionReferencia, comisionConcepto, comisionCodigoContable, ivaReferencia, ivaConcepto) values (1, 1, '', 'COMISION', '6100', '', 'IVA')");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono) values (1, 1, 1, 1, 2, '20260305', 'R1', 'COMISION MANEJO DE CUENTA', 116, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono) values (1, 1, 1, 1, 2, '20260306', 'R2', 'DEPOSITO', 0, 1500)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, concepto, cargo, abono) values (1, 1, 1, 1, 2, '20260307', 'R3', 'COMISION SPEI', 5.8, 0)");
+            // R3's fee was already made.
+            Ejecutar("insert into tblComisionesBancarias (idEmpresa, idSucursal, clave, nombre, factura, idCT, fecha, total) values (1, 1, 1, 'COMISION SPEI', 'R3', 1, '20260307', 5.8)");
+
+            aplicacion.Ejecutar(ComisionesDelEstadoDeCuenta);
+
+            var lineas = (List<ConciliacionBancaria>)JsonManager.ConvertJsonToObject(typeof(List<ConciliacionBancaria>), (string)aplicacion.Dato("respuesta"));
+            var comision = Assert.Single(lineas);
+            Assert.Equal(new object[] { "R1", 116m, "6100", 16m, "BANCO NORTE SA", "MATRIZ" },
+                new object[] { comision.Referencia, comision.Cargo, comision.CuentaContableGasto, comision.IVAComisiones, comision.Proveedor.Nombre, comision.Sucursal.Nombre });
+        }
     }
 }

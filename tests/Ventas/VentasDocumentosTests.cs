@@ -275,24 +275,28 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("$348.00", textos);
         }
 
-        [Fact]
-        public void UnaCotizacionSeGuardaYSeImprime()
+        [Theory]
+        [InlineData(5, "COTIZACION")]
+        [InlineData(1, "TIQUE")]
+        [InlineData(10, "RECIBO DE SERVICIO")]
+        public void UnaCotizacionOUnTiqueSeGuardaYSeImprime(int clave, string nombre)
         {
-            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (5, 'COTIZACION', (select id from tblTiposDocumentos where clave = 5), (select id from tblEfectosCFD where clave = 'I'))");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (" + clave + ", '" + nombre + "', (select id from tblTiposDocumentos where clave = " + clave + "), (select id from tblEfectosCFD where clave = 'I'))");
             int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
             Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'C', (select id from tblEsquemasCFDs where clave = 10), getdate())");
             Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
             aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
-            var cotizacion = Factura(1, 1);
-            cotizacion["iDocumento"] = tipo;
-            cotizacion["strSerie"] = "C";
+            var documento = Factura(1, 1);
+            documento["iDocumento"] = tipo;
+            documento["strSerie"] = "C";
 
-            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", cotizacion));
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", documento));
 
+            // Save prints it.
             List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, "Archivos", "DoctosEmitidos", "1", tipo + "_C1.pdf")));
             Assert.Contains("TUERCA", textos);
             Assert.Contains("$348.00", textos);
-            // A quote moves neither stock nor receivables.
+            // Its type names no receivables account: no charge.
             Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblMovimientosCXCDetalle")));
         }
 
@@ -353,6 +357,20 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LaSerieCambiaDePacCuandoElPacAceptaLaCuenta()
+        {
+            var cambio = new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idTipoComp", 1 }, { "serie", "A" }, { "pac", 4 }, { "usuario", "demo" }, { "contrasena", "123456789" } };
+            Assert.Equal("{success:true, message:''}", Llamar("CambiarPACSerie", cambio));
+            Assert.Equal("4|demo|MTIzNDU2Nzg5", Escalar("select cast(pac as varchar(5)) + '|' + usuarioPac + '|' + usuarioPassPac from tblSeriesFoliosDocumentos where serie = 'A'"));
+
+            // A PAC the list does not hold is refused and the series keeps its PAC.
+            cambio["pac"] = 9;
+            cambio["usuario"] = "otro";
+            Assert.Equal("{success:false, message:'El PAC 9 no está configurado, favor de verificar.'}", Llamar("CambiarPACSerie", cambio));
+            Assert.Equal("demo", Escalar("select usuarioPac from tblSeriesFoliosDocumentos where serie = 'A'"));
+        }
+
+        [Fact]
         public void UnaFacturaSeCancelaConSuCargoYNoDosVeces()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
@@ -406,7 +424,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
-        public void UnAnticipoSeFacturaYQuedaPorAplicar()
+        public void UnAnticipoSeFacturaYSeAplicaALaSiguienteFactura()
         {
             // A single line "Anticipo del bien o servicio" makes the invoice an advance with its total available.
             var anticipo = Factura(1, 1);
@@ -416,6 +434,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string porAplicar = Llamar("ObtenerAnticiposPorAplicar", new Dictionary<string, object> { { "idCliente", 1 }, { "idEmpresa", 1 } });
             Assert.Contains("\"DisponibleAnticipo\":580", porAplicar);
             Assert.Contains("\"SerieFolio\":\"A1\"", porAplicar);
+
+            // The customer's next invoice (348) is settled against it: its charge, a credit of the advance, 232 left.
+            var factura = Factura(1, 2);
+            factura["strHoraEmision"] = "10:05:00";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeAbono) from tblMovimientosCXCDetalle where cargoAbono = 'A' and docuSerie = 'A' and docuNumero = 1 and docuAfectaNumero = 2")));
+            Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeCargo) from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuNumero = 2")));
+            Assert.Contains("\"DisponibleAnticipo\":232", Llamar("ObtenerAnticiposPorAplicar", new Dictionary<string, object> { { "idCliente", 1 }, { "idEmpresa", 1 } }));
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace SuperADMINISTRADOR.Tests.Web
         {
             var peticion = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + host.Port + "/" + accion);
             peticion.Method = "POST";
-            peticion.Timeout = 300000;
+            peticion.Timeout = 600000; // the repair takes minutes on a busy stand-in (nginx waits up to 10)
             peticion.CookieContainer = galletas;
             peticion.ContentType = "application/x-www-form-urlencoded";
             byte[] cuerpo = Encoding.UTF8.GetBytes(string.Join("&", parametros.Select(p => p.Substring(0, p.IndexOf('=') + 1) + Uri.EscapeDataString(p.Substring(p.IndexOf('=') + 1)))));
@@ -172,6 +172,22 @@ namespace SuperADMINISTRADOR.Tests.Web
                     sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), fila);
                 Assert.Equal("[{\"Folio\":8,\"Serie\":\"A\"}]", Llamar("Fiscal/ObtenerCFDISCancelados", "idSerie=" + Valor(n, "select id from tblSeriesFoliosDocumentos where serie = 'A'")));
                 Assert.Contains("\"Nombre\":\"Factura\"", Llamar("Ventas/ObtenerFormatoImpresionSL", "Tipo=1"));
+                // The series' own certificate and key (a self-signed pair, key password 12345678a) as the screen uploads them
+                // (the file as the body) and checks them.
+                string nombre = "csd" + n;
+                using (var cliente = new WebClient())
+                {
+                    cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                    cliente.UploadData("http://127.0.0.1:" + host.Port + "/Configuracion/SubirCertificado?nombreArchivo=" + nombre + ".cer", Convert.FromBase64String(
+                        "MIICADCCAWmgAwIBAgIUNN62FmRUx0NZspP/JihwxvlMRNIwDQYJKoZIhvcNAQELBQAwETEPMA0GA1UEAwwGUFJVRUJBMCAXDTI2MTIxNTA1MDUyMFoYDzIxMjYxMTIxMDUwNTIwWjARMQ8wDQYDVQQDDAZQUlVFQkEwgZ8wDQYJKoZIhvcNAQEBBQADgY0AMIGJAoGBAMhqxxO1TXxzkLyHJYzU6pA6xMJNAFbki+GNxqkexZCErUXqWgybt37/CBfbob+ddBmtroLjt5eIgpLXOzE6fRg5it4hstSiCcLC7xSRaQBIH4gwo0wjSkx81tgvCII3AENb/3pFoVWU6CCC1iQPOvs8j60LU1Ag18RdeJKxyCV9AgMBAAGjUzBRMB0GA1UdDgQWBBQ2rpdmZOpzGbyyexqWdEd1W2UKzjAfBgNVHSMEGDAWgBQ2rpdmZOpzGbyyexqWdEd1W2UKzjAPBgNVHRMBAf8EBTADAQH/MA0GCSqGSIb3DQEBCwUAA4GBAJJcPWMsOkgMPB/Y+pUPznG+Y+zj0XAn1KR/6wghp46bCjsPvuYVl/EQp2QYRSU8VF9eZg6lFCNjkQoJThfYR0qQFksh6MOoT/NCEBORi9zjoPUxcoLZOhHl0ViXtBhB+L1RmUOCPFk39Hd+PpUFkqRgMElqdirUHytiJPJ0kPHO"));
+                    cliente.UploadData("http://127.0.0.1:" + host.Port + "/Configuracion/SubirKey?nombreArchivo=" + nombre + ".key", Convert.FromBase64String(
+                        "MIIC1DBOBgkqhkiG9w0BBQ0wQTApBgkqhkiG9w0BBQwwHAQIWxO/mMVk+C4CAggAMAwGCCqGSIb3DQIJBQAwFAYIKoZIhvcNAwcECJguw3wjUeISBIICgCDio5lq9IX7VailjVSC3gmjMdvqfG+Zhv2fC26C6ZIL+f5AZl9AG/hG84C5lpU5TRWj/xapjxpoXTcr3lwgIBMVRXpSLiLMCix4XMTlGjGI6FWy1mkVJVbWv8Mns51sKgdh/0m7fzO+aUez6Ktu6qpEnNU0k91S5FDwFhZqThyZaWv99enJwehK4t3A1Vq6j7rudjmnPgz3gK9OwXHZyevL3wdH1ExDaYDeMFjUX+A1KeCIP8MspyQ6TyO10sQAIj2aH2Dbx1SXXti4suKYulj2jc5MO6tCntQZIIUtsImJ10tAlsxU985wnj7Yg6+xOkisjjo6kdlNVPPwJre3jIqe5Hi43ZIdzt8xbdVrcrNWUArHlFxdtpb7qEV/ORxrqEUNzB3J9zlXN6NEmnW9iStLzex+zfDhG8gU9ViJcKgDfEJJ9nPNyCS57bCEfzLRYimNFNz9fZHU/CFDpCT4dGaHDSzDO7keSUg3t2QSB7iMYCqv2TyueHzW3BXxCRevS/xl0sCHEstJHklok96UJgriGPD1+s2SJWZXGkoHBg7coPnTJQ0fg4p/YwvNmZEr5dEgKdRYHIRLiucD/jAVeusMie0qYTxlNvwZqGmIcudFxTQBWonsYABQP9ACZcY5B9qGXUrGqhWGqopwZufYbR57563RZMau6Cg3+t1ob64V/oReP5/oIv52OpqTftOFsmxkyJHfCQ8A6e2NUBLQudsGaeDxlBq6y4WqbUK4bZ6tzutaSwhUoQY+h7iyO2Q9fUX09PqXAKdUNXCGgz80uK0VbidnGrRcZPiRB0lMA751GZnPVWI8pOq3iAp/6lVnvQmCjhJ28zbPdAqJ3ATJkdw="));
+                }
+                Assert.Matches(@"^\{success:true, message:'\d\d/\d\d/\d{4}\|\d\d/\d\d/\d{4}\|'\}$", Llamar("Configuracion/ObtenerDatosCertificado", "nombreArchivo=" + nombre));
+                Assert.Equal("{success:true}", Llamar("Configuracion/ValidarPasswordKey", "nombreArchivo=" + nombre, "pass=" + EncryptionHelper.Base64Encode("12345678a")));
+                Assert.StartsWith("{success:false", Llamar("Configuracion/ValidarPasswordKey", "nombreArchivo=" + nombre, "pass=" + EncryptionHelper.Base64Encode("otra")));
+                // The promissory note the series' screen loads as its template.
+                Assert.Contains("pagaré(mos) incondicionalmente", Llamar("Ventas/ObtenerPagareVelleLioSL"));
             });
         }
 
@@ -514,7 +530,7 @@ namespace SuperADMINISTRADOR.Tests.Web
         /// <summary>
         /// The backup system's settings (Configuracion/GuardarConfiguracionSistemaDeRespaldo) are saved, changed in
         /// place and read back, with the last catalogue update of its log (ObtenerUltimaActualizacionCatalogos); so are the
-        /// management dashboards' settings (GuardarConfiguracionTablerosDeDireccion).
+        /// management dashboards' and the e-commerce database's settings, and the branches' last updates are listed.
         /// </summary>
         [Fact]
         public void LasConfiguracionesDelSistemaDeRespaldoYDeLosTablerosSeGuardanYSeLeen()
@@ -531,10 +547,17 @@ namespace SuperADMINISTRADOR.Tests.Web
                 sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblBitacoraActualizacionSistemaRespaldo (fechaActualizacion, estatus, tiempo, mensaje) values ('20261215 02:00', 1, '00:03:20', 'ACTUALIZADO')");
                 Assert.Contains("\"Mensaje\":\"ACTUALIZADO\",\"Tiempo\":\"PT3M20S\"", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
 
+                // The companies, branches and policy kinds of the user (his profile's allowed policy kinds, none: all).
+                Assert.StartsWith("{success:true", Llamar("Configuracion/ObtenerEmpresasSucursalesCombo"));
                 Assert.Equal("", Llamar("Configuracion/ObtenerConfiguracionTablerosDeDireccion"));
                 foreach (string json in new[] { "{\"Id\":0,\"TiposComprobantesVentas\":\"1,2\",\"CuentasCxc\":\"1\"}", "{\"Id\":1,\"TiposComprobantesVentas\":\"1,2,3\",\"CuentasCxc\":\"1\"}" })
                     Llamar("Configuracion/GuardarConfiguracionTablerosDeDireccion", "json=" + json);
                 Assert.Contains("\"Id\":1,\"TiposComprobantesCompras\":null,\"TiposComprobantesVentas\":\"1,2,3\"", Llamar("Configuracion/ObtenerConfiguracionTablerosDeDireccion"));
+
+                Llamar("Configuracion/GuardarConfigEcommerce", "json={\"Id\":0,\"Servidor\":\"" + servidor + "\",\"Usuario\":\"sa\",\"Password\":\"sa\",\"BaseDatos\":\"TIENDA\"}");
+                Assert.Equal("{\"BaseDatos\":\"TIENDA\",\"Id\":1,\"Password\":\"sa\",\"Servidor\":\"" + servidor + "\",\"Usuario\":\"sa\"}", Llamar("Configuracion/ObtenerConfigEcommerce"));
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblUltimaActualizacionSucursal (nombreSucursal, fechaUltimaActualizacion) values ('NORTE', '20261215 02:00')");
+                Assert.Contains("\"NombreSucursal\":\"NORTE\"", Llamar("Configuracion/ObtenerActualizacionesSucursales"));
             });
         }
 
@@ -555,6 +578,45 @@ namespace SuperADMINISTRADOR.Tests.Web
                 string hoy = DateTime.Today.ToString("yyyyMMdd");
                 Assert.Equal("{success:true}", Llamar("Configuracion/ImprimirCambiosFolios", "where=", "fechaInicio=" + hoy, "fechaFin=" + hoy, "serie=A", "folio=", "rango=CAMBIOS DE FOLIOS"));
                 Assert.Contains("src=\"data:application/pdf;base64,", Llamar("Reportes/Visualizador"));
+            });
+        }
+
+        /// <summary>
+        /// The backup of one company (Utilerias/RespaldarInformacionSL with empresa, SABackUpFiltrado.sql on a copy) holds
+        /// only that company's rows: restored (RecuperarInformacion), the other company and its branch are gone.
+        /// </summary>
+        [Fact]
+        public void ElRespaldoDeUnaEmpresaSoloGuardaSusDatos()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                sql.ExecuteNonQuery(conn, "insert into tblEmpresas (clave, nombre, rfc, idClaseEmpresa) values (2, 'EMPRESA DOS', 'BBB010101BBB', 1)");
+                sql.ExecuteNonQuery(conn, "insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'OTRA MATRIZ', 2)");
+                string rutas = Path.Combine(Path.GetTempPath(), "sa-respaldo-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(rutas);
+                try
+                {
+                    Llamar("Configuracion/GuardarDiversosSL", "diversos=[{\"Campo\":\"DiversosRutaFisica\",\"Valor\":\"" + rutas + "\"},{\"Campo\":\"DiversosRutaLogica\",\"Valor\":\"" + rutas + "\"}]",
+                        "bGuardarEmpresaSucursal=false", "idEmp=1", "idSuc=1");
+                    string respaldo = Llamar("Utilerias/RespaldarInformacionSL", "respaldarArchivos=false", "empresa=1", "sucursal=0", "sinXML=false");
+                    Assert.StartsWith("{success:true,message:'RespaldoBD/" + n + "_", respaldo);
+                    string zip = Path.Combine(Aplicacion.Carpeta(), respaldo.Split('\'')[1]);
+                    using (var cliente = new WebClient())
+                    {
+                        cliente.Headers[HttpRequestHeader.Cookie] = galletas.GetCookieHeader(new Uri("http://127.0.0.1:" + host.Port + "/"));
+                        cliente.UploadFile("http://127.0.0.1:" + host.Port + "/Control/UploadFile", zip);
+                    }
+                    Assert.StartsWith("{success:true", Llamar("Utilerias/RecuperarInformacion", "CerrarConexiones=1", "recuperarArchivos=false", "reemplazarArchivos=false"));
+                    Assert.Equal("1|EMPRESA UNO", Valor(n, "select cast(count(*) as varchar) + '|' + max(nombre) from tblEmpresas"));
+                    Assert.Equal("1|MATRIZ", Valor(n, "select cast(count(*) as varchar) + '|' + max(nombre) from tblSucursales"));
+                    File.Delete(zip);
+                }
+                finally
+                {
+                    Directory.Delete(rutas, true);
+                }
             });
         }
     }

@@ -105,7 +105,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
     [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0,
-    [fechasMinimoProceso] [varchar](max) NULL
+    [fechasMinimoProceso] [varchar](max) NULL,
+    [tiposPolizasPermiso] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -328,7 +329,9 @@ CREATE TABLE [dbo].[tblCuentasTesoreriaNivel] (
     [idTipoCuenta] [int] NOT NULL DEFAULT 0,
     [idMoneda] [int] NULL,
     [idBanco] [int] NULL,
-    [codigoContable] [varchar](250) NULL
+    [codigoContable] [varchar](250) NULL,
+    [proveedorDIOT] [int] NULL,
+    [IVAComisiones] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPuestos] (
@@ -835,7 +838,8 @@ CREATE TABLE [dbo].[tblListaDePrecios] (
     [nombrePrecio5] [varchar](250) NULL,
     [vigenciaDesde] [datetime] NULL,
     [vigenciaHasta] [datetime] NULL,
-    [idTipoListaDePrecio] [int] NULL
+    [idTipoListaDePrecio] [int] NULL,
+    [impuesto] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMetodosPago] (
@@ -910,7 +914,8 @@ CREATE TABLE [dbo].[tblProveedores] (
     [idVendedorAsignado] [int] NULL,
     [limiteCredito] [int] NOT NULL DEFAULT 0,
     [porcDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [porcDescuentoAdicional] [varchar](250) NULL
+    [porcDescuentoAdicional] [varchar](250) NULL,
+    [idTotalReporte] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -1239,7 +1244,10 @@ CREATE TABLE [dbo].[tblConciliacionesBancarias] (
     [totalCargoEllos] [decimal](18, 6) NULL,
     [totalAbonoEllos] [decimal](18, 6) NULL,
     [conciliado] [bit] NULL,
-    [automatica] [bit] NULL
+    [automatica] [bit] NULL,
+    [movimientoTesDetalle] [int] NULL,
+    [sucursalOrigen] [int] NULL,
+    [idCapturaPolizaDetalle] [bigint] NULL
 )
 GO
 CREATE TABLE [dbo].[tblDiot] (
@@ -1965,7 +1973,17 @@ CREATE TABLE [dbo].[tblDocumentosCompras] (
     [generaCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
     [soloGeneraCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
     [afectaListaDePrecio] [bit] NOT NULL DEFAULT 0,
-    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0
+    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0,
+    [idContracuentaInventario] [int] NULL,
+    [idConceptoContracuentaInventario] [int] NULL,
+    [baja] [datetime] NULL,
+    [comprobantesCopiar] [varchar](250) NULL,
+    [manejaOrigenDestino] [bit] NOT NULL DEFAULT 0,
+    [datosVehiculoObligatorio] [bit] NOT NULL DEFAULT 0,
+    [tiposAsignadosPorTCCompra] [varchar](250) NULL,
+    [copiarUsuarioFechaAutoriza] [bit] NOT NULL DEFAULT 0,
+    [modificaSoloUsuarioElabora] [bit] NOT NULL DEFAULT 0,
+    [modoCopiarComprobante] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
@@ -2261,7 +2279,9 @@ CREATE TABLE [dbo].[tblChequeDetalle] (
     [serie] [varchar](25) NULL,
     [folio] [bigint] NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](100) NULL,
-    [abono] [decimal](18, 6) NOT NULL DEFAULT 0
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idMovimientoCXPDetalle] [bigint] NULL,
+    [idMovimientoCXPDetalleAbonoLiquida] [bigint] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblChequeSucursales] (
@@ -3826,6 +3846,7 @@ CREATE TABLE [dbo].[tblCortesCajaGeneral] (
     [idSucursal] [int] NOT NULL,
     [idCajero] [int] NOT NULL,
     [idEstado] [int] NULL,
+    [idCuentaDeposito] [int] NULL,
     [fecha] [datetime] NOT NULL,
     [fechaSaldoPendiente] [datetime] NULL,
     [importePagosCXC] [decimal](18, 6) NOT NULL DEFAULT 0,
@@ -4724,6 +4745,33 @@ CREATE TABLE [dbo].[tblCambiosCuentasVentas] (
     [fechaEmision] [datetime] NULL
 )
 GO
+-- #29 a cheque applied to payables: its payables charge line (ServiciosCheque.ModificarCarteraProveedores, through
+-- ServiciosMovimientoCXP.InsertarDetalleMovimientoCXPCargoTeso), its arguments in the order that member passes them:
+-- the 10th is the credit, the 19th the charge, the 24th the cheque. It returns the new line's id.
+CREATE PROCEDURE [dbo].[spInsertarDetalleMovimientoCXPCargoTeso]
+    @idMovimientoCXP int, @idCXP int, @idProveedor int, @idConceptoCargoAbonoCXP int, @docuSerie varchar(25),
+    @orden int, @docuNumero bigint, @movimientoAutomatico bit, @cargoAbono varchar(1), @importeAbono decimal(18, 6),
+    @fechaVencimiento varchar(8), @importePagar decimal(18, 6), @idCompra bigint, @idUsuario int, @idMoneda int,
+    @idMetodo int, @docuAfectaSerie varchar(25), @docuAfectaNumero bigint, @importeCargo decimal(18, 6),
+    @formaPago varchar(250), @facturaProveedor varchar(100), @diferencia decimal(18, 6), @importeFactura decimal(18, 6),
+    @idCheque int, @ivaGrabado decimal(18, 6), @ivaRetenido decimal(18, 6), @isrRetenido decimal(18, 6),
+    @subtotalTasa0 decimal(18, 6), @subtotalExento decimal(18, 6), @ieps decimal(18, 6), @tipoCambio decimal(18, 6)
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tblMovimientosCXPDetalle (idMovimientoCXP, idcxp, idProveedor, idConceptoCargoAbonoCXP, docuSerie, orden,
+        docuNumero, movimientoAutomatico, cargoAbono, importeCargo, importeAbono, fechaVencimiento, importePagar, idCompra,
+        idUsuario, idMoneda, idMetodo, docuAfectaSerie, docuAfectaNumero, formaPago, facturaProveedor, diferencia,
+        importeFactura, idCheque, ivaGrabado, ivaRetenido, isrRetenido, subtotalTasa0, subtotalExento, ieps, tipoCambio,
+        importeAbonado, impMonedaExtranjera, porcProntoPago, numeroPagos, programado, numRel, estado)
+    VALUES (@idMovimientoCXP, @idCXP, @idProveedor, @idConceptoCargoAbonoCXP, @docuSerie, @orden, @docuNumero,
+        @movimientoAutomatico, @cargoAbono, @importeCargo, @importeAbono, CONVERT(datetime, @fechaVencimiento, 112),
+        @importePagar, @idCompra, @idUsuario, @idMoneda, @idMetodo, @docuAfectaSerie, @docuAfectaNumero, @formaPago,
+        @facturaProveedor, @diferencia, @importeFactura, @idCheque, @ivaGrabado, @ivaRetenido, @isrRetenido,
+        @subtotalTasa0, @subtotalExento, @ieps, @tipoCambio, 0, 0, 0, 0, 0, 0, 0)
+    SELECT SCOPE_IDENTITY() AS id
+END
+GO
 -- #25: the taxes of the sales documents' lines, as the code's SQL reads them (the tickets' journal sums their 'G' amounts)
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -5082,7 +5130,7 @@ CREATE TABLE [dbo].[tblc_UsoCFDI] (
 )
 GO
 -- #28: the articles' locations per branch, which the article save writes and the count listings read; the articles'
--- maximums, minimums and reorder points per branch and period
+-- maximums, minimums and reorder points per branch and period; the components of a kit article
 CREATE TABLE [dbo].[tblLocalizacionesArticulos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idArticulo] [bigint] NOT NULL,
@@ -5108,6 +5156,45 @@ CREATE TABLE [dbo].[tblArticulosMaxMinReOPeriodo] (
     [periodo] [int] NOT NULL DEFAULT 0,
     [fecha] [datetime] NULL,
     [fechaCambio] [datetime] NULL
+)
+GO
+-- #22 (i22): the e-commerce database's settings (Configuracion/GuardarConfigEcommerce) and the last catalogue update of
+-- each branch of a backup system (Configuracion/ObtenerActualizacionesSucursales)
+CREATE TABLE [dbo].[tblConfiguracionBaseDatosEcommerce] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [servidor] [varchar](250) NULL,
+    [usuario] [varchar](250) NULL,
+    [password] [varchar](250) NULL,
+    [baseDatos] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblUltimaActualizacionSucursal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombreSucursal] [varchar](250) NULL,
+    [fechaUltimaActualizacion] [datetime] NULL
+)
+GO
+-- #25: the generated sales commissions' settings (ComisionVentaGeneradaConfiguracion, one row)
+CREATE TABLE [dbo].[tblComisionesVentasGeneradasConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [generarComisiones] [bit] NOT NULL DEFAULT 0,
+    [mostrarComisionesNoPagadas] [bit] NOT NULL DEFAULT 0,
+    [estatus] [varchar](100) NULL,
+    [idTipoPoliza] [int] NULL,
+    [idCuentaCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL,
+    [agruparComprobante] [bit] NOT NULL DEFAULT 0,
+    [idConceptoCXPCancelada] [int] NULL
+)
+GO
+-- #25: the branches' deposit accounts of the cash close (CuentaDepositoCorteCaja)
+CREATE TABLE [dbo].[tblCuentasDepositoCorteCaja] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSucursal] [int] NULL,
+    [nombreBanco] [varchar](100) NULL,
+    [numeroCuenta] [varchar](50) NULL,
+    [referencia] [varchar](100) NULL,
+    [codigoContable] [varchar](50) NULL
 )
 GO
 -- #26: the payment complements (REP): the tax authority's currencies, each stamped complement's payment and the CFDIs
@@ -5153,5 +5240,62 @@ CREATE TABLE [dbo].[tblConfiguracionTraspasoPagos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idConceptoCargo] [int] NOT NULL DEFAULT 0,
     [idConceptoAbono] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblArticuloKIT] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticuloPertenece] [bigint] NULL,
+    [idArticulo] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idConceptoES] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #29 vouchers (vales) of the treasury: a voucher by company, branch and key (the columns ServiciosVale's SQL and the
+-- cheque's save name) and its kind
+CREATE TABLE [dbo].[tblTiposVales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblVales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL,
+    [descripcion] [varchar](500) NULL,
+    [proveedor] [varchar](250) NULL,
+    [idTipo] [int] NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL,
+    [idCheque] [bigint] NULL,
+    [alta] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL,
+    [autorizo] [bit] NOT NULL DEFAULT 0,
+    [fecha_autorizo] [datetime] NULL,
+    [usuario_autorizo] [varchar](100) NULL
+)
+GO
+-- #29 bank fees from the bank's statement: the rules of an account (tblReferenciasComisiones) that tell a fee and its
+-- VAT by the line's reference and concept (Tesoreria/GuardarReferenciasComisiones, BuscarComisionesBancarias)
+CREATE TABLE [dbo].[tblReferenciasComisiones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCt] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [comisionReferencia] [varchar](500) NULL,
+    [comisionConcepto] [varchar](500) NULL,
+    [comisionConceptoTodas] [bit] NOT NULL DEFAULT 0,
+    [comisionCodigoContable] [varchar](50) NULL,
+    [ivaReferencia] [varchar](500) NULL,
+    [ivaConcepto] [varchar](500) NULL,
+    [ivaConceptoTodas] [bit] NOT NULL DEFAULT 0,
+    [ivaCodigoContable] [varchar](50) NULL
 )
 GO

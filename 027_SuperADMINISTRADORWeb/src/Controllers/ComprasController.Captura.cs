@@ -210,5 +210,49 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
             return consultaGenerica;
         }
+
+        /// <summary>
+        /// The kinds of purchase documents the user's profile may issue that have a series in the company and branch, as
+        /// the capture's combo reads them: Extra holds the inventory account, the class's key, the counter inventory
+        /// account and the switches origin/destination, only the maker modifies and copy the authorizing user; Extra2
+        /// the price list switch, the vehicle data switch, the kinds it copies and the kinds assigned by exchange rate.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CargarTiposComprobantesPorPerfil(int idUsuario, int idEmpresa, int idSucursal)
+        {
+            IServiciosTipoComprobanteCompra servicio = (IServiciosTipoComprobanteCompra)ContextRegistry.GetContext().GetObject("ServiciosTipoComprobanteCompra");
+            var tipos = new List<ConsultaGenerica>();
+            foreach (TipoComprobanteCompra c in servicio.CargarTiposComprobantesPorPerfil(idUsuario, idEmpresa, idSucursal))
+            {
+                tipos.Add(new ConsultaGenerica
+                {
+                    Id = c.Id,
+                    Clave = c.Clave.ToString(),
+                    Nombre = c.Nombre,
+                    ClaveNombre = c.Clave.ToString("00") + " " + c.Nombre,
+                    Extra = string.Format("{0} {1} {2} {3} {4} {5}", c.CuentaInventario == null ? 0 : c.CuentaInventario.Id, c.Tipo == null ? 0 : c.Tipo.Clave,
+                        c.ContracuentaInventario == null ? 0 : c.ContracuentaInventario.Id, c.ManejaOrigenDestino, c.ModificaSoloUsuarioElabora, c.CopiarUsuarioFechaAutoriza),
+                    Extra2 = string.Format("{0} {1} {2} {3}", c.AfectaListaDePrecio, c.DatosVehiculoObligatorio, (c.ComprobantesCopiar ?? "").Replace(" ", ""),
+                        (c.TiposAsignadosPorTCCompra ?? "").Replace(" ", ""))
+                });
+            }
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(tipos, string.Empty));
+        }
+
+        /// <summary>
+        /// Whether the supplier's invoice FolioProveedor is already in another purchase invoice of the company that is not
+        /// cancelled: success false with that purchase's company and branch keys, folio, kind's name and key and series
+        /// joined by ',' (the screen's warning), else success true.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarFolioFacturaProveedorSL(int claveProveedor, int idEmpresa, int idSucursal, string FolioProveedor, long idCompra = 0)
+        {
+            IServiciosProveedor proveedores = (IServiciosProveedor)ContextRegistry.GetContext().GetObject("ServiciosProveedor");
+            Proveedor proveedor = proveedores.ObtenerProveedorPorClaveEmpresaSucursal(claveProveedor, idEmpresa, idSucursal, 0);
+            System.Collections.IList compras = proveedor == null ? new List<object>() : ServiciosCompra().BuscarFolioFacturaProveedorSL(proveedor.Id, FolioProveedor, (int)idCompra, idEmpresa);
+            if (compras.Count == 0)
+                return new JsonDataResult("{success:true, message:''}");
+            return new JsonDataResult("{success:false, message:'" + string.Join(",", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>((object[])compras[0]), v => Convert.ToString(v).Replace("'", "").Replace(",", " "))) + "'}");
+        }
     }
 }
