@@ -470,6 +470,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("11.00\n55.000000000000\n11.00\nCONSUMOS\n101\n03/07/2024", impresion);
             Assert.Contains("\n3.00\n2\n33.000000000000\n", impresion);
             Assert.Contains("8.000000\n88.000000000000\nTotal Entradas\nA3\n5.000000\n55.000000000000\nTotal Salidas", impresion);
+            // The kardex screen navigates through the articles with movements in the account in July.
+            Assert.Contains("\"Clave\":\"A3\"", empresa.Llamar("Inventarios", "ObtenerArticulosConMovimientosPorCuenta", 1, 1, 1, 7, 2024, false));
+            Assert.Equal("[]", empresa.Llamar("Inventarios", "ObtenerArticulosConMovimientosPorCuenta", 1, 1, 3, 7, 2024, true));
 
             // The stock and costs listing at the end of July (015 VerificadordeCostosyExistenciasPorArticulo's 36 values).
             string existencias = empresa.Imprimir("Inventarios", "GenerarImpresiondeExistenciasoconCostos", (object)new[] {

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Web.Mvc;
 using Spring.Context.Support;
@@ -118,6 +120,26 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 NumeroCeros = "",
             });
             return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>
+        /// The articles with movements in the inventory account in the month and year (015 EstadodeCuentaInventarios, which
+        /// navigates through them), by key: in the branch idSucusal (the client's name), or in all the company's with
+        /// consolidar.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerArticulosConMovimientosPorCuenta(int idEmpresa, int idSucusal, int idCuenta, int mes, int anio, bool consolidar)
+        {
+            var servicio = (IBarraBotones<ArticuloCosteo, long>)ContextRegistry.GetContext().GetObject("ServiciosArticuloCosteo");
+            string hql = string.Format("select distinct ac.Articulo.Id, ac.Articulo.Clave, ac.Articulo.Nombre from ArticuloCosteo ac where ac.IdEmpresa.Id = {0} " +
+                "and ac.IdCuentaInventario.Id = {1} and year(ac.Fecha) = {2} and month(ac.Fecha) = {3}{4} order by ac.Articulo.Clave",
+                idEmpresa, idCuenta, anio, mes, consolidar ? "" : " and ac.IdSucursal.Id = " + idSucusal);
+            var articulos = new List<ArticuloDTO>();
+            foreach (object[] renglon in servicio.BusquedaGenericaSL(hql, 0, int.MaxValue))
+            {
+                articulos.Add(new ArticuloDTO { Id = Convert.ToInt64(renglon[0]), Clave = (string)renglon[1], Nombre = (string)renglon[2] });
+            }
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(articulos, string.Empty));
         }
     }
 }
