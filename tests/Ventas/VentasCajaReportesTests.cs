@@ -1,7 +1,7 @@
 // The cashier's cash close and the sales reports through VentasController as the client's screens call them (issue
 // 25), on the company database of VentasDocumentosTests with its invoices saved by Ventas/GuardarVentaMovil: the
 // cashiers, the day's amounts, the close saved, read back, saved again for the same day and printed; the daily sales
-// journal printed.
+// journal printed; the commission lines' catalogue and the generated commissions' settings.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -101,6 +101,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             corte.CantidadBillete100 = 2;
             corte.SaldoFinal = 4m;
             corte.CapturoEfectivo = true;
+            // The deposit account (the close's settings catalogue, here by SQL): one of branch 1, one of branch 2.
+            ventas.Ejecutar("insert into tblCuentasDepositoCorteCaja (idSucursal, nombreBanco, numeroCuenta) values (1, 'BANCO UNO', '0012345')");
+            ventas.Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            ventas.Ejecutar("insert into tblCuentasDepositoCorteCaja (idSucursal, nombreBanco, numeroCuenta) values (2, 'BANCO DOS', '999')");
+            var cuentas = (List<ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<ConsultaGenerica>), ventas.Llamar("ObtenerCuentasDeposito", new Dictionary<string, object> { { "idSucursal", 1 } }));
+            Assert.Equal("BANCO UNO 0012345", cuentas.Single().Nombre);
+            corte.CuentaDeposito = new CuentaDepositoCorteCaja { Id = cuentas.Single().Id };
             corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
             var guardar = new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte).Replace("&", ";amp_") }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } };
             Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", guardar));
@@ -110,6 +117,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(696m, leido.VentasContado);
             Assert.Equal(700m, leido.TotalConteoEfectivo);
             Assert.Single(leido.Historico);
+            Assert.Equal("0012345", leido.CuentaDeposito.NumeroCuenta);
 
             // The same day saved again replaces its close: one close of the day, with both history lines.
             leido.Historico = new List<CorteGlobalModificacion>(leido.Historico) { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Actualización" } };
@@ -120,6 +128,10 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(hoy)));
             Assert.Equal(2, leido.Historico.Count);
             Assert.Equal(600m, leido.TotalConteoEfectivo);
+
+            // The screen's "last" button finds the day of the close.
+            var ultimo = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCajero", 1 }, { "esprimero", false } };
+            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), ventas.Llamar("ObtenerPrimerUltimoCorte", ultimo));
 
             string impresion = ventas.Llamar("GuardarParametrosCorteCajaPorCajero", new Dictionary<string, object> { { "idCorte", leido.Id }, { "tienePPDs", false } }, true);
             Assert.Contains("CORTE DE CAJA", impresion);
@@ -135,6 +147,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string respuesta = ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.AddDays(1).ToString("dd/MM/yyyy") } });
             Assert.Equal("{success:false, message:'La fecha no puede ser mayor a la actual , verifique.', NumError:0}", respuesta);
             Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneral")));
+            // With no close, the screen's "first" button finds no day.
+            Assert.Equal("", ventas.Llamar("ObtenerPrimerUltimoCorte", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCajero", 1 }, { "esprimero", true } }));
         }
 
         [Fact]
@@ -236,6 +250,54 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("A2", impresion);
             Assert.Contains("600.00", impresion);
             Assert.Contains("696.00", impresion);
+        }
+
+        /// <summary>
+        /// The commission lines' catalogue as its tree screen reads it: the next key of a level, a key's name, the combo's
+        /// records and a line by id; then the catalogue deleted. Two roots and a child, put in by SQL (the catalogue saves
+        /// through the generic save of 004, which this class does not call).
+        /// </summary>
+        [Fact]
+        public void ElCatalogoDeLineasDeComisionSeLeeYSeElimina()
+        {
+            foreach (var linea in new[] { "1, 'PRODUCTOS', 1, '1'", "2, 'SERVICIOS', 1, '2'", "1, 'REFACCIONES', 2, '1 1'" })
+                ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (" + linea + ")");
+            ventas.Ejecutar("insert into tblLineaComision (idNivel) select id from tblNiveles where numeroNivel = 1");
+            ventas.Ejecutar("insert into tblLineaComision (idNivel, idPadreNivel) select n.id, p.id from tblNiveles n, tblNiveles p where n.nombre = 'REFACCIONES' and p.nombre = 'PRODUCTOS'");
+            int productos = Convert.ToInt32(ventas.Escalar("select id from tblNiveles where nombre = 'PRODUCTOS'"));
+            Func<string, Dictionary<string, object>, string> mensaje = (accion, p) => System.Text.RegularExpressions.Regex.Match(ventas.Llamar(accion, p), "message:'(.*)'}$").Groups[1].Value;
+
+            Assert.Equal("3", mensaje("ObtenerClaveSiguienteLineaComision", new Dictionary<string, object> { { "idPadre", 0 } }));
+            Assert.Equal("2", mensaje("ObtenerClaveSiguienteLineaComision", new Dictionary<string, object> { { "idPadre", productos } }));
+            Assert.Equal("2 SERVICIOS", mensaje("BuscarNombreLineaPorClave", new Dictionary<string, object> { { "idPadre", 0 }, { "clave", 2 } }));
+            Assert.Equal("", mensaje("BuscarNombreLineaPorClave", new Dictionary<string, object> { { "idPadre", productos }, { "clave", 2 } }));
+            string combo = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(mensaje("ObtenerLineasComisionCombo", new Dictionary<string, object>())));
+            Assert.Equal(new[] { productos + "¬1¬PRODUCTOS¬1¬1¬0¬0¬1¬1¬False", "REFACCIONES¬1 1¬2¬0¬" + productos }, combo.Split('|').Take(2).Select((r, i) => i == 0 ? r : string.Join("¬", r.Split('¬').Skip(2).Take(5))).ToArray());
+            Assert.Contains("\"Nombre\":\"SERVICIOS\"", ventas.Llamar("ObtenerLineaComisionPorId", new Dictionary<string, object> { { "idLinea", productos + 1 } }));
+
+            Assert.StartsWith("{success:true", ventas.Llamar("EliminarCatalogoLineasComision", new Dictionary<string, object>()));
+            Assert.Equal(0, Convert.ToInt32(ventas.Escalar("select count(*) from tblNiveles where nombre in ('PRODUCTOS', 'SERVICIOS', 'REFACCIONES')")));
+            Assert.Equal("", mensaje("ObtenerLineasComisionCombo", new Dictionary<string, object>()));
+        }
+
+        /// <summary>
+        /// The generated commissions' settings: the defaults while none are stored; their save stops at the licence check
+        /// (ValidarAcceso refuses every company here), so the settings are then put in by SQL and read back.
+        /// </summary>
+        [Fact]
+        public void LaConfiguracionDeComisionesGeneradasSeLee()
+        {
+            var configuracion = (ComisionVentaGeneradaConfiguracion)JsonManager.ConvertJsonToObject(typeof(ComisionVentaGeneradaConfiguracion), ventas.Llamar("ObtenerComisionVentaGeneradaConfiguracion", new Dictionary<string, object>()));
+            Assert.Equal(0, configuracion.Id);
+            Assert.False(configuracion.GenerarComisiones);
+            configuracion.GenerarComisiones = true;
+            string obj = VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(configuracion));
+            Assert.Contains("clave de acceso", Assert.Throws<InvalidOperationException>(() => ventas.Llamar("GuardarComisionVentaGeneradaConfiguracion", new Dictionary<string, object> { { "obj", obj } })).Message);
+
+            ventas.Ejecutar("insert into tblComisionesVentasGeneradasConfiguracion (generarComisiones, mostrarComisionesNoPagadas, estatus, agruparComprobante) values (1, 0, '1,99', 1)");
+            configuracion = (ComisionVentaGeneradaConfiguracion)JsonManager.ConvertJsonToObject(typeof(ComisionVentaGeneradaConfiguracion), ventas.Llamar("ObtenerComisionVentaGeneradaConfiguracion", new Dictionary<string, object>()));
+            Assert.True(configuracion.Id > 0 && configuracion.GenerarComisiones && configuracion.AgruparComprobante);
+            Assert.Equal("1,99", configuracion.Estatus);
         }
 
         public void Dispose()
