@@ -281,6 +281,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(3m, empresa.Escalar("select diasSobrePtoReordenParaCompraSugerida from tblArticulos where clave = 'A5'"));
         }
 
+        /// <summary>The discount given beforehand (015 PopupCambiarDescuentoPreviamenteAsignadoporLinea, tipo 1) and the maximum
+        /// discount allowed (PopupAsignarPorcentajeMaximoPermitido, tipo 2) of a line's two articles, as the boxes send them.</summary>
+        [Fact]
+        public void DescuentosPorLinea()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (7, 'PEGAMENTOS', 1, '7')",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idLinea) select 'P1', 'RESISTOL', 1, 1, id from tblNiveles where nombre = 'PEGAMENTOS'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idLinea) select 'P2', 'SILICON', 1, 1, id from tblNiveles where nombre = 'PEGAMENTOS'");
+            int linea = Convert.ToInt32(empresa.Escalar("select id from tblNiveles where nombre = 'PEGAMENTOS'"));
+            Assert.Equal("Se modificaron 2 Articulos ", empresa.Llamar("Inventarios", "GrabarDescuentePreviamenteAsignadoporLinea", linea, "12.50", 1));
+            Assert.Equal("Se modificaron 2 Articulos ", empresa.Llamar("Inventarios", "GrabarDescuentePreviamenteAsignadoporLinea", linea, "1,030.00", 2));
+            Assert.Equal(12.5m, empresa.Escalar("select descuentoPreviamenteAsignado from tblArticulos where clave = 'P2'"));
+            Assert.Equal(1030m, empresa.Escalar("select maximoPorcentajeDesc from tblArticulos where clave = 'P1'"));
+        }
+
         /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
         /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
         /// generic save, behind the licence check).</summary>

@@ -640,6 +640,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [multiploParaCompraSugerida] [decimal](18, 6) NULL,
     [diasSobrePtoReordenParaCompraSugerida] [decimal](18, 6) NULL,
     [descuentoPreviamenteAsignado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [maximoPorcentajeDesc] [decimal](18, 6) NOT NULL DEFAULT 0,
     [valorConversion1] [decimal](18, 6) NOT NULL DEFAULT 0,
     [valorConversion2] [decimal](18, 6) NOT NULL DEFAULT 0,
     [valorConversion3] [decimal](18, 6) NOT NULL DEFAULT 0,

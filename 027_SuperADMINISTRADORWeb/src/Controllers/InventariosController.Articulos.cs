@@ -130,6 +130,18 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(servicio.GrabarMaximosyMinimosporLinea(idEmpresa, idSucursal, idLinea, numero(maximo), numero(minimo), numero(diasSobrePtoReO)));
         }
 
+        /// <summary>
+        /// Sets, for the articles of the line idLinea, the discount given beforehand (tipo 1) or the maximum discount
+        /// percentage allowed (tipo 2) to Descuento, the box's text ("1,250.00"); answers how many changed.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GrabarDescuentePreviamenteAsignadoporLinea(int idLinea, string Descuento, int tipo)
+        {
+            var servicio = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+            decimal descuento = string.IsNullOrEmpty(Descuento) ? 0 : decimal.Parse(Descuento, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+            return new JsonDataResult(servicio.GrabarDescuentoPreviamenteAsignadoporLinea(idLinea, descuento, tipo));
+        }
+
         /// <summary>The maximum, minimum and reorder point of the article in the company (and branch, unless 0).</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerParametrosMAXMINPRoPorArticuloSucursal(int idEmpresa, int idSucursal, int idArticulo)
