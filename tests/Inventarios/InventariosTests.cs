@@ -296,6 +296,28 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(1030m, empresa.Escalar("select maximoPorcentajeDesc from tblArticulos where clave = 'P1'"));
         }
 
+        /// <summary>An article's sales classification by branch (015 PopupAsignarClasificaciondeArticulosPorTipodeVenta): the
+        /// popup's save stops at the licence check, so A1's rows in MATRIZ and NORTE go in by SQL as it would write them;
+        /// read back for all branches (0) and for NORTE.</summary>
+        [Fact]
+        public void ClasificacionDeVentasPorArticuloSucursal()
+        {
+            empresa.Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (22, 'NORTE 22', 1)",
+                             "insert into tblClasificacionVentaTipos (clave, nombre, clasificacion, factor) values (1, 'ALTA ROTACION', 'A', 1.5)",
+                             "insert into tblClasificacionProductosSucursal (clave, idEmpresa, idSucursal, idArticulo, idClasificacionVentaTipo, cobertura, factor) select 1, 1, 1, 1, id, 30, 2 from tblClasificacionVentaTipos",
+                             "insert into tblClasificacionProductosSucursal (clave, idEmpresa, idSucursal, idArticulo, idClasificacionVentaTipo, cobertura, factor) select 2, 1, s.id, 1, t.id, 15, 3 from tblClasificacionVentaTipos t, tblSucursales s where s.clave = 22");
+            int norte = Convert.ToInt32(empresa.Escalar("select id from tblSucursales where clave = 22"));
+            string todas = empresa.Llamar("Inventarios", "ObtenerParametrosClasificaciondeVentasPorArticuloSucursal", 1, 0, 1);
+            Assert.Equal(2, Regex.Matches(todas, "\"Clasificacion\":\"A\"").Count);
+            string deNorte = empresa.Llamar("Inventarios", "ObtenerParametrosClasificaciondeVentasPorArticuloSucursal", 1, norte, 1);
+            Assert.Contains("\"Cobertura\":15", deNorte);
+            Assert.Contains("\"Nombre\":\"NORTE 22\"", deNorte);
+            Assert.DoesNotContain("MATRIZ", deNorte);
+            var rechazo = Assert.Throws<InvalidOperationException>(() => empresa.Llamar("Inventarios", "GuardarParametrosClasificaciondeVentasPorArticuloSucursal",
+                "[{\"Id\":0,\"Clave\":3,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":" + norte + "},\"Articulo\":{\"Id\":2},\"ClasificacionProductos\":{\"Id\":1},\"Cobertura\":10}]"));
+            Assert.Contains("VelleLioException", rechazo.Message);
+        }
+
         /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
         /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
         /// generic save, behind the licence check).</summary>

@@ -5293,3 +5293,25 @@ CREATE TABLE [dbo].[tblReferenciasComisiones] (
     [ivaCodigoContable] [varchar](50) NULL
 )
 GO
+-- #28 sales classification of an article by branch (Inventarios/ObtenerParametrosClasificaciondeVentasPorArticuloSucursal,
+-- GuardarParametrosClasificaciondeVentasPorArticuloSucursal): the classification types and each branch's setting
+CREATE TABLE [dbo].[tblClasificacionVentaTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [clasificacion] [varchar](50) NULL,
+    [factor] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblClasificacionProductosSucursal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [idClasificacionVentaTipo] [int] NOT NULL,
+    [cobertura] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [factor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaModificacion] [datetime] NULL
+)
+GO

@@ -142,6 +142,24 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(servicio.GrabarDescuentoPreviamenteAsignadoporLinea(idLinea, descuento, tipo));
         }
 
+        /// <summary>The sales classifications of the article in the company's branch (every branch when idSucursal is 0).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerParametrosClasificaciondeVentasPorArticuloSucursal(int idEmpresa, int idSucursal, int idArticulo)
+        {
+            var servicio = (IServiciosClasificacionProductosSucursal)ContextRegistry.GetContext().GetObject("ServiciosClasificacionProductosSucursal");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerParametrosClasificacionPorArticuloSucursal(idEmpresa, idSucursal, idArticulo)));
+        }
+
+        /// <summary>Saves the article's sales classifications by branch (the grid's rows, JSON in lista): a new row (Id 0)
+        /// is added, the others updated; answers the rows saved.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosClasificaciondeVentasPorArticuloSucursal(string lista)
+        {
+            var servicio = (IServiciosClasificacionProductosSucursal)ContextRegistry.GetContext().GetObject("ServiciosClasificacionProductosSucursal");
+            var filas = (System.Collections.Generic.List<ClasificacionProductosSucursal>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<ClasificacionProductosSucursal>), lista);
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(filas.ConvertAll(fila => fila.Id == 0 ? servicio.Save(fila) : servicio.Update(fila))));
+        }
+
         /// <summary>The maximum, minimum and reorder point of the article in the company (and branch, unless 0).</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerParametrosMAXMINPRoPorArticuloSucursal(int idEmpresa, int idSucursal, int idArticulo)
