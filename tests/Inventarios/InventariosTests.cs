@@ -318,6 +318,23 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("VelleLioException", rechazo.Message);
         }
 
+        /// <summary>An article's own code for a customer and for a supplier (015 PopupCodigoArticuloCliente,
+        /// PopupCodigoArticuloProveedor, which save through the generic save, behind the licence check: the codes by SQL):
+        /// found for A1, none for A2.</summary>
+        [Fact]
+        public void CodigosDeArticuloPorClienteYProveedor()
+        {
+            empresa.Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (41, 'FERRETERIA LUNA', 1, 1)",
+                             "insert into tblProveedores (clave, nombre, idEmpresa, idSucursal) values (42, 'TORNILLOS DEL BAJIO', 1, 1)",
+                             "insert into tblArticulosCliente (clave, idCliente, idEmpresa, idSucursal, idArticulo) select 'TOR-CLI', id, 1, 1, 1 from tblClientes where clave = 41",
+                             "insert into tblArticulosProveedor (clave, idProveedor, idEmpresa, idSucursal, idArticulo, costo) select 'TB-500', id, 1, 1, 1, 4.5 from tblProveedores where clave = 42");
+            int cliente = Convert.ToInt32(empresa.Escalar("select id from tblClientes where clave = 41"));
+            int proveedor = Convert.ToInt32(empresa.Escalar("select id from tblProveedores where clave = 42"));
+            Assert.Matches("^true\\|[0-9]+\\|TOR-CLI\\|1\\|" + cliente + "\\|1\\|1$", empresa.Llamar("Inventarios", "buscarArticuloClienteSL", cliente, 1));
+            Assert.Matches("^true\\|[0-9]+\\|TB-500\\|1\\|" + proveedor + "\\|1\\|1$", empresa.Llamar("Inventarios", "buscarArticuloProveedorSL", proveedor, 1));
+            Assert.Equal("false", empresa.Llamar("Inventarios", "buscarArticuloClienteSL", cliente, 2));
+        }
+
         /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
         /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
         /// generic save, behind the licence check).</summary>

@@ -5315,3 +5315,24 @@ CREATE TABLE [dbo].[tblClasificacionProductosSucursal] (
     [fechaModificacion] [datetime] NULL
 )
 GO
+-- #28 an article's own code for a supplier (tblArticulosProveedor, as the costs' and purchases' SQL write it) and for a
+-- customer (tblArticulosCliente): Inventarios/buscarArticuloProveedorSL, buscarArticuloClienteSL
+CREATE TABLE [dbo].[tblArticulosProveedor] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](50) NULL,
+    [idProveedor] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblArticulosCliente] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](50) NULL,
+    [idCliente] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idArticulo] [bigint] NOT NULL
+)
+GO

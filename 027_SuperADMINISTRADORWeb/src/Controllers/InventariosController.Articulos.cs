@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
@@ -158,6 +159,32 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var servicio = (IServiciosClasificacionProductosSucursal)ContextRegistry.GetContext().GetObject("ServiciosClasificacionProductosSucursal");
             var filas = (System.Collections.Generic.List<ClasificacionProductosSucursal>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<ClasificacionProductosSucursal>), lista);
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(filas.ConvertAll(fila => fila.Id == 0 ? servicio.Save(fila) : servicio.Update(fila))));
+        }
+
+        /// <summary>The article's code for the customer: "true|id|code|article|customer|company|branch", or "false" when it has none
+        /// (the popup then makes a new one).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult buscarArticuloClienteSL(int idcliente, int idArticulo)
+        {
+            var servicio = (IServiciosArticuloCliente)ContextRegistry.GetContext().GetObject("ServiciosArticuloCliente");
+            var codigo = servicio.ObtenerArticuloCliente(idcliente, idArticulo).FirstOrDefault();
+            return CodigoDeArticulo(codigo == null ? null : new object[] { codigo.Id, codigo.Clave, codigo.Articulo.Id, codigo.Cliente.Id }, codigo?.Empresa, codigo?.Sucursal);
+        }
+
+        /// <summary>The article's code for the supplier: "true|id|code|article|supplier|company|branch", or "false" when it has
+        /// none (the popup then makes a new one).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult buscarArticuloProveedorSL(int idProveedor, int idArticulo)
+        {
+            var servicio = (IServiciosArticuloProveedor)ContextRegistry.GetContext().GetObject("ServiciosArticuloProveedor");
+            var codigo = servicio.ObtenerArticuloProveedor(idProveedor, idArticulo).FirstOrDefault();
+            return CodigoDeArticulo(codigo == null ? null : new object[] { codigo.Id, codigo.Clave, codigo.Articulo.Id, codigo.Proveedor.Id }, codigo?.Empresa, codigo?.Sucursal);
+        }
+
+        /// <summary>"true|" + the code's values, its company and branch (0 when none); "false" when there is no code.</summary>
+        static ActionResult CodigoDeArticulo(object[] valores, EmpresaDTO empresa, SucursalDTO sucursal)
+        {
+            return new JsonDataResult(valores == null ? "false" : "true|" + string.Join("|", valores) + "|" + (empresa == null ? 0 : empresa.Id) + "|" + (sucursal == null ? 0 : sucursal.Id));
         }
 
         /// <summary>The maximum, minimum and reorder point of the article in the company (and branch, unless 0).</summary>
