@@ -335,6 +335,22 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("false", empresa.Llamar("Inventarios", "buscarArticuloClienteSL", cliente, 2));
         }
 
+        /// <summary>The shortage notices' mail settings (015 PopupConfigCorreoArticulosFaltantes): none at first, saved, read back,
+        /// saved again over the same row.</summary>
+        [Fact]
+        public void ConfiguracionDeNotificaciones()
+        {
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerConfiguracionNotificaciones"));
+            empresa.Llamar("Inventarios", "GuardarConfiguracionNotificaciones", "smtp.ejemplo.mx", "587", true, "YWxtYWNlbg==", "c2VjcmV0bw==", "almacen@ejemplo.mx", "compras@ejemplo.mx;gerencia@ejemplo.mx");
+            string leida = empresa.Llamar("Inventarios", "ObtenerConfiguracionNotificaciones");
+            Assert.Contains("\"PuertoSMTP\":587", leida);
+            Assert.Contains("\"Usuario\":\"YWxtYWNlbg==\"", leida);
+            Assert.Contains("\"CorreosAEnviar\":\"compras@ejemplo.mx;gerencia@ejemplo.mx\"", leida);
+            empresa.Llamar("Inventarios", "GuardarConfiguracionNotificaciones", "smtp.ejemplo.mx", "465", false, "YWxtYWNlbg==", "c2VjcmV0bw==", "almacen@ejemplo.mx", "compras@ejemplo.mx");
+            Assert.Contains("\"PuertoSMTP\":465", empresa.Llamar("Inventarios", "ObtenerConfiguracionNotificaciones"));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblConfiguracionNotificacionInventario"));
+        }
+
         /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
         /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
         /// generic save, behind the licence check).</summary>

@@ -5336,3 +5336,16 @@ CREATE TABLE [dbo].[tblArticulosCliente] (
     [idArticulo] [bigint] NOT NULL
 )
 GO
+-- #28 the mail settings of the inventory's shortage notices (Inventarios/ObtenerConfiguracionNotificaciones,
+-- GuardarConfiguracionNotificaciones): one row; user and password as the popup sends them (Base64)
+CREATE TABLE [dbo].[tblConfiguracionNotificacionInventario] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [servidorSMTP] [varchar](200) NULL,
+    [puertoSMTP] [int] NOT NULL DEFAULT 0,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](500) NULL,
+    [contrasena] [varchar](500) NULL,
+    [correo] [varchar](200) NULL,
+    [correosAEnviar] [varchar](max) NULL
+)
+GO

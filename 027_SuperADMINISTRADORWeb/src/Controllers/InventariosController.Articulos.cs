@@ -187,6 +187,31 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(valores == null ? "false" : "true|" + string.Join("|", valores) + "|" + (empresa == null ? 0 : empresa.Id) + "|" + (sucursal == null ? 0 : sucursal.Id));
         }
 
+        /// <summary>The mail settings of the shortage notices (015 PopupConfigCorreoArticulosFaltantes), "" when none is saved.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConfiguracionNotificaciones()
+        {
+            var servicio = (IServiciosConfiguracionNotificacionInventario)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionNotificacionInventario");
+            var configuracion = servicio.FindAll().FirstOrDefault();
+            return new JsonDataResult(configuracion == null ? "" : JsonManager.ConvertObjectToJSON(configuracion));
+        }
+
+        /// <summary>Saves the mail settings of the shortage notices over the saved ones (user and password as sent, Base64).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarConfiguracionNotificaciones(string servidorSMTP, string puertoSMTP, bool utilizaSSL, string usuario, string contrasena, string correo, string correoaEnviar)
+        {
+            var servicio = (IServiciosConfiguracionNotificacionInventario)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionNotificacionInventario");
+            var configuracion = servicio.FindAll().FirstOrDefault() ?? new ConfiguracionNotificacionInventario();
+            configuracion.ServidorSMTP = servidorSMTP;
+            configuracion.PuertoSMTP = string.IsNullOrEmpty(puertoSMTP) ? 0 : int.Parse(puertoSMTP);
+            configuracion.UtilizaSSL = utilizaSSL;
+            configuracion.Usuario = usuario;
+            configuracion.Contrasena = contrasena;
+            configuracion.Correo = correo;
+            configuracion.CorreosAEnviar = correoaEnviar;
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(configuracion.Id == 0 ? servicio.Save(configuracion) : servicio.Update(configuracion)));
+        }
+
         /// <summary>The maximum, minimum and reorder point of the article in the company (and branch, unless 0).</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerParametrosMAXMINPRoPorArticuloSucursal(int idEmpresa, int idSucursal, int idArticulo)
