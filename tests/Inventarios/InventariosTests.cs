@@ -351,6 +351,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(1, empresa.Escalar("select count(*) from tblConfiguracionNotificacionInventario"));
         }
 
+        /// <summary>An article's series for production (015 PopupConfigurarSeriesparaProduccion): none for A2; A1's, which the
+        /// popup's save (behind the licence check) would write, by SQL and read back; the save stops at the licence check.</summary>
+        [Fact]
+        public void SeriesDeArticulosParaProduccion()
+        {
+            empresa.Ejecutar("insert into tblSeriesParaProducciondeArticulos (idEmpresa, idSucursal, idArticulo, idTipoSeccion1, serieSeccion1, tamanoSeccion1, idTipoSeccion2, tamanoSeccion2, consecutivo) values (1, 1, 1, 1, 'TOR', 3, 2, 5, 17)");
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerConfiguracionSeriesdeArticulosParaProduccion", 1, 1, 2));
+            string leida = empresa.Llamar("Inventarios", "ObtenerConfiguracionSeriesdeArticulosParaProduccion", 1, 1, 1);
+            Assert.Contains("\"SerieSeccion1\":\"TOR\"", leida);
+            Assert.Contains("\"TamanoSeccion2\":5", leida);
+            Assert.Contains("\"Consecutivo\":17", leida);
+            var rechazo = Assert.Throws<InvalidOperationException>(() => empresa.Llamar("Inventarios", "GuardarConfiguracionSeriesdeArticulosParaProduccion", leida.Replace("\"Consecutivo\":17", "\"Consecutivo\":18")));
+            Assert.Contains("VelleLioException", rechazo.Message);
+        }
+
         /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
         /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
         /// generic save, behind the licence check).</summary>

@@ -5349,3 +5349,44 @@ CREATE TABLE [dbo].[tblConfiguracionNotificacionInventario] (
     [correosAEnviar] [varchar](max) NULL
 )
 GO
+-- #28 the series of an article for production (Inventarios/ObtenerConfiguracionSeriesdeArticulosParaProduccion,
+-- GuardarConfiguracionSeriesdeArticulosParaProduccion): up to ten sections (type, fixed text, size) and the consecutive
+CREATE TABLE [dbo].[tblSeriesParaProducciondeArticulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [idTipoSeccion1] [int] NOT NULL DEFAULT 0,
+    [serieSeccion1] [varchar](50) NULL,
+    [tamanoSeccion1] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion2] [int] NOT NULL DEFAULT 0,
+    [serieSeccion2] [varchar](50) NULL,
+    [tamanoSeccion2] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion3] [int] NOT NULL DEFAULT 0,
+    [serieSeccion3] [varchar](50) NULL,
+    [tamanoSeccion3] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion4] [int] NOT NULL DEFAULT 0,
+    [serieSeccion4] [varchar](50) NULL,
+    [tamanoSeccion4] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion5] [int] NOT NULL DEFAULT 0,
+    [serieSeccion5] [varchar](50) NULL,
+    [tamanoSeccion5] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion6] [int] NOT NULL DEFAULT 0,
+    [serieSeccion6] [varchar](50) NULL,
+    [tamanoSeccion6] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion7] [int] NOT NULL DEFAULT 0,
+    [serieSeccion7] [varchar](50) NULL,
+    [tamanoSeccion7] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion8] [int] NOT NULL DEFAULT 0,
+    [serieSeccion8] [varchar](50) NULL,
+    [tamanoSeccion8] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion9] [int] NOT NULL DEFAULT 0,
+    [serieSeccion9] [varchar](50) NULL,
+    [tamanoSeccion9] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion10] [int] NOT NULL DEFAULT 0,
+    [serieSeccion10] [varchar](50) NULL,
+    [tamanoSeccion10] [int] NOT NULL DEFAULT 0,
+    [codigoUsuario] [int] NULL,
+    [consecutivo] [int] NOT NULL DEFAULT 0
+)
+GO

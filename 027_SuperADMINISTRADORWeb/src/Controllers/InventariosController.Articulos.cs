@@ -212,6 +212,24 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(configuracion.Id == 0 ? servicio.Save(configuracion) : servicio.Update(configuracion)));
         }
 
+        /// <summary>The article's series for production in the branch (015 PopupConfigurarSeriesparaProduccion), "" when it has none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConfiguracionSeriesdeArticulosParaProduccion(int idEmpresa, int idSucursal, long idArticulo)
+        {
+            var servicio = (IServiciosSeriesParaProducciondeArticulos)ContextRegistry.GetContext().GetObject("ServiciosSeriesParaProducciondeArticulos");
+            var configuracion = servicio.ObtenerConfiguracionSeriesdeArticulosParaProduccion(idEmpresa, idSucursal, idArticulo);
+            return new JsonDataResult(configuracion == null ? "" : JsonManager.ConvertObjectToJSON(configuracion));
+        }
+
+        /// <summary>Saves the article's series for production (JSON in ConfiguracionSeries): new with Id 0, else updated.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarConfiguracionSeriesdeArticulosParaProduccion(string ConfiguracionSeries)
+        {
+            var servicio = (IServiciosSeriesParaProducciondeArticulos)ContextRegistry.GetContext().GetObject("ServiciosSeriesParaProducciondeArticulos");
+            var configuracion = (SeriesParaProducciondeArticulos)JsonManager.ConvertJsonToObject(typeof(SeriesParaProducciondeArticulos), ConfiguracionSeries);
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(configuracion.Id == 0 ? servicio.Save(configuracion) : servicio.Update(configuracion)));
+        }
+
         /// <summary>The maximum, minimum and reorder point of the article in the company (and branch, unless 0).</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerParametrosMAXMINPRoPorArticuloSucursal(int idEmpresa, int idSucursal, int idArticulo)
