@@ -366,6 +366,23 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("VelleLioException", rechazo.Message);
         }
 
+        /// <summary>The programmed kardex regeneration (015 PopupConfiguraciondeRegeneraciondeKardexProgramada): none at first,
+        /// saved as the popup sends it (Base64 JSON with no id), read back, saved again in place of the first.</summary>
+        [Fact]
+        public void RegeneracionDeKardexProgramada()
+        {
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerConfiguracionProgramaciondeRegeneraciondeKardex"));
+            Func<string, string> enviar = json => empresa.Llamar("Inventarios", "GuardarConfiguracionRegeneraciondeKardexProgramada", VelleLio.Base.Security.EncryptionHelper.Base64Encode(json));
+            enviar("{\"Enero\":true,\"Lunes\":true,\"CadaMesElDia\":1,\"HoraInicioProceso\":\"23:30\",\"DiasARegenerar\":\"30\",\"Empresa\":\"1\",\"Articulo\":\"A1\"}");
+            string leida = empresa.Llamar("Inventarios", "ObtenerConfiguracionProgramaciondeRegeneraciondeKardex");
+            Assert.Contains("\"Enero\":true", leida);
+            Assert.Contains("\"HoraInicioProceso\":\"23:30\"", leida);
+            Assert.Contains("\"Febrero\":false", leida);
+            enviar("{\"Marzo\":true,\"HoraInicioProceso\":\"02:00\"}");
+            Assert.Contains("\"HoraInicioProceso\":\"02:00\"", empresa.Llamar("Inventarios", "ObtenerConfiguracionProgramaciondeRegeneraciondeKardex"));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblConfiguracionRegeneraciondeKardexProgramada"));
+        }
+
         /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
         /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
         /// generic save, behind the licence check).</summary>

@@ -5390,3 +5390,43 @@ CREATE TABLE [dbo].[tblSeriesParaProducciondeArticulos] (
     [consecutivo] [int] NOT NULL DEFAULT 0
 )
 GO
+-- #28 the programmed kardex regeneration (Inventarios/ObtenerConfiguracionProgramaciondeRegeneraciondeKardex,
+-- GuardarConfiguracionRegeneraciondeKardexProgramada; its service reads the first row): months, week days, filters, state
+CREATE TABLE [dbo].[tblConfiguracionRegeneraciondeKardexProgramada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [enero] [bit] NOT NULL DEFAULT 0,
+    [febrero] [bit] NOT NULL DEFAULT 0,
+    [marzo] [bit] NOT NULL DEFAULT 0,
+    [abril] [bit] NOT NULL DEFAULT 0,
+    [mayo] [bit] NOT NULL DEFAULT 0,
+    [junio] [bit] NOT NULL DEFAULT 0,
+    [julio] [bit] NOT NULL DEFAULT 0,
+    [agosto] [bit] NOT NULL DEFAULT 0,
+    [septiembre] [bit] NOT NULL DEFAULT 0,
+    [octubre] [bit] NOT NULL DEFAULT 0,
+    [noviembre] [bit] NOT NULL DEFAULT 0,
+    [diciembre] [bit] NOT NULL DEFAULT 0,
+    [domingo] [bit] NOT NULL DEFAULT 0,
+    [lunes] [bit] NOT NULL DEFAULT 0,
+    [martes] [bit] NOT NULL DEFAULT 0,
+    [miercoles] [bit] NOT NULL DEFAULT 0,
+    [jueves] [bit] NOT NULL DEFAULT 0,
+    [viernes] [bit] NOT NULL DEFAULT 0,
+    [sabado] [bit] NOT NULL DEFAULT 0,
+    [cadaMesElDia] [int] NOT NULL DEFAULT 0,
+    [fechaEspecifica] [datetime] NULL,
+    [horaInicioProceso] [varchar](20) NULL,
+    [diasARegenerar] [varchar](100) NULL,
+    [soloCalculodeExistencias] [bit] NOT NULL DEFAULT 0,
+    [empresa] [varchar](500) NULL,
+    [sucursal] [varchar](500) NULL,
+    [cuentadeInventario] [varchar](500) NULL,
+    [categoria] [varchar](500) NULL,
+    [articulo] [varchar](500) NULL,
+    [idArticulo] [varchar](500) NULL,
+    [enProceso] [bit] NOT NULL DEFAULT 0,
+    [fechaProcesoRealizado] [datetime] NULL,
+    [rutaServicioWindows] [varchar](500) NULL,
+    [observacionesyErrores] [varchar](max) NULL
+)
+GO

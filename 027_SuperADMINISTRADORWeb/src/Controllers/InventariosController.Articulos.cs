@@ -6,6 +6,7 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
 using VelleLio.Base.Data;
+using VelleLio.Base.Security;
 using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Controllers
@@ -181,6 +182,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return CodigoDeArticulo(codigo == null ? null : new object[] { codigo.Id, codigo.Clave, codigo.Articulo.Id, codigo.Proveedor.Id }, codigo?.Empresa, codigo?.Sucursal);
         }
 
+        /// <summary>The entity as JSON, "" when there is none (the popups then keep their defaults).</summary>
+        static ActionResult JsonOVacio(object entidad)
+        {
+            return new JsonDataResult(entidad == null ? "" : JsonManager.ConvertObjectToJSON(entidad));
+        }
+
         /// <summary>"true|" + the code's values, its company and branch (0 when none); "false" when there is no code.</summary>
         static ActionResult CodigoDeArticulo(object[] valores, EmpresaDTO empresa, SucursalDTO sucursal)
         {
@@ -192,8 +199,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ObtenerConfiguracionNotificaciones()
         {
             var servicio = (IServiciosConfiguracionNotificacionInventario)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionNotificacionInventario");
-            var configuracion = servicio.FindAll().FirstOrDefault();
-            return new JsonDataResult(configuracion == null ? "" : JsonManager.ConvertObjectToJSON(configuracion));
+            return JsonOVacio(servicio.FindAll().FirstOrDefault());
         }
 
         /// <summary>Saves the mail settings of the shortage notices over the saved ones (user and password as sent, Base64).</summary>
@@ -218,7 +224,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             var servicio = (IServiciosSeriesParaProducciondeArticulos)ContextRegistry.GetContext().GetObject("ServiciosSeriesParaProducciondeArticulos");
             var configuracion = servicio.ObtenerConfiguracionSeriesdeArticulosParaProduccion(idEmpresa, idSucursal, idArticulo);
-            return new JsonDataResult(configuracion == null ? "" : JsonManager.ConvertObjectToJSON(configuracion));
+            return JsonOVacio(configuracion);
         }
 
         /// <summary>Saves the article's series for production (JSON in ConfiguracionSeries): new with Id 0, else updated.</summary>
@@ -228,6 +234,25 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var servicio = (IServiciosSeriesParaProducciondeArticulos)ContextRegistry.GetContext().GetObject("ServiciosSeriesParaProducciondeArticulos");
             var configuracion = (SeriesParaProducciondeArticulos)JsonManager.ConvertJsonToObject(typeof(SeriesParaProducciondeArticulos), ConfiguracionSeries);
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(configuracion.Id == 0 ? servicio.Save(configuracion) : servicio.Update(configuracion)));
+        }
+
+        /// <summary>The programmed kardex regeneration (015 PopupConfiguraciondeRegeneraciondeKardexProgramada), "" when none is saved.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConfiguracionProgramaciondeRegeneraciondeKardex()
+        {
+            var servicio = (IServiciosConfiguracionRegeneraciondeKardexProgramada)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionRegeneraciondeKardexProgramada");
+            return JsonOVacio(servicio.FindAll().FirstOrDefault());
+        }
+
+        /// <summary>Saves the programmed kardex regeneration (Base64 JSON in configuracion, with no id) in place of the saved one.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarConfiguracionRegeneraciondeKardexProgramada(string configuracion)
+        {
+            var servicio = (IServiciosConfiguracionRegeneraciondeKardexProgramada)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionRegeneraciondeKardexProgramada");
+            var nueva = (ConfiguracionRegeneraciondeKardexProgramada)JsonManager.ConvertJsonToObject(typeof(ConfiguracionRegeneraciondeKardexProgramada), EncryptionHelper.Base64Decode(configuracion));
+            foreach (var anterior in servicio.FindAll()) servicio.Delete(anterior);
+            nueva.Id = 0;
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.Save(nueva)));
         }
 
         /// <summary>The maximum, minimum and reorder point of the article in the company (and branch, unless 0).</summary>
