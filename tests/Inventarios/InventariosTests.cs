@@ -281,6 +281,108 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(3m, empresa.Escalar("select diasSobrePtoReordenParaCompraSugerida from tblArticulos where clave = 'A5'"));
         }
 
+        /// <summary>The discount given beforehand (015 PopupCambiarDescuentoPreviamenteAsignadoporLinea, tipo 1) and the maximum
+        /// discount allowed (PopupAsignarPorcentajeMaximoPermitido, tipo 2) of a line's two articles, as the boxes send them.</summary>
+        [Fact]
+        public void DescuentosPorLinea()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (7, 'PEGAMENTOS', 1, '7')",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idLinea) select 'P1', 'RESISTOL', 1, 1, id from tblNiveles where nombre = 'PEGAMENTOS'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idLinea) select 'P2', 'SILICON', 1, 1, id from tblNiveles where nombre = 'PEGAMENTOS'");
+            int linea = Convert.ToInt32(empresa.Escalar("select id from tblNiveles where nombre = 'PEGAMENTOS'"));
+            Assert.Equal("Se modificaron 2 Articulos ", empresa.Llamar("Inventarios", "GrabarDescuentePreviamenteAsignadoporLinea", linea, "12.50", 1));
+            Assert.Equal("Se modificaron 2 Articulos ", empresa.Llamar("Inventarios", "GrabarDescuentePreviamenteAsignadoporLinea", linea, "1,030.00", 2));
+            Assert.Equal(12.5m, empresa.Escalar("select descuentoPreviamenteAsignado from tblArticulos where clave = 'P2'"));
+            Assert.Equal(1030m, empresa.Escalar("select maximoPorcentajeDesc from tblArticulos where clave = 'P1'"));
+        }
+
+        /// <summary>An article's sales classification by branch (015 PopupAsignarClasificaciondeArticulosPorTipodeVenta): the
+        /// popup's save stops at the licence check, so A1's rows in MATRIZ and NORTE go in by SQL as it would write them;
+        /// read back for all branches (0) and for NORTE.</summary>
+        [Fact]
+        public void ClasificacionDeVentasPorArticuloSucursal()
+        {
+            empresa.Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (22, 'NORTE 22', 1)",
+                             "insert into tblClasificacionVentaTipos (clave, nombre, clasificacion, factor) values (1, 'ALTA ROTACION', 'A', 1.5)",
+                             "insert into tblClasificacionProductosSucursal (clave, idEmpresa, idSucursal, idArticulo, idClasificacionVentaTipo, cobertura, factor) select 1, 1, 1, 1, id, 30, 2 from tblClasificacionVentaTipos",
+                             "insert into tblClasificacionProductosSucursal (clave, idEmpresa, idSucursal, idArticulo, idClasificacionVentaTipo, cobertura, factor) select 2, 1, s.id, 1, t.id, 15, 3 from tblClasificacionVentaTipos t, tblSucursales s where s.clave = 22");
+            int norte = Convert.ToInt32(empresa.Escalar("select id from tblSucursales where clave = 22"));
+            string todas = empresa.Llamar("Inventarios", "ObtenerParametrosClasificaciondeVentasPorArticuloSucursal", 1, 0, 1);
+            Assert.Equal(2, Regex.Matches(todas, "\"Clasificacion\":\"A\"").Count);
+            string deNorte = empresa.Llamar("Inventarios", "ObtenerParametrosClasificaciondeVentasPorArticuloSucursal", 1, norte, 1);
+            Assert.Contains("\"Cobertura\":15", deNorte);
+            Assert.Contains("\"Nombre\":\"NORTE 22\"", deNorte);
+            Assert.DoesNotContain("MATRIZ", deNorte);
+            var rechazo = Assert.Throws<InvalidOperationException>(() => empresa.Llamar("Inventarios", "GuardarParametrosClasificaciondeVentasPorArticuloSucursal",
+                "[{\"Id\":0,\"Clave\":3,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":" + norte + "},\"Articulo\":{\"Id\":2},\"ClasificacionProductos\":{\"Id\":1},\"Cobertura\":10}]"));
+            Assert.Contains("VelleLioException", rechazo.Message);
+        }
+
+        /// <summary>An article's own code for a customer and for a supplier (015 PopupCodigoArticuloCliente,
+        /// PopupCodigoArticuloProveedor, which save through the generic save, behind the licence check: the codes by SQL):
+        /// found for A1, none for A2.</summary>
+        [Fact]
+        public void CodigosDeArticuloPorClienteYProveedor()
+        {
+            empresa.Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (41, 'FERRETERIA LUNA', 1, 1)",
+                             "insert into tblProveedores (clave, nombre, idEmpresa, idSucursal) values (42, 'TORNILLOS DEL BAJIO', 1, 1)",
+                             "insert into tblArticulosCliente (clave, idCliente, idEmpresa, idSucursal, idArticulo) select 'TOR-CLI', id, 1, 1, 1 from tblClientes where clave = 41",
+                             "insert into tblArticulosProveedor (clave, idProveedor, idEmpresa, idSucursal, idArticulo, costo) select 'TB-500', id, 1, 1, 1, 4.5 from tblProveedores where clave = 42");
+            int cliente = Convert.ToInt32(empresa.Escalar("select id from tblClientes where clave = 41"));
+            int proveedor = Convert.ToInt32(empresa.Escalar("select id from tblProveedores where clave = 42"));
+            Assert.Matches("^true\\|[0-9]+\\|TOR-CLI\\|1\\|" + cliente + "\\|1\\|1$", empresa.Llamar("Inventarios", "buscarArticuloClienteSL", cliente, 1));
+            Assert.Matches("^true\\|[0-9]+\\|TB-500\\|1\\|" + proveedor + "\\|1\\|1$", empresa.Llamar("Inventarios", "buscarArticuloProveedorSL", proveedor, 1));
+            Assert.Equal("false", empresa.Llamar("Inventarios", "buscarArticuloClienteSL", cliente, 2));
+        }
+
+        /// <summary>The shortage notices' mail settings (015 PopupConfigCorreoArticulosFaltantes): none at first, saved, read back,
+        /// saved again over the same row.</summary>
+        [Fact]
+        public void ConfiguracionDeNotificaciones()
+        {
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerConfiguracionNotificaciones"));
+            empresa.Llamar("Inventarios", "GuardarConfiguracionNotificaciones", "smtp.ejemplo.mx", "587", true, "YWxtYWNlbg==", "c2VjcmV0bw==", "almacen@ejemplo.mx", "compras@ejemplo.mx;gerencia@ejemplo.mx");
+            string leida = empresa.Llamar("Inventarios", "ObtenerConfiguracionNotificaciones");
+            Assert.Contains("\"PuertoSMTP\":587", leida);
+            Assert.Contains("\"Usuario\":\"YWxtYWNlbg==\"", leida);
+            Assert.Contains("\"CorreosAEnviar\":\"compras@ejemplo.mx;gerencia@ejemplo.mx\"", leida);
+            empresa.Llamar("Inventarios", "GuardarConfiguracionNotificaciones", "smtp.ejemplo.mx", "465", false, "YWxtYWNlbg==", "c2VjcmV0bw==", "almacen@ejemplo.mx", "compras@ejemplo.mx");
+            Assert.Contains("\"PuertoSMTP\":465", empresa.Llamar("Inventarios", "ObtenerConfiguracionNotificaciones"));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblConfiguracionNotificacionInventario"));
+        }
+
+        /// <summary>An article's series for production (015 PopupConfigurarSeriesparaProduccion): none for A2; A1's, which the
+        /// popup's save (behind the licence check) would write, by SQL and read back; the save stops at the licence check.</summary>
+        [Fact]
+        public void SeriesDeArticulosParaProduccion()
+        {
+            empresa.Ejecutar("insert into tblSeriesParaProducciondeArticulos (idEmpresa, idSucursal, idArticulo, idTipoSeccion1, serieSeccion1, tamanoSeccion1, idTipoSeccion2, tamanoSeccion2, consecutivo) values (1, 1, 1, 1, 'TOR', 3, 2, 5, 17)");
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerConfiguracionSeriesdeArticulosParaProduccion", 1, 1, 2));
+            string leida = empresa.Llamar("Inventarios", "ObtenerConfiguracionSeriesdeArticulosParaProduccion", 1, 1, 1);
+            Assert.Contains("\"SerieSeccion1\":\"TOR\"", leida);
+            Assert.Contains("\"TamanoSeccion2\":5", leida);
+            Assert.Contains("\"Consecutivo\":17", leida);
+            var rechazo = Assert.Throws<InvalidOperationException>(() => empresa.Llamar("Inventarios", "GuardarConfiguracionSeriesdeArticulosParaProduccion", leida.Replace("\"Consecutivo\":17", "\"Consecutivo\":18")));
+            Assert.Contains("VelleLioException", rechazo.Message);
+        }
+
+        /// <summary>The programmed kardex regeneration (015 PopupConfiguraciondeRegeneraciondeKardexProgramada): none at first,
+        /// saved as the popup sends it (Base64 JSON with no id), read back, saved again in place of the first.</summary>
+        [Fact]
+        public void RegeneracionDeKardexProgramada()
+        {
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerConfiguracionProgramaciondeRegeneraciondeKardex"));
+            Func<string, string> enviar = json => empresa.Llamar("Inventarios", "GuardarConfiguracionRegeneraciondeKardexProgramada", VelleLio.Base.Security.EncryptionHelper.Base64Encode(json));
+            enviar("{\"Enero\":true,\"Lunes\":true,\"CadaMesElDia\":1,\"HoraInicioProceso\":\"23:30\",\"DiasARegenerar\":\"30\",\"Empresa\":\"1\",\"Articulo\":\"A1\"}");
+            string leida = empresa.Llamar("Inventarios", "ObtenerConfiguracionProgramaciondeRegeneraciondeKardex");
+            Assert.Contains("\"Enero\":true", leida);
+            Assert.Contains("\"HoraInicioProceso\":\"23:30\"", leida);
+            Assert.Contains("\"Febrero\":false", leida);
+            enviar("{\"Marzo\":true,\"HoraInicioProceso\":\"02:00\"}");
+            Assert.Contains("\"HoraInicioProceso\":\"02:00\"", empresa.Llamar("Inventarios", "ObtenerConfiguracionProgramaciondeRegeneraciondeKardex"));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblConfiguracionRegeneraciondeKardexProgramada"));
+        }
+
         /// <summary>The kits' verifier (015 PopupImpresionArticulo, report 6): KIT-1, a kit of 2 A1 and 4 A2 taken from
         /// account 1 with the consumptions' concept (the kit and its components by SQL: the article screen saves through the
         /// generic save, behind the licence check).</summary>
@@ -470,6 +572,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("11.00\n55.000000000000\n11.00\nCONSUMOS\n101\n03/07/2024", impresion);
             Assert.Contains("\n3.00\n2\n33.000000000000\n", impresion);
             Assert.Contains("8.000000\n88.000000000000\nTotal Entradas\nA3\n5.000000\n55.000000000000\nTotal Salidas", impresion);
+            // The kardex screen navigates through the articles with movements in the account in July.
+            Assert.Contains("\"Clave\":\"A3\"", empresa.Llamar("Inventarios", "ObtenerArticulosConMovimientosPorCuenta", 1, 1, 1, 7, 2024, false));
+            Assert.Equal("[]", empresa.Llamar("Inventarios", "ObtenerArticulosConMovimientosPorCuenta", 1, 1, 3, 7, 2024, true));
 
             // The stock and costs listing at the end of July (015 VerificadordeCostosyExistenciasPorArticulo's 36 values).
             string existencias = empresa.Imprimir("Inventarios", "GenerarImpresiondeExistenciasoconCostos", (object)new[] {

@@ -640,6 +640,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [multiploParaCompraSugerida] [decimal](18, 6) NULL,
     [diasSobrePtoReordenParaCompraSugerida] [decimal](18, 6) NULL,
     [descuentoPreviamenteAsignado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [maximoPorcentajeDesc] [decimal](18, 6) NOT NULL DEFAULT 0,
     [valorConversion1] [decimal](18, 6) NOT NULL DEFAULT 0,
     [valorConversion2] [decimal](18, 6) NOT NULL DEFAULT 0,
     [valorConversion3] [decimal](18, 6) NOT NULL DEFAULT 0,
@@ -5374,5 +5375,142 @@ CREATE TABLE [dbo].[tblCortesCajaFacturasPendientes] (
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
     [saldo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #28 sales classification of an article by branch (Inventarios/ObtenerParametrosClasificaciondeVentasPorArticuloSucursal,
+-- GuardarParametrosClasificaciondeVentasPorArticuloSucursal): the classification types and each branch's setting
+CREATE TABLE [dbo].[tblClasificacionVentaTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL,
+    [clasificacion] [varchar](50) NULL,
+    [factor] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblClasificacionProductosSucursal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [idClasificacionVentaTipo] [int] NOT NULL,
+    [cobertura] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [factor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaModificacion] [datetime] NULL
+)
+GO
+-- #28 an article's own code for a supplier (tblArticulosProveedor, as the costs' and purchases' SQL write it) and for a
+-- customer (tblArticulosCliente): Inventarios/buscarArticuloProveedorSL, buscarArticuloClienteSL
+CREATE TABLE [dbo].[tblArticulosProveedor] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](50) NULL,
+    [idProveedor] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblArticulosCliente] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](50) NULL,
+    [idCliente] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idArticulo] [bigint] NOT NULL
+)
+GO
+-- #28 the mail settings of the inventory's shortage notices (Inventarios/ObtenerConfiguracionNotificaciones,
+-- GuardarConfiguracionNotificaciones): one row; user and password as the popup sends them (Base64)
+CREATE TABLE [dbo].[tblConfiguracionNotificacionInventario] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [servidorSMTP] [varchar](200) NULL,
+    [puertoSMTP] [int] NOT NULL DEFAULT 0,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](500) NULL,
+    [contrasena] [varchar](500) NULL,
+    [correo] [varchar](200) NULL,
+    [correosAEnviar] [varchar](max) NULL
+)
+GO
+-- #28 the series of an article for production (Inventarios/ObtenerConfiguracionSeriesdeArticulosParaProduccion,
+-- GuardarConfiguracionSeriesdeArticulosParaProduccion): up to ten sections (type, fixed text, size) and the consecutive
+CREATE TABLE [dbo].[tblSeriesParaProducciondeArticulos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [idTipoSeccion1] [int] NOT NULL DEFAULT 0,
+    [serieSeccion1] [varchar](50) NULL,
+    [tamanoSeccion1] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion2] [int] NOT NULL DEFAULT 0,
+    [serieSeccion2] [varchar](50) NULL,
+    [tamanoSeccion2] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion3] [int] NOT NULL DEFAULT 0,
+    [serieSeccion3] [varchar](50) NULL,
+    [tamanoSeccion3] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion4] [int] NOT NULL DEFAULT 0,
+    [serieSeccion4] [varchar](50) NULL,
+    [tamanoSeccion4] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion5] [int] NOT NULL DEFAULT 0,
+    [serieSeccion5] [varchar](50) NULL,
+    [tamanoSeccion5] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion6] [int] NOT NULL DEFAULT 0,
+    [serieSeccion6] [varchar](50) NULL,
+    [tamanoSeccion6] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion7] [int] NOT NULL DEFAULT 0,
+    [serieSeccion7] [varchar](50) NULL,
+    [tamanoSeccion7] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion8] [int] NOT NULL DEFAULT 0,
+    [serieSeccion8] [varchar](50) NULL,
+    [tamanoSeccion8] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion9] [int] NOT NULL DEFAULT 0,
+    [serieSeccion9] [varchar](50) NULL,
+    [tamanoSeccion9] [int] NOT NULL DEFAULT 0,
+    [idTipoSeccion10] [int] NOT NULL DEFAULT 0,
+    [serieSeccion10] [varchar](50) NULL,
+    [tamanoSeccion10] [int] NOT NULL DEFAULT 0,
+    [codigoUsuario] [int] NULL,
+    [consecutivo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #28 the programmed kardex regeneration (Inventarios/ObtenerConfiguracionProgramaciondeRegeneraciondeKardex,
+-- GuardarConfiguracionRegeneraciondeKardexProgramada; its service reads the first row): months, week days, filters, state
+CREATE TABLE [dbo].[tblConfiguracionRegeneraciondeKardexProgramada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [enero] [bit] NOT NULL DEFAULT 0,
+    [febrero] [bit] NOT NULL DEFAULT 0,
+    [marzo] [bit] NOT NULL DEFAULT 0,
+    [abril] [bit] NOT NULL DEFAULT 0,
+    [mayo] [bit] NOT NULL DEFAULT 0,
+    [junio] [bit] NOT NULL DEFAULT 0,
+    [julio] [bit] NOT NULL DEFAULT 0,
+    [agosto] [bit] NOT NULL DEFAULT 0,
+    [septiembre] [bit] NOT NULL DEFAULT 0,
+    [octubre] [bit] NOT NULL DEFAULT 0,
+    [noviembre] [bit] NOT NULL DEFAULT 0,
+    [diciembre] [bit] NOT NULL DEFAULT 0,
+    [domingo] [bit] NOT NULL DEFAULT 0,
+    [lunes] [bit] NOT NULL DEFAULT 0,
+    [martes] [bit] NOT NULL DEFAULT 0,
+    [miercoles] [bit] NOT NULL DEFAULT 0,
+    [jueves] [bit] NOT NULL DEFAULT 0,
+    [viernes] [bit] NOT NULL DEFAULT 0,
+    [sabado] [bit] NOT NULL DEFAULT 0,
+    [cadaMesElDia] [int] NOT NULL DEFAULT 0,
+    [fechaEspecifica] [datetime] NULL,
+    [horaInicioProceso] [varchar](20) NULL,
+    [diasARegenerar] [varchar](100) NULL,
+    [soloCalculodeExistencias] [bit] NOT NULL DEFAULT 0,
+    [empresa] [varchar](500) NULL,
+    [sucursal] [varchar](500) NULL,
+    [cuentadeInventario] [varchar](500) NULL,
+    [categoria] [varchar](500) NULL,
+    [articulo] [varchar](500) NULL,
+    [idArticulo] [varchar](500) NULL,
+    [enProceso] [bit] NOT NULL DEFAULT 0,
+    [fechaProcesoRealizado] [datetime] NULL,
+    [rutaServicioWindows] [varchar](500) NULL,
+    [observacionesyErrores] [varchar](max) NULL
 )
 GO
