@@ -105,7 +105,8 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [soloAutorizarSolicitudesCancelacionPorSucursalPertenece] [bit] NOT NULL DEFAULT 0,
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
     [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0,
-    [fechasMinimoProceso] [varchar](max) NULL
+    [fechasMinimoProceso] [varchar](max) NULL,
+    [tiposPolizasPermiso] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -710,6 +711,7 @@ CREATE TABLE [dbo].[tblClasesEmpresa] (
 GO
 CREATE TABLE [dbo].[tblClientes] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMetodoPago] [int] NULL,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
     [nombreCorto] [varchar](250) NULL,
@@ -836,7 +838,8 @@ CREATE TABLE [dbo].[tblListaDePrecios] (
     [nombrePrecio5] [varchar](250) NULL,
     [vigenciaDesde] [datetime] NULL,
     [vigenciaHasta] [datetime] NULL,
-    [idTipoListaDePrecio] [int] NULL
+    [idTipoListaDePrecio] [int] NULL,
+    [impuesto] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblMetodosPago] (
@@ -866,7 +869,8 @@ CREATE TABLE [dbo].[tblMonedas] (
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [idMonedaSAT] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblProveedores] (
@@ -910,7 +914,8 @@ CREATE TABLE [dbo].[tblProveedores] (
     [idVendedorAsignado] [int] NULL,
     [limiteCredito] [int] NOT NULL DEFAULT 0,
     [porcDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [porcDescuentoAdicional] [varchar](250) NULL
+    [porcDescuentoAdicional] [varchar](250) NULL,
+    [idTotalReporte] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblSubModulos] (
@@ -1444,6 +1449,7 @@ CREATE TABLE [dbo].[tblCSDs] (
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComplementoPago] [int] NULL,
     [afectaFolio] [bigint] NOT NULL DEFAULT 0,
     [afectaSerie] [varchar](250) NULL,
     [anio] [int] NOT NULL DEFAULT 0,
@@ -1967,7 +1973,17 @@ CREATE TABLE [dbo].[tblDocumentosCompras] (
     [generaCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
     [soloGeneraCarteraCargoExtra] [bit] NOT NULL DEFAULT 0,
     [afectaListaDePrecio] [bit] NOT NULL DEFAULT 0,
-    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0
+    [forzarCuentaInventariodeTiposComprobante] [bit] NOT NULL DEFAULT 0,
+    [idContracuentaInventario] [int] NULL,
+    [idConceptoContracuentaInventario] [int] NULL,
+    [baja] [datetime] NULL,
+    [comprobantesCopiar] [varchar](250) NULL,
+    [manejaOrigenDestino] [bit] NOT NULL DEFAULT 0,
+    [datosVehiculoObligatorio] [bit] NOT NULL DEFAULT 0,
+    [tiposAsignadosPorTCCompra] [varchar](250) NULL,
+    [copiarUsuarioFechaAutoriza] [bit] NOT NULL DEFAULT 0,
+    [modificaSoloUsuarioElabora] [bit] NOT NULL DEFAULT 0,
+    [modoCopiarComprobante] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
@@ -3830,6 +3846,7 @@ CREATE TABLE [dbo].[tblCortesCajaGeneral] (
     [idSucursal] [int] NOT NULL,
     [idCajero] [int] NOT NULL,
     [idEstado] [int] NULL,
+    [idCuentaDeposito] [int] NULL,
     [fecha] [datetime] NOT NULL,
     [fechaSaldoPendiente] [datetime] NULL,
     [importePagosCXC] [decimal](18, 6) NOT NULL DEFAULT 0,
@@ -5186,5 +5203,82 @@ CREATE TABLE [dbo].[tblReferenciasComisiones] (
     [ivaConcepto] [varchar](500) NULL,
     [ivaConceptoTodas] [bit] NOT NULL DEFAULT 0,
     [ivaCodigoContable] [varchar](50) NULL
+)
+GO
+-- #22 (i22): the e-commerce database's settings (Configuracion/GuardarConfigEcommerce) and the last catalogue update of
+-- each branch of a backup system (Configuracion/ObtenerActualizacionesSucursales)
+CREATE TABLE [dbo].[tblConfiguracionBaseDatosEcommerce] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [servidor] [varchar](250) NULL,
+    [usuario] [varchar](250) NULL,
+    [password] [varchar](250) NULL,
+    [baseDatos] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblUltimaActualizacionSucursal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombreSucursal] [varchar](250) NULL,
+    [fechaUltimaActualizacion] [datetime] NULL
+)
+GO
+-- #25: the generated sales commissions' settings (ComisionVentaGeneradaConfiguracion, one row)
+CREATE TABLE [dbo].[tblComisionesVentasGeneradasConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [generarComisiones] [bit] NOT NULL DEFAULT 0,
+    [mostrarComisionesNoPagadas] [bit] NOT NULL DEFAULT 0,
+    [estatus] [varchar](100) NULL,
+    [idTipoPoliza] [int] NULL,
+    [idCuentaCXP] [int] NULL,
+    [idConceptoCXP] [int] NULL,
+    [agruparComprobante] [bit] NOT NULL DEFAULT 0,
+    [idConceptoCXPCancelada] [int] NULL
+)
+GO
+-- #25: the branches' deposit accounts of the cash close (CuentaDepositoCorteCaja)
+CREATE TABLE [dbo].[tblCuentasDepositoCorteCaja] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSucursal] [int] NULL,
+    [nombreBanco] [varchar](100) NULL,
+    [numeroCuenta] [varchar](50) NULL,
+    [referencia] [varchar](100) NULL,
+    [codigoContable] [varchar](50) NULL
+)
+GO
+-- #26: the payment complements (REP): the tax authority's currencies, each stamped complement's payment and the CFDIs
+-- it pays
+CREATE TABLE [dbo].[tblMonedasSAT] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](3) NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosComplementosPagos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaPago] [datetime] NULL,
+    [formaDePagoP] [varchar](2) NULL,
+    [monedaP] [varchar](3) NULL,
+    [tipoCambioP] [varchar](20) NULL,
+    [monto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [numOperacion] [varchar](250) NULL,
+    [rfcEmisorCtaOrd] [varchar](13) NULL,
+    [nomBancoOrdExt] [varchar](300) NULL,
+    [ctaOrdenante] [varchar](50) NULL,
+    [rfcEmisorCtaBen] [varchar](13) NULL,
+    [ctaBeneficiario] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosComplementosPagosDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComplementoPago] [int] NOT NULL,
+    [uuid] [varchar](40) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [varchar](40) NULL,
+    [monedaDR] [varchar](3) NULL,
+    [tipoCambioDR] [varchar](20) NULL,
+    [metodoDePagoDR] [varchar](3) NULL,
+    [numeroParcialidad] [int] NOT NULL DEFAULT 0,
+    [impSaldoAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impPagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [impSaldoInsoluto] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
