@@ -188,6 +188,7 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblTiposCajaChicaDetalle (idEmpresa, clave, nombre, aplicaVehiculo) values (1, 1, 'PAPELERIA', 0)");
             Ejecutar("insert into tblTiposCajaChicaDetalle (idEmpresa, clave, nombre, aplicaVehiculo) values (1, 2, 'GASOLINA', 1)");
             Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'PAPELERA DEL NORTE')");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (1, 'CAMIONETA REPARTO', 1, 1)");
         }
 
         static CajaChicaDetalle Linea(long id, int tipo, string concepto, decimal total)
@@ -222,6 +223,7 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
                 Anio = 2026, Mes = 3, Dia = 10, Fecha = new DateTime(2026, 3, 10),
                 Detalle = new List<CajaChicaDetalle> { Linea(1, 1, "HOJAS Y SOBRES", 232m), Linea(2, 2, "GASOLINA", 580m), Linea(0, 1, "CLIPS", 58m) }
             };
+            caja.Detalle[1].Vehiculo = new Vehiculo { Id = 1 };
             aplicacion.Dato("caja", JsonManager.ConvertObjectToJSON(caja));
             aplicacion.Ejecutar(GuardarCaja);
             var guardada = (CajaChica)JsonManager.ConvertJsonToObject(typeof(CajaChica), Mensaje());
@@ -231,7 +233,8 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
 
             aplicacion.Ejecutar(BuscarCaja);
             var encontrada = (CajaChica)JsonManager.ConvertJsonToObject(typeof(CajaChica), Mensaje());
-            Assert.Equal(new object[] { 1, 3, 4130m, "PAPELERIA" }, new object[] { encontrada.Id, encontrada.Detalle.Count, encontrada.Saldo, encontrada.Detalle[0].Tipo.Nombre });
+            Assert.Equal(new object[] { 1, 3, 4130m, "PAPELERIA", "CAMIONETA REPARTO" },
+                new object[] { encontrada.Id, encontrada.Detalle.Count, encontrada.Saldo, encontrada.Detalle[0].Tipo.Nombre, encontrada.Detalle[1].Vehiculo.Nombre });
 
             // Marked as used in a cheque: the cheque's replenishment no longer offers them, and a used line is not deleted.
             aplicacion.Dato("ids", "1,3");

@@ -52,6 +52,37 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             });
         }
 
+        static void GuardarYListar()
+        {
+            string respuestas = "";
+            foreach (var vehiculo in new[]
+            {
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Placas = "SMX-1234", Odometro = 15000, Capacidad = 3.5m },
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 2, Nombre = "TORTON VIEJO", FueraDeServicio = true },
+            })
+            {
+                EnPeticion(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.ConfigController())
+                    .GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(vehiculo)), "Vehiculo"));
+                respuestas += ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            }
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerListaVehiculos(1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LosVehiculosSeGuardanYLaListaDejaFueraLosQueEstanFueraDeServicio()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+
+            aplicacion.Ejecutar(GuardarYListar);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|true|", respuesta[0]);
+            var lista = (System.Collections.Generic.List<Vehiculo>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<Vehiculo>), respuesta[1]);
+            Assert.Equal(new object[] { "CAMIONETA REPARTO", "SMX-1234", 15000, 3.5m }, new object[] { Assert.Single(lista).Nombre, lista[0].Placas, lista[0].Odometro, lista[0].Capacidad });
+        }
+
         [Fact]
         public void OrdenDeSalidaSeGuardaDaElFolioSiguienteYSeImprime()
         {
