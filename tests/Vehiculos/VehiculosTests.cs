@@ -83,6 +83,40 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Assert.Equal(new object[] { "CAMIONETA REPARTO", "SMX-1234", 15000, 3.5m }, new object[] { Assert.Single(lista).Nombre, lista[0].Placas, lista[0].Odometro, lista[0].Capacidad });
         }
 
+        static void AlertasDePlacas()
+        {
+            var c = new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController();
+            EnPeticion(() => c.ObtenerAlertasMantenimientoPlacaVehiculos(1, 1));
+            string antes = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            // The home page's date popup renews the plates of the overdue vehicle.
+            EnPeticion(() => c.CambiarFechaPlaca(DateTime.Today.AddYears(1).ToString("yyyyMMdd"), 3));
+            EnPeticion(() => c.ObtenerAlertasMantenimientoPlacaVehiculos(1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", antes + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LasPlacasPorVencerDentroDelRecordatorioAparecenEnLasAlertas()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblPeriodosRepiteServicioVehiculo (clave, nombre) values (3, 'MESES')");
+            string hoy = "'" + DateTime.Today.ToString("yyyyMMdd") + "'";
+            // Due in 10 days with a month's reminder; due in 60 days with a month's reminder; overdue; out of service.
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas, unidadesRecordarRenovarPlacas, idFrecuenciaRecordarPlacas) values (1, 'CAMIONETA', 1, 1, 'SMX-1', dateadd(day, 10, " + hoy + "), 1, 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas, unidadesRecordarRenovarPlacas, idFrecuenciaRecordarPlacas) values (2, 'TORTON', 1, 1, 'SMX-2', dateadd(day, 60, " + hoy + "), 1, 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas) values (3, 'PICKUP', 1, 1, 'SMX-3', dateadd(day, -5, " + hoy + "))");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas, fueraDeServicio) values (4, 'VIEJO', 1, 1, 'SMX-4', dateadd(day, -5, " + hoy + "), 1)");
+
+            aplicacion.Ejecutar(AlertasDePlacas);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            var tipo = typeof(System.Collections.Generic.List<AlertasMantenimientoVehiculos>);
+            var antes = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[0]);
+            Assert.Equal("3:SMX-3:True|1:SMX-1:False", string.Join("|", antes.ConvertAll(a => a.Id + ":" + a.Placa + ":" + a.Estado)));
+            var despues = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[1]);
+            Assert.Equal("SMX-1", Assert.Single(despues).Placa);
+        }
+
         [Fact]
         public void OrdenDeSalidaSeGuardaDaElFolioSiguienteYSeImprime()
         {

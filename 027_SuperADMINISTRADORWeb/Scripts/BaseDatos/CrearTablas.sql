@@ -2684,6 +2684,9 @@ CREATE TABLE [dbo].[tblVehiculos] (
     [unidadesRecordarTarjetaCirculacion] [int] NULL,
     [unidadesRecordarRenovarSeguro] [int] NULL,
     [unidadesRecordarRenovarPlacas] [int] NULL,
+    [idFrecuenciaRecordarTarjetaCirculacion] [int] NULL,
+    [idFrecuenciaRecordarSeguro] [int] NULL,
+    [idFrecuenciaRecordarPlacas] [int] NULL,
     [idUnidadMedida] [int] NULL,
     [pesoBrutoVehicular] [decimal](18, 6) NULL,
     [capacidadAceite] [decimal](18, 6) NULL,
@@ -5337,5 +5340,13 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosComplementosPagosDetalle] (
     [impSaldoAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
     [impPagado] [decimal](18, 6) NOT NULL DEFAULT 0,
     [impSaldoInsoluto] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+
+-- #29: vehicles' reminder periods
+CREATE TABLE [dbo].[tblPeriodosRepiteServicioVehiculo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
 )
 GO

@@ -8,9 +8,10 @@ namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
     /// The vehicles of the fleet (IServiciosVehiculo, the Spring object ServiciosVehiculo): their catalogue through
-    /// VehiculoDAO and the date of a scheduled service's next visit. The fleet's reports, alerts, fuel logs, tyre and
-    /// battery history and delivery routes read tables and settings that no file of the program gives; those members
-    /// throw naming their caller.
+    /// VehiculoDAO, the date of a scheduled service's next visit, the GPS phone and the home page's plate, insurance and
+    /// circulation card alerts. The fleet's reports, service and licence alerts, fuel logs, tyre and battery history and
+    /// delivery routes read tables and settings that no file of the program gives; those members throw naming their
+    /// caller.
     /// </summary>
     public class ServiciosVehiculo : ServiciosBarraBotones<Vehiculo, int>, IServiciosVehiculo
     {
@@ -60,7 +61,8 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public string ObtenerCelularAsociado(int idVehiculo)
         {
-            throw new NotImplementedException("ObtenerCelularAsociado (VehiculosController)");
+            Vehiculo vehiculo = FindById(idVehiculo);
+            return vehiculo == null ? "" : vehiculo.CelularGPS ?? "";
         }
 
         public ListaFacturasDireccionRutas ObtenerRutasEntregar(long id)
@@ -75,12 +77,42 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<AlertasMantenimientoVehiculos> ObtenerAlertasMantenimientoVehiculosPlaca()
         {
-            throw new NotImplementedException("ObtenerAlertasMantenimientoVehiculosPlaca (ConfiguracionController.4)");
+            return Alertas(v => v.RenovarPlacas, v => v.UnidadesRecordarRenovarPlacas, v => v.FrecuenciaRecordarPlacas);
         }
 
         public IList<AlertasMantenimientoVehiculos> ObtenerAlertasMantenimientoVehiculosSeguro()
         {
-            throw new NotImplementedException("ObtenerAlertasMantenimientoVehiculosSeguro (ConfiguracionController.4)");
+            return Alertas(v => v.VenceSeguro, v => v.UnidadesRecordarRenovarSeguro, v => v.FrecuenciaRecordarSeguro);
+        }
+
+        /// <summary>
+        /// The vehicles in service, of every company, whose date (plates, insurance or circulation card) is due today or
+        /// falls within its reminder (the units in the reminder's period, read as SiguienteServicio reads a period's
+        /// key: 1 days, 2 weeks, 3 months, 4 years; no period, days). Id is the vehicle, as the home page's date
+        /// popup sends it back; Estado tells a date already past.
+        /// </summary>
+        private IList<AlertasMantenimientoVehiculos> Alertas(Func<Vehiculo, DateTime?> fecha, Func<Vehiculo, int> unidades, Func<Vehiculo, PeriodoRepiteServicioVehiculo> periodo)
+        {
+            var alertas = new List<AlertasMantenimientoVehiculos>();
+            foreach (Vehiculo v in FindAll())
+            {
+                if (v.FueraDeServicio || fecha(v) == null)
+                    continue;
+                DateTime vence = fecha(v).Value.Date;
+                int n = -unidades(v);
+                int clave = periodo(v) == null ? 1 : periodo(v).Clave;
+                DateTime aviso = clave == 2 ? vence.AddDays(7 * n) : clave == 3 ? vence.AddMonths(n) : clave == 4 ? vence.AddYears(n) : vence.AddDays(n);
+                if (aviso > DateTime.Today)
+                    continue;
+                alertas.Add(new AlertasMantenimientoVehiculos
+                {
+                    Id = v.Id, IdVehiculo = v.Id, Fecha = vence, Estado = vence < DateTime.Today, Descripcion = v.Nombre,
+                    EmpresaClave = v.Empresa == null ? 0 : v.Empresa.Clave, EmpresaNombre = v.Empresa == null ? "" : v.Empresa.Nombre,
+                    SucursalClave = v.Sucursal == null ? 0 : v.Sucursal.Clave, SucursalNombre = v.Sucursal == null ? "" : v.Sucursal.Nombre,
+                    Placa = v.Placas, Seguro = v.CompaniaSeguro, NumeroPolizaSeguro = v.NumeroPoliza, Odometro = v.Odometro, Hora = v.Hora
+                });
+            }
+            return alertas;
         }
 
         public TableroGastos ObtenerAcumuladoGastosCombustibleTablero(int idEmpresa, string fecha, string comprobantesCombustible)
@@ -95,7 +127,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<AlertasMantenimientoVehiculos> ObtenerAlertasTarjetaCirculacion()
         {
-            throw new NotImplementedException("ObtenerAlertasTarjetaCirculacion (ConfiguracionController.4)");
+            return Alertas(v => v.FechaVencimientoTarjetaCirculacion, v => v.UnidadesRecordarTarjetaCirculacion, v => v.FrecuenciaRecordarTarjetaCirculacion);
         }
 
         public List<HistoricoLlanta> ObtenerHistoricoLlanta(string[] parametros)
