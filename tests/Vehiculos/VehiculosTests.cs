@@ -86,8 +86,11 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         static void AlertasDePlacas()
         {
             var c = new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController();
+            // The home page asks the licences first, and the plates once they answer.
+            EnPeticion(() => c.ObtenerAlertasMantenimientoVehiculosLicencia(1, 1));
+            string licencias = (string)AppDomain.CurrentDomain.GetData("respuesta");
             EnPeticion(() => c.ObtenerAlertasMantenimientoPlacaVehiculos(1, 1));
-            string antes = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            string antes = licencias + "\n" + AppDomain.CurrentDomain.GetData("respuesta");
             // The home page's date popup renews the plates of the overdue vehicle.
             EnPeticion(() => c.CambiarFechaPlaca(DateTime.Today.AddYears(1).ToString("yyyyMMdd"), 3));
             EnPeticion(() => c.ObtenerAlertasMantenimientoPlacaVehiculos(1, 1));
@@ -95,7 +98,7 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         }
 
         [Fact]
-        public void LasPlacasPorVencerDentroDelRecordatorioAparecenEnLasAlertas()
+        public void LasLicenciasYPlacasPorVencerDentroDelRecordatorioAparecenEnLasAlertas()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
@@ -106,14 +109,18 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas, unidadesRecordarRenovarPlacas, idFrecuenciaRecordarPlacas) values (2, 'TORTON', 1, 1, 'SMX-2', dateadd(day, 60, " + hoy + "), 1, 1)");
             Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas) values (3, 'PICKUP', 1, 1, 'SMX-3', dateadd(day, -5, " + hoy + "))");
             Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas, fueraDeServicio) values (4, 'VIEJO', 1, 1, 'SMX-4', dateadd(day, -5, " + hoy + "), 1)");
+            Ejecutar("insert into tblChoferes (clave, nombre, idEmpresa, idSucursal, numLicenciaConductor, fechaExpira, numAviso, idPeriodoAviso) values (7, 'JUAN PEREZ', 1, 1, 'LIC-7', dateadd(day, 20, " + hoy + "), 1, 1)");
+            Ejecutar("insert into tblChoferes (clave, nombre, idEmpresa, idSucursal, numLicenciaConductor, fechaExpira) values (8, 'LUIS DIAZ', 1, 1, 'LIC-8', dateadd(day, 20, " + hoy + "))");
 
             aplicacion.Ejecutar(AlertasDePlacas);
 
             string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
             var tipo = typeof(System.Collections.Generic.List<AlertasMantenimientoVehiculos>);
-            var antes = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[0]);
+            var licencias = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[0]);
+            Assert.Equal(new object[] { 1, "JUAN PEREZ", "LIC-7" }, new object[] { Assert.Single(licencias).Id, licencias[0].PersonalVehiculoNombre, licencias[0].Licencia });
+            var antes = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[1]);
             Assert.Equal("3:SMX-3:True|1:SMX-1:False", string.Join("|", antes.ConvertAll(a => a.Id + ":" + a.Placa + ":" + a.Estado)));
-            var despues = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[1]);
+            var despues = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[2]);
             Assert.Equal("SMX-1", Assert.Single(despues).Placa);
         }
 

@@ -2727,6 +2727,10 @@ CREATE TABLE [dbo].[tblChoferes] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [idPersona] [int] NULL,
+    [numLicenciaConductor] [varchar](250) NULL,
+    [fechaExpira] [datetime] NULL,
+    [numAviso] [int] NULL,
+    [idPeriodoAviso] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using SuperADMINISTRADOR.Core.DataInterfaces;
@@ -9,7 +12,7 @@ namespace SuperADMINISTRADOR.Web.Models
     /// <summary>
     /// The vehicles of the fleet (IServiciosVehiculo, the Spring object ServiciosVehiculo): their catalogue through
     /// VehiculoDAO, the date of a scheduled service's next visit, the GPS phone and the home page's plate, insurance and
-    /// circulation card alerts. The fleet's reports, service and licence alerts, fuel logs, tyre and battery history and
+    /// circulation card alerts and the drivers' licence alerts. The fleet's reports, service alerts, fuel logs, tyre and battery history and
     /// delivery routes read tables and settings that no file of the program gives; those members throw naming their
     /// caller.
     /// </summary>
@@ -70,9 +73,48 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ObtenerRutasEntregar (VehiculosController)");
         }
 
+        /// <summary>
+        /// The drivers (not dropped) whose licence expires (tblChoferes.fechaExpira) today or within their notice
+        /// (numAviso in the period idPeriodoAviso), read as the vehicles' alerts are; Id is the driver, as the home
+        /// page's date popup sends it back (idChofer).
+        /// </summary>
         public IList<AlertasMantenimientoVehiculos> ObtenerAlertasMantenimientoVehiculosLicencia()
         {
-            throw new NotImplementedException("ObtenerAlertasMantenimientoVehiculosLicencia (ConfiguracionController.4)");
+            var alertas = new List<AlertasMantenimientoVehiculos>();
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase);
+            using (var cmd = new SqlCommand(@"select ch.id, ch.clave, ch.nombre, ch.numLicenciaConductor, ch.fechaExpira, isnull(ch.numAviso, 0),
+                    isnull(p.clave, 1), isnull(e.clave, 0), isnull(e.nombre, ''), isnull(s.clave, 0), isnull(s.nombre, '')
+                from tblChoferes ch left join tblPeriodosRepiteServicioVehiculo p on p.id = ch.idPeriodoAviso
+                left join tblEmpresas e on e.id = ch.idEmpresa left join tblSucursales s on s.id = ch.idSucursal
+                where ch.fechaExpira is not null and ch.baja is null", t.Connection, t))
+            using (SqlDataReader dr = cmd.ExecuteReader())
+                while (dr.Read())
+                {
+                    DateTime vence = dr.GetDateTime(4).Date;
+                    if (Aviso(vence, dr.GetInt32(5), dr.GetInt32(6)) <= DateTime.Today)
+                        alertas.Add(new AlertasMantenimientoVehiculos
+                        {
+                            Id = dr.GetInt32(0), PersonalVehiculoClave = dr.GetInt32(1), PersonalVehiculoNombre = dr.GetString(2),
+                            Licencia = dr.IsDBNull(3) ? "" : dr.GetString(3), Fecha = vence, Estado = vence < DateTime.Today,
+                            EmpresaClave = dr.GetInt32(7), EmpresaNombre = dr.GetString(8), SucursalClave = dr.GetInt32(9), SucursalNombre = dr.GetString(10)
+                        });
+                }
+            return alertas;
+        }
+
+        /// <summary>
+        /// The day a reminder starts: the units before the date in the period of that key, read as SiguienteServicio
+        /// reads a period (1 days, 2 weeks, 3 months, 4 years; any other, days).
+        /// </summary>
+        private static DateTime Aviso(DateTime vence, int unidades, int clavePeriodo)
+        {
+            switch (clavePeriodo)
+            {
+                case 2: return vence.AddDays(-7 * unidades);
+                case 3: return vence.AddMonths(-unidades);
+                case 4: return vence.AddYears(-unidades);
+            }
+            return vence.AddDays(-unidades);
         }
 
         public IList<AlertasMantenimientoVehiculos> ObtenerAlertasMantenimientoVehiculosPlaca()
@@ -87,9 +129,8 @@ namespace SuperADMINISTRADOR.Web.Models
 
         /// <summary>
         /// The vehicles in service, of every company, whose date (plates, insurance or circulation card) is due today or
-        /// falls within its reminder (the units in the reminder's period, read as SiguienteServicio reads a period's
-        /// key: 1 days, 2 weeks, 3 months, 4 years; no period, days). Id is the vehicle, as the home page's date
-        /// popup sends it back; Estado tells a date already past.
+        /// falls within its reminder (the units in the reminder's period; no period, days). Id is the vehicle, as the
+        /// home page's date popup sends it back; Estado tells a date already past.
         /// </summary>
         private IList<AlertasMantenimientoVehiculos> Alertas(Func<Vehiculo, DateTime?> fecha, Func<Vehiculo, int> unidades, Func<Vehiculo, PeriodoRepiteServicioVehiculo> periodo)
         {
@@ -99,10 +140,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 if (v.FueraDeServicio || fecha(v) == null)
                     continue;
                 DateTime vence = fecha(v).Value.Date;
-                int n = -unidades(v);
-                int clave = periodo(v) == null ? 1 : periodo(v).Clave;
-                DateTime aviso = clave == 2 ? vence.AddDays(7 * n) : clave == 3 ? vence.AddMonths(n) : clave == 4 ? vence.AddYears(n) : vence.AddDays(n);
-                if (aviso > DateTime.Today)
+                if (Aviso(vence, unidades(v), periodo(v) == null ? 1 : periodo(v).Clave) > DateTime.Today)
                     continue;
                 alertas.Add(new AlertasMantenimientoVehiculos
                 {
