@@ -386,6 +386,43 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(new[] { "29", "0", "", "true", "false" }, new[] { cheque.Length.ToString(), cheque[0], cheque[2], cheque[21], cheque[28] });
         }
 
+        static void DatosBancariosProveedor()
+        {
+            var proveedor = new Proveedor
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 5, Nombre = "PAPELERA DEL NORTE", Rfc = "PNO010101AAA",
+                Banco1 = new Banco { Id = 1 }, Cuenta1 = "0123456789", Sucursal1 = 704, ClaveBancaria1 = "012580001234567891", ReferenciaBancaria1 = "PAP-5",
+                Banco2 = new Banco { Id = 2 }, ClaveBancaria2 = "072580009876543210",
+            };
+            EnPeticion(() =>
+            {
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(proveedor)), "Proveedor");
+            });
+            string guardado = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerDatosBancariosProveedor(1));
+            AppDomain.CurrentDomain.SetData("respuesta", guardado.Substring(0, 5) + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LasCuentasBancariasDelProveedorSeOfrecenParaLaTransferencia()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (2, 'BANAMEX')");
+            Ejecutar("insert into tblBancos (clave, nombre) values (72, 'BANORTE')");
+
+            aplicacion.Ejecutar(DatosBancariosProveedor);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            var datos = (List<DatoBancario>)JsonManager.ConvertJsonToObject(typeof(List<DatoBancario>), respuesta[1]);
+            Assert.Equal("2 BANAMEX 0123456789 704 012580001234567891 PAP-5 1|72 BANORTE Sin Cuenta 0 072580009876543210  2|0  Sin Cuenta 0 Sin CLABE  0",
+                string.Join("|", datos.ConvertAll(d => string.Join(" ", d.BancoSAT, d.BancoSATNombre, d.Cuenta, d.Sucursal, d.CLABE, d.Referencia, d.BancoSATId))));
+        }
+
         static void DiarioDeTesoreria()
         {
             var dominio = AppDomain.CurrentDomain;
