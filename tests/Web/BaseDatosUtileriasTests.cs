@@ -227,6 +227,50 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         [Fact]
+        public void ElAvisoDeUnaTransferenciaLlegaALosCorreosDelProveedor()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                int puerto = PuertoLibre();
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                foreach (string fila in new[]
+                {
+                    "insert into tblBancos (clave, nombre) values (2, 'BANAMEX')",
+                    "insert into tblBancos (clave, nombre) values (72, 'BANORTE')",
+                    "insert into tblChequerasTesoreria (clave, nombre, idEmpresa, idSucursal, idBanco, cuentaBanco) values (1, 'TRANSFERENCIAS', 1, 1, 2, '7001234')",
+                    "insert into tblProveedores (clave, nombre, idBanco1, cuenta1, idBanco2, claveBancaria2, correo1, correo2) values (5, 'PAPELERA DEL NORTE', 2, '0123456789', 1, '072580009876543210', 'pagos@papelera.mx', 'cobranza@papelera.mx')",
+                    // Paid to the supplier's second account (the cheque screen's choice 2).
+                    "insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, abonar, estado, datosBancariosClave) values (1, 1, 1, 1, 15, '20260310', 1, 1160, 1, 2)",
+                    "insert into tblChequeDetalle (idCheque, importe, abono, saldo, facturaProveedor) values (1, 1160, 1160, 0, 'A-77')",
+                    "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('TTServidorSMTP', '127.0.0.1', 1, 1)",
+                    "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('TTPuertoSMTP', '" + puerto + "', 1, 1)",
+                    "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('TTSSL', 'False', 1, 1)",
+                    "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('TTCorreoElectronico', 'tesoreria@empresa.mx', 1, 1)",
+                })
+                    sql.ExecuteNonQuery(conn, fila);
+                string buzon = Path.Combine(Path.GetDirectoryName(ExeSmtp()), "Buzon");
+                using (Process smtp = Process.Start(new ProcessStartInfo("mono", "\"" + ExeSmtp() + "\" " + puerto) { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    try
+                    {
+                        smtp.StandardOutput.ReadLine();
+                        Assert.Equal("{success:true}", Llamar("Tesoreria/EnviarCorreo", "idCheque=1", "comentarioGlobal="));
+                        string correo = Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("tesoreria@empresa.mx"));
+                        Assert.Contains("X-Envelope-To: pagos@papelera.mx, cobranza@papelera.mx", correo);
+                        string cuerpo = Encoding.UTF8.GetString(Convert.FromBase64String(correo.Substring(correo.IndexOf("\r\n\r\n")).Trim()));
+                        Assert.Contains("desde la cuenta BANORTE 7001234, a BANAMEX a la cuenta 072580009876543210, por un importe de $ 1,160.00", cuerpo);
+                        Assert.Contains("A-77", cuerpo);
+                    }
+                    finally
+                    {
+                        smtp.Kill();
+                    }
+                }
+            });
+        }
+
+        [Fact]
         public void LosUsuariosEnSesionSeListanYSeCierraUnaYUnRespaldoSeRecupera()
         {
             ConBaseDatos(n =>

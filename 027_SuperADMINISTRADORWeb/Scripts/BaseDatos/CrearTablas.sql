@@ -894,6 +894,9 @@ CREATE TABLE [dbo].[tblProveedores] (
     [cuenta3] [varchar](250) NULL,
     [claveBancaria3] [varchar](250) NULL,
     [referenciaBancaria3] [varchar](250) NULL,
+    [correo1] [varchar](250) NULL,
+    [correo2] [varchar](250) NULL,
+    [correo3] [varchar](250) NULL,
     [idBanco3] [int] NULL,
     [sucursal3] [int] NULL,
     [telefonosCRM] [varchar](250) NULL,
@@ -2273,7 +2276,11 @@ CREATE TABLE [dbo].[tblCheques] (
     [numeroPoliza] [int] NOT NULL DEFAULT 0,
     [numeroAplicaciones] [int] NOT NULL DEFAULT 0,
     [tipoChequera] [int] NOT NULL DEFAULT 0,
-    [idUsuarioElabora] [int] NULL
+    [idUsuarioElabora] [int] NULL,
+    [datosBancarios] [varchar](500) NULL,
+    [datosBancariosClave] [int] NOT NULL DEFAULT 0,
+    [idsGastos] [varchar](max) NULL,
+    [idsDetalleCajaChica] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
@@ -2285,7 +2292,9 @@ CREATE TABLE [dbo].[tblChequeDetalle] (
     [serie] [varchar](25) NULL,
     [folio] [bigint] NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](100) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idMovimientoCXPDetalle] [bigint] NULL,
     [idMovimientoCXPDetalleAbonoLiquida] [bigint] NOT NULL DEFAULT 0
 )

@@ -324,8 +324,8 @@ namespace SuperADMINISTRADOR.Web.Models
                 }
 
                 string sqlArchivos = @" select idUsuario,fecha,documentoNombre,rutaDocumento,comentario 
-                                            from tblDocumentosVentasComprasDetalle dvcd 
-                                            inner join tblDocumentosVentasCompras dvc on dvc.id = dvcd.idCabecera 
+                                            from tblDocumentosVentaCompraDetalle dvcd 
+                                            inner join tblDocumentosVentaCompra dvc on dvc.id = dvcd.idDocumentoVentaCompra 
                                         where dvc.idCheque = " + idCheque;
 
                 DataTable dtArchivos = serviciosDB.ObtenerDataTable(transaction, sqlArchivos);
