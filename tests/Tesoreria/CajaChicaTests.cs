@@ -337,6 +337,27 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(new object[] { "ANTICIPO DE VIATICOS", 500m, "VIATICOS" }, new object[] { vale.Descripcion, vale.Total, vale.Tipo.Nombre });
         }
 
+        static void BuscarFacturaDiot()
+        {
+            EnPeticion(() => new TesoreriaController().BuscarDatosDIOT("R-10", "UUID-B"));
+        }
+
+        [Fact]
+        public void LaFacturaYaCapturadaSeEncuentraPorSuUUIDYPorSuFolio()
+        {
+            Catalogos();
+            Ejecutar("insert into tblCajasChica (idEmpresa, idSucursal, idTipoCajaChica, anio, mes, dia, fecha) values (1, 1, 1, 2026, 3, 10, '20260310')");
+            Ejecutar("insert into tblCajasChicaDetalle (idCajaChica, idProveedor, concepto, factura, total) values (1, 1, 'HOJAS', 'A-1', 116)");
+            Ejecutar("insert into tblCajasChicaDetalle (idCajaChica, idProveedor, concepto, factura, total) values (1, 1, 'TONER', 'A-2', 580)");
+            Ejecutar("insert into tblCajasChicaDetalleXML (idCajaChicaDetalle, orden, uUID) values (2, 1, 'UUID-B')");
+            Ejecutar("insert into tblGastos (idEmpresa, idSucursal, clave, nombre, factura, fecha, idProveedor) values (1, 1, 1, 'RENTA MARZO', 'R-10', '20260305', 1)");
+
+            aplicacion.Ejecutar(BuscarFacturaDiot);
+
+            var usos = (List<DatosDIOTBusqueda>)JsonManager.ConvertJsonToObject(typeof(List<DatosDIOTBusqueda>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("CAJA CHICA:TONER:A-2:UUID-B|GASTOS:RENTA MARZO:R-10:", string.Join("|", usos.ConvertAll(u => u.Modulo + ":" + u.Detalle + ":" + u.Factura + ":" + u.UUID)));
+        }
+
         [Fact]
         public void LaDiotDelMesTomaLosGastosDeCajaChicaUsadosEnCheque()
         {
