@@ -590,6 +590,30 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerMovimientosDelPeriodoConciliados(1, 1, 1, 1, "20260301", "20260331", 2));
         }
 
+        static void DesconciliarNuestraLinea()
+        {
+            var nuestra = new ConciliacionBancaria { Id = 2, Tipo = 1, Fecha = new DateTime(2026, 3, 10), Referencia = "NOS 1", Concepto = "DEPOSITO", Cargo = 1500 };
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarMovimientosEstadoCuentaConciliacionNosotros(1, 1, 1, 1,
+                EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(new List<ConciliacionBancaria> { nuestra })), "20260301", "20260331", "0", "1500", "0"));
+        }
+
+        [Fact]
+        public void AlDesconciliarNuestraLineaLaDelBancoQuedaSinPareja()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            // A pair (numRef 1): the bank's deposit and ours; another pair (numRef 2) of April stays.
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, fechaConciliado, referencia, cargo, abono, conciliado, numRef) values (1, 1, 1, 1, 2, '20260310', '20260310', 'DEP 1', 0, 1500, 1, 1)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, fechaConciliado, referencia, cargo, abono, conciliado, numRef) values (1, 1, 1, 1, 1, '20260310', '20260310', 'NOS 1', 1500, 0, 1, 1)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, fechaConciliado, referencia, cargo, abono, conciliado, numRef) values (1, 1, 1, 1, 2, '20260405', '20260405', 'DEP 2', 0, 99, 1, 2)");
+
+            aplicacion.Ejecutar(DesconciliarNuestraLinea);
+
+            Assert.StartsWith("{success:true", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("DEP 1:False|NOS 1:False|DEP 2:True", Consultar("select referencia, conciliado from tblConciliacionesBancarias order by id"));
+            Assert.Equal("DEP 1:0|NOS 1:0|DEP 2:2", Consultar("select referencia, isnull(numRef, 0) from tblConciliacionesBancarias order by id"));
+        }
+
         [Fact]
         public void LaConciliacionMuestraLosMovimientosDelBancoDelPeriodo()
         {
