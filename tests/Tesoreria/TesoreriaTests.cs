@@ -614,6 +614,33 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal("DEP 1:0|NOS 1:0|DEP 2:2", Consultar("select referencia, isnull(numRef, 0) from tblConciliacionesBancarias order by id"));
         }
 
+        static void ConciliacionAutomatica()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GeneracionConciliacionAutomatica(1, 1, 1, "20260301", "20260331", 1, false));
+        }
+
+        [Fact]
+        public void LaConciliacionAutomaticaEmparejaLasLineasDeIgualReferencia()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable) values (1, 1, 1, 1, '1102')");
+            Ejecutar("insert into tblIndicacionConciliacionSeries (clave, nombre, idEmpresa, idSucursal) values (1, 'GENERAL', 1, 1)");
+            Ejecutar("insert into tblIndicacionConciliacion (clave, fechaInicio, fechaFin, idEmpresa, idSucursal, idCt, idSerie, bancariaDeudora, codigoUsuario, alta) values (1, '20260301', '20260331', 1, 1, 1, 1, 1, 1, '20260301')");
+            // Our deposit and the bank's, under one reference, and a fee of the bank alone.
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, cargo, abono, conciliado) values (1, 1, 1, 1, 1, '20260310', 'DEP 1', 1500, 0, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, cargo, abono, conciliado) values (1, 1, 1, 1, 2, '20260310', 'DEP 1', 0, 1500, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, cargo, abono, conciliado) values (1, 1, 1, 1, 2, '20260315', 'COM 1', 35.5, 0, 0)");
+
+            aplicacion.Ejecutar(ConciliacionAutomatica);
+
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1:True|2:True|3:False", Consultar("select id, conciliado from tblConciliacionesBancarias order by id"));
+            Assert.Equal("1:Por Referencia|2:Por Referencia", Consultar("select id, TipoConAut from tblConciliacionesBancarias where numRef = 1 order by id"));
+        }
+
         [Fact]
         public void LaConciliacionMuestraLosMovimientosDelBancoDelPeriodo()
         {

@@ -1256,7 +1256,8 @@ CREATE TABLE [dbo].[tblConciliacionesBancarias] (
     [automatica] [bit] NULL,
     [movimientoTesDetalle] [int] NULL,
     [sucursalOrigen] [int] NULL,
-    [idCapturaPolizaDetalle] [bigint] NULL
+    [idCapturaPolizaDetalle] [bigint] NULL,
+    [TipoConAut] [varchar](50) NULL
 )
 GO
 CREATE TABLE [dbo].[tblDiot] (
