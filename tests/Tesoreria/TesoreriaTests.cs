@@ -386,6 +386,43 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(new[] { "29", "0", "", "true", "false" }, new[] { cheque.Length.ToString(), cheque[0], cheque[2], cheque[21], cheque[28] });
         }
 
+        static void DatosBancariosProveedor()
+        {
+            var proveedor = new Proveedor
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 5, Nombre = "PAPELERA DEL NORTE", Rfc = "PNO010101AAA",
+                Banco1 = new Banco { Id = 1 }, Cuenta1 = "0123456789", Sucursal1 = 704, ClaveBancaria1 = "012580001234567891", ReferenciaBancaria1 = "PAP-5",
+                Banco2 = new Banco { Id = 2 }, ClaveBancaria2 = "072580009876543210",
+            };
+            EnPeticion(() =>
+            {
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(proveedor)), "Proveedor");
+            });
+            string guardado = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerDatosBancariosProveedor(1));
+            AppDomain.CurrentDomain.SetData("respuesta", guardado.Substring(0, 5) + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LasCuentasBancariasDelProveedorSeOfrecenParaLaTransferencia()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (2, 'BANAMEX')");
+            Ejecutar("insert into tblBancos (clave, nombre) values (72, 'BANORTE')");
+
+            aplicacion.Ejecutar(DatosBancariosProveedor);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            var datos = (List<DatoBancario>)JsonManager.ConvertJsonToObject(typeof(List<DatoBancario>), respuesta[1]);
+            Assert.Equal("2 BANAMEX 0123456789 704 012580001234567891 PAP-5 1|72 BANORTE Sin Cuenta 0 072580009876543210  2|0  Sin Cuenta 0 Sin CLABE  0",
+                string.Join("|", datos.ConvertAll(d => string.Join(" ", d.BancoSAT, d.BancoSATNombre, d.Cuenta, d.Sucursal, d.CLABE, d.Referencia, d.BancoSATId))));
+        }
+
         static void DiarioDeTesoreria()
         {
             var dominio = AppDomain.CurrentDomain;
@@ -551,6 +588,57 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
         static void Conciliados()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerMovimientosDelPeriodoConciliados(1, 1, 1, 1, "20260301", "20260331", 2));
+        }
+
+        static void DesconciliarNuestraLinea()
+        {
+            var nuestra = new ConciliacionBancaria { Id = 2, Tipo = 1, Fecha = new DateTime(2026, 3, 10), Referencia = "NOS 1", Concepto = "DEPOSITO", Cargo = 1500 };
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarMovimientosEstadoCuentaConciliacionNosotros(1, 1, 1, 1,
+                EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(new List<ConciliacionBancaria> { nuestra })), "20260301", "20260331", "0", "1500", "0"));
+        }
+
+        [Fact]
+        public void AlDesconciliarNuestraLineaLaDelBancoQuedaSinPareja()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            // A pair (numRef 1): the bank's deposit and ours; another pair (numRef 2) of April stays.
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, fechaConciliado, referencia, cargo, abono, conciliado, numRef) values (1, 1, 1, 1, 2, '20260310', '20260310', 'DEP 1', 0, 1500, 1, 1)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, fechaConciliado, referencia, cargo, abono, conciliado, numRef) values (1, 1, 1, 1, 1, '20260310', '20260310', 'NOS 1', 1500, 0, 1, 1)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, fechaConciliado, referencia, cargo, abono, conciliado, numRef) values (1, 1, 1, 1, 2, '20260405', '20260405', 'DEP 2', 0, 99, 1, 2)");
+
+            aplicacion.Ejecutar(DesconciliarNuestraLinea);
+
+            Assert.StartsWith("{success:true", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("DEP 1:False|NOS 1:False|DEP 2:True", Consultar("select referencia, conciliado from tblConciliacionesBancarias order by id"));
+            Assert.Equal("DEP 1:0|NOS 1:0|DEP 2:2", Consultar("select referencia, isnull(numRef, 0) from tblConciliacionesBancarias order by id"));
+        }
+
+        static void ConciliacionAutomatica()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GeneracionConciliacionAutomatica(1, 1, 1, "20260301", "20260331", 1, false));
+        }
+
+        [Fact]
+        public void LaConciliacionAutomaticaEmparejaLasLineasDeIgualReferencia()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable) values (1, 1, 1, 1, '1102')");
+            Ejecutar("insert into tblIndicacionConciliacionSeries (clave, nombre, idEmpresa, idSucursal) values (1, 'GENERAL', 1, 1)");
+            Ejecutar("insert into tblIndicacionConciliacion (clave, fechaInicio, fechaFin, idEmpresa, idSucursal, idCt, idSerie, bancariaDeudora, codigoUsuario, alta) values (1, '20260301', '20260331', 1, 1, 1, 1, 1, 1, '20260301')");
+            // Our deposit and the bank's, under one reference, and a fee of the bank alone.
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, cargo, abono, conciliado) values (1, 1, 1, 1, 1, '20260310', 'DEP 1', 1500, 0, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, cargo, abono, conciliado) values (1, 1, 1, 1, 2, '20260310', 'DEP 1', 0, 1500, 0)");
+            Ejecutar("insert into tblConciliacionesBancarias (idEmpresa, idSucursal, idSerie, idCT, tipo, fecha, referencia, cargo, abono, conciliado) values (1, 1, 1, 1, 2, '20260315', 'COM 1', 35.5, 0, 0)");
+
+            aplicacion.Ejecutar(ConciliacionAutomatica);
+
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1:True|2:True|3:False", Consultar("select id, conciliado from tblConciliacionesBancarias order by id"));
+            Assert.Equal("1:Por Referencia|2:Por Referencia", Consultar("select id, TipoConAut from tblConciliacionesBancarias where numRef = 1 order by id"));
         }
 
         [Fact]

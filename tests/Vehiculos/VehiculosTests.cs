@@ -52,6 +52,78 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             });
         }
 
+        static void GuardarYListar()
+        {
+            string respuestas = "";
+            foreach (var vehiculo in new[]
+            {
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Placas = "SMX-1234", Odometro = 15000, Capacidad = 3.5m },
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 2, Nombre = "TORTON VIEJO", FueraDeServicio = true },
+            })
+            {
+                EnPeticion(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.ConfigController())
+                    .GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(vehiculo)), "Vehiculo"));
+                respuestas += ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            }
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerListaVehiculos(1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LosVehiculosSeGuardanYLaListaDejaFueraLosQueEstanFueraDeServicio()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+
+            aplicacion.Ejecutar(GuardarYListar);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|true|", respuesta[0]);
+            var lista = (System.Collections.Generic.List<Vehiculo>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<Vehiculo>), respuesta[1]);
+            Assert.Equal(new object[] { "CAMIONETA REPARTO", "SMX-1234", 15000, 3.5m }, new object[] { Assert.Single(lista).Nombre, lista[0].Placas, lista[0].Odometro, lista[0].Capacidad });
+        }
+
+        static void AlertasDePlacas()
+        {
+            var c = new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController();
+            // The home page asks the licences first, and the plates once they answer.
+            EnPeticion(() => c.ObtenerAlertasMantenimientoVehiculosLicencia(1, 1));
+            string licencias = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => c.ObtenerAlertasMantenimientoPlacaVehiculos(1, 1));
+            string antes = licencias + "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            // The home page's date popup renews the plates of the overdue vehicle.
+            EnPeticion(() => c.CambiarFechaPlaca(DateTime.Today.AddYears(1).ToString("yyyyMMdd"), 3));
+            EnPeticion(() => c.ObtenerAlertasMantenimientoPlacaVehiculos(1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", antes + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LasLicenciasYPlacasPorVencerDentroDelRecordatorioAparecenEnLasAlertas()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblPeriodosRepiteServicioVehiculo (clave, nombre) values (3, 'MESES')");
+            string hoy = "'" + DateTime.Today.ToString("yyyyMMdd") + "'";
+            // Due in 10 days with a month's reminder; due in 60 days with a month's reminder; overdue; out of service.
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas, unidadesRecordarRenovarPlacas, idFrecuenciaRecordarPlacas) values (1, 'CAMIONETA', 1, 1, 'SMX-1', dateadd(day, 10, " + hoy + "), 1, 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas, unidadesRecordarRenovarPlacas, idFrecuenciaRecordarPlacas) values (2, 'TORTON', 1, 1, 'SMX-2', dateadd(day, 60, " + hoy + "), 1, 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas) values (3, 'PICKUP', 1, 1, 'SMX-3', dateadd(day, -5, " + hoy + "))");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, placas, renovarPlacas, fueraDeServicio) values (4, 'VIEJO', 1, 1, 'SMX-4', dateadd(day, -5, " + hoy + "), 1)");
+            Ejecutar("insert into tblChoferes (clave, nombre, idEmpresa, idSucursal, numLicenciaConductor, fechaExpira, numAviso, idPeriodoAviso) values (7, 'JUAN PEREZ', 1, 1, 'LIC-7', dateadd(day, 20, " + hoy + "), 1, 1)");
+            Ejecutar("insert into tblChoferes (clave, nombre, idEmpresa, idSucursal, numLicenciaConductor, fechaExpira) values (8, 'LUIS DIAZ', 1, 1, 'LIC-8', dateadd(day, 20, " + hoy + "))");
+
+            aplicacion.Ejecutar(AlertasDePlacas);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            var tipo = typeof(System.Collections.Generic.List<AlertasMantenimientoVehiculos>);
+            var licencias = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[0]);
+            Assert.Equal(new object[] { 1, "JUAN PEREZ", "LIC-7" }, new object[] { Assert.Single(licencias).Id, licencias[0].PersonalVehiculoNombre, licencias[0].Licencia });
+            var antes = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[1]);
+            Assert.Equal("3:SMX-3:True|1:SMX-1:False", string.Join("|", antes.ConvertAll(a => a.Id + ":" + a.Placa + ":" + a.Estado)));
+            var despues = (System.Collections.Generic.List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[2]);
+            Assert.Equal("SMX-1", Assert.Single(despues).Placa);
+        }
+
         [Fact]
         public void OrdenDeSalidaSeGuardaDaElFolioSiguienteYSeImprime()
         {

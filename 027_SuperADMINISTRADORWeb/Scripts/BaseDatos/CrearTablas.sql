@@ -885,12 +885,21 @@ CREATE TABLE [dbo].[tblProveedores] (
     [cuenta1] [varchar](250) NULL,
     [claveBancaria1] [varchar](250) NULL,
     [referenciaBancaria1] [varchar](250) NULL,
+    [idBanco1] [int] NULL,
+    [sucursal1] [int] NULL,
     [cuenta2] [varchar](250) NULL,
     [claveBancaria2] [varchar](250) NULL,
     [referenciaBancaria2] [varchar](250) NULL,
+    [idBanco2] [int] NULL,
+    [sucursal2] [int] NULL,
     [cuenta3] [varchar](250) NULL,
     [claveBancaria3] [varchar](250) NULL,
     [referenciaBancaria3] [varchar](250) NULL,
+    [correo1] [varchar](250) NULL,
+    [correo2] [varchar](250) NULL,
+    [correo3] [varchar](250) NULL,
+    [idBanco3] [int] NULL,
+    [sucursal3] [int] NULL,
     [telefonosCRM] [varchar](250) NULL,
     [correosCRM] [varchar](250) NULL,
     [idEmpresa] [int] NULL,
@@ -1248,7 +1257,8 @@ CREATE TABLE [dbo].[tblConciliacionesBancarias] (
     [automatica] [bit] NULL,
     [movimientoTesDetalle] [int] NULL,
     [sucursalOrigen] [int] NULL,
-    [idCapturaPolizaDetalle] [bigint] NULL
+    [idCapturaPolizaDetalle] [bigint] NULL,
+    [TipoConAut] [varchar](50) NULL
 )
 GO
 CREATE TABLE [dbo].[tblDiot] (
@@ -2268,7 +2278,11 @@ CREATE TABLE [dbo].[tblCheques] (
     [numeroPoliza] [int] NOT NULL DEFAULT 0,
     [numeroAplicaciones] [int] NOT NULL DEFAULT 0,
     [tipoChequera] [int] NOT NULL DEFAULT 0,
-    [idUsuarioElabora] [int] NULL
+    [idUsuarioElabora] [int] NULL,
+    [datosBancarios] [varchar](500) NULL,
+    [datosBancariosClave] [int] NOT NULL DEFAULT 0,
+    [idsGastos] [varchar](max) NULL,
+    [idsDetalleCajaChica] [varchar](max) NULL
 )
 GO
 CREATE TABLE [dbo].[tblChequeDetalle] (
@@ -2280,7 +2294,9 @@ CREATE TABLE [dbo].[tblChequeDetalle] (
     [serie] [varchar](25) NULL,
     [folio] [bigint] NOT NULL DEFAULT 0,
     [facturaProveedor] [varchar](100) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idMovimientoCXPDetalle] [bigint] NULL,
     [idMovimientoCXPDetalleAbonoLiquida] [bigint] NOT NULL DEFAULT 0
 )
@@ -2656,9 +2672,69 @@ CREATE TABLE [dbo].[tblVehiculos] (
     [idSucursal] [int] NULL,
     [idTipo] [int] NULL,
     [capacidad] [decimal](18, 6) NULL,
-    [odometro] [decimal](18, 6) NULL,
+    [odometro] [int] NULL,
     [fueraDeServicio] [bit] NOT NULL DEFAULT 0,
-    [omitirParaCarga] [bit] NOT NULL DEFAULT 0
+    [omitirParaCarga] [bit] NOT NULL DEFAULT 0,
+    [bloquearSiHayValeAbierto] [bit] NOT NULL DEFAULT 0,
+    [manejaEjeExtra] [bit] NOT NULL DEFAULT 0,
+    [noEliminarRegistros] [bit] NOT NULL DEFAULT 0,
+    [hora] [int] NULL,
+    [limiteGastoCombustible] [decimal](18, 6) NULL,
+    [marca] [varchar](250) NULL,
+    [modelo] [varchar](250) NULL,
+    [color] [varchar](250) NULL,
+    [placas] [varchar](250) NULL,
+    [medidaLLantas] [varchar](250) NULL,
+    [numeroPoliza] [varchar](250) NULL,
+    [serieBateria] [varchar](250) NULL,
+    [companiaSeguro] [varchar](250) NULL,
+    [transmision] [varchar](250) NULL,
+    [motor] [varchar](250) NULL,
+    [venceSeguro] [datetime] NULL,
+    [renovarPlacas] [datetime] NULL,
+    [numeroDeSerie] [varchar](250) NULL,
+    [numeroDeEjes] [int] NULL,
+    [numeroEconomico] [varchar](250) NULL,
+    [nombreImagen] [varchar](250) NULL,
+    [celularGPS] [varchar](250) NULL,
+    [fechaVencimientoTarjetaCirculacion] [datetime] NULL,
+    [unidadesRecordarTarjetaCirculacion] [int] NULL,
+    [unidadesRecordarRenovarSeguro] [int] NULL,
+    [unidadesRecordarRenovarPlacas] [int] NULL,
+    [idFrecuenciaRecordarTarjetaCirculacion] [int] NULL,
+    [idFrecuenciaRecordarSeguro] [int] NULL,
+    [idFrecuenciaRecordarPlacas] [int] NULL,
+    [idUnidadMedida] [int] NULL,
+    [pesoBrutoVehicular] [decimal](18, 6) NULL,
+    [capacidadAceite] [decimal](18, 6) NULL,
+    [idUnidadMedidaAceite] [int] NULL,
+    [capacidadCombustible] [decimal](18, 6) NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL,
+    [idChofer] [int] NULL,
+    [idAyudante] [int] NULL,
+    [kilometrajeFinal] [decimal](18, 6) NULL,
+    [horasFinal] [decimal](18, 6) NULL,
+    [idLlanta1] [int] NULL,
+    [idLlanta2] [int] NULL,
+    [idLlanta3] [int] NULL,
+    [idLlanta4] [int] NULL,
+    [idLlanta5] [int] NULL,
+    [idLlanta6] [int] NULL,
+    [idLlanta7] [int] NULL,
+    [idLlanta8] [int] NULL,
+    [idLlanta9] [int] NULL,
+    [idLlanta10] [int] NULL,
+    [idLlanta11] [int] NULL,
+    [idLlanta12] [int] NULL,
+    [idLlanta13] [int] NULL,
+    [idLlanta14] [int] NULL,
+    [numPermisoCP] [varchar](250) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblChoferes] (
@@ -2668,6 +2744,10 @@ CREATE TABLE [dbo].[tblChoferes] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [idPersona] [int] NULL,
+    [numLicenciaConductor] [varchar](250) NULL,
+    [fechaExpira] [datetime] NULL,
+    [numAviso] [int] NULL,
+    [idPeriodoAviso] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL
@@ -5514,3 +5594,11 @@ CREATE TABLE [dbo].[tblConfiguracionRegeneraciondeKardexProgramada] (
     [observacionesyErrores] [varchar](max) NULL
 )
 GO
+-- #29: vehicles' reminder periods
+CREATE TABLE [dbo].[tblPeriodosRepiteServicioVehiculo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+
