@@ -684,6 +684,37 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
                 .Rows.Cast<DataRow>().Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}|{1:0.00}", r[0], r[1])).ToArray());
         }
 
+        static void GenerarPolizaDeCompras()
+        {
+            Acciones(c => Contabilidad(c).GenerarPoliza(B64(GenerarVentas.Replace("\"idModuloGenerar\":1", "\"idModuloGenerar\":4").Replace("\"ConsolidarCuentas\":true", "\"ConsolidarCuentas\":false"))),
+                Visualizador);
+        }
+
+        /// <summary>Purchases (module 4): a line per purchase and rule, its subtotal the sum of its lines' and its VAT the rest of its total.</summary>
+        [Fact]
+        public void LaPolizaDeLasComprasDelMesLlevaUnRenglonPorCompraYRegla()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'ACEROS DEL NORTE', 'ADN010101AAA')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (1, 'FACTURA DE COMPRA')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, estado, fechaEmision, idProveedor, total) " +
+                "values (1, 1, 1, 'C', 31, 1, '2024-03-08', 1, 696), (1, 1, 1, 'C', 32, 1, '2024-04-08', 1, 116)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, partida, subtotal, total) values (1, 1, 400, 464), (1, 2, 200, 232), (2, 1, 100, 116)");
+            Ejecutar("insert into tblTiposImportes (clave, nombre) values (1, 'SUBTOTAL'), (45, 'IVA'), (49, 'TOTAL')");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, idModulo, idTipoPoliza) values (1, 'COMPRAS', 4, 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idTipo, idPolizaGenerar, codigoContable, idTipoImporte) values (1, 1, 1, 1, '5100', 1), (2, 2, 1, 1, '1108', 2), (3, 3, 2, 1, '2100', 3)");
+
+            aplicacion.Ejecutar(GenerarPolizaDeCompras);
+
+            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VENTA C31 ACEROS DEL NORTE", pdf);
+            Assert.Contains("600.00", pdf);
+            Assert.Contains("96.00", pdf);
+            Assert.Contains("696.00", pdf);
+            Assert.DoesNotContain("C32", pdf);
+        }
+
         static void ConfiguracionesFotografia()
         {
             Acciones(c => Contabilidad(c).ObtenerConfiguracionesFotografia(),

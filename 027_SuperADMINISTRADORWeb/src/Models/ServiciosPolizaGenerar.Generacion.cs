@@ -12,7 +12,7 @@ namespace SuperADMINISTRADOR.Web.Models
     /// screen's filters leave, then each of the template's rules (tblAsientosContablePoliza, by their order) gives a
     /// line on its account with the document's subtotal, VAT (TipoImporte 45) or total (49) as a charge or a credit.
     /// The first element is the entry's header (concept, kind, number), as GenerarPolizaGeneracionPolizas reads it.
-    /// Only the sales module (1) has its source query here.
+    /// The sales (1) and purchases (4) modules have their source queries here.
     /// </summary>
     public partial class ServiciosPolizaGenerar
     {
@@ -85,6 +85,14 @@ namespace SuperADMINISTRADOR.Web.Models
                         "v.TotalSubtotalParaIVASinFormula, mon.Clave, v.FechaEmision, '', v.TotalIvaRetenidoSinFormula, '', 0, 0, '', '', '', " +
                         "coalesce(v.TipoNotaCredito, 0), '' " +
                         "from Venta v inner join v.TipoComprobanteVenta tcv left join v.CuentaVenta cv left join v.Cliente cli left join v.Moneda mon " +
+                        "where v.FechaEmision >= '" + inicio + "' and v.FechaEmision < '" + fin + "' " + filtro + " order by v.FechaEmision, v.Serie, v.Folio";
+                case 4:
+                    // A purchase's subtotal is the sum of its lines' subtotals and its VAT the rest of its total.
+                    string subtotal = "(select coalesce(sum(d.Subtotal), 0) from CompraDetalle d where d.Compra = v)";
+                    return "select v.Empresa.Id, v.Empresa.Clave, v.Empresa.Nombre, v.Sucursal.Id, v.Sucursal.Clave, v.Sucursal.Nombre, " +
+                        subtotal + ", v.Total - " + subtotal + ", v.Total, tcc.Clave, tcc.Nombre, v.Serie, v.Folio, v.Estado, 0, v.FechaEmision, v.Id, " +
+                        "prov.Nombre, v.FacturaProveedor, '', coalesce(v.TipoCambio, 1), 0, 0, " + subtotal + ", prov.Rfc, '', '', '', v.Id, prov.Id, prov.Clave " +
+                        "from Compra v inner join v.TipoComprobanteCompra tcc left join v.Proveedor prov " +
                         "where v.FechaEmision >= '" + inicio + "' and v.FechaEmision < '" + fin + "' " + filtro + " order by v.FechaEmision, v.Serie, v.Folio";
                 default:
                     throw new Exception("El módulo " + modulo + " no tiene consulta de origen para generar la póliza.");
