@@ -686,7 +686,8 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
 
         static void GenerarPolizaDeCompras()
         {
-            Acciones(c => Contabilidad(c).GenerarPoliza(B64(GenerarVentas.Replace("\"idModuloGenerar\":1", "\"idModuloGenerar\":4").Replace("\"ConsolidarCuentas\":true", "\"ConsolidarCuentas\":false"))),
+            Acciones(c => Contabilidad(c).GenerarPoliza(B64(GenerarVentas.Replace("\"idModuloGenerar\":1", "\"idModuloGenerar\":4").Replace("\"ConsolidarCuentas\":true", "\"ConsolidarCuentas\":false")
+                .Replace("v.Empresa.Clave = 1", "emp.Clave = 1 and proveedor.Clave = 7"))),
                 Visualizador);
         }
 

@@ -62,9 +62,9 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>
-        /// The HQL of a module's documents in the period, with the screen's filters (its Where, written over the alias
-        /// v), in the column order that ObtenerRegistros reads for that module; a column that no mapped property gives
-        /// is a constant.
+        /// The HQL of a module's documents in the period, with the screen's filters (its Where, written over the aliases
+        /// that the screen's filters name: v, emp, suc, tc, cliente or proveedor, moneda), in the column order that
+        /// ObtenerRegistros reads for that module; a column that no mapped property gives is a constant.
         /// </summary>
         private string ConsultaModulo(int modulo, rptGenerarPolizaBaseUI parametros)
         {
@@ -76,23 +76,25 @@ namespace SuperADMINISTRADOR.Web.Models
             switch (modulo)
             {
                 case 1:
-                    return "select v.Empresa.Id, v.Empresa.Clave, v.Empresa.Nombre, v.Sucursal.Id, v.Sucursal.Clave, v.Sucursal.Nombre, " +
-                        "v.TotalSubtotalSinFormula, v.TotalIvaTrasladadoSinFormula, v.Total, tcv.Clave, tcv.Nombre, v.Serie, v.Folio, v.Estado, " +
-                        "coalesce(cv.Clave, 0), v.FechaEmision, v.Id, cli.Nombre, v.AfectaSerie, v.AfectaFolio, '', v.TotalSubtotalParaIVASinFormula, " +
+                    return "select emp.Id, emp.Clave, emp.Nombre, suc.Id, suc.Clave, suc.Nombre, " +
+                        "v.TotalSubtotalSinFormula, v.TotalIvaTrasladadoSinFormula, v.Total, tc.Clave, tc.Nombre, v.Serie, v.Folio, v.Estado, " +
+                        "coalesce(cv.Clave, 0), v.FechaEmision, v.Id, cliente.Nombre, v.AfectaSerie, v.AfectaFolio, '', v.TotalSubtotalParaIVASinFormula, " +
                         "v.TotalSubtotalParaTasaCeroSinFormula, '', v.SubtotalAnticipoComprobanteSinFormula, v.TotalIvaTrasladadoAnticipoSinFormula, " +
                         "v.TotalSinAnticipoSinFormula, v.SubtotalAnticipoAplicadoSinFormula, v.TotalIvaTrasladadoAnticipoAplicadoSinFormula, " +
                         "v.TotalIvaTrasladadoAnticipoFacturadoSinFormula, v.SubtotalAnticipoFacturadoSinFormula, 0, coalesce(v.TipoCambio, 1), " +
-                        "v.TotalSubtotalParaIVASinFormula, mon.Clave, v.FechaEmision, '', v.TotalIvaRetenidoSinFormula, '', 0, 0, '', '', '', " +
+                        "v.TotalSubtotalParaIVASinFormula, moneda.Clave, v.FechaEmision, '', v.TotalIvaRetenidoSinFormula, '', 0, 0, '', '', '', " +
                         "coalesce(v.TipoNotaCredito, 0), '' " +
-                        "from Venta v inner join v.TipoComprobanteVenta tcv left join v.CuentaVenta cv left join v.Cliente cli left join v.Moneda mon " +
+                        "from Venta v inner join v.Empresa emp inner join v.Sucursal suc inner join v.TipoComprobanteVenta tc left join v.CuentaVenta cv " +
+                        "left join v.Cliente cliente left join v.Moneda moneda " +
                         "where v.FechaEmision >= '" + inicio + "' and v.FechaEmision < '" + fin + "' " + filtro + " order by v.FechaEmision, v.Serie, v.Folio";
                 case 4:
                     // A purchase's subtotal is the sum of its lines' subtotals and its VAT the rest of its total.
                     string subtotal = "(select coalesce(sum(d.Subtotal), 0) from CompraDetalle d where d.Compra = v)";
-                    return "select v.Empresa.Id, v.Empresa.Clave, v.Empresa.Nombre, v.Sucursal.Id, v.Sucursal.Clave, v.Sucursal.Nombre, " +
-                        subtotal + ", v.Total - " + subtotal + ", v.Total, tcc.Clave, tcc.Nombre, v.Serie, v.Folio, v.Estado, 0, v.FechaEmision, v.Id, " +
-                        "prov.Nombre, v.FacturaProveedor, '', coalesce(v.TipoCambio, 1), 0, 0, " + subtotal + ", prov.Rfc, '', '', '', v.Id, prov.Id, prov.Clave " +
-                        "from Compra v inner join v.TipoComprobanteCompra tcc left join v.Proveedor prov " +
+                    return "select emp.Id, emp.Clave, emp.Nombre, suc.Id, suc.Clave, suc.Nombre, " +
+                        subtotal + ", v.Total - " + subtotal + ", v.Total, tc.Clave, tc.Nombre, v.Serie, v.Folio, v.Estado, 0, v.FechaEmision, v.Id, " +
+                        "proveedor.Nombre, v.FacturaProveedor, '', coalesce(v.TipoCambio, 1), 0, 0, " + subtotal + ", proveedor.Rfc, '', '', '', v.Id, proveedor.Id, proveedor.Clave " +
+                        "from Compra v inner join v.Empresa emp inner join v.Sucursal suc inner join v.TipoComprobanteCompra tc left join v.Proveedor proveedor " +
+                        "left join v.Moneda moneda " +
                         "where v.FechaEmision >= '" + inicio + "' and v.FechaEmision < '" + fin + "' " + filtro + " order by v.FechaEmision, v.Serie, v.Folio";
                 default:
                     throw new Exception("El módulo " + modulo + " no tiene consulta de origen para generar la póliza.");
