@@ -30,7 +30,10 @@ namespace SuperADMINISTRADOR.Tests.PAC
     /// <summary>Starts stubs/PacServer/bin/Debug/PacServer.exe when nothing listens on its port.</summary>
     public sealed class PacServerFixture : IDisposable
     {
-        Process started;
+        // One stand-in for the test run: test classes running side by side share it, and the last one to finish stops it.
+        static readonly object candado = new object();
+        static Process started;
+        static int usos;
         public int Port { get; } = 18089;
 
         public PacServerFixture()
@@ -38,19 +41,23 @@ namespace SuperADMINISTRADOR.Tests.PAC
             string exe = FindExe();
             var port = XDocument.Load(exe + ".config").Descendants("add").First(e => (string)e.Attribute("key") == "Puerto");
             Port = int.Parse((string)port.Attribute("value"));
-            if (Listening())
-                return;
-            started = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
+            lock (candado)
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                WorkingDirectory = Path.GetDirectoryName(exe),
-            });
-            for (int i = 0; i < 300 && !Listening(); i++)
-            {
-                if (started.HasExited) throw new InvalidOperationException("The PAC stand-in stopped: " + started.StandardError.ReadToEnd());
-                Thread.Sleep(100);
+                usos++;
+                if (Listening())
+                    return;
+                started = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                    WorkingDirectory = Path.GetDirectoryName(exe),
+                });
+                for (int i = 0; i < 300 && !Listening(); i++)
+                {
+                    if (started.HasExited) throw new InvalidOperationException("The PAC stand-in stopped: " + started.StandardError.ReadToEnd());
+                    Thread.Sleep(100);
+                }
             }
         }
 
@@ -73,7 +80,8 @@ namespace SuperADMINISTRADOR.Tests.PAC
 
         public void Dispose()
         {
-            if (started != null && !started.HasExited) { started.Kill(); started.WaitForExit(); }
+            lock (candado)
+                if (--usos == 0 && started != null && !started.HasExited) { started.Kill(); started.WaitForExit(); started = null; }
         }
     }
 
