@@ -116,3 +116,7 @@ UPDATE tblMonedas SET nombreSingular = 'DOLAR', nombrePlural = 'DOLARES' WHERE c
 IF (SELECT COUNT(*) FROM tblTiposCondicionesPago) = 0
     INSERT INTO tblTiposCondicionesPago (clave, nombre) VALUES (1, 'CONTADO'), (2, 'CREDITO')
 UPDATE tblFormasPago SET tipo = (SELECT t.id FROM tblTiposCondicionesPago t WHERE t.clave = tblFormasPago.clave) WHERE tipo IS NULL AND clave IN (1, 2)
+-- #26: the tax authority's currencies (c_Moneda) that the payment complement names, and the predefined currencies' link
+IF (SELECT COUNT(*) FROM tblMonedasSAT) = 0
+    INSERT INTO tblMonedasSAT (clave, nombre) VALUES ('MXN', 'Peso Mexicano'), ('USD', 'Dolar americano'), ('EUR', 'Euro')
+UPDATE tblMonedas SET idMonedaSAT = (SELECT s.id FROM tblMonedasSAT s WHERE s.clave = tblMonedas.claveEstandarMoneda) WHERE idMonedaSAT IS NULL
