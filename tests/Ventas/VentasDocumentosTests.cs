@@ -445,6 +445,19 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LaConfiguracionDeVentasPorLineaSeGuardaYSeLee()
+        {
+            var vacia = new Dictionary<string, object>();
+            Assert.Equal("", Llamar("ObtenerConfiguracionVentasPorLinea", vacia));
+            Llamar("GuardarConfiguracionVentasPorLinea", new Dictionary<string, object> { { "json", "{\"Linea1\":\"10,11\",\"Columna1\":\"TORNILLERIA\"}" } });
+            Llamar("GuardarConfiguracionVentasPorLinea", new Dictionary<string, object> { { "json", "{\"Linea1\":\"12\",\"Columna1\":\"O'NEIL\"}" } });
+            string leida = Llamar("ObtenerConfiguracionVentasPorLinea", vacia);
+            Assert.Contains("\"Linea1\":\"12\"", leida);
+            Assert.Contains("\"Columna1\":\"O'NEIL\"", leida);
+            Assert.Equal(1, Convert.ToInt32(Escalar("select count(*) from tblConfiguracionVentasPorLinea")));
+        }
+
+        [Fact]
         public void UnClienteSinRegimenFiscalNoSeFactura()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (2, 'SIN REGIMEN', 'URE180429TM6', 1, 1)");

@@ -5292,3 +5292,22 @@ CREATE TABLE [dbo].[tblReferenciasComisiones] (
     [ivaCodigoContable] [varchar](50) NULL
 )
 GO
+-- #24 the sales-by-line report's layout (Ventas/GuardarConfiguracionVentasPorLinea, ObtenerConfiguracionVentasPorLinea)
+CREATE TABLE [dbo].[tblConfiguracionVentasPorLinea] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [linea1] [varchar](max) NULL,
+    [linea2] [varchar](max) NULL,
+    [linea3] [varchar](max) NULL,
+    [linea4] [varchar](max) NULL,
+    [linea5] [varchar](max) NULL,
+    [linea6] [varchar](max) NULL,
+    [linea7] [varchar](max) NULL,
+    [columna1] [varchar](max) NULL,
+    [columna2] [varchar](max) NULL,
+    [columna3] [varchar](max) NULL,
+    [columna4] [varchar](max) NULL,
+    [columna5] [varchar](max) NULL,
+    [columna6] [varchar](max) NULL,
+    [columna7] [varchar](max) NULL
+)
+GO
