@@ -458,6 +458,20 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnTokenDePrecioAutorizaEsePrecioUnaSolaVez()
+        {
+            string generado = Llamar("GuardarTokenPrecioAutorizar", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCliente", 1 }, { "idArticulo", 1 }, { "precio", "85.50" } });
+            string token = System.Text.RegularExpressions.Regex.Match(generado, "success:true,message:'(\\d{6})'").Groups[1].Value;
+            Assert.NotEqual("", token);
+            var uso = new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idCliente", 1 }, { "idArticulo", 1 }, { "precio", "80" }, { "token", token }, { "serie", "A" }, { "folio", 7 } };
+            Assert.StartsWith("{success:false", Llamar("ValidarContrasenaPrecioAutorizado", uso));
+            uso["precio"] = "85.50";
+            Assert.StartsWith("{success:true", Llamar("ValidarContrasenaPrecioAutorizado", uso));
+            Assert.Equal("A7", Escalar("select serieFolio from tblTokensDescuentoPrecio where activo = 0 and idUsuarioUso = 1"));
+            Assert.StartsWith("{success:false", Llamar("ValidarContrasenaPrecioAutorizado", uso));
+        }
+
+        [Fact]
         public void UnClienteSinRegimenFiscalNoSeFactura()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (2, 'SIN REGIMEN', 'URE180429TM6', 1, 1)");

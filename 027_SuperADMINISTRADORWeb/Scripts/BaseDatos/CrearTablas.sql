@@ -5311,3 +5311,20 @@ CREATE TABLE [dbo].[tblConfiguracionVentasPorLinea] (
     [columna7] [varchar](max) NULL
 )
 GO
+-- #24 the tokens that authorize a price of an article to a customer (Ventas/GuardarTokenPrecioAutorizar, ValidarContrasenaPrecioAutorizado)
+CREATE TABLE [dbo].[tblTokensDescuentoPrecio] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [precioAutorizado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [token] [varchar](50) NOT NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [fechaGeneracion] [datetime] NOT NULL,
+    [idUsuarioGenero] [int] NOT NULL DEFAULT 0,
+    [idUsuarioUso] [int] NOT NULL DEFAULT 0,
+    [fechaUso] [datetime] NULL,
+    [serieFolio] [varchar](100) NULL
+)
+GO
