@@ -458,6 +458,16 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LosPorcentajesDeLasNotasDeCreditoPorProntoPagoSeGuardanYSeLeen()
+        {
+            var vacia = new Dictionary<string, object>();
+            Assert.Equal("", Llamar("ObtenerConfiguracionNotaCreditoProntoPago", vacia));
+            Llamar("GuardarConfiguracionNotaCreditoProntoPago", new Dictionary<string, object> { { "porcentajeSaldo", "10" }, { "porcentajeMargen", "5" } });
+            Llamar("GuardarConfiguracionNotaCreditoProntoPago", new Dictionary<string, object> { { "porcentajeSaldo", "12.5" }, { "porcentajeMargen", "3" } });
+            Assert.Equal("{\"Id\":1,\"PorcentajeSaldo\":12.500000,\"PorcentajeMargen\":3.000000}", Llamar("ObtenerConfiguracionNotaCreditoProntoPago", vacia));
+        }
+
+        [Fact]
         public void UnTokenDePrecioAutorizaEsePrecioUnaSolaVez()
         {
             string generado = Llamar("GuardarTokenPrecioAutorizar", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCliente", 1 }, { "idArticulo", 1 }, { "precio", "85.50" } });

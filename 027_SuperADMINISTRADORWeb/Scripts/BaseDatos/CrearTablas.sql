@@ -5328,3 +5328,10 @@ CREATE TABLE [dbo].[tblTokensDescuentoPrecio] (
     [serieFolio] [varchar](100) NULL
 )
 GO
+-- #24 the early-payment credit notes' percentages (Ventas/GuardarConfiguracionNotaCreditoProntoPago, ObtenerConfiguracionNotaCreditoProntoPago)
+CREATE TABLE [dbo].[tblConfiguracionNotaCreditoProntoPago] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [porcentajeSaldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeMargen] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
