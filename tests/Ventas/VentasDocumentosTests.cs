@@ -397,6 +397,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         public void UnaNotaDeCreditoAbonaALaFactura()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Assert.StartsWith("{success:true", GuardarNotaDeCredito());
+            Assert.Equal(116m, Convert.ToDecimal(Escalar("select sum(importeAbono) from tblMovimientosCXCDetalle where cargoAbono = 'A' and docuAfectaSerie = 'A' and docuAfectaNumero = 1")));
+        }
+
+        /// <summary>A credit note NC-1 of 116 (100 + VAT) to the invoice A-1 of customer 1.</summary>
+        string GuardarNotaDeCredito()
+        {
             Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto, idCuentaxCobrar, idConceptoxCobrar) values (3, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 50), (select id from tblEfectosCFD where clave = 'E'), 1, 1)");
             int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
             Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'NC', (select id from tblEsquemasCFDs where clave = 10), getdate())");
@@ -407,9 +414,21 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             nota["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
             nota["strVentaAfecta"] = "[[0,1,'A',1,116,0]]";
             nota["idCuentaCXCAfecta"] = 1;
-            string respuesta = Llamar("GuardarVentaMovil", nota);
-            Assert.StartsWith("{success:true", respuesta);
-            Assert.Equal(116m, Convert.ToDecimal(Escalar("select sum(importeAbono) from tblMovimientosCXCDetalle where cargoAbono = 'A' and docuAfectaSerie = 'A' and docuAfectaNumero = 1")));
+            return Llamar("GuardarVentaMovil", nota);
+        }
+
+        [Fact]
+        public void UnaFacturaConNotaDeCreditoAutorizadaSeListaConSuSaldo()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Assert.StartsWith("{success:true", GuardarNotaDeCredito());
+            var consulta = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fechaInicio", DateTime.Today.ToString("yyyy-MM-dd") }, { "fechaFin", DateTime.Today.ToString("yyyy-MM-dd") } };
+            Assert.Equal("[]", Llamar("ObtenerNotasCreditoAutorizadas", consulta));
+            Ejecutar("update tblDocumentosVentasEmitidos set notaCreditoAutorizada = 1 where serie = 'A' and folio = 1");
+            string lista = Llamar("ObtenerNotasCreditoAutorizadas", consulta);
+            Assert.Contains("\"Folio\":1,", lista);
+            Assert.Contains("\"Serie\":\"A\"", lista);
+            Assert.Contains("\"Total\":232", lista);
         }
 
         [Fact]

@@ -175,5 +175,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 return new JsonDataResult("ERROR|" + ex.Message);
             }
         }
+
+        /// <summary>The automatic credit notes' screen (GenerarNotaCreditoAutomatica): the invoices whose note is authorized, to make.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerNotasCreditoAutorizadas(int idEmpresa, int idSucursal, string fechaInicio, string fechaFin)
+        {
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(Ventas().ObtenerNotasCreditoAutorizadas(idEmpresa, idSucursal, DateTime.Parse(fechaInicio), DateTime.Parse(fechaFin)), ""));
+        }
     }
 }

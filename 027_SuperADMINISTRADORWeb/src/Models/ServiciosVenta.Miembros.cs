@@ -1048,10 +1048,16 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerNotasCreditoAutomaticas");
         }
 
+        /// <summary>
+        /// The invoices of the company and branch issued in the dates whose credit note is authorized and not yet made,
+        /// with balance (ServiciosBaseDatos.ObtenerNotasCreditoAutorizadas); Total is the balance, the amount that
+        /// GenerarNotaCreditoAutomatica credits.
+        /// </summary>
         public IList<VentaNotaCredito> ObtenerNotasCreditoAutorizadas(int idEmpresa, int idSucursal, DateTime fechaInicio, DateTime fechaFin)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerNotasCreditoAutorizadas");
+            return BaseDatos().ObtenerNotasCreditoAutorizadas(idEmpresa, idSucursal, fechaInicio, fechaFin, sm.cadenaConexion).Rows.Cast<DataRow>()
+                .Select(r => new VentaNotaCredito { Id = Convert.ToInt64(r[0]), Serie = Convert.ToString(r[1]), Folio = Convert.ToInt64(r[2]), FechaEmision = Convert.ToDateTime(r[3]),
+                    ClaveCliente = Convert.ToInt32(r[4]), NombreCliente = Convert.ToString(r[5]), Total = Convert.ToDecimal(r[7]) }).ToList();
         }
 
         public IList<VentaDiaria> ObtenerNotasCreditoImportes(int idEmpresa, bool acumulado, string fecha)
