@@ -182,5 +182,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(Ventas().ObtenerNotasCreditoAutorizadas(idEmpresa, idSucursal, DateTime.Parse(fechaInicio), DateTime.Parse(fechaFin)), ""));
         }
+
+        /// <summary>The authorization screen (AutorizacionNotasCreditoAutomaticas): facturas, the invoices chosen as JSON.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult AutorizarNotasDeCreditoFacturas(int idEmpresa, int idSucursal, string facturas)
+        {
+            var lista = (System.Collections.Generic.List<VentaNotaCredito>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<VentaNotaCredito>), facturas);
+            Ventas().AutorizarNotasDeCreditoFacturas(lista, idEmpresa, idSucursal);
+            return new JsonDataResult("{success:true}");
+        }
     }
 }

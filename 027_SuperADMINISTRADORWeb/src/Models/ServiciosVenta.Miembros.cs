@@ -116,10 +116,14 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.AutorizarFacturasenBaseaDescuento");
         }
 
+        /// <summary>
+        /// Marks the invoices chosen (of the company and branch) as having their credit note authorized, which
+        /// ObtenerNotasCreditoAutorizadas lists and GenerarNotaCreditoAutomatica makes.
+        /// </summary>
         public void AutorizarNotasDeCreditoFacturas(IList<VentaNotaCredito> listaFacturas, int idEmpresa, int idSucursal)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.AutorizarNotasDeCreditoFacturas");
+            foreach (VentaNotaCredito factura in listaFacturas)
+                Consultar("update tblDocumentosVentasEmitidos set notaCreditoAutorizada = 1 where id = @p0 and idEmpresa = @p1 and idSucursal = @p2", factura.Id, idEmpresa, idSucursal);
         }
 
         public void AutorizarResguardoFactura(int idEmp, int idSuc, int idTipoComp, string serie, long folio, string token, string contrasenaActual)
