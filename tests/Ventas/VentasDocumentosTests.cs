@@ -397,6 +397,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         public void UnaNotaDeCreditoAbonaALaFactura()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Assert.StartsWith("{success:true", GuardarNotaDeCredito());
+            Assert.Equal(116m, Convert.ToDecimal(Escalar("select sum(importeAbono) from tblMovimientosCXCDetalle where cargoAbono = 'A' and docuAfectaSerie = 'A' and docuAfectaNumero = 1")));
+        }
+
+        /// <summary>A credit note NC-1 of 116 (100 + VAT) to the invoice A-1 of customer 1.</summary>
+        string GuardarNotaDeCredito()
+        {
             Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto, idCuentaxCobrar, idConceptoxCobrar) values (3, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 50), (select id from tblEfectosCFD where clave = 'E'), 1, 1)");
             int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
             Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'NC', (select id from tblEsquemasCFDs where clave = 10), getdate())");
@@ -407,9 +414,23 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             nota["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
             nota["strVentaAfecta"] = "[[0,1,'A',1,116,0]]";
             nota["idCuentaCXCAfecta"] = 1;
-            string respuesta = Llamar("GuardarVentaMovil", nota);
-            Assert.StartsWith("{success:true", respuesta);
-            Assert.Equal(116m, Convert.ToDecimal(Escalar("select sum(importeAbono) from tblMovimientosCXCDetalle where cargoAbono = 'A' and docuAfectaSerie = 'A' and docuAfectaNumero = 1")));
+            return Llamar("GuardarVentaMovil", nota);
+        }
+
+        [Fact]
+        public void UnaFacturaConNotaDeCreditoAutorizadaSeListaConSuSaldo()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Assert.StartsWith("{success:true", GuardarNotaDeCredito());
+            var consulta = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fechaInicio", DateTime.Today.ToString("yyyy-MM-dd") }, { "fechaFin", DateTime.Today.ToString("yyyy-MM-dd") } };
+            Assert.Equal("[]", Llamar("ObtenerNotasCreditoAutorizadas", consulta));
+            // The authorization screen sends the invoices chosen as its grid holds them.
+            string facturas = "[{\"Id\":" + Escalar("select id from tblDocumentosVentasEmitidos where serie = 'A' and folio = 1") + ",\"Serie\":\"A\",\"Folio\":1,\"Seleccionado\":true}]";
+            Assert.Equal("{success:true}", Llamar("AutorizarNotasDeCreditoFacturas", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "facturas", facturas } }));
+            string lista = Llamar("ObtenerNotasCreditoAutorizadas", consulta);
+            Assert.Contains("\"Folio\":1,", lista);
+            Assert.Contains("\"Serie\":\"A\"", lista);
+            Assert.Contains("\"Total\":232", lista);
         }
 
         [Fact]
@@ -442,6 +463,43 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeAbono) from tblMovimientosCXCDetalle where cargoAbono = 'A' and docuSerie = 'A' and docuNumero = 1 and docuAfectaNumero = 2")));
             Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeCargo) from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuNumero = 2")));
             Assert.Contains("\"DisponibleAnticipo\":232", Llamar("ObtenerAnticiposPorAplicar", new Dictionary<string, object> { { "idCliente", 1 }, { "idEmpresa", 1 } }));
+        }
+
+        [Fact]
+        public void LaConfiguracionDeVentasPorLineaSeGuardaYSeLee()
+        {
+            var vacia = new Dictionary<string, object>();
+            Assert.Equal("", Llamar("ObtenerConfiguracionVentasPorLinea", vacia));
+            Llamar("GuardarConfiguracionVentasPorLinea", new Dictionary<string, object> { { "json", "{\"Linea1\":\"10,11\",\"Columna1\":\"TORNILLERIA\"}" } });
+            Llamar("GuardarConfiguracionVentasPorLinea", new Dictionary<string, object> { { "json", "{\"Linea1\":\"12\",\"Columna1\":\"O'NEIL\"}" } });
+            string leida = Llamar("ObtenerConfiguracionVentasPorLinea", vacia);
+            Assert.Contains("\"Linea1\":\"12\"", leida);
+            Assert.Contains("\"Columna1\":\"O'NEIL\"", leida);
+            Assert.Equal(1, Convert.ToInt32(Escalar("select count(*) from tblConfiguracionVentasPorLinea")));
+        }
+
+        [Fact]
+        public void LosPorcentajesDeLasNotasDeCreditoPorProntoPagoSeGuardanYSeLeen()
+        {
+            var vacia = new Dictionary<string, object>();
+            Assert.Equal("", Llamar("ObtenerConfiguracionNotaCreditoProntoPago", vacia));
+            Llamar("GuardarConfiguracionNotaCreditoProntoPago", new Dictionary<string, object> { { "porcentajeSaldo", "10" }, { "porcentajeMargen", "5" } });
+            Llamar("GuardarConfiguracionNotaCreditoProntoPago", new Dictionary<string, object> { { "porcentajeSaldo", "12.5" }, { "porcentajeMargen", "3" } });
+            Assert.Equal("{\"Id\":1,\"PorcentajeSaldo\":12.500000,\"PorcentajeMargen\":3.000000}", Llamar("ObtenerConfiguracionNotaCreditoProntoPago", vacia));
+        }
+
+        [Fact]
+        public void UnTokenDePrecioAutorizaEsePrecioUnaSolaVez()
+        {
+            string generado = Llamar("GuardarTokenPrecioAutorizar", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCliente", 1 }, { "idArticulo", 1 }, { "precio", "85.50" } });
+            string token = System.Text.RegularExpressions.Regex.Match(generado, "success:true,message:'(\\d{6})'").Groups[1].Value;
+            Assert.NotEqual("", token);
+            var uso = new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idCliente", 1 }, { "idArticulo", 1 }, { "precio", "80" }, { "token", token }, { "serie", "A" }, { "folio", 7 } };
+            Assert.StartsWith("{success:false", Llamar("ValidarContrasenaPrecioAutorizado", uso));
+            uso["precio"] = "85.50";
+            Assert.StartsWith("{success:true", Llamar("ValidarContrasenaPrecioAutorizado", uso));
+            Assert.Equal("A7", Escalar("select serieFolio from tblTokensDescuentoPrecio where activo = 0 and idUsuarioUso = 1"));
+            Assert.StartsWith("{success:false", Llamar("ValidarContrasenaPrecioAutorizado", uso));
         }
 
         [Fact]

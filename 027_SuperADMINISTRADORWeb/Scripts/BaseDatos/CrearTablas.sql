@@ -5601,4 +5601,47 @@ CREATE TABLE [dbo].[tblPeriodosRepiteServicioVehiculo] (
     [nombre] [varchar](250) NOT NULL
 )
 GO
+-- #24 the sales-by-line report's layout (Ventas/GuardarConfiguracionVentasPorLinea, ObtenerConfiguracionVentasPorLinea)
+CREATE TABLE [dbo].[tblConfiguracionVentasPorLinea] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [linea1] [varchar](max) NULL,
+    [linea2] [varchar](max) NULL,
+    [linea3] [varchar](max) NULL,
+    [linea4] [varchar](max) NULL,
+    [linea5] [varchar](max) NULL,
+    [linea6] [varchar](max) NULL,
+    [linea7] [varchar](max) NULL,
+    [columna1] [varchar](max) NULL,
+    [columna2] [varchar](max) NULL,
+    [columna3] [varchar](max) NULL,
+    [columna4] [varchar](max) NULL,
+    [columna5] [varchar](max) NULL,
+    [columna6] [varchar](max) NULL,
+    [columna7] [varchar](max) NULL
+)
+GO
+-- #24 the tokens that authorize a price of an article to a customer (Ventas/GuardarTokenPrecioAutorizar, ValidarContrasenaPrecioAutorizado)
+CREATE TABLE [dbo].[tblTokensDescuentoPrecio] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [precioAutorizado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [token] [varchar](50) NOT NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [fechaGeneracion] [datetime] NOT NULL,
+    [idUsuarioGenero] [int] NOT NULL DEFAULT 0,
+    [idUsuarioUso] [int] NOT NULL DEFAULT 0,
+    [fechaUso] [datetime] NULL,
+    [serieFolio] [varchar](100) NULL
+)
+GO
+-- #24 the early-payment credit notes' percentages (Ventas/GuardarConfiguracionNotaCreditoProntoPago, ObtenerConfiguracionNotaCreditoProntoPago)
+CREATE TABLE [dbo].[tblConfiguracionNotaCreditoProntoPago] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [porcentajeSaldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeMargen] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
 

@@ -116,10 +116,14 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.AutorizarFacturasenBaseaDescuento");
         }
 
+        /// <summary>
+        /// Marks the invoices chosen (of the company and branch) as having their credit note authorized, which
+        /// ObtenerNotasCreditoAutorizadas lists and GenerarNotaCreditoAutomatica makes.
+        /// </summary>
         public void AutorizarNotasDeCreditoFacturas(IList<VentaNotaCredito> listaFacturas, int idEmpresa, int idSucursal)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.AutorizarNotasDeCreditoFacturas");
+            foreach (VentaNotaCredito factura in listaFacturas)
+                Consultar("update tblDocumentosVentasEmitidos set notaCreditoAutorizada = 1 where id = @p0 and idEmpresa = @p1 and idSucursal = @p2", factura.Id, idEmpresa, idSucursal);
         }
 
         public void AutorizarResguardoFactura(int idEmp, int idSuc, int idTipoComp, string serie, long folio, string token, string contrasenaActual)
@@ -1042,10 +1046,16 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerNotasCreditoAutomaticas");
         }
 
+        /// <summary>
+        /// The invoices of the company and branch issued in the dates whose credit note is authorized and not yet made,
+        /// with balance (ServiciosBaseDatos.ObtenerNotasCreditoAutorizadas); Total is the balance, the amount that
+        /// GenerarNotaCreditoAutomatica credits.
+        /// </summary>
         public IList<VentaNotaCredito> ObtenerNotasCreditoAutorizadas(int idEmpresa, int idSucursal, DateTime fechaInicio, DateTime fechaFin)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerNotasCreditoAutorizadas");
+            return BaseDatos().ObtenerNotasCreditoAutorizadas(idEmpresa, idSucursal, fechaInicio, fechaFin, sm.cadenaConexion).Rows.Cast<DataRow>()
+                .Select(r => new VentaNotaCredito { Id = Convert.ToInt64(r[0]), Serie = Convert.ToString(r[1]), Folio = Convert.ToInt64(r[2]), FechaEmision = Convert.ToDateTime(r[3]),
+                    ClaveCliente = Convert.ToInt32(r[4]), NombreCliente = Convert.ToString(r[5]), Total = Convert.ToDecimal(r[7]) }).ToList();
         }
 
         public IList<VentaDiaria> ObtenerNotasCreditoImportes(int idEmpresa, bool acumulado, string fecha)
