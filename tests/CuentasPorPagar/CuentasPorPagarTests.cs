@@ -1,7 +1,8 @@
 // Payables jobs through the CuentasPorPagar controller actions, with the services as the web application's Spring
 // context builds them, on a company database created by the program's own code on the SQL Server stand-in. Jobs: a
 // supplier's key looked up in the capture (BuscarProveedorPorClaveSL), a payables entry with a charge and a credit
-// saved (GuardarActualizarMovimientoCXPSL), read back by its number and the supplier's balance taken from it.
+// saved (GuardarActualizarMovimientoCXPSL), read back by its number, the supplier's balance taken from it and the movements
+// verifier printed (GuardarParametrosVerificadorMovimientosCXPSL).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -139,6 +140,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<CuentasPorPagarController>(c => c.ObtenerResumenVencimientosSL(1, 1, "30/04/2024", 1, 1));
         }
 
+        static void ImprimirVerificador()
+        {
+            // The verifier screen's values (VerificadorMovimientosCuentasXPagar.Imprimir): March 2024, in detail, by
+            // supplier and date, grouped by account, supplier 7 filtered by the generic filter.
+            string[] parametros = { "VERIFICADOR DE MOVIMIENTOS DE CUENTAS POR PAGAR", "2024/03/01", "2024/03/31", "2", "p.Clave,m.Fecha", "ccxp.Clave", "ninguno",
+                "False", "False", "from VerificaMovtosCxP where ( p.Clave = 7)", "Del 01/03/2024 al 31/03/2024", "", "false", "False", "false", "False", "False", "", "" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosVerificadorMovimientosCXPSL(string.Join("|", parametros)));
+        }
+
         string Respuesta(CrossAppDomainDelegate accion)
         {
             aplicacion.Ejecutar(accion);
@@ -194,6 +204,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Contains(leido.MovimientosCXPDetalles, d => d.CargoAbono == "A" && d.ImporteAbono == 1160m && d.DocuNumero == 10);
             Assert.Contains(leido.MovimientosCXPDetalles, d => d.CargoAbono == "C" && d.ImporteCargo == 500m && d.DocuNumero == 11);
             Assert.Equal("{success:true, message:'660.000000'}", Respuesta(SaldoProveedor));
+            // The movements verifier prints both lines under the supplier.
+            Ejecutar("insert into tblFormasPago (clave, nombre) values (1, 'CONTADO')");
+            Ejecutar("update tblProveedores set idFormaPago = 1");
+            string verificador = Respuesta(ImprimirVerificador);
+            Assert.True(verificador.Contains("VERIFICADOR DE MOVIMIENTOS DE CUENTAS POR PAGAR") && verificador.Contains("ACEROS DEL NORTE") && verificador.Contains("F10") && verificador.Contains("1160.00") && verificador.Contains("500.00"), verificador);
             // At 30/04/2024 the charge that fell due on 14/04 is in the first band, overdue.
             string resumen = Respuesta(ResumenVencimientos);
             string[] partes = resumen.Substring(resumen.IndexOf("message:'") + 9).TrimEnd('}', '\'').Split('|');

@@ -309,6 +309,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "COMPARATIVOVENTAART", "rptComparativoDeVentas" },
             { "VehiculoLlantas", "rptVehiculoLlanta" },
             { "MovimientoCXCDetalle|VERIFICADOR DE MOVIMIENTOS", "rptMovimientosCxco" },
+            { "MovimientoCXPDetalle|VERIFICADOR DE MOVIMIENTOS", "rptMovimientosCxp" },
             { "MovimientoCXPDetalle|SALDOSConColumnas", "rptSaldosCXPColumnas" },
             { "ArticuloExistenciaMMR", "rptExistenciasconMaximosMinimosyReorden" },
             { "VerificadorPostProduccionCalidad", "rptVerificadordePostProduccionconParametrosdeCalidad" },

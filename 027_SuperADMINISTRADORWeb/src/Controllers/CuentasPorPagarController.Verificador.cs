@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Web.Mvc;
+using VelleLio.Base.ActionFilters;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    public partial class CuentasPorPagarController
+    {
+        /// <summary>
+        /// The payables movements verifier (VerificadorMovimientosCuentasXPagar): its values joined by '|' (title, from and
+        /// to as yyyy/MM/dd, content 1 totals / 2 detail, order, account grouping, company-branch grouping, page breaks by
+        /// account and by company-branch, the filters' "from VerificaMovtosCxP where ...", the range text, ..., national
+        /// currency); the movements' lines go to the session for Reportes/Visualizador (MovimientoCXPDetalle, VERIFICADOR
+        /// DE MOVIMIENTOS: rptMovimientosCxp).
+        /// </summary>
+        [TransaccionSinBloqueos]
+        public ActionResult GuardarParametrosVerificadorMovimientosCXPSL(string parametrosSL)
+        {
+            string[] parametros = parametrosSL.Split('|');
+            var entParametr = new ParametrosReporteDTO
+            {
+                Titulo = parametros[0],
+                TipoReporte = "true",
+                Entidad = "MovimientoCXPDetalle",
+                Hql = "",
+                IsTotalesDetalles = parametros[3] == "1" ? "true" : "false",
+                NombrePantalla = "",
+                NumeroCeros = "",
+                OcultarEncabezados = bool.Parse(parametros[12]),
+                Seleccion = parametros[4] + "|" + parametros[5] + "|" + parametros[6] + "|" + parametros[7] + "|" + parametros[8],
+                Reporte = "VERIFICADOR DE MOVIMIENTOS",
+                Rango = parametros[10]
+            };
+            // The groups first (company and branch, account), then the order chosen; the screen's orders copied from the
+            // receivables' verifier name its aliases (mc, mcd, c), the payables' query names m, md and p.
+            var orden = new List<string>();
+            if (parametros[6].ToUpper() != "NINGUNO")
+                orden.Add(parametros[6]);
+            if (parametros[5].ToUpper() != "NINGUNO")
+                orden.Add(parametros[5]);
+            orden.Add(parametros[4].Replace("mcd.", "md.").Replace("mc.", "m.").Replace("c.Nombre", "p.Nombre"));
+            // The filters come as the generic filter's "from VerificaMovtosCxP where (...)": the query takes its where.
+            string filtros = parametros[9];
+            filtros = filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase) < 0 ? "" : filtros.Substring(filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase));
+            var servicio = (IServiciosMovimientoCXP)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXP");
+            IList<RptVerificadorCXPEnt> lista = servicio.ObtenerMovimientosCxpVerificador(DateTime.Parse(parametros[1]).ToString("dd/MM/yyyy"),
+                DateTime.Parse(parametros[2]).ToString("dd/MM/yyyy"), filtros, " order by " + string.Join(",", orden), bool.Parse(parametros[13]));
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", entParametr);
+            return new JsonDataResult("{success:true}");
+        }
+    }
+}
