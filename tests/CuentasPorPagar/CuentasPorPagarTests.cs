@@ -538,6 +538,26 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("{success:true, message:''}", Respuesta(FolioDelProveedor));
         }
 
+        static void SerieDeCompra()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarSerieSL(1, (int)AppDomain.CurrentDomain.GetData("sucursal"), 1, "A"));
+        }
+
+        [Fact]
+        public void SerieDeCompraDaSuUltimoFolioYSusOpciones()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            // The capture takes the next folio from the first part (the series' switches follow, none set here).
+            aplicacion.Dato("sucursal", 1);
+            Assert.Matches("^\\{success:true,message:'[1-9][0-9]*\\|0\\|False\\|False\\|False\\|0\\|0\\|0\\|False\\|False\\|False'\\}$", Respuesta(SerieDeCompra));
+            // A branch with no series of the kind has no folio yet: the screen proposes 1.
+            aplicacion.Dato("sucursal", 2);
+            Assert.StartsWith("{success:true,message:'0|0|", Respuesta(SerieDeCompra));
+        }
+
         static void CancelarCompra()
         {
             EnPeticion<ComprasController>(c => c.CancelarCompra(1, "16/03/2024", idEmpresa: 1, idSucursal: 1));

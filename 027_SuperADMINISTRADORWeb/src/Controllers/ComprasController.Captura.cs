@@ -254,5 +254,32 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 return new JsonDataResult("{success:true, message:''}");
             return new JsonDataResult("{success:false, message:'" + string.Join(",", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>((object[])compras[0]), v => Convert.ToString(v).Replace("'", "").Replace(",", " "))) + "'}");
         }
+
+        /// <summary>
+        /// The purchase series of the company, branch and kind (by idSerie when the screen has one chosen): message
+        /// "lastFolio|scheme|withholdsISR|withholdsIVA|cartaPorte|cfdiUsed|cfdiAvailable|cfdiContracted|printsPagare|
+        /// printsObservations|asksPlatformDate" (the screen adds one to the first part); success false with the service's
+        /// message when no series answers. No source counts CFDI for a purchase series (the screen keeps the three counts
+        /// unread): they go as 0.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarSerieSL(int empresa, int sucursal, int documento, string serie, int idSerie = 0)
+        {
+            var servicios = (IServiciosSerieFolioComprobanteCompra)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioComprobanteCompra");
+            int esquema;
+            bool retieneISR, retieneIVA, cartaPorte, imprimirPagare, imprimirObservaciones, solicitaFechaPlataforma;
+            long folio;
+            try
+            {
+                folio = servicios.ObtenerUltimoFolio(empresa, sucursal, documento, serie ?? "", out esquema, out retieneISR, out retieneIVA, out cartaPorte,
+                    out imprimirPagare, out imprimirObservaciones, out solicitaFechaPlataforma, idSerie);
+            }
+            catch (VelleLioException ex)
+            {
+                return new JsonDataResult(JsonManager.CreateJSONMessage(false, ex.Message, ""));
+            }
+            return new JsonDataResult(JsonManager.CreateJSONMessage(true, string.Join("|", folio, esquema, retieneISR, retieneIVA, cartaPorte, 0, 0, 0,
+                imprimirPagare, imprimirObservaciones, solicitaFechaPlataforma), ""));
+        }
     }
 }
