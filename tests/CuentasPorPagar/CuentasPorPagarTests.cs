@@ -167,6 +167,22 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.StartsWith("false|", Respuesta(ProveedorCompletoPorClave));
         }
 
+        static void NacionalidadPorClave()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.BuscarNacionalidad((int)AppDomain.CurrentDomain.GetData("clave")));
+        }
+
+        [Fact]
+        public void NacionalidadDelProveedorPorClaveDaSusDatosOFalseSiNoExiste()
+        {
+            Ejecutar("insert into tblNacionalidades (clave, nombre, nombreCorto) values (52, 'MEXICANA', 'MEX')");
+            aplicacion.Dato("clave", 52);
+            var nacionalidad = (Nacionalidad)JsonManager.ConvertJsonToObject(typeof(Nacionalidad), Respuesta(NacionalidadPorClave));
+            Assert.Equal(new object[] { 52, "MEXICANA" }, new object[] { nacionalidad.Clave, nacionalidad.Nombre });
+            aplicacion.Dato("clave", 1);
+            Assert.StartsWith("false|", Respuesta(NacionalidadPorClave));
+        }
+
         static MovimientoCXPDetalle Renglon(int idConcepto, decimal importe, long folio)
         {
             return new MovimientoCXPDetalle

@@ -89,5 +89,17 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosConfiguracionPagoCXP servicios = (IServiciosConfiguracionPagoCXP)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionPagoCXP");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerConfiguracionPagosCXP(), string.Empty));
         }
+
+        /// <summary>
+        /// A nationality by its key, as the suppliers' screen reads it: the JSON of the Nacionalidad, or "false|message"
+        /// when the key does not exist.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarNacionalidad(int claveNacionalidad)
+        {
+            var servicios = (IServiciosNacionalidad)ContextRegistry.GetContext().GetObject("ServiciosNacionalidad");
+            Nacionalidad nacionalidad = servicios.ObtenerNacionalidad(claveNacionalidad);
+            return new JsonDataResult(nacionalidad == null ? "false|La Nacionalidad indicada no existe." : JsonManager.ConvertObjectToJSON(nacionalidad, ""));
+        }
     }
 }
