@@ -574,6 +574,24 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.StartsWith("{success:true,message:'0|0|", Respuesta(SerieDeCompra));
         }
 
+        static void FacturaProveedorDeLaCompra()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerFacturaProveedor(1, 1, 1, "A", (string)AppDomain.CurrentDomain.GetData("folio")));
+        }
+
+        [Fact]
+        public void FacturaDelProveedorDeUnaCompraSeLeePorSuFolio()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            aplicacion.Dato("folio", "1");
+            Assert.Equal("FP-77", Respuesta(FacturaProveedorDeLaCompra));
+            aplicacion.Dato("folio", "2");
+            Assert.Equal("", Respuesta(FacturaProveedorDeLaCompra));
+        }
+
         static void CancelarCompra()
         {
             EnPeticion<ComprasController>(c => c.CancelarCompra(1, "16/03/2024", idEmpresa: 1, idSucursal: 1));

@@ -281,5 +281,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.CreateJSONMessage(true, string.Join("|", folio, esquema, retieneISR, retieneIVA, cartaPorte, 0, 0, 0,
                 imprimirPagare, imprimirObservaciones, solicitaFechaPlataforma), ""));
         }
+
+        /// <summary>
+        /// The supplier's invoice of the purchase with that company, branch, kind, series and folio, as raw text ("" when
+        /// there is none), which the credit note's popup writes into its line.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerFacturaProveedor(int idEmpresa, int idSucursal, int idComp, string serie, string folio)
+        {
+            return Content(ServiciosCompra().ObtenerFacturaProveedor(idEmpresa, idSucursal, idComp, serie, folio));
+        }
     }
 }
