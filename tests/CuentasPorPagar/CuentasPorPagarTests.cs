@@ -149,6 +149,30 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosVerificadorMovimientosCXPSL(string.Join("|", parametros)));
         }
 
+        static void ImprimirProntoPago()
+        {
+            // The prompt payment screen's values (ComprobanteProntoPago): at 01/04/2024, by supplier and due date, no groups.
+            string[] parametros = { "DESCUENTOS POR PRONTO PAGO", "01/04/2024", "p.Clave,d.FechaVencimiento", "ninguno", "False", "from VerificaMovtosCxP" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosProntoPagoCXPSL(string.Join("|", parametros)));
+        }
+
+        [Fact]
+        public void FacturaConProntoPagoVigenteSeImprimeConSuDescuento()
+        {
+            // The invoices' concept is of the class 150 that the print reads.
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (150, 'FACTURAS')");
+            Ejecutar("update tblConceptosCargosAbonosCuentasPorPagar set idClase = 1 where clave = 101");
+            var movimiento = new MovimientoCXP { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 1 }, Clave = 1,
+                Fecha = new DateTime(2024, 3, 15), MovimientosCXPDetalles = new List<MovimientoCXPDetalle> { Renglon(2, 1160m, 10) } };
+            aplicacion.Dato("movimiento", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(movimiento)));
+            Assert.StartsWith("{success:true", Respuesta(GuardarMovimiento));
+            // 2% if paid by 05/04/2024.
+            Ejecutar("update tblMovimientosCXPDetalle set porcProntoPago = 2, fechaProntoPago = '20240405', importePagar = 1160");
+
+            string impreso = Respuesta(ImprimirProntoPago);
+            Assert.True(impreso.Contains("ACEROS DEL NORTE") && impreso.Contains("A-10") && impreso.Contains("23.2"), impreso);
+        }
+
         string Respuesta(CrossAppDomainDelegate accion)
         {
             aplicacion.Ejecutar(accion);

@@ -54,5 +54,35 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionParametros", entParametr);
             return new JsonDataResult("{success:true}");
         }
+
+        /// <summary>
+        /// The prompt payment discounts print (ComprobanteProntoPago): title, date (dd/MM/yyyy), order, company-branch
+        /// grouping, page break and the filters' "from VerificaMovtosCxP where ...", joined by '|'; the invoices whose prompt
+        /// payment date is not past and that still have a balance go to the session for Reportes/Visualizador (rptProntoPago).
+        /// </summary>
+        [TransaccionSinBloqueos]
+        public ActionResult GuardarParametrosProntoPagoCXPSL(string parametrosSL)
+        {
+            string[] parametros = parametrosSL.Split('|');
+            var entParametr = new ParametrosReporteDTO
+            {
+                Titulo = parametros[0],
+                TipoReporte = "true",
+                Entidad = "ProntoPago",
+                Hql = "",
+                NombrePantalla = "",
+                NumeroCeros = "",
+                ExtraParams = parametros[2] + "|" + parametros[3] + "|" + parametros[4],
+                Rango = "Al " + parametros[1]
+            };
+            string orden = " order by " + (parametros[3].ToUpper() != "NINGUNO" ? parametros[3] + "," : "") + parametros[2];
+            string filtros = parametros[5];
+            filtros = filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase) < 0 ? "" : filtros.Substring(filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase));
+            var servicio = (IServiciosMovimientoCXP)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXP");
+            IList<rptProntoPagos> lista = servicio.ObtenerMovimientosVencidosPorVencer(filtros, orden, DateTime.Parse(parametros[1]).ToString("yyyyMMdd"));
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", entParametr);
+            return new JsonDataResult("{success:true}");
+        }
     }
 }
