@@ -44,15 +44,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
             if (parametros[5].ToUpper() != "NINGUNO")
                 orden.Add(parametros[5]);
             orden.Add(parametros[4].Replace("mcd.", "md.").Replace("mc.", "m.").Replace("c.Nombre", "p.Nombre"));
-            // The filters come as the generic filter's "from VerificaMovtosCxP where (...)": the query takes its where.
-            string filtros = parametros[9];
-            filtros = filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase) < 0 ? "" : filtros.Substring(filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase));
             var servicio = (IServiciosMovimientoCXP)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXP");
             IList<RptVerificadorCXPEnt> lista = servicio.ObtenerMovimientosCxpVerificador(DateTime.Parse(parametros[1]).ToString("dd/MM/yyyy"),
-                DateTime.Parse(parametros[2]).ToString("dd/MM/yyyy"), filtros, " order by " + string.Join(",", orden), bool.Parse(parametros[13]));
-            Session.Add("ImpresionListObject", lista);
-            Session.Add("ImpresionParametros", entParametr);
-            return new JsonDataResult("{success:true}");
+                DateTime.Parse(parametros[2]).ToString("dd/MM/yyyy"), DondeDeFiltros(parametros[9]), " order by " + string.Join(",", orden), bool.Parse(parametros[13]));
+            return ParaImprimir(lista, entParametr);
         }
 
         /// <summary>
@@ -76,12 +71,23 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 Rango = "Al " + parametros[1]
             };
             string orden = " order by " + (parametros[3].ToUpper() != "NINGUNO" ? parametros[3] + "," : "") + parametros[2];
-            string filtros = parametros[5];
-            filtros = filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase) < 0 ? "" : filtros.Substring(filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase));
             var servicio = (IServiciosMovimientoCXP)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXP");
-            IList<rptProntoPagos> lista = servicio.ObtenerMovimientosVencidosPorVencer(filtros, orden, DateTime.Parse(parametros[1]).ToString("yyyyMMdd"));
+            IList<rptProntoPagos> lista = servicio.ObtenerMovimientosVencidosPorVencer(DondeDeFiltros(parametros[5]), orden, DateTime.Parse(parametros[1]).ToString("yyyyMMdd"));
+            return ParaImprimir(lista, entParametr);
+        }
+
+        /// <summary>The generic filter's "from VerificaMovtosCxP where (...)": the where that the payables queries take.</summary>
+        private static string DondeDeFiltros(string filtros)
+        {
+            int donde = filtros.IndexOf(" where ", StringComparison.OrdinalIgnoreCase);
+            return donde < 0 ? "" : filtros.Substring(donde);
+        }
+
+        /// <summary>Leaves the rows and the report's parameters in the session for Reportes/Visualizador.</summary>
+        private ActionResult ParaImprimir(object lista, ParametrosReporteDTO parametros)
+        {
             Session.Add("ImpresionListObject", lista);
-            Session.Add("ImpresionParametros", entParametr);
+            Session.Add("ImpresionParametros", parametros);
             return new JsonDataResult("{success:true}");
         }
     }
