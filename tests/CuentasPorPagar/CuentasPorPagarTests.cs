@@ -1,7 +1,8 @@
 // Payables jobs through the CuentasPorPagar controller actions, with the services as the web application's Spring
 // context builds them, on a company database created by the program's own code on the SQL Server stand-in. Jobs: a
 // supplier's key looked up in the capture (BuscarProveedorPorClaveSL), a payables entry with a charge and a credit
-// saved (GuardarActualizarMovimientoCXPSL), read back by its number and the supplier's balance taken from it.
+// saved (GuardarActualizarMovimientoCXPSL), read back by its number, the supplier's balance taken from it and the movements
+// verifier printed (GuardarParametrosVerificadorMovimientosCXPSL).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -139,6 +140,39 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<CuentasPorPagarController>(c => c.ObtenerResumenVencimientosSL(1, 1, "30/04/2024", 1, 1));
         }
 
+        static void ImprimirVerificador()
+        {
+            // The verifier screen's values (VerificadorMovimientosCuentasXPagar.Imprimir): March 2024, in detail, by
+            // supplier and date, grouped by account, supplier 7 filtered by the generic filter.
+            string[] parametros = { "VERIFICADOR DE MOVIMIENTOS DE CUENTAS POR PAGAR", "2024/03/01", "2024/03/31", "2", "p.Clave,m.Fecha", "ccxp.Clave", "ninguno",
+                "False", "False", "from VerificaMovtosCxP where ( p.Clave = 7)", "Del 01/03/2024 al 31/03/2024", "", "false", "False", "false", "False", "False", "", "" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosVerificadorMovimientosCXPSL(string.Join("|", parametros)));
+        }
+
+        static void ImprimirProntoPago()
+        {
+            // The prompt payment screen's values (ComprobanteProntoPago): at 01/04/2024, by supplier and due date, no groups.
+            string[] parametros = { "DESCUENTOS POR PRONTO PAGO", "01/04/2024", "p.Clave,d.FechaVencimiento", "ninguno", "False", "from VerificaMovtosCxP" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosProntoPagoCXPSL(string.Join("|", parametros)));
+        }
+
+        [Fact]
+        public void FacturaConProntoPagoVigenteSeImprimeConSuDescuento()
+        {
+            // The invoices' concept is of the class 150 that the print reads.
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (150, 'FACTURAS')");
+            Ejecutar("update tblConceptosCargosAbonosCuentasPorPagar set idClase = 1 where clave = 101");
+            var movimiento = new MovimientoCXP { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 1 }, Clave = 1,
+                Fecha = new DateTime(2024, 3, 15), MovimientosCXPDetalles = new List<MovimientoCXPDetalle> { Renglon(2, 1160m, 10) } };
+            aplicacion.Dato("movimiento", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(movimiento)));
+            Assert.StartsWith("{success:true", Respuesta(GuardarMovimiento));
+            // 2% if paid by 05/04/2024.
+            Ejecutar("update tblMovimientosCXPDetalle set porcProntoPago = 2, fechaProntoPago = '20240405', importePagar = 1160");
+
+            string impreso = Respuesta(ImprimirProntoPago);
+            Assert.True(impreso.Contains("ACEROS DEL NORTE") && impreso.Contains("A-10") && impreso.Contains("23.2"), impreso);
+        }
+
         string Respuesta(CrossAppDomainDelegate accion)
         {
             aplicacion.Ejecutar(accion);
@@ -155,6 +189,22 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             aplicacion.Dato("clave", 8);
             Assert.StartsWith("false|", Respuesta(ProveedorPorClave));
             Assert.StartsWith("false|", Respuesta(ProveedorCompletoPorClave));
+        }
+
+        static void NacionalidadPorClave()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.BuscarNacionalidad((int)AppDomain.CurrentDomain.GetData("clave")));
+        }
+
+        [Fact]
+        public void NacionalidadDelProveedorPorClaveDaSusDatosOFalseSiNoExiste()
+        {
+            Ejecutar("insert into tblNacionalidades (clave, nombre, nombreCorto) values (52, 'MEXICANA', 'MEX')");
+            aplicacion.Dato("clave", 52);
+            var nacionalidad = (Nacionalidad)JsonManager.ConvertJsonToObject(typeof(Nacionalidad), Respuesta(NacionalidadPorClave));
+            Assert.Equal(new object[] { 52, "MEXICANA" }, new object[] { nacionalidad.Clave, nacionalidad.Nombre });
+            aplicacion.Dato("clave", 1);
+            Assert.StartsWith("false|", Respuesta(NacionalidadPorClave));
         }
 
         static MovimientoCXPDetalle Renglon(int idConcepto, decimal importe, long folio)
@@ -194,6 +244,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Contains(leido.MovimientosCXPDetalles, d => d.CargoAbono == "A" && d.ImporteAbono == 1160m && d.DocuNumero == 10);
             Assert.Contains(leido.MovimientosCXPDetalles, d => d.CargoAbono == "C" && d.ImporteCargo == 500m && d.DocuNumero == 11);
             Assert.Equal("{success:true, message:'660.000000'}", Respuesta(SaldoProveedor));
+            // The movements verifier prints both lines under the supplier.
+            Ejecutar("insert into tblFormasPago (clave, nombre) values (1, 'CONTADO')");
+            Ejecutar("update tblProveedores set idFormaPago = 1");
+            string verificador = Respuesta(ImprimirVerificador);
+            Assert.True(verificador.Contains("VERIFICADOR DE MOVIMIENTOS DE CUENTAS POR PAGAR") && verificador.Contains("ACEROS DEL NORTE") && verificador.Contains("F10") && verificador.Contains("1160.00") && verificador.Contains("500.00"), verificador);
             // At 30/04/2024 the charge that fell due on 14/04 is in the first band, overdue.
             string resumen = Respuesta(ResumenVencimientos);
             string[] partes = resumen.Substring(resumen.IndexOf("message:'") + 9).TrimEnd('}', '\'').Split('|');
@@ -521,6 +576,44 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("{success:false, message:'1,1,1,FACTURA DE COMPRA,1,A'}", Respuesta(FolioDelProveedor));
             aplicacion.Dato("folio", "FP-78");
             Assert.Equal("{success:true, message:''}", Respuesta(FolioDelProveedor));
+        }
+
+        static void SerieDeCompra()
+        {
+            EnPeticion<ComprasController>(c => c.BuscarSerieSL(1, (int)AppDomain.CurrentDomain.GetData("sucursal"), 1, "A"));
+        }
+
+        [Fact]
+        public void SerieDeCompraDaSuUltimoFolioYSusOpciones()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            // The capture takes the next folio from the first part (the series' switches follow, none set here).
+            aplicacion.Dato("sucursal", 1);
+            Assert.Matches("^\\{success:true,message:'[1-9][0-9]*\\|0\\|False\\|False\\|False\\|0\\|0\\|0\\|False\\|False\\|False'\\}$", Respuesta(SerieDeCompra));
+            // A branch with no series of the kind has no folio yet: the screen proposes 1.
+            aplicacion.Dato("sucursal", 2);
+            Assert.StartsWith("{success:true,message:'0|0|", Respuesta(SerieDeCompra));
+        }
+
+        static void FacturaProveedorDeLaCompra()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerFacturaProveedor(1, 1, 1, "A", (string)AppDomain.CurrentDomain.GetData("folio")));
+        }
+
+        [Fact]
+        public void FacturaDelProveedorDeUnaCompraSeLeePorSuFolio()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            aplicacion.Dato("folio", "1");
+            Assert.Equal("FP-77", Respuesta(FacturaProveedorDeLaCompra));
+            aplicacion.Dato("folio", "2");
+            Assert.Equal("", Respuesta(FacturaProveedorDeLaCompra));
         }
 
         static void CancelarCompra()
