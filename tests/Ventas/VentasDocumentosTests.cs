@@ -371,6 +371,26 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LasFacturasPueTimbradasSinPagarSeListanParaCancelar()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            var segunda = Factura(1, 2);
+            segunda["strHoraEmision"] = "10:05:00";
+            segunda["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", segunda));
+            // Both PUE and stamped (the stamp itself is tried in UnaFacturaSeTimbraConElCsdDeSuSerieAlImprimirla).
+            Ejecutar("update tblDocumentosVentasEmitidos set tipoFormaPago = 1, uUID = newid()");
+            Llamar("MarcarVentasPagadas", new Dictionary<string, object> { { "ids", Escalar("select id from tblDocumentosVentasEmitidos where folio = 2").ToString() } });
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+
+            string lista = Llamar("ObtenerVentasPueCancelar", new Dictionary<string, object> { { "where", "from cfdispues  and (cli.clave = 1) and (convert(varchar, doc.fechaEmision,112) between '" + hoy + "' and '" + hoy + "')" } });
+            Assert.Contains("\"Folio\":1,", lista);
+            Assert.Contains("\"Total\":348", lista);
+            Assert.Contains("\"PrimeraDescripcion\":\"TORNILLO\"", lista);
+            Assert.DoesNotContain("\"Folio\":2,", lista);
+        }
+
+        [Fact]
         public void UnaFacturaSeCancelaConSuCargoYNoDosVeces()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
