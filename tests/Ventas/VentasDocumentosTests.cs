@@ -391,6 +391,22 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LosRecibosDePagoCanceladosSeListanPorCliente()
+        {
+            // Two payment receipts of customer 1 (GenerarFacturasParcialidadGlobal saves them once stamped; here by SQL), one cancelled.
+            Ejecutar("insert into tblDocumentosVentasEmitidosComplementosPagos (fechaPago, formaDePagoP, monto) values ('20250105', '03', 150); insert into tblDocumentosVentasEmitidosComplementosPagos (fechaPago, formaDePagoP, monto) values ('20250106', '01', 80)");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, idComplementoPago, uUID, fechaCancelacion) values (1, 1, 1, 'P', 1, 1, '20250105', 1, 'AAA', '20250110')");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, idComplementoPago, uUID) values (1, 1, 1, 'P', 2, 1, '20250106', 2, 'BBB')");
+
+            string lista = Llamar("ObtenerRecibosCanceladosPorCliente", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCliente", 1 } });
+            Assert.Contains("\"SerieFolio\":\"P1\"", lista);
+            Assert.Contains("\"Total\":150", lista);
+            Assert.Contains("\"FormaPago\":\"03\"", lista);
+            Assert.DoesNotContain("P2", lista);
+            Assert.Equal("[]", Llamar("ObtenerRecibosCanceladosPorCliente", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idCliente", 2 } }));
+        }
+
+        [Fact]
         public void UnaFacturaSeCancelaConSuCargoYNoDosVeces()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
