@@ -3,6 +3,7 @@
 // Reportes/Visualizador).
 using System;
 using System.IO;
+using System.Linq;
 using System.Web.Mvc;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
@@ -137,6 +138,24 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             string textos = (string)aplicacion.Dato("textos");
             Assert.Contains("TALLER RAMIREZ", textos);
             Assert.Contains("AFINACION", textos);
+        }
+
+        static void ListarCelulares()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerListaCelulares());
+        }
+
+        [Fact]
+        public void LaListaDeCelularesDaCadaTelefonoQueReportoUnaVez()
+        {
+            Ejecutar("insert into tblDispositivosGPS (nombre, latitud, longitud, velocidad, fechaHora) values ('8181111111', '25.67', '-100.31', '40', '20260310 10:00')");
+            Ejecutar("insert into tblDispositivosGPS (nombre, latitud, longitud, velocidad, fechaHora) values ('8181111111', '25.68', '-100.32', '35', '20260310 10:05')");
+            Ejecutar("insert into tblDispositivosGPS (nombre, latitud, longitud, velocidad, fechaHora) values ('8182222222', '25.70', '-100.30', '0', '20260310 10:06')");
+
+            aplicacion.Ejecutar(ListarCelulares);
+
+            var lista = (System.Collections.Generic.List<ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<ConsultaGenerica>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("8181111111|8182222222", string.Join("|", lista.ConvertAll(c => c.Nombre).OrderBy(n => n)));
         }
     }
 }

@@ -5645,3 +5645,13 @@ CREATE TABLE [dbo].[tblConfiguracionNotaCreditoProntoPago] (
 )
 GO
 
+-- #25 (w25): the positions the phones report (Api/Movil/GpsTrack; Ventas/ObtenerListaCelulares lists their names)
+CREATE TABLE [dbo].[tblDispositivosGPS] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL,
+    [latitud] [varchar](50) NULL,
+    [longitud] [varchar](50) NULL,
+    [velocidad] [varchar](50) NULL,
+    [fechaHora] [datetime] NOT NULL
+)
+GO
