@@ -143,19 +143,28 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         static void ListarCelulares()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerListaCelulares());
+            string lista = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerUltimaUbicacion(1));
+            AppDomain.CurrentDomain.SetData("respuesta", lista + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
         [Fact]
-        public void LaListaDeCelularesDaCadaTelefonoQueReportoUnaVez()
+        public void LaListaDeCelularesDaCadaTelefonoUnaVezYElVehiculoSuUltimaUbicacion()
         {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, celularGPS) values (1, 'CAMIONETA', 1, 1, '8181111111')");
             Ejecutar("insert into tblDispositivosGPS (nombre, latitud, longitud, velocidad, fechaHora) values ('8181111111', '25.67', '-100.31', '40', '20260310 10:00')");
             Ejecutar("insert into tblDispositivosGPS (nombre, latitud, longitud, velocidad, fechaHora) values ('8181111111', '25.68', '-100.32', '35', '20260310 10:05')");
             Ejecutar("insert into tblDispositivosGPS (nombre, latitud, longitud, velocidad, fechaHora) values ('8182222222', '25.70', '-100.30', '0', '20260310 10:06')");
 
             aplicacion.Ejecutar(ListarCelulares);
 
-            var lista = (System.Collections.Generic.List<ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<ConsultaGenerica>), (string)aplicacion.Dato("respuesta"));
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            var lista = (System.Collections.Generic.List<ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<ConsultaGenerica>), respuesta[0]);
             Assert.Equal("8181111111|8182222222", string.Join("|", lista.ConvertAll(c => c.Nombre).OrderBy(n => n)));
+            var ultima = (DispositivoGPS)JsonManager.ConvertJsonToObject(typeof(DispositivoGPS), respuesta[1]);
+            Assert.Equal(new object[] { "25.68", "-100.32", "35", new DateTime(2026, 3, 10, 10, 5, 0) }, new object[] { ultima.Latitud, ultima.Longitud, ultima.Velocidad, ultima.FechaHora });
         }
     }
 }

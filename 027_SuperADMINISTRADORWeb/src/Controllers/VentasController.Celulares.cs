@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Web.Mvc;
+using Spring.Context;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
@@ -20,6 +21,16 @@ namespace SuperADMINISTRADOR.Web.Controllers
             foreach (DispositivoGPS celular in servicios.ObtenerListaCelulares())
                 lista.Add(new ConsultaGenerica { Id = lista.Count + 1, Clave = celular.Nombre, Nombre = celular.Nombre, ClaveNombre = celular.Nombre });
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(lista, ""));
+        }
+
+        /// <summary>The last position reported by the phone of the vehicle (its CelularGPS); empty when none (015 LocalizarVehiculo).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerUltimaUbicacion(int idVehiculo)
+        {
+            IApplicationContext ctx = ContextRegistry.GetContext();
+            string celular = ((IServiciosVehiculo)ctx.GetObject("ServiciosVehiculo")).ObtenerCelularAsociado(idVehiculo);
+            DispositivoGPS ubicacion = ((IServiciosDispositivoGPS)ctx.GetObject("ServiciosDispositivoGPS")).ObtenerUltimaUbicacion(celular);
+            return new JsonDataResult(ubicacion == null ? "" : JsonManager.ConvertObjectToJSON(ubicacion));
         }
     }
 }
