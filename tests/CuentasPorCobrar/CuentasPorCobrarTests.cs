@@ -849,6 +849,32 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("1|5", Consultar("select count(*), max(dias) from tblConfiguracionRecepcionPagos"));
         }
 
+        [Fact]
+        public void LosBancosYCuentasDelClienteSalenDeSusPagos()
+        {
+            Ejecutar("insert into tblBancos (clave, nombre, rfc) values (1, 'BANCO UNO', 'BUN010101AAA'), (2, 'BANCO DOS', null)");
+            Ejecutar("insert into tblMovimientosPagos (idEmpresa, idSucursal, fecha, idCliente, idBancoCliente, numeroCuentaCliente, esCancelacion) values " +
+                "(1, 1, getdate(), 1, 1, '0456', 0), (1, 1, getdate(), 1, 1, '0123', 0), (1, 1, getdate(), 1, 1, '0123', 0), (1, 1, getdate(), 1, 2, '999', 1), (1, 1, getdate(), 2, 2, '777', 0)");
+            aplicacion.Ejecutar(BancosCliente);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            var bancos = (List<SuperADMINISTRADOR.Core.ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.ConsultaGenerica>), r[0]);
+            Assert.Equal(new[] { "1 BANCO UNO BUN010101AAA" }, bancos.Select(b => b.Id + " " + b.Nombre + " " + b.Extra));
+            var cuentas = (List<SuperADMINISTRADOR.Core.ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.ConsultaGenerica>), r[1]);
+            Assert.Equal(new[] { "1 0123", "2 0456" }, cuentas.Select(c => c.Id + " " + c.Nombre));
+        }
+
+        static void BancosCliente()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerBancosCliente(1)));
+                Guardar(llamar(c, () => c.ObtenerCuentasBancariasCliente(1, 1)));
+            });
+        }
+
         public void Dispose()
         {
             try

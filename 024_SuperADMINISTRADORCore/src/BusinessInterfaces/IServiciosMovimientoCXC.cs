@@ -13,6 +13,8 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
     /// </summary>
     public interface IServiciosMovimientoCXC : IGenericServices<MovimientoCXC, int>
     {
+        IList<ConsultaGenerica> ObtenerBancosCliente(int idCliente, string conn);
+        IList<ConsultaGenerica> ObtenerCuentasBancariasCliente(int idCliente, int idBanco, string conn);
         /// <summary>
         /// Obtiene el comprobante a partir de la serie y el folio
         /// </summary>
