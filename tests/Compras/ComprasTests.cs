@@ -116,6 +116,56 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Assert.Equal(new DateTime(2024, 3, 11), lista[1].Cancelacion);
         }
 
+        /// <summary>Compras/ActualizarComentarioTablero of purchase 1 as 015 PopupComentarioTablero sends it, committed
+        /// as the request filter does; keeps the text it answers.</summary>
+        static void ComentarioDelTablero()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                using (var peticion = new Peticion())
+                {
+                    new SessionManager().currentDataBase = baseDatos;
+                    try
+                    {
+                        new SuperADMINISTRADOR.Web.Controllers.ComprasController().ActualizarComentarioTablero(1, "Llega el lunes, d'Oro")
+                            .ExecuteResult(peticion.ControllerContext());
+                        peticion.Context.Response.Flush();
+                        dominio.SetData("respuesta", peticion.Salida.ToString());
+                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        [Fact]
+        public void ComentarioDelTableroQuedaEnLaCompra()
+        {
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 20, '20240305')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 21, '20240305')");
+
+            aplicacion.Ejecutar(ComentarioDelTablero);
+
+            Assert.Equal("true", (string)aplicacion.Dato("respuesta"));
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                Assert.Equal("Llega el lunes, d'Oro|", new SqlCommand("select concat((select comentarioTablero from tblDocumentosComprasEmitidos where id = 1), '|', (select comentarioTablero from tblDocumentosComprasEmitidos where id = 2))", c).ExecuteScalar());
+            }
+        }
+
         public void Dispose()
         {
             try
