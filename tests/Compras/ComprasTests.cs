@@ -116,7 +116,8 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Assert.Equal(new DateTime(2024, 3, 11), lista[1].Cancelacion);
         }
 
-        /// <summary>Compras/ActualizarComentarioTablero of purchase 1 as 015 PopupComentarioTablero sends it, committed
+        /// <summary>Compras/ActualizarComentarioTablero of purchase 1 as 015 PopupComentarioTablero sends it (or, with
+        /// "accion" set, Compras/ActualizarFactProv of purchase F20 of supplier 7 as PopupFacturaProveedor sends it), committed
         /// as the request filter does; keeps the text it answers.</summary>
         static void ComentarioDelTablero()
         {
@@ -132,8 +133,9 @@ namespace SuperADMINISTRADOR.Tests.Compras
                     new SessionManager().currentDataBase = baseDatos;
                     try
                     {
-                        new SuperADMINISTRADOR.Web.Controllers.ComprasController().ActualizarComentarioTablero(1, "Llega el lunes, d'Oro")
-                            .ExecuteResult(peticion.ControllerContext());
+                        var compras = new SuperADMINISTRADOR.Web.Controllers.ComprasController();
+                        (dominio.GetData("accion") == null ? compras.ActualizarComentarioTablero(1, "Llega el lunes, d'Oro")
+                            : compras.ActualizarFactProv(1, 1, 1, "FP-9", "F", 20, 7)).ExecuteResult(peticion.ControllerContext());
                         peticion.Context.Response.Flush();
                         dominio.SetData("respuesta", peticion.Salida.ToString());
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
@@ -163,6 +165,23 @@ namespace SuperADMINISTRADOR.Tests.Compras
             {
                 c.Open();
                 Assert.Equal("Llega el lunes, d'Oro|", new SqlCommand("select concat((select comentarioTablero from tblDocumentosComprasEmitidos where id = 1), '|', (select comentarioTablero from tblDocumentosComprasEmitidos where id = 2))", c).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void FacturaDelProveedorCambiaEnLaCompraYSusCuentasPorPagar()
+        {
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, facturaProveedor) values (1, 1, 2, 'F', 20, '20240305', 'FP-1')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idProveedor, docuAfectaSerie, docuAfectaNumero, facturaProveedor) values (1, 7, 'F', 20, 'FP-1')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idProveedor, docuAfectaSerie, docuAfectaNumero, facturaProveedor) values (2, 8, 'F', 20, 'FP-2')");
+            aplicacion.Dato("accion", "factura");
+
+            aplicacion.Ejecutar(ComentarioDelTablero);
+
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                Assert.Equal("FP-9|FP-9|FP-2", new SqlCommand("select concat((select facturaProveedor from tblDocumentosComprasEmitidos where id = 1), '|', (select facturaProveedor from tblMovimientosCXPDetalle where idProveedor = 7), '|', (select facturaProveedor from tblMovimientosCXPDetalle where idProveedor = 8))", c).ExecuteScalar());
             }
         }
 

@@ -24,5 +24,28 @@ namespace SuperADMINISTRADOR.Web.Controllers
             command.ExecuteNonQuery();
             return new JsonDataResult("true");
         }
+
+        /// <summary>
+        /// Cambia la factura del proveedor de la compra (015 Compras/PopupFacturaProveedor) en el documento y en los
+        /// movimientos de cuentas por pagar del proveedor que afectan a su serie y folio.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ActualizarFactProv(long idCompra, int iEmpresa, int iSucursal, string facturaProveedor, string serie, long folio, int idProveedor)
+        {
+            SqlTransaction transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            SqlCommand command = transaccion.Connection.CreateCommand();
+            command.Transaction = transaccion;
+            command.CommandText = "update tblDocumentosComprasEmitidos with(rowlock) set facturaProveedor = @factura where id = @id and idEmpresa = @empresa and idSucursal = @sucursal; " +
+                "update tblMovimientosCXPDetalle with(rowlock) set facturaProveedor = @factura where idCompra = @id or (idProveedor = @proveedor and docuAfectaSerie = @serie and docuAfectaNumero = @folio)";
+            command.Parameters.AddWithValue("@factura", facturaProveedor ?? "");
+            command.Parameters.AddWithValue("@id", idCompra);
+            command.Parameters.AddWithValue("@empresa", iEmpresa);
+            command.Parameters.AddWithValue("@sucursal", iSucursal);
+            command.Parameters.AddWithValue("@proveedor", idProveedor);
+            command.Parameters.AddWithValue("@serie", serie ?? "");
+            command.Parameters.AddWithValue("@folio", folio);
+            command.ExecuteNonQuery();
+            return new JsonDataResult("true");
+        }
     }
 }
