@@ -117,9 +117,10 @@ namespace SuperADMINISTRADOR.Tests.Compras
         }
 
         /// <summary>Compras/ActualizarComentarioTablero of purchase 1 as 015 PopupComentarioTablero sends it (or, with
-        /// "accion" set, Compras/ActualizarFactProv of purchase F20 of supplier 7 as PopupFacturaProveedor sends it), committed
+        /// "accion" set, Compras/ActualizarFactProv of purchase F20 of supplier 7 as PopupFacturaProveedor sends it, or
+        /// Compras/ExisteSolicitudCompra of type 2 serie F and the folio in "accion"), committed
         /// as the request filter does; keeps the text it answers.</summary>
-        static void ComentarioDelTablero()
+        static void AccionDeCompras()
         {
             AppDomain dominio = AppDomain.CurrentDomain;
             string baseDatos = (string)dominio.GetData("baseDatos");
@@ -134,8 +135,10 @@ namespace SuperADMINISTRADOR.Tests.Compras
                     try
                     {
                         var compras = new SuperADMINISTRADOR.Web.Controllers.ComprasController();
-                        (dominio.GetData("accion") == null ? compras.ActualizarComentarioTablero(1, "Llega el lunes, d'Oro")
-                            : compras.ActualizarFactProv(1, 1, 1, "FP-9", "F", 20, 7)).ExecuteResult(peticion.ControllerContext());
+                        string accion = (string)dominio.GetData("accion");
+                        (accion == null ? compras.ActualizarComentarioTablero(1, "Llega el lunes, d'Oro")
+                            : accion == "factura" ? compras.ActualizarFactProv(1, 1, 1, "FP-9", "F", 20, 7)
+                            : compras.ExisteSolicitudCompra(1, 1, 2, "F", long.Parse(accion))).ExecuteResult(peticion.ControllerContext());
                         peticion.Context.Response.Flush();
                         dominio.SetData("respuesta", peticion.Salida.ToString());
                         NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
@@ -158,7 +161,7 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 20, '20240305')");
             Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 21, '20240305')");
 
-            aplicacion.Ejecutar(ComentarioDelTablero);
+            aplicacion.Ejecutar(AccionDeCompras);
 
             Assert.Equal("true", (string)aplicacion.Dato("respuesta"));
             using (var c = new SqlConnection(conexion))
@@ -176,13 +179,26 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idProveedor, docuAfectaSerie, docuAfectaNumero, facturaProveedor) values (2, 8, 'F', 20, 'FP-2')");
             aplicacion.Dato("accion", "factura");
 
-            aplicacion.Ejecutar(ComentarioDelTablero);
+            aplicacion.Ejecutar(AccionDeCompras);
 
             using (var c = new SqlConnection(conexion))
             {
                 c.Open();
                 Assert.Equal("FP-9|FP-9|FP-2", new SqlCommand("select concat((select facturaProveedor from tblDocumentosComprasEmitidos where id = 1), '|', (select facturaProveedor from tblMovimientosCXPDetalle where idProveedor = 7), '|', (select facturaProveedor from tblMovimientosCXPDetalle where idProveedor = 8))", c).ExecuteScalar());
             }
+        }
+
+        [Fact]
+        public void SolicitudExisteSoloConSuTipoSerieYFolio()
+        {
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 20, '20240305')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 1, 'F', 21, '20240305')");
+            aplicacion.Dato("accion", "20");
+            aplicacion.Ejecutar(AccionDeCompras);
+            Assert.True(bool.Parse((string)aplicacion.Dato("respuesta")));
+            aplicacion.Dato("accion", "21");
+            aplicacion.Ejecutar(AccionDeCompras);
+            Assert.False(bool.Parse((string)aplicacion.Dato("respuesta")));
         }
 
         public void Dispose()

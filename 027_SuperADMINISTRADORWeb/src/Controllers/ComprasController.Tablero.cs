@@ -47,5 +47,24 @@ namespace SuperADMINISTRADOR.Web.Controllers
             command.ExecuteNonQuery();
             return new JsonDataResult("true");
         }
+
+        /// <summary>
+        /// Dice si existe el comprobante de compra (la solicitud) con esa empresa, sucursal, tipo, serie y folio
+        /// (015 Ventas/PopupRelacionSolicitudCompraVenta, que lee la respuesta con bool.Parse).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ExisteSolicitudCompra(int idEmpresa, int idSucursal, int idTipoDocto, string serie, long folio)
+        {
+            SqlTransaction transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            SqlCommand command = transaccion.Connection.CreateCommand();
+            command.Transaction = transaccion;
+            command.CommandText = "select count(*) from tblDocumentosComprasEmitidos where idEmpresa = @empresa and idSucursal = @sucursal and idDocumentoCompra = @tipo and serie = @serie and folio = @folio";
+            command.Parameters.AddWithValue("@empresa", idEmpresa);
+            command.Parameters.AddWithValue("@sucursal", idSucursal);
+            command.Parameters.AddWithValue("@tipo", idTipoDocto);
+            command.Parameters.AddWithValue("@serie", serie ?? "");
+            command.Parameters.AddWithValue("@folio", folio);
+            return new JsonDataResult((System.Convert.ToInt32(command.ExecuteScalar()) > 0).ToString());
+        }
     }
 }
