@@ -116,6 +116,91 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Assert.Equal(new DateTime(2024, 3, 11), lista[1].Cancelacion);
         }
 
+        /// <summary>Compras/ActualizarComentarioTablero of purchase 1 as 015 PopupComentarioTablero sends it (or, with
+        /// "accion" set, Compras/ActualizarFactProv of purchase F20 of supplier 7 as PopupFacturaProveedor sends it, or
+        /// Compras/ExisteSolicitudCompra of type 2 serie F and the folio in "accion"), committed
+        /// as the request filter does; keeps the text it answers.</summary>
+        static void AccionDeCompras()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            string baseDatos = (string)dominio.GetData("baseDatos");
+            try
+            {
+                ContextRegistry.GetContext();
+                NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
+                NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                using (var peticion = new Peticion())
+                {
+                    new SessionManager().currentDataBase = baseDatos;
+                    try
+                    {
+                        var compras = new SuperADMINISTRADOR.Web.Controllers.ComprasController();
+                        string accion = (string)dominio.GetData("accion");
+                        (accion == null ? compras.ActualizarComentarioTablero(1, "Llega el lunes, d'Oro")
+                            : accion == "factura" ? compras.ActualizarFactProv(1, 1, 1, "FP-9", "F", 20, 7)
+                            : compras.ExisteSolicitudCompra(1, 1, 2, "F", long.Parse(accion))).ExecuteResult(peticion.ControllerContext());
+                        peticion.Context.Response.Flush();
+                        dominio.SetData("respuesta", peticion.Salida.ToString());
+                        NHibernateHelper.Instance.CommitTransactionOn(baseDatos);
+                    }
+                    finally
+                    {
+                        NHibernateHelper.Instance.CloseSessionOn(baseDatos);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                throw new InvalidOperationException(e.ToString());
+            }
+        }
+
+        [Fact]
+        public void ComentarioDelTableroQuedaEnLaCompra()
+        {
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 20, '20240305')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 21, '20240305')");
+
+            aplicacion.Ejecutar(AccionDeCompras);
+
+            Assert.Equal("true", (string)aplicacion.Dato("respuesta"));
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                Assert.Equal("Llega el lunes, d'Oro|", new SqlCommand("select concat((select comentarioTablero from tblDocumentosComprasEmitidos where id = 1), '|', (select comentarioTablero from tblDocumentosComprasEmitidos where id = 2))", c).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void FacturaDelProveedorCambiaEnLaCompraYSusCuentasPorPagar()
+        {
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, facturaProveedor) values (1, 1, 2, 'F', 20, '20240305', 'FP-1')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idProveedor, docuAfectaSerie, docuAfectaNumero, facturaProveedor) values (1, 7, 'F', 20, 'FP-1')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idProveedor, docuAfectaSerie, docuAfectaNumero, facturaProveedor) values (2, 8, 'F', 20, 'FP-2')");
+            aplicacion.Dato("accion", "factura");
+
+            aplicacion.Ejecutar(AccionDeCompras);
+
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                Assert.Equal("FP-9|FP-9|FP-2", new SqlCommand("select concat((select facturaProveedor from tblDocumentosComprasEmitidos where id = 1), '|', (select facturaProveedor from tblMovimientosCXPDetalle where idProveedor = 7), '|', (select facturaProveedor from tblMovimientosCXPDetalle where idProveedor = 8))", c).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void SolicitudExisteSoloConSuTipoSerieYFolio()
+        {
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 20, '20240305')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 1, 'F', 21, '20240305')");
+            aplicacion.Dato("accion", "20");
+            aplicacion.Ejecutar(AccionDeCompras);
+            Assert.True(bool.Parse((string)aplicacion.Dato("respuesta")));
+            aplicacion.Dato("accion", "21");
+            aplicacion.Ejecutar(AccionDeCompras);
+            Assert.False(bool.Parse((string)aplicacion.Dato("respuesta")));
+        }
+
         public void Dispose()
         {
             try
