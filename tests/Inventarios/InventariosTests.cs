@@ -296,6 +296,22 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(1030m, empresa.Escalar("select maximoPorcentajeDesc from tblArticulos where clave = 'P1'"));
         }
 
+        /// <summary>An applicable tax read by its id (015 ServiciosArticulo.ObtenerImpuestoAplicablePorId) with its transferred
+        /// VAT, its rate and type; the tax catalogues have no save here, so their rows go in by SQL; an unknown id answers "".</summary>
+        [Fact]
+        public void ImpuestoAplicableSeLeePorId()
+        {
+            empresa.Ejecutar("insert into tblImpuestosTipos (clave, nombre) values (1, 'IVA')",
+                             "insert into tblImpuestosVentasCompras (clave, nombre, tasa, idImpuestoTipo) select 16, 'IVA 16%', 16, id from tblImpuestosTipos where clave = 1",
+                             "insert into tblArticuloImpuestosAplicables (clave, nombre, IdIVATrasladado, IVATrasladadoIncluidoPrecio) select 1, 'GRAVADO', id, 1 from tblImpuestosVentasCompras where clave = 16");
+            int id = Convert.ToInt32(empresa.Escalar("select id from tblArticuloImpuestosAplicables where clave = 1"));
+            string impuesto = empresa.Llamar("Inventarios", "ObtenerImpuestoAplicablePorId", id);
+            Assert.Contains("\"Nombre\":\"GRAVADO\"", impuesto);
+            Assert.Contains("\"IVATrasladadoIncluidoPrecio\":true", impuesto);
+            Assert.Contains("\"Tasa\":16", impuesto);
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerImpuestoAplicablePorId", id + 1));
+        }
+
         /// <summary>An article's sales classification by branch (015 PopupAsignarClasificaciondeArticulosPorTipodeVenta): the
         /// popup's save stops at the licence check, so A1's rows in MATRIZ and NORTE go in by SQL as it would write them;
         /// read back for all branches (0) and for NORTE.</summary>

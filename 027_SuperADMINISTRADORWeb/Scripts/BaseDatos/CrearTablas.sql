@@ -5645,3 +5645,43 @@ CREATE TABLE [dbo].[tblConfiguracionNotaCreditoProntoPago] (
 )
 GO
 
+-- #28 (w28): the applicable taxes of the articles and the tax types (Inventarios/ObtenerImpuestoAplicablePorId)
+CREATE TABLE [dbo].[tblImpuestosTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticuloImpuestosAplicables] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [IdIVATrasladado] [int] NULL,
+    [IVATrasladadoExcento] [bit] NOT NULL DEFAULT 0,
+    [IVATrasladadoIncluidoPrecio] [bit] NOT NULL DEFAULT 0,
+    [IdIEPSTrasladado] [int] NULL,
+    [IEPSTrasladadoIncluidoPrecio] [bit] NOT NULL DEFAULT 0,
+    [IdImpLocalTrasladado] [int] NULL,
+    [ImpLocalTrasladadoIncluidoPrecio] [bit] NOT NULL DEFAULT 0,
+    [idImpLocalRetenido] [int] NULL,
+    [idImpLocalRetenido2] [int] NULL,
+    [idImpLocalRetenido3] [int] NULL,
+    [idImpLocalRetenido4] [int] NULL,
+    [idImpLocalRetenido5] [int] NULL,
+    [idImpLocalRetenido6] [int] NULL,
+    [idImpLocalRetenido7] [int] NULL,
+    [idImpLocalRetenido8] [int] NULL,
+    [idImpLocalRetenido9] [int] NULL,
+    [idImpLocalRetenido10] [int] NULL,
+    [IdISRRetenido] [int] NULL,
+    [IdIVARetenido] [int] NULL,
+    [ivaRetenidoIncluidoPrecio] [bit] NOT NULL DEFAULT 0,
+    [isrRetenidoIncluidoPrecio] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+
