@@ -310,6 +310,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"IVATrasladadoIncluidoPrecio\":true", impuesto);
             Assert.Contains("\"Tasa\":16", impuesto);
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerImpuestoAplicablePorId", id + 1));
+            empresa.Ejecutar("insert into tblArticuloImpuestosAplicables (clave, nombre) values (2, 'EXENTO')");
+            // The first by key, the default tax of a new article's price.
+            Assert.Contains("\"Nombre\":\"GRAVADO\"", empresa.Llamar("Inventarios", "ObtenerPrimerArticuloImpuestoAplicableSL"));
         }
 
         /// <summary>An article's sales classification by branch (015 PopupAsignarClasificaciondeArticulosPorTipodeVenta): the

@@ -18,5 +18,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             ArticuloImpuestoAplicable impuesto = servicio.ObtenerImpuestoPorId(id);
             return new JsonDataResult(impuesto == null ? "" : JsonManager.ConvertObjectToJSON(impuesto, string.Empty));
         }
+
+        /// <summary>The first applicable tax by key (015 ArticulosServicios, the tax of a new article's price row), by
+        /// ServiciosArticuloImpuestoAplicable.ObtenerPrimerArticuloImpuestoAplicableSL: a new, empty one when there is none.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerPrimerArticuloImpuestoAplicableSL()
+        {
+            var servicio = (IServiciosArticuloImpuestoAplicable)ContextRegistry.GetContext().GetObject("ServiciosArticuloImpuestoAplicable");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerPrimerArticuloImpuestoAplicableSL(), string.Empty));
+        }
     }
 }
