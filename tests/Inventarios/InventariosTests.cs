@@ -315,6 +315,16 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"Nombre\":\"GRAVADO\"", empresa.Llamar("Inventarios", "ObtenerPrimerArticuloImpuestoAplicableSL"));
         }
 
+        /// <summary>An article's SAT product key looked up by its key (015 ServiciosArticulo.ObtenerClaveSAT); an unknown key
+        /// keeps id 0.</summary>
+        [Fact]
+        public void ClaveSatSeBuscaPorClave()
+        {
+            empresa.Ejecutar("insert into tblc_ClaveProdServ (clave, nombre) values ('31161500', 'TORNILLOS')");
+            Assert.Contains("\"Nombre\":\"TORNILLOS\"", empresa.Llamar("Inventarios", "BuscarClaveSAT", "31161500"));
+            Assert.Contains("\"Id\":0,", empresa.Llamar("Inventarios", "BuscarClaveSAT", "99999999"));
+        }
+
         /// <summary>An article's sales classification by branch (015 PopupAsignarClasificaciondeArticulosPorTipodeVenta): the
         /// popup's save stops at the licence check, so A1's rows in MATRIZ and NORTE go in by SQL as it would write them;
         /// read back for all branches (0) and for NORTE.</summary>

@@ -5685,3 +5685,11 @@ CREATE TABLE [dbo].[tblArticuloImpuestosAplicables] (
 )
 GO
 
+-- #28 (w28): the SAT's products and services keys (Inventarios/BuscarClaveSAT)
+CREATE TABLE [dbo].[tblc_ClaveProdServ] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NULL,
+    [nombre] [varchar](500) NULL
+)
+GO
+

@@ -27,5 +27,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var servicio = (IServiciosArticuloImpuestoAplicable)ContextRegistry.GetContext().GetObject("ServiciosArticuloImpuestoAplicable");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerPrimerArticuloImpuestoAplicableSL(), string.Empty));
         }
+
+        /// <summary>The SAT's product or service key clave (015 ServiciosArticulo.ObtenerClaveSAT) by
+        /// Serviciosc_ClaveProdServ.BuscarPorClave: its id and name, id 0 when the catalogue has no such key.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarClaveSAT(string clave)
+        {
+            var servicio = (IServiciosc_ClaveProdServ)ContextRegistry.GetContext().GetObject("Serviciosc_ClaveProdServ");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.BuscarPorClave(clave), string.Empty));
+        }
     }
 }
