@@ -296,6 +296,35 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(1030m, empresa.Escalar("select maximoPorcentajeDesc from tblArticulos where clave = 'P1'"));
         }
 
+        /// <summary>An applicable tax read by its id (015 ServiciosArticulo.ObtenerImpuestoAplicablePorId) with its transferred
+        /// VAT, its rate and type; the tax catalogues have no save here, so their rows go in by SQL; an unknown id answers "".</summary>
+        [Fact]
+        public void ImpuestoAplicableSeLeePorId()
+        {
+            empresa.Ejecutar("insert into tblImpuestosTipos (clave, nombre) values (1, 'IVA')",
+                             "insert into tblImpuestosVentasCompras (clave, nombre, tasa, idImpuestoTipo) select 16, 'IVA 16%', 16, id from tblImpuestosTipos where clave = 1",
+                             "insert into tblArticuloImpuestosAplicables (clave, nombre, IdIVATrasladado, IVATrasladadoIncluidoPrecio) select 1, 'GRAVADO', id, 1 from tblImpuestosVentasCompras where clave = 16");
+            int id = Convert.ToInt32(empresa.Escalar("select id from tblArticuloImpuestosAplicables where clave = 1"));
+            string impuesto = empresa.Llamar("Inventarios", "ObtenerImpuestoAplicablePorId", id);
+            Assert.Contains("\"Nombre\":\"GRAVADO\"", impuesto);
+            Assert.Contains("\"IVATrasladadoIncluidoPrecio\":true", impuesto);
+            Assert.Contains("\"Tasa\":16", impuesto);
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerImpuestoAplicablePorId", id + 1));
+            empresa.Ejecutar("insert into tblArticuloImpuestosAplicables (clave, nombre) values (2, 'EXENTO')");
+            // The first by key, the default tax of a new article's price.
+            Assert.Contains("\"Nombre\":\"GRAVADO\"", empresa.Llamar("Inventarios", "ObtenerPrimerArticuloImpuestoAplicableSL"));
+        }
+
+        /// <summary>An article's SAT product key looked up by its key (015 ServiciosArticulo.ObtenerClaveSAT); an unknown key
+        /// keeps id 0.</summary>
+        [Fact]
+        public void ClaveSatSeBuscaPorClave()
+        {
+            empresa.Ejecutar("insert into tblc_ClaveProdServ (clave, nombre) values ('31161500', 'TORNILLOS')");
+            Assert.Contains("\"Nombre\":\"TORNILLOS\"", empresa.Llamar("Inventarios", "BuscarClaveSAT", "31161500"));
+            Assert.Contains("\"Id\":0,", empresa.Llamar("Inventarios", "BuscarClaveSAT", "99999999"));
+        }
+
         /// <summary>An article's sales classification by branch (015 PopupAsignarClasificaciondeArticulosPorTipodeVenta): the
         /// popup's save stops at the licence check, so A1's rows in MATRIZ and NORTE go in by SQL as it would write them;
         /// read back for all branches (0) and for NORTE.</summary>
