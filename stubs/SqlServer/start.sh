@@ -14,6 +14,13 @@ pg_lsclusters -h | grep -q '^15 \+main' || pg_createcluster 15 main >/dev/null
 pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
 for i in $(seq 1 50); do su postgres -c "psql -qAtc 'select 1'" >/dev/null 2>&1 && break; sleep 0.2; done
 su postgres -c "psql -qc \"ALTER USER postgres PASSWORD 'postgres'\"" >/dev/null
+# A company database's schema (over 300 tables with their keys) is made in one transaction, several at once in the
+# tests: PostgreSQL's default of 64 locks per transaction runs out ("out of shared memory").
+if [ "$(su postgres -c "psql -qAtc 'show max_locks_per_transaction'")" -lt 256 ]; then
+  su postgres -c "psql -qc 'ALTER SYSTEM SET max_locks_per_transaction = 256'" >/dev/null
+  pg_ctlcluster 15 main restart
+  for i in $(seq 1 50); do su postgres -c "psql -qAtc 'select 1'" >/dev/null 2>&1 && break; sleep 0.2; done
+fi
 [ "${1:-}" = "--postgres-only" ] && exit 0
 
 exe="$here/bin/Debug/SqlServerStandIn.exe"
