@@ -75,16 +75,11 @@ namespace SuperADMINISTRADOR.Web.Models
             var venta = new Venta { Id = id, Serie = serie, Folio = folio, Empresa = new EmpresaDTO { Id = empresa }, Sucursal = new SucursalDTO { Id = sucursal } };
             string certificados;
             CSD csd = CsdVigente(venta, sf, out certificados);
-            DataRow emisor = Consultar("select e.rfc, e.nombre, isnull(d.geneCP,''), isnull((select clave from tblc_RegimenFiscal where id = @p1),'') " +
-                "from tblEmpresas e left join tblDirecciones d on d.id = e.idDireccion where e.id = @p0",
-                empresa, Consultar("select isnull(idRegimenSAT,0) from tblSeriesFoliosDocumentos where id = @p0", sf.Id).Rows[0][0]).Rows[0];
-            DataRow receptor = Consultar("select c.rfc, c.nombre, isnull(d.geneCP,''), isnull(r.clave,'') from tblClientes c left join tblDirecciones d on d.id = c.idDireccion " +
-                "left join tblc_RegimenFiscal r on r.id = c.idRegimenSAT where c.id = @p0", pp.IdCliente).Rows[0];
+            DataRow emisor = Emisor(empresa, sf.Id), receptor = Receptor(pp.IdCliente);
             // The one concept the tax authority sets for a payment: 84111506, ACT, "Pago", of value 0.
             var conceptos = new List<string[]> { new[] { "1", "Pago", "0", "0.00", "", "", "1", "", null, "", "", "", "", "", "", "", "", "0", "0", "0", "84111506", "ACT", "" } };
             bool usaPac2 = sf.PacDosSeleccionado && sf.Pac2 > 0;
-            string almacen = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", sm.idBaseDatos ?? "", empresa.ToString(), sucursal.ToString(), "CFD", "Almacen") + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(almacen);
+            string almacen = Almacen(empresa, sucursal);
             GenerarEsquema70(folio.ToString(), DateTime.Now, 0, 0, "", 0m, 0m, 5, id, serie, "", 0m, "", "",
                 emisor[0].ToString(), emisor[1].ToString(), "", "", "", "México", emisor[2].ToString(), "", "", "", "", "", true,
                 "", "", "", "", "", "", "", "", "", "",

@@ -36,11 +36,7 @@ namespace SuperADMINISTRADOR.Web.Models
             string certificados;
             CSD csd = CsdVigente(venta, serie, out certificados);
 
-            DataRow emisor = Consultar("select e.rfc, e.nombre, isnull(d.geneCP,''), isnull((select clave from tblc_RegimenFiscal where id = @p1),'') " +
-                "from tblEmpresas e left join tblDirecciones d on d.id = e.idDireccion where e.id = @p0",
-                venta.Empresa.Id, Consultar("select isnull(idRegimenSAT,0) from tblSeriesFoliosDocumentos where id = @p0", serie.Id).Rows[0][0]).Rows[0];
-            DataRow receptor = Consultar("select c.rfc, c.nombre, isnull(d.geneCP,''), isnull(r.clave,'') from tblClientes c left join tblDirecciones d on d.id = c.idDireccion " +
-                "left join tblc_RegimenFiscal r on r.id = c.idRegimenSAT where c.id = @p0", venta.Cliente.Id).Rows[0];
+            DataRow emisor = Emisor(venta.Empresa.Id, serie.Id), receptor = Receptor(venta.Cliente.Id);
             DataTable pago = Consultar("select top 1 isnull(f.clave,'99'), p.vencimiento from tblDocumentosVentasEmitidosPagos p left join tblMetodosPago m on m.id = p.idMetodoPago " +
                 "left join tblc_FormaPago f on f.id = m.idMetodoPagoSAT33 where p.idDocumentoVentaEmitido = @p0 order by p.id", venta.Id);
             string efecto = Consultar("select isnull((select e.clave from tblDocumentosVentas t join tblEfectosCFD e on e.id = t.idEfecto where t.id = @p0),'I')", venta.TipoComprobanteVenta.Id).Rows[0][0].ToString();
@@ -71,8 +67,7 @@ namespace SuperADMINISTRADOR.Web.Models
             List<string[]> impTrasl = traslados.Select(t => new[] { "IVA", t.Value[0].ToString("0.00", c), (t.Key * 100).ToString("0.00", c), t.Value[1].ToString("0.00", c), "" }).ToList();
             decimal subtotal = venta.Detalle.Sum(d => d.Subtotal), total = venta.Detalle.Sum(d => d.Total);
             bool usaPac2 = serie.PacDosSeleccionado && serie.Pac2 > 0;
-            string almacen = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", sm.idBaseDatos ?? "", venta.Empresa.Id.ToString(), venta.Sucursal.Id.ToString(), "CFD", "Almacen") + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(almacen);
+            string almacen = Almacen(venta.Empresa.Id, venta.Sucursal.Id);
 
             GenerarEsquema70(venta.Folio.ToString(), emision, 0, 0, formaPago, subtotal, total, efecto == "E" ? 2 : 1, venta.Id, venta.Serie, "", 0m, "", metodo,
                 emisor[0].ToString(), emisor[1].ToString(), "", "", "", "México", emisor[2].ToString(), "", "", "", "", "", true,
@@ -89,6 +84,29 @@ namespace SuperADMINISTRADOR.Web.Models
 
             venta.Uuid = Consultar("select top 1 UUID from tblCFD where idDocumento = @p0 and serie = @p1 and folio = @p2 order by id desc", venta.Id, venta.Serie, venta.Folio.ToString()).Rows[0][0].ToString();
             Ejecutar("update tblDocumentosVentasEmitidos set uUID = @p0 where id = @p1", venta.Uuid, venta.Id);
+        }
+
+        /// <summary>The issuer of a CFDI: RFC, name, postal code and the series' tax regime key.</summary>
+        private DataRow Emisor(int idEmpresa, int idSerie)
+        {
+            return Consultar("select e.rfc, e.nombre, isnull(d.geneCP,''), isnull((select clave from tblc_RegimenFiscal where id = @p1),'') " +
+                "from tblEmpresas e left join tblDirecciones d on d.id = e.idDireccion where e.id = @p0",
+                idEmpresa, Consultar("select isnull(idRegimenSAT,0) from tblSeriesFoliosDocumentos where id = @p0", idSerie).Rows[0][0]).Rows[0];
+        }
+
+        /// <summary>The customer a CFDI is issued to: RFC, name, postal code and tax regime key.</summary>
+        private DataRow Receptor(object idCliente)
+        {
+            return Consultar("select c.rfc, c.nombre, isnull(d.geneCP,''), isnull(r.clave,'') from tblClientes c left join tblDirecciones d on d.id = c.idDireccion " +
+                "left join tblc_RegimenFiscal r on r.id = c.idRegimenSAT where c.id = @p0", idCliente).Rows[0];
+        }
+
+        /// <summary>The folder where the company's and branch's stamped CFDI are kept (made when missing).</summary>
+        private string Almacen(int idEmpresa, int idSucursal)
+        {
+            string almacen = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", sm.idBaseDatos ?? "", idEmpresa.ToString(), idSucursal.ToString(), "CFD", "Almacen") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(almacen);
+            return almacen;
         }
 
         /// <summary>The series' CSD in force today (the latest to start), and the folder of its files.</summary>
