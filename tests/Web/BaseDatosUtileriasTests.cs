@@ -430,6 +430,9 @@ namespace SuperADMINISTRADOR.Tests.Web
             {
                 Entrar(n);
                 Assert.StartsWith("{success:false", Llamar("Config/VerificaCertificadosEmpresa", "idEmpresa=1"));
+                // The tax mailbox lists the user's companies that lack their certificate or PAC user until all are given.
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+                Assert.Contains("\"Clave\":1,", Llamar("Configuracion/VerificarEmpresasCertificados"));
                 string carpeta = Path.Combine(WebHost.FindRoot(), "027_SuperADMINISTRADORWeb", "CertificadosEmpresas_SAT");
                 Directory.CreateDirectory(carpeta);
                 try
@@ -438,6 +441,8 @@ namespace SuperADMINISTRADOR.Tests.Web
                     File.WriteAllText(Path.Combine(carpeta, n + ".key"), "key");
                     sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblEmpresas set certificado = '" + n + ".cer', clavePrivada = '" + n + ".key' where id = 1");
                     Assert.Equal("{success:true,message:''}", Llamar("Config/VerificaCertificadosEmpresa", "idEmpresa=1"));
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblEmpresas set usuarioPac = 'pac', usuarioPassPac = 'clave' where id = 1");
+                    Assert.Equal("[]", Llamar("Configuracion/VerificarEmpresasCertificados"));
                 }
                 finally
                 {
@@ -602,6 +607,84 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Equal("{\"BaseDatos\":\"TIENDA\",\"Id\":1,\"Password\":\"sa\",\"Servidor\":\"" + servidor + "\",\"Usuario\":\"sa\"}", Llamar("Configuracion/ObtenerConfigEcommerce"));
                 sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblUltimaActualizacionSucursal (nombreSucursal, fechaUltimaActualizacion) values ('NORTE', '20261215 02:00')");
                 Assert.Contains("\"NombreSucursal\":\"NORTE\"", Llamar("Configuracion/ObtenerActualizacionesSucursales"));
+
+                // The home screen's pending-purchases note, the SAT's postal codes (their catalogue's rows by SQL), the cash
+                // users and the login's companies of a user.
+                Assert.Equal("", Llamar("Configuracion/ObtenerEstatusCompPendGen"));
+                foreach (string estatus in new[] { "Revisar al proveedor", "Surtir el lunes" })
+                    Llamar("Configuracion/GuardarEstatusCompPend", "estatusOrdComp=" + estatus);
+                Assert.Equal("Surtir el lunes", Llamar("Configuracion/ObtenerEstatusCompPendGen"));
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblCodigosPostalesSAT (codigoPostal, claveEstado, claveMunicipio, claveLocalidad) values ('64000', 'NLE', '039', '07')");
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblUsuariosCajas (clave, nombre) values (3, 'CAJERO')");
+                Assert.Contains("\"ClaveEstado\":\"NLE\",\"ClaveLocalidad\":\"07\",\"ClaveMunicipio\":\"039\",\"CodigoPostal\":\"64000\"", Llamar("Configuracion/ObtenerCodigoPostalSAT", "codigopostal=64000"));
+                Assert.Contains("\"Clave\":\"3\"", Llamar("Configuracion/ObtenerUsuarios"));
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblUsuarios set idEmpresa = 1 where id = 1");
+                Assert.Contains("empresas:[{", Llamar("Configuracion/VerificarEmpresasUsuarioAcceso", "usuarioSA=Supervisor"));
+            });
+        }
+
+        /// <summary>
+        /// The movements of a customer, a supplier and a user pass to another (CuentasPorCobrar, CuentasPorPagar and
+        /// Configuracion/TransferirMovimientos: the scripts TransferenciaMovimientos*.sql); an unknown key is refused.
+        /// </summary>
+        [Fact]
+        public void LosMovimientosDeUnClienteUnProveedorYUnUsuarioPasanAOtro()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                foreach (string fila in new[]
+                {
+                    "insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)",
+                    "insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (2, 'VENDEDOR', 'Vendedor', 1)",
+                    "insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'CLIENTE UNO', 1, 1)",
+                    "insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (2, 'CLIENTE DOS', 1, 1)",
+                    "insert into tblProveedores (clave, nombre, idEmpresa, idSucursal) values (1, 'PROVEEDOR UNO', 1, 1)",
+                    "insert into tblProveedores (clave, nombre, idEmpresa, idSucursal) values (2, 'PROVEEDOR DOS', 1, 1)",
+                    "insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idUsuario, importeCargo) select 1, id, 1, 100 from tblClientes where clave = 2",
+                    "insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idUsuario, importeCargo) select 1, id, 1, 50 from tblClientes where clave = 1",
+                    "insert into tblMovimientosCXPDetalle (idMovimientoCXP, idProveedor) select 1, id from tblProveedores where clave = 2",
+                })
+                    sql.ExecuteNonQuery(conn, fila);
+                string transferidos = "{success:true, message: 'Los movimientos fueron transferidos.'}";
+                Assert.Equal(transferidos, Llamar("CuentasPorCobrar/TransferirMovimientos", "emp=1", "suc=1", "clienteEntrada=1", "clienteSalida=2"));
+                Assert.Equal(transferidos, Llamar("CuentasPorPagar/TransferirMovimientos", "emp=1", "suc=1", "proveedorEntrada=1", "proveedorSalida=2"));
+                Assert.Equal(transferidos, Llamar("Configuracion/TransferirMovimientos", "usuarioEntrada=2", "usuarioSalida=1"));
+                Assert.Equal(2, Convert.ToInt32(Valor(n, "select count(*) from tblMovimientosCXCDetalle d inner join tblClientes c on c.id = d.idCliente where c.clave = 1 and d.idUsuario = 2")));
+                Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblMovimientosCXPDetalle d inner join tblProveedores p on p.id = d.idProveedor where p.clave = 1")));
+                Assert.Equal("{success:false, message: 'Cliente de Salida no Existe.'}", Llamar("CuentasPorCobrar/TransferirMovimientos", "emp=1", "suc=1", "clienteEntrada=1", "clienteSalida=9"));
+            });
+        }
+
+        /// <summary>
+        /// A branch and a company deleted from their catalogues (Control/EliminarEntidad) take with them the rows that name
+        /// them (EliminaRelaciones.sql); the branch of the session is refused.
+        /// </summary>
+        [Fact]
+        public void UnaSucursalYUnaEmpresaSeEliminanConLosRegistrosQueLasNombran()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                foreach (string fila in new[]
+                {
+                    "insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)",
+                    "insert into tblEmpresas (clave, nombre, rfc, idClaseEmpresa) values (2, 'EMPRESA DOS', 'BBB010101BBB', 1)",
+                    "insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'SUR', 2)",
+                    "insert into tblUsuarioSucursales (idUsuario, idSucursal) select 1, id from tblSucursales",
+                    "insert into tblClientes (clave, nombre, idEmpresa, idSucursal) select clave, 'CLIENTE ' + nombre, idEmpresa, id from tblSucursales",
+                })
+                    sql.ExecuteNonQuery(conn, fila);
+                Assert.Equal("{success:true,message:''}", Llamar("Control/EliminarEntidad", "entidad=Sucursal", "id=" + Valor(n, "select id from tblSucursales where nombre = 'NORTE'")));
+                Assert.Equal("{success:true,message:''}", Llamar("Control/EliminarEntidad", "entidad=Empresa", "id=2"));
+                Assert.Equal("MATRIZ", Valor(n, "select nombre from tblSucursales"));
+                Assert.Equal("CLIENTE MATRIZ", Valor(n, "select nombre from tblClientes"));
+                Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblUsuarioSucursales")));
+                Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblEmpresas")));
+                Assert.Contains("conectado a esta Sucursal", Llamar("Control/EliminarEntidad", "entidad=Sucursal", "id=1"));
             });
         }
 

@@ -103,7 +103,7 @@ namespace VelleLio.Infraestructure.Data
         /// </summary>
         public bool ConsultarUsuarioCorporativo(int idUsuario, string cadenaConexion)
         {
-            object valor = Escalar(cadenaConexion, "select isnull(accesoCorporativo,0) from tblUsuarios with(nolock) where id = @p0", idUsuario);
+            object valor = Escalar(cadenaConexion, "select isnull(esAccesoCorporativo,0) from tblUsuarios with(nolock) where id = @p0", idUsuario);
             return valor != null && valor != DBNull.Value && Convert.ToBoolean(valor);
         }
 

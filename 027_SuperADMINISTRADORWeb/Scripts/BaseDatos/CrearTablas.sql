@@ -62,7 +62,10 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0,
     [certificado] [varchar](250) NULL,
     [clavePrivada] [varchar](250) NULL,
-    [contrasenaClavePrivada] [varchar](250) NULL
+    [contrasenaClavePrivada] [varchar](250) NULL,
+    [pac] [int] NOT NULL DEFAULT 0,
+    [usuarioPac] [varchar](250) NULL,
+    [usuarioPassPac] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSucursales] (
@@ -140,7 +143,7 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [horaFinLabor] [varchar](10) NULL,
     [tipoUsuario] [int] NULL,
     [actualizarContrasena] [bit] NULL,
-    [accesoCorporativo] [bit] NULL,
+    [esAccesoCorporativo] [bit] NULL,
     [vioVideoCRM] [bit] NULL,
     [puedeVerCarteraSucursales] [bit] NULL,
     [puedeVerPendientesSurtirSucursales] [bit] NULL,
@@ -1358,6 +1361,7 @@ CREATE TABLE [dbo].[tblCFDReporteMensual] (
 GO
 CREATE TABLE [dbo].[tblUsuariosCajas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NULL,
     [nombre] [varchar](100) NULL
 )
 GO
@@ -5701,5 +5705,27 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
     [nombre] [varchar](500) NULL
 )
 GO
-
-
+-- #22 (k22): the SAT's postal codes (Configuracion/ObtenerCodigoPostalSAT), the home screen's pending-purchases
+-- status (Configuracion/GuardarEstatusCompPend, ObtenerEstatusCompPendGen), the articles' sale-price history (its
+-- orphans go when a company is deleted: Control/EliminarEntidad; the price lookups read it)
+CREATE TABLE [dbo].[tblCodigosPostalesSAT] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codigoPostal] [varchar](5) NOT NULL,
+    [claveEstado] [varchar](3) NULL,
+    [claveMunicipio] [varchar](3) NULL,
+    [claveLocalidad] [varchar](2) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPrincipal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [estatusComprobantePendiente] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulosHistoricosPreciosVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [int] NOT NULL,
+    [idImpuesto] [int] NULL,
+    [desde] [datetime] NULL,
+    [precioBase] [decimal](18, 6) NULL
+)
+GO

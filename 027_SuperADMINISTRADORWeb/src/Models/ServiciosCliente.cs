@@ -3138,7 +3138,7 @@ namespace SuperADMINISTRADOR.Web.Models
             IApplicationContext ctx = ContextRegistry.GetContext();
             IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
 
-            string query = serviciosBaseDatos.LeerArchivo(AppDomain.CurrentDomain.BaseDirectory + "\\TransferenciaMovimientosCliente.sql");
+            string query = serviciosBaseDatos.LeerArchivo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TransferenciaMovimientosCliente.sql"));
 
             query = query.Replace("ID_CLIENTE_TRANSFERIR", idClienteOrigen.ToString()).Replace("ID_CLIENTE_ORIGEN", idCliente.ToString());
 

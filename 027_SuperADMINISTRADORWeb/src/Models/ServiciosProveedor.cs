@@ -331,7 +331,7 @@ namespace SuperADMINISTRADOR.Web.Models
             var ctx = Spring.Context.Support.ContextRegistry.GetContext();
             IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
 
-            string lecturaSQL = serviciosBaseDatos.LeerArchivo(AppDomain.CurrentDomain.BaseDirectory + "\\TransferenciaMovimientosProveedor.sql");
+            string lecturaSQL = serviciosBaseDatos.LeerArchivo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TransferenciaMovimientosProveedor.sql"));
             lecturaSQL = lecturaSQL.Replace("ID_PROVEEDOR_TRANSFERIR", idProveedorOrigen.ToString()).Replace("ID_PROVEEDOR_ORIGEN", idProveedor.ToString());
 
             serviciosBaseDatos.TransferirMovimientos(sm.cadenaConexion.ToString(), lecturaSQL);

@@ -649,7 +649,7 @@ where u.id  = {0} ", idUSuario);
 
             VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosBaseDatos servicioBaseDatos = (VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
 
-            string Q = servicioBaseDatos.LeerArchivo(AppDomain.CurrentDomain.BaseDirectory + "\\TransferenciaMovimientos.sql");
+            string Q = servicioBaseDatos.LeerArchivo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TransferenciaMovimientos.sql"));
 
 
             Q = Q.Replace("ID_USUARIO_TRANSFERIR", idUsuarioOrigen.ToString()).Replace("ID_USUARIO_ORIGEN", idUsuario.ToString());
