@@ -660,10 +660,10 @@ namespace SuperADMINISTRADOR.Tests.Web
 
         /// <summary>
         /// A branch and a company deleted from their catalogues (Control/EliminarEntidad) take with them the rows that name
-        /// them (EliminaRelaciones.sql); the branch of the session is refused.
+        /// them (EliminaRelaciones.sql); the branch of the session is refused; the repair clears references to rows gone.
         /// </summary>
         [Fact]
-        public void UnaSucursalYUnaEmpresaSeEliminanConLosRegistrosQueLasNombran()
+        public void UnaSucursalYUnaEmpresaSeEliminanConLosRegistrosQueLasNombranYLaReparacionLimpiaLasReferenciasHuerfanas()
         {
             ConBaseDatos(n =>
             {
@@ -685,6 +685,15 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblUsuarioSucursales")));
                 Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblEmpresas")));
                 Assert.Contains("conectado a esta Sucursal", Llamar("Control/EliminarEntidad", "entidad=Sucursal", "id=1"));
+
+                // The repair of relations (Configuracion/DespuesDeEliminar, EliminaRelacionesAnormales.sql) deletes a branch
+                // access of a user that is gone and empties a profile that is gone, and logs both.
+                sql.ExecuteNonQuery(conn, "insert into tblUsuarioSucursales (idUsuario, idSucursal) values (77, 1)");
+                sql.ExecuteNonQuery(conn, "insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (5, 'SIN PERFIL', 'sp', 44)");
+                Assert.Equal("{success:true}", Llamar("Configuracion/DespuesDeEliminar"));
+                Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblUsuarioSucursales")));
+                Assert.Equal(DBNull.Value, Valor(n, "select idPerfil from tblUsuarios where clave = 5"));
+                Assert.Equal("Delete Update", Valor(n, "select min(tipo) + ' ' + max(tipo) from tblBitacoraRelaciones"));
             });
         }
 

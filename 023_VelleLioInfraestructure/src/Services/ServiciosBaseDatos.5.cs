@@ -496,7 +496,7 @@ namespace VelleLio.Infraestructure.Services
             string mensajeError = "";
 
             /// 1. ELIMINAR REFERENCIAS A OTROS REGISTROS INEXISTENTES
-            string sql = LeerArchivo(AppDomain.CurrentDomain.BaseDirectory + "\\EliminaRelacionesAnormales.sql");
+            string sql = LeerArchivo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EliminaRelacionesAnormales.sql"));
             EjecutarConsultaSql(sm.cadenaConexion.ToString(), sql, out mensajeError);
         }
 

@@ -5707,7 +5707,8 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
 GO
 -- #22 (k22): the SAT's postal codes (Configuracion/ObtenerCodigoPostalSAT), the home screen's pending-purchases
 -- status (Configuracion/GuardarEstatusCompPend, ObtenerEstatusCompPendGen), the articles' sale-price history (its
--- orphans go when a company is deleted: Control/EliminarEntidad; the price lookups read it)
+-- orphans go when a company is deleted: Control/EliminarEntidad; the price lookups read it), the log of the references
+-- to deleted rows that the repair of relations clears (EliminaRelacionesAnormales.sql)
 CREATE TABLE [dbo].[tblCodigosPostalesSAT] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [codigoPostal] [varchar](5) NOT NULL,
@@ -5727,5 +5728,15 @@ CREATE TABLE [dbo].[tblArticulosHistoricosPreciosVentas] (
     [idImpuesto] [int] NULL,
     [desde] [datetime] NULL,
     [precioBase] [decimal](18, 6) NULL
+)
+GO
+CREATE TABLE [dbo].[tblBitacoraRelaciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tabla1] [varchar](128) NULL,
+    [tabla2] [varchar](128) NULL,
+    [columna] [varchar](128) NULL,
+    [fecha] [datetime] NULL,
+    [tipo] [varchar](20) NULL,
+    [registros] [int] NULL
 )
 GO
