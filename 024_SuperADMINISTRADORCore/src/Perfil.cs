@@ -986,6 +986,27 @@ namespace SuperADMINISTRADOR.Core
             set { _puedeModificarDireccionFactura = value; }
         }
         /// <summary>
+        /// Permissions that the user's special options read with the others (ServiciosUsuario.ObtenerOpcionesEspecialesUsuario).
+        /// </summary>
+        [DataMember]
+        public bool BloquearVendedorComisiones { get; set; }
+        [DataMember]
+        public bool NoPuedeVerTodoCapturaPagos { get; set; }
+        [DataMember]
+        public bool LiberarPedidosCotizaciones { get; set; }
+        [DataMember]
+        public bool VerClientesDisponibles { get; set; }
+        [DataMember]
+        public bool CalcularComisionPorTonelada { get; set; }
+        [DataMember]
+        public bool CalcularComisionPorToneladaGerente { get; set; }
+        [DataMember]
+        public bool PuedeEliminarSaldoAnticipo { get; set; }
+        [DataMember]
+        public bool PermisoAltaBancos { get; set; }
+        [DataMember]
+        public decimal LimiteGastosAutorizacion { get; set; }
+        /// <summary>
         /// The HTML columns of the printed profile list (menus, submenus, maintenance and query menus), filled by
         /// ServiciosPerfil when it builds the list.
         /// </summary>

@@ -106,7 +106,7 @@ namespace SqlServerStandIn
                 || n is ParameterlessCall || n is SelectScalarExpression && ((SelectScalarExpression)n).ColumnName != null
                 || n is IdentityOptions || n is UniqueConstraintDefinition || n is ColumnDefinition || n is InsertSpecification
                 || n is UpdateSpecification || n is DeleteSpecification || n is UnqualifiedJoin || n is BinaryQueryExpression
-                || n is IIfCall || n is VariableTableReference || n is LeftFunctionCall || n is RightFunctionCall
+                || n is IIfCall || n is CoalesceExpression || n is VariableTableReference || n is LeftFunctionCall || n is RightFunctionCall
                 || n is TopRowFilter || n is OutputClause || n is OutputIntoClause || n is CreateIndexStatement
                 || n is CreateTableStatement || n is SelectStatement || n is TableHint || n is VariableReference
                 || n is AlterTableAddTableElementStatement || n is AlterTableAlterColumnStatement || n is AlterTableDropTableElementStatement
@@ -230,6 +230,12 @@ namespace SqlServerStandIn
                 case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1);
                 case TSqlTokenType.HexLiteral: return "'\\x" + t.Text.Substring(2) + "'::bytea";
                 case TSqlTokenType.Variable: return VariableText(t.Text);
+                // SQL Server takes "! =" (and "< >", "> =", "< =") as one operator; PostgreSQL needs it written together.
+                case TSqlTokenType.WhiteSpace:
+                    if (i > 0 && i + 1 < tokens.Count && "!<>".Contains(tokens[i - 1].Text) && tokens[i - 1].Text.Length == 1
+                        && (tokens[i + 1].Text == "=" || tokens[i - 1].Text == "<" && tokens[i + 1].Text == ">"))
+                        return "";
+                    break;
             }
             return t.Text;
         }
@@ -288,6 +294,15 @@ namespace SqlServerStandIn
             if (f is FunctionCall) return Function((FunctionCall)f);
             if (f is ConvertCall) { var c = (ConvertCall)f; return Convert(c.DataType, c.Parameter, c.Style); }
             if (f is TryConvertCall) { var c = (TryConvertCall)f; return Convert(c.DataType, c.Parameter, c.Style); }
+            if (f is CoalesceExpression)
+            {
+                // COALESCE(bit column, 0) is an int under SQL Server; PostgreSQL refuses boolean with integer, so a column
+                // with a whole-number default answers in its own type, as ISNULL does.
+                var c = ((CoalesceExpression)f).Expressions;
+                if (c.Count == 2 && c[1] is IntegerLiteral && (c[0] is ColumnReferenceExpression || c[0] is ScalarSubquery))
+                    return "tsql.isnull(" + Emit(c[0]) + ", " + Emit(c[1]) + ")";
+                return "COALESCE(" + string.Join(", ", c.Select(e => Emit(e))) + ")";
+            }
             if (f is IIfCall) { var c = (IIfCall)f; return "CASE WHEN " + Emit(c.Predicate) + " THEN " + Emit(c.ThenExpression) + " ELSE " + Emit(c.ElseExpression) + " END"; }
             if (f is LeftFunctionCall) { var c = (LeftFunctionCall)f; return "left(CAST(" + Emit(c.Parameters[0]) + " AS text), " + Emit(c.Parameters[1]) + ")"; }
             if (f is RightFunctionCall) { var c = (RightFunctionCall)f; return "right(CAST(" + Emit(c.Parameters[0]) + " AS text), " + Emit(c.Parameters[1]) + ")"; }

@@ -443,6 +443,10 @@ namespace SuperADMINISTRADOR.Tests.Web
                     Assert.Equal("{success:true,message:''}", Llamar("Config/VerificaCertificadosEmpresa", "idEmpresa=1"));
                     sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblEmpresas set usuarioPac = 'pac', usuarioPassPac = 'clave' where id = 1");
                     Assert.Equal("[]", Llamar("Configuracion/VerificarEmpresasCertificados"));
+                    // The SAT downloads list the companies with their e.firma (FIEL) files and password.
+                    Assert.Equal("[]", Llamar("Configuracion/ObtenerListaEmpresas"));
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblEmpresas set nombreFielCer = 'fiel.cer', nombreFielKey = 'fiel.key', contrasenaFiel = 'x' where id = 1");
+                    Assert.Contains("\"ClaveNombre\":\"1 EMPRESA UNO\"", Llamar("Configuracion/ObtenerListaEmpresas"));
                 }
                 finally
                 {
@@ -621,6 +625,29 @@ namespace SuperADMINISTRADOR.Tests.Web
                 sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
                 sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "update tblUsuarios set idEmpresa = 1 where id = 1");
                 Assert.Contains("empresas:[{", Llamar("Configuracion/VerificarEmpresasUsuarioAcceso", "usuarioSA=Supervisor"));
+            });
+        }
+
+        /// <summary>
+        /// The user's special options that the screens ask for (Configuracion/VerificarPermisoOtrasOpcionesUsuario): his
+        /// profile's and his own permissions, in the places the screens read.
+        /// </summary>
+        [Fact]
+        public void LasOpcionesEspecialesDelUsuarioSeLeenDeSuPerfilYDeEl()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                string conn = dao.CrearConexionBaseDatos(Entidad(n));
+                sql.ExecuteNonQuery(conn, "insert into tblTiposUsuarios (clave, nombre) values (1, 'VENDEDOR')");
+                sql.ExecuteNonQuery(conn, "update tblUsuarios set idEmpresa = 1, esVendedor = 1, tipoUsuario = 1 where id = 1");
+                sql.ExecuteNonQuery(conn, "update tblPerfiles set bloquearFolio = 1, limiteGastosAutorizacion = 1500 where id = 1");
+                string[] opciones = Llamar("Configuracion/VerificarPermisoOtrasOpcionesUsuario", "idUsuario=1").Split('|');
+                Assert.Equal("false", opciones[0]);
+                Assert.Equal("true", opciones[1]);
+                Assert.Equal("true", opciones[9]);
+                Assert.Equal("1", opciones[93]);
+                Assert.Equal("1500.00", opciones[127]);
             });
         }
 
