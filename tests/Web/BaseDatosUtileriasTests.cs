@@ -648,6 +648,9 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Equal("true", opciones[9]);
                 Assert.Equal("1", opciones[93]);
                 Assert.Equal("1500.00", opciones[127]);
+                // The profile's permissions on the XMLs of the vouchers' search.
+                sql.ExecuteNonQuery(conn, "update tblPerfiles set pagarXmls = 1 where id = 1");
+                Assert.Equal("false|false|true", Llamar("Configuracion/ObtenerPermisosXmlUsuario", "idUsuario=1"));
             });
         }
 

@@ -208,7 +208,10 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [permisoAltaBancos] [bit] NOT NULL DEFAULT 0,
     [puedeEliminarSaldoAnticipo] [bit] NOT NULL DEFAULT 0,
     [verClientesDisponibles] [bit] NOT NULL DEFAULT 0,
-    [limiteGastosAutorizacion] [decimal](18, 2) NOT NULL DEFAULT 0
+    [limiteGastosAutorizacion] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [soloRelacionarMisXMLS] [bit] NOT NULL DEFAULT 0,
+    [relacionarXmlsDeCualquiera] [bit] NOT NULL DEFAULT 0,
+    [pagarXmls] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
