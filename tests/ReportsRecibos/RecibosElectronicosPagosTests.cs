@@ -7,6 +7,8 @@
 // (Fiscal/DescargarComprobantesSL) and deletes a payroll CFDI (Fiscal/EliminarCFDI); the taxpayers' list screen
 // lists the situations (Fiscal/ObtenerSituaciones); the journal of received CFDI prints (Fiscal/GuardarParametroDiarioCF),
 // and so does the auxiliary of operations above $100,000.00 (Fiscal/GuardarParametrosVentasMayoresCienMil).
+// A stored CFDI's amounts are computed again from its XML (Fiscal/RecalcularXML); the metadata of the tax authority's CFDI
+// prints (Fiscal/ImprimirMetaData); the XML to assign get their stored concept of payment (Fiscal/ColocarConceptoXml).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -165,6 +167,45 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                 var fiscal = new FiscalController();
                 fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
                 fiscal.ObtenerSituaciones().ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                AppDomain.CurrentDomain.SetData("json", peticion.Salida.ToString());
+            });
+        }
+
+        /// <summary>A received invoice stored from its XML ("xml") as the program stores it, then the CFDI 1 computed again from its XML.</summary>
+        static void AlmacenarYRecalcular()
+        {
+            EnPeticion(peticion =>
+            {
+                ((VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD"))
+                    .AlmacenarCFDRecibidos(new[] { (string)AppDomain.CurrentDomain.GetData("xml") });
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.RecalcularXML("1|");
+            });
+        }
+
+        /// <summary>The metadata of March 2024 printed as the metadata screen asks (all kinds and states).</summary>
+        static void MetaData()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.ImprimirMetaData("20240301", "20240331", 0, 0, "", "", "", "", false, 0, "", "DEL 01/03/2024 AL 31/03/2024");
+                Visualizar(peticion);
+            });
+        }
+
+        /// <summary>The XML of CFDI 1 and 2 to assign, as the popup sends them, with their concepts placed (the answer to "json").</summary>
+        static void ColocarConcepto()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.ColocarConceptoXml(VelleLio.Base.Security.EncryptionHelper.Base64Encode("[{\"IdCFD\":1,\"Folio\":\"21\"},{\"IdCFD\":2,\"Folio\":\"22\"}]"))
+                    .ExecuteResult(peticion.ControllerContext());
                 peticion.Context.Response.Flush();
                 AppDomain.CurrentDomain.SetData("json", peticion.Salida.ToString());
             });
@@ -343,6 +384,70 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             Assert.Contains("EPR010101AAA", textos);
             Assert.Contains("110000", textos);
             Assert.DoesNotContain("OTR010101AAA", textos);
+        }
+
+        /// <summary>A received 3.3 invoice of 1000.00 + VAT 160.00 is stored with its VAT; a stored one whose amounts are zero gets them back from its XML.</summary>
+        [Fact]
+        public void ElIvaDelXmlSeGuardaYLosImportesSeRecalculan()
+        {
+            Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00");
+            string xml = "<cfdi:Comprobante xmlns:cfdi=\"http://www.sat.gob.mx/cfd/3\" Version=\"3.3\" Serie=\"F\" Folio=\"7\" Fecha=\"2024-03-15T09:00:00\" " +
+                "SubTotal=\"1000.00\" Total=\"1160.00\" Moneda=\"MXN\" TipoDeComprobante=\"I\" LugarExpedicion=\"64000\">" +
+                "<cfdi:Emisor Rfc=\"PCE020202BBB\" Nombre=\"Papeleria Central SA\" RegimenFiscal=\"601\" /><cfdi:Receptor Rfc=\"EPR010101AAA\" Nombre=\"EMPRESA DE PRUEBA SA\" UsoCFDI=\"G03\" />" +
+                "<cfdi:Conceptos><cfdi:Concepto ClaveProdServ=\"44121600\" Cantidad=\"1\" ClaveUnidad=\"H87\" Descripcion=\"Papel\" ValorUnitario=\"1000.00\" Importe=\"1000.00\">" +
+                "<cfdi:Impuestos><cfdi:Traslados><cfdi:Traslado Base=\"1000.00\" Impuesto=\"002\" TipoFactor=\"Tasa\" TasaOCuota=\"0.160000\" Importe=\"160.00\" /></cfdi:Traslados></cfdi:Impuestos></cfdi:Concepto></cfdi:Conceptos>" +
+                "<cfdi:Impuestos TotalImpuestosTrasladados=\"160.00\"><cfdi:Traslados><cfdi:Traslado Impuesto=\"002\" TipoFactor=\"Tasa\" TasaOCuota=\"0.160000\" Importe=\"160.00\" /></cfdi:Traslados></cfdi:Impuestos>" +
+                "<cfdi:Complemento><tfd:TimbreFiscalDigital xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" Version=\"1.1\" UUID=\"6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82\" /></cfdi:Complemento></cfdi:Comprobante>";
+            Ejecutar(dao.CrearConexionBaseDatos(entidadXML), "update tblCFD_XML set documento = '" + xml + "' where idCFD = 1");
+            aplicacion.Dato("xml", xml);
+
+            aplicacion.Ejecutar(AlmacenarYRecalcular);
+
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                var lector = new SqlCommand("select id, totalImporte, totalImporteIva, subtotalImporte, isnull(subtotalIVA, 0) from tblCFD order by id", c).ExecuteReader();
+                Assert.True(lector.Read());
+                Assert.Equal(new[] { 1160m, 160m, 1000m, 1000m }, new[] { lector.GetDecimal(1), lector.GetDecimal(2), lector.GetDecimal(3), lector.GetDecimal(4) });
+                Assert.True(lector.Read());
+                Assert.Equal(160m, lector.GetDecimal(2));
+            }
+        }
+
+        /// <summary>The metadata print lists the tax authority's CFDI of the period, with their issuer and amount; one of another month is left out.</summary>
+        [Fact]
+        public void LaMetadataDelSatSeImprimeConLosComprobantesDelPeriodo()
+        {
+            Ejecutar(conexion, "insert into tblEmpresas (clave, nombre, idClaseEmpresa, claveAcceso, numeroEstaciones, numeroUsuariosCorporativos) values (1, 'EMPRESA DE PRUEBA SA', 1, '', 1, 0)");
+            Ejecutar(conexion, "insert into tblMetaDataSAT (uuid, rfcEmisor, nombreEmisor, rfcReceptor, nombreReceptor, fechaEmision, monto, efectoComprobante, folio, idCFD, existeEnSA) values " +
+                "('AAAAAAAA-0000-0000-0000-000000000001', 'PRO010101AAA', 'PROVEEDOR UNO', 'EPR010101AAA', 'EMPRESA PRUEBA', '20240305', 1234.5, 1, '1', 0, 1), " +
+                "('CCCCCCCC-0000-0000-0000-000000000003', 'PRO030303CCC', 'PROVEEDOR TRES', 'EPR010101AAA', 'EMPRESA PRUEBA', '20240405', 10, 1, '3', 0, 1)");
+
+            aplicacion.Ejecutar(MetaData);
+
+            Assert.Null(aplicacion.Dato("error"));
+            string textos = string.Join("\n", (string[])aplicacion.Dato("textos"));
+            Assert.Contains("METADATA DE COMPROBANTES DEL SAT", textos);
+            Assert.Contains("AAAAAAAA-0000-0000-0000-000000000001", textos);
+            Assert.Contains("PROVEEDOR UNO", textos);
+            Assert.Contains("1234.5", textos);
+            Assert.DoesNotContain("PROVEEDOR TRES", textos);
+        }
+
+        /// <summary>An XML whose assignment stored a concept of payment gets it, with its name and account; one without keeps none.</summary>
+        [Fact]
+        public void LosXmlPorAsignarTomanElConceptoGuardado()
+        {
+            Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00");
+            Recibo(2, "22", "PCE020202BBB", "Papeleria Central SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|250.00");
+            Ejecutar(conexion, "insert into tblConceptosPagoXml (nombre, codigoContableCargo, orden) values ('VIATICOS', '6100-001', 1); update tblCFD set idConceptoPagoXml = 1 where id = 1");
+
+            aplicacion.Ejecutar(ColocarConcepto);
+
+            string json = (string)aplicacion.Dato("json");
+            Assert.Contains("\"Nombre\":\"VIATICOS\"", json);
+            Assert.Contains("\"CodigoContableCargo\":\"6100-001\"", json);
+            Assert.Equal(1, json.Split(new[] { "VIATICOS" }, StringSplitOptions.None).Length - 1);
         }
 
         public void Dispose()

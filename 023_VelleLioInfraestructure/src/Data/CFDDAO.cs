@@ -382,7 +382,7 @@ namespace VelleLio.Infraestructure.Data
                 }
                 else
                 {
-                    totalIva = doc.SelectSingleNode("*[local-name()='Comprobante']/*[local-name()='Impuestos']/*[local-name()='Traslados']/*[local-name()='Traslado'][@impuesto='002']") != null ? decimal.Parse(doc.SelectSingleNode("*[local-name()='Comprobante']/*[local-name()='Impuestos']/*[local-name()='Traslados']/*[local-name()='Traslado'][@impuesto='002']").Attributes["Importe"].Value) : 0;
+                    totalIva = doc.SelectSingleNode("*[local-name()='Comprobante']/*[local-name()='Impuestos']/*[local-name()='Traslados']/*[local-name()='Traslado'][@Impuesto='002']") != null ? decimal.Parse(doc.SelectSingleNode("*[local-name()='Comprobante']/*[local-name()='Impuestos']/*[local-name()='Traslados']/*[local-name()='Traslado'][@Impuesto='002']").Attributes["Importe"].Value) : 0;
                 }
                 XmlNodeList nodes = doc.SelectNodes("*[local-name()='Comprobante']/*[local-name()='Conceptos']/*[local-name()='Concepto']");
 

@@ -869,6 +869,38 @@ namespace VelleLio.Infraestructure.Services
             }
         }
 
+        public void RecalcularXML(string ids)
+        {
+            // Vuelve a calcular los importes guardados del comprobante (tblCFD) desde su XML (tblCFD_XML de la base _XML).
+            SqlTransaction trans = Transaccion();
+            foreach (string id in ids.Split(new[] { '|', ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                object xml = BaseDatosDAO.Escalar(trans, "select documento from [" + trans.Connection.Database + "_XML].[dbo].[tblCFD_XML] where idCFD = @p0", long.Parse(id));
+                if (xml == null || xml is DBNull)
+                    continue;
+                Comprobante c = CFDDAO.XmlToComprobante(Convert.ToString(xml), false);
+                SqlCommand comando = new SqlCommand("update tblCFD set subtotalImporte = @subtotal, descuentoImporte = @descuento, totalImporte = @total, totalImporteIva = @iva, " +
+                    "totalImporteIEPS = @ieps, totalImporteISRRetenido = @isrRetenido, totalImporteIVARetenido = @ivaRetenido, totalImporteImpLocTrasladado = @locTrasladado, " +
+                    "totalImporteImpLocRetenido = @locRetenido, totalOtrosImpuestos = @otros, subtotalIVA = @subtotalIva, subtotalTasaCero = @tasaCero, subtotalExento = @exento " +
+                    "where id = @id", trans.Connection, trans);
+                comando.Parameters.AddWithValue("@subtotal", c.SubTotal);
+                comando.Parameters.AddWithValue("@descuento", c.Descuento);
+                comando.Parameters.AddWithValue("@total", c.Total);
+                comando.Parameters.AddWithValue("@iva", c.TotalImporteIva);
+                comando.Parameters.AddWithValue("@ieps", c.TotalImporteIEPS);
+                comando.Parameters.AddWithValue("@isrRetenido", c.TotalImporteISRRetenido);
+                comando.Parameters.AddWithValue("@ivaRetenido", c.TotalImporteIVARetenido);
+                comando.Parameters.AddWithValue("@locTrasladado", c.TotalImporteImpLocTrasladado);
+                comando.Parameters.AddWithValue("@locRetenido", c.TotalImporteImpLocRetenido);
+                comando.Parameters.AddWithValue("@otros", c.OtrosImpuestos);
+                comando.Parameters.AddWithValue("@subtotalIva", c.SubTotalQueGravaIVA);
+                comando.Parameters.AddWithValue("@tasaCero", c.SubtotalTasaCero);
+                comando.Parameters.AddWithValue("@exento", c.SubtotalExento);
+                comando.Parameters.AddWithValue("@id", long.Parse(id));
+                comando.ExecuteNonQuery();
+            }
+        }
+
         public List<ComprobanteFiscal> ObtenerREPsEnPoliza(rptREPsEnPolizaUI rpt)
         {
             List<ComprobanteFiscal> lista = new List<ComprobanteFiscal>();

@@ -136,6 +136,30 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>
+        /// The selected CFDI's amounts computed again from their XML (015 ctrlBusquedaComprobantes, ids joined by '|'):
+        /// subtotal, discount, total, VAT, the other taxes transferred and withheld, and the taxed, zero-rate and exempt subtotals.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult RecalcularXML(string ids)
+        {
+            ((IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD")).RecalcularXML(ids ?? "");
+            return new JsonDataResult("{success:true,message:''}");
+        }
+
+        /// <summary>
+        /// The XML to assign (015 PopupXmlsAsignados, Base64 of their JSON list) with the concept of payment each has stored,
+        /// as the JSON list the popup shows (the same as Ventas/ColocarConceptoXml).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ColocarConceptoXml(string jsonString)
+        {
+            IServiciosVenta servicios = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+            var lista = (System.Collections.Generic.IList<ReposicionXMLDetalle>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.IList<ReposicionXMLDetalle>),
+                VelleLio.Base.Security.EncryptionHelper.Base64Decode(jsonString));
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ColocarConceptoXml(lista), ""));
+        }
+
+        /// <summary>
         /// A payroll CFDI (015 ctrlBusquedaComprobantes, payroll only): its row, its XML and its files are deleted.
         /// </summary>
         [SessionPerRequestFilter]

@@ -35,6 +35,25 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>
+        /// The print of the metadata search (015 ctrlBusquedaComprobantesMetaData, the same filters as ObtenerMetaData and the
+        /// range's text for the heading): the CFDI it finds, by the report key MetaDataSAT (rptMetaDataSAT).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ImprimirMetaData(string fechaInicio, string fFin, int tipoComprobante, decimal importe, string emisorRFC, string emisorNombre,
+            string receptorRFC, string receptorNombre, bool cuadrarSat, int estatusDocumento, string uuid, string filtroFechas)
+        {
+            IServiciosMetaDataSAT servicios = (IServiciosMetaDataSAT)ContextRegistry.GetContext().GetObject("ServiciosMetaDataSAT");
+            var lista = servicios.ObtenerMetaData(fechaInicio, fFin, tipoComprobante, importe, emisorRFC ?? "", emisorNombre ?? "",
+                receptorRFC ?? "", receptorNombre ?? "", estatusDocumento, uuid ?? "", cuadrarSat);
+            Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "METADATA DE COMPROBANTES DEL SAT", TipoReporte = "true", Entidad = "MetaDataSAT", Hql = "", Rango = filtroFechas ?? "",
+                ListObject = new System.Collections.Generic.List<object>(lista)
+            };
+            return new JsonDataResult("{success:true,message:''}");
+        }
+
+        /// <summary>
         /// The download of the company's CFDI from the tax authority (015 ctrlDescargarSAT): issued (tipo 1) or received (2)
         /// in the dates given, with the password given or else the company's (claveCIEC); answers "in the authority's
         /// service|already stored|downloaded|0|0", or "ERROR|reason".

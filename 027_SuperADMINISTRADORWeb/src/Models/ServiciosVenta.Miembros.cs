@@ -193,8 +193,17 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<ReposicionXMLDetalle> ColocarConceptoXml(IList<ReposicionXMLDetalle> detalle)
         {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ColocarConceptoXml");
+            // Each XML gets the concept of payment stored with its assignment (tblCFD.idConceptoPagoXml), with its name and
+            // account; an XML without one keeps what it has.
+            foreach (ReposicionXMLDetalle reg in detalle)
+            {
+                DataTable concepto = Consultar("select c.id, isnull(c.nombre,''), isnull(c.codigoContableCargo,''), isnull(c.orden,0) from tblCFD cfd " +
+                    "inner join tblConceptosPagoXml c on c.id = cfd.idConceptoPagoXml where cfd.id = @p0", reg.IdCFD);
+                if (concepto.Rows.Count > 0)
+                    reg.Concepto = new ConceptoPagoXml { Id = Convert.ToInt32(concepto.Rows[0][0]), Nombre = Convert.ToString(concepto.Rows[0][1]),
+                        CodigoContableCargo = Convert.ToString(concepto.Rows[0][2]), Orden = Convert.ToInt32(concepto.Rows[0][3]) };
+            }
+            return detalle;
         }
 
         public string ConsultarInformacionFacturaOriginalParcialidades(int idEmp, int idSuc, int idtipoComp, string serie, long folio)

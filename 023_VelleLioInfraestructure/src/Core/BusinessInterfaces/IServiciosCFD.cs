@@ -28,6 +28,7 @@ namespace VelleLio.Infraestructure.Core.BusinessInterfaces
 		void AplicarREPsEnPoliza(List<VelleLio.Infraestructure.Core.ComprobanteFiscal> lista);
 
 		void ReprocesarCFDIDetalle(string fechaInicio, string fechaFin);
+		void RecalcularXML(string ids);
 		Comprobante CalcularNomina(Comprobante compr);
         string ObtenerCadenaComplementoCartaPorte(object comercioExterior);
 
