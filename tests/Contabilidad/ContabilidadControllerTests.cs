@@ -716,6 +716,72 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.DoesNotContain("C32", pdf);
         }
 
+        /// <summary>The generation of module 2 (receivables payments) or 5 (payables payments), not consolidated, with the screen's filter given.</summary>
+        static void GenerarPolizaDePagos()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            Acciones(c => Contabilidad(c).GenerarPoliza(B64(GenerarVentas.Replace("\"idModuloGenerar\":1", "\"idModuloGenerar\":" + dominio.GetData("modulo"))
+                .Replace("\"ConsolidarCuentas\":true", "\"ConsolidarCuentas\":false").Replace("v.Empresa.Clave = 1", (string)dominio.GetData("filtro")))),
+                Visualizador);
+        }
+
+        /// <summary>A template of the module given whose rules charge the total and the VAT and credit the subtotal and the total.</summary>
+        void PlantillaDePagos(int modulo)
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblTiposImportes (clave, nombre) values (1, 'SUBTOTAL'), (45, 'IVA'), (49, 'TOTAL')");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, idModulo, idTipoPoliza) values (1, 'PAGOS', " + modulo + ", 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idTipo, idPolizaGenerar, codigoContable, idTipoImporte) values (1, 1, 1, 1, '1101', 3), (2, 2, 2, 1, '1105', 3), " +
+                "(3, 3, 1, 1, '2109', 2), (4, 4, 2, 1, '2108', 1)");
+        }
+
+        /// <summary>Receivables payments (module 2): a line per payment of the period and rule, its VAT as recorded and its subtotal the rest.</summary>
+        [Fact]
+        public void LaPolizaDeLosCobrosDelMesLlevaUnRenglonPorCobroYRegla()
+        {
+            PlantillaDePagos(2);
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (10, 'COBRO')");
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '2024-03-10'), (1, 1, 2, '2024-04-10')");
+            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, cargoAbono, docuSerie, docuNumero, importeCargo, importeAbono, iva, idConceptoCargoAbonoCXC) values " +
+                "(1, 'A', 'A', 15, 0, 1160, 160, 1), (1, 'C', 'A', 17, 900, 0, 0, 1), (2, 'A', 'A', 16, 0, 580, 80, 1)");
+            aplicacion.Dato("modulo", "2");
+            aplicacion.Dato("filtro", "emp.Clave = 1 and sucursal.Clave = 1");
+
+            aplicacion.Ejecutar(GenerarPolizaDePagos);
+
+            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VENTA A15", pdf);
+            Assert.Contains("1160.00", pdf);
+            Assert.Contains("1000.00", pdf);
+            Assert.Contains("2109\n1\n0\n160.00", pdf);
+            Assert.DoesNotContain("A16", pdf);
+            Assert.DoesNotContain("A17", pdf);
+        }
+
+        /// <summary>Payables payments (module 5): the same, by the supplier's filter.</summary>
+        [Fact]
+        public void LaPolizaDeLosPagosAProveedoresLlevaUnRenglonPorPagoYRegla()
+        {
+            PlantillaDePagos(5);
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'ACEROS DEL NORTE', 'ADN010101AAA'), (8, 'OTRO', 'OTR010101AAA')");
+            Ejecutar("insert into tblMovimientosCXP (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '2024-03-12')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idProveedor, cargoAbono, docuSerie, docuNumero, importeAbono, iva) values " +
+                "(1, 1, 'A', 'C', 31, 696, 96), (1, 2, 'A', 'C', 32, 116, 16)");
+            aplicacion.Dato("modulo", "5");
+            aplicacion.Dato("filtro", "emp.Clave = 1 and proveedor.Clave = 7 and movPagCXP.Folio = 1");
+
+            aplicacion.Ejecutar(GenerarPolizaDePagos);
+
+            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VENTA C31", pdf);
+            Assert.Contains("696.00", pdf);
+            Assert.Contains("2108\n1\n600.00", pdf);
+            Assert.Contains("2109\n1\n0\n96.00", pdf);
+            Assert.DoesNotContain("C32", pdf);
+        }
+
         static void ConfiguracionesFotografia()
         {
             Acciones(c => Contabilidad(c).ObtenerConfiguracionesFotografia(),

@@ -12,7 +12,7 @@ namespace SuperADMINISTRADOR.Web.Models
     /// screen's filters leave, then each of the template's rules (tblAsientosContablePoliza, by their order) gives a
     /// line on its account with the document's subtotal, VAT (TipoImporte 45) or total (49) as a charge or a credit.
     /// The first element is the entry's header (concept, kind, number), as GenerarPolizaGeneracionPolizas reads it.
-    /// The sales (1) and purchases (4) modules have their source queries here.
+    /// The sales (1), receivables payments (2), purchases (4) and payables payments (5) modules have their source queries here.
     /// </summary>
     public partial class ServiciosPolizaGenerar
     {
@@ -96,6 +96,28 @@ namespace SuperADMINISTRADOR.Web.Models
                         "from Compra v inner join v.Empresa emp inner join v.Sucursal suc inner join v.TipoComprobanteCompra tc left join v.Proveedor proveedor " +
                         "left join v.Moneda moneda " +
                         "where v.FechaEmision >= '" + inicio + "' and v.FechaEmision < '" + fin + "' " + filtro + " order by v.FechaEmision, v.Serie, v.Folio";
+                case 2:
+                    // The receivables payments (credits in force of the period): the amount paid, its VAT as the payment
+                    // recorded it and the rest as its subtotal.
+                    return "select emp.Id, emp.Clave, emp.Nombre, sucursal.Id, sucursal.Clave, sucursal.Nombre, " +
+                        "det.ImporteAbono - coalesce(det.Iva, 0), coalesce(det.Iva, 0), det.ImporteAbono, coalesce(concepto.Clave, 0), coalesce(det.DocuSerie, ''), " +
+                        "det.DocuNumero, 1, 0, mov.Fecha, coalesce(concepto.Nombre, ''), det.ImporteAbono, coalesce(det.Diferencia, 0), '', '', 0, 0, " +
+                        "det.FechaCancelacion, det.Id, mov.Fecha, coalesce(concepto.Clave, 0) " +
+                        "from MovimientoCXCDetalle det inner join det.MovimientoCXC mov inner join mov.Empresa emp inner join mov.Sucursal sucursal " +
+                        "left join det.ConceptoCargoAbonoCXC concepto left join det.Cliente cliente left join det.Moneda moneda " +
+                        "where det.CargoAbono = 'A' and det.FechaCancelacion is null and mov.Fecha >= '" + inicio + "' and mov.Fecha < '" + fin + "' " + filtro +
+                        " order by mov.Fecha, det.DocuSerie, det.DocuNumero";
+                case 5:
+                    // The payables payments (credits in force of the period), as the receivables' ones; the payment's folio
+                    // that the screen filters by is the movement's number.
+                    return "select emp.Id, emp.Clave, emp.Nombre, suc.Id, suc.Clave, suc.Nombre, det.ImporteAbono, coalesce(det.DocuSerie, ''), det.DocuNumero, 0, " +
+                        "movPagCXP.Fecha, det.ImporteAbono, coalesce(banco.Id, 0), coalesce(proveedor.Rfc, ''), '', det.ImporteAbono - coalesce(det.Iva, 0), coalesce(det.Iva, 0), " +
+                        "coalesce(det.TipoCambio, 1), 0, '', coalesce(det.FormaPago, ''), coalesce(moneda.ClaveEstandarMoneda, ''), coalesce(moneda.ClaveEstandarMoneda, ''), coalesce(det.TipoCambio, 1), " +
+                        "coalesce(concepto.Clave, 0), coalesce(det.FacturaProveedor, '') " +
+                        "from MovimientoCXPDetalle det inner join det.MovimientoCXP movPagCXP inner join movPagCXP.Empresa emp inner join movPagCXP.Sucursal suc " +
+                        "left join det.ConceptoCargoAbonoCXP concepto left join det.Proveedor proveedor left join det.Moneda moneda left join det.Banco banco " +
+                        "where det.CargoAbono = 'A' and det.FechaCancelacion is null and movPagCXP.Fecha >= '" + inicio + "' and movPagCXP.Fecha < '" + fin + "' " +
+                        filtro.Replace("movPagCXP.Folio", "movPagCXP.Clave") + " order by movPagCXP.Fecha, movPagCXP.Clave, det.DocuNumero";
                 default:
                     throw new Exception("El módulo " + modulo + " no tiene consulta de origen para generar la póliza.");
             }
