@@ -782,6 +782,28 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.DoesNotContain("C32", pdf);
         }
 
+        /// <summary>Inventory movements (module 12): a line per movement line of the period and rule, its cost as subtotal and total.</summary>
+        [Fact]
+        public void LaPolizaDeLosMovimientosDeInventarioLlevaElCostoDeCadaRenglon()
+        {
+            PlantillaDePagos(12);
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T-1', 'TORNILLO')");
+            Ejecutar("insert into tblConceptoEntradaSalida (clave, nombre) values (70, 'SALIDA POR CONSUMO')");
+            Ejecutar("insert into tblMovimientosInventarios (idEmpresa, idSucursal, clave, fecha) values (1, 1, 5, '2024-03-15'), (1, 1, 6, '2024-04-15')");
+            Ejecutar("insert into tblMovimientosInventariosDetalle (idMovimiento, idArticuloServicio, idConceptoEntradaSalida, comprobanteSerie, comprobanteFolio, cantidadCompra, importeAbono) " +
+                "values (1, 1, 1, 'S', 41, 3, 345.5), (2, 1, 1, 'S', 42, 1, 99)");
+            aplicacion.Dato("modulo", "12");
+            aplicacion.Dato("filtro", "emp.Clave = 1");
+
+            aplicacion.Ejecutar(GenerarPolizaDePagos);
+
+            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VENTA S41", pdf);
+            Assert.Contains("1105\n1\n345.50", pdf);
+            Assert.DoesNotContain("S42", pdf);
+        }
+
         static void ConfiguracionesFotografia()
         {
             Acciones(c => Contabilidad(c).ObtenerConfiguracionesFotografia(),

@@ -12,7 +12,8 @@ namespace SuperADMINISTRADOR.Web.Models
     /// screen's filters leave, then each of the template's rules (tblAsientosContablePoliza, by their order) gives a
     /// line on its account with the document's subtotal, VAT (TipoImporte 45) or total (49) as a charge or a credit.
     /// The first element is the entry's header (concept, kind, number), as GenerarPolizaGeneracionPolizas reads it.
-    /// The sales (1), receivables payments (2), purchases (4) and payables payments (5) modules have their source queries here.
+    /// The sales (1), receivables payments (2), purchases (4), payables payments (5) and inventory movements (12) modules have
+    /// their source queries here.
     /// </summary>
     public partial class ServiciosPolizaGenerar
     {
@@ -35,7 +36,8 @@ namespace SuperADMINISTRADOR.Web.Models
                 foreach (AsientoContablePoliza regla in reglas)
                 {
                     int clave = regla.TipoImporte != null ? regla.TipoImporte.Clave : 0;
-                    decimal importe = clave == (int)TipoImporte.Enum.IVA ? registro.Iva : clave == (int)TipoImporte.Enum.Total ? registro.Total : registro.Subtotal;
+                    // An inventory movement (12) carries no VAT: its cost is its subtotal.
+                    decimal importe = clave == (int)TipoImporte.Enum.IVA ? registro.Iva : clave == (int)TipoImporte.Enum.Total || modulo == 12 ? registro.Total : registro.Subtotal;
                     if (importe == 0 || string.IsNullOrEmpty(regla.CodigoContable) || regla.TipoMovimiento == null || regla.TipoMovimiento.Clave > 2)
                         continue;
                     bool cargo = regla.TipoMovimiento.Clave == (int)TipoMovimiento.Enum.Cargo;
@@ -118,6 +120,17 @@ namespace SuperADMINISTRADOR.Web.Models
                         "left join det.ConceptoCargoAbonoCXP concepto left join det.Proveedor proveedor left join det.Moneda moneda left join det.Banco banco " +
                         "where det.CargoAbono = 'A' and det.FechaCancelacion is null and movPagCXP.Fecha >= '" + inicio + "' and movPagCXP.Fecha < '" + fin + "' " +
                         filtro.Replace("movPagCXP.Folio", "movPagCXP.Clave") + " order by movPagCXP.Fecha, movPagCXP.Clave, det.DocuNumero";
+                case 12:
+                    // The inventory movements in force of the period, a row per line: its cost (entry or exit) with its
+                    // article, quantity and the account of its concept.
+                    return "select emp.Id, emp.Clave, emp.Nombre, suc.Id, suc.Clave, suc.Nombre, det.ImporteCargo + det.ImporteAbono, coalesce(det.ComprobanteSerie, ''), " +
+                        "coalesce(det.ComprobanteFolio, 0), movimiento.FechaCancelado, movimiento.Fecha, det.ImporteAbono, movimiento.FechaCancelado, coalesce(categoria.Id, 0), " +
+                        "'', '', coalesce(movimiento.Observaciones, ''), '', det.CantidadCompra, coalesce(articulo.Nombre, ''), coalesce(det.Referencia, ''), movimiento.Clave, " +
+                        "'', 0, '', coalesce(articulo.Clave, ''), '', '', coalesce(concepto.CuentaContable, ''), '', '', '', '', '', '', '', coalesce(concepto.Clave, 0), 0, '' " +
+                        "from MovimientoInventarioDetalle det inner join det.MovimientoInventario movimiento inner join movimiento.Empresa emp inner join movimiento.Sucursal suc " +
+                        "left join det.ArticuloServicio articulo left join articulo.Categoria categoria left join det.ConceptoEntradaSalida concepto " +
+                        "where movimiento.FechaCancelado is null and movimiento.Fecha >= '" + inicio + "' and movimiento.Fecha < '" + fin + "' " + filtro +
+                        " order by movimiento.Fecha, movimiento.Clave, det.Orden";
                 default:
                     throw new Exception("El módulo " + modulo + " no tiene consulta de origen para generar la póliza.");
             }
