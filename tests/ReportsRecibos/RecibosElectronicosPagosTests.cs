@@ -8,7 +8,8 @@
 // lists the situations (Fiscal/ObtenerSituaciones); the journal of received CFDI prints (Fiscal/GuardarParametroDiarioCF),
 // and so does the auxiliary of operations above $100,000.00 (Fiscal/GuardarParametrosVentasMayoresCienMil).
 // A stored CFDI's amounts are computed again from its XML (Fiscal/RecalcularXML); the metadata of the tax authority's CFDI
-// prints (Fiscal/ImprimirMetaData); the XML to assign get their stored concept of payment (Fiscal/ColocarConceptoXml).
+// prints (Fiscal/ImprimirMetaData); the XML to assign get their stored concept of payment (Fiscal/ColocarConceptoXml); the
+// issuers of the received CFDI become suppliers (Fiscal/ObtenerProveedoresCFDI, script Scripts/Fiscal/ProveedoresCFDI.sql).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -64,6 +65,7 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             aplicacion.Dato("servidor", servidor);
             aplicacion.Dato("nombre", nombre);
             aplicacion.Dato("conexion", conexion);
+            aplicacion.EnlazarCarpetaAplicacion("Scripts");
             aplicacion.Ejecutar(Registrar);
         }
 
@@ -206,6 +208,19 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                 fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
                 fiscal.ColocarConceptoXml(VelleLio.Base.Security.EncryptionHelper.Base64Encode("[{\"IdCFD\":1,\"Folio\":\"21\"},{\"IdCFD\":2,\"Folio\":\"22\"}]"))
                     .ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                AppDomain.CurrentDomain.SetData("json", peticion.Salida.ToString());
+            });
+        }
+
+        /// <summary>The issuers of the CFDI received in March 2024 above 100.00 registered as suppliers (the answer to "json").</summary>
+        static void ProveedoresCFDI()
+        {
+            EnPeticion(peticion =>
+            {
+                var fiscal = new FiscalController();
+                fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
+                fiscal.ObtenerProveedoresCFDI(0, "20240301", "20240331", 100).ExecuteResult(peticion.ControllerContext());
                 peticion.Context.Response.Flush();
                 AppDomain.CurrentDomain.SetData("json", peticion.Salida.ToString());
             });
@@ -448,6 +463,28 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
             Assert.Contains("\"Nombre\":\"VIATICOS\"", json);
             Assert.Contains("\"CodigoContableCargo\":\"6100-001\"", json);
             Assert.Equal(1, json.Split(new[] { "VIATICOS" }, StringSplitOptions.None).Length - 1);
+        }
+
+        /// <summary>The issuer of a received CFDI becomes a supplier of the receiving company; one that already is one, and one below the amount, do not.</summary>
+        [Fact]
+        public void ElEmisorDeUnCfdiRecibidoSeDaDeAltaComoProveedor()
+        {
+            Ejecutar(conexion, "insert into tblEmpresas (clave, nombre, rfc, idClaseEmpresa, claveAcceso, numeroEstaciones, numeroUsuariosCorporativos) values (1, 'EMPRESA DE PRUEBA SA', 'EPR010101AAA', 1, '', 1, 0)");
+            Ejecutar(conexion, "insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar(conexion, "insert into tblProveedores (clave, nombre, rfc) values (1, 'PAPELERIA CENTRAL', 'PCE020202BBB')");
+            Recibo(1, "21", "GNO010101AAA", "Gasolinera del Norte SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E81", "2024-03-10|600.00");
+            Recibo(2, "22", "PCE020202BBB", "Papeleria Central SA", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E82", "2024-03-12|250.00");
+            Recibo(3, "23", "TAL030303CCC", "Taller Chico", "6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E83", "2024-03-12|50.00");
+
+            aplicacion.Ejecutar(ProveedoresCFDI);
+
+            Assert.Equal("{success:true,message:'1'}", (string)aplicacion.Dato("json"));
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                Assert.Equal("Gasolinera del Norte SA|1", Convert.ToString(new SqlCommand("select nombre + '|' + cast(idEmpresa as varchar) from tblProveedores where rfc = 'GNO010101AAA'", c).ExecuteScalar()));
+                Assert.Equal(2, Convert.ToInt32(new SqlCommand("select count(*) from tblProveedores", c).ExecuteScalar()));
+            }
         }
 
         public void Dispose()
