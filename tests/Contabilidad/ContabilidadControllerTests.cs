@@ -546,6 +546,32 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains(160m.ToString("#,##0.00"), pdf);
         }
 
+        static void GuardarPolizaConIva()
+        {
+            Acciones(PolizaConIva);
+        }
+
+        static void DiotCorregida()
+        {
+            Acciones(c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1, 16));
+        }
+
+        /// <summary>With the correction's percentage, a VAT recovery whose taxed subtotal does not agree with its VAT gets the one
+        /// its VAT gives (script CorregirDIOT.sql), and the DIOT takes it.</summary>
+        [Fact]
+        public void LaDiotCorregidaTomaElSubtotalQueDaElIva()
+        {
+            CuentaDeIvaYProveedor();
+            aplicacion.Ejecutar(GuardarPolizaConIva);
+            Ejecutar("update tblCapturasPolizaDetalle set subTotalGravado = 900 where ivaGravado = 160");
+
+            aplicacion.Ejecutar(DiotCorregida);
+
+            Assert.StartsWith("{success:true,message:'", (string)aplicacion.Dato("json"));
+            Assert.Equal(new object[] { 1000m, 160m }, Consultar("select subtotalGrabado, ivaGrabado from tblDiot").Rows[0].ItemArray);
+            Assert.Equal(1000m, Consultar("select subTotalGravado from tblCapturasPolizaDetalle where ivaGravado = 160").Rows[0][0]);
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
