@@ -572,6 +572,28 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal(1000m, Consultar("select subTotalGravado from tblCapturasPolizaDetalle where ivaGravado = 160").Rows[0][0]);
         }
 
+        static void VerificadorRecuperacionIva()
+        {
+            Acciones(PolizaConIva,
+                c => Contabilidad(c).GuardarParametrosVerificadorRecuperacionIva("{\"FechaInicioRender\":\"20240301\",\"FechaFinRender\":\"20240331\",\"Ordenado\":1," +
+                    "\"Empresa\":\"1\",\"Proveedor\":\"7\",\"CargosAbonos\":1,\"NombreReporte\":\"VERIFICADOR DE RECUPERACION DE IVA\"}"),
+                Visualizador);
+        }
+
+        /// <summary>The verifier of the VAT recovery prints the supplier's invoice of the VAT line of the month's entry with its subtotal, VAT, rate and total.</summary>
+        [Fact]
+        public void ElVerificadorDeRecuperacionDeIvaImprimeLaFacturaDelProveedor()
+        {
+            CuentaDeIvaYProveedor();
+
+            aplicacion.Ejecutar(VerificadorRecuperacionIva);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[1]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VERIFICADOR DE RECUPERACION DE IVA DEL 01/03/2024 AL 31/03/2024", pdf);
+            Assert.Contains("INMOBILIARIA SIETE\nR-7\n1000.00\n160.00\n16\n1160.00", pdf);
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
