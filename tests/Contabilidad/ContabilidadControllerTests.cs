@@ -594,6 +594,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("INMOBILIARIA SIETE\nR-7\n1000.00\n160.00\n16\n1160.00", pdf);
         }
 
+        static void ActualizarSaldosDePolizas()
+        {
+            long inicio = (long)(new DateTime(2024, 3, 1) - new DateTime(1970, 1, 1)).TotalMilliseconds, fin = (long)(new DateTime(2024, 3, 31) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            string filtro = B64("{\"FechaInicio\":\"\\/Date(" + inicio + ")\\/\",\"FechaFin\":\"\\/Date(" + fin + ")\\/\",\"Empresa\":\"1\",\"TipoPoliza\":\"D\"}");
+            Acciones(c => Contabilidad(c).ActualizarSaldosContabilidad(filtro, 1), c => Contabilidad(c).ActualizarSaldosContabilidad(filtro, 2));
+        }
+
+        /// <summary>The repair of the monthly balances lists the entries of the filter whose month is not their date's, then sets it.</summary>
+        [Fact]
+        public void LasPolizasConMesDistintoAlDeSuFechaSeListanYSeCorrigen()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes) values (1, 1, 1, 1, '2024-03-15', 1, 2), (2, 1, 1, 1, '2024-03-20', 1, 3), (3, 1, 1, 1, '2024-04-02', 1, 3)");
+
+            aplicacion.Ejecutar(ActualizarSaldosDePolizas);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            string lista = EncryptionHelper.Base64Decode(respuestas[0].Split('\'')[1]);
+            Assert.Contains("\"Clave\":1,", lista);
+            Assert.DoesNotContain("\"Clave\":2,", lista);
+            Assert.DoesNotContain("\"Clave\":3,", lista);
+            Assert.Equal("{success:true,Lista:'' }", respuestas[1]);
+            Assert.Equal(new object[] { "1|3", "2|3", "3|3" }, Consultar("select clave, mes from tblCapturasPoliza order by clave").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
