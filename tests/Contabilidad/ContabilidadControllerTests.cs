@@ -619,6 +619,27 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal(new object[] { "1|3", "2|3", "3|3" }, Consultar("select clave, mes from tblCapturasPoliza order by clave").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
         }
 
+        static void AsignarCuentaAlRubro()
+        {
+            Accion(c => c.AsignarCuentaRubroSubRubro(2, 1, 3, false));
+        }
+
+        /// <summary>An account put in a heading goes after the others, whose order is first numbered again without gaps.</summary>
+        [Fact]
+        public void UnaCuentaAsignadaAlRubroVaDespuesDeLasDemasYaOrdenadas()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1105, 'CLIENTES', 1, '1105')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 3, 1, 1105)");
+            Ejecutar("insert into tblRubrosTotales (clave, nombre, balanceResultados) values (1, 'ACTIVO', 1)");
+            Ejecutar("update tblCuentasContables set idRubro = 1, ordenRubro = case idNivel when 1 then 4 else 9 end where idNivel in (1, 2)");
+
+            aplicacion.Ejecutar(AsignarCuentaAlRubro);
+
+            Assert.StartsWith("{success:true,", (string)aplicacion.Dato("json"));
+            Assert.Equal(new object[] { "1|1", "2|2", "3|3" }, Consultar("select idNivel, ordenRubro from tblCuentasContables order by idNivel").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
