@@ -640,6 +640,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal(new object[] { "1|1", "2|2", "3|3" }, Consultar("select idNivel, ordenRubro from tblCuentasContables order by idNivel").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
         }
 
+        static void BalanceComparativoAnual()
+        {
+            Acciones(c => Contabilidad(c).ImprimirBalanceComparativoAnual(B64("{\"NombreReporte\":\"POSICION FINANCIERA COMPARATIVA\",\"MesInicio\":3,\"Columna1\":1,\"Columna2\":2," +
+                "\"Empresa\":1,\"Anio\":2024,\"ActivoCirculante\":[{\"Nombre\":\"EFECTIVO EN BANCOS\",\"Cuentas\":\"1101\"}],\"ActivoFijo\":[],\"ActivoDiferido\":[],\"PasivoCortoPlazo\":[]," +
+                "\"PasivoLargoPlazo\":[],\"Capital\":[],\"Ingresos\":[],\"Egresos\":[],\"Ventas\":[],\"Devoluciones\":[],\"Gastos\":[]}")), Visualizador);
+        }
+
+        /// <summary>The annual comparative balance gives a group its balance at the year before's end and at each month's end of the year.</summary>
+        [Fact]
+        public void ElBalanceComparativoAnualDaLosSaldosDelGrupoPorAnioYMes()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes) values (1, 1, 1, 1, '2023-06-10', 1, 6), (2, 1, 1, 1, '2024-03-15', 1, 3)");
+            Ejecutar("insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo, importeAbono, orden) values (1, 1, 500, 0, 1), (1, 2, 0, 500, 2), (2, 1, 1160, 0, 1), (2, 2, 0, 1160, 2)");
+
+            aplicacion.Ejecutar(BalanceComparativoAnual);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("EFECTIVO EN BANCOS", pdf);
+            Assert.Contains("500.00", pdf);
+            Assert.Contains("1160.00", pdf);
+            Assert.DoesNotContain("1660.00", pdf);
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
