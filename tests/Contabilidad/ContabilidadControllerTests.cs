@@ -665,6 +665,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.DoesNotContain("1660.00", pdf);
         }
 
+        static void PolizaExtraLibroAcumulada()
+        {
+            long fecha = (long)(new DateTime(2024, 3, 31) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            Accion(c => c.GenerarPolizaExtraLibro(B64("{\"Id\":0,\"Clave\":5,\"Fecha\":\"\\/Date(" + fecha + ")\\/\",\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1}," +
+                "\"TipoPoliza\":{\"Id\":1,\"Clave\":\"D\"}}")));
+        }
+
+        /// <summary>The accumulated off-book entry carries the balance of each account of the year's off-book entries up to its date; the entries of the books are left out.</summary>
+        [Fact]
+        public void LaPolizaExtraLibroAcumuladaLlevaElSaldoDeLasPolizasExtraLibro()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes) values (1, 1, 1, 1, '2024-02-10', 6, 2), (2, 1, 1, 1, '2024-03-10', 6, 3), " +
+                "(3, 1, 1, 1, '2024-03-12', 1, 3), (4, 1, 1, 1, '2023-12-12', 6, 12)");
+            Ejecutar("insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo, importeAbono, orden) values (1, 1, 200, 0, 1), (1, 2, 0, 200, 2), " +
+                "(2, 1, 300, 0, 1), (2, 2, 0, 300, 2), (3, 1, 1000, 0, 1), (3, 2, 0, 1000, 2), (4, 1, 50, 0, 1), (4, 2, 0, 50, 2)");
+
+            aplicacion.Ejecutar(PolizaExtraLibroAcumulada);
+
+            Assert.StartsWith("{success:true,message:'", (string)aplicacion.Dato("json"));
+            Assert.Equal(new object[] { "1|500.00|0.00", "2|0.00|500.00" }, Consultar("select d.idCuentaContable, d.importeCargo, d.importeAbono from tblCapturasPolizaDetalle d " +
+                "inner join tblCapturasPoliza p on p.id = d.idCapturaPoliza where p.clave = 5 and p.estado = 1 order by d.idCuentaContable").Rows.Cast<DataRow>()
+                .Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}|{1:0.00}|{2:0.00}", r[0], r[1], r[2])).ToArray());
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
