@@ -690,6 +690,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
                 .Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}|{1:0.00}|{2:0.00}", r[0], r[1], r[2])).ToArray());
         }
 
+        static void SaldosCarteraCXP()
+        {
+            Accion(c => c.BuscarCarteraContabilidadCXPSaldos(1, 1, 0, 0));
+        }
+
+        /// <summary>The payables portfolio of an entry's supplier lists the invoices with a balance (credits less charges); a paid one is left out.</summary>
+        [Fact]
+        public void LaCarteraDeProveedoresListaLasFacturasConSaldo()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'ACEROS DEL NORTE', 'ADN010101AAA')");
+            Ejecutar("insert into tblCarteraContabilidadCXP (idEmpresa, idSucursal, idProveedor, factura, fecha, importeCargo, importeAbono) values " +
+                "(1, 1, 1, 'F-1', '2024-03-01', 0, 1160), (1, 1, 1, 'F-1', '2024-03-20', 160, 0), (1, 1, 1, 'F-2', '2024-03-02', 0, 500), (1, 1, 1, 'F-2', '2024-03-05', 500, 0)");
+
+            aplicacion.Ejecutar(SaldosCarteraCXP);
+
+            string respuesta = (string)aplicacion.Dato("json");
+            Assert.StartsWith("{success:true,message:'", respuesta);
+            string saldos = EncryptionHelper.Base64Decode(respuesta.Split('\'')[1]);
+            Assert.Contains("\"Factura\":\"F-1\"", saldos);
+            Assert.Contains("\"Saldo\":1000", saldos);
+            Assert.Contains("ACEROS DEL NORTE", saldos);
+            Assert.DoesNotContain("F-2", saldos);
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
