@@ -18,10 +18,8 @@ FROM (SELECT MIN(cxp.id) AS id, cxp.idEmpresa, CASE WHEN @@Sucursales = 1 THEN c
       GROUP BY cxp.idEmpresa, CASE WHEN @@Sucursales = 1 THEN cxp.idSucursal ELSE 0 END, cxp.idProveedor, cxp.idCarteraContabilidadCXPTipo, cxp.factura
       HAVING SUM(cxp.importeAbono - cxp.importeCargo) <> 0) s
 INNER JOIN tblEmpresas emp ON emp.id = s.idEmpresa
-LEFT JOIN tblSucursales suc ON suc.id = s.idSucursal
-LEFT JOIN tblProveedores prov ON prov.id = s.idProveedor
+LEFT JOIN tblSucursales suc ON suc.id = s.idSucursal LEFT JOIN tblProveedores prov ON prov.id = s.idProveedor
 LEFT JOIN tblCarteraContabilidadCXPTipo t ON t.id = s.idTipo
 LEFT JOIN tblCapturasPolizaDetalle cpd ON cpd.id = (SELECT MIN(d.id) FROM tblCapturasPolizaDetalle d WHERE d.idCarteraContabilidadCXP = s.id)
-LEFT JOIN tblCapturasPoliza cp ON cp.id = cpd.idCapturaPoliza
-LEFT JOIN tblTiposPolizas tp ON tp.id = cp.idTipoPoliza
+LEFT JOIN tblCapturasPoliza cp ON cp.id = cpd.idCapturaPoliza LEFT JOIN tblTiposPolizas tp ON tp.id = cp.idTipoPoliza
 ORDER BY prov.nombre, s.fecha, s.factura
