@@ -204,12 +204,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             };
         }
 
-        static string Renglon(int articulo, string clave, string nombre, int cantidad, decimal precio)
+        static string Renglon(int articulo, string clave, string nombre, int cantidad, decimal precio, string impuestos = "[]")
         {
             var c = Enumerable.Repeat("''", 60).ToArray();
             c[0] = "0"; c[4] = articulo.ToString(); c[5] = cantidad.ToString(); c[6] = "0"; c[7] = "'" + clave + "'";
             c[8] = "0"; c[9] = "0"; c[11] = "'" + nombre + "'"; c[12] = "0"; c[13] = "0"; c[14] = "0"; c[15] = "0";
-            c[16] = "0"; c[17] = "0"; c[18] = "1"; c[21] = "1"; c[23] = (cantidad * precio).ToString(); c[25] = (cantidad * precio * 1.16m).ToString(); c[26] = "0"; c[27] = "0"; c[28] = precio.ToString(); c[29] = "'[]'";
+            c[16] = "0"; c[17] = "0"; c[18] = "1"; c[21] = "1"; c[23] = (cantidad * precio).ToString(); c[25] = (cantidad * precio * 1.16m).ToString(); c[26] = "0"; c[27] = "0"; c[28] = precio.ToString(); c[29] = "'" + impuestos + "'";
             return "[" + string.Join(",", c) + "]";
         }
 
@@ -273,6 +273,67 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("$200.00", textos);
             Assert.Contains("$300.00", textos);
             Assert.Contains("$348.00", textos);
+        }
+
+        [Fact]
+        public void DosTiquesSeFacturanEnUnaFacturaQueLosMarca()
+        {
+            // A ticket type (kind 1) with its series T; the sales setting the invoice from tickets reads, off.
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (2, 'TIQUE', (select id from tblTiposDocumentos where clave = 1), (select id from tblEfectosCFD where clave = 'I'))");
+            int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'T', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosVentasRecalculaDescuentoFG', 'False', 1, 1)");
+            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
+            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+            // Each line with its VAT (16%), as the capture screen sends it: [id, number, tax, rate, amount, base, kind, included, name, tax type, tax id].
+            Func<decimal, string> iva = b => "[[0,1,1,16," + (b * 0.16m) + "," + b + ",\"G\",false,\"IVA\",1,1]]";
+            var primero = Factura(1, 1);
+            primero["iDocumento"] = tipo;
+            primero["strSerie"] = "T";
+            primero["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 2, 100, iva(200)) + "," + Renglon(2, "T2", "TUERCA", 1, 100, iva(100)) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", primero));
+            var segundo = Factura(1, 2);
+            segundo["iDocumento"] = tipo;
+            segundo["strSerie"] = "T";
+            segundo["strHoraEmision"] = "10:05:00";
+            segundo["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
+            segundo["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100, iva(100)) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", segundo));
+
+            var filtro = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idTipoComp", tipo }, { "serie", "T" }, { "fechaInicio", "null" }, { "fechaFin", "null" }, { "folio", "1-2" } };
+            string tiques = Llamar("ObtenerTiquesFacturar", filtro);
+            Assert.Contains("\"SerieFolio\":\"T2\"", tiques);
+            Assert.Contains("\"Iva\":48.000000,\"SerieFolio\":\"T1\",\"SerieFolioFactura\":\"\",\"SubTotal\":300", tiques);
+            string ids = string.Join(",", Convert.ToString(Escalar("select min(id) from tblDocumentosVentasEmitidos")), Convert.ToString(Escalar("select max(id) from tblDocumentosVentasEmitidos")));
+
+            // The invoice of series A of both, as the screen asks for it.
+            var facturar = new Dictionary<string, object>
+            {
+                { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idTipoCompT", tipo }, { "serieT", "T" }, { "folio", "" }, { "idTipoCompF", 1 }, { "serieF", "A" },
+                { "idCliente", 1 }, { "fechaEmision", DateTime.Today.ToString("dd-MM-yyyy") }, { "horaEmision", DateTime.Today.ToString("dd-MM-yyyy") + " 12:00:00" },
+                { "lFolio", 1L }, { "ids", ids }, { "idPeriodo", 1 }, { "idMes", DateTime.Today.Month }, { "anioPeriodo", DateTime.Today.Year }
+            };
+            // CFDI 4.0: the invoice of tickets goes to the general public only.
+            Assert.Contains("PUBLICO EN GENERAL", Llamar("GenerarFacturasDesdeTiques", facturar));
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idRegimenSAT) values (2, 'PUBLICO EN GENERAL', 'XAXX010101000', 1, 1, 1)");
+            // The series' VAT, which a sale to the general public breaks down.
+            Ejecutar("insert into tblImpuestosVentasCompras (clave, nombre, tasa) values (1, 'IVA 16%', 16); update tblSeriesFoliosDocumentos set idImpuesto = 1 where serie = 'A'");
+            Ejecutar("insert into tblc_UsoCFDI (clave, nombre, personaFisica, personaMoral) values ('S01', 'Sin efectos fiscales', 1, 1)");
+            facturar["idCliente"] = 2;
+            string respuesta = Llamar("GenerarFacturasDesdeTiques", facturar);
+            Assert.StartsWith("{success:true", respuesta);
+            long factura = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where serie = 'A'"));
+            Assert.Contains("'" + factura + "'", respuesta);
+            // One line per article, its VAT and its charge to the customer; both tickets marked with it.
+            Assert.Equal(464m, Convert.ToDecimal(Escalar("select totalComprobante from tblDocumentosVentasEmitidos where id = " + factura)));
+            Assert.Equal(3m, Convert.ToDecimal(Escalar("select cantidad1 from tblDocumentosVentasEmitidosDetalle where idDocumentoVentaEmitido = " + factura + " and idArticulo = 1")));
+            Assert.Equal(64m, Convert.ToDecimal(Escalar("select sum(i.importe) from tblDocumentosVentasEmitidosDetalleImpuestos i inner join tblDocumentosVentasEmitidosDetalle d on d.id = i.idDocumentoVentaEmitidoDetalle where d.idDocumentoVentaEmitido = " + factura)));
+            Assert.Equal(464m, Convert.ToDecimal(Escalar("select sum(importeCargo) from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuSerie = 'A' and docuNumero = 1 and idCliente = 2")));
+            Assert.Equal(2L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidos where tiquetFacturado = 1 and serieFolioFacturado = 'A1' and idFactura = " + factura)));
+
+            // Invoiced, they are no longer listed nor invoiced again.
+            Assert.Equal("[]", Llamar("ObtenerTiquesFacturar", filtro));
+            Assert.StartsWith("{success:false", Llamar("GenerarFacturasDesdeTiques", facturar));
         }
 
         [Theory]

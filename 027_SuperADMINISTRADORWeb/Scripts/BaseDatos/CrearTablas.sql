@@ -1650,7 +1650,7 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (
     [descuentoUnidadMedida1] [decimal](18, 6) NOT NULL DEFAULT 0,
     [descuentoUnidadMedida2] [decimal](18, 6) NOT NULL DEFAULT 0,
     [descuentoUnidadMedidaTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [idArticulo] [int] NULL,
+    [idArticulo] [bigint] NULL,
     [idCuentaInventario] [int] NULL,
     [idDocumentoVentaEmitido] [bigint] NOT NULL,
     [idMoneda] [int] NULL,
@@ -4885,7 +4885,11 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
     [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [nombreImpuesto] [varchar](100) NULL,
-    [tipo] [varchar](5) NULL
+    [tipo] [varchar](5) NULL,
+    [idImpuestoTipo] [int] NOT NULL DEFAULT 0,
+    [idImpuesto] [int] NULL,
+    [impuestoId] [int] NOT NULL DEFAULT 0,
+    [incluidoEnPrecio] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #26 deleted payments (i26c): the customer payments deleted from the payment capture screen

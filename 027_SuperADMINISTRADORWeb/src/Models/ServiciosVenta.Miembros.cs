@@ -224,8 +224,28 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public Array ConvertirVentaDetalleEnArray(IList<VentaDetalle> detalle)
         {
-            // Called from Api/Comercio/Comprobante.svc.cs, Models/ServiciosVenta.29.cs, Models/ServiciosVenta.30.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ConvertirVentaDetalleEnArray");
+            // The rows ObtenerVentaDetallePorArray (.14) reads, 60 cells as the capture screen sends them: id, customs (1-3),
+            // article, quantities, key, cost, inventory account, property account, description, discounts (12-15), 18
+            // currency, order (19-20), line, series, subtotal, kind, total, units (26-27), price, taxes (29, as array text),
+            // short name (32), 35 IEPS kind, 41-43 subtotals, 46 price before VAT, 49 price before discount.
+            return (detalle ?? new List<VentaDetalle>()).Select(d =>
+            {
+                var c = Enumerable.Repeat((object)"", 60).ToArray();
+                c[0] = d.Id; c[1] = d.Aduana ?? ""; c[2] = d.AduanaFecha.HasValue ? d.AduanaFecha.Value.ToString("dd/MM/yyyy") : "";
+                c[3] = d.AduanaPedimento ?? ""; c[4] = d.Articulo != null ? d.Articulo.Id : 0; c[5] = d.Cantidad1; c[6] = d.Cantidad2;
+                c[7] = !string.IsNullOrEmpty(d.CodigoBarra) ? d.CodigoBarra : d.Articulo != null ? d.Articulo.Clave ?? "" : "";
+                c[8] = d.CostoVenta; c[9] = d.CuentaInventario != null ? d.CuentaInventario.Id : 0; c[10] = d.CuentaPredial ?? "";
+                c[11] = d.Descripcion ?? (d.Articulo != null ? d.Articulo.Nombre : ""); c[12] = d.DescuentoGlobalProrrateado;
+                c[13] = d.DescuentoUnidadMedida1; c[14] = d.DescuentoUnidadMedida2; c[15] = d.DescuentoUnidadMedidaTotal;
+                c[16] = d.DocumentoFuente != null ? d.DocumentoFuente.Id : 0; c[17] = 0; c[18] = d.Moneda != null ? d.Moneda.Id : 1;
+                c[19] = d.OrdenCompraCliente ?? ""; c[20] = d.OrdenCompraFecha.HasValue ? d.OrdenCompraFecha.Value.ToString("dd/MM/yyyy") : "";
+                c[21] = d.Partida; c[22] = d.Series ?? ""; c[23] = d.Subtotal; c[24] = d.TipoRenglon ?? ""; c[25] = d.Total;
+                c[26] = d.UnidadMedida1 != null ? d.UnidadMedida1.Id : 0; c[27] = d.UnidadMedida2 != null ? d.UnidadMedida2.Id : 0;
+                c[28] = d.PrecioBase; c[29] = ImpuestosComoTexto(d.Impuestos); c[32] = d.Articulo != null ? d.Articulo.NombreCorto ?? "" : "";
+                c[35] = d.TipoIeps ?? ""; c[41] = d.SubTotalQueGravaIva; c[42] = d.SubTotalIeps; c[43] = d.SubTotalCompleto;
+                c[46] = d.PrecioBaseantesIva; c[49] = d.PrecioBaseAntesDescuento;
+                return (Array)c;
+            }).ToArray();
         }
 
         public Array ConvertirVentaOtroEnArray(IList<VentaOtro> otros)
@@ -1213,8 +1233,45 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<Tique> ObtenerTiquesFacturar(int idEmpresa, int idSucursal, int idTipoComp, string serie, DateTime? fechaInicio = null, DateTime? fechaFin = null, string folio = "", int idUsuarioElabora = 0 , int idTrabajador = 0)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerTiquesFacturar");
+            // The live tickets of the type and series (blank: none) not yet invoiced, by emission date, folio ("1-3,7"),
+            // user who made them and cashier (0: all); IVA and IEPS from their lines' taxes (kind G; tax type 2).
+            var sql = new System.Text.StringBuilder(@"select doc.id, emp.clave, suc.clave, tcv.clave, isnull(doc.serie,''), doc.folio, doc.fechaEmision,
+                isnull((select sum(d.subtotal) from tblDocumentosVentasEmitidosDetalle d with(nolock) where d.idDocumentoVentaEmitido = doc.id),0), isnull((select sum(i.importe) from tblDocumentosVentasEmitidosDetalleImpuestos i with(nolock) inner join tblDocumentosVentasEmitidosDetalle d with(nolock) on d.id = i.idDocumentoVentaEmitidoDetalle where d.idDocumentoVentaEmitido = doc.id and i.tipo = 'G'),0),
+                isnull((select sum(i.importe) from tblDocumentosVentasEmitidosDetalleImpuestos i with(nolock) inner join tblDocumentosVentasEmitidosDetalle d with(nolock) on d.id = i.idDocumentoVentaEmitidoDetalle where d.idDocumentoVentaEmitido = doc.id and i.idImpuesto = 2),0),
+                doc.totalComprobante, isnull((select sum(d.descuentoGlobalProrrateado) from tblDocumentosVentasEmitidosDetalle d with(nolock) where d.idDocumentoVentaEmitido = doc.id),0)
+                from tblDocumentosVentasEmitidos doc with(nolock) inner join tblEmpresas emp with(nolock) on emp.id = doc.idEmpresa
+                inner join tblSucursales suc with(nolock) on suc.id = doc.idSucursal inner join tblDocumentosVentas tcv with(nolock) on tcv.id = doc.idDocumentoVenta
+                where doc.idEmpresa = @p0 and doc.idSucursal = @p1 and doc.idDocumentoVenta = @p2 and isnull(doc.serie,'') = @p3 and doc.tiquetFacturado = 0
+                and doc.fechaCancelacion is null and (@p4 = 0 or doc.idUsuarioElabora = @p4) and (@p5 = 0 or doc.idTrabajador = @p5)
+                and (@p6 = '' or convert(varchar, doc.fechaEmision, 112) >= @p6) and (@p7 = '' or convert(varchar, doc.fechaEmision, 112) <= @p7)");
+            var valores = new List<object> { idEmpresa, idSucursal, idTipoComp, serie ?? "", idUsuarioElabora, idTrabajador,
+                fechaInicio.HasValue ? fechaInicio.Value.ToString("yyyyMMdd") : "", fechaFin.HasValue ? fechaFin.Value.ToString("yyyyMMdd") : "" };
+            var folios = new List<string>();
+            foreach (string parte in (folio ?? "").Split(',').Select(f => f.Trim()).Where(f => f.Length > 0))
+            {
+                string[] r = parte.Split('-');
+                long a, b;
+                if (r.Length == 2 && long.TryParse(r[0], out a) && long.TryParse(r[1], out b))
+                {
+                    folios.Add(string.Format("doc.folio between @p{0} and @p{1}", valores.Count, valores.Count + 1));
+                    valores.Add(Math.Min(a, b)); valores.Add(Math.Max(a, b));
+                }
+                else if (long.TryParse(parte, out a))
+                {
+                    folios.Add("doc.folio = @p" + valores.Count);
+                    valores.Add(a);
+                }
+            }
+            if (folios.Count > 0)
+                sql.Append(" and (" + string.Join(" or ", folios) + ")");
+            sql.Append(" order by doc.folio");
+            return Consultar(sql.ToString(), valores.ToArray()).Rows.Cast<DataRow>().Select(r => new Tique
+            {
+                IdVenta = Convert.ToInt64(r[0]), ClaveEmpresa = Convert.ToInt32(r[1]), ClaveSucursal = Convert.ToInt32(r[2]),
+                ClaveTipoComprobante = Convert.ToInt32(r[3]), SerieFolio = r[4].ToString() + r[5], Folio = Convert.ToInt64(r[5]),
+                Fecha = r[6] == DBNull.Value ? DateTime.MinValue : (DateTime)r[6], SubTotal = Convert.ToDecimal(r[7]), Iva = Convert.ToDecimal(r[8]),
+                Ieps = Convert.ToDecimal(r[9]), Total = Convert.ToDecimal(r[10]), TotalDescuentoProrrateado = Convert.ToDecimal(r[11]), SerieFolioFactura = ""
+            }).ToList();
         }
 
         public decimal ObtenerTotalVentasPorTipoCuentaDeVenta(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha, bool soloAplicacionesAnticiposCanceladas)

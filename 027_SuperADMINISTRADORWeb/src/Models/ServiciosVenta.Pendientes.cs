@@ -10,12 +10,6 @@ namespace SuperADMINISTRADOR.Web.Models
     /// </summary>
     public partial class ServiciosVenta
     {
-        // body in ServiciosVentaElectronica.cs (kept out)
-        public IList<Venta> GenerarFacturasDesdeTiques(int idEmpresa, int idSucursal, int idTipoCompT, string serieT, int idTipocompF, string serieF, string folio, int idCliente, DateTime? fechaEmision = null, DateTime? horaEmision = null, bool esVistaPrevia = false, bool noAgruparArticulos = false, int idUsuarioElabora = 0, long lFolio = 0, string horaVistaPrevia = "", bool bIncluirFolios = false, string comentarioGlobal = "", int idTrabajador = 0, string jsonDetalle = "", long _idVentaTicket = 0, string strDireccionFacturacion = "", string leyendaFactura = "", string jsonVentaPago = "", bool esMatrizPuntos = false, string ids = "", int idPeriodo = 0, int idMes = 0, int anioPeriodo = 0)
-        {
-            throw new NotImplementedException("ServiciosVenta.GenerarFacturasDesdeTiques: its body is in ServiciosVentaElectronica.cs, which does not compile yet");
-        }
-
         // Called only by ModificarCarteraClientes (.11), which Save (.7) runs for a sale whose document type has a
         // receivables concept and account.
         private void GenerarMovimientoCuentaPorCobrar(Venta venta, ConceptoCargoAbonoCuentaPorCobrar concepto, CuentaDeCuentaPorCobrar cuenta, int tipo)
