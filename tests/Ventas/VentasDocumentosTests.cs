@@ -331,6 +331,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(464m, Convert.ToDecimal(Escalar("select sum(importeCargo) from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuSerie = 'A' and docuNumero = 1 and idCliente = 2")));
             Assert.Equal(2L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidos where tiquetFacturado = 1 and serieFolioFacturado = 'A1' and idFactura = " + factura)));
 
+            // The search tab finds them with their invoice; the list printed after the invoice holds both.
+            string busqueda = Llamar("BusquedaTiques", new Dictionary<string, object> { { "where", " where v.Serie = 'T'" }, { "start", 0 }, { "limit", 20 } });
+            Assert.Contains("\"SerieFolio\":\"T2\",\"SerieFolioFactura\":\"A1\"", busqueda);
+            Assert.Contains("\"TotalRegistros\":2", busqueda);
+            string relacion = Llamar("ObtenerTicketsFacturaGlobal", new Dictionary<string, object> { { "tickets", ids } }, true);
+            Assert.Contains("RELACION DE TICKETS FACTURADOS", relacion);
+            Assert.Contains("464.00", relacion);
+
             // Invoiced, they are no longer listed nor invoiced again.
             Assert.Equal("[]", Llamar("ObtenerTiquesFacturar", filtro));
             Assert.StartsWith("{success:false", Llamar("GenerarFacturasDesdeTiques", facturar));

@@ -24,6 +24,31 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 fecha(fechaInicio), fecha(fechaFin), folio, idUsuarioElabora, idTrabajador), ""));
         }
 
+        /// <summary>The search tab's page of tickets (ListaTiques, TotalRegistros in each): where is the screen's filter over v.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BusquedaTiques(string where, int start, int limit)
+        {
+            long registros;
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(Ventas().BusquedaTiques(start, limit, where ?? "", out registros), ""));
+        }
+
+        /// <summary>
+        /// The list of the tickets just invoiced (tickets: their ids), which the screen prints after the invoice: the tickets'
+        /// journal (rptDiarioTiques) of those tickets alone, with the invoice each is marked with, for Reportes/Visualizador.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerTicketsFacturaGlobal(string tickets)
+        {
+            long id;
+            var ids = (tickets ?? "").Split(',').Where(t => long.TryParse(t.Trim(), out id)).Select(t => t.Trim()).DefaultIfEmpty("0");
+            Ventas().ObtenerDiarioTiques(new SuperADMINISTRADOR.Core.rptDiarioTiqueUI
+            {
+                NombreReporte = "RELACION DE TICKETS FACTURADOS", FechaInicio = DateTime.MinValue, FechaFin = DateTime.MaxValue, Contenido = 1,
+                Orden = 1, OrdenadoPor = 1, StrWhere = " where v.Id in (" + string.Join(",", ids) + ")", RangoFechas = ""
+            });
+            return new JsonDataResult("{success:true}");
+        }
+
         /// <summary>
         /// The invoice of the tickets chosen (ids) or of the customer's folios: {success:true, message:'idVenta'} (the ids
         /// joined by '|' for the dot-matrix print), or the preview's PDF path ('*' for '/'); else {success:false, message}.

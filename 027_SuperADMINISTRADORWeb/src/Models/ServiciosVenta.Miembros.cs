@@ -134,8 +134,24 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<Tique> BusquedaTiques(int start, int limit, string where, out long numRegs)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.BusquedaTiques");
+            // The search tab of the invoice from tickets: the tickets (documents of class 1) that the screen's filter (HQL over
+            // the alias v, "where ..." or blank) keeps, newest first, a page of them; numRegs, how many in all.
+            string filtro = (string.IsNullOrWhiteSpace(where) ? " where " : where + " and ") + "v.TipoComprobanteVenta.Tipo.Clave = 1";
+            numRegs = Convert.ToInt64(_DAO.BusquedaTiques("select count(v.Id) from Venta v" + filtro, 0, 1)[0]);
+            long total = numRegs;
+            return _DAO.BusquedaTiques("select v.Id, v.Empresa.Clave, v.Sucursal.Clave, v.TipoComprobanteVenta.Clave, coalesce(v.Serie,''), v.Folio, v.FechaEmision"
+                + ", (select sum(vd.Subtotal) from VentaDetalle vd where vd.Venta.Id = v.Id)"
+                + ", (select sum(vi.Importe) from VentaImpuesto vi where vi.Detalle.Venta.Id = v.Id and vi.Tipo = 'G')"
+                + ", (select sum(vi.Importe) from VentaImpuesto vi where vi.Detalle.Venta.Id = v.Id and vi.Impuesto.Id = 2)"
+                + ", v.Total, v.TiquetFacturado, coalesce(v.SerieFolioFacturado,'') from Venta v" + filtro + " order by v.FechaEmision desc, v.Id desc", start, limit)
+                .Cast<object[]>().Select(r => new Tique
+                {
+                    IdVenta = Convert.ToInt64(r[0]), ClaveEmpresa = Convert.ToInt32(r[1]), ClaveSucursal = Convert.ToInt32(r[2]),
+                    ClaveTipoComprobante = Convert.ToInt32(r[3]), SerieFolio = r[4].ToString() + r[5], Folio = Convert.ToInt64(r[5]),
+                    Fecha = r[6] == null ? DateTime.MinValue : (DateTime)r[6], SubTotal = Convert.ToDecimal(r[7] ?? 0m), Iva = Convert.ToDecimal(r[8] ?? 0m),
+                    Ieps = Convert.ToDecimal(r[9] ?? 0m), Total = Convert.ToDecimal(r[10]), TiquetFacturado = Convert.ToBoolean(r[11]),
+                    SerieFolioFactura = r[12].ToString(), TotalRegistros = total
+                }).ToList();
         }
 
         public Venta Cancelar(Venta venta, bool bCancelarCeros = false, string strFechaEmision = "", bool bValidarCSD = true)

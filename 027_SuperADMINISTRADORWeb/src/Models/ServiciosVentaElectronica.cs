@@ -219,7 +219,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 query.Append("and doc.idTrabajador = " + idTrabajador + " ");
             }
 
-            if (_idVenta > 0)
+            if (_idVentaTicket > 0)
             {
                 query.Append("and doc.id = " + _idVentaTicket.ToString() + " ");
             }
