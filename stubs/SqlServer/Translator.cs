@@ -274,7 +274,8 @@ namespace SqlServerStandIn
                 var n = (NamedTableReference)f;
                 if (n.TableSampleClause != null || n.TemporalClause != null) throw Unsupported(f);
                 if (n.TableHints.Any(h => h.HintKind == TableHintKind.NoLock || h.HintKind == TableHintKind.ReadUncommitted)) current.NoLock = true;
-                return ObjectName(n.SchemaObject) + (n.Alias != null ? " AS " + Ident(n.Alias.Value) : "");
+                // The hints it drops may touch the next word ("with(nolock)on"): a space keeps the two apart.
+                return ObjectName(n.SchemaObject) + (n.Alias != null ? " AS " + Ident(n.Alias.Value) : "") + (n.TableHints.Count > 0 ? " " : "");
             }
             if (f is TableHint) return "";
             if (f is VariableTableReference)

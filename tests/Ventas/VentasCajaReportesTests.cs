@@ -226,6 +226,48 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(2, Convert.ToInt32(ventas.Escalar("select count(*) from tblDocumentosVentasEmitidosDatosCheques where conciliado = 1")));
         }
 
+        /// <summary>
+        /// With the setting that sends the payment forms to the close, A1 paid by card (the sale's terminal data) and A2 by
+        /// deposit come into the day's close by themselves; the saved close keeps them and marks both sales' data as taken.
+        /// </summary>
+        [Fact]
+        public void LosPagosConTarjetaYDepositoDeLasVentasEntranAlCorte()
+        {
+            // Before the first call: the settings are read once per company and branch.
+            ventas.Ejecutar("update tblConfiguracionGlobal set valor = 'True' where campo = 'DiversosVentasEnviarFormaPagoCorteCaja'");
+            DosFacturas();
+            ventas.Ejecutar("insert into tblBancos (clave, nombre) values (1, 'BANCO DEL NORTE')");
+            ventas.Ejecutar("insert into tblCuentasBancarias (idEmpresa, idBanco, clave, nombre) values (1, 1, 1, 'CHEQUES NORTE')");
+            ventas.Ejecutar("insert into tblTerminalesBancarias (clave, idEmpresa, idSucursal, idBanco, nombre, numero) values (1, 1, 1, 1, 'TERMINAL CAJA', 'T-900')");
+            ventas.Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (4, 'TARJETA DE CREDITO', 'TC')");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDatosTerminales (idBanco, idCuentaBancaria, idTerminal, idMetodo, numeroLote, importe) values (1, 1, 1, (select max(id) from tblMetodosPagosIngresos), '000077', 348)");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDatosDepositos (idBanco, idCuentaBancaria, referencia, importe) values (1, 1, 'DEP-9', 348)");
+            ventas.Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosTerminal = 1 where idDocumentoVentaEmitido = (select id from tblDocumentosVentasEmitidos where folio = 1)");
+            ventas.Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosDeposito = 1 where idDocumentoVentaEmitido = (select id from tblDocumentosVentasEmitidos where folio = 2)");
+
+            var corte = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
+            var terminal = corte.Terminales.Single();
+            Assert.Equal(348m, terminal.Importe);
+            Assert.Equal("T-900", terminal.Terminal.Numero);
+            Assert.Equal(1L, terminal.Folio);
+            var deposito = corte.FichasDeposito.Single();
+            Assert.Equal(348m, deposito.Importe);
+            Assert.Equal("DEP-9", deposito.Referencia);
+            Assert.Equal(2L, deposito.Folio);
+
+            corte.Empresa = new EmpresaDTO { Id = 1 };
+            corte.Sucursal = new SucursalDTO { Id = 1 };
+            corte.Cajero = new UsuarioDTO { Id = 1 };
+            corte.Fecha = DateTime.Today;
+            corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } }));
+            Assert.Equal(1, Convert.ToInt32(ventas.Escalar("select count(*) from tblDocumentosVentasEmitidosDatosTerminales where conciliado = 1")));
+            Assert.Equal(1, Convert.ToInt32(ventas.Escalar("select count(*) from tblDocumentosVentasEmitidosDatosDepositos where conciliado = 1")));
+            var leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
+            Assert.Equal("T-900", leido.Terminales.Single().Terminal.Numero);
+            Assert.Equal(1L, leido.FichasDeposito.Single().IdDatosDeposito);
+        }
+
         [Fact]
         public void UnCorteConFechaFuturaSeRechaza()
         {

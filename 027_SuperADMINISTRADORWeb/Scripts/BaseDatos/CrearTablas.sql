@@ -4016,6 +4016,7 @@ CREATE TABLE [dbo].[tblMovimientosTerminalCorteCaja] (
     [idBanco] [int] NULL,
     [idCuentaBancaria] [int] NULL,
     [idMetodoPago] [int] NULL,
+    [idTerminal] [int] NULL,
     [numeroLote] [varchar](50) NULL,
     [referencia] [varchar](100) NULL,
     [tipo] [int] NOT NULL DEFAULT 0,
@@ -5703,3 +5704,55 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
 GO
 
 
+-- #25 (k25): the bank terminals' catalogue, the sales' card-terminal and deposit payment data (a payment's
+-- idDatosTerminal / idDatosDeposito) and the kinds of partial cash deliveries, as the cash close's queries name them
+CREATE TABLE [dbo].[tblTiposEntregasParciales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [noCargarParaCaptura] [bit] NOT NULL DEFAULT 0,
+    [paraConfirmaciones] [bit] NOT NULL DEFAULT 0,
+    [paraConfirmacionesEfectivo] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTerminalesBancarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idBanco] [int] NULL,
+    [nombre] [varchar](250) NULL,
+    [numero] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosTerminales] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [idTerminal] [int] NULL,
+    [idMetodo] [int] NULL,
+    [numeroLote] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [idFacturasustituye] [bigint] NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosDepositos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [referencia] [varchar](100) NULL,
+    [fecha] [datetime] NOT NULL DEFAULT GETDATE(),
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO
