@@ -268,6 +268,51 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(1L, leido.FichasDeposito.Single().IdDatosDeposito);
         }
 
+        /// <summary>
+        /// A scheme of 10 % for seller 1 on the articles' kind, all of it when paid within 30 days, is saved as the schemes'
+        /// screen saves it; the commissions of the two cash invoices (paid the same day, 300.00 before VAT each) are then
+        /// listed for the generation popup and printed.
+        /// </summary>
+        [Fact]
+        public void UnEsquemaDeComisionesSeGuardaYLasComisionesDeLasVentasPagadasSeImprimen()
+        {
+            // The articles' kind (the articles' screen sets it).
+            ventas.Ejecutar("insert into tblTiposArticulo (clave, nombre) values (1, 'PRODUCTO')");
+            ventas.Ejecutar("update tblArticulos set idTipo = 1");
+            DosFacturas();
+            var esquema = new Comision
+            {
+                Clave = 1, Nombre = "VENDEDORES", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                FechaVigenciaInicio = DateTime.Today.AddDays(-30), FechaVigenciaFin = DateTime.Today.AddDays(30),
+                Detalle = new List<ComisionDetalle> { new ComisionDetalle { Usuario = new UsuarioDTO { Id = 1 }, TipoArticulo = new TipoArticulo { Id = 1 }, PorcentajeComision = 10m } },
+                Reglas = new List<ComisionRegla> { new ComisionRegla { TipoArticulo = new TipoArticulo { Id = 1 }, Periodo = "0-30", PorcentajeAplicar = 100m } }
+            };
+            string respuesta = ventas.Llamar("GuardarActualizarComision", new Dictionary<string, object> { { "jsonComision", JsonManager.ConvertObjectToJSON(esquema) } });
+            Assert.StartsWith("{success:true, message:'", respuesta);
+            // Saved again (its id), its percentages and rules are replaced, not added.
+            esquema.Id = int.Parse(respuesta.Split('\'')[1]);
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarActualizarComision", new Dictionary<string, object> { { "jsonComision", JsonManager.ConvertObjectToJSON(esquema) } }));
+            Assert.Equal(1L, Convert.ToInt64(ventas.Escalar("select count(*) from tblComisionesDetalle")));
+            Assert.Equal(1L, Convert.ToInt64(ventas.Escalar("select count(*) from tblComisionesReglas")));
+
+            // Each invoice's payment in receivables, on its charge's movement (the receivables' payment screen; the cash
+            // sale's save keeps only the charge).
+            ventas.Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idVenta, idMoneda, cargoAbono, docuSerie, docuNumero, importeCargo, importeAbono, diferencia) " +
+                            "select idMovimientoCXC, idCliente, idVenta, idMoneda, 'A', docuSerie, docuNumero, 0, importeCargo, 0 from tblMovimientosCXCDetalle where cargoAbono = 'C'");
+            var parametros = new rptComisionesVentas { NombreReporte = "COMISIONES DE VENTAS", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 2, Orden = 1, OrdenadoPor = 2, OrdenadoPor2 = 2, StrWhere = "", RangoFechas = "" };
+            var llamada = new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } };
+            respuesta = ventas.Llamar("GuardarParametrosComisionesVentas", llamada);
+            Assert.StartsWith("{success:true", respuesta);
+            var comisiones = (List<ComisionVenta>)JsonManager.ConvertJsonToObject(typeof(List<ComisionVenta>), VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Split('\'')[1]));
+            Assert.Equal(4, comisiones.Count);
+            Assert.Equal(60m, comisiones.Sum(c => c.Comision));
+            Assert.All(comisiones, c => Assert.Equal(10m, c.PorcentajeAplicable));
+            string impresion = ventas.Llamar("GuardarParametrosComisionesVentas", llamada, true);
+            Assert.Contains("COMISIONES DE VENTAS", impresion);
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("A2", impresion);
+        }
+
         [Fact]
         public void UnCorteConFechaFuturaSeRechaza()
         {

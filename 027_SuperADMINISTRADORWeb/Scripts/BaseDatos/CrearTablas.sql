@@ -5756,3 +5756,59 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosDepositos] (
     [conciliado] [bit] NOT NULL DEFAULT 0
 )
 GO
+-- #25 (k25): the sales commission schemes (Comision, their percentages and rules) and the commissions generated for
+-- sales
+CREATE TABLE [dbo].[tblComisiones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fechaVigenciaInicio] [datetime] NOT NULL,
+    [fechaVigenciaFin] [datetime] NOT NULL,
+    [descuentaNotaCredito] [bit] NOT NULL DEFAULT 0,
+    [comisionPorUtilidad] [bit] NOT NULL DEFAULT 0,
+    [aplicaTodasSucursales] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblComisionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComision] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [idPerfil] [int] NULL,
+    [idTipoArticulo] [int] NULL,
+    [porcentajeComision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblComisionesReglas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComision] [int] NOT NULL,
+    [idTipoArticulo] [int] NULL,
+    [periodo] [varchar](50) NULL,
+    [porcentajeAplicar] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblComisionesVentasGeneradas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NOT NULL DEFAULT 0,
+    [comision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [comisionPagada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [comisionAbonada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCuentaPorPagar] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](20) NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL
+)
+GO

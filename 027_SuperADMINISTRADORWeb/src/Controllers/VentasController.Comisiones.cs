@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
@@ -8,7 +10,8 @@ using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    /// <summary>The generated sales commissions' settings (015 ComisionesVentasConfiguracion, ServiciosComisiones).</summary>
+    /// <summary>The generated sales commissions' settings (015 ComisionesVentasConfiguracion, ServiciosComisiones), the
+    /// commission schemes (015 ComisionesVendedorTrabajador) and the sales commissions' print (015 ComisionesVentas).</summary>
     public partial class VentasController
     {
         static IServiciosComisionVentaGeneradaConfiguracion ServiciosConfiguracionComisiones()
@@ -31,6 +34,43 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var configuracion = (ComisionVentaGeneradaConfiguracion)JsonManager.ConvertJsonToObject(typeof(ComisionVentaGeneradaConfiguracion), EncryptionHelper.Base64Decode(obj));
             configuracion = configuracion.Id == 0 ? servicios.Save(configuracion) : servicios.Update(configuracion);
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(configuracion, null));
+        }
+
+        /// <summary>
+        /// Saves a commission scheme (jsonComision, its percentages and rules; Id 0 adds it, else its old percentages and
+        /// rules are replaced) and answers its id as the message, or success:false with the error.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarActualizarComision(string jsonComision)
+        {
+            try
+            {
+                var servicios = (IServiciosComision)ContextRegistry.GetContext().GetObject("ServiciosComision");
+                Comision comision = servicios.ObtenerComision(jsonComision, sm.currentDataBase, new UsuarioDTO { Id = int.Parse(sm.idUsuario.ToString()) });
+                comision = comision.Id == 0 ? servicios.Save(comision) : servicios.Update(comision);
+                return new JsonDataResult("{success:true, message:'" + comision.Id + "'}");
+            }
+            catch (Exception ex)
+            {
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
+        }
+
+        /// <summary>
+        /// The commissions of the sales paid in the period (objParametros: rptComisionesVentas) by the scheme in force,
+        /// stored for Reportes/Visualizador and answered as the Base64 of their JSON, which the generation popup lists.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosComisionesVentas(string objParametros)
+        {
+            var parametros = (rptComisionesVentas)JsonManager.ConvertJsonToObject(typeof(rptComisionesVentas), objParametros);
+            List<ComisionVenta> comisiones = ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerComisionesVentas(parametros);
+            Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = parametros.NombreReporte, Entidad = "ComisionesVentas", Reporte = "ComisionesVentas", Rango = parametros.RangoFechas, Hql = "", Seleccion = ""
+            };
+            Session["ImpresionListObject"] = comisiones;
+            return new JsonDataResult("{success:true, message:'" + EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(comisiones, null)) + "'}");
         }
     }
 }

@@ -549,8 +549,8 @@ namespace SuperADMINISTRADOR.Web.Models
                 select cast(scope_identity() as int)", idEmpresa, idSucursal, fechaEmision.Date, fechaEmision.Year, fechaEmision.Month, DateTime.Now, idUsuario);
             bool cargo = tipo == "C";
             ComandoCXC(t, @"insert into tblMovimientosCXCDetalle (idMovimientoCXC, idcxc, idCliente, idConceptoCargoAbonoCXC, idVenta, idUsuario, idCobrador, cargoAbono,
-                docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, importeFactura, referencia, fechaVencimiento, fechaDeposito, idEmpresa, idSucursal)
-                values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19)",
+                docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, importeFactura, referencia, fechaVencimiento, fechaDeposito, idEmpresa, idSucursal, diferencia)
+                values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, 0)",
                 idMovimiento, idCuentaCXC, idCliente, idConcepto, idVenta, idUsuario, idCobrador > 0 ? (object)idCobrador : DBNull.Value, tipo,
                 serie ?? "", folio, insertaDocuAfecta ? (string.IsNullOrEmpty(serieAfecta) ? serie ?? "" : serieAfecta) : (object)DBNull.Value,
                 insertaDocuAfecta ? (string.IsNullOrEmpty(folioAfecta) ? folio : long.Parse(folioAfecta)) : (object)DBNull.Value,
