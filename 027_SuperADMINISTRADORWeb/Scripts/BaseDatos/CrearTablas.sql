@@ -4020,6 +4020,7 @@ CREATE TABLE [dbo].[tblMovimientosTerminalCorteCaja] (
     [idBanco] [int] NULL,
     [idCuentaBancaria] [int] NULL,
     [idMetodoPago] [int] NULL,
+    [idTerminal] [int] NULL,
     [numeroLote] [varchar](50) NULL,
     [referencia] [varchar](100) NULL,
     [tipo] [int] NOT NULL DEFAULT 0,
@@ -5742,5 +5743,113 @@ CREATE TABLE [dbo].[tblBitacoraRelaciones] (
     [fecha] [datetime] NULL,
     [tipo] [varchar](20) NULL,
     [registros] [int] NULL
+)
+GO
+-- #25 (k25): the bank terminals' catalogue, the sales' card-terminal and deposit payment data (a payment's
+-- idDatosTerminal / idDatosDeposito) and the kinds of partial cash deliveries, as the cash close's queries name them
+CREATE TABLE [dbo].[tblTiposEntregasParciales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [noCargarParaCaptura] [bit] NOT NULL DEFAULT 0,
+    [paraConfirmaciones] [bit] NOT NULL DEFAULT 0,
+    [paraConfirmacionesEfectivo] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTerminalesBancarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idBanco] [int] NULL,
+    [nombre] [varchar](250) NULL,
+    [numero] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosTerminales] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [idTerminal] [int] NULL,
+    [idMetodo] [int] NULL,
+    [numeroLote] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [idFacturasustituye] [bigint] NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosDepositos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [referencia] [varchar](100) NULL,
+    [fecha] [datetime] NOT NULL DEFAULT GETDATE(),
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #25 (k25): the sales commission schemes (Comision, their percentages and rules) and the commissions generated for
+-- sales
+CREATE TABLE [dbo].[tblComisiones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fechaVigenciaInicio] [datetime] NOT NULL,
+    [fechaVigenciaFin] [datetime] NOT NULL,
+    [descuentaNotaCredito] [bit] NOT NULL DEFAULT 0,
+    [comisionPorUtilidad] [bit] NOT NULL DEFAULT 0,
+    [aplicaTodasSucursales] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblComisionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComision] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [idPerfil] [int] NULL,
+    [idTipoArticulo] [int] NULL,
+    [porcentajeComision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblComisionesReglas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComision] [int] NOT NULL,
+    [idTipoArticulo] [int] NULL,
+    [periodo] [varchar](50) NULL,
+    [porcentajeAplicar] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblComisionesVentasGeneradas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NOT NULL DEFAULT 0,
+    [comision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [comisionPagada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [comisionAbonada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCuentaPorPagar] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](20) NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL
 )
 GO
