@@ -501,6 +501,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
+            EnPeticion(llamar =>
+            {
+                // The payments' print (PopupImpresionPagoCXC): each document, then each payment, of customer 1.
+                var c = new CuentasPorCobrarController();
+                var reportes = new ReportesController();
+                new SessionManager().idEmpresa = null;
+                foreach (string contenido in new[] { "1", "2" })
+                {
+                    Guardar(llamar(c, () => c.GuardarParametrosMovimientoPago(new[] { " (md.MovimientoPago.Cliente.Clave = 1)", "20251217", "20251217", contenido, "3",
+                        "RELACIÓN DE ABONOS", "false", "false", "false", "false", "", "false", "false" })));
+                    Guardar(llamar(reportes, () => reportes.Visualizador()));
+                }
+            });
         }
 
         /// <summary>A payment of two stamped PPD invoices (the capture screen sends each one's sale) and the lists of
@@ -586,6 +599,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "A1|860.00", "A2|2120.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
             Assert.Contains("RECIBO DE PAGO 1 CLIENTE UNO SA $500.00", r[7]);
             Assert.Contains("A2", r[7]);
+            Assert.Equal("{success:true}", r[8]);
+            Assert.Contains("RELACIÓN DE ABONOS", r[9]);
+            Assert.Contains("1\n17/12/2025\n1\nCLIENTE UNO SA\nA\n2\nTR\n2,320.00\n200.00\n2,120.00", r[9]);
+            Assert.Contains("No. Registros:\n2\n$500.00", r[9]);
+            Assert.Contains("1\n17/12/2025\n1\n1\nCLIENTE UNO SA\nTR\nSUPERVISOR\n500.00\nNo. Registros:\n1\n$500.00", r[11]);
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.

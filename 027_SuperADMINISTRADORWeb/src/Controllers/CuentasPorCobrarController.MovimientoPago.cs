@@ -1,8 +1,10 @@
 // The payment capture screen's own save (015 CuentasPorCobrar/CapturaPagosCXC): the payment with the documents it pays,
 // read back by id (CapturaPagosCXC, CambioCuentaCXC, PopupVerPagoDetalle), listed by customer, deleted (its electronic
-// receipt cancelled) and its receipt printed, through ServiciosMovimientoPago.
+// receipt cancelled), its receipt and the payments' list printed, through ServiciosMovimientoPago.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
@@ -120,6 +122,61 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionParametros", configReporte);
             Session.Add("ImpresionListObject", new List<MovimientoPagoDetalle>(pago.Detalle));
             return new JsonDataResult("");
+        }
+
+        /// <summary>
+        /// The payments' print (015 PopupImpresionPagoCXC, report MovimientoPago): the documents paid by the payments dated
+        /// parametros[1] to [2] (yyyyMMdd) with the screen's filter [0] (on md, the MovimientoPagoDetalle), the content [3]
+        /// (1 each document, 2 each payment, 3 each company and branch), ordered [4] (1 user, 2 seller, 3 customer, 4 all),
+        /// the title [5], in pesos [7] and with the pre-applied payments [9]; left in the session for Reportes/Visualizador.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosMovimientoPago(string[] parametros)
+        {
+            var hql = new StringBuilder("select md.Empresa.Clave, md.Empresa.Nombre, md.Sucursal.Clave, md.Sucursal.Nombre, coalesce(vendedor.Clave, 0), coalesce(vendedor.Nombre, ''),"
+                + " coalesce(ue.Clave, 0), coalesce(ue.Nombre, ''), coalesce(cliente.Clave, 0), coalesce(cliente.Nombre, ''), coalesce(cuenta.Clave, 0), mp.Folio, mp.Fecha,"
+                + " coalesce(concepto.Nombre, ''), coalesce(md.Serie, ''), md.Folio, coalesce(mp.Observaciones, ''), coalesce(chequera.Abreviacion, ''), coalesce(metodo.Abreviacion, ''),"
+                + " md.Importe, md.Abono, md.Saldo, md.Empresa.Id, md.TipoCambio, coalesce(moneda.Nombre, ''), coalesce(tmon.Clave, ''), md.SaldoAntesAbono, md.FechaEmision,"
+                + " mp.FechaDeposito, coalesce(mp.Comentarios, ''), coalesce(chequera.Nombre, ''), mp.Abonar"
+                + " from MovimientoPagoDetalle md join md.MovimientoPago mp left join md.Vendedor vendedor left join mp.UsuarioElabora ue left join mp.Cliente cliente"
+                + " left join md.Cuenta cuenta left join mp.Concepto concepto left join mp.Chequera chequera left join mp.Metodo metodo left join md.Moneda moneda left join moneda.TipoMoneda tmon");
+            hql.AppendFormat(" where mp.Fecha >= '{0}' and mp.Fecha < '{1}'", DateTime.ParseExact(parametros[1], "yyyyMMdd", null).ToString("yyyyMMdd"),
+                DateTime.ParseExact(parametros[2], "yyyyMMdd", null).AddDays(1).ToString("yyyyMMdd"));
+            if (!string.IsNullOrWhiteSpace(parametros[0]))
+                hql.Append(" and " + parametros[0].Replace("where", ""));
+            if (parametros.Length <= 9 || !bool.Parse(parametros[9]))
+                hql.Append(" and mp.EsPreAplicacionPago = 0");
+            string[] orden = { "ue.Nombre", "vendedor.Nombre", "cliente.Nombre", "ue.Nombre, vendedor.Nombre, cliente.Nombre" };
+            int ordenado = int.Parse(parametros[4]);
+            hql.Append(" order by md.Empresa.Clave, md.Sucursal.Clave, " + (ordenado >= 1 && ordenado <= 4 ? orden[ordenado - 1] + ", " : "") + "mp.Folio, md.Serie, md.Folio");
+            IList<MovimientoPagoReporte> filas = ServiciosMovimientoPago().ObtenerMovimientosReporte(hql.ToString(), bool.Parse(parametros[7]));
+            // A payment's line, or a company and branch's, carries the credits of its documents.
+            Func<IEnumerable<MovimientoPagoReporte>, MovimientoPagoReporte> suma = g =>
+            {
+                MovimientoPagoReporte f = g.First();
+                f.Abono = g.Sum(x => x.Abono);
+                return f;
+            };
+            if (parametros[3] == "2")
+                filas = filas.GroupBy(f => f.IdEmpresa + "|" + f.SucursalClave + "|" + f.FolioPago).Select(suma).ToList();
+            else if (parametros[3] == "3")
+                filas = filas.GroupBy(f => f.IdEmpresa + "|" + f.SucursalClave).Select(suma).ToList();
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = parametros[5],
+                TipoReporte = "true",
+                Entidad = "MovimientoPago",
+                Reporte = "MovimientoPago",
+                Hql = "",
+                IsTotalesDetalles = "",
+                NombrePantalla = "",
+                ExtraParams = string.Join("|", parametros[3], parametros[4], parametros[6], parametros[8]),
+                NumeroCeros = "",
+                Seleccion = "",
+                OcultarEncabezados = false
+            });
+            Session.Add("ImpresionListObject", filas);
+            return new JsonDataResult("{success:true}");
         }
     }
 }

@@ -250,9 +250,38 @@ namespace SuperADMINISTRADOR.Web.Models
             }
         }
 
+        /// <summary>
+        /// The rows of the payments' print (CuentasPorCobrarController.GuardarParametrosMovimientoPago): the HQL's columns
+        /// in its order (company key, name, branch key, name, seller key, name, user key, name, customer key, name,
+        /// account, payment folio, date, concept, series, document folio, observations, bank, method, amount, credit,
+        /// balance, company id, exchange rate, currency, currency kind, balance before, issue date, deposit date,
+        /// comments, bank name, amount to credit). With soloPesos the amounts of a foreign currency (kind E) are
+        /// expressed in pesos at the line's exchange rate.
+        /// </summary>
         public IList<MovimientoPagoReporte> ObtenerMovimientosReporte(string query, bool soloPesos)
         {
-            throw new NotImplementedException("ObtenerMovimientosReporte");
+            var lista = new List<MovimientoPagoReporte>();
+            foreach (object[] f in _DAO.FindObjectsByQuery(query, 1))
+            {
+                Func<int, decimal> num = i => f[i] == null ? 0 : Convert.ToDecimal(f[i]);
+                Func<int, string> txt = i => f[i] == null ? "" : f[i].ToString();
+                Func<int, DateTime> dia = i => f[i] == null ? DateTime.MinValue : (DateTime)f[i];
+                decimal tc = num(23) == 0 ? 1 : num(23);
+                decimal factor = soloPesos && txt(25) == "E" ? tc : 1;
+                Func<int, decimal> imp = i => Math.Round(num(i) * factor, 2);
+                lista.Add(new MovimientoPagoReporte
+                {
+                    EmpresaClave = (int)num(0), EmpresaNombre = txt(1), SucursalClave = (int)num(2), SucursalNombre = txt(3),
+                    VendedorClave = (int)num(4), VendedorNombre = txt(5), UsuarioElaboraClave = (int)num(6), UsuarioElaboraNombre = txt(7),
+                    ClienteClave = (int)num(8), ClienteNombre = txt(9), CuentaClave = (int)num(10), FolioPago = (long)num(11), folio = (long)num(11),
+                    Fecha = dia(12), ConceptoNombre = txt(13), Serie = txt(14), Folio = (long)num(15), Observaciones = txt(16),
+                    ChequeraAbreviacion = txt(17), MetodoAbreviacion = txt(18), Importe = imp(19), Abono = imp(20),
+                    Saldo = imp(21), IdEmpresa = (int)num(22), TipoCambio = tc, Moneda = soloPesos ? "" : txt(24),
+                    SaldoAntesAbono = imp(26), FechaEmision = dia(27), FechaDeposito = dia(28), Comentarios = txt(29),
+                    BancoDestino = txt(30), Abonar = imp(31)
+                });
+            }
+            return lista;
         }
 
         public int ObtenerIdcuentaTesoreria(int idBanco)
