@@ -516,6 +516,24 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        /// <summary>The paid documents that keep a balance (FacturasConSaldo), of customer 1, by series and folio; the
+        /// income of the period.</summary>
+        static void FacturasConSaldo()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                var reportes = new ReportesController();
+                new SessionManager().idEmpresa = null;
+                Guardar(llamar(c, () => c.GuardarParametrosFacturasConSaldo(new[] { "FACTURAS CON SALDO", "01/12/2025", "31/12/2025", "2", "mpd.serie,mpd.folio", "", "", "",
+                    "False", " where (c.clave = 1)", "DEL 01 AL 31 DIC 2025", "", "false" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                Guardar(llamar(c, () => c.GuardarParametrosIngresosSL(new[] { "01/12/2025", "31/12/2025", "2", "INGRESOS DEL PERIODO", "1", "", "", "", "", "DIC 2025", "", "false", "", "" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
         /// <summary>A payment of two stamped PPD invoices (the capture screen sends each one's sale) and the lists of
         /// payments that still lack their payment complement: the reception screen's and the capture's.</summary>
         static void PagoParaComplemento()
@@ -604,6 +622,18 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("1\n17/12/2025\n1\nCLIENTE UNO SA\nA\n2\nTR\n2,320.00\n200.00\n2,120.00", r[9]);
             Assert.Contains("No. Registros:\n2\n$500.00", r[9]);
             Assert.Contains("1\n17/12/2025\n1\n1\nCLIENTE UNO SA\nTR\nSUPERVISOR\n500.00\nNo. Registros:\n1\n$500.00", r[11]);
+            // The payment's bank (the screen's chequera) set as no screen here saves it.
+            Ejecutar("insert into tblChequeras (clave, nombre, abreviacion) values (1, 'BANCO PRUEBA', 'BPR')");
+            Ejecutar("update tblMovimientosPagos set idChequera = 1 where id = 1");
+            aplicacion.Ejecutar(FacturasConSaldo);
+            Ejecutar("update tblMovimientosPagos set idChequera = null where id = 1");
+            r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            Assert.Contains("FACTURAS CON SALDO", r[1]);
+            Assert.Contains("15/12/2025\n12:00:00\nA2\nBPR\nTRANSFERENCIA\n2320.000000\n200.000000\n2120.000000", r[1]);
+            Assert.Contains("Total General\n500.000000\nComprobantes:\n2", r[1]);
+            Assert.Equal("{success:true}", r[2]);
+            Assert.Contains("INGRESOS DEL PERIODO", r[3]);
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.

@@ -133,6 +133,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult GuardarParametrosMovimientoPago(string[] parametros)
         {
+            parametros = Posiciones(parametros);
             var hql = new StringBuilder("select md.Empresa.Clave, md.Empresa.Nombre, md.Sucursal.Clave, md.Sucursal.Nombre, coalesce(vendedor.Clave, 0), coalesce(vendedor.Nombre, ''),"
                 + " coalesce(ue.Clave, 0), coalesce(ue.Nombre, ''), coalesce(cliente.Clave, 0), coalesce(cliente.Nombre, ''), coalesce(cuenta.Clave, 0), mp.Folio, mp.Fecha,"
                 + " coalesce(concepto.Nombre, ''), coalesce(md.Serie, ''), md.Folio, coalesce(mp.Observaciones, ''), coalesce(chequera.Abreviacion, ''), coalesce(metodo.Abreviacion, ''),"

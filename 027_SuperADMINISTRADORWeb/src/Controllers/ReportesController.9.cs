@@ -229,6 +229,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "ESTADO DE CUENTA ANUALIZADO":
                     detalle = new rptEstadodeCuentaAnualizado();
                     break;
+                case "INGRESO PERIODO":
+                    detalle = new rptIngresosDelPeriodoCuentasPorCobrar(Parametros.ExtraParams, 1);
+                    break;
                 case "HistoricoComprobantes":
                     detalle = new rptHistoricoComprobantes(bool.Parse(Parametros.ExtraParams));
                     break;

@@ -57,7 +57,7 @@ namespace SuperADMINISTRADOR.Web.Models
             +" from tblMovimientosPagosDetalle as mpd  with(nolock)"
             +"  inner join tblMovimientosPagos as mp with(nolock) on mp.id = mpd.idMovimientoPago"
             +"  inner join tblChequeras as cq with(nolock) on cq.id = mp.idChequera"
-            +"  inner join tblEmpresas as e on with(nolock) e.id = mpd.idEmpresa " 
+            +"  inner join tblEmpresas as e with(nolock) on e.id = mpd.idEmpresa " 
             +"  inner join tblSucursales as s with(nolock) on s.id = mpd.idSucursal"
             +"  inner join tblClientes as c with(nolock) on c.id  = mp.idCliente "
             +" inner join tblCuentasDeCuentasPorCobrar as cxc with(nolock) on cxc.id = mp.idCuenta "
