@@ -531,6 +531,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
                 Guardar(llamar(c, () => c.GuardarParametrosIngresosSL(new[] { "01/12/2025", "31/12/2025", "2", "INGRESOS DEL PERIODO", "1", "", "", "", "", "DIC 2025", "", "false", "", "" })));
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
+                // The global control of December 2025, annualized to December, of customer 1.
+                Guardar(llamar(c, () => c.GuardarParametrosControlGlobal(" where (det.Cliente.Clave = 1)", "CONTROL GLOBAL", false, "01/12/2025", "31/12/2025", "", "", 1, "DIC 2025")));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                Guardar(llamar(c, () => c.GuardarParametrosControlGlobal("", "CONTROL GLOBAL ANUAL", true, "", "", "12", "2025", 1, "")));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
         }
 
@@ -634,6 +639,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("Total General\n500.000000\nComprobantes:\n2", r[1]);
             Assert.Equal("{success:true}", r[2]);
             Assert.Contains("INGRESOS DEL PERIODO", r[3]);
+            // December: nothing before, the two invoices charged, the payment's two credits, 2980 owed.
+            Assert.Contains("CONTROL GLOBAL\n", r[5]);
+            Assert.Contains("12  Diciembre\n0.0\n3480.000000\n500.000000\n2980.000000\n2\n2", r[5]);
+            Assert.Contains("CONTROL GLOBAL ANUAL", r[7]);
+            Assert.Contains("12  Diciembre\n0.0\n3480.000000\n500.000000\n2980.000000", r[7]);
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.

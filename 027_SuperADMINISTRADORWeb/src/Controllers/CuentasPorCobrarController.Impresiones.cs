@@ -1,7 +1,9 @@
-// The receivables prints whose screens (015 CuentasPorCobrar) send their parameters by position: the income of the
-// period by line (IngresosdelPerdiodoCxC) and the paid documents still with a balance (FacturasConSaldo), through
-// ServiciosMovimientoCXC, left in the session for Reportes/Visualizador.
+// The receivables prints of 015 CuentasPorCobrar: the income of the period by line (IngresosdelPerdiodoCxC), the paid
+// documents still with a balance (FacturasConSaldo) and the month by month control (ControlGlobal, also for the
+// payables), through ServiciosMovimientoCXC, left in the session for Reportes/Visualizador.
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
@@ -83,6 +85,46 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 ExtraParams = p[3] + "|3|" + p[8].ToLower()
             });
             Session.Add("ImpresionListObject", lista);
+            return new JsonDataResult("{success:true}");
+        }
+        /// <summary>
+        /// The global control (015 ControlGlobal; tipo 1 receivables, 2 payables): month by month the balance before,
+        /// charges, credits and balance with their counts, of the movements that the filter hql (on det, the movement
+        /// line) keeps; annualized, January to mesFin of anio; else the months of fechaInicio to fechaFin (dd/MM/yyyy)
+        /// within the year of fechaFin. Report ControlGlobal.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosControlGlobal(string hql, string titulo, bool anualizado, string fechaInicio, string fechaFin, string mesFin, string anio, int tipo, string rangoFecha)
+        {
+            string filtro = (hql ?? "").Trim();
+            if (filtro.StartsWith("and ", StringComparison.OrdinalIgnoreCase))
+                filtro = " where " + filtro.Substring(4);
+            IList<AcumuladoMensualCXC> meses;
+            if (anualizado)
+            {
+                meses = ServiciosEstadoCuenta().ObtenerControlGlobalAnualizado(filtro, true, DateTime.Today, DateTime.Today, int.Parse(mesFin), int.Parse(anio), tipo);
+                rangoFecha = "ENERO A " + CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(int.Parse(mesFin)).ToUpper() + " " + anio;
+            }
+            else
+            {
+                DateTime inicio = DateTime.ParseExact(fechaInicio, "dd/MM/yyyy", null), fin = DateTime.ParseExact(fechaFin, "dd/MM/yyyy", null);
+                int primerMes = inicio.Year < fin.Year ? 1 : inicio.Month;
+                meses = ServiciosEstadoCuenta().ObtenerControlGlobalAnualizado(filtro, false, inicio, fin, fin.Month, fin.Year, tipo)
+                    .Where(m => int.Parse(m.NombreMes.Substring(0, 2)) >= primerMes).ToList();
+            }
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = titulo,
+                TipoReporte = "true",
+                Entidad = "ControlGlobal",
+                Hql = "",
+                IsTotalesDetalles = "",
+                OcultarEncabezados = false,
+                NombrePantalla = "",
+                NumeroCeros = "",
+                Rango = rangoFecha
+            });
+            Session.Add("ImpresionListObject", meses);
             return new JsonDataResult("{success:true}");
         }
     }
