@@ -922,6 +922,47 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "1 0123", "2 0456" }, cuentas.Select(c => c.Id + " " + c.Nombre));
         }
 
+        [Fact]
+        public void LosClientesSeImprimenParaCobranzaConSuCabeceraYSuVendedor()
+        {
+            // The customers' address, collection day, header customer and contact, which no screen here saves.
+            Ejecutar("update tblUsuarios set idSucursalPertenece = 1 where id = 1");
+            Ejecutar("insert into tblDirecciones (geneCalle) values ('JUAREZ')");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idDireccion, idVendedorAsignado, martesC) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1, 1, 1, 1)");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idDireccion, idVendedorAsignado, idClienteCabecera) values (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1, 1, 1, 1)");
+            // Customer 1 owes 1200 (the collection list shows only who owes), customer 2 nothing.
+            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, cargoAbono, importeCargo, importeAbono) values (1, 1, 'C', 1500, 0), (1, 1, 'A', 0, 300)");
+            Ejecutar("insert into tblContactos (telCasa, telTrabajo, celular, orden) values ('8110', '8120', '8130', 1)");
+            Ejecutar("insert into tblContactosClientes (idCliente, idContacto) values (1, 1)");
+            aplicacion.Ejecutar(ListasClientes);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            Assert.Contains("CLIENTES COBRANZA", r[1]);
+            Assert.Contains("1\nCLIENTE UNO SA\n8110 8120 8130\nSUPERVISOR\nMartes\n1200.000000\nNo. Clientes:\n1", r[1]);
+            Assert.Contains("2\nCLIENTE DOS SA\n1\nCLIENTE UNO SA\nNo. Clientes:\n1", r[3]);
+            Assert.Contains("1\nCLIENTE UNO SA\n1\nSUPERVISOR\nMATRIZ\nNo. Clientes:\n1", r[5]);
+        }
+
+        /// <summary>The customers' lists of PopupImpresionClientes: collection (all, by name), header customers and
+        /// sellers (customer 1 by key), each printed.</summary>
+        static void ListasClientes()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                var reportes = new ReportesController();
+                new SessionManager().idEmpresa = null;
+                Guardar(llamar(c, () => c.ClientesCobranza(new[] { "CLIENTES COBRANZA", "", "Alfabético", "4" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                Guardar(llamar(c, () => c.ClientesCabeceras(new[] { "CLIENTES CABECERA", "", "Numérico", "6" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                Guardar(llamar(c, () => c.ClientesVendedor(new[] { "CLIENTES VENDEDOR", " where ( Clave = 1)", "Numérico", "7" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
         static void BancosCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);

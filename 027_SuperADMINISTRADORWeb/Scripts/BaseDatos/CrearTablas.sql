@@ -744,7 +744,14 @@ CREATE TABLE [dbo].[tblClientes] (
     [codigoUsuario] [int] NULL,
     [idRegimenSAT] [int] NULL,
     [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0,
-    [permiteNoPorDefinirENPPD] [bit] NOT NULL DEFAULT 0
+    [permiteNoPorDefinirENPPD] [bit] NOT NULL DEFAULT 0,
+    [idClienteCabecera] [int] NULL,
+    [lunesC] [bit] NOT NULL DEFAULT 0,
+    [martesC] [bit] NOT NULL DEFAULT 0,
+    [miercolesC] [bit] NOT NULL DEFAULT 0,
+    [juevesC] [bit] NOT NULL DEFAULT 0,
+    [viernesC] [bit] NOT NULL DEFAULT 0,
+    [sabadoC] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -5699,6 +5706,13 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [varchar](10) NULL,
     [nombre] [varchar](500) NULL
+)
+GO
+-- #26 (k26): the contacts of a customer (the customers' collection print reads the phones of its contact of orden 1)
+CREATE TABLE [dbo].[tblContactosClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCliente] [int] NOT NULL,
+    [idContacto] [int] NOT NULL
 )
 GO
 

@@ -1,6 +1,7 @@
 // The receivables prints of 015 CuentasPorCobrar: the income of the period by line (IngresosdelPerdiodoCxC), the paid
 // documents still with a balance (FacturasConSaldo) and the month by month control (ControlGlobal, also for the
-// payables), through ServiciosMovimientoCXC, left in the session for Reportes/Visualizador.
+// payables), through ServiciosMovimientoCXC; the customers' lists of PopupImpresionClientes (collection, header
+// customers, sellers), through ServiciosCliente; left in the session for Reportes/Visualizador.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -87,6 +88,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionListObject", lista);
             return new JsonDataResult("{success:true}");
         }
+
         /// <summary>
         /// The global control (015 ControlGlobal; tipo 1 receivables, 2 payables): month by month the balance before,
         /// charges, credits and balance with their counts, of the movements that the filter hql (on det, the movement
@@ -125,6 +127,54 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 Rango = rangoFecha
             });
             Session.Add("ImpresionListObject", meses);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>The customers' collection list (content 4, collection, or 5, review): title [0], filter [1] (" where
+        /// ..." on the customer), order [2] ("Numérico" by key, else by name); report ClientesCobranza.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ClientesCobranza(string[] parametrosSL)
+        {
+            string[] p = Posiciones(parametrosSL);
+            return ListaClientes(p, "ClientesCobranza", ServiciosCliente().ObtenerClientesCobranza(p[1] ?? "", p[2]));
+        }
+
+        /// <summary>The customers that have a header customer, with it (content 6); as ClientesCobranza.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ClientesCabeceras(string[] parametrosSL)
+        {
+            string[] p = Posiciones(parametrosSL);
+            return ListaClientes(p, "ClientesCabeceras", ServiciosCliente().ObtenerClientesCabeceras(p[1] ?? "", p[2]));
+        }
+
+        /// <summary>The customers with their seller and its branch (content 7); as ClientesCobranza.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ClientesVendedor(string[] parametrosSL)
+        {
+            string[] p = Posiciones(parametrosSL);
+            return ListaClientes(p, "ClientesVendedor", ServiciosCliente().ObtenerClientesVendedor(p[1] ?? "", p[2]));
+        }
+
+        private static IServiciosCliente ServiciosCliente()
+        {
+            return (IServiciosCliente)ContextRegistry.GetContext().GetObject("ServiciosCliente");
+        }
+
+        private ActionResult ListaClientes(string[] p, string reporte, object lista)
+        {
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = p[0],
+                TipoReporte = "true",
+                Entidad = reporte,
+                Hql = "",
+                IsTotalesDetalles = "",
+                OcultarEncabezados = false,
+                NombrePantalla = "",
+                NumeroCeros = "",
+                ExtraParams = p.Length > 3 ? p[3] : ""
+            });
+            Session.Add("ImpresionListObject", lista);
             return new JsonDataResult("{success:true}");
         }
     }
