@@ -923,6 +923,56 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void ElCambioDeCuentaPasaElSaldoDeLaFacturaALaOtraCuenta()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1), (2, 'CLIENTES DUDOSOS', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+
+            aplicacion.Ejecutar(CambioCuenta);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:false, message:'Primero debe de configurar los conceptos de Cargo y Abono para el Traspaso de Movimientos.'}", r[0]);
+            Assert.Equal("{success:true}", r[1]);
+            // A1 (1160) left account 1 for account 2; A2 stays.
+            Func<string, string[]> pendientes = json => ((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), json))
+                .OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray();
+            Assert.Equal(new[] { "A2|2320.00" }, pendientes(r[2]));
+            Assert.Equal(new[] { "A1|1160.00" }, pendientes(r[3]));
+        }
+
+        /// <summary>Two invoices charged to account 1; the account change screen moves A1 to account 2, refused until the
+        /// transfer settings name their concepts.</summary>
+        static void CambioCuenta()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            string cambio = EncryptionHelper.Base64Encode("{\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Cuenta\":{\"Id\":1},\"Cliente\":{\"Id\":1,\"Clave\":1},\"Detalle\":["
+                + "{\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Serie\":\"A\",\"Folio\":1,\"Importe\":1160,\"SaldoAntesAbono\":1160,\"Abono\":0,\"Saldo\":1160}]}");
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2}")));
+                Guardar(llamar(c, () => c.AplicarCambioCuenta(2, cambio)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionTraspasosPagos(1, 2));
+                Guardar(llamar(c, () => c.AplicarCambioCuenta(2, cambio)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 2, 1, 0, 100)));
+            });
+        }
+
+        [Fact]
         public void LosClientesSeImprimenParaCobranzaConSuCabeceraYSuVendedor()
         {
             // The customers' address, collection day, header customer and contact, which no screen here saves.

@@ -1,6 +1,7 @@
 // The payment capture screen's own save (015 CuentasPorCobrar/CapturaPagosCXC): the payment with the documents it pays,
 // read back by id (CapturaPagosCXC, CambioCuentaCXC, PopupVerPagoDetalle), listed by customer, deleted (its electronic
-// receipt cancelled), its receipt and the payments' list printed, through ServiciosMovimientoPago.
+// receipt cancelled), its receipt and the payments' list printed, through ServiciosMovimientoPago; the account change of
+// the documents of CambioCuentaCXC.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -178,6 +179,40 @@ namespace SuperADMINISTRADOR.Web.Controllers
             });
             Session.Add("ImpresionListObject", filas);
             return new JsonDataResult("{success:true}");
+        }
+        /// <summary>
+        /// Moves the documents the account change screen (015 CambioCuentaCXC) ticked from the payment's account to
+        /// idcuentaDestino: for each, a credit in its account and a charge in the destination of its amount (Abono, else
+        /// its whole balance), dated today, with the concepts of the movements' transfer settings.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult AplicarCambioCuenta(int idcuentaDestino, string strJson)
+        {
+            try
+            {
+                var pago = (MovimientoPago)JsonManager.ConvertJsonToObject(typeof(MovimientoPago), EncryptionHelper.Base64Decode(strJson));
+                var configuracion = ((IServiciosConfiguracionTraspasoPago)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionTraspasoPago")).FindAll().FirstOrDefault();
+                if (configuracion == null)
+                    return new JsonDataResult("{success:false, message:'Primero debe de configurar los conceptos de Cargo y Abono para el Traspaso de Movimientos.'}");
+                var ventas = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+                int usuario = int.Parse(sm.idUsuario.ToString());
+                foreach (MovimientoPagoDetalle d in pago.Detalle)
+                {
+                    decimal importe = d.Abono != 0 ? d.Abono : d.SaldoAntesAbono;
+                    if (importe == 0)
+                        continue;
+                    ventas.InsertaMovimientoCXC(d.Empresa.Id, d.Sucursal.Id, DateTime.Today, pago.Cuenta.Id, pago.Cliente.Id, configuracion.IdConceptoAbono, d.Serie, d.Folio, importe, d.IdVenta,
+                        usuario, "A", "Abono por cambio de cuenta");
+                    ventas.InsertaMovimientoCXC(d.Empresa.Id, d.Sucursal.Id, DateTime.Today, idcuentaDestino, pago.Cliente.Id, configuracion.IdConceptoCargo, d.Serie, d.Folio, importe, d.IdVenta,
+                        usuario, "C", "Cargo por cambio de cuenta", false);
+                }
+                return new JsonDataResult("{success:true}");
+            }
+            catch (Exception ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
         }
     }
 }
