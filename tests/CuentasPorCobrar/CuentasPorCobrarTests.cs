@@ -923,7 +923,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
-        public void ElCambioDeCuentaPasaElSaldoDeLaFacturaALaOtraCuenta()
+        public void ElCambioDeCuentaYElCierreDeSaldoMuevenLosSaldosDeLasFacturas()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
@@ -936,15 +936,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             string[] r = (string[])aplicacion.Dato("respuestas");
             Assert.Equal("{success:false, message:'Primero debe de configurar los conceptos de Cargo y Abono para el Traspaso de Movimientos.'}", r[0]);
             Assert.Equal("{success:true}", r[1]);
-            // A1 (1160) left account 1 for account 2; A2 stays.
+            Assert.Equal("{success:true}", r[2]);
+            // A1 (1160) left account 1 for account 2; A2's balance closed.
             Func<string, string[]> pendientes = json => ((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), json))
                 .OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray();
-            Assert.Equal(new[] { "A2|2320.00" }, pendientes(r[2]));
-            Assert.Equal(new[] { "A1|1160.00" }, pendientes(r[3]));
+            Assert.Empty(pendientes(r[3]));
+            Assert.Equal(new[] { "A1|1160.00" }, pendientes(r[4]));
         }
 
         /// <summary>Two invoices charged to account 1; the account change screen moves A1 to account 2, refused until the
-        /// transfer settings name their concepts.</summary>
+        /// transfer settings name their concepts; the balance closing screen credits A2's balance.</summary>
         static void CambioCuenta()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -963,6 +964,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 llamar(c, () => c.GuardarConfiguracionTraspasosPagos(1, 2));
                 Guardar(llamar(c, () => c.AplicarCambioCuenta(2, cambio)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.EliminarSaldoFactura(1, 1, 1, 1, 2, "A", 2, 2320, "A", "FACTURA")));
             });
             EnPeticion(llamar =>
             {

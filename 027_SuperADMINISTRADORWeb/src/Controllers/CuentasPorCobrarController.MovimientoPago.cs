@@ -1,7 +1,7 @@
 // The payment capture screen's own save (015 CuentasPorCobrar/CapturaPagosCXC): the payment with the documents it pays,
 // read back by id (CapturaPagosCXC, CambioCuentaCXC, PopupVerPagoDetalle), listed by customer, deleted (its electronic
 // receipt cancelled), its receipt and the payments' list printed, through ServiciosMovimientoPago; the account change of
-// the documents of CambioCuentaCXC.
+// the documents of CambioCuentaCXC and the closing of a document's leftover balance (CerrarSaldos).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -206,6 +206,26 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     ventas.InsertaMovimientoCXC(d.Empresa.Id, d.Sucursal.Id, DateTime.Today, idcuentaDestino, pago.Cliente.Id, configuracion.IdConceptoCargo, d.Serie, d.Folio, importe, d.IdVenta,
                         usuario, "C", "Cargo por cambio de cuenta", false);
                 }
+                return new JsonDataResult("{success:true}");
+            }
+            catch (Exception ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
+        }
+        /// <summary>
+        /// Closes the balance left on a document (015 CerrarSaldos): one movement of the amount with the chosen concept, a
+        /// credit ("A") for a balance owed or a charge ("C") for one in favour, to the document's customer and account,
+        /// dated today; success false with the reason when it fails.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarSaldoFactura(int idEmpresa, int idSucursal, int idCuentaCXC, int idCliente, int idConceptoCXCCargo, string serie, long folio, decimal importe, string cargoAbono, string tc = "")
+        {
+            try
+            {
+                ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).InsertaMovimientoCXC(idEmpresa, idSucursal, DateTime.Today, idCuentaCXC, idCliente, idConceptoCXCCargo,
+                    serie, folio, importe, 0, int.Parse(sm.idUsuario.ToString()), cargoAbono == "C" ? "C" : "A", ("Cierre de saldo " + tc).Trim(), cargoAbono != "C");
                 return new JsonDataResult("{success:true}");
             }
             catch (Exception ex)
