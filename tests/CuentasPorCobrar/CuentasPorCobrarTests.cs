@@ -937,15 +937,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("{success:false, message:'Primero debe de configurar los conceptos de Cargo y Abono para el Traspaso de Movimientos.'}", r[0]);
             Assert.Equal("{success:true}", r[1]);
             Assert.Equal("{success:true}", r[2]);
+            Assert.Equal("{success:true}", r[3]);
             // A1 (1160) left account 1 for account 2; A2's balance closed.
             Func<string, string[]> pendientes = json => ((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), json))
                 .OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray();
-            Assert.Empty(pendientes(r[3]));
-            Assert.Equal(new[] { "A1|1160.00" }, pendientes(r[4]));
+            Assert.Empty(pendientes(r[4]));
+            Assert.Equal(new[] { "A1|1160.00" }, pendientes(r[5]));
+            // A2's charge: paid by the closing credit, no difference left.
+            Assert.Equal("2320.000000|0.000000", Consultar("select importeAbonado, diferencia from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuNumero = 2"));
         }
 
         /// <summary>Two invoices charged to account 1; the account change screen moves A1 to account 2, refused until the
-        /// transfer settings name their concepts; the balance closing screen credits A2's balance.</summary>
+        /// transfer settings name their concepts; the balance closing screen credits A2's balance; the charges' paid amounts
+        /// are rebuilt.</summary>
         static void CambioCuenta()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -969,6 +973,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             {
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.EliminarSaldoFactura(1, 1, 1, 1, 2, "A", 2, 2320, "A", "FACTURA")));
+            });
+            EnPeticion(llamar =>
+            {
+                // The charges' paid amounts rebuilt (PopupRepararSaldos).
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.RepararSaldos(1, 1, new DateTime(2025, 12, 1), new DateTime(2025, 12, 31))));
             });
             EnPeticion(llamar =>
             {

@@ -348,17 +348,17 @@ namespace VelleLio.Infraestructure.Services
 
         /// <summary>
         /// Recomputes, within the caller's transaction, the paid amount and the difference of the
-        /// receivable and payable charges of a company and branch dated in the period (yyyyMMdd).
+        /// receivable and payable charges of a company and branch falling due in the period (yyyyMMdd).
         /// </summary>
         public void RepararSaldos(SqlTransaction trans, int idEmpresa, int idSucusal, string fechaInicio, string fechaFin)
         {
-            foreach (string tabla in new[] { "tblMovimientosCXCDetalle", "tblMovimientosCXPDetalle" })
+            // The company and branch are the movement's (the payables' lines carry none of their own).
+            foreach (string[] t in new[] { new[] { "tblMovimientosCXCDetalle", "tblMovimientosCXC", "idMovimientoCXC" }, new[] { "tblMovimientosCXPDetalle", "tblMovimientosCXP", "idMovimientoCXP" } })
             {
-                string sql = "update cargo set cargo.importeAbonado = isnull((select sum(abono.importeAbono) from " + tabla + " abono " +
-                             "where abono.docuAfectaSerie = cargo.docuSerie and abono.docuAfectaNumero = cargo.docuNumero and abono.idEmpresa = cargo.idEmpresa and abono.fechaCancelacion is null),0), " +
-                             "cargo.diferencia = cargo.importeCargo - isnull((select sum(abono.importeAbono) from " + tabla + " abono " +
-                             "where abono.docuAfectaSerie = cargo.docuSerie and abono.docuAfectaNumero = cargo.docuNumero and abono.idEmpresa = cargo.idEmpresa and abono.fechaCancelacion is null),0) " +
-                             "from " + tabla + " cargo where cargo.importeCargo > 0 and cargo.idEmpresa = @p0 and cargo.idSucursal = @p1 " +
+                string abonos = "isnull((select sum(abono.importeAbono) from " + t[0] + " abono inner join " + t[1] + " movAbono on movAbono.id = abono." + t[2] + " " +
+                                "where abono.docuAfectaSerie = cargo.docuSerie and abono.docuAfectaNumero = cargo.docuNumero and movAbono.idEmpresa = mov.idEmpresa and abono.fechaCancelacion is null),0)";
+                string sql = "update cargo set cargo.importeAbonado = " + abonos + ", cargo.diferencia = cargo.importeCargo - " + abonos + " " +
+                             "from " + t[0] + " cargo inner join " + t[1] + " mov on mov.id = cargo." + t[2] + " where cargo.importeCargo > 0 and mov.idEmpresa = @p0 and mov.idSucursal = @p1 " +
                              "and convert(varchar, cargo.fechaVencimiento, 112) between @p2 and @p3";
                 BaseDatosDAO.Ejecutar(trans, sql, idEmpresa, idSucusal, fechaInicio, fechaFin);
             }

@@ -1,7 +1,8 @@
 // The payment capture screen's own save (015 CuentasPorCobrar/CapturaPagosCXC): the payment with the documents it pays,
 // read back by id (CapturaPagosCXC, CambioCuentaCXC, PopupVerPagoDetalle), listed by customer, deleted (its electronic
 // receipt cancelled), its receipt and the payments' list printed, through ServiciosMovimientoPago; the account change of
-// the documents of CambioCuentaCXC and the closing of a document's leftover balance (CerrarSaldos).
+// the documents of CambioCuentaCXC, the closing of a document's leftover balance (CerrarSaldos) and the repair of the
+// charges' paid amounts (PopupRepararSaldos).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -226,6 +227,25 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).InsertaMovimientoCXC(idEmpresa, idSucursal, DateTime.Today, idCuentaCXC, idCliente, idConceptoCXCCargo,
                     serie, folio, importe, 0, int.Parse(sm.idUsuario.ToString()), cargoAbono == "C" ? "C" : "A", ("Cierre de saldo " + tc).Trim(), cargoAbono != "C");
+                return new JsonDataResult("{success:true}");
+            }
+            catch (Exception ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
+        }
+        /// <summary>
+        /// Rebuilds the paid amount and the difference of the charges of the company and branch that fall due from
+        /// fechaInicio to fechaFin (015 PopupRepararSaldos), through ServiciosBaseDatos.RepararSaldos.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult RepararSaldos(int idEmpresa, int idSucursal, DateTime fechaInicio, DateTime fechaFin)
+        {
+            try
+            {
+                ((VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos")).RepararSaldos(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase),
+                    idEmpresa, idSucursal, fechaInicio.ToString("yyyyMMdd"), fechaFin.ToString("yyyyMMdd"));
                 return new JsonDataResult("{success:true}");
             }
             catch (Exception ex)
