@@ -536,6 +536,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
                 Guardar(llamar(c, () => c.GuardarParametrosControlGlobal("", "CONTROL GLOBAL ANUAL", true, "", "", "12", "2025", 1, "")));
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
+                // The average days of payment of customer 1: both invoices charged on the 15th, paid on the 17th.
+                Guardar(llamar(c, () => c.ObtenerPromedioDiasPago(" (cli.clave = 1)", "PROMEDIO DE DÍAS DE PAGO CLIENTES", " order by claveCliente asc ,diasPago asc", " where diasPago between 1 and 30")));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
         }
 
@@ -644,6 +647,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("12  Diciembre\n0.0\n3480.000000\n500.000000\n2980.000000\n2\n2", r[5]);
             Assert.Contains("CONTROL GLOBAL ANUAL", r[7]);
             Assert.Contains("12  Diciembre\n0.0\n3480.000000\n500.000000\n2980.000000", r[7]);
+            Assert.Equal("{success:true}", r[8]);
+            Assert.Contains("PROMEDIO DE DÍAS DE PAGO CLIENTES", r[9]);
+            Assert.Contains("1\nCLIENTE UNO SA\n2\nNo. Clientes:\n1", r[9]);
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.

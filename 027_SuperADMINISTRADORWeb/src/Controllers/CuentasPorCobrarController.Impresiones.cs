@@ -1,7 +1,8 @@
 // The receivables prints of 015 CuentasPorCobrar: the income of the period by line (IngresosdelPerdiodoCxC), the paid
 // documents still with a balance (FacturasConSaldo) and the month by month control (ControlGlobal, also for the
 // payables), through ServiciosMovimientoCXC; the customers' lists of PopupImpresionClientes (collection, header
-// customers, sellers), through ServiciosCliente; left in the session for Reportes/Visualizador.
+// customers, sellers), through ServiciosCliente; the customers' average days of payment (PromedioPagos); left in the
+// session for Reportes/Visualizador.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,6 +12,7 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
+using VelleLio.Base.Data;
 using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Controllers
@@ -175,6 +177,42 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 ExtraParams = p.Length > 3 ? p[3] : ""
             });
             Session.Add("ImpresionListObject", lista);
+            return new JsonDataResult("{success:true}");
+        }
+        /// <summary>
+        /// The customers' average days of payment (015 PromedioPagos): for each customer, the average of the days from the
+        /// date of a charge to the date of each credit that pays it (the document the credit affects), of the credits that
+        /// the filter hql keeps (without "where", on a the credit, movA its movement, c the charge, movC its movement, cli,
+        /// emp, suc, cxc); filtrodias (" where diasPago between ...") and order (on claveCliente, nombreCliente, diasPago)
+        /// apply to the averages. Report PromedioPago titled nombreReporte.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerPromedioDiasPago(string hql, string nombreReporte, string order, string filtrodias)
+        {
+            string filtro = (hql ?? "").Replace("_amp_", "&").Trim();
+            string sql = "select * from (select cli.clave as claveCliente, cli.nombre as nombreCliente, avg(datediff(day, movC.fecha, movA.fecha)) as diasPago"
+                + " from tblMovimientosCXCDetalle a inner join tblMovimientosCXC movA on movA.id = a.idMovimientoCXC"
+                + " inner join tblMovimientosCXCDetalle c on c.cargoAbono = 'C' and c.idCliente = a.idCliente and isnull(c.docuSerie, '') = isnull(a.docuAfectaSerie, '') and c.docuNumero = a.docuAfectaNumero and c.fechaCancelacion is null"
+                + " inner join tblMovimientosCXC movC on movC.id = c.idMovimientoCXC inner join tblClientes cli on cli.id = a.idCliente"
+                + " inner join tblEmpresas emp on emp.id = movA.idEmpresa inner join tblSucursales suc on suc.id = movA.idSucursal left join tblCuentasDeCuentasPorCobrar cxc on cxc.id = a.idcxc"
+                + " where a.cargoAbono = 'A' and a.fechaCancelacion is null" + (filtro == "" ? "" : " and " + filtro)
+                + " group by cli.clave, cli.nombre) promedios " + (filtrodias ?? "") + " " + (string.IsNullOrWhiteSpace(order) ? "order by claveCliente" : order);
+            var baseDatos = (VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            var promedios = new List<PromedioPago>();
+            foreach (System.Data.DataRow fila in baseDatos.ObtenerDataTable(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase), sql).Rows)
+                promedios.Add(new PromedioPago { ClaveCliente = Convert.ToInt32(fila[0]), NombreCliente = fila[1].ToString(), Promedio = (int)Math.Truncate(Convert.ToDecimal(fila[2])) });
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = (nombreReporte ?? "").Replace("_mas_", "+"),
+                TipoReporte = "true",
+                Entidad = "PromedioPago",
+                Hql = "",
+                IsTotalesDetalles = "",
+                OcultarEncabezados = false,
+                NombrePantalla = "",
+                NumeroCeros = ""
+            });
+            Session.Add("ImpresionListObject", promedios);
             return new JsonDataResult("{success:true}");
         }
     }
