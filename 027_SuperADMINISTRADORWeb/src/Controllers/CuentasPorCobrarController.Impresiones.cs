@@ -36,24 +36,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string[] p = Posiciones(parametrosSL);
             string fechaFin = p[1];
             string lineas = p[10].Replace('*', ',');
-            Session.Add("ImpresionParametros", new ParametrosReporteDTO
-            {
-                Titulo = p[3],
-                TipoReporte = "true",
-                Entidad = "INGRESO PERIODO",
-                Hql = "",
-                IsTotalesDetalles = "",
-                OcultarEncabezados = bool.Parse(p[11]),
-                NombrePantalla = "",
-                NumeroCeros = "",
-                Rango = "Del " + p[0] + (fechaFin == "" ? "" : " al " + fechaFin),
-                ExtraParams = p[2] + "|" + fechaFin + "|" + p[4]
-            });
             IServiciosLinea serviciosLinea = (IServiciosLinea)ContextRegistry.GetContext().GetObject("ServiciosLinea");
             IList<Linea> listaLineas = serviciosLinea.ObtenerLineasReporte(lineas != "" ? " where " + lineas : "");
-            Session.Add("ImpresionListObject", new List<object>(ServiciosEstadoCuenta().ObtenerIngresosPeriodo(listaLineas, p[0], fechaFin, p[5], int.Parse(p[2]),
-                p.Length > 12 ? p[12] : "", p.Length > 13 ? p[13] : "").Cast<object>()));
-            return new JsonDataResult("{success:true}");
+            return Impresion(p[3], "INGRESO PERIODO", new List<object>(ServiciosEstadoCuenta().ObtenerIngresosPeriodo(listaLineas, p[0], fechaFin, p[5], int.Parse(p[2]),
+                p.Length > 12 ? p[12] : "", p.Length > 13 ? p[13] : "").Cast<object>()), p[2] + "|" + fechaFin + "|" + p[4], "Del " + p[0] + (fechaFin == "" ? "" : " al " + fechaFin), bool.Parse(p[11]));
         }
 
         /// <summary>
@@ -74,21 +60,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 default: orden = p[4]; break;
             }
             List<rptFacturasConSaldoEnt> lista = ServiciosEstadoCuenta().ObtenerFacturasConSaldo(p[1], p[2], p[9] ?? "", " order by e.clave,s.clave," + orden, p[3] == "2");
-            Session.Add("ImpresionParametros", new ParametrosReporteDTO
-            {
-                Titulo = p[0],
-                TipoReporte = "true",
-                Entidad = "FacturasConSaldo",
-                Hql = "",
-                IsTotalesDetalles = "",
-                OcultarEncabezados = false,
-                NombrePantalla = "",
-                NumeroCeros = "",
-                Rango = p[10],
-                ExtraParams = p[3] + "|3|" + p[8].ToLower()
-            });
-            Session.Add("ImpresionListObject", lista);
-            return new JsonDataResult("{success:true}");
+            return Impresion(p[0], "FacturasConSaldo", lista, p[3] + "|3|" + p[8].ToLower(), p[10]);
         }
 
         /// <summary>
@@ -116,20 +88,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 meses = ServiciosEstadoCuenta().ObtenerControlGlobalAnualizado(filtro, false, inicio, fin, fin.Month, fin.Year, tipo)
                     .Where(m => int.Parse(m.NombreMes.Substring(0, 2)) >= primerMes).ToList();
             }
-            Session.Add("ImpresionParametros", new ParametrosReporteDTO
-            {
-                Titulo = titulo,
-                TipoReporte = "true",
-                Entidad = "ControlGlobal",
-                Hql = "",
-                IsTotalesDetalles = "",
-                OcultarEncabezados = false,
-                NombrePantalla = "",
-                NumeroCeros = "",
-                Rango = rangoFecha
-            });
-            Session.Add("ImpresionListObject", meses);
-            return new JsonDataResult("{success:true}");
+            return Impresion(titulo, "ControlGlobal", meses, "", rangoFecha);
         }
 
         /// <summary>The customers' collection list (content 4, collection, or 5, review): title [0], filter [1] (" where
@@ -138,7 +97,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ClientesCobranza(string[] parametrosSL)
         {
             string[] p = Posiciones(parametrosSL);
-            return ListaClientes(p, "ClientesCobranza", ServiciosCliente().ObtenerClientesCobranza(p[1] ?? "", p[2]));
+            return Impresion(p[0], "ClientesCobranza", ServiciosCliente().ObtenerClientesCobranza(p[1] ?? "", p[2]), p[3]);
         }
 
         /// <summary>The customers that have a header customer, with it (content 6); as ClientesCobranza.</summary>
@@ -146,7 +105,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ClientesCabeceras(string[] parametrosSL)
         {
             string[] p = Posiciones(parametrosSL);
-            return ListaClientes(p, "ClientesCabeceras", ServiciosCliente().ObtenerClientesCabeceras(p[1] ?? "", p[2]));
+            return Impresion(p[0], "ClientesCabeceras", ServiciosCliente().ObtenerClientesCabeceras(p[1] ?? "", p[2]), p[3]);
         }
 
         /// <summary>The customers with their seller and its branch (content 7); as ClientesCobranza.</summary>
@@ -154,7 +113,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ClientesVendedor(string[] parametrosSL)
         {
             string[] p = Posiciones(parametrosSL);
-            return ListaClientes(p, "ClientesVendedor", ServiciosCliente().ObtenerClientesVendedor(p[1] ?? "", p[2]));
+            return Impresion(p[0], "ClientesVendedor", ServiciosCliente().ObtenerClientesVendedor(p[1] ?? "", p[2]), p[3]);
         }
 
         private static IServiciosCliente ServiciosCliente()
@@ -162,23 +121,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return (IServiciosCliente)ContextRegistry.GetContext().GetObject("ServiciosCliente");
         }
 
-        private ActionResult ListaClientes(string[] p, string reporte, object lista)
-        {
-            Session.Add("ImpresionParametros", new ParametrosReporteDTO
-            {
-                Titulo = p[0],
-                TipoReporte = "true",
-                Entidad = reporte,
-                Hql = "",
-                IsTotalesDetalles = "",
-                OcultarEncabezados = false,
-                NombrePantalla = "",
-                NumeroCeros = "",
-                ExtraParams = p.Length > 3 ? p[3] : ""
-            });
-            Session.Add("ImpresionListObject", lista);
-            return new JsonDataResult("{success:true}");
-        }
         /// <summary>
         /// The customers' average days of payment (015 PromedioPagos): for each customer, the average of the days from the
         /// date of a charge to the date of each credit that pays it (the document the credit affects), of the credits that
@@ -201,18 +143,27 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var promedios = new List<PromedioPago>();
             foreach (System.Data.DataRow fila in baseDatos.ObtenerDataTable(NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase), sql).Rows)
                 promedios.Add(new PromedioPago { ClaveCliente = Convert.ToInt32(fila[0]), NombreCliente = fila[1].ToString(), Promedio = (int)Math.Truncate(Convert.ToDecimal(fila[2])) });
+            return Impresion((nombreReporte ?? "").Replace("_mas_", "+"), "PromedioPago", promedios);
+        }
+
+        /// <summary>Leaves the report (key entidad, its rows lista) in the session for Reportes/Visualizador.</summary>
+        private ActionResult Impresion(string titulo, string entidad, object lista, string extra = "", string rango = "", bool ocultarEncabezados = false)
+        {
             Session.Add("ImpresionParametros", new ParametrosReporteDTO
             {
-                Titulo = (nombreReporte ?? "").Replace("_mas_", "+"),
+                Titulo = titulo,
                 TipoReporte = "true",
-                Entidad = "PromedioPago",
+                Entidad = entidad,
                 Hql = "",
                 IsTotalesDetalles = "",
-                OcultarEncabezados = false,
+                OcultarEncabezados = ocultarEncabezados,
                 NombrePantalla = "",
-                NumeroCeros = ""
+                NumeroCeros = "",
+                Seleccion = "",
+                Rango = rango,
+                ExtraParams = extra
             });
-            Session.Add("ImpresionListObject", promedios);
+            Session.Add("ImpresionListObject", lista);
             return new JsonDataResult("{success:true}");
         }
     }

@@ -164,22 +164,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 filas = filas.GroupBy(f => f.IdEmpresa + "|" + f.SucursalClave + "|" + f.FolioPago).Select(suma).ToList();
             else if (parametros[3] == "3")
                 filas = filas.GroupBy(f => f.IdEmpresa + "|" + f.SucursalClave).Select(suma).ToList();
-            Session.Add("ImpresionParametros", new ParametrosReporteDTO
-            {
-                Titulo = parametros[5],
-                TipoReporte = "true",
-                Entidad = "MovimientoPago",
-                Reporte = "MovimientoPago",
-                Hql = "",
-                IsTotalesDetalles = "",
-                NombrePantalla = "",
-                ExtraParams = string.Join("|", parametros[3], parametros[4], parametros[6], parametros[8]),
-                NumeroCeros = "",
-                Seleccion = "",
-                OcultarEncabezados = false
-            });
-            Session.Add("ImpresionListObject", filas);
-            return new JsonDataResult("{success:true}");
+            return Impresion(parametros[5], "MovimientoPago", filas, string.Join("|", parametros[3], parametros[4], parametros[6], parametros[8]));
         }
         /// <summary>
         /// Moves the documents the account change screen (015 CambioCuentaCXC) ticked from the payment's account to
