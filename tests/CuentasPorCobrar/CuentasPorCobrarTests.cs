@@ -1035,6 +1035,35 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        [Fact]
+        public void LaConfiguracionDeChequesPosfechadosSeGuardaYSeLee()
+        {
+            aplicacion.Ejecutar(ConfiguracionCheques);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true, message:'false'}", "{success:true, message:'true'}", "{success:true, message:'false'}" }, r);
+        }
+
+        /// <summary>The post-dated cheques' setting read with none, then saved for branch 1 as its popup saves it, read
+        /// there and in branch 2.</summary>
+        static void ConfiguracionCheques()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 1)));
+                var configuracion = new ConfiguracionController();
+                llamar(configuracion, () => configuracion.GuardarDiversosSL("[{\"Campo\":\"DiversosChequePosfechadoNoFiltrar\",\"Valor\":\"true\",\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1}}]", true, 1, 1));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 1)));
+                Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 2)));
+            });
+        }
+
         static void BancosCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
