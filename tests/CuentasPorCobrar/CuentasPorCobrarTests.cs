@@ -501,6 +501,45 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
             });
+            EnPeticion(llamar =>
+            {
+                // The payments' print (PopupImpresionPagoCXC): each document, then each payment, of customer 1.
+                var c = new CuentasPorCobrarController();
+                var reportes = new ReportesController();
+                new SessionManager().idEmpresa = null;
+                foreach (string contenido in new[] { "1", "2" })
+                {
+                    Guardar(llamar(c, () => c.GuardarParametrosMovimientoPago(new[] { " (md.MovimientoPago.Cliente.Clave = 1)", "20251217", "20251217", contenido, "3",
+                        "RELACIÓN DE ABONOS", "false", "false", "false", "false", "", "false", "false" })));
+                    Guardar(llamar(reportes, () => reportes.Visualizador()));
+                }
+            });
+        }
+
+        /// <summary>The paid documents that keep a balance (FacturasConSaldo), of customer 1, by series and folio; the
+        /// income of the period.</summary>
+        static void FacturasConSaldo()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                var reportes = new ReportesController();
+                new SessionManager().idEmpresa = null;
+                Guardar(llamar(c, () => c.GuardarParametrosFacturasConSaldo(new[] { "FACTURAS CON SALDO", "01/12/2025", "31/12/2025", "2", "mpd.serie,mpd.folio", "", "", "",
+                    "False", " where (c.clave = 1)", "DEL 01 AL 31 DIC 2025", "", "false" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                Guardar(llamar(c, () => c.GuardarParametrosIngresosSL(new[] { "01/12/2025", "31/12/2025", "2", "INGRESOS DEL PERIODO", "1", "", "", "", "", "DIC 2025", "", "false", "", "" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                // The global control of December 2025, annualized to December, of customer 1.
+                Guardar(llamar(c, () => c.GuardarParametrosControlGlobal(" where (det.Cliente.Clave = 1)", "CONTROL GLOBAL", false, "01/12/2025", "31/12/2025", "", "", 1, "DIC 2025")));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                Guardar(llamar(c, () => c.GuardarParametrosControlGlobal("", "CONTROL GLOBAL ANUAL", true, "", "", "12", "2025", 1, "")));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                // The average days of payment of customer 1: both invoices charged on the 15th, paid on the 17th.
+                Guardar(llamar(c, () => c.ObtenerPromedioDiasPago(" (cli.clave = 1)", "PROMEDIO DE DÍAS DE PAGO CLIENTES", " order by claveCliente asc ,diasPago asc", " where diasPago between 1 and 30")));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
         }
 
         /// <summary>A payment of two stamped PPD invoices (the capture screen sends each one's sale) and the lists of
@@ -586,6 +625,31 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "A1|860.00", "A2|2120.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
             Assert.Contains("RECIBO DE PAGO 1 CLIENTE UNO SA $500.00", r[7]);
             Assert.Contains("A2", r[7]);
+            Assert.Equal("{success:true}", r[8]);
+            Assert.Contains("RELACIÓN DE ABONOS", r[9]);
+            Assert.Contains("1\n17/12/2025\n1\nCLIENTE UNO SA\nA\n2\nTR\n2,320.00\n200.00\n2,120.00", r[9]);
+            Assert.Contains("No. Registros:\n2\n$500.00", r[9]);
+            Assert.Contains("1\n17/12/2025\n1\n1\nCLIENTE UNO SA\nTR\nSUPERVISOR\n500.00\nNo. Registros:\n1\n$500.00", r[11]);
+            // The payment's bank (the screen's chequera) set as no screen here saves it.
+            Ejecutar("insert into tblChequeras (clave, nombre, abreviacion) values (1, 'BANCO PRUEBA', 'BPR')");
+            Ejecutar("update tblMovimientosPagos set idChequera = 1 where id = 1");
+            aplicacion.Ejecutar(FacturasConSaldo);
+            Ejecutar("update tblMovimientosPagos set idChequera = null where id = 1");
+            r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            Assert.Contains("FACTURAS CON SALDO", r[1]);
+            Assert.Contains("15/12/2025\n12:00:00\nA2\nBPR\nTRANSFERENCIA\n2320.000000\n200.000000\n2120.000000", r[1]);
+            Assert.Contains("Total General\n500.000000\nComprobantes:\n2", r[1]);
+            Assert.Equal("{success:true}", r[2]);
+            Assert.Contains("INGRESOS DEL PERIODO", r[3]);
+            // December: nothing before, the two invoices charged, the payment's two credits, 2980 owed.
+            Assert.Contains("CONTROL GLOBAL\n", r[5]);
+            Assert.Contains("12  Diciembre\n0.0\n3480.000000\n500.000000\n2980.000000\n2\n2", r[5]);
+            Assert.Contains("CONTROL GLOBAL ANUAL", r[7]);
+            Assert.Contains("12  Diciembre\n0.0\n3480.000000\n500.000000\n2980.000000", r[7]);
+            Assert.Equal("{success:true}", r[8]);
+            Assert.Contains("PROMEDIO DE DÍAS DE PAGO CLIENTES", r[9]);
+            Assert.Contains("1\nCLIENTE UNO SA\n2\nNo. Clientes:\n1", r[9]);
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.
@@ -862,6 +926,142 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "1 BANCO UNO BUN010101AAA" }, bancos.Select(b => b.Id + " " + b.Nombre + " " + b.Extra));
             var cuentas = (List<SuperADMINISTRADOR.Core.ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.ConsultaGenerica>), r[1]);
             Assert.Equal(new[] { "1 0123", "2 0456" }, cuentas.Select(c => c.Id + " " + c.Nombre));
+        }
+
+        [Fact]
+        public void ElCambioDeCuentaYElCierreDeSaldoMuevenLosSaldosDeLasFacturas()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1), (2, 'CLIENTES DUDOSOS', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+
+            aplicacion.Ejecutar(CambioCuenta);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:false, message:'Primero debe de configurar los conceptos de Cargo y Abono para el Traspaso de Movimientos.'}", r[0]);
+            Assert.Equal("{success:true}", r[1]);
+            Assert.Equal("{success:true}", r[2]);
+            Assert.Equal("{success:true}", r[3]);
+            // A1 (1160) left account 1 for account 2; A2's balance closed.
+            Func<string, string[]> pendientes = json => ((List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), json))
+                .OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray();
+            Assert.Empty(pendientes(r[4]));
+            Assert.Equal(new[] { "A1|1160.00" }, pendientes(r[5]));
+            // A2's charge: paid by the closing credit, no difference left.
+            Assert.Equal("2320.000000|0.000000", Consultar("select importeAbonado, diferencia from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuNumero = 2"));
+        }
+
+        /// <summary>Two invoices charged to account 1; the account change screen moves A1 to account 2, refused until the
+        /// transfer settings name their concepts; the balance closing screen credits A2's balance; the charges' paid amounts
+        /// are rebuilt.</summary>
+        static void CambioCuenta()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            string cambio = EncryptionHelper.Base64Encode("{\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Cuenta\":{\"Id\":1},\"Cliente\":{\"Id\":1,\"Clave\":1},\"Detalle\":["
+                + "{\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Serie\":\"A\",\"Folio\":1,\"Importe\":1160,\"SaldoAntesAbono\":1160,\"Abono\":0,\"Saldo\":1160}]}");
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2}")));
+                Guardar(llamar(c, () => c.AplicarCambioCuenta(2, cambio)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionTraspasosPagos(1, 2));
+                Guardar(llamar(c, () => c.AplicarCambioCuenta(2, cambio)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.EliminarSaldoFactura(1, 1, 1, 1, 2, "A", 2, 2320, "A", "FACTURA")));
+            });
+            EnPeticion(llamar =>
+            {
+                // The charges' paid amounts rebuilt (PopupRepararSaldos).
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.RepararSaldos(1, 1, new DateTime(2025, 12, 1), new DateTime(2025, 12, 31))));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 2, 1, 0, 100)));
+            });
+        }
+
+        [Fact]
+        public void LosClientesSeImprimenParaCobranzaConSuCabeceraYSuVendedor()
+        {
+            // The customers' address, collection day, header customer and contact, which no screen here saves.
+            Ejecutar("update tblUsuarios set idSucursalPertenece = 1 where id = 1");
+            Ejecutar("insert into tblDirecciones (geneCalle) values ('JUAREZ')");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idDireccion, idVendedorAsignado, martesC) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1, 1, 1, 1)");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idDireccion, idVendedorAsignado, idClienteCabecera) values (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1, 1, 1, 1)");
+            // Customer 1 owes 1200 (the collection list shows only who owes), customer 2 nothing.
+            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, cargoAbono, importeCargo, importeAbono) values (1, 1, 'C', 1500, 0), (1, 1, 'A', 0, 300)");
+            Ejecutar("insert into tblContactos (telCasa, telTrabajo, celular, orden) values ('8110', '8120', '8130', 1)");
+            Ejecutar("insert into tblContactosClientes (idCliente, idContacto) values (1, 1)");
+            aplicacion.Ejecutar(ListasClientes);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            Assert.Contains("CLIENTES COBRANZA", r[1]);
+            Assert.Contains("1\nCLIENTE UNO SA\n8110 8120 8130\nSUPERVISOR\nMartes\n1200.000000\nNo. Clientes:\n1", r[1]);
+            Assert.Contains("2\nCLIENTE DOS SA\n1\nCLIENTE UNO SA\nNo. Clientes:\n1", r[3]);
+            Assert.Contains("1\nCLIENTE UNO SA\n1\nSUPERVISOR\nMATRIZ\nNo. Clientes:\n1", r[5]);
+        }
+
+        /// <summary>The customers' lists of PopupImpresionClientes: collection (all, by name), header customers and
+        /// sellers (customer 1 by key), each printed.</summary>
+        static void ListasClientes()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                var reportes = new ReportesController();
+                new SessionManager().idEmpresa = null;
+                Guardar(llamar(c, () => c.ClientesCobranza(new[] { "CLIENTES COBRANZA", "", "Alfabético", "4" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                Guardar(llamar(c, () => c.ClientesCabeceras(new[] { "CLIENTES CABECERA", "", "Numérico", "6" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+                Guardar(llamar(c, () => c.ClientesVendedor(new[] { "CLIENTES VENDEDOR", " where ( Clave = 1)", "Numérico", "7" })));
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void LaConfiguracionDeChequesPosfechadosSeGuardaYSeLee()
+        {
+            aplicacion.Ejecutar(ConfiguracionCheques);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true, message:'false'}", "{success:true, message:'true'}", "{success:true, message:'false'}" }, r);
+        }
+
+        /// <summary>The post-dated cheques' setting read with none, then saved for branch 1 as its popup saves it, read
+        /// there and in branch 2.</summary>
+        static void ConfiguracionCheques()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 1)));
+                var configuracion = new ConfiguracionController();
+                llamar(configuracion, () => configuracion.GuardarDiversosSL("[{\"Campo\":\"DiversosChequePosfechadoNoFiltrar\",\"Valor\":\"true\",\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1}}]", true, 1, 1));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 1)));
+                Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 2)));
+            });
         }
 
         static void BancosCliente()
