@@ -78,6 +78,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                     SessionManager sm = new SessionManager();
                     sm.nombreEmpresa = "EMPRESA PRUEBA";
                     sm.nombreSucursal = "MATRIZ";
+                    sm.idBaseDatos = "1";
                     var controlador = new T();
                     controlador.ControllerContext = new System.Web.Mvc.ControllerContext(
                         new System.Web.Routing.RequestContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData()), controlador);
@@ -614,6 +615,46 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("FP-77", Respuesta(FacturaProveedorDeLaCompra));
             aplicacion.Dato("folio", "2");
             Assert.Equal("", Respuesta(FacturaProveedorDeLaCompra));
+        }
+
+        static void ImprimirLaCompra()
+        {
+            // The print's XML serializer and XSLT read their settings in the request: the domain is the application's.
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            EnPeticion<ComprasController>(c => c.ImprimirCompra(1));
+        }
+
+        [Fact]
+        public void CompraGuardadaSeImprimeConSuProveedorSusPartidasYSuTotal()
+        {
+            CatalogosCompras();
+            // A series without fiscal effects (scheme 10) whose print format is the shipped Archivos/Compras/Compra.rpx.
+            Ejecutar("insert into tblEsquemasCFDs (clave, nombre) values (10, 'SIN EFECTOS FISCALES')");
+            Ejecutar("update tblSeriesFoliosDocumentosCompras set idEsquema = 1, formatoImpresion = 'Compra'");
+            // The supplier's address, as its screen saves it.
+            Ejecutar("insert into tblDirecciones (geneCalle, geneNumeroExterior, geneColonia, geneCiudad, geneCP) values ('AV. FUNDIDORA', '501', 'OBRERA', 'MONTERREY', '64010')");
+            Ejecutar("update tblProveedores set idDireccion = 1");
+            Compra compra = CompraDeDosArticulos();
+            compra.Detalle[0].Descripcion = "TORNILLO";
+            compra.Detalle[1].Descripcion = "TUERCA";
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compra)));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            string respuesta = Respuesta(ImprimirLaCompra);
+            Assert.Matches("^\\{success:true, message:'Archivos/DoctosEmitidos/2024/03/15/ANO010101AA1_A1_[0-9]+'\\}$", respuesta);
+            string pdf = Path.Combine(aplicacion.Dominio.BaseDirectory, respuesta.Substring(respuesta.IndexOf("Archivos/")).TrimEnd('}', '\'') + ".pdf");
+            string texto;
+            try
+            {
+                texto = string.Join("\n", TextoPdf.Textos(File.ReadAllBytes(pdf)));
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+            foreach (string dato in new[] { "ACEROS DEL NORTE", "TORNILLO", "TUERCA", "174.00" })
+                Assert.True(texto.Contains(dato), texto);
         }
 
         static void CancelarCompra()

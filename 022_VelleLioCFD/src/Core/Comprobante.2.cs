@@ -382,7 +382,8 @@ namespace VelleLio.CFD.Core
 
         /// <summary>
         /// Comprobante CFD con la clave de su esquema (como lo crean las compras impresas); el esquema sólo
-        /// distingue el origen del comprobante y no cambia sus datos.
+        /// distingue el origen del comprobante y no cambia sus datos, salvo el esquema 10 (sin efectos fiscales), que no
+        /// tiene régimen del emisor: su nodo RegimenFiscal, que el CFD exige, lleva el nombre del esquema.
         /// </summary>
         public Comprobante(string strFolio, DateTime dtFecha, int iNoAprobacion, int iAnoAprobacion, string strFormaDePago,
             decimal dSubTotal, decimal dTotal, TipoComprobante eTipoDeComprobante, long iIdDoc, string strSerie,
@@ -391,6 +392,7 @@ namespace VelleLio.CFD.Core
             : this(strFolio, dtFecha, iNoAprobacion, iAnoAprobacion, strFormaDePago, dSubTotal, dTotal, eTipoDeComprobante, iIdDoc,
                 strSerie, strCondicionesDePago, dDescuento, strMotivoDescuento, strMetodoDePago, iIdTipoDocto, idEmpresa, strVersion)
         {
+            if (esquema == 10) RegimenFiscal = "SIN EFECTOS FISCALES";
         }
 
         /// <summary>

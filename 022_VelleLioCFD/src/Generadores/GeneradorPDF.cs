@@ -880,6 +880,10 @@ namespace VelleLio.CFD.Generadores
 
         private void SetDataSource(Section seccion)
         {
+            // The detail's fields are the attributes of its record (a Concepto), which the data source binds:
+            // ObtenerValor reads only the document's paths and would blank them.
+            if (seccion is Detail) return;
+
             // Controls whose names start with "hd_" are shown only when no Razon value is
             // supplied.
             var razon = oDatosExternos["Razon"] == null ? null : oDatosExternos["Razon"].ToString();

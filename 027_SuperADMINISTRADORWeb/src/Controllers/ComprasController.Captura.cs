@@ -72,7 +72,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>
-        /// Prints the purchase document (ServiciosCompra.ImprimirDocumentoCompra); message holds the file's path without
+        /// Prints the purchase document as BuscarCompraPorEmpresaSucursalSQL reads it, with its lines' units and taxes
+        /// (ServiciosCompra.ImprimirDocumentoCompra); message holds the file's path without
         /// its ".pdf", which the screen opens.
         /// </summary>
         [SessionPerRequestFilter]
@@ -83,7 +84,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             try
             {
                 IServiciosCompra servicio = ServiciosCompra();
-                Compra compra = idCompra > 0 ? servicio.FindById(idCompra) : servicio.BuscarCompraPorEmpresaSucursal(idEmpresa, idSucursal, idtipoComp, serieComp, folioComp);
+                Compra compra = servicio.BuscarCompraPorEmpresaSucursalSQL(idEmpresa, idSucursal, idtipoComp, serieComp, folioComp, idCompra, true);
                 string ruta = servicio.ImprimirDocumentoCompra(compra, false, false, true, false, "", esEnviarCorreo, cargosExtrasSubtotales,
                     imprimirComoInventario == "true", noManejaCosto, esAvisoPago, fechaAviso);
                 if (ruta.EndsWith(".pdf"))

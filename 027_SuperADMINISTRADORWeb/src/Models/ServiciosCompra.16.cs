@@ -234,8 +234,9 @@ namespace SuperADMINISTRADOR.Web.Models
 
             string rutaReporte = string.Empty;
             string tipoEntrega = string.Empty;
-            PathSettings fileManager =
-                (PathSettings) System.Configuration.ConfigurationManager.GetSection("pathSettings");
+            // The purchase formats (Web.config's RutaCompras) and the printed documents (RutaDoctosEmitidos) are
+            // folders of the application, as the sales and cheque prints find them.
+            string rutaCompras = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", "Compras") + Path.DirectorySeparatorChar;
 
             // For these configured company names, inventory mode is forced off whatever the caller
             // passed. Every later branch on imprimirComoInventario follows this value.
@@ -966,7 +967,7 @@ namespace SuperADMINISTRADOR.Web.Models
                         // defined. Payment notices always switch to the notice format.
                         if (serieFolio == null)
                         {
-                            path = fileManager.SystemUrl + fileManager.RutaCompras + "Compra.rpx";
+                            path = rutaCompras + "Compra.rpx";
                         }
                         else
                         {
@@ -974,25 +975,25 @@ namespace SuperADMINISTRADOR.Web.Models
                             {
                                 if (string.IsNullOrEmpty(serieFolio.SegundoFormatoImpresion))
                                 {
-                                    path = fileManager.SystemUrl + fileManager.RutaCompras + serieFolio.FormatoImpresion +
+                                    path = rutaCompras + serieFolio.FormatoImpresion +
                                            ".rpx";
                                 }
                                 else
                                 {
-                                    path = fileManager.SystemUrl + fileManager.RutaCompras +
+                                    path = rutaCompras +
                                            serieFolio.SegundoFormatoImpresion + ".rpx";
                                 }
                             }
                             else
                             {
-                                path = fileManager.SystemUrl + fileManager.RutaCompras + serieFolio.FormatoImpresion +
+                                path = rutaCompras + serieFolio.FormatoImpresion +
                                        ".rpx";
                             }
                         }
 
                         if (esAvisoPago)
                         {
-                            path = fileManager.SystemUrl + fileManager.RutaCompras + serieFolio.FormatoAvisoPago +
+                            path = rutaCompras + serieFolio.FormatoAvisoPago +
                                    ".rpx";
                         }
 
@@ -1401,19 +1402,15 @@ namespace SuperADMINISTRADOR.Web.Models
                         IServiciosEmpresa
                             iserviciosEmpresa = serviciosEmpresa;
 
-                        // The logo path is SystemUrl + RutaRaiz + database id \ company \ branch
-                        // \Compras\ serie id \ RutaLogotipos + file name. Logos are stored per
+                        // The logo path is the application's Archivos \ database id \ company \ branch
+                        // \Compras\ serie id \ Archivos\Logotipos \ file name. Logos are stored per
                         // database, company, branch and series. When the file is absent, logoPeque
                         // stays empty and the report prints without a logo.
-                        if (iserviciosEmpresa.ExisteLogotipoEnRutaSistema(serieFolio.NombreLogotipo,
-                            fileManager.SystemUrl + fileManager.RutaRaiz + manager.idBaseDatos.ToString() + "\\" +
-                            oEntity.Empresa.Id + "\\" + oEntity.Sucursal.Id +
-                            "\\Compras\\" + serieFolio.Id + "\\" + fileManager.RutaLogotipos))
+                        string rutaLogotipo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", manager.idBaseDatos.ToString(),
+                            oEntity.Empresa.Id.ToString(), oEntity.Sucursal.Id.ToString(), "Compras", serieFolio.Id.ToString(), "Archivos", "Logotipos") + Path.DirectorySeparatorChar;
+                        if (iserviciosEmpresa.ExisteLogotipoEnRutaSistema(serieFolio.NombreLogotipo, rutaLogotipo))
                         {
-                            logoPeque = fileManager.SystemUrl + fileManager.RutaRaiz +
-                                        manager.idBaseDatos.ToString() + "\\" + oEntity.Empresa.Id + "\\" +
-                                        oEntity.Sucursal.Id + "\\Compras\\" + serieFolio.Id +
-                                        "\\" + fileManager.RutaLogotipos + serieFolio.NombreLogotipo;
+                            logoPeque = rutaLogotipo + serieFolio.NombreLogotipo;
                         }
 
                         // usuarioElabora is filled here only when the setting is on. It is always
@@ -3447,7 +3444,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                 // report folder + file name with forward slashes. Mailing prefixes
                                 // the application base directory so the attachment can be opened
                                 // from disk.
-                                rutaReporte = fileManager.RutaDoctosEmitidos.Replace("\\", "/") +
+                                rutaReporte = "Archivos/DoctosEmitidos/" +
                                               oEntity.RutaReporte.Replace("\\", "/") +
                                               oEntity.NombreReporte.Replace("\\", "/");
                             }
@@ -3472,7 +3469,7 @@ namespace SuperADMINISTRADOR.Web.Models
                                     oEntity.EsVistaPrevia);
                                 oEntity.NombreReporte = nombreReporte;
                                 oEntity.RutaReporte = rutaReporteGenerado;
-                                rutaReporte = fileManager.RutaDoctosEmitidos.Replace("\\", "/") +
+                                rutaReporte = "Archivos/DoctosEmitidos/" +
                                               oEntity.RutaReporte.Replace("\\", "/") +
                                               oEntity.NombreReporte.Replace("\\", "/");
                             }

@@ -265,7 +265,8 @@ namespace SuperADMINISTRADOR.Web.Models {
 			stream.Close();
 			stream.Dispose();
 
-			PathSettings pathSettings = (PathSettings)System.Configuration.ConfigurationManager.GetSection("pathSettings");
+			// The printed documents go under the application (Web.config's RutaDoctosEmitidos), as the sales print writes them.
+			string rutaDoctosEmitidos = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", "DoctosEmitidos") + "/";
 			String strRutaReporte = string.Empty;
 			var generadorPDF = new VelleLio.CFD.Generadores.GeneradorPDF();
 			stream = new MemoryStream();
@@ -298,34 +299,34 @@ namespace SuperADMINISTRADOR.Web.Models {
 			// The file name is receiver RFC, series plus folio, and current ticks. The ticks keep
 			// repeated prints apart. An empty RFC gives a name that starts with "_".
 			string strFileReporte = recRfc + "_" + strSerie + strFolio + "_" + (DateTime.Now.Ticks.ToString());
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos;
+			RutaReporte = rutaDoctosEmitidos;
 
 			strFileReporte = strFileReporte.Trim();
 
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos;
+			RutaReporte = rutaDoctosEmitidos;
 			// Folders are year\month\day of the emission date, not of the print date. Each level
 			// is created only if it is missing.
-			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Year.ToString("0000") + @"\")) {
-				System.IO.Directory.CreateDirectory(pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\");
+			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Year.ToString("0000") + "/")) {
+				System.IO.Directory.CreateDirectory(rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/");
 			}
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\";
-			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Month.ToString("00") + @"\")) {
-				System.IO.Directory.CreateDirectory(RutaReporte + dtFechaEmision.Month.ToString("00") + @"\");
+			RutaReporte = rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/";
+			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Month.ToString("00") + "/")) {
+				System.IO.Directory.CreateDirectory(RutaReporte + dtFechaEmision.Month.ToString("00") + "/");
 			}
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\"
-					+ dtFechaEmision.Month.ToString("00") + @"\";
-			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Day.ToString("00") + @"\")) {
-				System.IO.Directory.CreateDirectory(RutaReporte + dtFechaEmision.Day.ToString("00") + @"\");
+			RutaReporte = rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/"
+					+ dtFechaEmision.Month.ToString("00") + "/";
+			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Day.ToString("00") + "/")) {
+				System.IO.Directory.CreateDirectory(RutaReporte + dtFechaEmision.Day.ToString("00") + "/");
 			}
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\"
-					+ dtFechaEmision.Month.ToString("00") + @"\" + dtFechaEmision.Day.ToString("00") + @"\";
+			RutaReporte = rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/"
+					+ dtFechaEmision.Month.ToString("00") + "/" + dtFechaEmision.Day.ToString("00") + "/";
 
 			if (!System.IO.Directory.Exists(RutaReporte)) {
 				System.IO.Directory.CreateDirectory(RutaReporte);
 			}
 
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\"
-					+ dtFechaEmision.Month.ToString("00") + @"\" + dtFechaEmision.Day.ToString("00") + @"\";
+			RutaReporte = rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/"
+					+ dtFechaEmision.Month.ToString("00") + "/" + dtFechaEmision.Day.ToString("00") + "/";
 
 			strNombreReporteVenta = strFileReporte;
 			// The caller receives the folder relative to the documents root and the file name
@@ -336,7 +337,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 
 			// FileMode.Create overwrites an existing file of the same name. FileShare.None fails
 			// if another process holds the file open.
-			System.IO.Stream fileReporte = System.IO.File.Open(RutaReporte + @"\" + strFileReporte + ".pdf",
+			System.IO.Stream fileReporte = System.IO.File.Open(RutaReporte + "/" + strFileReporte + ".pdf",
 					System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
 
 			stream.WriteTo(fileReporte);
@@ -359,8 +360,9 @@ namespace SuperADMINISTRADOR.Web.Models {
 
 			IList<DataDynamics.ActiveReports.Document.Document> pages = new List<DataDynamics.ActiveReports.Document.Document>();
 
-			PathSettings pathSettings = (PathSettings)System.Configuration.ConfigurationManager.GetSection("pathSettings");
-			String RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos;
+			// The printed documents go under the application (Web.config's RutaDoctosEmitidos), as the sales print writes them.
+			string rutaDoctosEmitidos = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", "DoctosEmitidos") + "/";
+			String RutaReporte = rutaDoctosEmitidos;
 
 
 			foreach (Compra compra in compras) {
@@ -382,33 +384,33 @@ namespace SuperADMINISTRADOR.Web.Models {
 			System.IO.Stream fileReporte = null;
 
 			String tmpPath = RutaReporte;
-			if (!System.IO.Directory.Exists(tmpPath + System.DateTime.Today.Year.ToString("0000") + @"\"))
+			if (!System.IO.Directory.Exists(tmpPath + System.DateTime.Today.Year.ToString("0000") + "/"))
 			{
-				System.IO.Directory.CreateDirectory(RutaReporte + System.DateTime.Today.Year.ToString("0000") + @"\");
+				System.IO.Directory.CreateDirectory(RutaReporte + System.DateTime.Today.Year.ToString("0000") + "/");
 			}
-			tmpPath = RutaReporte + System.DateTime.Today.Year.ToString("0000") + @"\";
+			tmpPath = RutaReporte + System.DateTime.Today.Year.ToString("0000") + "/";
 
-			if (!System.IO.Directory.Exists(tmpPath + System.DateTime.Today.Month.ToString("00") + @"\"))
+			if (!System.IO.Directory.Exists(tmpPath + System.DateTime.Today.Month.ToString("00") + "/"))
 			{
-				System.IO.Directory.CreateDirectory(tmpPath + System.DateTime.Today.Month.ToString("00") + @"\");
+				System.IO.Directory.CreateDirectory(tmpPath + System.DateTime.Today.Month.ToString("00") + "/");
 			}
-			tmpPath = RutaReporte + System.DateTime.Today.Year.ToString("0000") + @"\"
-					+ System.DateTime.Today.Month.ToString("00") + @"\";
+			tmpPath = RutaReporte + System.DateTime.Today.Year.ToString("0000") + "/"
+					+ System.DateTime.Today.Month.ToString("00") + "/";
 
-			if (!System.IO.Directory.Exists(tmpPath + System.DateTime.Today.Day.ToString("00") + @"\"))
+			if (!System.IO.Directory.Exists(tmpPath + System.DateTime.Today.Day.ToString("00") + "/"))
 			{
-				System.IO.Directory.CreateDirectory(tmpPath + System.DateTime.Today.Day.ToString("00") + @"\");
+				System.IO.Directory.CreateDirectory(tmpPath + System.DateTime.Today.Day.ToString("00") + "/");
 			}
-			tmpPath = RutaReporte + System.DateTime.Today.Year.ToString("0000") + @"\"
-					+ System.DateTime.Today.Month.ToString("00") + @"\" + System.DateTime.Today.Day.ToString("00") + @"\";
+			tmpPath = RutaReporte + System.DateTime.Today.Year.ToString("0000") + "/"
+					+ System.DateTime.Today.Month.ToString("00") + "/" + System.DateTime.Today.Day.ToString("00") + "/";
 
 			if (!System.IO.Directory.Exists(tmpPath))
 			{
 				System.IO.Directory.CreateDirectory(tmpPath);
 			}
 
-			tmpPath = RutaReporte + System.DateTime.Today.Year.ToString("0000") + @"\"
-					+ System.DateTime.Today.Month.ToString("00") + @"\" + System.DateTime.Today.Day.ToString("00") + @"\";
+			tmpPath = RutaReporte + System.DateTime.Today.Year.ToString("0000") + "/"
+					+ System.DateTime.Today.Month.ToString("00") + "/" + System.DateTime.Today.Day.ToString("00") + "/";
 
 			String finalFileName = "impresionCompras_" + System.DateTime.Now.Ticks.ToString();
 			fileReporte = System.IO.File.Open(tmpPath + finalFileName + ".pdf", System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
@@ -418,7 +420,7 @@ namespace SuperADMINISTRADOR.Web.Models {
 			fileReporte.Close(); fileReporte.Dispose();
 			// Only the configured relative root is returned; SystemUrl is left out so the value
 			// can be used as a path from the web side.
-			result = pathSettings.RutaDoctosEmitidos + System.DateTime.Today.Year.ToString("0000") + @"\" + System.DateTime.Today.Month.ToString("00") + @"\" + System.DateTime.Today.Day.ToString("00") + @"\" + finalFileName;
+			result = "Archivos/DoctosEmitidos/" + System.DateTime.Today.Year.ToString("0000") + @"\" + System.DateTime.Today.Month.ToString("00") + @"\" + System.DateTime.Today.Day.ToString("00") + @"\" + finalFileName;
 			result = result.Replace(@"\", "/");
 			return result;
 		}
@@ -601,7 +603,8 @@ namespace SuperADMINISTRADOR.Web.Models {
 			stream.Close();
 			stream.Dispose();
 
-			PathSettings pathSettings = (PathSettings)System.Configuration.ConfigurationManager.GetSection("pathSettings");
+			// The printed documents go under the application (Web.config's RutaDoctosEmitidos), as the sales print writes them.
+			string rutaDoctosEmitidos = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", "DoctosEmitidos") + "/";
 			string strRutaReporte = string.Empty;
 
 			var generadorPDF = new GeneradorPDF();
@@ -626,32 +629,32 @@ namespace SuperADMINISTRADOR.Web.Models {
 			// when the merged file is saved.
 			string strFileReporte = recRfc + "_" + strSerie + strFolio + "_" + (DateTime.Now.Ticks.ToString());
 
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos;
+			RutaReporte = rutaDoctosEmitidos;
 
 			strFileReporte = strFileReporte.Trim();
 
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos;
-			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Year.ToString("0000") + @"\")) {
-				System.IO.Directory.CreateDirectory(pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\");
+			RutaReporte = rutaDoctosEmitidos;
+			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Year.ToString("0000") + "/")) {
+				System.IO.Directory.CreateDirectory(rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/");
 			}
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\";
-			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Month.ToString("00") + @"\")) {
-				System.IO.Directory.CreateDirectory(RutaReporte + dtFechaEmision.Month.ToString("00") + @"\");
+			RutaReporte = rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/";
+			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Month.ToString("00") + "/")) {
+				System.IO.Directory.CreateDirectory(RutaReporte + dtFechaEmision.Month.ToString("00") + "/");
 			}
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\"
-					+ dtFechaEmision.Month.ToString("00") + @"\";
-			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Day.ToString("00") + @"\")) {
-				System.IO.Directory.CreateDirectory(RutaReporte + dtFechaEmision.Day.ToString("00") + @"\");
+			RutaReporte = rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/"
+					+ dtFechaEmision.Month.ToString("00") + "/";
+			if (!System.IO.Directory.Exists(RutaReporte + dtFechaEmision.Day.ToString("00") + "/")) {
+				System.IO.Directory.CreateDirectory(RutaReporte + dtFechaEmision.Day.ToString("00") + "/");
 			}
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\"
-					+ dtFechaEmision.Month.ToString("00") + @"\" + dtFechaEmision.Day.ToString("00") + @"\";
+			RutaReporte = rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/"
+					+ dtFechaEmision.Month.ToString("00") + "/" + dtFechaEmision.Day.ToString("00") + "/";
 
 			if (!System.IO.Directory.Exists(RutaReporte)) {
 				System.IO.Directory.CreateDirectory(RutaReporte);
 			}
 
-			RutaReporte = pathSettings.SystemUrl + pathSettings.RutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + @"\"
-					+ dtFechaEmision.Month.ToString("00") + @"\" + dtFechaEmision.Day.ToString("00") + @"\";
+			RutaReporte = rutaDoctosEmitidos + dtFechaEmision.Year.ToString("0000") + "/"
+					+ dtFechaEmision.Month.ToString("00") + "/" + dtFechaEmision.Day.ToString("00") + "/";
 
 			strNombreReporteVenta = strFileReporte;
 
