@@ -591,9 +591,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
             Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
 
-            // The capture takes the next folio from the first part (the series' switches follow, none set here).
+            // The first part is the last folio, A1, to which the capture adds one (the series' switches follow, none set here).
             aplicacion.Dato("sucursal", 1);
-            Assert.Matches("^\\{success:true,message:'[1-9][0-9]*\\|0\\|False\\|False\\|False\\|0\\|0\\|0\\|False\\|False\\|False'\\}$", Respuesta(SerieDeCompra));
+            Assert.Equal("{success:true,message:'1|0|False|False|False|0|0|0|False|False|False'}", Respuesta(SerieDeCompra));
             // A branch with no series of the kind has no folio yet: the screen proposes 1.
             aplicacion.Dato("sucursal", 2);
             Assert.StartsWith("{success:true,message:'0|0|", Respuesta(SerieDeCompra));

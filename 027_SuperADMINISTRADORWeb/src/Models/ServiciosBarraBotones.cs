@@ -105,16 +105,18 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>
-        /// entidades[0] is the entity, the rest "property = value" conditions; filtroClave the key property.
+        /// entidades[0] is the entity, the rest "property = value" conditions; filtroClave the key property. Answers the
+        /// highest key ("0" when there is none): its callers (the catalogue screens' Control/BuscarClaveSiguienteSL, the
+        /// rubros, customers and purchase series) add one to it.
         /// </summary>
         public string BuscarClaveSiguiente(string[] entidades, string filtroClave)
         {
             string clave = string.IsNullOrEmpty(filtroClave) ? "Clave" : filtroClave;
             IEnumerable<string> condiciones = entidades.Skip(1).Select(c => c.Contains("entidad.") ? c : "entidad." + c.Trim());
             IList r = _genericDAO.FindObjectsByQuery("select max(entidad." + clave + ") from " + entidades[0] + " entidad" + Donde(condiciones));
-            if (r.Count == 0 || r[0] == null) return "1";
+            if (r.Count == 0 || r[0] == null) return "0";
             long numero;
-            return long.TryParse(Convert.ToString(r[0], CultureInfo.InvariantCulture), out numero) ? (numero + 1).ToString() : "";
+            return long.TryParse(Convert.ToString(r[0], CultureInfo.InvariantCulture), out numero) ? numero.ToString() : "";
         }
 
         public string BuscarSiguienteClave()
