@@ -119,9 +119,11 @@ namespace SuperADMINISTRADOR.Web.Models
             return long.TryParse(Convert.ToString(r[0], CultureInfo.InvariantCulture), out numero) ? numero.ToString() : "";
         }
 
+        /// <summary>The first free key (the highest plus one), which a taken key is replaced with.</summary>
         public string BuscarSiguienteClave()
         {
-            return BuscarClaveSiguiente(new[] { Entidad }, "Clave");
+            long maxima;
+            return long.TryParse(BuscarClaveSiguiente(new[] { Entidad }, "Clave"), out maxima) ? (maxima + 1).ToString() : "";
         }
 
         /// <summary>
