@@ -788,6 +788,16 @@ namespace SqlServerStandIn
             else if (t is JoinParenthesisTableReference) Collect(((JoinParenthesisTableReference)t).Join, found);
         }
 
+        /// <summary>Splits a FROM item's INNER JOINs into the tables joined and their ON conditions (an outer join stays whole).</summary>
+        void InnerJoins(TableReference t, List<TableReference> units, List<string> conds)
+        {
+            var q = t as QualifiedJoin;
+            if (q == null || q.QualifiedJoinType != QualifiedJoinType.Inner || q.JoinHint != JoinHint.None) { units.Add(t); return; }
+            InnerJoins(q.FirstTableReference, units, conds);
+            InnerJoins(q.SecondTableReference, units, conds);
+            conds.Add("(" + Emit(q.SearchCondition) + ")");
+        }
+
         string Update(UpdateSpecification u)
         {
             if (u.TopRowFilter != null) throw Unsupported(u.TopRowFilter);
@@ -820,7 +830,19 @@ namespace SqlServerStandIn
             // UPDATE alias SET ... FROM tbl alias (alone): the table under its alias, whose columns the WHERE names unqualified.
             if (u.FromClause.TableReferences.Count == 1 && u.FromClause.TableReferences[0] == inFrom)
                 return "UPDATE " + Emit(inFrom) + " SET " + string.Join(", ", sets) + (where != null ? " WHERE " + where : "");
-            // UPDATE alias SET ... FROM tbl alias JOIN ...: update the table itself, joined to the FROM row by ctid.
+            // UPDATE alias SET ... FROM tbl alias INNER JOIN ...: the table under its alias, the other tables in FROM and the
+            // join conditions in WHERE (so that the columns named unqualified are the target's, as under SQL Server).
+            var units = new List<TableReference>();
+            var conds = new List<string>();
+            foreach (var t in u.FromClause.TableReferences) InnerJoins(t, units, conds);
+            if (units.Contains(inFrom))
+            {
+                if (where != null) conds.Add("(" + where + ")");
+                var others = units.Where(t => t != inFrom).Select(t => Emit(t)).ToList();
+                return "UPDATE " + Emit(inFrom) + " SET " + string.Join(", ", sets) + (others.Count > 0 ? " FROM " + string.Join(", ", others) : "") +
+                    (conds.Count > 0 ? " WHERE " + string.Join(" AND ", conds) : "");
+            }
+            // UPDATE alias SET ... FROM tbl alias LEFT JOIN ...: update the table itself, joined to the FROM row by ctid.
             string refName = inFrom.Alias != null ? Ident(inFrom.Alias.Value) : ObjectName(inFrom.SchemaObject);
             string cond = "__upd.ctid = " + refName + ".ctid";
             return "UPDATE " + ObjectName(inFrom.SchemaObject) + " AS __upd SET " + string.Join(", ", sets) + " FROM " + fromText +

@@ -262,9 +262,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(1, empresa.Escalar("select count(*) from tblPredefinidosArticulos"));
         }
 
-        /// <summary>The maximums and minimums of a line: the days over the reorder point of its articles set (the maximum and
-        /// minimum as times the reorder point are left out: the SQL Server stand-in cannot run their UPDATE ... FROM over
-        /// the same table), and A5's maximum, minimum and reorder point read back.</summary>
+        /// <summary>The maximums and minimums of a line: its articles' maximum and minimum as times their reorder point and
+        /// the days over the reorder point set, and A5's maximum and minimum read back.</summary>
         [Fact]
         public void MaximosYMinimosPorLinea()
         {
@@ -274,10 +273,10 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                              "insert into tblArticulosMaxMinReOPeriodo (idEmpresa, idSucursal, idCuentaInventario, idArticulo, maximo, minimo, puntoReorden, periodo) select 1, 1, 1, id, 20, 10, 10, 1 from tblArticulos where clave = 'A5'");
             int linea = Convert.ToInt32(empresa.Escalar("select id from tblNiveles where nombre = 'PINTURAS'"));
             int a5 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A5'"));
-            Assert.Equal("Se modificaron 1 Articulos ", empresa.Llamar("Inventarios", "GrabarMaximosyMinimosporLinea", 1, 1, linea, "", "", "3"));
+            Assert.Equal("Se modificaron 3 Articulos ", empresa.Llamar("Inventarios", "GrabarMaximosyMinimosporLinea", 1, 1, linea, "3", "1.5", "3"));
             string parametros = empresa.Llamar("Inventarios", "ObtenerParametrosMAXMINPRoPorArticuloSucursal", 1, 1, a5);
-            Assert.Contains("\"Maximo\":20.000000", parametros);
-            Assert.Contains("\"Minimo\":10.000000", parametros);
+            Assert.Contains("\"Maximo\":30.000000", parametros);
+            Assert.Contains("\"Minimo\":15.000000", parametros);
             Assert.Equal(3m, empresa.Escalar("select diasSobrePtoReordenParaCompraSugerida from tblArticulos where clave = 'A5'"));
         }
 
