@@ -759,5 +759,32 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"AcumualdoMesActual\":8", indicadores);
             Assert.Contains("\"AcumualdoPeriodo\":12", indicadores);
         }
+
+        /// <summary>An express audit of the day (015 AuditoriaExpressInventarioFisico; its first save is behind the licence
+        /// check, so its rows go in by SQL) read with its lines and counts; its save answers the check's refusal as the
+        /// screen reads an error; the cash closing's check (ExisteAuditoriasCertificacion) is true once its five lines are there.</summary>
+        [Fact]
+        public void AuditoriaExpressDelDia()
+        {
+            empresa.Ejecutar("insert into tblAuditoriasExpressInventarioFisico (idEmpresa, idSucursal, idCuentaInventario, fecha, hora, anio, mes, observaciones) values (1, 1, 1, '20241105 09:00', '20241105 09:00', 2024, 11, 'MOSTRADOR')");
+            long id = Convert.ToInt64(empresa.Escalar("select id from tblAuditoriasExpressInventarioFisico where observaciones = 'MOSTRADOR'"));
+            for (int orden = 0; orden < 4; orden++)
+                empresa.Ejecutar("insert into tblAuditoriasExpressInventarioFisicoDetalle (idAuditoriaExpressMIF, idCuentaInventario, idArticuloServicio, idPersona, orden, existenciaSistema, nombreUnidad, conteoFisico, diferencia, fecha, hora) " +
+                                 "values (" + id + ", 1, " + (orden % 2 + 1) + ", 1, " + orden + ", 10, 'PIEZA', " + (8 + orden) + ", " + (orden - 2) + ", '20241105 09:00', '20241105 09:30')");
+            string auditoria = empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaExpress", 1, 1, 1, "20241105");
+            Assert.Contains("\"Id\":" + id + ",", auditoria);
+            Assert.Contains("\"Observaciones\":\"MOSTRADOR\"", auditoria);
+            Assert.Equal(4, Regex.Matches(auditoria, "\"ExistenciaSistema\":10").Count);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", auditoria);
+            Assert.Contains("\"ConteoFisico\":11", auditoria);
+            Assert.Equal("false", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241105"));
+
+            string guardado = empresa.Llamar("Inventarios", "SaveAuditoriasExpressInventarioFisicoSL", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(auditoria)));
+            Assert.Contains("Error: La empresa no cuenta con una clave de acceso", guardado);
+            empresa.Ejecutar("insert into tblAuditoriasExpressInventarioFisicoDetalle (idAuditoriaExpressMIF, idCuentaInventario, idArticuloServicio, idPersona, orden, existenciaSistema, nombreUnidad, conteoFisico, diferencia, fecha, hora) " +
+                             "values (" + id + ", 1, 1, 1, 4, 10, 'PIEZA', 10, 0, '20241105 09:00', '20241105 09:40')");
+            Assert.Equal("true", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241105"));
+            Assert.Equal("false", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241106"));
+        }
     }
 }

@@ -5701,5 +5701,33 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
     [nombre] [varchar](500) NULL
 )
 GO
-
-
+-- #28 (k28): the daily express audits of an inventory account (015 AuditoriaExpressInventarioFisico) and their lines
+CREATE TABLE [dbo].[tblAuditoriasExpressInventarioFisico] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAuditoriasExpressInventarioFisicoDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAuditoriaExpressMIF] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [int] NULL,
+    [idPersona] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [existenciaSistema] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreUnidad] [varchar](50) NULL,
+    [conteoFisico] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [pendienteporSurtir] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [actualizado] [bit] NOT NULL DEFAULT 0
+)
+GO
