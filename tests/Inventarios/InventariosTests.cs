@@ -762,7 +762,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
 
         /// <summary>An express audit of the day (015 AuditoriaExpressInventarioFisico; its first save is behind the licence
         /// check, so its rows go in by SQL) read with its lines and counts; its save answers the check's refusal as the
-        /// screen reads an error; the cash closing's check (ExisteAuditoriasCertificacion) is true once its five lines are there.</summary>
+        /// screen reads an error; its verifier prints the lines; the cash closing's check (ExisteAuditoriasCertificacion) is true once its five lines are there.</summary>
         [Fact]
         public void AuditoriaExpressDelDia()
         {
@@ -778,6 +778,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"Nombre\":\"TUERCA\"", auditoria);
             Assert.Contains("\"ConteoFisico\":11", auditoria);
             Assert.Equal("false", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241105"));
+            string verificador = empresa.Imprimir("Inventarios", "GenerarImpresiondeVerificadordeAuditoriasExpress",
+                "VERIFICADOR DE AUDITORIAS EXPRESS|20241101|20241130|1||||||||DEL 01 NOV 2024 AL 30 NOV 2024||false");
+            Assert.Contains("A2\nTUERCA\nPIEZA\n10.000000\n9.000000\n-1.000000\nSUPERVISOR", verificador);
 
             string guardado = empresa.Llamar("Inventarios", "SaveAuditoriasExpressInventarioFisicoSL", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(auditoria)));
             Assert.Contains("Error: La empresa no cuenta con una clave de acceso", guardado);

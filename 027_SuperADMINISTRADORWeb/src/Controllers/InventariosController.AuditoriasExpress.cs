@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Web.Mvc;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
@@ -60,6 +61,36 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
                 return new JsonDataResult(JsonManager.CreateJSONMessage(false, "Error: " + ex.Message, string.Empty));
             }
+        }
+
+        /// <summary>
+        /// The express audits' verifier (015 VerificadordeAuditoriasExpressdeInventarioFisico): parametrosSL is its values
+        /// joined by '|': title, from and to (yyyyMMdd), the companies, branches, categories, users, accounts and articles
+        /// filters (keys), ..., the range text. The lines of the audits of those days, of the companies, branches and accounts
+        /// given, are kept for Reportes/Visualizador; success:false when there are none.
+        /// </summary>
+        [SessionPerRequestFilterNoLock]
+        public ActionResult GenerarImpresiondeVerificadordeAuditoriasExpress(string parametrosSL)
+        {
+            var servicio = (IServiciosAuditoriasExpressInventarioFisico)ContextRegistry.GetContext().GetObject("ServiciosAuditoriasExpressInventarioFisico");
+            string[] parametros = parametrosSL.Split('|');
+            var reporte = new ParametrosReporteDTO
+            {
+                Titulo = parametros[0],
+                TipoReporte = "true",
+                Entidad = "AuditoriasExpressReporte",
+                Hql = "",
+                IsTotalesDetalles = "false",
+                NombrePantalla = "",
+                NumeroCeros = "",
+                Reporte = "VERIFICADOR DE AUDITORIAS EXPRESS DE INVENTARIO FISICO",
+                ExtraParams = "",
+                Rango = parametros.Length > 11 ? parametros[11] : ""
+            };
+            List<AuditoriasExpressReporte> lineas = servicio.ObtenerListaDiariadeCapturasAuditoriaExpress(parametros[3], parametros[4], parametros[7], parametros[1], parametros[2]);
+            Session["ImpresionParametros"] = reporte;
+            Session["ImpresionListObject"] = lineas;
+            return new JsonDataResult(lineas.Count > 0 ? "{success:true}" : "{success:false}");
         }
 
         /// <summary>"true" when the day's (yyyyMMdd) express audit of the company and branch (0: any) is complete.</summary>
