@@ -789,5 +789,32 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("true", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241105"));
             Assert.Equal("false", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241106"));
         }
+
+        /// <summary>The quantities and series of A1 that user 1's capture holds in process (015 PopupListaArticulosenProceso,
+        /// ServiciosSerieArticuloProceso; their saves are behind the licence check, so the rows go in by SQL): listed, the
+        /// quantity of a capture line, a line's quantity and a series released, then all the user's series.</summary>
+        [Fact]
+        public void ArticulosEnProceso()
+        {
+            empresa.Ejecutar("insert into tblCantidadArticulosServicioProceso (idEmpresa, idSucursal, idCuentaInventario, idArticulo, cantidad, orden, idUsuario) values (1, 1, 1, 1, 3, 1, 1)",
+                             "insert into tblCantidadArticulosServicioProceso (idEmpresa, idSucursal, idCuentaInventario, idArticulo, cantidad, orden, idUsuario) values (1, 1, 1, 1, 2.5, 2, 1)",
+                             "insert into tblSerieArticulosServicioProceso (idEmpresa, idSucursal, idCuentaInventario, idArticulo, serie, orden, idUsuario) values (1, 1, 1, 1, 'S-001', 1, 1)",
+                             "insert into tblSerieArticulosServicioProceso (idEmpresa, idSucursal, idCuentaInventario, idArticulo, serie, orden, idUsuario) values (1, 1, 1, 1, 'S-002', 1, 1)");
+            string cantidades = empresa.Llamar("Inventarios", "ObtenerListaCantidadArticuloEnProcesoPorArticuloUsuario", 1, 1, 1L, 1);
+            Assert.Equal(2, Regex.Matches(cantidades, "\"Clave\":\"A1\"").Count);
+            Assert.Contains("\"Cantidad\":2.5", cantidades);
+            Assert.Equal("3.000000", empresa.Llamar("Inventarios", "ObtenerCantidadApartada", 1, 1, 0, 1, 1, 1));
+            Assert.Contains("clave de acceso", empresa.Llamar("Inventarios", "GuardarArticuloCantidadProceso", 1, 1, 0, 1, 2, 3, 4m));
+            empresa.Llamar("Inventarios", "ElimininarCantidadArticuloEnProcesoPorArticuloUsuario", 1, 1, 1L, 1, 1, 1);
+            Assert.Equal(2.5m, empresa.Escalar("select sum(cantidad) from tblCantidadArticulosServicioProceso"));
+
+            string series = empresa.Llamar("Inventarios", "ObtenerListaSerieArticuloEnProcesoPorArticuloUsuario", 1, 1, 1L, 1);
+            Assert.Contains("\"Serie\":\"S-001\"", series);
+            Assert.Contains("\"Serie\":\"S-002\"", series);
+            empresa.Llamar("Inventarios", "EliminarSerieArticuloEnProceso", 1, 1, 0, 1, 1L, 1, "S-001", 1);
+            Assert.Equal("S-002", empresa.Escalar("select serie from tblSerieArticulosServicioProceso"));
+            empresa.Llamar("Inventarios", "EliminarSerieArticuloProcesoPorUsuario", 1);
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblSerieArticulosServicioProceso"));
+        }
     }
 }

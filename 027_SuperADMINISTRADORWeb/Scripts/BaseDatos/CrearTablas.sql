@@ -5731,3 +5731,29 @@ CREATE TABLE [dbo].[tblAuditoriasExpressInventarioFisicoDetalle] (
     [actualizado] [bit] NOT NULL DEFAULT 0
 )
 GO
+-- #28 (k28): the quantities and series of articles held in a capture in process, by user (015 ServiciosCantidadArticuloServicioProceso,
+-- ServiciosSerieArticuloProceso; the stock read with consultarCantidadProceso subtracts them)
+CREATE TABLE [dbo].[tblCantidadArticulosServicioProceso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblSerieArticulosServicioProceso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [serie] [varchar](100) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
+)
+GO
