@@ -542,7 +542,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
         }
     
-        /// <summary>A lot of 6 A6 that a November entry brought: its movements with the line's concept and account.</summary>
+        /// <summary>A lot of 6 A6 that a November entry brought: its movements with the line's concept and account, and the
+        /// recalculation of its balances.</summary>
         [Fact]
         public void MovimientosDeUnLote()
         {
@@ -558,6 +559,13 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"CantidadOriginal\":6.000000", movimientos);
             Assert.Contains("\"Nombre\":\"COMPRAS\"", movimientos);
             Assert.Contains("\"Nombre\":\"ALMACEN GENERAL\"", movimientos);
+
+            // Its balances recalculated (015 MantenimientoLotesdeInventarios): the lot's movements are read, and the update
+            // of the first stops at the licence check, whose message the screen shows; nothing is changed.
+            empresa.Ejecutar("update tblLotesdeInventario set numero = '77', identificador = 'L-77', idConcepto = 1, idConceptoUltimoMovto = 1, idEstatus = 1, saldo = 4 where numero = 'L-77'");
+            Assert.Equal("La empresa no cuenta con una clave de acceso válida para realizar esta operación.",
+                empresa.Llamar("Inventarios", "RegenerarSaldoslotes", 1, 1, "1", "A6", "L-77"));
+            Assert.Equal(4m, empresa.Escalar("select saldo from tblLotesdeInventario where identificador = 'L-77'"));
         }
     
         /// <summary>Two entries at 2 and 3 and an exit of 5, in account 2: the stock, and the kardex with the running
