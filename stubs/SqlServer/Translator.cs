@@ -106,7 +106,7 @@ namespace SqlServerStandIn
                 || n is ParameterlessCall || n is SelectScalarExpression && ((SelectScalarExpression)n).ColumnName != null
                 || n is IdentityOptions || n is UniqueConstraintDefinition || n is ColumnDefinition || n is InsertSpecification
                 || n is UpdateSpecification || n is DeleteSpecification || n is UnqualifiedJoin || n is BinaryQueryExpression
-                || n is IIfCall || n is VariableTableReference || n is LeftFunctionCall || n is RightFunctionCall
+                || n is IIfCall || n is CoalesceExpression || n is VariableTableReference || n is LeftFunctionCall || n is RightFunctionCall
                 || n is TopRowFilter || n is OutputClause || n is OutputIntoClause || n is CreateIndexStatement
                 || n is CreateTableStatement || n is SelectStatement || n is TableHint || n is VariableReference
                 || n is AlterTableAddTableElementStatement || n is AlterTableAlterColumnStatement || n is AlterTableDropTableElementStatement
@@ -288,6 +288,17 @@ namespace SqlServerStandIn
             if (f is FunctionCall) return Function((FunctionCall)f);
             if (f is ConvertCall) { var c = (ConvertCall)f; return Convert(c.DataType, c.Parameter, c.Style); }
             if (f is TryConvertCall) { var c = (TryConvertCall)f; return Convert(c.DataType, c.Parameter, c.Style); }
+            if (f is CoalesceExpression)
+            {
+                // COALESCE(date or number, '') answers with the type of the first, as ISNULL: '' is 1900-01-01 or 0.
+                var c = (CoalesceExpression)f;
+                var last = c.Expressions[c.Expressions.Count - 1];
+                if (!(last is StringLiteral) || c.Expressions.Count < 2 || c.Expressions[0] is StringLiteral || c.Expressions[0] is NullLiteral)
+                    return "COALESCE(" + string.Join(", ", c.Expressions.Select(e => Emit(e))) + ")";
+                string first = c.Expressions.Count == 2 ? Emit(c.Expressions[0])
+                    : "COALESCE(" + string.Join(", ", c.Expressions.Take(c.Expressions.Count - 1).Select(e => Emit(e))) + ")";
+                return "tsql.isnull(" + first + ", " + Emit(last) + ")";
+            }
             if (f is IIfCall) { var c = (IIfCall)f; return "CASE WHEN " + Emit(c.Predicate) + " THEN " + Emit(c.ThenExpression) + " ELSE " + Emit(c.ElseExpression) + " END"; }
             if (f is LeftFunctionCall) { var c = (LeftFunctionCall)f; return "left(CAST(" + Emit(c.Parameters[0]) + " AS text), " + Emit(c.Parameters[1]) + ")"; }
             if (f is RightFunctionCall) { var c = (RightFunctionCall)f; return "right(CAST(" + Emit(c.Parameters[0]) + " AS text), " + Emit(c.Parameters[1]) + ")"; }

@@ -542,27 +542,32 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
         }
     
-        /// <summary>A lot of 6 A6 that a November entry brought: its movements with the line's concept and account, and the
-        /// recalculation of its balances.</summary>
+        /// <summary>A lot of 6 A6 that a November entry brought: its movements with the line's concept and account, the lots
+        /// verifier of November with its entry, and the recalculation of its balances.</summary>
         [Fact]
         public void MovimientosDeUnLote()
         {
             empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A6', 'PIJA', 1, 1, 1, 1)");
             int a6 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A6'"));
             Assert.StartsWith("{success:true", Guardar("2024-11-04", 1, Linea(a6, 1, 6, 5)));
-            empresa.Ejecutar("insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, cantidadOriginal, cantidadEnEntradas, saldo) values (1, 1, 1, " + a6 + ", 'L-77', 6, 6, 6)",
+            empresa.Ejecutar("insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, identificador, fechaRegistro, cantidadOriginal, cantidadEnEntradas, saldo) values (1, 1, 1, " + a6 + ", 77, 'L-77', '20241104', 6, 6, 6)",
                              "insert into tblLotesMovimientosDetalle (idLote, idMovimientoInventarioDetalle, fecha, cantidad, existencia, esEntradaSalida, idCuentaInventario, idArticulo, idConcepto) " +
-                             "select l.id, d.id, '20241104', 6, 6, 'E', 1, l.idArticulo, 1 from tblLotesdeInventario l, tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where l.numero = 'L-77' and m.mes = 11 and m.clave = 1");
-            long lote = Convert.ToInt64(empresa.Escalar("select id from tblLotesdeInventario where numero = 'L-77'"));
+                             "select l.id, d.id, '20241104', 6, 6, 'E', 1, l.idArticulo, 1 from tblLotesdeInventario l, tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where l.numero = 77 and m.mes = 11 and m.clave = 1");
+            long lote = Convert.ToInt64(empresa.Escalar("select id from tblLotesdeInventario where numero = 77"));
             string movimientos = empresa.Llamar("Inventarios", "ObtenerDetalledeMovimientosPorLote", lote);
             Assert.StartsWith("[{\"Cantidad\":6.000000,", movimientos);
             Assert.Contains("\"CantidadOriginal\":6.000000", movimientos);
             Assert.Contains("\"Nombre\":\"COMPRAS\"", movimientos);
             Assert.Contains("\"Nombre\":\"ALMACEN GENERAL\"", movimientos);
+            string verificador = empresa.Imprimir("Inventarios", "GuardarParametrosVerificadorLotesInventarioSL",
+                "VERIFICADOR DE LOTES|01/11/2024|30/11/2024|2|lot.Identificador|Ninguno|Ninguno|1|False|False||DEL 01 NOV 2024 AL 30 NOV 2024||false|false|False|~~~~~|1");
+            Assert.Contains("A6\nPIJA\nL-77\n77\n04/11/2024", verificador);
+            Assert.Contains("COMPRAS  (1)\n6.000000\n6.000000", verificador);
+            Assert.Contains("Total Lote: \n6.00", verificador);
 
             // Its balances recalculated (015 MantenimientoLotesdeInventarios): the lot's movements are read, and the update
             // of the first stops at the licence check, whose message the screen shows; nothing is changed.
-            empresa.Ejecutar("update tblLotesdeInventario set numero = '77', identificador = 'L-77', idConcepto = 1, idConceptoUltimoMovto = 1, idEstatus = 1, saldo = 4 where numero = 'L-77'");
+            empresa.Ejecutar("update tblLotesdeInventario set idConcepto = 1, idConceptoUltimoMovto = 1, idEstatus = 1, saldo = 4 where numero = 77");
             Assert.Equal("La empresa no cuenta con una clave de acceso válida para realizar esta operación.",
                 empresa.Llamar("Inventarios", "RegenerarSaldoslotes", 1, 1, "1", "A6", "L-77"));
             Assert.Equal(4m, empresa.Escalar("select saldo from tblLotesdeInventario where identificador = 'L-77'"));

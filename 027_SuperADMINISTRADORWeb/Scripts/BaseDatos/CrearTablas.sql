@@ -3514,7 +3514,7 @@ CREATE TABLE [dbo].[tblLotesdeInventario] (
     [idSucursal] [int] NULL,
     [idCuentaInventario] [int] NULL,
     [idArticulo] [bigint] NULL,
-    [numero] [varchar](250) NULL,
+    [numero] [int] NULL,
     [identificador] [varchar](250) NULL,
     [fechaRegistro] [datetime] NULL,
     [fechaUltimoMovimiento] [datetime] NULL,
