@@ -679,23 +679,41 @@ namespace SuperADMINISTRADOR.Data
             return q.List().Cast<object>().Select(Convert.ToInt64).ToList();
         }
 
-        // The members below read tables the schema does not hold yet (customs entries, the kardex regeneration's
-        // and the pending deliveries' views); they are left for the inventory work.
+        // The pending deliveries of a sales invoice, one row per article, read by position: 0 to 10 company id and key,
+        // branch id and key, account id and key, invoice id, series and number, article id and name; 11 the quantity
+        // invoiced, 12 its unit, 13 the quantity that inventory exits tied to its lines took out of the account up to
+        // aLaFecha (yyyyMMdd), 14 what entries tied to them brought back, 15 the article key.
         public string ObtenerQueryParaSaldoPorSurtirPorSeriefolioFactura(Int32 idEmpresa, Int32 idSucursal, Int32 idCuentaInventario, Int64 idComprobanteVenta, string aLaFecha)
         {
-            throw new NotImplementedException();
+            return ConsultaSaldoPorSurtir("cui.id = " + idCuentaInventario, "ven.id = " + idComprobanteVenta + " and ven.idEmpresa = " + idEmpresa + " and ven.idSucursal = " + idSucursal, aLaFecha);
         }
 
         public string ObtenerQueryParaSaldoPorSurtirArticuloPorSeriefolioFacturaS(Int32 claveEmpresa, Int32 claveSucursal, Int32 claveCuentaInventario, String serie, Int64 folio, String claveArticulo, string aLaFecha)
         {
-            throw new NotImplementedException();
+            return ConsultaSaldoPorSurtir("cui.clave = " + claveCuentaInventario, "emp.clave = " + claveEmpresa + " and suc.clave = " + claveSucursal + " and ven.serie = '" + (serie ?? "").Replace("'", "''") +
+                "' and ven.folio = " + folio + " and art.clave = '" + (claveArticulo ?? "").Replace("'", "''") + "'", aLaFecha);
         }
 
         public string ObtenerQueryParaSaldoPorSurtirArticuloPorSeriefolioFactura(Int32 idEmpresa, Int32 idSucursal, Int32 idCuentaInventario, Int64 idComprobanteVenta, Int64 idArticulo, string aLaFecha)
         {
-            throw new NotImplementedException();
+            return ConsultaSaldoPorSurtir("cui.id = " + idCuentaInventario, "ven.id = " + idComprobanteVenta + " and ven.idEmpresa = " + idEmpresa + " and ven.idSucursal = " + idSucursal + " and art.id = " + idArticulo, aLaFecha);
         }
 
+        private static string ConsultaSaldoPorSurtir(string cuenta, string filtro, string aLaFecha)
+        {
+            string movimientos = "select sum({0}) from tblMovimientosInventariosDetalle mid inner join tblDocumentosVentasEmitidosDetalle d2 on d2.id = mid.idComprobanteVentaDetalle " +
+                "where d2.idDocumentoVentaEmitido = ven.id and d2.idArticulo = art.id and mid.idCuentaInventario = cui.id and mid.cargoAbono = '{1}' and mid.fechaCancelado is null " +
+                "and convert(varchar, mid.fecha, 112) <= '" + (aLaFecha ?? "").Replace("'", "''") + "'";
+            return "select emp.id, emp.clave, suc.id, suc.clave, cui.id, cui.clave, ven.id, ven.serie, ven.folio, art.id, art.nombre, sum(ved.cantidad1), max(ved.unidadMedida1Nombre), " +
+                "isnull((" + string.Format(movimientos, "mid.cantidadVenta", "A") + "), 0), isnull((" + string.Format(movimientos, "mid.cantidadCompra", "C") + "), 0), art.clave " +
+                "from tblDocumentosVentasEmitidos ven inner join tblDocumentosVentasEmitidosDetalle ved on ved.idDocumentoVentaEmitido = ven.id " +
+                "inner join tblArticulos art on art.id = ved.idArticulo inner join tblEmpresas emp on emp.id = ven.idEmpresa inner join tblSucursales suc on suc.id = ven.idSucursal " +
+                "inner join tblCuentasInventario cui on " + cuenta + " where " + filtro +
+                " group by emp.id, emp.clave, suc.id, suc.clave, cui.id, cui.clave, ven.id, ven.serie, ven.folio, art.id, art.nombre, art.clave order by art.clave";
+        }
+
+        // The members below read tables the schema does not hold yet (customs entries, the kardex regeneration's
+        // views); they are left for the inventory work.
         public IList<object> ObtenerMovimientosListaPedimentos(string fInicio, string fFin, string where, string orderBy)
         {
             throw new NotImplementedException();

@@ -829,5 +829,24 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             empresa.Llamar("Inventarios", "EliminarSerieArticuloProcesoPorUsuario", 1);
             Assert.Equal(0, empresa.Escalar("select count(*) from tblSerieArticulosServicioProceso"));
         }
+
+        /// <summary>What is still to be delivered of A9 of an invoice of 10 (015 ConsultasEspecialesProduccion): an exit of 6 and
+        /// a return of 1 tied to its line (the sales job ties them; here by SQL) leave 5; up to the day before the exit, 10.</summary>
+        [Fact]
+        public void SaldoPorSurtirDeUnaFactura()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A9', 'RONDANA', 1, 1, 1, 1)",
+                             "insert into tblDocumentosVentas (clave, nombre) values (88, 'FACTURA')",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select 88, 'F', id, 1, 1, '20240701' from tblDocumentosVentas where clave = 88",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal) select v.id, a.id, 'RONDANA', 10, 5, 50 from tblDocumentosVentasEmitidos v, tblArticulos a where v.folio = 88 and a.clave = 'A9'");
+            int a9 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A9'"));
+            Assert.StartsWith("{success:true", Guardar("2024-08-03", 1, Linea(a9, 1, 20, 2) + "," + Linea(a9, 2, 6, 2)));
+            Assert.StartsWith("{success:true", Guardar("2024-08-04", 2, Linea(a9, 1, 1, 2)));
+            empresa.Ejecutar("update tblMovimientosInventariosDetalle set idComprobanteVentaDetalle = (select d.id from tblDocumentosVentasEmitidosDetalle d where d.descripcion = 'RONDANA') " +
+                             "where idArticuloServicio = " + a9 + " and (cantidadVenta = 6 or (cantidadCompra = 1 and cargoAbono = 'C'))");
+            long factura = Convert.ToInt64(empresa.Escalar("select id from tblDocumentosVentasEmitidos where folio = 88"));
+            Assert.Equal("{success:true,message:'5.000000'}", empresa.Llamar("Inventarios", "ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura", "1|1|1|" + factura + "|" + a9 + "|20240804"));
+            Assert.Equal("{success:true,message:'10.000000'}", empresa.Llamar("Inventarios", "ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura", "1|1|1|" + factura + "|" + a9 + "|20240802"));
+        }
     }
 }

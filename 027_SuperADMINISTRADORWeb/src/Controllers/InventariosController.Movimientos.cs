@@ -133,6 +133,20 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return detalle.ToArray();
         }
 
+        /// <summary>
+        /// What is still to be delivered of an article of a sales invoice (015 ConsultasEspecialesProduccion): parametros is
+        /// company|branch|account|invoice id|article id|up to (yyyyMMdd); the invoiced quantity, plus what entries tied to its
+        /// lines brought back, less what exits took out, inside message.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura(string parametros)
+        {
+            string[] p = parametros.Split('|');
+            IServiciosMovimientoInventario servicio = (IServiciosMovimientoInventario)ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
+            decimal saldo = servicio.ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura(int.Parse(p[0]), int.Parse(p[1]), int.Parse(p[2]), long.Parse(p[3]), long.Parse(p[4]), p[5]);
+            return new JsonDataResult(JsonManager.CreateJSONMessage(true, saldo.ToString(CultureInfo.CurrentCulture), string.Empty));
+        }
+
         /// <summary>The movements of the lot idLote (015 LotesdeInventarios): each with its movement line's concept, account,
         /// article and document, and the lot's quantities.</summary>
         [SessionPerRequestFilter]
