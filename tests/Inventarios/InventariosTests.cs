@@ -324,6 +324,20 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"Id\":0,", empresa.Llamar("Inventarios", "BuscarClaveSAT", "99999999"));
         }
 
+        /// <summary>A customs tariff fraction found by its fraction (015 ServiciosArticulo.ObtenerFraccionArancelaria); the SAT
+        /// catalogue has no load here, so its row goes in by SQL; an unknown fraction answers id 0 with the fraction asked.</summary>
+        [Fact]
+        public void FraccionArancelariaSeBuscaPorFraccion()
+        {
+            empresa.Ejecutar("insert into tblFraccionesArancelarias (clave, nombre, fraccion) values ('7318', 'TORNILLOS DE ACERO', '73181599')");
+            string fraccion = empresa.Llamar("Inventarios", "BuscarClaveFraccionArancelaria", "73181599");
+            Assert.Contains("\"Nombre\":\"TORNILLOS DE ACERO\"", fraccion);
+            Assert.Contains("\"Clave\":\"7318\"", fraccion);
+            string desconocida = empresa.Llamar("Inventarios", "BuscarClaveFraccionArancelaria", "99999999");
+            Assert.Contains("\"Id\":0,", desconocida);
+            Assert.Contains("\"Fraccion\":\"99999999\"", desconocida);
+        }
+
         /// <summary>An article's sales classification by branch (015 PopupAsignarClasificaciondeArticulosPorTipodeVenta): the
         /// popup's save stops at the licence check, so A1's rows in MATRIZ and NORTE go in by SQL as it would write them;
         /// read back for all branches (0) and for NORTE.</summary>

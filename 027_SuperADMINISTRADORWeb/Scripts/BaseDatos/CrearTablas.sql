@@ -5757,3 +5757,11 @@ CREATE TABLE [dbo].[tblSerieArticulosServicioProceso] (
     [idUsuario] [int] NULL
 )
 GO
+-- #28 (k28): the SAT's customs tariff fractions (Inventarios/BuscarClaveFraccionArancelaria), left empty as tblc_ClaveProdServ
+CREATE TABLE [dbo].[tblFraccionesArancelarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NULL,
+    [nombre] [varchar](500) NULL,
+    [fraccion] [varchar](20) NULL
+)
+GO

@@ -36,5 +36,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var servicio = (IServiciosc_ClaveProdServ)ContextRegistry.GetContext().GetObject("Serviciosc_ClaveProdServ");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.BuscarPorClave(clave), string.Empty));
         }
+
+        /// <summary>A customs tariff fraction by its fraction (015 ServiciosArticulo.ObtenerFraccionArancelaria), read by
+        /// ServiciosFraccionArancelaria.BuscarPorClave; id 0 when the catalogue lacks it.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult BuscarClaveFraccionArancelaria(string clave)
+        {
+            var servicio = (IServiciosFraccionArancelaria)ContextRegistry.GetContext().GetObject("ServiciosFraccionArancelaria");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.BuscarPorClave(clave), string.Empty));
+        }
     }
 }
