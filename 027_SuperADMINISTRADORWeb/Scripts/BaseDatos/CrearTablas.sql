@@ -3525,7 +3525,7 @@ CREATE TABLE [dbo].[tblLotesdeInventario] (
     [idSucursal] [int] NULL,
     [idCuentaInventario] [int] NULL,
     [idArticulo] [bigint] NULL,
-    [numero] [varchar](250) NULL,
+    [numero] [int] NULL,
     [identificador] [varchar](250) NULL,
     [fechaRegistro] [datetime] NULL,
     [fechaUltimoMovimiento] [datetime] NULL,
@@ -5865,5 +5865,69 @@ CREATE TABLE [dbo].[tblContactosClientes] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCliente] [int] NOT NULL,
     [idContacto] [int] NOT NULL
+)
+GO
+-- #28 (k28): the daily express audits of an inventory account (015 AuditoriaExpressInventarioFisico) and their lines
+CREATE TABLE [dbo].[tblAuditoriasExpressInventarioFisico] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAuditoriasExpressInventarioFisicoDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAuditoriaExpressMIF] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [int] NULL,
+    [idPersona] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [existenciaSistema] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreUnidad] [varchar](50) NULL,
+    [conteoFisico] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [pendienteporSurtir] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [actualizado] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #28 (k28): the quantities and series of articles held in a capture in process, by user (015 ServiciosCantidadArticuloServicioProceso,
+-- ServiciosSerieArticuloProceso; the stock read with consultarCantidadProceso subtracts them)
+CREATE TABLE [dbo].[tblCantidadArticulosServicioProceso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblSerieArticulosServicioProceso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [serie] [varchar](100) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
+)
+GO
+-- #28 (k28): the SAT's customs tariff fractions (Inventarios/BuscarClaveFraccionArancelaria), left empty as tblc_ClaveProdServ
+CREATE TABLE [dbo].[tblFraccionesArancelarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NULL,
+    [nombre] [varchar](500) NULL,
+    [fraccion] [varchar](20) NULL
 )
 GO
