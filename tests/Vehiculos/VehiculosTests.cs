@@ -166,5 +166,57 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             var ultima = (DispositivoGPS)JsonManager.ConvertJsonToObject(typeof(DispositivoGPS), respuesta[1]);
             Assert.Equal(new object[] { "25.68", "-100.32", "35", new DateTime(2026, 3, 10, 10, 5, 0) }, new object[] { ultima.Latitud, ultima.Longitud, ultima.Velocidad, ultima.FechaHora });
         }
+        static void CambiarLlantasYBateriaEImprimir()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var c = new SuperADMINISTRADOR.Web.Controllers.VehiculosController();
+            // The vehicle screen's tyre popup: T-1 mounted on the front left, then changed for T-2; the battery popup.
+            EnPeticion(() => c.GuardarHistoricoLlanta(1, 0, 1, "MONTAJE", "idLlanta1", 20000));
+            EnPeticion(() => c.GuardarHistoricoLlanta(1, 1, 2, "PONCHADURA", "idLlanta1", 35000));
+            EnPeticion(() => c.BuscarLLantaAsignada(2, 2));
+            string asignada = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.GuardarHistoricoBateria(1, "LTH-1", "LTH-2", "DESCARGADA"));
+            string hoy = DateTime.Today.ToString("yyyy/MM/dd"), textos = "";
+            foreach (bool llantas in new[] { true, false })
+                EnPeticion(() =>
+                {
+                    // The screen sends its values joined in one string; its filter names the vehicle's key.
+                    var v = ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController());
+                    Func<string[], System.Web.Mvc.ActionResult> imprimir = llantas ? (Func<string[], System.Web.Mvc.ActionResult>)v.GuardarParametrosHistoricoLLantas : v.GuardarParametrosHistoricoBaterias;
+                    imprimir(new[] { "HISTORICO|" + hoy + "|" + hoy + "|1|1|1|False|False| where ( v.clave = 1 ) |DEL DIA" });
+                    new VelleLio.Base.View.SessionManager().idEmpresa = null;
+                    var vista = (ViewResult)ConContexto(new SuperADMINISTRADOR.Web.Controllers.ReportesController()).Visualizador();
+                    var pdf = new MemoryStream();
+                    new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                    textos += "\n" + string.Join("|", TextoPdf.Textos(pdf.ToArray()));
+                    return new EmptyResult();
+                });
+            dominio.SetData("respuesta", asignada + textos);
+        }
+
+        [Fact]
+        public void LosCambiosDeLlantasYBateriaQuedanEnSuHistoricoYSeImprimen()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, odometro, serieBateria) values (1, 'CAMIONETA REPARTO', 1, 1, 20000, 'LTH-1')");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (2, 'TORTON', 1, 1)");
+            Ejecutar("insert into tblLlantas (clave, nombre, rendimiento) values (1, 'MICHELIN 7.50', 60000)");
+            Ejecutar("insert into tblLlantas (clave, nombre, rendimiento) values (2, 'FIRESTONE 7.50', 50000)");
+            // A change of the other vehicle, which the filter leaves out.
+            Ejecutar("insert into tblHistoricoLLantas (idVehiculo, idLlantaAnt, idLlantaAct, fechaCambio, motivo, posicion) values (2, 4, 3, getdate(), 'OTRO VEHICULO', 'E2I1')");
+
+            aplicacion.Ejecutar(CambiarLlantasYBateriaEImprimir);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Contains("Vehículo: 1 CAMIONETA REPARTO", respuesta[0]);
+            Assert.Equal("E1I2:2", Consultar("select posicion, idLlanta1 from tblHistoricoLLantas h inner join tblVehiculos v on v.id = h.idVehiculo where h.idLlantaAct = 2"));
+            Assert.Equal("LTH-2:LTH-1", Consultar("select serieBateria, (select bateriaAnt from tblHistoricoBaterias) from tblVehiculos where id = 1"));
+            foreach (string texto in new[] { "MONTAJE", "PONCHADURA", "MICHELIN 7.50", "FIRESTONE 7.50", "E1I2", "CAMIONETA REPARTO", "HISTORICO" })
+                Assert.Contains(texto, respuesta[1]);
+            Assert.DoesNotContain("OTRO VEHICULO", respuesta[1]);
+            foreach (string texto in new[] { "LTH-1", "LTH-2", "DESCARGADA" })
+                Assert.Contains(texto, respuesta[2]);
+        }
     }
 }

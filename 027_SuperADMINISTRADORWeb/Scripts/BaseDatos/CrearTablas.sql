@@ -5703,3 +5703,45 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
 GO
 
 
+-- #29 (k29): the fleet's tyres and the tyre and battery changes (Vehiculos/BuscarLLantasNoAsignadas, GuardarHistoricoLlanta, GuardarHistoricoBateria)
+CREATE TABLE [dbo].[tblLlantas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [medida] [varchar](250) NULL,
+    [rendimiento] [int] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [odometroInicial] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [vida] [int] NOT NULL DEFAULT 0,
+    [recorrido] [int] NOT NULL DEFAULT 0,
+    [milimetros] [int] NOT NULL DEFAULT 0,
+    [renovacion] [bit] NOT NULL DEFAULT 0,
+    [CostoRenovacion] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricoLLantas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [idLlantaAnt] [int] NULL,
+    [nombreLlantaAnt] [varchar](250) NULL,
+    [idLlantaAct] [int] NULL,
+    [nombreLlantaAct] [varchar](250) NULL,
+    [fechaCambio] [datetime] NULL,
+    [motivo] [varchar](500) NULL,
+    [posicion] [varchar](10) NULL,
+    [odometroInicial] [int] NOT NULL DEFAULT 0,
+    [recorrido] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricoBaterias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [bateriaAnt] [varchar](250) NULL,
+    [bateriaAct] [varchar](250) NULL,
+    [fechaCambio] [datetime] NULL,
+    [motivo] [varchar](500) NULL
+)
+GO

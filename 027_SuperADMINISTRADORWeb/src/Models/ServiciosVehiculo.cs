@@ -168,14 +168,74 @@ namespace SuperADMINISTRADOR.Web.Models
             return Alertas(v => v.FechaVencimientoTarjetaCirculacion, v => v.UnidadesRecordarTarjetaCirculacion, v => v.FrecuenciaRecordarTarjetaCirculacion);
         }
 
+        /// <summary>
+        /// The tyre changes (tblHistoricoLLantas, written by Vehiculos/GuardarHistoricoLlanta) of the screen's range, as the
+        /// history screen sends them: title, from and to (yyyy/MM/dd), content, first order (1 company and branch),
+        /// second order (tyre), breaks, filter (SQL over e, s, v, la, lc, u with its own "where") and range text. The
+        /// print's parameters go to the session (key HistoricoLlantas); Rendimiento is the catalogue's yield of the
+        /// tyre mounted (of the one taken off when none is).
+        /// </summary>
         public List<HistoricoLlanta> ObtenerHistoricoLlanta(string[] parametros)
         {
-            throw new NotImplementedException("ObtenerHistoricoLlanta (VehiculosController)");
+            var lista = new List<HistoricoLlanta>();
+            Historico(parametros, "HistoricoLlantas", @"select h.id, e.clave, e.nombre, s.clave, s.nombre, v.clave, v.nombre, isnull(lc.clave, 0), isnull(lc.nombre, ''),
+                    isnull(la.clave, 0), isnull(la.nombre, ''), isnull(lc.rendimiento, isnull(la.rendimiento, 0)), isnull(h.motivo, ''), isnull(h.posicion, ''), isnull(h.recorrido, 0)
+                from tblHistoricoLLantas h inner join tblVehiculos v on v.id = h.idVehiculo inner join tblEmpresas e on e.id = v.idEmpresa
+                inner join tblSucursales s on s.id = v.idSucursal left join tblLlantas la on la.id = h.idLlantaAnt
+                left join tblLlantas lc on lc.id = h.idLlantaAct left join tblUsuarios u on u.id = h.idUsuario",
+                "isnull(lc.clave, la.clave)", dr => lista.Add(new HistoricoLlanta
+                {
+                    Id = dr.GetInt32(0), ClaveEmpresa = dr.GetInt32(1), NombreEmpresa = dr.GetString(2), ClaveSucursal = dr.GetInt32(3), NombreSucursal = dr.GetString(4),
+                    ClaveVehiculo = dr.GetInt32(5), NombreVehiculo = dr.GetString(6), ClaveLlantaAct = dr.GetInt32(7), NombreLlantaAct = dr.GetString(8),
+                    ClaveLlantaAnt = dr.GetInt32(9), NombreLlantaAnt = dr.GetString(10), Rendimiento = dr.GetInt32(11), Motivo = dr.GetString(12),
+                    Posicion = dr.GetString(13), Recorrido = Convert.ToDecimal(dr.GetValue(14))
+                }));
+            return lista;
         }
 
+        /// <summary>
+        /// The battery changes (tblHistoricoBaterias, written by Vehiculos/GuardarHistoricoBateria), read as the tyres'
+        /// (filter over e, s, v, u; key HistoricoBaterias); Usuario is the user who made the change.
+        /// </summary>
         public List<HistoricoBateria> ObtenerHistoricoBateria(string[] parametros)
         {
-            throw new NotImplementedException("ObtenerHistoricoBateria (VehiculosController)");
+            var lista = new List<HistoricoBateria>();
+            Historico(parametros, "HistoricoBaterias", @"select h.id, e.clave, e.nombre, s.clave, s.nombre, v.clave, v.nombre, isnull(h.bateriaAct, ''), isnull(h.bateriaAnt, ''),
+                    isnull(h.motivo, ''), isnull(u.nombre, '')
+                from tblHistoricoBaterias h inner join tblVehiculos v on v.id = h.idVehiculo inner join tblEmpresas e on e.id = v.idEmpresa
+                inner join tblSucursales s on s.id = v.idSucursal left join tblUsuarios u on u.id = h.idUsuario",
+                "h.bateriaAct", dr => lista.Add(new HistoricoBateria
+                {
+                    Id = dr.GetInt32(0), ClaveEmpresa = dr.GetInt32(1), NombreEmpresa = dr.GetString(2), ClaveSucursal = dr.GetInt32(3), NombreSucursal = dr.GetString(4),
+                    VehiculoClave = dr.GetInt32(5), VehiculoNombre = dr.GetString(6), BateriaAct = dr.GetString(7), BateriaAnt = dr.GetString(8),
+                    Motivo = dr.GetString(9), Usuario = dr.GetString(10)
+                }));
+            return lista;
+        }
+
+        /// <summary>
+        /// Reads a change history's rows of the dates parametros[1]-[2] (h.fechaCambio) that pass the filter parametros[8],
+        /// by company and branch (first order 1), vehicle, the second order's column and the change; and stores the
+        /// print's parameters (title parametros[0], range parametros[9]) under the report key.
+        /// </summary>
+        private void Historico(string[] parametros, string reporte, string sql, string segundoOrden, Action<SqlDataReader> fila)
+        {
+            string[] p = parametros[0].Split('|').Length > 1 ? parametros[0].Split('|') : parametros;
+            string where = (p[8] ?? "").Trim();
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase);
+            using (var cmd = new SqlCommand(sql + " " + (where.Length > 0 ? where + " and " : " where ") + "h.fechaCambio >= @desde and h.fechaCambio < @hasta order by "
+                + (p[4] == "2" ? "" : "e.clave, s.clave, ") + "v.clave, " + segundoOrden + ", h.id", t.Connection, t))
+            {
+                cmd.Parameters.AddWithValue("@desde", DateTime.ParseExact(p[1], "yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+                cmd.Parameters.AddWithValue("@hasta", DateTime.ParseExact(p[2], "yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture).AddDays(1));
+                using (SqlDataReader dr = cmd.ExecuteReader())
+                    while (dr.Read())
+                        fila(dr);
+            }
+            System.Web.HttpContext.Current.Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = p[0], Rango = p.Length > 9 ? p[9] : "", TipoReporte = "true", Entidad = reporte, Hql = "", ExtraParams = "", IsTotalesDetalles = "", NombrePantalla = reporte, NumeroCeros = ""
+            };
         }
 
         public Vehiculo ObtenerVehiculoResumen(int idVehiculo)
