@@ -605,6 +605,8 @@ namespace SqlServerStandIn
             var kind = KindOf(type);
             if (kind == SqlKind.NVarChar)
             {
+                // A string converted to a string keeps its text (the style is ignored), and stays a literal that compares with a date as SQL Server's implicit conversion does.
+                if (value is StringLiteral) return v;
                 if (fmt == null) return "CAST(" + v + " AS " + pgType + ")";
                 return "CAST(to_char(CAST(" + v + " AS timestamp), '" + fmt + "') AS " + pgType + ")";
             }

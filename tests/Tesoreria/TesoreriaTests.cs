@@ -692,5 +692,63 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(new object[] { "R1", 116m, "6100", 16m, "BANCO NORTE SA", "MATRIZ" },
                 new object[] { comision.Referencia, comision.Cargo, comision.CuentaContableGasto, comision.IVAComisiones, comision.Proveedor.Nombre, comision.Sucursal.Nombre });
         }
+        static void DepositarEfectivo()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var c = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => c.ObtenerMovimientosEfectivo(1, 1, "2026/03/01", "2026/03/31", "2026/03/31", 1));
+            string ofrecidos = (string)dominio.GetData("respuesta");
+            var lista = (List<MovimientosEfectivoCliente>)JsonManager.ConvertJsonToObject(typeof(List<MovimientosEfectivoCliente>), EncryptionHelper.Base64Decode(ofrecidos.Substring(ofrecidos.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            // The screen sends the selected lines' total and ids.
+            EnPeticion(() => c.GenerarMovimientoTesoreriaEfectivo(1, 1, "2026/03/01", "2026/03/31", "2026/03/31", 1, 800m, string.Join(",", lista.ConvertAll(m => m.IdCxcd))));
+            string generado = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.ObtenerMovimientosEfectivo(1, 1, "2026/03/01", "2026/03/31", "2026/03/31", 1));
+            string despues = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.ConsultarMovimientosEfectivos(1, 1, 1));
+            dominio.SetData("respuesta", string.Join("\n", string.Join("|", lista.ConvertAll(m => m.Serie + m.Folio + ":" + m.Importe.ToString("0"))), generado, despues, dominio.GetData("respuesta")));
+        }
+
+        static void EliminarEfectivo()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarEfectivo(1));
+        }
+
+        [Fact]
+        public void ElEfectivoCobradoDelPeriodoSeDepositaATesoreriaUnaSolaVez()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'CAJA GENERAL', 1, '1')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 1, '1101')");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc) values (1, 'ACME', 'ACM010101AAA')");
+            Ejecutar("insert into tblTipoMetodos (clave, nombre) values (1, 'EFECTIVO')");
+            Ejecutar("insert into tblTipoMetodos (clave, nombre) values (2, 'TRANSFERENCIA')");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, idTipoMetodo) values (1, 'EFECTIVO', 1)");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, idTipoMetodo) values (2, 'SPEI', 2)");
+            // March's receipts: two in cash, one by transfer; April's cash receipt is out of the range.
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '20260305')");
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, 2, '20260402')");
+            foreach (string linea in new[] { "1, 1, 'A', 1, 500", "1, 1, 'A', 2, 300", "1, 2, 'A', 3, 1000", "2, 1, 'A', 4, 50" })
+                Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idMetodo, docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeAbono, importePagar, impMonedaExtranjera, cargoAbono) " +
+                    "select " + linea.Split(',')[0] + ", 1," + linea.Split(',')[1] + "," + linea.Split(',')[2] + "," + linea.Split(',')[3] + "," + linea.Split(',')[2] + "," + linea.Split(',')[3] + "," + linea.Split(',')[4] + "," + linea.Split(',')[4] + ", 0, 'A'");
+
+            aplicacion.Ejecutar(DepositarEfectivo);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("A1:500|A2:300", respuesta[0]);
+            Assert.Equal("{success:true, message:'Generado Exitosamente.'}", respuesta[1]);
+            Assert.Equal("{success:true, message:'" + EncryptionHelper.Base64Encode("[]") + "'}", respuesta[2]);
+            var depositos = (List<MovimientoEfectivoTesoreria>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoEfectivoTesoreria>), EncryptionHelper.Base64Decode(respuesta[3].Substring(respuesta[3].IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            Assert.Equal(new object[] { 1, 800m }, new object[] { Assert.Single(depositos).Clave, depositos[0].Total });
+            Assert.Equal("800.000000:I", Consultar("select importeIngreso, ingresoEgreso from tblMovimientosTesoreriaDetalle where idMovimientoEfectivo = 1"));
+
+            // Deleting the deposit frees its receipts for another one.
+            aplicacion.Ejecutar(EliminarEfectivo);
+            Assert.Equal("0:0", Consultar("select count(*), (select count(*) from tblMovimientosTesoreriaDetalle) from tblMovimientosEfectivoTesoreria"));
+            Assert.Equal("0:2", Consultar("select count(*), (select count(*) from tblMovimientosCXCDetalle where usadoEfectivo = 0) from tblMovimientosCXCDetalle where usadoEfectivo = 1"));
+        }
     }
 }

@@ -3196,6 +3196,7 @@ CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
     [abreviacion] [varchar](50) NULL,
     [idTipo] [int] NULL,
     [idTipoSAT] [int] NULL,
+    [idTipoMetodo] [int] NULL,
     [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
 )
 GO
@@ -5743,5 +5744,35 @@ CREATE TABLE [dbo].[tblHistoricoBaterias] (
     [bateriaAct] [varchar](250) NULL,
     [fechaCambio] [datetime] NULL,
     [motivo] [varchar](500) NULL
+)
+GO
+-- #29 (k29): cash receipts deposited to treasury (Tesoreria/GenerarMovimientoTesoreriaEfectivo) and the payment methods' kinds
+CREATE TABLE [dbo].[tblTipoMetodos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosEfectivoTesoreria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuenta] [int] NULL,
+    [clave] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaInicio] [datetime] NOT NULL,
+    [fechaFin] [datetime] NOT NULL,
+    [idsMovCXP] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosEfectivoDetalleTesoreria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoEfectivo] [bigint] NOT NULL,
+    [serie] [varchar](10) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
 )
 GO

@@ -120,3 +120,6 @@ UPDATE tblFormasPago SET tipo = (SELECT t.id FROM tblTiposCondicionesPago t WHER
 IF (SELECT COUNT(*) FROM tblMonedasSAT) = 0
     INSERT INTO tblMonedasSAT (clave, nombre) VALUES ('MXN', 'Peso Mexicano'), ('USD', 'Dolar americano'), ('EUR', 'Euro')
 UPDATE tblMonedas SET idMonedaSAT = (SELECT s.id FROM tblMonedasSAT s WHERE s.clave = tblMonedas.claveEstandarMoneda) WHERE idMonedaSAT IS NULL
+-- #29: the payment methods' kinds; the cash deposit to treasury reads kind 1 as cash (tm.id = 1)
+IF (SELECT COUNT(*) FROM tblTipoMetodos) = 0
+    INSERT INTO tblTipoMetodos (clave, nombre) VALUES (1, 'EFECTIVO')
