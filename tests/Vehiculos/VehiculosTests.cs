@@ -2,6 +2,7 @@
 // the next folio (Vehiculos/ObtenerFolioOrdenSalida) and its print (Ventas/ImprimirOrdenSalidaVehiculo, then
 // Reportes/Visualizador).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Web.Mvc;
@@ -11,6 +12,7 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.Base;
 using SuperADMINISTRADOR.Tests.SqlServer;
 using SuperADMINISTRADOR.Tests.Tesoreria;
+using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using Xunit;
 
@@ -217,6 +219,68 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Assert.DoesNotContain("OTRO VEHICULO", respuesta[1]);
             foreach (string texto in new[] { "LTH-1", "LTH-2", "DESCARGADA" })
                 Assert.Contains(texto, respuesta[2]);
+        }
+        static void ServiciosProgramados()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var periodoDias = new PeriodoRepiteServicioVehiculo { Id = 1 };
+            var periodoMeses = new PeriodoRepiteServicioVehiculo { Id = 2 };
+            // The vehicle screen saves its scheduled services with it: a tune-up in 5 days (reminded 10 days before,
+            // repeated every 6 months), an oil change at 20,000 km (reminded 1,000 km before; the odometer is at
+            // 19,500) and a rotation in 60 days (reminded a month before).
+            var vehiculo = new Vehiculo
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Odometro = 19500,
+                ServiciosProgramados = new List<ServicioProgramadoDetalle>
+                {
+                    new ServicioProgramadoDetalle { TipoServicio = new ServicioVehiculo { Id = 1 }, FechaSiguienteServicio = DateTime.Today.AddDays(5), UnidadRecordar = 10, FrecuenciaRecordar = periodoDias, Repetir = true, UnidadRepetir = 6, Frecuencia = periodoMeses, Costo = 850 },
+                    new ServicioProgramadoDetalle { TipoServicio = new ServicioVehiculo { Id = 2 }, OdometroServicio = 20000, NumeroOdometroRecordar = 1000, RepetirPorOdometro = 10000, Frecuencia = periodoDias },
+                    new ServicioProgramadoDetalle { TipoServicio = new ServicioVehiculo { Id = 3 }, FechaSiguienteServicio = DateTime.Today.AddDays(60), UnidadRecordar = 1, FrecuenciaRecordar = periodoMeses, Frecuencia = periodoDias },
+                }
+            };
+            EnPeticion(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.ConfigController())
+                .GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(vehiculo)), "Vehiculo"));
+            string guardado = ((string)dominio.GetData("respuesta")).Substring(0, 5);
+            var c = new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController();
+            EnPeticion(() => c.ObtenerAlertasMantenimientoServiciosVehiculos(1, 1));
+            string antes = (string)dominio.GetData("respuesta");
+            var afinacion = ((List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(typeof(List<AlertasMantenimientoVehiculos>), antes)).Find(a => a.ServicioNombre == "AFINACION");
+            // The home page's popup records the tune-up as done today.
+            var hecho = new ServicioVehiculoRealizado { Fecha = DateTime.Today, TipoServicioVehiculo = new ServicioVehiculo { Id = 1 }, Odometro = 19500, Costo = 850, Observaciones = "TALLER" };
+            EnPeticion(() =>
+            {
+                // The request filter begins the session's transaction, whose commit saves the vehicle.
+                NHibernateHelper.Instance.BeginTransactionOn(new VelleLio.Base.View.SessionManager().currentDataBase);
+                return c.ActualizarAlertaMantenimientoServiciosVehiculos(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(afinacion)),
+                    VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(hecho)));
+            });
+            string actualizado = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.ObtenerAlertasMantenimientoServiciosVehiculos(1, 1));
+            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, dominio.GetData("respuesta")));
+        }
+
+        [Fact]
+        public void LosServiciosProgramadosPorVencerAparecenHastaQueSeRealizan()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblPeriodosRepiteServicioVehiculo (clave, nombre) values (1, 'DIAS')");
+            Ejecutar("insert into tblPeriodosRepiteServicioVehiculo (clave, nombre) values (3, 'MESES')");
+            foreach (string servicio in new[] { "AFINACION", "CAMBIO DE ACEITE", "ROTACION" })
+                Ejecutar("insert into tblServiciosVehiculos (clave, nombre) select count(*) + 1, '" + servicio + "' from tblServiciosVehiculos");
+
+            aplicacion.Ejecutar(ServiciosProgramados);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            var tipo = typeof(List<AlertasMantenimientoVehiculos>);
+            var antes = (List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[1]);
+            Assert.Equal("CAMBIO DE ACEITE:19000:False|AFINACION:0:False", string.Join("|", antes.ConvertAll(a => a.ServicioNombre + ":" + a.OdometroAlerta + ":" + a.Estado)));
+            Assert.Equal("{success:true}", respuesta[2]);
+            var despues = (List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[3]);
+            Assert.Equal("CAMBIO DE ACEITE", Assert.Single(despues).ServicioNombre);
+            Assert.Equal(DateTime.Today.AddMonths(6).ToString("yyyyMMdd") + ":850.000000", Consultar(
+                "select convert(varchar, sp.fechaSiguienteServicio, 112), r.costo from tblServiciosProgramadosDetalle sp, tblServiciosVehiculosRealizados r where sp.idServicioVehiculo = 1 and r.idVehiculo = 1"));
         }
     }
 }

@@ -5776,3 +5776,62 @@ CREATE TABLE [dbo].[tblMovimientosEfectivoDetalleTesoreria] (
     [idUsuario] [int] NULL
 )
 GO
+-- #29 (k29): vehicle services: their kinds and catalogue, a vehicle's scheduled services (Configuracion/CambiarServiciosVehiculo) and the services done
+CREATE TABLE [dbo].[tblTiposServiciosVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblServiciosVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [idTipoServicioVehiculo] [int] NULL,
+    [repetirCada] [int] NOT NULL DEFAULT 0,
+    [idPeriodoRepiteServicioVehiculo] [int] NULL,
+    [odometro] [int] NOT NULL DEFAULT 0,
+    [horometro] [int] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblServiciosProgramadosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NULL,
+    [idServicioVehiculo] [int] NULL,
+    [ultimoServicio] [datetime] NULL,
+    [repetir] [bit] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [unidadRepetir] [int] NOT NULL DEFAULT 0,
+    [idFrecuencia] [int] NULL,
+    [repetirPorOdometro] [int] NOT NULL DEFAULT 0,
+    [repetirPorHora] [int] NOT NULL DEFAULT 0,
+    [fechaSiguienteServicio] [datetime] NULL,
+    [repetirPorOdometroPorFecha] [int] NOT NULL DEFAULT 0,
+    [unidadRecordar] [int] NOT NULL DEFAULT 0,
+    [idFrecuenciaRecordar] [int] NULL,
+    [numeroOdometroRecordar] [int] NOT NULL DEFAULT 0,
+    [numeroHoraRecordar] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaTerminado] [datetime] NULL,
+    [odometroTerminado] [int] NOT NULL DEFAULT 0,
+    [observacionesTerminado] [varchar](max) NULL,
+    [odometroServicio] [int] NOT NULL DEFAULT 0,
+    [horaServicio] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblServiciosVehiculosRealizados] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [idServicioVehiculo] [int] NULL,
+    [odometro] [int] NOT NULL DEFAULT 0,
+    [horometro] [int] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO

@@ -158,9 +158,54 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ObtenerAcumuladoGastosCombustibleTablero (Home dashboard)");
         }
 
+        /// <summary>
+        /// The scheduled services not finished of the vehicles in service that are due on fecha (yyyy/MM/dd; today when
+        /// empty) or within their reminder: the next date less the reminder's units in its period, the next odometer
+        /// less the reminder's kilometres, or the next hours less the reminder's hours, reached (the odometer and hours of
+        /// a service with a next date only where it repeats by them). where is the
+        /// verifier's filter (SQL over e, s, v, sv, with its own "where"). Id is the scheduled service, as the home
+        /// page's popups send it back; Estado tells a service already past due; OdometroAlerta is where the reminder
+        /// starts; a service with no next date shows the day asked.
+        /// </summary>
         public IList<AlertasMantenimientoVehiculos> ObtenerVehiculosServicios(string where = "", string fecha = "")
         {
-            throw new NotImplementedException("ObtenerVehiculosServicios (ConfiguracionController.4)");
+            DateTime dia = string.IsNullOrEmpty(fecha) ? DateTime.Today : DateTime.ParseExact(fecha, "yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            where = (where ?? "").Trim();
+            var alertas = new List<AlertasMantenimientoVehiculos>();
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase);
+            using (var cmd = new SqlCommand(@"select sp.id, v.id, v.clave, v.nombre, isnull(v.odometro, 0), isnull(v.hora, 0), isnull(e.clave, 0), isnull(e.nombre, ''),
+                    isnull(s.clave, 0), isnull(s.nombre, ''), isnull(sv.id, 0), isnull(sv.clave, 0), isnull(sv.nombre, ''), sp.fechaSiguienteServicio, sp.unidadRecordar,
+                    isnull(pr.clave, 1), sp.odometroServicio, sp.numeroOdometroRecordar, sp.horaServicio, sp.numeroHoraRecordar, sp.costo, sp.repetirPorOdometro, sp.repetirPorHora
+                from tblServiciosProgramadosDetalle sp inner join tblVehiculos v on v.id = sp.idVehiculo
+                left join tblEmpresas e on e.id = v.idEmpresa left join tblSucursales s on s.id = v.idSucursal
+                left join tblServiciosVehiculos sv on sv.id = sp.idServicioVehiculo left join tblPeriodosRepiteServicioVehiculo pr on pr.id = sp.idFrecuenciaRecordar "
+                + (where.Length > 0 ? where + " and " : " where ") + "v.fueraDeServicio = 0 and sp.fechaTerminado is null", t.Connection, t))
+            using (SqlDataReader dr = cmd.ExecuteReader())
+                while (dr.Read())
+                {
+                    int odometro = dr.GetInt32(4), hora = dr.GetInt32(5), odometroServicio = dr.GetInt32(16), odometroRecordar = dr.GetInt32(17),
+                        horaServicio = dr.GetInt32(18), horaRecordar = dr.GetInt32(19);
+                    DateTime? siguiente = dr.IsDBNull(13) ? (DateTime?)null : dr.GetDateTime(13).Date;
+                    // A service done stores its odometer and hours as the next ones (plus the repetition): they count
+                    // only for a service that repeats by them or has no next date.
+                    if (siguiente != null && dr.GetInt32(21) == 0) odometroServicio = 0;
+                    if (siguiente != null && dr.GetInt32(22) == 0) horaServicio = 0;
+                    bool porFecha = siguiente != null && Aviso(siguiente.Value, dr.GetInt32(14), dr.GetInt32(15)) <= dia;
+                    bool porOdometro = odometroServicio > 0 && odometro >= odometroServicio - odometroRecordar;
+                    bool porHora = horaServicio > 0 && hora >= horaServicio - horaRecordar;
+                    if (!porFecha && !porOdometro && !porHora)
+                        continue;
+                    alertas.Add(new AlertasMantenimientoVehiculos
+                    {
+                        Id = (int)dr.GetInt64(0), IdVehiculo = dr.GetInt32(1), PersonalVehiculoClave = dr.GetInt32(2), PersonalVehiculoNombre = dr.GetString(3), Descripcion = dr.GetString(3),
+                        Odometro = odometro, Hora = hora, EmpresaClave = dr.GetInt32(6), EmpresaNombre = dr.GetString(7), SucursalClave = dr.GetInt32(8), SucursalNombre = dr.GetString(9),
+                        ServicioId = dr.GetInt32(10), ServicioClave = dr.GetInt32(11), ServicioNombre = dr.GetString(12), Fecha = siguiente ?? dia,
+                        Estado = siguiente != null && siguiente < dia || odometroServicio > 0 && odometro >= odometroServicio || horaServicio > 0 && hora >= horaServicio,
+                        OdometroServicio = odometroServicio, OdometroRecordar = odometroRecordar, OdometroAlerta = odometroServicio - odometroRecordar,
+                        HoraServicio = horaServicio, HoraRecordar = horaRecordar, HoraAlerta = horaServicio - horaRecordar, Costo = dr.GetDecimal(20)
+                    });
+                }
+            return alertas;
         }
 
         public IList<AlertasMantenimientoVehiculos> ObtenerAlertasTarjetaCirculacion()
