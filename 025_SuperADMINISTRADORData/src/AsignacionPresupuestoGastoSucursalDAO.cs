@@ -51,10 +51,10 @@ namespace SuperADMINISTRADOR.Data
 			List<int> buscarPresupuesto =
 				FindObjectsByQuery("select MAX(ap.Clave.Id) from AsignacionPresupuestoGastoSucursal ap where ap.Anio = " +
 					anio +
-					" and ap.Empresa.Id = " + idEmpresa).Cast<int>().ToList();
+					" and ap.Empresa.Id = " + idEmpresa).Cast<int?>().Select(m => m ?? 0).ToList();
 
-			// MAX always yields one row, so index 0 exists; with no matches that row is null and
-			// the cast to int can throw.
+			// MAX always yields one row, so index 0 exists; with no matches it is null, read as 0
+			// (the first month is next).
 			if(buscarPresupuesto[0] <= 12)
 			{
 				mesAsignacion = buscarPresupuesto[0];

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.Base;
@@ -749,6 +750,55 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             aplicacion.Ejecutar(EliminarEfectivo);
             Assert.Equal("0:0", Consultar("select count(*), (select count(*) from tblMovimientosTesoreriaDetalle) from tblMovimientosEfectivoTesoreria"));
             Assert.Equal("0:2", Consultar("select count(*), (select count(*) from tblMovimientosCXCDetalle where usadoEfectivo = 0) from tblMovimientosCXCDetalle where usadoEfectivo = 1"));
+        }
+        static void PresupuestoYTableroDeGastos()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var c = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => c.ObtenerUltimoMesAsignacionPresupuestoSucursal(1, 2026));
+            string primerMes = (string)dominio.GetData("respuesta");
+            // The budget screen saves March's budget of the two branches.
+            var presupuesto = new AsignacionPresupuestoGastoSucursal
+            {
+                Anio = 2026, Clave = new Mes { Id = 3 }, Empresa = new EmpresaDTO { Id = 1 },
+                AsignacionPresupuestoDetalles = new List<AsignacionPresupuestoGastoSucursalDetalle>
+                {
+                    new AsignacionPresupuestoGastoSucursalDetalle { Sucursal = new SucursalDTO { Id = 1 }, Presupuesto = 10000 },
+                    new AsignacionPresupuestoGastoSucursalDetalle { Sucursal = new SucursalDTO { Id = 2 }, Presupuesto = 5000 },
+                }
+            };
+            EnPeticion(() => c.GuardarActualizarAsignacionPresupuestoGastoSucursal(JsonManager.ConvertObjectToJSON(presupuesto)));
+            EnPeticion(() => c.ObtenerUltimoMesAsignacionPresupuestoSucursal(1, 2026));
+            string siguienteMes = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.BuscarPresupuestoGastoSucursalAsignado(1, 2026, 3));
+            string marzo = (string)dominio.GetData("respuesta");
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerAcumuladoGastosTablero(1, "15-03-2026"));
+            dominio.SetData("respuesta", string.Join("\n", primerMes, siguienteMes, marzo, dominio.GetData("respuesta")));
+        }
+
+        [Fact]
+        public void ElTableroDeGastosComparaLoGastadoConElPresupuestoDelMesDeCadaSucursal()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            Ejecutar("insert into tblMeses (clave, nombre) values (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO'), (4, 'ABRIL')");
+            // Expenses (before VAT): March's of both branches, January's, last year's; a dropped one and one after the day.
+            foreach (string gasto in new[] { "1, '20260305', 1000", "1, '20260310', 500", "2, '20260312', 2000", "1, '20260120', 300", "1, '20250301', 700", "1, '20251201', 200", "1, '20260320', 50" })
+                Ejecutar("insert into tblGastos (idEmpresa, idProveedor, idSucursal, clave, fecha, subtotal) select 1, 1, " + gasto.Split(',')[0] + ", count(*) + 1," + gasto.Split(',')[1] + "," + gasto.Split(',')[2] + " from tblGastos");
+            Ejecutar("insert into tblGastos (idEmpresa, idProveedor, idSucursal, clave, fecha, subtotal, baja) values (1, 1, 1, 99, '20260306', 9999, '20260307')");
+
+            aplicacion.Ejecutar(PresupuestoYTableroDeGastos);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal(new[] { "1", "4" }, new[] { respuesta[0], respuesta[1] });
+            var marzo = (AsignacionPresupuestoGastoSucursal)JsonManager.ConvertJsonToObject(typeof(AsignacionPresupuestoGastoSucursal), respuesta[2]);
+            Assert.Equal("1:10000|2:5000", string.Join("|", marzo.AsignacionPresupuestoDetalles.Select(d => d.Sucursal.Id + ":" + d.Presupuesto.ToString("0")).OrderBy(d => d)));
+            var tablero = (TableroGastos)JsonManager.ConvertJsonToObject(typeof(TableroGastos), respuesta[3]);
+            Assert.Equal(new object[] { 3800m, 700m, 900m, 3500m, 15000m, 23.33m, 7233.33m },
+                new object[] { tablero.GastosAnioActual, tablero.GastosAnioAnterior, tablero.GastosAnioAnteriorCompleto, tablero.GastosMesActual, tablero.PresuPuestoAnual, tablero.PorcentajeCumplidoMensual, tablero.PronosticoMensual });
+            Assert.Equal("MATRIZ:10000:1500:15.00:3100.00|NORTE:5000:2000:40.00:4133.33", string.Join("|", tablero.GastosSucursales.Select(g =>
+                g.Sucursal + ":" + g.Presupuesto.ToString("0") + ":" + g.Gasto.ToString("0") + ":" + g.Cumplido.ToString("0.00") + ":" + g.Pronostico.ToString("0.00"))));
         }
     }
 }

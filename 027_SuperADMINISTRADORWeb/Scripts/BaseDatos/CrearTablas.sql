@@ -5835,3 +5835,18 @@ CREATE TABLE [dbo].[tblServiciosVehiculosRealizados] (
     [observaciones] [varchar](max) NULL
 )
 GO
+-- #29 (k29): the branches' monthly expense budget (Tesoreria/GuardarActualizarAsignacionPresupuestoGastoSucursal)
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosGastosSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idMes] [int] NULL,
+    [idEmpresa] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosGastosSucursalesDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionPresupuesto] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO

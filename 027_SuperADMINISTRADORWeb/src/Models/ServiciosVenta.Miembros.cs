@@ -608,8 +608,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public TableroGastos ObtenerAcumuladoGastosTablero(int idEmpresa, string fecha)
         {
-            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoGastosTablero");
+            return TableroGastosEmpresa(idEmpresa, fecha);
         }
 
         public TableroProduccion ObtenerAcumuladoProduccionTablero(int idEmpresa, string fecha)
