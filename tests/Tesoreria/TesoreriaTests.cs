@@ -773,7 +773,10 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() => c.BuscarPresupuestoGastoSucursalAsignado(1, 2026, 3));
             string marzo = (string)dominio.GetData("respuesta");
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerAcumuladoGastosTablero(1, "15-03-2026"));
-            dominio.SetData("respuesta", string.Join("\n", primerMes, siguienteMes, marzo, dominio.GetData("respuesta")));
+            string gastos = (string)dominio.GetData("respuesta");
+            // Once it answers, the home page asks the fuel board (no fuel kinds set in the panel's settings).
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VehiculosController().ObtenerAcumuladoGastosCombustibleTablero(1, "15-03-2026", ""));
+            dominio.SetData("respuesta", string.Join("\n", primerMes, siguienteMes, marzo, gastos, dominio.GetData("respuesta")));
         }
 
         [Fact]
@@ -787,6 +790,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             foreach (string gasto in new[] { "1, '20260305', 1000", "1, '20260310', 500", "2, '20260312', 2000", "1, '20260120', 300", "1, '20250301', 700", "1, '20251201', 200", "1, '20260320', 50" })
                 Ejecutar("insert into tblGastos (idEmpresa, idProveedor, idSucursal, clave, fecha, subtotal) select 1, 1, " + gasto.Split(',')[0] + ", count(*) + 1," + gasto.Split(',')[1] + "," + gasto.Split(',')[2] + " from tblGastos");
             Ejecutar("insert into tblGastos (idEmpresa, idProveedor, idSucursal, clave, fecha, subtotal, baja) values (1, 1, 1, 99, '20260306', 9999, '20260307')");
+            // Fuel vouchers of both branches, a cancelled one and a purchase of another kind.
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, seUsaraParaValeCombustible) values (5, 'VALE COMBUSTIBLE', 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (1, 'COMPRA')");
+            foreach (string compra in new[] { "1, 1, '20260302', 400, null", "2, 1, '20260314', 600, null", "1, 1, '20260304', 50, '20260305'", "1, 2, '20260303', 9000, null" })
+                Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, folio, idSucursal, idDocumentoCompra, fechaEmision, subtotal, fechaCancelacion) values (1, 1, " + compra + ")");
 
             aplicacion.Ejecutar(PresupuestoYTableroDeGastos);
 
@@ -799,6 +807,9 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
                 new object[] { tablero.GastosAnioActual, tablero.GastosAnioAnterior, tablero.GastosAnioAnteriorCompleto, tablero.GastosMesActual, tablero.PresuPuestoAnual, tablero.PorcentajeCumplidoMensual, tablero.PronosticoMensual });
             Assert.Equal("MATRIZ:10000:1500:15.00:3100.00|NORTE:5000:2000:40.00:4133.33", string.Join("|", tablero.GastosSucursales.Select(g =>
                 g.Sucursal + ":" + g.Presupuesto.ToString("0") + ":" + g.Gasto.ToString("0") + ":" + g.Cumplido.ToString("0.00") + ":" + g.Pronostico.ToString("0.00"))));
+            var combustible = (TableroGastos)JsonManager.ConvertJsonToObject(typeof(TableroGastos), respuesta[4]);
+            Assert.Equal(new object[] { 1000m, 0m, 100m }, new object[] { combustible.GastosMesActual, combustible.PresuPuestoAnual, combustible.PorcentajeCumplidoMensual });
+            Assert.Equal("MATRIZ:400|NORTE:600", string.Join("|", combustible.GastosSucursales.Select(g => g.Sucursal + ":" + g.Gasto.ToString("0"))));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using VelleLio.Base.Data;
 using VelleLio.Base.View;
@@ -153,9 +154,19 @@ namespace SuperADMINISTRADOR.Web.Models
             return alertas;
         }
 
+        /// <summary>
+        /// The home page's fuel board, read as its expense board (ServiciosVenta.ArmarTableroGastos): the company's purchases
+        /// not cancelled (before VAT, by their date) of the purchase kinds whose keys the panel's settings list
+        /// (comprobantesCombustible, keys separated by commas), or, with none listed, of the kinds used for fuel vouchers
+        /// (seUsaraParaValeCombustible). No file gives a fuel budget: none is counted.
+        /// </summary>
         public TableroGastos ObtenerAcumuladoGastosCombustibleTablero(int idEmpresa, string fecha, string comprobantesCombustible)
         {
-            throw new NotImplementedException("ObtenerAcumuladoGastosCombustibleTablero (Home dashboard)");
+            var claves = (comprobantesCombustible ?? "").Split(',').Select(c => c.Trim()).Where(c => c.Length > 0 && c.All(char.IsDigit)).ToList();
+            return ServiciosVenta.ArmarTableroGastos(idEmpresa, fecha, @"select c.idSucursal, c.fechaEmision as fecha, isnull(c.subtotal, 0) as importe
+                from tblDocumentosComprasEmitidos c inner join tblDocumentosCompras tc on tc.id = c.idDocumentoCompra
+                where c.idEmpresa = @empresa and c.fechaCancelacion is null and "
+                + (claves.Count > 0 ? "tc.clave in (" + string.Join(",", claves) + ")" : "tc.seUsaraParaValeCombustible = 1"), false);
         }
 
         /// <summary>
