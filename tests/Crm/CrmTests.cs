@@ -49,5 +49,35 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal(new object[] { 2, "LUIS PEREZ", "ABARROTES PEREZ", "HIDALGO", true }, new object[] { prospecto.Clave, prospecto.Nombre, prospecto.NombreEmpresa, prospecto.Direccion.Calle, prospecto.Activo });
             Assert.Equal("{success:false, message:'El Prospecto indicado no existe.'}", (string)aplicacion.Dato("respuesta"));
         }
+        static void VentasPorSucursal()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerVentasPorSucursalCRM("20260301", "20260331", 1));
+        }
+
+        [Fact]
+        public void ElMonitorDeVentasDaLasVentasMenosNotasDeCadaSucursalDelUsuario()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            foreach (string sucursal in new[] { "MATRIZ", "NORTE", "SUR" })
+                Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) select count(*) + 1, '" + sucursal + "', 1 from tblSucursales");
+            // The user works in MATRIZ and NORTE.
+            Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1), (1, 2)");
+            Ejecutar("insert into tblMonedas (clave, nombre, tipoMoneda) values (1, 'PESOS', 1), (2, 'DOLARES', 2)");
+            Ejecutar("insert into tblTiposDocumentos (clave, nombre) values (30, 'FACTURA'), (50, 'NOTA DE CREDITO')");
+            Ejecutar("insert into tblTiposComprobantesVentas (clave, nombre, idComprobanteTipo) values (1, 'FACTURA', 1), (2, 'NOTA DE CREDITO', 2)");
+            // MATRIZ: an invoice of 1,000 and a credit note of 200; NORTE: an invoice of 100 dollars at 18; SUR's invoice
+            // (not the user's branch) and April's invoice are left out.
+            foreach (string documento in new[] { "1, 1, 1, 1, '20260305', 1, 1000", "2, 1, 2, 2, '20260310', 18, 100", "3, 2, 1, 1, '20260312', 1, 200", "4, 1, 3, 1, '20260306', 1, 5000", "5, 1, 1, 1, '20260402', 1, 700" })
+            {
+                string[] d = documento.Split(',');
+                Ejecutar("insert into tblDocumentosVentasEmitidos (folio, idDocumentoVenta, idEmpresa, idSucursal, idMoneda, fechaEmision, horaEmision, tipoCambio) values (" + d[0] + "," + d[1] + ", 1," + d[2] + "," + d[3] + "," + d[4] + "," + d[4] + "," + d[5] + ")");
+                Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, total) values (" + d[0] + "," + d[6] + ")");
+            }
+
+            aplicacion.Ejecutar(VentasPorSucursal);
+
+            var sucursales = (List<SucursalVenta>)JsonManager.ConvertJsonToObject(typeof(List<SucursalVenta>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("NORTE:1800|MATRIZ:800", string.Join("|", sucursales.ConvertAll(v => v.Nombre + ":" + v.Importe.ToString("0"))));
+        }
     }
 }

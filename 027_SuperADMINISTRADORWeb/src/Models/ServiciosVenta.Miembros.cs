@@ -1362,8 +1362,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<SucursalVenta> ObtenerVentasPorSucursalCRM(string fechaInicio, string fechaFin, int idEmpresa)
         {
-            // Called from Controllers/CrmController.4.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasPorSucursalCRM");
+            return VentasPorSucursalCRM(fechaInicio, fechaFin, idEmpresa);
         }
 
         public IList<LineaVenta> ObtenerVentasPorVendedorGraficaCRM(string fechaInicio, string fechaFin, int idEmpresa)
