@@ -811,5 +811,64 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(new object[] { 1000m, 0m, 100m }, new object[] { combustible.GastosMesActual, combustible.PresuPuestoAnual, combustible.PorcentajeCumplidoMensual });
             Assert.Equal("MATRIZ:400|NORTE:600", string.Join("|", combustible.GastosSucursales.Select(g => g.Sucursal + ":" + g.Gasto.ToString("0"))));
         }
+        static void AnalisisDeBancos()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var otros = new List<BancoOtroMovimiento>();
+            foreach (int orden in new[] { 1, 3, 4, 5, 6 })
+                otros.Add(new BancoOtroMovimiento { Orden = orden, Fecha = new DateTime(2026, 3, 10), Importe = orden == 1 ? 50 : 0, Concepto = orden == 1 ? "TRASPASO" : "" });
+            // The analysis' popup saves the day's other movements twice (the second replaces the first) and reads them back.
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarOtrosMovimientos(JsonManager.ConvertObjectToJSON(otros), "20260310"));
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarOtrosMovimientos(JsonManager.ConvertObjectToJSON(otros), "20260310"));
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerOtrosMovimientos("20260310"));
+            string leidos = (string)dominio.GetData("respuesta");
+            EnPeticion(() =>
+            {
+                var tesoreria = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                tesoreria.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), tesoreria);
+                tesoreria.ImprimirAnalisisBancos("20260310", " DEL 10 MAR 2026", false, "", "", "");
+                // The viewer's licence check refuses every company here: the print is read behind it.
+                new SessionManager().idEmpresa = null;
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+            dominio.SetData("respuesta", leidos);
+        }
+
+        [Fact]
+        public void ElAnalisisDeBancosDaLosSaldosYDepositosDelDiaDeCadaBanco()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1), (2, 'NORTE', 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (1, 'BANAMEX'), (3, 'BANORTE'), (9, 'BANCO SIN CUENTA')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idBanco, codigoContable) values (1, 1, 1, 1, '1102'), (1, 2, 2, 2, '1103')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (1, 'DEPOSITO EFECTIVO'), (2, 'TARJETA DEBITO'), (3, 'PAGO PROVEEDOR')");
+            // BANAMEX: 1,000 the day before; the day: MATRIZ's cash deposit of 500 and a payment of 300. BANORTE: NORTE's
+            // card deposit of 200. A cancelled deposit of the day and one of the next day are left out.
+            foreach (string movimiento in new[] { "1, 1, '20260309', null, 1, 1, 1000, 0", "1, 2, '20260310', null, 1, 1, 500, 0", "2, 3, '20260310', null, 2, 2, 200, 0",
+                "1, 4, '20260310', null, 1, 3, 0, 300", "1, 5, '20260310', '20260311', 1, 1, 999, 0", "1, 6, '20260311', null, 1, 1, 777, 0" })
+            {
+                string[] m = movimiento.Split(',');
+                Ejecutar("insert into tblMovimientosTesoreria (idEmpresa, idSucursal, clave, fecha, fechaCancelacion) values (1," + m[0] + "," + m[1] + "," + m[2] + "," + m[3] + ")");
+                Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, importeIngreso, importeEgreso) values (" + m[1] + "," + m[4] + "," + m[5] + "," + m[6] + "," + m[7] + ")");
+            }
+
+            aplicacion.Ejecutar(AnalisisDeBancos);
+
+            var otros = (List<BancoOtroMovimiento>)JsonManager.ConvertJsonToObject(typeof(List<BancoOtroMovimiento>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { 5, "TRASPASO", 50m }, new object[] { otros.Count, otros.Find(o => o.Orden == 1).Concepto, otros.Find(o => o.Orden == 1).Importe });
+            string textos = (string)aplicacion.Dato("textos");
+            // BANAMEX: previous 1,000, deposits 500, total 1,500, payments 300, balance 1,200, other 50, final 1,250.
+            Assert.Contains("BANAMEX|1,000.00|500.00|1,500.00|300.00|1,200.00|50.00|1,250.00", textos);
+            Assert.Contains("BANORTE|0.00|200.00|200.00|0.00|200.00|0.00|200.00", textos);
+            Assert.DoesNotContain("BANCO SIN CUENTA", textos);
+            foreach (string texto in new[] { "MATRIZ", "DEPOSITO EFECTIVO", "NORTE", "TARJETA DEBITO" })
+                Assert.Contains(texto, textos);
+        }
     }
 }

@@ -5850,3 +5850,12 @@ CREATE TABLE [dbo].[tblAsignacionesPresupuestosGastosSucursalesDetalle] (
     [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #29 (k29): the banks' other movements of a day (Tesoreria/GuardarOtrosMovimientos), read by the bank analysis
+CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [concepto] [varchar](250) NULL,
+    [fecha] [datetime] NOT NULL
+)
+GO

@@ -233,7 +233,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IApplicationContext ctx = Spring.Context.Support.ContextRegistry.GetContext();
             IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");            
 
-            string script = serviciosBaseDatos.LeerArchivo(AppDomain.CurrentDomain.BaseDirectory + @"Scripts\Tesoreria\AnalisisDeBancos.sql");
+            string script = serviciosBaseDatos.LeerArchivo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "Tesoreria", "AnalisisDeBancos.sql"));
             script = script.Replace("@@fecha", EscaparTexto(fecha));
             DataSet datos = serviciosBaseDatos.ObtenerDataSet(sm.cadenaConexion, script);            
             IList<AnalisisBancos> lstResultado = new List<AnalisisBancos>();
