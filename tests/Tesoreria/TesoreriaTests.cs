@@ -553,7 +553,7 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() =>
             {
                 string parametros = string.Join("|", new[] { "VERIFICADOR DE MOVIMIENTOS", "01/03/2026", "31/03/2026", "1", "mt.Fecha,mt.Clave", "ninguno", "ninguno",
-                    "False", "False", " where  ( mt.FechaCancelacion is null) ", "MARZO 2026", "", "false", "", "", "", "", "", "True" });
+                    "False", "False", " where  ( mt.FechaCancelacion is null) ", "MARZO 2026", "", "false", "1", "", "", "", "", "True" });
                 new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarParametrosVerificadorMovimientosTesoreria(parametros);
                 // The viewer's licence check refuses every company here: the print is read behind it.
                 new SessionManager().idEmpresa = null;
@@ -579,11 +579,18 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblMovimientosTesoreria (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes, fechaCancelacion) values (1, 1, 1, 8, '20260311', 2026, 3, '20260312')");
             Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (1, 1, 1, 'I', 'DEPOSITO MARZO', 1500, 0, 0)");
             Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (2, 1, 1, 'I', 'CANCELADO', 999, 0, 0)");
+            // The screen filters the accounts of level 1 key 1: BANCO NORTE's cheque account (level 2) is in, BANCO SUR is not.
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (2, 'BANCO SUR', 1, '1'), (5, 'CHEQUES NORTE', 2, '1')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 2, '1103')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idPadreNivel, codigoContable) values (1, 1, 3, 1, '1104')");
+            Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (1, 2, 1, 'I', 'DEPOSITO SUR', 400, 0, 1)");
+            Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (1, 3, 1, 'I', 'DEPOSITO CHEQUES', 300, 0, 2)");
 
             aplicacion.Ejecutar(VerificadorDeMovimientos);
 
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("DEPOSITO MARZO") && textos.Contains("BANCO NORTE") && textos.Contains("I 7") && !textos.Contains("CANCELADO"), textos);
+            Assert.True(textos.Contains("DEPOSITO CHEQUES") && !textos.Contains("DEPOSITO SUR"), textos);
         }
 
         static void Conciliados()

@@ -19,8 +19,9 @@ namespace SuperADMINISTRADOR.Web.Models
         /// <summary>
         /// parametrosSL is the screen's '|'-joined array: 0 title, 1 and 2 the dates (dd/MM/yyyy), 3 content, 4 the
         /// ordering (mt.Clave; mt.Fecha,mt.Clave; by concept cca; by document number), 9 the filter (SQL over mt, mtd, e,
-        /// s, ct the account and cca the concept, with its own "where"), 10 the range's text. A line is an Auxiliar: its
-        /// income as ImporteCargo, its expense as ImporteAbono.
+        /// s, ct the account and cca the concept, with its own "where"), 10 the range's text, 13 to 17 the account's levels 1
+        /// to 5 (keys, separated by commas, or from-to ranges with '-': the line's account or its parent of that level
+        /// must have one of them; empty, any). A line is an Auxiliar: its income as ImporteCargo, its expense as ImporteAbono.
         /// </summary>
         public void ObtenerVerificadorMovimientosTesoreriaSL(string parametrosSL)
         {
@@ -31,7 +32,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 : valor(4).Contains("Fecha") ? "mt.fecha, mt.clave" : "mt.clave";
             string sql = @"select mtd.id, mt.fecha, isnull(tp.clave,'') + ' ' + convert(varchar(20), mt.clave), isnull(ct.clave,0), isnull(ct.nombre,''),
                     isnull(cca.clave,0), isnull(cca.nombre,''), isnull(mtd.referencia,''), mtd.importeIngreso, mtd.importeEgreso, mtd.movimientoAutomatico,
-                    mt.fechaCancelacion, isnull(mtd.docuSerie,''), isnull(mtd.docuNumero,0), isnull(mtd.factura,'')
+                    mt.fechaCancelacion, isnull(mtd.docuSerie,''), isnull(mtd.docuNumero,0), isnull(mtd.factura,''), isnull(ct.id,0)
                 from tblMovimientosTesoreriaDetalle mtd
                 inner join tblMovimientosTesoreria mt on mt.id = mtd.idMovimientoTesoreria
                 inner join tblEmpresas e on e.id = mt.idEmpresa
@@ -43,12 +44,20 @@ namespace SuperADMINISTRADOR.Web.Models
                 + (filtro.Length > 0 ? filtro + " and " : " where ") + "mt.fecha >= @desde and mt.fecha < @hasta order by e.clave, s.clave, " + orden + ", mtd.orden";
             var filas = new List<Auxiliar>();
             SqlTransaction transaccion = NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase);
+            // The treasury accounts' tree: a level's node (tblNiveles) with its level number, key and parent node.
+            var niveles = new Dictionary<int, Tuple<int, int, int>>();
+            using (var cmd = new SqlCommand(@"select n.id, isnull(n.numeroNivel, 0), n.clave, isnull((select max(c.idPadreNivel) from tblCuentasTesoreriaNivel c where c.idNivel = n.id), 0)
+                from tblNiveles n where n.id in (select idNivel from tblCuentasTesoreriaNivel)", transaccion.Connection, transaccion))
+            using (IDataReader r = cmd.ExecuteReader())
+                while (r.Read())
+                    niveles[Convert.ToInt32(r[0])] = Tuple.Create(Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToInt32(r[3]));
             using (var cmd = new SqlCommand(sql, transaccion.Connection, transaccion))
             {
                 cmd.Parameters.AddWithValue("@desde", DateTime.ParseExact(valor(1), "dd/MM/yyyy", null));
                 cmd.Parameters.AddWithValue("@hasta", DateTime.ParseExact(valor(2), "dd/MM/yyyy", null).AddDays(1));
                 using (IDataReader r = cmd.ExecuteReader())
                     while (r.Read())
+                        if (CuentaEnNiveles(niveles, Convert.ToInt32(r[15]), valor))
                         filas.Add(new Auxiliar
                         {
                             IdMovimientoDetalle = Convert.ToInt64(r[0]), FechaEmision = Convert.ToDateTime(r[1]), SerieFolio = r[2].ToString().Trim(),
@@ -63,6 +72,34 @@ namespace SuperADMINISTRADOR.Web.Models
                 Titulo = valor(0).ToUpper(), TipoReporte = "true", Entidad = "rptVerificadorMovimientosTesoreria", Hql = "", OcultarEncabezados = false,
                 IsTotalesDetalles = valor(3), NombrePantalla = "", NumeroCeros = "", Rango = valor(10), ListObject = filas
             };
+        }
+
+        /// <summary>Whether the account (its node) or one of its parents has, at each level the screen filters (13 to 17), one of the keys given.</summary>
+        private static bool CuentaEnNiveles(Dictionary<int, Tuple<int, int, int>> niveles, int nodo, Func<int, string> valor)
+        {
+            var claves = new Dictionary<int, int>();
+            for (int n = nodo, vueltas = 0; niveles.ContainsKey(n) && vueltas < 10; n = niveles[n].Item3, vueltas++)
+                claves[niveles[n].Item1] = niveles[n].Item2;
+            for (int nivel = 1; nivel <= 5; nivel++)
+            {
+                string filtro = valor(12 + nivel).Trim();
+                if (filtro.Length == 0)
+                    continue;
+                int clave;
+                if (!claves.TryGetValue(nivel, out clave))
+                    return false;
+                bool esta = false;
+                foreach (string parte in filtro.Split(','))
+                {
+                    string[] rango = parte.Split('-');
+                    int desde, hasta;
+                    if (int.TryParse(rango[0].Trim(), out desde) && int.TryParse(rango[rango.Length - 1].Trim(), out hasta) && clave >= desde && clave <= hasta)
+                        esta = true;
+                }
+                if (!esta)
+                    return false;
+            }
+            return true;
         }
     }
 }
