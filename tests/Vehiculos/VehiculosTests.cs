@@ -282,5 +282,32 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Assert.Equal(DateTime.Today.AddMonths(6).ToString("yyyyMMdd") + ":850.000000", Consultar(
                 "select convert(varchar, sp.fechaSiguienteServicio, 112), r.costo from tblServiciosProgramadosDetalle sp, tblServiciosVehiculosRealizados r where sp.idServicioVehiculo = 1 and r.idVehiculo = 1"));
         }
+        static void RutaDeEntrega()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VehiculosController().ObtenerRutasEntregar(1));
+        }
+
+        [Fact]
+        public void LaRutaDeUnaCargaSaleDeLaSucursalYPasaPorLosDomiciliosDeSusFacturas()
+        {
+            Ejecutar("insert into tblDirecciones (geneCalle, geneNumeroExterior, geneCiudad, geneEstadoNombre, genePaisNombre) values ('AV CONSTITUCION', '1', 'MONTERREY', 'NUEVO LEON', 'MEXICO'), " +
+                "('CALLE MATRIZ', '100', 'MONTERREY', 'NUEVO LEON', 'MEXICO'), ('JUAREZ', '10', 'MONTERREY', 'NUEVO LEON', 'MEXICO'), ('HIDALGO', '20', 'APODACA', 'NUEVO LEON', 'MEXICO'), ('MORELOS', '5', 'SANTA CATARINA', 'NUEVO LEON', 'MEXICO')");
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc, idDireccion) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA', 1)");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa, idDireccion) values (1, 'MATRIZ', 1, 2)");
+            Ejecutar("insert into tblClientes (clave, nombre, idDireccion) values (1, 'ACME', 3), (2, 'BETA', 4)");
+            Ejecutar("insert into tblConsignadosA (clave, nombre, idDireccion) values (1, 'BODEGA BETA', 5)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (1, 'CAMIONETA REPARTO', 1, 1)");
+            Ejecutar("insert into tblChoferes (clave, nombre, idEmpresa, idSucursal) values (7, 'JUAN PEREZ', 1, 1)");
+            // ACME's invoice goes to its address; BETA's to its consignee's. Another load's invoice is left out.
+            Ejecutar("insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, idCliente, idConsignadoA) values (1, 'A', 1, 1, 1, 1, null), (2, 'A', 1, 1, 1, 2, 1), (3, 'A', 1, 1, 1, 1, null)");
+            Ejecutar("insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer, fecha) values (1, 1, 1, 1, '20260310'), (1, 1, 1, 1, '20260311')");
+            Ejecutar("insert into tblCargaEntrega (idCargaVehiculo, comprobanteId, serieFolio, clienteClave, clienteNombre) values (1, 1, 'A1', 1, 'ACME'), (1, 2, 'A2', 2, 'BETA'), (2, 3, 'A3', 1, 'ACME')");
+
+            aplicacion.Ejecutar(RutaDeEntrega);
+
+            var paradas = (ListaFacturasDireccionRutas)JsonManager.ConvertJsonToObject(typeof(ListaFacturasDireccionRutas), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(":CALLE MATRIZ 100|A1:JUAREZ 10|A2:MORELOS 5", string.Join("|", paradas.Select(p => p.SerieFolio + ":" + p.Calle + " " + p.Numero)));
+            Assert.Equal(new object[] { "CAMIONETA REPARTO", "JUAN PEREZ", "SANTA CATARINA" }, new object[] { paradas[2].VehiculoNombre, paradas[2].ChoferNombre, paradas[2].Ciudad });
+        }
     }
 }

@@ -69,9 +69,54 @@ namespace SuperADMINISTRADOR.Web.Models
             return vehiculo == null ? "" : vehiculo.CelularGPS ?? "";
         }
 
+        /// <summary>
+        /// The stops of a vehicle load (tblCargaVehiculo id) for its delivery route: first the place it leaves from (the
+        /// load's branch address, or its company's when the branch uses the company's, esEmpDom), then each document it
+        /// delivers (tblCargaEntrega) with its consignee's address, else its customer's, its vehicle, driver and helper.
+        /// The screen orders the stops by distance and sends them back by SerieFolio.
+        /// </summary>
         public ListaFacturasDireccionRutas ObtenerRutasEntregar(long id)
         {
-            throw new NotImplementedException("ObtenerRutasEntregar (VehiculosController)");
+            var paradas = new ListaFacturasDireccionRutas();
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase);
+            const string direccion = "isnull(dir.genePaisNombre, ''), isnull(dir.geneEstadoNombre, ''), isnull(dir.geneMunicipio, ''), isnull(dir.geneCiudad, ''), isnull(dir.geneColonia, ''), isnull(dir.geneCalle, ''), isnull(dir.geneNumeroExterior, '')";
+            using (var cmd = new SqlCommand("select cv.id, e.clave, e.nombre, s.clave, s.nombre, cv.fecha, " + direccion + @"
+                from tblCargaVehiculo cv inner join tblEmpresas e on e.id = cv.idEmpresa inner join tblSucursales s on s.id = cv.idSucursal
+                left join tblDirecciones dir on dir.id = case when s.esEmpDom = 1 then e.idDireccion else s.idDireccion end where cv.id = @id;
+                select ce.id, e.clave, e.nombre, s.clave, s.nombre, cv.fecha, " + direccion + @", isnull(doc.serie, ''), isnull(doc.folio, 0), isnull(ce.remisionId, 0),
+                    isnull(ce.serieFolio, ''), isnull(ce.clienteClave, 0), isnull(ce.clienteNombre, ''), doc.fechaEmision, isnull(v.id, 0), isnull(v.clave, 0), isnull(v.nombre, ''),
+                    isnull(ch.id, 0), isnull(ch.clave, 0), isnull(ch.nombre, ''), isnull(ay.clave, 0), isnull(ay.nombre, '')
+                from tblCargaEntrega ce inner join tblCargaVehiculo cv on cv.id = ce.idCargaVehiculo inner join tblEmpresas e on e.id = cv.idEmpresa
+                inner join tblSucursales s on s.id = cv.idSucursal left join tblDocumentosVentasEmitidos doc on doc.id = ce.comprobanteId
+                left join tblConsignadosA ca on ca.id = doc.idConsignadoA left join tblClientes c on c.id = doc.idCliente
+                left join tblDirecciones dir on dir.id = isnull(ca.idDireccion, c.idDireccion) left join tblVehiculos v on v.id = cv.idVehiculo
+                left join tblChoferes ch on ch.id = cv.idChofer left join tblChoferes ay on ay.id = cv.idAyudante
+                where ce.idCargaVehiculo = @id order by ce.id", t.Connection, t))
+            {
+                cmd.Parameters.AddWithValue("@id", id);
+                using (SqlDataReader dr = cmd.ExecuteReader())
+                    do
+                        while (dr.Read())
+                        {
+                            var parada = new FacturasDireccionRutas
+                            {
+                                Id = Convert.ToInt64(dr.GetValue(0)), IdCargaVehiculo = id, EmpresaClave = dr.GetInt32(1), EmpresaNombre = dr.GetString(2), SucursalClave = dr.GetInt32(3),
+                                SucursalNombre = dr.GetString(4), FechaCarga = dr.IsDBNull(5) ? (DateTime?)null : dr.GetDateTime(5), Pais = dr.GetString(6), Estado = dr.GetString(7),
+                                Municipio = dr.GetString(8), Ciudad = dr.GetString(9), Colonia = dr.GetString(10), Calle = dr.GetString(11), Numero = dr.GetString(12)
+                            };
+                            if (dr.FieldCount > 13)
+                            {
+                                parada.Serie = dr.GetString(13); parada.Folio = Convert.ToInt64(dr.GetValue(14)); parada.RemisionId = Convert.ToInt64(dr.GetValue(15));
+                                parada.SerieFolio = dr.GetString(16); parada.ClienteClave = dr.GetInt32(17); parada.ClienteNombre = dr.GetString(18);
+                                parada.FechaEmision = dr.IsDBNull(19) ? (DateTime?)null : dr.GetDateTime(19); parada.VehiculoId = dr.GetInt32(20); parada.VehiculoClave = dr.GetInt32(21);
+                                parada.VehiculoNombre = dr.GetString(22); parada.ChoferId = dr.GetInt32(23); parada.ChoferClave = dr.GetInt32(24); parada.ChoferNombre = parada.Chofer = dr.GetString(25);
+                                parada.AyudanteClave = dr.GetInt32(26); parada.AyudanteNombre = parada.Ayudante = dr.GetString(27);
+                            }
+                            paradas.Add(parada);
+                        }
+                    while (dr.NextResult());
+            }
+            return paradas;
         }
 
         /// <summary>
