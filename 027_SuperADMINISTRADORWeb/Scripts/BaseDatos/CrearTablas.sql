@@ -3207,6 +3207,7 @@ CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
     [abreviacion] [varchar](50) NULL,
     [idTipo] [int] NULL,
     [idTipoSAT] [int] NULL,
+    [idTipoMetodo] [int] NULL,
     [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
 )
 GO
@@ -5929,5 +5930,160 @@ CREATE TABLE [dbo].[tblFraccionesArancelarias] (
     [clave] [varchar](10) NULL,
     [nombre] [varchar](500) NULL,
     [fraccion] [varchar](20) NULL
+)
+GO
+-- #29 (k29): the fleet's tyres and the tyre and battery changes (Vehiculos/BuscarLLantasNoAsignadas, GuardarHistoricoLlanta, GuardarHistoricoBateria)
+CREATE TABLE [dbo].[tblLlantas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [medida] [varchar](250) NULL,
+    [rendimiento] [int] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [odometroInicial] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [vida] [int] NOT NULL DEFAULT 0,
+    [recorrido] [int] NOT NULL DEFAULT 0,
+    [milimetros] [int] NOT NULL DEFAULT 0,
+    [renovacion] [bit] NOT NULL DEFAULT 0,
+    [CostoRenovacion] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricoLLantas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [idLlantaAnt] [int] NULL,
+    [nombreLlantaAnt] [varchar](250) NULL,
+    [idLlantaAct] [int] NULL,
+    [nombreLlantaAct] [varchar](250) NULL,
+    [fechaCambio] [datetime] NULL,
+    [motivo] [varchar](500) NULL,
+    [posicion] [varchar](10) NULL,
+    [odometroInicial] [int] NOT NULL DEFAULT 0,
+    [recorrido] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricoBaterias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [bateriaAnt] [varchar](250) NULL,
+    [bateriaAct] [varchar](250) NULL,
+    [fechaCambio] [datetime] NULL,
+    [motivo] [varchar](500) NULL
+)
+GO
+-- #29 (k29): cash receipts deposited to treasury (Tesoreria/GenerarMovimientoTesoreriaEfectivo) and the payment methods' kinds
+CREATE TABLE [dbo].[tblTipoMetodos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosEfectivoTesoreria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuenta] [int] NULL,
+    [clave] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaInicio] [datetime] NOT NULL,
+    [fechaFin] [datetime] NOT NULL,
+    [idsMovCXP] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosEfectivoDetalleTesoreria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoEfectivo] [bigint] NOT NULL,
+    [serie] [varchar](10) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
+)
+GO
+-- #29 (k29): vehicle services: their kinds and catalogue, a vehicle's scheduled services (Configuracion/CambiarServiciosVehiculo) and the services done
+CREATE TABLE [dbo].[tblTiposServiciosVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblServiciosVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [idTipoServicioVehiculo] [int] NULL,
+    [repetirCada] [int] NOT NULL DEFAULT 0,
+    [idPeriodoRepiteServicioVehiculo] [int] NULL,
+    [odometro] [int] NOT NULL DEFAULT 0,
+    [horometro] [int] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblServiciosProgramadosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NULL,
+    [idServicioVehiculo] [int] NULL,
+    [ultimoServicio] [datetime] NULL,
+    [repetir] [bit] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [unidadRepetir] [int] NOT NULL DEFAULT 0,
+    [idFrecuencia] [int] NULL,
+    [repetirPorOdometro] [int] NOT NULL DEFAULT 0,
+    [repetirPorHora] [int] NOT NULL DEFAULT 0,
+    [fechaSiguienteServicio] [datetime] NULL,
+    [repetirPorOdometroPorFecha] [int] NOT NULL DEFAULT 0,
+    [unidadRecordar] [int] NOT NULL DEFAULT 0,
+    [idFrecuenciaRecordar] [int] NULL,
+    [numeroOdometroRecordar] [int] NOT NULL DEFAULT 0,
+    [numeroHoraRecordar] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaTerminado] [datetime] NULL,
+    [odometroTerminado] [int] NOT NULL DEFAULT 0,
+    [observacionesTerminado] [varchar](max) NULL,
+    [odometroServicio] [int] NOT NULL DEFAULT 0,
+    [horaServicio] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblServiciosVehiculosRealizados] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [idServicioVehiculo] [int] NULL,
+    [odometro] [int] NOT NULL DEFAULT 0,
+    [horometro] [int] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
+-- #29 (k29): the branches' monthly expense budget (Tesoreria/GuardarActualizarAsignacionPresupuestoGastoSucursal)
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosGastosSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idMes] [int] NULL,
+    [idEmpresa] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosGastosSucursalesDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionPresupuesto] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #29 (k29): the banks' other movements of a day (Tesoreria/GuardarOtrosMovimientos), read by the bank analysis
+CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [concepto] [varchar](250) NULL,
+    [fecha] [datetime] NOT NULL
 )
 GO

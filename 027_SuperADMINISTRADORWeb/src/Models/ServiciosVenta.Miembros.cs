@@ -653,8 +653,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public TableroGastos ObtenerAcumuladoGastosTablero(int idEmpresa, string fecha)
         {
-            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoGastosTablero");
+            return TableroGastosEmpresa(idEmpresa, fecha);
         }
 
         public TableroProduccion ObtenerAcumuladoProduccionTablero(int idEmpresa, string fecha)
@@ -1445,8 +1444,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<SucursalVenta> ObtenerVentasPorSucursalCRM(string fechaInicio, string fechaFin, int idEmpresa)
         {
-            // Called from Controllers/CrmController.4.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasPorSucursalCRM");
+            return VentasPorSucursalCRM(fechaInicio, fechaFin, idEmpresa);
         }
 
         public IList<LineaVenta> ObtenerVentasPorVendedorGraficaCRM(string fechaInicio, string fechaFin, int idEmpresa)
