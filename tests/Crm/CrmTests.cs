@@ -49,6 +49,29 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal(new object[] { 2, "LUIS PEREZ", "ABARROTES PEREZ", "HIDALGO", true }, new object[] { prospecto.Clave, prospecto.Nombre, prospecto.NombreEmpresa, prospecto.Direccion.Calle, prospecto.Activo });
             Assert.Equal("{success:false, message:'El Prospecto indicado no existe.'}", (string)aplicacion.Dato("respuesta"));
         }
+        static void MenuCrm()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController().CargarMenuCRM());
+        }
+
+        /// <summary>
+        /// The CRM menu (015 IniciarMenuCRM: Configuracion/CargarMenuCRM): the groups of MenuCRM.xml with their screens,
+        /// each screen the user's profile names (tblPerfilesMenusCRM) with its permissions.
+        /// </summary>
+        [Fact]
+        public void ElMenuDelCrmLlevaLosPermisosDelPerfil()
+        {
+            Ejecutar("insert into tblPerfiles (clave, nombre, accesoWeb, noUsarCosto) values (1, 'VENTAS', 0, 0)");
+            Ejecutar("insert into tblPerfilesMenusCRM (idPerfil, idMenu, mantenimiento, consulta, habilitado, oculto) values (1, 11, 0, 1, 1, 0)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (1, 'VENDEDOR', 'vendedor', 1)");
+
+            aplicacion.Ejecutar(MenuCrm);
+
+            string menu = (string)aplicacion.Dato("respuesta");
+            Assert.StartsWith("[{idLink: 1,text:\"Actividades\",nivel:1, Ayuda:'',menu:[{idLink: 10,text:\"Reuniones\",nombreTab:'Reuniones'},", menu);
+            Assert.Contains("{idLink: 11,text:\"Llamadas\",consulta:true,mantenimiento:false,oculto:false,nombreTab:'Llamadas', Ayuda:'',activado:true}", menu);
+        }
+
         static void VentasPorSucursal()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerVentasPorSucursalCRM("20260301", "20260331", 1));

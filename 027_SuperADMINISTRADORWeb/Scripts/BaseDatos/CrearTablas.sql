@@ -6211,3 +6211,14 @@ CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
     [fecha] [datetime] NOT NULL
 )
 GO
+-- 22: the profile's permissions on the CRM menu (Perfil.MenusCRM, read by Configuracion/CargarMenuCRM)
+CREATE TABLE [dbo].[tblPerfilesMenusCRM] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPerfil] [int] NOT NULL,
+    [idMenu] [int] NOT NULL,
+    [mantenimiento] [bit] NOT NULL DEFAULT 0,
+    [consulta] [bit] NOT NULL DEFAULT 0,
+    [habilitado] [bit] NOT NULL DEFAULT 0,
+    [oculto] [bit] NOT NULL DEFAULT 0
+)
+GO
