@@ -9,7 +9,8 @@
 // and so does the auxiliary of operations above $100,000.00 (Fiscal/GuardarParametrosVentasMayoresCienMil).
 // A stored CFDI's amounts are computed again from its XML (Fiscal/RecalcularXML); the metadata of the tax authority's CFDI
 // prints (Fiscal/ImprimirMetaData); the XML to assign get their stored concept of payment (Fiscal/ColocarConceptoXml); the
-// issuers of the received CFDI become suppliers (Fiscal/ObtenerProveedoresCFDI, script Scripts/Fiscal/ProveedoresCFDI.sql).
+// issuers of the received CFDI become suppliers (Fiscal/ObtenerProveedoresCFDI, script Scripts/Fiscal/ProveedoresCFDI.sql);
+// a stored fuel account statement gives its VAT by gas station (Contabilidad/ObtenerListaConceptoEstadoCuentaCombustible).
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -221,6 +222,21 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                 var fiscal = new FiscalController();
                 fiscal.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), fiscal);
                 fiscal.ObtenerProveedoresCFDI(0, "20240301", "20240331", 100).ExecuteResult(peticion.ControllerContext());
+                peticion.Context.Response.Flush();
+                AppDomain.CurrentDomain.SetData("json", peticion.Salida.ToString());
+            });
+        }
+
+        /// <summary>A received CFDI ("xml") stored as the program stores it, then its fuel account statement's VAT by station (the answer to "json").</summary>
+        static void EstadoCuentaCombustible()
+        {
+            EnPeticion(peticion =>
+            {
+                ((VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD"))
+                    .AlmacenarCFDRecibidos(new[] { (string)AppDomain.CurrentDomain.GetData("xml") });
+                var contabilidad = new ContabilidadController();
+                contabilidad.ControllerContext = new ControllerContext(new HttpContextWrapper(peticion.Context), new RouteData(), contabilidad);
+                contabilidad.ObtenerListaConceptoEstadoCuentaCombustible("6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E84").ExecuteResult(peticion.ControllerContext());
                 peticion.Context.Response.Flush();
                 AppDomain.CurrentDomain.SetData("json", peticion.Salida.ToString());
             });
@@ -485,6 +501,31 @@ namespace SuperADMINISTRADOR.Tests.ReportsRecibos
                 Assert.Equal("Gasolinera del Norte SA|1", Convert.ToString(new SqlCommand("select nombre + '|' + cast(idEmpresa as varchar) from tblProveedores where rfc = 'GNO010101AAA'", c).ExecuteScalar()));
                 Assert.Equal(2, Convert.ToInt32(new SqlCommand("select count(*) from tblProveedores", c).ExecuteScalar()));
             }
+        }
+
+        /// <summary>A fuel account statement is stored with its loads; its VAT adds up by gas station, with the supplier of that RFC.</summary>
+        [Fact]
+        public void ElEstadoDeCuentaDeCombustiblesDaElIvaPorEstacion()
+        {
+            Ejecutar(conexion, "insert into tblProveedores (clave, nombre, rfc) values (4, 'GASOLINERA DEL NORTE', 'GAS010101AAA')");
+            Func<string, string, string, string> carga = (rfc, importe, iva) => "<ecc12:ConceptoEstadoDeCuentaCombustible Identificador=\"1\" Fecha=\"2024-03-15T08:00:00\" Rfc=\"" + rfc +
+                "\" ClaveEstacion=\"E1\" Cantidad=\"10\" TipoCombustible=\"1\" NombreCombustible=\"Magna\" FolioOperacion=\"F\" ValorUnitario=\"20\" Importe=\"" + importe + "\">" +
+                "<ecc12:Traslados><ecc12:Traslado Impuesto=\"IVA\" TasaOCuota=\"0.160000\" Importe=\"" + iva + "\" /></ecc12:Traslados></ecc12:ConceptoEstadoDeCuentaCombustible>";
+            aplicacion.Dato("xml", "<cfdi:Comprobante xmlns:cfdi=\"http://www.sat.gob.mx/cfd/3\" Version=\"3.3\" Serie=\"E\" Folio=\"9\" Fecha=\"2024-03-31T09:00:00\" SubTotal=\"1600.00\" Total=\"1856.00\" " +
+                "Moneda=\"MXN\" TipoDeComprobante=\"I\" LugarExpedicion=\"64000\"><cfdi:Emisor Rfc=\"TAR010101AAA\" Nombre=\"Tarjetas SA\" RegimenFiscal=\"601\" />" +
+                "<cfdi:Receptor Rfc=\"EPR010101AAA\" Nombre=\"EMPRESA DE PRUEBA SA\" UsoCFDI=\"G03\" /><cfdi:Conceptos><cfdi:Concepto ClaveProdServ=\"15101514\" Cantidad=\"1\" " +
+                "ClaveUnidad=\"ACT\" Descripcion=\"Combustible\" ValorUnitario=\"1600.00\" Importe=\"1600.00\" /></cfdi:Conceptos><cfdi:Complemento>" +
+                "<ecc12:EstadoDeCuentaCombustible xmlns:ecc12=\"http://www.sat.gob.mx/EstadoDeCuentaCombustible12\" Version=\"1.2\" TipoOperacion=\"Tarjeta\" NumeroDeCuenta=\"1\" SubTotal=\"1600.00\" Total=\"1856.00\">" +
+                "<ecc12:Conceptos>" + carga("GAS010101AAA", "1000.00", "160.00") + carga("GAS010101AAA", "500.00", "80.00") + carga("OTR010101AAA", "100.00", "16.00") + "</ecc12:Conceptos></ecc12:EstadoDeCuentaCombustible>" +
+                "<tfd:TimbreFiscalDigital xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" Version=\"1.1\" UUID=\"6F1D3C52-0B1A-4C5E-9E57-3A2B1C0D9E84\" /></cfdi:Complemento></cfdi:Comprobante>");
+
+            aplicacion.Ejecutar(EstadoCuentaCombustible);
+
+            string json = (string)aplicacion.Dato("json");
+            Assert.Contains("\"IVA\":240", json);
+            Assert.Contains("\"ProveedorNombre\":\"GASOLINERA DEL NORTE\"", json);
+            Assert.Contains("\"SubTotal\":1500", json);
+            Assert.Contains("\"ProveedorRFC\":\"OTR010101AAA\"", json);
         }
 
         public void Dispose()

@@ -5703,3 +5703,27 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
 GO
 
 
+-- #23 (k23): the fuel account statement of a stored CFDI (CFDDAO.Save, Comprobante.ObtenerSQLConceptoEstadoDeCuentaCombustible)
+CREATE TABLE [dbo].[tblCFDEstadoCuentaCombustible] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCFD] [bigint] NULL,
+    [identificador] [varchar](50) NULL,
+    [fecha] [datetime] NULL,
+    [rfc] [varchar](20) NULL,
+    [claveEstacion] [varchar](50) NULL,
+    [tipoCombustible] [varchar](10) NULL,
+    [nombreCombustible] [varchar](300) NULL,
+    [folioOperacion] [varchar](50) NULL,
+    [cantidad] [decimal](18, 6) NULL,
+    [valorUnitario] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCFDEstadoCuentaCombustibleTraslado] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idConcepto] [bigint] NULL,
+    [impuesto] [varchar](10) NULL,
+    [tasaOCuota] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL
+)
+GO
