@@ -715,6 +715,30 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.DoesNotContain("F-2", saldos);
         }
 
+        static void CentrosDeCostos()
+        {
+            Acciones(c => Contabilidad(c).ObtenerCentrosCostosItem(), c => Contabilidad(c).ObtenerClaveSiguienteCentroCosto(1, 3), c => Contabilidad(c).BuscarNombreCentroPorClave(1, 0, 10));
+        }
+
+        /// <summary>The cost centres' tree hangs each centre under its parent; the next key under a centre and a centre's name by its key.</summary>
+        [Fact]
+        public void ElArbolDeCentrosDeCostosLaClaveSiguienteYElNombrePorClave()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblClasesEmpresa (clave, nombre) values (1, 'COMERCIAL')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'ADMINISTRACION', 1, '10'), (1, 'NOMINAS', 2, '10 1')");
+            Ejecutar("insert into tblCentrosCostos (idEmpresa, idNivel, idPadreNivel, centroNivel1, centroNivel2) values (1, 3, null, 10, 0), (1, 4, 3, 10, 1)");
+
+            aplicacion.Ejecutar(CentrosDeCostos);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            // The company, its centre 10 and, in that centre's detail, centre 1.
+            Assert.Contains("\"Detalle\":[{\"Clave\":10,\"Detalle\":[{\"Clave\":1,", respuestas[0]);
+            Assert.Contains("\"Nombre\":\"10 1 NOMINAS\"", respuestas[0]);
+            Assert.Equal("{success:true,message:'2'}", respuestas[1]);
+            Assert.Equal("{success:true,message:'10 ADMINISTRACION'}", respuestas[2]);
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
