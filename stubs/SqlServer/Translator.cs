@@ -106,7 +106,7 @@ namespace SqlServerStandIn
                 || n is ParameterlessCall || n is SelectScalarExpression && ((SelectScalarExpression)n).ColumnName != null
                 || n is IdentityOptions || n is UniqueConstraintDefinition || n is ColumnDefinition || n is InsertSpecification
                 || n is UpdateSpecification || n is DeleteSpecification || n is UnqualifiedJoin || n is BinaryQueryExpression
-                || n is IIfCall || n is VariableTableReference || n is LeftFunctionCall || n is RightFunctionCall
+                || n is IIfCall || n is CoalesceExpression || n is VariableTableReference || n is LeftFunctionCall || n is RightFunctionCall
                 || n is TopRowFilter || n is OutputClause || n is OutputIntoClause || n is CreateIndexStatement
                 || n is CreateTableStatement || n is SelectStatement || n is TableHint || n is VariableReference
                 || n is AlterTableAddTableElementStatement || n is AlterTableAlterColumnStatement || n is AlterTableDropTableElementStatement
@@ -274,7 +274,8 @@ namespace SqlServerStandIn
                 var n = (NamedTableReference)f;
                 if (n.TableSampleClause != null || n.TemporalClause != null) throw Unsupported(f);
                 if (n.TableHints.Any(h => h.HintKind == TableHintKind.NoLock || h.HintKind == TableHintKind.ReadUncommitted)) current.NoLock = true;
-                return ObjectName(n.SchemaObject) + (n.Alias != null ? " AS " + Ident(n.Alias.Value) : "");
+                // The hints it drops may touch the next word ("with(nolock)on"): a space keeps the two apart.
+                return ObjectName(n.SchemaObject) + (n.Alias != null ? " AS " + Ident(n.Alias.Value) : "") + (n.TableHints.Count > 0 ? " " : "");
             }
             if (f is TableHint) return "";
             if (f is VariableTableReference)
@@ -288,6 +289,17 @@ namespace SqlServerStandIn
             if (f is FunctionCall) return Function((FunctionCall)f);
             if (f is ConvertCall) { var c = (ConvertCall)f; return Convert(c.DataType, c.Parameter, c.Style); }
             if (f is TryConvertCall) { var c = (TryConvertCall)f; return Convert(c.DataType, c.Parameter, c.Style); }
+            if (f is CoalesceExpression)
+            {
+                // COALESCE(date or number, '') answers with the type of the first, as ISNULL: '' is 1900-01-01 or 0.
+                var c = (CoalesceExpression)f;
+                var last = c.Expressions[c.Expressions.Count - 1];
+                if (!(last is StringLiteral) || c.Expressions.Count < 2 || c.Expressions[0] is StringLiteral || c.Expressions[0] is NullLiteral)
+                    return "COALESCE(" + string.Join(", ", c.Expressions.Select(e => Emit(e))) + ")";
+                string first = c.Expressions.Count == 2 ? Emit(c.Expressions[0])
+                    : "COALESCE(" + string.Join(", ", c.Expressions.Take(c.Expressions.Count - 1).Select(e => Emit(e))) + ")";
+                return "tsql.isnull(" + first + ", " + Emit(last) + ")";
+            }
             if (f is IIfCall) { var c = (IIfCall)f; return "CASE WHEN " + Emit(c.Predicate) + " THEN " + Emit(c.ThenExpression) + " ELSE " + Emit(c.ElseExpression) + " END"; }
             if (f is LeftFunctionCall) { var c = (LeftFunctionCall)f; return "left(CAST(" + Emit(c.Parameters[0]) + " AS text), " + Emit(c.Parameters[1]) + ")"; }
             if (f is RightFunctionCall) { var c = (RightFunctionCall)f; return "right(CAST(" + Emit(c.Parameters[0]) + " AS text), " + Emit(c.Parameters[1]) + ")"; }
@@ -605,6 +617,8 @@ namespace SqlServerStandIn
             var kind = KindOf(type);
             if (kind == SqlKind.NVarChar)
             {
+                // A string converted to a string keeps its text (the style is ignored), and stays a literal that compares with a date as SQL Server's implicit conversion does.
+                if (value is StringLiteral) return v;
                 if (fmt == null) return "CAST(" + v + " AS " + pgType + ")";
                 return "CAST(to_char(CAST(" + v + " AS timestamp), '" + fmt + "') AS " + pgType + ")";
             }
@@ -788,6 +802,16 @@ namespace SqlServerStandIn
             else if (t is JoinParenthesisTableReference) Collect(((JoinParenthesisTableReference)t).Join, found);
         }
 
+        /// <summary>Splits a FROM item's INNER JOINs into the tables joined and their ON conditions (an outer join stays whole).</summary>
+        void InnerJoins(TableReference t, List<TableReference> units, List<string> conds)
+        {
+            var q = t as QualifiedJoin;
+            if (q == null || q.QualifiedJoinType != QualifiedJoinType.Inner || q.JoinHint != JoinHint.None) { units.Add(t); return; }
+            InnerJoins(q.FirstTableReference, units, conds);
+            InnerJoins(q.SecondTableReference, units, conds);
+            conds.Add("(" + Emit(q.SearchCondition) + ")");
+        }
+
         string Update(UpdateSpecification u)
         {
             if (u.TopRowFilter != null) throw Unsupported(u.TopRowFilter);
@@ -820,7 +844,19 @@ namespace SqlServerStandIn
             // UPDATE alias SET ... FROM tbl alias (alone): the table under its alias, whose columns the WHERE names unqualified.
             if (u.FromClause.TableReferences.Count == 1 && u.FromClause.TableReferences[0] == inFrom)
                 return "UPDATE " + Emit(inFrom) + " SET " + string.Join(", ", sets) + (where != null ? " WHERE " + where : "");
-            // UPDATE alias SET ... FROM tbl alias JOIN ...: update the table itself, joined to the FROM row by ctid.
+            // UPDATE alias SET ... FROM tbl alias INNER JOIN ...: the table under its alias, the other tables in FROM and the
+            // join conditions in WHERE (so that the columns named unqualified are the target's, as under SQL Server).
+            var units = new List<TableReference>();
+            var conds = new List<string>();
+            foreach (var t in u.FromClause.TableReferences) InnerJoins(t, units, conds);
+            if (units.Contains(inFrom))
+            {
+                if (where != null) conds.Add("(" + where + ")");
+                var others = units.Where(t => t != inFrom).Select(t => Emit(t)).ToList();
+                return "UPDATE " + Emit(inFrom) + " SET " + string.Join(", ", sets) + (others.Count > 0 ? " FROM " + string.Join(", ", others) : "") +
+                    (conds.Count > 0 ? " WHERE " + string.Join(" AND ", conds) : "");
+            }
+            // UPDATE alias SET ... FROM tbl alias LEFT JOIN ...: update the table itself, joined to the FROM row by ctid.
             string refName = inFrom.Alias != null ? Ident(inFrom.Alias.Value) : ObjectName(inFrom.SchemaObject);
             string cond = "__upd.ctid = " + refName + ".ctid";
             return "UPDATE " + ObjectName(inFrom.SchemaObject) + " AS __upd SET " + string.Join(", ", sets) + " FROM " + fromText +

@@ -262,9 +262,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(1, empresa.Escalar("select count(*) from tblPredefinidosArticulos"));
         }
 
-        /// <summary>The maximums and minimums of a line: the days over the reorder point of its articles set (the maximum and
-        /// minimum as times the reorder point are left out: the SQL Server stand-in cannot run their UPDATE ... FROM over
-        /// the same table), and A5's maximum, minimum and reorder point read back.</summary>
+        /// <summary>The maximums and minimums of a line: its articles' maximum and minimum as times their reorder point and
+        /// the days over the reorder point set, and A5's maximum and minimum read back.</summary>
         [Fact]
         public void MaximosYMinimosPorLinea()
         {
@@ -274,10 +273,10 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                              "insert into tblArticulosMaxMinReOPeriodo (idEmpresa, idSucursal, idCuentaInventario, idArticulo, maximo, minimo, puntoReorden, periodo) select 1, 1, 1, id, 20, 10, 10, 1 from tblArticulos where clave = 'A5'");
             int linea = Convert.ToInt32(empresa.Escalar("select id from tblNiveles where nombre = 'PINTURAS'"));
             int a5 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A5'"));
-            Assert.Equal("Se modificaron 1 Articulos ", empresa.Llamar("Inventarios", "GrabarMaximosyMinimosporLinea", 1, 1, linea, "", "", "3"));
+            Assert.Equal("Se modificaron 3 Articulos ", empresa.Llamar("Inventarios", "GrabarMaximosyMinimosporLinea", 1, 1, linea, "3", "1.5", "3"));
             string parametros = empresa.Llamar("Inventarios", "ObtenerParametrosMAXMINPRoPorArticuloSucursal", 1, 1, a5);
-            Assert.Contains("\"Maximo\":20.000000", parametros);
-            Assert.Contains("\"Minimo\":10.000000", parametros);
+            Assert.Contains("\"Maximo\":30.000000", parametros);
+            Assert.Contains("\"Minimo\":15.000000", parametros);
             Assert.Equal(3m, empresa.Escalar("select diasSobrePtoReordenParaCompraSugerida from tblArticulos where clave = 'A5'"));
         }
 
@@ -323,6 +322,20 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             empresa.Ejecutar("insert into tblc_ClaveProdServ (clave, nombre) values ('31161500', 'TORNILLOS')");
             Assert.Contains("\"Nombre\":\"TORNILLOS\"", empresa.Llamar("Inventarios", "BuscarClaveSAT", "31161500"));
             Assert.Contains("\"Id\":0,", empresa.Llamar("Inventarios", "BuscarClaveSAT", "99999999"));
+        }
+
+        /// <summary>A customs tariff fraction found by its fraction (015 ServiciosArticulo.ObtenerFraccionArancelaria); the SAT
+        /// catalogue has no load here, so its row goes in by SQL; an unknown fraction answers id 0 with the fraction asked.</summary>
+        [Fact]
+        public void FraccionArancelariaSeBuscaPorFraccion()
+        {
+            empresa.Ejecutar("insert into tblFraccionesArancelarias (clave, nombre, fraccion) values ('7318', 'TORNILLOS DE ACERO', '73181599')");
+            string fraccion = empresa.Llamar("Inventarios", "BuscarClaveFraccionArancelaria", "73181599");
+            Assert.Contains("\"Nombre\":\"TORNILLOS DE ACERO\"", fraccion);
+            Assert.Contains("\"Clave\":\"7318\"", fraccion);
+            string desconocida = empresa.Llamar("Inventarios", "BuscarClaveFraccionArancelaria", "99999999");
+            Assert.Contains("\"Id\":0,", desconocida);
+            Assert.Contains("\"Fraccion\":\"99999999\"", desconocida);
         }
 
         /// <summary>An article's sales classification by branch (015 PopupAsignarClasificaciondeArticulosPorTipodeVenta): the
@@ -543,22 +556,35 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("Resumen de Cuentas:\nCuenta\nNombre\nImporte\n1\nALMACEN GENERAL\nEntradas:\n60.00\nSalidas:\n15.00", impresion);
         }
     
-        /// <summary>A lot of 6 A6 that a November entry brought: its movements with the line's concept and account.</summary>
+        /// <summary>A lot of 6 A6 that a November entry brought: its movements with the line's concept and account, the lots
+        /// verifier of November with its entry, and the recalculation of its balances.</summary>
         [Fact]
         public void MovimientosDeUnLote()
         {
             empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A6', 'PIJA', 1, 1, 1, 1)");
             int a6 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A6'"));
             Assert.StartsWith("{success:true", Guardar("2024-11-04", 1, Linea(a6, 1, 6, 5)));
-            empresa.Ejecutar("insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, cantidadOriginal, cantidadEnEntradas, saldo) values (1, 1, 1, " + a6 + ", 'L-77', 6, 6, 6)",
+            empresa.Ejecutar("insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, identificador, fechaRegistro, cantidadOriginal, cantidadEnEntradas, saldo) values (1, 1, 1, " + a6 + ", 77, 'L-77', '20241104', 6, 6, 6)",
                              "insert into tblLotesMovimientosDetalle (idLote, idMovimientoInventarioDetalle, fecha, cantidad, existencia, esEntradaSalida, idCuentaInventario, idArticulo, idConcepto) " +
-                             "select l.id, d.id, '20241104', 6, 6, 'E', 1, l.idArticulo, 1 from tblLotesdeInventario l, tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where l.numero = 'L-77' and m.mes = 11 and m.clave = 1");
-            long lote = Convert.ToInt64(empresa.Escalar("select id from tblLotesdeInventario where numero = 'L-77'"));
+                             "select l.id, d.id, '20241104', 6, 6, 'E', 1, l.idArticulo, 1 from tblLotesdeInventario l, tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where l.numero = 77 and m.mes = 11 and m.clave = 1");
+            long lote = Convert.ToInt64(empresa.Escalar("select id from tblLotesdeInventario where numero = 77"));
             string movimientos = empresa.Llamar("Inventarios", "ObtenerDetalledeMovimientosPorLote", lote);
             Assert.StartsWith("[{\"Cantidad\":6.000000,", movimientos);
             Assert.Contains("\"CantidadOriginal\":6.000000", movimientos);
             Assert.Contains("\"Nombre\":\"COMPRAS\"", movimientos);
             Assert.Contains("\"Nombre\":\"ALMACEN GENERAL\"", movimientos);
+            string verificador = empresa.Imprimir("Inventarios", "GuardarParametrosVerificadorLotesInventarioSL",
+                "VERIFICADOR DE LOTES|01/11/2024|30/11/2024|2|lot.Identificador|Ninguno|Ninguno|1|False|False||DEL 01 NOV 2024 AL 30 NOV 2024||false|false|False|~~~~~|1");
+            Assert.Contains("A6\nPIJA\nL-77\n77\n04/11/2024", verificador);
+            Assert.Contains("COMPRAS  (1)\n6.000000\n6.000000", verificador);
+            Assert.Contains("Total Lote: \n6.00", verificador);
+
+            // Its balances recalculated (015 MantenimientoLotesdeInventarios): the lot's movements are read, and the update
+            // of the first stops at the licence check, whose message the screen shows; nothing is changed.
+            empresa.Ejecutar("update tblLotesdeInventario set idConcepto = 1, idConceptoUltimoMovto = 1, idEstatus = 1, saldo = 4 where numero = 77");
+            Assert.Equal("La empresa no cuenta con una clave de acceso válida para realizar esta operación.",
+                empresa.Llamar("Inventarios", "RegenerarSaldoslotes", 1, 1, "1", "A6", "L-77"));
+            Assert.Equal(4m, empresa.Escalar("select saldo from tblLotesdeInventario where identificador = 'L-77'"));
         }
     
         /// <summary>Two entries at 2 and 3 and an exit of 5, in account 2: the stock, and the kardex with the running
@@ -759,6 +785,82 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string indicadores = empresa.Llamar("Produccion", "ObtenerListaIndicadores", 1, 1, 2024, 6);
             Assert.Contains("\"AcumualdoMesActual\":8", indicadores);
             Assert.Contains("\"AcumualdoPeriodo\":12", indicadores);
+        }
+
+        /// <summary>An express audit of the day (015 AuditoriaExpressInventarioFisico; its first save is behind the licence
+        /// check, so its rows go in by SQL) read with its lines and counts; its save answers the check's refusal as the
+        /// screen reads an error; its verifier prints the lines; the cash closing's check (ExisteAuditoriasCertificacion) is true once its five lines are there.</summary>
+        [Fact]
+        public void AuditoriaExpressDelDia()
+        {
+            empresa.Ejecutar("insert into tblAuditoriasExpressInventarioFisico (idEmpresa, idSucursal, idCuentaInventario, fecha, hora, anio, mes, observaciones) values (1, 1, 1, '20241105 09:00', '20241105 09:00', 2024, 11, 'MOSTRADOR')");
+            long id = Convert.ToInt64(empresa.Escalar("select id from tblAuditoriasExpressInventarioFisico where observaciones = 'MOSTRADOR'"));
+            for (int orden = 0; orden < 4; orden++)
+                empresa.Ejecutar("insert into tblAuditoriasExpressInventarioFisicoDetalle (idAuditoriaExpressMIF, idCuentaInventario, idArticuloServicio, idPersona, orden, existenciaSistema, nombreUnidad, conteoFisico, diferencia, fecha, hora) " +
+                                 "values (" + id + ", 1, " + (orden % 2 + 1) + ", 1, " + orden + ", 10, 'PIEZA', " + (8 + orden) + ", " + (orden - 2) + ", '20241105 09:00', '20241105 09:30')");
+            string auditoria = empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaExpress", 1, 1, 1, "20241105");
+            Assert.Contains("\"Id\":" + id + ",", auditoria);
+            Assert.Contains("\"Observaciones\":\"MOSTRADOR\"", auditoria);
+            Assert.Equal(4, Regex.Matches(auditoria, "\"ExistenciaSistema\":10").Count);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", auditoria);
+            Assert.Contains("\"ConteoFisico\":11", auditoria);
+            Assert.Equal("false", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241105"));
+            string verificador = empresa.Imprimir("Inventarios", "GenerarImpresiondeVerificadordeAuditoriasExpress",
+                "VERIFICADOR DE AUDITORIAS EXPRESS|20241101|20241130|1||||||||DEL 01 NOV 2024 AL 30 NOV 2024||false");
+            Assert.Contains("A2\nTUERCA\nPIEZA\n10.000000\n9.000000\n-1.000000\nSUPERVISOR", verificador);
+
+            string guardado = empresa.Llamar("Inventarios", "SaveAuditoriasExpressInventarioFisicoSL", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(auditoria)));
+            Assert.Contains("Error: La empresa no cuenta con una clave de acceso", guardado);
+            empresa.Ejecutar("insert into tblAuditoriasExpressInventarioFisicoDetalle (idAuditoriaExpressMIF, idCuentaInventario, idArticuloServicio, idPersona, orden, existenciaSistema, nombreUnidad, conteoFisico, diferencia, fecha, hora) " +
+                             "values (" + id + ", 1, 1, 1, 4, 10, 'PIEZA', 10, 0, '20241105 09:00', '20241105 09:40')");
+            Assert.Equal("true", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241105"));
+            Assert.Equal("false", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241106"));
+        }
+
+        /// <summary>The quantities and series of A1 that user 1's capture holds in process (015 PopupListaArticulosenProceso,
+        /// ServiciosSerieArticuloProceso; their saves are behind the licence check, so the rows go in by SQL): listed, the
+        /// quantity of a capture line, a line's quantity and a series released, then all the user's series.</summary>
+        [Fact]
+        public void ArticulosEnProceso()
+        {
+            empresa.Ejecutar("insert into tblCantidadArticulosServicioProceso (idEmpresa, idSucursal, idCuentaInventario, idArticulo, cantidad, orden, idUsuario) values (1, 1, 1, 1, 3, 1, 1)",
+                             "insert into tblCantidadArticulosServicioProceso (idEmpresa, idSucursal, idCuentaInventario, idArticulo, cantidad, orden, idUsuario) values (1, 1, 1, 1, 2.5, 2, 1)",
+                             "insert into tblSerieArticulosServicioProceso (idEmpresa, idSucursal, idCuentaInventario, idArticulo, serie, orden, idUsuario) values (1, 1, 1, 1, 'S-001', 1, 1)",
+                             "insert into tblSerieArticulosServicioProceso (idEmpresa, idSucursal, idCuentaInventario, idArticulo, serie, orden, idUsuario) values (1, 1, 1, 1, 'S-002', 1, 1)");
+            string cantidades = empresa.Llamar("Inventarios", "ObtenerListaCantidadArticuloEnProcesoPorArticuloUsuario", 1, 1, 1L, 1);
+            Assert.Equal(2, Regex.Matches(cantidades, "\"Clave\":\"A1\"").Count);
+            Assert.Contains("\"Cantidad\":2.5", cantidades);
+            Assert.Equal("3.000000", empresa.Llamar("Inventarios", "ObtenerCantidadApartada", 1, 1, 0, 1, 1, 1));
+            Assert.Contains("clave de acceso", empresa.Llamar("Inventarios", "GuardarArticuloCantidadProceso", 1, 1, 0, 1, 2, 3, 4m));
+            empresa.Llamar("Inventarios", "ElimininarCantidadArticuloEnProcesoPorArticuloUsuario", 1, 1, 1L, 1, 1, 1);
+            Assert.Equal(2.5m, empresa.Escalar("select sum(cantidad) from tblCantidadArticulosServicioProceso"));
+
+            string series = empresa.Llamar("Inventarios", "ObtenerListaSerieArticuloEnProcesoPorArticuloUsuario", 1, 1, 1L, 1);
+            Assert.Contains("\"Serie\":\"S-001\"", series);
+            Assert.Contains("\"Serie\":\"S-002\"", series);
+            empresa.Llamar("Inventarios", "EliminarSerieArticuloEnProceso", 1, 1, 0, 1, 1L, 1, "S-001", 1);
+            Assert.Equal("S-002", empresa.Escalar("select serie from tblSerieArticulosServicioProceso"));
+            empresa.Llamar("Inventarios", "EliminarSerieArticuloProcesoPorUsuario", 1);
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblSerieArticulosServicioProceso"));
+        }
+
+        /// <summary>What is still to be delivered of A9 of an invoice of 10 (015 ConsultasEspecialesProduccion): an exit of 6 and
+        /// a return of 1 tied to its line (the sales job ties them; here by SQL) leave 5; up to the day before the exit, 10.</summary>
+        [Fact]
+        public void SaldoPorSurtirDeUnaFactura()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('A9', 'RONDANA', 1, 1, 1, 1)",
+                             "insert into tblDocumentosVentas (clave, nombre) values (88, 'FACTURA')",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select 88, 'F', id, 1, 1, '20240701' from tblDocumentosVentas where clave = 88",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal) select v.id, a.id, 'RONDANA', 10, 5, 50 from tblDocumentosVentasEmitidos v, tblArticulos a where v.folio = 88 and a.clave = 'A9'");
+            int a9 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A9'"));
+            Assert.StartsWith("{success:true", Guardar("2024-08-03", 1, Linea(a9, 1, 20, 2) + "," + Linea(a9, 2, 6, 2)));
+            Assert.StartsWith("{success:true", Guardar("2024-08-04", 2, Linea(a9, 1, 1, 2)));
+            empresa.Ejecutar("update tblMovimientosInventariosDetalle set idComprobanteVentaDetalle = (select d.id from tblDocumentosVentasEmitidosDetalle d where d.descripcion = 'RONDANA') " +
+                             "where idArticuloServicio = " + a9 + " and (cantidadVenta = 6 or (cantidadCompra = 1 and cargoAbono = 'C'))");
+            long factura = Convert.ToInt64(empresa.Escalar("select id from tblDocumentosVentasEmitidos where folio = 88"));
+            Assert.Equal("{success:true,message:'5.000000'}", empresa.Llamar("Inventarios", "ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura", "1|1|1|" + factura + "|" + a9 + "|20240804"));
+            Assert.Equal("{success:true,message:'10.000000'}", empresa.Llamar("Inventarios", "ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura", "1|1|1|" + factura + "|" + a9 + "|20240802"));
         }
     }
 }
