@@ -739,6 +739,28 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal("{success:true,message:'10 ADMINISTRACION'}", respuestas[2]);
         }
 
+        static void AntiguedadSaldosCXP()
+        {
+            Acciones(c => Contabilidad(c).ObtenerContabilidadAntiguedadSaldosCXP(B64("{\"NombreReporte\":\"ANTIGUEDAD DE SALDOS\",\"FechaAnio\":2024,\"FechaMes\":3,\"FechaDia\":31," +
+                "\"Contenido\":1,\"Orden\":1,\"StrWhere\":\"\"}")), Visualizador);
+        }
+
+        /// <summary>The aging of the payables portfolio at 31/03/2024: a supplier's balance before March (the year before's
+        /// included), March's charge, the balance left and all of it due; an invoice after the cut-off is left out.</summary>
+        [Fact]
+        public void LaAntiguedadDeSaldosDeLaCarteraDeProveedores()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'ACEROS DEL NORTE', 'ADN010101AAA')");
+            Ejecutar("insert into tblCarteraContabilidadCXP (idEmpresa, idSucursal, idProveedor, factura, fecha, importeCargo, importeAbono) values " +
+                "(1, 1, 1, 'F-0', '2023-12-01', 0, 50), (1, 1, 1, 'F-1', '2024-02-10', 0, 1160), (1, 1, 1, 'F-1', '2024-03-20', 160, 0), (1, 1, 1, 'F-3', '2024-04-15', 0, 300)");
+
+            aplicacion.Ejecutar(AntiguedadSaldosCXP);
+
+            Assert.Equal("{success:true,message:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            Assert.Contains("ACEROS DEL NORTE\n1210.00\n160.00\n0.00\n1050.00\n1050.00", (string)aplicacion.Dato("pdf"));
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
