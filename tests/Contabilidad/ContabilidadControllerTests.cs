@@ -761,6 +761,33 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("ACEROS DEL NORTE\n1210.00\n160.00\n0.00\n1050.00\n1050.00", (string)aplicacion.Dato("pdf"));
         }
 
+        static void BalanceComparativo()
+        {
+            Acciones(c => Contabilidad(c).ObtenerBalanceComparativo(B64("{\"NombreReporte\":\"BALANCE COMPARATIVO\",\"Balance1\":3,\"Balance1Anio\":2024,\"Balance2\":12," +
+                "\"Balance2Anio\":2023,\"Contenido\":3,\"StrWhere\":\" where smcp.Empresa.clave = 1\"}")), Visualizador);
+        }
+
+        /// <summary>The comparative balance sheet gives each heading's account its balance (its sub-account's lines included) at
+        /// both dates and the origin or application between them.</summary>
+        [Fact]
+        public void ElBalanceComparativoDaLosSaldosDeLasCuentasDelRubroEnAmbasFechas()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO DEL NORTE', 2, '1101-1')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1, cuentaNivel2) values (1, 3, 1, 1, 1101, 1)");
+            Ejecutar("update tblCuentasContables set cuentaNivel2 = 0 where idNivel in (1, 2)");
+            Ejecutar("insert into tblRubrosTotales (clave, nombre, balanceResultados, aplicaResultadoEjercicio) values (1, 'ACTIVO', 1, 0)");
+            Ejecutar("update tblCuentasContables set idRubro = 1, ordenRubro = 1 where idNivel = 1");
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes) values (1, 1, 1, 1, '2023-06-10', 1, 6), (2, 1, 1, 1, '2024-03-15', 1, 3)");
+            Ejecutar("insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo, importeAbono, orden) values (1, 3, 500, 0, 1), (1, 2, 0, 500, 2), (2, 3, 1160, 0, 1), (2, 2, 0, 1160, 2)");
+
+            aplicacion.Ejecutar(BalanceComparativo);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            // BANCOS with its sub-account's lines: March 2024 1160.00, December 2023 500.00, origin 660.00.
+            Assert.Contains("BANCOS\n1160.00\n500.00\n660.00", (string)aplicacion.Dato("pdf"));
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
