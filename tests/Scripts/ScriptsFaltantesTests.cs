@@ -4,7 +4,8 @@
 // (Contabilidad/ObtenerFlujoEfectivo: FlujoEfectivo/FlujoAuxiliar.sql and FlujoSaldoAnterior.sql), the balances of the
 // treasury accounts and the movements of one (Tesoreria/ObtenerSaldosCuentasTesoreria, ObtenerSaldosCuentasTesoreriaDetalle),
 // the bank balances by company and currency (Tesoreria/ObtenerBancosPorEmpresaMovil: Contabilidad/FotografiaBancos.sql)
-// and the entry verifier's detail (ServiciosCapturaPoliza.ObtenerVerificadorPolizas: VerificadorDePolizasDetalle.sql).
+// and the entry verifier's detail and errors (ServiciosCapturaPoliza.ObtenerVerificadorPolizas: VerificadorDePolizasDetalle.sql,
+// VerificadorDePolizasErrores.sql).
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -149,6 +150,29 @@ namespace SuperADMINISTRADOR.Tests.Scripts
                 .Select(r => string.Join("|", r.PolizaRender, r.CapturaPolizaFecha.ToString("yyyy-MM-dd"), r.CuentaContableLineaImpresion, r.CuentaContableNumeroHijos, r.ImporteCargo.ToString("0.00"), r.ImporteAbono.ToString("0.00"))).ToArray());
         }
 
+        /// <summary>The entry verifier's errors of March 2024 (Contenido 4), as the client asks for them.</summary>
+        static void VerificadorPolizasErrores()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            Directory.CreateDirectory(Path.Combine(dominio.BaseDirectory, "RespaldoBD"));
+            Accion<ContabilidadController>(c =>
+            {
+                c.ObtenerVerificadorPolizas(Parametros(
+                    "{\"NombreReporte\":\"Verificador\",\"RangoFechas\":\"\",\"Contenido\":4,\"OrdenadoPor\":1,\"Empresa\":\"1\",\"FechaInicioRender\":\"20240301\",\"FechaFinRender\":\"20240331\"}"));
+                // The report as Visualizador prints it.
+                var vista = (System.Web.Mvc.ViewResult)new ReportesController { ControllerContext = c.ControllerContext }.Visualizador();
+                if ((bool)vista.ViewData["HasError"]) throw new InvalidOperationException((string)vista.ViewData["Error"]);
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("\n", TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+            // The rows are anonymous objects of the web assembly: their members are read by reflection.
+            dominio.SetData("renglones", ((IEnumerable<object>)dominio.GetData("reporte")).Select(r => string.Join("|",
+                new[] { "EmpresaId", "SucursalId", "PolizaRender", "CuentaContableLineaImpresion", "ImporteCargo", "ImporteAbono" }
+                    .Select(n => string.Format("{0:0.00}", r.GetType().GetProperty(n).GetValue(r, null))))).ToArray());
+        }
+
         static void BancosPorEmpresaMovil()
         {
             Accion<TesoreriaController>(c => c.ObtenerBancosPorEmpresaMovil("17.50", "1", "", "31/03/2024"));
@@ -233,6 +257,30 @@ namespace SuperADMINISTRADOR.Tests.Scripts
             aplicacion.Ejecutar(VerificadorPolizasDetalle);
 
             Assert.Equal(new[] { "D7|2024-03-10|1100-1101|0|500.00|0.00", "D7|2024-03-10|2100|0|0.00|500.00" }, (string[])aplicacion.Dato("renglones"));
+        }
+
+        [Fact]
+        public void VerificadorDeErroresDaLasLineasDeLasPolizasDescuadradasPorEmpresaSucursalYPoliza()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('D', 'DIARIO')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1100, 'CAJA', 1, '1100')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (2100, 'PROVEEDORES', 1, '2100')");
+            // D7 and D9 (of the branch 2) don't balance; D8 does, and D6 is of April.
+            Poliza(9, 1, "2024-03-11", 1, 3, 1, 2, 40m);
+            Poliza(7, 1, "2024-03-10", 1, 3, 1, 2, 500m);
+            Poliza(8, 1, "2024-03-12", 1, 3, 1, 2, 60m);
+            Poliza(6, 1, "2024-04-02", 1, 4, 1, 2, 70m);
+            Ejecutar("update tblCapturasPolizaDetalle set importeAbono = importeAbono - 1 where importeAbono > 0 and idCapturaPoliza in (select id from tblCapturasPoliza where clave in (6, 7, 9))");
+            Ejecutar("update tblCapturasPoliza set idSucursal = 2 where clave = 9");
+
+            aplicacion.Ejecutar(VerificadorPolizasErrores);
+
+            Assert.Equal(new[] { "1.00|1.00|D7|1100|500.00|0.00", "1.00|1.00|D7|2100|0.00|499.00", "1.00|2.00|D9|1100|40.00|0.00", "1.00|2.00|D9|2100|0.00|39.00" },
+                (string[])aplicacion.Dato("renglones"));
+            Assert.Contains("PÓLIZAS = 2     Renglones = 4", (string)aplicacion.Dato("textos"));
         }
 
         [Fact]

@@ -237,7 +237,14 @@ namespace SuperADMINISTRADOR.Web.Models
                         ImporteDebe = Convert.ToDecimal(row[9]),
                         ImporteHaber = Convert.ToDecimal(row[10]),
                         Orden = Convert.ToInt32(row[7]),
-                        DestinoCajaNombre = ""
+                        DestinoCajaNombre = "",
+                        CapturaPolizaId = Convert.ToInt32(row[1]), PolizaRender = row[5].ToString(), Numero = Convert.ToInt32(row[13]),
+                        CapturaPolizaFecha = Convert.ToDateTime(row[6]), CapturaPolizaConcepto = row[8].ToString(),
+                        ImporteCargo = Convert.ToDecimal(row[9]), ImporteAbono = Convert.ToDecimal(row[10]),
+                        EmpresaId = Convert.ToInt32(row[15]), EmpresaClave = Convert.ToInt32(row[16]), EmpresaNombre = row[17].ToString(),
+                        SucursalId = Convert.ToInt32(row[18]), SucursalClave = Convert.ToInt32(row[19]), SucursalNombre = row[11].ToString(),
+                        TipoPoliza = row[20].ToString(), CuentaContableLineaImpresion = row[21].ToString(), CuentaContableNombre = row[22].ToString(),
+                        CuentaContableNumeroHijos = Convert.ToInt32(row[23]), Concepto = row[24].ToString()
                     });
                 }
 
