@@ -8,7 +8,8 @@
 // and the trial balance printed through Reportes/Visualizador, a supplier's invoice in the payables portfolio, the chart
 // of accounts printed, the balance sheet printed, the year closed, the electronic accounting files of a month, and the
 // DIOT made from the entries' VAT, printed by its verifier, its rows of a month listed and left out and its form A29
-// (Tesoreria/...Diot...), a row applied in another month and rows put under the global supplier.
+// (Tesoreria/...Diot...), a row applied in another month and rows put under the global supplier; the price index
+// (Contabilidad/BuscarINPC, GuardarParametrosINPC).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -1069,6 +1070,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("\"CuentasCxC\":\"1105,1106\",", respuestas[4]);
             Assert.Contains("\"IncluirProveedores\":true,", respuestas[4]);
             Assert.Equal(1, Consultar("select count(*) from tblConfiguracionesFotografia").Rows[0][0]);
+        }
+
+        static void INPC()
+        {
+            Acciones(c => Contabilidad(c).BuscarINPC(2024),
+                c => Contabilidad(c).GuardarParametrosINPC(B64("{\"NombreReporte\":\"INPC\",\"Contenido\":1,\"Orden\":2,\"StrWhere\":\" where inpc.Clave >= 2023\"}")),
+                Visualizador);
+        }
+
+        /// <summary>The price index of a year is found by its year, and the print gives the years of the filter, the last first.</summary>
+        [Fact]
+        public void ElInpcSeBuscaPorAnioYSeImprimenLosAniosDelFiltro()
+        {
+            Ejecutar("insert into tblINPC (clave, nombre, enero, marzo) values (2022, '2022', 120.1, 121.5), (2023, '2023', 127.3, 128.4), (2024, '2024', 133.5, 134.1)");
+
+            aplicacion.Ejecutar(INPC);
+
+            string[] json = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Contains("\"Clave\":2024", json[0]);
+            Assert.Contains("\"Marzo\":134.1", json[0]);
+            Assert.Equal("{success:true}", json[1]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("133.5", pdf);
+            Assert.True(pdf.IndexOf("2024") < pdf.IndexOf("2023"));
+            Assert.DoesNotContain("2022", pdf);
         }
 
         public void Dispose()

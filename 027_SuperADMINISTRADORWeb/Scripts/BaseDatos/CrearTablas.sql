@@ -6113,3 +6113,22 @@ CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
     [fecha] [datetime] NOT NULL
 )
 GO
+-- #23 (k23b): the consumer price index by year and month (catalogue INPC, its report Contabilidad/GuardarParametrosINPC)
+CREATE TABLE [dbo].[tblINPC] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [enero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [febrero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [marzo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abril] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [mayo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [junio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [julio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [agosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [septiembre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [octubre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noviembre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diciembre] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO

@@ -8,8 +8,8 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
-    /// The Spring object ServiciosINPC (IServiciosINPC): its catalogue through INPCDAO. The other members read
-    /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
+    /// The Spring object ServiciosINPC (IServiciosINPC): its catalogue and report through INPCDAO. The update reads an
+    /// outside service that no file of the program gives; it throws naming itself.
     /// </summary>
     public class ServiciosINPC : ServiciosBarraBotones<INPC, int>, IServiciosINPC
     {
@@ -26,9 +26,18 @@ namespace SuperADMINISTRADOR.Web.Models
             return _DAO.BuscarINPC(Anio);
         }
 
+        /// <summary>
+        /// The years of the screen's filter (StrWhere on the alias inpc), in the order asked (Orden 1 ascending), kept for
+        /// Visualizador by the report key INPC (rptINPC).
+        /// </summary>
         public void ObtenerINPCReporte(rptINPCUI _parametros)
         {
-            throw new NotImplementedException("ObtenerINPCReporte");
+            _parametros.StrWhere = _parametros.StrWhere ?? "";
+            System.Web.HttpContext.Current.Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = (_parametros.NombreReporte ?? "").ToUpper(), TipoReporte = "true", Entidad = "INPC", Hql = "",
+                ListObject = new List<object>(_DAO.ObtenerINPCReporte(_parametros))
+            };
         }
 
         public void ActualizarINPC()
