@@ -8,7 +8,8 @@
 // and the trial balance printed through Reportes/Visualizador, a supplier's invoice in the payables portfolio, the chart
 // of accounts printed, the balance sheet printed, the year closed, the electronic accounting files of a month, and the
 // DIOT made from the entries' VAT, printed by its verifier, its rows of a month listed and left out and its form A29
-// (Tesoreria/...Diot...), a row applied in another month and rows put under the global supplier.
+// (Tesoreria/...Diot...), a row applied in another month and rows put under the global supplier; the price index
+// (Contabilidad/BuscarINPC, GuardarParametrosINPC).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -715,6 +716,79 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.DoesNotContain("F-2", saldos);
         }
 
+        static void CentrosDeCostos()
+        {
+            Acciones(c => Contabilidad(c).ObtenerCentrosCostosItem(), c => Contabilidad(c).ObtenerClaveSiguienteCentroCosto(1, 3), c => Contabilidad(c).BuscarNombreCentroPorClave(1, 0, 10));
+        }
+
+        /// <summary>The cost centres' tree hangs each centre under its parent; the next key under a centre and a centre's name by its key.</summary>
+        [Fact]
+        public void ElArbolDeCentrosDeCostosLaClaveSiguienteYElNombrePorClave()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblClasesEmpresa (clave, nombre) values (1, 'COMERCIAL')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'ADMINISTRACION', 1, '10'), (1, 'NOMINAS', 2, '10 1')");
+            Ejecutar("insert into tblCentrosCostos (idEmpresa, idNivel, idPadreNivel, centroNivel1, centroNivel2) values (1, 3, null, 10, 0), (1, 4, 3, 10, 1)");
+
+            aplicacion.Ejecutar(CentrosDeCostos);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            // The company, its centre 10 and, in that centre's detail, centre 1.
+            Assert.Contains("\"Detalle\":[{\"Clave\":10,\"Detalle\":[{\"Clave\":1,", respuestas[0]);
+            Assert.Contains("\"Nombre\":\"10 1 NOMINAS\"", respuestas[0]);
+            Assert.Equal("{success:true,message:'2'}", respuestas[1]);
+            Assert.Equal("{success:true,message:'10 ADMINISTRACION'}", respuestas[2]);
+        }
+
+        static void AntiguedadSaldosCXP()
+        {
+            Acciones(c => Contabilidad(c).ObtenerContabilidadAntiguedadSaldosCXP(B64("{\"NombreReporte\":\"ANTIGUEDAD DE SALDOS\",\"FechaAnio\":2024,\"FechaMes\":3,\"FechaDia\":31," +
+                "\"Contenido\":1,\"Orden\":1,\"StrWhere\":\"\"}")), Visualizador);
+        }
+
+        /// <summary>The aging of the payables portfolio at 31/03/2024: a supplier's balance before March (the year before's
+        /// included), March's charge, the balance left and all of it due; an invoice after the cut-off is left out.</summary>
+        [Fact]
+        public void LaAntiguedadDeSaldosDeLaCarteraDeProveedores()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'ACEROS DEL NORTE', 'ADN010101AAA')");
+            Ejecutar("insert into tblCarteraContabilidadCXP (idEmpresa, idSucursal, idProveedor, factura, fecha, importeCargo, importeAbono) values " +
+                "(1, 1, 1, 'F-0', '2023-12-01', 0, 50), (1, 1, 1, 'F-1', '2024-02-10', 0, 1160), (1, 1, 1, 'F-1', '2024-03-20', 160, 0), (1, 1, 1, 'F-3', '2024-04-15', 0, 300)");
+
+            aplicacion.Ejecutar(AntiguedadSaldosCXP);
+
+            Assert.Equal("{success:true,message:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            Assert.Contains("ACEROS DEL NORTE\n1210.00\n160.00\n0.00\n1050.00\n1050.00", (string)aplicacion.Dato("pdf"));
+        }
+
+        static void BalanceComparativo()
+        {
+            Acciones(c => Contabilidad(c).ObtenerBalanceComparativo(B64("{\"NombreReporte\":\"BALANCE COMPARATIVO\",\"Balance1\":3,\"Balance1Anio\":2024,\"Balance2\":12," +
+                "\"Balance2Anio\":2023,\"Contenido\":3,\"StrWhere\":\" where smcp.Empresa.clave = 1\"}")), Visualizador);
+        }
+
+        /// <summary>The comparative balance sheet gives each heading's account its balance (its sub-account's lines included) at
+        /// both dates and the origin or application between them.</summary>
+        [Fact]
+        public void ElBalanceComparativoDaLosSaldosDeLasCuentasDelRubroEnAmbasFechas()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO DEL NORTE', 2, '1101-1')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1, cuentaNivel2) values (1, 3, 1, 1, 1101, 1)");
+            Ejecutar("update tblCuentasContables set cuentaNivel2 = 0 where idNivel in (1, 2)");
+            Ejecutar("insert into tblRubrosTotales (clave, nombre, balanceResultados, aplicaResultadoEjercicio) values (1, 'ACTIVO', 1, 0)");
+            Ejecutar("update tblCuentasContables set idRubro = 1, ordenRubro = 1 where idNivel = 1");
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes) values (1, 1, 1, 1, '2023-06-10', 1, 6), (2, 1, 1, 1, '2024-03-15', 1, 3)");
+            Ejecutar("insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo, importeAbono, orden) values (1, 3, 500, 0, 1), (1, 2, 0, 500, 2), (2, 3, 1160, 0, 1), (2, 2, 0, 1160, 2)");
+
+            aplicacion.Ejecutar(BalanceComparativo);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            // BANCOS with its sub-account's lines: March 2024 1160.00, December 2023 500.00, origin 660.00.
+            Assert.Contains("BANCOS\n1160.00\n500.00\n660.00", (string)aplicacion.Dato("pdf"));
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
@@ -996,6 +1070,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("\"CuentasCxC\":\"1105,1106\",", respuestas[4]);
             Assert.Contains("\"IncluirProveedores\":true,", respuestas[4]);
             Assert.Equal(1, Consultar("select count(*) from tblConfiguracionesFotografia").Rows[0][0]);
+        }
+
+        static void INPC()
+        {
+            Acciones(c => Contabilidad(c).BuscarINPC(2024),
+                c => Contabilidad(c).GuardarParametrosINPC(B64("{\"NombreReporte\":\"INPC\",\"Contenido\":1,\"Orden\":2,\"StrWhere\":\" where inpc.Clave >= 2023\"}")),
+                Visualizador);
+        }
+
+        /// <summary>The price index of a year is found by its year, and the print gives the years of the filter, the last first.</summary>
+        [Fact]
+        public void ElInpcSeBuscaPorAnioYSeImprimenLosAniosDelFiltro()
+        {
+            Ejecutar("insert into tblINPC (clave, nombre, enero, marzo) values (2022, '2022', 120.1, 121.5), (2023, '2023', 127.3, 128.4), (2024, '2024', 133.5, 134.1)");
+
+            aplicacion.Ejecutar(INPC);
+
+            string[] json = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Contains("\"Clave\":2024", json[0]);
+            Assert.Contains("\"Marzo\":134.1", json[0]);
+            Assert.Equal("{success:true}", json[1]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("133.5", pdf);
+            Assert.True(pdf.IndexOf("2024") < pdf.IndexOf("2023"));
+            Assert.DoesNotContain("2022", pdf);
         }
 
         public void Dispose()

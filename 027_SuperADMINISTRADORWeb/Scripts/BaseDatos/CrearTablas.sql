@@ -5835,6 +5835,32 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
     [nombre] [varchar](500) NULL
 )
 GO
+
+
+-- #23 (k23): the fuel account statement of a stored CFDI (CFDDAO.Save, Comprobante.ObtenerSQLConceptoEstadoDeCuentaCombustible)
+CREATE TABLE [dbo].[tblCFDEstadoCuentaCombustible] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCFD] [bigint] NULL,
+    [identificador] [varchar](50) NULL,
+    [fecha] [datetime] NULL,
+    [rfc] [varchar](20) NULL,
+    [claveEstacion] [varchar](50) NULL,
+    [tipoCombustible] [varchar](10) NULL,
+    [nombreCombustible] [varchar](300) NULL,
+    [folioOperacion] [varchar](50) NULL,
+    [cantidad] [decimal](18, 6) NULL,
+    [valorUnitario] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCFDEstadoCuentaCombustibleTraslado] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idConcepto] [bigint] NULL,
+    [impuesto] [varchar](10) NULL,
+    [tasaOCuota] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL
+)
+GO
 -- #22 (k22): the SAT's postal codes (Configuracion/ObtenerCodigoPostalSAT), the home screen's pending-purchases
 -- status (Configuracion/GuardarEstatusCompPend, ObtenerEstatusCompPendGen), the articles' sale-price history (its
 -- orphans go when a company is deleted: Control/EliminarEntidad; the price lookups read it), the log of the references
@@ -6220,5 +6246,24 @@ CREATE TABLE [dbo].[tblPerfilesMenusCRM] (
     [consulta] [bit] NOT NULL DEFAULT 0,
     [habilitado] [bit] NOT NULL DEFAULT 0,
     [oculto] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #23 (k23b): the consumer price index by year and month (catalogue INPC, its report Contabilidad/GuardarParametrosINPC)
+CREATE TABLE [dbo].[tblINPC] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [enero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [febrero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [marzo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abril] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [mayo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [junio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [julio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [agosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [septiembre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [octubre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noviembre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diciembre] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
