@@ -529,13 +529,17 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:true", GuardarNotaDeCredito());
             var consulta = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fechaInicio", DateTime.Today.ToString("yyyy-MM-dd") }, { "fechaFin", DateTime.Today.ToString("yyyy-MM-dd") } };
             Assert.Equal("[]", Llamar("ObtenerNotasCreditoAutorizadas", consulta));
-            // The authorization screen sends the invoices chosen as its grid holds them.
+            // The authorization screen lists the invoice, partly credited, with its balance, until it is authorized.
+            var candidatas = new Dictionary<string, object>(consulta) { { "idCliente", 1 } };
+            Assert.Contains("\"Total\":232", Llamar("ObtenerNotasCreditoAutomaticas", candidatas));
+            // It sends the invoices chosen as its grid holds them.
             string facturas = "[{\"Id\":" + Escalar("select id from tblDocumentosVentasEmitidos where serie = 'A' and folio = 1") + ",\"Serie\":\"A\",\"Folio\":1,\"Seleccionado\":true}]";
             Assert.Equal("{success:true}", Llamar("AutorizarNotasDeCreditoFacturas", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "facturas", facturas } }));
             string lista = Llamar("ObtenerNotasCreditoAutorizadas", consulta);
             Assert.Contains("\"Folio\":1,", lista);
             Assert.Contains("\"Serie\":\"A\"", lista);
             Assert.Contains("\"Total\":232", lista);
+            Assert.Equal("[]", Llamar("ObtenerNotasCreditoAutomaticas", candidatas));
         }
 
         [Fact]

@@ -339,9 +339,9 @@ namespace VelleLio.Infraestructure.Services
                        isnull((select sum(isnull(mcdet.importeCargo,0)) from tblMovimientosCXC mcxc inner join tblMovimientosCXCDetalle mcdet with(nolock) on mcdet.idMovimientoCXC = mcxc.id where mcdet.fechaCancelacion is null  and (mcdet.docuAfectaSerie = ven.Serie and mcdet.docuAfectaNumero = ven.Folio or mcdet.docuSerie = ven.Serie and mcdet.docuNumero = ven.Folio )),0) as cargo,
                        isnull((select sum(isnull(mcdet.importeCargo,0)) - sum(isnull(mcdet.importeAbono,0)) from tblMovimientosCXC mcxc with(nolock) inner join tblMovimientosCXCDetalle mcdet with(nolock) on mcdet.idMovimientoCXC = mcxc.id where mcdet.fechaCancelacion is null  and (mcdet.docuAfectaSerie = ven.Serie and mcdet.docuAfectaNumero = ven.Folio or mcdet.docuSerie = ven.Serie and mcdet.docuNumero = ven.Folio )),0) as saldo
                        from tblDocumentosVentasEmitidosDetalle det with(nolock) inner join tblDocumentosVentasEmitidos ven with(nolock) 
-                       on ven.id = det.idDocumentoVentaEmitido with(nolock) inner join tblTiposComprobantesVentas tdv with(nolock) 
-	                     on tdv.id = ven.idDocumentoVenta with(nolock) inner join tblTiposDocumentos td with(nolock) 
-	                     on td.id = tdv.idComprobanteTipo with(nolock) inner join tblClientes cliente with(nolock) 
+                       on ven.id = det.idDocumentoVentaEmitido inner join tblTiposComprobantesVentas tdv with(nolock) 
+	                     on tdv.id = ven.idDocumentoVenta inner join tblTiposDocumentos td with(nolock) 
+	                     on td.id = tdv.idComprobanteTipo inner join tblClientes cliente with(nolock) 
 	                     on cliente.id = ven.idCliente inner join tblarticulos articulo with(nolock) 
 	                     on articulo.id = det.idArticulo
 	                     where --det.porcentajeDescuentoPrometio > 0 and det.porcentajeDescuentoPrometio > det.descuentoUnidadMedida1 

@@ -183,6 +183,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(Ventas().ObtenerNotasCreditoAutorizadas(idEmpresa, idSucursal, DateTime.Parse(fechaInicio), DateTime.Parse(fechaFin)), ""));
         }
 
+        /// <summary>The authorization screen's candidates (AutorizacionNotasCreditoAutomaticas); idCliente 0: every customer.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerNotasCreditoAutomaticas(int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, int idCliente = 0)
+        {
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(Ventas().ObtenerNotasCreditoAutomaticas(idEmpresa, idSucursal, DateTime.Parse(fechaInicio), DateTime.Parse(fechaFin), idCliente), ""));
+        }
+
         /// <summary>The authorization screen (AutorizacionNotasCreditoAutomaticas): facturas, the invoices chosen as JSON.</summary>
         [SessionPerRequestFilter]
         public ActionResult AutorizarNotasDeCreditoFacturas(int idEmpresa, int idSucursal, string facturas)

@@ -1076,10 +1076,16 @@ namespace SuperADMINISTRADOR.Web.Models
             GuardarParametrosImpresion("rptMovimientosSucursal", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerMovimientosSucursal(rptParametros));
         }
 
+        /// <summary>
+        /// The invoices of the company and branch issued in the dates (of the customer, 0: all) not yet authorized for an
+        /// automatic credit note, partly paid and with balance (ServiciosBaseDatos.ObtenerNotasCreditoAutomaticas); Total is
+        /// the balance, as in ObtenerNotasCreditoAutorizadas.
+        /// </summary>
         public IList<VentaNotaCredito> ObtenerNotasCreditoAutomaticas(int idEmpresa, int idSucursal, DateTime fechaInicio, DateTime fechaFin, int idCliente)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerNotasCreditoAutomaticas");
+            return BaseDatos().ObtenerNotasCreditoAutomaticas(idEmpresa, idSucursal, fechaInicio, fechaFin, idCliente, sm.cadenaConexion).Rows.Cast<DataRow>()
+                .Select(r => new VentaNotaCredito { Id = Convert.ToInt64(r[0]), Serie = Convert.ToString(r[1]), Folio = Convert.ToInt64(r[2]), FechaEmision = Convert.ToDateTime(r[3]),
+                    ClaveCliente = Convert.ToInt32(r[4]), NombreCliente = Convert.ToString(r[5]), Total = Convert.ToDecimal(r[7]) }).ToList();
         }
 
         /// <summary>
