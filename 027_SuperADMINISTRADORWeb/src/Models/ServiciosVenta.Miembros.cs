@@ -209,8 +209,17 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<ReposicionXMLDetalle> ColocarConceptoXml(IList<ReposicionXMLDetalle> detalle)
         {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ColocarConceptoXml");
+            // Each XML gets the concept of payment stored with its assignment (tblCFD.idConceptoPagoXml), with its name and
+            // account; an XML without one keeps what it has.
+            foreach (ReposicionXMLDetalle reg in detalle)
+            {
+                DataTable concepto = Consultar("select c.id, isnull(c.nombre,''), isnull(c.codigoContableCargo,''), isnull(c.orden,0) from tblCFD cfd " +
+                    "inner join tblConceptosPagoXml c on c.id = cfd.idConceptoPagoXml where cfd.id = @p0", reg.IdCFD);
+                if (concepto.Rows.Count > 0)
+                    reg.Concepto = new ConceptoPagoXml { Id = Convert.ToInt32(concepto.Rows[0][0]), Nombre = Convert.ToString(concepto.Rows[0][1]),
+                        CodigoContableCargo = Convert.ToString(concepto.Rows[0][2]), Orden = Convert.ToInt32(concepto.Rows[0][3]) };
+            }
+            return detalle;
         }
 
         public string ConsultarInformacionFacturaOriginalParcialidades(int idEmp, int idSuc, int idtipoComp, string serie, long folio)
@@ -585,8 +594,8 @@ namespace SuperADMINISTRADOR.Web.Models
                 select cast(scope_identity() as int)", idEmpresa, idSucursal, fechaEmision.Date, fechaEmision.Year, fechaEmision.Month, DateTime.Now, idUsuario);
             bool cargo = tipo == "C";
             ComandoCXC(t, @"insert into tblMovimientosCXCDetalle (idMovimientoCXC, idcxc, idCliente, idConceptoCargoAbonoCXC, idVenta, idUsuario, idCobrador, cargoAbono,
-                docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, importeFactura, referencia, fechaVencimiento, fechaDeposito, idEmpresa, idSucursal)
-                values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19)",
+                docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, importeFactura, referencia, fechaVencimiento, fechaDeposito, idEmpresa, idSucursal, diferencia)
+                values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, 0)",
                 idMovimiento, idCuentaCXC, idCliente, idConcepto, idVenta, idUsuario, idCobrador > 0 ? (object)idCobrador : DBNull.Value, tipo,
                 serie ?? "", folio, insertaDocuAfecta ? (string.IsNullOrEmpty(serieAfecta) ? serie ?? "" : serieAfecta) : (object)DBNull.Value,
                 insertaDocuAfecta ? (string.IsNullOrEmpty(folioAfecta) ? folio : long.Parse(folioAfecta)) : (object)DBNull.Value,
@@ -644,8 +653,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public TableroGastos ObtenerAcumuladoGastosTablero(int idEmpresa, string fecha)
         {
-            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoGastosTablero");
+            return TableroGastosEmpresa(idEmpresa, fecha);
         }
 
         public TableroProduccion ObtenerAcumuladoProduccionTablero(int idEmpresa, string fecha)
@@ -1442,8 +1450,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<SucursalVenta> ObtenerVentasPorSucursalCRM(string fechaInicio, string fechaFin, int idEmpresa)
         {
-            // Called from Controllers/CrmController.4.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasPorSucursalCRM");
+            return VentasPorSucursalCRM(fechaInicio, fechaFin, idEmpresa);
         }
 
         public IList<LineaVenta> ObtenerVentasPorVendedorGraficaCRM(string fechaInicio, string fechaFin, int idEmpresa)
