@@ -344,6 +344,23 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:false", Llamar("GenerarFacturasDesdeTiques", facturar));
         }
 
+        [Fact]
+        public void LosDatosDelDepositoDeUnaFacturaSeLeenPorSuFolio()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            // The payment popup's deposit data of its payment (no save of the built code writes them yet).
+            Ejecutar("insert into tblDocumentosVentasEmitidosDatosDepositos (idBanco, idCuentaBancaria, referencia, fecha, importe) values (2, 3, 'DEP-778', getdate(), 348)");
+            Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosDeposito = 1");
+            var factura = new Dictionary<string, object> { { "idempresa", 1 }, { "idsucursal", 1 }, { "idTipoDocto", 1 }, { "serie", "A" }, { "folio", "1" } };
+            string deposito = Llamar("ObtenerDatosDepositoPorFactura", factura);
+            Assert.Contains("\"Referencia\":\"DEP-778\"", deposito);
+            Assert.Contains("\"Importe\":348", deposito);
+            Assert.Contains("\"CuentaBancaria\":{", deposito);
+            // A folio with no such invoice: empty, which the popup tells the user.
+            factura["folio"] = "9";
+            Assert.Equal("", Llamar("ObtenerDatosDepositoPorFactura", factura));
+        }
+
         [Theory]
         [InlineData(5, "COTIZACION")]
         [InlineData(1, "TIQUE")]
