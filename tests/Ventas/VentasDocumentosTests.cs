@@ -361,6 +361,37 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("", Llamar("ObtenerDatosDepositoPorFactura", factura));
         }
 
+        [Fact]
+        public void ElControlDeDescuentosSeGuardaSeLeeYSeElimina()
+        {
+            Assert.Equal("", Llamar("ObtenerControlDescuento", new Dictionary<string, object>()));
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (10, 'TORNILLERIA', 1); insert into tblLineas (idNivel, lineaNivel1) values (1, 10)");
+            // The screen's setup: a rule for the line and the user type 1.
+            string json = "{\"Id\":0,\"Nombre\":\"MOSTRADOR\",\"TiposComprobantesAplica\":\"1,2\",\"Detalle\":[{\"Id\":0,\"Linea\":{\"Id\":1},\"TipoUsuario\":{\"Id\":1},\"PorcentajeMinimo\":5,\"PorcentajeBase\":10,\"PuedeVenderBajoCosto\":true}]}";
+            Assert.Equal("{success:true}", Llamar("GuardarControlDescuento", new Dictionary<string, object> { { "json", json } }));
+            string control = Llamar("ObtenerControlDescuento", new Dictionary<string, object>());
+            Assert.Contains("\"Nombre\":\"MOSTRADOR\"", control);
+            Assert.Contains("\"PorcentajeMinimo\":5", control);
+            Assert.Contains("\"TipoUsuario\":{", control);
+            Assert.Contains("\"PuedeVenderBajoCosto\":true", control);
+            Assert.Equal("{success:true}", Llamar("EliminarControlDescuento", new Dictionary<string, object> { { "id", 1 } }));
+            Assert.Equal("", Llamar("ObtenerControlDescuento", new Dictionary<string, object>()));
+            Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblControlDescuentoDetalle")));
+        }
+
+        [Fact]
+        public void UnTokenDeDescuentoAutorizaSuPrecioUnaSolaVez()
+        {
+            string json = "{\"Activo\":true,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"ClaveArticulo\":\"T1\",\"PrecioAutorizado\":92.5,\"TokenGenerado\":\"4411\"}";
+            Assert.StartsWith("{success:true", Llamar("GuardarTokenPrecio", new Dictionary<string, object> { { "json", json } }));
+            var uso = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "articulo", "T1" }, { "precioAutorizado", 90m }, { "token", "4411" } };
+            Assert.StartsWith("{success:false", Llamar("ValidarTokenPrecio", uso));
+            uso["precioAutorizado"] = 92.5m;
+            Assert.StartsWith("{success:true", Llamar("ValidarTokenPrecio", uso));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblTokensDescuento where activo = 0 and idUsuarioElaboro = 1")));
+            Assert.StartsWith("{success:false", Llamar("ValidarTokenPrecio", uso));
+        }
+
         [Theory]
         [InlineData(5, "COTIZACION")]
         [InlineData(1, "TIQUE")]

@@ -6087,3 +6087,33 @@ CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
     [fecha] [datetime] NOT NULL
 )
 GO
+-- #24 (k24): the discount control (Ventas/ControlDescuento) and its rules per line and user type; the price tokens of
+-- an article key (Ventas/GuardarTokenPrecio, ValidarTokenPrecio)
+CREATE TABLE [dbo].[tblControlDescuento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL,
+    [tiposComprobantesAplica] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblControlDescuentoDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idControlDescuento] [int] NULL,
+    [idLinea] [int] NULL,
+    [idTipoUsuario] [int] NULL,
+    [porcentajeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeBase] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [puedeVenderBajoCosto] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTokensDescuento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [claveArticulo] [varchar](100) NULL,
+    [precioAutorizado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaGeneracion] [datetime] NOT NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [activo] [bit] NOT NULL DEFAULT 0,
+    [tokenGenerado] [varchar](50) NULL
+)
+GO
