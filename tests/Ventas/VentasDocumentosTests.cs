@@ -571,6 +571,28 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnaNotaDeCreditoCorregidaAbonaAOtraFactura()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            var segunda = Factura(1, 2);
+            segunda["strHoraEmision"] = "10:05:00";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", segunda));
+            Assert.StartsWith("{success:true", GuardarNotaDeCredito());
+            long nota = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where serie = 'NC'"));
+            // The correction screen moves its 116 from.
+            var correccion = new Dictionary<string, object> { { "idNotaCredito", nota }, { "idCuentaventa", 1 }, { "idCXC", 1 }, { "serieOrigina", "A" },
+                { "folioOrigina", "2" }, { "jSonlistaAfectar", "[{\"Id\":0,\"Serie\":\"A\",\"Folio\":2,\"Importe\":116}]" }, { "idEmpAplica", 1 }, { "idSucAplica", 1 } };
+            Assert.StartsWith("{success:true", Llamar("CorregirDatosNotaCredito", correccion));
+            Func<int, decimal> abonos = f => Convert.ToDecimal(Escalar("select isnull(sum(importeAbono),0) from tblMovimientosCXCDetalle where cargoAbono = 'A' and fechaCancelacion is null and docuAfectaSerie = 'A' and docuAfectaNumero = " + f));
+            Assert.Equal(0m, abonos(1));
+            Assert.Equal(116m, abonos(2));
+            Assert.Equal(2L, Convert.ToInt64(Escalar("select afectaFolio from tblDocumentosVentasEmitidos where id = " + nota)));
+            // A note that does not exist: its message.
+            correccion["idNotaCredito"] = 99L;
+            Assert.Contains("No se encontr", Llamar("CorregirDatosNotaCredito", correccion));
+        }
+
+        [Fact]
         public void UnaFacturaConNotaDeCreditoAutorizadaSeListaConSuSaldo()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));

@@ -183,6 +183,27 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(Ventas().ObtenerNotasCreditoAutorizadas(idEmpresa, idSucursal, DateTime.Parse(fechaInicio), DateTime.Parse(fechaFin)), ""));
         }
 
+        /// <summary>
+        /// The credit note's correction (PopupCorreccionNotaCredito): jSonlistaAfectar, the documents it affects (VentaAfecta
+        /// list); {success, message}, the message shown either way.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CorregirDatosNotaCredito(long idNotaCredito, int idCuentaventa, int idCXC, string serieOrigina, string folioOrigina,
+            string jSonlistaAfectar, int idEmpAplica, int idSucAplica)
+        {
+            try
+            {
+                var afectar = (System.Collections.Generic.List<VentaAfecta>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<VentaAfecta>), jSonlistaAfectar);
+                Ventas().CorregirDatosNotaCredito(idNotaCredito, idCuentaventa, idCXC, serieOrigina, long.Parse(folioOrigina), afectar, idEmpAplica, idSucAplica, 0m);
+                return new JsonDataResult(JsonManager.CreateJSONMessage(true, "Se corrigió la Nota de Crédito.", ""));
+            }
+            catch (VelleLio.Base.Excepciones.VelleLioException ex)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult(JsonManager.CreateJSONMessage(false, ex.Message, ""));
+            }
+        }
+
         /// <summary>The authorization screen's candidates (AutorizacionNotasCreditoAutomaticas); idCliente 0: every customer.</summary>
         [SessionPerRequestFilter]
         public ActionResult ObtenerNotasCreditoAutomaticas(int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, int idCliente = 0)

@@ -287,8 +287,20 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void CorregirDatosNotaCredito(long idNotaCredito, int idCuentaventa, int idCXC, string serieOrigina, long folioOrigina, IList<VentaAfecta> listaAfectar, int idEmpAplica, int idSucAplica, decimal remanente)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.CorregirDatosNotaCredito");
+            // The correction of a credit note (PopupCorreccionNotaCredito): its sale account and the invoice it comes from
+            // are set, and its receivables credits made again: the live ones are cancelled and one is made per document it
+            // affects, in the receivables account, company and branch given, with its type's concept (as Save makes them).
+            DataTable nota = Consultar(@"select doc.idCliente, doc.serie, doc.folio, doc.fechaEmision, tcv.idConceptoxCobrar from tblDocumentosVentasEmitidos doc
+                inner join tblDocumentosVentas tcv on tcv.id = doc.idDocumentoVenta where doc.id = @p0 and doc.fechaCancelacion is null", idNotaCredito);
+            if (nota.Rows.Count == 0)
+                throw new VelleLio.Base.Excepciones.VelleLioException("No se encontró la Nota de Crédito.", 0, "");
+            DataRow r = nota.Rows[0];
+            Consultar("update tblDocumentosVentasEmitidos set idCuentaVenta = @p1, afectaSerie = @p2, afectaFolio = @p3 where id = @p0", idNotaCredito, idCuentaventa, serieOrigina ?? "", folioOrigina);
+            Consultar("update tblMovimientosCXCDetalle set fechaCancelacion = getdate() where idVenta = @p0 and cargoAbono = 'A' and fechaCancelacion is null", idNotaCredito);
+            DateTime fecha = r[3] == DBNull.Value ? DateTime.Today : (DateTime)r[3];
+            foreach (VentaAfecta afecta in listaAfectar ?? new List<VentaAfecta>())
+                InsertaMovimientoCXC(idEmpAplica, idSucAplica, fecha, idCXC, Convert.ToInt32(r[0]), Convert.ToInt32(r[4]), r[1].ToString(), Convert.ToInt64(r[2]),
+                    afecta.Importe, idNotaCredito, int.Parse(sm.idUsuario.ToString()), "A", "", true, 0, afecta.Serie, afecta.Folio.ToString());
         }
 
         public void Delete(long idVenta, int iUsuarioAutoriza, string strContrasenaUsuarioAutoriza, bool solicitarAutorizacionEliminar = true)
