@@ -348,9 +348,11 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         public void LosDatosDelDepositoDeUnaFacturaSeLeenPorSuFolio()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
-            // The payment popup's deposit data of its payment (no save of the built code writes them yet).
-            Ejecutar("insert into tblDocumentosVentasEmitidosDatosDepositos (idBanco, idCuentaBancaria, referencia, fecha, importe) values (2, 3, 'DEP-778', getdate(), 348)");
-            Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosDeposito = 1");
+            // The payment popup's deposit data, saved with the invoice's payment.
+            string pagos = "[{\"Condicion\":{\"Id\":1},\"Metodo\":{\"Id\":1},\"Importe\":348,\"DatosDeposito\":{\"Banco\":{\"Id\":2},\"CuentaBancaria\":{\"Id\":3},\"Referencia\":\"DEP-778\",\"Fecha\":\"\\/Date(1709251200000)\\/\",\"Importe\":348}}]";
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            Assert.Equal("{success:true}", Llamar("ActualizarFormaPago", new Dictionary<string, object> { { "idVenta", idVenta }, { "jsonPagos", pagos }, { "idSerie", 1 }, { "folio", 1L } }));
+            Assert.Equal(3L, Convert.ToInt64(Escalar("select idCuentaBancaria from tblDocumentosVentasEmitidosDatosDepositos")));
             var factura = new Dictionary<string, object> { { "idempresa", 1 }, { "idsucursal", 1 }, { "idTipoDocto", 1 }, { "serie", "A" }, { "folio", "1" } };
             string deposito = Llamar("ObtenerDatosDepositoPorFactura", factura);
             Assert.Contains("\"Referencia\":\"DEP-778\"", deposito);

@@ -6117,3 +6117,16 @@ CREATE TABLE [dbo].[tblTokensDescuento] (
     [tokenGenerado] [varchar](50) NULL
 )
 GO
+-- #24 (k24b): the cheques received in the general cash close (their sale by type, series and folio), as
+-- Ventas/ActualizarFormaPago, the cheque payments' complements and the receivables queries name them
+CREATE TABLE [dbo].[tblChequesCajaGeneral] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [idSerie] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [numeroCheque] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
