@@ -60,6 +60,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Ejecutar("insert into tblUnidadesMedida (clave, nombre, abreviacion, unidades) values (1, 'PIEZA', 'PZA', 1)");
             Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase, idCuentaSAInventario) values ('T1', 'TORNILLO', 1, 1, 1)");
             Ejecutar("insert into tblArticulos (clave, nombre, idLinea, idClase, idCuentaSAInventario) values ('T2', 'TUERCA', 1, 1, 1)");
+            Ejecutar("insert into tblImpuestosTipos (clave, nombre) values (1, 'IVA TRASLADADO')");
         }
 
         /// <summary>
@@ -529,7 +530,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         static CompraDetalle Partida(int idArticulo, decimal cantidad, decimal costo)
         {
             return new CompraDetalle { Articulo = new ArticuloDTO { Id = idArticulo }, UnidadMedida1 = new UnidadMedida { Id = 1 }, Cantidad1 = cantidad, Costo = costo, PrecioBase = costo, Subtotal = cantidad * costo, Total = cantidad * costo * 1.16m,
-                Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Tipo = "IVA", Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
+                Impuestos = new List<CompraImpuesto> { new CompraImpuesto { Impuesto = new ImpuestoTipo { Id = 1 }, Tipo = "IVA", Tasa = 16, Base = cantidad * costo, Importe = cantidad * costo * 0.16m } } };
         }
 
         [Fact]
@@ -545,6 +546,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             var leida = (Compra)JsonManager.ConvertJsonToObject(typeof(Compra), Respuesta(BuscarCompra));
             Assert.Equal(2, leida.Detalle.Count);
             Assert.Equal(174m, leida.Total);
+            // Each line's VAT is kept with it.
+            Assert.Equal("8.000000|16.000000", Escalar("select string_agg(cast(importe as varchar), '|') from tblDocumentosComprasEmitidosDetalleImpuestos"));
             // The supplier's credit in payables: the purchase's total, its series and folio and the supplier's invoice.
             Assert.Equal("A|174.000000|1|FP-77|A1", Escalar("select concat(cargoAbono,'|',importeAbono,'|',idCompra,'|',facturaProveedor,'|',docuSerie,docuNumero) from tblMovimientosCXPDetalle"));
             Assert.Equal("1", Respuesta(NumeroDeCompras));
@@ -622,7 +625,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             // The print's XML serializer and XSLT read their settings in the request: the domain is the application's.
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            EnPeticion<ComprasController>(c => c.ImprimirCompra(1));
+            // Not as inventory (the screen's check off): the VAT printed is its lines' taxes.
+            EnPeticion<ComprasController>(c => c.ImprimirCompra(1, imprimirComoInventario: "false"));
         }
 
         [Fact]
@@ -653,8 +657,45 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             {
                 File.Delete(pdf);
             }
-            foreach (string dato in new[] { "ACEROS DEL NORTE", "TORNILLO", "TUERCA", "174.00" })
+            // Its lines' VAT (8.00 and 16.00) is the taxes' 24.00.
+            foreach (string dato in new[] { "ACEROS DEL NORTE", "TORNILLO", "TUERCA", "24.00", "174.00" })
                 Assert.True(texto.Contains(dato), texto);
+        }
+
+        static void ImprimirDiarioDeCompras()
+        {
+            // The journal screen's values (DiariodeCompras.Imprimir): March 2024, without the company and branch groups, no
+            // other group, supplier 7 by the generic filter, in national currency.
+            var parametros = new string[32];
+            for (int i = 0; i < parametros.Length; i++)
+                parametros[i] = "False";
+            parametros[0] = "DIARIO DE COMPRAS";
+            parametros[1] = "2024/03/01";
+            parametros[2] = "2024/03/31";
+            parametros[3] = "1";
+            parametros[4] = "2";
+            parametros[5] = "1";
+            parametros[8] = "where ( c.Proveedor.Clave = 7)";
+            parametros[9] = "";
+            parametros[10] = "Del 01/03/2024 al 31/03/2024";
+            parametros[11] = "";
+            parametros[14] = "";
+            parametros[20] = "0";
+            Imprimir<ComprasController>(c => c.GuardarParametrosDiarioComprasSL(string.Join("|", parametros)));
+        }
+
+        [Fact]
+        public void DiarioDeComprasImprimeLaCompraConSuProveedorYSuTotal()
+        {
+            CatalogosCompras();
+            // The journal shows the companies of the user's branches, as the users' screen assigns them.
+            Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+
+            string diario = Respuesta(ImprimirDiarioDeCompras);
+            Assert.True(diario.Contains("DIARIO DE COMPRAS"), diario);
+            Assert.True(diario.Contains("ACEROS DEL NORTE") && diario.Contains("174.00"), diario);
         }
 
         static void CancelarCompra()

@@ -96,6 +96,7 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [noActualizarCorteCajaCerrado] [bit] NOT NULL DEFAULT 0,
     [tiposComprobantes] [varchar](500) NULL,
     [tiposComprobantesCompra] [varchar](500) NULL,
+    [seriesCompra] [varchar](500) NULL,
     [tieneAccesoAListas] [bit] NULL,
     [noUsarCosto] [bit] NOT NULL DEFAULT 0,
     [soloPuedeVisualizarTableroVentas] [bit] NULL,

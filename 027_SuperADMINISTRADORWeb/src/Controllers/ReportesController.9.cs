@@ -211,6 +211,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptDiarioTesoreria":
                     detalle = new rptDiarioTesoreria(Parametros.Seleccion.Split('|'), session, 0);
                     break;
+                case "rptDiarioCompras":
+                    detalle = new rptDiarioCompras(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa);
+                    break;
                 case "rptRelacionesAnaliticas":
                     detalle = string.IsNullOrEmpty(Parametros.ExtraParams) ? new rptRelacionesAnaliticas() : new rptRelacionesAnaliticas(Parametros.ExtraParams);
                     break;

@@ -10,7 +10,7 @@ namespace SuperADMINISTRADOR.Web.Models
     public partial class ServiciosCompra
     {
         /// <summary>
-        /// Saves a purchase document with its lines and, for a document that is not a cancellation (CancelarCompra saves
+        /// Saves a purchase document with its lines and their taxes and, for a document that is not a cancellation (CancelarCompra saves
         /// its reversal with the cancellation date and makes the payables and inventory reversals itself), its entry into
         /// inventory under its kind's inventory concept and account (tblDocumentosCompras) and its credit in the
         /// supplier's payables under its kind's concept and account.
@@ -19,7 +19,12 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             if (entity.Detalle != null)
                 foreach (CompraDetalle detalle in entity.Detalle)
+                {
                     detalle.Compra = entity;
+                    if (detalle.Impuestos != null)
+                        foreach (CompraImpuesto impuesto in detalle.Impuestos)
+                            impuesto.Detalle = detalle;
+                }
             entity = _DAO.Save(entity);
             if (entity.FechaCancelacion.HasValue)
                 return entity;
