@@ -31,11 +31,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionParametros", new ParametrosReporteDTO
             {
                 Titulo = p[0],
-                TipoReporte = "true",
                 Entidad = "rptDiarioCompras",
-                Hql = "",
-                NombrePantalla = "",
-                NumeroCeros = "",
                 // rptDiarioCompras reads [2] and [3] the page breaks, [4] the group, [5] the first order, [6] total kilos.
                 Seleccion = string.Join("|", p[3], p[4], p[6], p[7], p[5], p[4], p[29]),
                 Rango = p[10]
