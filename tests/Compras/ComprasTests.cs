@@ -138,6 +138,7 @@ namespace SuperADMINISTRADOR.Tests.Compras
                         string accion = (string)dominio.GetData("accion");
                         (accion == null ? compras.ActualizarComentarioTablero(1, "Llega el lunes, d'Oro")
                             : accion == "factura" ? compras.ActualizarFactProv(1, 1, 1, "FP-9", "F", 20, 7)
+                            : accion == "eliminar" ? compras.EliminarDocumentoCompraEmitido(1, 0, "")
                             : compras.ExisteSolicitudCompra(1, 1, 2, "F", long.Parse(accion))).ExecuteResult(peticion.ControllerContext());
                         peticion.Context.Response.Flush();
                         dominio.SetData("respuesta", peticion.Salida.ToString());
@@ -185,6 +186,25 @@ namespace SuperADMINISTRADOR.Tests.Compras
             {
                 c.Open();
                 Assert.Equal("FP-9|FP-9|FP-2", new SqlCommand("select concat((select facturaProveedor from tblDocumentosComprasEmitidos where id = 1), '|', (select facturaProveedor from tblMovimientosCXPDetalle where idProveedor = 7), '|', (select facturaProveedor from tblMovimientosCXPDetalle where idProveedor = 8))", c).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void EliminarLaCompraBorraSusRenglonesEImpuestos()
+        {
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 20, '20240305')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 21, '20240305')");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, partida) values (1, 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalleImpuestos (idDocumentoCompraEmitidoDetalle, tasa) values (1, 16)");
+            aplicacion.Dato("accion", "eliminar");
+
+            aplicacion.Ejecutar(AccionDeCompras);
+
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            using (var c = new SqlConnection(conexion))
+            {
+                c.Open();
+                Assert.Equal("21|0|0", new SqlCommand("select concat((select folio from tblDocumentosComprasEmitidos), '|', (select count(*) from tblDocumentosComprasEmitidosDetalle), '|', (select count(*) from tblDocumentosComprasEmitidosDetalleImpuestos))", c).ExecuteScalar());
             }
         }
 

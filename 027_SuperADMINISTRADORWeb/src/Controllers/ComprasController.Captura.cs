@@ -118,6 +118,29 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
         }
 
+        /// <summary>
+        /// Deletes the purchase document lId (ServiciosCompra.Delete); a VelleLioException's number follows its message
+        /// after "|", which the screen reads to ask for an authorizing user again.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarDocumentoCompraEmitido(long lId, int iUsuarioAutoriza = 0, string strContrasenaUsuarioAutoriza = "")
+        {
+            try
+            {
+                ServiciosCompra().Delete(new Compra { Id = lId }, iUsuarioAutoriza, strContrasenaUsuarioAutoriza ?? "");
+                return new JsonDataResult("{success:true}");
+            }
+            catch (VelleLioException ex) when (ex.NumeroError > 0)
+            {
+                NHibernateHelper.Instance.RollbackTransactionOn(sm.currentDataBase);
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "|" + ex.NumeroError + "'}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
         /// <summary>Marks the purchase document as printed or not (the screen's printed indicator).</summary>
         [SessionPerRequestFilter]
         public ActionResult MarcarComprobanteComoImpreso(long idComprobante, bool esImpreso)

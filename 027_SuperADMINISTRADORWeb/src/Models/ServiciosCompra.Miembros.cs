@@ -10,6 +10,9 @@ using Bytescout.XLS;
 using VelleLio.Base.Data;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using Spring.Context.Support;
+using VelleLio.Base.Excepciones;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
@@ -339,9 +342,27 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("BuscarArticuloEnListaCosto");
         }
 
+        /// <summary>
+        /// Deletes the issued purchase document with its lines and their taxes (by SQL: reading the whole Compra fails on
+        /// any reference whose row is gone). An authorizing user
+        /// sent must give his password (MD5, as the screen sends it); else error 2, whose "|2" reopens the screen's
+        /// authorization window.
+        /// </summary>
         public void Delete(Compra entity, int iUsuarioAutoriza, string strContrasenaUsuarioAutoriza)
         {
-            throw new NotImplementedException("Delete");
+            if (iUsuarioAutoriza > 0)
+            {
+                var serviciosUsuario = (IServiciosUsuario)ContextRegistry.GetContext().GetObject("ServiciosUsuario");
+                if (!serviciosUsuario.ValidarContrasenaUsuario(iUsuarioAutoriza, strContrasenaUsuarioAutoriza))
+                    throw new VelleLioException("Contraseña incorrecta del Usuario que autoriza, verifique.", 2);
+            }
+            var sesion = NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase);
+            NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            sesion.CreateSQLQuery("delete i from tblDocumentosComprasEmitidosDetalleImpuestos i inner join tblDocumentosComprasEmitidosDetalle d on d.id = i.idDocumentoCompraEmitidoDetalle where d.idDocumentoCompraEmitido = :id")
+                .SetInt64("id", entity.Id).ExecuteUpdate();
+            sesion.CreateSQLQuery("delete from tblDocumentosComprasEmitidosDetalle where idDocumentoCompraEmitido = :id").SetInt64("id", entity.Id).ExecuteUpdate();
+            if (sesion.CreateSQLQuery("delete from tblDocumentosComprasEmitidos where id = :id").SetInt64("id", entity.Id).ExecuteUpdate() == 0)
+                throw new VelleLioException("No se encontró el comprobante, verifique.");
         }
 
         // Called by ComprasController (ObtenerComprasEXCEL, GuardarParametroComprasProducto), but the layout
