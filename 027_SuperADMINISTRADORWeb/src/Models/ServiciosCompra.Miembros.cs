@@ -343,7 +343,7 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>
-        /// Deletes the issued purchase document with its lines and their taxes (by SQL: reading the whole Compra fails on
+        /// Deletes the issued purchase document with its lines and their taxes, payment terms and other charges (by SQL: reading the whole Compra fails on
         /// any reference whose row is gone). An authorizing user
         /// sent must give his password (MD5, as the screen sends it); else error 2, whose "|2" reopens the screen's
         /// authorization window.
@@ -360,7 +360,8 @@ namespace SuperADMINISTRADOR.Web.Models
             NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
             sesion.CreateSQLQuery("delete i from tblDocumentosComprasEmitidosDetalleImpuestos i inner join tblDocumentosComprasEmitidosDetalle d on d.id = i.idDocumentoCompraEmitidoDetalle where d.idDocumentoCompraEmitido = :id")
                 .SetInt64("id", entity.Id).ExecuteUpdate();
-            sesion.CreateSQLQuery("delete from tblDocumentosComprasEmitidosDetalle where idDocumentoCompraEmitido = :id").SetInt64("id", entity.Id).ExecuteUpdate();
+            foreach (string tabla in new[] { "tblDocumentosComprasEmitidosDetalle", "tblDocumentosComprasEmitidosPagos", "tblDocumentosComprasEmitidosOtros" })
+                sesion.CreateSQLQuery("delete from " + tabla + " where idDocumentoCompraEmitido = :id").SetInt64("id", entity.Id).ExecuteUpdate();
             if (sesion.CreateSQLQuery("delete from tblDocumentosComprasEmitidos where id = :id").SetInt64("id", entity.Id).ExecuteUpdate() == 0)
                 throw new VelleLioException("No se encontró el comprobante, verifique.");
         }
