@@ -819,7 +819,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
 
         /// <summary>The quantities and series of A1 that user 1's capture holds in process (015 PopupListaArticulosenProceso,
         /// ServiciosSerieArticuloProceso; their saves are behind the licence check, so the rows go in by SQL): listed, the
-        /// quantity of a capture line, a line's quantity and a series released, then all the user's series.</summary>
+        /// quantity of a capture line, a line's quantity and a series released, then all the user's series; the serial numbers
+        /// registered of A1, all and those not gone out.</summary>
         [Fact]
         public void ArticulosEnProceso()
         {
@@ -842,6 +843,15 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("S-002", empresa.Escalar("select serie from tblSerieArticulosServicioProceso"));
             empresa.Llamar("Inventarios", "EliminarSerieArticuloProcesoPorUsuario", 1);
             Assert.Equal(0, empresa.Escalar("select count(*) from tblSerieArticulosServicioProceso"));
+
+            // The serial numbers registered of A1 (015 PopupMantenimientosdeSeriesIdentificadorasdeArticulos): one gone out.
+            empresa.Ejecutar("insert into tblArticuloIdentificado (idEmpresa, idSucursal, idCuentaInventario, idArticulo, serie, fechaEntrada) values (1, 1, 1, 1, 'S-001', '20240601')",
+                             "insert into tblArticuloIdentificado (idEmpresa, idSucursal, idCuentaInventario, idArticulo, serie, fechaEntrada, fechaSalida) values (1, 1, 1, 1, 'S-002', '20240601', '20240603')");
+            string registradas = empresa.Llamar("Inventarios", "ObtenerSeriesDisponibles", 1, 1, 1, "A1", 1);
+            Assert.Contains("\"Serie\":\"S-002\"", registradas);
+            string disponibles = empresa.Llamar("Inventarios", "ObtenerSeriesDisponibles", 1, 1, 1, "A1", 2);
+            Assert.Contains("\"Serie\":\"S-001\"", disponibles);
+            Assert.DoesNotContain("S-002", disponibles);
         }
 
         /// <summary>What is still to be delivered of A9 of an invoice of 10 (015 ConsultasEspecialesProduccion): an exit of 6 and

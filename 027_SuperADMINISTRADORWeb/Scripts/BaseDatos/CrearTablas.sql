@@ -3749,7 +3749,18 @@ CREATE TABLE [dbo].[tblArticuloIdentificado] (
     [idMovimientoInventarioDetalleSalida] [bigint] NULL,
     [idInformacionAduanera] [bigint] NULL,
     [serie] [varchar](250) NULL,
-    [fechaEntrada] [datetime] NULL
+    [fechaEntrada] [datetime] NULL,
+    [idArticulo] [bigint] NULL,
+    [idArticuloCosteo] [bigint] NULL,
+    [idArticuloCosteoSalida] [bigint] NULL,
+    [idCompraDetalle] [bigint] NULL,
+    [idSeriePedimentoCompras] [bigint] NULL,
+    [comprobanteSerie] [varchar](25) NULL,
+    [comprobanteFolio] [bigint] NULL,
+    [comprobanteSerieSalida] [varchar](25) NULL,
+    [comprobanteFolioSalida] [bigint] NULL,
+    [fechaSalida] [datetime] NULL,
+    [sinSerie] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #24: the automatic credit notes' settings and the quoting screen's other options.

@@ -14,7 +14,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// <summary>
     /// The quantities and series of articles that a user's capture holds while in process (015
     /// ServiciosCantidadArticuloServicioProceso, ServiciosSerieArticuloProceso): held one by one or as a list, read, the
-    /// quantity a capture line holds, released. The saves run the services' licence check.
+    /// quantity a capture line holds, released. The saves run the services' licence check. The serial numbers registered.
     /// </summary>
     public partial class InventariosController
     {
@@ -103,6 +103,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             ServiciosSerieProceso.Eliminar(idUsuario);
             return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>The serial numbers of the article (by key) registered in the company and branch (015
+        /// PopupMantenimientosdeSeriesIdentificadorasdeArticulos): all of them (tipoSaldo 1) or those not yet gone out (2).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerSeriesDisponibles(int idEmpresa, int idSucursal, int claveCuentaInventario, string claveArticulo, int tipoSaldo)
+        {
+            var servicio = (IServiciosArticuloIdentificado)ContextRegistry.GetContext().GetObject("ServiciosArticuloIdentificado");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerSeriesDisponiblesPorEmpresaSucursalCuentaArticulo(idEmpresa, idSucursal, claveCuentaInventario, claveArticulo, tipoSaldo), string.Empty));
         }
 
         /// <summary>The series the user holds of the article, inside message.</summary>
