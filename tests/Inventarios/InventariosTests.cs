@@ -820,7 +820,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         /// <summary>The quantities and series of A1 that user 1's capture holds in process (015 PopupListaArticulosenProceso,
         /// ServiciosSerieArticuloProceso; their saves are behind the licence check, so the rows go in by SQL): listed, the
         /// quantity of a capture line, a line's quantity and a series released, then all the user's series; the serial numbers
-        /// registered of A1, all and those not gone out.</summary>
+        /// and customs entries registered of A1, all and those not gone out or used up.</summary>
         [Fact]
         public void ArticulosEnProceso()
         {
@@ -852,6 +852,15 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string disponibles = empresa.Llamar("Inventarios", "ObtenerSeriesDisponibles", 1, 1, 1, "A1", 2);
             Assert.Contains("\"Serie\":\"S-001\"", disponibles);
             Assert.DoesNotContain("S-002", disponibles);
+
+            // Its customs entries (015 PopupMantenimientoABCPedimentos): one used up.
+            empresa.Ejecutar("insert into tblInformacionAduanera (idEmpresa, idSucursal, idCuentaInventario, idArticulo, fechaPedimento, numeroPedimento, aduana, cantidadEntrada, cantidadSalida, existencia) values (1, 1, 1, 1, '20240510', '24 47 3807 4000123', 'NUEVO LAREDO', 10, 4, 6)",
+                             "insert into tblInformacionAduanera (idEmpresa, idSucursal, idCuentaInventario, idArticulo, fechaPedimento, numeroPedimento, aduana, cantidadEntrada, cantidadSalida, existencia) values (1, 1, 1, 1, '20240401', '24 47 3807 4000077', 'NUEVO LAREDO', 5, 5, 0)");
+            string pedimentos = empresa.Llamar("Inventarios", "ObtenerPedimentosDisponibles", 1, 1, 1, "A1", 1);
+            Assert.InRange(pedimentos.IndexOf("4000077"), 0, pedimentos.IndexOf("4000123"));
+            string conExistencia = empresa.Llamar("Inventarios", "ObtenerPedimentosDisponibles", 1, 1, 1, "A1", 2);
+            Assert.Contains("\"Existencia\":6", conExistencia);
+            Assert.DoesNotContain("4000077", conExistencia);
         }
 
         /// <summary>What is still to be delivered of A9 of an invoice of 10 (015 ConsultasEspecialesProduccion): an exit of 6 and

@@ -14,7 +14,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// <summary>
     /// The quantities and series of articles that a user's capture holds while in process (015
     /// ServiciosCantidadArticuloServicioProceso, ServiciosSerieArticuloProceso): held one by one or as a list, read, the
-    /// quantity a capture line holds, released. The saves run the services' licence check. The serial numbers registered.
+    /// quantity a capture line holds, released. The saves run the services' licence check. The serial numbers and customs entries registered.
     /// </summary>
     public partial class InventariosController
     {
@@ -112,6 +112,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             var servicio = (IServiciosArticuloIdentificado)ContextRegistry.GetContext().GetObject("ServiciosArticuloIdentificado");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerSeriesDisponiblesPorEmpresaSucursalCuentaArticulo(idEmpresa, idSucursal, claveCuentaInventario, claveArticulo, tipoSaldo), string.Empty));
+        }
+
+        /// <summary>The customs entries (pedimentos) of the article (by key) in the company and branch (015
+        /// PopupMantenimientoABCPedimentos, popupCapturaSalidaPedimentos): all of them (tipoSaldo 1) or those with stock left (2).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerPedimentosDisponibles(int idEmpresa, int idSucursal, int claveCuentaInventario, string claveArticulo, int tipoSaldo)
+        {
+            var servicio = (IServiciosInformacionAduanera)ContextRegistry.GetContext().GetObject("ServiciosInformacionAduanera");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerPedimentosDisponiblesPorEmpresaSucursalCuentaArticulo(idEmpresa, idSucursal, claveCuentaInventario, claveArticulo, tipoSaldo), string.Empty));
         }
 
         /// <summary>The series the user holds of the article, inside message.</summary>
