@@ -820,7 +820,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         /// <summary>The quantities and series of A1 that user 1's capture holds in process (015 PopupListaArticulosenProceso,
         /// ServiciosSerieArticuloProceso; their saves are behind the licence check, so the rows go in by SQL): listed, the
         /// quantity of a capture line, a line's quantity and a series released, then all the user's series; the serial numbers
-        /// and customs entries registered of A1, all and those not gone out or used up.</summary>
+        /// and customs entries registered of A1, all and those not gone out or used up; the customs entries edited and deleted.</summary>
         [Fact]
         public void ArticulosEnProceso()
         {
@@ -861,6 +861,13 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string conExistencia = empresa.Llamar("Inventarios", "ObtenerPedimentosDisponibles", 1, 1, 1, "A1", 2);
             Assert.Contains("\"Existencia\":6", conExistencia);
             Assert.DoesNotContain("4000077", conExistencia);
+            // The popup's edits sent back: the entry with stock gets its customs agency, the used-up one is deleted.
+            string editado = conExistencia.Replace("\"AgenciaAduanal\":\"\"", "\"AgenciaAduanal\":\"AGENCIA DEL NORTE\"");
+            Assert.Equal("{success:true}", empresa.Llamar("Inventarios", "GuardarActualizarListadePedimentos", editado));
+            Assert.Equal("AGENCIA DEL NORTE", empresa.Escalar("select agenciaAduanal from tblInformacionAduanera where numeroPedimento like '%4000123'"));
+            string agotado = pedimentos.Substring(0, pedimentos.IndexOf("},{", StringComparison.Ordinal) + 1) + "]";
+            Assert.Equal("{success:true}", empresa.Llamar("Inventarios", "EliminarListadePedimentos", agotado));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblInformacionAduanera"));
         }
 
         /// <summary>What is still to be delivered of A9 of an invoice of 10 (015 ConsultasEspecialesProduccion): an exit of 6 and

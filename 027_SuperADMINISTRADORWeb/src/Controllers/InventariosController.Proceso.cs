@@ -28,7 +28,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             get { return (IServiciosSerieArticuloServicioProceso)ContextRegistry.GetContext().GetObject("ServiciosSerieArticuloServicioProceso"); }
         }
 
-        /// <summary>Runs a save; {success:true}, or {success:false,message} after rolling back.</summary>
+        /// <summary>Runs a save or delete; {success:true}, or {success:false,message} after rolling back.</summary>
         ActionResult GuardarEnProceso(Action guardar)
         {
             try
@@ -121,6 +121,30 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             var servicio = (IServiciosInformacionAduanera)ContextRegistry.GetContext().GetObject("ServiciosInformacionAduanera");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerPedimentosDisponiblesPorEmpresaSucursalCuentaArticulo(idEmpresa, idSucursal, claveCuentaInventario, claveArticulo, tipoSaldo), string.Empty));
+        }
+
+        /// <summary>Saves the customs entries of lista (JSON) as the pedimentos popup edited them: new ones added, the others
+        /// updated.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarActualizarListadePedimentos(string lista)
+        {
+            var servicio = (IServiciosInformacionAduanera)ContextRegistry.GetContext().GetObject("ServiciosInformacionAduanera");
+            return GuardarEnProceso(() => ((List<InformacionAduanera>)JsonManager.ConvertJsonToObject(typeof(List<InformacionAduanera>), lista)).ForEach(p => servicio.Save(p)));
+        }
+
+        /// <summary>Deletes the customs entries of lista (JSON) that the pedimentos popup removed.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarListadePedimentos(string lista)
+        {
+            var servicio = (IServiciosInformacionAduanera)ContextRegistry.GetContext().GetObject("ServiciosInformacionAduanera");
+            return GuardarEnProceso(() =>
+            {
+                foreach (InformacionAduanera p in (List<InformacionAduanera>)JsonManager.ConvertJsonToObject(typeof(List<InformacionAduanera>), lista))
+                {
+                    InformacionAduanera guardado = p.Id == 0 ? null : servicio.FindById(p.Id);
+                    if (guardado != null) servicio.Delete(guardado);
+                }
+            });
         }
 
         /// <summary>The series the user holds of the article, inside message.</summary>
