@@ -274,7 +274,8 @@ namespace SqlServerStandIn
                 var n = (NamedTableReference)f;
                 if (n.TableSampleClause != null || n.TemporalClause != null) throw Unsupported(f);
                 if (n.TableHints.Any(h => h.HintKind == TableHintKind.NoLock || h.HintKind == TableHintKind.ReadUncommitted)) current.NoLock = true;
-                return ObjectName(n.SchemaObject) + (n.Alias != null ? " AS " + Ident(n.Alias.Value) : "");
+                // The hints it drops may touch the next word ("with(nolock)on"): a space keeps the two apart.
+                return ObjectName(n.SchemaObject) + (n.Alias != null ? " AS " + Ident(n.Alias.Value) : "") + (n.TableHints.Count > 0 ? " " : "");
             }
             if (f is TableHint) return "";
             if (f is VariableTableReference)
@@ -616,6 +617,8 @@ namespace SqlServerStandIn
             var kind = KindOf(type);
             if (kind == SqlKind.NVarChar)
             {
+                // A string converted to a string keeps its text (the style is ignored), and stays a literal that compares with a date as SQL Server's implicit conversion does.
+                if (value is StringLiteral) return v;
                 if (fmt == null) return "CAST(" + v + " AS " + pgType + ")";
                 return "CAST(to_char(CAST(" + v + " AS timestamp), '" + fmt + "') AS " + pgType + ")";
             }

@@ -226,6 +226,93 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(2, Convert.ToInt32(ventas.Escalar("select count(*) from tblDocumentosVentasEmitidosDatosCheques where conciliado = 1")));
         }
 
+        /// <summary>
+        /// With the setting that sends the payment forms to the close, A1 paid by card (the sale's terminal data) and A2 by
+        /// deposit come into the day's close by themselves; the saved close keeps them and marks both sales' data as taken.
+        /// </summary>
+        [Fact]
+        public void LosPagosConTarjetaYDepositoDeLasVentasEntranAlCorte()
+        {
+            // Before the first call: the settings are read once per company and branch.
+            ventas.Ejecutar("update tblConfiguracionGlobal set valor = 'True' where campo = 'DiversosVentasEnviarFormaPagoCorteCaja'");
+            DosFacturas();
+            ventas.Ejecutar("insert into tblBancos (clave, nombre) values (1, 'BANCO DEL NORTE')");
+            ventas.Ejecutar("insert into tblCuentasBancarias (idEmpresa, idBanco, clave, nombre) values (1, 1, 1, 'CHEQUES NORTE')");
+            ventas.Ejecutar("insert into tblTerminalesBancarias (clave, idEmpresa, idSucursal, idBanco, nombre, numero) values (1, 1, 1, 1, 'TERMINAL CAJA', 'T-900')");
+            ventas.Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (4, 'TARJETA DE CREDITO', 'TC')");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDatosTerminales (idBanco, idCuentaBancaria, idTerminal, idMetodo, numeroLote, importe) values (1, 1, 1, (select max(id) from tblMetodosPagosIngresos), '000077', 348)");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDatosDepositos (idBanco, idCuentaBancaria, referencia, importe) values (1, 1, 'DEP-9', 348)");
+            ventas.Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosTerminal = 1 where idDocumentoVentaEmitido = (select id from tblDocumentosVentasEmitidos where folio = 1)");
+            ventas.Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosDeposito = 1 where idDocumentoVentaEmitido = (select id from tblDocumentosVentasEmitidos where folio = 2)");
+
+            var corte = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
+            var terminal = corte.Terminales.Single();
+            Assert.Equal(348m, terminal.Importe);
+            Assert.Equal("T-900", terminal.Terminal.Numero);
+            Assert.Equal(1L, terminal.Folio);
+            var deposito = corte.FichasDeposito.Single();
+            Assert.Equal(348m, deposito.Importe);
+            Assert.Equal("DEP-9", deposito.Referencia);
+            Assert.Equal(2L, deposito.Folio);
+
+            corte.Empresa = new EmpresaDTO { Id = 1 };
+            corte.Sucursal = new SucursalDTO { Id = 1 };
+            corte.Cajero = new UsuarioDTO { Id = 1 };
+            corte.Fecha = DateTime.Today;
+            corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } }));
+            Assert.Equal(1, Convert.ToInt32(ventas.Escalar("select count(*) from tblDocumentosVentasEmitidosDatosTerminales where conciliado = 1")));
+            Assert.Equal(1, Convert.ToInt32(ventas.Escalar("select count(*) from tblDocumentosVentasEmitidosDatosDepositos where conciliado = 1")));
+            var leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
+            Assert.Equal("T-900", leido.Terminales.Single().Terminal.Numero);
+            Assert.Equal(1L, leido.FichasDeposito.Single().IdDatosDeposito);
+        }
+
+        /// <summary>
+        /// A scheme of 10 % for seller 1 on the articles' kind, all of it when paid within 30 days, is saved as the schemes'
+        /// screen saves it; the commissions of the two cash invoices (paid the same day, 300.00 before VAT each) are then
+        /// listed for the generation popup and printed.
+        /// </summary>
+        [Fact]
+        public void UnEsquemaDeComisionesSeGuardaYLasComisionesDeLasVentasPagadasSeImprimen()
+        {
+            // The articles' kind (the articles' screen sets it).
+            ventas.Ejecutar("insert into tblTiposArticulo (clave, nombre) values (1, 'PRODUCTO')");
+            ventas.Ejecutar("update tblArticulos set idTipo = 1");
+            DosFacturas();
+            var esquema = new Comision
+            {
+                Clave = 1, Nombre = "VENDEDORES", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                FechaVigenciaInicio = DateTime.Today.AddDays(-30), FechaVigenciaFin = DateTime.Today.AddDays(30),
+                Detalle = new List<ComisionDetalle> { new ComisionDetalle { Usuario = new UsuarioDTO { Id = 1 }, TipoArticulo = new TipoArticulo { Id = 1 }, PorcentajeComision = 10m } },
+                Reglas = new List<ComisionRegla> { new ComisionRegla { TipoArticulo = new TipoArticulo { Id = 1 }, Periodo = "0-30", PorcentajeAplicar = 100m } }
+            };
+            string respuesta = ventas.Llamar("GuardarActualizarComision", new Dictionary<string, object> { { "jsonComision", JsonManager.ConvertObjectToJSON(esquema) } });
+            Assert.StartsWith("{success:true, message:'", respuesta);
+            // Saved again (its id), its percentages and rules are replaced, not added.
+            esquema.Id = int.Parse(respuesta.Split('\'')[1]);
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarActualizarComision", new Dictionary<string, object> { { "jsonComision", JsonManager.ConvertObjectToJSON(esquema) } }));
+            Assert.Equal(1L, Convert.ToInt64(ventas.Escalar("select count(*) from tblComisionesDetalle")));
+            Assert.Equal(1L, Convert.ToInt64(ventas.Escalar("select count(*) from tblComisionesReglas")));
+
+            // Each invoice's payment in receivables, on its charge's movement (the receivables' payment screen; the cash
+            // sale's save keeps only the charge).
+            ventas.Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idVenta, idMoneda, cargoAbono, docuSerie, docuNumero, importeCargo, importeAbono, diferencia) " +
+                            "select idMovimientoCXC, idCliente, idVenta, idMoneda, 'A', docuSerie, docuNumero, 0, importeCargo, 0 from tblMovimientosCXCDetalle where cargoAbono = 'C'");
+            var parametros = new rptComisionesVentas { NombreReporte = "COMISIONES DE VENTAS", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 2, Orden = 1, OrdenadoPor = 2, OrdenadoPor2 = 2, StrWhere = "", RangoFechas = "" };
+            var llamada = new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } };
+            respuesta = ventas.Llamar("GuardarParametrosComisionesVentas", llamada);
+            Assert.StartsWith("{success:true", respuesta);
+            var comisiones = (List<ComisionVenta>)JsonManager.ConvertJsonToObject(typeof(List<ComisionVenta>), VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Split('\'')[1]));
+            Assert.Equal(4, comisiones.Count);
+            Assert.Equal(60m, comisiones.Sum(c => c.Comision));
+            Assert.All(comisiones, c => Assert.Equal(10m, c.PorcentajeAplicable));
+            string impresion = ventas.Llamar("GuardarParametrosComisionesVentas", llamada, true);
+            Assert.Contains("COMISIONES DE VENTAS", impresion);
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("A2", impresion);
+        }
+
         [Fact]
         public void UnCorteConFechaFuturaSeRechaza()
         {

@@ -62,7 +62,10 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0,
     [certificado] [varchar](250) NULL,
     [clavePrivada] [varchar](250) NULL,
-    [contrasenaClavePrivada] [varchar](250) NULL
+    [contrasenaClavePrivada] [varchar](250) NULL,
+    [pac] [int] NOT NULL DEFAULT 0,
+    [usuarioPac] [varchar](250) NULL,
+    [usuarioPassPac] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSucursales] (
@@ -140,7 +143,7 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [horaFinLabor] [varchar](10) NULL,
     [tipoUsuario] [int] NULL,
     [actualizarContrasena] [bit] NULL,
-    [accesoCorporativo] [bit] NULL,
+    [esAccesoCorporativo] [bit] NULL,
     [vioVideoCRM] [bit] NULL,
     [puedeVerCarteraSucursales] [bit] NULL,
     [puedeVerPendientesSurtirSucursales] [bit] NULL,
@@ -744,7 +747,14 @@ CREATE TABLE [dbo].[tblClientes] (
     [codigoUsuario] [int] NULL,
     [idRegimenSAT] [int] NULL,
     [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0,
-    [permiteNoPorDefinirENPPD] [bit] NOT NULL DEFAULT 0
+    [permiteNoPorDefinirENPPD] [bit] NOT NULL DEFAULT 0,
+    [idClienteCabecera] [int] NULL,
+    [lunesC] [bit] NOT NULL DEFAULT 0,
+    [martesC] [bit] NOT NULL DEFAULT 0,
+    [miercolesC] [bit] NOT NULL DEFAULT 0,
+    [juevesC] [bit] NOT NULL DEFAULT 0,
+    [viernesC] [bit] NOT NULL DEFAULT 0,
+    [sabadoC] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -1358,6 +1368,7 @@ CREATE TABLE [dbo].[tblCFDReporteMensual] (
 GO
 CREATE TABLE [dbo].[tblUsuariosCajas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NULL,
     [nombre] [varchar](100) NULL
 )
 GO
@@ -1650,7 +1661,7 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (
     [descuentoUnidadMedida1] [decimal](18, 6) NOT NULL DEFAULT 0,
     [descuentoUnidadMedida2] [decimal](18, 6) NOT NULL DEFAULT 0,
     [descuentoUnidadMedidaTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [idArticulo] [int] NULL,
+    [idArticulo] [bigint] NULL,
     [idCuentaInventario] [int] NULL,
     [idDocumentoVentaEmitido] [bigint] NOT NULL,
     [idMoneda] [int] NULL,
@@ -3196,6 +3207,7 @@ CREATE TABLE [dbo].[tblMetodosPagosIngresos] (
     [abreviacion] [varchar](50) NULL,
     [idTipo] [int] NULL,
     [idTipoSAT] [int] NULL,
+    [idTipoMetodo] [int] NULL,
     [noGeneraComplemento] [bit] NOT NULL DEFAULT 0
 )
 GO
@@ -4027,6 +4039,7 @@ CREATE TABLE [dbo].[tblMovimientosTerminalCorteCaja] (
     [idBanco] [int] NULL,
     [idCuentaBancaria] [int] NULL,
     [idMetodoPago] [int] NULL,
+    [idTerminal] [int] NULL,
     [numeroLote] [varchar](50) NULL,
     [referencia] [varchar](100) NULL,
     [tipo] [int] NOT NULL DEFAULT 0,
@@ -4896,7 +4909,11 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
     [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [nombreImpuesto] [varchar](100) NULL,
-    [tipo] [varchar](5) NULL
+    [tipo] [varchar](5) NULL,
+    [idImpuestoTipo] [int] NOT NULL DEFAULT 0,
+    [idImpuesto] [int] NULL,
+    [impuestoId] [int] NOT NULL DEFAULT 0,
+    [incluidoEnPrecio] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #26 deleted payments (i26c): the customer payments deleted from the payment capture screen
@@ -5712,6 +5729,156 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
     [nombre] [varchar](500) NULL
 )
 GO
+-- #22 (k22): the SAT's postal codes (Configuracion/ObtenerCodigoPostalSAT), the home screen's pending-purchases
+-- status (Configuracion/GuardarEstatusCompPend, ObtenerEstatusCompPendGen), the articles' sale-price history (its
+-- orphans go when a company is deleted: Control/EliminarEntidad; the price lookups read it), the log of the references
+-- to deleted rows that the repair of relations clears (EliminaRelacionesAnormales.sql)
+CREATE TABLE [dbo].[tblCodigosPostalesSAT] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codigoPostal] [varchar](5) NOT NULL,
+    [claveEstado] [varchar](3) NULL,
+    [claveMunicipio] [varchar](3) NULL,
+    [claveLocalidad] [varchar](2) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPrincipal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [estatusComprobantePendiente] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulosHistoricosPreciosVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [int] NOT NULL,
+    [idImpuesto] [int] NULL,
+    [desde] [datetime] NULL,
+    [precioBase] [decimal](18, 6) NULL
+)
+GO
+CREATE TABLE [dbo].[tblBitacoraRelaciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tabla1] [varchar](128) NULL,
+    [tabla2] [varchar](128) NULL,
+    [columna] [varchar](128) NULL,
+    [fecha] [datetime] NULL,
+    [tipo] [varchar](20) NULL,
+    [registros] [int] NULL
+)
+GO
+-- #25 (k25): the bank terminals' catalogue, the sales' card-terminal and deposit payment data (a payment's
+-- idDatosTerminal / idDatosDeposito) and the kinds of partial cash deliveries, as the cash close's queries name them
+CREATE TABLE [dbo].[tblTiposEntregasParciales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [noCargarParaCaptura] [bit] NOT NULL DEFAULT 0,
+    [paraConfirmaciones] [bit] NOT NULL DEFAULT 0,
+    [paraConfirmacionesEfectivo] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTerminalesBancarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idBanco] [int] NULL,
+    [nombre] [varchar](250) NULL,
+    [numero] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosTerminales] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [idTerminal] [int] NULL,
+    [idMetodo] [int] NULL,
+    [numeroLote] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [idFacturasustituye] [bigint] NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosDepositos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [referencia] [varchar](100) NULL,
+    [fecha] [datetime] NOT NULL DEFAULT GETDATE(),
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #25 (k25): the sales commission schemes (Comision, their percentages and rules) and the commissions generated for
+-- sales
+CREATE TABLE [dbo].[tblComisiones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fechaVigenciaInicio] [datetime] NOT NULL,
+    [fechaVigenciaFin] [datetime] NOT NULL,
+    [descuentaNotaCredito] [bit] NOT NULL DEFAULT 0,
+    [comisionPorUtilidad] [bit] NOT NULL DEFAULT 0,
+    [aplicaTodasSucursales] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblComisionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComision] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [idPerfil] [int] NULL,
+    [idTipoArticulo] [int] NULL,
+    [porcentajeComision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblComisionesReglas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComision] [int] NOT NULL,
+    [idTipoArticulo] [int] NULL,
+    [periodo] [varchar](50) NULL,
+    [porcentajeAplicar] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblComisionesVentasGeneradas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NOT NULL DEFAULT 0,
+    [comision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [comisionPagada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [comisionAbonada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCuentaPorPagar] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](20) NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL
+)
+GO
+-- #26 (k26): the contacts of a customer (the customers' collection print reads the phones of its contact of orden 1)
+CREATE TABLE [dbo].[tblContactosClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCliente] [int] NOT NULL,
+    [idContacto] [int] NOT NULL
+)
+GO
 -- #28 (k28): the daily express audits of an inventory account (015 AuditoriaExpressInventarioFisico) and their lines
 CREATE TABLE [dbo].[tblAuditoriasExpressInventarioFisico] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -5774,5 +5941,160 @@ CREATE TABLE [dbo].[tblFraccionesArancelarias] (
     [clave] [varchar](10) NULL,
     [nombre] [varchar](500) NULL,
     [fraccion] [varchar](20) NULL
+)
+GO
+-- #29 (k29): the fleet's tyres and the tyre and battery changes (Vehiculos/BuscarLLantasNoAsignadas, GuardarHistoricoLlanta, GuardarHistoricoBateria)
+CREATE TABLE [dbo].[tblLlantas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [medida] [varchar](250) NULL,
+    [rendimiento] [int] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [odometroInicial] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [vida] [int] NOT NULL DEFAULT 0,
+    [recorrido] [int] NOT NULL DEFAULT 0,
+    [milimetros] [int] NOT NULL DEFAULT 0,
+    [renovacion] [bit] NOT NULL DEFAULT 0,
+    [CostoRenovacion] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricoLLantas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [idLlantaAnt] [int] NULL,
+    [nombreLlantaAnt] [varchar](250) NULL,
+    [idLlantaAct] [int] NULL,
+    [nombreLlantaAct] [varchar](250) NULL,
+    [fechaCambio] [datetime] NULL,
+    [motivo] [varchar](500) NULL,
+    [posicion] [varchar](10) NULL,
+    [odometroInicial] [int] NOT NULL DEFAULT 0,
+    [recorrido] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblHistoricoBaterias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [bateriaAnt] [varchar](250) NULL,
+    [bateriaAct] [varchar](250) NULL,
+    [fechaCambio] [datetime] NULL,
+    [motivo] [varchar](500) NULL
+)
+GO
+-- #29 (k29): cash receipts deposited to treasury (Tesoreria/GenerarMovimientoTesoreriaEfectivo) and the payment methods' kinds
+CREATE TABLE [dbo].[tblTipoMetodos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosEfectivoTesoreria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuenta] [int] NULL,
+    [clave] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [fechaInicio] [datetime] NOT NULL,
+    [fechaFin] [datetime] NOT NULL,
+    [idsMovCXP] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosEfectivoDetalleTesoreria] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientoEfectivo] [bigint] NOT NULL,
+    [serie] [varchar](10) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
+)
+GO
+-- #29 (k29): vehicle services: their kinds and catalogue, a vehicle's scheduled services (Configuracion/CambiarServiciosVehiculo) and the services done
+CREATE TABLE [dbo].[tblTiposServiciosVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblServiciosVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [idTipoServicioVehiculo] [int] NULL,
+    [repetirCada] [int] NOT NULL DEFAULT 0,
+    [idPeriodoRepiteServicioVehiculo] [int] NULL,
+    [odometro] [int] NOT NULL DEFAULT 0,
+    [horometro] [int] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblServiciosProgramadosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NULL,
+    [idServicioVehiculo] [int] NULL,
+    [ultimoServicio] [datetime] NULL,
+    [repetir] [bit] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [unidadRepetir] [int] NOT NULL DEFAULT 0,
+    [idFrecuencia] [int] NULL,
+    [repetirPorOdometro] [int] NOT NULL DEFAULT 0,
+    [repetirPorHora] [int] NOT NULL DEFAULT 0,
+    [fechaSiguienteServicio] [datetime] NULL,
+    [repetirPorOdometroPorFecha] [int] NOT NULL DEFAULT 0,
+    [unidadRecordar] [int] NOT NULL DEFAULT 0,
+    [idFrecuenciaRecordar] [int] NULL,
+    [numeroOdometroRecordar] [int] NOT NULL DEFAULT 0,
+    [numeroHoraRecordar] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaTerminado] [datetime] NULL,
+    [odometroTerminado] [int] NOT NULL DEFAULT 0,
+    [observacionesTerminado] [varchar](max) NULL,
+    [odometroServicio] [int] NOT NULL DEFAULT 0,
+    [horaServicio] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblServiciosVehiculosRealizados] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVehiculo] [int] NULL,
+    [fecha] [datetime] NOT NULL,
+    [idServicioVehiculo] [int] NULL,
+    [odometro] [int] NOT NULL DEFAULT 0,
+    [horometro] [int] NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
+-- #29 (k29): the branches' monthly expense budget (Tesoreria/GuardarActualizarAsignacionPresupuestoGastoSucursal)
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosGastosSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL,
+    [idMes] [int] NULL,
+    [idEmpresa] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosGastosSucursalesDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionPresupuesto] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #29 (k29): the banks' other movements of a day (Tesoreria/GuardarOtrosMovimientos), read by the bank analysis
+CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [concepto] [varchar](250) NULL,
+    [fecha] [datetime] NOT NULL
 )
 GO
