@@ -789,7 +789,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
 
         /// <summary>An express audit of the day (015 AuditoriaExpressInventarioFisico; its first save is behind the licence
         /// check, so its rows go in by SQL) read with its lines and counts; its save answers the check's refusal as the
-        /// screen reads an error; its verifier prints the lines; the cash closing's check (ExisteAuditoriasCertificacion) is true once its five lines are there.</summary>
+        /// screen reads an error; its verifier prints the lines; the cash closing's check (ExisteAuditoriasCertificacion) is
+        /// true once its five lines are there; a day with no audit is empty, or made of the articles sold lately.</summary>
         [Fact]
         public void AuditoriaExpressDelDia()
         {
@@ -815,6 +816,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                              "values (" + id + ", 1, 1, 1, 4, 10, 'PIEZA', 10, 0, '20241105 09:00', '20241105 09:40')");
             Assert.Equal("true", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241105"));
             Assert.Equal("false", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241106"));
+            // A day with no audit and no sales in the six months before today: an empty audit (Id 0), nothing saved.
+            Assert.StartsWith("{\"Anio\":0,\"AuditoriasExpressInventarioFisicoDetalle\":null", empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaExpress", 1, 1, 1, "20241106"));
+            // With a sale of A1 today the day's audit is made of the articles sold lately, and its save stops at the licence check.
+            empresa.Ejecutar("insert into tblTiposDocumentos (clave, nombre) values (30, 'FACTURA')",
+                             "insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo) select 30, 'FACTURA', id from tblTiposDocumentos where clave = 30",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select 301, 'FA', id, 1, 1, getdate() from tblDocumentosVentas where clave = 30",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal) select id, 1, 'TORNILLO', 2, 5, 10 from tblDocumentosVentasEmitidos where folio = 301");
+            Assert.Contains("clave de acceso", empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaExpress", 1, 1, 1, "20241107"));
         }
 
         /// <summary>The quantities and series of A1 that user 1's capture holds in process (015 PopupListaArticulosenProceso,
