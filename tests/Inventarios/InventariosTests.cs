@@ -829,7 +829,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         /// <summary>The quantities and series of A1 that user 1's capture holds in process (015 PopupListaArticulosenProceso,
         /// ServiciosSerieArticuloProceso; their saves are behind the licence check, so the rows go in by SQL): listed, the
         /// quantity of a capture line, a line's quantity and a series released, then all the user's series; the serial numbers
-        /// and customs entries registered of A1, all and those not gone out or used up; the customs entries edited and deleted.</summary>
+        /// and customs entries registered of A1, all and those not gone out or used up; a serial renamed and one added; the
+        /// customs entries edited and deleted.</summary>
         [Fact]
         public void ArticulosEnProceso()
         {
@@ -861,6 +862,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string disponibles = empresa.Llamar("Inventarios", "ObtenerSeriesDisponibles", 1, 1, 1, "A1", 2);
             Assert.Contains("\"Serie\":\"S-001\"", disponibles);
             Assert.DoesNotContain("S-002", disponibles);
+            string nueva = "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"CuentaInventario\":{\"Id\":1},\"ArticuloServicio\":{\"Clave\":\"A1\"},\"Serie\":\"S-003\",\"FechaEntrada\":\"\\/Date(1717200000000)\\/\"}";
+            Assert.Equal("{success:true}", empresa.Llamar("Inventarios", "GuardarActualizarListadeSeries", disponibles.Replace("S-001", "S-001A").TrimEnd(']') + "," + nueva + "]"));
+            Assert.Equal("S-001A,S-002,S-003", string.Join(",", Regex.Matches(empresa.Llamar("Inventarios", "ObtenerSeriesDisponibles", 1, 1, 1, "A1", 1), "\"Serie\":\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(v => v)));
 
             // Its customs entries (015 PopupMantenimientoABCPedimentos): one used up.
             empresa.Ejecutar("insert into tblInformacionAduanera (idEmpresa, idSucursal, idCuentaInventario, idArticulo, fechaPedimento, numeroPedimento, aduana, cantidadEntrada, cantidadSalida, existencia) values (1, 1, 1, 1, '20240510', '24 47 3807 4000123', 'NUEVO LAREDO', 10, 4, 6)",

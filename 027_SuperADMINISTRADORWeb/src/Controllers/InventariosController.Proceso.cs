@@ -114,6 +114,24 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerSeriesDisponiblesPorEmpresaSucursalCuentaArticulo(idEmpresa, idSucursal, claveCuentaInventario, claveArticulo, tipoSaldo), string.Empty));
         }
 
+        /// <summary>Saves the serial numbers of lista (JSON) as the series popup edited them: new ones (which carry only their
+        /// article's key) added to that article, the others updated.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarActualizarListadeSeries(string lista)
+        {
+            var servicio = (IServiciosArticuloIdentificado)ContextRegistry.GetContext().GetObject("ServiciosArticuloIdentificado");
+            var articulos = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+            return GuardarEnProceso(() =>
+            {
+                foreach (ArticuloIdentificado serie in (List<ArticuloIdentificado>)JsonManager.ConvertJsonToObject(typeof(List<ArticuloIdentificado>), lista))
+                {
+                    if (serie.ArticuloServicio != null && serie.ArticuloServicio.Id == 0 && !string.IsNullOrEmpty(serie.ArticuloServicio.Clave))
+                        serie.ArticuloServicio = new ArticuloDTO { Id = articulos.ObtenerArticuloServicioPorClave(serie.Empresa.Id, serie.Sucursal.Id, serie.ArticuloServicio.Clave).Id };
+                    servicio.Save(serie);
+                }
+            });
+        }
+
         /// <summary>The customs entries (pedimentos) of the article (by key) in the company and branch (015
         /// PopupMantenimientoABCPedimentos, popupCapturaSalidaPedimentos): all of them (tipoSaldo 1) or those with stock left (2).</summary>
         [SessionPerRequestFilter]
