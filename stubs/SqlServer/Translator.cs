@@ -736,6 +736,7 @@ namespace SqlServerStandIn
                 case "COUNT_BIG": return Rename(f, "count");
                 case "SUM": return Rename(f, "tsql.tsum");
                 case "AVG": return Rename(f, "tsql.tavg");
+                case "STDEV": return "CAST(" + Rename(f, "stddev_samp") + " AS float)";
                 case "NEWID": return "gen_random_uuid()";
                 case "ISNUMERIC": return "tsql.isnumeric(CAST(" + Emit(p[0]) + " AS text))";
                 case "OBJECT_ID": return "tsql.object_id(" + Args(f) + ")";

@@ -644,6 +644,26 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("5.000000\n0.000000\n101\n0.000000000000\nCONSUMOS\n55.000000000000\nS\n", resumen);
         }
 
+        /// <summary>The cost statistics of 015 ArticulosCostosEstadisticos (its 18 values): two purchases of A8 at 10 and
+        /// 14 leave average costs 10 and 12: two costs, their minimum, maximum, average and deviation, the last purchase.</summary>
+        [Fact]
+        public void EstadisticosDeCostosSeImprimen()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (8, 'ABRASIVOS', 1, '8')",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea) select 'A8', 'LIJA', 1, 1, 1, 1, id from tblNiveles where nombre = 'ABRASIVOS'");
+            empresa.Ejecutar("insert into tblLineas (idNivel, lineaNivel1) select id, 8 from tblNiveles where nombre = 'ABRASIVOS'");
+            int a8 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A8'"));
+            Assert.StartsWith("{success:true", Guardar("2024-06-03", 1, Linea(a8, 1, 2, 10)));
+            Assert.StartsWith("{success:true", Guardar("2024-06-04", 2, Linea(a8, 1, 2, 14)));
+
+            string impresion = empresa.Imprimir("Inventarios", "ObtenerListadeEstadisticosdeCostosPorArticulos", (object)new[] {
+                "COSTOS ESTADISTICOS", "20240601", "20240630", "1", "1", "1", "1", "False", "False",
+                "from ArticulosCostosEstadisticos  where ( art.clave = 'A8' )", "DEL 01 JUN 2024 AL 30 JUN 2024", "", "", "", "1", "1", "", "A8" });
+            Assert.Contains("COSTOS ESTADISTICOS", impresion);
+            // Branch, account, article, two costs, 10 to 12, average 11, deviation 1.4142, last purchase 14, last kardex 12.
+            Assert.Contains("1\n1\nA8\nLIJA\n2\n10.000000\n12.000000\n11.000000\n1.4142\n14.000000\n12.000000", impresion);
+        }
+
         /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,
         /// and once received, a second reception answers the code's own check.</summary>
         [Fact]

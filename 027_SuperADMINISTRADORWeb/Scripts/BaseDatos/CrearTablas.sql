@@ -88,7 +88,8 @@ CREATE TABLE [dbo].[tblSucursales] (
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [idTotalReporte] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblPerfiles] (
