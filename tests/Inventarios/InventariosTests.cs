@@ -664,6 +664,26 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("1\n1\nA8\nLIJA\n2\n10.000000\n12.000000\n11.000000\n1.4142\n14.000000\n12.000000", impresion);
         }
 
+        /// <summary>The origin and subsequent documents' verifier (015 VerificadordeDocumentosFuenteySubSecuente's 11
+        /// values): invoice F-90, copied from R-5, whose line of 4 B1 went out of account 1.</summary>
+        [Fact]
+        public void DocumentosOrigenYSubsecuenteSeImprimen()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('B1', 'CLAVO', 1, 1, 1, 1)",
+                             "insert into tblDocumentosVentas (clave, nombre) values (90, 'FACTURA')",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, serieDocumentoCopia, folioDocumentoCopia, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select 90, 'F', 'R', 5, id, 1, 1, '20240902' from tblDocumentosVentas where clave = 90",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal) select v.id, a.id, 'CLAVO', 4, 5, 20 from tblDocumentosVentasEmitidos v, tblArticulos a where v.folio = 90 and a.clave = 'B1'");
+            int b1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'B1'"));
+            Assert.StartsWith("{success:true", Guardar("2024-09-02", 1, Linea(b1, 1, 5, 3) + "," + Linea(b1, 2, 4, 3)));
+            empresa.Ejecutar("update tblMovimientosInventariosDetalle set idComprobanteVentaDetalle = (select d.id from tblDocumentosVentasEmitidosDetalle d where d.descripcion = 'CLAVO') " +
+                             "where idArticuloServicio = " + b1 + " and cantidadVenta = 4");
+
+            string impresion = empresa.Imprimir("Inventarios", "ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos", (object)new[] {
+                "DOCUMENTOS ORIGEN Y SUBSECUENTES", "20240901", "20240930", "1", "1", "1", "1", "False", "False", " where ( art.clave = 'B1' )", "DEL 01 SEP 2024 AL 30 SEP 2024" });
+            Assert.Contains("DOCUMENTOS ORIGEN Y SUBSECUENTES", impresion);
+            Assert.Contains("1\n1\n02/09/2024 12:00:00\nFACTURA\nR\n5\nF\n90\nB1\nCLAVO\n4.000000", impresion);
+        }
+
         /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,
         /// and once received, a second reception answers the code's own check.</summary>
         [Fact]

@@ -8,7 +8,8 @@ using VelleLio.Base.View;
 
 namespace SuperADMINISTRADOR.Web.Controllers
 {
-    /// <summary>The statistics of the articles' costs (015 ArticulosCostosEstadisticos).</summary>
+    /// <summary>The statistics of the articles' costs (015 ArticulosCostosEstadisticos) and the verifier of the sales
+    /// documents' origin and subsequent documents (015 VerificadordeDocumentosFuenteySubSecuente).</summary>
     public partial class InventariosController
     {
         /// <summary>
@@ -34,6 +35,33 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 Entidad = "ArticulosCostosEstadisticos",
                 Reporte = p[0],
                 Rango = p[10],
+                Hql = "",
+                IsTotalesDetalles = "false",
+                NombrePantalla = "",
+                NumeroCeros = "",
+            });
+            return new JsonDataResult(lista.Count > 0 ? "{success:true}" : "{success:false}");
+        }
+
+        /// <summary>
+        /// Keeps in the session the verifier of the sales documents' lines with the stock they moved (report
+        /// rptDocumentosOrigenFuenteSubSecuente: the document and the one it was copied from) that parametrosSL selects,
+        /// by position: 0 title, 1 and 2 dates of issue (yyyyMMdd), 3 content, 4 to 6 the orders, 9 the filters' where
+        /// (the SQL's aliases), 10 the dates' text.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos(string[] parametrosSL)
+        {
+            var servicio = (IServiciosMovimientoInventario)ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
+            var lista = servicio.ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos(parametrosSL);
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = parametrosSL[0],
+                TipoReporte = "true",
+                Entidad = "DocumentosOrigenFuenteSubSecuente",
+                Reporte = parametrosSL[0],
+                Rango = parametrosSL[10],
                 Hql = "",
                 IsTotalesDetalles = "false",
                 NombrePantalla = "",

@@ -324,11 +324,11 @@ namespace SuperADMINISTRADOR.Web.Models
             switch (OrdenadorPorArticulo)
             {
                 case 1:
-                    ordenPor = ordenPor + "   order by  suc.clave, suc.nombre, cui.clave, cui.nombre, art.clave, art.nombre,convert(varchar,ven.fechaEmision,112), (case ven.folioDocumentoCopia when 0 then (ven.serie + CONVERT(varchar(10), ven.folio)) else ((ven.serieDocumentoCopia + CONVERT(varchar(10), ven.folioDocumentoCopia) + ven.serie + CONVERT(varchar(10), ven.folio)) ) end )";
+                    ordenPor = ordenPor + "   suc.clave, suc.nombre, cui.clave, cui.nombre, art.clave, art.nombre,convert(varchar,ven.fechaEmision,112), (case ven.folioDocumentoCopia when 0 then (ven.serie + CONVERT(varchar(10), ven.folio)) else ((ven.serieDocumentoCopia + CONVERT(varchar(10), ven.folioDocumentoCopia) + ven.serie + CONVERT(varchar(10), ven.folio)) ) end )";
 
                     break;
             }
-            txtClaveEmpresa = txtClaveEmpresa + " and ( CONVERT(varchar,aco.fecha,112) between  '" + txtFechaInicial + "' and '" + txtFechaFinal + "' ) ";
+            txtClaveEmpresa = txtClaveEmpresa + " and ( CONVERT(varchar,ven.fechaEmision,112) between  '" + txtFechaInicial + "' and '" + txtFechaFinal + "' ) ";
             var filtrodetallemaestro = txtClaveEmpresa;
 
 
@@ -337,7 +337,7 @@ namespace SuperADMINISTRADOR.Web.Models
             var strQueryFinal = new StringBuilder();
 
 
-            strQueryFinal.Append(" select emp.id, emp.clave, emp.nombre, suc.clave, suc.nombre,ven.fechaEmision, ven.serie, ven.folio,ven.serieDocumentoCopia , ven.folioDocumentoCopia, tcv.clave, tcv.nombre, cui.clave, cui.nombre, art.clave, art.nombre, mid.cantidadVenta ,(ven.serie + CONVERT(varchar(10), ven.folio)),((ven.serieDocumentoCopia + CONVERT(varchar(10), ven.folioDocumentoCopia) + ven.serie + CONVERT(varchar(10), ven.folio))  ");
+            strQueryFinal.Append(" select emp.id, emp.clave, emp.nombre, suc.clave, suc.nombre,ven.fechaEmision, ven.serie, ven.folio,ven.serieDocumentoCopia , ven.folioDocumentoCopia, tcv.clave, tcv.nombre, cui.clave, cui.nombre, art.clave, art.nombre, mid.cantidadVenta ,(ven.serie + CONVERT(varchar(10), ven.folio)),((ven.serieDocumentoCopia + CONVERT(varchar(10), ven.folioDocumentoCopia) + ven.serie + CONVERT(varchar(10), ven.folio)))  ");
             strQueryFinal.Append(" from tblDocumentosVentasEmitidos ven ");
             strQueryFinal.Append("  inner join tblDocumentosVentasEmitidosDetalle ved on ved.idDocumentoVentaEmitido = ven.id ");
             strQueryFinal.Append("  inner join tblTiposComprobantesVentas tcv on tcv.id = ven.idDocumentoVenta  ");
@@ -365,77 +365,76 @@ namespace SuperADMINISTRADOR.Web.Models
                     try
                     {
                         nuevo_resumen.EmpresaClave = int.Parse(item[1].ToString());
-                        nuevo_resumen.EmpresaNombre = item[15].ToString();
+                        nuevo_resumen.EmpresaNombre = item[2].ToString();
                         nuevo_resumen.SucursalClave = int.Parse(item[3].ToString());
-                        nuevo_resumen.SucursalNombre = item[16].ToString();
+                        nuevo_resumen.SucursalNombre = item[4].ToString();
 
-                        nuevo_resumen.CuentaInventarioClave = int.Parse(item[4].ToString());
-                        nuevo_resumen.CuentaInventarioNombre = item[5].ToString();
+                        nuevo_resumen.CuentaInventarioClave = int.Parse(item[12].ToString());
+                        nuevo_resumen.CuentaInventarioNombre = item[13].ToString();
 
-                        nuevo_resumen.Articulo = int.Parse(item[6].ToString());
-                        nuevo_resumen.ArticuloClave = item[7].ToString();
-                        nuevo_resumen.ArticuloNombre = item[8].ToString();
-                        if (item[9] != DBNull.Value)
+                        nuevo_resumen.ArticuloClave = item[14].ToString();
+                        nuevo_resumen.ArticuloNombre = item[15].ToString();
+                        if (item[16] != DBNull.Value)
                         {
-                            if (!string.IsNullOrEmpty(item[9].ToString()))
+                            if (!string.IsNullOrEmpty(item[16].ToString()))
                             {
-                                nuevo_resumen.CantidadOrigen = decimal.Parse(item[9].ToString());
+                                nuevo_resumen.CantidadOrigen = decimal.Parse(item[16].ToString());
+                            }
+                        }
+                        if (item[16] != DBNull.Value)
+                        {
+                            if (!string.IsNullOrEmpty(item[16].ToString()))
+                            {
+                                nuevo_resumen.CantidadSubSecuente = decimal.Parse(item[16].ToString());
+                            }
+                        }
+                        if (item[5] != DBNull.Value)
+                        {
+                            if (!string.IsNullOrEmpty(item[5].ToString()))
+                            {
+                                nuevo_resumen.FechaEmision = Convert.ToDateTime(item[5].ToString());
                             }
                         }
                         if (item[10] != DBNull.Value)
                         {
                             if (!string.IsNullOrEmpty(item[10].ToString()))
                             {
-                                nuevo_resumen.CantidadSubSecuente = decimal.Parse(item[10].ToString());
+                                nuevo_resumen.TipoComprobanteClave = int.Parse(item[10].ToString());
                             }
                         }
                         if (item[11] != DBNull.Value)
                         {
                             if (!string.IsNullOrEmpty(item[11].ToString()))
                             {
-                                nuevo_resumen.FechaEmision = Convert.ToDateTime(item[11].ToString());
+                                nuevo_resumen.TipoComprobanteNombre = item[11].ToString();
                             }
                         }
-                        if (item[12] != DBNull.Value)
+                        if (item[8] != DBNull.Value)
                         {
-                            if (!string.IsNullOrEmpty(item[12].ToString()))
+                            if (!string.IsNullOrEmpty(item[8].ToString()))
                             {
-                                nuevo_resumen.TipoComprobanteClave = int.Parse(item[12].ToString());
+                                nuevo_resumen.SerieDocumentoOrigen = item[8].ToString();
                             }
                         }
-                        if (item[13] != DBNull.Value)
+                         if (item[9] != DBNull.Value)
                         {
-                            if (!string.IsNullOrEmpty(item[13].ToString()))
+                            if (!string.IsNullOrEmpty(item[9].ToString()))
                             {
-                                nuevo_resumen.TipoComprobanteNombre = item[13].ToString();
+                                nuevo_resumen.FolioDocumentoOrigen = long.Parse(item[9].ToString());
                             }
                         }
-                        if (item[14] != DBNull.Value)
+                          if (item[6] != DBNull.Value)
                         {
-                            if (!string.IsNullOrEmpty(item[14].ToString()))
+                            if (!string.IsNullOrEmpty(item[6].ToString()))
                             {
-                                nuevo_resumen.SerieDocumentoOrigen = item[14].ToString();
+                                nuevo_resumen.SerieDocumentoSubSecuente = item[6].ToString();
                             }
                         }
-                         if (item[14] != DBNull.Value)
+                         if (item[7] != DBNull.Value)
                         {
-                            if (!string.IsNullOrEmpty(item[14].ToString()))
+                            if (!string.IsNullOrEmpty(item[7].ToString()))
                             {
-                                nuevo_resumen.FolioDocumentoOrigen = long.Parse(item[14].ToString());
-                            }
-                        }
-                          if (item[14] != DBNull.Value)
-                        {
-                            if (!string.IsNullOrEmpty(item[14].ToString()))
-                            {
-                                nuevo_resumen.SerieDocumentoSubSecuente = item[14].ToString();
-                            }
-                        }
-                         if (item[14] != DBNull.Value)
-                        {
-                            if (!string.IsNullOrEmpty(item[14].ToString()))
-                            {
-                                nuevo_resumen.FolioDocumentoSubSecuente = long.Parse(item[14].ToString());
+                                nuevo_resumen.FolioDocumentoSubSecuente = long.Parse(item[7].ToString());
                             }
                         }
 
