@@ -26,21 +26,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             int donde = p[9].IndexOf(" where ", StringComparison.OrdinalIgnoreCase);
             p[9] = donde < 0 ? " where 1 = 1 " : p[9].Substring(donde);
             var servicio = (IServiciosMovimientoInventario)ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
-            var lista = servicio.ObtenerListadeEstadisticosdeCostosPorArticulos(p);
-            Session.Add("ImpresionListObject", lista);
-            Session.Add("ImpresionParametros", new ParametrosReporteDTO
-            {
-                Titulo = p[0],
-                TipoReporte = "true",
-                Entidad = "ArticulosCostosEstadisticos",
-                Reporte = p[0],
-                Rango = p[10],
-                Hql = "",
-                IsTotalesDetalles = "false",
-                NombrePantalla = "",
-                NumeroCeros = "",
-            });
-            return new JsonDataResult(lista.Count > 0 ? "{success:true}" : "{success:false}");
+            return ListaParaImprimir(servicio.ObtenerListadeEstadisticosdeCostosPorArticulos(p), "ArticulosCostosEstadisticos", p);
         }
 
         /// <summary>
@@ -53,15 +39,21 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos(string[] parametrosSL)
         {
             var servicio = (IServiciosMovimientoInventario)ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
-            var lista = servicio.ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos(parametrosSL);
+            return ListaParaImprimir(servicio.ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos(parametrosSL), "DocumentosOrigenFuenteSubSecuente", parametrosSL);
+        }
+
+        /// <summary>Leaves the rows and the report (Entidad; title p[0], the dates' text p[10]) in the session for
+        /// Reportes/Visualizador; answers whether there are rows.</summary>
+        ActionResult ListaParaImprimir(System.Collections.ICollection lista, string entidad, string[] p)
+        {
             Session.Add("ImpresionListObject", lista);
             Session.Add("ImpresionParametros", new ParametrosReporteDTO
             {
-                Titulo = parametrosSL[0],
+                Titulo = p[0],
                 TipoReporte = "true",
-                Entidad = "DocumentosOrigenFuenteSubSecuente",
-                Reporte = parametrosSL[0],
-                Rango = parametrosSL[10],
+                Entidad = entidad,
+                Reporte = p[0],
+                Rango = p[10],
                 Hql = "",
                 IsTotalesDetalles = "false",
                 NombrePantalla = "",
