@@ -684,6 +684,26 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("1\n1\n02/09/2024 12:00:00\nFACTURA\nR\n5\nF\n90\nB1\nCLAVO\n4.000000", impresion);
         }
 
+        /// <summary>The global control of 015 ControlGlobaldeInventarios (its 19 values): 5 C1 bought and 2 consumed in May,
+        /// in the concepts' columns, and the balance they leave.</summary>
+        [Fact]
+        public void ControlGlobalDeInventariosSeImprime()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (9, 'CINCELES', 1, '9')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 9 from tblNiveles where nombre = 'CINCELES'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'C1', 'CINCEL', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'CINCELES' and c.clave = 1");
+            int c1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'C1'"));
+            Assert.StartsWith("{success:true", Guardar("2024-05-02", 1, Linea(c1, 1, 5, 3)));
+            Assert.StartsWith("{success:true", Guardar("2024-05-03", 2, Linea(c1, 2, 2, 3)));
+
+            string impresion = empresa.Imprimir("Inventarios", "GenerarImpresiondelControlGlobaldeInventarios", (object)new[] {
+                "CONTROL GLOBAL DEL 01 MAY 2024 AL 31 MAY 2024", "20240501", "20240531", "1", "1", "1", "", "", "C1", "", "", "false",
+                "false", "false", "false", "DEL 01 MAY 2024 AL 31 MAY 2024", "False", "false", "False" });
+            Assert.Contains("CONTROL GLOBAL DEL 01 MAY 2024 AL 31 MAY 2024", impresion);
+            // The consumption's 2 and the purchase's 5 in their columns, no balance before, 3 after, worth 9.
+            Assert.Contains("2.000000\nC1\nCINCEL\n5.000000\n0\n3.000000\n9.000000000000", impresion);
+        }
+
         /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,
         /// and once received, a second reception answers the code's own check.</summary>
         [Fact]

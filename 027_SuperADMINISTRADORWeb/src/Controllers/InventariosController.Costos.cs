@@ -9,7 +9,8 @@ using VelleLio.Base.View;
 namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>The statistics of the articles' costs (015 ArticulosCostosEstadisticos) and the verifier of the sales
-    /// documents' origin and subsequent documents (015 VerificadordeDocumentosFuenteySubSecuente).</summary>
+    /// documents' origin and subsequent documents (015 VerificadordeDocumentosFuenteySubSecuente), the global control
+    /// of the inventories (015 ControlGlobaldeInventarios).</summary>
     public partial class InventariosController
     {
         /// <summary>
@@ -26,7 +27,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             int donde = p[9].IndexOf(" where ", StringComparison.OrdinalIgnoreCase);
             p[9] = donde < 0 ? " where 1 = 1 " : p[9].Substring(donde);
             var servicio = (IServiciosMovimientoInventario)ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
-            return ListaParaImprimir(servicio.ObtenerListadeEstadisticosdeCostosPorArticulos(p), "ArticulosCostosEstadisticos", p);
+            return ListaParaImprimir(servicio.ObtenerListadeEstadisticosdeCostosPorArticulos(p), "ArticulosCostosEstadisticos", p[0], p[10]);
         }
 
         /// <summary>
@@ -39,21 +40,42 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos(string[] parametrosSL)
         {
             var servicio = (IServiciosMovimientoInventario)ContextRegistry.GetContext().GetObject("ServiciosMovimientoInventario");
-            return ListaParaImprimir(servicio.ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos(parametrosSL), "DocumentosOrigenFuenteSubSecuente", parametrosSL);
+            return ListaParaImprimir(servicio.ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos(parametrosSL), "DocumentosOrigenFuenteSubSecuente", parametrosSL[0], parametrosSL[10]);
         }
 
-        /// <summary>Leaves the rows and the report (Entidad; title p[0], the dates' text p[10]) in the session for
+        /// <summary>
+        /// Keeps in the session the global control of the inventories (report rptControlGlobaldeInventarios, or
+        /// rptControlGlobaldeInventariosTotales when totalled): each article's balance before the period, its entries and
+        /// exits by concept in columns and its balance after, of what parametrosSL selects, by position: 0 title, 1 and 2
+        /// dates (yyyyMMdd), 3 to 5 company, branch and account keys, 6 the lines' where, 7 sub-line, 8 article keys, 9
+        /// concept keys, 10 category keys, 12 to 14 page breaks by account, company and branch, 18 totalled.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GenerarImpresiondelControlGlobaldeInventarios(string[] parametrosSL)
+        {
+            string[] p = parametrosSL;
+            var servicio = (IServiciosArticuloCosteo)ContextRegistry.GetContext().GetObject("ServiciosArticuloCosteo");
+            var lista = servicio.ObtenerListadeSaldosEntradasySalidasEnColumna(p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[10], p[9], p[8]);
+            var respuesta = ListaParaImprimir(lista, p[18] == "True" ? "ControlGlobaldeInventariosTotales" : "ControlGlobaldeInventarios", p[0], p[15]);
+            // The reports read: 0 to 3 the page breaks by article, account, branch and company, 5 the hiding of the
+            // subtotals, 8 the number of concept columns.
+            ((ParametrosReporteDTO)Session["ImpresionParametros"]).ExtraParams = string.Join("|", "false", p[12], p[14], p[13], "", "False", "", "",
+                lista.Count > 0 && lista[0].NombreEncabezado != null ? lista[0].NombreEncabezado.Count.ToString() : "0");
+            return respuesta;
+        }
+
+        /// <summary>Leaves the rows and the report (Entidad, title, the dates' text) in the session for
         /// Reportes/Visualizador; answers whether there are rows.</summary>
-        ActionResult ListaParaImprimir(System.Collections.ICollection lista, string entidad, string[] p)
+        ActionResult ListaParaImprimir(System.Collections.ICollection lista, string entidad, string titulo, string rango)
         {
             Session.Add("ImpresionListObject", lista);
             Session.Add("ImpresionParametros", new ParametrosReporteDTO
             {
-                Titulo = p[0],
+                Titulo = titulo,
                 TipoReporte = "true",
                 Entidad = entidad,
-                Reporte = p[0],
-                Rango = p[10],
+                Reporte = titulo,
+                Rango = rango,
                 Hql = "",
                 IsTotalesDetalles = "false",
                 NombrePantalla = "",
