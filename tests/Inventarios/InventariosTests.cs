@@ -685,7 +685,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         }
 
         /// <summary>The global control of 015 ControlGlobaldeInventarios (its 19 values): 5 C1 bought and 2 consumed in May,
-        /// in the concepts' columns, and the balance they leave.</summary>
+        /// in the concepts' columns, and the balance they leave; the stock by branch in columns.</summary>
         [Fact]
         public void ControlGlobalDeInventariosSeImprime()
         {
@@ -702,6 +702,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("CONTROL GLOBAL DEL 01 MAY 2024 AL 31 MAY 2024", impresion);
             // The consumption's 2 and the purchase's 5 in their columns, no balance before, 3 after, worth 9.
             Assert.Contains("2.000000\nC1\nCINCEL\n5.000000\n0\n3.000000\n9.000000000000", impresion);
+
+            // The stock by branch in columns at the end of May (the stock listing's 36 values).
+            string columnas = empresa.Llamar("Inventarios", "ObtenerListadodeExistenciasoEnColumna", (object)new[] {
+                "EXISTENCIAS", "31/05/2024", "0", "1", "1", "1", "", "", "C1", "false", "False", "False", "false", "", "false", "false", "AL 31 MAY 2024",
+                "false", "false", "False", "2", "", "1", "2", "False", "", "1", "", "~~~~~", "", "False", "False", "False", "False", "False", "False" });
+            Assert.Contains("\"ArticuloClave\":\"C1\"", columnas);
+            Assert.Contains("\"C1_Existencia\":3.000000", columnas);
+            Assert.Contains("\"NombreEncabezado\":[\"MATRIZ\"]", columnas);
         }
 
         /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,

@@ -10,7 +10,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>The statistics of the articles' costs (015 ArticulosCostosEstadisticos) and the verifier of the sales
     /// documents' origin and subsequent documents (015 VerificadordeDocumentosFuenteySubSecuente), the global control
-    /// of the inventories (015 ControlGlobaldeInventarios).</summary>
+    /// of the inventories (015 ControlGlobaldeInventarios), the stock by branch in columns.</summary>
     public partial class InventariosController
     {
         /// <summary>
@@ -62,6 +62,21 @@ namespace SuperADMINISTRADOR.Web.Controllers
             ((ParametrosReporteDTO)Session["ImpresionParametros"]).ExtraParams = string.Join("|", "false", p[12], p[14], p[13], "", "False", "", "",
                 lista.Count > 0 && lista[0].NombreEncabezado != null ? lista[0].NombreEncabezado.Count.ToString() : "0");
             return respuesta;
+        }
+
+        /// <summary>
+        /// The stock of each article by branch in columns (015 PopupExistenciaPorSucursalCuentaInventarioEnColumna, which
+        /// sends the values of the stock and costs listing: see GenerarImpresiondeExistenciasoconCostos): the JSON list,
+        /// or "False" when there is none.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerListadodeExistenciasoEnColumna(string[] parametrosSL)
+        {
+            string[] p = parametrosSL;
+            var servicio = (IServiciosArticuloCosteo)ContextRegistry.GetContext().GetObject("ServiciosArticuloCosteo");
+            var lista = servicio.ObtenerListadeExistenciasPorSucursalEnColumna(p[1], int.Parse(p[2]), p[3], p[4], p[5], p[6], p[7], p[8], true, p[21],
+                int.Parse(p[22]), p[25], int.Parse(p[26]), p[27], p[29], bool.Parse(p[32]));
+            return new JsonDataResult(lista.Count > 0 ? JsonManager.ConvertObjectToJSON(lista) : "False");
         }
 
         /// <summary>Leaves the rows and the report (Entidad, title, the dates' text) in the session for
