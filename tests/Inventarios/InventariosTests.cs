@@ -685,12 +685,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         }
 
         /// <summary>The global control of 015 ControlGlobaldeInventarios (its 19 values): 5 C1 bought and 2 consumed in May,
-        /// in the concepts' columns, and the balance they leave; the stock by branch in columns.</summary>
+        /// in the concepts' columns, and the balance they leave; the stock and the sales by branch in columns.</summary>
         [Fact]
         public void ControlGlobalDeInventariosSeImprime()
         {
-            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (9, 'CINCELES', 1, '9')",
-                             "insert into tblLineas (idNivel, lineaNivel1) select id, 9 from tblNiveles where nombre = 'CINCELES'",
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (9, 'CORTE', 1, '9')",
+                             "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'CINCELES', 2, '9 1')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 9 from tblNiveles where nombre = 'CORTE'",
+                             "insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) select h.id, p.id, 9, 1 from tblNiveles h, tblNiveles p where h.nombre = 'CINCELES' and p.nombre = 'CORTE'",
                              "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'C1', 'CINCEL', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'CINCELES' and c.clave = 1");
             int c1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'C1'"));
             Assert.StartsWith("{success:true", Guardar("2024-05-02", 1, Linea(c1, 1, 5, 3)));
@@ -710,6 +712,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"ArticuloClave\":\"C1\"", columnas);
             Assert.Contains("\"C1_Existencia\":3.000000", columnas);
             Assert.Contains("\"NombreEncabezado\":[\"MATRIZ\"]", columnas);
+
+            // The sales by quantity of May with the branches in columns (015 CantidaddeVentaAcumulado's 21 values): the 2
+            // that went out of account 1 in MATRIZ's column, under the sub-line 9 1.
+            string ventas = empresa.Imprimir("Inventarios", "GenerarImpresiondeAcumuladodeVentasPorCantidad", (object)new[] {
+                "VENTAS POR CANTIDAD", "01/05/2024", "31/05/2024", "", "", "", "", "", "", "", "False", "", "false", "false", "false", "false", "",
+                "False", "false", "true", "False" });
+            Assert.Contains("VENTAS POR CANTIDAD", ventas);
+            Assert.Contains("ALMACEN GENERAL\n1\n9 1\nCINCELES\n2.000000\nC1\nCINCEL", ventas);
         }
 
         /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,

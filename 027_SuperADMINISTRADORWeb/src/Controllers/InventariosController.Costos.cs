@@ -79,6 +79,27 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult(lista.Count > 0 ? JsonManager.ConvertObjectToJSON(lista) : "False");
         }
 
+        /// <summary>
+        /// Keeps in the session the sales by quantity of each article with the branches in columns (015
+        /// CantidaddeVentaAcumulado; report rptAcumuladodeVentasPorCantidadaTotales), by position: 0 title, 1 and 2 dates
+        /// (dd/MM/yyyy), 3 to 5 company, branch and account, 6 the lines' where, 7 sub-line, 8 article, 9 concepts, 10 the
+        /// month's accumulated, 13 to 15 page breaks by account, company and branch, 17 no subtotals, 18 monthly, 20 by amounts.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GenerarImpresiondeAcumuladodeVentasPorCantidad(string[] parametrosSL)
+        {
+            string[] p = parametrosSL;
+            var servicio = (IServiciosArticuloCosteo)ContextRegistry.GetContext().GetObject("ServiciosArticuloCosteo");
+            bool porImportes = p.Length > 20 && p[20] == "True";
+            var lista = p[10] == "True"
+                ? servicio.ObtenerListadeVentaporCantidadPorSucursalEnColumnaAcumulado(p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[9], p[8], true, porImportes)
+                : servicio.ObtenerListadeVentaporCantidadPorSucursalEnColumna(p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[9], p[8], true, porImportes);
+            var respuesta = ListaParaImprimir(lista, "AcumuladodeVentasPorCantidadaTotales", p[0], "");
+            // The report reads: 0 to 3 the page breaks by article, account, branch and company, 5 no subtotals, 7 monthly.
+            ((ParametrosReporteDTO)Session["ImpresionParametros"]).ExtraParams = string.Join("|", "false", p[13], p[15], p[14], "", p[17], "", p[18]);
+            return respuesta;
+        }
+
         /// <summary>Leaves the rows and the report (Entidad, title, the dates' text) in the session for
         /// Reportes/Visualizador; answers whether there are rows.</summary>
         ActionResult ListaParaImprimir(System.Collections.ICollection lista, string entidad, string titulo, string rango)
