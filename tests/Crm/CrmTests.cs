@@ -79,5 +79,34 @@ namespace SuperADMINISTRADOR.Tests.Crm
             var sucursales = (List<SucursalVenta>)JsonManager.ConvertJsonToObject(typeof(List<SucursalVenta>), (string)aplicacion.Dato("respuesta"));
             Assert.Equal("NORTE:1800|MATRIZ:800", string.Join("|", sucursales.ConvertAll(v => v.Nombre + ":" + v.Importe.ToString("0"))));
         }
+        static void RegistrarTarjetas()
+        {
+            var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
+            var respuestas = new List<string>();
+            // The sales screen asks whether the card exists, registers it, and a second registration is refused.
+            foreach (Func<System.Web.Mvc.ActionResult> accion in new Func<System.Web.Mvc.ActionResult>[] {
+                () => ventas.ExisteTarjetaPuntos("T-100", 1, 1), () => ventas.RegistrarTarjetaPuntosDesdeVentas("T-100", 1, 1),
+                () => ventas.RegistrarTarjetaPuntosDesdeVentas("T-100", 1, 1), () => ventas.ExisteTarjetaPuntos("T-100", 1, 1) })
+            {
+                EnPeticion(accion);
+                respuestas.Add((string)AppDomain.CurrentDomain.GetData("respuesta"));
+            }
+            AppDomain.CurrentDomain.SetData("respuesta", string.Join("\n", respuestas));
+        }
+
+        [Fact]
+        public void LaTarjetaDePuntosSeRegistraDesdeVentasUnaSolaVez()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblTipoTarjetaParaPuntos (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'CLIENTE FRECUENTE')");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosVentasTipoTarjeta', '1', 1, 1)");
+
+            aplicacion.Ejecutar(RegistrarTarjetas);
+
+            Assert.Equal(new[] { "False", "{success:true}", "{success:false, message:'La tarjeta ya se encuentra registrada anteriormente, verifique.'}", "True" },
+                ((string)aplicacion.Dato("respuesta")).Split('\n'));
+            Assert.Equal("CLIENTE FRECUENTE:Mexico", Consultar("select tt.nombre, d.genePaisNombre from tblTarjetasDePuntos t inner join tblTipoTarjetaParaPuntos tt on tt.id = t.idTipoTarjeta inner join tblDirecciones d on d.id = t.idDireccion"));
+        }
     }
 }

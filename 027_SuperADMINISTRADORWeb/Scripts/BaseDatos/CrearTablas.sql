@@ -5859,3 +5859,24 @@ CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
     [fecha] [datetime] NOT NULL
 )
 GO
+-- #29 (k29): customers' loyalty-points cards (Ventas/RegistrarTarjetaPuntosDesdeVentas, ExisteTarjetaPuntos; the CRM's SQL)
+CREATE TABLE [dbo].[tblTarjetasDePuntos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [nombrePersona] [varchar](250) NULL,
+    [codigoTarjeta] [varchar](100) NULL,
+    [telefono] [varchar](100) NULL,
+    [correo] [varchar](250) NULL,
+    [recomendadoPor] [varchar](250) NULL,
+    [idTipoTarjeta] [int] NULL,
+    [idDireccion] [int] NULL,
+    [saldo] [int] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
