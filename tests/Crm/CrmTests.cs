@@ -2,6 +2,7 @@
 // its key (Crm/BuscarProspectoPorClave).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.SqlServer;
 using SuperADMINISTRADOR.Tests.Tesoreria;
@@ -86,7 +87,9 @@ namespace SuperADMINISTRADOR.Tests.Crm
             // The sales screen asks whether the card exists, registers it, and a second registration is refused.
             foreach (Func<System.Web.Mvc.ActionResult> accion in new Func<System.Web.Mvc.ActionResult>[] {
                 () => ventas.ExisteTarjetaPuntos("T-100", 1, 1), () => ventas.RegistrarTarjetaPuntosDesdeVentas("T-100", 1, 1),
-                () => ventas.RegistrarTarjetaPuntosDesdeVentas("T-100", 1, 1), () => ventas.ExisteTarjetaPuntos("T-100", 1, 1) })
+                () => ventas.RegistrarTarjetaPuntosDesdeVentas("T-100", 1, 1), () => ventas.ExisteTarjetaPuntos("T-100", 1, 1),
+                // The redemption screen finds the card by its code.
+                () => new SuperADMINISTRADOR.Web.Controllers.CrmController().BuscarDatosTarjetaPuntos(1, 1, "T-100") })
             {
                 EnPeticion(accion);
                 respuestas.Add((string)AppDomain.CurrentDomain.GetData("respuesta"));
@@ -104,8 +107,10 @@ namespace SuperADMINISTRADOR.Tests.Crm
 
             aplicacion.Ejecutar(RegistrarTarjetas);
 
-            Assert.Equal(new[] { "False", "{success:true}", "{success:false, message:'La tarjeta ya se encuentra registrada anteriormente, verifique.'}", "True" },
-                ((string)aplicacion.Dato("respuesta")).Split('\n'));
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal(new[] { "False", "{success:true}", "{success:false, message:'La tarjeta ya se encuentra registrada anteriormente, verifique.'}", "True" }, respuesta.Take(4));
+            var tarjeta = (TarjetaDePuntos)JsonManager.ConvertJsonToObject(typeof(TarjetaDePuntos), respuesta[4]);
+            Assert.Equal(new object[] { "T-100", "Sin Nombre (Registrado desde VENTAS)", "CLIENTE FRECUENTE" }, new object[] { tarjeta.CodigoTarjeta, tarjeta.NombrePersona, tarjeta.TipoTarjeta.Nombre });
             Assert.Equal("CLIENTE FRECUENTE:Mexico", Consultar("select tt.nombre, d.genePaisNombre from tblTarjetasDePuntos t inner join tblTipoTarjetaParaPuntos tt on tt.id = t.idTipoTarjeta inner join tblDirecciones d on d.id = t.idDireccion"));
         }
     }
