@@ -256,7 +256,19 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             });
             string actualizado = (string)dominio.GetData("respuesta");
             EnPeticion(() => c.ObtenerAlertasMantenimientoServiciosVehiculos(1, 1));
-            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, dominio.GetData("respuesta")));
+            string despues = (string)dominio.GetData("respuesta");
+            // The home page prints the services due.
+            EnPeticion(() =>
+            {
+                ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController()).ImprimirServicios();
+                new VelleLio.Base.View.SessionManager().idEmpresa = null;
+                var vista = (ViewResult)ConContexto(new SuperADMINISTRADOR.Web.Controllers.ReportesController()).Visualizador();
+                var pdf = new MemoryStream();
+                new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new EmptyResult();
+            });
+            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, despues, dominio.GetData("textos")));
         }
 
         [Fact]
@@ -279,6 +291,7 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Assert.Equal("{success:true}", respuesta[2]);
             var despues = (List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[3]);
             Assert.Equal("CAMBIO DE ACEITE", Assert.Single(despues).ServicioNombre);
+            Assert.True(respuesta[4].Contains("CAMBIO DE ACEITE") && !respuesta[4].Contains("AFINACION"), respuesta[4]);
             Assert.Equal(DateTime.Today.AddMonths(6).ToString("yyyyMMdd") + ":850.000000", Consultar(
                 "select convert(varchar, sp.fechaSiguienteServicio, 112), r.costo from tblServiciosProgramadosDetalle sp, tblServiciosVehiculosRealizados r where sp.idServicioVehiculo = 1 and r.idVehiculo = 1"));
         }
