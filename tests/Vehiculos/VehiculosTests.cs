@@ -171,6 +171,10 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         static void CambiarLlantasYBateriaEImprimir()
         {
             var dominio = AppDomain.CurrentDomain;
+            // The tyres' catalogue (the vehicle screen's generic catalogue) saves two tyres.
+            var catalogo = new List<Llanta> { new Llanta { Clave = 1, Nombre = "MICHELIN 7.50", Rendimiento = 60000 }, new Llanta { Clave = 2, Nombre = "FIRESTONE 7.50", Rendimiento = 50000 } };
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ControlController().GuardarActualizarCatalogoSL("Llanta", "ListaLlanta",
+                VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(catalogo)), ""));
             var c = new SuperADMINISTRADOR.Web.Controllers.VehiculosController();
             // The vehicle screen's tyre popup: T-1 mounted on the front left, then changed for T-2; the battery popup.
             EnPeticion(() => c.GuardarHistoricoLlanta(1, 0, 1, "MONTAJE", "idLlanta1", 20000));
@@ -203,8 +207,6 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
             Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, odometro, serieBateria) values (1, 'CAMIONETA REPARTO', 1, 1, 20000, 'LTH-1')");
             Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (2, 'TORTON', 1, 1)");
-            Ejecutar("insert into tblLlantas (clave, nombre, rendimiento) values (1, 'MICHELIN 7.50', 60000)");
-            Ejecutar("insert into tblLlantas (clave, nombre, rendimiento) values (2, 'FIRESTONE 7.50', 50000)");
             // A change of the other vehicle, which the filter leaves out.
             Ejecutar("insert into tblHistoricoLLantas (idVehiculo, idLlantaAnt, idLlantaAct, fechaCambio, motivo, posicion) values (2, 4, 3, getdate(), 'OTRO VEHICULO', 'E2I1')");
 
