@@ -58,9 +58,21 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         static void GuardarYListar()
         {
             string respuestas = "";
+            // The drivers' catalogue saves the driver the vehicle names.
+            var chofer = new Chofer { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 7, Nombre = "JUAN PEREZ", NumLicenciaConductor = "LIC-7", Rfc = "PEJJ800101AAA" };
+            EnPeticion(() =>
+            {
+                // The login leaves the company's and branch's names in the session (the catalogue's log reads them).
+                var sesion = new VelleLio.Base.View.SessionManager();
+                sesion.nombreEmpresa = "EMPRESA PRUEBA";
+                sesion.nombreSucursal = "MATRIZ";
+                return ConContexto(new SuperADMINISTRADOR.Web.Controllers.ConfigController())
+                    .GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(chofer)), "Chofer");
+            });
+            respuestas += ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
             foreach (var vehiculo in new[]
             {
-                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Placas = "SMX-1234", Odometro = 15000, Capacidad = 3.5m },
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Placas = "SMX-1234", Odometro = 15000, Capacidad = 3.5m, Chofer = new Chofer { Id = 1 } },
                 new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 2, Nombre = "TORTON VIEJO", FueraDeServicio = true },
             })
             {
@@ -76,14 +88,16 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         public void LosVehiculosSeGuardanYLaListaDejaFueraLosQueEstanFueraDeServicio()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
 
             aplicacion.Ejecutar(GuardarYListar);
 
             string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
-            Assert.Equal("true|true|", respuesta[0]);
+            Assert.Equal("true|true|true|", respuesta[0]);
             var lista = (System.Collections.Generic.List<Vehiculo>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<Vehiculo>), respuesta[1]);
-            Assert.Equal(new object[] { "CAMIONETA REPARTO", "SMX-1234", 15000, 3.5m }, new object[] { Assert.Single(lista).Nombre, lista[0].Placas, lista[0].Odometro, lista[0].Capacidad });
+            Assert.Equal(new object[] { "CAMIONETA REPARTO", "SMX-1234", 15000, 3.5m, "JUAN PEREZ", "LIC-7" },
+                new object[] { Assert.Single(lista).Nombre, lista[0].Placas, lista[0].Odometro, lista[0].Capacidad, lista[0].Chofer.Nombre, lista[0].Chofer.NumLicenciaConductor });
         }
 
         static void AlertasDePlacas()

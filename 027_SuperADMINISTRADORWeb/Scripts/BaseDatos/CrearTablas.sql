@@ -2748,9 +2748,18 @@ CREATE TABLE [dbo].[tblChoferes] (
     [fechaExpira] [datetime] NULL,
     [numAviso] [int] NULL,
     [idPeriodoAviso] [int] NULL,
+    [rfc] [varchar](20) NULL,
+    [numRegIdTribFigura] [varchar](100) NULL,
+    [certificadosConductor] [varchar](max) NULL,
+    [notasIncidente] [varchar](max) NULL,
+    [certificadoTecnico] [varchar](max) NULL,
+    [notasTecnicas] [varchar](max) NULL,
+    [codigoContable] [varchar](250) NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
-    [baja] [datetime] NULL
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblConsignadosA] (
