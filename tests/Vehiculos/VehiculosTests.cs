@@ -72,8 +72,9 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             respuestas += ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
             foreach (var vehiculo in new[]
             {
-                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Placas = "SMX-1234", Odometro = 15000, Capacidad = 3.5m, Chofer = new Chofer { Id = 1 } },
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Placas = "SMX-1234", Odometro = 15000, Capacidad = 3.5m, Chofer = new Chofer { Id = 1 }, Tipo = new TipoVehiculo { Id = 1 } },
                 new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 2, Nombre = "TORTON VIEJO", FueraDeServicio = true },
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 3, Nombre = "MONTACARGAS", Tipo = new TipoVehiculo { Id = 2 } },
             })
             {
                 EnPeticion(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.ConfigController())
@@ -81,7 +82,10 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
                 respuestas += ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
             }
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerListaVehiculos(1, 1));
-            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+            string lista = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            // The load screen lists the vehicles for loads (the kind of kind 18 left out).
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerListaVehiculosCargaEntrega(1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + lista + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
         [Fact]
@@ -89,15 +93,20 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
             Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblTipoVehiculoTipo (clave, nombre) values (1, 'REPARTO'), (18, 'MANIOBRAS')");
+            Ejecutar("insert into tblTiposVehiculos (clave, nombre, idTipo) values (1, 'CAMIONETA', 1), (2, 'MONTACARGAS', 2)");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
 
             aplicacion.Ejecutar(GuardarYListar);
 
             string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
-            Assert.Equal("true|true|true|", respuesta[0]);
+            Assert.Equal("true|true|true|true|", respuesta[0]);
             var lista = (System.Collections.Generic.List<Vehiculo>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<Vehiculo>), respuesta[1]);
-            Assert.Equal(new object[] { "CAMIONETA REPARTO", "SMX-1234", 15000, 3.5m, "JUAN PEREZ", "LIC-7" },
-                new object[] { Assert.Single(lista).Nombre, lista[0].Placas, lista[0].Odometro, lista[0].Capacidad, lista[0].Chofer.Nombre, lista[0].Chofer.NumLicenciaConductor });
+            var camioneta = lista.Find(v => v.Clave == 1);
+            Assert.Equal(new object[] { "CAMIONETA REPARTO|MONTACARGAS", "SMX-1234", 15000, 3.5m, "JUAN PEREZ", "LIC-7", "CAMIONETA" },
+                new object[] { string.Join("|", lista.ConvertAll(v => v.Nombre).OrderBy(n => n)), camioneta.Placas, camioneta.Odometro, camioneta.Capacidad, camioneta.Chofer.Nombre, camioneta.Chofer.NumLicenciaConductor, camioneta.Tipo.Nombre });
+            var carga = (System.Collections.Generic.List<Vehiculo>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<Vehiculo>), respuesta[2]);
+            Assert.Equal("CAMIONETA REPARTO", Assert.Single(carga).Nombre);
         }
 
         static void AlertasDePlacas()

@@ -5889,3 +5889,17 @@ CREATE TABLE [dbo].[tblTarjetasDePuntos] (
     [codigoUsuario] [int] NULL
 )
 GO
+-- #29 (k29): vehicles' kinds (the load screens' vehicle lists join them)
+CREATE TABLE [dbo].[tblTipoVehiculoTipo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [idTipo] [int] NULL
+)
+GO
