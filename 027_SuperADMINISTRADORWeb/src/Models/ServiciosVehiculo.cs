@@ -13,9 +13,9 @@ namespace SuperADMINISTRADOR.Web.Models
     /// <summary>
     /// The vehicles of the fleet (IServiciosVehiculo, the Spring object ServiciosVehiculo): their catalogue through
     /// VehiculoDAO, the date of a scheduled service's next visit, the GPS phone and the home page's plate, insurance and
-    /// circulation card alerts and the drivers' licence alerts. The fleet's reports, service alerts, fuel logs, tyre and battery history and
-    /// delivery routes read tables and settings that no file of the program gives; those members throw naming their
-    /// caller.
+    /// circulation card alerts, the drivers' licence alerts, the services due, the tyre and battery history, a load's
+    /// delivery route and the home page's fuel board. The schedule print, the fuel log, the summary and the yearly
+    /// comparatives have no report class of their keys or tables in any file; those members throw naming their caller.
     /// </summary>
     public class ServiciosVehiculo : ServiciosBarraBotones<Vehiculo, int>, IServiciosVehiculo
     {
