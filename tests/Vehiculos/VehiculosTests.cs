@@ -293,7 +293,20 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
                 dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
                 return new EmptyResult();
             });
-            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, despues, dominio.GetData("textos")));
+            string tablero = (string)dominio.GetData("textos");
+            // The maintenance verifier prints the services due on today's date.
+            EnPeticion(() =>
+            {
+                ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController()).VerificadorServiciosMantenimiento(
+                    new[] { "VERIFICADOR DE SERVICIOS|" + DateTime.Today.ToString("yyyy/MM/dd") + "|1|1|1|False|False| | AL DIA" });
+                new VelleLio.Base.View.SessionManager().idEmpresa = null;
+                var vista = (ViewResult)ConContexto(new SuperADMINISTRADOR.Web.Controllers.ReportesController()).Visualizador();
+                var pdf = new MemoryStream();
+                new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new EmptyResult();
+            });
+            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, despues, tablero, dominio.GetData("textos")));
         }
 
         [Fact]
@@ -317,6 +330,7 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             var despues = (List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[3]);
             Assert.Equal("CAMBIO DE ACEITE", Assert.Single(despues).ServicioNombre);
             Assert.True(respuesta[4].Contains("CAMBIO DE ACEITE") && !respuesta[4].Contains("AFINACION"), respuesta[4]);
+            Assert.True(respuesta[5].Contains("VERIFICADOR DE SERVICIOS") && respuesta[5].Contains("CAMBIO DE ACEITE") && respuesta[5].Contains("19000"), respuesta[5]);
             Assert.Equal(DateTime.Today.AddMonths(6).ToString("yyyyMMdd") + ":850.000000", Consultar(
                 "select convert(varchar, sp.fechaSiguienteServicio, 112), r.costo from tblServiciosProgramadosDetalle sp, tblServiciosVehiculosRealizados r where sp.idServicioVehiculo = 1 and r.idVehiculo = 1"));
         }
