@@ -546,6 +546,175 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains(160m.ToString("#,##0.00"), pdf);
         }
 
+        static void GuardarPolizaConIva()
+        {
+            Acciones(PolizaConIva);
+        }
+
+        static void DiotCorregida()
+        {
+            Acciones(c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1, 16));
+        }
+
+        /// <summary>With the correction's percentage, a VAT recovery whose taxed subtotal does not agree with its VAT gets the one
+        /// its VAT gives (script CorregirDIOT.sql), and the DIOT takes it.</summary>
+        [Fact]
+        public void LaDiotCorregidaTomaElSubtotalQueDaElIva()
+        {
+            CuentaDeIvaYProveedor();
+            aplicacion.Ejecutar(GuardarPolizaConIva);
+            Ejecutar("update tblCapturasPolizaDetalle set subTotalGravado = 900 where ivaGravado = 160");
+
+            aplicacion.Ejecutar(DiotCorregida);
+
+            Assert.StartsWith("{success:true,message:'", (string)aplicacion.Dato("json"));
+            Assert.Equal(new object[] { 1000m, 160m }, Consultar("select subtotalGrabado, ivaGrabado from tblDiot").Rows[0].ItemArray);
+            Assert.Equal(1000m, Consultar("select subTotalGravado from tblCapturasPolizaDetalle where ivaGravado = 160").Rows[0][0]);
+        }
+
+        static void VerificadorRecuperacionIva()
+        {
+            Acciones(PolizaConIva,
+                c => Contabilidad(c).GuardarParametrosVerificadorRecuperacionIva("{\"FechaInicioRender\":\"20240301\",\"FechaFinRender\":\"20240331\",\"Ordenado\":1," +
+                    "\"Empresa\":\"1\",\"Proveedor\":\"7\",\"CargosAbonos\":1,\"NombreReporte\":\"VERIFICADOR DE RECUPERACION DE IVA\"}"),
+                Visualizador);
+        }
+
+        /// <summary>The verifier of the VAT recovery prints the supplier's invoice of the VAT line of the month's entry with its subtotal, VAT, rate and total.</summary>
+        [Fact]
+        public void ElVerificadorDeRecuperacionDeIvaImprimeLaFacturaDelProveedor()
+        {
+            CuentaDeIvaYProveedor();
+
+            aplicacion.Ejecutar(VerificadorRecuperacionIva);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[1]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VERIFICADOR DE RECUPERACION DE IVA DEL 01/03/2024 AL 31/03/2024", pdf);
+            Assert.Contains("INMOBILIARIA SIETE\nR-7\n1000.00\n160.00\n16\n1160.00", pdf);
+        }
+
+        static void ActualizarSaldosDePolizas()
+        {
+            long inicio = (long)(new DateTime(2024, 3, 1) - new DateTime(1970, 1, 1)).TotalMilliseconds, fin = (long)(new DateTime(2024, 3, 31) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            string filtro = B64("{\"FechaInicio\":\"\\/Date(" + inicio + ")\\/\",\"FechaFin\":\"\\/Date(" + fin + ")\\/\",\"Empresa\":\"1\",\"TipoPoliza\":\"D\"}");
+            Acciones(c => Contabilidad(c).ActualizarSaldosContabilidad(filtro, 1), c => Contabilidad(c).ActualizarSaldosContabilidad(filtro, 2));
+        }
+
+        /// <summary>The repair of the monthly balances lists the entries of the filter whose month is not their date's, then sets it.</summary>
+        [Fact]
+        public void LasPolizasConMesDistintoAlDeSuFechaSeListanYSeCorrigen()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes) values (1, 1, 1, 1, '2024-03-15', 1, 2), (2, 1, 1, 1, '2024-03-20', 1, 3), (3, 1, 1, 1, '2024-04-02', 1, 3)");
+
+            aplicacion.Ejecutar(ActualizarSaldosDePolizas);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            string lista = EncryptionHelper.Base64Decode(respuestas[0].Split('\'')[1]);
+            Assert.Contains("\"Clave\":1,", lista);
+            Assert.DoesNotContain("\"Clave\":2,", lista);
+            Assert.DoesNotContain("\"Clave\":3,", lista);
+            Assert.Equal("{success:true,Lista:'' }", respuestas[1]);
+            Assert.Equal(new object[] { "1|3", "2|3", "3|3" }, Consultar("select clave, mes from tblCapturasPoliza order by clave").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
+        }
+
+        static void AsignarCuentaAlRubro()
+        {
+            Accion(c => c.AsignarCuentaRubroSubRubro(2, 1, 3, false));
+        }
+
+        /// <summary>An account put in a heading goes after the others, whose order is first numbered again without gaps.</summary>
+        [Fact]
+        public void UnaCuentaAsignadaAlRubroVaDespuesDeLasDemasYaOrdenadas()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1105, 'CLIENTES', 1, '1105')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idNaturalezaSaldo, cuentaNivel1) values (1, 3, 1, 1105)");
+            Ejecutar("insert into tblRubrosTotales (clave, nombre, balanceResultados) values (1, 'ACTIVO', 1)");
+            Ejecutar("update tblCuentasContables set idRubro = 1, ordenRubro = case idNivel when 1 then 4 else 9 end where idNivel in (1, 2)");
+
+            aplicacion.Ejecutar(AsignarCuentaAlRubro);
+
+            Assert.StartsWith("{success:true,", (string)aplicacion.Dato("json"));
+            Assert.Equal(new object[] { "1|1", "2|2", "3|3" }, Consultar("select idNivel, ordenRubro from tblCuentasContables order by idNivel").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
+        }
+
+        static void BalanceComparativoAnual()
+        {
+            Acciones(c => Contabilidad(c).ImprimirBalanceComparativoAnual(B64("{\"NombreReporte\":\"POSICION FINANCIERA COMPARATIVA\",\"MesInicio\":3,\"Columna1\":1,\"Columna2\":2," +
+                "\"Empresa\":1,\"Anio\":2024,\"ActivoCirculante\":[{\"Nombre\":\"EFECTIVO EN BANCOS\",\"Cuentas\":\"1101\"}],\"ActivoFijo\":[],\"ActivoDiferido\":[],\"PasivoCortoPlazo\":[]," +
+                "\"PasivoLargoPlazo\":[],\"Capital\":[],\"Ingresos\":[],\"Egresos\":[],\"Ventas\":[],\"Devoluciones\":[],\"Gastos\":[]}")), Visualizador);
+        }
+
+        /// <summary>The annual comparative balance gives a group its balance at the year before's end and at each month's end of the year.</summary>
+        [Fact]
+        public void ElBalanceComparativoAnualDaLosSaldosDelGrupoPorAnioYMes()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes) values (1, 1, 1, 1, '2023-06-10', 1, 6), (2, 1, 1, 1, '2024-03-15', 1, 3)");
+            Ejecutar("insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo, importeAbono, orden) values (1, 1, 500, 0, 1), (1, 2, 0, 500, 2), (2, 1, 1160, 0, 1), (2, 2, 0, 1160, 2)");
+
+            aplicacion.Ejecutar(BalanceComparativoAnual);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("EFECTIVO EN BANCOS", pdf);
+            Assert.Contains("500.00", pdf);
+            Assert.Contains("1160.00", pdf);
+            Assert.DoesNotContain("1660.00", pdf);
+        }
+
+        static void PolizaExtraLibroAcumulada()
+        {
+            long fecha = (long)(new DateTime(2024, 3, 31) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            Accion(c => c.GenerarPolizaExtraLibro(B64("{\"Id\":0,\"Clave\":5,\"Fecha\":\"\\/Date(" + fecha + ")\\/\",\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1}," +
+                "\"TipoPoliza\":{\"Id\":1,\"Clave\":\"D\"}}")));
+        }
+
+        /// <summary>The accumulated off-book entry carries the balance of each account of the year's off-book entries up to its date; the entries of the books are left out.</summary>
+        [Fact]
+        public void LaPolizaExtraLibroAcumuladaLlevaElSaldoDeLasPolizasExtraLibro()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes) values (1, 1, 1, 1, '2024-02-10', 6, 2), (2, 1, 1, 1, '2024-03-10', 6, 3), " +
+                "(3, 1, 1, 1, '2024-03-12', 1, 3), (4, 1, 1, 1, '2023-12-12', 6, 12)");
+            Ejecutar("insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo, importeAbono, orden) values (1, 1, 200, 0, 1), (1, 2, 0, 200, 2), " +
+                "(2, 1, 300, 0, 1), (2, 2, 0, 300, 2), (3, 1, 1000, 0, 1), (3, 2, 0, 1000, 2), (4, 1, 50, 0, 1), (4, 2, 0, 50, 2)");
+
+            aplicacion.Ejecutar(PolizaExtraLibroAcumulada);
+
+            Assert.StartsWith("{success:true,message:'", (string)aplicacion.Dato("json"));
+            Assert.Equal(new object[] { "1|500.00|0.00", "2|0.00|500.00" }, Consultar("select d.idCuentaContable, d.importeCargo, d.importeAbono from tblCapturasPolizaDetalle d " +
+                "inner join tblCapturasPoliza p on p.id = d.idCapturaPoliza where p.clave = 5 and p.estado = 1 order by d.idCuentaContable").Rows.Cast<DataRow>()
+                .Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}|{1:0.00}|{2:0.00}", r[0], r[1], r[2])).ToArray());
+        }
+
+        static void SaldosCarteraCXP()
+        {
+            Accion(c => c.BuscarCarteraContabilidadCXPSaldos(1, 1, 0, 0));
+        }
+
+        /// <summary>The payables portfolio of an entry's supplier lists the invoices with a balance (credits less charges); a paid one is left out.</summary>
+        [Fact]
+        public void LaCarteraDeProveedoresListaLasFacturasConSaldo()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'ACEROS DEL NORTE', 'ADN010101AAA')");
+            Ejecutar("insert into tblCarteraContabilidadCXP (idEmpresa, idSucursal, idProveedor, factura, fecha, importeCargo, importeAbono) values " +
+                "(1, 1, 1, 'F-1', '2024-03-01', 0, 1160), (1, 1, 1, 'F-1', '2024-03-20', 160, 0), (1, 1, 1, 'F-2', '2024-03-02', 0, 500), (1, 1, 1, 'F-2', '2024-03-05', 500, 0)");
+
+            aplicacion.Ejecutar(SaldosCarteraCXP);
+
+            string respuesta = (string)aplicacion.Dato("json");
+            Assert.StartsWith("{success:true,message:'", respuesta);
+            string saldos = EncryptionHelper.Base64Decode(respuesta.Split('\'')[1]);
+            Assert.Contains("\"Factura\":\"F-1\"", saldos);
+            Assert.Contains("\"Saldo\":1000", saldos);
+            Assert.Contains("ACEROS DEL NORTE", saldos);
+            Assert.DoesNotContain("F-2", saldos);
+        }
+
         static void MantenimientoDiot()
         {
             Acciones(PolizaConIva,
@@ -714,6 +883,94 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("96.00", pdf);
             Assert.Contains("696.00", pdf);
             Assert.DoesNotContain("C32", pdf);
+        }
+
+        /// <summary>The generation of module 2 (receivables payments) or 5 (payables payments), not consolidated, with the screen's filter given.</summary>
+        static void GenerarPolizaDePagos()
+        {
+            AppDomain dominio = AppDomain.CurrentDomain;
+            Acciones(c => Contabilidad(c).GenerarPoliza(B64(GenerarVentas.Replace("\"idModuloGenerar\":1", "\"idModuloGenerar\":" + dominio.GetData("modulo"))
+                .Replace("\"ConsolidarCuentas\":true", "\"ConsolidarCuentas\":false").Replace("v.Empresa.Clave = 1", (string)dominio.GetData("filtro")))),
+                Visualizador);
+        }
+
+        /// <summary>A template of the module given whose rules charge the total and the VAT and credit the subtotal and the total.</summary>
+        void PlantillaDePagos(int modulo)
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblTiposImportes (clave, nombre) values (1, 'SUBTOTAL'), (45, 'IVA'), (49, 'TOTAL')");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, idModulo, idTipoPoliza) values (1, 'PAGOS', " + modulo + ", 1)");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idTipo, idPolizaGenerar, codigoContable, idTipoImporte) values (1, 1, 1, 1, '1101', 3), (2, 2, 2, 1, '1105', 3), " +
+                "(3, 3, 1, 1, '2109', 2), (4, 4, 2, 1, '2108', 1)");
+        }
+
+        /// <summary>Receivables payments (module 2): a line per payment of the period and rule, its VAT as recorded and its subtotal the rest.</summary>
+        [Fact]
+        public void LaPolizaDeLosCobrosDelMesLlevaUnRenglonPorCobroYRegla()
+        {
+            PlantillaDePagos(2);
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (10, 'COBRO')");
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '2024-03-10'), (1, 1, 2, '2024-04-10')");
+            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, cargoAbono, docuSerie, docuNumero, importeCargo, importeAbono, iva, idConceptoCargoAbonoCXC) values " +
+                "(1, 'A', 'A', 15, 0, 1160, 160, 1), (1, 'C', 'A', 17, 900, 0, 0, 1), (2, 'A', 'A', 16, 0, 580, 80, 1)");
+            aplicacion.Dato("modulo", "2");
+            aplicacion.Dato("filtro", "emp.Clave = 1 and sucursal.Clave = 1");
+
+            aplicacion.Ejecutar(GenerarPolizaDePagos);
+
+            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VENTA A15", pdf);
+            Assert.Contains("1160.00", pdf);
+            Assert.Contains("1000.00", pdf);
+            Assert.Contains("2109\n1\n0\n160.00", pdf);
+            Assert.DoesNotContain("A16", pdf);
+            Assert.DoesNotContain("A17", pdf);
+        }
+
+        /// <summary>Payables payments (module 5): the same, by the supplier's filter.</summary>
+        [Fact]
+        public void LaPolizaDeLosPagosAProveedoresLlevaUnRenglonPorPagoYRegla()
+        {
+            PlantillaDePagos(5);
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'ACEROS DEL NORTE', 'ADN010101AAA'), (8, 'OTRO', 'OTR010101AAA')");
+            Ejecutar("insert into tblMovimientosCXP (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '2024-03-12')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idProveedor, cargoAbono, docuSerie, docuNumero, importeAbono, iva) values " +
+                "(1, 1, 'A', 'C', 31, 696, 96), (1, 2, 'A', 'C', 32, 116, 16)");
+            aplicacion.Dato("modulo", "5");
+            aplicacion.Dato("filtro", "emp.Clave = 1 and proveedor.Clave = 7 and movPagCXP.Folio = 1");
+
+            aplicacion.Ejecutar(GenerarPolizaDePagos);
+
+            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VENTA C31", pdf);
+            Assert.Contains("696.00", pdf);
+            Assert.Contains("2108\n1\n600.00", pdf);
+            Assert.Contains("2109\n1\n0\n96.00", pdf);
+            Assert.DoesNotContain("C32", pdf);
+        }
+
+        /// <summary>Inventory movements (module 12): a line per movement line of the period and rule, its cost as subtotal and total.</summary>
+        [Fact]
+        public void LaPolizaDeLosMovimientosDeInventarioLlevaElCostoDeCadaRenglon()
+        {
+            PlantillaDePagos(12);
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T-1', 'TORNILLO')");
+            Ejecutar("insert into tblConceptoEntradaSalida (clave, nombre) values (70, 'SALIDA POR CONSUMO')");
+            Ejecutar("insert into tblMovimientosInventarios (idEmpresa, idSucursal, clave, fecha) values (1, 1, 5, '2024-03-15'), (1, 1, 6, '2024-04-15')");
+            Ejecutar("insert into tblMovimientosInventariosDetalle (idMovimiento, idArticuloServicio, idConceptoEntradaSalida, comprobanteSerie, comprobanteFolio, cantidadCompra, importeAbono) " +
+                "values (1, 1, 1, 'S', 41, 3, 345.5), (2, 1, 1, 'S', 42, 1, 99)");
+            aplicacion.Dato("modulo", "12");
+            aplicacion.Dato("filtro", "emp.Clave = 1");
+
+            aplicacion.Ejecutar(GenerarPolizaDePagos);
+
+            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("VENTA S41", pdf);
+            Assert.Contains("1105\n1\n345.50", pdf);
+            Assert.DoesNotContain("S42", pdf);
         }
 
         static void ConfiguracionesFotografia()

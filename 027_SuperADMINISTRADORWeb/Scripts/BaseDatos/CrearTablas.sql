@@ -62,7 +62,10 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [noManejaAnticiposCXC] [bit] NOT NULL DEFAULT 0,
     [certificado] [varchar](250) NULL,
     [clavePrivada] [varchar](250) NULL,
-    [contrasenaClavePrivada] [varchar](250) NULL
+    [contrasenaClavePrivada] [varchar](250) NULL,
+    [pac] [int] NOT NULL DEFAULT 0,
+    [usuarioPac] [varchar](250) NULL,
+    [usuarioPassPac] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSucursales] (
@@ -140,7 +143,7 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [horaFinLabor] [varchar](10) NULL,
     [tipoUsuario] [int] NULL,
     [actualizarContrasena] [bit] NULL,
-    [accesoCorporativo] [bit] NULL,
+    [esAccesoCorporativo] [bit] NULL,
     [vioVideoCRM] [bit] NULL,
     [puedeVerCarteraSucursales] [bit] NULL,
     [puedeVerPendientesSurtirSucursales] [bit] NULL,
@@ -744,7 +747,14 @@ CREATE TABLE [dbo].[tblClientes] (
     [codigoUsuario] [int] NULL,
     [idRegimenSAT] [int] NULL,
     [suspenderCreditoAutomatico] [bit] NOT NULL DEFAULT 0,
-    [permiteNoPorDefinirENPPD] [bit] NOT NULL DEFAULT 0
+    [permiteNoPorDefinirENPPD] [bit] NOT NULL DEFAULT 0,
+    [idClienteCabecera] [int] NULL,
+    [lunesC] [bit] NOT NULL DEFAULT 0,
+    [martesC] [bit] NOT NULL DEFAULT 0,
+    [miercolesC] [bit] NOT NULL DEFAULT 0,
+    [juevesC] [bit] NOT NULL DEFAULT 0,
+    [viernesC] [bit] NOT NULL DEFAULT 0,
+    [sabadoC] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -1358,6 +1368,7 @@ CREATE TABLE [dbo].[tblCFDReporteMensual] (
 GO
 CREATE TABLE [dbo].[tblUsuariosCajas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NULL,
     [nombre] [varchar](100) NULL
 )
 GO
@@ -1650,7 +1661,7 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] (
     [descuentoUnidadMedida1] [decimal](18, 6) NOT NULL DEFAULT 0,
     [descuentoUnidadMedida2] [decimal](18, 6) NOT NULL DEFAULT 0,
     [descuentoUnidadMedidaTotal] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [idArticulo] [int] NULL,
+    [idArticulo] [bigint] NULL,
     [idCuentaInventario] [int] NULL,
     [idDocumentoVentaEmitido] [bigint] NOT NULL,
     [idMoneda] [int] NULL,
@@ -3524,7 +3535,7 @@ CREATE TABLE [dbo].[tblLotesdeInventario] (
     [idSucursal] [int] NULL,
     [idCuentaInventario] [int] NULL,
     [idArticulo] [bigint] NULL,
-    [numero] [varchar](250) NULL,
+    [numero] [int] NULL,
     [identificador] [varchar](250) NULL,
     [fechaRegistro] [datetime] NULL,
     [fechaUltimoMovimiento] [datetime] NULL,
@@ -4026,6 +4037,7 @@ CREATE TABLE [dbo].[tblMovimientosTerminalCorteCaja] (
     [idBanco] [int] NULL,
     [idCuentaBancaria] [int] NULL,
     [idMetodoPago] [int] NULL,
+    [idTerminal] [int] NULL,
     [numeroLote] [varchar](50) NULL,
     [referencia] [varchar](100) NULL,
     [tipo] [int] NOT NULL DEFAULT 0,
@@ -4895,7 +4907,11 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDetalleImpuestos] (
     [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [nombreImpuesto] [varchar](100) NULL,
-    [tipo] [varchar](5) NULL
+    [tipo] [varchar](5) NULL,
+    [idImpuestoTipo] [int] NOT NULL DEFAULT 0,
+    [idImpuesto] [int] NULL,
+    [impuestoId] [int] NOT NULL DEFAULT 0,
+    [incluidoEnPrecio] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #26 deleted payments (i26c): the customer payments deleted from the payment capture screen
@@ -5711,8 +5727,220 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
     [nombre] [varchar](500) NULL
 )
 GO
-
-
+-- #22 (k22): the SAT's postal codes (Configuracion/ObtenerCodigoPostalSAT), the home screen's pending-purchases
+-- status (Configuracion/GuardarEstatusCompPend, ObtenerEstatusCompPendGen), the articles' sale-price history (its
+-- orphans go when a company is deleted: Control/EliminarEntidad; the price lookups read it), the log of the references
+-- to deleted rows that the repair of relations clears (EliminaRelacionesAnormales.sql)
+CREATE TABLE [dbo].[tblCodigosPostalesSAT] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codigoPostal] [varchar](5) NOT NULL,
+    [claveEstado] [varchar](3) NULL,
+    [claveMunicipio] [varchar](3) NULL,
+    [claveLocalidad] [varchar](2) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPrincipal] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [estatusComprobantePendiente] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulosHistoricosPreciosVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [int] NOT NULL,
+    [idImpuesto] [int] NULL,
+    [desde] [datetime] NULL,
+    [precioBase] [decimal](18, 6) NULL
+)
+GO
+CREATE TABLE [dbo].[tblBitacoraRelaciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tabla1] [varchar](128) NULL,
+    [tabla2] [varchar](128) NULL,
+    [columna] [varchar](128) NULL,
+    [fecha] [datetime] NULL,
+    [tipo] [varchar](20) NULL,
+    [registros] [int] NULL
+)
+GO
+-- #25 (k25): the bank terminals' catalogue, the sales' card-terminal and deposit payment data (a payment's
+-- idDatosTerminal / idDatosDeposito) and the kinds of partial cash deliveries, as the cash close's queries name them
+CREATE TABLE [dbo].[tblTiposEntregasParciales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [cuentaContable] [varchar](250) NULL,
+    [noCargarParaCaptura] [bit] NOT NULL DEFAULT 0,
+    [paraConfirmaciones] [bit] NOT NULL DEFAULT 0,
+    [paraConfirmacionesEfectivo] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTerminalesBancarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idBanco] [int] NULL,
+    [nombre] [varchar](250) NULL,
+    [numero] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosTerminales] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [idTerminal] [int] NULL,
+    [idMetodo] [int] NULL,
+    [numeroLote] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [idFacturasustituye] [bigint] NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDocumentosVentasEmitidosDatosDepositos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [idCuentaBancaria] [int] NULL,
+    [referencia] [varchar](100) NULL,
+    [fecha] [datetime] NOT NULL DEFAULT GETDATE(),
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [confirmado] [bit] NOT NULL DEFAULT 0,
+    [sustituyeOtraFactura] [bit] NOT NULL DEFAULT 0,
+    [facturaSustituye] [varchar](50) NULL,
+    [conciliado] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #25 (k25): the sales commission schemes (Comision, their percentages and rules) and the commissions generated for
+-- sales
+CREATE TABLE [dbo].[tblComisiones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [fechaVigenciaInicio] [datetime] NOT NULL,
+    [fechaVigenciaFin] [datetime] NOT NULL,
+    [descuentaNotaCredito] [bit] NOT NULL DEFAULT 0,
+    [comisionPorUtilidad] [bit] NOT NULL DEFAULT 0,
+    [aplicaTodasSucursales] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblComisionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComision] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [idPerfil] [int] NULL,
+    [idTipoArticulo] [int] NULL,
+    [porcentajeComision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblComisionesReglas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idComision] [int] NOT NULL,
+    [idTipoArticulo] [int] NULL,
+    [periodo] [varchar](50) NULL,
+    [porcentajeAplicar] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblComisionesVentasGeneradas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NOT NULL DEFAULT 0,
+    [comision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [comisionPagada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [comisionAbonada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idCuentaPorPagar] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](20) NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL
+)
+GO
+-- #26 (k26): the contacts of a customer (the customers' collection print reads the phones of its contact of orden 1)
+CREATE TABLE [dbo].[tblContactosClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCliente] [int] NOT NULL,
+    [idContacto] [int] NOT NULL
+)
+GO
+-- #28 (k28): the daily express audits of an inventory account (015 AuditoriaExpressInventarioFisico) and their lines
+CREATE TABLE [dbo].[tblAuditoriasExpressInventarioFisico] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAuditoriasExpressInventarioFisicoDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAuditoriaExpressMIF] [bigint] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticuloServicio] [int] NULL,
+    [idPersona] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [existenciaSistema] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [nombreUnidad] [varchar](50) NULL,
+    [conteoFisico] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [pendienteporSurtir] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [hora] [datetime] NULL,
+    [actualizado] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #28 (k28): the quantities and series of articles held in a capture in process, by user (015 ServiciosCantidadArticuloServicioProceso,
+-- ServiciosSerieArticuloProceso; the stock read with consultarCantidadProceso subtracts them)
+CREATE TABLE [dbo].[tblCantidadArticulosServicioProceso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblSerieArticulosServicioProceso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [int] NULL,
+    [serie] [varchar](100) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NULL
+)
+GO
+-- #28 (k28): the SAT's customs tariff fractions (Inventarios/BuscarClaveFraccionArancelaria), left empty as tblc_ClaveProdServ
+CREATE TABLE [dbo].[tblFraccionesArancelarias] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NULL,
+    [nombre] [varchar](500) NULL,
+    [fraccion] [varchar](20) NULL
+)
+GO
 -- #29 (k29): the fleet's tyres and the tyre and battery changes (Vehiculos/BuscarLLantasNoAsignadas, GuardarHistoricoLlanta, GuardarHistoricoBateria)
 CREATE TABLE [dbo].[tblLlantas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
