@@ -295,18 +295,28 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             });
             string tablero = (string)dominio.GetData("textos");
             // The maintenance verifier prints the services due on today's date.
+            string verificador = ImprimirPdf(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController()).VerificadorServiciosMantenimiento(
+                new[] { "VERIFICADOR DE SERVICIOS|" + DateTime.Today.ToString("yyyy/MM/dd") + "|1|1|1|False|False| | AL DIA" }));
+            // The vehicle's schedule print of the next 90 days: the rotation (in 60 days), not the tune-up done (in 6 months).
+            string programa = ImprimirPdf(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.VentasController()).ImprimirProgramaServiciosVehiculo(
+                1, DateTime.Today.ToString("yyyyMMdd"), DateTime.Today.AddDays(90).ToString("yyyyMMdd"), "PROGRAMA DE SERVICIOS", " PROXIMOS 90 DIAS"));
+            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, despues, tablero, verificador, programa));
+        }
+
+        /// <summary>A print action then Reportes/Visualizador, as the client opens the viewer: the PDF's texts.</summary>
+        static string ImprimirPdf(Action imprimir)
+        {
             EnPeticion(() =>
             {
-                ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController()).VerificadorServiciosMantenimiento(
-                    new[] { "VERIFICADOR DE SERVICIOS|" + DateTime.Today.ToString("yyyy/MM/dd") + "|1|1|1|False|False| | AL DIA" });
+                imprimir();
                 new VelleLio.Base.View.SessionManager().idEmpresa = null;
                 var vista = (ViewResult)ConContexto(new SuperADMINISTRADOR.Web.Controllers.ReportesController()).Visualizador();
                 var pdf = new MemoryStream();
                 new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
-                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                AppDomain.CurrentDomain.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
                 return new EmptyResult();
             });
-            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, despues, tablero, dominio.GetData("textos")));
+            return (string)AppDomain.CurrentDomain.GetData("textos");
         }
 
         [Fact]
@@ -331,6 +341,7 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Assert.Equal("CAMBIO DE ACEITE", Assert.Single(despues).ServicioNombre);
             Assert.True(respuesta[4].Contains("CAMBIO DE ACEITE") && !respuesta[4].Contains("AFINACION"), respuesta[4]);
             Assert.True(respuesta[5].Contains("VERIFICADOR DE SERVICIOS") && respuesta[5].Contains("CAMBIO DE ACEITE") && respuesta[5].Contains("19000"), respuesta[5]);
+            Assert.True(respuesta[6].Contains("PROGRAMA DE SERVICIOS") && respuesta[6].Contains("ROTACION") && !respuesta[6].Contains("AFINACION"), respuesta[6]);
             Assert.Equal(DateTime.Today.AddMonths(6).ToString("yyyyMMdd") + ":850.000000", Consultar(
                 "select convert(varchar, sp.fechaSiguienteServicio, 112), r.costo from tblServiciosProgramadosDetalle sp, tblServiciosVehiculosRealizados r where sp.idServicioVehiculo = 1 and r.idVehiculo = 1"));
         }

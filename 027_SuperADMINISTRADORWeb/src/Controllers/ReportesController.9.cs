@@ -318,7 +318,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "VerificadorPostProduccionCalidad", "rptVerificadordePostProduccionconParametrosdeCalidad" },
             { "RelacionAnaliticaProveedor", "rptRelacionesAnaliticasProveedores" },
             { "RelacionesSATCfdi", "rptRelacionesCFDI" },
-            { "ServiciosProgramadosVehiculo", "rptServicioVehiculoRpt" },
+            { "ServiciosProgramadosVehiculo", "rptServiciosProgramadosVehiculo" },
             { "CuentaContable", "rptCuentasContables" },
             { "VentasAnualesVendedor", "rptVentasVendedorAnualizado" },
             { "VentasAnualesVendedorSucursalCategoria", "rptVentasVendedorSucursalCategoriaAnualizado" },

@@ -14,7 +14,7 @@ namespace SuperADMINISTRADOR.Web.Models
     /// The vehicles of the fleet (IServiciosVehiculo, the Spring object ServiciosVehiculo): their catalogue through
     /// VehiculoDAO, the date of a scheduled service's next visit, the GPS phone and the home page's plate, insurance and
     /// circulation card alerts, the drivers' licence alerts, the services due, the tyre and battery history, a load's
-    /// delivery route and the home page's fuel board. The schedule print, the fuel log, the summary and the yearly
+    /// delivery route and the home page's fuel board. The fuel log, the summary and the yearly
     /// comparatives have no report class of their keys or tables in any file; those members throw naming their caller.
     /// </summary>
     public class ServiciosVehiculo : ServiciosBarraBotones<Vehiculo, int>, IServiciosVehiculo
@@ -53,9 +53,22 @@ namespace SuperADMINISTRADOR.Web.Models
             return DateTime.Now;
         }
 
+        /// <summary>
+        /// The schedule print (Ventas/ImprimirProgramaServiciosVehiculo): the vehicle's scheduled services not finished
+        /// whose next date falls between the screen's dates (yyyyMMdd), by that date; their service and period are
+        /// loaded here, as the report is printed by another request.
+        /// </summary>
         public IList<ServicioProgramadoDetalle> ImprimirProgramaServiciosVehiculo(int idVehiculo, string fechainicio, string fechaFin)
         {
-            throw new NotImplementedException("ImprimirProgramaServiciosVehiculo (VehiculosController)");
+            DateTime desde = DateTime.ParseExact(fechainicio, "yyyyMMdd", null), hasta = DateTime.ParseExact(fechaFin, "yyyyMMdd", null);
+            Vehiculo vehiculo = FindById(idVehiculo);
+            if (vehiculo == null || vehiculo.ServiciosProgramados == null)
+                return new List<ServicioProgramadoDetalle>();
+            return vehiculo.ServiciosProgramados
+                .Where(s => s.FechaTerminado == null && s.FechaSiguienteServicio >= desde && s.FechaSiguienteServicio < hasta.AddDays(1))
+                .OrderBy(s => s.FechaSiguienteServicio)
+                .Where(s => s.TipoServicio.Nombre != null && s.FrecuenciaString != null && s.Vehiculo.Nombre != null)
+                .ToList();
         }
 
         public IList<LogCombustibleVehiculoDetalle> ObtenerLogCombustible(int idVehiculo, string fechainicio, string fechaFin, bool order = false)
