@@ -345,6 +345,33 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Assert.Equal(DateTime.Today.AddMonths(6).ToString("yyyyMMdd") + ":850.000000", Consultar(
                 "select convert(varchar, sp.fechaSiguienteServicio, 112), r.costo from tblServiciosProgramadosDetalle sp, tblServiciosVehiculosRealizados r where sp.idServicioVehiculo = 1 and r.idVehiculo = 1"));
         }
+        static void ComparativoAnual()
+        {
+            AppDomain.CurrentDomain.SetData("respuesta", ImprimirPdf(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController())
+                .VehiculoAnualizado(" where v.clave = 1 ", "COMPARATIVO DE VEHICULOS", 1, 1, "2025", "2026", "False")));
+        }
+
+        [Fact]
+        public void ElComparativoAnualDaLasComprasDeCombustibleDelVehiculoPorMesDeAmbosAnios()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (1, 'CAMIONETA REPARTO', 1, 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (2, 'TORTON', 1, 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, seUsaraParaValeCombustible) values (1, 'VALE COMBUSTIBLE', 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (2, 'FACTURA')");
+            // March of both years; a cancelled voucher, a purchase of another kind and the other vehicle's are left out.
+            foreach (string compra in new[] { "1, '20250310', 1000, null, 1", "1, '20260312', 1250, null, 1", "1, '20260315', 700, '20260316', 1", "2, '20260315', 900, null, 1", "1, '20260315', 600, null, 2" })
+                Ejecutar("insert into tblDocumentosComprasEmitidos (idDocumentoCompra, fechaEmision, subtotal, fechaCancelacion, idVehiculo, idEmpresa, idSucursal, serie, folio) values (" + compra + ", 1, 1, 'A', 1)");
+
+            aplicacion.Ejecutar(ComparativoAnual);
+
+            string pdf = (string)aplicacion.Dato("respuesta");
+            Assert.True(pdf.Contains("COMPARATIVO DE VEHICULOS DEL 2025 Y 2026") && pdf.Contains("CAMIONETA REPARTO") && pdf.Contains("MARZO"), pdf);
+            Assert.True(pdf.Contains("1000") && pdf.Contains("1250") && pdf.Contains("250") && pdf.Contains("25"), pdf);
+            Assert.False(pdf.Contains("TORTON") || pdf.Contains("1950") || pdf.Contains("1850"), pdf);
+        }
+
         static void RutaDeEntrega()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VehiculosController().ObtenerRutasEntregar(1));

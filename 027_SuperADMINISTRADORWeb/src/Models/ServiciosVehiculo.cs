@@ -14,8 +14,8 @@ namespace SuperADMINISTRADOR.Web.Models
     /// The vehicles of the fleet (IServiciosVehiculo, the Spring object ServiciosVehiculo): their catalogue through
     /// VehiculoDAO, the date of a scheduled service's next visit, the GPS phone and the home page's plate, insurance and
     /// circulation card alerts, the drivers' licence alerts, the services due, the tyre and battery history, a load's
-    /// delivery route and the home page's fuel board. The fuel log, the summary and the yearly
-    /// comparatives have no report class of their keys or tables in any file; those members throw naming their caller.
+    /// delivery route and the home page's fuel board. The fuel log, the summary and the monthly
+    /// comparative have no report class of their keys or tables in any file; those members throw naming their caller.
     /// </summary>
     public class ServiciosVehiculo : ServiciosBarraBotones<Vehiculo, int>, IServiciosVehiculo
     {
@@ -362,9 +362,44 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("VehiculoAnualizadoMensual (VehiculosController)");
         }
 
+        /// <summary>
+        /// The yearly comparative of the vehicles (Vehiculos/VehiculoAnualizado, key VehiculoAnualizado): per vehicle and
+        /// month, its fuel purchases (purchases not cancelled, before VAT, of the kinds flagged for fuel vouchers, that
+        /// name the vehicle) of anio1 and of anio2 (the year before anio1 when empty); the months with none in both years
+        /// are left out. where is the screen's filter (SQL over e, s, v, with its own "where").
+        /// </summary>
         public IList<VehiculoAcumuladaMensualDetalle> VehiculoAnualizado(string where, string anio1, string anio2)
         {
-            throw new NotImplementedException("VehiculoAnualizado (VehiculosController)");
+            int a1 = int.Parse(anio1), a2 = string.IsNullOrWhiteSpace(anio2) ? a1 - 1 : int.Parse(anio2);
+            where = (where ?? "").Trim();
+            var filas = new List<VehiculoAcumuladaMensualDetalle>();
+            string[] meses = { "ENERO", "FEBRERO", "MARZO", "ABRIL", "MAYO", "JUNIO", "JULIO", "AGOSTO", "SEPTIEMBRE", "OCTUBRE", "NOVIEMBRE", "DICIEMBRE" };
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase);
+            using (var cmd = new SqlCommand(@"select v.clave, v.nombre, month(c.fechaEmision),
+                    sum(case when year(c.fechaEmision) = @anio1 then isnull(c.subtotal, 0) else 0 end),
+                    sum(case when year(c.fechaEmision) = @anio2 then isnull(c.subtotal, 0) else 0 end)
+                from tblDocumentosComprasEmitidos c inner join tblDocumentosCompras tc on tc.id = c.idDocumentoCompra
+                inner join tblVehiculos v on v.id = c.idVehiculo
+                left join tblEmpresas e on e.id = c.idEmpresa left join tblSucursales s on s.id = c.idSucursal "
+                + (where.Length > 0 ? where + " and " : " where ") + @"c.fechaCancelacion is null and tc.seUsaraParaValeCombustible = 1
+                    and year(c.fechaEmision) in (@anio1, @anio2)
+                group by v.clave, v.nombre, month(c.fechaEmision) order by v.clave, month(c.fechaEmision)", t.Connection, t))
+            {
+                cmd.Parameters.AddWithValue("@anio1", a1);
+                cmd.Parameters.AddWithValue("@anio2", a2);
+                using (SqlDataReader dr = cmd.ExecuteReader())
+                    while (dr.Read())
+                    {
+                        decimal compras1 = Convert.ToDecimal(dr.GetValue(3)), compras2 = Convert.ToDecimal(dr.GetValue(4));
+                        filas.Add(new VehiculoAcumuladaMensualDetalle
+                        {
+                            NombreVehiculo = Convert.ToString(dr.GetValue(0)) + " " + dr.GetString(1), NombreDetalle = "COMBUSTIBLE",
+                            Mes = meses[Convert.ToInt32(dr.GetValue(2)) - 1], Anio1 = a1, Anio2 = a2, ComprasAnio1 = compras1, ComprasAnio2 = compras2,
+                            DiferenciaPorcentaje = compras1 == 0 ? 100 : Math.Round((compras2 - compras1) / compras1 * 100, 2)
+                        });
+                    }
+            }
+            return filas;
         }
     }
 }
