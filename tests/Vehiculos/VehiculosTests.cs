@@ -58,10 +58,23 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         static void GuardarYListar()
         {
             string respuestas = "";
+            // The drivers' catalogue saves the driver the vehicle names.
+            var chofer = new Chofer { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 7, Nombre = "JUAN PEREZ", NumLicenciaConductor = "LIC-7", Rfc = "PEJJ800101AAA" };
+            EnPeticion(() =>
+            {
+                // The login leaves the company's and branch's names in the session (the catalogue's log reads them).
+                var sesion = new VelleLio.Base.View.SessionManager();
+                sesion.nombreEmpresa = "EMPRESA PRUEBA";
+                sesion.nombreSucursal = "MATRIZ";
+                return ConContexto(new SuperADMINISTRADOR.Web.Controllers.ConfigController())
+                    .GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(chofer)), "Chofer");
+            });
+            respuestas += ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
             foreach (var vehiculo in new[]
             {
-                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Placas = "SMX-1234", Odometro = 15000, Capacidad = 3.5m },
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Placas = "SMX-1234", Odometro = 15000, Capacidad = 3.5m, Chofer = new Chofer { Id = 1 }, Tipo = new TipoVehiculo { Id = 1 } },
                 new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 2, Nombre = "TORTON VIEJO", FueraDeServicio = true },
+                new Vehiculo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 3, Nombre = "MONTACARGAS", Tipo = new TipoVehiculo { Id = 2 } },
             })
             {
                 EnPeticion(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.ConfigController())
@@ -69,21 +82,31 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
                 respuestas += ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
             }
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerListaVehiculos(1, 1));
-            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+            string lista = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            // The load screen lists the vehicles for loads (the kind of kind 18 left out).
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerListaVehiculosCargaEntrega(1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + lista + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
         [Fact]
         public void LosVehiculosSeGuardanYLaListaDejaFueraLosQueEstanFueraDeServicio()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblTipoVehiculoTipo (clave, nombre) values (1, 'REPARTO'), (18, 'MANIOBRAS')");
+            Ejecutar("insert into tblTiposVehiculos (clave, nombre, idTipo) values (1, 'CAMIONETA', 1), (2, 'MONTACARGAS', 2)");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
 
             aplicacion.Ejecutar(GuardarYListar);
 
             string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
-            Assert.Equal("true|true|", respuesta[0]);
+            Assert.Equal("true|true|true|true|", respuesta[0]);
             var lista = (System.Collections.Generic.List<Vehiculo>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<Vehiculo>), respuesta[1]);
-            Assert.Equal(new object[] { "CAMIONETA REPARTO", "SMX-1234", 15000, 3.5m }, new object[] { Assert.Single(lista).Nombre, lista[0].Placas, lista[0].Odometro, lista[0].Capacidad });
+            var camioneta = lista.Find(v => v.Clave == 1);
+            Assert.Equal(new object[] { "CAMIONETA REPARTO|MONTACARGAS", "SMX-1234", 15000, 3.5m, "JUAN PEREZ", "LIC-7", "CAMIONETA" },
+                new object[] { string.Join("|", lista.ConvertAll(v => v.Nombre).OrderBy(n => n)), camioneta.Placas, camioneta.Odometro, camioneta.Capacidad, camioneta.Chofer.Nombre, camioneta.Chofer.NumLicenciaConductor, camioneta.Tipo.Nombre });
+            var carga = (System.Collections.Generic.List<Vehiculo>)JsonManager.ConvertJsonToObject(typeof(System.Collections.Generic.List<Vehiculo>), respuesta[2]);
+            Assert.Equal("CAMIONETA REPARTO", Assert.Single(carga).Nombre);
         }
 
         static void AlertasDePlacas()
@@ -171,6 +194,10 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
         static void CambiarLlantasYBateriaEImprimir()
         {
             var dominio = AppDomain.CurrentDomain;
+            // The tyres' catalogue (the vehicle screen's generic catalogue) saves two tyres.
+            var catalogo = new List<Llanta> { new Llanta { Clave = 1, Nombre = "MICHELIN 7.50", Rendimiento = 60000 }, new Llanta { Clave = 2, Nombre = "FIRESTONE 7.50", Rendimiento = 50000 } };
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ControlController().GuardarActualizarCatalogoSL("Llanta", "ListaLlanta",
+                VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(catalogo)), ""));
             var c = new SuperADMINISTRADOR.Web.Controllers.VehiculosController();
             // The vehicle screen's tyre popup: T-1 mounted on the front left, then changed for T-2; the battery popup.
             EnPeticion(() => c.GuardarHistoricoLlanta(1, 0, 1, "MONTAJE", "idLlanta1", 20000));
@@ -203,8 +230,6 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
             Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, odometro, serieBateria) values (1, 'CAMIONETA REPARTO', 1, 1, 20000, 'LTH-1')");
             Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (2, 'TORTON', 1, 1)");
-            Ejecutar("insert into tblLlantas (clave, nombre, rendimiento) values (1, 'MICHELIN 7.50', 60000)");
-            Ejecutar("insert into tblLlantas (clave, nombre, rendimiento) values (2, 'FIRESTONE 7.50', 50000)");
             // A change of the other vehicle, which the filter leaves out.
             Ejecutar("insert into tblHistoricoLLantas (idVehiculo, idLlantaAnt, idLlantaAct, fechaCambio, motivo, posicion) values (2, 4, 3, getdate(), 'OTRO VEHICULO', 'E2I1')");
 
@@ -256,7 +281,42 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             });
             string actualizado = (string)dominio.GetData("respuesta");
             EnPeticion(() => c.ObtenerAlertasMantenimientoServiciosVehiculos(1, 1));
-            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, dominio.GetData("respuesta")));
+            string despues = (string)dominio.GetData("respuesta");
+            // The home page prints the services due.
+            EnPeticion(() =>
+            {
+                ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController()).ImprimirServicios();
+                new VelleLio.Base.View.SessionManager().idEmpresa = null;
+                var vista = (ViewResult)ConContexto(new SuperADMINISTRADOR.Web.Controllers.ReportesController()).Visualizador();
+                var pdf = new MemoryStream();
+                new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new EmptyResult();
+            });
+            string tablero = (string)dominio.GetData("textos");
+            // The maintenance verifier prints the services due on today's date.
+            string verificador = ImprimirPdf(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController()).VerificadorServiciosMantenimiento(
+                new[] { "VERIFICADOR DE SERVICIOS|" + DateTime.Today.ToString("yyyy/MM/dd") + "|1|1|1|False|False| | AL DIA" }));
+            // The vehicle's schedule print of the next 90 days: the rotation (in 60 days), not the tune-up done (in 6 months).
+            string programa = ImprimirPdf(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.VentasController()).ImprimirProgramaServiciosVehiculo(
+                1, DateTime.Today.ToString("yyyyMMdd"), DateTime.Today.AddDays(90).ToString("yyyyMMdd"), "PROGRAMA DE SERVICIOS", " PROXIMOS 90 DIAS"));
+            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, despues, tablero, verificador, programa));
+        }
+
+        /// <summary>A print action then Reportes/Visualizador, as the client opens the viewer: the PDF's texts.</summary>
+        static string ImprimirPdf(Action imprimir)
+        {
+            EnPeticion(() =>
+            {
+                imprimir();
+                new VelleLio.Base.View.SessionManager().idEmpresa = null;
+                var vista = (ViewResult)ConContexto(new SuperADMINISTRADOR.Web.Controllers.ReportesController()).Visualizador();
+                var pdf = new MemoryStream();
+                new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                AppDomain.CurrentDomain.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new EmptyResult();
+            });
+            return (string)AppDomain.CurrentDomain.GetData("textos");
         }
 
         [Fact]
@@ -279,9 +339,39 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Assert.Equal("{success:true}", respuesta[2]);
             var despues = (List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[3]);
             Assert.Equal("CAMBIO DE ACEITE", Assert.Single(despues).ServicioNombre);
+            Assert.True(respuesta[4].Contains("CAMBIO DE ACEITE") && !respuesta[4].Contains("AFINACION"), respuesta[4]);
+            Assert.True(respuesta[5].Contains("VERIFICADOR DE SERVICIOS") && respuesta[5].Contains("CAMBIO DE ACEITE") && respuesta[5].Contains("19000"), respuesta[5]);
+            Assert.True(respuesta[6].Contains("PROGRAMA DE SERVICIOS") && respuesta[6].Contains("ROTACION") && !respuesta[6].Contains("AFINACION"), respuesta[6]);
             Assert.Equal(DateTime.Today.AddMonths(6).ToString("yyyyMMdd") + ":850.000000", Consultar(
                 "select convert(varchar, sp.fechaSiguienteServicio, 112), r.costo from tblServiciosProgramadosDetalle sp, tblServiciosVehiculosRealizados r where sp.idServicioVehiculo = 1 and r.idVehiculo = 1"));
         }
+        static void ComparativoAnual()
+        {
+            AppDomain.CurrentDomain.SetData("respuesta", ImprimirPdf(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController())
+                .VehiculoAnualizado(" where v.clave = 1 ", "COMPARATIVO DE VEHICULOS", 1, 1, "2025", "2026", "False")));
+        }
+
+        [Fact]
+        public void ElComparativoAnualDaLasComprasDeCombustibleDelVehiculoPorMesDeAmbosAnios()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (1, 'CAMIONETA REPARTO', 1, 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (2, 'TORTON', 1, 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, seUsaraParaValeCombustible) values (1, 'VALE COMBUSTIBLE', 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (2, 'FACTURA')");
+            // March of both years; a cancelled voucher, a purchase of another kind and the other vehicle's are left out.
+            foreach (string compra in new[] { "1, '20250310', 1000, null, 1", "1, '20260312', 1250, null, 1", "1, '20260315', 700, '20260316', 1", "2, '20260315', 900, null, 1", "1, '20260315', 600, null, 2" })
+                Ejecutar("insert into tblDocumentosComprasEmitidos (idDocumentoCompra, fechaEmision, subtotal, fechaCancelacion, idVehiculo, idEmpresa, idSucursal, serie, folio) values (" + compra + ", 1, 1, 'A', 1)");
+
+            aplicacion.Ejecutar(ComparativoAnual);
+
+            string pdf = (string)aplicacion.Dato("respuesta");
+            Assert.True(pdf.Contains("COMPARATIVO DE VEHICULOS DEL 2025 Y 2026") && pdf.Contains("CAMIONETA REPARTO") && pdf.Contains("MARZO"), pdf);
+            Assert.True(pdf.Contains("1000") && pdf.Contains("1250") && pdf.Contains("250") && pdf.Contains("25"), pdf);
+            Assert.False(pdf.Contains("TORTON") || pdf.Contains("1950") || pdf.Contains("1850"), pdf);
+        }
+
         static void RutaDeEntrega()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VehiculosController().ObtenerRutasEntregar(1));

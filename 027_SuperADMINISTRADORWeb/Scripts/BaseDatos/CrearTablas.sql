@@ -2878,9 +2878,18 @@ CREATE TABLE [dbo].[tblChoferes] (
     [fechaExpira] [datetime] NULL,
     [numAviso] [int] NULL,
     [idPeriodoAviso] [int] NULL,
+    [rfc] [varchar](20) NULL,
+    [numRegIdTribFigura] [varchar](100) NULL,
+    [certificadosConductor] [varchar](max) NULL,
+    [notasIncidente] [varchar](max) NULL,
+    [certificadoTecnico] [varchar](max) NULL,
+    [notasTecnicas] [varchar](max) NULL,
+    [codigoContable] [varchar](250) NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
-    [baja] [datetime] NULL
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblConsignadosA] (
@@ -6321,5 +6330,40 @@ CREATE TABLE [dbo].[tblChequesCajaGeneral] (
     [numeroCheque] [varchar](50) NULL,
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #29 (k29): customers' loyalty-points cards (Ventas/RegistrarTarjetaPuntosDesdeVentas, ExisteTarjetaPuntos; the CRM's SQL)
+CREATE TABLE [dbo].[tblTarjetasDePuntos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [nombrePersona] [varchar](250) NULL,
+    [codigoTarjeta] [varchar](100) NULL,
+    [telefono] [varchar](100) NULL,
+    [correo] [varchar](250) NULL,
+    [recomendadoPor] [varchar](250) NULL,
+    [idTipoTarjeta] [int] NULL,
+    [idDireccion] [int] NULL,
+    [saldo] [int] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+-- #29 (k29): vehicles' kinds (the load screens' vehicle lists join them)
+CREATE TABLE [dbo].[tblTipoVehiculoTipo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [idTipo] [int] NULL
 )
 GO
