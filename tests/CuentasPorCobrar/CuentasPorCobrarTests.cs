@@ -995,6 +995,64 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void LaBonificacionPorProntoPagoSeListaYSeAutoriza()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, aplicaParaProntoPago) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+
+            aplicacion.Ejecutar(ProntoPago);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("", r[0]);
+            // A1 paid but 60 of 1160 (5.17%, within 5% and its margin of 1); A2 not paid at all.
+            var bonificacion = Assert.Single((List<BonificacionProntoPagoCliente>)JsonManager.ConvertJsonToObject(typeof(List<BonificacionProntoPagoCliente>), r[1]));
+            Assert.Equal("A1|1|1160.00|1100.00|60.00|5.17", bonificacion.Serie + bonificacion.Folio + "|" + bonificacion.ClienteClave + "|" + bonificacion.ImporteCargo.ToString("0.00", CultureInfo.InvariantCulture)
+                + "|" + bonificacion.ImporteAbonado.ToString("0.00", CultureInfo.InvariantCulture) + "|" + bonificacion.ImporteBonificar.ToString("0.00", CultureInfo.InvariantCulture)
+                + "|" + bonificacion.PorcentajeBonificar.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Equal("{success:true}", r[2]);
+            Assert.Equal("[]", r[3]);
+            Assert.Single((List<BonificacionProntoPagoCliente>)JsonManager.ConvertJsonToObject(typeof(List<BonificacionProntoPagoCliente>), r[4]));
+            Assert.Equal("1|1160.000000", Consultar("select count(*), max(total) from tblAutorizacionesNotasCredito where serie = 'A' and folio = 1 and tipo = 1 and idUsuarioAutoriza = 1"));
+        }
+
+        /// <summary>Two invoices charged, A1 paid but 60 (the balance closing screen's credit); the bonuses listed without
+        /// settings, then with 5% and a margin of 1, authorised and listed among the authorised ones.</summary>
+        static void ProntoPago()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2}")));
+                llamar(c, () => c.EliminarSaldoFactura(1, 1, 1, 1, 2, "A", 1, 1100, "A", "FACTURA"));
+                Guardar(llamar(c, () => c.ObtenerBonificacionesProntoPagoNoAutorizadas(1, 1, 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var ventas = new VentasController();
+                llamar(ventas, () => ventas.GuardarConfiguracionNotaCreditoProntoPago(5, 1));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string lista = llamar(c, () => c.ObtenerBonificacionesProntoPagoNoAutorizadas(1, 1, 1));
+                Guardar(lista);
+                Guardar(llamar(c, () => c.AutorizarNotasDeCreditoFacturasProntoPago(lista, 1, 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerBonificacionesProntoPagoNoAutorizadas(1, 1, 1)));
+                Guardar(llamar(c, () => c.ObtenerBonificacionesProntoPagoNoAutorizadas(1, 1, 2)));
+            });
+        }
+
+        [Fact]
         public void LosClientesSeImprimenParaCobranzaConSuCabeceraYSuVendedor()
         {
             // The customers' address, collection day, header customer and contact, which no screen here saves.

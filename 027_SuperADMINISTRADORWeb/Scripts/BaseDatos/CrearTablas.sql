@@ -751,7 +751,8 @@ CREATE TABLE [dbo].[tblClientes] (
     [miercolesC] [bit] NOT NULL DEFAULT 0,
     [juevesC] [bit] NOT NULL DEFAULT 0,
     [viernesC] [bit] NOT NULL DEFAULT 0,
-    [sabadoC] [bit] NOT NULL DEFAULT 0
+    [sabadoC] [bit] NOT NULL DEFAULT 0,
+    [aplicaParaProntoPago] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -1079,6 +1080,8 @@ CREATE TABLE [dbo].[tblMovimientosCXCDetalle] (
     [movimientoAutomatico] [bit] NULL,
     [usadoEfectivo] [bit] NULL,
     [bonificacionProntoPagoAutorizada] [bit] NULL,
+    [bonificacionProntoPagoGenerada] [bit] NULL,
+    [bonificacionProntoPagoEliminada] [bit] NULL,
     [esMigracionPPD] [int] NULL,
     [uuidMigracion] [varchar](50) NULL,
     [idEmpresa] [int] NULL,
@@ -5708,11 +5711,30 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
     [nombre] [varchar](500) NULL
 )
 GO
--- #26 (k26): the contacts of a customer (the customers' collection print reads the phones of its contact of orden 1)
+-- #26 (k26): the contacts of a customer (the customers' collection print reads the phones of its contact of orden 1);
+-- the authorised credit notes (the early-payment bonuses' authorisation)
 CREATE TABLE [dbo].[tblContactosClientes] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCliente] [int] NOT NULL,
     [idContacto] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAutorizacionesNotasCredito] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmisionFactura] [datetime] NULL,
+    [fechaAutorizacion] [datetime] NULL,
+    [claveCliente] [int] NOT NULL DEFAULT 0,
+    [nombreCliente] [varchar](250) NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [idUsuarioAutoriza] [int] NULL
 )
 GO
 
