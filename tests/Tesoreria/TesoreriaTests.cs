@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.Base;
@@ -552,7 +553,7 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             EnPeticion(() =>
             {
                 string parametros = string.Join("|", new[] { "VERIFICADOR DE MOVIMIENTOS", "01/03/2026", "31/03/2026", "1", "mt.Fecha,mt.Clave", "ninguno", "ninguno",
-                    "False", "False", " where  ( mt.FechaCancelacion is null) ", "MARZO 2026", "", "false", "", "", "", "", "", "True" });
+                    "False", "False", " where  ( mt.FechaCancelacion is null) ", "MARZO 2026", "", "false", "1", "", "", "", "", "True" });
                 new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarParametrosVerificadorMovimientosTesoreria(parametros);
                 // The viewer's licence check refuses every company here: the print is read behind it.
                 new SessionManager().idEmpresa = null;
@@ -578,11 +579,18 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblMovimientosTesoreria (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes, fechaCancelacion) values (1, 1, 1, 8, '20260311', 2026, 3, '20260312')");
             Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (1, 1, 1, 'I', 'DEPOSITO MARZO', 1500, 0, 0)");
             Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (2, 1, 1, 'I', 'CANCELADO', 999, 0, 0)");
+            // The screen filters the accounts of level 1 key 1: BANCO NORTE's cheque account (level 2) is in, BANCO SUR is not.
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (2, 'BANCO SUR', 1, '1'), (5, 'CHEQUES NORTE', 2, '1')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 2, '1103')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idPadreNivel, codigoContable) values (1, 1, 3, 1, '1104')");
+            Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (1, 2, 1, 'I', 'DEPOSITO SUR', 400, 0, 1)");
+            Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, ingresoEgreso, referencia, importeIngreso, importeEgreso, orden) values (1, 3, 1, 'I', 'DEPOSITO CHEQUES', 300, 0, 2)");
 
             aplicacion.Ejecutar(VerificadorDeMovimientos);
 
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("DEPOSITO MARZO") && textos.Contains("BANCO NORTE") && textos.Contains("I 7") && !textos.Contains("CANCELADO"), textos);
+            Assert.True(textos.Contains("DEPOSITO CHEQUES") && !textos.Contains("DEPOSITO SUR"), textos);
         }
 
         static void Conciliados()
@@ -691,6 +699,183 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             var comision = Assert.Single(lineas);
             Assert.Equal(new object[] { "R1", 116m, "6100", 16m, "BANCO NORTE SA", "MATRIZ" },
                 new object[] { comision.Referencia, comision.Cargo, comision.CuentaContableGasto, comision.IVAComisiones, comision.Proveedor.Nombre, comision.Sucursal.Nombre });
+        }
+        static void DepositarEfectivo()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var c = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => c.ObtenerMovimientosEfectivo(1, 1, "2026/03/01", "2026/03/31", "2026/03/31", 1));
+            string ofrecidos = (string)dominio.GetData("respuesta");
+            var lista = (List<MovimientosEfectivoCliente>)JsonManager.ConvertJsonToObject(typeof(List<MovimientosEfectivoCliente>), EncryptionHelper.Base64Decode(ofrecidos.Substring(ofrecidos.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            // The screen sends the selected lines' total and ids.
+            EnPeticion(() => c.GenerarMovimientoTesoreriaEfectivo(1, 1, "2026/03/01", "2026/03/31", "2026/03/31", 1, 800m, string.Join(",", lista.ConvertAll(m => m.IdCxcd))));
+            string generado = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.ObtenerMovimientosEfectivo(1, 1, "2026/03/01", "2026/03/31", "2026/03/31", 1));
+            string despues = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.ConsultarMovimientosEfectivos(1, 1, 1));
+            dominio.SetData("respuesta", string.Join("\n", string.Join("|", lista.ConvertAll(m => m.Serie + m.Folio + ":" + m.Importe.ToString("0"))), generado, despues, dominio.GetData("respuesta")));
+        }
+
+        static void EliminarEfectivo()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().EliminarEfectivo(1));
+        }
+
+        [Fact]
+        public void ElEfectivoCobradoDelPeriodoSeDepositaATesoreriaUnaSolaVez()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'CAJA GENERAL', 1, '1')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 1, '1101')");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc) values (1, 'ACME', 'ACM010101AAA')");
+            Ejecutar("insert into tblTipoMetodos (clave, nombre) values (1, 'EFECTIVO')");
+            Ejecutar("insert into tblTipoMetodos (clave, nombre) values (2, 'TRANSFERENCIA')");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, idTipoMetodo) values (1, 'EFECTIVO', 1)");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, idTipoMetodo) values (2, 'SPEI', 2)");
+            // March's receipts: two in cash, one by transfer; April's cash receipt is out of the range.
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '20260305')");
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, 2, '20260402')");
+            foreach (string linea in new[] { "1, 1, 'A', 1, 500", "1, 1, 'A', 2, 300", "1, 2, 'A', 3, 1000", "2, 1, 'A', 4, 50" })
+                Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idMetodo, docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeAbono, importePagar, impMonedaExtranjera, cargoAbono) " +
+                    "select " + linea.Split(',')[0] + ", 1," + linea.Split(',')[1] + "," + linea.Split(',')[2] + "," + linea.Split(',')[3] + "," + linea.Split(',')[2] + "," + linea.Split(',')[3] + "," + linea.Split(',')[4] + "," + linea.Split(',')[4] + ", 0, 'A'");
+
+            aplicacion.Ejecutar(DepositarEfectivo);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("A1:500|A2:300", respuesta[0]);
+            Assert.Equal("{success:true, message:'Generado Exitosamente.'}", respuesta[1]);
+            Assert.Equal("{success:true, message:'" + EncryptionHelper.Base64Encode("[]") + "'}", respuesta[2]);
+            var depositos = (List<MovimientoEfectivoTesoreria>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoEfectivoTesoreria>), EncryptionHelper.Base64Decode(respuesta[3].Substring(respuesta[3].IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            Assert.Equal(new object[] { 1, 800m }, new object[] { Assert.Single(depositos).Clave, depositos[0].Total });
+            Assert.Equal("800.000000:I", Consultar("select importeIngreso, ingresoEgreso from tblMovimientosTesoreriaDetalle where idMovimientoEfectivo = 1"));
+
+            // Deleting the deposit frees its receipts for another one.
+            aplicacion.Ejecutar(EliminarEfectivo);
+            Assert.Equal("0:0", Consultar("select count(*), (select count(*) from tblMovimientosTesoreriaDetalle) from tblMovimientosEfectivoTesoreria"));
+            Assert.Equal("0:2", Consultar("select count(*), (select count(*) from tblMovimientosCXCDetalle where usadoEfectivo = 0) from tblMovimientosCXCDetalle where usadoEfectivo = 1"));
+        }
+        static void PresupuestoYTableroDeGastos()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var c = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+            EnPeticion(() => c.ObtenerUltimoMesAsignacionPresupuestoSucursal(1, 2026));
+            string primerMes = (string)dominio.GetData("respuesta");
+            // The budget screen saves March's budget of the two branches.
+            var presupuesto = new AsignacionPresupuestoGastoSucursal
+            {
+                Anio = 2026, Clave = new Mes { Id = 3 }, Empresa = new EmpresaDTO { Id = 1 },
+                AsignacionPresupuestoDetalles = new List<AsignacionPresupuestoGastoSucursalDetalle>
+                {
+                    new AsignacionPresupuestoGastoSucursalDetalle { Sucursal = new SucursalDTO { Id = 1 }, Presupuesto = 10000 },
+                    new AsignacionPresupuestoGastoSucursalDetalle { Sucursal = new SucursalDTO { Id = 2 }, Presupuesto = 5000 },
+                }
+            };
+            EnPeticion(() => c.GuardarActualizarAsignacionPresupuestoGastoSucursal(JsonManager.ConvertObjectToJSON(presupuesto)));
+            EnPeticion(() => c.ObtenerUltimoMesAsignacionPresupuestoSucursal(1, 2026));
+            string siguienteMes = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.BuscarPresupuestoGastoSucursalAsignado(1, 2026, 3));
+            string marzo = (string)dominio.GetData("respuesta");
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerAcumuladoGastosTablero(1, "15-03-2026"));
+            string gastos = (string)dominio.GetData("respuesta");
+            // Once it answers, the home page asks the fuel board (no fuel kinds set in the panel's settings).
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VehiculosController().ObtenerAcumuladoGastosCombustibleTablero(1, "15-03-2026", ""));
+            dominio.SetData("respuesta", string.Join("\n", primerMes, siguienteMes, marzo, gastos, dominio.GetData("respuesta")));
+        }
+
+        [Fact]
+        public void ElTableroDeGastosComparaLoGastadoConElPresupuestoDelMesDeCadaSucursal()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            Ejecutar("insert into tblMeses (clave, nombre) values (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO'), (4, 'ABRIL')");
+            // Expenses (before VAT): March's of both branches, January's, last year's; a dropped one and one after the day.
+            foreach (string gasto in new[] { "1, '20260305', 1000", "1, '20260310', 500", "2, '20260312', 2000", "1, '20260120', 300", "1, '20250301', 700", "1, '20251201', 200", "1, '20260320', 50" })
+                Ejecutar("insert into tblGastos (idEmpresa, idProveedor, idSucursal, clave, fecha, subtotal) select 1, 1, " + gasto.Split(',')[0] + ", count(*) + 1," + gasto.Split(',')[1] + "," + gasto.Split(',')[2] + " from tblGastos");
+            Ejecutar("insert into tblGastos (idEmpresa, idProveedor, idSucursal, clave, fecha, subtotal, baja) values (1, 1, 1, 99, '20260306', 9999, '20260307')");
+            // Fuel vouchers of both branches, a cancelled one and a purchase of another kind.
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, seUsaraParaValeCombustible) values (5, 'VALE COMBUSTIBLE', 1)");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (1, 'COMPRA')");
+            foreach (string compra in new[] { "1, 1, '20260302', 400, null", "2, 1, '20260314', 600, null", "1, 1, '20260304', 50, '20260305'", "1, 2, '20260303', 9000, null" })
+                Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, folio, idSucursal, idDocumentoCompra, fechaEmision, subtotal, fechaCancelacion) values (1, 1, " + compra + ")");
+
+            aplicacion.Ejecutar(PresupuestoYTableroDeGastos);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal(new[] { "1", "4" }, new[] { respuesta[0], respuesta[1] });
+            var marzo = (AsignacionPresupuestoGastoSucursal)JsonManager.ConvertJsonToObject(typeof(AsignacionPresupuestoGastoSucursal), respuesta[2]);
+            Assert.Equal("1:10000|2:5000", string.Join("|", marzo.AsignacionPresupuestoDetalles.Select(d => d.Sucursal.Id + ":" + d.Presupuesto.ToString("0")).OrderBy(d => d)));
+            var tablero = (TableroGastos)JsonManager.ConvertJsonToObject(typeof(TableroGastos), respuesta[3]);
+            Assert.Equal(new object[] { 3800m, 700m, 900m, 3500m, 15000m, 23.33m, 7233.33m },
+                new object[] { tablero.GastosAnioActual, tablero.GastosAnioAnterior, tablero.GastosAnioAnteriorCompleto, tablero.GastosMesActual, tablero.PresuPuestoAnual, tablero.PorcentajeCumplidoMensual, tablero.PronosticoMensual });
+            Assert.Equal("MATRIZ:10000:1500:15.00:3100.00|NORTE:5000:2000:40.00:4133.33", string.Join("|", tablero.GastosSucursales.Select(g =>
+                g.Sucursal + ":" + g.Presupuesto.ToString("0") + ":" + g.Gasto.ToString("0") + ":" + g.Cumplido.ToString("0.00") + ":" + g.Pronostico.ToString("0.00"))));
+            var combustible = (TableroGastos)JsonManager.ConvertJsonToObject(typeof(TableroGastos), respuesta[4]);
+            Assert.Equal(new object[] { 1000m, 0m, 100m }, new object[] { combustible.GastosMesActual, combustible.PresuPuestoAnual, combustible.PorcentajeCumplidoMensual });
+            Assert.Equal("MATRIZ:400|NORTE:600", string.Join("|", combustible.GastosSucursales.Select(g => g.Sucursal + ":" + g.Gasto.ToString("0"))));
+        }
+        static void AnalisisDeBancos()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var otros = new List<BancoOtroMovimiento>();
+            foreach (int orden in new[] { 1, 3, 4, 5, 6 })
+                otros.Add(new BancoOtroMovimiento { Orden = orden, Fecha = new DateTime(2026, 3, 10), Importe = orden == 1 ? 50 : 0, Concepto = orden == 1 ? "TRASPASO" : "" });
+            // The analysis' popup saves the day's other movements twice (the second replaces the first) and reads them back.
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarOtrosMovimientos(JsonManager.ConvertObjectToJSON(otros), "20260310"));
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarOtrosMovimientos(JsonManager.ConvertObjectToJSON(otros), "20260310"));
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().ObtenerOtrosMovimientos("20260310"));
+            string leidos = (string)dominio.GetData("respuesta");
+            EnPeticion(() =>
+            {
+                var tesoreria = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                tesoreria.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), tesoreria);
+                tesoreria.ImprimirAnalisisBancos("20260310", " DEL 10 MAR 2026", false, "", "", "");
+                // The viewer's licence check refuses every company here: the print is read behind it.
+                new SessionManager().idEmpresa = null;
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                var pdf = new MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                dominio.SetData("textos", string.Join("|", TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+            dominio.SetData("respuesta", leidos);
+        }
+
+        [Fact]
+        public void ElAnalisisDeBancosDaLosSaldosYDepositosDelDiaDeCadaBanco()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1), (2, 'NORTE', 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (1, 'BANAMEX'), (3, 'BANORTE'), (9, 'BANCO SIN CUENTA')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idBanco, codigoContable) values (1, 1, 1, 1, '1102'), (1, 2, 2, 2, '1103')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (1, 'DEPOSITO EFECTIVO'), (2, 'TARJETA DEBITO'), (3, 'PAGO PROVEEDOR')");
+            // BANAMEX: 1,000 the day before; the day: MATRIZ's cash deposit of 500 and a payment of 300. BANORTE: NORTE's
+            // card deposit of 200. A cancelled deposit of the day and one of the next day are left out.
+            foreach (string movimiento in new[] { "1, 1, '20260309', null, 1, 1, 1000, 0", "1, 2, '20260310', null, 1, 1, 500, 0", "2, 3, '20260310', null, 2, 2, 200, 0",
+                "1, 4, '20260310', null, 1, 3, 0, 300", "1, 5, '20260310', '20260311', 1, 1, 999, 0", "1, 6, '20260311', null, 1, 1, 777, 0" })
+            {
+                string[] m = movimiento.Split(',');
+                Ejecutar("insert into tblMovimientosTesoreria (idEmpresa, idSucursal, clave, fecha, fechaCancelacion) values (1," + m[0] + "," + m[1] + "," + m[2] + "," + m[3] + ")");
+                Ejecutar("insert into tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, importeIngreso, importeEgreso) values (" + m[1] + "," + m[4] + "," + m[5] + "," + m[6] + "," + m[7] + ")");
+            }
+
+            aplicacion.Ejecutar(AnalisisDeBancos);
+
+            var otros = (List<BancoOtroMovimiento>)JsonManager.ConvertJsonToObject(typeof(List<BancoOtroMovimiento>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { 5, "TRASPASO", 50m }, new object[] { otros.Count, otros.Find(o => o.Orden == 1).Concepto, otros.Find(o => o.Orden == 1).Importe });
+            string textos = (string)aplicacion.Dato("textos");
+            // BANAMEX: previous 1,000, deposits 500, total 1,500, payments 300, balance 1,200, other 50, final 1,250.
+            Assert.Contains("BANAMEX|1,000.00|500.00|1,500.00|300.00|1,200.00|50.00|1,250.00", textos);
+            Assert.Contains("BANORTE|0.00|200.00|200.00|0.00|200.00|0.00|200.00", textos);
+            Assert.DoesNotContain("BANCO SIN CUENTA", textos);
+            foreach (string texto in new[] { "MATRIZ", "DEPOSITO EFECTIVO", "NORTE", "TARJETA DEBITO" })
+                Assert.Contains(texto, textos);
         }
     }
 }

@@ -2,6 +2,7 @@
 // the next folio (Vehiculos/ObtenerFolioOrdenSalida) and its print (Ventas/ImprimirOrdenSalidaVehiculo, then
 // Reportes/Visualizador).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Web.Mvc;
@@ -11,6 +12,7 @@ using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.Base;
 using SuperADMINISTRADOR.Tests.SqlServer;
 using SuperADMINISTRADOR.Tests.Tesoreria;
+using VelleLio.Base.Data;
 using VelleLio.Base.View;
 using Xunit;
 
@@ -165,6 +167,147 @@ namespace SuperADMINISTRADOR.Tests.Vehiculos
             Assert.Equal("8181111111|8182222222", string.Join("|", lista.ConvertAll(c => c.Nombre).OrderBy(n => n)));
             var ultima = (DispositivoGPS)JsonManager.ConvertJsonToObject(typeof(DispositivoGPS), respuesta[1]);
             Assert.Equal(new object[] { "25.68", "-100.32", "35", new DateTime(2026, 3, 10, 10, 5, 0) }, new object[] { ultima.Latitud, ultima.Longitud, ultima.Velocidad, ultima.FechaHora });
+        }
+        static void CambiarLlantasYBateriaEImprimir()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var c = new SuperADMINISTRADOR.Web.Controllers.VehiculosController();
+            // The vehicle screen's tyre popup: T-1 mounted on the front left, then changed for T-2; the battery popup.
+            EnPeticion(() => c.GuardarHistoricoLlanta(1, 0, 1, "MONTAJE", "idLlanta1", 20000));
+            EnPeticion(() => c.GuardarHistoricoLlanta(1, 1, 2, "PONCHADURA", "idLlanta1", 35000));
+            EnPeticion(() => c.BuscarLLantaAsignada(2, 2));
+            string asignada = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.GuardarHistoricoBateria(1, "LTH-1", "LTH-2", "DESCARGADA"));
+            string hoy = DateTime.Today.ToString("yyyy/MM/dd"), textos = "";
+            foreach (bool llantas in new[] { true, false })
+                EnPeticion(() =>
+                {
+                    // The screen sends its values joined in one string; its filter names the vehicle's key.
+                    var v = ConContexto(new SuperADMINISTRADOR.Web.Controllers.VehiculosController());
+                    Func<string[], System.Web.Mvc.ActionResult> imprimir = llantas ? (Func<string[], System.Web.Mvc.ActionResult>)v.GuardarParametrosHistoricoLLantas : v.GuardarParametrosHistoricoBaterias;
+                    imprimir(new[] { "HISTORICO|" + hoy + "|" + hoy + "|1|1|1|False|False| where ( v.clave = 1 ) |DEL DIA" });
+                    new VelleLio.Base.View.SessionManager().idEmpresa = null;
+                    var vista = (ViewResult)ConContexto(new SuperADMINISTRADOR.Web.Controllers.ReportesController()).Visualizador();
+                    var pdf = new MemoryStream();
+                    new PdfExport().Export(((ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                    textos += "\n" + string.Join("|", TextoPdf.Textos(pdf.ToArray()));
+                    return new EmptyResult();
+                });
+            dominio.SetData("respuesta", asignada + textos);
+        }
+
+        [Fact]
+        public void LosCambiosDeLlantasYBateriaQuedanEnSuHistoricoYSeImprimen()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal, odometro, serieBateria) values (1, 'CAMIONETA REPARTO', 1, 1, 20000, 'LTH-1')");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (2, 'TORTON', 1, 1)");
+            Ejecutar("insert into tblLlantas (clave, nombre, rendimiento) values (1, 'MICHELIN 7.50', 60000)");
+            Ejecutar("insert into tblLlantas (clave, nombre, rendimiento) values (2, 'FIRESTONE 7.50', 50000)");
+            // A change of the other vehicle, which the filter leaves out.
+            Ejecutar("insert into tblHistoricoLLantas (idVehiculo, idLlantaAnt, idLlantaAct, fechaCambio, motivo, posicion) values (2, 4, 3, getdate(), 'OTRO VEHICULO', 'E2I1')");
+
+            aplicacion.Ejecutar(CambiarLlantasYBateriaEImprimir);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Contains("Vehículo: 1 CAMIONETA REPARTO", respuesta[0]);
+            Assert.Equal("E1I2:2", Consultar("select posicion, idLlanta1 from tblHistoricoLLantas h inner join tblVehiculos v on v.id = h.idVehiculo where h.idLlantaAct = 2"));
+            Assert.Equal("LTH-2:LTH-1", Consultar("select serieBateria, (select bateriaAnt from tblHistoricoBaterias) from tblVehiculos where id = 1"));
+            foreach (string texto in new[] { "MONTAJE", "PONCHADURA", "MICHELIN 7.50", "FIRESTONE 7.50", "E1I2", "CAMIONETA REPARTO", "HISTORICO" })
+                Assert.Contains(texto, respuesta[1]);
+            Assert.DoesNotContain("OTRO VEHICULO", respuesta[1]);
+            foreach (string texto in new[] { "LTH-1", "LTH-2", "DESCARGADA" })
+                Assert.Contains(texto, respuesta[2]);
+        }
+        static void ServiciosProgramados()
+        {
+            var dominio = AppDomain.CurrentDomain;
+            var periodoDias = new PeriodoRepiteServicioVehiculo { Id = 1 };
+            var periodoMeses = new PeriodoRepiteServicioVehiculo { Id = 2 };
+            // The vehicle screen saves its scheduled services with it: a tune-up in 5 days (reminded 10 days before,
+            // repeated every 6 months), an oil change at 20,000 km (reminded 1,000 km before; the odometer is at
+            // 19,500) and a rotation in 60 days (reminded a month before).
+            var vehiculo = new Vehiculo
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Nombre = "CAMIONETA REPARTO", Odometro = 19500,
+                ServiciosProgramados = new List<ServicioProgramadoDetalle>
+                {
+                    new ServicioProgramadoDetalle { TipoServicio = new ServicioVehiculo { Id = 1 }, FechaSiguienteServicio = DateTime.Today.AddDays(5), UnidadRecordar = 10, FrecuenciaRecordar = periodoDias, Repetir = true, UnidadRepetir = 6, Frecuencia = periodoMeses, Costo = 850 },
+                    new ServicioProgramadoDetalle { TipoServicio = new ServicioVehiculo { Id = 2 }, OdometroServicio = 20000, NumeroOdometroRecordar = 1000, RepetirPorOdometro = 10000, Frecuencia = periodoDias },
+                    new ServicioProgramadoDetalle { TipoServicio = new ServicioVehiculo { Id = 3 }, FechaSiguienteServicio = DateTime.Today.AddDays(60), UnidadRecordar = 1, FrecuenciaRecordar = periodoMeses, Frecuencia = periodoDias },
+                }
+            };
+            EnPeticion(() => ConContexto(new SuperADMINISTRADOR.Web.Controllers.ConfigController())
+                .GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(vehiculo)), "Vehiculo"));
+            string guardado = ((string)dominio.GetData("respuesta")).Substring(0, 5);
+            var c = new SuperADMINISTRADOR.Web.Controllers.ConfiguracionController();
+            EnPeticion(() => c.ObtenerAlertasMantenimientoServiciosVehiculos(1, 1));
+            string antes = (string)dominio.GetData("respuesta");
+            var afinacion = ((List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(typeof(List<AlertasMantenimientoVehiculos>), antes)).Find(a => a.ServicioNombre == "AFINACION");
+            // The home page's popup records the tune-up as done today.
+            var hecho = new ServicioVehiculoRealizado { Fecha = DateTime.Today, TipoServicioVehiculo = new ServicioVehiculo { Id = 1 }, Odometro = 19500, Costo = 850, Observaciones = "TALLER" };
+            EnPeticion(() =>
+            {
+                // The request filter begins the session's transaction, whose commit saves the vehicle.
+                NHibernateHelper.Instance.BeginTransactionOn(new VelleLio.Base.View.SessionManager().currentDataBase);
+                return c.ActualizarAlertaMantenimientoServiciosVehiculos(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(afinacion)),
+                    VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(hecho)));
+            });
+            string actualizado = (string)dominio.GetData("respuesta");
+            EnPeticion(() => c.ObtenerAlertasMantenimientoServiciosVehiculos(1, 1));
+            dominio.SetData("respuesta", string.Join("\n", guardado, antes, actualizado, dominio.GetData("respuesta")));
+        }
+
+        [Fact]
+        public void LosServiciosProgramadosPorVencerAparecenHastaQueSeRealizan()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblPeriodosRepiteServicioVehiculo (clave, nombre) values (1, 'DIAS')");
+            Ejecutar("insert into tblPeriodosRepiteServicioVehiculo (clave, nombre) values (3, 'MESES')");
+            foreach (string servicio in new[] { "AFINACION", "CAMBIO DE ACEITE", "ROTACION" })
+                Ejecutar("insert into tblServiciosVehiculos (clave, nombre) select count(*) + 1, '" + servicio + "' from tblServiciosVehiculos");
+
+            aplicacion.Ejecutar(ServiciosProgramados);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            var tipo = typeof(List<AlertasMantenimientoVehiculos>);
+            var antes = (List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[1]);
+            Assert.Equal("CAMBIO DE ACEITE:19000:False|AFINACION:0:False", string.Join("|", antes.ConvertAll(a => a.ServicioNombre + ":" + a.OdometroAlerta + ":" + a.Estado)));
+            Assert.Equal("{success:true}", respuesta[2]);
+            var despues = (List<AlertasMantenimientoVehiculos>)JsonManager.ConvertJsonToObject(tipo, respuesta[3]);
+            Assert.Equal("CAMBIO DE ACEITE", Assert.Single(despues).ServicioNombre);
+            Assert.Equal(DateTime.Today.AddMonths(6).ToString("yyyyMMdd") + ":850.000000", Consultar(
+                "select convert(varchar, sp.fechaSiguienteServicio, 112), r.costo from tblServiciosProgramadosDetalle sp, tblServiciosVehiculosRealizados r where sp.idServicioVehiculo = 1 and r.idVehiculo = 1"));
+        }
+        static void RutaDeEntrega()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VehiculosController().ObtenerRutasEntregar(1));
+        }
+
+        [Fact]
+        public void LaRutaDeUnaCargaSaleDeLaSucursalYPasaPorLosDomiciliosDeSusFacturas()
+        {
+            Ejecutar("insert into tblDirecciones (geneCalle, geneNumeroExterior, geneCiudad, geneEstadoNombre, genePaisNombre) values ('AV CONSTITUCION', '1', 'MONTERREY', 'NUEVO LEON', 'MEXICO'), " +
+                "('CALLE MATRIZ', '100', 'MONTERREY', 'NUEVO LEON', 'MEXICO'), ('JUAREZ', '10', 'MONTERREY', 'NUEVO LEON', 'MEXICO'), ('HIDALGO', '20', 'APODACA', 'NUEVO LEON', 'MEXICO'), ('MORELOS', '5', 'SANTA CATARINA', 'NUEVO LEON', 'MEXICO')");
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc, idDireccion) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA', 1)");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa, idDireccion) values (1, 'MATRIZ', 1, 2)");
+            Ejecutar("insert into tblClientes (clave, nombre, idDireccion) values (1, 'ACME', 3), (2, 'BETA', 4)");
+            Ejecutar("insert into tblConsignadosA (clave, nombre, idDireccion) values (1, 'BODEGA BETA', 5)");
+            Ejecutar("insert into tblVehiculos (clave, nombre, idEmpresa, idSucursal) values (1, 'CAMIONETA REPARTO', 1, 1)");
+            Ejecutar("insert into tblChoferes (clave, nombre, idEmpresa, idSucursal) values (7, 'JUAN PEREZ', 1, 1)");
+            // ACME's invoice goes to its address; BETA's to its consignee's. Another load's invoice is left out.
+            Ejecutar("insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, idCliente, idConsignadoA) values (1, 'A', 1, 1, 1, 1, null), (2, 'A', 1, 1, 1, 2, 1), (3, 'A', 1, 1, 1, 1, null)");
+            Ejecutar("insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer, fecha) values (1, 1, 1, 1, '20260310'), (1, 1, 1, 1, '20260311')");
+            Ejecutar("insert into tblCargaEntrega (idCargaVehiculo, comprobanteId, serieFolio, clienteClave, clienteNombre) values (1, 1, 'A1', 1, 'ACME'), (1, 2, 'A2', 2, 'BETA'), (2, 3, 'A3', 1, 'ACME')");
+
+            aplicacion.Ejecutar(RutaDeEntrega);
+
+            var paradas = (ListaFacturasDireccionRutas)JsonManager.ConvertJsonToObject(typeof(ListaFacturasDireccionRutas), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(":CALLE MATRIZ 100|A1:JUAREZ 10|A2:MORELOS 5", string.Join("|", paradas.Select(p => p.SerieFolio + ":" + p.Calle + " " + p.Numero)));
+            Assert.Equal(new object[] { "CAMIONETA REPARTO", "JUAN PEREZ", "SANTA CATARINA" }, new object[] { paradas[2].VehiculoNombre, paradas[2].ChoferNombre, paradas[2].Ciudad });
         }
     }
 }
