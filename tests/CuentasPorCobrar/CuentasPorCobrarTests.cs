@@ -1122,6 +1122,38 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        [Fact]
+        public void LosCodigosContablesDelClienteSeGuardanYSeLeen()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (2, 'EMPRESA DOS', 'EDO010101AAA')");
+            aplicacion.Ejecutar(CodigosContables);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            var codigos = (List<CodigosContablesCliente>)JsonManager.ConvertJsonToObject(typeof(List<CodigosContablesCliente>),
+                System.Text.RegularExpressions.Regex.Unescape(r[1].Substring("{success:true, message:'".Length, r[1].Length - "{success:true, message:'".Length - 2)));
+            // The second save replaced the first: company 1's code changed, company 2's added.
+            Assert.Equal(new[] { "1|CLIENTE UNO SA|1105-002", "2|CLIENTE UNO SA|1105-900" }, codigos.Select(x => x.Empresa.Clave + "|" + x.Cliente.Nombre + "|" + x.CodigoContable));
+        }
+
+        /// <summary>The customer's accounting codes saved twice by its popup (the whole grid each time) and read back.</summary>
+        static void CodigosContables()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarCodigosContables("[{\"Id\":0,\"Empresa\":{\"Id\":1},\"CodigoContable\":\"1105-001\"}]", 1));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarCodigosContables("[{\"Id\":1,\"Empresa\":{\"Id\":1},\"CodigoContable\":\"1105-002\"},{\"Id\":0,\"Empresa\":{\"Id\":2},\"CodigoContable\":\"1105-900\"}]", 1)));
+                Guardar(llamar(c, () => c.ObtenerCodigosContables(1)));
+            });
+        }
+
         static void BancosCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);

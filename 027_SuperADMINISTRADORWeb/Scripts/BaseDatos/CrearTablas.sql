@@ -5865,7 +5865,7 @@ CREATE TABLE [dbo].[tblComisionesVentasGeneradas] (
 )
 GO
 -- #26 (k26): the contacts of a customer (the customers' collection print reads the phones of its contact of orden 1);
--- the authorised credit notes (the early-payment bonuses' authorisation)
+-- the authorised credit notes (the early-payment bonuses' authorisation); the customers' accounting codes by company
 CREATE TABLE [dbo].[tblContactosClientes] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCliente] [int] NOT NULL,
@@ -5888,6 +5888,13 @@ CREATE TABLE [dbo].[tblAutorizacionesNotasCredito] (
     [total] [decimal](18, 6) NOT NULL DEFAULT 0,
     [tipo] [int] NOT NULL DEFAULT 0,
     [idUsuarioAutoriza] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCodigosContablesCliente] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [codigoContable] [varchar](250) NULL
 )
 GO
 -- #28 (k28): the daily express audits of an inventory account (015 AuditoriaExpressInventarioFisico) and their lines

@@ -1,6 +1,7 @@
 // The customer's payment catalogues as the client's shared customer service reads them (015 Servicios/ServiciosCliente):
 // a payment term or payment method by id, and the branch's cash payment term; the company and branch whose catalogue a
-// branch uses (ClientesDeudores) and a user's password checked to authorise credit (Ventas/PopupAutorizacionesCredito).
+// branch uses (ClientesDeudores) and a user's password checked to authorise credit (Ventas/PopupAutorizacionesCredito);
+// the customer's accounting code in each company (PopupCodigosContables).
 using System.Linq;
 using System.Web.Mvc;
 using Spring.Context.Support;
@@ -68,6 +69,21 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             bool valida = ((IServiciosUsuario)ContextRegistry.GetContext().GetObject("ServiciosUsuario")).ValidarContrasenaUsuario(idusuario, contrasena);
             return new JsonDataResult("{success:" + valida.ToString().ToLower() + ", message:''}");
+        }
+        /// <summary>Replaces the customer's accounting codes with the grid's rows (Detalles, JSON: company and code).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarCodigosContables(string Detalles, int idCliente)
+        {
+            ((IServiciosCodigosContablesCliente)ContextRegistry.GetContext().GetObject("ServiciosCodigosContablesCliente")).GuardarCodigosContables(Detalles, idCliente);
+            return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>The customer's accounting codes by company, as JSON in the message of a ServerResult.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCodigosContables(int idCliente)
+        {
+            var codigos = ((IServiciosCodigosContablesCliente)ContextRegistry.GetContext().GetObject("ServiciosCodigosContablesCliente")).ObtenerCodigosContables(idCliente);
+            return new JsonDataResult("{success:true, message:'" + System.Web.HttpUtility.JavaScriptStringEncode(JsonManager.ConvertObjectToJSON(codigos, string.Empty)) + "'}");
         }
     }
 }
