@@ -516,6 +516,26 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        /// <summary>The payments' audit (PopupAuditoriaPagos): the lines without their credit listed, one made again.</summary>
+        static void PagosNoRelacionados()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string lista = llamar(c, () => c.ObtenerPagosNoRelacionados());
+                Guardar(lista);
+                string id = ((List<MovimientoPagoDetalleNoAplicado>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoPagoDetalleNoAplicado>), lista))[0].Id.ToString();
+                Guardar(llamar(c, () => c.AplicarPagosNoRelacionados(id)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosNoRelacionados()));
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+            });
+        }
+
         /// <summary>The paid documents that keep a balance (FacturasConSaldo), of customer 1, by series and folio; the
         /// income of the period.</summary>
         static void FacturasConSaldo()
@@ -650,6 +670,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("{success:true}", r[8]);
             Assert.Contains("PROMEDIO DE DÍAS DE PAGO CLIENTES", r[9]);
             Assert.Contains("1\nCLIENTE UNO SA\n2\nNo. Clientes:\n1", r[9]);
+
+            // The audit of payments: A2's credit deleted in the receivables (as deleting its movement does) leaves that line
+            // of the payment unrelated until its credit is made again; A2 then owes 2120 again.
+            Ejecutar("delete from tblMovimientosCXCDetalle where id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 2)");
+            aplicacion.Ejecutar(PagosNoRelacionados);
+            r = (string[])aplicacion.Dato("respuestas");
+            var noRelacionado = Assert.Single((List<MovimientoPagoDetalleNoAplicado>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoPagoDetalleNoAplicado>), r[0]));
+            Assert.Equal("MATRIZ|17/12/2025|A2|CLIENTE UNO SA|200.00", noRelacionado.NombreSucursal + "|" + noRelacionado.Fecha.ToString("dd/MM/yyyy") + "|" + noRelacionado.Serie + noRelacionado.Folio
+                + "|" + noRelacionado.NombreCliente + "|" + noRelacionado.Importe.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Equal("{success:true}", r[1]);
+            Assert.Equal("[]", r[2]);
+            pendientes = (List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[3]);
+            Assert.Equal(new[] { "A1|860.00", "A2|2120.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.

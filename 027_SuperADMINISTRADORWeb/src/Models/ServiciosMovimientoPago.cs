@@ -20,7 +20,8 @@ namespace SuperADMINISTRADOR.Web.Models
     /// <summary>
     /// The Spring object ServiciosMovimientoPago (IServiciosMovimientoPago): its catalogue through MovimientoPagoDAO. ObtenerMovimientoPago, ObtenerMovimientosPagosCliente
     /// and ObtenerNumeroMovimientosPagosCliente for the payment capture screen (#26), with the deletion of a payment
-    /// (EliminarMovimientoPago, EliminarMovimientoPagoYCancelar). The other members read
+    /// (EliminarMovimientoPago, EliminarMovimientoPagoYCancelar), the payments' print (ObtenerMovimientosReporte) and the
+    /// audit of the lines whose receivables credit is missing (ObtenerPagosNoRelacionados, AplicarPagosNoRelacionados). The other members read
     /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
     /// </summary>
     public class ServiciosMovimientoPago : ServiciosBarraBotones<MovimientoPago, long>, IServiciosMovimientoPago
@@ -74,14 +75,44 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("RegenerarPagos");
         }
 
+        /// <summary>
+        /// The receivables credits of the payment lines ids (comma separated) made again, as the payment's save makes
+        /// them, for those whose credit is missing (see ObtenerPagosNoRelacionados).
+        /// </summary>
         public void AplicarPagosNoRelacionados(string ids)
         {
-            throw new NotImplementedException("AplicarPagosNoRelacionados");
+            ISession sesion = NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase);
+            var lineas = new List<MovimientoPagoDetalle>();
+            foreach (string id in (ids ?? "").Split(','))
+                if (id.Trim() != "" && ObtenerPagosNoRelacionados(long.Parse(id)).Count > 0)
+                    lineas.Add(sesion.Get<MovimientoPagoDetalle>(long.Parse(id)));
+            foreach (var pago in System.Linq.Enumerable.GroupBy(lineas, l => l.MovimientoPago))
+                GrabarAbonosCXC(pago.Key, new SessionManager().currentDataBase, lineas: System.Linq.Enumerable.ToList(pago));
         }
 
+        /// <summary>
+        /// The lines of the payments not cancelled that credit something and whose receivables credit is missing or
+        /// cancelled (its movement was deleted or cancelled in the receivables): branch, payment date, document, customer
+        /// and amount; of one line when idLinea is given.
+        /// </summary>
         public IList<MovimientoPagoDetalleNoAplicado> ObtenerPagosNoRelacionados()
         {
-            throw new NotImplementedException("ObtenerPagosNoRelacionados");
+            return ObtenerPagosNoRelacionados(0);
+        }
+
+        private IList<MovimientoPagoDetalleNoAplicado> ObtenerPagosNoRelacionados(long idLinea)
+        {
+            var lista = new List<MovimientoPagoDetalleNoAplicado>();
+            foreach (object[] f in NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase).CreateQuery("select det.Id, suc.Nombre, mp.Fecha, det.Serie, det.Folio, cli.Nombre, det.Abono"
+                + " from MovimientoPagoDetalle det join det.MovimientoPago mp left join det.Sucursal suc left join mp.Cliente cli where mp.EsCancelacion = 0 and det.Abono <> 0"
+                + " and (:id = 0 or det.Id = :id) and not exists (select c.Id from MovimientoCXCDetalle c where c.Id = det.IdMovimientoCXCDetalle and c.FechaCancelacion is null)"
+                + " order by mp.Fecha, mp.Folio, det.Id").SetInt64("id", idLinea).List())
+                lista.Add(new MovimientoPagoDetalleNoAplicado
+                {
+                    Id = (long)f[0], NombreSucursal = (string)f[1] ?? "", Fecha = (DateTime)f[2], Serie = (string)f[3] ?? "", Folio = (long)f[4],
+                    NombreCliente = (string)f[5] ?? "", Importe = (decimal)f[6]
+                });
+            return lista;
         }
 
         public IList<object> ObtenerVerificadorPagosAplicados(string hql)
@@ -201,9 +232,9 @@ namespace SuperADMINISTRADOR.Web.Models
         /// Each line of the payment as a credit of the receivables in the day's movement of the first kind of policy (as
         /// ServiciosMovimientoCXC.GenerarAbonosComprobantesPorId makes it): the document it pays, the payment's concept,
         /// method and folio; the line keeps the credit's id. With signo -1 and a date, the credits that reverse them (a
-        /// deleted payment's red credits).
+        /// deleted payment's red credits). Of the given lines only, when given.
         /// </summary>
-        private void GrabarAbonosCXC(MovimientoPago c, string currentDB, decimal signo = 1, DateTime? fecha = null)
+        private void GrabarAbonosCXC(MovimientoPago c, string currentDB, decimal signo = 1, DateTime? fecha = null, IList<MovimientoPagoDetalle> lineas = null)
         {
             DateTime dia = fecha ?? c.Fecha;
             IApplicationContext ctx = ContextRegistry.GetContext();
@@ -212,7 +243,7 @@ namespace SuperADMINISTRADOR.Web.Models
             ISession sesion = NHibernateHelper.Instance.GetSessionFrom(currentDB);
             SqlTransaction trans = NHibernateHelper.Instance.GetCurrentTransaction(currentDB);
             int idTipoPoliza = Convert.ToInt32(sesion.CreateSQLQuery("select min(id) from tblTiposPolizas").UniqueResult());
-            foreach (MovimientoPagoDetalle det in c.Detalle)
+            foreach (MovimientoPagoDetalle det in lineas ?? c.Detalle)
             {
                 int idPolizaDia = scxc.ObtenerIdPolizaDelDia(dia, idTipoPoliza, det.Empresa.Id, det.Sucursal.Id);
                 if (idPolizaDia == 0)
