@@ -536,6 +536,17 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        static void ReprocesoPagos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ReprocesarPagosEnCartera(1, "17-12-2025", "20-12-2025")));
+                Guardar(llamar(c, () => c.ObtenerPagosNoRelacionados()));
+            });
+        }
+
         /// <summary>The paid documents that keep a balance (FacturasConSaldo), of customer 1, by series and folio; the
         /// income of the period.</summary>
         static void FacturasConSaldo()
@@ -683,6 +694,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("[]", r[2]);
             pendientes = (List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[3]);
             Assert.Equal(new[] { "A1|860.00", "A2|2120.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            // The same for A1, reprocessed with the day's payments (PopupReprocesarPagosCartera) into the 20th's portfolio.
+            Ejecutar("delete from tblMovimientosCXCDetalle where id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 1)");
+            aplicacion.Ejecutar(ReprocesoPagos);
+            r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}", "[]" }, r);
+            Assert.Equal("20/12/2025|300.000000", Consultar("select convert(varchar, mov.fecha, 103), det.importeAbono from tblMovimientosCXCDetalle det inner join tblMovimientosCXC mov on mov.id = det.idMovimientoCXC"
+                + " where det.id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 1)"));
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.

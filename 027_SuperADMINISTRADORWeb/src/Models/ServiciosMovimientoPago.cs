@@ -21,7 +21,8 @@ namespace SuperADMINISTRADOR.Web.Models
     /// The Spring object ServiciosMovimientoPago (IServiciosMovimientoPago): its catalogue through MovimientoPagoDAO. ObtenerMovimientoPago, ObtenerMovimientosPagosCliente
     /// and ObtenerNumeroMovimientosPagosCliente for the payment capture screen (#26), with the deletion of a payment
     /// (EliminarMovimientoPago, EliminarMovimientoPagoYCancelar), the payments' print (ObtenerMovimientosReporte) and the
-    /// audit of the lines whose receivables credit is missing (ObtenerPagosNoRelacionados, AplicarPagosNoRelacionados). The other members read
+    /// audit of the lines whose receivables credit is missing (ObtenerPagosNoRelacionados, AplicarPagosNoRelacionados,
+    /// ReprocesarPagosEnCartera). The other members read
     /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
     /// </summary>
     public class ServiciosMovimientoPago : ServiciosBarraBotones<MovimientoPago, long>, IServiciosMovimientoPago
@@ -34,9 +35,13 @@ namespace SuperADMINISTRADOR.Web.Models
             _DAO = dao;
         }
 
+        /// <summary>
+        /// The receivables credits of the company's payments dated fechaPagos whose credit is missing or cancelled, made
+        /// again on fechaCartera.
+        /// </summary>
         public void ReprocesarPagosEnCartera(int idEmpresa, DateTime fechaPagos, DateTime fechaCartera)
         {
-            throw new NotImplementedException("ReprocesarPagosEnCartera");
+            GrabarAbonosFaltantes(System.Linq.Enumerable.Select(ObtenerPagosNoRelacionados(0, idEmpresa, fechaPagos), l => l.Id), fechaCartera);
         }
 
         public void GenerarMovimientoCancelacion(long idMovimiento)
@@ -81,32 +86,40 @@ namespace SuperADMINISTRADOR.Web.Models
         /// </summary>
         public void AplicarPagosNoRelacionados(string ids)
         {
-            ISession sesion = NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase);
-            var lineas = new List<MovimientoPagoDetalle>();
+            var lineas = new List<long>();
             foreach (string id in (ids ?? "").Split(','))
                 if (id.Trim() != "" && ObtenerPagosNoRelacionados(long.Parse(id)).Count > 0)
-                    lineas.Add(sesion.Get<MovimientoPagoDetalle>(long.Parse(id)));
+                    lineas.Add(long.Parse(id));
+            GrabarAbonosFaltantes(lineas, null);
+        }
+
+        /// <summary>The credits of those payment lines, on the payment's date or on fecha.</summary>
+        private void GrabarAbonosFaltantes(IEnumerable<long> ids, DateTime? fecha)
+        {
+            ISession sesion = NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase);
+            var lineas = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(ids, id => sesion.Get<MovimientoPagoDetalle>(id)));
             foreach (var pago in System.Linq.Enumerable.GroupBy(lineas, l => l.MovimientoPago))
-                GrabarAbonosCXC(pago.Key, new SessionManager().currentDataBase, lineas: System.Linq.Enumerable.ToList(pago));
+                GrabarAbonosCXC(pago.Key, new SessionManager().currentDataBase, 1, fecha, System.Linq.Enumerable.ToList(pago));
         }
 
         /// <summary>
         /// The lines of the payments not cancelled that credit something and whose receivables credit is missing or
         /// cancelled (its movement was deleted or cancelled in the receivables): branch, payment date, document, customer
-        /// and amount; of one line when idLinea is given.
+        /// and amount; of one line when idLinea is given, of the company's payments of one day when idEmpresa is.
         /// </summary>
         public IList<MovimientoPagoDetalleNoAplicado> ObtenerPagosNoRelacionados()
         {
             return ObtenerPagosNoRelacionados(0);
         }
 
-        private IList<MovimientoPagoDetalleNoAplicado> ObtenerPagosNoRelacionados(long idLinea)
+        private IList<MovimientoPagoDetalleNoAplicado> ObtenerPagosNoRelacionados(long idLinea, int idEmpresa = 0, DateTime? dia = null)
         {
             var lista = new List<MovimientoPagoDetalleNoAplicado>();
             foreach (object[] f in NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase).CreateQuery("select det.Id, suc.Nombre, mp.Fecha, det.Serie, det.Folio, cli.Nombre, det.Abono"
                 + " from MovimientoPagoDetalle det join det.MovimientoPago mp left join det.Sucursal suc left join mp.Cliente cli where mp.EsCancelacion = 0 and det.Abono <> 0"
-                + " and (:id = 0 or det.Id = :id) and not exists (select c.Id from MovimientoCXCDetalle c where c.Id = det.IdMovimientoCXCDetalle and c.FechaCancelacion is null)"
-                + " order by mp.Fecha, mp.Folio, det.Id").SetInt64("id", idLinea).List())
+                + " and (:id = 0 or det.Id = :id) and (:emp = 0 or mp.Empresa.Id = :emp and mp.Fecha >= :desde and mp.Fecha < :hasta) and not exists (select c.Id from MovimientoCXCDetalle c where c.Id = det.IdMovimientoCXCDetalle and c.FechaCancelacion is null)"
+                + " order by mp.Fecha, mp.Folio, det.Id").SetInt64("id", idLinea).SetInt32("emp", idEmpresa).SetDateTime("desde", (dia ?? DateTime.Today).Date)
+                .SetDateTime("hasta", (dia ?? DateTime.Today).Date.AddDays(1)).List())
                 lista.Add(new MovimientoPagoDetalleNoAplicado
                 {
                     Id = (long)f[0], NombreSucursal = (string)f[1] ?? "", Fecha = (DateTime)f[2], Serie = (string)f[3] ?? "", Folio = (long)f[4],
