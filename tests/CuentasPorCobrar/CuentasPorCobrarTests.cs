@@ -536,6 +536,22 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        static void PagosPendientesAplicar()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPendientesAplicarPantalla(1, 1, "20251201", "20251231")));
+                Guardar(llamar(c, () => c.AplicarPagosPendientesCartera(1, 1, "20251201", "20251231")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPendientesAplicarPantalla(1, 1, "20251201", "20251231")));
+            });
+        }
+
         static void ReprocesoPagos()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -701,6 +717,14 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "{success:true}", "[]" }, r);
             Assert.Equal("20/12/2025|300.000000", Consultar("select convert(varchar, mov.fecha, 103), det.importeAbono from tblMovimientosCXCDetalle det inner join tblMovimientosCXC mov on mov.id = det.idMovimientoCXC"
                 + " where det.id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 1)"));
+            // And for A2 again, from the screen of payments pending to apply (AplicacionPagosPendientes).
+            Ejecutar("delete from tblMovimientosCXCDetalle where id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 2)");
+            aplicacion.Ejecutar(PagosPendientesAplicar);
+            r = (string[])aplicacion.Dato("respuestas");
+            var pendiente = Assert.Single((List<PagoPendienteAplicar>)JsonManager.ConvertJsonToObject(typeof(List<PagoPendienteAplicar>), r[0]));
+            Assert.Equal("1|A2|CLIENTE UNO SA|200.00|2120.00", pendiente.IdMovimientoPago + "|" + pendiente.SerieFolio + "|" + pendiente.Cliente + "|" + pendiente.ImportePago.ToString("0.00", CultureInfo.InvariantCulture)
+                + "|" + pendiente.Saldo.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Equal(new[] { "{success:true}", "[]" }, r.Skip(1));
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.

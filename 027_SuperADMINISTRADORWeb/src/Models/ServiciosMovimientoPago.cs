@@ -22,7 +22,7 @@ namespace SuperADMINISTRADOR.Web.Models
     /// and ObtenerNumeroMovimientosPagosCliente for the payment capture screen (#26), with the deletion of a payment
     /// (EliminarMovimientoPago, EliminarMovimientoPagoYCancelar), the payments' print (ObtenerMovimientosReporte) and the
     /// audit of the lines whose receivables credit is missing (ObtenerPagosNoRelacionados, AplicarPagosNoRelacionados,
-    /// ReprocesarPagosEnCartera). The other members read
+    /// ReprocesarPagosEnCartera, ObtenerPagosPendientesAplicarPantalla, AplicarPagosPendientesCartera). The other members read
     /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
     /// </summary>
     public class ServiciosMovimientoPago : ServiciosBarraBotones<MovimientoPago, long>, IServiciosMovimientoPago
@@ -41,7 +41,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// </summary>
         public void ReprocesarPagosEnCartera(int idEmpresa, DateTime fechaPagos, DateTime fechaCartera)
         {
-            GrabarAbonosFaltantes(System.Linq.Enumerable.Select(ObtenerPagosNoRelacionados(0, idEmpresa, fechaPagos), l => l.Id), fechaCartera);
+            GrabarAbonosFaltantes(System.Linq.Enumerable.Select(LineasSinAbono(0, idEmpresa, 0, fechaPagos.Date, fechaPagos.Date.AddDays(1)), f => (long)f[0]), fechaCartera);
         }
 
         public void GenerarMovimientoCancelacion(long idMovimiento)
@@ -88,7 +88,7 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             var lineas = new List<long>();
             foreach (string id in (ids ?? "").Split(','))
-                if (id.Trim() != "" && ObtenerPagosNoRelacionados(long.Parse(id)).Count > 0)
+                if (id.Trim() != "" && LineasSinAbono(long.Parse(id)).Count > 0)
                     lineas.Add(long.Parse(id));
             GrabarAbonosFaltantes(lineas, null);
         }
@@ -105,27 +105,33 @@ namespace SuperADMINISTRADOR.Web.Models
         /// <summary>
         /// The lines of the payments not cancelled that credit something and whose receivables credit is missing or
         /// cancelled (its movement was deleted or cancelled in the receivables): branch, payment date, document, customer
-        /// and amount; of one line when idLinea is given, of the company's payments of one day when idEmpresa is.
+        /// and amount.
         /// </summary>
         public IList<MovimientoPagoDetalleNoAplicado> ObtenerPagosNoRelacionados()
         {
-            return ObtenerPagosNoRelacionados(0);
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(LineasSinAbono(0), f => new MovimientoPagoDetalleNoAplicado
+            {
+                Id = (long)f[0], NombreSucursal = (string)f[1] ?? "", Fecha = (DateTime)f[2], Serie = (string)f[3] ?? "", Folio = (long)f[4],
+                NombreCliente = (string)f[5] ?? "", Importe = (decimal)f[6]
+            }));
         }
 
-        private IList<MovimientoPagoDetalleNoAplicado> ObtenerPagosNoRelacionados(long idLinea, int idEmpresa = 0, DateTime? dia = null)
+        /// <summary>
+        /// Those lines (see ObtenerPagosNoRelacionados): of one line when idLinea is given, of the company and branch (0:
+        /// all) when given, of the payments dated from desde to before hasta; id, branch, date, series, folio, customer,
+        /// credit, payment id, advance payment, shortfall, balance.
+        /// </summary>
+        private IList<object[]> LineasSinAbono(long idLinea, int idEmpresa = 0, int idSucursal = 0, DateTime? desde = null, DateTime? hasta = null)
         {
-            var lista = new List<MovimientoPagoDetalleNoAplicado>();
-            foreach (object[] f in NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase).CreateQuery("select det.Id, suc.Nombre, mp.Fecha, det.Serie, det.Folio, cli.Nombre, det.Abono"
-                + " from MovimientoPagoDetalle det join det.MovimientoPago mp left join det.Sucursal suc left join mp.Cliente cli where mp.EsCancelacion = 0 and det.Abono <> 0"
-                + " and (:id = 0 or det.Id = :id) and (:emp = 0 or mp.Empresa.Id = :emp and mp.Fecha >= :desde and mp.Fecha < :hasta) and not exists (select c.Id from MovimientoCXCDetalle c where c.Id = det.IdMovimientoCXCDetalle and c.FechaCancelacion is null)"
-                + " order by mp.Fecha, mp.Folio, det.Id").SetInt64("id", idLinea).SetInt32("emp", idEmpresa).SetDateTime("desde", (dia ?? DateTime.Today).Date)
-                .SetDateTime("hasta", (dia ?? DateTime.Today).Date.AddDays(1)).List())
-                lista.Add(new MovimientoPagoDetalleNoAplicado
-                {
-                    Id = (long)f[0], NombreSucursal = (string)f[1] ?? "", Fecha = (DateTime)f[2], Serie = (string)f[3] ?? "", Folio = (long)f[4],
-                    NombreCliente = (string)f[5] ?? "", Importe = (decimal)f[6]
-                });
-            return lista;
+            var lineas = new List<object[]>();
+            foreach (object[] f in NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase).CreateQuery("select det.Id, suc.Nombre, mp.Fecha, det.Serie, det.Folio, cli.Nombre, det.Abono,"
+                + " mp.Id, det.AplicaParaPagoAnticipado, det.AplicaDiferenciaFaltante, det.Saldo from MovimientoPagoDetalle det join det.MovimientoPago mp left join det.Sucursal suc left join mp.Cliente cli"
+                + " where mp.EsCancelacion = 0 and det.Abono <> 0 and (:id = 0 or det.Id = :id) and (:emp = 0 or mp.Empresa.Id = :emp) and (:suc = 0 or mp.Sucursal.Id = :suc)"
+                + " and mp.Fecha >= :desde and mp.Fecha < :hasta and not exists (select c.Id from MovimientoCXCDetalle c where c.Id = det.IdMovimientoCXCDetalle and c.FechaCancelacion is null)"
+                + " order by mp.Fecha, mp.Folio, det.Id").SetInt64("id", idLinea).SetInt32("emp", idEmpresa).SetInt32("suc", idSucursal)
+                .SetDateTime("desde", desde ?? new DateTime(1900, 1, 1)).SetDateTime("hasta", hasta ?? new DateTime(2100, 1, 1)).List())
+                lineas.Add(f);
+            return lineas;
         }
 
         public IList<object> ObtenerVerificadorPagosAplicados(string hql)
@@ -133,14 +139,26 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ObtenerVerificadorPagosAplicados");
         }
 
+        /// <summary>The credits of the company and branch's payments from fechaInicio to fechaFin (yyyyMMdd) that are
+        /// still pending to apply to the portfolio (their credit is missing), made on each payment's date.</summary>
         public void AplicarPagosPendientesCartera(int idEmpresa, int idSucursal, string fechaInicio, string fechaFin)
         {
-            throw new NotImplementedException("AplicarPagosPendientesCartera");
+            GrabarAbonosFaltantes(System.Linq.Enumerable.Select(PendientesAplicar(idEmpresa, idSucursal, fechaInicio, fechaFin), f => (long)f[0]), null);
         }
 
+        /// <summary>Those payments' lines as the application screen lists them (AplicacionPagosPendientes).</summary>
         public IList<PagoPendienteAplicar> ObtenerPagosPendientesAplicarPantalla(int idEmpresa, int idSucursal, string fechaInicio, string fechaFin)
         {
-            throw new NotImplementedException("ObtenerPagosPendientesAplicarPantalla");
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(PendientesAplicar(idEmpresa, idSucursal, fechaInicio, fechaFin), f => new PagoPendienteAplicar
+            {
+                Serie = (string)f[3] ?? "", Folio = (long)f[4], SerieFolio = ((string)f[3] ?? "") + f[4], Cliente = (string)f[5] ?? "", ImportePago = (decimal)f[6],
+                IdMovimientoPago = (long)f[7], AplicaParaPagoAnticipado = (bool)f[8], AplicaDiferenciaFaltante = (bool)f[9], Saldo = (decimal)f[10]
+            }));
+        }
+
+        private IList<object[]> PendientesAplicar(int idEmpresa, int idSucursal, string fechaInicio, string fechaFin)
+        {
+            return LineasSinAbono(0, idEmpresa, idSucursal, DateTime.ParseExact(fechaInicio, "yyyyMMdd", null), DateTime.ParseExact(fechaFin, "yyyyMMdd", null).AddDays(1));
         }
 
         public IList<object> ObtenerVerificadorPagosNoAplicados(string hql)
