@@ -680,6 +680,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             // The payment's bank (the screen's chequera) set as no screen here saves it.
             Ejecutar("insert into tblChequeras (clave, nombre, abreviacion) values (1, 'BANCO PRUEBA', 'BPR')");
             Ejecutar("update tblMovimientosPagos set idChequera = 1 where id = 1");
+            // A1 as a sale of line GALLETAS (below ABARROTES): 1000 + tax, 1160; its credit of 300 names the sale as a
+            // cash sale's credit does (the sales screens are other modules').
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'ABARROTES', 1, '1')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'GALLETAS', 2, '1 01')");
+            Ejecutar("insert into tblLineas (idNivel, lineaNivel1) values (1, 1)");
+            Ejecutar("insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) values (2, 1, 1, 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea) values ('G1', 'GALLETA', 2)");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante) values (1, 1, 1, 'A', 1, 1, '20251215', 1160)");
+            Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, subtotal, total) values (1, 1, 1000, 1160)");
+            Ejecutar("update tblMovimientosCXCDetalle set idVenta = 1 where cargoAbono = 'A' and docuAfectaNumero = 1");
             aplicacion.Ejecutar(FacturasConSaldo);
             Ejecutar("update tblMovimientosPagos set idChequera = null where id = 1");
             r = (string[])aplicacion.Dato("respuestas");
@@ -689,6 +699,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("Total General\n500.000000\nComprobantes:\n2", r[1]);
             Assert.Equal("{success:true}", r[2]);
             Assert.Contains("INGRESOS DEL PERIODO", r[3]);
+            // The credit of 300 on A1 as the part of the sale of GALLETAS: 300 x 1000 / 1160.
+            Assert.Contains("GALLETAS\n1\n1\n258.62\n258.62", r[3]);
             // December: nothing before, the two invoices charged, the payment's two credits, 2980 owed.
             Assert.Contains("CONTROL GLOBAL\n", r[5]);
             Assert.Contains("12  Diciembre\n0.0\n3480.000000\n500.000000\n2980.000000\n2\n2", r[5]);
