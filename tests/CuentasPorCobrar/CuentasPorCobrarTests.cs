@@ -1210,6 +1210,35 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void LasFacturasDelDiaSeCarganComoCargosDeLaCuentaYConceptoConfigurados()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            // Invoices of the sales screens: two of the 15th (one cancelled), one of the 16th.
+            foreach (string v in new[] { "1, 1, '20251215', 1160, null", "2, 1, '20251215', 580, '20251215'", "3, 1, '20251216', 2320, null" })
+                Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante, fechaCancelacion) values (1, 1, 1, 'A', " + v + ")");
+            aplicacion.Ejecutar(FacturasDelDia);
+
+            var lineas = (List<MovimientoCXCDetalle>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoCXCDetalle>), ((string[])aplicacion.Dato("respuestas"))[0]);
+            Assert.Equal(new[] { "1|1|CLIENTE UNO SA|C|A1|1160.00" }, lineas.Select(l => l.CXC.Clave + "|" + l.ConceptoCargoAbonoCXC.Clave + "|" + l.Cliente.Nombre + "|" + l.CargoAbono + "|"
+                + l.DocuSerie + l.DocuNumero + "|" + l.ImporteCargo.ToString("0.00", CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>The day's invoices of company 1, branch 1 loaded by the receivables movement screen on account 1 and
+        /// concept 1.</summary>
+        static void FacturasDelDia()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerFacturasDelDia(1, 1, "20251215", "1", "1")));
+            });
+        }
+
+        [Fact]
         public void LosCodigosContablesDelClienteSeGuardanYSeLeen()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");

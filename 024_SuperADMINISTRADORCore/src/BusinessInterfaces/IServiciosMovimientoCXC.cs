@@ -425,5 +425,11 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         /// its customers-with-balance filter there).
         /// </summary>
         bool EsCALNORIA();
+
+        /// <summary>
+        /// The invoices issued by a company and branch on a day (yyyyMMdd), not cancelled, as charge lines of a
+        /// receivables movement on the account and concept of the given keys (either may be empty).
+        /// </summary>
+        IList<MovimientoCXCDetalle> ObtenerFacturasDelDia(int idEmpresa, int idSucursal, string fecha, string cuenta, string concepto);
     }
 }

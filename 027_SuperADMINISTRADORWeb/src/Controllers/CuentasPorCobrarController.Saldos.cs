@@ -1,7 +1,8 @@
 // The aged balances of the receivables (015 CuentasPorCobrar/SaldosCuentasPorCobrar and GeolocalizacionClientes): the
 // charges with what has been paid of each up to the cut-off date, left in the session for Reportes/Visualizador; a
 // customer's credit from them (Ventas/PopupComprobanteCreditoCliente); the customers' analytical relations by totals
-// (VerificadorRelacionesAnaliticasClientes); the dashboard's receivables panel (Home/Principal).
+// (VerificadorRelacionesAnaliticasClientes); the dashboard's receivables panel (Home/Principal); the day's invoices as
+// charge lines of the receivables movement screen (MovimientoCXC's "cargar facturas").
 using System;
 using System.Linq;
 using System.Web.Mvc;
@@ -124,6 +125,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var parametros = new rptSaldosCxC { NombreReporte = "", RangoFechas = "", StrWhere = "", Empresa = claveEmpresa.ToString(), Fecha = fecha, FechaAl = fecha, FechaFin = fecha.ToString("yyyyMMdd") };
             TableroCXC tablero = servicios.ColocarDatosCobranza(servicios.ObtenerImportesCartera(parametros, ""), idEmpresa, fecha);
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(tablero));
+        }
+
+        /// <summary>The day's invoices (fecha yyyyMMdd) of a company and branch as a ListaMovimientoCXCDetalle on the account
+        /// and concept of the keys that the settings DiversosCxcCuentaCargaFacturasDia and ...ConceptoCargaFacturasDia give.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerFacturasDelDia(int idempresa, int idsucursal, string fecha, string cuenta, string concepto)
+        {
+            var servicios = (IServiciosMovimientoCXC)ContextRegistry.GetContext().GetObject("ServiciosMovimientoCXC");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicios.ObtenerFacturasDelDia(idempresa, idsucursal, fecha, cuenta ?? "", concepto ?? "")));
         }
     }
 }
