@@ -516,6 +516,53 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        /// <summary>The payments' audit (PopupAuditoriaPagos): the lines without their credit listed, one made again.</summary>
+        static void PagosNoRelacionados()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string lista = llamar(c, () => c.ObtenerPagosNoRelacionados());
+                Guardar(lista);
+                string id = ((List<MovimientoPagoDetalleNoAplicado>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoPagoDetalleNoAplicado>), lista))[0].Id.ToString();
+                Guardar(llamar(c, () => c.AplicarPagosNoRelacionados(id)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosNoRelacionados()));
+                Guardar(llamar(c, () => c.ObtenerComprobantesPendientes(1, 1, 1, 1, 0, 100)));
+            });
+        }
+
+        static void PagosPendientesAplicar()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPendientesAplicarPantalla(1, 1, "20251201", "20251231")));
+                Guardar(llamar(c, () => c.AplicarPagosPendientesCartera(1, 1, "20251201", "20251231")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerPagosPendientesAplicarPantalla(1, 1, "20251201", "20251231")));
+            });
+        }
+
+        static void ReprocesoPagos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ReprocesarPagosEnCartera(1, "17-12-2025", "20-12-2025")));
+                Guardar(llamar(c, () => c.ObtenerPagosNoRelacionados()));
+            });
+        }
+
         /// <summary>The paid documents that keep a balance (FacturasConSaldo), of customer 1, by series and folio; the
         /// income of the period.</summary>
         static void FacturasConSaldo()
@@ -633,6 +680,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             // The payment's bank (the screen's chequera) set as no screen here saves it.
             Ejecutar("insert into tblChequeras (clave, nombre, abreviacion) values (1, 'BANCO PRUEBA', 'BPR')");
             Ejecutar("update tblMovimientosPagos set idChequera = 1 where id = 1");
+            // A1 as a sale of line GALLETAS (below ABARROTES): 1000 + tax, 1160; its credit of 300 names the sale as a
+            // cash sale's credit does (the sales screens are other modules').
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'ABARROTES', 1, '1')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'GALLETAS', 2, '1 01')");
+            Ejecutar("insert into tblLineas (idNivel, lineaNivel1) values (1, 1)");
+            Ejecutar("insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) values (2, 1, 1, 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea) values ('G1', 'GALLETA', 2)");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante) values (1, 1, 1, 'A', 1, 1, '20251215', 1160)");
+            Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, subtotal, total) values (1, 1, 1000, 1160)");
+            Ejecutar("update tblMovimientosCXCDetalle set idVenta = 1 where cargoAbono = 'A' and docuAfectaNumero = 1");
             aplicacion.Ejecutar(FacturasConSaldo);
             Ejecutar("update tblMovimientosPagos set idChequera = null where id = 1");
             r = (string[])aplicacion.Dato("respuestas");
@@ -642,6 +699,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("Total General\n500.000000\nComprobantes:\n2", r[1]);
             Assert.Equal("{success:true}", r[2]);
             Assert.Contains("INGRESOS DEL PERIODO", r[3]);
+            // The credit of 300 on A1 as the part of the sale of GALLETAS: 300 x 1000 / 1160.
+            Assert.Contains("GALLETAS\n1\n1\n258.62\n258.62", r[3]);
             // December: nothing before, the two invoices charged, the payment's two credits, 2980 owed.
             Assert.Contains("CONTROL GLOBAL\n", r[5]);
             Assert.Contains("12  Diciembre\n0.0\n3480.000000\n500.000000\n2980.000000\n2\n2", r[5]);
@@ -650,6 +709,34 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("{success:true}", r[8]);
             Assert.Contains("PROMEDIO DE DÍAS DE PAGO CLIENTES", r[9]);
             Assert.Contains("1\nCLIENTE UNO SA\n2\nNo. Clientes:\n1", r[9]);
+
+            // The audit of payments: A2's credit deleted in the receivables (as deleting its movement does) leaves that line
+            // of the payment unrelated until its credit is made again; A2 then owes 2120 again.
+            Ejecutar("delete from tblMovimientosCXCDetalle where id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 2)");
+            aplicacion.Ejecutar(PagosNoRelacionados);
+            r = (string[])aplicacion.Dato("respuestas");
+            var noRelacionado = Assert.Single((List<MovimientoPagoDetalleNoAplicado>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoPagoDetalleNoAplicado>), r[0]));
+            Assert.Equal("MATRIZ|17/12/2025|A2|CLIENTE UNO SA|200.00", noRelacionado.NombreSucursal + "|" + noRelacionado.Fecha.ToString("dd/MM/yyyy") + "|" + noRelacionado.Serie + noRelacionado.Folio
+                + "|" + noRelacionado.NombreCliente + "|" + noRelacionado.Importe.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Equal("{success:true}", r[1]);
+            Assert.Equal("[]", r[2]);
+            pendientes = (List<FacturaPorPagar>)JsonManager.ConvertJsonToObject(typeof(List<FacturaPorPagar>), r[3]);
+            Assert.Equal(new[] { "A1|860.00", "A2|2120.00" }, pendientes.OrderBy(f => f.Folio).Select(f => f.Serie + f.Folio + "|" + f.Saldo.ToString("0.00", CultureInfo.InvariantCulture)).ToArray());
+            // The same for A1, reprocessed with the day's payments (PopupReprocesarPagosCartera) into the 20th's portfolio.
+            Ejecutar("delete from tblMovimientosCXCDetalle where id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 1)");
+            aplicacion.Ejecutar(ReprocesoPagos);
+            r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}", "[]" }, r);
+            Assert.Equal("20/12/2025|300.000000", Consultar("select convert(varchar, mov.fecha, 103), det.importeAbono from tblMovimientosCXCDetalle det inner join tblMovimientosCXC mov on mov.id = det.idMovimientoCXC"
+                + " where det.id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 1)"));
+            // And for A2 again, from the screen of payments pending to apply (AplicacionPagosPendientes).
+            Ejecutar("delete from tblMovimientosCXCDetalle where id = (select idMovimientoCXCDetalle from tblMovimientosPagosDetalle where folio = 2)");
+            aplicacion.Ejecutar(PagosPendientesAplicar);
+            r = (string[])aplicacion.Dato("respuestas");
+            var pendiente = Assert.Single((List<PagoPendienteAplicar>)JsonManager.ConvertJsonToObject(typeof(List<PagoPendienteAplicar>), r[0]));
+            Assert.Equal("1|A2|CLIENTE UNO SA|200.00|2120.00", pendiente.IdMovimientoPago + "|" + pendiente.SerieFolio + "|" + pendiente.Cliente + "|" + pendiente.ImportePago.ToString("0.00", CultureInfo.InvariantCulture)
+                + "|" + pendiente.Saldo.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Equal(new[] { "{success:true}", "[]" }, r.Skip(1));
 
             // Deleting it: refused while it has an electronic receipt (the screen then offers to cancel it), deleted once
             // it has none; the invoices owe their whole amount again.
@@ -995,6 +1082,64 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void LaBonificacionPorProntoPagoSeListaYSeAutoriza()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, aplicaParaProntoPago) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+
+            aplicacion.Ejecutar(ProntoPago);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("", r[0]);
+            // A1 paid but 60 of 1160 (5.17%, within 5% and its margin of 1); A2 not paid at all.
+            var bonificacion = Assert.Single((List<BonificacionProntoPagoCliente>)JsonManager.ConvertJsonToObject(typeof(List<BonificacionProntoPagoCliente>), r[1]));
+            Assert.Equal("A1|1|1160.00|1100.00|60.00|5.17", bonificacion.Serie + bonificacion.Folio + "|" + bonificacion.ClienteClave + "|" + bonificacion.ImporteCargo.ToString("0.00", CultureInfo.InvariantCulture)
+                + "|" + bonificacion.ImporteAbonado.ToString("0.00", CultureInfo.InvariantCulture) + "|" + bonificacion.ImporteBonificar.ToString("0.00", CultureInfo.InvariantCulture)
+                + "|" + bonificacion.PorcentajeBonificar.ToString("0.00", CultureInfo.InvariantCulture));
+            Assert.Equal("{success:true}", r[2]);
+            Assert.Equal("[]", r[3]);
+            Assert.Single((List<BonificacionProntoPagoCliente>)JsonManager.ConvertJsonToObject(typeof(List<BonificacionProntoPagoCliente>), r[4]));
+            Assert.Equal("1|1160.000000", Consultar("select count(*), max(total) from tblAutorizacionesNotasCredito where serie = 'A' and folio = 1 and tipo = 1 and idUsuarioAutoriza = 1"));
+        }
+
+        /// <summary>Two invoices charged, A1 paid but 60 (the balance closing screen's credit); the bonuses listed without
+        /// settings, then with 5% and a margin of 1, authorised and listed among the authorised ones.</summary>
+        static void ProntoPago()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2}")));
+                llamar(c, () => c.EliminarSaldoFactura(1, 1, 1, 1, 2, "A", 1, 1100, "A", "FACTURA"));
+                Guardar(llamar(c, () => c.ObtenerBonificacionesProntoPagoNoAutorizadas(1, 1, 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var ventas = new VentasController();
+                llamar(ventas, () => ventas.GuardarConfiguracionNotaCreditoProntoPago(5, 1));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string lista = llamar(c, () => c.ObtenerBonificacionesProntoPagoNoAutorizadas(1, 1, 1));
+                Guardar(lista);
+                Guardar(llamar(c, () => c.AutorizarNotasDeCreditoFacturasProntoPago(lista, 1, 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerBonificacionesProntoPagoNoAutorizadas(1, 1, 1)));
+                Guardar(llamar(c, () => c.ObtenerBonificacionesProntoPagoNoAutorizadas(1, 1, 2)));
+            });
+        }
+
+        [Fact]
         public void LosClientesSeImprimenParaCobranzaConSuCabeceraYSuVendedor()
         {
             // The customers' address, collection day, header customer and contact, which no screen here saves.
@@ -1061,6 +1206,67 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 1)));
                 Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 2)));
+            });
+        }
+
+        [Fact]
+        public void LasFacturasDelDiaSeCarganComoCargosDeLaCuentaYConceptoConfigurados()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            // Invoices of the sales screens: two of the 15th (one cancelled), one of the 16th.
+            foreach (string v in new[] { "1, 1, '20251215', 1160, null", "2, 1, '20251215', 580, '20251215'", "3, 1, '20251216', 2320, null" })
+                Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante, fechaCancelacion) values (1, 1, 1, 'A', " + v + ")");
+            aplicacion.Ejecutar(FacturasDelDia);
+
+            var lineas = (List<MovimientoCXCDetalle>)JsonManager.ConvertJsonToObject(typeof(List<MovimientoCXCDetalle>), ((string[])aplicacion.Dato("respuestas"))[0]);
+            Assert.Equal(new[] { "1|1|CLIENTE UNO SA|C|A1|1160.00" }, lineas.Select(l => l.CXC.Clave + "|" + l.ConceptoCargoAbonoCXC.Clave + "|" + l.Cliente.Nombre + "|" + l.CargoAbono + "|"
+                + l.DocuSerie + l.DocuNumero + "|" + l.ImporteCargo.ToString("0.00", CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>The day's invoices of company 1, branch 1 loaded by the receivables movement screen on account 1 and
+        /// concept 1.</summary>
+        static void FacturasDelDia()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerFacturasDelDia(1, 1, "20251215", "1", "1")));
+            });
+        }
+
+        [Fact]
+        public void LosCodigosContablesDelClienteSeGuardanYSeLeen()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (2, 'EMPRESA DOS', 'EDO010101AAA')");
+            aplicacion.Ejecutar(CodigosContables);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            var codigos = (List<CodigosContablesCliente>)JsonManager.ConvertJsonToObject(typeof(List<CodigosContablesCliente>),
+                System.Text.RegularExpressions.Regex.Unescape(r[1].Substring("{success:true, message:'".Length, r[1].Length - "{success:true, message:'".Length - 2)));
+            // The second save replaced the first: company 1's code changed, company 2's added.
+            Assert.Equal(new[] { "1|CLIENTE UNO SA|1105-002", "2|CLIENTE UNO SA|1105-900" }, codigos.Select(x => x.Empresa.Clave + "|" + x.Cliente.Nombre + "|" + x.CodigoContable));
+        }
+
+        /// <summary>The customer's accounting codes saved twice by its popup (the whole grid each time) and read back.</summary>
+        static void CodigosContables()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarCodigosContables("[{\"Id\":0,\"Empresa\":{\"Id\":1},\"CodigoContable\":\"1105-001\"}]", 1));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarCodigosContables("[{\"Id\":1,\"Empresa\":{\"Id\":1},\"CodigoContable\":\"1105-002\"},{\"Id\":0,\"Empresa\":{\"Id\":2},\"CodigoContable\":\"1105-900\"}]", 1)));
+                Guardar(llamar(c, () => c.ObtenerCodigosContables(1)));
             });
         }
 
