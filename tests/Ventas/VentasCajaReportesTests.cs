@@ -189,7 +189,19 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("FACTURAS PENDIENTES DEL CORTE DE CAJA", impresion);
             Assert.Contains("CLIENTE PRUEBA", impresion);
             Assert.Contains("248.00", impresion);
-            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaFacturasPendientes where idCorteCaja = " + leido.Id)));
+            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblComprobantesPendientesLiquidar where idCorteCaja = " + leido.Id)));
+            // The branch's pending documents of the day (the supervisor's close) and the cashier's of the close before
+            // tomorrow (the global close).
+            impresion = ventas.Llamar("GuardarParametrosCorteCajaFacturasPendientesSucursal", new Dictionary<string, object> { { "idSucursal", 1 }, { "fecha", hoy }, { "delDia", true } }, true);
+            Assert.Contains("FACTURAS PENDIENTES DE LIQUIDAR", impresion);
+            Assert.Contains("MATRIZ", impresion);
+            Assert.Contains("248.00", impresion);
+            var cajero = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fecha", DateTime.Today.AddDays(1).ToString("dd-MM-yyyy") }, { "delDia", false }, { "idCajero", 1 } };
+            impresion = ventas.Llamar("GuardarParametrosCorteCajaFacturasPendientesSucursalPorCajero", cajero, true);
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("A2", impresion);
+            cajero["idCajero"] = 2;
+            Assert.DoesNotContain("A2", ventas.Llamar("GuardarParametrosCorteCajaFacturasPendientesSucursalPorCajero", cajero, true));
         }
 
         /// <summary>
@@ -311,6 +323,22 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("COMISIONES DE VENTAS", impresion);
             Assert.Contains("SUPERVISOR", impresion);
             Assert.Contains("A2", impresion);
+
+            // The popup generates them: the seller is paid as supplier 1 on the payables account and concept of the
+            // generated commissions' settings (their save is behind the licence check: by SQL).
+            ventas.Ejecutar("insert into tblProveedores (clave, nombre) values (1, 'AGENTE SUPERVISOR')");
+            ventas.Ejecutar("update tblUsuarios set idProveedor = 1 where id = 1");
+            ventas.Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'COMISIONES')");
+            ventas.Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (1, 'COMISION')");
+            ventas.Ejecutar("insert into tblComisionesVentasGeneradasConfiguracion (generarComisiones, idTipoPoliza, idCuentaCXP, idConceptoCXP) values (1, 1, 1, 1)");
+            respuesta = ventas.Llamar("GenerarComisionesVentas", new Dictionary<string, object> { { "comisiones", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(comisiones.Select(c => { c.ImportePagar = c.Comision; return c; }).ToList())) } });
+            Assert.StartsWith("{success:true", respuesta);
+            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblComisionesVentasGeneradas where idProveedor = 1")));
+            Assert.Equal(60m, Convert.ToDecimal(ventas.Escalar("select sum(importeAbono) from tblMovimientosCXPDetalle where cargoAbono = 'A' and idComisionVentaGenerada > 0")));
+            // Listed again, each commission names the one generated for its sale.
+            respuesta = ventas.Llamar("GuardarParametrosComisionesVentas", llamada);
+            comisiones = (List<ComisionVenta>)JsonManager.ConvertJsonToObject(typeof(List<ComisionVenta>), VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Split('\'')[1]));
+            Assert.All(comisiones, c => Assert.True(c.IdComisionVentaGenerada > 0));
         }
 
         [Fact]

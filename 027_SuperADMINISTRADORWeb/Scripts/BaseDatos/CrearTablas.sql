@@ -124,6 +124,7 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
+    [idProveedor] [int] NULL,
     [nombreCorto] [varchar](100) NULL,
     [claveAcceso] [varchar](100) NOT NULL,
     [contrasena] [varchar](250) NULL,
@@ -1109,6 +1110,7 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idMovimientoCXP] [int] NOT NULL,
     [idcxp] [int] NULL,
+    [idComisionVentaGenerada] [int] NOT NULL DEFAULT 0,
     [idProveedor] [int] NULL,
     [idConceptoCargoAbonoCXP] [int] NULL,
     [idCompra] [bigint] NULL,
@@ -5444,7 +5446,7 @@ CREATE TABLE [dbo].[tblReferenciasComisiones] (
 )
 GO
 -- #25: the documents left to settle in a cash close (ComprobantePendienteLiquidar, CorteCajaGeneral.FacturasPorLiquidar)
-CREATE TABLE [dbo].[tblCortesCajaFacturasPendientes] (
+CREATE TABLE [dbo].[tblComprobantesPendientesLiquidar] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCorteCaja] [bigint] NOT NULL,
     [idTipoComprobante] [int] NOT NULL DEFAULT 0,

@@ -72,5 +72,25 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session["ImpresionListObject"] = comisiones;
             return new JsonDataResult("{success:true, message:'" + EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(comisiones, null)) + "'}");
         }
+
+        /// <summary>
+        /// Generates the commissions the popup selected (comisiones: Base64 of their JSON): one record per sale and seller
+        /// and its credit to the seller's supplier in the month's payables voucher, as the settings say. Answers the
+        /// message the popup shows.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GenerarComisionesVentas(string comisiones)
+        {
+            try
+            {
+                var lista = (List<ComisionVenta>)JsonManager.ConvertJsonToObject(typeof(List<ComisionVenta>), EncryptionHelper.Base64Decode(comisiones));
+                ((IServiciosComisionVentaGenerada)ContextRegistry.GetContext().GetObject("ServiciosComisionVentaGenerada")).GenerarComisiones(lista);
+                return new JsonDataResult("{success:true, message:'Las comisiones se generaron correctamente.'}");
+            }
+            catch (Exception ex)
+            {
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
+        }
     }
 }

@@ -128,6 +128,35 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return ImprimirDetalleCorte(corte, "FACTURAS PENDIENTES", "CorteCajaFacturasPendientes", new List<ComprobantePendienteLiquidar>(corte.FacturasPorLiquidar ?? new List<ComprobantePendienteLiquidar>()));
         }
 
+        /// <summary>The documents left to settle in the closes of a branch on a day (015 PantallaCorteCajaGeneralSupervisor's
+        /// print; delDia: those of that day, else of former days), for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosCorteCajaFacturasPendientesSucursal(int idSucursal, string fecha, bool delDia)
+        {
+            DateTime dia = Convert.ToDateTime(fecha);
+            return ImprimirFacturasPendientes(dia, ServiciosCorte().ObtenerListaComprobantesPendienteLiquidarSucursal(idSucursal, dia, delDia));
+        }
+
+        /// <summary>The documents left to settle in a cashier's (0: every cashier's) close before that day (015 CorteCajaGlobal's
+        /// print), for Reportes/Visualizador.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosCorteCajaFacturasPendientesSucursalPorCajero(int idEmpresa, int idSucursal, string fecha, bool delDia, int idCajero)
+        {
+            DateTime dia = Convert.ToDateTime(fecha);
+            return ImprimirFacturasPendientes(dia, ServiciosCorte().ObtenerListaComprobantesPendienteLiquidarSucursal(idEmpresa, idSucursal, dia, delDia, idCajero));
+        }
+
+        private ActionResult ImprimirFacturasPendientes(DateTime dia, IList<ComprobantePendienteLiquidar> renglones)
+        {
+            Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "FACTURAS PENDIENTES DE LIQUIDAR " + dia.ToString("dd/MM/yyyy"), Entidad = "CorteCajaFacturasPendientesSucursal",
+                Reporte = "CorteCajaFacturasPendientesSucursal", Rango = "", Hql = "", Seleccion = ""
+            };
+            Session["ImpresionListObject"] = new List<ComprobantePendienteLiquidar>(renglones);
+            return new JsonDataResult("");
+        }
+
         /// <summary>Stores one of the close's detail lists for its report (Entidad entidad), titled with what it lists and the close's day.</summary>
         private ActionResult ImprimirDetalleCorte(CorteCajaGeneral corte, string que, string entidad, object renglones)
         {
