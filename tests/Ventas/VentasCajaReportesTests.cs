@@ -341,6 +341,33 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.All(comisiones, c => Assert.True(c.IdComisionVentaGenerada > 0));
         }
 
+        /// <summary>
+        /// The close's popup of credit sales replaces the saved close's list each time it is accepted.
+        /// </summary>
+        [Fact]
+        public void LasVentasACreditoDelCorteSeReemplazanDesdeSuVentana()
+        {
+            var corte = new CorteCajaGeneral { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cajero = new UsuarioDTO { Id = 1 }, Fecha = DateTime.Today };
+            corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
+            string respuesta = ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } });
+            long idCorte = long.Parse(respuesta.Split(':')[2].TrimEnd('}'));
+            var creditos = new List<CorteCajaDetalleCredito>
+            {
+                new CorteCajaDetalleCredito { IdVenta = 1, SerieFolio = "A1", Importe = 348m, NombreCliente = "CLIENTE PRUEBA", Enviada = true },
+                new CorteCajaDetalleCredito { IdVenta = 2, SerieFolio = "A2", Importe = 120m, NombreCliente = "CLIENTE PRUEBA", Observaciones = "PENDIENTE" }
+            };
+            var llamada = new Dictionary<string, object> { { "json", JsonManager.ConvertObjectToJSON(creditos) }, { "idCorte", idCorte } };
+            Assert.Equal("{success:true, message:''}", ventas.Llamar("ActualizarCreditosCorte", llamada));
+            var leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
+            Assert.Equal(468m, leido.DetalleCredito.Sum(d => d.Importe));
+            Assert.True(leido.DetalleCredito.Single(d => d.SerieFolio == "A1").Enviada);
+
+            // Accepted again with one of them (as read back, with its id): the close keeps only that one.
+            llamada["json"] = JsonManager.ConvertObjectToJSON(leido.DetalleCredito.Where(d => d.SerieFolio == "A2").ToList());
+            Assert.Equal("{success:true, message:''}", ventas.Llamar("ActualizarCreditosCorte", llamada));
+            Assert.Equal("A2", Convert.ToString(ventas.Escalar("select max(serieFolio) from tblCortesCajaDetallesCreditos where idCorteCaja = " + idCorte + " having count(*) = 1")));
+        }
+
         [Fact]
         public void UnCorteConFechaFuturaSeRechaza()
         {

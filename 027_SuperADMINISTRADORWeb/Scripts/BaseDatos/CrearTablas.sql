@@ -6089,3 +6089,53 @@ CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
     [fecha] [datetime] NOT NULL
 )
 GO
+-- #25 (k25): the credit sales and the credit notes (on credit and on cash sales) of a cash close
+CREATE TABLE [dbo].[tblCortesCajaDetallesCreditos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idBanco] [int] NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [serieFolio] [varchar](50) NULL,
+    [nombreCliente] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [enviada] [bit] NOT NULL DEFAULT 0,
+    [recibida] [bit] NOT NULL DEFAULT 0,
+    [fechaRecepcion] [datetime] NULL,
+    [numCheque] [varchar](50) NULL,
+    [ctaProteccion] [varchar](50) NULL,
+    [fechaDeposito] [datetime] NULL,
+    [observaciones] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaDetallesNotasCreditos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [serieFolio] [varchar](50) NULL,
+    [nombreCliente] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [enviada] [bit] NOT NULL DEFAULT 0,
+    [recibida] [bit] NOT NULL DEFAULT 0,
+    [fechaRecepcion] [datetime] NULL,
+    [numCheque] [varchar](50) NULL,
+    [ctaProteccion] [varchar](50) NULL,
+    [fechaDeposito] [datetime] NULL,
+    [observaciones] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaDetallesNotasCreditosContado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [serieFolio] [varchar](50) NULL,
+    [nombreCliente] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [enviada] [bit] NOT NULL DEFAULT 0,
+    [recibida] [bit] NOT NULL DEFAULT 0,
+    [fechaRecepcion] [datetime] NULL,
+    [numCheque] [varchar](50) NULL,
+    [ctaProteccion] [varchar](50) NULL,
+    [fechaDeposito] [datetime] NULL,
+    [observaciones] [varchar](500) NULL
+)
+GO

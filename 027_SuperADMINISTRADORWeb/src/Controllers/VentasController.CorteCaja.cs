@@ -157,6 +157,48 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("");
         }
 
+        /// <summary>Replaces a saved close's credit sales with those of the close's popup (json: the list; idCorte).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ActualizarCreditosCorte(string json, long idCorte)
+        {
+            return ActualizarDetalleCorte<CorteCajaDetalleCredito>(json, idCorte, c => c.DetalleCredito, (d, c) => { d.Id = 0; d.CorteCaja = c; });
+        }
+
+        /// <summary>Replaces a saved close's credit notes on credit sales with those of the close's popup.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ActualizaNotasCreditosCorte(string json, long idCorte)
+        {
+            return ActualizarDetalleCorte<CorteCajaDetalleNotaCredito>(json, idCorte, c => c.DetalleNotasCredito, (d, c) => { d.Id = 0; d.CorteCaja = c; });
+        }
+
+        /// <summary>Replaces a saved close's credit notes on cash sales with those of the close's popup.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ActualizaNotasCreditosContadoCorte(string json, long idCorte)
+        {
+            return ActualizarDetalleCorte<CorteCajaDetalleNotaCreditoContado>(json, idCorte, c => c.DetalleNotasCreditoContado, (d, c) => { d.Id = 0; d.CorteCaja = c; });
+        }
+
+        private ActionResult ActualizarDetalleCorte<T>(string json, long idCorte, Func<CorteCajaGeneral, IList<T>> detalle, Action<T, CorteCajaGeneral> asignar)
+        {
+            try
+            {
+                CorteCajaGeneral corte = ServiciosCorte().FindById(idCorte);
+                IList<T> lista = detalle(corte);
+                lista.Clear();
+                foreach (T renglon in (List<T>)JsonManager.ConvertJsonToObject(typeof(List<T>), json))
+                {
+                    asignar(renglon, corte);
+                    lista.Add(renglon);
+                }
+                ServiciosCorte().Update(corte);
+                return new JsonDataResult("{success:true, message:''}");
+            }
+            catch (Exception ex)
+            {
+                return new JsonDataResult("{success:false, message:'" + ex.Message.Replace("'", "") + "'}");
+            }
+        }
+
         /// <summary>Stores one of the close's detail lists for its report (Entidad entidad), titled with what it lists and the close's day.</summary>
         private ActionResult ImprimirDetalleCorte(CorteCajaGeneral corte, string que, string entidad, object renglones)
         {
