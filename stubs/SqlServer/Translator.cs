@@ -230,6 +230,12 @@ namespace SqlServerStandIn
                 case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1);
                 case TSqlTokenType.HexLiteral: return "'\\x" + t.Text.Substring(2) + "'::bytea";
                 case TSqlTokenType.Variable: return VariableText(t.Text);
+                // SQL Server takes "! =" (and "< >", "> =", "< =") as one operator; PostgreSQL needs it written together.
+                case TSqlTokenType.WhiteSpace:
+                    if (i > 0 && i + 1 < tokens.Count && "!<>".Contains(tokens[i - 1].Text) && tokens[i - 1].Text.Length == 1
+                        && (tokens[i + 1].Text == "=" || tokens[i - 1].Text == "<" && tokens[i + 1].Text == ">"))
+                        return "";
+                    break;
             }
             return t.Text;
         }
@@ -292,9 +298,13 @@ namespace SqlServerStandIn
             if (f is CoalesceExpression)
             {
                 // COALESCE(date or number, '') answers with the type of the first, as ISNULL: '' is 1900-01-01 or 0.
+                // COALESCE(bit column, 0) is an int under SQL Server; PostgreSQL refuses boolean with integer, so a column
+                // with a whole-number default answers in its own type too.
                 var c = (CoalesceExpression)f;
                 var last = c.Expressions[c.Expressions.Count - 1];
-                if (!(last is StringLiteral) || c.Expressions.Count < 2 || c.Expressions[0] is StringLiteral || c.Expressions[0] is NullLiteral)
+                bool columnaConEntero = c.Expressions.Count == 2 && last is IntegerLiteral
+                    && (c.Expressions[0] is ColumnReferenceExpression || c.Expressions[0] is ScalarSubquery);
+                if (!columnaConEntero && (!(last is StringLiteral) || c.Expressions.Count < 2 || c.Expressions[0] is StringLiteral || c.Expressions[0] is NullLiteral))
                     return "COALESCE(" + string.Join(", ", c.Expressions.Select(e => Emit(e))) + ")";
                 string first = c.Expressions.Count == 2 ? Emit(c.Expressions[0])
                     : "COALESCE(" + string.Join(", ", c.Expressions.Take(c.Expressions.Count - 1).Select(e => Emit(e))) + ")";
@@ -736,6 +746,7 @@ namespace SqlServerStandIn
                 case "COUNT_BIG": return Rename(f, "count");
                 case "SUM": return Rename(f, "tsql.tsum");
                 case "AVG": return Rename(f, "tsql.tavg");
+                case "STDEV": return "CAST(" + Rename(f, "stddev_samp") + " AS float)";
                 case "NEWID": return "gen_random_uuid()";
                 case "ISNUMERIC": return "tsql.isnumeric(CAST(" + Emit(p[0]) + " AS text))";
                 case "OBJECT_ID": return "tsql.object_id(" + Args(f) + ")";

@@ -644,6 +644,84 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("5.000000\n0.000000\n101\n0.000000000000\nCONSUMOS\n55.000000000000\nS\n", resumen);
         }
 
+        /// <summary>The cost statistics of 015 ArticulosCostosEstadisticos (its 18 values): two purchases of A8 at 10 and
+        /// 14 leave average costs 10 and 12: two costs, their minimum, maximum, average and deviation, the last purchase.</summary>
+        [Fact]
+        public void EstadisticosDeCostosSeImprimen()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (8, 'ABRASIVOS', 1, '8')",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea) select 'A8', 'LIJA', 1, 1, 1, 1, id from tblNiveles where nombre = 'ABRASIVOS'");
+            empresa.Ejecutar("insert into tblLineas (idNivel, lineaNivel1) select id, 8 from tblNiveles where nombre = 'ABRASIVOS'");
+            int a8 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'A8'"));
+            Assert.StartsWith("{success:true", Guardar("2024-06-03", 1, Linea(a8, 1, 2, 10)));
+            Assert.StartsWith("{success:true", Guardar("2024-06-04", 2, Linea(a8, 1, 2, 14)));
+
+            string impresion = empresa.Imprimir("Inventarios", "ObtenerListadeEstadisticosdeCostosPorArticulos", (object)new[] {
+                "COSTOS ESTADISTICOS", "20240601", "20240630", "1", "1", "1", "1", "False", "False",
+                "from ArticulosCostosEstadisticos  where ( art.clave = 'A8' )", "DEL 01 JUN 2024 AL 30 JUN 2024", "", "", "", "1", "1", "", "A8" });
+            Assert.Contains("COSTOS ESTADISTICOS", impresion);
+            // Branch, account, article, two costs, 10 to 12, average 11, deviation 1.4142, last purchase 14, last kardex 12.
+            Assert.Contains("1\n1\nA8\nLIJA\n2\n10.000000\n12.000000\n11.000000\n1.4142\n14.000000\n12.000000", impresion);
+        }
+
+        /// <summary>The origin and subsequent documents' verifier (015 VerificadordeDocumentosFuenteySubSecuente's 11
+        /// values): invoice F-90, copied from R-5, whose line of 4 B1 went out of account 1.</summary>
+        [Fact]
+        public void DocumentosOrigenYSubsecuenteSeImprimen()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('B1', 'CLAVO', 1, 1, 1, 1)",
+                             "insert into tblDocumentosVentas (clave, nombre) values (90, 'FACTURA')",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, serieDocumentoCopia, folioDocumentoCopia, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select 90, 'F', 'R', 5, id, 1, 1, '20240902' from tblDocumentosVentas where clave = 90",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal) select v.id, a.id, 'CLAVO', 4, 5, 20 from tblDocumentosVentasEmitidos v, tblArticulos a where v.folio = 90 and a.clave = 'B1'");
+            int b1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'B1'"));
+            Assert.StartsWith("{success:true", Guardar("2024-09-02", 1, Linea(b1, 1, 5, 3) + "," + Linea(b1, 2, 4, 3)));
+            empresa.Ejecutar("update tblMovimientosInventariosDetalle set idComprobanteVentaDetalle = (select d.id from tblDocumentosVentasEmitidosDetalle d where d.descripcion = 'CLAVO') " +
+                             "where idArticuloServicio = " + b1 + " and cantidadVenta = 4");
+
+            string impresion = empresa.Imprimir("Inventarios", "ObtenerListaMovimientosOrigenFuenteSubSecuentePorArticulos", (object)new[] {
+                "DOCUMENTOS ORIGEN Y SUBSECUENTES", "20240901", "20240930", "1", "1", "1", "1", "False", "False", " where ( art.clave = 'B1' )", "DEL 01 SEP 2024 AL 30 SEP 2024" });
+            Assert.Contains("DOCUMENTOS ORIGEN Y SUBSECUENTES", impresion);
+            Assert.Contains("1\n1\n02/09/2024 12:00:00\nFACTURA\nR\n5\nF\n90\nB1\nCLAVO\n4.000000", impresion);
+        }
+
+        /// <summary>The global control of 015 ControlGlobaldeInventarios (its 19 values): 5 C1 bought and 2 consumed in May,
+        /// in the concepts' columns, and the balance they leave; the stock and the sales by branch in columns.</summary>
+        [Fact]
+        public void ControlGlobalDeInventariosSeImprime()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (9, 'CORTE', 1, '9')",
+                             "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'CINCELES', 2, '9 1')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 9 from tblNiveles where nombre = 'CORTE'",
+                             "insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) select h.id, p.id, 9, 1 from tblNiveles h, tblNiveles p where h.nombre = 'CINCELES' and p.nombre = 'CORTE'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'C1', 'CINCEL', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'CINCELES' and c.clave = 1");
+            int c1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'C1'"));
+            Assert.StartsWith("{success:true", Guardar("2024-05-02", 1, Linea(c1, 1, 5, 3)));
+            Assert.StartsWith("{success:true", Guardar("2024-05-03", 2, Linea(c1, 2, 2, 3)));
+
+            string impresion = empresa.Imprimir("Inventarios", "GenerarImpresiondelControlGlobaldeInventarios", (object)new[] {
+                "CONTROL GLOBAL DEL 01 MAY 2024 AL 31 MAY 2024", "20240501", "20240531", "1", "1", "1", "", "", "C1", "", "", "false",
+                "false", "false", "false", "DEL 01 MAY 2024 AL 31 MAY 2024", "False", "false", "False" });
+            Assert.Contains("CONTROL GLOBAL DEL 01 MAY 2024 AL 31 MAY 2024", impresion);
+            // The consumption's 2 and the purchase's 5 in their columns, no balance before, 3 after, worth 9.
+            Assert.Contains("2.000000\nC1\nCINCEL\n5.000000\n0\n3.000000\n9.000000000000", impresion);
+
+            // The stock by branch in columns at the end of May (the stock listing's 36 values).
+            string columnas = empresa.Llamar("Inventarios", "ObtenerListadodeExistenciasoEnColumna", (object)new[] {
+                "EXISTENCIAS", "31/05/2024", "0", "1", "1", "1", "", "", "C1", "false", "False", "False", "false", "", "false", "false", "AL 31 MAY 2024",
+                "false", "false", "False", "2", "", "1", "2", "False", "", "1", "", "~~~~~", "", "False", "False", "False", "False", "False", "False" });
+            Assert.Contains("\"ArticuloClave\":\"C1\"", columnas);
+            Assert.Contains("\"C1_Existencia\":3.000000", columnas);
+            Assert.Contains("\"NombreEncabezado\":[\"MATRIZ\"]", columnas);
+
+            // The sales by quantity of May with the branches in columns (015 CantidaddeVentaAcumulado's 21 values): the 2
+            // that went out of account 1 in MATRIZ's column, under the sub-line 9 1.
+            string ventas = empresa.Imprimir("Inventarios", "GenerarImpresiondeAcumuladodeVentasPorCantidad", (object)new[] {
+                "VENTAS POR CANTIDAD", "01/05/2024", "31/05/2024", "", "", "", "", "", "", "", "False", "", "false", "false", "false", "false", "",
+                "False", "false", "true", "False" });
+            Assert.Contains("VENTAS POR CANTIDAD", ventas);
+            Assert.Contains("ALMACEN GENERAL\n1\n9 1\nCINCELES\n2.000000\nC1\nCINCEL", ventas);
+        }
+
         /// <summary>A transfer of 5 A1 from the branch MATRIZ to NORTE, in transit: listed with its article and amount,
         /// and once received, a second reception answers the code's own check.</summary>
         [Fact]
@@ -789,7 +867,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
 
         /// <summary>An express audit of the day (015 AuditoriaExpressInventarioFisico; its first save is behind the licence
         /// check, so its rows go in by SQL) read with its lines and counts; its save answers the check's refusal as the
-        /// screen reads an error; its verifier prints the lines; the cash closing's check (ExisteAuditoriasCertificacion) is true once its five lines are there.</summary>
+        /// screen reads an error; its verifier prints the lines; the cash closing's check (ExisteAuditoriasCertificacion) is
+        /// true once its five lines are there; a day with no audit is empty, or made of the articles sold lately.</summary>
         [Fact]
         public void AuditoriaExpressDelDia()
         {
@@ -815,11 +894,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                              "values (" + id + ", 1, 1, 1, 4, 10, 'PIEZA', 10, 0, '20241105 09:00', '20241105 09:40')");
             Assert.Equal("true", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241105"));
             Assert.Equal("false", empresa.Llamar("Inventarios", "ExisteAuditoriasCertificacion", 1, 1, 0, "20241106"));
+            // A day with no audit and no sales in the six months before today: an empty audit (Id 0), nothing saved.
+            Assert.StartsWith("{\"Anio\":0,\"AuditoriasExpressInventarioFisicoDetalle\":null", empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaExpress", 1, 1, 1, "20241106"));
+            // With a sale of A1 today the day's audit is made of the articles sold lately, and its save stops at the licence check.
+            empresa.Ejecutar("insert into tblTiposDocumentos (clave, nombre) values (30, 'FACTURA')",
+                             "insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo) select 30, 'FACTURA', id from tblTiposDocumentos where clave = 30",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select 301, 'FA', id, 1, 1, getdate() from tblDocumentosVentas where clave = 30",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal) select id, 1, 'TORNILLO', 2, 5, 10 from tblDocumentosVentasEmitidos where folio = 301");
+            Assert.Contains("clave de acceso", empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaExpress", 1, 1, 1, "20241107"));
         }
 
         /// <summary>The quantities and series of A1 that user 1's capture holds in process (015 PopupListaArticulosenProceso,
         /// ServiciosSerieArticuloProceso; their saves are behind the licence check, so the rows go in by SQL): listed, the
-        /// quantity of a capture line, a line's quantity and a series released, then all the user's series.</summary>
+        /// quantity of a capture line, a line's quantity and a series released, then all the user's series; the serial numbers
+        /// and customs entries registered of A1, all and those not gone out or used up; a serial renamed and one added; the
+        /// customs entries edited and deleted.</summary>
         [Fact]
         public void ArticulosEnProceso()
         {
@@ -842,6 +931,34 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("S-002", empresa.Escalar("select serie from tblSerieArticulosServicioProceso"));
             empresa.Llamar("Inventarios", "EliminarSerieArticuloProcesoPorUsuario", 1);
             Assert.Equal(0, empresa.Escalar("select count(*) from tblSerieArticulosServicioProceso"));
+
+            // The serial numbers registered of A1 (015 PopupMantenimientosdeSeriesIdentificadorasdeArticulos): one gone out.
+            empresa.Ejecutar("insert into tblArticuloIdentificado (idEmpresa, idSucursal, idCuentaInventario, idArticulo, serie, fechaEntrada) values (1, 1, 1, 1, 'S-001', '20240601')",
+                             "insert into tblArticuloIdentificado (idEmpresa, idSucursal, idCuentaInventario, idArticulo, serie, fechaEntrada, fechaSalida) values (1, 1, 1, 1, 'S-002', '20240601', '20240603')");
+            string registradas = empresa.Llamar("Inventarios", "ObtenerSeriesDisponibles", 1, 1, 1, "A1", 1);
+            Assert.Contains("\"Serie\":\"S-002\"", registradas);
+            string disponibles = empresa.Llamar("Inventarios", "ObtenerSeriesDisponibles", 1, 1, 1, "A1", 2);
+            Assert.Contains("\"Serie\":\"S-001\"", disponibles);
+            Assert.DoesNotContain("S-002", disponibles);
+            string nueva = "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"CuentaInventario\":{\"Id\":1},\"ArticuloServicio\":{\"Clave\":\"A1\"},\"Serie\":\"S-003\",\"FechaEntrada\":\"\\/Date(1717200000000)\\/\"}";
+            Assert.Equal("{success:true}", empresa.Llamar("Inventarios", "GuardarActualizarListadeSeries", disponibles.Replace("S-001", "S-001A").TrimEnd(']') + "," + nueva + "]"));
+            Assert.Equal("S-001A,S-002,S-003", string.Join(",", Regex.Matches(empresa.Llamar("Inventarios", "ObtenerSeriesDisponibles", 1, 1, 1, "A1", 1), "\"Serie\":\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(v => v)));
+
+            // Its customs entries (015 PopupMantenimientoABCPedimentos): one used up.
+            empresa.Ejecutar("insert into tblInformacionAduanera (idEmpresa, idSucursal, idCuentaInventario, idArticulo, fechaPedimento, numeroPedimento, aduana, cantidadEntrada, cantidadSalida, existencia) values (1, 1, 1, 1, '20240510', '24 47 3807 4000123', 'NUEVO LAREDO', 10, 4, 6)",
+                             "insert into tblInformacionAduanera (idEmpresa, idSucursal, idCuentaInventario, idArticulo, fechaPedimento, numeroPedimento, aduana, cantidadEntrada, cantidadSalida, existencia) values (1, 1, 1, 1, '20240401', '24 47 3807 4000077', 'NUEVO LAREDO', 5, 5, 0)");
+            string pedimentos = empresa.Llamar("Inventarios", "ObtenerPedimentosDisponibles", 1, 1, 1, "A1", 1);
+            Assert.InRange(pedimentos.IndexOf("4000077"), 0, pedimentos.IndexOf("4000123"));
+            string conExistencia = empresa.Llamar("Inventarios", "ObtenerPedimentosDisponibles", 1, 1, 1, "A1", 2);
+            Assert.Contains("\"Existencia\":6", conExistencia);
+            Assert.DoesNotContain("4000077", conExistencia);
+            // The popup's edits sent back: the entry with stock gets its customs agency, the used-up one is deleted.
+            string editado = conExistencia.Replace("\"AgenciaAduanal\":\"\"", "\"AgenciaAduanal\":\"AGENCIA DEL NORTE\"");
+            Assert.Equal("{success:true}", empresa.Llamar("Inventarios", "GuardarActualizarListadePedimentos", editado));
+            Assert.Equal("AGENCIA DEL NORTE", empresa.Escalar("select agenciaAduanal from tblInformacionAduanera where numeroPedimento like '%4000123'"));
+            string agotado = pedimentos.Substring(0, pedimentos.IndexOf("},{", StringComparison.Ordinal) + 1) + "]";
+            Assert.Equal("{success:true}", empresa.Llamar("Inventarios", "EliminarListadePedimentos", agotado));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblInformacionAduanera"));
         }
 
         /// <summary>What is still to be delivered of A9 of an invoice of 10 (015 ConsultasEspecialesProduccion): an exit of 6 and

@@ -344,6 +344,56 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:false", Llamar("GenerarFacturasDesdeTiques", facturar));
         }
 
+        [Fact]
+        public void LosDatosDelDepositoDeUnaFacturaSeLeenPorSuFolio()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            // The payment popup's deposit data, saved with the invoice's payment.
+            string pagos = "[{\"Condicion\":{\"Id\":1},\"Metodo\":{\"Id\":1},\"Importe\":348,\"DatosDeposito\":{\"Banco\":{\"Id\":2},\"CuentaBancaria\":{\"Id\":3},\"Referencia\":\"DEP-778\",\"Fecha\":\"\\/Date(1709251200000)\\/\",\"Importe\":348}}]";
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            Assert.Equal("{success:true}", Llamar("ActualizarFormaPago", new Dictionary<string, object> { { "idVenta", idVenta }, { "jsonPagos", pagos }, { "idSerie", 1 }, { "folio", 1L } }));
+            Assert.Equal(3L, Convert.ToInt64(Escalar("select idCuentaBancaria from tblDocumentosVentasEmitidosDatosDepositos")));
+            var factura = new Dictionary<string, object> { { "idempresa", 1 }, { "idsucursal", 1 }, { "idTipoDocto", 1 }, { "serie", "A" }, { "folio", "1" } };
+            string deposito = Llamar("ObtenerDatosDepositoPorFactura", factura);
+            Assert.Contains("\"Referencia\":\"DEP-778\"", deposito);
+            Assert.Contains("\"Importe\":348", deposito);
+            Assert.Contains("\"CuentaBancaria\":{", deposito);
+            // A folio with no such invoice: empty, which the popup tells the user.
+            factura["folio"] = "9";
+            Assert.Equal("", Llamar("ObtenerDatosDepositoPorFactura", factura));
+        }
+
+        [Fact]
+        public void ElControlDeDescuentosSeGuardaSeLeeYSeElimina()
+        {
+            Assert.Equal("", Llamar("ObtenerControlDescuento", new Dictionary<string, object>()));
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (10, 'TORNILLERIA', 1); insert into tblLineas (idNivel, lineaNivel1) values (1, 10)");
+            // The screen's setup: a rule for the line and the user type 1.
+            string json = "{\"Id\":0,\"Nombre\":\"MOSTRADOR\",\"TiposComprobantesAplica\":\"1,2\",\"Detalle\":[{\"Id\":0,\"Linea\":{\"Id\":1},\"TipoUsuario\":{\"Id\":1},\"PorcentajeMinimo\":5,\"PorcentajeBase\":10,\"PuedeVenderBajoCosto\":true}]}";
+            Assert.Equal("{success:true}", Llamar("GuardarControlDescuento", new Dictionary<string, object> { { "json", json } }));
+            string control = Llamar("ObtenerControlDescuento", new Dictionary<string, object>());
+            Assert.Contains("\"Nombre\":\"MOSTRADOR\"", control);
+            Assert.Contains("\"PorcentajeMinimo\":5", control);
+            Assert.Contains("\"TipoUsuario\":{", control);
+            Assert.Contains("\"PuedeVenderBajoCosto\":true", control);
+            Assert.Equal("{success:true}", Llamar("EliminarControlDescuento", new Dictionary<string, object> { { "id", 1 } }));
+            Assert.Equal("", Llamar("ObtenerControlDescuento", new Dictionary<string, object>()));
+            Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblControlDescuentoDetalle")));
+        }
+
+        [Fact]
+        public void UnTokenDeDescuentoAutorizaSuPrecioUnaSolaVez()
+        {
+            string json = "{\"Activo\":true,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"ClaveArticulo\":\"T1\",\"PrecioAutorizado\":92.5,\"TokenGenerado\":\"4411\"}";
+            Assert.StartsWith("{success:true", Llamar("GuardarTokenPrecio", new Dictionary<string, object> { { "json", json } }));
+            var uso = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "articulo", "T1" }, { "precioAutorizado", 90m }, { "token", "4411" } };
+            Assert.StartsWith("{success:false", Llamar("ValidarTokenPrecio", uso));
+            uso["precioAutorizado"] = 92.5m;
+            Assert.StartsWith("{success:true", Llamar("ValidarTokenPrecio", uso));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblTokensDescuento where activo = 0 and idUsuarioElaboro = 1")));
+            Assert.StartsWith("{success:false", Llamar("ValidarTokenPrecio", uso));
+        }
+
         [Theory]
         [InlineData(5, "COTIZACION")]
         [InlineData(1, "TIQUE")]
@@ -523,19 +573,45 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnaNotaDeCreditoCorregidaAbonaAOtraFactura()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            var segunda = Factura(1, 2);
+            segunda["strHoraEmision"] = "10:05:00";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", segunda));
+            Assert.StartsWith("{success:true", GuardarNotaDeCredito());
+            long nota = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where serie = 'NC'"));
+            // The correction screen moves its 116 from.
+            var correccion = new Dictionary<string, object> { { "idNotaCredito", nota }, { "idCuentaventa", 1 }, { "idCXC", 1 }, { "serieOrigina", "A" },
+                { "folioOrigina", "2" }, { "jSonlistaAfectar", "[{\"Id\":0,\"Serie\":\"A\",\"Folio\":2,\"Importe\":116}]" }, { "idEmpAplica", 1 }, { "idSucAplica", 1 } };
+            Assert.StartsWith("{success:true", Llamar("CorregirDatosNotaCredito", correccion));
+            Func<int, decimal> abonos = f => Convert.ToDecimal(Escalar("select isnull(sum(importeAbono),0) from tblMovimientosCXCDetalle where cargoAbono = 'A' and fechaCancelacion is null and docuAfectaSerie = 'A' and docuAfectaNumero = " + f));
+            Assert.Equal(0m, abonos(1));
+            Assert.Equal(116m, abonos(2));
+            Assert.Equal(2L, Convert.ToInt64(Escalar("select afectaFolio from tblDocumentosVentasEmitidos where id = " + nota)));
+            // A note that does not exist: its message.
+            correccion["idNotaCredito"] = 99L;
+            Assert.Contains("No se encontr", Llamar("CorregirDatosNotaCredito", correccion));
+        }
+
+        [Fact]
         public void UnaFacturaConNotaDeCreditoAutorizadaSeListaConSuSaldo()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
             Assert.StartsWith("{success:true", GuardarNotaDeCredito());
             var consulta = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fechaInicio", DateTime.Today.ToString("yyyy-MM-dd") }, { "fechaFin", DateTime.Today.ToString("yyyy-MM-dd") } };
             Assert.Equal("[]", Llamar("ObtenerNotasCreditoAutorizadas", consulta));
-            // The authorization screen sends the invoices chosen as its grid holds them.
+            // The authorization screen lists the invoice, partly credited, with its balance, until it is authorized.
+            var candidatas = new Dictionary<string, object>(consulta) { { "idCliente", 1 } };
+            Assert.Contains("\"Total\":232", Llamar("ObtenerNotasCreditoAutomaticas", candidatas));
+            // It sends the invoices chosen as its grid holds them.
             string facturas = "[{\"Id\":" + Escalar("select id from tblDocumentosVentasEmitidos where serie = 'A' and folio = 1") + ",\"Serie\":\"A\",\"Folio\":1,\"Seleccionado\":true}]";
             Assert.Equal("{success:true}", Llamar("AutorizarNotasDeCreditoFacturas", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "facturas", facturas } }));
             string lista = Llamar("ObtenerNotasCreditoAutorizadas", consulta);
             Assert.Contains("\"Folio\":1,", lista);
             Assert.Contains("\"Serie\":\"A\"", lista);
             Assert.Contains("\"Total\":232", lista);
+            Assert.Equal("[]", Llamar("ObtenerNotasCreditoAutomaticas", candidatas));
         }
 
         [Fact]

@@ -88,7 +88,8 @@ CREATE TABLE [dbo].[tblSucursales] (
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
-    [codigoUsuario] [int] NULL
+    [codigoUsuario] [int] NULL,
+    [idTotalReporte] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblPerfiles] (
@@ -99,6 +100,7 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [noActualizarCorteCajaCerrado] [bit] NOT NULL DEFAULT 0,
     [tiposComprobantes] [varchar](500) NULL,
     [tiposComprobantesCompra] [varchar](500) NULL,
+    [seriesCompra] [varchar](500) NULL,
     [tieneAccesoAListas] [bit] NULL,
     [noUsarCosto] [bit] NOT NULL DEFAULT 0,
     [soloPuedeVisualizarTableroVentas] [bit] NULL,
@@ -109,7 +111,109 @@ CREATE TABLE [dbo].[tblPerfiles] (
     [noColsultarArticuloPorSucursal] [bit] NOT NULL DEFAULT 0,
     [noImportarPolizasCuentasNoUltimoNivel] [bit] NOT NULL DEFAULT 0,
     [fechasMinimoProceso] [varchar](max) NULL,
-    [tiposPolizasPermiso] [varchar](max) NULL
+    [tiposPolizasPermiso] [varchar](max) NULL,
+[accesoCRM] [bit] NOT NULL DEFAULT 0,
+    [accesoTableroDireccion] [bit] NOT NULL DEFAULT 0,
+    [accesoTableroDireccionTesoreria] [bit] NOT NULL DEFAULT 0,
+    [accesoTableroDireccionVentas] [bit] NOT NULL DEFAULT 0,
+    [activarPoliticaDescuento] [bit] NOT NULL DEFAULT 0,
+    [activarPrecioFijoArticulo] [bit] NOT NULL DEFAULT 0,
+    [aplicarAjustesInventarioFisico] [bit] NOT NULL DEFAULT 0,
+    [aplicarAjustesInventarioFisicoSelectivo] [bit] NOT NULL DEFAULT 0,
+    [aplicarProducciones] [bit] NOT NULL DEFAULT 0,
+    [bloquearComprobantesProduccion] [bit] NOT NULL DEFAULT 0,
+    [bloquearDescuentosVentas] [bit] NOT NULL DEFAULT 0,
+    [bloquearFolio] [bit] NOT NULL DEFAULT 0,
+    [bloquearPolizaApertura] [bit] NOT NULL DEFAULT 0,
+    [bloquearPreciosVentas] [bit] NOT NULL DEFAULT 0,
+    [bloquearTotales] [bit] NOT NULL DEFAULT 0,
+    [cambiarVendedorTrabajador] [bit] NOT NULL DEFAULT 0,
+    [cancelaPUEnoPagadosDia17] [bit] NOT NULL DEFAULT 0,
+    [capturaPolizasExtraLibros] [bit] NOT NULL DEFAULT 0,
+    [categoriasPermiso] [varchar](max) NULL,
+    [cicloVentaCRM] [bit] NOT NULL DEFAULT 0,
+    [claveBaseParaArticulos] [varchar](max) NULL,
+    [comprobantesPendPorSucursalSesion] [bit] NOT NULL DEFAULT 0,
+    [comprobantesPendPorUsuarioSesion] [bit] NOT NULL DEFAULT 0,
+    [consolidarInformacion] [bit] NOT NULL DEFAULT 0,
+    [cuentasInventarioParaMovimientosInvManuales] [varchar](max) NULL,
+    [cuentasInventarioParaTrapasosenTransito] [varchar](max) NULL,
+    [cuentasVentas] [varchar](max) NULL,
+    [editarMensajeGenCompPend] [bit] NOT NULL DEFAULT 0,
+    [editarReferenciadeProduccionesAplicadas] [bit] NOT NULL DEFAULT 0,
+    [eliminarProduccionesAplicadas] [bit] NOT NULL DEFAULT 0,
+    [eliminarProduccionesNoAplicadas] [bit] NOT NULL DEFAULT 0,
+    [embudoVentaCRM] [bit] NOT NULL DEFAULT 0,
+    [imprimirComprobantes] [bit] NOT NULL DEFAULT 0,
+    [indicadoresCRM] [bit] NOT NULL DEFAULT 0,
+    [limiteEnMilesCompra] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [lineaMayorPermiso] [varchar](max) NULL,
+    [modificaEstadoSolNotaCredito] [bit] NOT NULL DEFAULT 0,
+    [modificaUltimoFolioEmitido] [bit] NOT NULL DEFAULT 0,
+    [monitorVentasCRM] [bit] NOT NULL DEFAULT 0,
+    [mostrarComprobantesPendientes] [bit] NOT NULL DEFAULT 0,
+    [mostrarCorteCajaResumido] [bit] NOT NULL DEFAULT 0,
+    [mostrarMonitorDocumentosVentas] [bit] NOT NULL DEFAULT 0,
+    [mostrarMonitorDocumentosdeOperacionenProceso] [bit] NOT NULL DEFAULT 0,
+    [mostrarPromesasPagosCliente] [bit] NOT NULL DEFAULT 0,
+    [mostrarPromesasPagosPorUsuario] [bit] NOT NULL DEFAULT 0,
+    [mostrarTableroAlertaVehiculo] [bit] NOT NULL DEFAULT 0,
+    [mostrarTableroOrdenesTrabajo] [bit] NOT NULL DEFAULT 0,
+    [mostrarUtilArtEnCotizacion] [bit] NOT NULL DEFAULT 0,
+    [noActualizarListasPrecios] [bit] NOT NULL DEFAULT 0,
+    [noActualizarOpcionesCredito] [bit] NOT NULL DEFAULT 0,
+    [noActualizarOpcionesCreditoCXP] [bit] NOT NULL DEFAULT 0,
+    [noAfectaListaPrecio] [bit] NOT NULL DEFAULT 0,
+    [noAlertarArtProvAsignado] [bit] NOT NULL DEFAULT 0,
+    [noGuardarPolizasDescuadradas] [bit] NOT NULL DEFAULT 0,
+    [noGuardarPorRenglon] [bit] NOT NULL DEFAULT 0,
+    [noModificarCapturasInventarioFisicoFechasAnteriores] [bit] NOT NULL DEFAULT 0,
+    [noMostrarCostoEnCapturasInventarioFisico] [bit] NOT NULL DEFAULT 0,
+    [noMostrarCostosEnReportedeExistencias] [bit] NOT NULL DEFAULT 0,
+    [noPermiteCambiarEstadoCorteCaja] [bit] NOT NULL DEFAULT 0,
+    [noPuedeDesaplicarProduccion] [bit] NOT NULL DEFAULT 0,
+    [noPuedeModifcarVendedor] [bit] NOT NULL DEFAULT 0,
+    [noPuedeReemplazarPolizasExistentes] [bit] NOT NULL DEFAULT 0,
+    [noTerminarOrdenesDeTrabajo] [bit] NOT NULL DEFAULT 0,
+    [noUsarCostoCompra] [bit] NOT NULL DEFAULT 0,
+    [noVerCorteSucursales] [bit] NOT NULL DEFAULT 0,
+    [otrasOpciones] [bit] NOT NULL DEFAULT 0,
+    [permiteImprimirComprobantesCXC] [bit] NOT NULL DEFAULT 0,
+    [permitirAgregarDescuentoCliente] [bit] NOT NULL DEFAULT 0,
+    [poderModificarTCenAntiguedadSaldos] [bit] NOT NULL DEFAULT 0,
+    [poderModificarTCenAntiguedadSaldosCXC] [bit] NOT NULL DEFAULT 0,
+    [puedeAgregarPredefinidosReporte] [bit] NOT NULL DEFAULT 0,
+    [puedeAsignarImportePagadoREP] [bit] NOT NULL DEFAULT 0,
+    [puedeDesbloquearCortes] [bit] NOT NULL DEFAULT 0,
+    [puedeEliminarPagosCxc] [bit] NOT NULL DEFAULT 0,
+    [puedeModificarDireccionFactura] [bit] NOT NULL DEFAULT 0,
+    [puedeModificarNumeroNomina] [bit] NOT NULL DEFAULT 0,
+    [puedePagarCXPSinFacturas] [bit] NOT NULL DEFAULT 0,
+    [recibeFacturasCreditoCorteCaja] [bit] NOT NULL DEFAULT 0,
+    [seriesVenta] [varchar](max) NULL,
+    [solicitarSucursalAfectaInventarioEnFacturas] [bit] NOT NULL DEFAULT 0,
+    [soloModificarEntregarPorNuestraCuenta] [bit] NOT NULL DEFAULT 0,
+    [tableroCRM] [bit] NOT NULL DEFAULT 0,
+    [tableroInformacionEmpresarial] [bit] NOT NULL DEFAULT 0,
+    [tienePermisoAInterfazVentas] [bit] NOT NULL DEFAULT 0,
+    [tiposCCostoParaOrigDestPermitidos] [varchar](max) NULL,
+    [tiposComprobanteParaCompPend] [varchar](max) NULL,
+    [tiposConceptosInventarios] [varchar](max) NULL,
+    [verPedidosFacturasPorVencerVigencia] [bit] NOT NULL DEFAULT 0,
+    [verSoloPedidosListosParaFacturar] [bit] NOT NULL DEFAULT 0,
+    [verSoloPedidosParaAutorizar] [bit] NOT NULL DEFAULT 0,
+    [bloquearVendedorComisiones] [bit] NOT NULL DEFAULT 0,
+    [calcularComisionPorTonelada] [bit] NOT NULL DEFAULT 0,
+    [calcularComisionPorToneladaGerente] [bit] NOT NULL DEFAULT 0,
+    [liberarPedidosCotizaciones] [bit] NOT NULL DEFAULT 0,
+    [noPuedeVerTodoCapturaPagos] [bit] NOT NULL DEFAULT 0,
+    [permisoAltaBancos] [bit] NOT NULL DEFAULT 0,
+    [puedeEliminarSaldoAnticipo] [bit] NOT NULL DEFAULT 0,
+    [verClientesDisponibles] [bit] NOT NULL DEFAULT 0,
+    [limiteGastosAutorizacion] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [soloRelacionarMisXMLS] [bit] NOT NULL DEFAULT 0,
+    [relacionarXmlsDeCualquiera] [bit] NOT NULL DEFAULT 0,
+    [pagarXmls] [bit] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblPerfilesMenus] (
@@ -143,16 +247,16 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [horaInicioLabor] [varchar](10) NULL,
     [horaFinLabor] [varchar](10) NULL,
     [tipoUsuario] [int] NULL,
-    [actualizarContrasena] [bit] NULL,
+    [actualizarContrasena] [bit] NOT NULL DEFAULT 0,
     [esAccesoCorporativo] [bit] NULL,
-    [vioVideoCRM] [bit] NULL,
+    [vioVideoCRM] [bit] NOT NULL DEFAULT 0,
     [puedeVerCarteraSucursales] [bit] NULL,
     [puedeVerPendientesSurtirSucursales] [bit] NULL,
     [noTomarFechaCierreContable] [bit] NULL,
     [puedeAutorizarCostos] [bit] NOT NULL DEFAULT 0,
     [puedeAutorizarPrecios] [bit] NOT NULL DEFAULT 0,
     [mostrarConsejoDiario] [bit] NULL,
-    [mostrarMejorasSistema] [bit] NULL,
+    [mostrarMejorasSistema] [bit] NOT NULL DEFAULT 0,
     [esChofer] [bit] NULL,
     [esTrabajador] [bit] NULL,
     [idRuta] [int] NULL,
@@ -161,7 +265,22 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [cuentasContables] [varchar](max) NULL,
     [puedeActualizarComprobantes] [bit] NOT NULL DEFAULT 0,
     [noValidarPrecios] [bit] NOT NULL DEFAULT 0,
-    [noModificarPolizaEjercicio] [bit] NOT NULL DEFAULT 0
+    [noModificarPolizaEjercicio] [bit] NOT NULL DEFAULT 0,
+[cancelaEnSistema] [bit] NOT NULL DEFAULT 0,
+    [comprobantesPuedeCancelar] [varchar](max) NULL,
+    [contaUsarEmpresaSucursalSesion] [bit] NOT NULL DEFAULT 0,
+    [desbloqueaCorteEfectivo] [bit] NOT NULL DEFAULT 0,
+    [descuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descuentoCliente] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [esVendedor] [bit] NOT NULL DEFAULT 0,
+    [habilitarFechaEmisionCompra] [bit] NOT NULL DEFAULT 0,
+    [importeAutorizadoParaGasto] [int] NOT NULL DEFAULT 0,
+    [mostrarOpcionPreAplicacionPagos] [bit] NOT NULL DEFAULT 0,
+    [noCambiarVendedor] [bit] NOT NULL DEFAULT 0,
+    [noPuedeEditarEncabezadoPoliza] [bit] NOT NULL DEFAULT 0,
+    [puedeAutorizarTransferencia] [bit] NOT NULL DEFAULT 0,
+    [puedeModificarPagos] [bit] NOT NULL DEFAULT 0,
+    [idClienteDescuento] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblUsuarioSucursales] (
@@ -2761,9 +2880,18 @@ CREATE TABLE [dbo].[tblChoferes] (
     [fechaExpira] [datetime] NULL,
     [numAviso] [int] NULL,
     [idPeriodoAviso] [int] NULL,
+    [rfc] [varchar](20) NULL,
+    [numRegIdTribFigura] [varchar](100) NULL,
+    [certificadosConductor] [varchar](max) NULL,
+    [notasIncidente] [varchar](max) NULL,
+    [certificadoTecnico] [varchar](max) NULL,
+    [notasTecnicas] [varchar](max) NULL,
+    [codigoContable] [varchar](250) NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
-    [baja] [datetime] NULL
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblConsignadosA] (
@@ -3763,7 +3891,18 @@ CREATE TABLE [dbo].[tblArticuloIdentificado] (
     [idMovimientoInventarioDetalleSalida] [bigint] NULL,
     [idInformacionAduanera] [bigint] NULL,
     [serie] [varchar](250) NULL,
-    [fechaEntrada] [datetime] NULL
+    [fechaEntrada] [datetime] NULL,
+    [idArticulo] [bigint] NULL,
+    [idArticuloCosteo] [bigint] NULL,
+    [idArticuloCosteoSalida] [bigint] NULL,
+    [idCompraDetalle] [bigint] NULL,
+    [idSeriePedimentoCompras] [bigint] NULL,
+    [comprobanteSerie] [varchar](25) NULL,
+    [comprobanteFolio] [bigint] NULL,
+    [comprobanteSerieSalida] [varchar](25) NULL,
+    [comprobanteFolioSalida] [bigint] NULL,
+    [fechaSalida] [datetime] NULL,
+    [sinSerie] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #24: the automatic credit notes' settings and the quoting screen's other options.
@@ -5720,10 +5859,37 @@ CREATE TABLE [dbo].[tblc_ClaveProdServ] (
     [nombre] [varchar](500) NULL
 )
 GO
+
+
+-- #23 (k23): the fuel account statement of a stored CFDI (CFDDAO.Save, Comprobante.ObtenerSQLConceptoEstadoDeCuentaCombustible)
+CREATE TABLE [dbo].[tblCFDEstadoCuentaCombustible] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCFD] [bigint] NULL,
+    [identificador] [varchar](50) NULL,
+    [fecha] [datetime] NULL,
+    [rfc] [varchar](20) NULL,
+    [claveEstacion] [varchar](50) NULL,
+    [tipoCombustible] [varchar](10) NULL,
+    [nombreCombustible] [varchar](300) NULL,
+    [folioOperacion] [varchar](50) NULL,
+    [cantidad] [decimal](18, 6) NULL,
+    [valorUnitario] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCFDEstadoCuentaCombustibleTraslado] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idConcepto] [bigint] NULL,
+    [impuesto] [varchar](10) NULL,
+    [tasaOCuota] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL
+)
+GO
 -- #22 (k22): the SAT's postal codes (Configuracion/ObtenerCodigoPostalSAT), the home screen's pending-purchases
 -- status (Configuracion/GuardarEstatusCompPend, ObtenerEstatusCompPendGen), the articles' sale-price history (its
 -- orphans go when a company is deleted: Control/EliminarEntidad; the price lookups read it), the log of the references
--- to deleted rows that the repair of relations clears (EliminaRelacionesAnormales.sql)
+-- to deleted rows that the repair of relations clears (EliminaRelacionesAnormales.sql), the kinds of user (the users'
+-- catalogue; Configuracion/VerificarPermisoOtrasOpcionesUsuario reads the user's)
 CREATE TABLE [dbo].[tblCodigosPostalesSAT] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [codigoPostal] [varchar](5) NOT NULL,
@@ -5753,6 +5919,12 @@ CREATE TABLE [dbo].[tblBitacoraRelaciones] (
     [fecha] [datetime] NULL,
     [tipo] [varchar](20) NULL,
     [registros] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposUsuarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
 )
 GO
 -- #25 (k25): the bank terminals' catalogue, the sales' card-terminal and deposit payment data (a payment's
@@ -6137,5 +6309,113 @@ CREATE TABLE [dbo].[tblCortesCajaDetallesNotasCreditosContado] (
     [ctaProteccion] [varchar](50) NULL,
     [fechaDeposito] [datetime] NULL,
     [observaciones] [varchar](500) NULL
+)
+GO
+-- 22: the profile's permissions on the CRM menu (Perfil.MenusCRM, read by Configuracion/CargarMenuCRM)
+CREATE TABLE [dbo].[tblPerfilesMenusCRM] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPerfil] [int] NOT NULL,
+    [idMenu] [int] NOT NULL,
+    [mantenimiento] [bit] NOT NULL DEFAULT 0,
+    [consulta] [bit] NOT NULL DEFAULT 0,
+    [habilitado] [bit] NOT NULL DEFAULT 0,
+    [oculto] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #23 (k23b): the consumer price index by year and month (catalogue INPC, its report Contabilidad/GuardarParametrosINPC)
+CREATE TABLE [dbo].[tblINPC] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [enero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [febrero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [marzo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abril] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [mayo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [junio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [julio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [agosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [septiembre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [octubre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [noviembre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diciembre] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #24 (k24): the discount control (Ventas/ControlDescuento) and its rules per line and user type; the price tokens of
+-- an article key (Ventas/GuardarTokenPrecio, ValidarTokenPrecio)
+CREATE TABLE [dbo].[tblControlDescuento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL,
+    [tiposComprobantesAplica] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblControlDescuentoDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idControlDescuento] [int] NULL,
+    [idLinea] [int] NULL,
+    [idTipoUsuario] [int] NULL,
+    [porcentajeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeBase] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [puedeVenderBajoCosto] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblTokensDescuento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [claveArticulo] [varchar](100) NULL,
+    [precioAutorizado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaGeneracion] [datetime] NOT NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [activo] [bit] NOT NULL DEFAULT 0,
+    [tokenGenerado] [varchar](50) NULL
+)
+GO
+-- #24 (k24b): the cheques received in the general cash close (their sale by type, series and folio), as
+-- Ventas/ActualizarFormaPago, the cheque payments' complements and the receivables queries name them
+CREATE TABLE [dbo].[tblChequesCajaGeneral] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [idSerie] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [numeroCheque] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tieneComplemento] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #29 (k29): customers' loyalty-points cards (Ventas/RegistrarTarjetaPuntosDesdeVentas, ExisteTarjetaPuntos; the CRM's SQL)
+CREATE TABLE [dbo].[tblTarjetasDePuntos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [nombrePersona] [varchar](250) NULL,
+    [codigoTarjeta] [varchar](100) NULL,
+    [telefono] [varchar](100) NULL,
+    [correo] [varchar](250) NULL,
+    [recomendadoPor] [varchar](250) NULL,
+    [idTipoTarjeta] [int] NULL,
+    [idDireccion] [int] NULL,
+    [saldo] [int] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+-- #29 (k29): vehicles' kinds (the load screens' vehicle lists join them)
+CREATE TABLE [dbo].[tblTipoVehiculoTipo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposVehiculos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [idTipo] [int] NULL
 )
 GO

@@ -14,7 +14,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
     /// <summary>
     /// The quantities and series of articles that a user's capture holds while in process (015
     /// ServiciosCantidadArticuloServicioProceso, ServiciosSerieArticuloProceso): held one by one or as a list, read, the
-    /// quantity a capture line holds, released. The saves run the services' licence check.
+    /// quantity a capture line holds, released. The saves run the services' licence check. The serial numbers and customs entries registered.
     /// </summary>
     public partial class InventariosController
     {
@@ -28,7 +28,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             get { return (IServiciosSerieArticuloServicioProceso)ContextRegistry.GetContext().GetObject("ServiciosSerieArticuloServicioProceso"); }
         }
 
-        /// <summary>Runs a save; {success:true}, or {success:false,message} after rolling back.</summary>
+        /// <summary>Runs a save or delete; {success:true}, or {success:false,message} after rolling back.</summary>
         ActionResult GuardarEnProceso(Action guardar)
         {
             try
@@ -103,6 +103,66 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             ServiciosSerieProceso.Eliminar(idUsuario);
             return new JsonDataResult("{success:true}");
+        }
+
+        /// <summary>The serial numbers of the article (by key) registered in the company and branch (015
+        /// PopupMantenimientosdeSeriesIdentificadorasdeArticulos): all of them (tipoSaldo 1) or those not yet gone out (2).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerSeriesDisponibles(int idEmpresa, int idSucursal, int claveCuentaInventario, string claveArticulo, int tipoSaldo)
+        {
+            var servicio = (IServiciosArticuloIdentificado)ContextRegistry.GetContext().GetObject("ServiciosArticuloIdentificado");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerSeriesDisponiblesPorEmpresaSucursalCuentaArticulo(idEmpresa, idSucursal, claveCuentaInventario, claveArticulo, tipoSaldo), string.Empty));
+        }
+
+        /// <summary>Saves the serial numbers of lista (JSON) as the series popup edited them: new ones (which carry only their
+        /// article's key) added to that article, the others updated.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarActualizarListadeSeries(string lista)
+        {
+            var servicio = (IServiciosArticuloIdentificado)ContextRegistry.GetContext().GetObject("ServiciosArticuloIdentificado");
+            var articulos = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+            return GuardarEnProceso(() =>
+            {
+                foreach (ArticuloIdentificado serie in (List<ArticuloIdentificado>)JsonManager.ConvertJsonToObject(typeof(List<ArticuloIdentificado>), lista))
+                {
+                    if (serie.ArticuloServicio != null && serie.ArticuloServicio.Id == 0 && !string.IsNullOrEmpty(serie.ArticuloServicio.Clave))
+                        serie.ArticuloServicio = new ArticuloDTO { Id = articulos.ObtenerArticuloServicioPorClave(serie.Empresa.Id, serie.Sucursal.Id, serie.ArticuloServicio.Clave).Id };
+                    servicio.Save(serie);
+                }
+            });
+        }
+
+        /// <summary>The customs entries (pedimentos) of the article (by key) in the company and branch (015
+        /// PopupMantenimientoABCPedimentos, popupCapturaSalidaPedimentos): all of them (tipoSaldo 1) or those with stock left (2).</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerPedimentosDisponibles(int idEmpresa, int idSucursal, int claveCuentaInventario, string claveArticulo, int tipoSaldo)
+        {
+            var servicio = (IServiciosInformacionAduanera)ContextRegistry.GetContext().GetObject("ServiciosInformacionAduanera");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerPedimentosDisponiblesPorEmpresaSucursalCuentaArticulo(idEmpresa, idSucursal, claveCuentaInventario, claveArticulo, tipoSaldo), string.Empty));
+        }
+
+        /// <summary>Saves the customs entries of lista (JSON) as the pedimentos popup edited them: new ones added, the others
+        /// updated.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarActualizarListadePedimentos(string lista)
+        {
+            var servicio = (IServiciosInformacionAduanera)ContextRegistry.GetContext().GetObject("ServiciosInformacionAduanera");
+            return GuardarEnProceso(() => ((List<InformacionAduanera>)JsonManager.ConvertJsonToObject(typeof(List<InformacionAduanera>), lista)).ForEach(p => servicio.Save(p)));
+        }
+
+        /// <summary>Deletes the customs entries of lista (JSON) that the pedimentos popup removed.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarListadePedimentos(string lista)
+        {
+            var servicio = (IServiciosInformacionAduanera)ContextRegistry.GetContext().GetObject("ServiciosInformacionAduanera");
+            return GuardarEnProceso(() =>
+            {
+                foreach (InformacionAduanera p in (List<InformacionAduanera>)JsonManager.ConvertJsonToObject(typeof(List<InformacionAduanera>), lista))
+                {
+                    InformacionAduanera guardado = p.Id == 0 ? null : servicio.FindById(p.Id);
+                    if (guardado != null) servicio.Delete(guardado);
+                }
+            });
         }
 
         /// <summary>The series the user holds of the article, inside message.</summary>

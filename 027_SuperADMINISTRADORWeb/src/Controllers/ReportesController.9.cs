@@ -211,6 +211,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptDiarioTesoreria":
                     detalle = new rptDiarioTesoreria(Parametros.Seleccion.Split('|'), session, 0);
                     break;
+                case "rptDiarioCompras":
+                    detalle = new rptDiarioCompras(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa);
+                    break;
                 case "rptRelacionesAnaliticas":
                     detalle = string.IsNullOrEmpty(Parametros.ExtraParams) ? new rptRelacionesAnaliticas() : new rptRelacionesAnaliticas(Parametros.ExtraParams);
                     break;
@@ -318,7 +321,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "VerificadorPostProduccionCalidad", "rptVerificadordePostProduccionconParametrosdeCalidad" },
             { "RelacionAnaliticaProveedor", "rptRelacionesAnaliticasProveedores" },
             { "RelacionesSATCfdi", "rptRelacionesCFDI" },
-            { "ServiciosProgramadosVehiculo", "rptServicioVehiculoRpt" },
+            { "ServiciosProgramadosVehiculo", "rptServiciosProgramadosVehiculo" },
             { "CuentaContable", "rptCuentasContables" },
             { "VentasAnualesVendedor", "rptVentasVendedorAnualizado" },
             { "VentasAnualesVendedorSucursalCategoria", "rptVentasVendedorSucursalCategoriaAnualizado" },
@@ -399,6 +402,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = string.IsNullOrEmpty(Parametros.Seleccion) ? Parametros.ExtraParams : Parametros.Seleccion;
             else if (p.ParameterType == typeof(bool) && n == "_detalle")
                 valor = string.Equals(Parametros.IsTotalesDetalles, "true", StringComparison.OrdinalIgnoreCase);
+            else if (p.ParameterType == typeof(bool) && n == "estamanooficio")
+                valor = false;
             else if (p.ParameterType == typeof(string) && (n == "nombreempresa" || n == "empresanombre"))
                 valor = nombreEmpresa;
             else if (p.ParameterType == typeof(string) && n == "nombreentidad")
