@@ -368,6 +368,29 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("A2", Convert.ToString(ventas.Escalar("select max(serieFolio) from tblCortesCajaDetallesCreditos where idCorteCaja = " + idCorte + " having count(*) = 1")));
         }
 
+        /// <summary>
+        /// A loyalty card is registered, found by its code in its company and branch, and a second card with its code is
+        /// refused.
+        /// </summary>
+        [Fact]
+        public void UnaTarjetaDePuntosSeRegistraSeBuscaPorCodigoYNoSeRepite()
+        {
+            var buscar = new Dictionary<string, object> { { "codigo", "T-0001" }, { "idempresa", 1 }, { "idsucursal", 1 } };
+            Assert.Equal("", ventas.Llamar("ObtenerTarjetaPorCodigo", buscar));
+            var tarjeta = new TarjetaDePuntos { CodigoTarjeta = "T-0001", NombrePersona = "JUAN PEREZ", Telefono = "8180000000", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cliente = new ClienteDTO { Id = 1 } };
+            string respuesta = ventas.Llamar("GuardarTarjetaPuntos", new Dictionary<string, object> { { "objTarjeta", JsonManager.ConvertObjectToJSON(tarjeta) } });
+            Assert.StartsWith("true|", respuesta);
+
+            var leida = (TarjetaDePuntos)JsonManager.ConvertJsonToObject(typeof(TarjetaDePuntos), ventas.Llamar("ObtenerTarjetaPorCodigo", buscar));
+            Assert.True(leida.Id > 0);
+            Assert.Equal("JUAN PEREZ", leida.NombrePersona);
+            buscar["idsucursal"] = 2;
+            Assert.Equal("", ventas.Llamar("ObtenerTarjetaPorCodigo", buscar));
+
+            respuesta = ventas.Llamar("GuardarTarjetaPuntos", new Dictionary<string, object> { { "objTarjeta", JsonManager.ConvertObjectToJSON(tarjeta) } });
+            Assert.Equal("false|La tarjeta T-0001 ya fue registrada previamente, verifique.", respuesta);
+        }
+
         [Fact]
         public void UnCorteConFechaFuturaSeRechaza()
         {
