@@ -189,7 +189,19 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("FACTURAS PENDIENTES DEL CORTE DE CAJA", impresion);
             Assert.Contains("CLIENTE PRUEBA", impresion);
             Assert.Contains("248.00", impresion);
-            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaFacturasPendientes where idCorteCaja = " + leido.Id)));
+            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblComprobantesPendientesLiquidar where idCorteCaja = " + leido.Id)));
+            // The branch's pending documents of the day (the supervisor's close) and the cashier's of the close before
+            // tomorrow (the global close).
+            impresion = ventas.Llamar("GuardarParametrosCorteCajaFacturasPendientesSucursal", new Dictionary<string, object> { { "idSucursal", 1 }, { "fecha", hoy }, { "delDia", true } }, true);
+            Assert.Contains("FACTURAS PENDIENTES DE LIQUIDAR", impresion);
+            Assert.Contains("MATRIZ", impresion);
+            Assert.Contains("248.00", impresion);
+            var cajero = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fecha", DateTime.Today.AddDays(1).ToString("dd-MM-yyyy") }, { "delDia", false }, { "idCajero", 1 } };
+            impresion = ventas.Llamar("GuardarParametrosCorteCajaFacturasPendientesSucursalPorCajero", cajero, true);
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("A2", impresion);
+            cajero["idCajero"] = 2;
+            Assert.DoesNotContain("A2", ventas.Llamar("GuardarParametrosCorteCajaFacturasPendientesSucursalPorCajero", cajero, true));
         }
 
         /// <summary>
@@ -311,6 +323,72 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("COMISIONES DE VENTAS", impresion);
             Assert.Contains("SUPERVISOR", impresion);
             Assert.Contains("A2", impresion);
+
+            // The popup generates them: the seller is paid as supplier 1 on the payables account and concept of the
+            // generated commissions' settings (their save is behind the licence check: by SQL).
+            ventas.Ejecutar("insert into tblProveedores (clave, nombre) values (1, 'AGENTE SUPERVISOR')");
+            ventas.Ejecutar("update tblUsuarios set idProveedor = 1 where id = 1");
+            ventas.Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'COMISIONES')");
+            ventas.Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (1, 'COMISION')");
+            ventas.Ejecutar("insert into tblComisionesVentasGeneradasConfiguracion (generarComisiones, idTipoPoliza, idCuentaCXP, idConceptoCXP) values (1, 1, 1, 1)");
+            respuesta = ventas.Llamar("GenerarComisionesVentas", new Dictionary<string, object> { { "comisiones", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(comisiones.Select(c => { c.ImportePagar = c.Comision; return c; }).ToList())) } });
+            Assert.StartsWith("{success:true", respuesta);
+            Assert.Equal(2L, Convert.ToInt64(ventas.Escalar("select count(*) from tblComisionesVentasGeneradas where idProveedor = 1")));
+            Assert.Equal(60m, Convert.ToDecimal(ventas.Escalar("select sum(importeAbono) from tblMovimientosCXPDetalle where cargoAbono = 'A' and idComisionVentaGenerada > 0")));
+            // Listed again, each commission names the one generated for its sale.
+            respuesta = ventas.Llamar("GuardarParametrosComisionesVentas", llamada);
+            comisiones = (List<ComisionVenta>)JsonManager.ConvertJsonToObject(typeof(List<ComisionVenta>), VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Split('\'')[1]));
+            Assert.All(comisiones, c => Assert.True(c.IdComisionVentaGenerada > 0));
+        }
+
+        /// <summary>
+        /// The close's popup of credit sales replaces the saved close's list each time it is accepted.
+        /// </summary>
+        [Fact]
+        public void LasVentasACreditoDelCorteSeReemplazanDesdeSuVentana()
+        {
+            var corte = new CorteCajaGeneral { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cajero = new UsuarioDTO { Id = 1 }, Fecha = DateTime.Today };
+            corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
+            string respuesta = ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } });
+            long idCorte = long.Parse(respuesta.Split(':')[2].TrimEnd('}'));
+            var creditos = new List<CorteCajaDetalleCredito>
+            {
+                new CorteCajaDetalleCredito { IdVenta = 1, SerieFolio = "A1", Importe = 348m, NombreCliente = "CLIENTE PRUEBA", Enviada = true },
+                new CorteCajaDetalleCredito { IdVenta = 2, SerieFolio = "A2", Importe = 120m, NombreCliente = "CLIENTE PRUEBA", Observaciones = "PENDIENTE" }
+            };
+            var llamada = new Dictionary<string, object> { { "json", JsonManager.ConvertObjectToJSON(creditos) }, { "idCorte", idCorte } };
+            Assert.Equal("{success:true, message:''}", ventas.Llamar("ActualizarCreditosCorte", llamada));
+            var leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
+            Assert.Equal(468m, leido.DetalleCredito.Sum(d => d.Importe));
+            Assert.True(leido.DetalleCredito.Single(d => d.SerieFolio == "A1").Enviada);
+
+            // Accepted again with one of them (as read back, with its id): the close keeps only that one.
+            llamada["json"] = JsonManager.ConvertObjectToJSON(leido.DetalleCredito.Where(d => d.SerieFolio == "A2").ToList());
+            Assert.Equal("{success:true, message:''}", ventas.Llamar("ActualizarCreditosCorte", llamada));
+            Assert.Equal("A2", Convert.ToString(ventas.Escalar("select max(serieFolio) from tblCortesCajaDetallesCreditos where idCorteCaja = " + idCorte + " having count(*) = 1")));
+        }
+
+        /// <summary>
+        /// A loyalty card is registered, found by its code in its company and branch, and a second card with its code is
+        /// refused.
+        /// </summary>
+        [Fact]
+        public void UnaTarjetaDePuntosSeRegistraSeBuscaPorCodigoYNoSeRepite()
+        {
+            var buscar = new Dictionary<string, object> { { "codigo", "T-0001" }, { "idempresa", 1 }, { "idsucursal", 1 } };
+            Assert.Equal("", ventas.Llamar("ObtenerTarjetaPorCodigo", buscar));
+            var tarjeta = new TarjetaDePuntos { CodigoTarjeta = "T-0001", NombrePersona = "JUAN PEREZ", Telefono = "8180000000", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cliente = new ClienteDTO { Id = 1 } };
+            string respuesta = ventas.Llamar("GuardarTarjetaPuntos", new Dictionary<string, object> { { "objTarjeta", JsonManager.ConvertObjectToJSON(tarjeta) } });
+            Assert.StartsWith("true|", respuesta);
+
+            var leida = (TarjetaDePuntos)JsonManager.ConvertJsonToObject(typeof(TarjetaDePuntos), ventas.Llamar("ObtenerTarjetaPorCodigo", buscar));
+            Assert.True(leida.Id > 0);
+            Assert.Equal("JUAN PEREZ", leida.NombrePersona);
+            buscar["idsucursal"] = 2;
+            Assert.Equal("", ventas.Llamar("ObtenerTarjetaPorCodigo", buscar));
+
+            respuesta = ventas.Llamar("GuardarTarjetaPuntos", new Dictionary<string, object> { { "objTarjeta", JsonManager.ConvertObjectToJSON(tarjeta) } });
+            Assert.Equal("false|La tarjeta T-0001 ya fue registrada previamente, verifique.", respuesta);
         }
 
         [Fact]

@@ -231,6 +231,7 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
+    [idProveedor] [int] NULL,
     [nombreCorto] [varchar](100) NULL,
     [claveAcceso] [varchar](100) NOT NULL,
     [contrasena] [varchar](250) NULL,
@@ -1241,6 +1242,7 @@ CREATE TABLE [dbo].[tblMovimientosCXPDetalle] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idMovimientoCXP] [int] NOT NULL,
     [idcxp] [int] NULL,
+    [idComisionVentaGenerada] [int] NOT NULL DEFAULT 0,
     [idProveedor] [int] NULL,
     [idConceptoCargoAbonoCXP] [int] NULL,
     [idCompra] [bigint] NULL,
@@ -5602,7 +5604,7 @@ CREATE TABLE [dbo].[tblReferenciasComisiones] (
 )
 GO
 -- #25: the documents left to settle in a cash close (ComprobantePendienteLiquidar, CorteCajaGeneral.FacturasPorLiquidar)
-CREATE TABLE [dbo].[tblCortesCajaFacturasPendientes] (
+CREATE TABLE [dbo].[tblComprobantesPendientesLiquidar] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCorteCaja] [bigint] NOT NULL,
     [idTipoComprobante] [int] NOT NULL DEFAULT 0,
@@ -6286,6 +6288,56 @@ CREATE TABLE [dbo].[tblBancosOtrosMovimientos] (
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [concepto] [varchar](250) NULL,
     [fecha] [datetime] NOT NULL
+)
+GO
+-- #25 (k25): the credit sales and the credit notes (on credit and on cash sales) of a cash close
+CREATE TABLE [dbo].[tblCortesCajaDetallesCreditos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idBanco] [int] NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [serieFolio] [varchar](50) NULL,
+    [nombreCliente] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [enviada] [bit] NOT NULL DEFAULT 0,
+    [recibida] [bit] NOT NULL DEFAULT 0,
+    [fechaRecepcion] [datetime] NULL,
+    [numCheque] [varchar](50) NULL,
+    [ctaProteccion] [varchar](50) NULL,
+    [fechaDeposito] [datetime] NULL,
+    [observaciones] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaDetallesNotasCreditos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [serieFolio] [varchar](50) NULL,
+    [nombreCliente] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [enviada] [bit] NOT NULL DEFAULT 0,
+    [recibida] [bit] NOT NULL DEFAULT 0,
+    [fechaRecepcion] [datetime] NULL,
+    [numCheque] [varchar](50) NULL,
+    [ctaProteccion] [varchar](50) NULL,
+    [fechaDeposito] [datetime] NULL,
+    [observaciones] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCortesCajaDetallesNotasCreditosContado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [serieFolio] [varchar](50) NULL,
+    [nombreCliente] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [enviada] [bit] NOT NULL DEFAULT 0,
+    [recibida] [bit] NOT NULL DEFAULT 0,
+    [fechaRecepcion] [datetime] NULL,
+    [numCheque] [varchar](50) NULL,
+    [ctaProteccion] [varchar](50) NULL,
+    [fechaDeposito] [datetime] NULL,
+    [observaciones] [varchar](500) NULL
 )
 GO
 -- 22: the profile's permissions on the CRM menu (Perfil.MenusCRM, read by Configuracion/CargarMenuCRM)
