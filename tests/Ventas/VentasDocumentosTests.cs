@@ -476,6 +476,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LaEmpresaTieneSerieDelPacQueLaSerieTimbra()
+        {
+            Ejecutar("update tblSeriesFoliosDocumentos set pac = 4 where serie = 'A'");
+            Assert.Equal("True", Llamar("VerificarSeriePac", new Dictionary<string, object> { { "idPac", 4 }, { "idEmpresa", 1 } }));
+            Assert.Equal("False", Llamar("VerificarSeriePac", new Dictionary<string, object> { { "idPac", 9 }, { "idEmpresa", 1 } }));
+        }
+
+        [Fact]
         public void LaSerieCambiaDePacCuandoElPacAceptaLaCuenta()
         {
             var cambio = new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idTipoComp", 1 }, { "serie", "A" }, { "pac", 4 }, { "usuario", "demo" }, { "contrasena", "123456789" } };

@@ -21,8 +21,7 @@ namespace SuperADMINISTRADOR.Web.Models
     /// The series and folios of the sales documents: the series a document of a company's branch takes (its own, or
     /// one shared through its branch and document-type filters), its folios and certificates in force, the next folio
     /// and the series' print settings. The purchase side is ServiciosSerieFolioComprobanteCompra, which this follows.
-    /// Members whose callers build or maintain the series (the catalogue screen) or that need the PAC's services are
-    /// not written yet: they throw NotImplementedException.
+    /// Members that no line calls and whose rules no caller gives throw NotImplementedException (see their comment).
     /// </summary>
     public class ServiciosSerieFolioDocumento : ServiciosBarraBotones<SerieFolioDocumento, int>, IServiciosSerieFolioDocumento
     {
@@ -626,22 +625,95 @@ namespace SuperADMINISTRADOR.Web.Models
 
         #endregion
 
-        #region Not written yet
+        #region Members that no screen reaches yet
 
-        // The catalogue screen's builders and maintenance, the PAC's services, the mobile and sharing queries: their
-        // rules are not known from the callers yet.
+        /// <summary>
+        /// Whether the company has a series that stamps at the PAC (its id in the PAC list, the series' PAC).
+        /// </summary>
+        public bool VerificarSeriePac(int idPac, int idEmpresa)
+        {
+            return Convert.ToInt64(_DAO.FindObjectByQuery("select count(s.Id) from SerieFolioDocumento s where s.Pac = :pac and s.Empresa.Id = :empresa",
+                new[] { "pac", "empresa" }, idPac, idEmpresa)) > 0;
+        }
+
+        /// <summary>
+        /// The series that the deleted document took gives back its last folio, in the database of the connection.
+        /// </summary>
+        public void DisminuirFolioSerieAlEliminar(int idSerie, string cadenaConexion)
+        {
+            using (var conexion = new System.Data.SqlClient.SqlConnection(cadenaConexion))
+            using (var comando = new System.Data.SqlClient.SqlCommand("update tblSeriesFoliosDocumentos set ultimoFolio = ultimoFolio - 1 where id = @idSerie and ultimoFolio > 0", conexion))
+            {
+                comando.Parameters.AddWithValue("@idSerie", idSerie);
+                conexion.Open();
+                comando.ExecuteNonQuery();
+            }
+        }
+
+        public string ObtenerCategoriasSerie(int idEmpresa, int idSucursal, int idDocto, string serie)
+        {
+            SerieFolioDocumento s = ObtenerSerieFolioDocumento(idEmpresa, idSucursal, idDocto, serie);
+            return s == null ? string.Empty : s.Categorias ?? string.Empty;
+        }
+
+        public string ObtenerNombreFormato(int idEmp, int idSuc, int idTipoComp, string serie)
+        {
+            SerieFolioDocumento s = ObtenerSerieFolioDocumento(idEmp, idSuc, idTipoComp, serie);
+            return s == null ? string.Empty : s.FormatoImpresion ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The company's series of that name, of every branch and document type.
+        /// </summary>
+        public IList<SerieFolioDocumento> ObtenerSerieFolioDocumentoParaFolio(int idEmp, string serie, bool nolock = false)
+        {
+            return _DAO.FindAllByProperties(new[] { "Empresa.Id" }, idEmp).Where(s => (s.Serie ?? "") == (serie ?? "")).ToList();
+        }
+
+        /// <summary>
+        /// The company's series that another branch or document type takes through its filters: by the document type's
+        /// key when the series filters no branch, else by the branch's key (as the purchase series do).
+        /// </summary>
+        public IList<SerieFolioDocumento> ObtenerSeriesDesdeFiltroDocumento(int iempresa, int isucursal, int idocumento)
+        {
+            string claveDocumento = Convert.ToString(_tipoComprobanteDAO.FindByExpressionsProjections(new[] { "Id" }, new object[] { idocumento }, new[] { "Clave" }).GetValue(0));
+            string claveSucursal = Convert.ToString(_sucursalDAO.FindByExpressionsProjections(new[] { "Id" }, new object[] { isucursal }, new[] { "Clave" }).GetValue(0));
+            return _DAO.FindAllByProperties(new[] { "Empresa.Id" }, iempresa)
+                .Where(s => string.IsNullOrEmpty(s.FiltroSucursales) ? Desglosar(s.FiltroTipoDoctos).Contains(claveDocumento) : Desglosar(s.FiltroSucursales).Contains(claveSucursal)).ToList();
+        }
+
+        /// <summary>
+        /// The builder of the older screen, without the later print and ticket settings (the folio cut is not kept).
+        /// </summary>
+        public SerieFolioDocumento ObtenerSerieFolioDocumento(int iId, int iClave, EmpresaDTO oEmpresa, SucursalDTO oSucursal, TipoComprobanteVenta oTipoDocto, string strSerie, string strDescripcion, EsquemaCFD oEsquema, string strFiltroSucursales, string strFiltroTipoDoctos, Array arrayHistFolios, Array arrayHistCSD, string strFormatoImpresion, string strSegundoFormatoImpresion, TipoFolio oCorteFolio, long iUltimoFolio, InformacionGenerica oInformacionGenerica, bool retenerIVA, bool retenerISR, bool bCartaPorte, bool usarDatosPruebaPAC, int iPac, string strUsuarioPac, string strUsuarioPassPac, bool imprimirPagare, string pagare, bool imprimirObservaciones, string observaciones)
+        {
+            return ObtenerSerieFolioDocumentoSL(iId, iClave, oEmpresa, oSucursal, oTipoDocto, strSerie, strDescripcion, oEsquema, strFiltroSucursales, strFiltroTipoDoctos, arrayHistFolios, arrayHistCSD, strFormatoImpresion, strSegundoFormatoImpresion, iUltimoFolio, oInformacionGenerica, retenerIVA, retenerISR, bCartaPorte, usarDatosPruebaPAC, iPac, strUsuarioPac, strUsuarioPassPac, imprimirPagare, pagare, imprimirObservaciones, false, observaciones, null, null, false, false, null, null, null, null, null, null, null, null, null, 0, null, false, null, 0, false, false, 0);
+        }
+
+        /// <summary>
+        /// The stamps used, available and contracted at the PAC of the series (the one given, else the company's, branch's,
+        /// type's and series'), with its user and password and the company's RFC as issuer.
+        /// </summary>
+        public void ObtenerCFDIDisponibles(int empresa, int sucursal, int documento, string serie, string tokenInfinito, out long usados, out long disponibles, out long contratados, SerieFolioDocumento objSerie)
+        {
+            SerieFolioDocumento s = objSerie ?? ObtenerSerieFolioDocumento(empresa, sucursal, documento, serie);
+            if (s == null)
+            {
+                throw new VelleLioException("No existen datos de Series y Folios de Comprobantes.", 0);
+            }
+            var ctx = ContextRegistry.GetContext();
+            string pac = ((IServiciosVenta)ctx.GetObject("ServiciosVenta")).obtenerPACById(s.Pac).Value;
+            ((VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosCFD)ctx.GetObject("ServiciosCFD")).ObtenerCFDIDisponibles(pac, s.UsuarioPac, s.UsuarioPassPac, ObtenerPacEmpresa(s.Empresa.Id).Rfc, tokenInfinito,
+                out usados, out disponibles, out contratados);
+        }
+
+        // No line calls these, and their callers' rules are not known: the sales account comes back as an int though the
+        // series keeps an account string; the series keeps no electronic-commerce flag; the PAC change is written in the
+        // controller (Ventas/CambiarPACSerie); the company/document-type lookup and the file saves name no rule of theirs.
         public int ObtenerCuentasVentasNormasles(int idEmpresa, int idSucursal, int tipoComp, string serie) { throw new NotImplementedException(); }
-        public void DisminuirFolioSerieAlEliminar(int idSerie, string cadenaConexion) { throw new NotImplementedException(); }
-        public bool VerificarSeriePac(int idPac, int idEmpresa) { throw new NotImplementedException(); }
         public bool EsParaComercioElectronico(int idEmpresa, int idSucursal, int idDocto, string serie) { throw new NotImplementedException(); }
-        public string ObtenerCategoriasSerie(int idEmpresa, int idSucursal, int idDocto, string serie) { throw new NotImplementedException(); }
-        public IList<SerieFolioDocumento> ObtenerSerieFolioDocumentoParaFolio(int idEmp, string serie, bool nolock = false) { throw new NotImplementedException(); }
         public void CambiarPACSerie(int idEmp, int idSuc, int idTipoComp, string serie, int pac, string usuario, string contrasena) { throw new NotImplementedException(); }
-        public string ObtenerNombreFormato(int idEmp, int idSuc, int idTipoComp, string serie) { throw new NotImplementedException(); }
         public SerieFolioDocumento ObtenerPorEmpresaTipoDocumento(int idEmpresa, int idSucursal, int idTipoDocumento, int idTipoDocumentoEmitir, bool porClave = false) { throw new NotImplementedException(); }
-        public IList<SerieFolioDocumento> ObtenerSeriesDesdeFiltroDocumento(int iempresa, int isucursal, int idocumento) { throw new NotImplementedException(); }
-        public SerieFolioDocumento ObtenerSerieFolioDocumento(int iId, int iClave, EmpresaDTO oEmpresa, SucursalDTO oSucursal, TipoComprobanteVenta oTipoDocto, string strSerie, string strDescripcion, EsquemaCFD oEsquema, string strFiltroSucursales, string strFiltroTipoDoctos, Array arrayHistFolios, Array arrayHistCSD, string strFormatoImpresion, string strSegundoFormatoImpresion, TipoFolio oCorteFolio, long iUltimoFolio, InformacionGenerica oInformacionGenerica, bool retenerIVA, bool retenerISR, bool bCartaPorte, bool usarDatosPruebaPAC, int iPac, string strUsuarioPac, string strUsuarioPassPac, bool imprimirPagare, string pagare, bool imprimirObservaciones, string observaciones) { throw new NotImplementedException(); }
-        public void ObtenerCFDIDisponibles(int empresa, int sucursal, int documento, string serie, string tokenInfinito, out long usados, out long disponibles, out long contratados, SerieFolioDocumento objSerie) { throw new NotImplementedException(); }
         public void GuardarArchivosCerKeySL(SerieFolioDocumento entity, string nombre) { throw new NotImplementedException(); }
         public void GuardarArchivoCBBSL(SerieFolioDocumento entity, string nombre) { throw new NotImplementedException(); }
 
