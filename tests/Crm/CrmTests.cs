@@ -283,33 +283,52 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("1:EQUIPAR SUCURSAL NORTE", Consultar("select idOportunidadPadre, nombre from tblOportunidadesHistoricos"));
         }
 
-        static void ListarLlamadas()
+        static void GuardarYListarLlamadas()
         {
+            // A call to a customer by the session's user (1) inviting user 2, through the generic save as the meetings' screen saves.
+            var llamada = new Llamada
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Asunto = "SEGUIMIENTO", FechaHoraInicio = new DateTime(2026, 3, 12, 9, 0, 0),
+                RelacionadaA = new RelacionLlamada { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Estado = new EstadoLlamada { Id = 1 }, TelefonoSeleccionado = "8180000000",
+                Invitados = new List<LlamadaInvitado> { new LlamadaInvitado { Usuario = new UsuarioDTO { Id = 2 } } },
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(llamada)), "Llamada");
+            });
+            string guardada = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
             var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
             EnPeticion(() => crm.ObtenerLlamadasPorUsuarioEmpresaSucursal(2, 1, 1));
             string antes = (string)AppDomain.CurrentDomain.GetData("respuesta");
-            EnPeticion(() => crm.DesactivarLlamada(1));
+            EnPeticion(() => crm.DesactivarLlamada(3));
             EnPeticion(() => crm.ObtenerLlamadasPorUsuarioEmpresaSucursal(2, 1, 1));
-            AppDomain.CurrentDomain.SetData("respuesta", antes + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+            AppDomain.CurrentDomain.SetData("respuesta", guardada + "\n" + antes + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
-        /// <summary>The home page's calls (Crm/ObtenerLlamadasPorUsuarioEmpresaSucursal): no screen saves a call, so they go in by SQL.</summary>
+        /// <summary>The home page's calls (Crm/ObtenerLlamadasPorUsuarioEmpresaSucursal): a call saved by config/GrabarEntidad, two by SQL (another user's).</summary>
         [Fact]
         public void LasLlamadasDelUsuarioSonLasSuyasYLasQueLoInvitanHastaQueSeDesactivan()
         {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'VENDEDOR', 'v'), (2, 'GERENTE', 'g'), (3, 'ASISTENTE', 'a')");
             Ejecutar("insert into tblClientes (clave, nombre) values (1, 'ABARROTES ACME')");
             Ejecutar("insert into tblRelacionesLlamadas (clave, nombre) values (1, 'CLIENTE')");
-            Ejecutar("insert into tblLlamadas (idEmpresa, idSucursal, asunto, relacionadaA, fechaHoraInicio, idCliente, codigoUsuario) values (1, 1, 'SEGUIMIENTO', 1, '20260312 09:00', 1, 1)");
+            Ejecutar("insert into tblEstadosLlamada (clave, nombre) values (1, 'PENDIENTE')");
             Ejecutar("insert into tblLlamadas (idEmpresa, idSucursal, asunto, fechaHoraInicio, otroNombre, codigoUsuario) values (1, 1, 'PROPIA', '20260312 10:00', 'JUAN', 2)");
             Ejecutar("insert into tblLlamadas (idEmpresa, idSucursal, asunto, fechaHoraInicio, codigoUsuario) values (1, 1, 'AJENA', '20260312 11:00', 3)");
-            Ejecutar("insert into tblLlamadasInvitados (idLlamada, idUsuario) values (1, 2)");
 
-            aplicacion.Ejecutar(ListarLlamadas);
+            aplicacion.Ejecutar(GuardarYListarLlamadas);
 
             string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
-            var llamadas = (List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[0]);
+            Assert.Equal("true|", respuesta[0]);
+            Assert.Equal("1|1|8180000000:2", Consultar("select cast(l.codigoUsuario as varchar(5)) + '|' + cast(l.idEstado as varchar(5)) + '|' + l.telefonoSeleccionado, i.idUsuario from tblLlamadas l inner join tblLlamadasInvitados i on i.idLlamada = l.id"));
+            var llamadas = (List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[1]);
             Assert.Equal("PROPIA:JUAN|SEGUIMIENTO:ABARROTES ACME", string.Join("|", llamadas.Select(l => l.Asunto + ":" + l.NombreRelacion).OrderBy(l => l)));
-            Assert.Equal("PROPIA", Assert.Single((List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[1])).Asunto);
+            Assert.Equal("PROPIA", Assert.Single((List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[2])).Asunto);
         }
 
         static void VentasPorSucursal()

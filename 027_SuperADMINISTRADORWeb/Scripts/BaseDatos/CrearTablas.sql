@@ -8292,14 +8292,38 @@ CREATE TABLE [dbo].[tblLlamadas] (
     [idOportunidad] [int] NULL,
     [ordenOportunidad] [int] NOT NULL DEFAULT 0,
     [otroNombre] [varchar](250) NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [duracion] [datetime] NULL,
+    [idEstado] [int] NULL,
+    [idTipo] [int] NULL,
+    [idProveedor] [int] NULL,
+    [otroEmpresa] [varchar](250) NULL,
+    [otroTelefono] [varchar](250) NULL,
+    [otroExtension] [varchar](50) NULL,
+    [otroEmail] [varchar](250) NULL,
+    [telefonoSeleccionado] [varchar](250) NULL,
+    [correoSeleccionado] [varchar](250) NULL,
+    [recordatorios] [bit] NOT NULL DEFAULT 0,
+    [idTiempoRecordar] [int] NULL,
+    [recordarPantalla] [bit] NOT NULL DEFAULT 0,
+    [recordadoPantalla] [bit] NOT NULL DEFAULT 0,
+    [recordarCorreo] [bit] NOT NULL DEFAULT 0,
+    [recordadoCorreo] [bit] NOT NULL DEFAULT 0,
+    [sms] [bit] NOT NULL DEFAULT 0,
+    [correoEnviado] [bit] NOT NULL DEFAULT 0,
+    [notificarInvitados] [bit] NOT NULL DEFAULT 0,
     [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblLlamadasInvitados] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idLlamada] [int] NOT NULL,
-    [idUsuario] [int] NULL
+    [idUsuario] [int] NULL,
+    [enviadoPantalla] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #25 (m30): the sales commissions on the quantity sold (ComisionCantidadVendida, content 3 of 015 ComisionesVentas):
@@ -8352,5 +8376,18 @@ CREATE TABLE [dbo].[tblBitacoraReimpresiones] (
     [serieFolio] [varchar](60) NOT NULL,
     [motivo] [varchar](500) NULL,
     [fecha] [datetime] NOT NULL
+)
+GO
+-- #29 (n22): the states and kinds of a CRM call (Llamada.idEstado, idTipo)
+CREATE TABLE [dbo].[tblEstadosLlamada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposLlamada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
 )
 GO
