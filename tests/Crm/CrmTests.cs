@@ -223,7 +223,7 @@ namespace SuperADMINISTRADOR.Tests.Crm
             var oportunidad = new Oportunidad
             {
                 Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Usuario = new UsuarioDTO { Id = 1 }, Clave = 7, Nombre = "EQUIPAR SUCURSAL NORTE",
-                Etapa = new EtapaVenta { Id = 1 }, Monto = 50000, Probabilidad = 60, Cliente = new ClienteDTO { Id = 1 }, AsignadoA = new UsuarioDTO { Id = 2 },
+                Etapa = new EtapaVenta { Id = 1 }, EtapaPrimerNivel = new EtapaVentaPrimerNivel { Id = 1 }, Estado = new EstadoOportunidad { Id = 1 }, Tipo = new TipoOportunidad { Id = 1 }, Monto = 50000, Probabilidad = 60, Cliente = new ClienteDTO { Id = 1 }, AsignadoA = new UsuarioDTO { Id = 2 },
                 FechaEstimadaCierre = new DateTime(2026, 4, 30), Invitados = new List<OportunidadInvitado> { new OportunidadInvitado { Invitado = new UsuarioDTO { Id = 3 } } },
             };
             var tarea = new Tarea
@@ -250,6 +250,11 @@ namespace SuperADMINISTRADOR.Tests.Crm
                 EnPeticion(() => crm.BuscarOportunidadPorUsuario(1, 1, usuario, 7));
                 respuestas += AppDomain.CurrentDomain.GetData("respuesta") + "\n";
             }
+            // The home page's chart: the stages of the first-level stage the user types, then the stage of each opportunity.
+            EnPeticion(() => crm.ObtenerCiclosPorEtapa(5));
+            respuestas += AppDomain.CurrentDomain.GetData("respuesta") + "\n";
+            EnPeticion(() => crm.ObtenerOportunidadesGrafica("select ent.Etapa.Orden from Oportunidad ent where ent.EtapaPrimerNivel.Clave = 5"));
+            respuestas += AppDomain.CurrentDomain.GetData("respuesta") + "\n";
             EnPeticion(() => crm.ObtenerTareasPorUsuarioEmpresaSucursal(1, 1, 1));
             AppDomain.CurrentDomain.SetData("respuesta", respuestas + AppDomain.CurrentDomain.GetData("respuesta"));
         }
@@ -267,7 +272,11 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'ABARROTES ACME', 1, 1)");
             Ejecutar("insert into tblRelacionesLlamadas (clave, nombre) values (1, 'OPORTUNIDAD')");
             Ejecutar("insert into tblPrioridadesTareas (clave, nombre) values (1, 'ALTA')");
-            Ejecutar("insert into tblEtapasVentas (clave, nombre, orden, puntaje) values (1, 'PROSPECCION', 2, 15)");
+            // The first-level stage and the opportunity's state and kind (catalogues of the screen), by SQL.
+            Ejecutar("insert into tblEtapasVentasPrimerNivel (clave, nombre) values (5, 'VENTA DIRECTA')");
+            Ejecutar("insert into tblEstadosOportunidad (clave, nombre) values (1, 'ABIERTA')");
+            Ejecutar("insert into tblTiposOportunidad (clave, nombre) values (1, 'NUEVO NEGOCIO')");
+            Ejecutar("insert into tblEtapasVentas (clave, nombre, orden, puntaje, idEtapaPadre) values (1, 'PROSPECCION', 2, 15, 1)");
 
             aplicacion.Ejecutar(GuardarOportunidadYTarea);
 
@@ -276,7 +285,10 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Contains("EQUIPAR SUCURSAL NORTE", respuesta[2]);
             Assert.StartsWith("{success:true", respuesta[2]);
             Assert.Equal("{success:false, message:'La Oportunidad indicada no existe.'}", respuesta[3]);
-            var tareas = (List<Tarea>)JsonManager.ConvertJsonToObject(typeof(List<Tarea>), respuesta[4]);
+            Assert.Equal("PROSPECCION:2", string.Join("|", ((List<EtapaVenta>)JsonManager.ConvertJsonToObject(typeof(List<EtapaVenta>), respuesta[4])).Select(e => e.Nombre + ":" + e.Orden)));
+            Assert.Equal(2, Assert.Single((List<Oportunidad>)JsonManager.ConvertJsonToObject(typeof(List<Oportunidad>), respuesta[5])).Etapa.Orden);
+            Assert.Equal("1|1:1", Consultar("select cast(idEstado as varchar(5)) + '|' + cast(idTipo as varchar(5)), idEtapaPrimerNivel from tblOportunidades"));
+            var tareas = (List<Tarea>)JsonManager.ConvertJsonToObject(typeof(List<Tarea>), respuesta[6]);
             Assert.Equal("EQUIPAR SUCURSAL NORTE", Assert.Single(tareas).NombreRelacion);
             Assert.Equal("1:2", Consultar("select idOportunidad, ordenOportunidad from tblTareas"));
             Assert.Equal("1:3", Consultar("select o.numeroVersion, i.idInvitado from tblOportunidades o join tblInvitadosOportunidades i on i.idOportunidad = o.id"));

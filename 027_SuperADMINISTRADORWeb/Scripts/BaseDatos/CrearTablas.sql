@@ -7887,6 +7887,18 @@ CREATE TABLE [dbo].[tblOportunidades] (
     [idAsignado] [int] NULL,
     [prioridad] [decimal](18, 4) NOT NULL DEFAULT 0,
     [proximaVencer] [bit] NOT NULL DEFAULT 0,
+    [idEstado] [int] NULL,
+    [idAgrupador] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idTipo] [int] NULL,
+    [idOrigen] [int] NULL,
+    [idClase] [int] NULL,
+    [idTipoCredito] [int] NULL,
+    [idRangoEmpleados] [int] NULL,
+    [idSegmento] [int] NULL,
+    [idActividadEconomica] [int] NULL,
+    [idMotivoExitoPerdida] [int] NULL,
+    [idConsignado] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -8386,6 +8398,73 @@ CREATE TABLE [dbo].[tblEstadosLlamada] (
 )
 GO
 CREATE TABLE [dbo].[tblTiposLlamada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #29 (n22): the first-level sales stages and the other catalogues of the opportunity screen (015 CRM/PopupOportunidades)
+CREATE TABLE [dbo].[tblEtapasVentasPrimerNivel] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstadosOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAgrupadoresOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrigenesInteresados] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblClasesOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCreditoOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblRangosEmpleadosOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblSegmentosClienteFinalOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblActividadesEconomicasClienteFinalOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMotivosExitoPerdidaOportunidad] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL
