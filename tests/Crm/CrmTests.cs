@@ -343,6 +343,25 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("PROPIA", Assert.Single((List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[2])).Asunto);
         }
 
+        static void ConfigurarMejoresOportunidades()
+        {
+            // The best-opportunities settings popup (015 CRM/PopupConfigOportunidad) saves twice: the second replaces the first.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            foreach (string etapa in new[] { "PROSPECCION", "NEGOCIACION" })
+                EnPeticion(() => crm.GrabarConfiguracionPorUsuario(2, JsonManager.ConvertObjectToJSON(new ConfigOportunidadUsuario { Etapa = etapa, Probabilidad = 60, Mayor = true, FechaCierreInicio = new DateTime(2026, 4, 1) })));
+            EnPeticion(() => crm.ObtenerConfiguracionPorUsuario(2));
+        }
+
+        [Fact]
+        public void LaConfiguracionDeOportunidadesDelUsuarioSeGuardaYSeLee()
+        {
+            aplicacion.Ejecutar(ConfigurarMejoresOportunidades);
+
+            var config = (ConfigOportunidadUsuario)JsonManager.ConvertJsonToObject(typeof(ConfigOportunidadUsuario), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { "NEGOCIACION", 60m, true, false, new DateTime(2026, 4, 1), 2 }, new object[] { config.Etapa, config.Probabilidad, config.Mayor, config.Menor, config.FechaCierreInicio, config.IdUsuario });
+            Assert.Equal("1:2", Consultar("select count(*), max(idUsuario) from tblConfigOportunidadesUsuarios"));
+        }
+
         static void VentasPorSucursal()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerVentasPorSucursalCRM("20260301", "20260331", 1));

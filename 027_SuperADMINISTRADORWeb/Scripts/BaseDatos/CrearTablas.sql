@@ -8470,3 +8470,16 @@ CREATE TABLE [dbo].[tblMotivosExitoPerdidaOportunidad] (
     [nombre] [varchar](250) NULL
 )
 GO
+CREATE TABLE [dbo].[tblConfigOportunidadesUsuarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NOT NULL,
+    [etapa] [varchar](250) NULL,
+    [probabilidad] [decimal](18, 4) NOT NULL DEFAULT 0,
+    [menor] [bit] NOT NULL DEFAULT 0,
+    [igual] [bit] NOT NULL DEFAULT 0,
+    [mayor] [bit] NOT NULL DEFAULT 0,
+    [cliente] [varchar](250) NULL,
+    [fechaCierreInicio] [datetime] NULL,
+    [fechaCierreFinal] [datetime] NULL
+)
+GO
