@@ -362,6 +362,36 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("1:2", Consultar("select count(*), max(idUsuario) from tblConfigOportunidadesUsuarios"));
         }
 
+        static void SubirArchivoOportunidad()
+        {
+            // The upload popup (015 CRM/PopupSubirArchivoOportunidad) sends the file first (kept in the session), then its stage and comments.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            EnPeticion(() =>
+            {
+                crm.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), crm);
+                System.Web.HttpContext.Current.Session["file"] = new PostedFile { FileName = "PLANO.txt", FileFisic = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes("PLANO DE LA SUCURSAL")) };
+                return crm.AgregarArchivoOportunidad(1, 2, "PLANO FINAL");
+            });
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => crm.ObtenerArchivosPorEtapaOportunidad(1, 2));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta") + "\n"
+                + System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Oportunidades", "1", "2", "PLANO.txt")));
+        }
+
+        [Fact]
+        public void ElArchivoDeLaEtapaDeLaOportunidadSeGuardaYSeLista()
+        {
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'VENDEDOR', 'v')");
+
+            aplicacion.Ejecutar(SubirArchivoOportunidad);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true", respuesta[0]);
+            var archivo = Assert.Single((List<ArchivoOportunidad>)JsonManager.ConvertJsonToObject(typeof(List<ArchivoOportunidad>), respuesta[1]));
+            Assert.Equal("PLANO.txt:PLANO FINAL:VENDEDOR", archivo.Nombre + ":" + archivo.Comentarios + ":" + archivo.Usuario.Nombre);
+            Assert.Equal("PLANO DE LA SUCURSAL", respuesta[2]);
+        }
+
         static void VentasPorSucursal()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerVentasPorSucursalCRM("20260301", "20260331", 1));

@@ -8483,3 +8483,13 @@ CREATE TABLE [dbo].[tblConfigOportunidadesUsuarios] (
     [fechaCierreFinal] [datetime] NULL
 )
 GO
+CREATE TABLE [dbo].[tblArchivosOportunidades] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idOportunidad] [int] NOT NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [idUsuario] [int] NULL,
+    [comentarios] [varchar](max) NULL,
+    [fecha] [datetime] NULL
+)
+GO

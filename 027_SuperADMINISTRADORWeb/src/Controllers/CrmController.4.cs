@@ -261,21 +261,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 Nombre = nombreArchivo
             } );
 
-            string ruta = string.Format( AppDomain.CurrentDomain.BaseDirectory + @"Oportunidades\{0}\{1}", idOportunidad, orden );
+            string ruta = System.IO.Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "Oportunidades", idOportunidad.ToString(), orden.ToString() );
 
-            if ( !System.IO.Directory.Exists( AppDomain.CurrentDomain.BaseDirectory + @"Oportunidades" ) )
-                System.IO.Directory.CreateDirectory( AppDomain.CurrentDomain.BaseDirectory + @"Oportunidades" );
+            if ( !System.IO.Directory.Exists( ruta ) )
+                System.IO.Directory.CreateDirectory( ruta );
 
-            if ( !System.IO.Directory.Exists( AppDomain.CurrentDomain.BaseDirectory + @"Oportunidades\" + idOportunidad ) )
-                System.IO.Directory.CreateDirectory( AppDomain.CurrentDomain.BaseDirectory + @"Oportunidades\" + idOportunidad );
+            if ( System.IO.File.Exists( System.IO.Path.Combine( ruta, nombreArchivo ) ) )
+                System.IO.File.Delete( System.IO.Path.Combine( ruta, nombreArchivo ) );
 
-            if ( !System.IO.Directory.Exists( AppDomain.CurrentDomain.BaseDirectory + @"Oportunidades\" + idOportunidad + @"\" + orden ) )
-                System.IO.Directory.CreateDirectory( AppDomain.CurrentDomain.BaseDirectory + @"Oportunidades\" + idOportunidad + @"\" + orden );
-
-            if ( System.IO.File.Exists( ruta + "\\" + nombreArchivo ) )
-                System.IO.File.Delete( ruta + "\\" + nombreArchivo );
-
-            file.SaveAs( ruta + "\\" + nombreArchivo );
+            file.SaveAs( System.IO.Path.Combine( ruta, nombreArchivo ) );
 
             return new JsonDataResult( "true" );
         }
