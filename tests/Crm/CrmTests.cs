@@ -392,6 +392,40 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("PLANO DE LA SUCURSAL", respuesta[2]);
         }
 
+        static void ConfigurarLlamadasYCorreo()
+        {
+            // The calls' print layout popup saves twice (the row is updated), the activities' e-mail popup once; each is read back.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            // The request's transaction (its filter's) is begun as the filter does, so that the update is flushed.
+            foreach (string formato in new[] { "rptLlamadas", "rptLlamadasDetalle" })
+                EnPeticion(() =>
+                {
+                    VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                    return crm.GuardarConfiguracionLlamada(formato);
+                });
+            EnPeticion(() => crm.ObtenerConfiguracionLlamadas());
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() =>
+            {
+                crm.GuardarConfiguracionCorreoActividades("127.0.0.1", 2525, false, "Y3Jt", "c2VjcmV0bw==", "crm@empresa.mx", "ventas@empresa.mx", "gerencia@empresa.mx");
+                return new System.Web.Mvc.EmptyResult();
+            });
+            EnPeticion(() => crm.ObtenerConfiguracionCorreoActividades());
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LasConfiguracionesDeLlamadasYCorreoDelCrmSeGuardanYSeLeen()
+        {
+            aplicacion.Ejecutar(ConfigurarLlamadasYCorreo);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("rptLlamadasDetalle", ((ConfiguracionLlamadas)JsonManager.ConvertJsonToObject(typeof(ConfiguracionLlamadas), respuesta[0])).NombreFormato);
+            Assert.Equal("1:rptLlamadasDetalle", Consultar("select count(*), max(nombreFormato) from tblConfiguracionLlamadas"));
+            var correo = (ConfiguracionCorreoActividadCRM)JsonManager.ConvertJsonToObject(typeof(ConfiguracionCorreoActividadCRM), respuesta[1]);
+            Assert.Equal("127.0.0.1:2525:crm@empresa.mx:gerencia@empresa.mx", correo.ServidorSMTP + ":" + correo.PuertoSMTP + ":" + correo.Correo + ":" + correo.CorreoTareasSinRealizar);
+        }
+
         static void VentasPorSucursal()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerVentasPorSucursalCRM("20260301", "20260331", 1));

@@ -8493,3 +8493,22 @@ CREATE TABLE [dbo].[tblArchivosOportunidades] (
     [fecha] [datetime] NULL
 )
 GO
+-- #29 (n22): the CRM calls' print layout and the e-mail account of the CRM activities' notices (one row each)
+CREATE TABLE [dbo].[tblConfiguracionLlamadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombreFormato] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionCorreoActividadesCRM] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [servidor] [varchar](250) NULL,
+    [puerto] [int] NOT NULL DEFAULT 0,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [nombreRepositorio] [varchar](250) NULL,
+    [correoCotizacionesSinRealizar] [varchar](max) NULL,
+    [correoTareasVendedores] [varchar](max) NULL
+)
+GO
