@@ -426,6 +426,50 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("127.0.0.1:2525:crm@empresa.mx:gerencia@empresa.mx", correo.ServidorSMTP + ":" + correo.PuertoSMTP + ":" + correo.Correo + ":" + correo.CorreoTareasSinRealizar);
         }
 
+        static void GuardarYBuscarVisita()
+        {
+            // The visits' screen (015 CRM/PopupVisitas) saves through the generic save, then finds the visit by its folio.
+            var visita = new Visita
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Usuario = new UsuarioDTO { Id = 1 }, Folio = 1, Nombre = "REVISION DE EXHIBIDOR",
+                FechayHora = new DateTime(2026, 3, 12, 12, 0, 0), RelacionadaA = new RelacionLlamada { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Contacto = "ANA", Telefono = "8180000000", Correo = "ana@acme.mx",
+                MotivoVisita = new MotivoVisita { Id = 1 }, Latitud = "25.6866", Longitud = "-100.3161",
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(visita)), "Visita");
+            });
+            string respuestas = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            EnPeticion(() => crm.ObtenerVisitaPorFolio(1, 1, 1, 1));
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => crm.ObtenerSiguienteFolio(1, 1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LaVisitaSeGuardaSeEncuentraPorFolioYDaElSiguiente()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'VENDEDOR', 'v')");
+            Ejecutar("insert into tblClientes (clave, nombre) values (1, 'ABARROTES ACME')");
+            Ejecutar("insert into tblRelacionesLlamadas (clave, nombre) values (1, 'CLIENTE')");
+            Ejecutar("insert into tblMotivosVisitas (clave, nombre) values (1, 'SEGUIMIENTO')");
+
+            aplicacion.Ejecutar(GuardarYBuscarVisita);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            var visita = (Visita)JsonManager.ConvertJsonToObject(typeof(Visita), respuesta[1]);
+            Assert.Equal("REVISION DE EXHIBIDOR:ANA:SEGUIMIENTO:25.6866", visita.Nombre + ":" + visita.Contacto + ":" + visita.MotivoVisita.Nombre + ":" + visita.Latitud);
+            Assert.Equal("2", respuesta[2]);
+            Assert.Equal(",8180000000:,ana@acme.mx", Consultar("select telefonosCRM, correosCRM from tblClientes"));
+        }
+
         static void VentasPorSucursal()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerVentasPorSucursalCRM("20260301", "20260331", 1));

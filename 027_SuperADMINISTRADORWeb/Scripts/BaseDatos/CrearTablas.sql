@@ -8512,3 +8512,42 @@ CREATE TABLE [dbo].[tblConfiguracionCorreoActividadesCRM] (
     [correoTareasVendedores] [varchar](max) NULL
 )
 GO
+-- #29 (n22): the CRM visits and their reasons (015 CRM/PopupVisitas; the visits' print and the scheduler's daily visits read them)
+CREATE TABLE [dbo].[tblVisitas] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [horaLlegada] [datetime] NULL,
+    [horaSalida] [datetime] NULL,
+    [fechayHora] [datetime] NULL,
+    [idRelacionadaA] [int] NULL,
+    [idCliente] [int] NULL,
+    [idProspecto] [int] NULL,
+    [idOportunidad] [int] NULL,
+    [ordenOportunidad] [int] NOT NULL DEFAULT 0,
+    [contacto] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [latitud] [varchar](50) NULL,
+    [longitud] [varchar](50) NULL,
+    [direccionAproximada] [varchar](max) NULL,
+    [idTareaRevision] [int] NOT NULL DEFAULT 0,
+    [idTareaCobranza] [int] NOT NULL DEFAULT 0,
+    [telefono] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [idMotivoVisita] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMotivosVisitas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
