@@ -937,6 +937,50 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
                 .Rows.Cast<DataRow>().Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}|{1:0.00}", r[0], r[1])).ToArray());
         }
 
+        /// <summary>015 PolizadeVentas: sales of March 2024 of company 1 in force, entry D 9 of 31/03/2024 "A Totales", SuperCONTABILIDAD
+        /// format, the account corrections applied.</summary>
+        static void PolizaDeVentasDelReporte()
+        {
+            Acciones(c =>
+                {
+                    var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
+                    ventas.ControllerContext = new System.Web.Mvc.ControllerContext(c.HttpContext, c.RouteData, ventas);
+                    return ventas.GuardarParametrosGenerarPolizasSL(string.Join("|", new[] { "PÓLIZA DE VENTAS", "01/03/2024", "31/03/2024", "2", "v.Empresa.Clave*v.Sucursal.Clave", "",
+                        "False", "False", "", "", "1", "9", "31/03/2024", "VENTAS DE MARZO", "2", " where ( v.Empresa.Clave = 1) and ( v.Estado = True)", "", "", "", "false", "true" }));
+                },
+                Visualizador);
+            var texto = new MemoryStream();
+            using (var zip = Ionic.Zip.ZipFile.Read(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Poliza", "2POLIZA DE VENTAS 2024-3-31 D9.zip")))
+                zip["2POLIZA DE VENTAS 2024-3-31 D9.txt"].Extract(texto);
+            AppDomain.CurrentDomain.SetData("layout", System.Text.Encoding.UTF8.GetString(texto.ToArray()));
+        }
+
+        /// <summary>The sales entry of the sales screen: the sales templates' rules over the sales left by its filters (the
+        /// cancelled one and April's out), the corrected account, printed and its layout zipped under the name the screen opens.</summary>
+        [Fact]
+        public void LaPolizaDeVentasSeGeneraConLasPlantillasDeVentasYSusCorrecciones()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (1, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, estado, fechaEmision, totalSubtotalSinFormula, totalIvaTrasladadoSinFormula, totalComprobante) " +
+                "values (1, 1, 1, 'A', 15, 1, '2024-03-05', 1000, 160, 1160), (1, 1, 1, 'A', 16, 0, '2024-03-20', 500, 80, 580), (1, 1, 1, 'A', 17, 1, '2024-04-02', 100, 16, 116)");
+            Ejecutar("insert into tblTiposImportes (clave, nombre) values (1, 'SUBTOTAL'), (45, 'IVA'), (49, 'TOTAL')");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, idModulo, idTipoPoliza, conceptoRenglon) values (1, 'VENTAS', 1, 1, 'VENTA'), (2, 'COMPRAS', 4, 1, 'COMPRA')");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idTipo, idPolizaGenerar, codigoContable, idTipoImporte) values (1, 1, 1, 1, '1101', 3), (2, 2, 2, 1, '4100', 1), (3, 1, 1, 2, '5100', 1)");
+            Ejecutar("insert into tblCorreccionesPoliza (codigoContableEntrada, empresaEntrada, sucursalEntrada, codigoContableSalida, empresaSalida, sucursalSalida) values ('4100', '0', '0', '4101', '0', '0')");
+
+            aplicacion.Ejecutar(PolizaDeVentasDelReporte);
+
+            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("PÓLIZA DE VENTAS", pdf);
+            Assert.Contains("1160.00", pdf);
+            Assert.Contains("1000.00\n0\n4101", pdf);
+            Assert.DoesNotContain("1740.00", pdf);
+            Assert.DoesNotContain("5100", pdf);
+            Assert.Contains("4101", (string)aplicacion.Dato("layout"));
+        }
+
         static void GenerarPolizaDeCompras()
         {
             Acciones(c => Contabilidad(c).GenerarPoliza(B64(GenerarVentas.Replace("\"idModuloGenerar\":1", "\"idModuloGenerar\":4").Replace("\"ConsolidarCuentas\":true", "\"ConsolidarCuentas\":false")

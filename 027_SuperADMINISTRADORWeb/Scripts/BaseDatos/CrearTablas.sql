@@ -8354,3 +8354,14 @@ CREATE TABLE [dbo].[tblBitacoraReimpresiones] (
     [fecha] [datetime] NOT NULL
 )
 GO
+-- #23 (n23): the sales entry's account corrections (CorreccionPoliza), read by Ventas/GuardarParametrosGenerarPolizasSL
+CREATE TABLE [dbo].[tblCorreccionesPoliza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codigoContableEntrada] [varchar](50) NOT NULL,
+    [empresaEntrada] [varchar](3) NOT NULL DEFAULT '0',
+    [sucursalEntrada] [varchar](3) NOT NULL DEFAULT '0',
+    [codigoContableSalida] [varchar](50) NOT NULL,
+    [empresaSalida] [varchar](3) NOT NULL DEFAULT '0',
+    [sucursalSalida] [varchar](3) NOT NULL DEFAULT '0'
+)
+GO

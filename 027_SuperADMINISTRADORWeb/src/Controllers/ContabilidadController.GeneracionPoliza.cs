@@ -71,13 +71,24 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 return new JsonDataResult("{success:false,message:" + Newtonsoft.Json.JsonConvert.ToString(e.Message) + "}");
             }
+            string nombre = servicios.PolizaGenerarNombre(p.IdPolizaGenerar);
+            return PolizaGeneradaImpresa(Session, servicios, p, polizas, ("PÓLIZA " + p.TipoPoliza + " " + p.NumeroPoliza + " " + nombre).ToUpper(),
+                string.Format("{0} {1} {2} {3}", p.FechaPolizaRender, p.TipoPoliza, p.NumeroPoliza, nombre));
+        }
+
+        /// <summary>
+        /// The lines of a generated entry printed (report GenerarPolizas, under the given title) and, with a format, its
+        /// layout written as Poliza/&lt;archivo&gt;.zip, or (format 4) the text file whose address the answer's message gives.
+        /// </summary>
+        internal static ActionResult PolizaGeneradaImpresa(System.Web.HttpSessionStateBase session, IServiciosPolizaGenerar servicios, rptGenerarPolizaBaseUI p,
+            IList<Poliza> polizas, string titulo, string archivo)
+        {
             List<Poliza> lineas = polizas.Where(x => !string.IsNullOrEmpty(x.CuentaSubcuenta)).ToList();
             if (lineas.Count == 0)
                 return new JsonDataResult("{success:false,message:'Sin Registros para generar póliza, favor de revisar la configuración de la póliza.'}");
-            string nombre = servicios.PolizaGenerarNombre(p.IdPolizaGenerar);
-            Session["ImpresionParametros"] = new ParametrosReporteDTO
+            session["ImpresionParametros"] = new ParametrosReporteDTO
             {
-                Titulo = ("PÓLIZA " + p.TipoPoliza + " " + p.NumeroPoliza + " " + nombre).ToUpper(),
+                Titulo = titulo,
                 TipoReporte = "true",
                 Entidad = "GenerarPolizas",
                 Hql = "",
@@ -96,7 +107,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Poliza");
                 Directory.CreateDirectory(carpeta);
-                string archivo = string.Format("{0} {1} {2} {3}", p.FechaPolizaRender, p.TipoPoliza, p.NumeroPoliza, nombre);
                 string layout = servicios.GenerarPolizaLayout(lineas, p);
                 if (p.idFormato == 4)
                 {
