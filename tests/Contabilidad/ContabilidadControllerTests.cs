@@ -981,6 +981,30 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("4101", (string)aplicacion.Dato("layout"));
         }
 
+        static void AduanasYPatentes()
+        {
+            Acciones(c => new SuperADMINISTRADOR.Web.Controllers.ControlController().ObtenerAduanasSAT(),
+                c => new SuperADMINISTRADOR.Web.Controllers.ControlController().ObtenerPatentesSAT("07"),
+                c => new SuperADMINISTRADOR.Web.Controllers.ControlController().ObtenerEjerciciosPatenteSAT("07", "3420"));
+        }
+
+        /// <summary>The SAT's customs offices, the patents of one office (as four digits, once each) and a patent's years.</summary>
+        [Fact]
+        public void LasAduanasDelSatDanSusPatentesYEjercicios()
+        {
+            Ejecutar("insert into tblc_Aduana (clave, nombre) values ('07', 'CIUDAD JUAREZ'), ('24', 'NUEVO LAREDO')");
+            Ejecutar("insert into tblc_NumPedimentoAduana (aduana, patente, ejercicio, cantidad) values ('07', '3420', 2023, '999999'), ('07', '3420', 2024, '999999'), ('07', '112', 2024, '500000'), ('24', '1600', 2024, '999999')");
+
+            aplicacion.Ejecutar(AduanasYPatentes);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Contains("\"ClaveNombre\":\"07 CIUDAD JUAREZ\"", respuestas[0]);
+            Assert.Contains("24 NUEVO LAREDO", respuestas[0]);
+            Assert.Matches("\"Clave\":\"112\".*\"Nombre\":\"0112\".*\"Clave\":\"3420\"", respuestas[1]);
+            Assert.DoesNotContain("1600", respuestas[1]);
+            Assert.Matches("\"ClaveNombre\":\"2023 999999\".*\"ClaveNombre\":\"2024 999999\"", respuestas[2]);
+        }
+
         static void GenerarPolizaDeCompras()
         {
             Acciones(c => Contabilidad(c).GenerarPoliza(B64(GenerarVentas.Replace("\"idModuloGenerar\":1", "\"idModuloGenerar\":4").Replace("\"ConsolidarCuentas\":true", "\"ConsolidarCuentas\":false")

@@ -8365,3 +8365,35 @@ CREATE TABLE [dbo].[tblCorreccionesPoliza] (
     [sucursalSalida] [varchar](3) NOT NULL DEFAULT '0'
 )
 GO
+-- #23 (n23): the SAT's catalogues that the code reads by SQL: customs offices (Control/ObtenerAduanasSAT), their
+-- patents' numbering of customs declarations (ObtenerPatentesSAT, ObtenerEjerciciosPatenteSAT), units
+-- (ServiciosUnidadMedida.ObtenerClaveSAT) and the product keys of the border stimulus (AplicaEstimuloFronterizo)
+CREATE TABLE [dbo].[tblc_Aduana] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](2) NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [aduana] [varchar](2) NOT NULL,
+    [patente] [varchar](4) NOT NULL,
+    [ejercicio] [int] NOT NULL,
+    [cantidad] [varchar](10) NOT NULL,
+    [fechaInicioVigencia] [datetime] NULL,
+    [fechaFinVigencia] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_ClaveUnidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](3) NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [descripcion] [varchar](max) NULL,
+    [simbolo] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_ClaveProdServFrontera] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](8) NOT NULL
+)
+GO
