@@ -63,6 +63,7 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [certificado] [varchar](250) NULL,
     [clavePrivada] [varchar](250) NULL,
     [contrasenaClavePrivada] [varchar](250) NULL,
+    [usarDatosPruebaPAC] [bit] NOT NULL DEFAULT 0,
     [pac] [int] NOT NULL DEFAULT 0,
     [usuarioPac] [varchar](250) NULL,
     [usuarioPassPac] [varchar](250) NULL
@@ -1566,6 +1567,7 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentos] (
     [ultimoFolioAsignadoPreImpreso] [bigint] NOT NULL DEFAULT 0,
     [formatoImpresion] [varchar](250) NULL,
     [segundoFormatoImpresion] [varchar](250) NULL,
+    [nombreLogotipo] [varchar](250) NULL,
     [formatoContraRecibo] [varchar](250) NULL,
     [formatoPagare] [varchar](250) NULL,
     [formatoContrato1] [varchar](250) NULL,
