@@ -11,7 +11,8 @@
 // (Tesoreria/...Diot...), a row applied in another month and rows put under the global supplier; the price index
 // (Contabilidad/BuscarINPC, GuardarParametrosINPC, ObtenerListaINPC); a withholding receipt (Fiscal/...Retencion...); the
 // pending requests of the tax authority's mass download (Fiscal/ObtenerSolicitudes); the stored-CFDI search's settings; the automatic downloads' log; a report of the
-// accounting report designer (Contabilidad/ObtenerReporteContabilidad).
+// accounting report designer (Contabilidad/ObtenerReporteContabilidad); the sales entry of the sales screen
+// (Ventas/GuardarParametrosGenerarPolizasSL); the SAT's customs offices and patents (Control/ObtenerAduanasSAT, ...PatentesSAT).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -939,16 +940,17 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
 
         /// <summary>015 PolizadeVentas: sales of March 2024 of company 1 in force, entry D 9 of 31/03/2024 "A Totales", SuperCONTABILIDAD
         /// format, the account corrections applied.</summary>
+        static System.Web.Mvc.ActionResult PolizaDeVentas(System.Web.Mvc.ControllerContext c, int empresa)
+        {
+            var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
+            ventas.ControllerContext = new System.Web.Mvc.ControllerContext(c.HttpContext, c.RouteData, ventas);
+            return ventas.GuardarParametrosGenerarPolizasSL(string.Join("|", new[] { "PÓLIZA DE VENTAS", "01/03/2024", "31/03/2024", "2", "v.Empresa.Clave*v.Sucursal.Clave", "",
+                "False", "False", "", "", "1", "9", "31/03/2024", "VENTAS DE MARZO", "2", " where ( v.Empresa.Clave = " + empresa + ") and ( v.Estado = True)", "", "", "", "false", "true" }));
+        }
+
         static void PolizaDeVentasDelReporte()
         {
-            Acciones(c =>
-                {
-                    var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
-                    ventas.ControllerContext = new System.Web.Mvc.ControllerContext(c.HttpContext, c.RouteData, ventas);
-                    return ventas.GuardarParametrosGenerarPolizasSL(string.Join("|", new[] { "PÓLIZA DE VENTAS", "01/03/2024", "31/03/2024", "2", "v.Empresa.Clave*v.Sucursal.Clave", "",
-                        "False", "False", "", "", "1", "9", "31/03/2024", "VENTAS DE MARZO", "2", " where ( v.Empresa.Clave = 1) and ( v.Estado = True)", "", "", "", "false", "true" }));
-                },
-                Visualizador);
+            Acciones(c => PolizaDeVentas(c, 1), Visualizador, c => PolizaDeVentas(c, 2));
             var texto = new MemoryStream();
             using (var zip = Ionic.Zip.ZipFile.Read(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Poliza", "2POLIZA DE VENTAS 2024-3-31 D9.zip")))
                 zip["2POLIZA DE VENTAS 2024-3-31 D9.txt"].Extract(texto);
@@ -956,7 +958,8 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
         }
 
         /// <summary>The sales entry of the sales screen: the sales templates' rules over the sales left by its filters (the
-        /// cancelled one and April's out), the corrected account, printed and its layout zipped under the name the screen opens.</summary>
+        /// cancelled one and April's out), the corrected account, printed and its layout zipped under the name the screen opens;
+        /// a company without sales gets the code's own answer.</summary>
         [Fact]
         public void LaPolizaDeVentasSeGeneraConLasPlantillasDeVentasYSusCorrecciones()
         {
@@ -971,7 +974,9 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
 
             aplicacion.Ejecutar(PolizaDeVentasDelReporte);
 
-            Assert.Equal("{success:true,message:\"\",Lista:''}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Equal("{success:true,message:\"\",Lista:''}", respuestas[0]);
+            Assert.Equal("{success:false,message:'Sin Registros para generar póliza, favor de revisar la configuración de la póliza.'}", respuestas[2]);
             string pdf = (string)aplicacion.Dato("pdf");
             Assert.Contains("PÓLIZA DE VENTAS", pdf);
             Assert.Contains("1160.00", pdf);
