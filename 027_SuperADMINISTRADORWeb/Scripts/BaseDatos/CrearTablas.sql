@@ -63,6 +63,7 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [certificado] [varchar](250) NULL,
     [clavePrivada] [varchar](250) NULL,
     [contrasenaClavePrivada] [varchar](250) NULL,
+    [usarDatosPruebaPAC] [bit] NOT NULL DEFAULT 0,
     [pac] [int] NOT NULL DEFAULT 0,
     [usuarioPac] [varchar](250) NULL,
     [usuarioPassPac] [varchar](250) NULL
@@ -1566,6 +1567,7 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentos] (
     [ultimoFolioAsignadoPreImpreso] [bigint] NOT NULL DEFAULT 0,
     [formatoImpresion] [varchar](250) NULL,
     [segundoFormatoImpresion] [varchar](250) NULL,
+    [nombreLogotipo] [varchar](250) NULL,
     [formatoContraRecibo] [varchar](250) NULL,
     [formatoPagare] [varchar](250) NULL,
     [formatoContrato1] [varchar](250) NULL,
@@ -8549,5 +8551,48 @@ CREATE TABLE [dbo].[tblMotivosVisitas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL
+)
+GO
+-- #23 (n23): the sales entry's account corrections (CorreccionPoliza), read by Ventas/GuardarParametrosGenerarPolizasSL
+CREATE TABLE [dbo].[tblCorreccionesPoliza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codigoContableEntrada] [varchar](50) NOT NULL,
+    [empresaEntrada] [varchar](3) NOT NULL DEFAULT '0',
+    [sucursalEntrada] [varchar](3) NOT NULL DEFAULT '0',
+    [codigoContableSalida] [varchar](50) NOT NULL,
+    [empresaSalida] [varchar](3) NOT NULL DEFAULT '0',
+    [sucursalSalida] [varchar](3) NOT NULL DEFAULT '0'
+)
+GO
+-- #23 (n23): the SAT's catalogues that the code reads by SQL: customs offices (Control/ObtenerAduanasSAT), their
+-- patents' numbering of customs declarations (ObtenerPatentesSAT, ObtenerEjerciciosPatenteSAT), units
+-- (ServiciosUnidadMedida.ObtenerClaveSAT) and the product keys of the border stimulus (AplicaEstimuloFronterizo)
+CREATE TABLE [dbo].[tblc_Aduana] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](2) NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [aduana] [varchar](2) NOT NULL,
+    [patente] [varchar](4) NOT NULL,
+    [ejercicio] [int] NOT NULL,
+    [cantidad] [varchar](10) NOT NULL,
+    [fechaInicioVigencia] [datetime] NULL,
+    [fechaFinVigencia] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_ClaveUnidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](3) NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [descripcion] [varchar](max) NULL,
+    [simbolo] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_ClaveProdServFrontera] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](8) NOT NULL
 )
 GO
