@@ -46,9 +46,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             aplicacion = new BaseTemporal(
                 "<configuration>\n" +
                 "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup>" +
-                string.Concat(webConfig.Element("configSections").Elements("section").Where(e => (string)e.Attribute("name") != "log4net" && (string)e.Attribute("name") != "pathSettings")) + "</configSections>\n" +
+                string.Concat(webConfig.Element("configSections").Elements("section").Where(e => (string)e.Attribute("name") != "log4net")) + "</configSections>\n" +
                 "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
-                string.Concat(new[] { "appSettings", "pacs", "documentos" }.Select(n => webConfig.Element(n))).Replace(":18089", ":" + (pac == null ? 18089 : pac.Port)) +
+                string.Concat(new[] { "appSettings", "pacs", "documentos", "pathSettings" }.Select(n => webConfig.Element(n))).Replace(":18089", ":" + (pac == null ? 18089 : pac.Port)) +
                 "</configuration>\n");
             aplicacion.EnlazarCarpetaAplicacion("Scripts");
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
@@ -136,6 +136,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     sm.nombreEmpresa = "EMPRESA PRUEBA";
                     sm.nombreSucursal = "MATRIZ";
                     sm.nombreUsuario = "SUPERVISOR";
+                    if (dominio.GetData("idBaseDatos") is string idBaseDatos)
+                        sm.idBaseDatos = idBaseDatos;
                     try
                     {
                         if (dominio.GetData("cuerpo") is byte[] cuerpo)
@@ -220,6 +222,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:true", respuesta);
             Assert.Equal(2L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidosDetalle")));
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidosPagos")));
+            Assert.Equal(300m, Convert.ToDecimal(Escalar("select totalSubtotal from tblDocumentosVentasEmitidos")));
             // Its charge to the customer and the exit of its two articles.
             Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeCargo) from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuSerie = 'A' and docuNumero = 1 and idCliente = 1")));
             Assert.Equal(-3m, Convert.ToDecimal(Escalar("select sum(cantidadVenta) from tblMovimientosInventariosDetalle where comprobanteSerie = 'A' and comprobanteFolio = 1")));
@@ -437,17 +440,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
 
         void Timbrar(string baseXml)
         {
-            dao.CrearTablas(new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = baseXml }, Aplicacion.Carpeta());
-            // Series A is a CFDI series of the PAC 4 (its test service and user) with a CSD of the company, whose files its screen uploads.
-            Ejecutar("insert into tblDirecciones (geneCP) values ('42501'); update tblEmpresas set idDireccion = 1; update tblClientes set idDireccion = 1");
-            Ejecutar("update tblSeriesFoliosDocumentos set idEsquema = (select id from tblEsquemasCFDs where clave = 70), pac = 4, usuarioPac = 'demo', usuarioPassPac = 'MTIzNDU2Nzg5', pacUnoSeleccionado = 1, usarDatosPruebaPAC = 1 where serie = 'A'");
-            Ejecutar("insert into tblCSDs (vigDesde, vigHasta, noSerie, rutaCer, rutaKey, contrasena, consecutivo, idSerieFolioDocumento) values (dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), '30001000000400002434', 'csd.cer', 'csd.key', 'MTIzNDU2Nzhh', 1, 1)");
-            string cer = Path.Combine(aplicacion.Directorio, "csd.cer"), key = Path.Combine(aplicacion.Directorio, "csd.key");
-            SuperADMINISTRADOR.Tests.CFD.ServiciosCFDTests.CrearCsd(cer, key, "EKU9003173C9", "30001000000400002434", "12345678a");
-            Assert.Equal("{success:true}", Llamar("GrabarCBBsCSDsOnServer", new Dictionary<string, object> { { "idSF", 1 }, { "nombre", "csd.cer" }, { "tipo", 2 } }, cuerpo: File.ReadAllBytes(cer)));
-            Assert.Equal("{success:true}", Llamar("GrabarCBBsCSDsOnServer", new Dictionary<string, object> { { "idSF", 1 }, { "nombre", "csd.key" }, { "tipo", 3 } }, cuerpo: File.ReadAllBytes(key)));
-            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
-            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+            SerieTimbrada(baseXml);
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
 
             // The screen prints it for the customer (tipo 1) after saving it: that print stamps it.
@@ -473,6 +466,22 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string cancelada = Llamar("CancelarComprobanteVenta", cancelar);
             Assert.True(cancelada.StartsWith("{success:true"), cancelada);
             Assert.Equal(2, Convert.ToInt32(Escalar("select estatus from tblCFD where UUID = '" + uuid + "'")));
+        }
+
+        /// <summary>Series A made a CFDI series of the PAC stand-in, with the company's CSD, and its XMLs' database <paramref name="baseXml"/>.</summary>
+        void SerieTimbrada(string baseXml)
+        {
+            dao.CrearTablas(new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = baseXml }, Aplicacion.Carpeta());
+            // Series A is a CFDI series of the PAC 4 (its test service and user) with a CSD of the company, whose files its screen uploads.
+            Ejecutar("insert into tblDirecciones (geneCP) values ('42501'); update tblEmpresas set idDireccion = 1; update tblClientes set idDireccion = 1");
+            Ejecutar("update tblSeriesFoliosDocumentos set idEsquema = (select id from tblEsquemasCFDs where clave = 70), pac = 4, usuarioPac = 'demo', usuarioPassPac = 'MTIzNDU2Nzg5', pacUnoSeleccionado = 1, usarDatosPruebaPAC = 1 where serie = 'A'");
+            Ejecutar("insert into tblCSDs (vigDesde, vigHasta, noSerie, rutaCer, rutaKey, contrasena, consecutivo, idSerieFolioDocumento) values (dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), '30001000000400002434', 'csd.cer', 'csd.key', 'MTIzNDU2Nzhh', 1, 1)");
+            string cer = Path.Combine(aplicacion.Directorio, "csd.cer"), key = Path.Combine(aplicacion.Directorio, "csd.key");
+            SuperADMINISTRADOR.Tests.CFD.ServiciosCFDTests.CrearCsd(cer, key, "EKU9003173C9", "30001000000400002434", "12345678a");
+            Assert.Equal("{success:true}", Llamar("GrabarCBBsCSDsOnServer", new Dictionary<string, object> { { "idSF", 1 }, { "nombre", "csd.cer" }, { "tipo", 2 } }, cuerpo: File.ReadAllBytes(cer)));
+            Assert.Equal("{success:true}", Llamar("GrabarCBBsCSDsOnServer", new Dictionary<string, object> { { "idSF", 1 }, { "nombre", "csd.key" }, { "tipo", 3 } }, cuerpo: File.ReadAllBytes(key)));
+            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
+            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
         }
 
         [Fact]
@@ -906,6 +915,133 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             // One charge of the new total, and the stock exit of the new line only.
             Assert.Equal("116.000000", Convert.ToString(Escalar("select string_agg(cast(importeCargo as varchar(30)), ',') from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuSerie = 'A' and docuNumero = 1"), System.Globalization.CultureInfo.InvariantCulture));
             Assert.Equal(-1m, Convert.ToDecimal(Escalar("select sum(cantidadVenta) from tblMovimientosInventariosDetalle where comprobanteSerie = 'A' and comprobanteFolio = 1")));
+        }
+
+        [Fact]
+        public void UnaFacturaPueCanceladaSeRefacturaConSuCfdiRelacionado()
+        {
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            string respuesta, uuid;
+            long id;
+            try
+            {
+                // A-1 stamped as UnaFacturaSeTimbraConElCsdDeSuSerieAlImprimirla does; its series' folios in force, by SQL (the series screen saves them).
+                SerieTimbrada(xmls.NombreBaseDatos);
+                Ejecutar("insert into tblFolios (idSerieFolioDocumento, vigDesde, vigHasta, folioDesde, folioHasta) values (1, dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), 1, 1000)");
+                Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+                id = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where serie = 'A' and folio = 1"));
+                Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", id }, { "tipo", 1 } }));
+                uuid = (string)Escalar("select uuid from tblDocumentosVentasEmitidos where id = " + id);
+
+                respuesta = Llamar("CancelarFacturaPUE", new Dictionary<string, object> { { "idCancelar", id }, { "refacturar", true }, { "strFechaVencimiento", "" }, { "concepto", "REFACTURACION" }, { "bRefacturaPUE", true } });
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+
+            long nueva = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where id <> " + id));
+            Assert.Equal("{success:true, message:'" + id + "|" + nueva + "'}", respuesta);
+            Assert.Equal(300m, Convert.ToDecimal(Escalar("select totalSubtotal from tblDocumentosVentasEmitidos where id = " + nueva)));
+            // The replacement keeps its relation "04" to the cancelled invoice's UUID.
+            Assert.Equal("04", Escalar("select tr.clave from tblDocumentosVentasEmitidos doc join tblc_TipoRelacion tr on tr.id = doc.idTipoRelacion where doc.id = " + nueva));
+            Assert.Equal(uuid + "|4", Escalar("select uuid + '|' + cast(idTipoRelacion as varchar(5)) from tblDocumentosVentasEmitidosCfdiRelacionado where idVenta = " + nueva));
+        }
+
+        [Fact]
+        public void UnaReimpresionConMotivoQuedaEnLaBitacora()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long id = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos"));
+            Llamar("MarcarComprobanteComoImpreso", new Dictionary<string, object> { { "idComprobante", id }, { "esImpreso", true }, { "motivoReimpresion", "" } });
+            Assert.Equal(0L, Convert.ToInt64(Escalar("select count(*) from tblBitacoraReimpresiones")));
+            Llamar("MarcarComprobanteComoImpreso", new Dictionary<string, object> { { "idComprobante", id }, { "esImpreso", true }, { "motivoReimpresion", "PAPEL ATASCADO" } });
+            Assert.Equal("A1|PAPEL ATASCADO|1", Escalar("select serieFolio + '|' + motivo + '|' + cast(idUsuario as varchar(5)) from tblBitacoraReimpresiones"));
+        }
+
+        [Fact]
+        public void LaFirmaDeEntregaDeUnDocumentoSeDaSiExiste()
+        {
+            aplicacion.Dato("idBaseDatos", "7");
+            var parametros = new Dictionary<string, object> { { "nombre", "1A1.png" }, { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idTipodeComprobante", 1L }, { "serie", "A" }, { "folio", "1" } };
+            Assert.Equal("", Llamar("MostrarImagenFirmaSL", parametros));
+            string carpeta = Path.Combine(aplicacion.Directorio, "Archivos", "7", "1", "1", "FirmasEntregas");
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllBytes(Path.Combine(carpeta, "1A1.png"), new byte[] { 137, 80, 78, 71 });
+            Assert.Equal("Archivos|7|1|1|FirmasEntregas|1A1.png", Llamar("MostrarImagenFirmaSL", parametros));
+            parametros["esDevolucion"] = true;
+            Assert.Equal("", Llamar("MostrarImagenFirmaSL", parametros));
+        }
+
+        [Fact]
+        public void UnaRequisicionSeVerificaPorSucursalSerieYFolio()
+        {
+            // A requisition type (kind 24) with its series R, as the invoice type and series A of Catalogos().
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo) values (24, 'REQUISICION', (select id from tblTiposDocumentos where clave = 24))");
+            Ejecutar("update tblDocumentosVentas set idEfecto = (select id from tblEfectosCFD where clave = 'I'), idCuentaInventario = 1, idConceptoInventario = 1 where clave = 24");
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, (select id from tblDocumentosVentas where clave = 24), 'R', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            var requisicion = Factura(1, 1);
+            requisicion["iDocumento"] = Convert.ToInt32(Escalar("select id from tblDocumentosVentas where clave = 24"));
+            requisicion["strSerie"] = "R";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", requisicion));
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+
+            Func<string, int, string> verificar = (serie, folio) => Llamar("VerifacionExisteRequisicion", new Dictionary<string, object> { { "sucursal", "1" }, { "serie", serie }, { "folio", (long)folio } });
+            Assert.Equal("1", verificar("R", 1));
+            Assert.Equal("0", verificar("R", 2));
+            // Invoice A-1 is no requisition.
+            Assert.Equal("0", verificar("A", 1));
+        }
+
+        [Fact]
+        public void UnaVentaSeMarcaComoSurtidaPorSuUsuario()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long id = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos"));
+            Assert.Equal("{success:true, message:''}", Llamar("MarcarComoSurtidoComprobante", new Dictionary<string, object> { { "idVenta", id } }));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidos where surtido = 1 and idUsuarioMarcoSurtido = 1 and fechaMarcoSurtido is not null and id = " + id)));
+        }
+
+        [Fact]
+        public void LasSeriesDeUnTipoDeDocumentoSeDanConSusDatosDeCaptura()
+        {
+            Ejecutar("update tblSeriesFoliosDocumentos set nombre = 'FACTURAS', utilizaBascula = 1, configuracionBascula = 'COM1', noCambiarCliente = 1 where serie = 'A'");
+            string series = Llamar("ObtenerInformacionSerie", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idTipoDocto", 1 } });
+            Assert.Contains("\"Clave\":\"A\"", series);
+            Assert.Contains("\"ConfiguracionBascula\":\"COM1\"", series);
+            Assert.Contains("\"NoCambiarCliente\":true", series);
+            Assert.Contains("\"UtilizaBascula\":true", series);
+            Assert.Equal("[]", Llamar("ObtenerInformacionSerie", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idTipoDocto", 9 } }));
+        }
+
+        [Fact]
+        public void UnaCargaDeCombustibleConConsumosPagadosEnChequeNoSeElimina()
+        {
+            // Load 1's consumptions: purchases 50 (paid by a cheque) and 51; load 2's: purchase 52 (by SQL, as UnConsumoDeCombustiblePagadoEnChequeNoSeElimina).
+            Ejecutar("insert into tblConsumosCombustiblesDetalle (idEmpresa, idSucursal, idControldeCargasCombustible, cantidad, idDocumentosComprasEmitidos) values (1, 1, 1, 40, 50), (1, 1, 1, 20, 51), (1, 1, 2, 10, 52)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision) values (1, 1, 1, 1, 100, getdate())");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, idCompra, importe) select id, 1, 1, 50, 900 from tblCheques");
+            Func<int, string> validar = carga => Llamar("ConsumosCombustiblesDetalleEnCheque", new Dictionary<string, object> { { "idControldeCargasCombustible", carga } });
+
+            Assert.Contains("message:'1'", validar(1));
+            Assert.Contains("message:'0'", validar(2));
+        }
+
+        [Fact]
+        public void LosXmlsRecibidosSeAsignanAUnUsuarioDeCajaYSeDesasignan()
+        {
+            // Two received CFDIs (the SAT download saves them), a cashier user and a kind of reimbursement (their catalogues' screens), by SQL.
+            Ejecutar("insert into tblCFD (UUID, totalImporte) values ('11111111-1111-1111-1111-111111111111', 116), ('22222222-2222-2222-2222-222222222222', 58)");
+            Ejecutar("insert into tblUsuariosCajas (clave, nombre) values (1, 'CAJERO UNO'); insert into tblTiposReposicionesXml (nombre) values ('GASTOS DE VIAJE')");
+            string asignar = "[{\"IdCFD\":1,\"Usuario\":{\"Id\":1},\"TipoReposicion\":{\"Id\":1},\"SubtotalReponer\":100,\"IvaReponer\":16,\"TotalReponer\":116},"
+                + "{\"IdCFD\":2,\"Usuario\":{\"Id\":1},\"TipoReposicion\":{\"Id\":1},\"SubtotalReponer\":50,\"IvaReponer\":8,\"TotalReponer\":58}]";
+            Assert.Equal("{success:true}", Llamar("AsignarXMLUsuarioCaja", new Dictionary<string, object> { { "jsonDetalle", asignar } }));
+            Assert.Equal("CAJERO UNO|GASTOS DE VIAJE|116.000000", Escalar("select nombreUsuarioAsignado + '|' + nombreTipoReposicion + '|' + cast(totalPagado as varchar(30)) from tblCFD where id = 1"));
+
+            Assert.Equal("{success:true}", Llamar("DesasignarXML", new Dictionary<string, object> { { "ids", "2" } }));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD where idUsuarioAsignado = 1")));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD where id = 2 and idUsuarioAsignado is null and fechaAsignacionXML is null")));
         }
 
         public void Dispose()

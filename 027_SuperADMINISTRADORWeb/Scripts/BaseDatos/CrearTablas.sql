@@ -1602,6 +1602,10 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentos] (
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
+    [utilizaBascula] [bit] NOT NULL DEFAULT 0,
+    [configuracionBascula] [varchar](max) NULL,
+    [noCambiarCuentaVenta] [bit] NOT NULL DEFAULT 0,
+    [noCambiarCliente] [bit] NOT NULL DEFAULT 0,
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
 )

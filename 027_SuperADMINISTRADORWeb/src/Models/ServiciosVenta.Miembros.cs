@@ -84,12 +84,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ActualizarTotalesPorFecha");
         }
 
-        public void ActualizarXmlsPagados(IList<ResumenPagosXML> lista)
-        {
-            // Called from Controllers/FiscalController.10.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ActualizarXmlsPagados");
-        }
-
         public IList<VentaDetalle> AcumularRecetasFacturar(string fechaInicio, string fechaFin, string filtro, int idCliente)
         {
             // Nothing in the built server code calls it.
@@ -106,12 +100,6 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             // Nothing in the built server code calls it.
             throw new NotImplementedException("ServiciosVenta.AplicarPagosPagares");
-        }
-
-        public void AsignarXMLUsuarioCaja(IList<ReposicionXMLDetalle> comps)
-        {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.AsignarXMLUsuarioCaja");
         }
 
         public void AuditoriaReCancelarCFDI(IList<Comprobante> comps)
@@ -312,12 +300,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.Delete");
         }
 
-        public void DesasignarXML(string ids)
-        {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.DesasignarXML");
-        }
-
         public void DescancelarCeroCancelaRojo(long idComprobante)
         {
             // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
@@ -480,12 +462,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.GrabarArchivoFactura");
         }
 
-        public void GrabarBitacoraReimpresion(long idComprobante, bool esImpreso, System.Data.SqlClient.SqlTransaction sqlTrans, string motivoReimpresion)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.GrabarBitacoraReimpresion");
-        }
-
         public MovimientoInventario GuardarMovimientoInventario(Venta venta, TipoComprobanteVenta tcv, NHibernate.IStatelessSession SlSession = null)
         {
             // The stock exit of a sale: one movement of the sale's date with a line per article line, on the
@@ -643,22 +619,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 cmd.ExecuteNonQuery();
             }
 
-            if (string.IsNullOrEmpty(motivoReimpresion))
-                return;
-
-            DataTable venta = Consultar("select idEmpresa, idSucursal, isnull(serie, ''), folio from tblDocumentosVentasEmitidos with(nolock) where id = @p0", idComprobante);
-            if (venta.Rows.Count == 0)
-                return;
-            var reimpresiones = (IServiciosReimpresionComprobanteVenta)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosReimpresionComprobanteVenta");
-            reimpresiones.Save(new ReimpresionComprobanteVenta
-            {
-                Empresa = new EmpresaDTO { Id = Convert.ToInt32(venta.Rows[0][0]) },
-                Sucursal = new SucursalDTO { Id = Convert.ToInt32(venta.Rows[0][1]) },
-                Usuario = new UsuarioDTO { Id = int.Parse(sm.idUsuario) },
-                SerieFolio = venta.Rows[0][2].ToString() + venta.Rows[0][3].ToString(),
-                Motivo = motivoReimpresion,
-                Fecha = DateTime.Now
-            });
+            GrabarBitacoraReimpresion(idComprobante, esImpreso, trans, motivoReimpresion);
         }
 
         public void MarcarComprobanteEntregadoAlCliente(long idVenta, int idusuarioEntrega)

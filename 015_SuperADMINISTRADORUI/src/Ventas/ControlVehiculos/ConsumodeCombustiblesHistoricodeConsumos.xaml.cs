@@ -491,7 +491,7 @@ namespace SuperADMINISTRADOR.UI.Ventas.ControlVehiculos
 
         void CapturaConsumosCombustiblesDetalle_btnEliminar_onClick(object sender, EventArgs e)
         {
-            ConsumosCombustiblesDetalle consumoDetalle = (ConsumosCombustiblesDetalle)ctrlAP.Entidad;
+            ControldeCargasCombustibleDetalle consumoDetalle = (ControldeCargasCombustibleDetalle)ctrlAP.Entidad;
 
             // Deletion happens only for a saved record, and not while the detail grid is in edit
             // mode.
@@ -506,7 +506,8 @@ namespace SuperADMINISTRADOR.UI.Ventas.ControlVehiculos
                                       {
 
                                           AjaxRequest ajax = new AjaxRequest();
-                                          ajax.Uri = "Venta/ConsumosCombustiblesDetalleEnCheque";
+                                          ajax.Uri = "Ventas/ConsumosCombustiblesDetalleEnCheque";
+                                          ajax.Params = new Dictionary<string, object>() { { "idControldeCargasCombustible", consumoDetalle.Id } };
                                           ajax.AjaxResponse = (ss, aa) =>
                                           {
 
