@@ -142,11 +142,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     {
                         if (dominio.GetData("cuerpo") is byte[] cuerpo)
                             typeof(System.Web.HttpRequest).GetField("input_stream", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(peticion.Context.Request, new MemoryStream(cuerpo));
-                        var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
+                        // VentasController, or the controller of the same assembly that the domain's "controlador" names.
+                        var ventas = (System.Web.Mvc.Controller)Activator.CreateInstance(typeof(SuperADMINISTRADOR.Web.Controllers.VentasController).Assembly.GetType(
+                            "SuperADMINISTRADOR.Web.Controllers." + ((string)dominio.GetData("controlador") ?? "VentasController")));
                         ventas.ControllerContext = peticion.ControllerContext();
                         NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
                         var parametros = (Dictionary<string, object>)dominio.GetData("parametros");
-                        MethodInfo accion = typeof(SuperADMINISTRADOR.Web.Controllers.VentasController).GetMethods()
+                        MethodInfo accion = ventas.GetType().GetMethods()
                             .First(m => m.Name == (string)dominio.GetData("accion") && m.GetParameters().All(p => p.IsOptional || parametros.ContainsKey(p.Name)));
                         object[] argumentos = accion.GetParameters().Select(p => parametros.ContainsKey(p.Name) ? Convert.ChangeType(parametros[p.Name], p.ParameterType) : p.DefaultValue).ToArray();
                         ((System.Web.Mvc.ActionResult)accion.Invoke(ventas, argumentos)).ExecuteResult(peticion.ControllerContext());
@@ -178,8 +180,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             }
         }
 
-        internal string Llamar(string accion, Dictionary<string, object> parametros, bool imprimir = false, byte[] cuerpo = null)
+        internal string Llamar(string accion, Dictionary<string, object> parametros, bool imprimir = false, byte[] cuerpo = null, string controlador = null)
         {
+            aplicacion.Dato("controlador", controlador);
             aplicacion.Dato("cuerpo", cuerpo);
             aplicacion.Dato("imprimir", imprimir);
             aplicacion.Dato("accion", accion);
@@ -1029,7 +1032,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
-        public void LosXmlsRecibidosSeAsignanAUnUsuarioDeCajaYSeDesasignan()
+        public void LosXmlsRecibidosSeAsignanAUnUsuarioDeCajaSePaganYSeDesasignan()
         {
             // Two received CFDIs (the SAT download saves them), a cashier user and a kind of reimbursement (their catalogues' screens), by SQL.
             Ejecutar("insert into tblCFD (UUID, totalImporte) values ('11111111-1111-1111-1111-111111111111', 116), ('22222222-2222-2222-2222-222222222222', 58)");
@@ -1039,8 +1042,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("{success:true}", Llamar("AsignarXMLUsuarioCaja", new Dictionary<string, object> { { "jsonDetalle", asignar } }));
             Assert.Equal("CAJERO UNO|GASTOS DE VIAJE|116.000000", Escalar("select nombreUsuarioAsignado + '|' + nombreTipoReposicion + '|' + cast(totalPagado as varchar(30)) from tblCFD where id = 1"));
 
-            Assert.Equal("{success:true}", Llamar("DesasignarXML", new Dictionary<string, object> { { "ids", "2" } }));
-            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD where idUsuarioAsignado = 1")));
+            // The first is paid (its policy 3 of kind 1): a paid one is not unassigned.
+            string pagos = "[{\"IdsComprobantes\":\"1\",\"NumeroPoliza\":3,\"TipoPoliza\":{\"Id\":1},\"FormaPago\":\"03\"}]";
+            Assert.Equal("{success:true}", Llamar("ActualizarXmlsPagados", new Dictionary<string, object> { { "json", pagos } }, controlador: "FiscalController"));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD where xmlPagado = 1 and numeroPoliza = 3 and idTipoPoliza = 1 and formaPagoReposicion = '03' and id = 1")));
+            Assert.Equal("{success:true}", Llamar("DesasignarXML", new Dictionary<string, object> { { "ids", "1,2" } }));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD where idUsuarioAsignado = 1 and id = 1")));
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD where id = 2 and idUsuarioAsignado is null and fechaAsignacionXML is null")));
         }
 
