@@ -26,8 +26,19 @@ namespace SuperADMINISTRADOR.Web.Controllers
         [SessionPerRequestFilter]
         public ActionResult GuardarParametrosComprobantesPendientesSurtirExcel(string parametros)
         {
+            IServiciosVenta servicios = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+            bool sumarEntregas;
+            int idTipoReporte;
+            ParametrosReporteDTO parametro;
+            string consulta = ConsultaPendientesSurtir(parametros, out sumarEntregas, out idTipoReporte, out parametro);
+            DataTable dtRes = servicios.GuardarParametrosComprobantesPendientesSurtirExcel(sm.cadenaConexion.ToString(), consulta, sumarEntregas, idTipoReporte);
+            return ExcelPendientesSurtir(parametro, dtRes, sumarEntregas, idTipoReporte);
+        }
+
+        /// <summary>The pending-to-supply documents' SQL of the screen's '|' parameters (015 PedidosRemisionesPorSurtir), and the report's parameters.</summary>
+        private string ConsultaPendientesSurtir(string parametros, out bool sumarEntregas, out int idTipoReporte, out ParametrosReporteDTO parametro)
+        {
             IApplicationContext ctx = ContextRegistry.GetContext();
-            IServiciosVenta servicios = (IServiciosVenta)ctx.GetObject("ServiciosVenta");
             IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             IServiciosConfiguracionGlobal serviciosConfiguracionGlobal = ctx.GetObject("ServiciosConfiguracionGlobal") as IServiciosConfiguracionGlobal;
 
@@ -35,7 +46,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string where = list[0];
             string fechaRangoEntero = list[1];
             string fechaRangoEnteroFin = list[2];
-            int idTipoReporte = int.Parse(list[3]);
+            idTipoReporte = int.Parse(list[3]);
             string titulo = list[4];
             bool mostrarcImporteDelPeriodo = bool.Parse(list[5]);
             string clavesDocCantidades = "30,21";//empezar por esta entrega preventa
@@ -111,7 +122,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 }
             }
 
-            bool sumarEntregas = false;
+            sumarEntregas = false;
             bool sumarDevoluciones = false;
             if (list.Length > 16)
             {
@@ -176,7 +187,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
 
             System.Text.StringBuilder query = new System.Text.StringBuilder();
-            ParametrosReporteDTO parametro = new ParametrosReporteDTO();
+            parametro = new ParametrosReporteDTO();
             if (idTipoReporte == 2)
             {
                 query.Append(" select aco.id,aco.idempresa,aco.idSucursal,aco.idCuentaInventario,aco.idArticuloServicio,aco.costoFinal, aco.fecha  into ##temcosto from tblArticuloCosteo aco  where  fechaCancelado is null  and costoFinal <> 0  ");
@@ -307,9 +318,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
             parametro.ExtraParams = string.Format("{0}|{1}|{2}|{3}", mostrarcImporteDelPeriodo.ToString().ToLower(), mostrarTotalesDetalles.ToString().ToLower(), sumarEntregas.ToString().ToLower(), idTipoReporte);
             parametro.Seleccion = "";
             parametro.OcultarEncabezados = false;
+            return query.ToString();
+        }
 
-
-            DataTable dtRes = servicios.GuardarParametrosComprobantesPendientesSurtirExcel(sm.cadenaConexion.ToString(), query.ToString(), sumarEntregas, idTipoReporte);
+        private ActionResult ExcelPendientesSurtir(ParametrosReporteDTO parametro, DataTable dtRes, bool sumarEntregas, int idTipoReporte)
+        {
 
             string[] encabezados = new[]{
             "Tipo", "EmpresaId", "EmpresaClave", "EmpresaNombre",

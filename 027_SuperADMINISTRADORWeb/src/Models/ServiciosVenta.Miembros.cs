@@ -538,18 +538,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.GuardarParametrosCFDSL");
         }
 
-        public IList<object> GuardarParametrosComprobantesPendientesSurtir(string conn, string query, bool mostrarColSurtidoPerido, int contenido = 1)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtir");
-        }
-
-        public DataTable GuardarParametrosComprobantesPendientesSurtirExcel(string conn, string query, bool mostrarColSurtidoPerido, int contenido = 1)
-        {
-            // Called from Controllers/VentasController.27.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtirExcel");
-        }
-
         public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
         {
             // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.

@@ -1,0 +1,65 @@
+// Sales reports of issue 25 whose actions had no controller or whose service members threw: the documents pending to
+// supply (015 PedidosRemisionesPorSurtir) and the others below; on the company database of VentasDocumentosTests with its
+// invoices A1/A2 (T1 2 x 100.00, T2 1 x 100.00) saved by Ventas/GuardarVentaMovil; prints through Reportes/Visualizador.
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Ventas
+{
+    [Collection("Web")]
+    public class VentasReportes2Tests : IClassFixture<SuperADMINISTRADOR.Tests.SqlServer.StandInServer>, IDisposable
+    {
+        readonly VentasDocumentosTests ventas;
+
+        public VentasReportes2Tests(SuperADMINISTRADOR.Tests.SqlServer.StandInServer server)
+        {
+            ventas = new VentasDocumentosTests(server);
+        }
+
+        void DosFacturas()
+        {
+            for (int folio = 1; folio <= 2; folio++)
+            {
+                var factura = VentasDocumentosTests.Factura(1, folio);
+                factura["vendedor"] = 1;
+                factura["strHoraEmision"] = (9 + folio) + ":00:00";
+                Assert.StartsWith("{success:true", ventas.Llamar("GuardarVentaMovil", factura));
+            }
+        }
+
+        /// <summary>
+        /// The screen's 22 parameters (filter on the series, today, content 1, state 2 pending): both invoices' lines print
+        /// as pending; once A1 is marked supplied only A2's lines print.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesPendientesDeSurtirSeImprimen()
+        {
+            DosFacturas();
+            // The user's branches (the users' screen): a user who may not see every branch's pending lines sees his own.
+            ventas.Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            Func<Dictionary<string, object>> llamada = () => new Dictionary<string, object> { { "parametros", string.Join("|", new[]
+            {
+                " where venta.serie in ('A') ",
+                hoy, hoy, "1", "PENDIENTES POR SURTIR", "false", "1", "2", "false", "false", "3", "", "", "", "", "", "", "false", "false", "~~~~~", "", "0"
+            }) } };
+            Assert.Equal("{success:true}", ventas.Llamar("GuardarParametrosComprobantesPendientesSurtir", llamada()));
+            string impresion = ventas.Llamar("GuardarParametrosComprobantesPendientesSurtir", llamada(), true);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("A2", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+
+            ventas.Ejecutar("update tblDocumentosVentasEmitidos set idUsuarioMarcoSurtido = 1 where folio = 1");
+            impresion = ventas.Llamar("GuardarParametrosComprobantesPendientesSurtir", llamada(), true);
+            Assert.DoesNotContain("A1", impresion);
+            Assert.Contains("A2", impresion);
+        }
+
+        public void Dispose()
+        {
+            ventas.Dispose();
+        }
+    }
+}
