@@ -89,6 +89,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("DEPÓSITOS EXTRAS", impresion);
             Assert.Contains("FICHA 3", impresion);
             Assert.DoesNotContain("FICHA 2", impresion);
+
+            // The screen's delete (Control/EliminarEntidad names the class CorteCajaSupervisor): the close goes with its lists.
+            var eliminar = new Dictionary<string, object> { { "entidad", "CorteCajaSupervisor" }, { "id", leido.Id.ToString() } };
+            Assert.Equal("{success:true,message:''}", ventas.Llamar("Control/EliminarEntidad", eliminar));
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaSupervisor")));
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaSupervisorDepositos")));
         }
 
         [Fact]

@@ -140,12 +140,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     {
                         if (dominio.GetData("cuerpo") is byte[] cuerpo)
                             typeof(System.Web.HttpRequest).GetField("input_stream", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(peticion.Context.Request, new MemoryStream(cuerpo));
-                        var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
+                        // An action of another controller than Ventas is named with it ("Control/EliminarEntidad").
+                        string[] nombre = ((string)dominio.GetData("accion")).Split('/');
+                        var ventas = nombre.Length > 1 ? (System.Web.Mvc.Controller)new SuperADMINISTRADOR.Web.Controllers.ControlController() : new SuperADMINISTRADOR.Web.Controllers.VentasController();
                         ventas.ControllerContext = peticion.ControllerContext();
                         NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
                         var parametros = (Dictionary<string, object>)dominio.GetData("parametros");
-                        MethodInfo accion = typeof(SuperADMINISTRADOR.Web.Controllers.VentasController).GetMethods()
-                            .First(m => m.Name == (string)dominio.GetData("accion") && m.GetParameters().All(p => p.IsOptional || parametros.ContainsKey(p.Name)));
+                        MethodInfo accion = ventas.GetType().GetMethods()
+                            .First(m => m.Name == nombre[nombre.Length - 1] && m.GetParameters().All(p => p.IsOptional || parametros.ContainsKey(p.Name)));
                         object[] argumentos = accion.GetParameters().Select(p => parametros.ContainsKey(p.Name) ? Convert.ChangeType(parametros[p.Name], p.ParameterType) : p.DefaultValue).ToArray();
                         ((System.Web.Mvc.ActionResult)accion.Invoke(ventas, argumentos)).ExecuteResult(peticion.ControllerContext());
                         peticion.Context.Response.Flush();

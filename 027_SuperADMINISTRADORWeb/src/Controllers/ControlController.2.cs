@@ -379,6 +379,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             break;
                     }
 
+                    // The supervisor's close screen names the older class; its service deletes the mapped close, read with its lists.
+                    if (entidad == "CorteCajaSupervisor")
+                        objeto = EjecutarMetodoServicio(entidad, "FindById", new object[] { param });
+
                     try
                     {
                         if (entidad != "MovimientoCXC" && entidad != "MovimientoCXP")
