@@ -178,6 +178,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             }
         }
 
+        /// <summary>The application's folder, where the actions write their files.</summary>
+        internal string Carpeta { get { return aplicacion.Directorio; } }
+
         internal string Llamar(string accion, Dictionary<string, object> parametros, bool imprimir = false, byte[] cuerpo = null)
         {
             aplicacion.Dato("cuerpo", cuerpo);

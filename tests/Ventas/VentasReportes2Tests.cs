@@ -57,6 +57,26 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("A2", impresion);
         }
 
+        /// <summary>
+        /// The sales spreadsheet of the series A (as CSV): one row per invoice line with its document and customer; by
+        /// article, one row per article with the quantities of both invoices added.
+        /// </summary>
+        [Fact]
+        public void LasVentasSeExportanAUnaHojaDeCalculo()
+        {
+            DosFacturas();
+            Func<bool, Dictionary<string, object>> llamada = porArticulo => new Dictionary<string, object> { { "strObj", VelleLio.Base.Security.EncryptionHelper.Base64Encode(
+                VelleLio.Base.View.JsonManager.ConvertObjectToJSON(new SuperADMINISTRADOR.Core.VentasExcelUI { Where = " and doc.serie = 'A'", EsParaCSV = true, AgruparPorArticulo = porArticulo })) } };
+            Func<string, string[]> leer = respuesta => System.IO.File.ReadAllLines(System.IO.Path.Combine(ventas.Carpeta, "RespaldoBD",
+                respuesta.Split('\'')[1] + ".csv"));
+            string[] filas = leer(ventas.Llamar("ObtenerVentasEXCEL2", llamada(false)));
+            Assert.Equal(5, filas.Length);
+            Assert.Contains(filas, f => f.StartsWith("\"1\",\"1\"") && f.Contains("\"A\",\"2\"") && f.Contains("CLIENTE PRUEBA") && f.Contains("TORNILLO"));
+            filas = leer(ventas.Llamar("ObtenerVentasEXCEL2", llamada(true)));
+            Assert.Equal(3, filas.Length);
+            Assert.StartsWith("\"T1\",\"TORNILLO\",\"4", filas[1]);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

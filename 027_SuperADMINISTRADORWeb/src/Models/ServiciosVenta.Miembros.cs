@@ -1402,12 +1402,6 @@ namespace SuperADMINISTRADOR.Web.Models
             GuardarParametrosImpresion("rptVentasBonos", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasBonos(rptParametros));
         }
 
-        public string ObtenerVentasEXCEL(VentasExcelUI _entity)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasEXCEL");
-        }
-
         public IList<VentaAgrupada> ObtenerVentasFormasPago(int idEmpresa, int idSucursal, string fecha, int idCajero, bool esTotales)
         {
             // Called from Controllers/VentasController.35.cs; its logic is in no file of the sources: still to be written.

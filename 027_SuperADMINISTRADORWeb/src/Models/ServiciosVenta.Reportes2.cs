@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using SuperADMINISTRADOR.Core;
 using VelleLio.Base.Utils;
 
 namespace SuperADMINISTRADOR.Web.Models
@@ -42,6 +43,73 @@ namespace SuperADMINISTRADOR.Web.Models
                 f.ImportePendiente = Convert.ToDecimal(f.Pendiente) * Convert.ToDecimal(f.PrecioBase);
             }
             return filas;
+        }
+        /// <summary>
+        /// The sales spreadsheet (015 PopupVentasExcel): the lines of the documents in force that the screen's filter
+        /// (SQL over doc = tblDocumentosVentasEmitidos, det = its lines, emp, suc, cli, tcv = the kind of document, mon, art,
+        /// cat) keeps; by article when asked (quantities and amounts added); with the document's first extra datum when
+        /// asked; the document's header only when Especial; amounts in pesos (by the exchange rate) when MonedaNacional.
+        /// Written as ArchivosExcelVentas/&lt;name&gt;.xls, or RespaldoBD/&lt;name&gt;.csv when EsParaCSV; answers the name.
+        /// </summary>
+        public string ObtenerVentasEXCEL(VentasExcelUI _entity)
+        {
+            string tc = _entity.MonedaNacional ? " * doc.tipoCambio" : "";
+            string consulta;
+            string[] encabezados;
+            if (_entity.Especial)
+            {
+                encabezados = new[] { "Empresa", "Sucursal", "Comprobante", "Serie", "Folio", "Fecha", "Cliente", "Nombre", "Moneda", "Total" };
+                consulta = "select emp.clave, suc.clave, tcv.nombre, isnull(doc.serie,''), doc.folio, doc.fechaEmision, cli.clave, cli.nombre, mon.nombre, doc.totalComprobante" + tc
+                    + " from tblDocumentosVentasEmitidos doc";
+            }
+            else if (_entity.AgruparPorArticulo)
+            {
+                encabezados = new[] { "Articulo", "Descripcion", "Cantidad", "Subtotal", "Total" };
+                consulta = "select art.clave, art.nombre, sum(det.cantidad1), sum(det.subtotal" + tc + "), sum(det.total" + tc + ")"
+                    + " from tblDocumentosVentasEmitidosDetalle det inner join tblDocumentosVentasEmitidos doc on doc.id = det.idDocumentoVentaEmitido";
+            }
+            else
+            {
+                encabezados = new[] { "Empresa", "Sucursal", "Comprobante", "Serie", "Folio", "Fecha", "Cliente", "Nombre", "Moneda", "Articulo", "Descripcion", "Cantidad", "Precio", "Subtotal", "Total" };
+                consulta = "select emp.clave, suc.clave, tcv.nombre, isnull(doc.serie,''), doc.folio, doc.fechaEmision, cli.clave, cli.nombre, mon.nombre, art.clave, det.descripcion, det.cantidad1, det.precioBase" + tc
+                    + ", det.subtotal" + tc + ", det.total" + tc
+                    + " from tblDocumentosVentasEmitidosDetalle det inner join tblDocumentosVentasEmitidos doc on doc.id = det.idDocumentoVentaEmitido";
+            }
+            if (_entity.IncluirExtras && !_entity.AgruparPorArticulo)
+            {
+                encabezados = encabezados.Concat(new[] { "Otros" }).ToArray();
+                consulta = consulta.Replace(" from tblDocumentosVentasEmitidos", ", isnull((select top 1 etiqueta + ' ' + valor from tblDocumentosVentasEmitidosOtros where idDocumentoVentaEmitido = doc.id and valor != ''),'') from tblDocumentosVentasEmitidos");
+            }
+            consulta += " inner join tblEmpresas emp on emp.id = doc.idEmpresa inner join tblSucursales suc on suc.id = doc.idSucursal"
+                + " inner join tblTiposComprobantesVentas tcv on tcv.id = doc.idDocumentoVenta left join tblClientes cli on cli.id = doc.idCliente"
+                + " left join tblMonedas mon on mon.id = doc.idMoneda"
+                + (_entity.Especial ? "" : " inner join tblArticulos art on art.id = det.idArticulo left join tblCategoriasArticulos cat on cat.id = art.idCategoria")
+                + " where doc.fechaCancelacion is null " + (_entity.Where ?? "")
+                + (_entity.AgruparPorArticulo && !_entity.Especial ? " group by art.clave, art.nombre order by art.clave" : " order by emp.clave, suc.clave, doc.serie, doc.folio");
+            DataTable tabla = Consultar(consulta);
+
+            string nombre = Guid.NewGuid().ToString();
+            string carpeta = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _entity.EsParaCSV ? "RespaldoBD" : "ArchivosExcelVentas");
+            System.IO.Directory.CreateDirectory(carpeta);
+            Func<object, string> texto = v => v is DateTime ? ((DateTime)v).ToString("dd/MM/yyyy") : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+            if (_entity.EsParaCSV)
+            {
+                var lineas = new List<string> { string.Join(",", encabezados) };
+                lineas.AddRange(tabla.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(v => "\"" + texto(v).Replace("\"", "\"\"") + "\""))));
+                System.IO.File.WriteAllLines(System.IO.Path.Combine(carpeta, nombre + ".csv"), lineas);
+                return nombre;
+            }
+            using (var excel = new Bytescout.XLS.XLSDocument())
+            {
+                Bytescout.XLS.Worksheet hoja = excel.WorkBook.Worksheets.Add("Ventas");
+                for (int c = 0; c < encabezados.Length; c++)
+                    hoja.Cell(0, c).Value = encabezados[c];
+                for (int f = 0; f < tabla.Rows.Count; f++)
+                    for (int c = 0; c < encabezados.Length; c++)
+                        hoja.Cell(f + 1, c).Value = tabla.Rows[f][c] is DateTime ? texto(tabla.Rows[f][c]) : tabla.Rows[f][c];
+                excel.SaveAs(System.IO.Path.Combine(carpeta, nombre + ".xls"));
+            }
+            return nombre;
         }
     }
 }

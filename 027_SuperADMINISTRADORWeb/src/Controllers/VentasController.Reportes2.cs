@@ -1,0 +1,26 @@
+using System.Web.Mvc;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    /// <summary>Sales reports and exports of issue 25 that no other piece of the controller holds.</summary>
+    public partial class VentasController
+    {
+        /// <summary>
+        /// The sales spreadsheet (015 PopupVentasExcel): strObj is the screen's VentasExcelUI in Base64 JSON; answers the
+        /// file's name, which the screen opens under ArchivosExcelVentas/ (.xls) or RespaldoBD/ (.csv).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerVentasEXCEL2(string strObj)
+        {
+            var parametros = (VentasExcelUI)JsonManager.ConvertJsonToObject(typeof(VentasExcelUI), EncryptionHelper.Base64Decode(strObj));
+            string archivo = ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerVentasEXCEL(parametros);
+            return new JsonDataResult(JsonManager.CreateJSONMessage(true, archivo, string.Empty));
+        }
+    }
+}
