@@ -77,6 +77,25 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("\"T1\",\"TORNILLO\",\"4", filas[1]);
         }
 
+        /// <summary>The Rallanix layout of today's sales of company 1: a zip whose ventas.txt holds the four invoice lines; tomorrow's is empty.</summary>
+        [Fact]
+        public void ElLayoutDeRallanixLlevaLasLineasDeLasVentas()
+        {
+            DosFacturas();
+            Func<DateTime, string[]> layout = dia =>
+            {
+                var llamada = new Dictionary<string, object> { { "nombre", "VENTAS" + dia.Day }, { "fechaInicio", dia.ToString("yyyyMMdd") }, { "fechaFin", dia.ToString("yyyyMMdd") }, { "hql", "from rptRallanix where (Empresa.Clave = 1)" } };
+                Assert.Equal("{success:true,message:'VENTAS" + dia.Day + "'}", ventas.Llamar("ObtenerArchivoRallanix", llamada));
+                using (var zip = Ionic.Zip.ZipFile.Read(System.IO.Path.Combine(ventas.Carpeta, "LayoutRallanix", "VENTAS" + dia.Day + ".zip")))
+                using (var texto = new System.IO.StreamReader(zip["ventas.txt"].OpenReader()))
+                    return texto.ReadToEnd().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            };
+            string[] lineas = layout(DateTime.Today);
+            Assert.Equal(4, lineas.Length);
+            Assert.StartsWith("1|1|1|A|1|" + DateTime.Today.ToString("yyyyMMdd") + "|1|CLIENTE PRUEBA|T1|TORNILLO|2", lineas[0]);
+            Assert.Empty(layout(DateTime.Today.AddDays(1)));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

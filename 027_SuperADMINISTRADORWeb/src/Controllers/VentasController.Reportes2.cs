@@ -22,5 +22,15 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string archivo = ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerVentasEXCEL(parametros);
             return new JsonDataResult(JsonManager.CreateJSONMessage(true, archivo, string.Empty));
         }
+        /// <summary>
+        /// The sales layout for Rallanix (015 PopupLayoutRallanix): written as LayoutRallanix/&lt;nombre&gt;.zip, which the
+        /// screen opens on success.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerArchivoRallanix(string nombre, string fechaInicio, string fechaFin, string hql)
+        {
+            ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerArchivoRallanix(nombre, fechaInicio, fechaFin, hql);
+            return new JsonDataResult(JsonManager.CreateJSONMessage(true, nombre, string.Empty));
+        }
     }
 }

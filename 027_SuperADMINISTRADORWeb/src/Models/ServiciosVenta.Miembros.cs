@@ -693,12 +693,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerAplicacionAnticiposCancelados");
         }
 
-        public void ObtenerArchivoRallanix(string nombre, string fechaInicio, string fechaFin, string hql)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerArchivoRallanix");
-        }
-
         public decimal ObtenerBonificacionesParaArticuloCosteo(int idEmpresa, int idSucursal, DateTime fechaInicial, DateTime fechaFinal)
         {
             return _DAO.ObtenerBonificacionesParaArticuloCosteo(idEmpresa, idSucursal, fechaInicial, fechaFinal);

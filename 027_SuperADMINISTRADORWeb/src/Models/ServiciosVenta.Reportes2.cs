@@ -111,5 +111,42 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             return nombre;
         }
+        /// <summary>
+        /// The sales layout for Rallanix, an outside system (015 PopupLayoutRallanix): the lines of the documents in force
+        /// issued between the two days (yyyyMMdd) that the screen's filter keeps (HQL "from rptRallanix where (...)" over
+        /// the sale's own properties: Empresa.Clave, Sucursal.Clave, TipoComprobanteVenta.Clave), one '|'-separated line
+        /// each (company, branch, kind of document, series, folio, day, customer key and name, article key and
+        /// description, quantity, unit price, subtotal, total) in ventas.txt, zipped as LayoutRallanix/&lt;nombre&gt;.zip.
+        /// </summary>
+        public void ObtenerArchivoRallanix(string nombre, string fechaInicio, string fechaFin, string hql)
+        {
+            string filtro = (hql ?? "").Replace("from rptRallanix", "").Trim();
+            string consulta = "select Id from Venta " + (filtro.Length > 0 ? filtro + " and " : " where ")
+                + "FechaCancelacion is null and FechaEmision >= :inicio and FechaEmision < :fin";
+            List<long> ids = VelleLio.Base.Data.NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase).CreateQuery(consulta)
+                .SetParameter("inicio", DateTime.ParseExact(fechaInicio, "yyyyMMdd", null))
+                .SetParameter("fin", DateTime.ParseExact(fechaFin, "yyyyMMdd", null).AddDays(1)).List<long>().ToList();
+            var lineas = new List<string>();
+            if (ids.Count > 0)
+            {
+                DataTable tabla = Consultar(@"select emp.clave, suc.clave, tcv.clave, isnull(doc.serie,''), doc.folio, doc.fechaEmision, cli.clave, cli.nombre,
+                        art.clave, det.descripcion, det.cantidad1, det.precioBase, det.subtotal, det.total
+                    from tblDocumentosVentasEmitidosDetalle det inner join tblDocumentosVentasEmitidos doc on doc.id = det.idDocumentoVentaEmitido
+                    inner join tblEmpresas emp on emp.id = doc.idEmpresa inner join tblSucursales suc on suc.id = doc.idSucursal
+                    inner join tblTiposComprobantesVentas tcv on tcv.id = doc.idDocumentoVenta left join tblClientes cli on cli.id = doc.idCliente
+                    inner join tblArticulos art on art.id = det.idArticulo
+                    where doc.id in (" + string.Join(",", ids) + ") order by emp.clave, suc.clave, doc.serie, doc.folio, det.id");
+                foreach (DataRow r in tabla.Rows)
+                    lineas.Add(string.Join("|", r.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyyMMdd")
+                        : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture).Replace("|", " "))));
+            }
+            string carpeta = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutRallanix");
+            System.IO.Directory.CreateDirectory(carpeta);
+            using (var zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("ventas.txt", string.Join("\r\n", lineas));
+                zip.Save(System.IO.Path.Combine(carpeta, nombre + ".zip"));
+            }
+        }
     }
 }
