@@ -96,6 +96,22 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Empty(layout(DateTime.Today.AddDays(1)));
         }
 
+        /// <summary>The month's analysis by seller, as its pop-up sends it (no title, company 0): the seller's invoices of the day.</summary>
+        [Fact]
+        public void ElAnalisisDeVentasPorVendedorImprimeLasVentasDelVendedor()
+        {
+            DosFacturas();
+            var parametros = new SuperADMINISTRADOR.Core.rptAnalisisVentaDiaUI
+            {
+                FechaInicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), FechaFin = DateTime.Today, StrWhere = "", NombreReporte = "", RangoFechas = "",
+                FechaInicioString = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToString("yyyyMMdd"), FechaFinString = DateTime.Today.ToString("yyyyMMdd")
+            };
+            string impresion = ventas.Llamar("GuardarParametrosAnalisisVentaDiaVendedor", new Dictionary<string, object> { { "objParametros", VelleLio.Base.View.JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("ANALISIS DE VENTAS POR VENDEDOR", impresion);
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("696.00", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -32,5 +32,19 @@ namespace SuperADMINISTRADOR.Web.Controllers
             ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerArchivoRallanix(nombre, fechaInicio, fechaFin, hql);
             return new JsonDataResult(JsonManager.CreateJSONMessage(true, nombre, string.Empty));
         }
+        /// <summary>
+        /// The month's sales analysis by seller (015 PopupImprimirAnalisisVentasVendedor): objParametros is the screen's
+        /// rptAnalisisVentaDiaUI as JSON (the month's first day to the day chosen); printed as the daily analysis by seller.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosAnalisisVentaDiaVendedor(string objParametros)
+        {
+            return ImprimirReporteVenta<rptAnalisisVentaDiaUI>(objParametros, (servicios, parametros) =>
+            {
+                parametros.StrWhere = parametros.StrWhere ?? "";
+                parametros.NombreReporte = string.IsNullOrEmpty(parametros.NombreReporte) ? "ANALISIS DE VENTAS POR VENDEDOR" : parametros.NombreReporte;
+                servicios.ObtenerAnalisisVentaDiaVendedor(parametros);
+            });
+        }
     }
 }

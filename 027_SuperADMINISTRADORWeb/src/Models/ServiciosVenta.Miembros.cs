@@ -678,7 +678,9 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void ObtenerAnalisisVentaDiaVendedor(rptAnalisisVentaDiaUI rptParametros)
         {
-            GuardarParametrosImpresion("rptAnalisisVentaDiaVendedor", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDiaVendedor(rptParametros));
+            // By seller: the daily analysis's own rows by seller (VentaDAO.ObtenerAnalisisVentaDiaVendedor builds no list).
+            rptParametros.TipoReporte = enumTipoReporteAnalisisVentaDia.Vendedor;
+            GuardarParametrosImpresion("rptAnalisisVentaDia", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDia(rptParametros));
         }
 
         public decimal ObtenerAnticiposFacturadosImporte(int idEmpresa, bool acumulado, string fecha)
