@@ -112,6 +112,46 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("696.00", impresion);
         }
 
+        /// <summary>
+        /// The daily analysis sent by mail: with no mail settings the code's own message; with the information panel's
+        /// settings (its screen saves them; by SQL) at the SMTP stand-in, the message reaches the predefined addresses
+        /// with the analysis's PDF attached.
+        /// </summary>
+        [Fact]
+        public void ElAnalisisDeVentasSeEnviaALasCuentasDelPanel()
+        {
+            DosFacturas();
+            var parametros = new SuperADMINISTRADOR.Core.rptAnalisisVentaDiaUI
+            {
+                NombreReporte = "ANALISIS DE VENTAS", FechaInicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), FechaFin = DateTime.Today, StrWhere = "", RangoFechas = "",
+                ExcluirClientes = "", ExcluirArticulos = "", TipoReporte = SuperADMINISTRADOR.Core.enumTipoReporteAnalisisVentaDia.Vendedor
+            };
+            var llamada = new Dictionary<string, object> { { "objParametros", VelleLio.Base.View.JsonManager.ConvertObjectToJSON(parametros) } };
+            Assert.Contains("no se ha configurado", ventas.Llamar("EnviarAnalisisVentasPorCorreo", llamada));
+
+            int puerto = new Random().Next(20000, 30000);
+            ventas.Ejecutar("insert into tblConfiguracionPanelInformacionGlobal (servidor, puerto, utilizaSSL, usuario, contrasena, correo, correosPredefinidos) " +
+                            "values ('127.0.0.1', '" + puerto + "', 0, 'ventas', 'secreto', 'ventas@empresa.mx', 'director@empresa.mx,gerente@empresa.mx')");
+            string exe = SuperADMINISTRADOR.Tests.Web.BaseDatosUtileriasTests.ExeSmtp();
+            using (var smtp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" " + puerto) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    smtp.StandardOutput.ReadLine();
+                    Assert.Equal("{success:true,message:''}", ventas.Llamar("EnviarAnalisisVentasPorCorreo", llamada));
+                    string correo = System.Linq.Enumerable.Last(System.Linq.Enumerable.Select(System.IO.Directory.GetFiles(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(exe), "Buzon"), "*.eml"), System.IO.File.ReadAllText),
+                        t => t.Contains("ventas@empresa.mx") && t.Contains("director@empresa.mx"));
+                    Assert.Contains("X-Envelope-To: director@empresa.mx, gerente@empresa.mx", correo);
+                    Assert.Contains("ANALISIS DE VENTAS", correo);
+                    Assert.Contains("application/pdf", correo);
+                }
+                finally
+                {
+                    smtp.Kill();
+                }
+            }
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -367,7 +367,7 @@ namespace SuperADMINISTRADOR.Tests.Web
             });
         }
 
-        static string ExeSmtp()
+        internal static string ExeSmtp()
         {
             for (var dir = new DirectoryInfo(Aplicacion.Carpeta()).Parent; dir != null; dir = dir.Parent)
             {

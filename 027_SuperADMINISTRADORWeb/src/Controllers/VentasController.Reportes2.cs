@@ -46,5 +46,34 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 servicios.ObtenerAnalisisVentaDiaVendedor(parametros);
             });
         }
+        /// <summary>
+        /// The daily sales analysis sent by mail (015 PopupAnalisisVentasImprimirEnviar, after its print): objParametros
+        /// as for GuardarParametrosAnalisisVentaDia; the analysis is rendered as PDF as Reportes/Visualizador renders it and
+        /// sent to the information panel's predefined addresses; the screen shows the message when success is false.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult EnviarAnalisisVentasPorCorreo(string objParametros)
+        {
+            var parametros = (rptAnalisisVentaDiaUI)JsonManager.ConvertJsonToObject(typeof(rptAnalisisVentaDiaUI), objParametros);
+            parametros.StrWhere = parametros.StrWhere ?? "";
+            var servicios = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+            try
+            {
+                servicios.ObtenerAnalisisVentaDia(parametros);
+                Session["EsEnvioCorreoTablero"] = true;
+                new ReportesController { ControllerContext = ControllerContext }.Visualizador();
+                string titulo = string.IsNullOrEmpty(parametros.NombreReporte) ? "ANALISIS DE VENTAS" : parametros.NombreReporte;
+                servicios.EnviarAnalisisVentasPorCorreo(titulo, int.Parse(sm.idEmpresa.ToString()), int.Parse(sm.idSucursal.ToString()));
+            }
+            catch (System.Exception ex)
+            {
+                return new JsonDataResult(JsonManager.CreateJSONMessage(false, ex.Message, string.Empty));
+            }
+            finally
+            {
+                Session.Remove("EsEnvioCorreoTablero");
+            }
+            return new JsonDataResult(JsonManager.CreateJSONMessage(true, "", string.Empty));
+        }
     }
 }

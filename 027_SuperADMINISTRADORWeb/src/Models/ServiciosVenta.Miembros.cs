@@ -380,12 +380,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.EliminarPagosPagares");
         }
 
-        public void EnviarAnalisisVentasPorCorreo(string titulo, int idEmpresa, int idSucursal)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.EnviarAnalisisVentasPorCorreo");
-        }
-
         public int EnviarComprobantesOffline(System.ServiceModel.BasicHttpBinding bin)
         {
             // Called from Controllers/ConfiguracionController.2.cs; its logic is in no file of the sources: still to be written.

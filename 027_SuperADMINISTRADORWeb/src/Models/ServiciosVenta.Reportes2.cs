@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.Utils;
 
 namespace SuperADMINISTRADOR.Web.Models
@@ -147,6 +148,24 @@ namespace SuperADMINISTRADOR.Web.Models
                 zip.AddEntry("ventas.txt", string.Join("\r\n", lineas));
                 zip.Save(System.IO.Path.Combine(carpeta, nombre + ".zip"));
             }
+        }
+        /// <summary>
+        /// Sends the sales analysis that Reportes/Visualizador has just rendered as PDF (its path in the session under
+        /// RutaReporteTablero, as for the CRM board) to the predefined addresses of the information panel's mail settings
+        /// (ConfiguracionPanelInformacionGlobal: server, port, SSL, user and its account), the title as subject.
+        /// </summary>
+        public void EnviarAnalisisVentasPorCorreo(string titulo, int idEmpresa, int idSucursal)
+        {
+            var panel = ((IServiciosConfiguracionPanelInformacionGlobal)Spring.Context.Support.ContextRegistry.GetContext()
+                .GetObject("ServiciosConfiguracionPanelInformacionGlobal")).FindAll().FirstOrDefault();
+            // As ConfiguracionController.EnviarCorreo answers a mail setting that is missing.
+            if (panel == null || string.IsNullOrEmpty(panel.Servidor))
+                throw new InvalidOperationException("No se pudo enviar el correo al destinatario. Probablemente el servidor de correo no este disponible o no se ha configurado.");
+            string archivo = System.Web.HttpContext.Current.Session["RutaReporteTablero"] as string;
+            var adjuntos = new List<System.Net.Mail.Attachment> { new System.Net.Mail.Attachment(archivo) };
+            string cuerpo = "Se anexa el " + titulo + " de la empresa " + sm.nombreEmpresa + ", sucursal " + sm.nombreSucursal + ".";
+            CorreoElectronico.Enviar(panel.Correo, panel.Servidor, int.Parse(panel.Puerto), panel.UtilizaSSL, panel.Usuario, panel.Contrasena,
+                panel.CorreosPredefinidos.Split(','), titulo, cuerpo, adjuntos, "", null, false);
         }
     }
 }
