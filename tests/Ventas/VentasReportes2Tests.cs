@@ -152,6 +152,21 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             }
         }
 
+        /// <summary>
+        /// The branch's cash close of the day (015 PupupContenidoCorteCajaSucursal): the two cash invoices make the amount to
+        /// pay in cash; nothing handed over yet.
+        /// </summary>
+        [Fact]
+        public void ElCorteDeCajaPorSucursalImprimeLasVentasDeContadoDelDia()
+        {
+            DosFacturas();
+            var llamada = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fecha", DateTime.Today.ToString("dd-MM-yyyy") }, { "detalleTotales", 1 }, { "rangoFecha", "HOY" } };
+            string impresion = ventas.Llamar("GuardarParametrosCorteCajaGeneralPorSucursal", llamada, true);
+            Assert.Contains("CORTE DE CAJA POR SUCURSAL HOY", impresion);
+            Assert.Contains("MATRIZ", impresion);
+            Assert.Contains("696.00", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

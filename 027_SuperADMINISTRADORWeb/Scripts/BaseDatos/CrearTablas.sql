@@ -43,6 +43,7 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [fechaMinimaProcesoContabilidad] [datetime] NULL,
     [descargaSAT] [bit] NULL,
     [fechaMinimaProcesoCXP] [datetime] NULL,
+    [fechaActivoVersion33] [datetime] NULL,
     [diasRestarFechaMinimaCXP] [int] NOT NULL DEFAULT 0,
     [claveAcceso] [varchar](250) NULL,
     [numeroEstaciones] [int] NOT NULL DEFAULT 0,

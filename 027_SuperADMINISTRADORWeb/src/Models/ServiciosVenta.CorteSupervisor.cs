@@ -47,11 +47,16 @@ namespace SuperADMINISTRADOR.Web.Models
         /// <summary>The documents of ObtenerAnticiposRecibidos, one a line with its cashier, customer and amount.</summary>
         public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleAnticiposRecibidos(int idEmp, int idSuc, int tipo, bool esRecibido, DateTime fecha, int idTrabajador = 0)
         {
+            return DetalleDelDia(esRecibido ? "doc.totalComprobante" : "doc.aplicadoAnticipo",
+                "and doc.fechaCancelacion is null and td.clave in (1,30) and " + (esRecibido ? "doc.esAnticipo = 1" : "doc.aplicadoAnticipo <> 0"), idEmp, idSuc, idTrabajador, fecha, tipo);
+        }
+
+        /// <summary>The documents of the day (FiltroDelDia and the condition), one a line with its cashier, customer and amount.</summary>
+        private IList<DetalleCorteCajaSucursalContado> DetalleDelDia(string importe, string condicion, int idEmp, int idSuc, int idTrabajador, DateTime fecha, int tipo)
+        {
             DataTable tabla = Consultar("select doc.id, isnull(u.clave,0), isnull(u.nombre,''), isnull(c.clave,''), isnull(c.nombre,''), isnull(doc.serie,''), doc.folio, doc.fechaEmision, "
-                + (esRecibido ? "doc.totalComprobante" : "doc.aplicadoAnticipo")
-                + FiltroDelDia.Replace("where", "left join tblUsuarios u on u.id = doc.idTrabajador left join tblClientes c on c.id = doc.idCliente where")
-                + "and doc.fechaCancelacion is null and td.clave in (1,30) and " + (esRecibido ? "doc.esAnticipo = 1" : "doc.aplicadoAnticipo <> 0") + " order by doc.folio",
-                idEmp, idSuc, idTrabajador, fecha.ToString("yyyyMMdd"), tipo);
+                + importe + FiltroDelDia.Replace("where", "left join tblUsuarios u on u.id = doc.idTrabajador left join tblClientes c on c.id = doc.idCliente where")
+                + condicion + " order by doc.folio", idEmp, idSuc, idTrabajador, fecha.ToString("yyyyMMdd"), tipo);
             return tabla.Rows.Cast<DataRow>().Select(r => new DetalleCorteCajaSucursalContado
             {
                 IdVenta = Convert.ToInt64(r[0]), ClaveUsuario = Convert.ToInt32(r[1]), NombreUsuario = r[2].ToString(), ClaveCliente = r[3].ToString(),
@@ -74,6 +79,39 @@ namespace SuperADMINISTRADOR.Web.Models
                 where cv.pagoA = 2 and c.idEmpresa = @p0 and (@p1 = 0 or c.idSucursal = @p1) and (@p2 = 0 or c.idTrabajador = @p2)
                   and convert(varchar, c.fecha, 112) = @p3", idEmp, idSuc, idTrabajador, fecha.ToString("yyyyMMdd")).Rows[0][0];
             return valor == DBNull.Value ? 0 : Convert.ToDecimal(valor);
+        }
+
+        /// <summary>The documents of ObtenerTotalVentasPorTipoCuentaDeVenta (the branch's day, every cashier), one a line.</summary>
+        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleVentasPorTipoCuentaDeVenta(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
+        {
+            return DetalleDelDia("doc.totalComprobante", "and td.clave in (1,30) and doc.fechaCancelacion is null", idEmp, idSuc, 0, fecha, tipo);
+        }
+
+        /// <summary>The credit notes of ObtenerMontoNotasCreditoAplicadas (the branch's day, every cashier), one a line.</summary>
+        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleNotasCreditoAplicadas(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
+        {
+            return DetalleDelDia("doc.totalComprobante", "and td.clave = 50 and doc.fechaCancelacion is null", idEmp, idSuc, 0, fecha, tipo);
+        }
+
+        /// <summary>The advances that the day's cancelled sales of an account kind had applied (ObtenerTotalVentasPorTipoCuentaDeVenta's own case).</summary>
+        public decimal ObtenerAplicacionAnticiposCancelados(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha)
+        {
+            return ObtenerTotalVentasPorTipoCuentaDeVenta(idEmp, idSuc, idTrabajador, tipo, fecha, true);
+        }
+
+        /// <summary>The changes of ObtenerMontoCambiosCuentaVentaAplicados, one a line with its cashier, customer and total.</summary>
+        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleCambiosCuentaVentaAplicados(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
+        {
+            DataTable tabla = Consultar(@"select isnull(u.clave,0), isnull(u.nombre,''), isnull(cl.clave,''), isnull(cl.nombre,''), isnull(c.serie,''), c.folio, c.fecha, c.total
+                from tblCambiosCuentasVentas c inner join tblCuentasVentas cv on cv.id = c.idCuentaNueva
+                left join tblUsuarios u on u.id = c.idTrabajador left join tblClientes cl on cl.id = c.idCliente
+                where cv.pagoA = 2 and c.idEmpresa = @p0 and (@p1 = 0 or c.idSucursal = @p1) and (@p2 = 0 or c.idTrabajador = @p2)
+                  and convert(varchar, c.fecha, 112) = @p3 order by c.folio", idEmp, idSuc, idTrabajador, fecha.ToString("yyyyMMdd"));
+            return tabla.Rows.Cast<DataRow>().Select(r => new DetalleCorteCajaSucursalContado
+            {
+                ClaveUsuario = Convert.ToInt32(r[0]), NombreUsuario = r[1].ToString(), ClaveCliente = r[2].ToString(), NombreCliente = r[3].ToString(),
+                Serie = r[4].ToString(), Folio = Convert.ToInt64(r[5]), Fecha = Convert.ToDateTime(r[6]), Importe = Convert.ToDecimal(r[7])
+            }).ToList();
         }
 
         /// <summary>

@@ -683,12 +683,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerAnticiposFacturadosImporte");
         }
 
-        public decimal ObtenerAplicacionAnticiposCancelados(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAplicacionAnticiposCancelados");
-        }
-
         public decimal ObtenerBonificacionesParaArticuloCosteo(int idEmpresa, int idSucursal, DateTime fechaInicial, DateTime fechaFinal)
         {
             return _DAO.ObtenerBonificacionesParaArticuloCosteo(idEmpresa, idSucursal, fechaInicial, fechaFinal);
@@ -824,28 +818,10 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerDescuentoFinanciero");
         }
 
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleCambiosCuentaVentaAplicados(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleCambiosCuentaVentaAplicados");
-        }
-
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleNotasCreditoAplicadas(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleNotasCreditoAplicadas");
-        }
-
         public List<VentaDetalleMonitor> ObtenerDetallePedido(int idEmpresa, int idSucursal, long idPedido)
         {
             // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
             throw new NotImplementedException("ServiciosVenta.ObtenerDetallePedido");
-        }
-
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleVentasPorTipoCuentaDeVenta(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleVentasPorTipoCuentaDeVenta");
         }
 
         public IList<DiarioBancosCorteCaja> ObtenerDiarioBancosCaja(int idEmpresa, string fecha, int idSucursal)
