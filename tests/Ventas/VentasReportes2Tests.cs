@@ -3,6 +3,7 @@
 // invoices A1/A2 (T1 2 x 100.00, T2 1 x 100.00) saved by Ventas/GuardarVentaMovil; prints through Reportes/Visualizador.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Ventas
@@ -165,6 +166,30 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("CORTE DE CAJA POR SUCURSAL HOY", impresion);
             Assert.Contains("MATRIZ", impresion);
             Assert.Contains("696.00", impresion);
+        }
+
+        /// <summary>
+        /// The cash close's payment forms (015 PopupCorteCajaFormasPago): each invoice's cash payment, their sum by form, and
+        /// the print; another day has none.
+        /// </summary>
+        [Fact]
+        public void LasFormasDePagoDelCorteListanLosPagosDeLasFacturas()
+        {
+            DosFacturas();
+            Func<bool, bool, DateTime, Dictionary<string, object>> llamada = (esTotales, reporte, dia) => new Dictionary<string, object>
+            {
+                { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fecha", dia.ToString("yyyyMMdd") }, { "idCajero", 0 }, { "esTotales", esTotales }, { "esReporte", reporte }
+            };
+            var detalle = (List<SuperADMINISTRADOR.Core.VentaAgrupada>)VelleLio.Base.View.JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.VentaAgrupada>), ventas.Llamar("ObtenerVentasFormasPago", llamada(false, false, DateTime.Today)));
+            Assert.Equal(new long[] { 1, 2 }, detalle.Select(d => d.Folio));
+            Assert.All(detalle, d => { Assert.Equal("EFECTIVO", d.FormaPago); Assert.Equal(348m, d.Total); });
+            var totales = (List<SuperADMINISTRADOR.Core.VentaAgrupada>)VelleLio.Base.View.JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.VentaAgrupada>), ventas.Llamar("ObtenerVentasFormasPago", llamada(true, false, DateTime.Today)));
+            Assert.Equal(696m, Assert.Single(totales).Total);
+            string impresion = ventas.Llamar("ObtenerVentasFormasPago", llamada(false, true, DateTime.Today), true);
+            Assert.Contains("FACTURAS POR FORMAS DE PAGO", impresion);
+            Assert.Contains("EFECTIVO", impresion);
+            Assert.Contains("348.00", impresion);
+            Assert.Equal("[]", ventas.Llamar("ObtenerVentasFormasPago", llamada(false, false, DateTime.Today.AddDays(1))));
         }
 
         public void Dispose()

@@ -1368,12 +1368,6 @@ namespace SuperADMINISTRADOR.Web.Models
             GuardarParametrosImpresion("rptVentasBonos", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasBonos(rptParametros));
         }
 
-        public IList<VentaAgrupada> ObtenerVentasFormasPago(int idEmpresa, int idSucursal, string fecha, int idCajero, bool esTotales)
-        {
-            // Called from Controllers/VentasController.35.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasFormasPago");
-        }
-
         public IList<VentaNeta> ObtenerVentasNetas(IList<Linea> lineas, string fechaInicio, string fechaFin, string where, int tipoAcumulado, string fechaAcumuladoInicio, string fechaAcumuladoFin, string tipoFiltro, int lineasSel, int totalLineas)
         {
             // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.

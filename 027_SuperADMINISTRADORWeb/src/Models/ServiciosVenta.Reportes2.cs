@@ -167,5 +167,29 @@ namespace SuperADMINISTRADOR.Web.Models
             CorreoElectronico.Enviar(panel.Correo, panel.Servidor, int.Parse(panel.Puerto), panel.UtilizaSSL, panel.Usuario, panel.Contrasena,
                 panel.CorreosPredefinidos.Split(','), titulo, cuerpo, adjuntos, "", null, false);
         }
+        /// <summary>
+        /// The cash close's invoices by payment form (015 PopupCorteCajaFormasPago): the payments of the invoices and
+        /// tickets (types 1 and 30) in force of a company, branch and cashier (0: all) issued on the day (yyyyMMdd), one
+        /// line each with the payment method's name; esTotales: one line per branch and payment method with its sum.
+        /// </summary>
+        public IList<VentaAgrupada> ObtenerVentasFormasPago(int idEmpresa, int idSucursal, string fecha, int idCajero, bool esTotales)
+        {
+            string columnas = esTotales ? "emp.clave, emp.nombre, suc.clave, suc.nombre, '', 0, sum(p.importe), isnull(mp.nombre,'')"
+                : "emp.clave, emp.nombre, suc.clave, suc.nombre, isnull(doc.serie,''), doc.folio, p.importe, isnull(mp.nombre,'')";
+            DataTable tabla = Consultar("select " + columnas + @" from tblDocumentosVentasEmitidosPagos p
+                inner join tblDocumentosVentasEmitidos doc on doc.id = p.idDocumentoVentaEmitido
+                inner join tblTiposComprobantesVentas tcv on tcv.id = doc.idDocumentoVenta inner join tblTiposDocumentos td on td.id = tcv.idComprobanteTipo
+                inner join tblEmpresas emp on emp.id = doc.idEmpresa inner join tblSucursales suc on suc.id = doc.idSucursal
+                left join tblMetodosPago mp on mp.id = p.idMetodoPago
+                where td.clave in (1,30) and doc.fechaCancelacion is null and doc.idEmpresa = @p0 and (@p1 = 0 or doc.idSucursal = @p1)
+                  and (@p2 = 0 or doc.idTrabajador = @p2) and convert(varchar, doc.fechaEmision, 112) = @p3 "
+                + (esTotales ? "group by emp.clave, emp.nombre, suc.clave, suc.nombre, mp.nombre order by emp.clave, suc.clave, mp.nombre"
+                    : "order by emp.clave, suc.clave, doc.serie, doc.folio, p.id"), idEmpresa, idSucursal, idCajero, fecha);
+            return tabla.Rows.Cast<DataRow>().Select(r => new VentaAgrupada
+            {
+                ClaveEmpresa = Convert.ToInt32(r[0]), NombreEmpresa = r[1].ToString(), ClaveSucursal = Convert.ToInt32(r[2]), NombreSucursal = r[3].ToString(),
+                Serie = r[4].ToString(), Folio = Convert.ToInt64(r[5]), Total = Convert.ToDecimal(r[6]), FormaPago = r[7].ToString()
+            }).ToList();
+        }
     }
 }
