@@ -192,6 +192,31 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("[]", ventas.Llamar("ObtenerVentasFormasPago", llamada(false, false, DateTime.Today.AddDays(1))));
         }
 
+        /// <summary>
+        /// The home page's sales board: this month's 600.00 before VAT against MATRIZ's budget of 1200 (50 %), by branch and
+        /// by seller; the seller excluded by key leaves nothing.
+        /// </summary>
+        [Fact]
+        public void ElTableroDeVentasAcumulaLasVentasContraElPresupuesto()
+        {
+            DosFacturas();
+            // The month's budget of MATRIZ (the budgets' screen; by SQL), on the predefined months.
+            ventas.Ejecutar("insert into tblAsignacionesPresupuestosSucursales (anio, idMes) select " + DateTime.Today.Year + ", id from tblMeses where clave = " + DateTime.Today.Month);
+            ventas.Ejecutar("insert into tblAsignacionesPresupuestosSucursalesDetalle (idAsignacionPresupuesto, idSucursal, presupuesto) select id, 1, 1200 from tblAsignacionesPresupuestosSucursales");
+            Func<string, SuperADMINISTRADOR.Core.TableroVentas> tablero = excluir => (SuperADMINISTRADOR.Core.TableroVentas)VelleLio.Base.View.JsonManager.ConvertJsonToObject(typeof(SuperADMINISTRADOR.Core.TableroVentas),
+                ventas.Llamar("ObtenerAcumuladoVentasTablero", new Dictionary<string, object> { { "idEmpresa", 1 }, { "fecha", DateTime.Today.ToString("dd-MM-yyyy") }, { "vendedoresExcluir", excluir } }));
+            var leido = tablero("");
+            Assert.Equal(600m, leido.VentasMesActual);
+            Assert.Equal(600m, leido.VentasAnioActual);
+            Assert.Equal(0m, leido.VentasMesAnterior);
+            Assert.Equal(50m, leido.PorcentajeCumplidoMensual);
+            var sucursal = Assert.Single(leido.VentasSucursales);
+            Assert.Equal("MATRIZ", sucursal.Sucursal);
+            Assert.Equal(1200m, sucursal.Presupuesto);
+            Assert.Equal("SUPERVISOR", Assert.Single(leido.VentasVendedores).Vendedor);
+            Assert.Equal(0m, tablero("1").VentasMesActual);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

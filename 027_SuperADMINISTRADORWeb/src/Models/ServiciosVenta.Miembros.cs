@@ -659,12 +659,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoProduccionTablero");
         }
 
-        public TableroVentas ObtenerAcumuladoVentasTablero(int idEmpresa, string fecha, string vendedoresExcluir)
-        {
-            // Called from Controllers/VentasController.10.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoVentasTablero");
-        }
-
         public void ObtenerAnalisisVentaDia(rptAnalisisVentaDiaUI rptParametros)
         {
             GuardarParametrosImpresion("rptAnalisisVentaDia", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDia(rptParametros));

@@ -191,5 +191,63 @@ namespace SuperADMINISTRADOR.Web.Models
                 Serie = r[4].ToString(), Folio = Convert.ToInt64(r[5]), Total = Convert.ToDecimal(r[6]), FormaPago = r[7].ToString()
             }).ToList();
         }
+        /// <summary>
+        /// The home page's sales board (015 Principal, fecha dd-MM-yyyy), as the expense board is built (ArmarTableroGastos):
+        /// the company's sales before VAT (invoices and tickets in force less credit notes) of the year and month up to the
+        /// day, of the previous year up to the same day and whole, of the previous month; the branches' sales budgets of
+        /// the year and month (tblAsignacionesPresupuestosSucursales) and what was sold of them in percent (100 with no
+        /// budget); the month's forecast; a row per branch and per seller (those of vendedoresExcluir, seller keys, left
+        /// out) with sales or a budget in the month.
+        /// </summary>
+        public TableroVentas ObtenerAcumuladoVentasTablero(int idEmpresa, string fecha, string vendedoresExcluir)
+        {
+            DateTime dia = DateTime.ParseExact(fecha, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            DateTime inicioAnio = new DateTime(dia.Year, 1, 1), inicioMes = new DateTime(dia.Year, dia.Month, 1);
+            var ventas = Consultar(@"select doc.idSucursal, isnull(u.nombre,'SIN VENDEDOR'), doc.fechaEmision,
+                    (case when td.clave = 50 then -1 else 1 end) * isnull((select sum(det.subtotal) from tblDocumentosVentasEmitidosDetalle det where det.idDocumentoVentaEmitido = doc.id),0)
+                from tblDocumentosVentasEmitidos doc inner join tblTiposComprobantesVentas tcv on tcv.id = doc.idDocumentoVenta
+                inner join tblTiposDocumentos td on td.id = tcv.idComprobanteTipo left join tblUsuarios u on u.id = doc.idVendedor
+                where td.clave in (1,30,50) and doc.fechaCancelacion is null and isnull(doc.esVentaGlobal,0) = 0 and doc.idEmpresa = @p0
+                  and doc.fechaEmision >= @p1 and doc.fechaEmision < @p2"
+                + (string.IsNullOrEmpty(vendedoresExcluir) ? "" : " and isnull(u.clave,0) not in (" + string.Join(",", vendedoresExcluir.Split(',').Select(ValorSql)) + ")"),
+                idEmpresa, inicioAnio.AddYears(-1), dia.AddDays(1)).Rows.Cast<DataRow>()
+                .Select(r => new { Sucursal = Convert.ToInt32(r[0]), Vendedor = r[1].ToString(), Fecha = Convert.ToDateTime(r[2]).Date, Importe = Convert.ToDecimal(r[3]) }).ToList();
+            var presupuestos = Consultar(@"select d.idSucursal, m.clave, d.presupuesto from tblAsignacionesPresupuestosSucursales a
+                    inner join tblAsignacionesPresupuestosSucursalesDetalle d on d.idAsignacionPresupuesto = a.id inner join tblMeses m on m.id = a.idMes
+                    inner join tblSucursales s on s.id = d.idSucursal where s.idEmpresa = @p0 and a.anio = @p1", idEmpresa, dia.Year).Rows.Cast<DataRow>()
+                .Select(r => new { Sucursal = Convert.ToInt32(r[0]), Mes = Convert.ToInt32(r[1]), Importe = Convert.ToDecimal(r[2]) }).ToList();
+            var sucursales = Consultar("select id, nombre from tblSucursales where idEmpresa = @p0 order by clave", idEmpresa).Rows.Cast<DataRow>()
+                .Select(r => new { Id = Convert.ToInt32(r[0]), Nombre = r[1].ToString() }).ToList();
+            Func<DateTime, DateTime, decimal> suma = (desde, hasta) => ventas.Where(v => v.Fecha >= desde && v.Fecha <= hasta).Sum(v => v.Importe);
+            Func<decimal, decimal, decimal> cumplido = (venta, presupuesto) => presupuesto > 0 ? Math.Round(venta / presupuesto * 100, 2) : 100;
+            Func<decimal, decimal> pronostico = venta => Math.Round(venta / dia.Day * DateTime.DaysInMonth(dia.Year, dia.Month), 2);
+            var delMes = ventas.Where(v => v.Fecha >= inicioMes && v.Fecha <= dia).ToList();
+            var tablero = new TableroVentas
+            {
+                VentasAnioActual = suma(inicioAnio, dia), VentasAnioAnterior = suma(inicioAnio.AddYears(-1), dia.AddYears(-1)),
+                VentasAnioAnteriorCompleto = suma(inicioAnio.AddYears(-1), inicioAnio.AddDays(-1)), VentasMesActual = suma(inicioMes, dia),
+                VentasMesAnterior = suma(inicioMes.AddMonths(-1), inicioMes.AddDays(-1)),
+                PresuPuestoAnual = presupuestos.Sum(p => p.Importe), PresupuestoMensual = presupuestos.Where(p => p.Mes == dia.Month).Sum(p => p.Importe),
+                VentasSucursales = new List<AcumuladoVentasSucursal>(),
+                VentasVendedores = delMes.GroupBy(v => v.Vendedor).OrderBy(g => g.Key).Select(g => new AcumuladoVentasVendedor
+                {
+                    Vendedor = g.Key, Venta = g.Sum(v => v.Importe), Cumplido = 100, Pronostico = pronostico(g.Sum(v => v.Importe))
+                }).ToList()
+            };
+            tablero.PorcentajeCumplidoAnioActual = cumplido(tablero.VentasAnioActual, tablero.PresuPuestoAnual);
+            tablero.PorcentajeCumplidoMensual = cumplido(tablero.VentasMesActual, tablero.PresupuestoMensual);
+            tablero.PronosticoMensual = pronostico(tablero.VentasMesActual);
+            foreach (var sucursal in sucursales)
+            {
+                decimal venta = delMes.Where(v => v.Sucursal == sucursal.Id).Sum(v => v.Importe);
+                decimal presupuesto = presupuestos.Where(p => p.Sucursal == sucursal.Id && p.Mes == dia.Month).Sum(p => p.Importe);
+                if (venta != 0 || presupuesto != 0)
+                    tablero.VentasSucursales.Add(new AcumuladoVentasSucursal
+                    {
+                        Sucursal = sucursal.Nombre, Presupuesto = presupuesto, Venta = venta, Cumplido = cumplido(venta, presupuesto), Pronostico = pronostico(venta)
+                    });
+            }
+            return tablero;
+        }
     }
 }
