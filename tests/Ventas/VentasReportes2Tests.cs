@@ -217,6 +217,21 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(0m, tablero("1").VentasMesActual);
         }
 
+        /// <summary>The sales chart by line (lines set on the articles by SQL, as the articles' screen keeps them): screws 400.00 (66.67 %), nuts 200.00.</summary>
+        [Fact]
+        public void LaGraficaDeVentasSumaLasVentasPorLinea()
+        {
+            DosFacturas();
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (10, 'TORNILLERIA', 1); insert into tblNiveles (clave, nombre, numeroNivel) values (20, 'TUERCAS', 1)");
+            ventas.Ejecutar("update tblArticulos set idLinea = (select id from tblNiveles where clave = 10) where clave = 'T1'; update tblArticulos set idLinea = (select id from tblNiveles where clave = 20) where clave = 'T2'");
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            var llamada = new Dictionary<string, object> { { "sql", " and (emp.clave = 1)" }, { "agrupado", 2 }, { "tipoGrafica", 2 }, { "rangoFecha", "HOY" }, { "titulo", "VENTAS" }, { "fechaInicio", hoy }, { "fechaFin", hoy } };
+            string impresion = ventas.Llamar("GuardarParametrosGraficaVentas", llamada, true);
+            Assert.Contains("VENTAS POR LÍNEA HOY", impresion);
+            Assert.Contains("TORNILLERIA\n400.00\n66.67", impresion);
+            Assert.Contains("TUERCAS\n200.00\n33.33", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

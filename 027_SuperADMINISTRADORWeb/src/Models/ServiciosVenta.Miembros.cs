@@ -800,12 +800,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerConsignadoVenta");
         }
 
-        public IList<VentaGrafica> ObtenerDatosGraficaVentas(string where, int agrupado, string fechaInicio, string fechaFin)
-        {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDatosGraficaVentas");
-        }
-
         public decimal ObtenerDescuentoFinanciero(Venta v)
         {
             // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.

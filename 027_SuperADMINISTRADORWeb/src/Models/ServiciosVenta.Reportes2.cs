@@ -249,5 +249,28 @@ namespace SuperADMINISTRADOR.Web.Models
             }
             return tablero;
         }
+        /// <summary>
+        /// The sales chart's data (015 Ventas/Graficas/PopupGraficas): the sales before VAT (the lines of the invoices and
+        /// tickets in force) issued between the two days (yyyyMMdd) that the screen's filter keeps (" and (...)" over emp,
+        /// suc, cli, cat, ven), added by category (agrupado 1), line (2) or seller (3), each with its share of the total.
+        /// </summary>
+        public IList<VentaGrafica> ObtenerDatosGraficaVentas(string where, int agrupado, string fechaInicio, string fechaFin)
+        {
+            string concepto = agrupado == 1 ? "isnull(cat.nombre,'SIN CATEGORIA')" : agrupado == 2 ? "isnull(lin.nombre,'SIN LINEA')" : "isnull(ven.nombre,'SIN VENDEDOR')";
+            DataTable tabla = Consultar("select " + concepto + @", sum(det.subtotal) from tblDocumentosVentasEmitidosDetalle det
+                inner join tblDocumentosVentasEmitidos doc on doc.id = det.idDocumentoVentaEmitido
+                inner join tblTiposComprobantesVentas tcv on tcv.id = doc.idDocumentoVenta inner join tblTiposDocumentos td on td.id = tcv.idComprobanteTipo
+                inner join tblEmpresas emp on emp.id = doc.idEmpresa inner join tblSucursales suc on suc.id = doc.idSucursal
+                left join tblClientes cli on cli.id = doc.idCliente left join tblUsuarios ven on ven.id = doc.idVendedor
+                inner join tblArticulos art on art.id = det.idArticulo left join tblCategoriasArticulos cat on cat.id = art.idCategoria
+                left join tblNiveles lin on lin.id = art.idLinea
+                where td.clave in (1,30) and doc.fechaCancelacion is null and convert(varchar, doc.fechaEmision, 112) between @p0 and @p1 " + (where ?? "")
+                + " group by " + concepto + " order by 2 desc", fechaInicio, fechaFin);
+            decimal total = tabla.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r[1]));
+            return tabla.Rows.Cast<DataRow>().Select(r => new VentaGrafica
+            {
+                Concepto = r[0].ToString(), Importe = Convert.ToDecimal(r[1]), Porcentaje = total == 0 ? 0 : Math.Round(Convert.ToDecimal(r[1]) / total * 100, 2)
+            }).ToList();
+        }
     }
 }
