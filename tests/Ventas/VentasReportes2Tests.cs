@@ -232,6 +232,27 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("TUERCAS\n200.00\n33.33", impresion);
         }
 
+        /// <summary>
+        /// The monthly vouchers' report printed: the month's vouchers of the issuer as Ventas/CFDGenerarDatosReporteSL stores
+        /// them in tblCFDReporteMensual (by SQL), one cancelled; another month's voucher is left out.
+        /// </summary>
+        [Fact]
+        public void ElReporteMensualDeComprobantesImprimeLosDelMes()
+        {
+            ventas.Ejecutar("insert into tblCFDReporteMensual (emisorRFC, receptorRFC, serie, folio, fechaExpedicion, montoTotal, montoIva, estatus, anioGenerado, mesGenerado, esquema) values " +
+                            "('EMP010101AAA', 'CLI010101BBB', 'A', '15', '20260305', 1160, 160, 3, 2026, 3, 1), ('EMP010101AAA', 'CLI010101BBB', 'A', '16', '20260306', 580, 80, 2, 2026, 3, 1), " +
+                            "('EMP010101AAA', 'CLI010101BBB', 'A', '99', '20260405', 999, 0, 3, 2026, 4, 1)");
+            var llamada = new Dictionary<string, object> { { "anio", 2026 }, { "mes", 3 }, { "rfcEmpresa", "EMP010101AAA" }, { "idEmpresa", 1 }, { "esquema", 1 },
+                { "incluyoArchivo", false }, { "importeArchivoAntesIVA", 0m }, { "totalGeneral", 1740m } };
+            string impresion = ventas.Llamar("GuardarParametrosReporteMensualCFD", llamada, true);
+            Assert.Contains("REPORTE MENSUAL DE COMPROBANTES EMP010101AAA", impresion);
+            Assert.Contains("CLI010101BBB", impresion);
+            Assert.Contains("16", impresion);
+            Assert.Contains("CANCELADO", impresion);
+            Assert.Contains("VIGENTE", impresion);
+            Assert.DoesNotContain("999", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

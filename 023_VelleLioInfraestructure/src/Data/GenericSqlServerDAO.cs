@@ -228,6 +228,8 @@ namespace VelleLio.Infraestructure.Data
         private SqlCommand CrearComandoParametros(string SQLQuery, SqlTransaction sqlTrans, object[] valores)
         {
             SqlCommand cmd;
+            if (sqlTrans == null && _conn == null)
+                sqlTrans = VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(new VelleLio.Base.View.SessionManager().currentDataBase);
             if (sqlTrans != null)
             {
                 cmd = sqlTrans.Connection.CreateCommand();
@@ -250,7 +252,7 @@ namespace VelleLio.Infraestructure.Data
         private void CerrarComandoParametros(SqlCommand cmd, SqlTransaction sqlTrans)
         {
             cmd.Dispose();
-            if (sqlTrans == null)
+            if (cmd.Transaction == null)
             {
                 _conn.Close();
             }

@@ -75,5 +75,29 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
             return new JsonDataResult(JsonManager.CreateJSONMessage(true, "", string.Empty));
         }
+        /// <summary>
+        /// The monthly vouchers' report printed (015 Fiscal/ReporteMensual, after Ventas/CFDGenerarDatosReporteSL has stored
+        /// the month's vouchers of the issuer in tblCFDReporteMensual): those rows (series, folio, day, receiver's RFC,
+        /// total and state) under the key ReporteMensualCFD (rptCfdMensual); ExtraParams carries whether a file was added,
+        /// its amount before VAT and the general total.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosReporteMensualCFD(int anio, int mes, string rfcEmpresa, int idEmpresa, int esquema, bool incluyoArchivo, decimal importeArchivoAntesIVA, decimal totalGeneral)
+        {
+            var servicio = (VelleLio.Infraestructure.Core.BusinessInterfaces.IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD");
+            System.Data.DataTable tabla = servicio.ObtenerComprobantesTablaReporteMensualCFD(rfcEmisor: rfcEmpresa, anioGenerado: anio, mesGenerado: mes, esquema: esquema);
+            var filas = new System.Collections.ArrayList();
+            foreach (System.Data.DataRow r in tabla.Rows)
+                filas.Add(new object[] { r["serie"], r["folio"], r["fechaExpedicion"], r["receptorRFC"], r["montoTotal"],
+                    r["estatus"] == System.DBNull.Value ? "" : ((VelleLio.CFD.Documentos.EstatusDoc)System.Convert.ToInt32(r["estatus"])).ToString().ToUpper() });
+            Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "REPORTE MENSUAL DE COMPROBANTES " + rfcEmpresa, Rango = mes.ToString("00") + "/" + anio, TipoReporte = "true",
+                Entidad = "ReporteMensualCFD", Reporte = "rptCfdMensual", Hql = "", Seleccion = "",
+                ExtraParams = incluyoArchivo + "|" + importeArchivoAntesIVA + "|" + totalGeneral,
+                ListObject = VelleLio.Base.Utils.Tools.GetDynamicObjects(filas, new[] { "Serie", "Folio", "Fecha", "Rfc", "Importe", "Estado" }, "ComprobanteMensual")
+            };
+            return new JsonDataResult("{success:true}");
+        }
     }
 }
