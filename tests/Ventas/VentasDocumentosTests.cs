@@ -142,14 +142,15 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                     {
                         if (dominio.GetData("cuerpo") is byte[] cuerpo)
                             typeof(System.Web.HttpRequest).GetField("input_stream", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(peticion.Context.Request, new MemoryStream(cuerpo));
-                        // VentasController, or the controller of the same assembly that the domain's "controlador" names.
+                        // VentasController, or the controller that the domain's "controlador" or the action's prefix names ("Control/EliminarEntidad").
+                        string[] nombre = ((string)dominio.GetData("accion")).Split('/');
                         var ventas = (System.Web.Mvc.Controller)Activator.CreateInstance(typeof(SuperADMINISTRADOR.Web.Controllers.VentasController).Assembly.GetType(
-                            "SuperADMINISTRADOR.Web.Controllers." + ((string)dominio.GetData("controlador") ?? "VentasController")));
+                            "SuperADMINISTRADOR.Web.Controllers." + ((string)dominio.GetData("controlador") ?? (nombre.Length > 1 ? nombre[0] + "Controller" : "VentasController"))));
                         ventas.ControllerContext = peticion.ControllerContext();
                         NHibernateHelper.Instance.GetCurrentTransaction(baseDatos);
                         var parametros = (Dictionary<string, object>)dominio.GetData("parametros");
                         MethodInfo accion = ventas.GetType().GetMethods()
-                            .First(m => m.Name == (string)dominio.GetData("accion") && m.GetParameters().All(p => p.IsOptional || parametros.ContainsKey(p.Name)));
+                            .First(m => m.Name == nombre[nombre.Length - 1] && m.GetParameters().All(p => p.IsOptional || parametros.ContainsKey(p.Name)));
                         object[] argumentos = accion.GetParameters().Select(p => parametros.ContainsKey(p.Name) ? Convert.ChangeType(parametros[p.Name], p.ParameterType) : p.DefaultValue).ToArray();
                         ((System.Web.Mvc.ActionResult)accion.Invoke(ventas, argumentos)).ExecuteResult(peticion.ControllerContext());
                         peticion.Context.Response.Flush();
@@ -179,6 +180,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 throw new InvalidOperationException(e.ToString());
             }
         }
+
+        /// <summary>The application's folder, where the actions write their files.</summary>
+        internal string Carpeta { get { return aplicacion.Directorio; } }
 
         internal string Llamar(string accion, Dictionary<string, object> parametros, bool imprimir = false, byte[] cuerpo = null, string controlador = null)
         {

@@ -362,12 +362,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.EliminarPagosPagares");
         }
 
-        public void EnviarAnalisisVentasPorCorreo(string titulo, int idEmpresa, int idSucursal)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.EnviarAnalisisVentasPorCorreo");
-        }
-
         public int EnviarComprobantesOffline(System.ServiceModel.BasicHttpBinding bin)
         {
             // Called from Controllers/ConfiguracionController.2.cs; its logic is in no file of the sources: still to be written.
@@ -514,18 +508,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.GuardarParametrosCFDSL");
         }
 
-        public IList<object> GuardarParametrosComprobantesPendientesSurtir(string conn, string query, bool mostrarColSurtidoPerido, int contenido = 1)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtir");
-        }
-
-        public DataTable GuardarParametrosComprobantesPendientesSurtirExcel(string conn, string query, bool mostrarColSurtidoPerido, int contenido = 1)
-        {
-            // Called from Controllers/VentasController.27.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtirExcel");
-        }
-
         public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
         {
             // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
@@ -638,12 +620,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoProduccionTablero");
         }
 
-        public TableroVentas ObtenerAcumuladoVentasTablero(int idEmpresa, string fecha, string vendedoresExcluir)
-        {
-            // Called from Controllers/VentasController.10.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoVentasTablero");
-        }
-
         public void ObtenerAnalisisVentaDia(rptAnalisisVentaDiaUI rptParametros)
         {
             GuardarParametrosImpresion("rptAnalisisVentaDia", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDia(rptParametros));
@@ -651,25 +627,15 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void ObtenerAnalisisVentaDiaVendedor(rptAnalisisVentaDiaUI rptParametros)
         {
-            GuardarParametrosImpresion("rptAnalisisVentaDiaVendedor", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDiaVendedor(rptParametros));
+            // By seller: the daily analysis's own rows by seller (VentaDAO.ObtenerAnalisisVentaDiaVendedor builds no list).
+            rptParametros.TipoReporte = enumTipoReporteAnalisisVentaDia.Vendedor;
+            GuardarParametrosImpresion("rptAnalisisVentaDia", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDia(rptParametros));
         }
 
         public decimal ObtenerAnticiposFacturadosImporte(int idEmpresa, bool acumulado, string fecha)
         {
             // Nothing in the built server code calls it.
             throw new NotImplementedException("ServiciosVenta.ObtenerAnticiposFacturadosImporte");
-        }
-
-        public decimal ObtenerAplicacionAnticiposCancelados(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAplicacionAnticiposCancelados");
-        }
-
-        public void ObtenerArchivoRallanix(string nombre, string fechaInicio, string fechaFin, string hql)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerArchivoRallanix");
         }
 
         public decimal ObtenerBonificacionesParaArticuloCosteo(int idEmpresa, int idSucursal, DateTime fechaInicial, DateTime fechaFinal)
@@ -795,40 +761,16 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerConsignadoVenta");
         }
 
-        public IList<VentaGrafica> ObtenerDatosGraficaVentas(string where, int agrupado, string fechaInicio, string fechaFin)
-        {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDatosGraficaVentas");
-        }
-
         public decimal ObtenerDescuentoFinanciero(Venta v)
         {
             // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
             throw new NotImplementedException("ServiciosVenta.ObtenerDescuentoFinanciero");
         }
 
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleCambiosCuentaVentaAplicados(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleCambiosCuentaVentaAplicados");
-        }
-
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleNotasCreditoAplicadas(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleNotasCreditoAplicadas");
-        }
-
         public List<VentaDetalleMonitor> ObtenerDetallePedido(int idEmpresa, int idSucursal, long idPedido)
         {
             // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
             throw new NotImplementedException("ServiciosVenta.ObtenerDetallePedido");
-        }
-
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleVentasPorTipoCuentaDeVenta(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleVentasPorTipoCuentaDeVenta");
         }
 
         public IList<DiarioBancosCorteCaja> ObtenerDiarioBancosCaja(int idEmpresa, string fecha, int idSucursal)
@@ -1373,18 +1315,6 @@ namespace SuperADMINISTRADOR.Web.Models
         public void ObtenerVentasBonos(rptVentasBonosUI rptParametros)
         {
             GuardarParametrosImpresion("rptVentasBonos", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasBonos(rptParametros));
-        }
-
-        public string ObtenerVentasEXCEL(VentasExcelUI _entity)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasEXCEL");
-        }
-
-        public IList<VentaAgrupada> ObtenerVentasFormasPago(int idEmpresa, int idSucursal, string fecha, int idCajero, bool esTotales)
-        {
-            // Called from Controllers/VentasController.35.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasFormasPago");
         }
 
         public IList<VentaNeta> ObtenerVentasNetas(IList<Linea> lineas, string fechaInicio, string fechaFin, string where, int tipoAcumulado, string fechaAcumuladoInicio, string fechaAcumuladoFin, string tipoFiltro, int lineasSel, int totalLineas)
