@@ -1606,6 +1606,45 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        [Fact]
+        public void LaAuditoriaDePagosEImpuestosRepartePorTasaLoAbonadoACadaFactura()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            // Invoice A1: 1000 at 16% (160) and 500 at rate 0, 1660; A2: 300 exempt. Payment 1 of the 17th pays half of A1 and all A2.
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante) values "
+                + "(1, 1, 1, 'A', 1, 1, '20251215', 1660), (1, 1, 1, 'A', 2, 1, '20251215', 300)");
+            Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, subtotal, total) values (1, 1000, 1160), (1, 500, 500), (2, 300, 300)");
+            Ejecutar("insert into tblDocumentosVentasEmitidosDetalleImpuestos (idDocumentoVentaEmitidoDetalle, base, tasa, importe, tipo) values (1, 1000, 16, 160, 'G'), (2, 500, 0, 0, 'T'), (3, 300, 0, 0, 'E')");
+            Ejecutar("insert into tblMovimientosPagos (idEmpresa, idSucursal, fecha, idCliente, folio) values (1, 1, '20251217', 1, 1)");
+            Ejecutar("insert into tblMovimientosPagosDetalle (idMovimientoPago, serie, folio, fechaEmision, abono, idVenta) values (1, 'A', 1, '20251215', 830, 1), (1, 'A', 2, '20251215', 300, 2)");
+            aplicacion.Ejecutar(AuditoriaPagosImpuestos);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            // Taxes: half of A1's 160 and of its 500 at rate 0; A2's 300 exempt.
+            Assert.Contains("AUDITORIA de IVA 0,Exento,8 y 16", r[1]);
+            Assert.Contains("CLIENTE UNO SA\nA1\n15/12/2025\n1\n17/12/2025\n830.00\n0.00\n80.00\n250.00\n0.00\n330.00", r[1]);
+            Assert.Contains("A2\n15/12/2025\n1\n17/12/2025\n300.00\n0.00\n0.00\n0.00\n300.00\n300.00", r[1]);
+            // Subtotals of the payments with 16%: A1 only.
+            Assert.Contains("A1\n15/12/2025\n1\n17/12/2025\n830.00\n0.00\n500.00\n250.00\n0.00\n750.00", r[3]);
+            Assert.DoesNotContain("A2", r[3]);
+        }
+
+        static void AuditoriaPagosImpuestos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            foreach (var incluirContenido in new[] { new[] { "4", "1" }, new[] { "3", "2" } })
+                EnPeticion(llamar =>
+                {
+                    var c = new CuentasPorCobrarController();
+                    Guardar(llamar(c, () => c.ImprimirAuditoriaPagosImpuestos(new[] { "20251201", "20251231", "", "", "", "Del 01/12/2025 al 31/12/2025", "AUDITORIA",
+                        incluirContenido[0], incluirContenido[1], "False", "", "False" })));
+                    new SessionManager().idEmpresa = null;
+                    var reportes = new ReportesController();
+                    Guardar(llamar(reportes, () => reportes.Visualizador()));
+                });
+        }
+
         static void BancosCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
