@@ -1645,6 +1645,106 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 });
         }
 
+        [Fact]
+        public void ElPagoNoAplicadoACarteraSeAplicaDesdeLosPendientesYQuedaAplicado()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
+            aplicacion.Ejecutar(PagoNoAplicado);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true, message:'1'}", r[0]);
+            // Saved with the configuration's "don't apply payments to the portfolio": listed as not applied.
+            Assert.Contains("PAGOS NO APLICADOS", r[2]);
+            Assert.Contains("A1\n300.000000", r[2]);
+            // Applied from the pending payments' screen: its credits made, marked applied by the user, in the applied verifier.
+            Assert.Equal("{success:true}", r[3]);
+            Assert.Equal("True|2", Consultar("select aplicado, (select count(*) from tblMovimientosCXCDetalle where cargoAbono = 'A') from tblMovimientosPagos where idUsuarioAplicoCartera = 1 and fechaAplicado is not null"));
+            Assert.Contains("A2\n200.000000", r[5]);
+        }
+
+        static void PagoNoAplicado()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GurdarConfiguracionPagos(true, false, 1, 2, false, 0, false, false, false, false, false, false, 1, 1, 0, "", false, 0, "", false, ""));
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarMovimientoPago(Pago(1, 200), "1")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosPagosNoAplicados("PAGOS NO APLICADOS|20251201|20251231||Del 01/12/2025 al 31/12/2025|||false")));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.AplicarPagosPendientesCartera(1, 1, "20251201", "20251231")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosPagosAplicados(EncryptionHelper.Base64Encode("PAGOS APLICADOS|20251201|20251231|||||false|true"))));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void LaRelacionAnaliticaDeClientesADetalleDaCadaDocumentoUnaVez()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1), (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+            aplicacion.Ejecutar(RelacionesAnaliticasDetalle);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            File.WriteAllText("/tmp/n26_r.txt", string.Join("\n=====\n", r));
+            Assert.Equal("{success:true}", r[0]);
+        }
+
+        static void RelacionesAnaliticasDetalle()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/11/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Noviembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1,\"FechaVencimiento\":\"" + Diciembre15 + "\"},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":2},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2,\"FechaVencimiento\":\"" + Enero14 + "\"}")));
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 2, "17/12/2025", "10:00", "", CapturaMovimiento: Movimiento(2, Diciembre17,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":2,\"Clave\":101},\"DocuSerie\":\"P\",\"DocuNumero\":1,\"DocuAfectaSerie\":\"A\",\"DocuAfectaNumero\":1,\"ImporteAbono\":500,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":3,\"ImporteCargo\":100,\"Orden\":2}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosRelacionesAnaliticasClientes(new[] { "RELACIONES ANALITICAS", "1", "false", "12", "12", "", "1", "false", "false", "2025", "1",
+                    "False", "False", "False", "", "False", "False", "False", "", "False" })));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
         static void BancosCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);

@@ -214,6 +214,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptDiarioCompras":
                     detalle = new rptDiarioCompras(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa);
                     break;
+                case "RelacionAnaliticaCliente":
+                    detalle = new rptRelacionesAnaliticasClientes(Parametros.ExtraParams, 1);
+                    break;
+                case "RelacionAnaliticaClienteAnualizado":
+                    detalle = new rptRelacionesAnaliticasAnualizadoClientes(Parametros.ExtraParams, 1);
+                    break;
                 case "rptRelacionesAnaliticas":
                     detalle = string.IsNullOrEmpty(Parametros.ExtraParams) ? new rptRelacionesAnaliticas() : new rptRelacionesAnaliticas(Parametros.ExtraParams);
                     break;

@@ -173,7 +173,7 @@ namespace SuperADMINISTRADOR.Web.Models
             ConcurrentBag<RelacionAnaliticaCliente> resultCollection = new ConcurrentBag<RelacionAnaliticaCliente>();
             ConcurrentBag<RelacionAnaliticaCliente> listaSaldoAnterior = new ConcurrentBag<RelacionAnaliticaCliente>();
             object o = new object();
-            ConcurrentBag<RelacionAnaliticaCliente> listaFiltrada = new ConcurrentBag<RelacionAnaliticaCliente>();
+            var hechos = new HashSet<string>();
 
             Parallel.ForEach(relacionesRecorrer, (relacionAnaliticaCliente, state) =>
             {
@@ -185,7 +185,11 @@ namespace SuperADMINISTRADOR.Web.Models
                 {
                     return;
                 }
-                listaFiltrada = obtenerlistawhere(relacionesRecorrer, relacionAnaliticaCliente.Empresa.Id, relacionAnaliticaCliente.Sucursal.Id, relacionAnaliticaCliente.Cuenta.Id, relacionAnaliticaCliente.Cliente.Id, anio, mes);
+                // Each company, branch, account and customer once: its rows are all processed below.
+                lock (hechos)
+                    if (!hechos.Add(relacionAnaliticaCliente.Empresa.Id + "|" + relacionAnaliticaCliente.Sucursal.Id + "|" + relacionAnaliticaCliente.Cuenta.Id + "|" + relacionAnaliticaCliente.Cliente.Id))
+                        return;
+                var listaFiltrada = obtenerlistawhere(relacionesRecorrer, relacionAnaliticaCliente.Empresa.Id, relacionAnaliticaCliente.Sucursal.Id, relacionAnaliticaCliente.Cuenta.Id, relacionAnaliticaCliente.Cliente.Id, anio, mes);
 
                 foreach (RelacionAnaliticaCliente relacion in listaFiltrada)
                 {
@@ -329,15 +333,14 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 lock (_lock)
                 {
-                    // The && terms bind tighter than ||. A row whose FechaEmision falls between
-                    // the first of the month and the first of the next month (both inclusive)
-                    // matches whatever its company, branch, account, customer or document type.
-                    if (item.TipoConcepto == 1 && item.Empresa.Id == idEmpresa &&
+                    // The company, branch, account and customer's rows: of document kind 1 up to the month, or emitted
+                    // from the first of the month to the first of the next (both inclusive), whatever their kind.
+                    if (item.Empresa.Id == idEmpresa &&
                                               item.Sucursal.Id == idSucursal && item.Cuenta.Id == idCuenta &&
                                               item.Cliente.Id == idCliente
-                                              && (item.FechaEmision.Value.Year < anio || (item.FechaEmision.Value.Year == anio && item.Mes <= mes))
+                                              && (item.TipoConcepto == 1 && (item.FechaEmision.Value.Year < anio || (item.FechaEmision.Value.Year == anio && item.Mes <= mes))
                                           || (item.FechaEmision >= new DateTime(anio, mes, 1, 0, 0, 0) &&
-                                              item.FechaEmision <= new DateTime(anio, mes, 1, 0, 0, 0).AddMonths(1)))
+                                              item.FechaEmision <= new DateTime(anio, mes, 1, 0, 0, 0).AddMonths(1))))
                     {
                         lista.Add(item);
                         coincide = true;

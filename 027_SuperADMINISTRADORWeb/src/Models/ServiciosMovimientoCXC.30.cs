@@ -131,7 +131,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 + (moneda ? ", coalesce(moneda.Nombre,'Sin moneda en cartera') " : ", ''")
                 + (moneda ? ", coalesce(moneda.TipoMoneda.Id,0) " : ", 0")
                 + ", coalesce(det.Venta.TipoFormaPago,1)"
-                + (bool.Parse(parametros.GetValue(1).ToString()) ? ", dirCon " : ", c.Direccion ")
+                + (bool.Parse(parametros.GetValue(1).ToString()) ? ", dirCon " : ", dirCli ")
                 + ", coalesce(zon.Clave, 0) , coalesce(zon.Nombre, '') , coalesce(venta.Id, 0) , coalesce(cuentaVenta.Clave, 0) , coalesce(cuentaVenta.Nombre, '') , coalesce(det.EsPPD, 0) ";
             }
             else
@@ -146,7 +146,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 + (moneda ? "left join det.Moneda moneda " : "")
                 + (tipo == 1 ? "left join det.Consignado con left join con.Zona zon left join con.Direccion dirCon left join det.Cliente.Grupo grupo left join det.Cliente.Grupo.GrupoTipo as grupoTipo " : " left join det.Proveedor.Grupo grupo ")
                 + "inner join det."
-                + nombreCte + " c left join c.VendedorAsignado va ");
+                + nombreCte + " c left join c.VendedorAsignado va " + (tipo == 1 ? "left join c.Direccion dirCli " : ""));
 
             string buscarCxcClavesRestriccion = "";
             string filtroPorCVC = "";

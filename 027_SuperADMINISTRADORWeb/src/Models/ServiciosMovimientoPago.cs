@@ -263,7 +263,9 @@ namespace SuperADMINISTRADOR.Web.Models
                 long? folio = NHibernateHelper.Instance.GetSessionFrom(currentDB).CreateQuery("select max(m.Folio) from MovimientoPago m").UniqueResult<long?>();
                 c.Folio = folio.HasValue ? folio.Value + 1 : 1;
                 c.FechaElabora = DateTime.Now;
-                if (grabarCXC)
+                // With the configuration's NoAplicarPagosCartera the payment waits, not applied, for AplicacionPagosPendientes.
+                ConfiguracionPago configuracion = ((IServiciosConfiguracionPago)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionPago")).ObtenerConfiguracionPagos();
+                if (grabarCXC && (configuracion == null || !configuracion.NoAplicarPagosCartera))
                     GrabarAbonosCXC(c, currentDB);
             }
             return c;
@@ -273,7 +275,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// Each line of the payment as a credit of the receivables in the day's movement of the first kind of policy (as
         /// ServiciosMovimientoCXC.GenerarAbonosComprobantesPorId makes it): the document it pays, the payment's concept,
         /// method and folio; the line keeps the credit's id. With signo -1 and a date, the credits that reverse them (a
-        /// deleted payment's red credits). Of the given lines only, when given.
+        /// deleted payment's red credits). Of the given lines only, when given. Credits made mark the payment applied.
         /// </summary>
         private void GrabarAbonosCXC(MovimientoPago c, string currentDB, decimal signo = 1, DateTime? fecha = null, IList<MovimientoPagoDetalle> lineas = null)
         {
@@ -319,6 +321,14 @@ namespace SuperADMINISTRADOR.Web.Models
                 };
                 sesion.Save(abono);
                 det.IdMovimientoCXCDetalle = abono.Id;
+            }
+            // Its credits in the portfolio make the payment applied (the verifiers of payments applied and not applied).
+            int idUsuario;
+            if (signo > 0 && int.TryParse(new SessionManager().idUsuario, out idUsuario))
+            {
+                c.Aplicado = true;
+                c.FechaAplicado = DateTime.Now;
+                c.UsuarioAplicoCartera = sesion.Load<UsuarioDTO>(idUsuario);
             }
         }
 
