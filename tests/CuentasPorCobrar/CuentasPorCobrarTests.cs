@@ -1717,8 +1717,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             aplicacion.Ejecutar(RelacionesAnaliticasDetalle);
 
             string[] r = (string[])aplicacion.Dato("respuestas");
-            File.WriteAllText("/tmp/n26_r.txt", string.Join("\n=====\n", r));
             Assert.Equal("{success:true}", r[0]);
+            Assert.Contains("RELACIONES ANALITICAS del MES de DICIEMBRE de 2025", r[1]);
+            // Each document of a customer once (they came once per line of the customer, and the month's of every customer).
+            foreach (string documento in new[] { "P1", "A1", "A2", "A3" })
+                Assert.Single(r[1].Split('\n'), l => l == documento);
+            Assert.Contains("CLIENTE DOS SA\n0\n2320.000000\n0.000000\n2,320.00", r[1]);
         }
 
         static void RelacionesAnaliticasDetalle()
