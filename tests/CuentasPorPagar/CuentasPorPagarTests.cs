@@ -25,7 +25,7 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
 {
     [Collection("Web")]
-    public class CuentasPorPagarTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    public partial class CuentasPorPagarTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
         public CuentasPorPagarTests(StandInServer server) : base(server, "PRUEBACXP")
         {

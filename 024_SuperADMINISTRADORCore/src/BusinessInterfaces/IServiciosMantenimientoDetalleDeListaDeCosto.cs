@@ -70,5 +70,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces{
         /// Loads cost changes from rows already read out of Excel.
         /// </summary>
         string CargarListasDeCostoCambioCostoExcel(List<CambioCostoExcel> lie);
+        int EliminarDetallesListaCostoProveedor(int idEmpresa, int idSucursal, int claveProveedor, int claveListaDeCosto);
+        int EliminarlosDetallesMantenimientoListaCostoSL(string ids, int claveListaDeCosto);
     }
 }

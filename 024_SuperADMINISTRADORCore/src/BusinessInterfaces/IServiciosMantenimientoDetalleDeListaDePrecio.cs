@@ -80,5 +80,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces{
         /// Applies price changes from rows already read out of Excel to the selected lists.
         /// </summary>
         string CargarListasDePrecioCambioPrecioExcel(List<CambioPrecioExcel> lie, string listasSeleccionadas);
+        void GuardarCambioDePrecio(IList<CambioDePrecio> detalles, IList<ListaDePrecio> listas, string listasSeleccionadas, int idListaCopia);
+        void CambioPrecioListaDirectoEnCompra(decimal costoRep, decimal precioLista, int idListaPrecio, long idArticulo);
     }
 }

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Web.Mvc;
+using Spring.Context.Support;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.BusinessInterfaces;
+using VelleLio.Base.ActionFilters;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+
+namespace SuperADMINISTRADOR.Web.Controllers
+{
+    /// <summary>
+    /// #27 (n27): the price change screen (015 Compras/CambioDePrecios), the purchase's "price for the list" popup and
+    /// the supplier's cost list maintenance (015 Compras/ListasCostos/MantenimientoListaDeCostoProveedor).
+    /// </summary>
+    public partial class ComprasController
+    {
+        private static IServiciosMantenimientoDetalleDeListaDePrecio ServiciosDetalleListaPrecio()
+        {
+            return (IServiciosMantenimientoDetalleDeListaDePrecio)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDePrecio");
+        }
+
+        private static IServiciosMantenimientoDetalleDeListaDeCosto ServiciosDetalleListaCosto()
+        {
+            return (IServiciosMantenimientoDetalleDeListaDeCosto)ContextRegistry.GetContext().GetObject("ServiciosMantenimientoDetalleDeListaDeCosto");
+        }
+
+        private static T DesdeJsonPantalla<T>(string json)
+        {
+            return (T)JsonManager.ConvertJsonToObject(typeof(T), json.Replace("_Ampersam", "&").Replace("_Porcent_", "%"));
+        }
+
+        /// <summary>
+        /// Every price list by key; the screen makes a check box for each and numbers the grid's slots by this order
+        /// (bare JSON of the lists).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerListaDePrecio()
+        {
+            IServiciosListaDePrecio servicio = (IServiciosListaDePrecio)ContextRegistry.GetContext().GetObject("ServiciosListaDePrecio");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.FindAll().OrderBy(l => l.Clave).ToList()));
+        }
+
+        /// <summary>
+        /// The articles of the selected lists with their cost, divisor and lock in the slot of each list (Listas: the
+        /// screen's lists, JSON), filtered by the screen's where and the description's like / not like (bare JSON).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerListaArticulosPrecios(string where, string descripcionLike, int tabActivo, string listasSeleccionadas, string Listas, string descripcionNotLike)
+        {
+            try
+            {
+                where = string.IsNullOrWhiteSpace(where) ? " where 1 = 1 " : where;
+                if (!string.IsNullOrEmpty(descripcionLike))
+                    where += " and a.nombre like '%" + descripcionLike.Replace("'", "''") + "%' ";
+                if (!string.IsNullOrEmpty(descripcionNotLike))
+                    where += " and a.nombre not like '%" + descripcionNotLike.Replace("'", "''") + "%' ";
+                IServiciosArticuloServicio servicio = (IServiciosArticuloServicio)ContextRegistry.GetContext().GetObject("ServiciosArticuloServicio");
+                List<CambioDePrecio> articulos = servicio.ObtenerListaArticulosPrecios(where, DesdeJsonPantalla<ListaDeListaDePrecio>(Listas), listasSeleccionadas);
+                return new JsonDataResult(JsonManager.ConvertObjectToJSON(articulos));
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Saves the price change grid (Detalles) into the selected lists, or into idListaCopia when the screen copies
+        /// its one selected list.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarCambioDePrecio(string Detalles, string Listas, string ListasSeleccionadas, int idListaCopia = 0)
+        {
+            try
+            {
+                ServiciosDetalleListaPrecio().GuardarCambioDePrecio(DesdeJsonPantalla<List<CambioDePrecio>>(Detalles), DesdeJsonPantalla<List<ListaDePrecio>>(Listas),
+                                                                   ListasSeleccionadas, idListaCopia);
+                return new JsonDataResult("{success:true, message:''}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Removes the article from the selected price lists (the grid's delete icon).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarDetalleCambioDePrecioSL(long idArticulo, string listasSeleccionadas)
+        {
+            try
+            {
+                ServiciosDetalleListaPrecio().EliminarDetalleCambioDePrecioSL(idArticulo, listasSeleccionadas);
+                return new JsonDataResult("{success:true, message:''}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
+        /// <summary>
+        /// The purchase capture's popup when a cost went up: the article's replacement cost and its new price in the
+        /// list the purchase settings name (listaPrecio, the list's id).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CambioPrecioListaDirectoEnCompra(decimal CostoRep, decimal PrecioLista, int listaPrecio, long idArticulo)
+        {
+            try
+            {
+                ServiciosDetalleListaPrecio().CambioPrecioListaDirectoEnCompra(CostoRep, PrecioLista, listaPrecio, idArticulo);
+                return new JsonDataResult("{success:true, message:''}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Loads the uploaded cost file (Session["file"], comma separated with a heading line) through the cost lists'
+        /// load; message holds the "supplier,article|" pairs not found, which the screen offers to add.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CargarListasDeCosto()
+        {
+            PostedFile archivo = (PostedFile)Session["file"];
+            if (archivo == null)
+                return new JsonDataResult("{success:false,message:'No selecciono Archivo' }");
+            try
+            {
+                string mensaje;
+                using (StreamReader lector = new StreamReader(((FileStream)archivo.FileFisic).Name))
+                    mensaje = ServiciosDetalleListaCosto().CargarListasDePrecio(lector);
+                return new JsonDataResult("{success:true,message:'" + mensaje.Replace("'", "") + "' }");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+            finally
+            {
+                archivo.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Deletes all the supplier's costs in its cost list (the screen's "delete all").
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarDetallesListaCostoProveedor(int idEmpresa, int idSucursal, int claveProveedor, int claveListaDeCosto)
+        {
+            try
+            {
+                int borrados = ServiciosDetalleListaCosto().EliminarDetallesListaCostoProveedor(idEmpresa, idSucursal, claveProveedor, claveListaDeCosto);
+                return new JsonDataResult("{success:true, message:'" + borrados + "'}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the articles shown (ids) from the cost list idListaDeCosto (the list's key, as the screen's box holds it).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult EliminarlosDetallesMantenimientoListaCostoSL(string ids, int idListaDeCosto)
+        {
+            try
+            {
+                int borrados = ServiciosDetalleListaCosto().EliminarlosDetallesMantenimientoListaCostoSL(ids, idListaDeCosto);
+                return new JsonDataResult("{success:true, message:'" + borrados + "'}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
+        }
+    }
+}

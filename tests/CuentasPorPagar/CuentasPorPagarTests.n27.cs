@@ -1,0 +1,123 @@
+// #27 (n27): the price change screen (015 Compras/CambioDePrecios), the purchase's "price for the list" popup and the
+// supplier's cost list deletes and load, through the Compras controller actions as the screens call them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
+{
+    public partial class CuentasPorPagarTests
+    {
+        static object Dato(string nombre)
+        {
+            return AppDomain.CurrentDomain.GetData(nombre);
+        }
+
+        static void ListasDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerListaDePrecio());
+        }
+
+        static void ArticulosDeLasListas()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerListaArticulosPrecios(" where (lp.id in(1,2)) ", "", 1, "1,2", (string)Dato("listas"), "TORN"));
+        }
+
+        static void GuardarCambioDePrecio()
+        {
+            EnPeticion<ComprasController>(c => c.GuardarCambioDePrecio((string)Dato("detalles"), (string)Dato("listas"), "1", 0));
+        }
+
+        static void QuitarDeLasListas()
+        {
+            EnPeticion<ComprasController>(c => c.EliminarDetalleCambioDePrecioSL(1, "1"));
+        }
+
+        static void PrecioDirectoEnCompra()
+        {
+            EnPeticion<ComprasController>(c => c.CambioPrecioListaDirectoEnCompra(30m, 50m, 1, 1));
+        }
+
+        [Fact]
+        public void CambioDePrecioLeeYGuardaCostoDivisorYCandadoPorListaSeleccionada()
+        {
+            CatalogosCompras();
+            Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1, idUnidadMedidaUno = 1");
+            Ejecutar("insert into tblListaDePrecios (clave, nombre) values (2, 'MAYOREO')");
+            Ejecutar("insert into tblListaDePrecios (clave, nombre) values (1, 'PUBLICO')");
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDePrecio> { PrecioDe(1, 5m, 8m), PrecioDe(2, 25m, 40m) }));
+            Respuesta(GuardarListaDePrecio);
+            Ejecutar("insert into tblMantenimientoDetalleDeListaDePrecio (idListaDePrecio, idEmpresa, idSucursal, idArticulo, costo, precio, divisor) values (2, 1, 1, 2, 25, 35, 0.8)");
+
+            // The lists by key: PUBLICO (id 2) is slot 1, MAYOREO (id 1) slot 2.
+            string listas = Respuesta(ListasDePrecio);
+            Assert.Equal(new[] { "PUBLICO", "MAYOREO" }, ((List<ListaDePrecio>)JsonManager.ConvertJsonToObject(typeof(List<ListaDePrecio>), listas)).Select(l => l.Nombre).ToArray());
+            aplicacion.Dato("listas", listas);
+            var articulos = (List<CambioDePrecio>)JsonManager.ConvertJsonToObject(typeof(List<CambioDePrecio>), Respuesta(ArticulosDeLasListas));
+            Assert.Equal(new object[] { "T2", 25m, 0.8m, 25m }, new object[] { articulos.Single().Articulo.Clave, articulos[0].Costo1, articulos[0].Divisor1, articulos[0].Costo2 });
+
+            // MAYOREO (id 1, slot 2) selected: cost 30, divisor 0.75, lock 10 give the price 40; PUBLICO stays.
+            articulos[0].Costo2 = 30m;
+            articulos[0].Divisor2 = 0.75m;
+            articulos[0].Candado2 = 10m;
+            aplicacion.Dato("detalles", JsonManager.ConvertObjectToJSON(articulos).Replace("&", "_Ampersam"));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarCambioDePrecio));
+            Assert.Equal("30.000000:40.000000|25.000000:35.000000", Consultar("select costo, precio from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2 order by idListaDePrecio"));
+            Assert.Equal("0.750000:10.000000|0.800000:0.000000", Consultar("select divisor, candadoPorcentaje from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 2 order by idListaDePrecio"));
+            Assert.Equal("40.000000:40.000000", Consultar("select precio, precioAnterior from tblHistoricosPrecios where idArticulo = 2 and idListaPrecio = 1 order by id desc").Split('|')[0]);
+
+            // The purchase's popup sets the screw's cost and price in list 1; the grid's delete takes it out of list 1.
+            Assert.Equal("{success:true, message:''}", Respuesta(PrecioDirectoEnCompra));
+            Assert.Equal("30.000000:50.000000", Consultar("select costo, precio from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 1"));
+            Respuesta(QuitarDeLasListas);
+            Assert.Equal("", Consultar("select id, costo from tblMantenimientoDetalleDeListaDePrecio where idArticulo = 1"));
+        }
+
+        static void QuitarArticulosDeListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c => c.EliminarlosDetallesMantenimientoListaCostoSL("1", 3));
+        }
+
+        static void QuitarListaDeCostoDelProveedor()
+        {
+            EnPeticion<ComprasController>(c => c.EliminarDetallesListaCostoProveedor(1, 1, 7, 3));
+        }
+
+        static void CargarListaDeCosto()
+        {
+            EnPeticion<ComprasController>(c =>
+            {
+                System.Web.HttpContext.Current.Session["file"] = new PostedFile { FileName = "costos.csv", FileFisic = new FileStream((string)Dato("archivo"), FileMode.Open, FileAccess.Read) };
+                return c.CargarListasDeCosto();
+            });
+        }
+
+        [Fact]
+        public void ListaDeCostoSeBorraPorArticulosYPorProveedorYSeCargaDeArchivo()
+        {
+            CatalogosCompras();
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDeCosto> { CostoDe(1, 5m), CostoDe(2, 25m) }));
+            Respuesta(GuardarListaDeCosto);
+            Assert.Equal("{success:true, message:'1'}", Respuesta(QuitarArticulosDeListaDeCosto));
+            Assert.Equal("2:25.000000", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto"));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(QuitarListaDeCostoDelProveedor));
+            Assert.Equal("", Consultar("select idArticulo, costo from tblMantenimientoDetalleDeListaDeCosto"));
+
+            // The load (the screen's file: heading line, then list, company, branch, article, cost, price, date).
+            Ejecutar("insert into tblEmpresas (clave, nombre) values (2, 'OTRA')");
+            Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1");
+            Ejecutar("insert into tblListaDePrecios (clave, nombre) values (4, 'PUBLICO')");
+            string archivo = Path.Combine(aplicacion.Dominio.BaseDirectory, "costos.csv");
+            File.WriteAllText(archivo, "LISTA,EMPRESA,SUCURSAL,ARTICULO,COSTO,PRECIO,FECHA\n4,1,1,T1,5,9,01/03/2024\n4,1,1,ZZ,1,2,01/03/2024\n");
+            aplicacion.Dato("archivo", archivo);
+            Assert.Equal("{success:true,message:'E=1 S= 1 A= ZZ,' }", Respuesta(CargarListaDeCosto));
+            Assert.Equal("5.000000:9.000000", Consultar("select costo, precio from tblMantenimientoDetalleDeListaDePrecio"));
+        }
+    }
+}
