@@ -119,5 +119,30 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("{success:true,message:'E=1 S= 1 A= ZZ,' }", Respuesta(CargarListaDeCosto));
             Assert.Equal("5.000000:9.000000", Consultar("select costo, precio from tblMantenimientoDetalleDeListaDePrecio"));
         }
+
+        static void ComprasConCostoIdentificado()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerComprasConArticulosCostoIdentificado(1, 1, 2));
+        }
+
+        [Fact]
+        public void ComprasConCostoIdentificadoSonLasFacturasConLineasDelArticuloSinUsar()
+        {
+            CatalogosCompras();
+            Ejecutar("update tblArticulos set manejoCostoIdentificado = 1");
+            Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (30, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo) values (2, 'FACTURA PROVEEDOR', 8)");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 20, '20240305')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 21, '20240306')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 1, 'A', 1, '20240306')");
+            // F20's nut is free, F21's is used, A1 is not an invoice.
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, costo, articuloCostoIdentificadoUtilizado) values (1, 2, 'TUERCA SERIE 9', 25, 0)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, costo, articuloCostoIdentificadoUtilizado) values (2, 2, 'TUERCA SERIE 10', 26, 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, costo, articuloCostoIdentificadoUtilizado) values (3, 2, 'TUERCA SERIE 11', 27, 0)");
+
+            var compras = (List<CompraArticuloCostoIdentificado>)JsonManager.ConvertJsonToObject(typeof(List<CompraArticuloCostoIdentificado>), Respuesta(ComprasConCostoIdentificado));
+            Assert.Equal(new object[] { "F20", "TUERCA SERIE 9", 25m, "FACTURA PROVEEDOR" },
+                new object[] { compras.Single().SerieFolio, compras[0].Articulo.Nombre, compras[0].TotalCosto, compras[0].TipoComprobante.Nombre });
+        }
     }
 }

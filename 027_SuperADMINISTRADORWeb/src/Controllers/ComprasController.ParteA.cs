@@ -182,5 +182,26 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 return RespuestaError(ex);
             }
         }
+
+        /// <summary>
+        /// The articles' level structure (tipo 1) for the net purchases report's line filters (015 Ventas/VentasNetas
+        /// with Tipo 2), as Ventas/CargarLineasSL answers it.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CargarLineasSL(int tipo = 1)
+        {
+            IServiciosEstructuraNivel servicio = (IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel");
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.BuscarEstructuraPorTipo(tipo), string.Empty));
+        }
+
+        /// <summary>
+        /// The purchases with lines of the article (identified cost) not yet used, for the sale's identified cost popup
+        /// (bare JSON of ListaCompraArticuloCostoIdentificado).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerComprasConArticulosCostoIdentificado(int idEmpresa, int idSucursal, int idArticulo)
+        {
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(ServiciosCompra().ObtenerComprasConArticulosCostoIdentificado(idEmpresa, idSucursal, idArticulo), ""));
+        }
     }
 }
