@@ -6,8 +6,10 @@ using System.IO;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Web.Controllers;
+using SuperADMINISTRADOR.Tests.Base;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
+using VelleLio.CFD.Core;
 using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
@@ -143,6 +145,94 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             var compras = (List<CompraArticuloCostoIdentificado>)JsonManager.ConvertJsonToObject(typeof(List<CompraArticuloCostoIdentificado>), Respuesta(ComprasConCostoIdentificado));
             Assert.Equal(new object[] { "F20", "TUERCA SERIE 9", 25m, "FACTURA PROVEEDOR" },
                 new object[] { compras.Single().SerieFolio, compras[0].Articulo.Nombre, compras[0].TotalCosto, compras[0].TipoComprobante.Nombre });
+        }
+
+        const string CfdiProveedor =
+            "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" +
+            "<cfdi:Comprobante xmlns:cfdi=\"http://www.sat.gob.mx/cfd/4\" xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" Version=\"4.0\" Serie=\"FP\" Folio=\"77\" Fecha=\"2024-03-05T10:00:00\" SubTotal=\"151\" Moneda=\"MXN\" Total=\"175.16\" TipoDeComprobante=\"I\">" +
+            "<cfdi:Emisor Rfc=\"{0}\" Nombre=\"ACEROS DEL NORTE\"/><cfdi:Receptor Rfc=\"EPR010101AA1\"/><cfdi:Conceptos>" +
+            "<cfdi:Concepto NoIdentificacion=\"PROV-T1\" Cantidad=\"10\" Descripcion=\"TORNILLO 1/4\" ValorUnitario=\"5\" Importe=\"50\"><cfdi:Impuestos><cfdi:Traslados><cfdi:Traslado Impuesto=\"002\" Importe=\"8\"/></cfdi:Traslados></cfdi:Impuestos></cfdi:Concepto>" +
+            "<cfdi:Concepto NoIdentificacion=\"T2\" Cantidad=\"4\" Descripcion=\"TUERCA\" ValorUnitario=\"25\" Importe=\"100\" Descuento=\"10\"/>" +
+            "<cfdi:Concepto NoIdentificacion=\"ZZ\" Cantidad=\"1\" Descripcion=\"FLETE\" ValorUnitario=\"1\" Importe=\"1\"/>" +
+            "</cfdi:Conceptos><cfdi:Complemento><tfd:TimbreFiscalDigital UUID=\"UUID-A\"/></cfdi:Complemento></cfdi:Comprobante>";
+
+        static void CargarXml()
+        {
+            EnPeticion<ComprasController>(c =>
+            {
+                System.Web.HttpContext.Current.Session["file"] = new PostedFile { FileName = "fp77.xml", FileFisic = new FileStream((string)Dato("archivo"), FileMode.Open, FileAccess.Read) };
+                return c.CargarXMLCompra(1, 1, 1, 20m, false, "7", "1", "1");
+            });
+        }
+
+        [Fact]
+        public void XmlDelProveedorDaLaCompraConSusArticulosOLaRazonSiNoEsDelProveedor()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblArticulosProveedor (clave, idProveedor, idArticulo) values ('PROV-T1', 1, 1)");
+            string archivo = Path.Combine(aplicacion.Dominio.BaseDirectory, "fp77.xml");
+            aplicacion.Dato("archivo", archivo);
+            File.WriteAllText(archivo, string.Format(CfdiProveedor, "ANO010101AA1"));
+
+            var r = (ResultadoObtenerComprobante)JsonManager.ConvertJsonToObject(typeof(ResultadoObtenerComprobante), Respuesta(CargarXml));
+            Assert.True(r.Correcto, r.Mensaje);
+            Assert.Equal("No se encontraron los articulos: ZZ", r.Mensaje);
+            Assert.Equal(new object[] { "FP77", "UUID-A", "ACEROS DEL NORTE" }, new object[] { r.Comprobante.FacturaProveedor, r.Comprobante.UUIDs, r.Comprobante.Proveedor.Nombre });
+            Assert.Equal(new[] { "T1 10 5 58 6", "T2 4 25 90 30" },
+                r.Comprobante.Detalle.Select(d => d.Articulo.Clave + " " + d.Cantidad1.ToString("0.##") + " " + d.Costo.ToString("0.##") + " " + d.Total.ToString("0.##") + " " + d.PrecioVentaSugerido.ToString("0.##")).ToArray());
+
+            File.WriteAllText(archivo, string.Format(CfdiProveedor, "XAXX010101000"));
+            r = (ResultadoObtenerComprobante)JsonManager.ConvertJsonToObject(typeof(ResultadoObtenerComprobante), Respuesta(CargarXml));
+            Assert.False(r.Correcto);
+            Assert.Equal("El RFC del emisor XAXX010101000 no corresponde al proveedor.", r.Mensaje);
+        }
+
+        static void FacturaPorFolio()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerDatosFacturaProveedor((string)Dato("folio"), "ANO010101AA1", "EPR010101AA1", 1));
+        }
+
+        static void FacturaPorUuid()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerDatosFacturaProveedorPorUUID("UUID-A", "ANO010101AA1", "EPR010101AA1", 1));
+        }
+
+        static void XmlsDeLaCompra()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerXMLsCompra(1, 1));
+        }
+
+        [Fact]
+        public void FacturaDelProveedorSeBuscaPorFolioYPorUuidConLasComprasQueYaLaTienen()
+        {
+            // A received voucher as the CFDI store keeps it (its checks passed).
+            Ejecutar("insert into tblCFD (idEmpresa, fecha, serie, folio, tipoComprobante, estatus, emisorRFC, receptorRFC, UUID, cfdEnviado, tipoCambio, noAprobacion, anoAprobacion, " +
+                     "cadenaOriginalValida, certificadoValido, encabezadoValido, codificacionValida, estructuraValida, fechaCertificadoValida, serieFolioValido, totalImporte, subtotalImporte, descuentoImporte, " +
+                     "subtotalExento, subtotalIVA, subtotalTasaCero, totalImporteIEPS, totalImporteISRRetenido, totalImporteIVARetenido, totalImporteImpLocRetenido, totalImporteImpLocTrasladado, totalImporteIva) " +
+                     "values (1, '20240305', 'FP', '77', 'ingreso', 1, 'ANO010101AA1', 'EPR010101AA1', 'UUID-A', 0, 1, 0, 0, 1, 1, 1, 1, 1, 1, 1, 174, 150, 0, 0, 150, 0, 0, 0, 0, 0, 0, 24)");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 1, 'A', 1, '20240306')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 1, 'A', 2, '20240306')");
+            Ejecutar("insert into tblDocumentosComprasXmls (idCompra, uUID, tipo) values (1, 'UUID-A', 1)");
+            Ejecutar("insert into tblDocumentosComprasXmls (idCompra, uUID, tipo) values (2, 'UUID-A', 1)");
+
+            aplicacion.Dato("folio", "77");
+            Assert.Equal("UUID-A|05/03/2024|174.00|FP", Respuesta(FacturaPorFolio));
+            aplicacion.Dato("folio", "78");
+            Assert.Equal("|||", Respuesta(FacturaPorFolio));
+            Assert.Equal("UUID-A|05/03/2024|174.00|FP|77|A-2", Respuesta(FacturaPorUuid));
+            // The vouchers assigned to purchase A1, read with their XML from the companion database.
+            var baseXml = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(baseXml);
+            try
+            {
+                dao.CrearTablas(baseXml, Aplicacion.Carpeta());
+                var xmls = (List<Comprobante>)JsonManager.ConvertJsonToObject(typeof(List<Comprobante>), Respuesta(XmlsDeLaCompra));
+                Assert.Equal("UUID-A", xmls.Single().UUID);
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(baseXml);
+            }
         }
     }
 }

@@ -324,5 +324,9 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         string ObtenerTipoyConductoEntrega();
 
         List<ConsultaGenerica> ObtenerSucursalesTraspasos(int idEmpresa);
+        string ObtenerDatosFacturaProveedor(string folio, string rfcEmisor, string rfcReceptor);
+        string ObtenerDatosFacturaProveedorPorUUID(string uuid, string rfcEmisor, string rfcReceptor, long idCompra);
+        IList<VelleLio.CFD.Core.Comprobante> ObtenerXMLsCompra(long idCompra, int tipo);
+        ResultadoObtenerComprobante CargarXMLCompra(System.IO.Stream xml, int idProveedor, int idEmpresa, int idSucursal, decimal porcPrecioVenta, bool xMLPrecioSugeridoLista);
     }
 }

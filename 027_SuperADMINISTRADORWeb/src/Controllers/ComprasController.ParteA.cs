@@ -203,5 +203,64 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(ServiciosCompra().ObtenerComprasConArticulosCostoIdentificado(idEmpresa, idSucursal, idArticulo), ""));
         }
+
+        /// <summary>
+        /// The supplier's invoice by folio (015 PopupBuscarFacturaProveedor): "UUID|date|total|series", empty UUID when
+        /// no received CFDI of that issuer and receiver has the folio.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerDatosFacturaProveedor(string folio, string rfcEmisor, string rfcReceptor, int tipo = 1)
+        {
+            return Content(ServiciosCompra().ObtenerDatosFacturaProveedor(folio, rfcEmisor, rfcReceptor));
+        }
+
+        /// <summary>
+        /// The supplier's invoice by UUID: "UUID|date|total|series|folio|purchases other than idCompra that have it".
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerDatosFacturaProveedorPorUUID(string Uuid, string rfcEmisor, string rfcReceptor, long idCompra = 0)
+        {
+            return Content(ServiciosCompra().ObtenerDatosFacturaProveedorPorUUID(Uuid, rfcEmisor, rfcReceptor, idCompra));
+        }
+
+        /// <summary>
+        /// The received CFDI assigned to the purchase (bare JSON of the vouchers).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerXMLsCompra(long idCompra, int tipo = 1)
+        {
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(ServiciosCompra().ObtenerXMLsCompra(idCompra, tipo)));
+        }
+
+        /// <summary>
+        /// The supplier's CFDI XML uploaded by the purchase capture (Session["file"]) as the purchase it gives (bare JSON
+        /// of ResultadoObtenerComprobante: Correcto, Mensaje, Comprobante).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult CargarXMLCompra(int idProveedor, int idEmpresa, int idSucursal, decimal porcPrecioVenta = 0, bool xMLPrecioSugeridoLista = false,
+                                            string claveProveedor = "", string claveEmpresa = "", string claveSucursal = "")
+        {
+            PostedFile archivo = (PostedFile)Session["file"];
+            ResultadoObtenerComprobante resultado;
+            if (archivo == null)
+                resultado = new ResultadoObtenerComprobante { Mensaje = "No selecciono Archivo" };
+            else
+            {
+                try
+                {
+                    archivo.FileFisic.Position = 0;
+                    resultado = ServiciosCompra().CargarXMLCompra(archivo.FileFisic, idProveedor, idEmpresa, idSucursal, porcPrecioVenta, xMLPrecioSugeridoLista);
+                }
+                catch (Exception ex)
+                {
+                    return RespuestaError(ex);
+                }
+                finally
+                {
+                    archivo.Dispose();
+                }
+            }
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(resultado));
+        }
     }
 }
