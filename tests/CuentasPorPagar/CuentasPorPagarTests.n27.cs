@@ -234,5 +234,29 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 dao.EliminarBaseDatos(baseXml);
             }
         }
+
+        static void ImprimirSeries()
+        {
+            string[] parametros = { "SERIES DE COMPRAS", "2", "1", "1", (string)Dato("filtro") };
+            Imprimir<ComprasController>(c => (bool)Dato("completo") ? c.GuardarParametrosSeriesFoliosComprasCompletoSL(parametros) : c.GuardarParametrosSeriesFoliosComprasSL(parametros));
+        }
+
+        [Fact]
+        public void SeriesDeComprasImprimenSusRangosDeFoliosOCompletas()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblSeriesFoliosDocumentosCompras (clave, idEmpresa, idSucursal, idTipoDocto, serie, nombre, ultimoFolio, formatoImpresion) values (2, 1, 1, 1, 'B', 'GASTOS', 7, 'FORMATO 1')");
+            Ejecutar("insert into tblFoliosCompras (idSerieFolioComprobanteCompra, vigDesde, vigHasta, folioDesde, folioHasta, consecutivo) values (1, '20240101', '20441231', 1, 9999, 1)");
+            Ejecutar("insert into tblFoliosCompras (idSerieFolioComprobanteCompra, vigDesde, vigHasta, folioDesde, folioHasta, consecutivo) values (2, '20240201', '20441231', 100, 500, 1)");
+            aplicacion.Dato("filtro", " where tc.clave = 1 ");
+            aplicacion.Dato("completo", false);
+            string impreso = Respuesta(ImprimirSeries);
+            foreach (string dato in new[] { "SERIES DE COMPRAS", "COMPRAS", "GASTOS", "FACTURA DE COMPRA", "9999", "500", "FORMATO 1" })
+                Assert.True(impreso.Contains(dato), impreso);
+            aplicacion.Dato("filtro", " where ser.serie = 'B' ");
+            aplicacion.Dato("completo", true);
+            impreso = Respuesta(ImprimirSeries);
+            Assert.True(impreso.Contains("GASTOS") && impreso.Contains("FORMATO 1") && !impreso.Contains("9999"), impreso);
+        }
     }
 }

@@ -61,5 +61,7 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         /// </summary>
         long ObtenerUltimoFolio(int empresa, int sucursal, int comprobante, string serie);
         string ObtenerVigenciaSerie(int iEmpresa, int iSucursal, int iComprobante, string strSerie);
+        IList<SerieFolioComprobanteCompra> ObtenerSeriesParaImprimir(string filtros, int ordenadoDespuesPor);
+        System.Data.DataTable ObtenerSeriesParaImprimirCompleto(string filtros, int ordenadoDespuesPor);
     }
 }

@@ -8354,3 +8354,16 @@ CREATE TABLE [dbo].[tblBitacoraReimpresiones] (
     [fecha] [datetime] NOT NULL
 )
 GO
+-- #27 (n27): the folio ranges of a purchase series (FolioCompra: the purchase series' save gives a new series one range)
+CREATE TABLE [dbo].[tblFoliosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSerieFolioComprobanteCompra] [int] NULL,
+    [vigDesde] [datetime] NOT NULL,
+    [vigHasta] [datetime] NOT NULL,
+    [noAprob] [bigint] NULL,
+    [anoAprob] [int] NULL,
+    [folioDesde] [bigint] NOT NULL DEFAULT 0,
+    [folioHasta] [bigint] NOT NULL DEFAULT 0,
+    [consecutivo] [int] NOT NULL DEFAULT 0
+)
+GO

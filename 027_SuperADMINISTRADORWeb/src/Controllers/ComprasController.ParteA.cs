@@ -262,5 +262,31 @@ namespace SuperADMINISTRADOR.Web.Controllers
             }
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(resultado));
         }
+
+        private static IServiciosSerieFolioComprobanteCompra ServiciosSeriesCompra()
+        {
+            return (IServiciosSerieFolioComprobanteCompra)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioComprobanteCompra");
+        }
+
+        /// <summary>
+        /// The purchase series' print "Serie y Nombre" (parametrosSL: title, kind of print, order, second order 1
+        /// company-branch / 2 none, filter), which the screen opens in the report viewer (rptSeriesFolioCompra).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosSeriesFoliosComprasSL(string[] parametrosSL)
+        {
+            return ParametrosHistorico("rptSeriesFolioCompra", parametrosSL[0],
+                                       ServiciosSeriesCompra().ObtenerSeriesParaImprimir(parametrosSL[4], int.Parse(parametrosSL[3])));
+        }
+
+        /// <summary>
+        /// The purchase series' complete print (rptSeriesFoliosCompraCompleto), with the same parameters.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GuardarParametrosSeriesFoliosComprasCompletoSL(string[] parametrosSL)
+        {
+            return ParametrosHistorico("rptSeriesFoliosCompraCompleto", parametrosSL[0],
+                                       ServiciosSeriesCompra().ObtenerSeriesParaImprimirCompleto(parametrosSL[4], int.Parse(parametrosSL[3])).DefaultView);
+        }
     }
 }

@@ -26,7 +26,7 @@ using VelleLio.CFDI.Core;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
-    public class ServiciosSerieFolioComprobanteCompra : ServiciosBarraBotones<SerieFolioComprobanteCompra, int>, IServiciosSerieFolioComprobanteCompra
+    public partial class ServiciosSerieFolioComprobanteCompra : ServiciosBarraBotones<SerieFolioComprobanteCompra, int>, IServiciosSerieFolioComprobanteCompra
     {
         #region Attributes
         private readonly ISerieFolioComprobanteCompraDAO _DAO;
