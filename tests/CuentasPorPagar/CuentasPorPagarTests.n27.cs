@@ -258,5 +258,40 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             impreso = Respuesta(ImprimirSeries);
             Assert.True(impreso.Contains("GASTOS") && impreso.Contains("FORMATO 1") && !impreso.Contains("9999"), impreso);
         }
+
+        static void ConfiguracionesConsultaArticulo()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerConfiguracionesConsultaArticuloSL(1, 1));
+        }
+
+        static void CostosDelArticulo()
+        {
+            EnPeticion<ComprasController>(c => c.ObtenerCostosCompra(1, 1, 2, "T2", 1, 1, 1, true));
+        }
+
+        [Fact]
+        public void ConsultaPorArticuloDaSusAjustesYLosCostosDeLaUltimaCompraExistenciaYPrecio()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosUsarCostoReposicionListaPrecio', 'True', 1, 1)");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosCuentaInventarioExistenciaConsultaporArticulos', '1', 1, 1)");
+            Assert.Equal("{success:true, message:'False|False|True|1|0|0|0|False'}", Respuesta(ConfiguracionesConsultaArticulo));
+
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (30, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo) values (2, 'FACTURA PROVEEDOR', 8)");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision) values (1, 1, 2, 'F', 20, '20240305')");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, costo, precioBase) values (1, 2, 24, 25)");
+            Ejecutar("insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, existencia, costoPromedioPonderado) values (1, 1, 1, 2, 4, 20)");
+            Ejecutar("insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, existencia, costoPromedioPonderado) values (1, 1, 1, 2, 9, 22)");
+            Ejecutar("insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, existencia, costoPromedioPonderado) values (1, 2, 1, 2, 3, 30)");
+            Ejecutar("insert into tblListaDePrecios (clave, nombre) values (1, 'PUBLICO')");
+            Ejecutar("insert into tblMantenimientoDetalleDeListaDePrecio (idListaDePrecio, idEmpresa, idSucursal, idArticulo, costo, precio, fechaModificacion) values (1, 1, 1, 2, 25, 40, '20240301')");
+
+            Respuesta(CostosDelArticulo);
+            var costos = (CompraCosto)JsonManager.ConvertJsonToObject(typeof(CompraCosto), Mensaje());
+            Assert.Equal(new object[] { 24m, 25m, 12m, 22m, 40m, new DateTime(2024, 3, 1), new DateTime(2024, 3, 5) },
+                new object[] { costos.UltimoCosto, costos.CostoCompra, costos.ExistenciaGlobal, costos.CostoPromedio, costos.PrecioPublico, costos.FechaCambio.Date, costos.FecUltComp.Date });
+        }
     }
 }

@@ -328,5 +328,6 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         string ObtenerDatosFacturaProveedorPorUUID(string uuid, string rfcEmisor, string rfcReceptor, long idCompra);
         IList<VelleLio.CFD.Core.Comprobante> ObtenerXMLsCompra(long idCompra, int tipo);
         ResultadoObtenerComprobante CargarXMLCompra(System.IO.Stream xml, int idProveedor, int idEmpresa, int idSucursal, decimal porcPrecioVenta, bool xMLPrecioSugeridoLista);
+        CompraCosto ObtenerCostosCompra(int idEmpresa, int idSucursal, long idArticulo, int idCuentaInv, int idEmpresaSesion, int idSucursalSesion, bool consultaPorArticulo);
     }
 }

@@ -7,6 +7,7 @@ using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.BusinessInterfaces;
 using VelleLio.Base.ActionFilters;
+using VelleLio.Infraestructure.Core.BusinessInterfaces;
 using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core;
 
@@ -287,6 +288,44 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             return ParametrosHistorico("rptSeriesFoliosCompraCompleto", parametrosSL[0],
                                        ServiciosSeriesCompra().ObtenerSeriesParaImprimirCompleto(parametrosSL[4], int.Parse(parametrosSL[3])).DefaultView);
+        }
+
+        /// <summary>
+        /// The article query's switches, "|" separated, from the company and branch's settings (ObtenerDiversos): price
+        /// with discount columns, last purchase cost prorated, replacement cost from the price list
+        /// (DiversosUsarCostoReposicionListaPrecio), the stock account (DiversosCuentaInventarioExistenciaConsultaporArticulos),
+        /// the widths of the stock grid's columns 1, 2 and 0, and the global cost; absent ones are false / 0.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerConfiguracionesConsultaArticuloSL(int iEmpresa, int iSucursal)
+        {
+            System.Collections.Hashtable conf = ((IServiciosBaseDatos)ContextRegistry.GetContext().GetObject("ServiciosBaseDatos")).ObtenerDiversos(iEmpresa, iSucursal);
+            Func<string, string, string> valor = (nombre, omision) => conf[nombre] == null || conf[nombre].ToString() == "" ? omision : conf[nombre].ToString();
+            string[] valores =
+            {
+                valor("DiversosConsultaArticuloMostrarPrecioConDescuento", "False"), valor("DiversosConsultaArticuloCostoUltCompProrrateado", "False"),
+                valor("DiversosUsarCostoReposicionListaPrecio", "False"), valor("DiversosCuentaInventarioExistenciaConsultaporArticulos", "0"),
+                valor("DiversosConsultaArticuloAnchoColumnaAlmacen", "0"), valor("DiversosConsultaArticuloAnchoColumnaExistencia", "0"),
+                valor("DiversosConsultaArticuloAnchoColumnaEmpresa", "0"), valor("DiversosConsultaArticuloCostoGlobal", "False")
+            };
+            return new JsonDataResult("{success:true, message:'" + string.Join("|", valores).Replace("'", "") + "'}");
+        }
+
+        /// <summary>
+        /// The article query's costs (base64 JSON of CompraCosto in message).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerCostosCompra(int idEmpresa, int idSucursal, long idArticulo, string claveArticulo, int idCuentaInv, int idEmpresaSesion, int idSucursalSesion, bool consultaPorArticulo = false)
+        {
+            try
+            {
+                CompraCosto costos = ServiciosCompra().ObtenerCostosCompra(idEmpresa, idSucursal, idArticulo, idCuentaInv, idEmpresaSesion, idSucursalSesion, consultaPorArticulo);
+                return new JsonDataResult("{success:true, message:'" + VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(costos)) + "'}");
+            }
+            catch (Exception ex)
+            {
+                return RespuestaError(ex);
+            }
         }
     }
 }

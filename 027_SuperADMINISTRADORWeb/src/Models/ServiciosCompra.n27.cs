@@ -183,5 +183,32 @@ namespace SuperADMINISTRADOR.Web.Models
                 Comprobante = compra
             };
         }
+
+        /// <summary>
+        /// The costs of the article query screen (Compras/ObtenerCostosCompra): the last purchase's as
+        /// ObtenerUltimaCompraPorArticulos reads them, the stock of the inventory account in every company and branch and
+        /// the average cost in the one asked (the latest costing row of each, tblArticuloCosteo), and the price of the
+        /// first price list (by key) with its date of change.
+        /// </summary>
+        public CompraCosto ObtenerCostosCompra(int idEmpresa, int idSucursal, long idArticulo, int idCuentaInv, int idEmpresaSesion, int idSucursalSesion, bool consultaPorArticulo)
+        {
+            CompraCosto costos = ObtenerUltimaCompraPorArticulos(idEmpresaSesion, idSucursalSesion, idArticulo, idEmpresa, idSucursal, consultaPorArticulo);
+            DataTable ultimos = ConsultaCompras("select c.idEmpresa, c.idSucursal, c.existencia, c.costoPromedioPonderado from tblArticuloCosteo c where c.idArticuloServicio = @p0 and c.idCuentaInventario = @p1 " +
+                                                "and c.fechaCancelado is null and c.id = (select max(u.id) from tblArticuloCosteo u where u.idArticuloServicio = c.idArticuloServicio " +
+                                                "and u.idCuentaInventario = c.idCuentaInventario and u.idEmpresa = c.idEmpresa and u.idSucursal = c.idSucursal and u.fechaCancelado is null)", idArticulo, idCuentaInv);
+            foreach (DataRow r in ultimos.Rows)
+            {
+                costos.ExistenciaGlobal += (decimal)r["existencia"];
+                if (Convert.ToInt32(r["idEmpresa"]) == idEmpresa && Convert.ToInt32(r["idSucursal"]) == idSucursal)
+                    costos.CostoPromedio = (decimal)r["costoPromedioPonderado"];
+            }
+            DataTable precio = ConsultaCompras("select top 1 m.precio, m.fechaModificacion from tblMantenimientoDetalleDeListaDePrecio m inner join tblListaDePrecios l on l.id = m.idListaDePrecio where m.idArticulo = @p0 order by l.clave", idArticulo);
+            if (precio.Rows.Count > 0)
+            {
+                costos.PrecioPublico = (decimal)precio.Rows[0][0];
+                if (precio.Rows[0][1] is DateTime) costos.FechaCambio = (DateTime)precio.Rows[0][1];
+            }
+            return costos;
+        }
     }
 }
