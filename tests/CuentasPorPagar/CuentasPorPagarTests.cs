@@ -792,6 +792,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             // Its lines' amounts (50 and 100) and the document's subtotal 150.
             foreach (string dato in new[] { "VERIFICADOR COMPROBANTES COMPRAS", "ACEROS DEL NORTE", "FP-77", "TORNILLO", "TUERCA", "50.000000", "150.000000" })
                 Assert.True(verificador.Contains(dato), verificador);
+            // Its total is the lines' (58 + 116), not the document's total once per line.
+            Assert.True(verificador.Contains("174.000000") && !verificador.Contains("348.000000"), verificador);
         }
 
         static void TipoyConductoEntrega()

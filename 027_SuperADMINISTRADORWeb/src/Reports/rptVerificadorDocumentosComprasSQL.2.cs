@@ -353,23 +353,23 @@ namespace SuperADMINISTRADOR.Web.Reports
             this.txtImporte.DataField = "CompradetalleSubtotal";
 
             //Totales
-            this.txtFolTotalGlobal.DataField = "CompraTotal";
+            this.txtFolTotalGlobal.DataField = "CompradetalleTotal";
             this.txtSubTotalGlobalDoc.DataField = "CompradetalleSubtotal";
-            this.txtDocTotalGlobal.DataField = "CompraTotal";
+            this.txtDocTotalGlobal.DataField = "CompradetalleTotal";
             this.txtSubTotalGlobalArt.DataField = "CompradetalleSubtotal";
-            this.txtArtTotalGlobal.DataField = "CompraTotal";
+            this.txtArtTotalGlobal.DataField = "CompradetalleTotal";
             this.txtSubTotalGlobalCom.DataField = "CompradetalleSubtotal";
-            this.txtComTotalGlobal.DataField = "CompraTotal";
+            this.txtComTotalGlobal.DataField = "CompradetalleTotal";
             this.txtSubTotalGlobalCli.DataField = "CompradetalleSubtotal";
-            this.txtCliTotalGlobal.DataField = "CompraTotal";
+            this.txtCliTotalGlobal.DataField = "CompradetalleTotal";
             this.txtSubTotalGlobalFec.DataField = "CompradetalleSubtotal";
-            this.txtFecTotalGlobal.DataField = "CompraTotal";
+            this.txtFecTotalGlobal.DataField = "CompradetalleTotal";
             this.txtSubTotalGlobalSuc.DataField = "CompradetalleSubtotal";
-            this.txtSucTotalGlobal.DataField = "CompraTotal";
+            this.txtSucTotalGlobal.DataField = "CompradetalleTotal";
             this.txtSubTotalGlobalEmp.DataField = "CompradetalleSubtotal";
-            this.txtEmpTotalGlobal.DataField = "CompraTotal";
+            this.txtEmpTotalGlobal.DataField = "CompradetalleTotal";
             this.txtSubTotalGlobalGen.DataField = "CompradetalleSubtotal";
-            this.txtGenTotalGlobal.DataField = "CompraTotal";
+            this.txtGenTotalGlobal.DataField = "CompradetalleTotal";
             //Totales Iva
             this.txtFolIVA.DataField = "IVATrasladado";
             this.txtDocIVA.DataField = "IVATrasladado";
