@@ -293,5 +293,17 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(new object[] { 24m, 25m, 12m, 22m, 40m, new DateTime(2024, 3, 1), new DateTime(2024, 3, 5) },
                 new object[] { costos.UltimoCosto, costos.CostoCompra, costos.ExistenciaGlobal, costos.CostoPromedio, costos.PrecioPublico, costos.FechaCambio.Date, costos.FecUltComp.Date });
         }
+
+        [Fact]
+        public void CompraEnUnaCuentaDeCostoPromedioEscribeSuCosteo()
+        {
+            CatalogosCompras();
+            // An average-cost inventory account (a manual one, the default, keeps no costing).
+            Ejecutar("insert into tblTiposCostoVenta (id, clave, nombre) values (1, 1, 'PROMEDIO')");
+            Ejecutar("update tblCuentasInventario set tipoCostoVenta = 1");
+            aplicacion.Dato("compra", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+            Assert.Equal("1:10.000000|2:4.000000", Consultar("select idArticuloServicio, existencia from tblArticuloCosteo order by idArticuloServicio"));
+        }
     }
 }
