@@ -305,5 +305,33 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
             Assert.Equal("1:10.000000|2:4.000000", Consultar("select idArticuloServicio, existencia from tblArticuloCosteo order by idArticuloServicio"));
         }
+
+        static void ImprimirOfertados()
+        {
+            string[] parametros = { "PRODUCTOS OFERTADOS ", "a.Clave asc", "", "1", "", "", "", "", "", "1", "", "", "", "0", (string)Dato("estado"), "3" };
+            Imprimir<ComprasController>(c => c.ObtenerArticulosOfertados(parametros));
+        }
+
+        [Fact]
+        public void VerificadorDePoliticasImprimeLosArticulosConSuDescuentoDeLaPolitica()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblCategoriasArticulos (clave, nombre) values (1, 'GENERAL')");
+            Ejecutar("update tblArticulos set clave = '1' where id = 1");
+            Ejecutar("update tblArticulos set clave = '2' where id = 2");
+            Ejecutar("update tblArticulos set idCategoria = 1, idPoliticaDescuento = 1");
+            Ejecutar("insert into tblPoliticasDescuentos (clave, nombre, activo, listasAsignadas) values (1, 'VERANO', 1, '1')");
+            Ejecutar("insert into tblPoliticasDescuentosDetalle (idPoliticasDescuentos, porcentaje, fechaInicio, fechaFin, activo) values (1, 10, '20240601', '20240831', 1)");
+            Ejecutar("insert into tblListaDePrecios (clave, nombre) values (1, 'PUBLICO')");
+            Ejecutar("insert into tblMantenimientoDetalleDeListaDePrecio (idListaDePrecio, idEmpresa, idSucursal, idArticulo, costo, precio) values (1, 1, 1, 2, 25, 40)");
+
+            aplicacion.Dato("estado", "1");
+            string impreso = Respuesta(ImprimirOfertados);
+            foreach (string dato in new[] { "PRODUCTOS OFERTADOS", "TUERCA", "40.00", "10.00", "36.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+            // Only the policies not active: none.
+            aplicacion.Dato("estado", "2");
+            Assert.DoesNotContain("TUERCA", Respuesta(ImprimirOfertados));
+        }
     }
 }

@@ -783,6 +783,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [idSucursal] [int] NULL,
     [idClase] [int] NULL,
     [idCategoria] [int] NULL,
+    [idPoliticaDescuento] [int] NULL,
     [idLinea] [int] NULL,
     [idListaEspecialPTP] [int] NULL,
     [idUnidadMedidaUno] [int] NULL,
@@ -8365,5 +8366,30 @@ CREATE TABLE [dbo].[tblFoliosCompras] (
     [folioDesde] [bigint] NOT NULL DEFAULT 0,
     [folioHasta] [bigint] NOT NULL DEFAULT 0,
     [consecutivo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #27 (n27): the discount policies of articles (an article points at its policy; the policy's discount periods, the
+-- price lists it applies to and its branches), as the price policies' verifier (Compras/ObtenerArticulosOfertados) reads them
+CREATE TABLE [dbo].[tblPoliticasDescuentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [listasAsignadas] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPoliticasDescuentosDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPoliticasDescuentos] [int] NOT NULL,
+    [porcentaje] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [activo] [bit] NOT NULL DEFAULT 1
+)
+GO
+CREATE TABLE [dbo].[tblPoliticasSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPolitica] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL
 )
 GO

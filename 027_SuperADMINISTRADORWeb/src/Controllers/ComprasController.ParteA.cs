@@ -327,5 +327,24 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 return RespuestaError(ex);
             }
         }
+
+        /// <summary>
+        /// The price policies' verifier (015 VerificadorPoliticasPrecio; parametrosSL: title, order, filter, content 1
+        /// detail / 2 offered and costs, the five line filters and their count, price list keys, companies, branches,
+        /// inventory account, policy state and period state: 1 active, 2 not active, 3 all), which the screen opens in
+        /// the report viewer (rptProductosDeOferta, rptProductosDeOfertaCosto).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerArticulosOfertados(string[] parametrosSL)
+        {
+            string where = parametrosSL[2];
+            string[] estados = { "", " and pd.activo = 1 ", " and pd.activo = 0 ", "" };
+            where += estados[int.Parse(parametrosSL[14])] + estados[int.Parse(parametrosSL[15])].Replace("pd.", "pdd.");
+            IServiciosMantenimientoDetalleDeListaDePrecio servicio = ServiciosDetalleListaPrecio();
+            if (parametrosSL[3] == "2")
+                return ParametrosHistorico("rptProductosDeOfertaCosto", parametrosSL[0],
+                                           servicio.ObtenerArticulosOfertadosCosto(where, parametrosSL[1], parametrosSL[10], parametrosSL[11], parametrosSL[12], parametrosSL[13]));
+            return ParametrosHistorico("rptProductosDeOferta", parametrosSL[0], servicio.ObtenerArticulosOfertados(where, parametrosSL[1], parametrosSL[10]));
+        }
     }
 }
