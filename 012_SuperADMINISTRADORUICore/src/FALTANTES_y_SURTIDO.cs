@@ -208,12 +208,12 @@ namespace SuperADMINISTRADOR.UI.Core
 
         #region Enumerables
         /// <summary>
-        /// Order of values from ordered to partly filled, fully filled and written off; the default
-        /// value is Pedido, so reordering changes the meaning of stored numbers.
+        /// Order of values from ordered to partly filled, fully filled and written off, numbered from 1
+        /// as the server's EstatusFaltante, so reordering changes the meaning of stored numbers.
         /// </summary>
         public enum EstatusFaltante
         {
-            Pedido,
+            Pedido = 1,
             SurtidoParcial,
             SurtidoTotal,
             Baja

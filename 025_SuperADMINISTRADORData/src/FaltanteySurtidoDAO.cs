@@ -803,9 +803,16 @@ namespace SuperADMINISTRADOR.Data
             return Convert.ToDateTime(fechaInicial);
         }
 
+        /// <summary>
+        /// Deletes the shortage's movements (a shortage has no costing rows) so that the header can be removed after
+        /// them; true once they are gone.
+        /// </summary>
         public bool EliminarRegistrosFaltanteySurtidoyCosteo(FaltanteySurtido mi)
         {
-            return false;
+            _sf.GetCurrentSession().CreateQuery("delete FaltanteySurtidoDetalle d where d.FaltanteySurtido.Id = :id")
+                .SetInt32("id", mi.Id).ExecuteUpdate();
+            mi.MovimientosDetalle.Clear();
+            return true;
         }
 
         #endregion

@@ -1236,5 +1236,28 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("{success:true,message:'5.000000'}", empresa.Llamar("Inventarios", "ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura", "1|1|1|" + factura + "|" + a9 + "|20240804"));
             Assert.Equal("{success:true,message:'10.000000'}", empresa.Llamar("Inventarios", "ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura", "1|1|1|" + factura + "|" + a9 + "|20240802"));
         }
+
+        /// <summary>Two shortages of A1 and A2 (category 1) in June 2025, each with the movement the screen adds: saved
+        /// with numbers 1 and 2, listed by dates and status, and one deleted with its movement.</summary>
+        [Fact]
+        public void FaltantesSeGuardanListanYUnoSeElimina()
+        {
+            const string movimiento = "0\u00ac1\u00ac1\u00ac2025/06/02 09:00:00\u00ac2025/06/02 09:00:00\u00ac1\u00acPedido\u00ac1\u00acPEDIDO POR CLIENTE\u00ac0";
+            string guardado = empresa.Llamar("Inventarios", "SaveFaltanteySurtidoSL", 1, 1, 1, "02/06/2025",
+                "1|1|1|1|02/06/2025|1|5|0|0|False|URGENTE \"YA\"|" + movimiento + "|0||,1|1|1|1|03/06/2025|2|3|0|0|False|NORMAL|" + movimiento + "|0||");
+            Assert.StartsWith("{success:true", guardado);
+            Assert.Contains("URGENTE _comilla_YA_comilla_", guardado);
+            Assert.Equal("1,2", string.Join(",", new[] { 1, 2 }.Select(i => empresa.Escalar("select clave from tblFaltantesySurtidos where cantidadPedida = " + (i == 1 ? 5 : 3)))));
+            string lista = empresa.Llamar("Inventarios", "ObtenerListaFaltantesySurtidos", 1, 1, 1, 0, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30));
+            Assert.Contains("\"CantidadPedida\":5", lista);
+            Assert.Contains("\"CantidadPedida\":3", lista);
+            Assert.Contains("\"ObservacionesMovto\":\"PEDIDO POR CLIENTE\"", lista);
+            Assert.Equal("No hay registros", empresa.Llamar("Inventarios", "ObtenerListaFaltantesySurtidos", 1, 1, 3, 0, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30)));
+
+            int id = Convert.ToInt32(empresa.Escalar("select id from tblFaltantesySurtidos where cantidadPedida = 3"));
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "CancelFaltanteySurtidoSL", id, "15/06/2025", "10:00", true, 0, ""));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblFaltantesySurtidos"));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblFaltantesySurtidosDetalle"));
+        }
     }
 }

@@ -242,6 +242,9 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [idSucursalPertenece] [int] NULL,
+    [idUsuarioAutorizaEliminarUno] [int] NULL,
+    [idUsuarioAutorizaEliminarDos] [int] NULL,
+    [idUsuarioAutorizaEliminarTres] [int] NULL,
     [alta] [datetime] NULL,
     [baja] [datetime] NULL,
     [cambio] [datetime] NULL,
@@ -8352,5 +8355,39 @@ CREATE TABLE [dbo].[tblBitacoraReimpresiones] (
     [serieFolio] [varchar](60) NOT NULL,
     [motivo] [varchar](500) NULL,
     [fecha] [datetime] NOT NULL
+)
+GO
+-- #28 (n28): shortages and how they were supplied (FaltanteySurtido, its movements), 015 CapturadeFaltantesySurtidos;
+-- the status and the action taken are kept by name (EstatusFaltanteType)
+CREATE TABLE [dbo].[tblFaltantesySurtidos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCategoriaArticulo] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL,
+    [hora] [datetime] NOT NULL,
+    [fechaCancelado] [datetime] NULL,
+    [idArticulo] [bigint] NULL,
+    [cantidadPedida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadSurtida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [estatus] [varchar](30) NULL,
+    [idSucursalSurtio] [int] NULL,
+    [baja] [bit] NOT NULL DEFAULT 0,
+    [observacionesGenerales] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblFaltantesySurtidosDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idFaltanteySurtido] [int] NOT NULL,
+    [idEmpresaSurtio] [int] NULL,
+    [idSucursalSurtio] [int] NULL,
+    [fechaMovto] [datetime] NOT NULL,
+    [horaMovto] [datetime] NOT NULL,
+    [idUsuarioMovto] [int] NULL,
+    [accionRealizada] [varchar](30) NULL,
+    [cantidadSurtida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observacionesMovto] [varchar](500) NULL,
+    [idComprobanteVentaDetalle] [bigint] NULL
 )
 GO

@@ -479,7 +479,7 @@ namespace SuperADMINISTRADOR.Web.Models
             // sequence, and tipoMov is not used in the query.
             System.Text.StringBuilder query2 = new System.Text.StringBuilder(" select  max(m.Clave) from FaltanteySurtido as m ");
             query2.Append(" where m.CategoriaArticulo.Id = " + idCategoriaArticulo + " and  m.Empresa.Id = " + idEmpresa + " and Sucursal.Id = " + idSucursal);
-            query2.Append(" and m.Anio = " + fecha.Year);
+            query2.Append(" and year(m.Fecha) = " + fecha.Year);
             objValor = _DAO.FindObjectsByQuery(query2.ToString(), 1);
 
             // The query returns a single row holding the aggregate, which is read back as an
