@@ -449,15 +449,16 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosBaseDatos servBases = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             BaseDatos tlBases = servBases.ObtenerBaseDatosEntidad(smgr.cadenaConexion);
             PathSettings FilesSection = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-            string ruta = FilesSection.RutaRaiz + smgr.idBaseDatos + "\\" + idEmpresa + "\\" + idSucursal + "\\imagenes\\" + idArticulo + "\\" + numero + "\\";
+            string ruta = VelleLio.Base.Utils.Tools.RutaLocal(FilesSection.RutaRaiz + smgr.idBaseDatos + "\\" + idEmpresa + "\\" + idSucursal + "\\imagenes\\" + idArticulo + "\\" + numero + "\\");
             string archivo = "";
             try
             {
-                string systemurl = FilesSection.SystemUrl;
+                // Under the web app's folder, which serves the picture at the address MostrarImagenArticulosSL answers.
+                string systemurl = AppDomain.CurrentDomain.BaseDirectory;
                 if (!String.IsNullOrEmpty(nombreImagen))
                 {
                     if (Path.GetFileName(nombreImagen) != nombreImagen
-                        || !EstaDentroDeCarpeta(systemurl + ruta, systemurl + FilesSection.RutaRaiz + smgr.idBaseDatos))
+                        || !EstaDentroDeCarpeta(systemurl + ruta, systemurl + VelleLio.Base.Utils.Tools.RutaLocal(FilesSection.RutaRaiz) + smgr.idBaseDatos))
                     {
                         throw new ArgumentException("Ruta de imagen no válida");
                     }
