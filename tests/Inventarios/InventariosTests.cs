@@ -1259,5 +1259,17 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(1, empresa.Escalar("select count(*) from tblFaltantesySurtidos"));
             Assert.Equal(1, empresa.Escalar("select count(*) from tblFaltantesySurtidosDetalle"));
         }
+
+        /// <summary>The cost centre of an entry's line corrected from its popup: "0" and the line keeps the centre and its
+        /// print line; an unknown line answers the popup's message.</summary>
+        [Fact]
+        public void CentroDeCostosDeUnRenglonSeCorrige()
+        {
+            Assert.StartsWith("{success:true", Guardar("2025-12-02", 1, Linea(2, 1, 4, 3)));
+            long renglon = Convert.ToInt64(empresa.Escalar("select d.id from tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where m.anio = 2025 and m.mes = 12 and m.clave = 1"));
+            Assert.Equal("0", empresa.Llamar("Inventarios", "GuardarCambiosACentrosdeCostosenMovimientosdeInventarios", renglon, 4, "1-02 VENTAS"));
+            Assert.Equal("1-02 VENTAS", empresa.Escalar("select centroCosto from tblMovimientosInventariosDetalle where id = " + renglon + " and idCentroCosto = 4"));
+            Assert.Equal("No existe el renglón del Movimiento de Inventario.", empresa.Llamar("Inventarios", "GuardarCambiosACentrosdeCostosenMovimientosdeInventarios", renglon + 1000, 4, "X"));
+        }
     }
 }

@@ -2171,6 +2171,8 @@ CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
     [idLote] [bigint] NULL,
     [esVentaKit] [bit] NOT NULL DEFAULT 0,
     [idArticuloKit] [bigint] NULL,
+    [idCentroCosto] [int] NOT NULL DEFAULT 0,
+    [centroCosto] [varchar](250) NULL,
     [cantidadEnKit] [decimal](18, 6) NOT NULL DEFAULT 0,
     [proporcionPrecioKit] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idMoneda] [int] NULL,
