@@ -1271,5 +1271,28 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("1-02 VENTAS", empresa.Escalar("select centroCosto from tblMovimientosInventariosDetalle where id = " + renglon + " and idCentroCosto = 4"));
             Assert.Equal("No existe el renglón del Movimiento de Inventario.", empresa.Llamar("Inventarios", "GuardarCambiosACentrosdeCostosenMovimientosdeInventarios", renglon + 1000, 4, "X"));
         }
+
+        /// <summary>The sales interface pointed (by its settings) at a table of the company's own database: note 10 sells
+        /// 2 of IV1 (dish P1) and note 11 a dish with no article; the exit of note 10 is made, the unknown dish reported,
+        /// both marked processed and not taken again.</summary>
+        [Fact]
+        public void VentasDeLaInterfazSalenDelInventarioYSeMarcan()
+        {
+            string baseDatos = new SqlConnectionStringBuilder(empresa.Conexion).InitialCatalog;
+            empresa.Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosNombreBasedeDatosParaInterfaz', '" + baseDatos + "', 1, 1)",
+                             "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosNombreTabladeDatosParaInterfaz', 'tblVentasInterfaz', 1, 1)",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idCuentaSAInventario, codigosExtras) values ('IV1', 'REFRESCO', 1, 1, 1, 1, 1, 'P1')",
+                             // The interface's movements take concepts 7 and 11.
+                             "SET IDENTITY_INSERT tblConceptoEntradaSalida ON; insert into tblConceptoEntradaSalida (id, clave, nombre) values (7, 7, 'VENTAS INTERFAZ'); insert into tblConceptoEntradaSalida (id, clave, nombre) values (11, 11, 'SALIDAS INTERFAZ'); SET IDENTITY_INSERT tblConceptoEntradaSalida OFF",
+                             "insert into tblVentasInterfaz (fecha, notven, platillo, cantidad, costo) values ('20260105', 10, 'P1', 2, 3)",
+                             "insert into tblVentasInterfaz (fecha, notven, platillo, cantidad, costo) values ('20260105', 11, 'ZZ', 1, 3)");
+            string ventas = empresa.Llamar("Inventarios", "ObtenerVentasDesdeInterfazParaProcesarSalidas", "20260101", "20260131");
+            Assert.StartsWith("10|P1,11|ZZ~", ventas);
+            Assert.Contains("11 |  ZZ", ventas);
+            Assert.Equal(2m, empresa.Escalar("select sum(d.cantidadCompra) from tblMovimientosInventariosDetalle d where d.comprobanteSerie = 'VDI' and d.comprobanteFolio = 10 and d.cargoAbono = 'A'"));
+            Assert.Equal("2", empresa.Llamar("Inventarios", "MarcarVentasenInterfazProcesadas", "10|P1,11|ZZ"));
+            Assert.Equal(2, empresa.Escalar("select count(*) from tblVentasInterfaz where procesada = 1"));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerVentasDesdeInterfazParaProcesarSalidas", "20260101", "20260131"));
+        }
     }
 }

@@ -8393,3 +8393,20 @@ CREATE TABLE [dbo].[tblFaltantesySurtidosDetalle] (
     [idComprobanteVentaDetalle] [bigint] NULL
 )
 GO
+-- #28 (n28): the sales of another point of sale to be taken out of stock (ServiciosMovimientoInventario's sales interface):
+-- the rows its SQL reads by position (date, time, sale note, table, waiter, dish = the article's codigosExtras,
+-- description, quantity, cost) and marks processed. The settings DiversosInventariosNombreBasedeDatosParaInterfaz and
+-- DiversosInventariosNombreTabladeDatosParaInterfaz name the database and table (here: the company's own and this one)
+CREATE TABLE [dbo].[tblVentasInterfaz] (
+    [fecha] [datetime] NOT NULL,
+    [hora] [varchar](10) NULL,
+    [notven] [int] NOT NULL,
+    [mesa] [varchar](20) NULL,
+    [mesero] [varchar](50) NULL,
+    [platillo] [varchar](50) NOT NULL,
+    [descripcion] [varchar](250) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [procesada] [bit] NULL
+)
+GO

@@ -372,9 +372,9 @@ namespace SuperADMINISTRADOR.Web.Models
             int idSucursal = int.Parse(System.Web.HttpContext.Current.Session["idSucursal"].ToString());
             int idUsuario = int.Parse(System.Web.HttpContext.Current.Session["idUsuario"].ToString());
 
-            ConfiguracionGlobal DiversosInventariosNombreBasedeDatosParaInterfaz = sServiciosConfiguracionGlobal.ObtenerCampoValorByCampo(idEmpresa, 1, "DiversosInventariosBaseDatosParaInterfaz");
-            ConfiguracionGlobal DiversosInventariosNombreTabladeDatosParaInterfaz = sServiciosConfiguracionGlobal.ObtenerCampoValorByCampo(idEmpresa, 1, "DiversosInventariosTablaParaInterfaz");
-            ConfiguracionGlobal DiversosTipodePolizaparaMovtosInterfaz = sServiciosConfiguracionGlobal.ObtenerCampoValorByCampo(idEmpresa, 1, "DiversosInventariosTipoPolizaParaInterfaz");
+            ConfiguracionGlobal DiversosInventariosNombreBasedeDatosParaInterfaz = sServiciosConfiguracionGlobal.ObtenerCampoValorByCampo(idEmpresa, 1, "DiversosInventariosNombreBasedeDatosParaInterfaz");
+            ConfiguracionGlobal DiversosInventariosNombreTabladeDatosParaInterfaz = sServiciosConfiguracionGlobal.ObtenerCampoValorByCampo(idEmpresa, 1, "DiversosInventariosNombreTabladeDatosParaInterfaz");
+            ConfiguracionGlobal DiversosTipodePolizaparaMovtosInterfaz = sServiciosConfiguracionGlobal.ObtenerCampoValorByCampo(idEmpresa, 1, "DiversosTipodePolizaparaMovtosInterfaz");
 
             if (DiversosInventariosNombreBasedeDatosParaInterfaz != null) { if (!String.IsNullOrEmpty(DiversosInventariosNombreBasedeDatosParaInterfaz.Valor)) { DiversosInventariosDB = DiversosInventariosNombreBasedeDatosParaInterfaz.Valor; } }
             if (DiversosInventariosNombreTabladeDatosParaInterfaz != null) { if (!String.IsNullOrEmpty(DiversosInventariosNombreTabladeDatosParaInterfaz.Valor)) { DiversosInventariosTabla = DiversosInventariosNombreTabladeDatosParaInterfaz.Valor; } }
