@@ -1294,5 +1294,22 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(2, empresa.Escalar("select count(*) from tblVentasInterfaz where procesada = 1"));
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerVentasDesdeInterfazParaProcesarSalidas", "20260101", "20260131"));
         }
+
+        /// <summary>An exit tied to invoice T-91's line moved to invoice T-92, whose line is the same article and line
+        /// number; an invoice with no lines does not correspond and nothing moves.</summary>
+        [Fact]
+        public void MovimientosDeUnaFacturaPasanAOtra()
+        {
+            empresa.Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (91, 'FACTURA T')",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select f, 'T', id, 1, 1, '20260210' from tblDocumentosVentas, (select 91 f union all select 92 union all select 93) x where clave = 91",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal, partida) select v.id, a.id, 'TORNILLO', 1, 5, 5, 1 from tblDocumentosVentasEmitidos v, tblArticulos a where v.serie = 'T' and v.folio in (91, 92) and a.clave = 'A1'",
+                             "insert into tblMovimientosInventariosDetalle (idMovimiento, idCuentaInventario, idArticuloServicio, orden, comprobanteSerie, comprobanteFolio, idComprobanteVentaDetalle, cargoAbono) select 0, 1, d.idArticulo, 1, 'T', 91, d.id, 'A' from tblDocumentosVentasEmitidosDetalle d inner join tblDocumentosVentasEmitidos v on v.id = d.idDocumentoVentaEmitido where v.serie = 'T' and v.folio = 91");
+            Func<int, long> factura = folio => Convert.ToInt64(empresa.Escalar("select id from tblDocumentosVentasEmitidos where serie = 'T' and folio = " + folio));
+            Assert.Equal("{success:true,message:'Trasferencia de Movimientos de Inventario realizada correctamente'}",
+                empresa.Llamar("Inventarios", "TrasferirMovimientos", (object)new[] { factura(91).ToString(), factura(92).ToString() }));
+            Assert.Equal(92L, Convert.ToInt64(empresa.Escalar("select comprobanteFolio from tblMovimientosInventariosDetalle where comprobanteSerie = 'T'")));
+            Assert.Equal("{success:true,message:'Los registros de los documentos Anterior y nuevo no corresponden'}",
+                empresa.Llamar("Inventarios", "TrasferirMovimientos", (object)new[] { factura(92).ToString(), factura(93).ToString() }));
+        }
     }
 }
