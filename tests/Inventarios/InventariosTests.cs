@@ -1311,5 +1311,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("{success:true,message:'Los registros de los documentos Anterior y nuevo no corresponden'}",
                 empresa.Llamar("Inventarios", "TrasferirMovimientos", (object)new[] { factura(92).ToString(), factura(93).ToString() }));
         }
+
+        /// <summary>The night check of the purchases and sales still to go through stock: with none, both calls answer
+        /// nothing (the screen then shows no message).</summary>
+        [Fact]
+        public void ComprasYVentasNoProcesadasSinPendientes()
+        {
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerComprasyVentasNoProcesadas"));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ProcesarComprasyVentasNoProcesadas", " "));
+        }
     }
 }

@@ -10,7 +10,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
 {
     /// <summary>
     /// The maintenance calls of the movements' history (015 HistoricodeMovimientosCostosyExistencias, Principal): the
-    /// sales of the interface taken out of stock and marked processed, and a sale's movements moved to another sale.
+    /// sales of the interface taken out of stock and marked processed, the purchases still to go through stock, and a
+    /// sale's movements moved to another sale.
     /// </summary>
     public partial class InventariosController
     {
@@ -40,6 +41,20 @@ namespace SuperADMINISTRADOR.Web.Controllers
         public ActionResult TrasferirMovimientos(string[] parametrosSL)
         {
             return Mantenimiento(s => JsonManager.CreateJSONMessage(true, s.TrasferirMovimientos(long.Parse(parametrosSL[0]), long.Parse(parametrosSL[1])), string.Empty));
+        }
+
+        /// <summary>The check of the purchases and sales still to go through stock (Principal, at 02:00); the service's text.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerComprasyVentasNoProcesadas()
+        {
+            return Mantenimiento(s => s.ObtenerComprasyVentasNoProcesadas(new string[0]));
+        }
+
+        /// <summary>Records the movements of the purchases not yet taken into stock; the service's text.</summary>
+        [SessionPerRequestFilter]
+        public ActionResult ProcesarComprasyVentasNoProcesadas(string parametros)
+        {
+            return Mantenimiento(s => s.GenerarMovimientoInventarioDesdeLaComprayLaVentaPorParametrodeRetraso(new[] { parametros }));
         }
 
         private ActionResult Mantenimiento(Func<IServiciosMovimientoInventario, string> trabajo)
