@@ -192,6 +192,28 @@ namespace SqlServerStandIn
             return EmitRange(f.FirstTokenIndex, f.LastTokenIndex);
         }
 
+        // SQL Server lets a union's ORDER BY name a column of its first select as table.column; PostgreSQL takes the
+        // output column, here by its position.
+        string UnionOrder(BinaryQueryExpression b, ExpressionWithSortOrder o)
+        {
+            QueryExpression q = b.FirstQueryExpression;
+            while (q is BinaryQueryExpression) q = ((BinaryQueryExpression)q).FirstQueryExpression;
+            var first = q as QuerySpecification;
+            var c = o.Expression as ColumnReferenceExpression;
+            if (first != null && c != null && c.MultiPartIdentifier != null && c.MultiPartIdentifier.Count > 1)
+            {
+                string name = string.Join(".", c.MultiPartIdentifier.Identifiers.Select(x => x.Value));
+                for (int i = 0; i < first.SelectElements.Count; i++)
+                {
+                    var e = first.SelectElements[i] as SelectScalarExpression;
+                    var ec = e == null ? null : e.Expression as ColumnReferenceExpression;
+                    if (ec != null && ec.MultiPartIdentifier != null && string.Equals(name, string.Join(".", ec.MultiPartIdentifier.Identifiers.Select(x => x.Value)), StringComparison.OrdinalIgnoreCase))
+                        return (i + 1) + (o.SortOrder == SortOrder.Descending ? " DESC NULLS LAST" : " ASC NULLS FIRST");
+                }
+            }
+            return Emit(o);
+        }
+
         string EmitDefault(TSqlFragment f)
         {
             bool added = active.Add(f);
@@ -363,7 +385,7 @@ namespace SqlServerStandIn
                 string op = b.BinaryQueryExpressionType == BinaryQueryExpressionType.Union ? "UNION" : b.BinaryQueryExpressionType == BinaryQueryExpressionType.Except ? "EXCEPT" : "INTERSECT";
                 if (b.All) op += " ALL";
                 string s = Operand(b.FirstQueryExpression) + " " + op + " " + Operand(b.SecondQueryExpression);
-                if (b.OrderByClause != null) s += " " + Emit(b.OrderByClause);
+                if (b.OrderByClause != null) s += " ORDER BY " + string.Join(", ", b.OrderByClause.OrderByElements.Select(o => UnionOrder(b, o)));
                 if (b.OffsetClause != null) s += " " + Emit(b.OffsetClause);
                 if (b.ForClause != null) throw Unsupported(b.ForClause);
                 return s;

@@ -959,6 +959,33 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("Producción no encontrada", empresa.Llamar("Produccion", "ObtenerPostProduccionPorPropiedades", 1, 1, turno, "2024-08-01", 9, false));
         }
 
+        /// <summary>The post-production control (015 PopupControlGridPostProduccion): 5 PP1 made of classified raw material
+        /// MP-A and 2 PP2 consumed on 6 March, 3 PP1 made on 7 March. By day: the rows by date, the made (kind 1) before the
+        /// consumed (2), with the shift's name; by month: one group per kind and line; a day with none is empty.</summary>
+        [Fact]
+        public void ControlDePostProduccionPorDiaYMes()
+        {
+            // The query joins the article's line on tblNiveles; the mapping on tblLineas: one id for both.
+            empresa.Ejecutar("SET IDENTITY_INSERT tblNiveles ON; insert into tblNiveles (id, clave, nombre, numeroNivel, lineaImpresion) values (900, 6, 'PRODUCCION', 1, '6'); SET IDENTITY_INSERT tblNiveles OFF",
+                             "SET IDENTITY_INSERT tblLineas ON; insert into tblLineas (id, idNivel, lineaNivel1) values (900, 900, 6); SET IDENTITY_INSERT tblLineas OFF",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea) values ('PP1', 'BLOQUE', 1, 1, 1, 1, 900)",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea) values ('PP2', 'ARENA', 1, 1, 1, 1, 900)",
+                             "insert into tblProduccionTurnos (clave, nombre) values (9, 'NOCTURNO')",
+                             "insert into tblProduccionMateriasPrimasClasificadas (clave, nombre) values (4, 'MP-A')",
+                             "insert into tblPostProduccion (idEmpresa, idSucursal, fecha, folio, turno) select 1, 1, '20230306', 1, id from tblProduccionTurnos where clave = 9",
+                             "insert into tblPostProduccion (idEmpresa, idSucursal, fecha, folio, turno) select 1, 1, '20230307', 1, id from tblProduccionTurnos where clave = 9",
+                             "insert into tblPostProduccionDetalle (idPostProduccion, idArticulo, idCuentaInventario, idMateriaPrimaClasificada, cantidad) select p.id, a.id, 1, m.id, case when p.fecha = '20230306' then 5 else 3 end from tblPostProduccion p, tblArticulos a, tblProduccionMateriasPrimasClasificadas m where p.fecha >= '20230306' and p.fecha <= '20230307' and a.clave = 'PP1'",
+                             "insert into tblPostProduccionComponentesDetalle (idPostProduccion, idArticulo, idCuentaInventario, cantidad) select p.id, a.id, 1, 2 from tblPostProduccion p, tblArticulos a where p.fecha = '20230306' and a.clave = 'PP2'");
+            string diario = empresa.Llamar("Produccion", "ObtenerControlPostProduccionPorPropiedades", 1, 1, "2023-03-06", "2023-03-07", 0, 0, 1);
+            Assert.Equal(new[] { "5", "2", "3" }, Regex.Matches(diario, "\"Cantidad\":(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Equal(new[] { "1", "2", "1" }, Regex.Matches(diario, "\"TipoPToMP\":(\\d)").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Contains("\"Nombre\":\"MP-A\"", diario);
+            Assert.Contains("\"Nombre\":\"NOCTURNO\"", diario);
+            string mensual = empresa.Llamar("Produccion", "ObtenerControlPostProduccionPorPropiedades", 1, 1, "2023-03-01", "2023-03-31", 0, 0, 2);
+            Assert.Equal(2, Regex.Matches(mensual, "\"ListaDias\"").Count);
+            Assert.Equal("", empresa.Llamar("Produccion", "ObtenerControlPostProduccionPorPropiedades", 1, 1, "2023-03-08", "2023-03-08", 0, 0, 1));
+        }
+
         /// <summary>An indicator calculated from the post-production of A1 and A2 ("[A1]+[A2]"): 4 A1 made in May, 6 A1
         /// made and 2 A2 consumed in June give June 8 and the year to June 12.</summary>
         [Fact]

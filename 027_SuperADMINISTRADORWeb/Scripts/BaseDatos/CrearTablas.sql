@@ -747,6 +747,8 @@ CREATE TABLE [dbo].[tblCFDDetalle] (
 GO
 CREATE TABLE [dbo].[tblArticulos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [esCalculoInversoEnProduccion] [bit] NOT NULL DEFAULT 0,
+    [idUnidadMedidaDos] [int] NULL,
     [idConversion1] [int] NULL,
     [idConversion2] [int] NULL,
     [clave] [varchar](250) NULL,
@@ -8408,5 +8410,15 @@ CREATE TABLE [dbo].[tblVentasInterfaz] (
     [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
     [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
     [procesada] [bit] NULL
+)
+GO
+-- #28 production: the classified raw materials that the post-production lines name (tblPostProduccionDetalle.idMateriaPrimaClasificada)
+CREATE TABLE [dbo].[tblProduccionMateriasPrimasClasificadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [claveArticulo] [varchar](250) NULL,
+    [claveAlterna] [varchar](250) NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL
 )
 GO

@@ -3,12 +3,16 @@ using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Core;
 using System.Collections.Generic;
 using System;
+using System.Linq;
+using VelleLio.Base.Data;
+using VelleLio.Base.View;
 using VelleLio.Infraestructure.Core.BusinessInterfaces;
 
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
-    /// The Spring object ServiciosPostProduccion (IServiciosPostProduccion): its catalogue through PostProduccionDAO. The other members read
+    /// The Spring object ServiciosPostProduccion (IServiciosPostProduccion): its catalogue through PostProduccionDAO, and the control by day,
+    /// month or period over the DAO's query. The other members read
     /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
     /// </summary>
     public class ServiciosPostProduccion : ServiciosBarraBotones<PostProduccion, int>, IServiciosPostProduccion
@@ -87,14 +91,68 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("SaveSL");
         }
 
+        /// <summary>
+        /// The daily control: the rows of the DAO's control query (products made, TipoPToMP 1, then components used, 2) of
+        /// the dates, by date, folio and shift. The screen sums them and works out the yields.
+        /// </summary>
         public List<PostProduccionControlDiarioMensualAcumulado> ObtenerControlPostProduccionPorPropiedades(int IdEmpresa, int idSucursal, DateTime fechaDesde, DateTime fechaHasta, int folio, int turno)
         {
-            throw new NotImplementedException("ObtenerControlPostProduccionPorPropiedades");
+            return RenglonesControlPostProduccion(IdEmpresa, idSucursal, fechaDesde, fechaHasta, folio, turno, 1).Select(r => r.Value).ToList();
         }
 
+        /// <summary>
+        /// The monthly (2) and period (3) control: the same rows ordered by kind, line, article and account, one group
+        /// (ListaDias) per kind and line; the screen spreads each group's rows over the days.
+        /// </summary>
         public List<ListaPorDiaPostProduccionControlDiarioMensualAcumulado> ObtenerControlPostProduccionPorPropiedades(int IdEmpresa, int idSucursal, DateTime fechaDesde, DateTime fechaHasta, int folio, int turno, int tipoDiarioMensual)
         {
-            throw new NotImplementedException("ObtenerControlPostProduccionPorPropiedades");
+            var grupos = new List<ListaPorDiaPostProduccionControlDiarioMensualAcumulado>();
+            string anterior = null;
+            foreach (var renglon in RenglonesControlPostProduccion(IdEmpresa, idSucursal, fechaDesde, fechaHasta, folio, turno, tipoDiarioMensual))
+            {
+                if (renglon.Key != anterior)
+                    grupos.Add(new ListaPorDiaPostProduccionControlDiarioMensualAcumulado());
+                grupos[grupos.Count - 1].ListaDias.Add(renglon.Value);
+                anterior = renglon.Key;
+            }
+            return grupos;
+        }
+
+        /// <summary>Each row of the control query, keyed by its kind and line.</summary>
+        private List<KeyValuePair<string, PostProduccionControlDiarioMensualAcumulado>> RenglonesControlPostProduccion(int idEmpresa, int idSucursal, DateTime fechaDesde, DateTime fechaHasta, int folio, int turno, int tipoDiarioMensual)
+        {
+            NHibernate.ISession sesion = NHibernateHelper.Instance.GetSessionFrom(new SessionManager().currentDataBase);
+            var turnos = new Dictionary<int, ProduccionTurno>();
+            var renglones = new List<KeyValuePair<string, PostProduccionControlDiarioMensualAcumulado>>();
+            string sql = _DAO.ObtenerQueryparaControldePostProduccionDiarioyMensual(idEmpresa, idSucursal, fechaDesde, fechaHasta, folio, turno, tipoDiarioMensual);
+            foreach (object[] c in sesion.CreateSQLQuery(sql).List())
+            {
+                int idTurno = c[7] == null ? 0 : Convert.ToInt32(c[7]);
+                if (!turnos.ContainsKey(idTurno))
+                    turnos[idTurno] = (idTurno == 0 ? null : sesion.Get<ProduccionTurno>(idTurno)) ?? new ProduccionTurno { Id = idTurno };
+                var renglon = new PostProduccionControlDiarioMensualAcumulado
+                {
+                    Fecha = Convert.ToDateTime(c[5]),
+                    Folio = Convert.ToInt32(c[6]),
+                    Turno = turnos[idTurno],
+                    ArticuloServicio = new ArticuloDTO
+                    {
+                        Clave = Convert.ToString(c[8]),
+                        Nombre = Convert.ToString(c[9]),
+                        UnidadMedidaUno = new UnidadMedida { Nombre = Convert.ToString(c[12]) },
+                        UnidadMedidaDos = new UnidadMedida { Nombre = Convert.ToString(c[20]) },
+                        Categoria = new CategoriaArticulo { Clave = Convert.ToInt32(c[15]), Nombre = Convert.ToString(c[16]) },
+                        EsCalculoInversoEnProduccion = c[21] != null && Convert.ToBoolean(c[21])
+                    },
+                    CuentaInventario = new CuentaInventario { Clave = Convert.ToInt32(c[10]) },
+                    MateriaPrimaClasificada = new ProduccionMateriasPrimasClasificadas { Clave = Convert.ToInt32(c[11]), Nombre = Convert.ToString(c[17]) },
+                    Cantidad = Convert.ToDecimal(c[13]),
+                    CantidadEquivalente = c[19] == null ? 0 : Convert.ToDecimal(c[19]),
+                    TipoPToMP = Convert.ToInt32(c[14])
+                };
+                renglones.Add(new KeyValuePair<string, PostProduccionControlDiarioMensualAcumulado>(c[14] + "|" + c[4], renglon));
+            }
+            return renglones;
         }
 
         public PostProduccion AplicarProduccionPostProduccion(int idProduccion)
