@@ -986,6 +986,27 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("", empresa.Llamar("Produccion", "ObtenerControlPostProduccionPorPropiedades", 1, 1, "2023-03-08", "2023-03-08", 0, 0, 1));
         }
 
+        /// <summary>The budget free for a purchase line (015 EmitirComprobantesCompras): article PR1 of type account 5100 and
+        /// purchase account 01 ("5100 01"); for a document of 15 March 2025 the charges of January to March (200 + 300, not
+        /// April's 50) and the budget to March (1000 + 1600, not May's 2200); with the line's account in front ("6000 5100 01")
+        /// nothing is there.</summary>
+        [Fact]
+        public void PresupuestoDisponibleDeUnArticuloDeCompra()
+        {
+            empresa.Ejecutar("insert into tblTiposArticulo (clave, nombre, cuentaContable) values (3, 'GASTOS', '5100')",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idTipo, cuentaContablePolizaCompras) select 'PR1', 'PAPEL', 1, 1, 1, 1, id, '01' from tblTiposArticulo where clave = 3",
+                             "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (51, 'PAPELERIA', 2, '5100 01')",
+                             "insert into tblCuentasContables (idEmpresa, idNivel) select 1, id from tblNiveles where lineaImpresion = '5100 01'",
+                             "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado) values (901, 1, 1, '20250110', 1)",
+                             "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado) values (902, 1, 1, '20250220', 1)",
+                             "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado) values (903, 1, 1, '20250405', 1)",
+                             "insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo) select p.id, c.id, case p.clave when 901 then 200 when 902 then 300 else 50 end from tblCapturasPoliza p, tblCuentasContables c inner join tblNiveles n on n.id = c.idNivel where p.clave in (901, 902, 903) and n.lineaImpresion = '5100 01'",
+                             "insert into tblPresupuestosContabilidad (idEmpresa, idSucursal, anio) values (1, 1, 2025)",
+                             "insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, idCuentaContable, mes, importe) select p.id, c.id, m.mes, m.mes * 300 + 700 from tblPresupuestosContabilidad p, tblCuentasContables c inner join tblNiveles n on n.id = c.idNivel, (select 1 mes union all select 3 union all select 5) m where p.anio = 2025 and n.lineaImpresion = '5100 01'");
+            Assert.Equal("500.00|2600.00", empresa.Llamar("Inventarios", "BuscarPresupuestoDisponibleArticuloPorEmpresaSucursalSL", "PR1", 1, 1, "2025-03-15", "", false, false, ""));
+            Assert.Equal("0|0", empresa.Llamar("Inventarios", "BuscarPresupuestoDisponibleArticuloPorEmpresaSucursalSL", "PR1", 1, 1, "2025-03-15", "6000", true, false, ""));
+        }
+
         /// <summary>An indicator calculated from the post-production of A1 and A2 ("[A1]+[A2]"): 4 A1 made in May, 6 A1
         /// made and 2 A2 consumed in June give June 8 and the year to June 12.</summary>
         [Fact]

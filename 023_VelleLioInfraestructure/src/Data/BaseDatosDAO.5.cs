@@ -292,8 +292,9 @@ namespace VelleLio.Infraestructure.Data
 
         public decimal SACargoAbono(int tipo, string cuentas, string mes, int anio, int empresaClave, string estado = "1,6", int sucursalClave = 0, string centros = "", string fechaInicio = "", string fechaFin = "")
         {
-            int m = int.Parse(mes);
-            return SumarPolizas(tipo, cuentas, m, m, anio, empresaClave, estado, sucursalClave, centros, fechaInicio, fechaFin);
+            // mes is one month or a list of them ("1,2,3"): from its first to its last.
+            string[] meses = mes.Split(',');
+            return SumarPolizas(tipo, cuentas, int.Parse(meses[0]), int.Parse(meses[meses.Length - 1]), anio, empresaClave, estado, sucursalClave, centros, fechaInicio, fechaFin);
         }
 
         public decimal SASaldoAcum(string cuentas, int mes, int anio, int empresaClave, string estado = "1,6", int sucursalClave = 0, string centros = "", string fechaInicio = "", string fechaFin = "")
