@@ -1339,8 +1339,24 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("11 |  ZZ", ventas);
             Assert.Equal(2m, empresa.Escalar("select sum(d.cantidadCompra) from tblMovimientosInventariosDetalle d where d.comprobanteSerie = 'VDI' and d.comprobanteFolio = 10 and d.cargoAbono = 'A'"));
             Assert.Equal("2", empresa.Llamar("Inventarios", "MarcarVentasenInterfazProcesadas", "10|P1,11|ZZ"));
-            Assert.Equal(2, empresa.Escalar("select count(*) from tblVentasInterfaz where procesada = 1"));
+            Assert.Equal(2, empresa.Escalar("select count(*) from tblVentasInterfaz where procesada = 1 and notven in (10, 11)"));
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerVentasDesdeInterfazParaProcesarSalidas", "20260101", "20260131"));
+        }
+
+        /// <summary>The interface's sales in one call (015 ConsultasEspecialesProduccion): note 20's dish QQ, of no article, is
+        /// processed and marked, and the screen is told so; with none left the answer is empty.</summary>
+        [Fact]
+        public void VentasDeLaInterfazEnUnaLlamada()
+        {
+            string baseDatos = new SqlConnectionStringBuilder(empresa.Conexion).InitialCatalog;
+            empresa.Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) select 'DiversosInventariosNombreBasedeDatosParaInterfaz', '" + baseDatos + "', 1, 1 where not exists (select 1 from tblConfiguracionGlobal where campo = 'DiversosInventariosNombreBasedeDatosParaInterfaz')",
+                             "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) select 'DiversosInventariosNombreTabladeDatosParaInterfaz', 'tblVentasInterfaz', 1, 1 where not exists (select 1 from tblConfiguracionGlobal where campo = 'DiversosInventariosNombreTabladeDatosParaInterfaz')",
+                             "insert into tblVentasInterfaz (fecha, notven, platillo, cantidad, costo) values ('20260305', 20, 'QQ', 1, 3)");
+            string respuesta = empresa.Llamar("Inventarios", "ObtenerVentasPorEmpresaSucursalF", "");
+            Assert.StartsWith("{success:true,message:'Registros Procesados Correctamente : 1\nCodigos que no tienen referencia de enlace : ", respuesta);
+            Assert.Contains("QQ", respuesta);
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblVentasInterfaz where notven = 20 and procesada = 1"));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerVentasPorEmpresaSucursalF", ""));
         }
 
         /// <summary>An exit tied to invoice T-91's line moved to invoice T-92, whose line is the same article and line

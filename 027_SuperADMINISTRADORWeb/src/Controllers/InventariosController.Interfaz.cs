@@ -34,6 +34,28 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>
+        /// The interface's sales in one call (015 ConsultasEspecialesProduccion, HistoricodeMovimientosCostosyExistencias,
+        /// which send no parameter): the exits of all its sales not yet processed, those marked processed, and
+        /// {success:true,message} with how many and the dishes with no article, which the screen shows; "" when none was
+        /// pending (the screen then shows nothing), the exits' own {success:false,message} on an error.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ObtenerVentasPorEmpresaSucursalF(string parametrosSL)
+        {
+            return Mantenimiento(s =>
+            {
+                string salidas = s.ObtenerMovimientoInventarioDesdeInterfazVenta("", "");
+                if (string.IsNullOrEmpty(salidas) || salidas.Contains("success:"))
+                    return salidas;
+                string[] partes = salidas.Split('~');
+                string mensaje = "Registros Procesados Correctamente : " + s.MarcarVentasenInterfazProcesadas(partes[0]);
+                if (partes.Length > 1 && !string.IsNullOrEmpty(partes[1]))
+                    mensaje += "\nCodigos que no tienen referencia de enlace : " + partes[1];
+                return JsonManager.CreateJSONMessage(true, mensaje, string.Empty);
+            });
+        }
+
+        /// <summary>
         /// Moves the inventory movements of the sale parametrosSL[0] to the lines of the sale parametrosSL[1];
         /// {success:true,message} with the service's text, which the screen shows.
         /// </summary>
