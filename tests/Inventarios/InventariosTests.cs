@@ -959,6 +959,54 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("Producción no encontrada", empresa.Llamar("Produccion", "ObtenerPostProduccionPorPropiedades", 1, 1, turno, "2024-08-01", 9, false));
         }
 
+        /// <summary>The post-production control (015 PopupControlGridPostProduccion): 5 PP1 made of classified raw material
+        /// MP-A and 2 PP2 consumed on 6 March, 3 PP1 made on 7 March. By day: the rows by date, the made (kind 1) before the
+        /// consumed (2), with the shift's name; by month: one group per kind and line; a day with none is empty.</summary>
+        [Fact]
+        public void ControlDePostProduccionPorDiaYMes()
+        {
+            // The query joins the article's line on tblNiveles; the mapping on tblLineas: one id for both.
+            empresa.Ejecutar("SET IDENTITY_INSERT tblNiveles ON; insert into tblNiveles (id, clave, nombre, numeroNivel, lineaImpresion) values (900, 6, 'PRODUCCION', 1, '6'); SET IDENTITY_INSERT tblNiveles OFF",
+                             "SET IDENTITY_INSERT tblLineas ON; insert into tblLineas (id, idNivel, lineaNivel1) values (900, 900, 6); SET IDENTITY_INSERT tblLineas OFF",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea) values ('PP1', 'BLOQUE', 1, 1, 1, 1, 900)",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea) values ('PP2', 'ARENA', 1, 1, 1, 1, 900)",
+                             "insert into tblProduccionTurnos (clave, nombre) values (9, 'NOCTURNO')",
+                             "insert into tblProduccionMateriasPrimasClasificadas (clave, nombre) values (4, 'MP-A')",
+                             "insert into tblPostProduccion (idEmpresa, idSucursal, fecha, folio, turno) select 1, 1, '20230306', 1, id from tblProduccionTurnos where clave = 9",
+                             "insert into tblPostProduccion (idEmpresa, idSucursal, fecha, folio, turno) select 1, 1, '20230307', 1, id from tblProduccionTurnos where clave = 9",
+                             "insert into tblPostProduccionDetalle (idPostProduccion, idArticulo, idCuentaInventario, idMateriaPrimaClasificada, cantidad) select p.id, a.id, 1, m.id, case when p.fecha = '20230306' then 5 else 3 end from tblPostProduccion p, tblArticulos a, tblProduccionMateriasPrimasClasificadas m where p.fecha >= '20230306' and p.fecha <= '20230307' and a.clave = 'PP1'",
+                             "insert into tblPostProduccionComponentesDetalle (idPostProduccion, idArticulo, idCuentaInventario, cantidad) select p.id, a.id, 1, 2 from tblPostProduccion p, tblArticulos a where p.fecha = '20230306' and a.clave = 'PP2'");
+            string diario = empresa.Llamar("Produccion", "ObtenerControlPostProduccionPorPropiedades", 1, 1, "2023-03-06", "2023-03-07", 0, 0, 1);
+            Assert.Equal(new[] { "5", "2", "3" }, Regex.Matches(diario, "\"Cantidad\":(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Equal(new[] { "1", "2", "1" }, Regex.Matches(diario, "\"TipoPToMP\":(\\d)").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Contains("\"Nombre\":\"MP-A\"", diario);
+            Assert.Contains("\"Nombre\":\"NOCTURNO\"", diario);
+            string mensual = empresa.Llamar("Produccion", "ObtenerControlPostProduccionPorPropiedades", 1, 1, "2023-03-01", "2023-03-31", 0, 0, 2);
+            Assert.Equal(2, Regex.Matches(mensual, "\"ListaDias\"").Count);
+            Assert.Equal("", empresa.Llamar("Produccion", "ObtenerControlPostProduccionPorPropiedades", 1, 1, "2023-03-08", "2023-03-08", 0, 0, 1));
+        }
+
+        /// <summary>The budget free for a purchase line (015 EmitirComprobantesCompras): article PR1 of type account 5100 and
+        /// purchase account 01 ("5100 01"); for a document of 15 March 2025 the charges of January to March (200 + 300, not
+        /// April's 50) and the budget to March (1000 + 1600, not May's 2200); with the line's account in front ("6000 5100 01")
+        /// nothing is there.</summary>
+        [Fact]
+        public void PresupuestoDisponibleDeUnArticuloDeCompra()
+        {
+            empresa.Ejecutar("insert into tblTiposArticulo (clave, nombre, cuentaContable) values (3, 'GASTOS', '5100')",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idTipo, cuentaContablePolizaCompras) select 'PR1', 'PAPEL', 1, 1, 1, 1, id, '01' from tblTiposArticulo where clave = 3",
+                             "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (51, 'PAPELERIA', 2, '5100 01')",
+                             "insert into tblCuentasContables (idEmpresa, idNivel) select 1, id from tblNiveles where lineaImpresion = '5100 01'",
+                             "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado) values (901, 1, 1, '20250110', 1)",
+                             "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado) values (902, 1, 1, '20250220', 1)",
+                             "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado) values (903, 1, 1, '20250405', 1)",
+                             "insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo) select p.id, c.id, case p.clave when 901 then 200 when 902 then 300 else 50 end from tblCapturasPoliza p, tblCuentasContables c inner join tblNiveles n on n.id = c.idNivel where p.clave in (901, 902, 903) and n.lineaImpresion = '5100 01'",
+                             "insert into tblPresupuestosContabilidad (idEmpresa, idSucursal, anio) values (1, 1, 2025)",
+                             "insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, idCuentaContable, mes, importe) select p.id, c.id, m.mes, m.mes * 300 + 700 from tblPresupuestosContabilidad p, tblCuentasContables c inner join tblNiveles n on n.id = c.idNivel, (select 1 mes union all select 3 union all select 5) m where p.anio = 2025 and n.lineaImpresion = '5100 01'");
+            Assert.Equal("500.00|2600.00", empresa.Llamar("Inventarios", "BuscarPresupuestoDisponibleArticuloPorEmpresaSucursalSL", "PR1", 1, 1, "2025-03-15", "", false, false, ""));
+            Assert.Equal("0|0", empresa.Llamar("Inventarios", "BuscarPresupuestoDisponibleArticuloPorEmpresaSucursalSL", "PR1", 1, 1, "2025-03-15", "6000", true, false, ""));
+        }
+
         /// <summary>An indicator calculated from the post-production of A1 and A2 ("[A1]+[A2]"): 4 A1 made in May, 6 A1
         /// made and 2 A2 consumed in June give June 8 and the year to June 12.</summary>
         [Fact]
@@ -1235,6 +1283,106 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             long factura = Convert.ToInt64(empresa.Escalar("select id from tblDocumentosVentasEmitidos where folio = 88"));
             Assert.Equal("{success:true,message:'5.000000'}", empresa.Llamar("Inventarios", "ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura", "1|1|1|" + factura + "|" + a9 + "|20240804"));
             Assert.Equal("{success:true,message:'10.000000'}", empresa.Llamar("Inventarios", "ObtenerSaldoPorSurtirArticuloPorSeriefolioFactura", "1|1|1|" + factura + "|" + a9 + "|20240802"));
+        }
+
+        /// <summary>Two shortages of A1 and A2 (category 1) in June 2025, each with the movement the screen adds: saved
+        /// with numbers 1 and 2, listed by dates and status, and one deleted with its movement.</summary>
+        [Fact]
+        public void FaltantesSeGuardanListanYUnoSeElimina()
+        {
+            const string movimiento = "0\u00ac1\u00ac1\u00ac2025/06/02 09:00:00\u00ac2025/06/02 09:00:00\u00ac1\u00acPedido\u00ac1\u00acPEDIDO POR CLIENTE\u00ac0";
+            string guardado = empresa.Llamar("Inventarios", "SaveFaltanteySurtidoSL", 1, 1, 1, "02/06/2025",
+                "1|1|1|1|02/06/2025|1|5|0|0|False|URGENTE \"YA\"|" + movimiento + "|0||,1|1|1|1|03/06/2025|2|3|0|0|False|NORMAL|" + movimiento + "|0||");
+            Assert.StartsWith("{success:true", guardado);
+            Assert.Contains("URGENTE _comilla_YA_comilla_", guardado);
+            Assert.Equal("1,2", string.Join(",", new[] { 1, 2 }.Select(i => empresa.Escalar("select clave from tblFaltantesySurtidos where cantidadPedida = " + (i == 1 ? 5 : 3)))));
+            string lista = empresa.Llamar("Inventarios", "ObtenerListaFaltantesySurtidos", 1, 1, 1, 0, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30));
+            Assert.Contains("\"CantidadPedida\":5", lista);
+            Assert.Contains("\"CantidadPedida\":3", lista);
+            Assert.Contains("\"ObservacionesMovto\":\"PEDIDO POR CLIENTE\"", lista);
+            Assert.Equal("No hay registros", empresa.Llamar("Inventarios", "ObtenerListaFaltantesySurtidos", 1, 1, 3, 0, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30)));
+
+            int id = Convert.ToInt32(empresa.Escalar("select id from tblFaltantesySurtidos where cantidadPedida = 3"));
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "CancelFaltanteySurtidoSL", id, "15/06/2025", "10:00", true, 0, ""));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblFaltantesySurtidos"));
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblFaltantesySurtidosDetalle"));
+        }
+
+        /// <summary>The cost centre of an entry's line corrected from its popup: "0" and the line keeps the centre and its
+        /// print line; an unknown line answers the popup's message.</summary>
+        [Fact]
+        public void CentroDeCostosDeUnRenglonSeCorrige()
+        {
+            Assert.StartsWith("{success:true", Guardar("2025-12-02", 1, Linea(2, 1, 4, 3)));
+            long renglon = Convert.ToInt64(empresa.Escalar("select d.id from tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where m.anio = 2025 and m.mes = 12 and m.clave = 1"));
+            Assert.Equal("0", empresa.Llamar("Inventarios", "GuardarCambiosACentrosdeCostosenMovimientosdeInventarios", renglon, 4, "1-02 VENTAS"));
+            Assert.Equal("1-02 VENTAS", empresa.Escalar("select centroCosto from tblMovimientosInventariosDetalle where id = " + renglon + " and idCentroCosto = 4"));
+            Assert.Equal("No existe el renglón del Movimiento de Inventario.", empresa.Llamar("Inventarios", "GuardarCambiosACentrosdeCostosenMovimientosdeInventarios", renglon + 1000, 4, "X"));
+        }
+
+        /// <summary>The sales interface pointed (by its settings) at a table of the company's own database: note 10 sells
+        /// 2 of IV1 (dish P1) and note 11 a dish with no article; the exit of note 10 is made, the unknown dish reported,
+        /// both marked processed and not taken again.</summary>
+        [Fact]
+        public void VentasDeLaInterfazSalenDelInventarioYSeMarcan()
+        {
+            string baseDatos = new SqlConnectionStringBuilder(empresa.Conexion).InitialCatalog;
+            empresa.Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosNombreBasedeDatosParaInterfaz', '" + baseDatos + "', 1, 1)",
+                             "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('DiversosInventariosNombreTabladeDatosParaInterfaz', 'tblVentasInterfaz', 1, 1)",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idCuentaSAInventario, codigosExtras) values ('IV1', 'REFRESCO', 1, 1, 1, 1, 1, 'P1')",
+                             // The interface's movements take concepts 7 and 11.
+                             "SET IDENTITY_INSERT tblConceptoEntradaSalida ON; insert into tblConceptoEntradaSalida (id, clave, nombre) values (7, 7, 'VENTAS INTERFAZ'); insert into tblConceptoEntradaSalida (id, clave, nombre) values (11, 11, 'SALIDAS INTERFAZ'); SET IDENTITY_INSERT tblConceptoEntradaSalida OFF",
+                             "insert into tblVentasInterfaz (fecha, notven, platillo, cantidad, costo) values ('20260105', 10, 'P1', 2, 3)",
+                             "insert into tblVentasInterfaz (fecha, notven, platillo, cantidad, costo) values ('20260105', 11, 'ZZ', 1, 3)");
+            string ventas = empresa.Llamar("Inventarios", "ObtenerVentasDesdeInterfazParaProcesarSalidas", "20260101", "20260131");
+            Assert.StartsWith("10|P1,11|ZZ~", ventas);
+            Assert.Contains("11 |  ZZ", ventas);
+            Assert.Equal(2m, empresa.Escalar("select sum(d.cantidadCompra) from tblMovimientosInventariosDetalle d where d.comprobanteSerie = 'VDI' and d.comprobanteFolio = 10 and d.cargoAbono = 'A'"));
+            Assert.Equal("2", empresa.Llamar("Inventarios", "MarcarVentasenInterfazProcesadas", "10|P1,11|ZZ"));
+            Assert.Equal(2, empresa.Escalar("select count(*) from tblVentasInterfaz where procesada = 1 and notven in (10, 11)"));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerVentasDesdeInterfazParaProcesarSalidas", "20260101", "20260131"));
+        }
+
+        /// <summary>The interface's sales in one call (015 ConsultasEspecialesProduccion): note 20's dish QQ, of no article, is
+        /// processed and marked, and the screen is told so; with none left the answer is empty.</summary>
+        [Fact]
+        public void VentasDeLaInterfazEnUnaLlamada()
+        {
+            string baseDatos = new SqlConnectionStringBuilder(empresa.Conexion).InitialCatalog;
+            empresa.Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) select 'DiversosInventariosNombreBasedeDatosParaInterfaz', '" + baseDatos + "', 1, 1 where not exists (select 1 from tblConfiguracionGlobal where campo = 'DiversosInventariosNombreBasedeDatosParaInterfaz')",
+                             "insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) select 'DiversosInventariosNombreTabladeDatosParaInterfaz', 'tblVentasInterfaz', 1, 1 where not exists (select 1 from tblConfiguracionGlobal where campo = 'DiversosInventariosNombreTabladeDatosParaInterfaz')",
+                             "insert into tblVentasInterfaz (fecha, notven, platillo, cantidad, costo) values ('20260305', 20, 'QQ', 1, 3)");
+            string respuesta = empresa.Llamar("Inventarios", "ObtenerVentasPorEmpresaSucursalF", "");
+            Assert.StartsWith("{success:true,message:'Registros Procesados Correctamente : 1\nCodigos que no tienen referencia de enlace : ", respuesta);
+            Assert.Contains("QQ", respuesta);
+            Assert.Equal(1, empresa.Escalar("select count(*) from tblVentasInterfaz where notven = 20 and procesada = 1"));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerVentasPorEmpresaSucursalF", ""));
+        }
+
+        /// <summary>An exit tied to invoice T-91's line moved to invoice T-92, whose line is the same article and line
+        /// number; an invoice with no lines does not correspond and nothing moves.</summary>
+        [Fact]
+        public void MovimientosDeUnaFacturaPasanAOtra()
+        {
+            empresa.Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (91, 'FACTURA T')",
+                             "insert into tblDocumentosVentasEmitidos (folio, serie, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select f, 'T', id, 1, 1, '20260210' from tblDocumentosVentas, (select 91 f union all select 92 union all select 93) x where clave = 91",
+                             "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, descripcion, cantidad1, precioBase, subtotal, partida) select v.id, a.id, 'TORNILLO', 1, 5, 5, 1 from tblDocumentosVentasEmitidos v, tblArticulos a where v.serie = 'T' and v.folio in (91, 92) and a.clave = 'A1'",
+                             "insert into tblMovimientosInventariosDetalle (idMovimiento, idCuentaInventario, idArticuloServicio, orden, comprobanteSerie, comprobanteFolio, idComprobanteVentaDetalle, cargoAbono) select 0, 1, d.idArticulo, 1, 'T', 91, d.id, 'A' from tblDocumentosVentasEmitidosDetalle d inner join tblDocumentosVentasEmitidos v on v.id = d.idDocumentoVentaEmitido where v.serie = 'T' and v.folio = 91");
+            Func<int, long> factura = folio => Convert.ToInt64(empresa.Escalar("select id from tblDocumentosVentasEmitidos where serie = 'T' and folio = " + folio));
+            Assert.Equal("{success:true,message:'Trasferencia de Movimientos de Inventario realizada correctamente'}",
+                empresa.Llamar("Inventarios", "TrasferirMovimientos", (object)new[] { factura(91).ToString(), factura(92).ToString() }));
+            Assert.Equal(92L, Convert.ToInt64(empresa.Escalar("select comprobanteFolio from tblMovimientosInventariosDetalle where comprobanteSerie = 'T'")));
+            Assert.Equal("{success:true,message:'Los registros de los documentos Anterior y nuevo no corresponden'}",
+                empresa.Llamar("Inventarios", "TrasferirMovimientos", (object)new[] { factura(92).ToString(), factura(93).ToString() }));
+        }
+
+        /// <summary>The night check of the purchases and sales still to go through stock: with none, both calls answer
+        /// nothing (the screen then shows no message).</summary>
+        [Fact]
+        public void ComprasYVentasNoProcesadasSinPendientes()
+        {
+            Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerComprasyVentasNoProcesadas"));
+            Assert.Equal("", empresa.Llamar("Inventarios", "ProcesarComprasyVentasNoProcesadas", " "));
         }
     }
 }

@@ -244,6 +244,9 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [idSucursalPertenece] [int] NULL,
+    [idUsuarioAutorizaEliminarUno] [int] NULL,
+    [idUsuarioAutorizaEliminarDos] [int] NULL,
+    [idUsuarioAutorizaEliminarTres] [int] NULL,
     [alta] [datetime] NULL,
     [baja] [datetime] NULL,
     [cambio] [datetime] NULL,
@@ -746,6 +749,8 @@ CREATE TABLE [dbo].[tblCFDDetalle] (
 GO
 CREATE TABLE [dbo].[tblArticulos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [esCalculoInversoEnProduccion] [bit] NOT NULL DEFAULT 0,
+    [idUnidadMedidaDos] [int] NULL,
     [idConversion1] [int] NULL,
     [idConversion2] [int] NULL,
     [clave] [varchar](250) NULL,
@@ -2176,6 +2181,8 @@ CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
     [idLote] [bigint] NULL,
     [esVentaKit] [bit] NOT NULL DEFAULT 0,
     [idArticuloKit] [bigint] NULL,
+    [idCentroCosto] [int] NOT NULL DEFAULT 0,
+    [centroCosto] [varchar](250) NULL,
     [cantidadEnKit] [decimal](18, 6) NOT NULL DEFAULT 0,
     [proporcionPrecioKit] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idMoneda] [int] NULL,
@@ -8638,5 +8645,66 @@ CREATE TABLE [dbo].[tblPoliticasSucursales] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idPolitica] [int] NOT NULL,
     [idSucursal] [int] NOT NULL
+)
+GO
+-- #28 (n28): shortages and how they were supplied (FaltanteySurtido, its movements), 015 CapturadeFaltantesySurtidos;
+-- the status and the action taken are kept by name (EstatusFaltanteType)
+CREATE TABLE [dbo].[tblFaltantesySurtidos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCategoriaArticulo] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL,
+    [hora] [datetime] NOT NULL,
+    [fechaCancelado] [datetime] NULL,
+    [idArticulo] [bigint] NULL,
+    [cantidadPedida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadSurtida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [estatus] [varchar](30) NULL,
+    [idSucursalSurtio] [int] NULL,
+    [baja] [bit] NOT NULL DEFAULT 0,
+    [observacionesGenerales] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblFaltantesySurtidosDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idFaltanteySurtido] [int] NOT NULL,
+    [idEmpresaSurtio] [int] NULL,
+    [idSucursalSurtio] [int] NULL,
+    [fechaMovto] [datetime] NOT NULL,
+    [horaMovto] [datetime] NOT NULL,
+    [idUsuarioMovto] [int] NULL,
+    [accionRealizada] [varchar](30) NULL,
+    [cantidadSurtida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observacionesMovto] [varchar](500) NULL,
+    [idComprobanteVentaDetalle] [bigint] NULL
+)
+GO
+-- #28 (n28): the sales of another point of sale to be taken out of stock (ServiciosMovimientoInventario's sales interface):
+-- the rows its SQL reads by position (date, time, sale note, table, waiter, dish = the article's codigosExtras,
+-- description, quantity, cost) and marks processed. The settings DiversosInventariosNombreBasedeDatosParaInterfaz and
+-- DiversosInventariosNombreTabladeDatosParaInterfaz name the database and table (here: the company's own and this one)
+CREATE TABLE [dbo].[tblVentasInterfaz] (
+    [fecha] [datetime] NOT NULL,
+    [hora] [varchar](10) NULL,
+    [notven] [int] NOT NULL,
+    [mesa] [varchar](20) NULL,
+    [mesero] [varchar](50) NULL,
+    [platillo] [varchar](50) NOT NULL,
+    [descripcion] [varchar](250) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [procesada] [bit] NULL
+)
+GO
+-- #28 production: the classified raw materials that the post-production lines name (tblPostProduccionDetalle.idMateriaPrimaClasificada)
+CREATE TABLE [dbo].[tblProduccionMateriasPrimasClasificadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [claveArticulo] [varchar](250) NULL,
+    [claveAlterna] [varchar](250) NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL
 )
 GO
