@@ -67,7 +67,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         /// Runs an action of a controller made for the request, in the web application's culture (es-MX: the client
         /// sends dates as dd/MM/yyyy), with the session's company and branch names that the log of changes reads.
         /// </summary>
-        static void EnPeticion<T>(Func<T, System.Web.Mvc.ActionResult> accion) where T : System.Web.Mvc.Controller, new()
+        internal static void EnPeticion<T>(Func<T, System.Web.Mvc.ActionResult> accion) where T : System.Web.Mvc.Controller, new()
         {
             // The thread goes back to its culture after the request: it runs the other tests too.
             var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
@@ -96,7 +96,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         /// Runs a print's action and then the report viewer in the same request (behind the licence check, as the
         /// other prints' tests do) and answers the text of the PDF it renders.
         /// </summary>
-        static void Imprimir<T>(Func<T, System.Web.Mvc.ActionResult> parametros) where T : System.Web.Mvc.Controller, new()
+        internal static void Imprimir<T>(Func<T, System.Web.Mvc.ActionResult> parametros) where T : System.Web.Mvc.Controller, new()
         {
             EnPeticion<T>(c =>
             {

@@ -215,6 +215,14 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         string ObtenerFacturaProveedor(int idEmpresa, int idSucursal, int idComp, string serie, string folio);
         void MarcarComprobanteComoSurtido(long idComprobante, string motivo);
 
+        ListaContactoOrdenCompra ObtenerContactosOrdenCompra(int idProveedor);
+
+        void CambiarOdometroVehiculo(int idVehiculo, int odometro);
+
+        IList<int> ObtenerIdUsuariosSucursales(string empresas, string sucursales);
+
+        IList<CopiarComprobantePendientePorSurtirCompra> ObtenerFoliosComprobantePendientePorSurtir(string empresa, string sucursal, string tipoComprobante, string serie, string proveedor, string fechaInicio, string fechaFin, bool soloNoSurtidos);
+
         void MarcarComprobantesCopeados(string idMarcarComoCopiado, bool estadoCopeado, long idCompra);
 
         IList<rptSolicitudCompraEnt> ObtenerVerificadorSolicitudesCompras(string FechaInicio, string FechaFin, string where, string orderby, int estadoSolicitud, string serieSC = "", string folioSC = "", ParametrosReporteDTO ParametrosReporte = null);

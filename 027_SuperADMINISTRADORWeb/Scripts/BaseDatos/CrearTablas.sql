@@ -2424,6 +2424,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [certificadoFumigacionTarima] [bit] NOT NULL DEFAULT 0,
     [certificadoOrigenEnvio] [bit] NOT NULL DEFAULT 0,
     [comentarioTablero] [varchar](max) NULL,
+    [comentarioMarcadoSurtido] [varchar](max) NULL,
     [condicionCompraEnvio] [varchar](250) NULL,
     [condicionPagoEnvio] [varchar](250) NULL,
     [contactosOrdenCompra] [varchar](max) NULL,
@@ -8352,5 +8353,17 @@ CREATE TABLE [dbo].[tblBitacoraReimpresiones] (
     [serieFolio] [varchar](60) NOT NULL,
     [motivo] [varchar](500) NULL,
     [fecha] [datetime] NOT NULL
+)
+GO
+-- #27 (n32): the customs' import declaration number series (c_NumPedimentoAduana; Compras/ObtenerNumPedimentos, Control/ObtenerPatentesSAT)
+CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [aduana] [int] NOT NULL,
+    [aduanaNombre] [varchar](250) NULL,
+    [patente] [varchar](10) NOT NULL,
+    [ejercicio] [int] NOT NULL,
+    [cantidad] [varchar](20) NULL,
+    [fechaInicioVigencia] [datetime] NOT NULL,
+    [fechaFinVigencia] [datetime] NULL
 )
 GO

@@ -408,6 +408,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = JsonManager.ConvertJsonToObject(p.ParameterType, Parametros.Seleccion);
             else if (p.ParameterType == typeof(int) && n == "ordenado" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = int.Parse(Parametros.ExtraParams.Split('|')[0]);
+            else if (p.ParameterType == typeof(bool) && n == "solopagos" && !string.IsNullOrEmpty(Parametros.ExtraParams))
+                valor = bool.Parse(Parametros.ExtraParams);
             else if (p.ParameterType == typeof(bool) && n == "saltosucursal" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = bool.Parse(Parametros.ExtraParams.Split('|')[1]);
             else if (p.ParameterType == typeof(string) && n == "controlseleccion")

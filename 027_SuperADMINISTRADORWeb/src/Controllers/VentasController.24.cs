@@ -184,7 +184,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         // Arma una lista de valores numericos o literales entre comillas para una clausula in
-        private static string FormarListaValores(string valores)
+        internal static string FormarListaValores(string valores)
         {
             List<string> resultado = new List<string>();
             foreach (string valor in valores.Split(','))
