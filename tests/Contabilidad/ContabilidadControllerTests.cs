@@ -998,7 +998,7 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
         public void LasAduanasDelSatDanSusPatentesYEjercicios()
         {
             Ejecutar("insert into tblc_Aduana (clave, nombre) values ('07', 'CIUDAD JUAREZ'), ('24', 'NUEVO LAREDO')");
-            Ejecutar("insert into tblc_NumPedimentoAduana (aduana, patente, ejercicio, cantidad) values ('07', '3420', 2023, '999999'), ('07', '3420', 2024, '999999'), ('07', '112', 2024, '500000'), ('24', '1600', 2024, '999999')");
+            Ejecutar("insert into tblc_NumPedimentoAduana (aduana, patente, ejercicio, cantidad, fechaInicioVigencia) values (7, '3420', 2023, '999999', '20230101'), (7, '3420', 2024, '999999', '20240101'), (7, '112', 2024, '500000', '20240101'), (24, '1600', 2024, '999999', '20240101')");
 
             aplicacion.Ejecutar(AduanasYPatentes);
 

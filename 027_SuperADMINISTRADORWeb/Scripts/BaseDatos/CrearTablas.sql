@@ -8587,16 +8587,6 @@ CREATE TABLE [dbo].[tblc_Aduana] (
     [nombre] [varchar](250) NOT NULL
 )
 GO
-CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [aduana] [varchar](2) NOT NULL,
-    [patente] [varchar](4) NOT NULL,
-    [ejercicio] [int] NOT NULL,
-    [cantidad] [varchar](10) NOT NULL,
-    [fechaInicioVigencia] [datetime] NULL,
-    [fechaFinVigencia] [datetime] NULL
-)
-GO
 CREATE TABLE [dbo].[tblc_ClaveUnidad] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [varchar](3) NOT NULL,
