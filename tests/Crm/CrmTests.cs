@@ -411,11 +411,19 @@ namespace SuperADMINISTRADOR.Tests.Crm
                 return new System.Web.Mvc.EmptyResult();
             });
             EnPeticion(() => crm.ObtenerConfiguracionCorreoActividades());
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            // The SuperLEAD application's settings (015 CRM/SuperLEAD/PopupConfiguracionAplicacion), its page's '&' sent as _ampersam_.
+            EnPeticion(() =>
+            {
+                crm.GuardarConfiguracionAplicacionSuperLead("fondo.png", "logo.png", "<p>Ofertas _ampersam_ promociones</p>", "Bienvenido", "127.0.0.1", 2525, false, "lead", "clave", "lead@empresa.mx", "BIENVENIDO");
+                return new System.Web.Mvc.EmptyResult();
+            });
+            EnPeticion(() => crm.ObtenerConfiguracionAplicacionSuperLead(null));
             AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
         [Fact]
-        public void LasConfiguracionesDeLlamadasYCorreoDelCrmSeGuardanYSeLeen()
+        public void LasConfiguracionesDeLlamadasCorreoYAplicacionDelCrmSeGuardanYSeLeen()
         {
             aplicacion.Ejecutar(ConfigurarLlamadasYCorreo);
 
@@ -424,6 +432,8 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("1:rptLlamadasDetalle", Consultar("select count(*), max(nombreFormato) from tblConfiguracionLlamadas"));
             var correo = (ConfiguracionCorreoActividadCRM)JsonManager.ConvertJsonToObject(typeof(ConfiguracionCorreoActividadCRM), respuesta[1]);
             Assert.Equal("127.0.0.1:2525:crm@empresa.mx:gerencia@empresa.mx", correo.ServidorSMTP + ":" + correo.PuertoSMTP + ":" + correo.Correo + ":" + correo.CorreoTareasSinRealizar);
+            var aplicacionLead = (ConfiguracionAplicacionCRM)JsonManager.ConvertJsonToObject(typeof(ConfiguracionAplicacionCRM), respuesta[2]);
+            Assert.Equal("fondo.png:<p>Ofertas & promociones</p>:BIENVENIDO", aplicacionLead.FondoPantalla + ":" + aplicacionLead.Html + ":" + aplicacionLead.AsuntoCorreo);
         }
 
         static void GuardarYBuscarVisita()

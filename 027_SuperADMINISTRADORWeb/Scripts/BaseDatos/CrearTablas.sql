@@ -8551,3 +8551,18 @@ CREATE TABLE [dbo].[tblMotivosVisitas] (
     [nombre] [varchar](250) NULL
 )
 GO
+CREATE TABLE [dbo].[tblConfiguracionAplicacionCRM] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fondoPantalla] [varchar](250) NULL,
+    [logotipo] [varchar](250) NULL,
+    [html] [varchar](max) NULL,
+    [correoBienvenida] [varchar](max) NULL,
+    [asuntoCorreo] [varchar](250) NULL,
+    [servidorSMTP] [varchar](250) NULL,
+    [puertoSMTP] [int] NOT NULL DEFAULT 0,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL
+)
+GO
