@@ -480,6 +480,48 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal(",8180000000:,ana@acme.mx", Consultar("select telefonosCRM, correosCRM from tblClientes"));
         }
 
+        static void ModificarYListarLead()
+        {
+            // The leads' popup (015 CRM/PopupLeads) only modifies a lead, through the generic save; the search lists them by page and counts them.
+            var lead = new ProspectoMovil
+            {
+                Id = 1, Clave = 1, Nombre = "LUIS", RazonSocial = "FERRETERA DEL NORTE", Contacto = "LUIS PEREZ", Telefono = "8181111111", CorreoElectronico = "luis@ferretera.mx",
+                Observaciones = "LLAMAR EL LUNES", FechaAlta = new DateTime(2026, 3, 10), Estado = new EstadoProspectoMovil { Id = 2 }, UsuarioAlta = new UsuarioMovil { Id = 1 },
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lead)), "ProspectoMovil");
+            });
+            string respuestas = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            foreach (bool totales in new[] { false, true })
+            {
+                EnPeticion(() => crm.ObtenerProspectosMoviles("20260301", "20260331", " from ProspectoMovil p", 0, 10, totales));
+                respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            }
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas);
+        }
+
+        /// <summary>A lead of the SuperLEAD application (registered by the mobile application, so by SQL here) modified and listed.</summary>
+        [Fact]
+        public void ElLeadMovilSeModificaYSeLista()
+        {
+            Ejecutar("insert into tblUsuariosMoviles (clave, nombre, correo, contrasena) values (1, 'PROMOTOR', 'promotor@empresa.mx', 'x')");
+            Ejecutar("insert into tblEstadosProspectosMoviles (clave, nombre) values (1, 'NUEVO'), (2, 'CONTACTADO')");
+            Ejecutar("insert into tblProspectosMoviles (clave, nombre, razonSocial, fechaAlta, idEstado, idUsuarioAlta) values (1, 'LUIS', 'FERRETERA DEL NORTE', '20260310', 1, 1)");
+
+            aplicacion.Ejecutar(ModificarYListarLead);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            var lead = Assert.Single((List<ProspectoMovil>)JsonManager.ConvertJsonToObject(typeof(List<ProspectoMovil>), respuesta[1]));
+            Assert.Equal("CONTACTADO:FERRETERA DEL NORTE:LLAMAR EL LUNES:PROMOTOR", lead.Estado.Nombre + ":" + lead.RazonSocial + ":" + lead.Observaciones + ":" + lead.UsuarioAlta.Nombre);
+            Assert.Equal("1", respuesta[2]);
+        }
+
         static void VentasPorSucursal()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerVentasPorSucursalCRM("20260301", "20260331", 1));

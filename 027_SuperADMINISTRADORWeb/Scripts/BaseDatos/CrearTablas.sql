@@ -8566,3 +8566,56 @@ CREATE TABLE [dbo].[tblConfiguracionAplicacionCRM] (
     [correo] [varchar](250) NULL
 )
 GO
+-- #29 (n22): the SuperLEAD mobile application's leads, their states and points levels, and its users
+CREATE TABLE [dbo].[tblProspectosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [razonSocial] [varchar](250) NULL,
+    [contacto] [varchar](250) NULL,
+    [idDireccion] [int] NULL,
+    [telefono] [varchar](250) NULL,
+    [idNivel] [int] NULL,
+    [correoElectronico] [varchar](250) NULL,
+    [puntos] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaAlta] [datetime] NULL,
+    [idEstado] [int] NULL,
+    [idUsuarioAlta] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstadosProspectosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblNivelesPuntos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [puntos] [int] NOT NULL DEFAULT 0,
+    [fechaInicioVigencia] [datetime] NULL,
+    [fechaFinVigencia] [datetime] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblUsuariosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [conectado] [bit] NOT NULL DEFAULT 0,
+    [fechaAlta] [datetime] NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [nombre] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [ciudad] [varchar](250) NULL,
+    [estado] [varchar](250) NULL,
+    [puntosPorAcumular] [int] NOT NULL DEFAULT 0,
+    [puntosAcumulados] [int] NOT NULL DEFAULT 0
+)
+GO
