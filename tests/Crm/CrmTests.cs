@@ -522,6 +522,42 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("1", respuesta[2]);
         }
 
+        static void PedirYListarCotizacion()
+        {
+            // The quotation requests' popup (015 CRM/PopupPeticionesCotizaciones) saves through the generic save, without file or e-mail.
+            var peticion = new PeticionCotizacion
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, RelacionadaA = new RelacionLlamada { Id = 1 },
+                Cliente = new ClienteDTO { Id = 1 }, Vendedor = new UsuarioDTO { Id = 2 }, Observaciones = "COTIZAR 10 ANAQUELES",
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(peticion)), "PeticionCotizacion");
+            });
+            string respuestas = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerPeticionesCotizaciones(1, 1, 2, 1, 0));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LaPeticionDeCotizacionSeGuardaConLaTareaDelVendedorYSeLista()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'GERENTE', 'g'), (2, 'VENDEDOR', 'v')");
+            Ejecutar("insert into tblClientes (clave, nombre) values (1, 'ABARROTES ACME')");
+
+            aplicacion.Ejecutar(PedirYListarCotizacion);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            Assert.Equal("COTIZAR 10 ANAQUELES", Assert.Single((List<PeticionCotizacion>)JsonManager.ConvertJsonToObject(typeof(List<PeticionCotizacion>), respuesta[1])).Observaciones);
+            Assert.Equal("Generar Cotización:1", Consultar("select t.nombre, t.idPeticionCotizacion from tblTareas t join tblInvitadosTareas i on i.idTarea = t.id where i.idInvitado = 2"));
+        }
+
         static void VentasPorSucursal()
         {
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerVentasPorSucursalCRM("20260301", "20260331", 1));

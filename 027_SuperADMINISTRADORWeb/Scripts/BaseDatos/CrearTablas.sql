@@ -8619,3 +8619,27 @@ CREATE TABLE [dbo].[tblUsuariosMoviles] (
     [puntosAcumulados] [int] NOT NULL DEFAULT 0
 )
 GO
+-- #29 (n22): the requests for a quotation (015 CRM/PopupPeticionesCotizaciones)
+CREATE TABLE [dbo].[tblPeticionCotizacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idRelacionadaA] [int] NULL,
+    [idProspecto] [int] NULL,
+    [idCliente] [int] NULL,
+    [idOportunidad] [int] NULL,
+    [idVendedor] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [nombreArchivo] [varchar](250) NULL,
+    [rutaArchivo] [varchar](max) NULL,
+    [atendida] [bit] NOT NULL DEFAULT 0,
+    [fechaAtencion] [datetime] NULL,
+    [enviara] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
