@@ -411,11 +411,19 @@ namespace SuperADMINISTRADOR.Tests.Crm
                 return new System.Web.Mvc.EmptyResult();
             });
             EnPeticion(() => crm.ObtenerConfiguracionCorreoActividades());
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            // The SuperLEAD application's settings (015 CRM/SuperLEAD/PopupConfiguracionAplicacion), its page's '&' sent as _ampersam_.
+            EnPeticion(() =>
+            {
+                crm.GuardarConfiguracionAplicacionSuperLead("fondo.png", "logo.png", "<p>Ofertas _ampersam_ promociones</p>", "Bienvenido", "127.0.0.1", 2525, false, "lead", "clave", "lead@empresa.mx", "BIENVENIDO");
+                return new System.Web.Mvc.EmptyResult();
+            });
+            EnPeticion(() => crm.ObtenerConfiguracionAplicacionSuperLead(null));
             AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
         [Fact]
-        public void LasConfiguracionesDeLlamadasYCorreoDelCrmSeGuardanYSeLeen()
+        public void LasConfiguracionesDeLlamadasCorreoYAplicacionDelCrmSeGuardanYSeLeen()
         {
             aplicacion.Ejecutar(ConfigurarLlamadasYCorreo);
 
@@ -424,6 +432,8 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("1:rptLlamadasDetalle", Consultar("select count(*), max(nombreFormato) from tblConfiguracionLlamadas"));
             var correo = (ConfiguracionCorreoActividadCRM)JsonManager.ConvertJsonToObject(typeof(ConfiguracionCorreoActividadCRM), respuesta[1]);
             Assert.Equal("127.0.0.1:2525:crm@empresa.mx:gerencia@empresa.mx", correo.ServidorSMTP + ":" + correo.PuertoSMTP + ":" + correo.Correo + ":" + correo.CorreoTareasSinRealizar);
+            var aplicacionLead = (ConfiguracionAplicacionCRM)JsonManager.ConvertJsonToObject(typeof(ConfiguracionAplicacionCRM), respuesta[2]);
+            Assert.Equal("fondo.png:<p>Ofertas & promociones</p>:BIENVENIDO", aplicacionLead.FondoPantalla + ":" + aplicacionLead.Html + ":" + aplicacionLead.AsuntoCorreo);
         }
 
         static void GuardarYBuscarVisita()
@@ -468,6 +478,84 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("REVISION DE EXHIBIDOR:ANA:SEGUIMIENTO:25.6866", visita.Nombre + ":" + visita.Contacto + ":" + visita.MotivoVisita.Nombre + ":" + visita.Latitud);
             Assert.Equal("2", respuesta[2]);
             Assert.Equal(",8180000000:,ana@acme.mx", Consultar("select telefonosCRM, correosCRM from tblClientes"));
+        }
+
+        static void ModificarYListarLead()
+        {
+            // The leads' popup (015 CRM/PopupLeads) only modifies a lead, through the generic save; the search lists them by page and counts them.
+            var lead = new ProspectoMovil
+            {
+                Id = 1, Clave = 1, Nombre = "LUIS", RazonSocial = "FERRETERA DEL NORTE", Contacto = "LUIS PEREZ", Telefono = "8181111111", CorreoElectronico = "luis@ferretera.mx",
+                Observaciones = "LLAMAR EL LUNES", FechaAlta = new DateTime(2026, 3, 10), Estado = new EstadoProspectoMovil { Id = 2 }, UsuarioAlta = new UsuarioMovil { Id = 1 },
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(lead)), "ProspectoMovil");
+            });
+            string respuestas = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            foreach (bool totales in new[] { false, true })
+            {
+                EnPeticion(() => crm.ObtenerProspectosMoviles("20260301", "20260331", " from ProspectoMovil p", 0, 10, totales));
+                respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            }
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas);
+        }
+
+        /// <summary>A lead of the SuperLEAD application (registered by the mobile application, so by SQL here) modified and listed.</summary>
+        [Fact]
+        public void ElLeadMovilSeModificaYSeLista()
+        {
+            Ejecutar("insert into tblUsuariosMoviles (clave, nombre, correo, contrasena) values (1, 'PROMOTOR', 'promotor@empresa.mx', 'x')");
+            Ejecutar("insert into tblEstadosProspectosMoviles (clave, nombre) values (1, 'NUEVO'), (2, 'CONTACTADO')");
+            Ejecutar("insert into tblProspectosMoviles (clave, nombre, razonSocial, fechaAlta, idEstado, idUsuarioAlta) values (1, 'LUIS', 'FERRETERA DEL NORTE', '20260310', 1, 1)");
+
+            aplicacion.Ejecutar(ModificarYListarLead);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            var lead = Assert.Single((List<ProspectoMovil>)JsonManager.ConvertJsonToObject(typeof(List<ProspectoMovil>), respuesta[1]));
+            Assert.Equal("CONTACTADO:FERRETERA DEL NORTE:LLAMAR EL LUNES:PROMOTOR", lead.Estado.Nombre + ":" + lead.RazonSocial + ":" + lead.Observaciones + ":" + lead.UsuarioAlta.Nombre);
+            Assert.Equal("1", respuesta[2]);
+        }
+
+        static void PedirYListarCotizacion()
+        {
+            // The quotation requests' popup (015 CRM/PopupPeticionesCotizaciones) saves through the generic save, without file or e-mail.
+            var peticion = new PeticionCotizacion
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, RelacionadaA = new RelacionLlamada { Id = 1 },
+                Cliente = new ClienteDTO { Id = 1 }, Vendedor = new UsuarioDTO { Id = 2 }, Observaciones = "COTIZAR 10 ANAQUELES",
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(peticion)), "PeticionCotizacion");
+            });
+            string respuestas = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerPeticionesCotizaciones(1, 1, 2, 1, 0));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LaPeticionDeCotizacionSeGuardaConLaTareaDelVendedorYSeLista()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'GERENTE', 'g'), (2, 'VENDEDOR', 'v')");
+            Ejecutar("insert into tblClientes (clave, nombre) values (1, 'ABARROTES ACME')");
+
+            aplicacion.Ejecutar(PedirYListarCotizacion);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            Assert.Equal("COTIZAR 10 ANAQUELES", Assert.Single((List<PeticionCotizacion>)JsonManager.ConvertJsonToObject(typeof(List<PeticionCotizacion>), respuesta[1])).Observaciones);
+            Assert.Equal("Generar Cotización:1", Consultar("select t.nombre, t.idPeticionCotizacion from tblTareas t join tblInvitadosTareas i on i.idTarea = t.id where i.idInvitado = 2"));
         }
 
         static void VentasPorSucursal()

@@ -8711,3 +8711,95 @@ CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
     [fechaFinVigencia] [datetime] NULL
 )
 GO
+CREATE TABLE [dbo].[tblConfiguracionAplicacionCRM] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fondoPantalla] [varchar](250) NULL,
+    [logotipo] [varchar](250) NULL,
+    [html] [varchar](max) NULL,
+    [correoBienvenida] [varchar](max) NULL,
+    [asuntoCorreo] [varchar](250) NULL,
+    [servidorSMTP] [varchar](250) NULL,
+    [puertoSMTP] [int] NOT NULL DEFAULT 0,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL
+)
+GO
+-- #29 (n22): the SuperLEAD mobile application's leads, their states and points levels, and its users
+CREATE TABLE [dbo].[tblProspectosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [razonSocial] [varchar](250) NULL,
+    [contacto] [varchar](250) NULL,
+    [idDireccion] [int] NULL,
+    [telefono] [varchar](250) NULL,
+    [idNivel] [int] NULL,
+    [correoElectronico] [varchar](250) NULL,
+    [puntos] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaAlta] [datetime] NULL,
+    [idEstado] [int] NULL,
+    [idUsuarioAlta] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstadosProspectosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblNivelesPuntos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [puntos] [int] NOT NULL DEFAULT 0,
+    [fechaInicioVigencia] [datetime] NULL,
+    [fechaFinVigencia] [datetime] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblUsuariosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [conectado] [bit] NOT NULL DEFAULT 0,
+    [fechaAlta] [datetime] NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [nombre] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [ciudad] [varchar](250) NULL,
+    [estado] [varchar](250) NULL,
+    [puntosPorAcumular] [int] NOT NULL DEFAULT 0,
+    [puntosAcumulados] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #29 (n22): the requests for a quotation (015 CRM/PopupPeticionesCotizaciones)
+CREATE TABLE [dbo].[tblPeticionCotizacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idRelacionadaA] [int] NULL,
+    [idProspecto] [int] NULL,
+    [idCliente] [int] NULL,
+    [idOportunidad] [int] NULL,
+    [idVendedor] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [nombreArchivo] [varchar](250) NULL,
+    [rutaArchivo] [varchar](max) NULL,
+    [atendida] [bit] NOT NULL DEFAULT 0,
+    [fechaAtencion] [datetime] NULL,
+    [enviara] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
