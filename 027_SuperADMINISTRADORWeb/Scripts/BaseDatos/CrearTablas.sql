@@ -8803,3 +8803,37 @@ CREATE TABLE [dbo].[tblPeticionCotizacion] (
     [codigoUsuario] [int] NULL
 )
 GO
+-- #29 (n22b): projects (015 Proyectos/Proyectos), their phases and users
+CREATE TABLE [dbo].[tblProyectos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](25) NOT NULL,
+    [nombre] [varchar](200) NULL,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCliente] [int] NULL,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [ubicacion] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblFasesProyectos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProyecto] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblProyectosUsuarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProyecto] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [comentarios] [varchar](max) NULL
+)
+GO

@@ -1,0 +1,79 @@
+// Projects (015 Proyectos/Proyectos) through the controller actions: the save (Proyectos/GuardarActualizarProyecto)
+// stops at the licence check; behind it the project is kept with its phases and users, found by its key
+// (Proyectos/BuscarProyecto) and listed for its user (Proyectos/ObtenerProyectosUsuario).
+using System;
+using System.Collections.Generic;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Core.DataInterfaces;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Tesoreria;
+using Spring.Context.Support;
+using VelleLio.Base.View;
+using VelleLio.Infraestructure.Core;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Proyectos
+{
+    [Collection("Web")]
+    public class ProyectosTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    {
+        public ProyectosTests(StandInServer server) : base(server, "PRUEBAPROY") { }
+
+        static void GuardarYListarProyecto()
+        {
+            var proyecto = new Proyecto
+            {
+                Clave = "P-01", Nombre = "REMODELACION DE TIENDA", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                Cliente = new ClienteDTO { Id = 1 }, FechaInicio = new DateTime(2026, 3, 2), FechaFin = new DateTime(2026, 4, 30), Ubicacion = "MONTERREY",
+                Fases = new List<FaseProyecto> { new FaseProyecto { Nombre = "DISEÑO" }, new FaseProyecto { Nombre = "OBRA" } },
+                Usuarios = new List<ProyectoUsuario> { new ProyectoUsuario { Usuario = new UsuarioDTO { Id = 2 }, Comentarios = "RESIDENTE" } },
+                Contactos = new List<Contacto>(),
+            };
+            var c = new SuperADMINISTRADOR.Web.Controllers.ProyectosController();
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                c.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), c);
+                return c.GuardarActualizarProyecto(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(proyecto)));
+            });
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            // Behind the licence check: what ServiciosProyecto.SaveSL does after it (phases numbered, links to the project).
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                int clave = 1;
+                foreach (FaseProyecto f in proyecto.Fases) { f.Proyecto = proyecto; f.Clave = clave++; }
+                foreach (ProyectoUsuario u in proyecto.Usuarios) u.Proyecto = proyecto;
+                proyecto.InformacionGenerica = new InformacionGenerica { Alta = DateTime.Today, CodigoPersona = new UsuarioDTO { Id = 1 } };
+                ((IProyectoDAO)ContextRegistry.GetContext().GetObject("ProyectoDAO")).Save(proyecto);
+                return c.BuscarProyecto("P-01", 1, 1);
+            });
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => c.ObtenerProyectosUsuario(2));
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => c.ObtenerProyectosUsuario(1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void ElProyectoSeGuardaConSusFasesYUsuariosSeEncuentraPorClaveYSeListaParaSuUsuario()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'ADMIN', 'a'), (2, 'RESIDENTE', 'r')");
+            Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'ABARROTES ACME', 1, 1)");
+
+            aplicacion.Ejecutar(GuardarYListarProyecto);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.StartsWith("false|La empresa no cuenta con una clave", respuesta[0]);
+            var encontrado = (Proyecto)JsonManager.ConvertJsonToObject(typeof(Proyecto), respuesta[1]);
+            Assert.Equal(new object[] { "REMODELACION DE TIENDA", 1, "MONTERREY", new DateTime(2026, 4, 30) },
+                new object[] { encontrado.Nombre, encontrado.Cliente.Id, encontrado.Ubicacion, encontrado.FechaFin });
+            Assert.Equal(new[] { "1 DISEÑO", "2 OBRA" }, new[] { encontrado.Fases[0].Clave + " " + encontrado.Fases[0].Nombre, encontrado.Fases[1].Clave + " " + encontrado.Fases[1].Nombre });
+            Assert.Equal("RESIDENTE", Assert.Single(encontrado.Usuarios).Comentarios);
+            Assert.Equal("P-01", Assert.Single((List<Proyecto>)JsonManager.ConvertJsonToObject(typeof(List<Proyecto>), respuesta[2])).Clave);
+            Assert.Empty((List<Proyecto>)JsonManager.ConvertJsonToObject(typeof(List<Proyecto>), respuesta[3]));
+        }
+    }
+}
