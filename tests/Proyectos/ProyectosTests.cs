@@ -1,6 +1,7 @@
 // Projects (015 Proyectos/Proyectos) through the controller actions: the save (Proyectos/GuardarActualizarProyecto)
 // stops at the licence check; behind it the project is kept with its phases and users, found by its key
-// (Proyectos/BuscarProyecto) and listed for its user (Proyectos/ObtenerProyectosUsuario).
+// (Proyectos/BuscarProyecto) and listed for its user (Proyectos/ObtenerProyectosUsuario); a project account kept and listed
+// (Proyectos/ObtenerCuentasProyecto).
 using System;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
@@ -46,8 +47,9 @@ namespace SuperADMINISTRADOR.Tests.Proyectos
                 foreach (ProyectoUsuario u in proyecto.Usuarios) u.Proyecto = proyecto;
                 proyecto.InformacionGenerica = new InformacionGenerica { Alta = DateTime.Today, CodigoPersona = new UsuarioDTO { Id = 1 } };
                 ((IProyectoDAO)ContextRegistry.GetContext().GetObject("ProyectoDAO")).Save(proyecto);
-                return c.BuscarProyecto("P-01", 1, 1);
+                return new System.Web.Mvc.EmptyResult();
             });
+            EnPeticion(() => c.BuscarProyecto("P-01", 1, 1));
             respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
             EnPeticion(() => c.ObtenerProyectosUsuario(2));
             respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
@@ -74,6 +76,47 @@ namespace SuperADMINISTRADOR.Tests.Proyectos
             Assert.Equal("RESIDENTE", Assert.Single(encontrado.Usuarios).Comentarios);
             Assert.Equal("P-01", Assert.Single((List<Proyecto>)JsonManager.ConvertJsonToObject(typeof(List<Proyecto>), respuesta[2])).Clave);
             Assert.Empty((List<Proyecto>)JsonManager.ConvertJsonToObject(typeof(List<Proyecto>), respuesta[3]));
+        }
+
+        static void GuardarYListarCuentas()
+        {
+            // The accounts' screen (015 Proyectos/CuentasProyectos) saves through the generic catalogue save.
+            var cuenta = new CuentaProyecto { Clave = 1, Nombre = "MATERIALES ELECTRICOS", CuentaTipo = new CuentaProyectoTipo { Id = 2 }, InformacionGenerica = new InformacionGenerica() };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(cuenta)), "CuentaProyecto");
+            });
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            // Behind the licence check: the account kept as ServiciosCuentaProyecto.SaveSL keeps it after the check.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                cuenta.InformacionGenerica.Alta = DateTime.Today;
+                ((ICuentaProyectoDAO)ContextRegistry.GetContext().GetObject("CuentaProyectoDAO")).Save(cuenta);
+                return new System.Web.Mvc.EmptyResult();
+            });
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ProyectosController().ObtenerCuentasProyecto());
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LaCuentaDeProyectoSeGuardaConSuTipoYSeLista()
+        {
+            // The kinds the analysis screen groups by; no screen saves them.
+            Ejecutar("insert into tblCuentasProyectosTipos (clave, nombre) values (1, 'Ingresos'), (2, 'Costo de Materiales')");
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'ADMIN', 'a')");
+
+            aplicacion.Ejecutar(GuardarYListarCuentas);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.StartsWith("false|La empresa no cuenta con una clave", respuesta[0]);
+            var cuenta = Assert.Single((List<CuentaProyecto>)JsonManager.ConvertJsonToObject(typeof(List<CuentaProyecto>), respuesta[1]));
+            Assert.Equal(new object[] { 1, "MATERIALES ELECTRICOS", "Costo de Materiales" }, new object[] { cuenta.Clave, cuenta.Nombre, cuenta.CuentaTipo.Nombre });
         }
     }
 }

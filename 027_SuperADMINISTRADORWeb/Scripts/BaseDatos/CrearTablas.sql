@@ -8837,3 +8837,22 @@ CREATE TABLE [dbo].[tblProyectosUsuarios] (
     [comentarios] [varchar](max) NULL
 )
 GO
+-- #29 (n22b): the projects' accounts (015 Proyectos/CuentasProyectos) and their kinds
+CREATE TABLE [dbo].[tblCuentasProyectosTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCuentasProyectos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [idCuentaTipo] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
