@@ -43,6 +43,7 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [fechaMinimaProcesoContabilidad] [datetime] NULL,
     [descargaSAT] [bit] NULL,
     [fechaMinimaProcesoCXP] [datetime] NULL,
+    [fechaActivoVersion33] [datetime] NULL,
     [diasRestarFechaMinimaCXP] [int] NOT NULL DEFAULT 0,
     [claveAcceso] [varchar](250) NULL,
     [numeroEstaciones] [int] NOT NULL DEFAULT 0,
@@ -243,6 +244,9 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [idEmpresa] [int] NULL,
     [idSucursal] [int] NULL,
     [idSucursalPertenece] [int] NULL,
+    [idUsuarioAutorizaEliminarUno] [int] NULL,
+    [idUsuarioAutorizaEliminarDos] [int] NULL,
+    [idUsuarioAutorizaEliminarTres] [int] NULL,
     [alta] [datetime] NULL,
     [baja] [datetime] NULL,
     [cambio] [datetime] NULL,
@@ -745,6 +749,8 @@ CREATE TABLE [dbo].[tblCFDDetalle] (
 GO
 CREATE TABLE [dbo].[tblArticulos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [esCalculoInversoEnProduccion] [bit] NOT NULL DEFAULT 0,
+    [idUnidadMedidaDos] [int] NULL,
     [idConversion1] [int] NULL,
     [idConversion2] [int] NULL,
     [clave] [varchar](250) NULL,
@@ -784,6 +790,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [idSucursal] [int] NULL,
     [idClase] [int] NULL,
     [idCategoria] [int] NULL,
+    [idPoliticaDescuento] [int] NULL,
     [idLinea] [int] NULL,
     [idListaEspecialPTP] [int] NULL,
     [idUnidadMedidaUno] [int] NULL,
@@ -1604,6 +1611,10 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentos] (
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
+    [utilizaBascula] [bit] NOT NULL DEFAULT 0,
+    [configuracionBascula] [varchar](max) NULL,
+    [noCambiarCuentaVenta] [bit] NOT NULL DEFAULT 0,
+    [noCambiarCliente] [bit] NOT NULL DEFAULT 0,
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
 )
@@ -2170,6 +2181,8 @@ CREATE TABLE [dbo].[tblMovimientosInventariosDetalle] (
     [idLote] [bigint] NULL,
     [esVentaKit] [bit] NOT NULL DEFAULT 0,
     [idArticuloKit] [bigint] NULL,
+    [idCentroCosto] [int] NOT NULL DEFAULT 0,
+    [centroCosto] [varchar](250) NULL,
     [cantidadEnKit] [decimal](18, 6) NOT NULL DEFAULT 0,
     [proporcionPrecioKit] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idMoneda] [int] NULL,
@@ -2426,6 +2439,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [certificadoFumigacionTarima] [bit] NOT NULL DEFAULT 0,
     [certificadoOrigenEnvio] [bit] NOT NULL DEFAULT 0,
     [comentarioTablero] [varchar](max) NULL,
+    [comentarioMarcadoSurtido] [varchar](max) NULL,
     [condicionCompraEnvio] [varchar](250) NULL,
     [condicionPagoEnvio] [varchar](250) NULL,
     [contactosOrdenCompra] [varchar](max) NULL,
@@ -7889,6 +7903,18 @@ CREATE TABLE [dbo].[tblOportunidades] (
     [idAsignado] [int] NULL,
     [prioridad] [decimal](18, 4) NOT NULL DEFAULT 0,
     [proximaVencer] [bit] NOT NULL DEFAULT 0,
+    [idEstado] [int] NULL,
+    [idAgrupador] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idTipo] [int] NULL,
+    [idOrigen] [int] NULL,
+    [idClase] [int] NULL,
+    [idTipoCredito] [int] NULL,
+    [idRangoEmpleados] [int] NULL,
+    [idSegmento] [int] NULL,
+    [idActividadEconomica] [int] NULL,
+    [idMotivoExitoPerdida] [int] NULL,
+    [idConsignado] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -8294,14 +8320,38 @@ CREATE TABLE [dbo].[tblLlamadas] (
     [idOportunidad] [int] NULL,
     [ordenOportunidad] [int] NOT NULL DEFAULT 0,
     [otroNombre] [varchar](250) NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [duracion] [datetime] NULL,
+    [idEstado] [int] NULL,
+    [idTipo] [int] NULL,
+    [idProveedor] [int] NULL,
+    [otroEmpresa] [varchar](250) NULL,
+    [otroTelefono] [varchar](250) NULL,
+    [otroExtension] [varchar](50) NULL,
+    [otroEmail] [varchar](250) NULL,
+    [telefonoSeleccionado] [varchar](250) NULL,
+    [correoSeleccionado] [varchar](250) NULL,
+    [recordatorios] [bit] NOT NULL DEFAULT 0,
+    [idTiempoRecordar] [int] NULL,
+    [recordarPantalla] [bit] NOT NULL DEFAULT 0,
+    [recordadoPantalla] [bit] NOT NULL DEFAULT 0,
+    [recordarCorreo] [bit] NOT NULL DEFAULT 0,
+    [recordadoCorreo] [bit] NOT NULL DEFAULT 0,
+    [sms] [bit] NOT NULL DEFAULT 0,
+    [correoEnviado] [bit] NOT NULL DEFAULT 0,
+    [notificarInvitados] [bit] NOT NULL DEFAULT 0,
     [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblLlamadasInvitados] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idLlamada] [int] NOT NULL,
-    [idUsuario] [int] NULL
+    [idUsuario] [int] NULL,
+    [enviadoPantalla] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #25 (m30): the sales commissions on the quantity sold (ComisionCantidadVendida, content 3 of 015 ComisionesVentas):
@@ -8356,6 +8406,167 @@ CREATE TABLE [dbo].[tblBitacoraReimpresiones] (
     [fecha] [datetime] NOT NULL
 )
 GO
+-- #29 (n22): the states and kinds of a CRM call (Llamada.idEstado, idTipo)
+CREATE TABLE [dbo].[tblEstadosLlamada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposLlamada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #29 (n22): the first-level sales stages and the other catalogues of the opportunity screen (015 CRM/PopupOportunidades)
+CREATE TABLE [dbo].[tblEtapasVentasPrimerNivel] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstadosOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAgrupadoresOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrigenesInteresados] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblClasesOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCreditoOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblRangosEmpleadosOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblSegmentosClienteFinalOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblActividadesEconomicasClienteFinalOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMotivosExitoPerdidaOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfigOportunidadesUsuarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NOT NULL,
+    [etapa] [varchar](250) NULL,
+    [probabilidad] [decimal](18, 4) NOT NULL DEFAULT 0,
+    [menor] [bit] NOT NULL DEFAULT 0,
+    [igual] [bit] NOT NULL DEFAULT 0,
+    [mayor] [bit] NOT NULL DEFAULT 0,
+    [cliente] [varchar](250) NULL,
+    [fechaCierreInicio] [datetime] NULL,
+    [fechaCierreFinal] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblArchivosOportunidades] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idOportunidad] [int] NOT NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [idUsuario] [int] NULL,
+    [comentarios] [varchar](max) NULL,
+    [fecha] [datetime] NULL
+)
+GO
+-- #29 (n22): the CRM calls' print layout and the e-mail account of the CRM activities' notices (one row each)
+CREATE TABLE [dbo].[tblConfiguracionLlamadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombreFormato] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionCorreoActividadesCRM] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [servidor] [varchar](250) NULL,
+    [puerto] [int] NOT NULL DEFAULT 0,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [nombreRepositorio] [varchar](250) NULL,
+    [correoCotizacionesSinRealizar] [varchar](max) NULL,
+    [correoTareasVendedores] [varchar](max) NULL
+)
+GO
+-- #29 (n22): the CRM visits and their reasons (015 CRM/PopupVisitas; the visits' print and the scheduler's daily visits read them)
+CREATE TABLE [dbo].[tblVisitas] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [horaLlegada] [datetime] NULL,
+    [horaSalida] [datetime] NULL,
+    [fechayHora] [datetime] NULL,
+    [idRelacionadaA] [int] NULL,
+    [idCliente] [int] NULL,
+    [idProspecto] [int] NULL,
+    [idOportunidad] [int] NULL,
+    [ordenOportunidad] [int] NOT NULL DEFAULT 0,
+    [contacto] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [latitud] [varchar](50) NULL,
+    [longitud] [varchar](50) NULL,
+    [direccionAproximada] [varchar](max) NULL,
+    [idTareaRevision] [int] NOT NULL DEFAULT 0,
+    [idTareaCobranza] [int] NOT NULL DEFAULT 0,
+    [telefono] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [idMotivoVisita] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMotivosVisitas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
 -- #23 (n23): the sales entry's account corrections (CorreccionPoliza), read by Ventas/GuardarParametrosGenerarPolizasSL
 CREATE TABLE [dbo].[tblCorreccionesPoliza] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -8374,16 +8585,6 @@ CREATE TABLE [dbo].[tblc_Aduana] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [varchar](2) NOT NULL,
     [nombre] [varchar](250) NOT NULL
-)
-GO
-CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [aduana] [varchar](2) NOT NULL,
-    [patente] [varchar](4) NOT NULL,
-    [ejercicio] [int] NOT NULL,
-    [cantidad] [varchar](10) NOT NULL,
-    [fechaInicioVigencia] [datetime] NULL,
-    [fechaFinVigencia] [datetime] NULL
 )
 GO
 CREATE TABLE [dbo].[tblc_ClaveUnidad] (
@@ -8462,5 +8663,208 @@ CREATE TABLE [dbo].[tblDispersiondePagosPorDestino] (
     [tipodeCambio] [decimal](18, 6) NULL,
     [tipodeCambioDocumento] [decimal](18, 6) NULL,
     [cuentaBancosTesoreria] [varchar](100) NULL
+)
+GO
+-- #27 (n27): the folio ranges of a purchase series (FolioCompra: the purchase series' save gives a new series one range)
+CREATE TABLE [dbo].[tblFoliosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSerieFolioComprobanteCompra] [int] NULL,
+    [vigDesde] [datetime] NOT NULL,
+    [vigHasta] [datetime] NOT NULL,
+    [noAprob] [bigint] NULL,
+    [anoAprob] [int] NULL,
+    [folioDesde] [bigint] NOT NULL DEFAULT 0,
+    [folioHasta] [bigint] NOT NULL DEFAULT 0,
+    [consecutivo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #27 (n27): the discount policies of articles (an article points at its policy; the policy's discount periods, the
+-- price lists it applies to and its branches), as the price policies' verifier (Compras/ObtenerArticulosOfertados) reads them
+CREATE TABLE [dbo].[tblPoliticasDescuentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [listasAsignadas] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPoliticasDescuentosDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPoliticasDescuentos] [int] NOT NULL,
+    [porcentaje] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [activo] [bit] NOT NULL DEFAULT 1
+)
+GO
+CREATE TABLE [dbo].[tblPoliticasSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPolitica] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL
+)
+GO
+-- #28 (n28): shortages and how they were supplied (FaltanteySurtido, its movements), 015 CapturadeFaltantesySurtidos;
+-- the status and the action taken are kept by name (EstatusFaltanteType)
+CREATE TABLE [dbo].[tblFaltantesySurtidos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCategoriaArticulo] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL,
+    [hora] [datetime] NOT NULL,
+    [fechaCancelado] [datetime] NULL,
+    [idArticulo] [bigint] NULL,
+    [cantidadPedida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadSurtida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [estatus] [varchar](30) NULL,
+    [idSucursalSurtio] [int] NULL,
+    [baja] [bit] NOT NULL DEFAULT 0,
+    [observacionesGenerales] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblFaltantesySurtidosDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idFaltanteySurtido] [int] NOT NULL,
+    [idEmpresaSurtio] [int] NULL,
+    [idSucursalSurtio] [int] NULL,
+    [fechaMovto] [datetime] NOT NULL,
+    [horaMovto] [datetime] NOT NULL,
+    [idUsuarioMovto] [int] NULL,
+    [accionRealizada] [varchar](30) NULL,
+    [cantidadSurtida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observacionesMovto] [varchar](500) NULL,
+    [idComprobanteVentaDetalle] [bigint] NULL
+)
+GO
+-- #28 (n28): the sales of another point of sale to be taken out of stock (ServiciosMovimientoInventario's sales interface):
+-- the rows its SQL reads by position (date, time, sale note, table, waiter, dish = the article's codigosExtras,
+-- description, quantity, cost) and marks processed. The settings DiversosInventariosNombreBasedeDatosParaInterfaz and
+-- DiversosInventariosNombreTabladeDatosParaInterfaz name the database and table (here: the company's own and this one)
+CREATE TABLE [dbo].[tblVentasInterfaz] (
+    [fecha] [datetime] NOT NULL,
+    [hora] [varchar](10) NULL,
+    [notven] [int] NOT NULL,
+    [mesa] [varchar](20) NULL,
+    [mesero] [varchar](50) NULL,
+    [platillo] [varchar](50) NOT NULL,
+    [descripcion] [varchar](250) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [procesada] [bit] NULL
+)
+GO
+-- #28 production: the classified raw materials that the post-production lines name (tblPostProduccionDetalle.idMateriaPrimaClasificada)
+CREATE TABLE [dbo].[tblProduccionMateriasPrimasClasificadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [claveArticulo] [varchar](250) NULL,
+    [claveAlterna] [varchar](250) NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+-- #27 (n32): the customs' import declaration number series (c_NumPedimentoAduana; Compras/ObtenerNumPedimentos, Control/ObtenerPatentesSAT)
+CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [aduana] [int] NOT NULL,
+    [aduanaNombre] [varchar](250) NULL,
+    [patente] [varchar](10) NOT NULL,
+    [ejercicio] [int] NOT NULL,
+    [cantidad] [varchar](20) NULL,
+    [fechaInicioVigencia] [datetime] NOT NULL,
+    [fechaFinVigencia] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionAplicacionCRM] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fondoPantalla] [varchar](250) NULL,
+    [logotipo] [varchar](250) NULL,
+    [html] [varchar](max) NULL,
+    [correoBienvenida] [varchar](max) NULL,
+    [asuntoCorreo] [varchar](250) NULL,
+    [servidorSMTP] [varchar](250) NULL,
+    [puertoSMTP] [int] NOT NULL DEFAULT 0,
+    [utilizaSSL] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL
+)
+GO
+-- #29 (n22): the SuperLEAD mobile application's leads, their states and points levels, and its users
+CREATE TABLE [dbo].[tblProspectosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [razonSocial] [varchar](250) NULL,
+    [contacto] [varchar](250) NULL,
+    [idDireccion] [int] NULL,
+    [telefono] [varchar](250) NULL,
+    [idNivel] [int] NULL,
+    [correoElectronico] [varchar](250) NULL,
+    [puntos] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaAlta] [datetime] NULL,
+    [idEstado] [int] NULL,
+    [idUsuarioAlta] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstadosProspectosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblNivelesPuntos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [puntos] [int] NOT NULL DEFAULT 0,
+    [fechaInicioVigencia] [datetime] NULL,
+    [fechaFinVigencia] [datetime] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblUsuariosMoviles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [conectado] [bit] NOT NULL DEFAULT 0,
+    [fechaAlta] [datetime] NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [nombre] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [ciudad] [varchar](250) NULL,
+    [estado] [varchar](250) NULL,
+    [puntosPorAcumular] [int] NOT NULL DEFAULT 0,
+    [puntosAcumulados] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #29 (n22): the requests for a quotation (015 CRM/PopupPeticionesCotizaciones)
+CREATE TABLE [dbo].[tblPeticionCotizacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idRelacionadaA] [int] NULL,
+    [idProspecto] [int] NULL,
+    [idCliente] [int] NULL,
+    [idOportunidad] [int] NULL,
+    [idVendedor] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [nombreArchivo] [varchar](250) NULL,
+    [rutaArchivo] [varchar](max) NULL,
+    [atendida] [bit] NOT NULL DEFAULT 0,
+    [fechaAtencion] [datetime] NULL,
+    [enviara] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO

@@ -84,12 +84,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ActualizarTotalesPorFecha");
         }
 
-        public void ActualizarXmlsPagados(IList<ResumenPagosXML> lista)
-        {
-            // Called from Controllers/FiscalController.10.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ActualizarXmlsPagados");
-        }
-
         public IList<VentaDetalle> AcumularRecetasFacturar(string fechaInicio, string fechaFin, string filtro, int idCliente)
         {
             // Nothing in the built server code calls it.
@@ -106,12 +100,6 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             // Nothing in the built server code calls it.
             throw new NotImplementedException("ServiciosVenta.AplicarPagosPagares");
-        }
-
-        public void AsignarXMLUsuarioCaja(IList<ReposicionXMLDetalle> comps)
-        {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.AsignarXMLUsuarioCaja");
         }
 
         public void AuditoriaReCancelarCFDI(IList<Comprobante> comps)
@@ -312,12 +300,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.Delete");
         }
 
-        public void DesasignarXML(string ids)
-        {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.DesasignarXML");
-        }
-
         public void DescancelarCeroCancelaRojo(long idComprobante)
         {
             // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
@@ -378,12 +360,6 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             // Called from Models/ServiciosMovimientoCXC.36.cs; its logic is in no file of the sources: still to be written.
             throw new NotImplementedException("ServiciosVenta.EliminarPagosPagares");
-        }
-
-        public void EnviarAnalisisVentasPorCorreo(string titulo, int idEmpresa, int idSucursal)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.EnviarAnalisisVentasPorCorreo");
         }
 
         public int EnviarComprobantesOffline(System.ServiceModel.BasicHttpBinding bin)
@@ -480,12 +456,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.GrabarArchivoFactura");
         }
 
-        public void GrabarBitacoraReimpresion(long idComprobante, bool esImpreso, System.Data.SqlClient.SqlTransaction sqlTrans, string motivoReimpresion)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.GrabarBitacoraReimpresion");
-        }
-
         public MovimientoInventario GuardarMovimientoInventario(Venta venta, TipoComprobanteVenta tcv, NHibernate.IStatelessSession SlSession = null)
         {
             // The stock exit of a sale: one movement of the sale's date with a line per article line, on the
@@ -536,18 +506,6 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             // Called from Api/Comercio/Comprobante.svc.cs, Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
             throw new NotImplementedException("ServiciosVenta.GuardarParametrosCFDSL");
-        }
-
-        public IList<object> GuardarParametrosComprobantesPendientesSurtir(string conn, string query, bool mostrarColSurtidoPerido, int contenido = 1)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtir");
-        }
-
-        public DataTable GuardarParametrosComprobantesPendientesSurtirExcel(string conn, string query, bool mostrarColSurtidoPerido, int contenido = 1)
-        {
-            // Called from Controllers/VentasController.27.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GuardarParametrosComprobantesPendientesSurtirExcel");
         }
 
         public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
@@ -643,22 +601,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 cmd.ExecuteNonQuery();
             }
 
-            if (string.IsNullOrEmpty(motivoReimpresion))
-                return;
-
-            DataTable venta = Consultar("select idEmpresa, idSucursal, isnull(serie, ''), folio from tblDocumentosVentasEmitidos with(nolock) where id = @p0", idComprobante);
-            if (venta.Rows.Count == 0)
-                return;
-            var reimpresiones = (IServiciosReimpresionComprobanteVenta)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosReimpresionComprobanteVenta");
-            reimpresiones.Save(new ReimpresionComprobanteVenta
-            {
-                Empresa = new EmpresaDTO { Id = Convert.ToInt32(venta.Rows[0][0]) },
-                Sucursal = new SucursalDTO { Id = Convert.ToInt32(venta.Rows[0][1]) },
-                Usuario = new UsuarioDTO { Id = int.Parse(sm.idUsuario) },
-                SerieFolio = venta.Rows[0][2].ToString() + venta.Rows[0][3].ToString(),
-                Motivo = motivoReimpresion,
-                Fecha = DateTime.Now
-            });
+            GrabarBitacoraReimpresion(idComprobante, esImpreso, trans, motivoReimpresion);
         }
 
         public void MarcarComprobanteEntregadoAlCliente(long idVenta, int idusuarioEntrega)
@@ -677,12 +620,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoProduccionTablero");
         }
 
-        public TableroVentas ObtenerAcumuladoVentasTablero(int idEmpresa, string fecha, string vendedoresExcluir)
-        {
-            // Called from Controllers/VentasController.10.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoVentasTablero");
-        }
-
         public void ObtenerAnalisisVentaDia(rptAnalisisVentaDiaUI rptParametros)
         {
             GuardarParametrosImpresion("rptAnalisisVentaDia", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDia(rptParametros));
@@ -690,25 +627,15 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void ObtenerAnalisisVentaDiaVendedor(rptAnalisisVentaDiaUI rptParametros)
         {
-            GuardarParametrosImpresion("rptAnalisisVentaDiaVendedor", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDiaVendedor(rptParametros));
+            // By seller: the daily analysis's own rows by seller (VentaDAO.ObtenerAnalisisVentaDiaVendedor builds no list).
+            rptParametros.TipoReporte = enumTipoReporteAnalisisVentaDia.Vendedor;
+            GuardarParametrosImpresion("rptAnalisisVentaDia", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDia(rptParametros));
         }
 
         public decimal ObtenerAnticiposFacturadosImporte(int idEmpresa, bool acumulado, string fecha)
         {
             // Nothing in the built server code calls it.
             throw new NotImplementedException("ServiciosVenta.ObtenerAnticiposFacturadosImporte");
-        }
-
-        public decimal ObtenerAplicacionAnticiposCancelados(int idEmp, int idSuc, int idTrabajador, int tipo, DateTime fecha)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAplicacionAnticiposCancelados");
-        }
-
-        public void ObtenerArchivoRallanix(string nombre, string fechaInicio, string fechaFin, string hql)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerArchivoRallanix");
         }
 
         public decimal ObtenerBonificacionesParaArticuloCosteo(int idEmpresa, int idSucursal, DateTime fechaInicial, DateTime fechaFinal)
@@ -834,40 +761,16 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerConsignadoVenta");
         }
 
-        public IList<VentaGrafica> ObtenerDatosGraficaVentas(string where, int agrupado, string fechaInicio, string fechaFin)
-        {
-            // Called from Controllers/VentasController.12.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDatosGraficaVentas");
-        }
-
         public decimal ObtenerDescuentoFinanciero(Venta v)
         {
             // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
             throw new NotImplementedException("ServiciosVenta.ObtenerDescuentoFinanciero");
         }
 
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleCambiosCuentaVentaAplicados(int idEmp, int idSuc, int idTrabajador, DateTime fecha)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleCambiosCuentaVentaAplicados");
-        }
-
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleNotasCreditoAplicadas(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleNotasCreditoAplicadas");
-        }
-
         public List<VentaDetalleMonitor> ObtenerDetallePedido(int idEmpresa, int idSucursal, long idPedido)
         {
             // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
             throw new NotImplementedException("ServiciosVenta.ObtenerDetallePedido");
-        }
-
-        public IList<DetalleCorteCajaSucursalContado> ObtenerDetalleVentasPorTipoCuentaDeVenta(int idEmp, int idSuc, int tipo, DateTime fecha, string cadenaConexion)
-        {
-            // Called from Controllers/VentasController.28.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetalleVentasPorTipoCuentaDeVenta");
         }
 
         public IList<DiarioBancosCorteCaja> ObtenerDiarioBancosCaja(int idEmpresa, string fecha, int idSucursal)
@@ -1412,18 +1315,6 @@ namespace SuperADMINISTRADOR.Web.Models
         public void ObtenerVentasBonos(rptVentasBonosUI rptParametros)
         {
             GuardarParametrosImpresion("rptVentasBonos", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasBonos(rptParametros));
-        }
-
-        public string ObtenerVentasEXCEL(VentasExcelUI _entity)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasEXCEL");
-        }
-
-        public IList<VentaAgrupada> ObtenerVentasFormasPago(int idEmpresa, int idSucursal, string fecha, int idCajero, bool esTotales)
-        {
-            // Called from Controllers/VentasController.35.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasFormasPago");
         }
 
         public IList<VentaNeta> ObtenerVentasNetas(IList<Linea> lineas, string fechaInicio, string fechaFin, string where, int tipoAcumulado, string fechaAcumuladoInicio, string fechaAcumuladoFin, string tipoFiltro, int lineasSel, int totalLineas)

@@ -1,0 +1,261 @@
+// Sales reports of issue 25 whose actions had no controller or whose service members threw: the documents pending to
+// supply (015 PedidosRemisionesPorSurtir) and the others below; on the company database of VentasDocumentosTests with its
+// invoices A1/A2 (T1 2 x 100.00, T2 1 x 100.00) saved by Ventas/GuardarVentaMovil; prints through Reportes/Visualizador.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Ventas
+{
+    [Collection("Web")]
+    public class VentasReportes2Tests : IClassFixture<SuperADMINISTRADOR.Tests.SqlServer.StandInServer>, IDisposable
+    {
+        readonly VentasDocumentosTests ventas;
+
+        public VentasReportes2Tests(SuperADMINISTRADOR.Tests.SqlServer.StandInServer server)
+        {
+            ventas = new VentasDocumentosTests(server);
+        }
+
+        void DosFacturas()
+        {
+            for (int folio = 1; folio <= 2; folio++)
+            {
+                var factura = VentasDocumentosTests.Factura(1, folio);
+                factura["vendedor"] = 1;
+                factura["strHoraEmision"] = (9 + folio) + ":00:00";
+                Assert.StartsWith("{success:true", ventas.Llamar("GuardarVentaMovil", factura));
+            }
+        }
+
+        /// <summary>
+        /// The screen's 22 parameters (filter on the series, today, content 1, state 2 pending): both invoices' lines print
+        /// as pending; once A1 is marked supplied only A2's lines print.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesPendientesDeSurtirSeImprimen()
+        {
+            DosFacturas();
+            // The user's branches (the users' screen): a user who may not see every branch's pending lines sees his own.
+            ventas.Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            Func<Dictionary<string, object>> llamada = () => new Dictionary<string, object> { { "parametros", string.Join("|", new[]
+            {
+                " where venta.serie in ('A') ",
+                hoy, hoy, "1", "PENDIENTES POR SURTIR", "false", "1", "2", "false", "false", "3", "", "", "", "", "", "", "false", "false", "~~~~~", "", "0"
+            }) } };
+            Assert.Equal("{success:true}", ventas.Llamar("GuardarParametrosComprobantesPendientesSurtir", llamada()));
+            string impresion = ventas.Llamar("GuardarParametrosComprobantesPendientesSurtir", llamada(), true);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("A2", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+
+            ventas.Ejecutar("update tblDocumentosVentasEmitidos set idUsuarioMarcoSurtido = 1 where folio = 1");
+            impresion = ventas.Llamar("GuardarParametrosComprobantesPendientesSurtir", llamada(), true);
+            Assert.DoesNotContain("A1", impresion);
+            Assert.Contains("A2", impresion);
+        }
+
+        /// <summary>
+        /// The sales spreadsheet of the series A (as CSV): one row per invoice line with its document and customer; by
+        /// article, one row per article with the quantities of both invoices added.
+        /// </summary>
+        [Fact]
+        public void LasVentasSeExportanAUnaHojaDeCalculo()
+        {
+            DosFacturas();
+            Func<bool, Dictionary<string, object>> llamada = porArticulo => new Dictionary<string, object> { { "strObj", VelleLio.Base.Security.EncryptionHelper.Base64Encode(
+                VelleLio.Base.View.JsonManager.ConvertObjectToJSON(new SuperADMINISTRADOR.Core.VentasExcelUI { Where = " and doc.serie = 'A'", EsParaCSV = true, AgruparPorArticulo = porArticulo })) } };
+            Func<string, string[]> leer = respuesta => System.IO.File.ReadAllLines(System.IO.Path.Combine(ventas.Carpeta, "RespaldoBD",
+                respuesta.Split('\'')[1] + ".csv"));
+            string[] filas = leer(ventas.Llamar("ObtenerVentasEXCEL2", llamada(false)));
+            Assert.Equal(5, filas.Length);
+            Assert.Contains(filas, f => f.StartsWith("\"1\",\"1\"") && f.Contains("\"A\",\"2\"") && f.Contains("CLIENTE PRUEBA") && f.Contains("TORNILLO"));
+            filas = leer(ventas.Llamar("ObtenerVentasEXCEL2", llamada(true)));
+            Assert.Equal(3, filas.Length);
+            Assert.StartsWith("\"T1\",\"TORNILLO\",\"4", filas[1]);
+        }
+
+        /// <summary>The Rallanix layout of today's sales of company 1: a zip whose ventas.txt holds the four invoice lines; tomorrow's is empty.</summary>
+        [Fact]
+        public void ElLayoutDeRallanixLlevaLasLineasDeLasVentas()
+        {
+            DosFacturas();
+            Func<DateTime, string[]> layout = dia =>
+            {
+                var llamada = new Dictionary<string, object> { { "nombre", "VENTAS" + dia.Day }, { "fechaInicio", dia.ToString("yyyyMMdd") }, { "fechaFin", dia.ToString("yyyyMMdd") }, { "hql", "from rptRallanix where (Empresa.Clave = 1)" } };
+                Assert.Equal("{success:true,message:'VENTAS" + dia.Day + "'}", ventas.Llamar("ObtenerArchivoRallanix", llamada));
+                using (var zip = Ionic.Zip.ZipFile.Read(System.IO.Path.Combine(ventas.Carpeta, "LayoutRallanix", "VENTAS" + dia.Day + ".zip")))
+                using (var texto = new System.IO.StreamReader(zip["ventas.txt"].OpenReader()))
+                    return texto.ReadToEnd().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            };
+            string[] lineas = layout(DateTime.Today);
+            Assert.Equal(4, lineas.Length);
+            Assert.StartsWith("1|1|1|A|1|" + DateTime.Today.ToString("yyyyMMdd") + "|1|CLIENTE PRUEBA|T1|TORNILLO|2", lineas[0]);
+            Assert.Empty(layout(DateTime.Today.AddDays(1)));
+        }
+
+        /// <summary>The month's analysis by seller, as its pop-up sends it (no title, company 0): the seller's invoices of the day.</summary>
+        [Fact]
+        public void ElAnalisisDeVentasPorVendedorImprimeLasVentasDelVendedor()
+        {
+            DosFacturas();
+            var parametros = new SuperADMINISTRADOR.Core.rptAnalisisVentaDiaUI
+            {
+                FechaInicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), FechaFin = DateTime.Today, StrWhere = "", NombreReporte = "", RangoFechas = "",
+                FechaInicioString = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToString("yyyyMMdd"), FechaFinString = DateTime.Today.ToString("yyyyMMdd")
+            };
+            string impresion = ventas.Llamar("GuardarParametrosAnalisisVentaDiaVendedor", new Dictionary<string, object> { { "objParametros", VelleLio.Base.View.JsonManager.ConvertObjectToJSON(parametros) } }, true);
+            Assert.Contains("ANALISIS DE VENTAS POR VENDEDOR", impresion);
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("696.00", impresion);
+        }
+
+        /// <summary>
+        /// The daily analysis sent by mail: with no mail settings the code's own message; with the information panel's
+        /// settings (its screen saves them; by SQL) at the SMTP stand-in, the message reaches the predefined addresses
+        /// with the analysis's PDF attached.
+        /// </summary>
+        [Fact]
+        public void ElAnalisisDeVentasSeEnviaALasCuentasDelPanel()
+        {
+            DosFacturas();
+            var parametros = new SuperADMINISTRADOR.Core.rptAnalisisVentaDiaUI
+            {
+                NombreReporte = "ANALISIS DE VENTAS", FechaInicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), FechaFin = DateTime.Today, StrWhere = "", RangoFechas = "",
+                ExcluirClientes = "", ExcluirArticulos = "", TipoReporte = SuperADMINISTRADOR.Core.enumTipoReporteAnalisisVentaDia.Vendedor
+            };
+            var llamada = new Dictionary<string, object> { { "objParametros", VelleLio.Base.View.JsonManager.ConvertObjectToJSON(parametros) } };
+            Assert.Contains("no se ha configurado", ventas.Llamar("EnviarAnalisisVentasPorCorreo", llamada));
+
+            int puerto = new Random().Next(20000, 30000);
+            ventas.Ejecutar("insert into tblConfiguracionPanelInformacionGlobal (servidor, puerto, utilizaSSL, usuario, contrasena, correo, correosPredefinidos) " +
+                            "values ('127.0.0.1', '" + puerto + "', 0, 'ventas', 'secreto', 'ventas@empresa.mx', 'director@empresa.mx,gerente@empresa.mx')");
+            string exe = SuperADMINISTRADOR.Tests.Web.BaseDatosUtileriasTests.ExeSmtp();
+            using (var smtp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" " + puerto) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    smtp.StandardOutput.ReadLine();
+                    Assert.Equal("{success:true,message:''}", ventas.Llamar("EnviarAnalisisVentasPorCorreo", llamada));
+                    string correo = System.Linq.Enumerable.Last(System.Linq.Enumerable.Select(System.IO.Directory.GetFiles(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(exe), "Buzon"), "*.eml"), System.IO.File.ReadAllText),
+                        t => t.Contains("ventas@empresa.mx") && t.Contains("director@empresa.mx"));
+                    Assert.Contains("X-Envelope-To: director@empresa.mx, gerente@empresa.mx", correo);
+                    Assert.Contains("ANALISIS DE VENTAS", correo);
+                    Assert.Contains("application/pdf", correo);
+                }
+                finally
+                {
+                    smtp.Kill();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The branch's cash close of the day (015 PupupContenidoCorteCajaSucursal): the two cash invoices make the amount to
+        /// pay in cash; nothing handed over yet.
+        /// </summary>
+        [Fact]
+        public void ElCorteDeCajaPorSucursalImprimeLasVentasDeContadoDelDia()
+        {
+            DosFacturas();
+            var llamada = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fecha", DateTime.Today.ToString("dd-MM-yyyy") }, { "detalleTotales", 1 }, { "rangoFecha", "HOY" } };
+            string impresion = ventas.Llamar("GuardarParametrosCorteCajaGeneralPorSucursal", llamada, true);
+            Assert.Contains("CORTE DE CAJA POR SUCURSAL HOY", impresion);
+            Assert.Contains("MATRIZ", impresion);
+            Assert.Contains("696.00", impresion);
+        }
+
+        /// <summary>
+        /// The cash close's payment forms (015 PopupCorteCajaFormasPago): each invoice's cash payment, their sum by form, and
+        /// the print; another day has none.
+        /// </summary>
+        [Fact]
+        public void LasFormasDePagoDelCorteListanLosPagosDeLasFacturas()
+        {
+            DosFacturas();
+            Func<bool, bool, DateTime, Dictionary<string, object>> llamada = (esTotales, reporte, dia) => new Dictionary<string, object>
+            {
+                { "idEmpresa", 1 }, { "idSucursal", 1 }, { "fecha", dia.ToString("yyyyMMdd") }, { "idCajero", 0 }, { "esTotales", esTotales }, { "esReporte", reporte }
+            };
+            var detalle = (List<SuperADMINISTRADOR.Core.VentaAgrupada>)VelleLio.Base.View.JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.VentaAgrupada>), ventas.Llamar("ObtenerVentasFormasPago", llamada(false, false, DateTime.Today)));
+            Assert.Equal(new long[] { 1, 2 }, detalle.Select(d => d.Folio));
+            Assert.All(detalle, d => { Assert.Equal("EFECTIVO", d.FormaPago); Assert.Equal(348m, d.Total); });
+            var totales = (List<SuperADMINISTRADOR.Core.VentaAgrupada>)VelleLio.Base.View.JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.VentaAgrupada>), ventas.Llamar("ObtenerVentasFormasPago", llamada(true, false, DateTime.Today)));
+            Assert.Equal(696m, Assert.Single(totales).Total);
+            string impresion = ventas.Llamar("ObtenerVentasFormasPago", llamada(false, true, DateTime.Today), true);
+            Assert.Contains("FACTURAS POR FORMAS DE PAGO", impresion);
+            Assert.Contains("EFECTIVO", impresion);
+            Assert.Contains("348.00", impresion);
+            Assert.Equal("[]", ventas.Llamar("ObtenerVentasFormasPago", llamada(false, false, DateTime.Today.AddDays(1))));
+        }
+
+        /// <summary>
+        /// The home page's sales board: this month's 600.00 before VAT against MATRIZ's budget of 1200 (50 %), by branch and
+        /// by seller; the seller excluded by key leaves nothing.
+        /// </summary>
+        [Fact]
+        public void ElTableroDeVentasAcumulaLasVentasContraElPresupuesto()
+        {
+            DosFacturas();
+            // The month's budget of MATRIZ (the budgets' screen; by SQL), on the predefined months.
+            ventas.Ejecutar("insert into tblAsignacionesPresupuestosSucursales (anio, idMes) select " + DateTime.Today.Year + ", id from tblMeses where clave = " + DateTime.Today.Month);
+            ventas.Ejecutar("insert into tblAsignacionesPresupuestosSucursalesDetalle (idAsignacionPresupuesto, idSucursal, presupuesto) select id, 1, 1200 from tblAsignacionesPresupuestosSucursales");
+            Func<string, SuperADMINISTRADOR.Core.TableroVentas> tablero = excluir => (SuperADMINISTRADOR.Core.TableroVentas)VelleLio.Base.View.JsonManager.ConvertJsonToObject(typeof(SuperADMINISTRADOR.Core.TableroVentas),
+                ventas.Llamar("ObtenerAcumuladoVentasTablero", new Dictionary<string, object> { { "idEmpresa", 1 }, { "fecha", DateTime.Today.ToString("dd-MM-yyyy") }, { "vendedoresExcluir", excluir } }));
+            var leido = tablero("");
+            Assert.Equal(600m, leido.VentasMesActual);
+            Assert.Equal(600m, leido.VentasAnioActual);
+            Assert.Equal(0m, leido.VentasMesAnterior);
+            Assert.Equal(50m, leido.PorcentajeCumplidoMensual);
+            var sucursal = Assert.Single(leido.VentasSucursales);
+            Assert.Equal("MATRIZ", sucursal.Sucursal);
+            Assert.Equal(1200m, sucursal.Presupuesto);
+            Assert.Equal("SUPERVISOR", Assert.Single(leido.VentasVendedores).Vendedor);
+            Assert.Equal(0m, tablero("1").VentasMesActual);
+        }
+
+        /// <summary>The sales chart by line (lines set on the articles by SQL, as the articles' screen keeps them): screws 400.00 (66.67 %), nuts 200.00.</summary>
+        [Fact]
+        public void LaGraficaDeVentasSumaLasVentasPorLinea()
+        {
+            DosFacturas();
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (10, 'TORNILLERIA', 1); insert into tblNiveles (clave, nombre, numeroNivel) values (20, 'TUERCAS', 1)");
+            ventas.Ejecutar("update tblArticulos set idLinea = (select id from tblNiveles where clave = 10) where clave = 'T1'; update tblArticulos set idLinea = (select id from tblNiveles where clave = 20) where clave = 'T2'");
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            var llamada = new Dictionary<string, object> { { "sql", " and (emp.clave = 1)" }, { "agrupado", 2 }, { "tipoGrafica", 2 }, { "rangoFecha", "HOY" }, { "titulo", "VENTAS" }, { "fechaInicio", hoy }, { "fechaFin", hoy } };
+            string impresion = ventas.Llamar("GuardarParametrosGraficaVentas", llamada, true);
+            Assert.Contains("VENTAS POR LÍNEA HOY", impresion);
+            Assert.Contains("TORNILLERIA\n400.00\n66.67", impresion);
+            Assert.Contains("TUERCAS\n200.00\n33.33", impresion);
+        }
+
+        /// <summary>
+        /// The monthly vouchers' report printed: the month's vouchers of the issuer as Ventas/CFDGenerarDatosReporteSL stores
+        /// them in tblCFDReporteMensual (by SQL), one cancelled; another month's voucher is left out.
+        /// </summary>
+        [Fact]
+        public void ElReporteMensualDeComprobantesImprimeLosDelMes()
+        {
+            ventas.Ejecutar("insert into tblCFDReporteMensual (emisorRFC, receptorRFC, serie, folio, fechaExpedicion, montoTotal, montoIva, estatus, anioGenerado, mesGenerado, esquema) values " +
+                            "('EMP010101AAA', 'CLI010101BBB', 'A', '15', '20260305', 1160, 160, 3, 2026, 3, 1), ('EMP010101AAA', 'CLI010101BBB', 'A', '16', '20260306', 580, 80, 2, 2026, 3, 1), " +
+                            "('EMP010101AAA', 'CLI010101BBB', 'A', '99', '20260405', 999, 0, 3, 2026, 4, 1)");
+            var llamada = new Dictionary<string, object> { { "anio", 2026 }, { "mes", 3 }, { "rfcEmpresa", "EMP010101AAA" }, { "idEmpresa", 1 }, { "esquema", 1 },
+                { "incluyoArchivo", false }, { "importeArchivoAntesIVA", 0m }, { "totalGeneral", 1740m } };
+            string impresion = ventas.Llamar("GuardarParametrosReporteMensualCFD", llamada, true);
+            Assert.Contains("REPORTE MENSUAL DE COMPROBANTES EMP010101AAA", impresion);
+            Assert.Contains("CLI010101BBB", impresion);
+            Assert.Contains("16", impresion);
+            Assert.Contains("CANCELADO", impresion);
+            Assert.Contains("VIGENTE", impresion);
+            Assert.DoesNotContain("999", impresion);
+        }
+
+        public void Dispose()
+        {
+            ventas.Dispose();
+        }
+    }
+}
