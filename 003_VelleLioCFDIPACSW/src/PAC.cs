@@ -129,7 +129,8 @@ namespace VelleLio.CFDI.PAC_SW
                         ws2 = Url("https://cfdi.smartweb.com.mx/Timbrado/wcfTimbradoRetenciones.svc");
                     }
 
-                    WS_AUTH.wsAutenticacionSoapClient autenticacion = new WS_AUTH.wsAutenticacionSoapClient(basicHttpBinding, new EndpointAddress(ws1));
+                    // The authentication's binding follows its address's scheme too (a setting may point it at plain http).
+                    WS_AUTH.wsAutenticacionSoapClient autenticacion = new WS_AUTH.wsAutenticacionSoapClient(obtenerBasicHttpBinding("TimbradoHttpEndpoint", new Uri(ws1).Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None), new EndpointAddress(ws1));
                     string userToken = "";
 
                     try

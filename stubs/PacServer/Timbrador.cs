@@ -70,13 +70,17 @@ namespace PacServer
             }
 
             var raiz = doc.DocumentElement;
-            if (raiz.LocalName != "Comprobante")
+            // A withholding receipt (Retenciones 1.0/2.0, TimbrarRetencionXMLV2) takes the same TimbreFiscalDigital 1.1.
+            bool retencion = raiz.LocalName == "Retenciones";
+            if (raiz.LocalName != "Comprobante" && !retencion)
                 throw new ErrorTimbrado("301. XML mal formado.", "El elemento raíz no es un Comprobante.");
             // CFDI 3.2 spells its attributes in lowercase and takes a TimbreFiscalDigital 1.0 (lowercase too).
             bool v32 = raiz.GetAttribute("version") == "3.2";
             Func<string, string> a = n => raiz.GetAttribute(v32 ? char.ToLowerInvariant(n[0]) + n.Substring(1) : n);
+            // Retenciones 1.0 names the certificate and its number Cert and NumCert.
+            if (retencion && raiz.HasAttribute("Cert")) a = n => raiz.GetAttribute(n == "Certificado" ? "Cert" : n == "NoCertificado" ? "NumCert" : n);
             string version = v32 ? "3.2" : raiz.GetAttribute("Version");
-            string prefijo = "CFDI" + version.Replace(".", "");
+            string prefijo = (retencion ? "Retenciones" : "CFDI") + version.Replace(".", "");
 
             if (doc.SelectSingleNode("//*[local-name()='TimbreFiscalDigital']") != null)
                 throw new TimbrePrevio(xml);
@@ -94,8 +98,8 @@ namespace PacServer
             if (NumeroDeCertificado(certificado) != a("NoCertificado"))
                 throw new ErrorTimbrado(prefijo + "106 - El NoCertificado no corresponde al certificado.", a("NoCertificado"));
 
-            // The seal of a 3.2 CFDI is not checked: no original-string transformation of 3.2 is at hand.
-            if (!v32)
+            // The seal of a 3.2 CFDI or of a withholding receipt is not checked: no original-string transformation of them is at hand.
+            if (!v32 && !retencion)
             {
                 string cadena = CadenaOriginal(doc, version);
                 byte[] sello;
@@ -157,9 +161,10 @@ namespace PacServer
             _registro.Guardar(new Timbre
             {
                 Uuid = uuid,
-                RfcEmisor = Atributo(doc, "Emisor", v32 ? "rfc" : "Rfc"),
-                RfcReceptor = Atributo(doc, "Receptor", v32 ? "rfc" : "Rfc"),
-                Total = a("Total"),
+                RfcEmisor = retencion ? Atributo(doc, "Emisor", "RfcE") + Atributo(doc, "Emisor", "RFCEmisor") : Atributo(doc, "Emisor", v32 ? "rfc" : "Rfc"),
+                RfcReceptor = retencion ? doc.SelectSingleNode("//*[local-name()='Nacional' or local-name()='Extranjero']/@*[local-name()='RfcR' or local-name()='RFCRecep' or local-name()='NumRegIdTribR' or local-name()='NumRegIdTrib']")?.Value ?? ""
+                    : Atributo(doc, "Receptor", v32 ? "rfc" : "Rfc"),
+                Total = retencion ? Atributo(doc, "Totales", "MontoTotOperacion") + Atributo(doc, "Totales", "montoTotOperacion") : a("Total"),
                 Estado = "Vigente",
                 EstatusCancelacion = "",
                 Relacionados = doc.SelectNodes("//*[local-name()='CfdiRelacionado']/@UUID").Cast<XmlNode>().Select(n => n.Value.ToUpperInvariant()).ToList(),

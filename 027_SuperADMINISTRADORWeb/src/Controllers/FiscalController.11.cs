@@ -361,7 +361,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     throw new System.Exception("Debe indicar el Codigo postal del EMISOR");
                 }
 
-                string rutaCSD = pathSettings.SystemUrl +
+                // The files are under the web application's folder (SystemUrl is its address), joined for this system.
+                string raiz = System.AppDomain.CurrentDomain.BaseDirectory;
+                string rutaCSD = raiz +
                     pathSettings.RutaRaiz + sm.idBaseDatos.ToString() + @"\"
                     + idEmpresa + @"\"
                     + idSucursal + @"\"
@@ -371,8 +373,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                 if (usarCertifiFact)
                 {
-                    rutaCSD = pathSettings.SystemUrl + "CertificadosEmpresas_SAT" + @"\";
+                    rutaCSD = raiz + "CertificadosEmpresas_SAT" + @"\";
                 }
+                rutaCSD = VelleLio.Base.Utils.Tools.RutaLocal(rutaCSD);
 
                 string cerCSD = usarCertifiFact ? dtCSD.Rows[0][8].ToString() : dtCSD.Rows[0][2].ToString();
                 string keyCSD = usarCertifiFact ? dtCSD.Rows[0][9].ToString() : dtCSD.Rows[0][3].ToString();
@@ -395,25 +398,28 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     _retXML.NumCert = SCSD.ObtenerNumeroCertificado(_csd);
                 }
 
-                _retXML.RutaAlmacen = pathSettings.SystemUrl +
+                _retXML.RutaAlmacen = raiz +
                     pathSettings.RutaRaiz + sm.idBaseDatos.ToString() + @"\"
                     + idEmpresa + @"\"
                     + idSucursal + @"\"
                     + pathSettings.RutaAlmacen;
 
-                _retXML.RutaRpx = pathSettings.SystemUrl +
+                _retXML.RutaRpx = raiz +
                    pathSettings.RutaFacturas + dtCSD.Rows[0][5].ToString() + ".rpx";
 
+                _retXML.RutaAlmacen = VelleLio.Base.Utils.Tools.RutaLocal(_retXML.RutaAlmacen);
+                _retXML.RutaRpx = VelleLio.Base.Utils.Tools.RutaLocal(_retXML.RutaRpx);
                 _retXML.RutaLogotipoRpx = "";
                 if (!string.IsNullOrEmpty(dtCSD.Rows[0][6].ToString()))
                 {
-                    _retXML.RutaLogotipoRpx = pathSettings.SystemUrl +
+                    _retXML.RutaLogotipoRpx = raiz +
                         pathSettings.RutaRaiz + sm.idBaseDatos.ToString() + @"\"
                         + idEmpresa + @"\"
                         + idSucursal + @"\"
                         + _ent.SerieFolio.Id.ToString()
                         + @"\"
                         + pathSettings.RutaLogotipos + dtCSD.Rows[0][6].ToString();
+                    _retXML.RutaLogotipoRpx = VelleLio.Base.Utils.Tools.RutaLocal(_retXML.RutaLogotipoRpx);
                 }
             }
 
