@@ -1185,6 +1185,9 @@ namespace SuperADMINISTRADOR.Core
             set { _numeroRequisicion = value; }
         }
 
+        /// <summary>The document (kind, series, folio) by which rptVerificadorDocumentosVentas groups its lines.</summary>
+        public string DocuSerieClave { get { return DocumentoClave + " " + VentaSerie + " " + VentaFolio; } }
+
         /// <summary>
         /// These are the backing fields for the three conversion properties declared above.
         /// </summary>

@@ -59,6 +59,28 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         /// <summary>
+        /// The sales documents verifier (015 VerificadordeComprobantes, content 1 with articles, by company and branch, then
+        /// kind-series-folio; the screen's 21 values, its filter on folio 2): A2's lines print with the document's header,
+        /// A1's do not.
+        /// </summary>
+        [Fact]
+        public void ElVerificadorDeComprobantesDeVentasSeImprime()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyy/MM/dd");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", string.Join("|", new[]
+            {
+                "VERIFICADOR COMPROBANTES VENTAS", hoy, hoy, "1", "vd.Venta.Empresa.Clave*vd.Venta.Sucursal.Clave", "1", "False", "False",
+                " where ( vd.Venta.Folio = 2 ) ", "", "HOY", "", "false", "False", "False", "False", "False", "false", "False", "False", "False"
+            }) } };
+            string impresion = ventas.Llamar("GuardarParametrosVerificadorDocumentosVentasSL", llamada, true);
+            Assert.Contains("VERIFICADOR COMPROBANTES VENTAS", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("Folio: 2", impresion);
+            Assert.DoesNotContain("Folio: 1", impresion);
+        }
+
+        /// <summary>
         /// The sales spreadsheet of the series A (as CSV): one row per invoice line with its document and customer; by
         /// article, one row per article with the quantities of both invoices added.
         /// </summary>

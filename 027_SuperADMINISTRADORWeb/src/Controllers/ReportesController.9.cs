@@ -211,6 +211,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptDiarioTesoreria":
                     detalle = new rptDiarioTesoreria(Parametros.Seleccion.Split('|'), session, 0);
                     break;
+                case "Venta":
+                    // The sales documents verifier (Ventas/GuardarParametrosVerificadorDocumentosVentasSL).
+                    detalle = new rptVerificadorDocumentosVentas(Parametros.ExtraParams, session, idEmpresa);
+                    break;
                 case "rptDiarioCompras":
                     detalle = new rptDiarioCompras(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa);
                     break;

@@ -99,5 +99,38 @@ namespace SuperADMINISTRADOR.Web.Controllers
             };
             return new JsonDataResult("{success:true}");
         }
+        /// <summary>
+        /// The sales documents verifier (015 VerificadordeComprobantes): its values joined by '|' (title, from and to as
+        /// yyyy/MM/dd, content (1 detail with articles, 2 totals by document, 3 totals), first order
+        /// ("vd.Venta.Empresa.Clave*vd.Venta.Sucursal.Clave" or "ninguno"), second order (1 kind-series-folio, a field's path,
+        /// 8 seller and cash or credit, 11 supplier and customer), page breaks by company and by branch, the filters' where over
+        /// VentaDetalle vd, "", range text, "", "false", as receivables, national currency, total kilos, additional
+        /// description, an article filtered, full description, documents not copied, non-inventory articles only); the
+        /// lines (ServiciosVenta.ObtenerVentasVerificadorSQL) go to the session for Reportes/Visualizador (key "Venta":
+        /// rptVerificadorDocumentosVentas).
+        /// </summary>
+        [TransaccionSinBloqueos]
+        public ActionResult GuardarParametrosVerificadorDocumentosVentasSL(string parametrosSL)
+        {
+            string[] p = parametrosSL.Split('|');
+            string grupo = p[5].Trim() == "1" || p[5].Trim() == "11" ? "" : p[5].Trim() == "8" ? "vd.Venta.Vendedor.Clave, vd.Venta.CuentaVenta.PagoA, " : p[5].Trim() + ", ";
+            // Sorted as the report groups them: company and branch (first order), the second order's group, then the document.
+            string orden = " order by " + (p[4] == "ninguno" ? "" : p[4].Replace("*", ", ") + ", ") + grupo
+                + "vd.Venta.TipoComprobanteVenta.Clave, vd.Venta.Serie, vd.Venta.Folio";
+            var lista = ((IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta")).ObtenerVentasVerificadorSQL(p[1], p[2], p[8], orden,
+                p[3] == "1", bool.Parse(p[14]), bool.Parse(p[18]), bool.Parse(p[19]), bool.Parse(p[20]));
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = p[0],
+                Entidad = "Venta",
+                // The report reads [0] the content, [2] the second order, [3] the first ("ninguno " without the company
+                // groups), [5] the page break by company, [7] total kilos, [8] the additional description, [9] the
+                // article's average (an article filtered).
+                ExtraParams = string.Join("|", p[3], p[7], p[5], p[4] + " ", p[1], p[6], p[2], p[15], p[16], p[17]),
+                Rango = p[10]
+            });
+            return new JsonDataResult("{success:true}");
+        }
     }
 }

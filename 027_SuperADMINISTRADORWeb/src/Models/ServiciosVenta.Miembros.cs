@@ -1385,12 +1385,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerVentasVerificadorCartaPorte");
         }
 
-        public List<RptVentaVerificadorEnt> ObtenerVentasVerificadorSQL(string FechaInicio, string FechaFin, string where, string orderBy, bool isDetalle, bool monedaNacional = false, bool descripcionCompleta = false, bool mostrarComprobantesSinRelacion = false, bool mostrarSoloNoInventariables = false)
-        {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasVerificadorSQL");
-        }
-
         public List<RptVerificadorConsumos> ObtenerVerificadorConsumos(string FechaInicio, string FechaFin, string where, string orderBy)
         {
             // Nothing in the built server code calls it.

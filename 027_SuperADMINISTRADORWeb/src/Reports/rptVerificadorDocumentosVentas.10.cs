@@ -62,34 +62,34 @@ namespace SuperADMINISTRADOR.Web.Reports
 		/// The per-tax arrays below are only read and reset at slot 15 in this handler. Exist flags
 		/// decide whether a row is shown at all. Totales and Porc arrays hold the printed amounts.
 		/// </summary>
-		private decimal [] TotalesExentoIva;
-		private decimal [] TotalesTasa0;
-		private decimal [] TotalesGravadoIva;
-		private decimal [] TotalesIEPS;
-		private decimal [] TotalesImpuestoLocal;
-		private decimal [] TotalesISRRetenido;
-		private decimal [] TotalesIVARetenido;
-		private decimal [] TotalIepsGasDisel;
-		private bool [] TotalExistExentoIva;
-		private bool [] TotalExistTasa0;
-		private bool [] TotalExistGravadoIva;
-		private bool [] TotalExistEIEPS;
-		private bool [] TotalExistImpuestoLocal;
-		private bool [] TotalExistISRRetenido;
-		private bool [] TotalExistIVARetenido;
-		private bool [] TotalExistDescuentoGlobal;
-		private decimal [] TotalesPorcGravadoIva;
-		private decimal [] TotalesPorcIEPS;
-		private decimal [] TotalesPorcImpuestoLocal;
-		private decimal [] TotalesPorcISRRetenido;
-		private decimal [] TotalesPorcIVARetenido;
-		private decimal [] PorcentageGravadoIva;
-		private decimal [] PorcentageIEPS;
-		private decimal [] PorcentageImpuestoLocal;
-		private decimal [] PorcentageISRRetenido;
-		private decimal [] PorcentageIVARetenido;
-		private decimal [] PorcentageDescuentoGlobal;
-		private int [] contArticulo;
+		private decimal [] TotalesExentoIva = new decimal [16];
+		private decimal [] TotalesTasa0 = new decimal [16];
+		private decimal [] TotalesGravadoIva = new decimal [16];
+		private decimal [] TotalesIEPS = new decimal [16];
+		private decimal [] TotalesImpuestoLocal = new decimal [16];
+		private decimal [] TotalesISRRetenido = new decimal [16];
+		private decimal [] TotalesIVARetenido = new decimal [16];
+		private decimal [] TotalIepsGasDisel = new decimal [16];
+		private bool [] TotalExistExentoIva = new bool [16];
+		private bool [] TotalExistTasa0 = new bool [16];
+		private bool [] TotalExistGravadoIva = new bool [16];
+		private bool [] TotalExistEIEPS = new bool [16];
+		private bool [] TotalExistImpuestoLocal = new bool [16];
+		private bool [] TotalExistISRRetenido = new bool [16];
+		private bool [] TotalExistIVARetenido = new bool [16];
+		private bool [] TotalExistDescuentoGlobal = new bool [16];
+		private decimal [] TotalesPorcGravadoIva = new decimal [16];
+		private decimal [] TotalesPorcIEPS = new decimal [16];
+		private decimal [] TotalesPorcImpuestoLocal = new decimal [16];
+		private decimal [] TotalesPorcISRRetenido = new decimal [16];
+		private decimal [] TotalesPorcIVARetenido = new decimal [16];
+		private decimal [] PorcentageGravadoIva = new decimal [16];
+		private decimal [] PorcentageIEPS = new decimal [16];
+		private decimal [] PorcentageImpuestoLocal = new decimal [16];
+		private decimal [] PorcentageISRRetenido = new decimal [16];
+		private decimal [] PorcentageIVARetenido = new decimal [16];
+		private decimal [] PorcentageDescuentoGlobal = new decimal [16];
+		private int [] contArticulo = new int [16];
 		private bool mostrarTotalesKilos;
 
 		/// <summary>

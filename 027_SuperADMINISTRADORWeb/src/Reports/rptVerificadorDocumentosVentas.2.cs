@@ -462,6 +462,8 @@ namespace SuperADMINISTRADOR.Web.Reports
                     groupHeaderFolio.Visible = true;
                 break;
             }
+            // The document group's heading shows the expression built above.
+            textBox1.DataField = dateFieldgrupos;
 
             // This block runs after the switch on purpose. Any summary mode hides groupFooterFolio
             // even when the switch showed it.

@@ -352,9 +352,9 @@ namespace SuperADMINISTRADOR.Web.Reports
                     PorcentageISRRetenido[0] = 0;
                     PorcentageIVARetenido[0] = 0;
                 }
-                // Empty text is skipped because decimal.Parse throws a FormatException on an empty
+                // Empty text (and no text: the general footer not printed yet) is skipped because decimal.Parse throws on an empty
                 // string.
-                if (txtGenTotalGlobal.Text != "")
+                if (!string.IsNullOrEmpty(txtGenTotalGlobal.Text))
                 {
                     if (decimal.Parse(txtGenTotalGlobal.Text) < 0)
                     {
@@ -365,7 +365,7 @@ namespace SuperADMINISTRADOR.Web.Reports
                         txtGenTotalGlobal.ForeColor = Color.Black;
                     }
                 }
-                if (txtSubTotalGlobalGen.Text != "")
+                if (!string.IsNullOrEmpty(txtSubTotalGlobalGen.Text))
                 {
                     if (decimal.Parse(txtSubTotalGlobalGen.Text) < 0)
                     {
