@@ -175,6 +175,27 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.True(impreso.Contains("ACEROS DEL NORTE") && impreso.Contains("A-10") && impreso.Contains("23.2"), impreso);
         }
 
+        [Fact]
+        public void AuditoriaDePagosConImpuestosImprimeLosCargosPorTasa()
+        {
+            // A charge (concept key 1, under 100) whose subtotals the payment's save leaves in its line: 1000 taxed and 160 exempt.
+            var movimiento = new MovimientoCXP { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 1 }, Clave = 1,
+                Fecha = new DateTime(2024, 3, 15), MovimientosCXPDetalles = new List<MovimientoCXPDetalle> { Renglon(1, 1160m, 11) } };
+            aplicacion.Dato("movimiento", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(movimiento)));
+            Assert.StartsWith("{success:true", Respuesta(GuardarMovimiento));
+            Ejecutar("update tblMovimientosCXPDetalle set subtotalGrabado = 1000, subtotalTasa0 = 0, subtotalExento = 160");
+
+            string impreso = Respuesta(ImprimirAuditoria);
+            Assert.True(impreso.Contains("ACEROS DEL NORTE") && impreso.Contains("1,000.00") && impreso.Contains("160.00") && impreso.Contains("1,160.00"), impreso);
+        }
+
+        static void ImprimirAuditoria()
+        {
+            // The payables audit screen's values: March 2024, no filter, series or folio, all rates, amounts before tax.
+            string[] parametros = { "20240301", "20240331", "", "", "", "Del 01/03/2024 al 31/03/2024", "AUDITORIA", "4", "2" };
+            Imprimir<CuentasPorPagarController>(c => c.ImprimirAuditoriaPagosImpuestos(string.Join("|", parametros)));
+        }
+
         string Respuesta(CrossAppDomainDelegate accion)
         {
             aplicacion.Ejecutar(accion);

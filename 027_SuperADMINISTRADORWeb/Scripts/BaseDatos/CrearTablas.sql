@@ -2394,6 +2394,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [subtotal] [decimal](18, 6) NULL,
     [iva] [decimal](18, 6) NULL,
     [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalComprobante] [decimal](18, 6) NOT NULL DEFAULT 0,
     [impreso] [bit] NOT NULL DEFAULT 0,
     [referencia] [varchar](250) NULL,
     [autorizado] [bit] NOT NULL DEFAULT 0,

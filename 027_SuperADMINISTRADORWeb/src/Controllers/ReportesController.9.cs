@@ -361,6 +361,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "ListadoPedimentos", "rptInformacionAduanera" },
             { "ReposicionXML", "rptAsignacionXMLSPagar" },
             { "VentasAcumuladasAnualesporMesProductoCantidad", "rptReporteVentasAnualizadoPorProductoClienteVendedor" },
+            { "AuditoriaPagosImpuestosCXP", "rptAuditoriaPagosImpuestos" },
         };
 
         /// <summary>
