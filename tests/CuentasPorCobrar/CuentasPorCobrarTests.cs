@@ -1749,6 +1749,59 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        [Fact]
+        public void DispersionDePagoPorDestinoSeGuardaYSeEncuentraPorSuDocumento()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, codigoContable, centroCosto) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1, '105-01', 'CC1')");
+            Ejecutar("insert into tblTiposDocumentos (clave, nombre) values (22, 'FACTURA')");
+            Ejecutar("insert into tblCategoriasArticulos (clave, nombre, codigoContable, centroCostos) values (3, 'ABARROTES', '401-03', 'CC3')");
+            Ejecutar("insert into tblArticulos (clave, nombre, idCategoria) values ('G1', 'GALLETA', 1)");
+            Ejecutar("insert into tblOrigenesyDestinos (clave, nombre, centrodeCosto) values (1, 'PLANTA', 'P1'), (2, 'TIENDA', 'T2')");
+            Ejecutar("insert into tblActividadesPorMovimiento (clave, nombre) values (5, 'REPARTO')");
+            Ejecutar("insert into tblMonedas (clave, nombre) values (1, 'PESOS')");
+            Ejecutar("insert into tblCuentasVentas (clave, nombre) values (1, 'MOSTRADOR')");
+            // A treasury account: its level (the id the movements' lines hold) and its row.
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (10, 'BANCO NORTE', 1)");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, codigoContable) values (1, 1, 1, '102-01')");
+            aplicacion.Ejecutar(DispersionPagos);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("1", r[0]);
+            var lineas = (List<DispersiondePagosPorDestino>)JsonManager.ConvertJsonToObject(typeof(List<DispersiondePagosPorDestino>), r[1]);
+            var l = Assert.Single(lineas);
+            Assert.Equal(new object[] { 1, 22, "A", 7L, "CLIENTE UNO SA", "105-01", "G1", "TIENDA", "REPARTO", "401-03", 1160m, 1000m, 160m, "BANCO NORTE", "MOSTRADOR", "102-01" },
+                new object[] { l.Clave, l.TipoDocumento.Clave, l.SerieDocumento, l.FolioDocumento, l.Cliente.Nombre, l.CuentaContableCliente, l.ClaveArticulo, l.OrigenDestinoAlterno.Nombre,
+                    l.Actividad.Nombre, l.CuentaContableCategoria, l.ImporteOriginal, l.ImportePagado, l.ImporteDiferencia, l.CuentaTesoreria.Nombre, l.CuentaVenta.Nombre, l.CuentaBancosTesoreria });
+        }
+
+        /// <summary>A distribution line of invoice A7 saved as GrabarDispersiondePagosPorDestino saves a new one past the licence
+        /// check (its next key, then the service's DAO), then found by the popup's lookup by document kind, series and folio.</summary>
+        static void DispersionPagos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var contexto = ContextRegistry.GetContext();
+                var servicio = (SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosDispersiondePagosPorDestino)contexto.GetObject("ServiciosDispersiondePagosPorDestino");
+                int clave = servicio.ObtenerSiguienteClaveDispersion(1, 1);
+                Guardar(clave.ToString());
+                ((SuperADMINISTRADOR.Core.DataInterfaces.IDispersiondePagosPorDestinoDAO)contexto.GetObject("DispersiondePagosPorDestinoDAO")).Save(new DispersiondePagosPorDestino
+                {
+                    Clave = clave, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, UsuarioElaboro = new UsuarioDTO { Id = 1 },
+                    TipoDocumento = new TipoDocumento { Id = 1 }, SerieDocumento = "A", FolioDocumento = 7, FechaEmision = new DateTime(2025, 12, 15), FechaMovimiento = new DateTime(2025, 12, 17),
+                    Articulo = new ArticuloDTO { Id = 1 }, ClaveArticulo = "G1", NombreArticulo = "GALLETA", OrigenDestino = new OrigenDestino { Id = 1 }, OrigenDestinoAlterno = new OrigenDestino { Id = 2 },
+                    Actividad = new ActividadesPorMovimiento { Id = 1 }, Categoria = new CategoriaArticulo { Id = 1 }, ImporteOriginal = 1160m, ImporteVenta = 1000m, ImportePagado = 1000m,
+                    ImporteDiferencia = 160m, Moneda = new Moneda { Id = 1 }, TipodeCambio = 1, TipodeCambioDocumento = 1, CuentaBancosTesoreria = "102-01", CuentaTesoreria = new CuentaTesoreria { Id = 1 },
+                    CuentaVenta = new CuentaVenta { Id = 1 }
+                });
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarDocumentoPorParametros(1, 1, 22, "A", 7)));
+            });
+        }
+
         static void BancosCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);

@@ -832,7 +832,9 @@ CREATE TABLE [dbo].[tblCategoriasArticulos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
-    [agrupadorCategoria] [int] NOT NULL DEFAULT 0
+    [agrupadorCategoria] [int] NOT NULL DEFAULT 0,
+    [codigoContable] [varchar](250) NULL,
+    [centroCostos] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblClasesArticulo] (
@@ -909,7 +911,9 @@ CREATE TABLE [dbo].[tblClientes] (
     [numeroCuenta] [varchar](max) NULL,
     [solicitaDepartamento] [bit] NOT NULL DEFAULT 0,
     [datosContactoUno] [varchar](250) NULL,
-    [codigoNomina] [varchar](250) NULL
+    [codigoNomina] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -8354,4 +8358,79 @@ CREATE TABLE [dbo].[tblBitacoraReimpresiones] (
     [motivo] [varchar](500) NULL,
     [fecha] [datetime] NOT NULL
 )
+GO
+-- #26 (n26b): payments' distribution by destination (CuentasPorCobrar/BuscarDocumentoPorParametros, GrabarDispersiondePagosPorDestino):
+-- the distribution's lines, the movements' activities, and the treasury accounts under the name that lookup reads
+-- (a view of the treasury accounts' levels, whose id is the level's, as MovimientoCXCDetalle.idCuentaTesoreria holds it).
+CREATE TABLE [dbo].[tblDispersiondePagosPorDestino] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [cuentaContableCliente] [varchar](250) NULL,
+    [centroCostosCliente] [varchar](250) NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [idTipoDocumento] [int] NULL,
+    [serieDocumento] [varchar](250) NULL,
+    [folioDocumento] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NOT NULL,
+    [fechaMovimiento] [datetime] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [claveArticulo] [varchar](250) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [cuentaContableVentas] [varchar](250) NULL,
+    [cuentaContableDescuentos] [varchar](250) NULL,
+    [cuentaContableGastoVta1] [varchar](250) NULL,
+    [cuentaContableGastoVta2] [varchar](250) NULL,
+    [cuentaContableGastoVta3] [varchar](250) NULL,
+    [cuentaContableGastoVta4] [varchar](250) NULL,
+    [cuentaContableGastoVta5] [varchar](250) NULL,
+    [cuentaContableDeOrdenParaVentas] [varchar](250) NULL,
+    [cuentaContableContraCuentaVentas] [varchar](250) NULL,
+    [cuentaContableGananciaCambiaria] [varchar](250) NULL,
+    [cuentaContablePerdidaCambiaria] [varchar](250) NULL,
+    [idOrigenDestino] [int] NULL,
+    [cuentaContableOD] [varchar](250) NULL,
+    [centroCostosOD] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [cuentaContableODA] [varchar](250) NULL,
+    [centroCostosODA] [varchar](250) NULL,
+    [idActividad] [int] NULL,
+    [idCategoria] [int] NULL,
+    [cuentaContableCategoria] [varchar](250) NULL,
+    [centroCostosCategoria] [varchar](250) NULL,
+    [precioFacturaRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioPagoRecibido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeVenta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta2] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta3] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta4] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta5] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeDiferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [sobrePrecioNotaCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [polizaGenerada] [bit] NOT NULL DEFAULT 0,
+    [procesada] [bit] NOT NULL DEFAULT 0,
+    [idPolizaGenerada] [bigint] NOT NULL DEFAULT 0,
+    [idMovimientoDetalleCxC] [bigint] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipodeCambioDocumento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentaBancosTesoreria] [varchar](250) NULL,
+    [idCuentaTesoreria] [int] NULL,
+    [idCuentaVenta] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblActividadesPorMovimiento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
+)
+GO
+CREATE VIEW [dbo].[tblCuentasTesoreria] AS SELECT n.id, n.clave, n.nombre, c.idTipoCuenta, c.codigoContable FROM tblCuentasTesoreriaNivel c INNER JOIN tblNiveles n ON n.id = c.idNivel
 GO
