@@ -1802,6 +1802,48 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        [Fact]
+        public void DepositoAEnviarSeGuardaSeEncuentraPorSuDiaYSeImprime()
+        {
+            Ejecutar("insert into tblBancos (clave, nombre) values (2, 'BANCO NORTE')");
+            aplicacion.Ejecutar(DepositosEnviar);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.StartsWith("true|", r[0]);
+            var leido = (DepositoEnviar)JsonManager.ConvertJsonToObject(typeof(DepositoEnviar), r[1]);
+            // Its key and name are not in the slip's data contract (the screen finds it by day).
+            Assert.Equal(new object[] { new DateTime(2025, 12, 17), 1, 2, 1500m, "CHEQUES" },
+                new object[] { leido.Fecha, leido.Cobrador.Id, leido.Detalle.Count, leido.Detalle.Sum(d => d.Importe), leido.Detalle.Single(d => d.Tipo == 2).Concepto });
+            Assert.Contains("DEPÓSITOS ENVIADOS Del 01/12/2025 al 31/12/2025", r[2]);
+            Assert.Contains("17/12/2025", r[2]);
+            Assert.Contains("SUPERVISOR\n1\nBANCO NORTE\nEFECTIVO\n1,000.00", r[2]);
+            Assert.Contains("CHEQUES\n500.00", r[2]);
+        }
+
+        /// <summary>The deposits-to-send screen: a slip of 17/12/2025 with a cash and a cheque line saved by the generic save
+        /// (config/GrabarEntidad, past the licence check), found by its day, then the range's print.</summary>
+        static void DepositosEnviar()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            var deposito = new DepositoEnviar { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Fecha = new DateTime(2025, 12, 17), Cobrador = new UsuarioDTO { Id = 1 }, Comentarios = "",
+                Detalle = new List<DepositoEnviarDetalle> { new DepositoEnviarDetalle { Banco = new Banco { Id = 1 }, Concepto = "EFECTIVO", Importe = 1000m, Tipo = 1 },
+                    new DepositoEnviarDetalle { Banco = new Banco { Id = 1 }, Concepto = "CHEQUES", Importe = 500m, Tipo = 2 } } };
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(deposito)), "DepositoEnviar")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarDepositosEnviar(1, 1, "20251217")));
+                llamar(c, () => c.ImprimirDepositosEnviarRango("20251201", "20251231", "Del 01/12/2025 al 31/12/2025"));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
         static void BancosCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);

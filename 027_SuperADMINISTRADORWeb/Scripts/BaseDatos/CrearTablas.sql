@@ -8434,3 +8434,25 @@ CREATE TABLE [dbo].[tblActividadesPorMovimiento] (
 GO
 CREATE VIEW [dbo].[tblCuentasTesoreria] AS SELECT n.id, n.clave, n.nombre, c.idTipoCuenta, c.codigoContable FROM tblCuentasTesoreriaNivel c INNER JOIN tblNiveles n ON n.id = c.idNivel
 GO
+-- #26 (n26b): deposit slips to send (CuentasPorCobrar/DEpositosEnviar's screen, BuscarDepositosEnviar, ImprimirDepositosEnviar[Rango]).
+CREATE TABLE [dbo].[tblDepositosEnviar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [fecha] [datetime] NOT NULL,
+    [idCobrador] [int] NULL,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [comentarios] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDepositosEnviarDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDepositoEnviar] [int] NOT NULL,
+    [idBanco] [int] NULL,
+    [concepto] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
