@@ -840,7 +840,9 @@ CREATE TABLE [dbo].[tblCategoriasArticulos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
-    [agrupadorCategoria] [int] NOT NULL DEFAULT 0
+    [agrupadorCategoria] [int] NOT NULL DEFAULT 0,
+    [codigoContable] [varchar](250) NULL,
+    [centroCostos] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblClasesArticulo] (
@@ -917,7 +919,9 @@ CREATE TABLE [dbo].[tblClientes] (
     [numeroCuenta] [varchar](max) NULL,
     [solicitaDepartamento] [bit] NOT NULL DEFAULT 0,
     [datosContactoUno] [varchar](250) NULL,
-    [codigoNomina] [varchar](250) NULL
+    [codigoNomina] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -2409,6 +2413,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [subtotal] [decimal](18, 6) NULL,
     [iva] [decimal](18, 6) NULL,
     [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalComprobante] [decimal](18, 6) NOT NULL DEFAULT 0,
     [impreso] [bit] NOT NULL DEFAULT 0,
     [referencia] [varchar](250) NULL,
     [autorizado] [bit] NOT NULL DEFAULT 0,
@@ -8601,70 +8606,6 @@ CREATE TABLE [dbo].[tblc_ClaveProdServFrontera] (
 )
 GO
 
--- #23 (n23b): the receivables payments split by destination (CuentasPorCobrar/GrabarDispersiondePagosPorDestino,
--- BuscarDocumentoPorParametros, ObtenerRegistrosParaPoliza), columns as their SQL and the mapping name them
-CREATE TABLE [dbo].[tblDispersiondePagosPorDestino] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [clave] [int] NOT NULL,
-    [idEmpresa] [int] NULL,
-    [idSucursal] [int] NULL,
-    [idCliente] [int] NULL,
-    [idUsuarioElaboro] [int] NULL,
-    [idTipoDocumento] [int] NULL,
-    [idArticulo] [bigint] NULL,
-    [idOrigenDestino] [int] NULL,
-    [idOrigenDestinoAlterno] [int] NULL,
-    [idCategoria] [int] NULL,
-    [idMoneda] [int] NULL,
-    [idCuentaVenta] [int] NULL,
-    [idActividad] [int] NULL,
-    [idCuentaTesoreria] [int] NULL,
-    [cuentaContableCliente] [varchar](100) NULL,
-    [centroCostosCliente] [varchar](100) NULL,
-    [serieDocumento] [varchar](100) NULL,
-    [folioDocumento] [bigint] NULL,
-    [fechaEmision] [datetime] NULL,
-    [fechaMovimiento] [datetime] NULL,
-    [claveArticulo] [varchar](100) NULL,
-    [nombreArticulo] [varchar](100) NULL,
-    [cuentaContableVentas] [varchar](100) NULL,
-    [cuentaContableDescuentos] [varchar](100) NULL,
-    [cuentaContableGastoVta1] [varchar](100) NULL,
-    [cuentaContableGastoVta2] [varchar](100) NULL,
-    [cuentaContableGastoVta3] [varchar](100) NULL,
-    [cuentaContableGastoVta4] [varchar](100) NULL,
-    [cuentaContableGastoVta5] [varchar](100) NULL,
-    [cuentaContableDeOrdenParaVentas] [varchar](100) NULL,
-    [cuentaContableContraCuentaVentas] [varchar](100) NULL,
-    [cuentaContableGananciaCambiaria] [varchar](100) NULL,
-    [cuentaContablePerdidaCambiaria] [varchar](100) NULL,
-    [cuentaContableOD] [varchar](100) NULL,
-    [centroCostosOD] [varchar](100) NULL,
-    [cuentaContableODA] [varchar](100) NULL,
-    [centroCostosODA] [varchar](100) NULL,
-    [cuentaContableCategoria] [varchar](100) NULL,
-    [centroCostosCategoria] [varchar](100) NULL,
-    [precioFacturaRemision] [decimal](18, 6) NULL,
-    [precioPagoRecibido] [decimal](18, 6) NULL,
-    [importeOriginal] [decimal](18, 6) NULL,
-    [importeVenta] [decimal](18, 6) NULL,
-    [cargoPorVenta1] [decimal](18, 6) NULL,
-    [cargoPorVenta2] [decimal](18, 6) NULL,
-    [cargoPorVenta3] [decimal](18, 6) NULL,
-    [cargoPorVenta4] [decimal](18, 6) NULL,
-    [cargoPorVenta5] [decimal](18, 6) NULL,
-    [importePagado] [decimal](18, 6) NULL,
-    [importeDiferencia] [decimal](18, 6) NULL,
-    [sobrePrecioNotaCredito] [decimal](18, 6) NULL,
-    [polizaGenerada] [bit] NOT NULL DEFAULT 0,
-    [procesada] [bit] NOT NULL DEFAULT 0,
-    [idPolizaGenerada] [bigint] NULL,
-    [idMovimientoDetalleCxC] [bigint] NULL,
-    [tipodeCambio] [decimal](18, 6) NULL,
-    [tipodeCambioDocumento] [decimal](18, 6) NULL,
-    [cuentaBancosTesoreria] [varchar](100) NULL
-)
-GO
 -- #27 (n27): the folio ranges of a purchase series (FolioCompra: the purchase series' save gives a new series one range)
 CREATE TABLE [dbo].[tblFoliosCompras] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -8866,5 +8807,102 @@ CREATE TABLE [dbo].[tblPeticionCotizacion] (
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
+)
+GO
+-- #26 (n26b): payments' distribution by destination (CuentasPorCobrar/BuscarDocumentoPorParametros, GrabarDispersiondePagosPorDestino):
+-- the distribution's lines, the movements' activities, and the treasury accounts under the name that lookup reads
+-- (a view of the treasury accounts' levels, whose id is the level's, as MovimientoCXCDetalle.idCuentaTesoreria holds it).
+CREATE TABLE [dbo].[tblDispersiondePagosPorDestino] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [cuentaContableCliente] [varchar](250) NULL,
+    [centroCostosCliente] [varchar](250) NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [idTipoDocumento] [int] NULL,
+    [serieDocumento] [varchar](250) NULL,
+    [folioDocumento] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NOT NULL,
+    [fechaMovimiento] [datetime] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [claveArticulo] [varchar](250) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [cuentaContableVentas] [varchar](250) NULL,
+    [cuentaContableDescuentos] [varchar](250) NULL,
+    [cuentaContableGastoVta1] [varchar](250) NULL,
+    [cuentaContableGastoVta2] [varchar](250) NULL,
+    [cuentaContableGastoVta3] [varchar](250) NULL,
+    [cuentaContableGastoVta4] [varchar](250) NULL,
+    [cuentaContableGastoVta5] [varchar](250) NULL,
+    [cuentaContableDeOrdenParaVentas] [varchar](250) NULL,
+    [cuentaContableContraCuentaVentas] [varchar](250) NULL,
+    [cuentaContableGananciaCambiaria] [varchar](250) NULL,
+    [cuentaContablePerdidaCambiaria] [varchar](250) NULL,
+    [idOrigenDestino] [int] NULL,
+    [cuentaContableOD] [varchar](250) NULL,
+    [centroCostosOD] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [cuentaContableODA] [varchar](250) NULL,
+    [centroCostosODA] [varchar](250) NULL,
+    [idActividad] [int] NULL,
+    [idCategoria] [int] NULL,
+    [cuentaContableCategoria] [varchar](250) NULL,
+    [centroCostosCategoria] [varchar](250) NULL,
+    [precioFacturaRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioPagoRecibido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeVenta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta2] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta3] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta4] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta5] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeDiferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [sobrePrecioNotaCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [polizaGenerada] [bit] NOT NULL DEFAULT 0,
+    [procesada] [bit] NOT NULL DEFAULT 0,
+    [idPolizaGenerada] [bigint] NOT NULL DEFAULT 0,
+    [idMovimientoDetalleCxC] [bigint] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipodeCambioDocumento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentaBancosTesoreria] [varchar](250) NULL,
+    [idCuentaTesoreria] [int] NULL,
+    [idCuentaVenta] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblActividadesPorMovimiento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
+)
+GO
+CREATE VIEW [dbo].[tblCuentasTesoreria] AS SELECT n.id, n.clave, n.nombre, c.idTipoCuenta, c.codigoContable FROM tblCuentasTesoreriaNivel c INNER JOIN tblNiveles n ON n.id = c.idNivel
+GO
+-- #26 (n26b): deposit slips to send (CuentasPorCobrar/DEpositosEnviar's screen, BuscarDepositosEnviar, ImprimirDepositosEnviar[Rango]).
+CREATE TABLE [dbo].[tblDepositosEnviar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [fecha] [datetime] NOT NULL,
+    [idCobrador] [int] NULL,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [comentarios] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDepositosEnviarDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDepositoEnviar] [int] NOT NULL,
+    [idBanco] [int] NULL,
+    [concepto] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0
 )
 GO

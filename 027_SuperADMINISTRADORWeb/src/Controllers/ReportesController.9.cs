@@ -365,6 +365,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "ListadoPedimentos", "rptInformacionAduanera" },
             { "ReposicionXML", "rptAsignacionXMLSPagar" },
             { "VentasAcumuladasAnualesporMesProductoCantidad", "rptReporteVentasAnualizadoPorProductoClienteVendedor" },
+            { "AuditoriaPagosImpuestosCXP", "rptAuditoriaPagosImpuestos" },
         };
 
         /// <summary>
