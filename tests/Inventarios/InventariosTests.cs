@@ -1359,6 +1359,23 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerVentasPorEmpresaSucursalF", ""));
         }
 
+        /// <summary>An entry of A2 saved at cost 0 on 9 July 2025 corrected to 12.50 (015 CapturaMovimientosdeInventario): its
+        /// line and costing row of that day take it; the line at cost 3 and the costing row of another day keep theirs.</summary>
+        [Fact]
+        public void CostoEnCeroSeCorrige()
+        {
+            empresa.Ejecutar("insert into tblMovimientosInventarios (idEmpresa, idSucursal, clave, fecha) values (1, 1, 709, '20250709')",
+                             "insert into tblMovimientosInventariosDetalle (idMovimiento, idCuentaInventario, idArticuloServicio, orden, costoUnitarioCompra, costoUnitarioVenta, cargoAbono) select m.id, 1, a.id, o.orden, o.costo, o.costo, 'C' from tblMovimientosInventarios m, tblArticulos a, (select 1 orden, 0 costo union all select 2, 3) o where m.clave = 709 and a.clave = 'A2'",
+                             "insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, cantidadCargo, costo, fecha) select 1, 1, 1, id, 4, 0, '20250709' from tblArticulos where clave = 'A2'",
+                             "insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, cantidadCargo, costo, fecha) select 1, 1, 1, id, 4, 0, '20250710' from tblArticulos where clave = 'A2'");
+            Assert.Equal("true", empresa.Llamar("Inventarios", "ProcesarCambiodeCostoCeroaCorrecto", 1, 1, 1, "2025-07-09", "A2", 0m, 12.50m));
+            Func<int, decimal> renglon = orden => Convert.ToDecimal(empresa.Escalar("select d.costoUnitarioVenta from tblMovimientosInventariosDetalle d inner join tblMovimientosInventarios m on m.id = d.idMovimiento where m.clave = 709 and d.orden = " + orden));
+            Assert.Equal(12.5m, renglon(1));
+            Assert.Equal(3m, renglon(2));
+            Assert.Equal(12.5m, Convert.ToDecimal(empresa.Escalar("select costo from tblArticuloCosteo where fecha = '20250709'")));
+            Assert.Equal(0m, Convert.ToDecimal(empresa.Escalar("select costo from tblArticuloCosteo where fecha = '20250710'")));
+        }
+
         /// <summary>An exit tied to invoice T-91's line moved to invoice T-92, whose line is the same article and line
         /// number; an invoice with no lines does not correspond and nothing moves.</summary>
         [Fact]

@@ -79,6 +79,17 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return Mantenimiento(s => s.GenerarMovimientoInventarioDesdeLaComprayLaVentaPorParametrodeRetraso(new[] { parametros }));
         }
 
+        /// <summary>
+        /// The correction of an article's cost saved wrong (015 CapturaMovimientosdeInventario, a zero cost mostly): the
+        /// movement lines and costing rows of the date (yyyy-MM-dd) that carry costoAnterior take costoNuevo, and the log
+        /// says so; "true" (the screen only clears its form).
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ProcesarCambiodeCostoCeroaCorrecto(int idEmpresa, int idSucursal, int idCuentaInventario, string fechaCambio, string ClaveArticulo, decimal costoAnterior, decimal costoNuevo)
+        {
+            return Mantenimiento(s => s.ProcesarCambiodeCostoCeroaCorrecto(idEmpresa, idSucursal, idCuentaInventario, Convert.ToDateTime(fechaCambio), ClaveArticulo, costoAnterior, costoNuevo) ? "true" : "false");
+        }
+
         private ActionResult Mantenimiento(Func<IServiciosMovimientoInventario, string> trabajo)
         {
             try
