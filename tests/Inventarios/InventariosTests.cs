@@ -1376,6 +1376,18 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(0m, Convert.ToDecimal(empresa.Escalar("select costo from tblArticuloCosteo where fecha = '20250710'")));
         }
 
+        /// <summary>The print of the articles' SAT keys (015 PopupImpresionArticulo, type 5) of A1 and A2: A1 with its key
+        /// and the key's name, A2 with none; an article filter that matches none answers {success:false}.</summary>
+        [Fact]
+        public void ArticulosConSuClaveSatSeImprimen()
+        {
+            empresa.Ejecutar("insert into tblc_ClaveProdServ (clave, nombre) values ('99161599', 'TORNILLOS SAT')",
+                             "update tblArticulos set idClaveProductoServicioSAT = (select max(id) from tblc_ClaveProdServ where clave = '99161599') where clave = 'A1'");
+            string impreso = empresa.Imprimir("Inventarios", "ImprimirArticulosSat", " where art.clave in ('A1', 'A2') ", "CLAVES SAT");
+            Assert.Contains("A1\nTORNILLO\n99161599\nTORNILLOS SAT\nA2\nTUERCA\n", impreso);
+            Assert.Equal("{success:false}", empresa.Llamar("Inventarios", "ImprimirArticulosSat", " where art.clave = 'NO EXISTE' ", "CLAVES SAT"));
+        }
+
         /// <summary>An exit tied to invoice T-91's line moved to invoice T-92, whose line is the same article and line
         /// number; an invoice with no lines does not correspond and nothing moves.</summary>
         [Fact]

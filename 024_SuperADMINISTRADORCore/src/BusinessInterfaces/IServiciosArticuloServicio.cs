@@ -31,6 +31,8 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         /// </summary>
         List<CambioDePrecio> ObtenerListaArticulosPrecios(string where, ListaDeListaDePrecio lp, string listasSeleccionadas);
         List<ProductoKITVerificador> ObtenerVerificadordeProductosKIT(string where);
+        /// <summary>The articles with their SAT product or service key (the print of the articles' SAT keys).</summary>
+        List<ArticuloServicio> ObtenerListaArticulosSat(string where);
         string CargarSiguenteClaveNumericadeArticulo(int empresa, int sucursal);
         /// <summary>
         /// The base key defaults to an empty string, so it can be called with no argument.

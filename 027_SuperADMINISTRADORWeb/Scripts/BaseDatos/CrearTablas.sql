@@ -749,6 +749,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [esCalculoInversoEnProduccion] [bit] NOT NULL DEFAULT 0,
     [idUnidadMedidaDos] [int] NULL,
+    [idClaveProductoServicioSAT] [int] NOT NULL DEFAULT 0,
     [idConversion1] [int] NULL,
     [idConversion2] [int] NULL,
     [clave] [varchar](250) NULL,

@@ -26,7 +26,7 @@ namespace SuperADMINISTRADOR.Web.Models
     /// <summary>
     /// Definicion de ServiciosArticuloServicio 
     /// </summary>
-    public class ServiciosArticuloServicio : ServiciosBarraBotones<ArticuloServicio, Int64>, IServiciosArticuloServicio
+    public partial class ServiciosArticuloServicio : ServiciosBarraBotones<ArticuloServicio, Int64>, IServiciosArticuloServicio
     {
         private IArticuloServicioDAO _DAO;
         private SessionManager sm = new SessionManager();
