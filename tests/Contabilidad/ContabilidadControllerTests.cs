@@ -11,7 +11,8 @@
 // (Tesoreria/...Diot...), a row applied in another month and rows put under the global supplier; the price index
 // (Contabilidad/BuscarINPC, GuardarParametrosINPC, ObtenerListaINPC); a withholding receipt (Fiscal/...Retencion...); the
 // pending requests of the tax authority's mass download (Fiscal/ObtenerSolicitudes); the stored-CFDI search's settings; the automatic downloads' log; a report of the
-// accounting report designer (Contabilidad/ObtenerReporteContabilidad).
+// accounting report designer (Contabilidad/ObtenerReporteContabilidad); the sales entry of the sales screen
+// (Ventas/GuardarParametrosGenerarPolizasSL); the SAT's customs offices and patents (Control/ObtenerAduanasSAT, ...PatentesSAT).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -935,6 +936,78 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal("{success:true,message:\"\"}", respuestas[3]);
             Assert.Equal(new object[] { "1740.00|0.00", "0.00|1500.00", "0.00|240.00" }, Consultar("select d.importeCargo, d.importeAbono from tblCapturasPolizaDetalle d inner join tblCapturasPoliza p on p.id = d.idCapturaPoliza where p.clave = 9 order by d.orden")
                 .Rows.Cast<DataRow>().Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}|{1:0.00}", r[0], r[1])).ToArray());
+        }
+
+        /// <summary>015 PolizadeVentas: sales of March 2024 of company 1 in force, entry D 9 of 31/03/2024 "A Totales", SuperCONTABILIDAD
+        /// format, the account corrections applied.</summary>
+        static System.Web.Mvc.ActionResult PolizaDeVentas(System.Web.Mvc.ControllerContext c, int empresa)
+        {
+            var ventas = new SuperADMINISTRADOR.Web.Controllers.VentasController();
+            ventas.ControllerContext = new System.Web.Mvc.ControllerContext(c.HttpContext, c.RouteData, ventas);
+            return ventas.GuardarParametrosGenerarPolizasSL(string.Join("|", new[] { "PÓLIZA DE VENTAS", "01/03/2024", "31/03/2024", "2", "v.Empresa.Clave*v.Sucursal.Clave", "",
+                "False", "False", "", "", "1", "9", "31/03/2024", "VENTAS DE MARZO", "2", " where ( v.Empresa.Clave = " + empresa + ") and ( v.Estado = True)", "", "", "", "false", "true" }));
+        }
+
+        static void PolizaDeVentasDelReporte()
+        {
+            Acciones(c => PolizaDeVentas(c, 1), Visualizador, c => PolizaDeVentas(c, 2));
+            var texto = new MemoryStream();
+            using (var zip = Ionic.Zip.ZipFile.Read(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Poliza", "2POLIZA DE VENTAS 2024-3-31 D9.zip")))
+                zip["2POLIZA DE VENTAS 2024-3-31 D9.txt"].Extract(texto);
+            AppDomain.CurrentDomain.SetData("layout", System.Text.Encoding.UTF8.GetString(texto.ToArray()));
+        }
+
+        /// <summary>The sales entry of the sales screen: the sales templates' rules over the sales left by its filters (the
+        /// cancelled one and April's out), the corrected account, printed and its layout zipped under the name the screen opens;
+        /// a company without sales gets the code's own answer.</summary>
+        [Fact]
+        public void LaPolizaDeVentasSeGeneraConLasPlantillasDeVentasYSusCorrecciones()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (1, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, estado, fechaEmision, totalSubtotalSinFormula, totalIvaTrasladadoSinFormula, totalComprobante) " +
+                "values (1, 1, 1, 'A', 15, 1, '2024-03-05', 1000, 160, 1160), (1, 1, 1, 'A', 16, 0, '2024-03-20', 500, 80, 580), (1, 1, 1, 'A', 17, 1, '2024-04-02', 100, 16, 116)");
+            Ejecutar("insert into tblTiposImportes (clave, nombre) values (1, 'SUBTOTAL'), (45, 'IVA'), (49, 'TOTAL')");
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre, idModulo, idTipoPoliza, conceptoRenglon) values (1, 'VENTAS', 1, 1, 'VENTA'), (2, 'COMPRAS', 4, 1, 'COMPRA')");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, orden, idTipo, idPolizaGenerar, codigoContable, idTipoImporte) values (1, 1, 1, 1, '1101', 3), (2, 2, 2, 1, '4100', 1), (3, 1, 1, 2, '5100', 1)");
+            Ejecutar("insert into tblCorreccionesPoliza (codigoContableEntrada, empresaEntrada, sucursalEntrada, codigoContableSalida, empresaSalida, sucursalSalida) values ('4100', '0', '0', '4101', '0', '0')");
+
+            aplicacion.Ejecutar(PolizaDeVentasDelReporte);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Equal("{success:true,message:\"\",Lista:''}", respuestas[0]);
+            Assert.Equal("{success:false,message:'Sin Registros para generar póliza, favor de revisar la configuración de la póliza.'}", respuestas[2]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("PÓLIZA DE VENTAS", pdf);
+            Assert.Contains("1160.00", pdf);
+            Assert.Contains("1000.00\n0\n4101", pdf);
+            Assert.DoesNotContain("1740.00", pdf);
+            Assert.DoesNotContain("5100", pdf);
+            Assert.Contains("4101", (string)aplicacion.Dato("layout"));
+        }
+
+        static void AduanasYPatentes()
+        {
+            Acciones(c => new SuperADMINISTRADOR.Web.Controllers.ControlController().ObtenerAduanasSAT(),
+                c => new SuperADMINISTRADOR.Web.Controllers.ControlController().ObtenerPatentesSAT("07"),
+                c => new SuperADMINISTRADOR.Web.Controllers.ControlController().ObtenerEjerciciosPatenteSAT("07", "3420"));
+        }
+
+        /// <summary>The SAT's customs offices, the patents of one office (as four digits, once each) and a patent's years.</summary>
+        [Fact]
+        public void LasAduanasDelSatDanSusPatentesYEjercicios()
+        {
+            Ejecutar("insert into tblc_Aduana (clave, nombre) values ('07', 'CIUDAD JUAREZ'), ('24', 'NUEVO LAREDO')");
+            Ejecutar("insert into tblc_NumPedimentoAduana (aduana, patente, ejercicio, cantidad, fechaInicioVigencia) values (7, '3420', 2023, '999999', '20230101'), (7, '3420', 2024, '999999', '20240101'), (7, '112', 2024, '500000', '20240101'), (24, '1600', 2024, '999999', '20240101')");
+
+            aplicacion.Ejecutar(AduanasYPatentes);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Contains("\"ClaveNombre\":\"07 CIUDAD JUAREZ\"", respuestas[0]);
+            Assert.Contains("24 NUEVO LAREDO", respuestas[0]);
+            Assert.Matches("\"Clave\":\"112\".*\"Nombre\":\"0112\".*\"Clave\":\"3420\"", respuestas[1]);
+            Assert.DoesNotContain("1600", respuestas[1]);
+            Assert.Matches("\"ClaveNombre\":\"2023 999999\".*\"ClaveNombre\":\"2024 999999\"", respuestas[2]);
         }
 
         static void GenerarPolizaDeCompras()

@@ -223,7 +223,7 @@ namespace SuperADMINISTRADOR.Tests.Crm
             var oportunidad = new Oportunidad
             {
                 Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Usuario = new UsuarioDTO { Id = 1 }, Clave = 7, Nombre = "EQUIPAR SUCURSAL NORTE",
-                Etapa = new EtapaVenta { Id = 1 }, Monto = 50000, Probabilidad = 60, Cliente = new ClienteDTO { Id = 1 }, AsignadoA = new UsuarioDTO { Id = 2 },
+                Etapa = new EtapaVenta { Id = 1 }, EtapaPrimerNivel = new EtapaVentaPrimerNivel { Id = 1 }, Estado = new EstadoOportunidad { Id = 1 }, Tipo = new TipoOportunidad { Id = 1 }, Monto = 50000, Probabilidad = 60, Cliente = new ClienteDTO { Id = 1 }, AsignadoA = new UsuarioDTO { Id = 2 },
                 FechaEstimadaCierre = new DateTime(2026, 4, 30), Invitados = new List<OportunidadInvitado> { new OportunidadInvitado { Invitado = new UsuarioDTO { Id = 3 } } },
             };
             var tarea = new Tarea
@@ -250,6 +250,11 @@ namespace SuperADMINISTRADOR.Tests.Crm
                 EnPeticion(() => crm.BuscarOportunidadPorUsuario(1, 1, usuario, 7));
                 respuestas += AppDomain.CurrentDomain.GetData("respuesta") + "\n";
             }
+            // The home page's chart: the stages of the first-level stage the user types, then the stage of each opportunity.
+            EnPeticion(() => crm.ObtenerCiclosPorEtapa(5));
+            respuestas += AppDomain.CurrentDomain.GetData("respuesta") + "\n";
+            EnPeticion(() => crm.ObtenerOportunidadesGrafica("select ent.Etapa.Orden from Oportunidad ent where ent.EtapaPrimerNivel.Clave = 5"));
+            respuestas += AppDomain.CurrentDomain.GetData("respuesta") + "\n";
             EnPeticion(() => crm.ObtenerTareasPorUsuarioEmpresaSucursal(1, 1, 1));
             AppDomain.CurrentDomain.SetData("respuesta", respuestas + AppDomain.CurrentDomain.GetData("respuesta"));
         }
@@ -267,7 +272,11 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'ABARROTES ACME', 1, 1)");
             Ejecutar("insert into tblRelacionesLlamadas (clave, nombre) values (1, 'OPORTUNIDAD')");
             Ejecutar("insert into tblPrioridadesTareas (clave, nombre) values (1, 'ALTA')");
-            Ejecutar("insert into tblEtapasVentas (clave, nombre, orden, puntaje) values (1, 'PROSPECCION', 2, 15)");
+            // The first-level stage and the opportunity's state and kind (catalogues of the screen), by SQL.
+            Ejecutar("insert into tblEtapasVentasPrimerNivel (clave, nombre) values (5, 'VENTA DIRECTA')");
+            Ejecutar("insert into tblEstadosOportunidad (clave, nombre) values (1, 'ABIERTA')");
+            Ejecutar("insert into tblTiposOportunidad (clave, nombre) values (1, 'NUEVO NEGOCIO')");
+            Ejecutar("insert into tblEtapasVentas (clave, nombre, orden, puntaje, idEtapaPadre) values (1, 'PROSPECCION', 2, 15, 1)");
 
             aplicacion.Ejecutar(GuardarOportunidadYTarea);
 
@@ -276,40 +285,189 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Contains("EQUIPAR SUCURSAL NORTE", respuesta[2]);
             Assert.StartsWith("{success:true", respuesta[2]);
             Assert.Equal("{success:false, message:'La Oportunidad indicada no existe.'}", respuesta[3]);
-            var tareas = (List<Tarea>)JsonManager.ConvertJsonToObject(typeof(List<Tarea>), respuesta[4]);
+            Assert.Equal("PROSPECCION:2", string.Join("|", ((List<EtapaVenta>)JsonManager.ConvertJsonToObject(typeof(List<EtapaVenta>), respuesta[4])).Select(e => e.Nombre + ":" + e.Orden)));
+            Assert.Equal(2, Assert.Single((List<Oportunidad>)JsonManager.ConvertJsonToObject(typeof(List<Oportunidad>), respuesta[5])).Etapa.Orden);
+            Assert.Equal("1|1:1", Consultar("select cast(idEstado as varchar(5)) + '|' + cast(idTipo as varchar(5)), idEtapaPrimerNivel from tblOportunidades"));
+            var tareas = (List<Tarea>)JsonManager.ConvertJsonToObject(typeof(List<Tarea>), respuesta[6]);
             Assert.Equal("EQUIPAR SUCURSAL NORTE", Assert.Single(tareas).NombreRelacion);
             Assert.Equal("1:2", Consultar("select idOportunidad, ordenOportunidad from tblTareas"));
             Assert.Equal("1:3", Consultar("select o.numeroVersion, i.idInvitado from tblOportunidades o join tblInvitadosOportunidades i on i.idOportunidad = o.id"));
             Assert.Equal("1:EQUIPAR SUCURSAL NORTE", Consultar("select idOportunidadPadre, nombre from tblOportunidadesHistoricos"));
         }
 
-        static void ListarLlamadas()
+        static void GuardarYListarLlamadas()
         {
+            // A call to a customer by the session's user (1) inviting user 2, through the generic save as the meetings' screen saves.
+            var llamada = new Llamada
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Asunto = "SEGUIMIENTO", FechaHoraInicio = new DateTime(2026, 3, 12, 9, 0, 0),
+                RelacionadaA = new RelacionLlamada { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Estado = new EstadoLlamada { Id = 1 }, TelefonoSeleccionado = "8180000000",
+                Invitados = new List<LlamadaInvitado> { new LlamadaInvitado { Usuario = new UsuarioDTO { Id = 2 } } },
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(llamada)), "Llamada");
+            });
+            string guardada = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
             var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
             EnPeticion(() => crm.ObtenerLlamadasPorUsuarioEmpresaSucursal(2, 1, 1));
             string antes = (string)AppDomain.CurrentDomain.GetData("respuesta");
-            EnPeticion(() => crm.DesactivarLlamada(1));
+            EnPeticion(() => crm.DesactivarLlamada(3));
             EnPeticion(() => crm.ObtenerLlamadasPorUsuarioEmpresaSucursal(2, 1, 1));
-            AppDomain.CurrentDomain.SetData("respuesta", antes + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+            AppDomain.CurrentDomain.SetData("respuesta", guardada + "\n" + antes + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
-        /// <summary>The home page's calls (Crm/ObtenerLlamadasPorUsuarioEmpresaSucursal): no screen saves a call, so they go in by SQL.</summary>
+        /// <summary>The home page's calls (Crm/ObtenerLlamadasPorUsuarioEmpresaSucursal): a call saved by config/GrabarEntidad, two by SQL (another user's).</summary>
         [Fact]
         public void LasLlamadasDelUsuarioSonLasSuyasYLasQueLoInvitanHastaQueSeDesactivan()
         {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'VENDEDOR', 'v'), (2, 'GERENTE', 'g'), (3, 'ASISTENTE', 'a')");
             Ejecutar("insert into tblClientes (clave, nombre) values (1, 'ABARROTES ACME')");
             Ejecutar("insert into tblRelacionesLlamadas (clave, nombre) values (1, 'CLIENTE')");
-            Ejecutar("insert into tblLlamadas (idEmpresa, idSucursal, asunto, relacionadaA, fechaHoraInicio, idCliente, codigoUsuario) values (1, 1, 'SEGUIMIENTO', 1, '20260312 09:00', 1, 1)");
+            Ejecutar("insert into tblEstadosLlamada (clave, nombre) values (1, 'PENDIENTE')");
             Ejecutar("insert into tblLlamadas (idEmpresa, idSucursal, asunto, fechaHoraInicio, otroNombre, codigoUsuario) values (1, 1, 'PROPIA', '20260312 10:00', 'JUAN', 2)");
             Ejecutar("insert into tblLlamadas (idEmpresa, idSucursal, asunto, fechaHoraInicio, codigoUsuario) values (1, 1, 'AJENA', '20260312 11:00', 3)");
-            Ejecutar("insert into tblLlamadasInvitados (idLlamada, idUsuario) values (1, 2)");
 
-            aplicacion.Ejecutar(ListarLlamadas);
+            aplicacion.Ejecutar(GuardarYListarLlamadas);
 
             string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
-            var llamadas = (List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[0]);
+            Assert.Equal("true|", respuesta[0]);
+            Assert.Equal("1|1|8180000000:2", Consultar("select cast(l.codigoUsuario as varchar(5)) + '|' + cast(l.idEstado as varchar(5)) + '|' + l.telefonoSeleccionado, i.idUsuario from tblLlamadas l inner join tblLlamadasInvitados i on i.idLlamada = l.id"));
+            var llamadas = (List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[1]);
             Assert.Equal("PROPIA:JUAN|SEGUIMIENTO:ABARROTES ACME", string.Join("|", llamadas.Select(l => l.Asunto + ":" + l.NombreRelacion).OrderBy(l => l)));
-            Assert.Equal("PROPIA", Assert.Single((List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[1])).Asunto);
+            Assert.Equal("PROPIA", Assert.Single((List<Llamada>)JsonManager.ConvertJsonToObject(typeof(List<Llamada>), respuesta[2])).Asunto);
+        }
+
+        static void ConfigurarMejoresOportunidades()
+        {
+            // The best-opportunities settings popup (015 CRM/PopupConfigOportunidad) saves twice: the second replaces the first.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            foreach (string etapa in new[] { "PROSPECCION", "NEGOCIACION" })
+                EnPeticion(() => crm.GrabarConfiguracionPorUsuario(2, JsonManager.ConvertObjectToJSON(new ConfigOportunidadUsuario { Etapa = etapa, Probabilidad = 60, Mayor = true, FechaCierreInicio = new DateTime(2026, 4, 1) })));
+            EnPeticion(() => crm.ObtenerConfiguracionPorUsuario(2));
+        }
+
+        [Fact]
+        public void LaConfiguracionDeOportunidadesDelUsuarioSeGuardaYSeLee()
+        {
+            aplicacion.Ejecutar(ConfigurarMejoresOportunidades);
+
+            var config = (ConfigOportunidadUsuario)JsonManager.ConvertJsonToObject(typeof(ConfigOportunidadUsuario), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new object[] { "NEGOCIACION", 60m, true, false, new DateTime(2026, 4, 1), 2 }, new object[] { config.Etapa, config.Probabilidad, config.Mayor, config.Menor, config.FechaCierreInicio, config.IdUsuario });
+            Assert.Equal("1:2", Consultar("select count(*), max(idUsuario) from tblConfigOportunidadesUsuarios"));
+        }
+
+        static void SubirArchivoOportunidad()
+        {
+            // The upload popup (015 CRM/PopupSubirArchivoOportunidad) sends the file first (kept in the session), then its stage and comments.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            EnPeticion(() =>
+            {
+                crm.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), crm);
+                System.Web.HttpContext.Current.Session["file"] = new PostedFile { FileName = "PLANO.txt", FileFisic = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes("PLANO DE LA SUCURSAL")) };
+                return crm.AgregarArchivoOportunidad(1, 2, "PLANO FINAL");
+            });
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => crm.ObtenerArchivosPorEtapaOportunidad(1, 2));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta") + "\n"
+                + System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Oportunidades", "1", "2", "PLANO.txt")));
+        }
+
+        [Fact]
+        public void ElArchivoDeLaEtapaDeLaOportunidadSeGuardaYSeLista()
+        {
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'VENDEDOR', 'v')");
+
+            aplicacion.Ejecutar(SubirArchivoOportunidad);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true", respuesta[0]);
+            var archivo = Assert.Single((List<ArchivoOportunidad>)JsonManager.ConvertJsonToObject(typeof(List<ArchivoOportunidad>), respuesta[1]));
+            Assert.Equal("PLANO.txt:PLANO FINAL:VENDEDOR", archivo.Nombre + ":" + archivo.Comentarios + ":" + archivo.Usuario.Nombre);
+            Assert.Equal("PLANO DE LA SUCURSAL", respuesta[2]);
+        }
+
+        static void ConfigurarLlamadasYCorreo()
+        {
+            // The calls' print layout popup saves twice (the row is updated), the activities' e-mail popup once; each is read back.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            // The request's transaction (its filter's) is begun as the filter does, so that the update is flushed.
+            foreach (string formato in new[] { "rptLlamadas", "rptLlamadasDetalle" })
+                EnPeticion(() =>
+                {
+                    VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                    return crm.GuardarConfiguracionLlamada(formato);
+                });
+            EnPeticion(() => crm.ObtenerConfiguracionLlamadas());
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() =>
+            {
+                crm.GuardarConfiguracionCorreoActividades("127.0.0.1", 2525, false, "Y3Jt", "c2VjcmV0bw==", "crm@empresa.mx", "ventas@empresa.mx", "gerencia@empresa.mx");
+                return new System.Web.Mvc.EmptyResult();
+            });
+            EnPeticion(() => crm.ObtenerConfiguracionCorreoActividades());
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LasConfiguracionesDeLlamadasYCorreoDelCrmSeGuardanYSeLeen()
+        {
+            aplicacion.Ejecutar(ConfigurarLlamadasYCorreo);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("rptLlamadasDetalle", ((ConfiguracionLlamadas)JsonManager.ConvertJsonToObject(typeof(ConfiguracionLlamadas), respuesta[0])).NombreFormato);
+            Assert.Equal("1:rptLlamadasDetalle", Consultar("select count(*), max(nombreFormato) from tblConfiguracionLlamadas"));
+            var correo = (ConfiguracionCorreoActividadCRM)JsonManager.ConvertJsonToObject(typeof(ConfiguracionCorreoActividadCRM), respuesta[1]);
+            Assert.Equal("127.0.0.1:2525:crm@empresa.mx:gerencia@empresa.mx", correo.ServidorSMTP + ":" + correo.PuertoSMTP + ":" + correo.Correo + ":" + correo.CorreoTareasSinRealizar);
+        }
+
+        static void GuardarYBuscarVisita()
+        {
+            // The visits' screen (015 CRM/PopupVisitas) saves through the generic save, then finds the visit by its folio.
+            var visita = new Visita
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Usuario = new UsuarioDTO { Id = 1 }, Folio = 1, Nombre = "REVISION DE EXHIBIDOR",
+                FechayHora = new DateTime(2026, 3, 12, 12, 0, 0), RelacionadaA = new RelacionLlamada { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Contacto = "ANA", Telefono = "8180000000", Correo = "ana@acme.mx",
+                MotivoVisita = new MotivoVisita { Id = 1 }, Latitud = "25.6866", Longitud = "-100.3161",
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(visita)), "Visita");
+            });
+            string respuestas = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            EnPeticion(() => crm.ObtenerVisitaPorFolio(1, 1, 1, 1));
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            EnPeticion(() => crm.ObtenerSiguienteFolio(1, 1, 1));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LaVisitaSeGuardaSeEncuentraPorFolioYDaElSiguiente()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'VENDEDOR', 'v')");
+            Ejecutar("insert into tblClientes (clave, nombre) values (1, 'ABARROTES ACME')");
+            Ejecutar("insert into tblRelacionesLlamadas (clave, nombre) values (1, 'CLIENTE')");
+            Ejecutar("insert into tblMotivosVisitas (clave, nombre) values (1, 'SEGUIMIENTO')");
+
+            aplicacion.Ejecutar(GuardarYBuscarVisita);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("true|", respuesta[0]);
+            var visita = (Visita)JsonManager.ConvertJsonToObject(typeof(Visita), respuesta[1]);
+            Assert.Equal("REVISION DE EXHIBIDOR:ANA:SEGUIMIENTO:25.6866", visita.Nombre + ":" + visita.Contacto + ":" + visita.MotivoVisita.Nombre + ":" + visita.Latitud);
+            Assert.Equal("2", respuesta[2]);
+            Assert.Equal(",8180000000:,ana@acme.mx", Consultar("select telefonosCRM, correosCRM from tblClientes"));
         }
 
         static void VentasPorSucursal()

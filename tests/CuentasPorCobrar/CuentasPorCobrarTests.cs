@@ -1606,6 +1606,149 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        [Fact]
+        public void LaAuditoriaDePagosEImpuestosRepartePorTasaLoAbonadoACadaFactura()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            // Invoice A1: 1000 at 16% (160) and 500 at rate 0, 1660; A2: 300 exempt. Payment 1 of the 17th pays half of A1 and all A2.
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante) values "
+                + "(1, 1, 1, 'A', 1, 1, '20251215', 1660), (1, 1, 1, 'A', 2, 1, '20251215', 300)");
+            Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, subtotal, total) values (1, 1000, 1160), (1, 500, 500), (2, 300, 300)");
+            Ejecutar("insert into tblDocumentosVentasEmitidosDetalleImpuestos (idDocumentoVentaEmitidoDetalle, base, tasa, importe, tipo) values (1, 1000, 16, 160, 'G'), (2, 500, 0, 0, 'T'), (3, 300, 0, 0, 'E')");
+            Ejecutar("insert into tblMovimientosPagos (idEmpresa, idSucursal, fecha, idCliente, folio) values (1, 1, '20251217', 1, 1)");
+            Ejecutar("insert into tblMovimientosPagosDetalle (idMovimientoPago, serie, folio, fechaEmision, abono, idVenta) values (1, 'A', 1, '20251215', 830, 1), (1, 'A', 2, '20251215', 300, 2)");
+            aplicacion.Ejecutar(AuditoriaPagosImpuestos);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            // Taxes: half of A1's 160 and of its 500 at rate 0; A2's 300 exempt.
+            Assert.Contains("AUDITORIA de IVA 0,Exento,8 y 16", r[1]);
+            Assert.Contains("CLIENTE UNO SA\nA1\n15/12/2025\n1\n17/12/2025\n830.00\n0.00\n80.00\n250.00\n0.00\n330.00", r[1]);
+            Assert.Contains("A2\n15/12/2025\n1\n17/12/2025\n300.00\n0.00\n0.00\n0.00\n300.00\n300.00", r[1]);
+            // Subtotals of the payments with 16%: A1 only.
+            Assert.Contains("A1\n15/12/2025\n1\n17/12/2025\n830.00\n0.00\n500.00\n250.00\n0.00\n750.00", r[3]);
+            Assert.DoesNotContain("A2", r[3]);
+        }
+
+        static void AuditoriaPagosImpuestos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            foreach (var incluirContenido in new[] { new[] { "4", "1" }, new[] { "3", "2" } })
+                EnPeticion(llamar =>
+                {
+                    var c = new CuentasPorCobrarController();
+                    Guardar(llamar(c, () => c.ImprimirAuditoriaPagosImpuestos(new[] { "20251201", "20251231", "", "", "", "Del 01/12/2025 al 31/12/2025", "AUDITORIA",
+                        incluirContenido[0], incluirContenido[1], "False", "", "False" })));
+                    new SessionManager().idEmpresa = null;
+                    var reportes = new ReportesController();
+                    Guardar(llamar(reportes, () => reportes.Visualizador()));
+                });
+        }
+
+        [Fact]
+        public void ElPagoNoAplicadoACarteraSeAplicaDesdeLosPendientesYQuedaAplicado()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'TRANSFERENCIA', 'TR')");
+            aplicacion.Ejecutar(PagoNoAplicado);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true, message:'1'}", r[0]);
+            // Saved with the configuration's "don't apply payments to the portfolio": listed as not applied.
+            Assert.Contains("PAGOS NO APLICADOS", r[2]);
+            Assert.Contains("A1\n300.000000", r[2]);
+            // Applied from the pending payments' screen: its credits made, marked applied by the user, in the applied verifier.
+            Assert.Equal("{success:true}", r[3]);
+            Assert.Equal("True|2", Consultar("select aplicado, (select count(*) from tblMovimientosCXCDetalle where cargoAbono = 'A') from tblMovimientosPagos where idUsuarioAplicoCartera = 1 and fechaAplicado is not null"));
+            Assert.Contains("A2\n200.000000", r[5]);
+        }
+
+        static void PagoNoAplicado()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GurdarConfiguracionPagos(true, false, 1, 2, false, 0, false, false, false, false, false, false, 1, 1, 0, "", false, 0, "", false, ""));
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarMovimientoPago(Pago(1, 200), "1")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosPagosNoAplicados("PAGOS NO APLICADOS|20251201|20251231||Del 01/12/2025 al 31/12/2025|||false")));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.AplicarPagosPendientesCartera(1, 1, "20251201", "20251231")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosPagosAplicados(EncryptionHelper.Base64Encode("PAGOS APLICADOS|20251201|20251231|||||false|true"))));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void LaRelacionAnaliticaDeClientesADetalleDaCadaDocumentoUnaVez()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1), (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+            aplicacion.Ejecutar(RelacionesAnaliticasDetalle);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            Assert.Contains("RELACIONES ANALITICAS del MES de DICIEMBRE de 2025", r[1]);
+            // Each document of a customer once (they came once per line of the customer, and the month's of every customer).
+            foreach (string documento in new[] { "P1", "A1", "A2", "A3" })
+                Assert.Single(r[1].Split('\n'), l => l == documento);
+            Assert.Contains("CLIENTE DOS SA\n0\n2320.000000\n0.000000\n2,320.00", r[1]);
+        }
+
+        static void RelacionesAnaliticasDetalle()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/11/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Noviembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1,\"FechaVencimiento\":\"" + Diciembre15 + "\"},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":2},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":2,\"ImporteCargo\":2320,\"Orden\":2,\"FechaVencimiento\":\"" + Enero14 + "\"}")));
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 2, "17/12/2025", "10:00", "", CapturaMovimiento: Movimiento(2, Diciembre17,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":2,\"Clave\":101},\"DocuSerie\":\"P\",\"DocuNumero\":1,\"DocuAfectaSerie\":\"A\",\"DocuAfectaNumero\":1,\"ImporteAbono\":500,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":3,\"ImporteCargo\":100,\"Orden\":2}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametrosRelacionesAnaliticasClientes(new[] { "RELACIONES ANALITICAS", "1", "false", "12", "12", "", "1", "false", "false", "2025", "1",
+                    "False", "False", "False", "", "False", "False", "False", "", "False" })));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
         static void BancosCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);

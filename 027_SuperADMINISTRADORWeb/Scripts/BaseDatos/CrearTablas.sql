@@ -43,6 +43,7 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [fechaMinimaProcesoContabilidad] [datetime] NULL,
     [descargaSAT] [bit] NULL,
     [fechaMinimaProcesoCXP] [datetime] NULL,
+    [fechaActivoVersion33] [datetime] NULL,
     [diasRestarFechaMinimaCXP] [int] NOT NULL DEFAULT 0,
     [claveAcceso] [varchar](250) NULL,
     [numeroEstaciones] [int] NOT NULL DEFAULT 0,
@@ -63,6 +64,7 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [certificado] [varchar](250) NULL,
     [clavePrivada] [varchar](250) NULL,
     [contrasenaClavePrivada] [varchar](250) NULL,
+    [usarDatosPruebaPAC] [bit] NOT NULL DEFAULT 0,
     [pac] [int] NOT NULL DEFAULT 0,
     [usuarioPac] [varchar](250) NULL,
     [usuarioPassPac] [varchar](250) NULL
@@ -789,6 +791,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [idSucursal] [int] NULL,
     [idClase] [int] NULL,
     [idCategoria] [int] NULL,
+    [idPoliticaDescuento] [int] NULL,
     [idLinea] [int] NULL,
     [idListaEspecialPTP] [int] NULL,
     [idUnidadMedidaUno] [int] NULL,
@@ -1572,6 +1575,7 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentos] (
     [ultimoFolioAsignadoPreImpreso] [bigint] NOT NULL DEFAULT 0,
     [formatoImpresion] [varchar](250) NULL,
     [segundoFormatoImpresion] [varchar](250) NULL,
+    [nombreLogotipo] [varchar](250) NULL,
     [formatoContraRecibo] [varchar](250) NULL,
     [formatoPagare] [varchar](250) NULL,
     [formatoContrato1] [varchar](250) NULL,
@@ -1608,6 +1612,10 @@ CREATE TABLE [dbo].[tblSeriesFoliosDocumentos] (
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
+    [utilizaBascula] [bit] NOT NULL DEFAULT 0,
+    [configuracionBascula] [varchar](max) NULL,
+    [noCambiarCuentaVenta] [bit] NOT NULL DEFAULT 0,
+    [noCambiarCliente] [bit] NOT NULL DEFAULT 0,
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
 )
@@ -2432,6 +2440,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [certificadoFumigacionTarima] [bit] NOT NULL DEFAULT 0,
     [certificadoOrigenEnvio] [bit] NOT NULL DEFAULT 0,
     [comentarioTablero] [varchar](max) NULL,
+    [comentarioMarcadoSurtido] [varchar](max) NULL,
     [condicionCompraEnvio] [varchar](250) NULL,
     [condicionPagoEnvio] [varchar](250) NULL,
     [contactosOrdenCompra] [varchar](max) NULL,
@@ -7895,6 +7904,18 @@ CREATE TABLE [dbo].[tblOportunidades] (
     [idAsignado] [int] NULL,
     [prioridad] [decimal](18, 4) NOT NULL DEFAULT 0,
     [proximaVencer] [bit] NOT NULL DEFAULT 0,
+    [idEstado] [int] NULL,
+    [idAgrupador] [int] NULL,
+    [idMoneda] [int] NULL,
+    [idTipo] [int] NULL,
+    [idOrigen] [int] NULL,
+    [idClase] [int] NULL,
+    [idTipoCredito] [int] NULL,
+    [idRangoEmpleados] [int] NULL,
+    [idSegmento] [int] NULL,
+    [idActividadEconomica] [int] NULL,
+    [idMotivoExitoPerdida] [int] NULL,
+    [idConsignado] [int] NULL,
     [alta] [datetime] NULL,
     [cambio] [datetime] NULL,
     [baja] [datetime] NULL,
@@ -8300,14 +8321,38 @@ CREATE TABLE [dbo].[tblLlamadas] (
     [idOportunidad] [int] NULL,
     [ordenOportunidad] [int] NOT NULL DEFAULT 0,
     [otroNombre] [varchar](250) NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [duracion] [datetime] NULL,
+    [idEstado] [int] NULL,
+    [idTipo] [int] NULL,
+    [idProveedor] [int] NULL,
+    [otroEmpresa] [varchar](250) NULL,
+    [otroTelefono] [varchar](250) NULL,
+    [otroExtension] [varchar](50) NULL,
+    [otroEmail] [varchar](250) NULL,
+    [telefonoSeleccionado] [varchar](250) NULL,
+    [correoSeleccionado] [varchar](250) NULL,
+    [recordatorios] [bit] NOT NULL DEFAULT 0,
+    [idTiempoRecordar] [int] NULL,
+    [recordarPantalla] [bit] NOT NULL DEFAULT 0,
+    [recordadoPantalla] [bit] NOT NULL DEFAULT 0,
+    [recordarCorreo] [bit] NOT NULL DEFAULT 0,
+    [recordadoCorreo] [bit] NOT NULL DEFAULT 0,
+    [sms] [bit] NOT NULL DEFAULT 0,
+    [correoEnviado] [bit] NOT NULL DEFAULT 0,
+    [notificarInvitados] [bit] NOT NULL DEFAULT 0,
     [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblLlamadasInvitados] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idLlamada] [int] NOT NULL,
-    [idUsuario] [int] NULL
+    [idUsuario] [int] NULL,
+    [enviadoPantalla] [bit] NOT NULL DEFAULT 0
 )
 GO
 -- #25 (m30): the sales commissions on the quantity sold (ComisionCantidadVendida, content 3 of 015 ComisionesVentas):
@@ -8360,6 +8405,238 @@ CREATE TABLE [dbo].[tblBitacoraReimpresiones] (
     [serieFolio] [varchar](60) NOT NULL,
     [motivo] [varchar](500) NULL,
     [fecha] [datetime] NOT NULL
+)
+GO
+-- #29 (n22): the states and kinds of a CRM call (Llamada.idEstado, idTipo)
+CREATE TABLE [dbo].[tblEstadosLlamada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposLlamada] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #29 (n22): the first-level sales stages and the other catalogues of the opportunity screen (015 CRM/PopupOportunidades)
+CREATE TABLE [dbo].[tblEtapasVentasPrimerNivel] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblEstadosOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblAgrupadoresOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrigenesInteresados] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblClasesOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCreditoOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblRangosEmpleadosOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblSegmentosClienteFinalOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblActividadesEconomicasClienteFinalOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMotivosExitoPerdidaOportunidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfigOportunidadesUsuarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NOT NULL,
+    [etapa] [varchar](250) NULL,
+    [probabilidad] [decimal](18, 4) NOT NULL DEFAULT 0,
+    [menor] [bit] NOT NULL DEFAULT 0,
+    [igual] [bit] NOT NULL DEFAULT 0,
+    [mayor] [bit] NOT NULL DEFAULT 0,
+    [cliente] [varchar](250) NULL,
+    [fechaCierreInicio] [datetime] NULL,
+    [fechaCierreFinal] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblArchivosOportunidades] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idOportunidad] [int] NOT NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [idUsuario] [int] NULL,
+    [comentarios] [varchar](max) NULL,
+    [fecha] [datetime] NULL
+)
+GO
+-- #29 (n22): the CRM calls' print layout and the e-mail account of the CRM activities' notices (one row each)
+CREATE TABLE [dbo].[tblConfiguracionLlamadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombreFormato] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionCorreoActividadesCRM] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [servidor] [varchar](250) NULL,
+    [puerto] [int] NOT NULL DEFAULT 0,
+    [ssl] [bit] NOT NULL DEFAULT 0,
+    [usuario] [varchar](250) NULL,
+    [contrasena] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [nombreRepositorio] [varchar](250) NULL,
+    [correoCotizacionesSinRealizar] [varchar](max) NULL,
+    [correoTareasVendedores] [varchar](max) NULL
+)
+GO
+-- #29 (n22): the CRM visits and their reasons (015 CRM/PopupVisitas; the visits' print and the scheduler's daily visits read them)
+CREATE TABLE [dbo].[tblVisitas] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idUsuario] [int] NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [horaLlegada] [datetime] NULL,
+    [horaSalida] [datetime] NULL,
+    [fechayHora] [datetime] NULL,
+    [idRelacionadaA] [int] NULL,
+    [idCliente] [int] NULL,
+    [idProspecto] [int] NULL,
+    [idOportunidad] [int] NULL,
+    [ordenOportunidad] [int] NOT NULL DEFAULT 0,
+    [contacto] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [latitud] [varchar](50) NULL,
+    [longitud] [varchar](50) NULL,
+    [direccionAproximada] [varchar](max) NULL,
+    [idTareaRevision] [int] NOT NULL DEFAULT 0,
+    [idTareaCobranza] [int] NOT NULL DEFAULT 0,
+    [telefono] [varchar](250) NULL,
+    [correo] [varchar](250) NULL,
+    [idMotivoVisita] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMotivosVisitas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #23 (n23): the sales entry's account corrections (CorreccionPoliza), read by Ventas/GuardarParametrosGenerarPolizasSL
+CREATE TABLE [dbo].[tblCorreccionesPoliza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codigoContableEntrada] [varchar](50) NOT NULL,
+    [empresaEntrada] [varchar](3) NOT NULL DEFAULT '0',
+    [sucursalEntrada] [varchar](3) NOT NULL DEFAULT '0',
+    [codigoContableSalida] [varchar](50) NOT NULL,
+    [empresaSalida] [varchar](3) NOT NULL DEFAULT '0',
+    [sucursalSalida] [varchar](3) NOT NULL DEFAULT '0'
+)
+GO
+-- #23 (n23): the SAT's catalogues that the code reads by SQL: customs offices (Control/ObtenerAduanasSAT), their
+-- patents' numbering of customs declarations (ObtenerPatentesSAT, ObtenerEjerciciosPatenteSAT), units
+-- (ServiciosUnidadMedida.ObtenerClaveSAT) and the product keys of the border stimulus (AplicaEstimuloFronterizo)
+CREATE TABLE [dbo].[tblc_Aduana] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](2) NOT NULL,
+    [nombre] [varchar](250) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_ClaveUnidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](3) NOT NULL,
+    [nombre] [varchar](250) NOT NULL,
+    [descripcion] [varchar](max) NULL,
+    [simbolo] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblc_ClaveProdServFrontera] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](8) NOT NULL
+)
+GO
+-- #27 (n27): the folio ranges of a purchase series (FolioCompra: the purchase series' save gives a new series one range)
+CREATE TABLE [dbo].[tblFoliosCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSerieFolioComprobanteCompra] [int] NULL,
+    [vigDesde] [datetime] NOT NULL,
+    [vigHasta] [datetime] NOT NULL,
+    [noAprob] [bigint] NULL,
+    [anoAprob] [int] NULL,
+    [folioDesde] [bigint] NOT NULL DEFAULT 0,
+    [folioHasta] [bigint] NOT NULL DEFAULT 0,
+    [consecutivo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #27 (n27): the discount policies of articles (an article points at its policy; the policy's discount periods, the
+-- price lists it applies to and its branches), as the price policies' verifier (Compras/ObtenerArticulosOfertados) reads them
+CREATE TABLE [dbo].[tblPoliticasDescuentos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [activo] [bit] NOT NULL DEFAULT 1,
+    [listasAsignadas] [varchar](500) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPoliticasDescuentosDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPoliticasDescuentos] [int] NOT NULL,
+    [porcentaje] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaInicio] [datetime] NULL,
+    [fechaFin] [datetime] NULL,
+    [activo] [bit] NOT NULL DEFAULT 1
+)
+GO
+CREATE TABLE [dbo].[tblPoliticasSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPolitica] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL
 )
 GO
 -- #28 (n28): shortages and how they were supplied (FaltanteySurtido, its movements), 015 CapturadeFaltantesySurtidos;
@@ -8421,5 +8698,17 @@ CREATE TABLE [dbo].[tblProduccionMateriasPrimasClasificadas] (
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
     [observaciones] [varchar](max) NULL
+)
+GO
+-- #27 (n32): the customs' import declaration number series (c_NumPedimentoAduana; Compras/ObtenerNumPedimentos, Control/ObtenerPatentesSAT)
+CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [aduana] [int] NOT NULL,
+    [aduanaNombre] [varchar](250) NULL,
+    [patente] [varchar](10) NOT NULL,
+    [ejercicio] [int] NOT NULL,
+    [cantidad] [varchar](20) NULL,
+    [fechaInicioVigencia] [datetime] NOT NULL,
+    [fechaFinVigencia] [datetime] NULL
 )
 GO

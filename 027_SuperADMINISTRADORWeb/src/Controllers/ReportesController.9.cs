@@ -214,6 +214,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "rptDiarioCompras":
                     detalle = new rptDiarioCompras(Parametros.Seleccion.Split('|'), ((IServiciosEstructuraNivel)ContextRegistry.GetContext().GetObject("ServiciosEstructuraNivel")).BuscarEstructuraPorTipo(1), session, idEmpresa);
                     break;
+                case "RelacionAnaliticaCliente":
+                    detalle = new rptRelacionesAnaliticasClientes(Parametros.ExtraParams, 1);
+                    break;
+                case "RelacionAnaliticaClienteAnualizado":
+                    detalle = new rptRelacionesAnaliticasAnualizadoClientes(Parametros.ExtraParams, 1);
+                    break;
                 case "rptRelacionesAnaliticas":
                     detalle = string.IsNullOrEmpty(Parametros.ExtraParams) ? new rptRelacionesAnaliticas() : new rptRelacionesAnaliticas(Parametros.ExtraParams);
                     break;
@@ -408,6 +414,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = JsonManager.ConvertJsonToObject(p.ParameterType, Parametros.Seleccion);
             else if (p.ParameterType == typeof(int) && n == "ordenado" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = int.Parse(Parametros.ExtraParams.Split('|')[0]);
+            else if (p.ParameterType == typeof(bool) && n == "solopagos" && !string.IsNullOrEmpty(Parametros.ExtraParams))
+                valor = bool.Parse(Parametros.ExtraParams);
             else if (p.ParameterType == typeof(bool) && n == "saltosucursal" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = bool.Parse(Parametros.ExtraParams.Split('|')[1]);
             else if (p.ParameterType == typeof(string) && n == "controlseleccion")
