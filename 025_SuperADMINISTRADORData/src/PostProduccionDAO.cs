@@ -519,7 +519,7 @@ namespace SuperADMINISTRADOR.Data
             sbQuery.Append(" left join tblCuentasInventario cil on cil.id = lot.idCuentaInventario ");
             // between is inclusive, and each bound is written as a date at midnight.
             sbQuery.Append(" where pos.fecha between '" + FechaDesde + "' and '" + FechaHasta + "'  " + FiltrarExitencias + filtro+Cuentafiltro);
-            sbQuery.Append(" Order by EMP.clase, SUC.clave, POS.fecha, POS.folio, PPD.id,CPD.id ");
+            sbQuery.Append(" Order by EMP.clave, SUC.clave, POS.fecha, POS.folio, PPD.id,CPD.id ");
 
             return sbQuery.ToString();
         }

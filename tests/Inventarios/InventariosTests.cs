@@ -980,6 +980,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(new[] { "5", "2", "3" }, Regex.Matches(diario, "\"Cantidad\":(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
             Assert.Equal(new[] { "1", "2", "1" }, Regex.Matches(diario, "\"TipoPToMP\":(\\d)").Cast<Match>().Select(m => m.Groups[1].Value));
             Assert.Contains("\"Nombre\":\"MP-A\"", diario);
+            Assert.Contains("\"Clave\":\"PP1\"", diario);
             Assert.Contains("\"Nombre\":\"NOCTURNO\"", diario);
             string mensual = empresa.Llamar("Produccion", "ObtenerControlPostProduccionPorPropiedades", 1, 1, "2023-03-01", "2023-03-31", 0, 0, 2);
             Assert.Equal(2, Regex.Matches(mensual, "\"ListaDias\"").Count);
@@ -1005,6 +1006,23 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                              "insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, idCuentaContable, mes, importe) select p.id, c.id, m.mes, m.mes * 300 + 700 from tblPresupuestosContabilidad p, tblCuentasContables c inner join tblNiveles n on n.id = c.idNivel, (select 1 mes union all select 3 union all select 5) m where p.anio = 2025 and n.lineaImpresion = '5100 01'");
             Assert.Equal("500.00|2600.00", empresa.Llamar("Inventarios", "BuscarPresupuestoDisponibleArticuloPorEmpresaSucursalSL", "PR1", 1, 1, "2025-03-15", "", false, false, ""));
             Assert.Equal("0|0", empresa.Llamar("Inventarios", "BuscarPresupuestoDisponibleArticuloPorEmpresaSucursalSL", "PR1", 1, 1, "2025-03-15", "6000", true, false, ""));
+        }
+
+        /// <summary>The post-production verifier with its quality ratings (015 VerificadordePostProduccionCalidad): the line of
+        /// A1 made on 10 April 2023 with its humidity rating of 12.5 printed under its folio and shift.</summary>
+        [Fact]
+        public void VerificadorDePostProduccionConCalidad()
+        {
+            empresa.Ejecutar("insert into tblProduccionTurnos (clave, nombre) values (12, 'MIXTO')",
+                             "insert into tblProduccionMateriasPrimasClasificadas (clave, nombre) values (8, 'MP-V')",
+                             "insert into tblCalificadordeProductoTerminado (clave, nombre) values (3, 'HUMEDAD')",
+                             "insert into tblPostProduccion (idEmpresa, idSucursal, fecha, folio, turno, observaciones) select 1, 1, '20230410', 55, id, 'CORRIDA V' from tblProduccionTurnos where clave = 12",
+                             "insert into tblPostProduccionDetalle (idPostProduccion, idArticulo, idCuentaInventario, idMateriaPrimaClasificada, turno, trazabilidadDetalle, cantidad) select p.id, a.id, 1, m.id, p.turno, 'LV-55', 7 from tblPostProduccion p, tblArticulos a, tblProduccionMateriasPrimasClasificadas m where p.folio = 55 and a.clave = 'A1' and m.clave = 8",
+                             "insert into tblCalificaPostProduccionDetalle (idPostProduccionDetalle, idCalificadordeProductoTerminado, valor, fechaCalidad, referencia) select d.id, c.id, 12.5, '20230411', 'LAB' from tblPostProduccionDetalle d, tblCalificadordeProductoTerminado c where d.trazabilidadDetalle = 'LV-55' and c.clave = 3");
+            string impreso = empresa.Imprimir("Produccion", "GenerarImpresiondeVerificadordeProduccion",
+                "VERIFICADOR DE PRODUCCION CON PARAMETROS DE CALIDAD|01/04/2023|30/04/2023|||||||||||||2|1|1|1|1|False|False|False|False|False|True");
+            Assert.Contains("MIXTO\nMP-V\nLV-55\n", impreso);
+            Assert.Contains("\n3\nHUMEDAD\n11/04/2023 12:00:00 a. m.\n12.500000\nLAB", impreso);
         }
 
         /// <summary>An indicator calculated from the post-production of A1 and A2 ("[A1]+[A2]"): 4 A1 made in May, 6 A1

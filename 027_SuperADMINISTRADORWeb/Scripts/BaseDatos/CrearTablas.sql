@@ -8712,3 +8712,26 @@ CREATE TABLE [dbo].[tblc_NumPedimentoAduana] (
     [fechaFinVigencia] [datetime] NULL
 )
 GO
+-- #28 production: the finished product's quality ratings and the ratings of a post-production line (the verifier's SQL)
+CREATE TABLE [dbo].[tblCalificadordeProductoTerminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [claveReferencia] [varchar](250) NULL,
+    [valorMaximo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [valorMinimo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [referencia] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCalificaPostProduccionDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccionDetalle] [int] NULL,
+    [idCalificadordeProductoTerminado] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [referencia] [varchar](250) NULL,
+    [valor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [fechaCalidad] [datetime] NULL
+)
+GO

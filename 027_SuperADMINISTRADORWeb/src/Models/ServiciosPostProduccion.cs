@@ -118,6 +118,14 @@ namespace SuperADMINISTRADOR.Web.Models
             return grupos;
         }
 
+        /// <summary>The rows of a query of the DAO by position (its columns repeat names), null for NULL.</summary>
+        private static IEnumerable<object[]> Renglones(string sql)
+        {
+            var baseDatos = (IServiciosBaseDatos)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            foreach (System.Data.DataRow renglon in baseDatos.ObtenerDataTable(NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase.ToString()), sql).Rows)
+                yield return renglon.ItemArray.Select(v => v is DBNull ? null : v).ToArray();
+        }
+
         /// <summary>Each row of the control query, keyed by its kind and line.</summary>
         private List<KeyValuePair<string, PostProduccionControlDiarioMensualAcumulado>> RenglonesControlPostProduccion(int idEmpresa, int idSucursal, DateTime fechaDesde, DateTime fechaHasta, int folio, int turno, int tipoDiarioMensual)
         {
@@ -125,7 +133,7 @@ namespace SuperADMINISTRADOR.Web.Models
             var turnos = new Dictionary<int, ProduccionTurno>();
             var renglones = new List<KeyValuePair<string, PostProduccionControlDiarioMensualAcumulado>>();
             string sql = _DAO.ObtenerQueryparaControldePostProduccionDiarioyMensual(idEmpresa, idSucursal, fechaDesde, fechaHasta, folio, turno, tipoDiarioMensual);
-            foreach (object[] c in sesion.CreateSQLQuery(sql).List())
+            foreach (object[] c in Renglones(sql))
             {
                 int idTurno = c[7] == null ? 0 : Convert.ToInt32(c[7]);
                 if (!turnos.ContainsKey(idTurno))
@@ -165,9 +173,44 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ObtenerListaInventarioProduccionParaResumenDireccion");
         }
 
+        /// <summary>
+        /// The post-production verifier's rows (report rptVerificadordePostProduccionconParametrosdeCalidad): each produced
+        /// line of the dates with its quality ratings (a line with none once), as the DAO's query selects them by the
+        /// positions of parametros; a line's rows share IdentificadorLoteProduccionUnico (its id), which the report groups by.
+        /// </summary>
         public List<PostProduccionDetalleCalidadReporte> ObtenerListaPostProduccionesPorParametros(List<object> parametros)
         {
-            throw new NotImplementedException("ObtenerListaPostProduccionesPorParametros");
+            var lista = new List<PostProduccionDetalleCalidadReporte>();
+            foreach (object[] c in Renglones(_DAO.ObtenerQueryParaListaPostPruduccionesconParametrosdeCalidad(parametros)))
+                lista.Add(new PostProduccionDetalleCalidadReporte
+                {
+                    Folio = Convert.ToInt32(c[0]),
+                    Fecha = Convert.ToDateTime(c[1]),
+                    FechaAplicada = c[2] == null ? (DateTime?)null : Convert.ToDateTime(c[2]),
+                    ObservacionesProduccion = Convert.ToString(c[3]),
+                    TrazabilidadDetalle = Convert.ToString(c[4]),
+                    ClaveArticulo = Convert.ToString(c[5]),
+                    NombreArticulo = Convert.ToString(c[6]),
+                    TurnoClave = Convert.ToInt32(c[7]),
+                    TurnoNombre = Convert.ToString(c[8]),
+                    MateriaPrimaClave = Convert.ToInt32(c[9]),
+                    MateriaPrimaNombre = Convert.ToString(c[10]),
+                    CuentaInventarioClave = Convert.ToInt32(c[11]),
+                    CuentaInventarioNombre = Convert.ToString(c[12]),
+                    UnidadMedidaClave = Convert.ToInt32(c[13]),
+                    UnidadMedidaNombre = Convert.ToString(c[14]),
+                    CantidadProducida = Convert.ToDecimal(c[15]),
+                    CantidadEquivalente = Convert.ToDecimal(c[16]),
+                    ParametroCalidadClave = c[17] == null ? 0 : Convert.ToInt32(c[17]),
+                    ParametroCalidadNombre = Convert.ToString(c[18]),
+                    FechaCalidad = c[19] == null ? (DateTime?)null : Convert.ToDateTime(c[19]),
+                    ParametroCalidadValor = c[20] == null ? 0 : Convert.ToDecimal(c[20]),
+                    Observaciones = Convert.ToString(c[21]),
+                    Saldo = c[22] == null ? 0 : Convert.ToDecimal(c[22]),
+                    Id = Convert.ToInt32(c[24]),
+                    IdentificadorLoteProduccionUnico = Convert.ToString(c[24])
+                });
+            return lista;
         }
 
         public PostProduccion DesAplicarPostProduccion(int idPostProduccion)
