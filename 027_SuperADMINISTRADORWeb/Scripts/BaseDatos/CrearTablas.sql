@@ -751,6 +751,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [esCalculoInversoEnProduccion] [bit] NOT NULL DEFAULT 0,
     [idUnidadMedidaDos] [int] NULL,
+    [idClaveProductoServicioSAT] [int] NOT NULL DEFAULT 0,
     [idConversion1] [int] NULL,
     [idConversion2] [int] NULL,
     [clave] [varchar](250) NULL,
@@ -8904,5 +8905,28 @@ CREATE TABLE [dbo].[tblDepositosEnviarDetalle] (
     [concepto] [varchar](250) NULL,
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
     [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #28 production: the finished product's quality ratings and the ratings of a post-production line (the verifier's SQL)
+CREATE TABLE [dbo].[tblCalificadordeProductoTerminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [claveReferencia] [varchar](250) NULL,
+    [valorMaximo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [valorMinimo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [referencia] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCalificaPostProduccionDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccionDetalle] [int] NULL,
+    [idCalificadordeProductoTerminado] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [referencia] [varchar](250) NULL,
+    [valor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [fechaCalidad] [datetime] NULL
 )
 GO
