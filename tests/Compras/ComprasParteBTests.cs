@@ -199,5 +199,27 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Assert.Single((List<CopiarComprobantePendientePorSurtirCompra>)JsonManager.ConvertJsonToObject(typeof(List<CopiarComprobantePendientePorSurtirCompra>),
                 VelleLio.Base.Security.EncryptionHelper.Base64Decode(Respuesta(FoliosPendientes))));
         }
+            static void ImprimirSolicitudes()
+        {
+            string[] p = { "VERIFICADOR DE SOLICITUDES DE COMPRA ", "2024/03/01", "2024/03/31", "e.Clave asc,s.Clave asc,tc.Clave asc, serie asc, folio asc, a.Clave asc, estado asc",
+                "", "1", "Del 01/03/2024 al 31/03/2024", "0", "~~~~~", "", "", "" };
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.ObtenerVerificadorSolicitudCompra(string.Join("|", p)));
+        }
+
+        [Fact]
+        public void VerificadorDeSolicitudesDeCompraImprimeSusRenglones()
+        {
+            Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (1, 'SOLICITUD DE COMPRA')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo) values (1, 'SOLICITUD', 1)");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel) values (1, 'FERRETERIA', 1)");
+            Ejecutar("insert into tblLineas (idNivel) values (1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea) values ('T1', 'TORNILLO', 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, estado, idProveedor) values (1, 1, 1, 'S', 3, '20240310', 1, 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, cantidad1, costo, cantidadPendiente, estatusSolicitudCompra) values (1, 1, 'TORNILLO', 10, 5, 4, 1)");
+
+            string impreso = Respuesta(ImprimirSolicitudes);
+            foreach (string dato in new[] { "S3", "TORNILLO", "10.000000", "4.000000", "Solicitada" })
+                Assert.True(impreso.Contains(dato), impreso);
+        }
     }
 }

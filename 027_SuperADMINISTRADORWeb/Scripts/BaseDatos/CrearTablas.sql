@@ -2538,6 +2538,8 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalle] (
     [unidadMedida1Nombre] [varchar](100) NULL,
     [precioBase] [decimal](18, 6) NULL,
     [costo] [decimal](18, 6) NULL,
+    [estatusSolicitudCompra] [int] NOT NULL DEFAULT 0,
+    [motivoEstatusSolicitudCompra] [varchar](max) NULL,
     [subtotal] [decimal](18, 6) NULL,
     [subtotalProrra] [decimal](18, 6) NULL,
     [descuentoGlobalProrrateado] [decimal](18, 6) NULL,

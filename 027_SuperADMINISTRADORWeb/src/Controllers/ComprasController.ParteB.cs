@@ -51,6 +51,55 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{success:true}");
         }
 
+        /// <summary>
+        /// The purchases' extra charges verifier (015 Compras/VerificadorCargoExtraCompra): its values joined by '|' (title, from
+        /// and to as yyyy/MM/dd, sort ("e.Clave asc,s.Clave asc,tc.Clave asc, serie asc, folio asc, estado asc"), the filter's
+        /// where over the purchase c, content, range text); the charges (ServiciosCompra.ObtenerVerificadorCargoExtraCompra) go
+        /// to the session for Reportes/Visualizador (rptVerificadorCargoExtraCompra).
+        /// </summary>
+        [TransaccionSinBloqueos]
+        public ActionResult ObtenerVerificadorCargoExtraCompra(string parametrosSL)
+        {
+            string[] p = parametrosSL.Split('|');
+            var lista = ServiciosCompra().ObtenerVerificadorCargoExtraCompra(p[1], p[2], p[4], p[3]);
+            return GuardarVerificador(p[0], "VerificadorCargoExtraCompra", p[3], p[6], lista);
+        }
+
+        /// <summary>
+        /// The purchase requests verifier (015 Compras/VerificadorSolicitudCompra): its values joined by '|' (title, from and
+        /// to as yyyy/MM/dd, sort, the filter over the lines cd and their purchase c, content, range text, request state,
+        /// lines, lines' level, purchase order's series and folio); the requests' lines (ServiciosCompra.ObtenerVerificadorSolicitudesCompras)
+        /// go to the session for Reportes/Visualizador (rptSolicitudCompra).
+        /// </summary>
+        [TransaccionSinBloqueos]
+        public ActionResult ObtenerVerificadorSolicitudCompra(string parametrosSL)
+        {
+            string[] p = parametrosSL.Split('|');
+            var lista = ServiciosCompra().ObtenerVerificadorSolicitudesCompras(p[1], p[2], p[4], p[3], int.Parse(p[7]), p[10], p[11]);
+            return GuardarVerificador(p[0], "SolicitudCompra", p[3], p[6], lista);
+        }
+
+        /// <summary>
+        /// A verifier's rows and report (key Entidad) in the session; the reports read [0] the group after the company and
+        /// branch ("ninguno" for none), [1] "1" for the company and branch groups, [3] "ninguno " without them.
+        /// </summary>
+        ActionResult GuardarVerificador<T>(string titulo, string entidad, string orden, string rango, IList<T> lista)
+        {
+            const string empresaSucursal = "e.Clave asc,s.Clave asc,";
+            bool porEmpresa = orden.StartsWith(empresaSucursal);
+            string grupo = porEmpresa ? orden.Substring(empresaSucursal.Length) : orden;
+            // The reports fetch their rows from the list as the service types it.
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO
+            {
+                Titulo = titulo,
+                Entidad = entidad,
+                ExtraParams = string.Join("|", grupo == "" ? "ninguno" : grupo, porEmpresa ? "1" : "ninguno", "", porEmpresa ? "1" : "ninguno "),
+                Rango = rango
+            });
+            return new JsonDataResult("{success:true}");
+        }
+
         /// <summary>The dashboard's "mark as supplied" of a pending purchase order (015 Home/Principal).</summary>
         [SessionPerRequestFilter]
         public ActionResult SurtirCompra(long idCompra)
