@@ -113,7 +113,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         /// and to as yyyy-MM-dd, accumulated kind, accumulated from and to, content, first order ("cd.Empresa.Clave*cd.Sucursal.Clave",
         /// "cd.Empresa.Clave" or "ninguno"), second and third order, page breaks, the filter's where over CompraDetalle cDetalle,
         /// the lines selected and each level's keys [14..18], lines per company, ..., range text [22]); the lines' net purchases
-        /// (ServiciosCompra.ObtenerComprasNetasSL) go to the session for Reportes/Visualizador ("COMPRAS NETAS").
+        /// (ServiciosCompra.ObtenerComprasNetasSL) go to the session for Reportes/Visualizador (rptComprasNetas).
         /// </summary>
         [TransaccionSinBloqueos]
         public ActionResult GuardarParametrosComprasNetasSL(string parametrosSL)
@@ -130,10 +130,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 Titulo = p[0] + p[22],
                 TipoReporte = "true",
-                Entidad = "COMPRAS NETAS",
+                // The viewer's "COMPRAS NETAS" case is in a method it no longer calls: the key names the class.
+                Entidad = "ComprasNetas",
                 Rango = p[2] == "" ? "Del " + p[1] : "Del " + p[1] + " al " + p[2],
-                // rptComprasNetas reads [0] the content ("2" totals), [3] the first order, [6] the lines selected; the
-                // viewer sets [4] and adds whether the purchases use commission.
+                // rptComprasNetas reads [0] the content ("2" totals), [3] the first order, [6] the lines selected.
                 ExtraParams = string.Join("|", p[6], p[2], p[3], p[7], p[4], p[5], lineasSeleccionadas, p[19]),
                 OcultarEncabezados = bool.Parse(p[24])
             });
