@@ -751,6 +751,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [esCalculoInversoEnProduccion] [bit] NOT NULL DEFAULT 0,
     [idUnidadMedidaDos] [int] NULL,
+    [idClaveProductoServicioSAT] [int] NOT NULL DEFAULT 0,
     [idConversion1] [int] NULL,
     [idConversion2] [int] NULL,
     [clave] [varchar](250) NULL,
@@ -840,7 +841,9 @@ CREATE TABLE [dbo].[tblCategoriasArticulos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
-    [agrupadorCategoria] [int] NOT NULL DEFAULT 0
+    [agrupadorCategoria] [int] NOT NULL DEFAULT 0,
+    [codigoContable] [varchar](250) NULL,
+    [centroCostos] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblClasesArticulo] (
@@ -917,7 +920,9 @@ CREATE TABLE [dbo].[tblClientes] (
     [numeroCuenta] [varchar](max) NULL,
     [solicitaDepartamento] [bit] NOT NULL DEFAULT 0,
     [datosContactoUno] [varchar](250) NULL,
-    [codigoNomina] [varchar](250) NULL
+    [codigoNomina] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -2409,6 +2414,7 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidos] (
     [subtotal] [decimal](18, 6) NULL,
     [iva] [decimal](18, 6) NULL,
     [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalComprobante] [decimal](18, 6) NOT NULL DEFAULT 0,
     [impreso] [bit] NOT NULL DEFAULT 0,
     [referencia] [varchar](250) NULL,
     [autorizado] [bit] NOT NULL DEFAULT 0,
@@ -2553,6 +2559,8 @@ CREATE TABLE [dbo].[tblDocumentosComprasEmitidosDetalle] (
     [unidadMedida1Nombre] [varchar](100) NULL,
     [precioBase] [decimal](18, 6) NULL,
     [costo] [decimal](18, 6) NULL,
+    [estatusSolicitudCompra] [int] NOT NULL DEFAULT 0,
+    [motivoEstatusSolicitudCompra] [varchar](max) NULL,
     [subtotal] [decimal](18, 6) NULL,
     [subtotalProrra] [decimal](18, 6) NULL,
     [descuentoGlobalProrrateado] [decimal](18, 6) NULL,
@@ -8600,6 +8608,7 @@ CREATE TABLE [dbo].[tblc_ClaveProdServFrontera] (
     [clave] [varchar](8) NOT NULL
 )
 GO
+
 -- #27 (n27): the folio ranges of a purchase series (FolioCompra: the purchase series' save gives a new series one range)
 CREATE TABLE [dbo].[tblFoliosCompras] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -8854,5 +8863,125 @@ CREATE TABLE [dbo].[tblCuentasProyectos] (
     [baja] [datetime] NULL,
     [comentarios] [varchar](max) NULL,
     [codigoUsuario] [int] NULL
+)
+GO
+-- #26 (n26b): payments' distribution by destination (CuentasPorCobrar/BuscarDocumentoPorParametros, GrabarDispersiondePagosPorDestino):
+-- the distribution's lines, the movements' activities, and the treasury accounts under the name that lookup reads
+-- (a view of the treasury accounts' levels, whose id is the level's, as MovimientoCXCDetalle.idCuentaTesoreria holds it).
+CREATE TABLE [dbo].[tblDispersiondePagosPorDestino] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [cuentaContableCliente] [varchar](250) NULL,
+    [centroCostosCliente] [varchar](250) NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [idTipoDocumento] [int] NULL,
+    [serieDocumento] [varchar](250) NULL,
+    [folioDocumento] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NOT NULL,
+    [fechaMovimiento] [datetime] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [claveArticulo] [varchar](250) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [cuentaContableVentas] [varchar](250) NULL,
+    [cuentaContableDescuentos] [varchar](250) NULL,
+    [cuentaContableGastoVta1] [varchar](250) NULL,
+    [cuentaContableGastoVta2] [varchar](250) NULL,
+    [cuentaContableGastoVta3] [varchar](250) NULL,
+    [cuentaContableGastoVta4] [varchar](250) NULL,
+    [cuentaContableGastoVta5] [varchar](250) NULL,
+    [cuentaContableDeOrdenParaVentas] [varchar](250) NULL,
+    [cuentaContableContraCuentaVentas] [varchar](250) NULL,
+    [cuentaContableGananciaCambiaria] [varchar](250) NULL,
+    [cuentaContablePerdidaCambiaria] [varchar](250) NULL,
+    [idOrigenDestino] [int] NULL,
+    [cuentaContableOD] [varchar](250) NULL,
+    [centroCostosOD] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [cuentaContableODA] [varchar](250) NULL,
+    [centroCostosODA] [varchar](250) NULL,
+    [idActividad] [int] NULL,
+    [idCategoria] [int] NULL,
+    [cuentaContableCategoria] [varchar](250) NULL,
+    [centroCostosCategoria] [varchar](250) NULL,
+    [precioFacturaRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioPagoRecibido] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeVenta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta2] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta3] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta4] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargoPorVenta5] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeDiferencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [sobrePrecioNotaCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [polizaGenerada] [bit] NOT NULL DEFAULT 0,
+    [procesada] [bit] NOT NULL DEFAULT 0,
+    [idPolizaGenerada] [bigint] NOT NULL DEFAULT 0,
+    [idMovimientoDetalleCxC] [bigint] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipodeCambioDocumento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentaBancosTesoreria] [varchar](250) NULL,
+    [idCuentaTesoreria] [int] NULL,
+    [idCuentaVenta] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblActividadesPorMovimiento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [codigoContable] [varchar](250) NULL,
+    [centroCosto] [varchar](250) NULL
+)
+GO
+CREATE VIEW [dbo].[tblCuentasTesoreria] AS SELECT n.id, n.clave, n.nombre, c.idTipoCuenta, c.codigoContable FROM tblCuentasTesoreriaNivel c INNER JOIN tblNiveles n ON n.id = c.idNivel
+GO
+-- #26 (n26b): deposit slips to send (CuentasPorCobrar/DEpositosEnviar's screen, BuscarDepositosEnviar, ImprimirDepositosEnviar[Rango]).
+CREATE TABLE [dbo].[tblDepositosEnviar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [fecha] [datetime] NOT NULL,
+    [idCobrador] [int] NULL,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [comentarios] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDepositosEnviarDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDepositoEnviar] [int] NOT NULL,
+    [idBanco] [int] NULL,
+    [concepto] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #28 production: the finished product's quality ratings and the ratings of a post-production line (the verifier's SQL)
+CREATE TABLE [dbo].[tblCalificadordeProductoTerminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [claveReferencia] [varchar](250) NULL,
+    [valorMaximo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [valorMinimo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [referencia] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCalificaPostProduccionDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPostProduccionDetalle] [int] NULL,
+    [idCalificadordeProductoTerminado] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [referencia] [varchar](250) NULL,
+    [valor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [fechaCalidad] [datetime] NULL
 )
 GO
