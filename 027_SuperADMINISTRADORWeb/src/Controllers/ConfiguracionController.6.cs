@@ -102,7 +102,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                     String pathOrigen = AppDomain.CurrentDomain.BaseDirectory + "CsdDemo\\";
                     PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-                    string pathDestino = (@pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\" + pathSettings.RutaCertificados).Replace('\\', Path.DirectorySeparatorChar);
+                    string pathDestino = (AppDomain.CurrentDomain.BaseDirectory + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\" + pathSettings.RutaCertificados).Replace('\\', Path.DirectorySeparatorChar);
                     if (!Directory.Exists(pathDestino))
                     {
                         Directory.CreateDirectory(pathDestino);
@@ -295,7 +295,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
                     String pathOrigen = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFD", "CsdTemporal");
                     PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-                    string pathDestino = (@pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\" + pathSettings.RutaCertificados).Replace('\\', Path.DirectorySeparatorChar);
+                    string pathDestino = (AppDomain.CurrentDomain.BaseDirectory + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\" + pathSettings.RutaCertificados).Replace('\\', Path.DirectorySeparatorChar);
                     if (!Directory.Exists(pathDestino))
                     {
                         Directory.CreateDirectory(pathDestino);

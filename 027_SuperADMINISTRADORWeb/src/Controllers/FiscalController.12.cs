@@ -93,19 +93,21 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     // Factura de Prueba o Real
                     tmpRetenciones.EsPruebas = Convert.ToBoolean(pruebas ? _dtArchivos.Rows[0][12] : _dtArchivos.Rows[0][11]);
 
-                    rutaEspecificaFiscales = rutasSistema.SystemUrl + rutasSistema.RutaRaiz + sm.idBaseDatos.ToString() + "\\" + empresaId + "\\" + sucursalId + "\\" + retencion.SerieFolio.Id.ToString() + "\\" + rutasSistema.RutaCertificados;
+                    // The files are under the web application's folder (SystemUrl is its address), joined for this system.
+                    rutaEspecificaFiscales = AppDomain.CurrentDomain.BaseDirectory + rutasSistema.RutaRaiz + sm.idBaseDatos.ToString() + "\\" + empresaId + "\\" + sucursalId + "\\" + retencion.SerieFolio.Id.ToString() + "\\" + rutasSistema.RutaCertificados;
                     if (pruebas)
                     {
-                        rutaEspecificaFiscales = rutasSistema.SystemUrl + "CertificadosEmpresas_SAT\\";
+                        rutaEspecificaFiscales = AppDomain.CurrentDomain.BaseDirectory + "CertificadosEmpresas_SAT\\";
                     }
+                    rutaEspecificaFiscales = VelleLio.Base.Utils.Tools.RutaLocal(rutaEspecificaFiscales);
                     string archivoCertificado = pruebas ? _dtArchivos.Rows[0][8].ToString() : _dtArchivos.Rows[0][2].ToString();
                     string archivoLlavePrivada = pruebas ? _dtArchivos.Rows[0][9].ToString() : _dtArchivos.Rows[0][3].ToString();
                     string contrasenia = pruebas ? EncryptionHelper.Base64Encode(_dtArchivos.Rows[0][10].ToString()) : _dtArchivos.Rows[0][4].ToString();
 
                     csdRetencion = new SuperADMINISTRADOR.Retenciones.Core.CSDRetencion { RutaFisica = rutaEspecificaFiscales, RutaCer = archivoCertificado, RutaKey = archivoLlavePrivada, Contrasena = contrasenia };
                     tmpRetenciones.NumCert = csd.ObtenerNumeroCertificado(csdRetencion);
-                    tmpRetenciones.RutaAlmacen = rutasSistema.SystemUrl + rutasSistema.RutaRaiz + sm.idBaseDatos.ToString() + "\\" + empresaId + "\\" + sucursalId + "\\" + rutasSistema.RutaAlmacen;
-                    tmpRetenciones.RutaRpx = rutasSistema.SystemUrl + rutasSistema.RutaFacturas + _dtArchivos.Rows[0][5].ToString() + ".rpx";
+                    tmpRetenciones.RutaAlmacen = VelleLio.Base.Utils.Tools.RutaLocal(AppDomain.CurrentDomain.BaseDirectory + rutasSistema.RutaRaiz + sm.idBaseDatos.ToString() + "\\" + empresaId + "\\" + sucursalId + "\\" + rutasSistema.RutaAlmacen);
+                    tmpRetenciones.RutaRpx = VelleLio.Base.Utils.Tools.RutaLocal(AppDomain.CurrentDomain.BaseDirectory + rutasSistema.RutaFacturas + _dtArchivos.Rows[0][5].ToString() + ".rpx");
                     tmpRetenciones.RutaLogotipoRpx = "";
                     if (!string.IsNullOrEmpty(_dtArchivos.Rows[0][6].ToString()))
                     {
@@ -174,7 +176,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
               retencion = LlenarDatosCSD(retencionBD, retencion);
 
             string fechaRuta = DateTime.Now.ToString("yyyyMMdd");
-            string rutaDescargar = AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD\\";
+            string rutaDescargar = VelleLio.Base.Utils.Tools.RutaLocal(AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD\\");
             if (!Directory.Exists(rutaDescargar))
             {
                 Directory.CreateDirectory(rutaDescargar);
@@ -228,7 +230,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
             string rutaPFisica = "";
             string rutaDescargar = "";
             string nombreDocumento = "";
-            string rutaDescargaFactura = rutasSistema.SystemUrl + "RespaldoBD\\";
+            // The download is written under the web application's folder (SystemUrl is its address), joined for this system.
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            string rutaDescargaFactura = raiz + "RespaldoBD\\";
             DataTable _dtCFD = _servicioBD.ObtenerDataTable(_transaction, "select idEmpresa,idSucursal,isnull(rutaArchivo,''),isnull(nombreArchivo,''),isnull(documento,'') from tblRetenciones where id = " + id.ToString() + ";");
             if (_dtCFD.Rows.Count > 0)
             {
@@ -238,8 +242,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 nombreDocumento = _dtCFD.Rows[0][3].ToString();
                 rutaPFisica = rutaFisica + _dtCFD.Rows[0][2].ToString() + nombreDocumento;
 
-                string rutaArchivos = string.Format("{0}{1}", rutasSistema.SystemUrl, "RespaldoBD\\");
-                rutaDescargaFactura = string.Format("{0}{1}{2}", rutasSistema.SystemUrl, "RespaldoBD\\", nombreDocumento);
+                string rutaArchivos = VelleLio.Base.Utils.Tools.RutaLocal(string.Format("{0}{1}", raiz, "RespaldoBD\\"));
+                rutaDescargaFactura = VelleLio.Base.Utils.Tools.RutaLocal(string.Format("{0}{1}{2}", raiz, "RespaldoBD\\", nombreDocumento));
 
                 if (System.IO.File.Exists(rutaDescargaFactura + ".xml")) System.IO.File.Delete(rutaDescargaFactura + ".xml");
                 string cdfi = _dtCFD.Rows[0][4].ToString();
