@@ -81,6 +81,25 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         /// <summary>
+        /// The sales comparison by customer (015 ComparativoDeVentas: its 13 values, yesterday against today, order 1): the
+        /// customer's subtotals 0.00 and 600.00 and their difference print.
+        /// </summary>
+        [Fact]
+        public void ElComparativoDeVentasPorClienteSeImprime()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("dd/MM/yyyy"), ayer = DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", string.Join("|", new[]
+            {
+                "COMPARATIVO DE VENTAS", ayer, ayer, hoy, hoy, "", "1", "", "", "", "Periodo Anterior: AYER", "Periodo Actual: HOY", ""
+            }) } };
+            string impresion = ventas.Llamar("GuardarParametrosComparativoVentas", llamada, true);
+            Assert.Contains("Periodo Actual: HOY", impresion);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("600.00", impresion);
+        }
+
+        /// <summary>
         /// The sales spreadsheet of the series A (as CSV): one row per invoice line with its document and customer; by
         /// article, one row per article with the quantities of both invoices added.
         /// </summary>

@@ -486,11 +486,11 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
             if (tipoCanal == "1" || tipoCanal == "2")
             {
-                Session.Add("ImpresionListObject", sv.ObtenerComparativoVentas(idEmpresa, idSucursal, fechaInicial, fechaFinal, idOrigen, esPorcentaje, tipoCanal, tipoComparativo, idGrupoPrecio));
+                Session.Add("ImpresionListObject", sv.ObtenerComparativoVentas(idEmpresa, idSucursal, fechaInicial, fechaFinal, idOrigen, esPorcentaje, tipoCanal, idDepa, idGrupoPrecio));
             }
             else
             {
-                Session.Add("ImpresionListObject", sv.ObtenerComparativoVentasPorArticulo(idEmpresa, idSucursal, fechaInicial, fechaFinal, idOrigen, esPorcentaje, tipoCanal, tipoComparativo, idGrupoPrecio));
+                Session.Add("ImpresionListObject", sv.ObtenerComparativoVentasPorArticulo(idEmpresa, idSucursal, fechaInicial, fechaFinal, idOrigen, esPorcentaje, tipoCanal, idDepa, idGrupoPrecio));
             }
 
             return new JsonDataResult("{success:true}");

@@ -664,18 +664,6 @@ namespace SuperADMINISTRADOR.Web.Models
             GuardarParametrosImpresion("rptComisionesVentasGeneradas", rptParametros.NombreReporte, rptParametros.Contenido, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerComisionesVentasGeneradas(rptParametros));
         }
 
-        public IList<ComparativoVenta> ObtenerComparativoVentas(string fechaDesde1, string fechaHasta1, string fechaDesde2, string fechaHasta2, string where, bool esDetallado, string ordenPor, string numRegistros, string excluir)
-        {
-            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerComparativoVentas");
-        }
-
-        public IList<ComparativoVenta> ObtenerComparativoVentasPorArticulo(string fechaDesde1, string fechaHasta1, string fechaDesde2, string fechaHasta2, string where, bool esDetallado, string ordenPor, string numRegistros, string excluir)
-        {
-            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerComparativoVentasPorArticulo");
-        }
-
         /// <summary>
         /// The customer's documents of that type in the company and branch still to be copied: not cancelled
         /// and not marked as copied (EstaCopiado, which MarcarComprobanteComoCopiado sets), in folio order.
