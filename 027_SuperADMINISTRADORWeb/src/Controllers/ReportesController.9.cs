@@ -333,6 +333,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "COMPARATIVOCOMPRAART", "rptComparativoDeCompras" },
             { "COMPARATIVOVENTA", "rptComparativoDeVentas" },
             { "COMPARATIVOVENTAART", "rptComparativoDeVentas" },
+            { "VENTAS NETAS", "rptVentasNetas" },
             { "VehiculoLlantas", "rptVehiculoLlanta" },
             { "MovimientoCXCDetalle|VERIFICADOR DE MOVIMIENTOS", "rptMovimientosCxco" },
             { "MovimientoCXPDetalle|VERIFICADOR DE MOVIMIENTOS", "rptMovimientosCxp" },
