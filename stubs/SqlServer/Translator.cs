@@ -769,6 +769,22 @@ namespace SqlServerStandIn
                 case "TRIM": case "STRING_AGG":
                     return EmitDefault(f);
                 case "CONCAT_WS": return EmitDefault(f);
+                case "FORMAT":
+                    {
+                        // A .NET custom numeric format of digits ('000', '#,##0.00'): to_char with its integer part widened, as .NET
+                        // never cuts the integer digits.
+                        var patron = p.Count == 2 ? p[1] as StringLiteral : null;
+                        if (patron != null && Regex.IsMatch(patron.Value, @"^[#0,]+(\.[#0]+)?$"))
+                        {
+                            string entero = patron.Value.Split('.')[0], decimales = patron.Value.Contains(".") ? patron.Value.Substring(patron.Value.IndexOf('.')) : "";
+                            int ceros = entero.Count(ch => ch == '0');
+                            string digitos = new string('9', 18 - ceros) + new string('0', ceros);
+                            if (entero.Contains(","))
+                                digitos = string.Join(",", Enumerable.Range(0, 6).Select(i => digitos.Substring(i * 3, 3)));
+                            return "to_char(CAST(" + Emit(p[0]) + " AS numeric), 'FM" + digitos + decimales.Replace('#', '9') + "')";
+                        }
+                        break;
+                    }
             }
             throw new SqlServerError(195, "'" + f.FunctionName.Value + "' is not a recognized built-in function name (SQL Server stand-in).", 15);
         }

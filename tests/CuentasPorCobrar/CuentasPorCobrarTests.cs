@@ -239,6 +239,39 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "{success:true, message:''}", "{success:false, message:''}", "{success:true, empresa:1, sucursal:1}" }, new[] { r[15], r[16], r[17] });
         }
 
+        [Fact]
+        public void ClienteConVendedorTomaLaRutaDelVendedorYSuNumero()
+        {
+            Ejecutar("insert into tblRutas (clave, nombre) values (1, 'NTE1')");
+            Ejecutar("update tblUsuarios set idRuta = 1");
+            aplicacion.Ejecutar(ClientesConVendedor);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}" }, r);
+            Assert.Equal("NTE1001|1", Consultar("select codigoRutaVenta, clave from tblClientes"));
+        }
+
+        /// <summary>The branch's predefined values, then a customer saved from the mobile screen with salesman 1 (whose route
+        /// is NTE1).</summary>
+        static void ClientesConVendedor()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                llamar(control, () => control.GuardarActualizarPaisSL("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MEXICO\"}]"));
+                llamar(control, () => control.GuardarActualizarEstadoSL("[{\"Id\":0,\"Clave\":19,\"Nombre\":\"NUEVO LEON\",\"Abreviacion\":\"NL\"}]", 1));
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionesPredefinidoCliente(0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, "1105", 3, "0"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GrabarClienteMovil(1, 1, 0, 0, "CLIENTE UNO SA", "UNO", "CUN010101AAA", "cobranza@cliente.mx", "MEXICO", "64000", "JUAREZ", "", "10",
+                    "CENTRO", "MONTERREY", "MONTERREY", "NUEVO LEON", "", "8180000000", "", idVendedor: 1)));
+            });
+        }
+
         const string Diciembre15 = "\\/Date(1765756800000)\\/", Diciembre17 = "\\/Date(1765929600000)\\/", Noviembre15 = "\\/Date(1763164800000)\\/", Enero14 = "\\/Date(1768348800000)\\/";
 
         static string Movimiento(int clave, string fecha, string detalles)

@@ -8456,3 +8456,11 @@ CREATE TABLE [dbo].[tblDepositosEnviarDetalle] (
     [tipo] [int] NOT NULL DEFAULT 0
 )
 GO
+-- #26 (n26b): the salesmen's routes (tblUsuarios.idRuta); a customer saved with a salesman takes the route's name and a
+-- running number as its codigoRutaVenta (ServiciosCliente.ActualizarRutaVenta).
+CREATE TABLE [dbo].[tblRutas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
