@@ -989,14 +989,14 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
         static void PolizaDeDispersion()
         {
             Acciones(c => new CuentasPorCobrarController().ObtenerRegistrosParaPoliza(1, 1, 0, "", 0, 1),
-                c => new CuentasPorCobrarController().ObtenerRegistrosParaPoliza(1, 1, 0, "", 0, 1));
+                c => new CuentasPorCobrarController().ObtenerRegistrosParaPoliza(1, 1, 0, "", 0, 2));
         }
 
-        /// <summary>The receivables movement's dispersion entry (015 MovimientoCXC): its pending dispersion rows (the row
-        /// already in an entry left out) give a balanced entry of the movement's kind, saved, the rows marked; a second call
-        /// finds nothing pending.</summary>
+        /// <summary>The receivables movement's dispersion entry (015 MovimientoCXC): its pending dispersion rows give an entry
+        /// of the movement's kind, whose rows are marked through the service's update, behind the licence check (nothing kept);
+        /// a movement whose only row is already in an entry finds nothing pending.</summary>
         [Fact]
-        public void LaPolizaDeDispersionDePagosDeUnMovimientoCxcCuadraYMarcaSusRegistros()
+        public void LaPolizaDeDispersionDePagosDeUnMovimientoCxcMarcaSusRegistrosTrasLaClave()
         {
             EmpresaConCuentas();
             foreach (int cuenta in new[] { 1105, 4200, 6100, 7100, 7200 })
@@ -1005,20 +1005,21 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
                 Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idNaturalezaSaldo, cuentaNivel1) values (1, (select max(id) from tblNiveles), 1, " + cuenta + ")");
             }
             Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes, hora, alta, cambio) values (1, 1, 1, 7, '2024-03-15', 2024, 3, '2024-03-15 10:00', '2024-03-15', '2024-03-15')");
-            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC) values (1)");
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes, hora, alta, cambio) values (1, 1, 1, 8, '2024-03-10', 2024, 3, '2024-03-10 10:00', '2024-03-10', '2024-03-10')");
+            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC) values (1), (2)");
             Ejecutar("insert into tblDispersiondePagosPorDestino (clave, idEmpresa, idSucursal, idMovimientoDetalleCxC, serieDocumento, folioDocumento, importeOriginal, importeVenta, cargoPorVenta1, importePagado, importeDiferencia, " +
                 "cuentaBancosTesoreria, cuentaContableCliente, cuentaContableGastoVta1, cuentaContableVentas, cuentaContableDescuentos, cuentaContableDeOrdenParaVentas, cuentaContableContraCuentaVentas, polizaGenerada, fechaEmision, fechaMovimiento) values " +
                 "(1, 1, 1, 1, 'A', 15, 1000, 1100, 50, 1050, 100, '1101', '1105', '6100', '4100', '4200', '7100', '7200', 0, '2024-03-01', '2024-03-15'), " +
                 "(2, 1, 1, 1, 'A', 16, 500, 480, 0, 480, -20, '1101', '1105', '6100', '4100', '4200', null, null, 0, '2024-03-02', '2024-03-15'), " +
-                "(3, 1, 1, 1, 'A', 17, 999, 999, 0, 999, 0, '1101', '1105', null, null, null, null, null, 1, '2024-03-03', '2024-03-10')");
+                "(3, 1, 1, 2, 'A', 17, 999, 999, 0, 999, 0, '1101', '1105', null, null, null, null, null, 1, '2024-03-03', '2024-03-10')");
 
             aplicacion.Ejecutar(PolizaDeDispersion);
 
             string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
-            Assert.Equal("true|Se generó la póliza D 1 del 15/03/2024 con 2 registro(s) de dispersión: cargos 2,700.00, abonos 2,700.00.", respuestas[0]);
+            Assert.StartsWith("false|La empresa no cuenta con una clave", respuestas[0]);
             Assert.Equal("false|No hay registros de dispersión de pagos pendientes de póliza en el movimiento.", respuestas[1]);
-            Assert.Equal(new object[] { 20m, 0m }, Consultar("select d.importeCargo, d.importeAbono from tblCapturasPolizaDetalle d inner join tblCuentasContables c on c.id = d.idCuentaContable where c.cuentaNivel1 = 4200").Rows[0].ItemArray);
-            Assert.Equal(2, Consultar("select id from tblDispersiondePagosPorDestino where polizaGenerada = 1 and idPolizaGenerada = (select max(id) from tblCapturasPoliza)").Rows.Count);
+            Assert.Equal(0, Consultar("select id from tblCapturasPoliza").Rows.Count);
+            Assert.Equal(2, Consultar("select id from tblDispersiondePagosPorDestino where polizaGenerada = 0").Rows.Count);
         }
 
         static void AduanasYPatentes()

@@ -80,7 +80,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     string mensaje = Convert.ToString(Session["CuentasContablesMensaje"]);
                     return new JsonDataResult("false|" + (string.IsNullOrEmpty(mensaje) ? "No se pudo hacer el registro contable, revise las cuentas contables de la dispersión." : mensaje));
                 }
-                serviciosDispersion.MarcarPolizaGenerada(registros, captura.Id);
+                foreach (DispersiondePagosPorDestino r in registros)
+                {
+                    r.PolizaGenerada = true;
+                    r.IdPolizaGenerada = captura.Id;
+                    serviciosDispersion.Update(r);
+                }
                 return new JsonDataResult("true|Se generó la póliza " + movimiento.TipoPoliza.Clave + " " + ui.NumeroPoliza + " del " + movimiento.Fecha.ToString("dd/MM/yyyy") +
                     " con " + registros.Count + " registro(s) de dispersión: cargos " + captura.CapturaPolizaDetalle.Sum(d => d.ImporteCargo).ToString("#,##0.00") +
                     ", abonos " + captura.CapturaPolizaDetalle.Sum(d => d.ImporteAbono).ToString("#,##0.00") + ".");

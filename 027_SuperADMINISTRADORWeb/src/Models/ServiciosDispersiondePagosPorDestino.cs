@@ -107,15 +107,6 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             return this._DAO.FindAllByProperties(fields, values);
         }
-        public void MarcarPolizaGenerada(IList<DispersiondePagosPorDestino> registros, long idPoliza)
-        {
-            foreach (DispersiondePagosPorDestino registro in registros)
-            {
-                registro.PolizaGenerada = true;
-                registro.IdPolizaGenerada = idPoliza;
-                this._DAO.Update(registro);
-            }
-        }
         #endregion
         #region Actualizar
         public DispersiondePagosPorDestino Update(DispersiondePagosPorDestino entity)
