@@ -1,7 +1,7 @@
 // Projects (015 Proyectos/Proyectos) through the controller actions: the save (Proyectos/GuardarActualizarProyecto)
 // stops at the licence check; behind it the project is kept with its phases and users, found by its key
 // (Proyectos/BuscarProyecto) and listed for its user (Proyectos/ObtenerProyectosUsuario); a project account kept and listed
-// (Proyectos/ObtenerCuentasProyecto).
+// (Proyectos/ObtenerCuentasProyecto); a phase's budget per account kept and found (Proyectos/BuscarAsignacionPresupuestoProyecto).
 using System;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
@@ -117,6 +117,57 @@ namespace SuperADMINISTRADOR.Tests.Proyectos
             Assert.StartsWith("false|La empresa no cuenta con una clave", respuesta[0]);
             var cuenta = Assert.Single((List<CuentaProyecto>)JsonManager.ConvertJsonToObject(typeof(List<CuentaProyecto>), respuesta[1]));
             Assert.Equal(new object[] { 1, "MATERIALES ELECTRICOS", "Costo de Materiales" }, new object[] { cuenta.Clave, cuenta.Nombre, cuenta.CuentaTipo.Nombre });
+        }
+
+        static void GuardarYBuscarPresupuesto()
+        {
+            var asignacion = new AsignacionPresupuestoProyecto
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Proyecto = new Proyecto { Id = 1 }, Fase = new FaseProyecto { Id = 2 },
+                Detalle = new List<AsignacionPresupuestoProyectoDetalle> { new AsignacionPresupuestoProyectoDetalle { CuentaProyecto = new CuentaProyecto { Id = 1 }, Concepto = "CABLEADO", Importe = 15000m } },
+            };
+            var c = new SuperADMINISTRADOR.Web.Controllers.ProyectosController();
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                c.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), c);
+                return c.GuardarActualizarAsignacionPresupuestoProyecto(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(asignacion)));
+            });
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            // Behind the licence check: the lines numbered and linked as ServiciosAsignacionPresupuestoProyecto.SaveSL does.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                foreach (AsignacionPresupuestoProyectoDetalle d in asignacion.Detalle) { d.AsignacionPresupuesto = asignacion; d.Orden = 1; }
+                ((IAsignacionPresupuestoProyectoDAO)ContextRegistry.GetContext().GetObject("AsignacionPresupuestoProyectoDAO")).Save(asignacion);
+                return new System.Web.Mvc.EmptyResult();
+            });
+            var buscada = new AsignacionPresupuestoProyecto { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Proyecto = new Proyecto { Id = 1 }, Fase = new FaseProyecto { Id = 2 } };
+            EnPeticion(() => c.BuscarAsignacionPresupuestoProyecto(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(buscada))));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void ElPresupuestoDeLaFaseSeGuardaPorCuentaYSeEncuentra()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'ADMIN', 'a')");
+            Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'ABARROTES ACME', 1, 1)");
+            // The project, its phases and the account as the saves above keep them.
+            Ejecutar("insert into tblProyectos (clave, nombre, idEmpresa, idSucursal, idCliente) values ('P-01', 'REMODELACION DE TIENDA', 1, 1, 1)");
+            Ejecutar("insert into tblFasesProyectos (idProyecto, clave, nombre) values (1, 1, 'DISEÑO'), (1, 2, 'OBRA')");
+            Ejecutar("insert into tblCuentasProyectosTipos (clave, nombre) values (2, 'Costo de Materiales')");
+            Ejecutar("insert into tblCuentasProyectos (clave, nombre, idCuentaTipo) values (1, 'MATERIALES ELECTRICOS', 1)");
+
+            aplicacion.Ejecutar(GuardarYBuscarPresupuesto);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.StartsWith("{success:false,message:'La empresa no cuenta con una clave", respuesta[0]);
+            var asignacion = (AsignacionPresupuestoProyecto)JsonManager.ConvertJsonToObject(typeof(AsignacionPresupuestoProyecto), respuesta[1]);
+            Assert.Equal(new object[] { "OBRA", "P-01" }, new object[] { asignacion.Fase.Nombre, asignacion.Proyecto.Clave });
+            var linea = Assert.Single(asignacion.Detalle);
+            Assert.Equal(new object[] { "MATERIALES ELECTRICOS", "CABLEADO", 15000m }, new object[] { linea.CuentaProyecto.Nombre, linea.Concepto, linea.Importe });
         }
     }
 }

@@ -8985,3 +8985,21 @@ CREATE TABLE [dbo].[tblCalificaPostProduccionDetalle] (
     [fechaCalidad] [datetime] NULL
 )
 GO
+-- #29 (n22b): the budgets of the projects' phases (015 Proyectos/AsignacionPresupuesto) per project account
+CREATE TABLE [dbo].[tblAsignacionesPresupuestoProyectos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idProyecto] [int] NOT NULL,
+    [idFaseProyecto] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestoProyectosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idAsignacionPresupuestoProyecto] [bigint] NOT NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idCuentaProyecto] [int] NULL,
+    [concepto] [varchar](max) NULL,
+    [importe] [decimal](18, 4) NOT NULL DEFAULT 0
+)
+GO
