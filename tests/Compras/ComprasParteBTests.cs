@@ -221,5 +221,30 @@ namespace SuperADMINISTRADOR.Tests.Compras
             foreach (string dato in new[] { "S3", "TORNILLO", "10.000000", "4.000000", "Solicitada" })
                 Assert.True(impreso.Contains(dato), impreso);
         }
+            static void ImprimirComprasNetas()
+        {
+            // 015 Ventas/VentasNetas with Tipo 2: March 2024, accumulated by month, in detail, by company and branch, two line levels.
+            string[] p = { "COMPRAS NETAS", "2024-03-01", "2024-03-31", "2", "2024-03-01", "2024-03-31", "1", "cd.Empresa.Clave*cd.Sucursal.Clave", "1", "False", "False", "1", "",
+                "2", "", "", "", "", "", "2", "", "", " Del 01/03/2024 al 31/03/2024", "", "false", "False", "", "" };
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.GuardarParametrosComprasNetasSL(string.Join("|", p)));
+        }
+
+        [Fact]
+        public void ComprasNetasSeImprimenPorLinea()
+        {
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'FERRETERIA', 1, '01')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'TORNILLERIA', 2, '01 0001')");
+            Ejecutar("insert into tblLineas (idNivel, lineaNivel1) values (1, 1)");
+            Ejecutar("insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) values (2, 1, 1, 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idLinea) values ('T1', 'TORNILLO', 2)");
+            Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (7, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo) values (1, 'FACTURA DE COMPRA', 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, horaEmision, estado, idProveedor, subtotal, total) values (1, 1, 1, 'A', 1, '20240315', '20240315 10:30', 1, 1, 50, 58)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, cantidad1, subtotal, total) values (1, 1, 'TORNILLO', 10, 50, 58)");
+
+            string impreso = Respuesta(ImprimirComprasNetas);
+            foreach (string dato in new[] { "TORNILLERIA", "50.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+        }
     }
 }
