@@ -463,7 +463,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 2 } }));
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD")));
 
-            // Cancelled on the cancellation screen, its CFDI is cancelled at the PAC too.
+            // Cancelled on the cancellation screen, its CFDI is cancelled too (a demo series' CFDI locally only: PAC 4's client makes no call).
             var cancelar = new Dictionary<string, object>
             {
                 { "id", 1L }, { "fechaCancelacion", DateTime.Today.ToString("dd/MM/yyyy") }, { "observaciones", "ERROR DE CAPTURA" }, { "idUsuarioAutoriza", 0 },
@@ -473,6 +473,29 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string cancelada = Llamar("CancelarComprobanteVenta", cancelar);
             Assert.True(cancelada.StartsWith("{success:true"), cancelada);
             Assert.Equal(2, Convert.ToInt32(Escalar("select estatus from tblCFD where UUID = '" + uuid + "'")));
+        }
+
+        [Fact]
+        public void UnaFacturaCanceladaSeSincronizaConElSat()
+        {
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            try
+            {
+                // A-1 stamped, then cancelled on the cancellation screen: the audit lists it until the SAT reports it cancelled. Its
+                // series is a demo one of PAC 4, whose client cancels a demo CFDI locally only (PAC.Cancelar makes no call), so the
+                // SAT's status query, made by the sync, still finds it in force, and it stays listed with no SAT cancellation date.
+                Timbrar(xmls.NombreBaseDatos);
+                var serie = new Dictionary<string, object> { { "idSerie", 1 } };
+                Assert.Equal("[{\"Folio\":1,\"Serie\":\"A\"}]", Llamar("ObtenerCFDISCancelados", serie, controlador: "FiscalController"));
+                Assert.Equal("{success:true}", Llamar("SincronizarCFDICancelado", serie));
+                Assert.Equal(DBNull.Value, Escalar("select fechaCancelacionSAT from tblDocumentosVentasEmitidos where id = 1"));
+                Assert.Equal("[{\"Folio\":1,\"Serie\":\"A\"}]", Llamar("ObtenerCFDISCancelados", serie, controlador: "FiscalController"));
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
         }
 
         /// <summary>Series A made a CFDI series of the PAC stand-in, with the company's CSD, and its XMLs' database <paramref name="baseXml"/>.</summary>

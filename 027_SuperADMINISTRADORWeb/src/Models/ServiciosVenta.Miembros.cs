@@ -175,6 +175,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 throw new VelleLio.Base.Excepciones.VelleLioException("No se permite cancelar el Comprobante: " + venta.Serie + " " + venta.Folio + ", tiene movimientos en cartera de Clientes.", 0, "");
             venta.FechaCancelacion = fechaCancelacion.Date;
             venta.HoraCancelacion = DateTime.Now;
+            venta.Estado = false;
             venta.ObservacionesCancelacion = observaciones;
             venta.UsuarioCancela = new UsuarioDTO { Id = idUsuarioAutoriza > 0 ? idUsuarioAutoriza : int.Parse(sm.idUsuario.ToString()) };
             venta.EstatusCanceladoSAT = estadoCancelacionSAT;
@@ -1439,8 +1440,34 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void SincronizarCFDICancelado(int idSerie, string cadenaConexion, string currentDatabase)
         {
-            // Called from Controllers/VentasController.29.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.SincronizarCFDICancelado");
+            // The sync of the audit of cancelled CFDIs: each stamped sale of the series cancelled here whose cancellation the SAT
+            // has not recorded (the list of Fiscal/ObtenerCFDISCancelados) is asked of the SAT's status service through the series'
+            // PAC user (the one that cancelled it, as CancelarTimbre chooses it); those it answers cancelled take today as their SAT
+            // cancellation date (the query gives none), and leave the list.
+            var servicioCFD = (IServiciosCFD)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosCFD");
+            var documentos = new DataTable();
+            using (var conexion = new SqlConnection(cadenaConexion))
+            using (var comando = new SqlCommand("select d.id, c.id, c.emisorRFC, c.receptorRFC, c.totalImporte, c.UUID, case when s.pacDosSeleccionado = 1 and s.pac2 > 0 then s.usuarioPac2 else s.usuarioPac end, "
+                + "case when s.pacDosSeleccionado = 1 and s.pac2 > 0 then s.usarDatosPruebaPAC2 else s.usarDatosPruebaPAC end from tblDocumentosVentasEmitidos d "
+                + "inner join tblSeriesFoliosDocumentos s on s.idEmpresa = d.idEmpresa and s.idTipoDocto = d.idDocumentoVenta and s.serie = d.serie "
+                + "inner join tblCFD c on c.idDocumento = d.id and c.cfdEnviado = 1 "
+                + "where s.id = @idSerie and d.estado = 0 and d.fechaCancelacionSAT is null and isnull(c.UUID, '') <> ''", conexion))
+            {
+                comando.Parameters.AddWithValue("@idSerie", idSerie);
+                new SqlDataAdapter(comando).Fill(documentos);
+                conexion.Open();
+                foreach (DataRow r in documentos.Rows)
+                {
+                    if (servicioCFD.VerificarEstadoCfdiPAC(r[2].ToString(), r[3].ToString(), Convert.ToDecimal(r[4]), r[5].ToString(), r[6].ToString(), Convert.ToBoolean(r[7])).Estado != "Cancelado")
+                        continue;
+                    using (var cambio = new SqlCommand("update tblDocumentosVentasEmitidos set fechaCancelacionSAT = getdate() where id = @p0; update tblCFD set fechaCancelacionsat = getdate() where id = @p1", conexion))
+                    {
+                        cambio.Parameters.AddWithValue("@p0", r[0]);
+                        cambio.Parameters.AddWithValue("@p1", r[1]);
+                        cambio.ExecuteNonQuery();
+                    }
+                }
+            }
         }
 
         public string ValidarComprobanteCopiado(int idTipo, string serie, long folio, bool esamsarentasalida = false, int idEmp = 0, int idSuc = 0, bool esamsarentaentrada = false)
