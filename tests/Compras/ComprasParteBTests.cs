@@ -246,5 +246,32 @@ namespace SuperADMINISTRADOR.Tests.Compras
             foreach (string dato in new[] { "TORNILLERIA", "50.00" })
                 Assert.True(impreso.Contains(dato), impreso);
         }
+
+        static void ImprimirComprasProducto()
+        {
+            // 015 Compras/ComprasProducto: in detail, by branch, by quantity; March 2024.
+            string json = "{\"NombreReporte\":\"COMPRAS POR PRODUCTO\",\"Contenido\":1,\"Orden\":1,\"OrdenadoPor\":1,\"StrWhere\":\"\",\"RangoFechas\":\"Del 01/03/2024 al 31/03/2024\"}";
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.GuardarParametroComprasProducto(json, "2024/03/01", "2024/03/31"));
+        }
+
+        [Fact]
+        public void ComprasPorProductoSumanLasDelPeriodoNoCanceladas()
+        {
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (1, 'FACTURA DE COMPRA')");
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T2', 'TUERCA')");
+            foreach (string compra in new[] { "1, '20240305', null", "2, '20240320', null", "3, '20240321', '20240322'", "4, '20240402', null" })
+                Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, fechaCancelacion, estado, idProveedor) values (1, 1, 1, 'A', " + compra + ", 1, 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (1, 1, 10, 50, 58)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (2, 1, 4, 20, 23.2)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (2, 2, 3, 33, 38.28)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (3, 1, 100, 999, 999)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (4, 1, 200, 888, 888)");
+
+            string impreso = Respuesta(ImprimirComprasProducto);
+            foreach (string dato in new[] { "TORNILLO", "TUERCA", "70.00", "33.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+            Assert.False(impreso.Contains("999") || impreso.Contains("888"), impreso);
+        }
     }
 }

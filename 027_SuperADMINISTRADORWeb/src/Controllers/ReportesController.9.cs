@@ -418,7 +418,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = Parametros.ExtraParams.Split('|');
             else if (p.ParameterType.IsClass && p.ParameterType != typeof(string) && (n == "parametros" || n == "rptparametros" || n == "extraparams") && !string.IsNullOrEmpty(Parametros.Seleccion))
                 valor = JsonManager.ConvertJsonToObject(p.ParameterType, Parametros.Seleccion);
-            else if (p.ParameterType == typeof(int) && n == "ordenado" && !string.IsNullOrEmpty(Parametros.ExtraParams))
+            else if (p.ParameterType == typeof(int) && (n == "ordenado" || n == "idordenado") && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = int.Parse(Parametros.ExtraParams.Split('|')[0]);
             else if (p.ParameterType == typeof(bool) && n == "solopagos" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = bool.Parse(Parametros.ExtraParams);

@@ -383,19 +383,12 @@ namespace SuperADMINISTRADOR.Web.Models
                 throw new VelleLioException("No se encontró el comprobante, verifique.");
         }
 
-        // Called by ComprasController (ObtenerComprasEXCEL, GuardarParametroComprasProducto), but the layout
-        // each needs is written nowhere: the client's 22 column flags (Col1..Col22) and its filter aliases
-        // for the purchases spreadsheet, and the query of the purchases-by-product report (rptComprasProducto,
-        // which no report key prints).
+        // Called by ComprasController.ObtenerComprasEXCEL, but the layout it needs is written nowhere: the
+        // client's 22 column flags (Col1..Col22) and its filter aliases for the purchases spreadsheet.
 
         public void ObtenerComprasEXCEL(string where, string columnas, bool monedaNacional)
         {
             throw new NotImplementedException("ObtenerComprasEXCEL");
-        }
-
-        public void ObtenerComprasProducto(rptVentasProductoUI rptParametros, string fechaInicio, string fechaFin)
-        {
-            throw new NotImplementedException("ObtenerComprasProducto");
         }
     }
 }

@@ -93,5 +93,48 @@ namespace SuperADMINISTRADOR.Web.Models
                 return tabla;
             }
         }
+
+        /// <summary>
+        /// The purchases by product (015 ComprasProducto, printed by rptComprasProducto): each article's quantity, amount
+        /// (subtotal less the prorated discount) and total over the purchases of the dates that are not cancelled, one row an
+        /// article under the grouping chosen (OrdenadoPor 1 branch, 2 kind, 3 series, 6 supplier; else by article alone).
+        /// The screen's StrWhere is written for the sales' HQL aliases and is not applied here.
+        /// </summary>
+        public void ObtenerComprasProducto(rptVentasProductoUI rptParametros, string fechaInicio, string fechaFin)
+        {
+            DateTime inicio = DateTime.ParseExact(fechaInicio, "yyyy/MM/dd", null), fin = DateTime.ParseExact(fechaFin, "yyyy/MM/dd", null);
+            var filas = Consultar("select e.id, e.clave, e.nombre, s.id, s.clave, s.nombre, tc.id, tc.clave, tc.nombre, isnull(c.serie,''), p.id, p.clave, p.nombre, a.id, a.clave, a.nombre,"
+                + " sum(d.cantidad1), sum(d.subtotal - isnull(d.descuentoGlobalProrrateado,0)), sum(d.total)"
+                + " from tblDocumentosComprasEmitidosDetalle d inner join tblDocumentosComprasEmitidos c on c.id = d.idDocumentoCompraEmitido"
+                + " inner join tblArticulos a on a.id = d.idArticulo inner join tblEmpresas e on e.id = c.idEmpresa inner join tblSucursales s on s.id = c.idSucursal"
+                + " left join tblDocumentosCompras tc on tc.id = c.idDocumentoCompra left join tblProveedores p on p.id = c.idProveedor"
+                + " where c.fechaCancelacion is null and c.fechaEmision >= @p0 and c.fechaEmision < @p1"
+                + " group by e.id, e.clave, e.nombre, s.id, s.clave, s.nombre, tc.id, tc.clave, tc.nombre, isnull(c.serie,''), p.id, p.clave, p.nombre, a.id, a.clave, a.nombre",
+                inicio.Date, fin.Date.AddDays(1)).Rows.Cast<DataRow>().Select(r => new VentaProducto
+                {
+                    EmpresaId = Convert.ToInt32(r[0]), EmpresaClave = Convert.ToInt32(r[1]), EmpresaNombre = r[2].ToString(),
+                    SucursalId = Convert.ToInt32(r[3]), SucursalClave = Convert.ToInt32(r[4]), SucursalNombre = r[5].ToString(),
+                    TipoComprobanteId = r[6] is DBNull ? 0 : Convert.ToInt32(r[6]), TipoComprobanteClave = r[7] is DBNull ? 0 : Convert.ToInt32(r[7]), TipoComprobanteNombre = r[8].ToString(),
+                    Serie = r[9].ToString(), ClienteId = r[10] is DBNull ? 0 : Convert.ToInt32(r[10]), ClienteClave = r[11] is DBNull ? 0 : Convert.ToInt32(r[11]), ClienteNombre = r[12].ToString(),
+                    ArticuloId = Convert.ToInt32(r[13]), ArticuloClave = r[14].ToString(), ArticuloNombre = r[15].ToString(),
+                    CantidadVendida = Convert.ToDecimal(r[16]), Importe = Convert.ToDecimal(r[17]), SubtotalAntesDescuento = Convert.ToDecimal(r[17]), Total = Convert.ToDecimal(r[18])
+                }).ToList();
+            Func<VentaProducto, string> grupo = f => rptParametros.OrdenadoPor == 1 ? f.EmpresaId + "-" + f.SucursalId : rptParametros.OrdenadoPor == 2 ? f.TipoComprobanteId.ToString()
+                : rptParametros.OrdenadoPor == 3 ? f.Serie : rptParametros.OrdenadoPor == 6 ? f.ClienteId.ToString() : "";
+            var lista = filas.GroupBy(f => grupo(f) + "|" + f.ArticuloId).Select(g =>
+            {
+                VentaProducto v = g.First();
+                v.CantidadVendida = g.Sum(f => f.CantidadVendida);
+                v.Importe = v.SubtotalAntesDescuento = g.Sum(f => f.Importe);
+                v.Total = g.Sum(f => f.Total);
+                return v;
+            }).OrderBy(v => grupo(v)).ThenBy(v => rptParametros.Orden > 4 ? -v.Importe : -v.CantidadVendida).ToList();
+            System.Web.HttpContext.Current.Session["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = (rptParametros.NombreReporte ?? "").ToUpper(), TipoReporte = "true", Entidad = "rptComprasProducto", Hql = "",
+                IsTotalesDetalles = rptParametros.Contenido.ToString(), NombrePantalla = "", NumeroCeros = "", Rango = rptParametros.RangoFechas,
+                Seleccion = VelleLio.Base.View.JsonManager.ConvertObjectToJSON(rptParametros), ExtraParams = rptParametros.OrdenadoPor.ToString(), ListObject = lista
+            };
+        }
     }
 }
