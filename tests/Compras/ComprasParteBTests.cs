@@ -273,5 +273,28 @@ namespace SuperADMINISTRADOR.Tests.Compras
                 Assert.True(impreso.Contains(dato), impreso);
             Assert.False(impreso.Contains("999") || impreso.Contains("888"), impreso);
         }
+
+        static void GrabarOrdenEntrada()
+        {
+            // 015 OrdenEntradaVehiculos: the order as the screen's JSON, number 1 (taken in the branch).
+            var orden = new OrdenEntradaVehiculo
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Fecha = new DateTime(2024, 3, 10),
+                Vehiculo = new Vehiculo { Id = 1 }, Chofer = new Chofer { Id = 1 }, Proveedor = new ProveedorDTO { Id = 1 }, Contacto = "PEDRO", ActividadEquipo = "AFINACION"
+            };
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.GrabarOrdenEntradaVehiculo(JsonManager.ConvertObjectToJSON(orden)));
+        }
+
+        [Fact]
+        public void OrdenDeEntradaDeVehiculoSeGrabaConElSiguienteNumeroLibre()
+        {
+            Ejecutar("insert into tblVehiculos (clave, nombre) values (1, 'CAMIONETA')");
+            Ejecutar("insert into tblChoferes (clave, nombre) values (1, 'JUAN')");
+            Ejecutar("insert into tblOrdenEntradaVehiculo (idEmpresa, idSucursal, clave) values (1, 1, 1)");
+
+            Assert.Equal("{success:true,message:'2'}", Respuesta(GrabarOrdenEntrada));
+            Assert.Equal("2:1", Consultar("select clave, idVehiculo from tblOrdenEntradaVehiculo where id = 2"));
+            Assert.Equal("1:AFINACION", Consultar("select codigoUsuario, actividadEquipo from tblOrdenEntradaVehiculo where id = 2"));
+        }
     }
 }

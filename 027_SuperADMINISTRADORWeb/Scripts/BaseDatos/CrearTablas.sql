@@ -9011,3 +9011,25 @@ CREATE TABLE [dbo].[tblAsignacionesPresupuestoProyectosDetalle] (
     [importe] [decimal](18, 4) NOT NULL DEFAULT 0
 )
 GO
+-- #27 (n32): the vehicle's entry order from a supplier's workshop (OrdenEntradaVehiculo; CuentasPorPagar/GrabarOrdenEntradaVehiculo)
+CREATE TABLE [dbo].[tblOrdenEntradaVehiculo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [marcador] [int] NOT NULL DEFAULT 0,
+    [idVehiculo] [int] NULL,
+    [idChofer] [int] NULL,
+    [idProveedor] [int] NULL,
+    [contacto] [varchar](250) NULL,
+    [telefono] [varchar](50) NULL,
+    [actividadEquipo] [varchar](max) NULL,
+    [estadoVehiculo] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO

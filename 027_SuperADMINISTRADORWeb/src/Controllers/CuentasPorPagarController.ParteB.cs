@@ -42,5 +42,26 @@ namespace SuperADMINISTRADOR.Web.Controllers
             var servicio = (IServiciosCompra)ContextRegistry.GetContext().GetObject("ServiciosCompra");
             return new JsonDataResult(JsonManager.ConvertObjectToJSON(servicio.ObtenerContactosOrdenCompra(idProveedor), string.Empty));
         }
+
+        /// <summary>
+        /// The vehicle's entry order saved from 015 Ventas/ControlVehiculos/OrdenEntradaVehiculos (strJson, the order as JSON):
+        /// a new one through SaveSL (stamped, its number replaced by the next free when taken in its branch), else UpdateSL;
+        /// the screen reads success, and the message when it fails.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult GrabarOrdenEntradaVehiculo(string strJson)
+        {
+            var servicio = (SuperADMINISTRADOR.Web.Models.ServiciosOrdenEntradaVehiculo)ContextRegistry.GetContext().GetObject("ServiciosOrdenEntradaVehiculo");
+            var orden = (OrdenEntradaVehiculo)JsonManager.ConvertJsonToObject(typeof(OrdenEntradaVehiculo), strJson);
+            try
+            {
+                orden = orden.Id == 0 ? servicio.SaveSL(orden) : servicio.UpdateSL(orden);
+                return new JsonDataResult("{success:true,message:'" + orden.Id + "'}");
+            }
+            catch (System.Exception ex)
+            {
+                return new JsonDataResult("{success:false,message:'" + ex.Message.Replace("'", "") + "'}");
+            }
+        }
     }
 }
