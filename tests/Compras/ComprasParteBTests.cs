@@ -296,5 +296,25 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Assert.Equal("2:1", Consultar("select clave, idVehiculo from tblOrdenEntradaVehiculo where id = 2"));
             Assert.Equal("1:AFINACION", Consultar("select codigoUsuario, actividadEquipo from tblOrdenEntradaVehiculo where id = 2"));
         }
+
+        static void ImprimirCanceladasPagadas()
+        {
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.ImprimirComprasCanceladasPagadas("COMPRAS CANCELADAS Y PAGADAS Del 01/03/2024 al 31/03/2024", "20240301", "20240331", "", ""));
+        }
+
+        [Fact]
+        public void ComprasCanceladasPagadasSeImprimenLasCanceladasEnLasFechas()
+        {
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (1, 'FACTURA DE COMPRA')");
+            Ejecutar("insert into tblComprasCanceladasPagadas (idEmpresa, idSucursal, idTipoComprobante, serie, folio, fechaEmision, fechaCancelacion, total, importePagado, folioFactura, folioOtroCargo, idProveedor)"
+                + " values (1, 1, 1, 'A', 15, '20240301', '20240312', 1160, 500, 'FP9', 'FL3', 1)");
+            Ejecutar("insert into tblComprasCanceladasPagadas (idEmpresa, idSucursal, idTipoComprobante, serie, folio, fechaEmision, fechaCancelacion, total, importePagado, idProveedor)"
+                + " values (1, 1, 1, 'A', 16, '20240301', '20240402', 777, 777, 1)");
+
+            string impreso = Respuesta(ImprimirCanceladasPagadas);
+            foreach (string dato in new[] { "A15", "ACEROS DEL NORTE", "12/03/2024", "1,160.00", "500.00", "FP9", "FL3" })
+                Assert.True(impreso.Contains(dato), impreso);
+            Assert.False(impreso.Contains("A16"), impreso);
+        }
     }
 }

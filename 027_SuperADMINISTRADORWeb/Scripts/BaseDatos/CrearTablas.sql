@@ -9033,3 +9033,23 @@ CREATE TABLE [dbo].[tblOrdenEntradaVehiculo] (
     [codigoUsuario] [int] NULL
 )
 GO
+-- #27 (n32): purchases cancelled after being paid (CompraCanceladaPagada; ServiciosCompraCanceladaPagada.Registar, Compras/ImprimirComprasCanceladasPagadas)
+CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [fechaMovimiento] [datetime] NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [folioOtroCargo] [varchar](50) NULL,
+    [folioFactura] [varchar](50) NULL,
+    [idProveedor] [int] NULL
+)
+GO

@@ -253,5 +253,45 @@ namespace SuperADMINISTRADOR.Web.Controllers
         {
             return new[] { "Archivos", sm.idBaseDatos.ToString(), idEmpresa, idSucursal, "Compras", idSerie, "Archivos", tipo == 2 ? "Cedulas" : "Logotipos" };
         }
+
+        /// <summary>
+        /// The purchases cancelled after being paid (015 Compras/ComprasCanceladasPagadas): the rows that
+        /// ServiciosCompraCanceladaPagada.Registar keeps in tblComprasCanceladasPagadas, cancelled from fechaI to fechaF
+        /// (yyyyMMdd), of the series when given, and the screen's filter (its fields named as the rows' columns); printed by
+        /// rptComprasCanceladasPagadas.
+        /// </summary>
+        [SessionPerRequestFilter]
+        public ActionResult ImprimirComprasCanceladasPagadas(string nombreReporte, string fechaI, string fechaF, string where, string serie)
+        {
+            string sql = "select * from (select c.id, e.clave claveEmpresa, e.nombre nombreEmpresa, s.clave claveSucursal, s.nombre nombreSucursal, tc.clave claveTipoComprobante,"
+                + " tc.nombre nombreTipoComprobante, c.serie, c.folio, c.fechaEmision, c.fechaCancelacion, c.fechaMovimiento, c.subtotal, c.iva, c.total, c.importePagado,"
+                + " c.folioOtroCargo, c.folioFactura, p.clave claveProveedor, p.nombre nombreProveedor from tblComprasCanceladasPagadas c"
+                + " inner join tblEmpresas e on e.id = c.idEmpresa inner join tblSucursales s on s.id = c.idSucursal"
+                + " left join tblDocumentosCompras tc on tc.id = c.idTipoComprobante left join tblProveedores p on p.id = c.idProveedor) t"
+                + " where convert(varchar, fechaCancelacion, 112) between @p0 and @p1" + (string.IsNullOrEmpty(serie) ? "" : " and serie = @p2")
+                + (string.IsNullOrWhiteSpace(where) ? "" : " and " + where) + " order by claveEmpresa, claveSucursal, fechaCancelacion, serie, folio";
+            var lista = new List<CompraCanceladaPagada>();
+            var transaccion = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, transaccion.Connection, transaccion))
+            {
+                cmd.Parameters.AddWithValue("@p0", fechaI);
+                cmd.Parameters.AddWithValue("@p1", fechaF);
+                cmd.Parameters.AddWithValue("@p2", serie ?? "");
+                using (var dr = cmd.ExecuteReader())
+                    while (dr.Read())
+                        lista.Add(new CompraCanceladaPagada
+                        {
+                            Id = Convert.ToInt32(dr[0]), ClaveEmpresa = Convert.ToInt32(dr[1]), NombreEmpresa = dr[2].ToString(), ClaveSucursal = Convert.ToInt32(dr[3]),
+                            NombreSucursal = dr[4].ToString(), ClaveTipoComprobante = dr[5] is DBNull ? 0 : Convert.ToInt32(dr[5]), NombreTipoComprobante = dr[6].ToString(),
+                            Serie = dr[7].ToString(), Folio = Convert.ToInt64(dr[8]), FechaEmision = Convert.ToDateTime(dr[9]), FechaCancelacion = Convert.ToDateTime(dr[10]),
+                            FechaMovimiento = dr[11] is DBNull ? DateTime.MinValue : Convert.ToDateTime(dr[11]), Subtotal = Convert.ToDecimal(dr[12]), Iva = Convert.ToDecimal(dr[13]),
+                            Total = Convert.ToDecimal(dr[14]), ImportePagado = Convert.ToDecimal(dr[15]), FolioOtroCargo = dr[16].ToString(), FolioFactura = dr[17].ToString(),
+                            ClaveProveedor = dr[18] is DBNull ? 0 : Convert.ToInt32(dr[18]), NombreProveedor = dr[19].ToString()
+                        });
+            }
+            Session.Add("ImpresionListObject", lista);
+            Session.Add("ImpresionParametros", new ParametrosReporteDTO { Titulo = nombreReporte, TipoReporte = "true", Entidad = "ComprasCanceladasPagadas" });
+            return new JsonDataResult("{success:true}");
+        }
     }
 }
