@@ -3,7 +3,9 @@
 // of CuentasPorPagarTests run each action in a request and print through Reportes/Visualizador).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using ExcelDataReader;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.CuentasPorPagar;
 using SuperADMINISTRADOR.Tests.SqlServer;
@@ -315,6 +317,33 @@ namespace SuperADMINISTRADOR.Tests.Compras
             foreach (string dato in new[] { "A15", "ACEROS DEL NORTE", "12/03/2024", "1,160.00", "500.00", "FP9", "FL3" })
                 Assert.True(impreso.Contains(dato), impreso);
             Assert.False(impreso.Contains("A16"), impreso);
+        }
+
+        static void ExportarCompras()
+        {
+            // 015 PopupComprasExcel: March 2024 (the filter as the screen adds it), the columns Serie, Folio, supplier's name, article, quantity, total.
+            string columnas = string.Join(",", Enumerable.Range(1, 22).Select(i => new[] { 4, 5, 8, 13, 16, 22 }.Contains(i) ? "1" : "0"));
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerComprasEXCEL(" and (convert(varchar,doc.fechaemision,112) between '20240301' and '20240331') ", columnas, false));
+        }
+
+        [Fact]
+        public void ComprasAExcelEscribeLasColumnasElegidasDeLasComprasVigentes()
+        {
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+            foreach (string compra in new[] { "1, '20240305', null", "2, '20240320', '20240321'", "3, '20240402', null" })
+                Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, fechaCancelacion, estado, idProveedor) values (1, 1, 1, 'A', " + compra + ", 1, 1)");
+            foreach (int compra in new[] { 1, 2, 3 })
+                Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, cantidad1, subtotal, total) values (" + compra + ", 1, 'TORNILLO', 10, 50, 58)");
+
+            Assert.Equal("{success:true}", Respuesta(ExportarCompras));
+            var filas = new List<object[]>();
+            using (var stream = File.OpenRead(Path.Combine(aplicacion.Dominio.BaseDirectory, "ArchivosExcelCompras", "ComprasEXCEL.xls")))
+            using (var reader = ExcelReaderFactory.CreateBinaryReader(stream))
+                while (reader.Read())
+                    filas.Add(Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue).ToArray());
+            Assert.Equal(new object[] { "Serie", "Folio", "Nombre", "Articulo", "Cantidad", "Total" }, filas[0]);
+            Assert.Equal(new object[] { "A", 1d, "ACEROS DEL NORTE", "T1", 10d, 58d }, filas[1]);
+            Assert.Equal(2, filas.Count);
         }
     }
 }

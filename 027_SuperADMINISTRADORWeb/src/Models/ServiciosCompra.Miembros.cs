@@ -382,13 +382,5 @@ namespace SuperADMINISTRADOR.Web.Models
             if (sesion.CreateSQLQuery("delete from tblDocumentosComprasEmitidos where id = :id").SetInt64("id", entity.Id).ExecuteUpdate() == 0)
                 throw new VelleLioException("No se encontró el comprobante, verifique.");
         }
-
-        // Called by ComprasController.ObtenerComprasEXCEL, but the layout it needs is written nowhere: the
-        // client's 22 column flags (Col1..Col22) and its filter aliases for the purchases spreadsheet.
-
-        public void ObtenerComprasEXCEL(string where, string columnas, bool monedaNacional)
-        {
-            throw new NotImplementedException("ObtenerComprasEXCEL");
-        }
     }
 }

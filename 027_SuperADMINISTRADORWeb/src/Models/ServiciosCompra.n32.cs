@@ -136,5 +136,46 @@ namespace SuperADMINISTRADOR.Web.Models
                 Seleccion = VelleLio.Base.View.JsonManager.ConvertObjectToJSON(rptParametros), ExtraParams = rptParametros.OrdenadoPor.ToString(), ListObject = lista
             };
         }
+
+        /// <summary>
+        /// The purchases spreadsheet (015 Compras/PopupComprasExcel), written as ArchivosExcelCompras/ComprasEXCEL.xls where the
+        /// screen opens it: the lines of the purchases in force that the screen's filter keeps ("and ..." over the aliases of
+        /// the sales spreadsheet's filters, which the screen reuses: doc the purchase, det its line, emp, suc, cli the supplier,
+        /// tcv the kind of document, mon, art, cat), the columns whose flag of columnas ("1,0,...", Col1..Col22) is 1; amounts
+        /// in pesos (by the exchange rate) when monedaNacional.
+        /// </summary>
+        public void ObtenerComprasEXCEL(string where, string columnas, bool monedaNacional)
+        {
+            string tc = monedaNacional ? " * isnull(doc.tipoCambio,1)" : "";
+            string[] encabezados = { "Empresa", "Sucursal", "Comprobante", "Serie", "Folio", "Fecha", "Proveedor", "Nombre", "RFC", "Factura proveedor", "Moneda",
+                "Tipo de cambio", "Articulo", "Descripcion", "Categoria", "Cantidad", "Unidad", "Costo", "Descuento", "Subtotal", "IVA", "Total" };
+            string[] campos = { "emp.clave", "suc.clave", "tcv.nombre", "isnull(doc.serie,'')", "doc.folio", "doc.fechaEmision", "cli.clave", "cli.nombre", "cli.rfc",
+                "doc.facturaProveedor", "mon.nombre", "doc.tipoCambio", "art.clave", "det.descripcion", "cat.nombre", "det.cantidad1", "det.unidadMedida1Nombre",
+                "det.precioBase" + tc, "isnull(det.descuentoGlobalProrrateado,0)" + tc, "det.subtotal" + tc, "isnull(det.ivaProrra,0)" + tc, "det.total" + tc };
+            string[] marcas = (columnas ?? "").Split(',');
+            int[] elegidas = Enumerable.Range(0, campos.Length).Where(i => i < marcas.Length && marcas[i].Trim() == "1").ToArray();
+            if (elegidas.Length == 0) elegidas = Enumerable.Range(0, campos.Length).ToArray();
+            DataTable tabla = Consultar("select " + string.Join(", ", elegidas.Select(i => campos[i]))
+                + " from tblDocumentosComprasEmitidosDetalle det inner join tblDocumentosComprasEmitidos doc on doc.id = det.idDocumentoCompraEmitido"
+                + " inner join tblEmpresas emp on emp.id = doc.idEmpresa inner join tblSucursales suc on suc.id = doc.idSucursal"
+                + " left join tblDocumentosCompras tcv on tcv.id = doc.idDocumentoCompra left join tblProveedores cli on cli.id = doc.idProveedor"
+                + " left join tblMonedas mon on mon.id = doc.idMoneda left join tblArticulos art on art.id = det.idArticulo left join tblCategoriasArticulos cat on cat.id = art.idCategoria"
+                + " where doc.fechaCancelacion is null " + (where ?? "") + " order by emp.clave, suc.clave, doc.serie, doc.folio, det.id");
+            string carpeta = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ArchivosExcelCompras");
+            System.IO.Directory.CreateDirectory(carpeta);
+            using (var excel = new Bytescout.XLS.XLSDocument())
+            {
+                Bytescout.XLS.Worksheet hoja = excel.WorkBook.Worksheets.Add("Compras");
+                for (int c = 0; c < elegidas.Length; c++)
+                    hoja.Cell(0, c).Value = encabezados[elegidas[c]];
+                for (int f = 0; f < tabla.Rows.Count; f++)
+                    for (int c = 0; c < elegidas.Length; c++)
+                        hoja.Cell(f + 1, c).Value = tabla.Rows[f][c] is DateTime ? ((DateTime)tabla.Rows[f][c]).ToString("dd/MM/yyyy")
+                            : tabla.Rows[f][c] is decimal ? (object)Convert.ToDouble(tabla.Rows[f][c]) : tabla.Rows[f][c];
+                string archivo = System.IO.Path.Combine(carpeta, "ComprasEXCEL.xls");
+                if (System.IO.File.Exists(archivo)) System.IO.File.Delete(archivo);
+                excel.SaveAs(archivo);
+            }
+        }
     }
 }
