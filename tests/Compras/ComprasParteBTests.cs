@@ -3,7 +3,9 @@
 // of CuentasPorPagarTests run each action in a request and print through Reportes/Visualizador).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using ExcelDataReader;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.CuentasPorPagar;
 using SuperADMINISTRADOR.Tests.SqlServer;
@@ -245,6 +247,103 @@ namespace SuperADMINISTRADOR.Tests.Compras
             string impreso = Respuesta(ImprimirComprasNetas);
             foreach (string dato in new[] { "TORNILLERIA", "50.00" })
                 Assert.True(impreso.Contains(dato), impreso);
+        }
+
+        static void ImprimirComprasProducto()
+        {
+            // 015 Compras/ComprasProducto: in detail, by branch, by quantity; March 2024.
+            string json = "{\"NombreReporte\":\"COMPRAS POR PRODUCTO\",\"Contenido\":1,\"Orden\":1,\"OrdenadoPor\":1,\"StrWhere\":\"\",\"RangoFechas\":\"Del 01/03/2024 al 31/03/2024\"}";
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.GuardarParametroComprasProducto(json, "2024/03/01", "2024/03/31"));
+        }
+
+        [Fact]
+        public void ComprasPorProductoSumanLasDelPeriodoNoCanceladas()
+        {
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (1, 'FACTURA DE COMPRA')");
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T2', 'TUERCA')");
+            foreach (string compra in new[] { "1, '20240305', null", "2, '20240320', null", "3, '20240321', '20240322'", "4, '20240402', null" })
+                Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, fechaCancelacion, estado, idProveedor) values (1, 1, 1, 'A', " + compra + ", 1, 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (1, 1, 10, 50, 58)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (2, 1, 4, 20, 23.2)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (2, 2, 3, 33, 38.28)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (3, 1, 100, 999, 999)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, cantidad1, subtotal, total) values (4, 1, 200, 888, 888)");
+
+            string impreso = Respuesta(ImprimirComprasProducto);
+            foreach (string dato in new[] { "TORNILLO", "TUERCA", "70.00", "33.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+            Assert.False(impreso.Contains("999") || impreso.Contains("888"), impreso);
+        }
+
+        static void GrabarOrdenEntrada()
+        {
+            // 015 OrdenEntradaVehiculos: the order as the screen's JSON, number 1 (taken in the branch).
+            var orden = new OrdenEntradaVehiculo
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Fecha = new DateTime(2024, 3, 10),
+                Vehiculo = new Vehiculo { Id = 1 }, Chofer = new Chofer { Id = 1 }, Proveedor = new ProveedorDTO { Id = 1 }, Contacto = "PEDRO", ActividadEquipo = "AFINACION"
+            };
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.GrabarOrdenEntradaVehiculo(JsonManager.ConvertObjectToJSON(orden)));
+        }
+
+        [Fact]
+        public void OrdenDeEntradaDeVehiculoSeGrabaConElSiguienteNumeroLibre()
+        {
+            Ejecutar("insert into tblVehiculos (clave, nombre) values (1, 'CAMIONETA')");
+            Ejecutar("insert into tblChoferes (clave, nombre) values (1, 'JUAN')");
+            Ejecutar("insert into tblOrdenEntradaVehiculo (idEmpresa, idSucursal, clave) values (1, 1, 1)");
+
+            Assert.Equal("{success:true,message:'2'}", Respuesta(GrabarOrdenEntrada));
+            Assert.Equal("2:1", Consultar("select clave, idVehiculo from tblOrdenEntradaVehiculo where id = 2"));
+            Assert.Equal("1:AFINACION", Consultar("select codigoUsuario, actividadEquipo from tblOrdenEntradaVehiculo where id = 2"));
+        }
+
+        static void ImprimirCanceladasPagadas()
+        {
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.ImprimirComprasCanceladasPagadas("COMPRAS CANCELADAS Y PAGADAS Del 01/03/2024 al 31/03/2024", "20240301", "20240331", "", ""));
+        }
+
+        [Fact]
+        public void ComprasCanceladasPagadasSeImprimenLasCanceladasEnLasFechas()
+        {
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre) values (1, 'FACTURA DE COMPRA')");
+            Ejecutar("insert into tblComprasCanceladasPagadas (idEmpresa, idSucursal, idTipoComprobante, serie, folio, fechaEmision, fechaCancelacion, total, importePagado, folioFactura, folioOtroCargo, idProveedor)"
+                + " values (1, 1, 1, 'A', 15, '20240301', '20240312', 1160, 500, 'FP9', 'FL3', 1)");
+            Ejecutar("insert into tblComprasCanceladasPagadas (idEmpresa, idSucursal, idTipoComprobante, serie, folio, fechaEmision, fechaCancelacion, total, importePagado, idProveedor)"
+                + " values (1, 1, 1, 'A', 16, '20240301', '20240402', 777, 777, 1)");
+
+            string impreso = Respuesta(ImprimirCanceladasPagadas);
+            foreach (string dato in new[] { "A15", "ACEROS DEL NORTE", "12/03/2024", "1,160.00", "500.00", "FP9", "FL3" })
+                Assert.True(impreso.Contains(dato), impreso);
+            Assert.False(impreso.Contains("A16"), impreso);
+        }
+
+        static void ExportarCompras()
+        {
+            // 015 PopupComprasExcel: March 2024 (the filter as the screen adds it), the columns Serie, Folio, supplier's name, article, quantity, total.
+            string columnas = string.Join(",", Enumerable.Range(1, 22).Select(i => new[] { 4, 5, 8, 13, 16, 22 }.Contains(i) ? "1" : "0"));
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerComprasEXCEL(" and (convert(varchar,doc.fechaemision,112) between '20240301' and '20240331') ", columnas, false));
+        }
+
+        [Fact]
+        public void ComprasAExcelEscribeLasColumnasElegidasDeLasComprasVigentes()
+        {
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+            foreach (string compra in new[] { "1, '20240305', null", "2, '20240320', '20240321'", "3, '20240402', null" })
+                Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, fechaCancelacion, estado, idProveedor) values (1, 1, 1, 'A', " + compra + ", 1, 1)");
+            foreach (int compra in new[] { 1, 2, 3 })
+                Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, cantidad1, subtotal, total) values (" + compra + ", 1, 'TORNILLO', 10, 50, 58)");
+
+            Assert.Equal("{success:true}", Respuesta(ExportarCompras));
+            var filas = new List<object[]>();
+            using (var stream = File.OpenRead(Path.Combine(aplicacion.Dominio.BaseDirectory, "ArchivosExcelCompras", "ComprasEXCEL.xls")))
+            using (var reader = ExcelReaderFactory.CreateBinaryReader(stream))
+                while (reader.Read())
+                    filas.Add(Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue).ToArray());
+            Assert.Equal(new object[] { "Serie", "Folio", "Nombre", "Articulo", "Cantidad", "Total" }, filas[0]);
+            Assert.Equal(new object[] { "A", 1d, "ACEROS DEL NORTE", "T1", 10d, 58d }, filas[1]);
+            Assert.Equal(2, filas.Count);
         }
     }
 }

@@ -9011,3 +9011,45 @@ CREATE TABLE [dbo].[tblAsignacionesPresupuestoProyectosDetalle] (
     [importe] [decimal](18, 4) NOT NULL DEFAULT 0
 )
 GO
+-- #27 (n32): the vehicle's entry order from a supplier's workshop (OrdenEntradaVehiculo; CuentasPorPagar/GrabarOrdenEntradaVehiculo)
+CREATE TABLE [dbo].[tblOrdenEntradaVehiculo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [marcador] [int] NOT NULL DEFAULT 0,
+    [idVehiculo] [int] NULL,
+    [idChofer] [int] NULL,
+    [idProveedor] [int] NULL,
+    [contacto] [varchar](250) NULL,
+    [telefono] [varchar](50) NULL,
+    [actividadEquipo] [varchar](max) NULL,
+    [estadoVehiculo] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+-- #27 (n32): purchases cancelled after being paid (CompraCanceladaPagada; ServiciosCompraCanceladaPagada.Registar, Compras/ImprimirComprasCanceladasPagadas)
+CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [fechaCancelacion] [datetime] NULL,
+    [fechaMovimiento] [datetime] NULL,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importePagado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [folioOtroCargo] [varchar](50) NULL,
+    [folioFactura] [varchar](50) NULL,
+    [idProveedor] [int] NULL
+)
+GO
