@@ -294,6 +294,32 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.DoesNotContain("999", impresion);
         }
 
+        /// <summary>
+        /// Net sales by line (015 VentasNetas: its 28 values, today, by company and branch, two line levels, level 1 filtered
+        /// on key 10): the screws' subline (T1, 2 x 100.00 in each invoice) prints under its line with A1 and A2; the nuts' line
+        /// (T2, key 20) is filtered out.
+        /// </summary>
+        [Fact]
+        public void LasVentasNetasSeImprimenPorLinea()
+        {
+            DosFacturas();
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'); insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'TORNILLOS', 2, '10 01'); insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (20, 'TUERCAS', 1, '20')");
+            ventas.Ejecutar("insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) select id, null, clave, 0 from tblNiveles where numeroNivel = 1; " +
+                            "insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) select id, (select id from tblNiveles where clave = 10), 10, 1 from tblNiveles where nombre = 'TORNILLOS'");
+            ventas.Ejecutar("update tblArticulos set idLinea = (select id from tblNiveles where nombre = 'TORNILLOS') where clave = 'T1'; update tblArticulos set idLinea = (select id from tblNiveles where clave = 20) where clave = 'T2'");
+            string hoy = DateTime.Today.ToString("yyyy-MM-dd");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", string.Join("|", new[]
+            {
+                "VENTAS NETAS", hoy, hoy, "3", hoy, hoy, "1", "vd.Empresa.Clave*vd.Sucursal.Clave", "1", "False", "False", "1", "", "2",
+                "10", "", "", "", "", "2", "", "", " HOY", "", "false", "False", "", ""
+            }) } };
+            string impresion = ventas.Llamar("GuardarParametrosVentasNetasSL", llamada, true);
+            Assert.Contains("VENTAS NETAS HOY", impresion);
+            Assert.Contains("TORNILLOS", impresion);
+            Assert.Contains("400.00", impresion);
+            Assert.DoesNotContain("TUERCAS", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -1305,12 +1305,6 @@ namespace SuperADMINISTRADOR.Web.Models
             GuardarParametrosImpresion("rptVentasBonos", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasBonos(rptParametros));
         }
 
-        public IList<VentaNeta> ObtenerVentasNetas(IList<Linea> lineas, string fechaInicio, string fechaFin, string where, int tipoAcumulado, string fechaAcumuladoInicio, string fechaAcumuladoFin, string tipoFiltro, int lineasSel, int totalLineas)
-        {
-            // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasNetas");
-        }
-
         public IList<VentaDetalleArticulosFactura> ObtenerVentasPorArticuloFactura(int empresa, int sucursal, int comprobante, string serie, long folio, string fechaInicio, string fechaFin, string whereFiltros, string rutaArchivo, string dam, string idSuc)
         {
             // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
