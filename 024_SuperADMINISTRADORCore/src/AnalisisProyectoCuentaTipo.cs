@@ -8,7 +8,7 @@ namespace SuperADMINISTRADOR.Core
     /// Project analysis grouped by account type: the type and the analysed accounts under it. Server side of the client class of the same name (same properties).
     /// </summary>
     [DataContract]
-    public class AnalisisProyectoCuentaTipo
+    public class AnalisisProyectoCuentaTipo : AnalisisProyectoCalculo
     {
         private CuentaProyectoTipo _cuentaTipo;
         private IList<AnalisisProyectoCuenta> _detalle;

@@ -55,7 +55,6 @@ namespace SuperADMINISTRADOR.Core
             get { return _importe; }
             set { _importe = value; }
         }
-        [DataMember]
         public ProyectoTiempo ProyectoTiempo
         {
             get { return _proyectoTiempo; }

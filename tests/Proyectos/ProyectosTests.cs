@@ -4,6 +4,7 @@
 // (Proyectos/ObtenerCuentasProyecto); a phase's budget per account kept and found (Proyectos/BuscarAsignacionPresupuestoProyecto).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Core.DataInterfaces;
 using SuperADMINISTRADOR.Tests.SqlServer;
@@ -168,6 +169,158 @@ namespace SuperADMINISTRADOR.Tests.Proyectos
             Assert.Equal(new object[] { "OBRA", "P-01" }, new object[] { asignacion.Fase.Nombre, asignacion.Proyecto.Clave });
             var linea = Assert.Single(asignacion.Detalle);
             Assert.Equal(new object[] { "MATERIALES ELECTRICOS", "CABLEADO", 15000m }, new object[] { linea.CuentaProyecto.Nombre, linea.Concepto, linea.Importe });
+        }
+
+        /// <summary>A project P-01 with phases DISEÑO and OBRA, accounts of two kinds and OBRA's budget, as the saves above keep them.</summary>
+        void PresupuestoDeLaObra()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, costoHora) values (1, 'ADMIN', 'a', 0), (2, 'RESIDENTE', 'r', 250)");
+            Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'ABARROTES ACME', 1, 1)");
+            Ejecutar("insert into tblProyectos (clave, nombre, idEmpresa, idSucursal, idCliente, fechaInicio, fechaFin) values ('P-01', 'REMODELACION DE TIENDA', 1, 1, 1, '20260302', '20260430')");
+            Ejecutar("insert into tblFasesProyectos (idProyecto, clave, nombre, fechaInicio, fechaFin) values (1, 1, 'DISEÑO', '20260302', '20260306'), (1, 2, 'OBRA', '20260309', '20260430')");
+            Ejecutar("insert into tblCuentasProyectosTipos (clave, nombre) values (1, 'Ingresos'), (2, 'Costo de Materiales'), (3, 'Costo de Salarios'), (4, 'Viajes'), (5, 'Otros Gastos')");
+            Ejecutar("insert into tblCuentasProyectos (clave, nombre, idCuentaTipo) values (1, 'MATERIALES ELECTRICOS', 2), (2, 'MANO DE OBRA', 3)");
+            Ejecutar("insert into tblAsignacionesPresupuestoProyectos (idEmpresa, idSucursal, idProyecto, idFaseProyecto) values (1, 1, 1, 2)");
+            Ejecutar("insert into tblAsignacionesPresupuestoProyectosDetalle (idAsignacionPresupuestoProyecto, orden, idCuentaProyecto, concepto, importe) values (1, 1, 1, 'CABLEADO', 15000), (1, 2, 2, 'INSTALACION', 8000)");
+        }
+
+        static System.Web.Mvc.ActionResult Guardar(Func<SuperADMINISTRADOR.Web.Controllers.ProyectosController, string, System.Web.Mvc.ActionResult> accion, string json)
+        {
+            VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+            var c = new SuperADMINISTRADOR.Web.Controllers.ProyectosController();
+            c.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), c);
+            return accion(c, VelleLio.Base.Security.EncryptionHelper.Base64Encode(json));
+        }
+
+        static AsignacionPresupuestoProyectoDetalle LineaDelPresupuesto(long id)
+        {
+            return (AsignacionPresupuestoProyectoDetalle)((SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosAsignacionPresupuestoProyectoDetalle)ContextRegistry.GetContext().GetObject("ServiciosAsignacionPresupuestoProyectoDetalle")).FindById(id);
+        }
+
+        static void GuardarYBuscarTiempos()
+        {
+            // 015 Proyectos/CapturaTiempos: the user's cost per hour, then the save with the hours × that cost per activity.
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ProyectosController().ObtenerCostoHoraUsuario(2));
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            var tiempo = new ProyectoTiempo
+            {
+                Proyecto = new Proyecto { Id = 1 }, Fase = new FaseProyecto { Id = 2 }, Usuario = new UsuarioDTO { Id = 2 },
+                Actividades = new List<ProyectoTiempoDetalle>
+                {
+                    new ProyectoTiempoDetalle { Fecha = new DateTime(2026, 3, 9), Actividad = "TRAZO", Cantidad = 4, Costo = 250, Importe = 1000, PresupuestoDetalle = new AsignacionPresupuestoProyectoDetalle { Id = 2 } },
+                    new ProyectoTiempoDetalle { Fecha = new DateTime(2026, 3, 10), Actividad = "TENDIDO", Cantidad = 2, Costo = 250, Importe = 500, PresupuestoDetalle = new AsignacionPresupuestoProyectoDetalle { Id = 2 } },
+                },
+            };
+            EnPeticion(() => Guardar((c, e) => c.GuardarActualizarProyectoTiempo(e), JsonManager.ConvertObjectToJSON(tiempo)));
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            // Behind the licence check: what ServiciosProyectoTiempo.SaveSL does after it.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                foreach (ProyectoTiempoDetalle d in tiempo.Actividades) { d.ProyectoTiempo = tiempo; d.PresupuestoDetalle = LineaDelPresupuesto(d.PresupuestoDetalle.Id); }
+                ((IProyectoTiempoDAO)ContextRegistry.GetContext().GetObject("ProyectoTiempoDAO")).Save(tiempo);
+                return new System.Web.Mvc.EmptyResult();
+            });
+            var buscado = new ProyectoTiempo { Proyecto = new Proyecto { Id = 1 }, Fase = new FaseProyecto { Id = 2 }, Usuario = new UsuarioDTO { Id = 2 } };
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ProyectosController().BuscarProyectoTiempo(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(buscado))));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LosTiemposDelUsuarioSeGuardanPorActividadYSeEncuentranPorProyectoFaseYUsuario()
+        {
+            PresupuestoDeLaObra();
+
+            aplicacion.Ejecutar(GuardarYBuscarTiempos);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("{success:'true', message:250.00 }", respuesta[0]);
+            Assert.StartsWith("false|La empresa no cuenta con una clave", respuesta[1]);
+            var tiempo = (ProyectoTiempo)JsonManager.ConvertJsonToObject(typeof(ProyectoTiempo), respuesta[2]);
+            Assert.Equal(new object[] { "OBRA", "RESIDENTE" }, new object[] { tiempo.Fase.Nombre, tiempo.Usuario.Nombre });
+            Assert.Equal(new[] { "TRAZO 4 1000 INSTALACION", "TENDIDO 2 500 INSTALACION" },
+                tiempo.Actividades.Select(a => a.Actividad + " " + a.Cantidad.ToString("0") + " " + a.Importe.ToString("0") + " " + a.PresupuestoDetalle.Concepto));
+        }
+
+        static void GuardarYBuscarGastos()
+        {
+            var gasto = new ProyectoGasto
+            {
+                Proyecto = new Proyecto { Id = 1 }, Fase = new FaseProyecto { Id = 2 },
+                Detalle = new List<ProyectoGastoDetalle>
+                {
+                    new ProyectoGastoDetalle { Fecha = new DateTime(2026, 3, 9), Concepto = "CABLE CALIBRE 12", Costo = 3000, PresupuestoDetalle = new AsignacionPresupuestoProyectoDetalle { Id = 1 } },
+                    new ProyectoGastoDetalle { Fecha = new DateTime(2026, 3, 11), Concepto = "CONTACTOS", Costo = 500, PresupuestoDetalle = new AsignacionPresupuestoProyectoDetalle { Id = 1 } },
+                },
+            };
+            EnPeticion(() => Guardar((c, e) => c.GuardarActualizarProyectoGasto(e), JsonManager.ConvertObjectToJSON(gasto)));
+            string respuestas = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            // Behind the licence check: what ServiciosProyectoGasto.SaveSL does after it.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                foreach (ProyectoGastoDetalle d in gasto.Detalle) { d.ProyectoGasto = gasto; d.PresupuestoDetalle = LineaDelPresupuesto(d.PresupuestoDetalle.Id); }
+                ((IProyectoGastoDAO)ContextRegistry.GetContext().GetObject("ProyectoGastoDAO")).Save(gasto);
+                return new System.Web.Mvc.EmptyResult();
+            });
+            var buscado = new ProyectoGasto { Proyecto = new Proyecto { Id = 1 }, Fase = new FaseProyecto { Id = 2 } };
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ProyectosController().BuscarProyectoGasto(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(buscado))));
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LosGastosDeLaFaseSeGuardanPorLineaDelPresupuestoYSeEncuentranPorProyectoYFase()
+        {
+            PresupuestoDeLaObra();
+
+            aplicacion.Ejecutar(GuardarYBuscarGastos);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.StartsWith("false|La empresa no cuenta con una clave", respuesta[0]);
+            var gasto = (ProyectoGasto)JsonManager.ConvertJsonToObject(typeof(ProyectoGasto), respuesta[1]);
+            Assert.Equal(new[] { "09/03/2026 CABLE CALIBRE 12 3000 CABLEADO", "11/03/2026 CONTACTOS 500 CABLEADO" },
+                gasto.Detalle.Select(d => d.FechaRender + " " + d.Concepto + " " + d.Costo.ToString("0") + " " + d.PresupuestoDetalle.Concepto));
+        }
+
+        static void AnalizarEImprimir()
+        {
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ProyectosController().ObtenerAnalisisProyecto(1));
+            string analisis = (string)AppDomain.CurrentDomain.GetData("respuesta");
+            // The print button sends the analysis shown back (Base64 JSON), then opens the viewer.
+            EnPeticion(() =>
+            {
+                var r = Guardar((c, e) => c.GuardarParametrosAnalisisProyecto(e), analisis);
+                var renglones = (List<object>)System.Web.HttpContext.Current.Session["ImpresionListObject"];
+                AppDomain.CurrentDomain.SetData("renglones", string.Join(";", renglones.Select(o => JsonManager.ConvertObjectToJSON(o)).ToArray()));
+                return r;
+            });
+            AppDomain.CurrentDomain.SetData("respuesta", analisis + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void ElAnalisisDelProyectoComparaElPresupuestoConLosGastosYTiemposPorFaseTipoYCuenta()
+        {
+            PresupuestoDeLaObra();
+            Ejecutar("insert into tblProyectosGastos (idProyecto, idFaseProyecto) values (1, 2)");
+            Ejecutar("insert into tblProyectosGastosDetalle (idProyectoGasto, idAsignacionPresupuestoProyectoDetalle, fecha, concepto, costo) values (1, 1, '20260309', 'CABLE', 3000), (1, 1, '20260311', 'CONTACTOS', 500)");
+            Ejecutar("insert into tblProyectosTiempos (idProyecto, idFaseProyecto, idUsuario) values (1, 2, 2)");
+            Ejecutar("insert into tblProyectosTiemposDetalle (idProyectoTiempo, idAsignacionPresupuestoProyectoDetalle, fecha, actividad, cantidad, costo, importe) values (1, 2, '20260309', 'TRAZO', 4, 250, 1000)");
+
+            aplicacion.Ejecutar(AnalizarEImprimir);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            var analisis = (AnalisisProyecto)JsonManager.ConvertJsonToObject(typeof(AnalisisProyecto), respuesta[0]);
+            Assert.Equal(new object[] { "P-01", 23000m, 4500m }, new object[] { analisis.Proyecto.Clave, analisis.Presupuesto, analisis.Real });
+            Assert.Equal(new[] { "DISEÑO 0 0", "OBRA 23000 4500" }, analisis.Detalle.Select(f => f.ProyectoFase.Nombre + " " + f.Presupuesto.ToString("0") + " " + f.Real.ToString("0")));
+            var obra = analisis.Detalle[1].Detalle;
+            Assert.Equal(new[] { "Ingresos", "Costo de Materiales", "Costo de Salarios", "Viajes", "Otros Gastos" }, obra.Select(t => t.CuentaTipo.Nombre));
+            Assert.Equal(new[] { "MATERIALES ELECTRICOS CABLEADO 15000 3500", "MANO DE OBRA INSTALACION 8000 1000" },
+                obra.SelectMany(t => t.Detalle).Select(c => c.Cuenta.Nombre + " " + c.Concepto + " " + c.Presupuesto.ToString("0") + " " + c.Real.ToString("0")));
+            Assert.Equal("{success:true}", respuesta[1]);
+            Assert.Equal(2, ((string)aplicacion.Dato("renglones")).Split(';').Length);
+            Assert.Contains("\"Fase\":\"OBRA\",\"Presupuesto\":15000", (string)aplicacion.Dato("renglones"));
         }
     }
 }

@@ -268,6 +268,7 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [esTrabajador] [bit] NULL,
     [idRuta] [int] NULL,
     [sueldo] [decimal](18, 2) NULL,
+    [costoHora] [decimal](18, 2) NOT NULL DEFAULT 0,
     [numeroProspectosClientes] [int] NULL,
     [cuentasContables] [varchar](max) NULL,
     [puedeActualizarComprobantes] [bit] NOT NULL DEFAULT 0,
@@ -9008,6 +9009,40 @@ CREATE TABLE [dbo].[tblAsignacionesPresupuestoProyectosDetalle] (
     [orden] [int] NOT NULL DEFAULT 0,
     [idCuentaProyecto] [int] NULL,
     [concepto] [varchar](max) NULL,
+    [importe] [decimal](18, 4) NOT NULL DEFAULT 0
+)
+GO
+-- #29 (n22c): the expenses and time entries of the projects' phases against their budget lines (the project analysis' real amounts)
+CREATE TABLE [dbo].[tblProyectosGastos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProyecto] [int] NOT NULL,
+    [idFaseProyecto] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblProyectosGastosDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProyectoGasto] [int] NOT NULL,
+    [idAsignacionPresupuestoProyectoDetalle] [bigint] NULL,
+    [fecha] [datetime] NOT NULL,
+    [concepto] [varchar](max) NULL,
+    [costo] [decimal](18, 4) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblProyectosTiempos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProyecto] [int] NOT NULL,
+    [idFaseProyecto] [int] NOT NULL,
+    [idUsuario] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblProyectosTiemposDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProyectoTiempo] [int] NOT NULL,
+    [idAsignacionPresupuestoProyectoDetalle] [bigint] NULL,
+    [fecha] [datetime] NOT NULL,
+    [actividad] [varchar](max) NULL,
+    [cantidad] [decimal](18, 4) NOT NULL DEFAULT 0,
+    [costo] [decimal](18, 4) NOT NULL DEFAULT 0,
     [importe] [decimal](18, 4) NOT NULL DEFAULT 0
 )
 GO
