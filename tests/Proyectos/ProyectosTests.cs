@@ -292,8 +292,13 @@ namespace SuperADMINISTRADOR.Tests.Proyectos
             EnPeticion(() =>
             {
                 var r = Guardar((c, e) => c.GuardarParametrosAnalisisProyecto(e), analisis);
-                var renglones = (List<object>)System.Web.HttpContext.Current.Session["ImpresionListObject"];
-                AppDomain.CurrentDomain.SetData("renglones", string.Join(";", renglones.Select(o => JsonManager.ConvertObjectToJSON(o)).ToArray()));
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                if ((bool)vista.ViewData["HasError"]) throw new InvalidOperationException((string)vista.ViewData["Error"]);
+                var pdf = new System.IO.MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                AppDomain.CurrentDomain.SetData("textos", string.Join("\n", SuperADMINISTRADOR.Tests.Base.TextoPdf.Textos(pdf.ToArray())));
                 return r;
             });
             AppDomain.CurrentDomain.SetData("respuesta", analisis + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
@@ -319,8 +324,11 @@ namespace SuperADMINISTRADOR.Tests.Proyectos
             Assert.Equal(new[] { "MATERIALES ELECTRICOS CABLEADO 15000 3500", "MANO DE OBRA INSTALACION 8000 1000" },
                 obra.SelectMany(t => t.Detalle).Select(c => c.Cuenta.Nombre + " " + c.Concepto + " " + c.Presupuesto.ToString("0") + " " + c.Real.ToString("0")));
             Assert.Equal("{success:true}", respuesta[1]);
-            Assert.Equal(2, ((string)aplicacion.Dato("renglones")).Split(';').Length);
-            Assert.Contains("\"Fase\":\"OBRA\",\"Presupuesto\":15000", (string)aplicacion.Dato("renglones"));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("Reporte de Análisis de Proyecto", textos);
+            Assert.Contains("MATERIALES ELECTRICOS", textos);
+            Assert.Contains("11,500.00", textos);
+            Assert.Contains("7,000.00", textos);
         }
     }
 }
