@@ -267,7 +267,23 @@ namespace SuperADMINISTRADOR.Tests.Proyectos
             });
             var buscado = new ProyectoGasto { Proyecto = new Proyecto { Id = 1 }, Fase = new FaseProyecto { Id = 2 } };
             EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.ProyectosController().BuscarProyectoGasto(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(buscado))));
-            AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            // The expenses' print (015 Proyectos/PopupImpresionCapturaGastos: Reportes/GrabarParametrosReporte, then VisualizadorSL).
+            EnPeticion(() =>
+            {
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), reportes);
+                Func<string, string> b64 = VelleLio.Base.Security.EncryptionHelper.Base64Encode;
+                var sm = new SessionManager { nombreEmpresa = "EMPRESA PRUEBA", nombreSucursal = "MATRIZ" };
+                reportes.GrabarParametrosReporte(1, b64("ProyectoGastoDetalle"), b64("from ProyectoGastoDetalle pgd where 1=1  order by pgd.ProyectoGasto.Proyecto.Empresa.Clave asc, pgd.ProyectoGasto.Proyecto.Sucursal.Clave asc, pgd.ProyectoGasto.Proyecto.Clave asc, pgd.ProyectoGasto.Fase.Id asc "),
+                    b64("ADMINISTRACIÓN DE PROYECTOS - CAPTURA DE GASTOS"), "true", b64("nombre de la pantalla"), 3, b64("total"), "", "", "", b64(""), b64("Costo"), b64("Costos"), "", false);
+                var vista = (System.Web.Mvc.ViewResult)reportes.VisualizadorSL();
+                var pdf = new System.IO.MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                AppDomain.CurrentDomain.SetData("textos", string.Join("\n", SuperADMINISTRADOR.Tests.Base.TextoPdf.Textos(pdf.ToArray())));
+                return new System.Web.Mvc.EmptyResult();
+            });
+            AppDomain.CurrentDomain.SetData("respuesta", respuestas);
         }
 
         [Fact]
@@ -282,6 +298,10 @@ namespace SuperADMINISTRADOR.Tests.Proyectos
             var gasto = (ProyectoGasto)JsonManager.ConvertJsonToObject(typeof(ProyectoGasto), respuesta[1]);
             Assert.Equal(new[] { "09/03/2026 CABLE CALIBRE 12 3000 CABLEADO", "11/03/2026 CONTACTOS 500 CABLEADO" },
                 gasto.Detalle.Select(d => d.FechaRender + " " + d.Concepto + " " + d.Costo.ToString("0") + " " + d.PresupuestoDetalle.Concepto));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("CABLE CALIBRE 12", textos);
+            Assert.Contains("3,000.00", textos);
+            Assert.Contains("MATERIALES ELECTRICOS", textos);
         }
 
         static void AnalizarEImprimir()

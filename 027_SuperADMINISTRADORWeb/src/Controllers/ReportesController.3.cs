@@ -141,6 +141,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             rptMaster.subReportMaster.Report = rptUsuariosSesion;
                             rpt = rptMaster;
                             break;
+                        case "ProyectoGastoDetalle":
+                            var rptCapturaGastos = new rptCapturaGastos();
+                            rptCapturaGastos.DataSource = ListObject;
+                            rptMaster.subReportMaster.Report = rptCapturaGastos;
+                            rpt = rptMaster;
+                            break;
                         case "SoporteTecnico":
                             var rptSoporteTecnico = new rptSoporteTecnico();
                             rptSoporteTecnico.DataSource = ListObject;
