@@ -382,20 +382,5 @@ namespace SuperADMINISTRADOR.Web.Models
             if (sesion.CreateSQLQuery("delete from tblDocumentosComprasEmitidos where id = :id").SetInt64("id", entity.Id).ExecuteUpdate() == 0)
                 throw new VelleLioException("No se encontró el comprobante, verifique.");
         }
-
-        // Called by ComprasController (ObtenerComprasEXCEL, GuardarParametroComprasProducto), but the layout
-        // each needs is written nowhere: the client's 22 column flags (Col1..Col22) and its filter aliases
-        // for the purchases spreadsheet, and the query of the purchases-by-product report (rptComprasProducto,
-        // which no report key prints).
-
-        public void ObtenerComprasEXCEL(string where, string columnas, bool monedaNacional)
-        {
-            throw new NotImplementedException("ObtenerComprasEXCEL");
-        }
-
-        public void ObtenerComprasProducto(rptVentasProductoUI rptParametros, string fechaInicio, string fechaFin)
-        {
-            throw new NotImplementedException("ObtenerComprasProducto");
-        }
     }
 }
