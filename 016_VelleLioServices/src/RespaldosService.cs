@@ -284,6 +284,7 @@ namespace VelleLio.Services
                                 try
                                 {
                                     ServiciosBitacora.Agregar(archivo, string.Format("{0}: {1}", _strBaseDatos, "Inicia GenerarComplementosAutomaticos..."));
+                                    GenerarComplementosAutomaticos();
                                 }
                                 catch (Exception ex)
                                 {

@@ -4,6 +4,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -31,6 +33,8 @@ namespace SuperADMINISTRADOR.Tests.Services
         private readonly StandInServer servidor;
         private readonly string directorio;
         private readonly AppDomain dominio;
+
+        private readonly int puertoSmtp = Web.BaseDatosUtileriasTests.PuertoLibre();
 
         public DateTime InicioVigente { get; private set; }
 
@@ -69,7 +73,59 @@ namespace SuperADMINISTRADOR.Tests.Services
                 ConfigurationFile = config
             });
             var sonda = (SondaServicio)dominio.CreateInstanceAndUnwrap(typeof(SondaServicio).Assembly.FullName, typeof(SondaServicio).FullName);
-            Resultado = sonda.UnaPasada(new[] { IdVigente, IdVencida });
+            using (Process smtp = Process.Start(new ProcessStartInfo("mono", "\"" + Web.BaseDatosUtileriasTests.ExeSmtp() + "\" " + puertoSmtp) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    smtp.StandardOutput.ReadLine();
+                    Resultado = sonda.UnaPasada(new[] { IdVigente, IdVencida });
+                }
+                finally
+                {
+                    smtp.Kill();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The inventory notices' mail settings (as Inventarios/GuardarConfiguracionNotificaciones keeps them) and two
+        /// articles moved today in warehouse GENERAL: TORNILLO left with no stock, TUERCA with 5.
+        /// </summary>
+        private void CrearAvisoExistenciaCero(SqlConnection c)
+        {
+            foreach (string tabla in new[] { "tblConfiguracionNotificacionInventario", "tblArticulos", "tblArticuloCosteo", "tblCuentasInventario", "tblArticulosCerosEnviadosCorreo", "tblMovimientosCXC", "tblMovimientosCXCDetalle" })
+            {
+                Ejecutar(c, "IF OBJECT_ID('" + tabla + "') IS NOT NULL DROP TABLE " + tabla);
+            }
+            // The pass's receivables fix-up, which runs outside any step's try, before the notices.
+            Ejecutar(c, "CREATE TABLE [dbo].[tblMovimientosCXC]([id] [int] IDENTITY(1,1) NOT NULL, [idEmpresa] [int] NULL, [idSucursal] [int] NULL)");
+            Ejecutar(c, "CREATE TABLE [dbo].[tblMovimientosCXCDetalle]([id] [int] IDENTITY(1,1) NOT NULL, [idMovimientoCXC] [int] NULL, [idEmpresa] [int] NULL, [idSucursal] [int] NULL)");
+            Ejecutar(c, "CREATE TABLE [dbo].[tblConfiguracionNotificacionInventario]([id] [int] IDENTITY(1,1) NOT NULL, [servidorSMTP] [varchar](200) NULL, [puertoSMTP] [int] NOT NULL, [utilizaSSL] [bit] NOT NULL, [usuario] [varchar](500) NULL, [contrasena] [varchar](500) NULL, [correo] [varchar](200) NULL, [correosAEnviar] [varchar](max) NULL)");
+            Ejecutar(c, "CREATE TABLE [dbo].[tblArticulos]([id] [int] IDENTITY(1,1) NOT NULL, [clave] [varchar](50) NULL, [nombre] [varchar](250) NULL)");
+            Ejecutar(c, "CREATE TABLE [dbo].[tblCuentasInventario]([id] [int] IDENTITY(1,1) NOT NULL, [nombre] [varchar](250) NULL)");
+            Ejecutar(c, "CREATE TABLE [dbo].[tblArticuloCosteo]([id] [bigint] IDENTITY(1,1) NOT NULL, [idCuentaInventario] [int] NULL, [idArticuloServicio] [int] NULL, [cantidadCargo] [decimal](18, 6) NOT NULL, [cantidadAbono] [decimal](18, 6) NOT NULL, [fecha] [datetime] NULL)");
+            Ejecutar(c, "CREATE TABLE [dbo].[tblArticulosCerosEnviadosCorreo]([id] [int] IDENTITY(1,1) NOT NULL, [idArticulo] [int] NOT NULL, [fechaEnviado] [datetime] NULL)");
+            Ejecutar(c, "INSERT INTO tblConfiguracionNotificacionInventario (servidorSMTP, puertoSMTP, utilizaSSL, usuario, contrasena, correo, correosAEnviar) VALUES ('127.0.0.1', @p0, 0, @p1, @p2, 'almacen@empresa.mx', 'compras@empresa.mx,gerente@empresa.mx')",
+                puertoSmtp, EncryptionHelper.Base64Encode("almacen"), EncryptionHelper.Base64Encode("clave"));
+            Ejecutar(c, "INSERT INTO tblCuentasInventario (nombre) VALUES ('GENERAL')");
+            Ejecutar(c, "INSERT INTO tblArticulos (clave, nombre) VALUES ('T1', 'TORNILLO'), ('T2', 'TUERCA')");
+            Ejecutar(c, "INSERT INTO tblArticuloCosteo (idCuentaInventario, idArticuloServicio, cantidadCargo, cantidadAbono, fecha) VALUES (1, 1, 10, 0, @p0), (1, 1, 0, 10, @p1), (1, 2, 10, 0, @p0), (1, 2, 0, 5, @p1)",
+                DateTime.Today.AddDays(-3), DateTime.Now);
+        }
+
+        public List<string> ArticulosAvisados()
+        {
+            var ids = new List<string>();
+            using (SqlConnection c = servidor.Open(Vigente))
+            using (var cmd = new SqlCommand("SELECT a.nombre FROM tblArticulosCerosEnviadosCorreo e INNER JOIN tblArticulos a ON a.id = e.idArticulo", c))
+            using (SqlDataReader r = cmd.ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    ids.Add(r.GetString(0));
+                }
+            }
+            return ids;
         }
 
         private void CrearBaseDatos(string nombre, string id, string fechaInicio, string fechaFin)
@@ -108,6 +164,13 @@ namespace SuperADMINISTRADOR.Tests.Services
                 // One session idle for three hours (expired after 60 minutes), one idle for five minutes.
                 Ejecutar(c, "INSERT INTO tblSesionesUsuarios (idUsuario, appComputerId, horaInicioSesion, horaFinSesion) VALUES (1, 'caduca', @p0, @p0)", DateTime.Now.AddHours(-3));
                 Ejecutar(c, "INSERT INTO tblSesionesUsuarios (idUsuario, appComputerId, horaInicioSesion, horaFinSesion) VALUES (2, 'activa', @p0, @p0)", DateTime.Now.AddMinutes(-5));
+            }
+            if (nombre == Vigente)
+            {
+                using (SqlConnection c = servidor.Open(nombre))
+                {
+                    CrearAvisoExistenciaCero(c);
+                }
             }
         }
 
@@ -241,6 +304,18 @@ namespace SuperADMINISTRADOR.Tests.Services
         {
             Assert.Equal(new List<string> { "activa" }, pasada.Sesiones(PasadaServicio.Vigente));
             Assert.Equal(new List<string> { "activa" }, pasada.Sesiones(PasadaServicio.Vencida));
+        }
+
+        [Fact]
+        public void UnaPasada_AvisaPorCorreoUnaVezLosArticulosQueQuedaronSinExistencia()
+        {
+            string correo = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(Web.BaseDatosUtileriasTests.ExeSmtp()), "Buzon"), "*.eml")
+                .Select(File.ReadAllText).Last(t => t.Contains("almacen@empresa.mx"));
+            Assert.Contains("X-Envelope-To: compras@empresa.mx, gerente@empresa.mx", correo);
+            string cuerpo = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(correo.Substring(correo.IndexOf("\r\n\r\n") + 4)));
+            Assert.Contains("<th>GENERAL</th><th>T1</th><th>TORNILLO</th>", cuerpo);
+            Assert.DoesNotContain("TUERCA", cuerpo);
+            Assert.Equal(new List<string> { "TORNILLO" }, pasada.ArticulosAvisados());
         }
     }
 }

@@ -378,7 +378,7 @@ namespace SuperADMINISTRADOR.Tests.Web
             throw new FileNotFoundException("stubs/Smtp/bin/Debug/SmtpServer.exe");
         }
 
-        static int PuertoLibre()
+        internal static int PuertoLibre()
         {
             var escucha = new TcpListener(IPAddress.Loopback, 0);
             escucha.Start();
@@ -724,6 +724,23 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Equal(1, Convert.ToInt32(Valor(n, "select count(*) from tblUsuarioSucursales")));
                 Assert.Equal(DBNull.Value, Valor(n, "select idPerfil from tblUsuarios where clave = 5"));
                 Assert.Equal("Delete Update", Valor(n, "select min(tipo) + ' ' + max(tipo) from tblBitacoraRelaciones"));
+
+                // The users screen's catalogues (ctrlCatalogoGenerico): a Disponible combo's list (tipo 1, orden 1) saves two
+                // values, lists them and deletes one; an area ("Grupos para totales") saves behind the licence check.
+                string filtro = "Tipo = 1 and Orden = 1";
+                Assert.Contains("success:true", Llamar("Control/GuardarActualizarCatalogoSL", "entidad=Disponible", "entidadLista=ListaDisponible", "filtro=" + filtro,
+                    "jsonEntidades=" + EncryptionHelper.Base64Encode("[{\"Id\":0,\"Nombre\":\"NORTE\"},{\"Id\":0,\"Nombre\":\"SUR\"}]")));
+                string lista = Llamar("Control/BusquedaGenericaSL", "empresa=0", "sucursal=0", "start=0", "limit=1000", "query=", "fields=", "entidad=Disponible", "orden=Nombre", "dirSort=ASC", "filtro=" + filtro);
+                Assert.Contains("totalRegistros:2", lista);
+                Assert.Equal("1 1 2", Valor(n, "select cast(min(tipo) as varchar) + ' ' + cast(max(orden) as varchar) + ' ' + cast(count(*) as varchar) from tblDisponibles"));
+                Assert.Equal("{success:true,message:''}", Llamar("Control/EliminarEntidad", "entidad=Disponible", "id=" + Valor(n, "select id from tblDisponibles where nombre = 'SUR'")));
+                Assert.Equal("NORTE", Valor(n, "select nombre from tblDisponibles"));
+                Assert.Contains("clave de acceso", Assert.Throws<InvalidOperationException>(() => Llamar("Control/GuardarActualizarCatalogoSL", "entidad=AreaEmpresa",
+                    "entidadLista=ListaAreaEmpresa", "filtro=", "jsonEntidades=" + EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"VENTAS\"}]"))).Message);
+                sql.ExecuteNonQuery(conn, "insert into tblAreasEmpresa (clave, nombre) values (1, 'VENTAS')");
+                Assert.Contains("totalRegistros:1", Llamar("Control/BusquedaGenericaSL", "empresa=0", "sucursal=0", "start=0", "limit=1000", "query=", "fields=", "entidad=AreaEmpresa", "orden=Clave", "dirSort=ASC", "filtro="));
+                Assert.Equal("{success:true,message:''}", Llamar("Control/EliminarEntidad", "entidad=AreaEmpresa", "id=" + Valor(n, "select id from tblAreasEmpresa")));
+                Assert.Equal(0, Convert.ToInt32(Valor(n, "select count(*) from tblAreasEmpresa")));
             });
         }
 

@@ -677,22 +677,26 @@ namespace VelleLio.Infraestructure.Services
         }
 
         /// <summary>
-        /// Columns: id, server, port, ssl, user (Base64), password (Base64), sender, recipient.
+        /// Columns: id, server, port, ssl, user (Base64), password (Base64), sender, recipients; the row the
+        /// inventory's notices popup saves (tblConfiguracionNotificacionInventario).
         /// </summary>
         public DataTable ObtenerConfiguracioNotificacionesInventario(string cadenaConexion)
         {
-            return BaseDatosDAO.Consultar(cadenaConexion, "select top 1 id, servidor, puerto, ssl, usuario, contrasena, correo, correoNotificacion from tblConfiguracionNotificacionesInventario with(nolock)");
+            return BaseDatosDAO.Consultar(cadenaConexion, "select top 1 id, servidorSMTP, puertoSMTP, utilizaSSL, usuario, contrasena, correo, correosAEnviar from tblConfiguracionNotificacionInventario with(nolock)");
         }
 
         /// <summary>
-        /// The articles sold or moved today whose stock (charges minus credits of the cost ledger)
-        /// is zero.
+        /// Columns: warehouse (inventory account), key, name, article id: per article and warehouse moved today
+        /// whose stock (charges minus credits of the cost ledger) is zero, once per article
+        /// (tblArticulosCerosEnviadosCorreo keeps those already sent).
         /// </summary>
         public DataTable ObtenerArticulosDelDiaExistenciaCero(string cadenaConexion)
         {
-            string sql = "select a.clave, a.nombre from tblArticulos a with(nolock) where a.id in (select ac.idArticuloServicio from tblArticuloCosteo ac with(nolock) " +
-                         "where convert(varchar, ac.fecha, 112) = convert(varchar, GETDATE(), 112)) " +
-                         "and isnull((select sum(ac.cantidadCargo) - sum(ac.cantidadAbono) from tblArticuloCosteo ac with(nolock) where ac.idArticuloServicio = a.id),0) = 0 order by a.clave";
+            string sql = "select isnull(ci.nombre, ''), a.clave, a.nombre, a.id from tblArticulos a with(nolock) " +
+                         "inner join (select ac.idArticuloServicio, ac.idCuentaInventario from tblArticuloCosteo ac with(nolock) group by ac.idArticuloServicio, ac.idCuentaInventario " +
+                         "having max(convert(varchar, ac.fecha, 112)) = convert(varchar, GETDATE(), 112) and sum(ac.cantidadCargo) - sum(ac.cantidadAbono) = 0) s on s.idArticuloServicio = a.id " +
+                         "left join tblCuentasInventario ci with(nolock) on ci.id = s.idCuentaInventario " +
+                         "where not exists (select 1 from tblArticulosCerosEnviadosCorreo e with(nolock) where e.idArticulo = a.id) order by a.clave";
             return BaseDatosDAO.Consultar(cadenaConexion, sql);
         }
 

@@ -9088,3 +9088,48 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [idProveedor] [int] NULL
 )
 GO
+-- #22 (p22): the scheduler's marks (016 RespaldosService): articles whose zero stock was already mailed, the automatic
+-- payment receipts' log and its daily mail, the CRM daily report's sends (tipo 2)
+CREATE TABLE [dbo].[tblArticulosCerosEnviadosCorreo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [int] NOT NULL,
+    [fechaEnviado] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBitacoraGeneracionRecepcionPagosAutomatica] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [estado] [int] NOT NULL DEFAULT 0,
+    [fechaPago] [datetime] NULL,
+    [fechaEmision] [datetime] NULL,
+    [error] [varchar](max) NULL,
+    [idVenta] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBitacoraGRPEnvioCorreos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [fecha] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCrmEnviosCorreosAutomaticos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [fechaEnvio] [datetime] NULL,
+    [tipo] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #22 (p22): the users screen's catalogues: areas ("Grupos para totales", AreaEmpresa) and the free lists of its
+-- Disponible combos (Disponible, by tipo and orden); Control/Eliminar deletes them through EliminarEmpresaSucursal
+CREATE TABLE [dbo].[tblAreasEmpresa] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDisponibles] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](250) NULL,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
