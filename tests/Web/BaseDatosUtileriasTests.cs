@@ -761,6 +761,15 @@ namespace SuperADMINISTRADOR.Tests.Web
                 string hoy = DateTime.Today.ToString("yyyyMMdd");
                 Assert.Equal("{success:true}", Llamar("Configuracion/ImprimirCambiosFolios", "where=", "fechaInicio=" + hoy, "fechaFin=" + hoy, "serie=A", "folio=", "rango=CAMBIOS DE FOLIOS"));
                 Assert.Contains("src=\"data:application/pdf;base64,", Llamar("Reportes/Visualizador"));
+
+                // A purchase document type's one-time password (PopupCrearContrasenaTipoComprobanteCompra): a second one replaces
+                // the pending one; the user's own password is checked first.
+                string clave = "contrasenaActual=" + EncryptionHelper.EncriptarMD5("clave1");
+                Assert.Equal("{success:true}", Llamar("Configuracion/AutorizarEmisionTipoComprobanteCompra", "idEmp=1", "idSuc=1", "idTipoComp=3", "token=PRIMERA", clave));
+                Assert.Equal("{success:true}", Llamar("Configuracion/AutorizarEmisionTipoComprobanteCompra", "idEmp=1", "idSuc=1", "idTipoComp=3", "token=SEGUNDA", clave));
+                Assert.Equal("SEGUNDA 1", Valor(n, "select min(contrasena) + ' ' + cast(count(*) as varchar) from tblAutorizacionesComprobantes where idDocumento = 3 and utilizado = 0"));
+                Assert.Equal("{success:false, message:'La contraseña del usuario es incorrecta, verifique.'}",
+                    Llamar("Configuracion/AutorizarEmisionTipoComprobanteCompra", "idEmp=1", "idSuc=1", "idTipoComp=3", "token=TERCERA", "contrasenaActual=x"));
             });
         }
 
