@@ -741,6 +741,11 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Contains("totalRegistros:1", Llamar("Control/BusquedaGenericaSL", "empresa=0", "sucursal=0", "start=0", "limit=1000", "query=", "fields=", "entidad=AreaEmpresa", "orden=Clave", "dirSort=ASC", "filtro="));
                 Assert.Equal("{success:true,message:''}", Llamar("Control/EliminarEntidad", "entidad=AreaEmpresa", "id=" + Valor(n, "select id from tblAreasEmpresa")));
                 Assert.Equal(0, Convert.ToInt32(Valor(n, "select count(*) from tblAreasEmpresa")));
+                // The salesmen's routes, and the user's, as the users screen reads it back.
+                Assert.Contains("success:true", Llamar("Control/GuardarActualizarCatalogoSL", "entidad=Ruta", "entidadLista=ListaRuta", "filtro=",
+                    "jsonEntidades=" + EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"CENTRO\"},{\"Id\":0,\"Clave\":2,\"Nombre\":\"PONIENTE\"}]")));
+                sql.ExecuteNonQuery(conn, "update tblUsuarios set idRuta = (select id from tblRutas where clave = 2) where clave = 1");
+                Assert.Contains("\"Nombre\":\"PONIENTE\"", Llamar("Control/BuscarEntidadPorIdSL", "entidad=Usuario", "id=1"));
             });
         }
 
