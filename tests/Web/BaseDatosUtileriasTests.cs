@@ -744,8 +744,10 @@ namespace SuperADMINISTRADOR.Tests.Web
                 // The salesmen's routes, and the user's, as the users screen reads it back.
                 Assert.Contains("success:true", Llamar("Control/GuardarActualizarCatalogoSL", "entidad=Ruta", "entidadLista=ListaRuta", "filtro=",
                     "jsonEntidades=" + EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"CENTRO\"},{\"Id\":0,\"Clave\":2,\"Nombre\":\"PONIENTE\"}]")));
-                sql.ExecuteNonQuery(conn, "update tblUsuarios set idRuta = (select id from tblRutas where clave = 2) where clave = 1");
-                Assert.Contains("\"Nombre\":\"PONIENTE\"", Llamar("Control/BuscarEntidadPorIdSL", "entidad=Usuario", "id=1"));
+                sql.ExecuteNonQuery(conn, "update tblUsuarios set idRuta = (select id from tblRutas where clave = 2), idDisponible1 = (select id from tblDisponibles) where clave = 1");
+                string usuario = Llamar("Control/BuscarEntidadPorIdSL", "entidad=Usuario", "id=1");
+                Assert.Contains("\"Nombre\":\"PONIENTE\"", usuario);
+                Assert.Contains("\"Disponible1\":{\"Id\":" + Valor(n, "select id from tblDisponibles") + ",\"Nombre\":\"NORTE\"", usuario);
             });
         }
 
