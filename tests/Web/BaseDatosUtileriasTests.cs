@@ -753,7 +753,8 @@ namespace SuperADMINISTRADOR.Tests.Web
 
         /// <summary>
         /// A folio changed to a preprinted one (Configuracion/GuardarFolioPreImpreso) is handed once to the sale that
-        /// asks for it (ObtenerFolioAutorizado) and the changes print (ImprimirCambiosFolios, Reportes/Visualizador).
+        /// asks for it (ObtenerFolioAutorizado) and the changes print (ImprimirCambiosFolios, Reportes/Visualizador); the
+        /// one-time passwords of purchase documents and the direct-printing queue, the other authorisations and prints.
         /// </summary>
         [Fact]
         public void UnFolioPreimpresoSeAutorizaSeUsaUnaVezYSeImprime()
@@ -777,6 +778,17 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Equal("SEGUNDA 1", Valor(n, "select min(contrasena) + ' ' + cast(count(*) as varchar) from tblAutorizacionesComprobantes where idDocumento = 3 and utilizado = 0"));
                 Assert.Equal("{success:false, message:'La contraseña del usuario es incorrecta, verifique.'}",
                     Llamar("Configuracion/AutorizarEmisionTipoComprobanteCompra", "idEmp=1", "idSuc=1", "idTipoComp=3", "token=TERCERA", "contrasenaActual=x"));
+
+                // The direct-print utility's queue (rows by SQL: no screen here queues them): it logs in with its token, reads the
+                // user's pending files and marks one printed.
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblImpresionDirecta (idEmpresa, idSucursal, idUsuario, ruta, impresa, impresora) values (1, 1, 1, 'Archivos/A8.pdf', 0, 'CAJA1'), (1, 1, 1, 'Archivos/A7.pdf', 1, 'CAJA1'), (1, 1, 2, 'Archivos/B1.pdf', 0, '')");
+                string token = "strObjeto=" + EncryptionHelper.Base64Encode("{\"BaseDatosId\":\"" + Valor(n, "select idBaseDatos from tblBaseDatos") + "\",\"Usuario\":\"Supervisor\",\"Contrasena\":\"clave1\"}");
+                string cola = Llamar("Control/ObtenerComprobantes", token);
+                Assert.Contains("A8.pdf", cola);
+                Assert.DoesNotContain("A7.pdf", cola);
+                Assert.DoesNotContain("B1.pdf", cola);
+                Llamar("Control/MarcarImpreso", token, "id=" + Valor(n, "select id from tblImpresionDirecta where ruta = 'Archivos/A8.pdf'"));
+                Assert.DoesNotContain("A8.pdf", Llamar("Control/ObtenerComprobantes", token));
             });
         }
 

@@ -9143,3 +9143,17 @@ CREATE TABLE [dbo].[tblDisponibles] (
     [orden] [int] NOT NULL DEFAULT 0
 )
 GO
+-- #22 (p22): the direct-printing queue that the direct-print utility reads and marks (Control/ObtenerComprobantes,
+-- MarcarImpreso; ServiciosImpresionDirecta): the file to print per user, its printer, logo and reason
+CREATE TABLE [dbo].[tblImpresionDirecta] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idUsuario] [int] NOT NULL,
+    [ruta] [varchar](500) NULL,
+    [impresa] [bit] NOT NULL DEFAULT 0,
+    [impresora] [varchar](250) NULL,
+    [logotipo] [varchar](250) NULL,
+    [razonado] [varchar](max) NULL
+)
+GO
