@@ -748,6 +748,11 @@ namespace SuperADMINISTRADOR.Tests.Web
                 string usuario = Llamar("Control/BuscarEntidadPorIdSL", "entidad=Usuario", "id=1");
                 Assert.Contains("\"Nombre\":\"PONIENTE\"", usuario);
                 Assert.Contains("\"Disponible1\":{\"Id\":" + Valor(n, "select id from tblDisponibles") + ",\"Nombre\":\"NORTE\"", usuario);
+
+                // The generic search's columns for an entity, as saved (its save, Control/GuardarActualizarBusquedaGenericaColumnas,
+                // stops at the licence check), read back.
+                sql.ExecuteNonQuery(conn, "insert into tblBusquedaGenericaColumnas (clave, nombre, columnas) values (1, 'Cliente', '1|0|1')");
+                Assert.Contains("\"Columnas\":\"1|0|1\"", Llamar("Control/ObtenerBusquedaGenericaColumnas", "entidad=Cliente"));
             });
         }
 

@@ -9157,3 +9157,12 @@ CREATE TABLE [dbo].[tblImpresionDirecta] (
     [razonado] [varchar](max) NULL
 )
 GO
+-- #22 (p22): the columns the generic search shows per entity (Control/ObtenerBusquedaGenericaColumnas,
+-- GuardarActualizarBusquedaGenericaColumnas; 015 PopupBGOtrasOpciones): "1|0|1..." one flag per column
+CREATE TABLE [dbo].[tblBusquedaGenericaColumnas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [columnas] [varchar](max) NULL
+)
+GO
