@@ -749,6 +749,15 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Contains("\"Nombre\":\"PONIENTE\"", usuario);
                 Assert.Contains("\"Disponible1\":{\"Id\":" + Valor(n, "select id from tblDisponibles") + ",\"Nombre\":\"NORTE\"", usuario);
 
+                // The received XMLs' cashier users (PopupXmlsAsignados): a rename reaches the XMLs assigned to it.
+                Assert.Contains("success:true", Llamar("Control/GuardarActualizarCatalogoSL", "entidad=UsuarioCaja", "entidadLista=ListaUsuarioCaja", "filtro=",
+                    "jsonEntidades=" + EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"CAJA UNO\"}]")));
+                object caja = Valor(n, "select id from tblUsuariosCajas where nombre = 'CAJA UNO'");
+                sql.ExecuteNonQuery(conn, "insert into tblCFD (idUsuarioAsignado, nombreUsuarioAsignado) values (" + caja + ", 'CAJA UNO')");
+                Assert.Contains("success:true", Llamar("Control/GuardarActualizarCatalogoSL", "entidad=UsuarioCaja", "entidadLista=ListaUsuarioCaja", "filtro=",
+                    "jsonEntidades=" + EncryptionHelper.Base64Encode("[{\"Id\":" + caja + ",\"Clave\":1,\"Nombre\":\"CAJA MATRIZ\"}]")));
+                Assert.Equal("CAJA MATRIZ", Valor(n, "select nombreUsuarioAsignado from tblCFD"));
+
                 // The generic search's columns for an entity, as saved (its save, Control/GuardarActualizarBusquedaGenericaColumnas,
                 // stops at the licence check), read back.
                 sql.ExecuteNonQuery(conn, "insert into tblBusquedaGenericaColumnas (clave, nombre, columnas) values (1, 'Cliente', '1|0|1')");
