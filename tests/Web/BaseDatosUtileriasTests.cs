@@ -9,6 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using SuperADMINISTRADOR.Tests.Base;
 using SuperADMINISTRADOR.Tests.SqlServer;
 using VelleLio.Base.Security;
@@ -83,7 +84,8 @@ namespace SuperADMINISTRADOR.Tests.Web
             }
             finally
             {
-                Llamar("Config/EliminarBaseDatosSL", "usuario=sa", "contrasena=sa", "servidor=" + servidor, "baseDatos=" + nombre, "grupo=Pruebas I22", "claveAcceso=");
+                // Bounded: a lock left by a request would make the deletion wait for ever.
+                Task.Run(() => Llamar("Config/EliminarBaseDatosSL", "usuario=sa", "contrasena=sa", "servidor=" + servidor, "baseDatos=" + nombre, "grupo=Pruebas I22", "claveAcceso=")).Wait(TimeSpan.FromMinutes(5));
             }
         }
 
@@ -762,6 +764,11 @@ namespace SuperADMINISTRADOR.Tests.Web
                 // stops at the licence check), read back.
                 sql.ExecuteNonQuery(conn, "insert into tblBusquedaGenericaColumnas (clave, nombre, columnas) values (1, 'Cliente', '1|0|1')");
                 Assert.Contains("\"Columnas\":\"1|0|1\"", Llamar("Control/ObtenerBusquedaGenericaColumnas", "entidad=Cliente"));
+                // Its save reads the table (the next key) and then throws at the licence check: the request's transaction is
+                // ended all the same, so another session changes the table at once (and the database is deleted below).
+                Assert.Contains("clave de acceso", Assert.Throws<InvalidOperationException>(() => Llamar("Control/GuardarActualizarBusquedaGenericaColumnas",
+                    "entidad=" + EncryptionHelper.Base64Encode("{\"Id\":0,\"Nombre\":\"Proveedor\",\"Columnas\":\"1|1\"}"))).Message);
+                Assert.True(Task.Run(() => sql.ExecuteNonQuery(conn, "alter table tblBusquedaGenericaColumnas add prueba int")).Wait(TimeSpan.FromSeconds(60)), "tblBusquedaGenericaColumnas stays locked");
             });
         }
 

@@ -50,6 +50,12 @@ namespace VelleLio.Base.ActionFilters
 
         }
 
+        // An action that throws gets no result (no OnResultExecuted): closing its session rolls its transaction back.
+        public override void OnActionExecuted(ActionExecutedContext filterContext)
+        {
+            if (filterContext.Exception != null) NHibernateHelper.Instance.CloseSessionOn(sm.currentDataBase);
+        }
+
         public override void OnResultExecuted(ResultExecutedContext filterContext)
         {
             bool isDemo = System.Configuration.ConfigurationManager.AppSettings["EsDemo"].ToString() == "0" ? false : true;

@@ -46,6 +46,12 @@ namespace VelleLio.Base.ActionFilters {
             filterContext1.RequestContext.HttpContext.Response.AddHeader("Access-Control-Allow-Credentials", "true");
         }
 
+        // An action that throws gets no result (no OnResultExecuted): closing its session rolls its transaction back.
+        public override void OnActionExecuted(ActionExecutedContext filterContext)
+        {
+            if (filterContext.Exception != null) NHibernateHelper.Instance.CloseSessionOn(sm.currentDataBase);
+        }
+
         public override void OnResultExecuted(ResultExecutedContext filterContext) {
 
             Boolean EsDemo = ConfigurationManager.AppSettings["EsDemo"].ToString() == "0" ? false : true;
