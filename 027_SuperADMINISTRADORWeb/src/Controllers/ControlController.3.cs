@@ -397,7 +397,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             {
                 generica.Update(detalle);
             }
-            return new JsonDataResult(JsonManager.ConvertObjectToJSON(generica.ObtenerBusquedaGenericaColumnas(entidad)));
+            return new JsonDataResult(JsonManager.ConvertObjectToJSON(generica.ObtenerBusquedaGenericaColumnas(detalle.Nombre)));
         }
 
          public ActionResult EliminarArchivoCatalogo(String nombre)
