@@ -1086,6 +1086,26 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD where id = 2 and idUsuarioAsignado is null and fechaAsignacionXML is null")));
         }
 
+        [Fact]
+        public void UnPrecioAutorizadoEnUnRenglonQuedaEnLaBitacoraYSeImprimeEnLaAuditoria()
+        {
+            // The first line carries the capture screen's authorisation (columns 96-99): logged, by user 1, from 150 to 100.
+            var factura = Factura(1, 1);
+            string renglon = Renglon(1, "T1", "TORNILLO", 2, 100);
+            factura["strVentaDetalle"] = "[" + renglon.Substring(0, renglon.Length - 1) + string.Concat(Enumerable.Repeat(",''", 36)) + ",true,1,150,100]," + Renglon(2, "T2", "TUERCA", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            Assert.Equal("A|1|150.000000|100.000000|50.000000|1", Convert.ToString(Escalar("select serie + '|' + cast(folio as varchar) + '|' + cast(precioAnterior as varchar) + '|' + cast(precioNuevo as varchar) + '|' + cast(diferencia as varchar) + '|' + cast(count(*) over () as varchar) from tblBitacoraControlDescuento where idArticulo = 1 and idUsuarioAutoriza = 1")));
+
+            // The audit screen's parameters (title, filter, range, from, to) and its print.
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            string impreso = Llamar("GuardarParametrosAuditoriaDescuentos", new Dictionary<string, object> { { "parametros", "AUDITORIA DE DESCUENTOS| and (bd.serie = 'A') |HOY|" + hoy + "|" + hoy } }, imprimir: true);
+            Assert.Contains("CLIENTE PRUEBA", impreso);
+            Assert.Contains("TORNILLO", impreso);
+            Assert.Contains("150.00", impreso);
+            Assert.Contains("50.00", impreso);
+            Assert.DoesNotContain("TUERCA", impreso);
+        }
+
         public void Dispose()
         {
             try

@@ -9088,3 +9088,21 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [idProveedor] [int] NULL
 )
 GO
+-- #24 (p24): the log of prices authorised on a sale's lines (BitacoraControlDescuento; ServiciosVenta.Save, Ventas/GuardarParametrosAuditoriaDescuentos)
+CREATE TABLE [dbo].[tblBitacoraControlDescuento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoComprobante] [int] NOT NULL,
+    [idUsuarioElabora] [int] NOT NULL,
+    [idUsuarioAutoriza] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL,
+    [precioAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioNuevo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
