@@ -1106,6 +1106,35 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.DoesNotContain("TUERCA", impreso);
         }
 
+        [Fact]
+        public void UnaNotaDeCreditoAutomaticaSeImprimeConLaFacturaQueRelaciona()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            // A credit-note type (kind 50) with its series N and the note N-1 of 1×100; no path of the program marks a
+            // note automatic or writes the invoices it relates (the capture screen that sends them is not in the
+            // sources), so both go in by SQL: A-1 (348) with 5 % paid in 10 days.
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (2, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 50), (select id from tblEfectosCFD where clave = 'E'))");
+            int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'N', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            var nota = Factura(1, 1);
+            nota["iDocumento"] = tipo;
+            nota["strSerie"] = "N";
+            nota["strHoraEmision"] = "10:05:00";
+            nota["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
+            nota["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", nota));
+            Ejecutar("update tblDocumentosVentasEmitidos set esNotaCreditoAutomatica = 1 where serie = 'N'");
+            Ejecutar("insert into tblVentsaNotasCreditosRelacionadas (idVenta, serie, folio, fechaEmision, total, porcentajeDescuento, importeDescuento, diasEnPagar) select id, 'A', 1, getdate(), 348, 5, 17.40, 10 from tblDocumentosVentasEmitidos where serie = 'N'");
+
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            string impreso = Llamar("ReporteNotasCreditoAutomaticas", new Dictionary<string, object> { { "fechaInicio", hoy }, { "fechaFin", hoy }, { "sql", " and 1=1 " }, { "rangoFecha", "HOY" }, { "nombreReporte", "NOTAS AUTOMATICAS" }, { "separarSucursal", false }, { "detalle", true }, { "serie", "" }, { "folio", "" } }, imprimir: true);
+            Assert.Contains("CLIENTE PRUEBA", impreso);
+            Assert.Contains("A1", impreso);
+            Assert.Contains("N1", impreso);
+            Assert.Contains("348.00", impreso);
+            Assert.Contains("17.40", impreso);
+        }
+
         public void Dispose()
         {
             try

@@ -9106,3 +9106,16 @@ CREATE TABLE [dbo].[tblBitacoraControlDescuento] (
     [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #24 (p24): the invoices an automatic credit note relates (VentaNotaCreditoRelacionada; ServiciosVenta.Save, Ventas/ReporteNotasCreditoAutomaticas; the name as its SQL spells it)
+CREATE TABLE [dbo].[tblVentsaNotasCreditosRelacionadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVenta] [bigint] NOT NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diasEnPagar] [int] NOT NULL DEFAULT 0
+)
+GO
