@@ -1135,6 +1135,82 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("17.40", impreso);
         }
 
+        [Fact]
+        public void UnaFacturaTimbradaSeEnviaPorCorreoConSuCfdiYSuPdf()
+        {
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            try
+            {
+                SerieTimbrada(xmls.NombreBaseDatos);
+                Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+                Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 1 } }));
+                // The company's sales mail account (its configuration screen), at the SMTP stand-in.
+                int puerto = new Random().Next(30000, 40000);
+                foreach (var campo in new[] { "ServidorSMTP|127.0.0.1", "PuertoSMTP|" + puerto, "SMTPSSL|False", "UsuarioSMTP|ventas", "ContrasenaSMTP|secreto", "CorreoElectronico|ventas@empresa.mx" })
+                    Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo.Split('|')[0] + "', '" + campo.Split('|')[1] + "', 1, 1)");
+                string exe = SuperADMINISTRADOR.Tests.Web.BaseDatosUtileriasTests.ExeSmtp();
+                string buzon = Path.Combine(Path.GetDirectoryName(exe), "Buzon");
+                using (var smtp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" " + puerto) { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    try
+                    {
+                        smtp.StandardOutput.ReadLine();
+                        // The mail popup's CFDI: the sale's stamped CFDI, whose id goes to Fiscal/EnviarComprobantes.
+                        string cfd = Convert.ToString(Escalar("select id from tblCFD"));
+                        Assert.Equal("{\"success\":true, \"message\":" + cfd + "}", Llamar("GuardarParametrosCFDSL", new Dictionary<string, object> { { "id", 1L }, { "tipoBusqueda", "Emitido" } }));
+                        var enviar = new Dictionary<string, object> { { "ids", cfd }, { "tipoBusqueda", "Emitido" }, { "cuentaCorreo", "cfdi@correo.mx" }, { "bEmpaquetar", false }, { "mensajeCorreo", "" } };
+                        Assert.Equal("{success:true,message:''}", Llamar("EnviarComprobantes", enviar, controlador: "FiscalController"));
+                        Assert.Contains("filename=EKU9003173C9_A1_URE180429TM6.xml", Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cfdi@correo.mx")));
+                        // The document by itself: its PDF, to both addresses.
+                        Assert.Equal("{success:true}", Llamar("EnviarComprobanteCBB", new Dictionary<string, object> { { "idVenta", 1L }, { "para", "cliente@correo.mx;otro@correo.mx" } }));
+                        string correo = Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cliente@correo.mx, otro@correo.mx"));
+                        Assert.Contains("ventas@empresa.mx", correo);
+                        Assert.Contains("application/pdf", correo);
+                    }
+                    finally
+                    {
+                        smtp.Kill();
+                    }
+                }
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+        }
+
+        [Fact]
+        public void UnaCotizacionDelCotizadorSNSeImprimeConSusPartidas()
+        {
+            // The SN quoting screen's options: its save stops at the licence check, so they go in by SQL; its screen reads them back.
+            Func<object, Dictionary<string, object>> obj = o => new Dictionary<string, object> { { "obj", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(o)) } };
+            var opciones = new SuperADMINISTRADOR.Core.CotizadorSNOtrasOpciones { FormatoCFD = "COTIZACION", FormasPago = "CONTADO", Firma = "GERENTE", Detalle = new List<SuperADMINISTRADOR.Core.CotizadorSNOtrasOpcionesDetalle>() };
+            Assert.Contains("clave de acceso", Assert.Throws<InvalidOperationException>(() => Llamar("GuardarActualizarCotizadorSNOtrasOpciones", obj(opciones))).Message);
+            Ejecutar("insert into tblCotizadorSNOtrasOpciones (formatoCFD, formasPago, firma) values ('COTIZACION', 'CONTADO', 'GERENTE')");
+            Assert.Contains("\"FormatoCFD\":\"COTIZACION\"", Llamar("ObtenerCotizadorSNOtrasOpciones", new Dictionary<string, object>()));
+
+            // A quote of a licence of two modules (one chosen) for 5 users and a year of support.
+            var licencia = new SuperADMINISTRADOR.Core.CotizacionSNDetalle { Nombre = "LICENCIA", Cantidad = 5, Total = 25000m, Detalle = new List<SuperADMINISTRADOR.Core.CotizacionSNArticuloDetalle>
+            {
+                new SuperADMINISTRADOR.Core.CotizacionSNArticuloDetalle { NombreModulo = "VENTAS", Precio = 25000m, Seleccionado = true },
+                new SuperADMINISTRADOR.Core.CotizacionSNArticuloDetalle { NombreModulo = "NOMINA", Precio = 9000m, Seleccionado = false },
+            } };
+            var soporte = new SuperADMINISTRADOR.Core.CotizacionSNDetalle { Nombre = "SOPORTE ANUAL", Cantidad = 1, Total = 5000m, Detalle = new List<SuperADMINISTRADOR.Core.CotizacionSNArticuloDetalle>() };
+            var cotizacion = new SuperADMINISTRADOR.Core.CotizacionSN
+            {
+                Nombre = "SISTEMA INTEGRAL", Empresa = new SuperADMINISTRADOR.Core.EmpresaDTO { Id = 1, Clave = 1, Nombre = "EMPRESA PRUEBA" }, Sucursal = new SuperADMINISTRADOR.Core.SucursalDTO { Id = 1, Clave = 1, Nombre = "MATRIZ" },
+                Prospecto = new SuperADMINISTRADOR.Core.Prospecto { Nombre = "PROSPECTO UNO" }, TiempoImplantacion = "3 MESES", Detalle = new List<SuperADMINISTRADOR.Core.CotizacionSNDetalle> { licencia, soporte },
+            };
+            string impreso = Llamar("GuardarParametrosCotizacionSN", obj(cotizacion), imprimir: true);
+            Assert.Contains("PROSPECTO UNO", impreso);
+            Assert.Contains("VENTAS", impreso);
+            Assert.DoesNotContain("NOMINA", impreso);
+            Assert.Contains("25,000.00", impreso);
+            Assert.Contains("SOPORTE ANUAL", impreso);
+            Assert.Contains("5,000.00", impreso);
+        }
+
         public void Dispose()
         {
             try

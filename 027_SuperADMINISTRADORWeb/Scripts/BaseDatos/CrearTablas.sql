@@ -288,6 +288,14 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [noPuedeEditarEncabezadoPoliza] [bit] NOT NULL DEFAULT 0,
     [puedeAutorizarTransferencia] [bit] NOT NULL DEFAULT 0,
     [puedeModificarPagos] [bit] NOT NULL DEFAULT 0,
+    [activarCorreo] [bit] NOT NULL DEFAULT 0,
+    [servidorSMTP] [varchar](250) NULL,
+    [puertoSMTP] [varchar](10) NULL,
+    [usaProxy] [bit] NOT NULL DEFAULT 0,
+    [usuarioCorreo] [varchar](250) NULL,
+    [usuarioContraseña] [varchar](250) NULL,
+    [correoDestinatario] [varchar](250) NULL,
+    [destinatario] [varchar](max) NULL,
     [idClienteDescuento] [int] NULL
 )
 GO
@@ -9117,5 +9125,23 @@ CREATE TABLE [dbo].[tblVentsaNotasCreditosRelacionadas] (
     [porcentajeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
     [diasEnPagar] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #24 (p24): the SN quoting screen's other options (CotizadorSNOtrasOpciones; Ventas/ObtenerCotizadorSNOtrasOpciones, GuardarActualizarCotizadorSNOtrasOpciones, GuardarParametrosCotizacionSN)
+CREATE TABLE [dbo].[tblCotizadorSNOtrasOpciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [formatoCFD] [varchar](250) NULL,
+    [idArticulo] [bigint] NULL,
+    [formasPago] [varchar](max) NULL,
+    [firma] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCotizadorSNOtrasOpcionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCotizadorSNOtrasOpciones] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idSubModulo] [int] NULL,
+    [idMoneda] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO

@@ -32,11 +32,16 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void GuardarParametrosCotizacion(Cotizacion _parametros)
         {
+            var s3 = (IServiciosCotizadorOtrasOpciones)ContextRegistry.GetContext().GetObject("ServiciosCotizadorOtrasOpciones");
+            GuardarParametrosCotizacion(_parametros, s3.FindAll()[0].FormatoCFD);
+        }
+
+        /// <summary>The quote's print with the print format of its screen's options (ServiciosCotizacionSN's quotes too).</summary>
+        internal void GuardarParametrosCotizacion(Cotizacion _parametros, string formatoCFD)
+        {
             IApplicationContext ctx = ContextRegistry.GetContext();
             var s = (IServiciosEmpresa)ctx.GetObject("ServiciosEmpresa");
             var s2 = (IServiciosUsuario)ctx.GetObject("ServiciosUsuario");
-            var s3 = (IServiciosCotizadorOtrasOpciones)ctx.GetObject("ServiciosCotizadorOtrasOpciones");
-            CotizadorOtrasOpciones opcionesReportes = s3.FindAll()[0];
             ParametrosReporteDTO parametros = new ParametrosReporteDTO();
             List<object> DTOs;
 
@@ -112,7 +117,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     TiempoImplantacion = _parametros.TiempoImplantacion,
                     FormasPago = _parametros.FormasPago,
                     Firma = _parametros.Firma,
-                    FormatoCFD = opcionesReportes.FormatoCFD,
+                    FormatoCFD = formatoCFD,
                     NombreUsuario = sm.nombreUsuario
                 });
             }

@@ -375,12 +375,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.EnviarCorreoCE");
         }
 
-        public void EnviarCorreoComprobanteCBB(string correoelectronico, string servidorSMTP, int puertoSMTP, bool SSL, string usuarioSMTP, string passwordSMTP , string para, string rutaArchivo, string nombreEmpresa, string paginaDistribuidor = "http://www.distribuidor.example" , string cuerpoCorreo = "", string asunto = "", string tipoComprobante = "", string serieFolio = "", string fechaEmision = "")
-        {
-            // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.EnviarCorreoComprobanteCBB");
-        }
-
         public void EnviarFacturaPorCorreo(long idVenta)
         {
             // Called from Api/WCF_Recibos.cs, CFD/Api/Documento.asmx.cs; its logic is in no file of the sources: still to be written.
@@ -501,12 +495,6 @@ namespace SuperADMINISTRADOR.Web.Models
             if (movimiento.MovimientosDetalle.Count > 0)
                 servicio.SaveSL(movimiento);
             return movimiento;
-        }
-
-        public long GuardarParametrosCFDSL(long id, string tipoBusqueda)
-        {
-            // Called from Api/Comercio/Comprobante.svc.cs, Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GuardarParametrosCFDSL");
         }
 
         public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
