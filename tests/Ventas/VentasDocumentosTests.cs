@@ -1211,6 +1211,20 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("5,000.00", impreso);
         }
 
+        [Fact]
+        public void UnaVentaConUnCargoExtraDelCatalogoSeGuarda()
+        {
+            // The sales' other charges catalogue (its generic save stops at the licence check): a prorated freight.
+            Ejecutar("insert into tblOtrosCargos (idEmpresa, idSucursal, clave, nombre, etiqueta, prorrateado, apareceTotales, aplicaComoCargo) values (1, 1, 1, 'FLETE', 'FLETE', 1, 1, 1)");
+            string cargo = Llamar("ObtenerOtroCargoPorId", new Dictionary<string, object> { { "id", 1 } });
+            Assert.Contains("\"Nombre\":\"FLETE\"", cargo);
+            Assert.Contains("\"Prorrateado\":true", cargo);
+            var factura = Factura(1, 1);
+            factura["idCargoExtra"] = 1;
+            factura["importeCargoExtra"] = 50m;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+        }
+
         public void Dispose()
         {
             try

@@ -9145,3 +9145,21 @@ CREATE TABLE [dbo].[tblCotizadorSNOtrasOpcionesDetalle] (
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #24 (p24): the sales' other charges catalogue (OtroCargo; Ventas/ObtenerOtroCargoPorId, the sale's extra charge)
+CREATE TABLE [dbo].[tblOtrosCargos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [etiqueta] [varchar](100) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [prorrateado] [bit] NOT NULL DEFAULT 0,
+    [apareceTotales] [bit] NOT NULL DEFAULT 0,
+    [aplicaComoCargo] [bit] NOT NULL DEFAULT 0,
+    [afectaImporteTotal] [bit] NOT NULL DEFAULT 0,
+    [tomarTotal] [bit] NOT NULL DEFAULT 0,
+    [porPorcentaje] [bit] NOT NULL DEFAULT 0
+)
+GO
