@@ -1225,6 +1225,16 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
         }
 
+        [Fact]
+        public void LaConfiguracionDeCancelacionDeFacturasPueSeGuardaEnUnSoloRenglon()
+        {
+            Assert.Equal("", Llamar("ObtenerConfiguracionCfdiPueCancelar", new Dictionary<string, object>()));
+            Llamar("GuardarConfiguracionCfdiPueCancelar", new Dictionary<string, object> { { "empresas", "1" } });
+            Llamar("GuardarConfiguracionCfdiPueCancelar", new Dictionary<string, object> { { "empresas", "1,2" } });
+            Assert.Equal("1,2", Llamar("ObtenerConfiguracionCfdiPueCancelar", new Dictionary<string, object>()));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblConfiguracionCfdiPUE")));
+        }
+
         public void Dispose()
         {
             try

@@ -9163,3 +9163,9 @@ CREATE TABLE [dbo].[tblOtrosCargos] (
     [porPorcentaje] [bit] NOT NULL DEFAULT 0
 )
 GO
+-- #24 (p24): the PUE invoices' cancellation setting (ConfiguracionCfdiPUE; Ventas/ObtenerConfiguracionCfdiPueCancelar, GuardarConfiguracionCfdiPueCancelar)
+CREATE TABLE [dbo].[tblConfiguracionCfdiPUE] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [empresas] [varchar](max) NULL
+)
+GO
