@@ -1235,6 +1235,15 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblConfiguracionCfdiPUE")));
         }
 
+        [Fact]
+        public void ElDestinatarioDeLaCartaPorteSeBuscaPorSuClave()
+        {
+            // The recipients' catalogue saves through the generic toolbar behind the licence check: one by SQL.
+            Ejecutar("insert into tblDestinatarios (clave, nombre) values (7, 'ALMACEN CENTRAL')");
+            Assert.Contains("\"Nombre\":\"ALMACEN CENTRAL\"", Llamar("ObtenerDestinatarioPorClave", new Dictionary<string, object> { { "clave", 7 } }));
+            Assert.Equal("", Llamar("ObtenerDestinatarioPorClave", new Dictionary<string, object> { { "clave", 8 } }));
+        }
+
         public void Dispose()
         {
             try
