@@ -1244,6 +1244,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("", Llamar("ObtenerDestinatarioPorClave", new Dictionary<string, object> { { "clave", 8 } }));
         }
 
+        [Fact]
+        public void ElArticuloDeLaCartaPorteSeBuscaPorEmpresaSucursalYClave()
+        {
+            Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1 where clave = 'T1'");
+            Assert.Contains("\"Nombre\":\"TORNILLO\"", Llamar("ObtenerArticuloCartaPorte", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "clave", "T1" } }));
+            Assert.Equal("", Llamar("ObtenerArticuloCartaPorte", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "clave", "T2" } }));
+        }
+
         public void Dispose()
         {
             try
