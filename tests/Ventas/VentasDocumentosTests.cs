@@ -1086,6 +1086,172 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCFD where id = 2 and idUsuarioAsignado is null and fechaAsignacionXML is null")));
         }
 
+        [Fact]
+        public void UnPrecioAutorizadoEnUnRenglonQuedaEnLaBitacoraYSeImprimeEnLaAuditoria()
+        {
+            // The first line carries the capture screen's authorisation (columns 96-99): logged, by user 1, from 150 to 100.
+            var factura = Factura(1, 1);
+            string renglon = Renglon(1, "T1", "TORNILLO", 2, 100);
+            factura["strVentaDetalle"] = "[" + renglon.Substring(0, renglon.Length - 1) + string.Concat(Enumerable.Repeat(",''", 36)) + ",true,1,150,100]," + Renglon(2, "T2", "TUERCA", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            Assert.Equal("A|1|150.000000|100.000000|50.000000|1", Convert.ToString(Escalar("select serie + '|' + cast(folio as varchar) + '|' + cast(precioAnterior as varchar) + '|' + cast(precioNuevo as varchar) + '|' + cast(diferencia as varchar) + '|' + cast(count(*) over () as varchar) from tblBitacoraControlDescuento where idArticulo = 1 and idUsuarioAutoriza = 1")));
+
+            // The audit screen's parameters (title, filter, range, from, to) and its print.
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            string impreso = Llamar("GuardarParametrosAuditoriaDescuentos", new Dictionary<string, object> { { "parametros", "AUDITORIA DE DESCUENTOS| and (bd.serie = 'A') |HOY|" + hoy + "|" + hoy } }, imprimir: true);
+            Assert.Contains("CLIENTE PRUEBA", impreso);
+            Assert.Contains("TORNILLO", impreso);
+            Assert.Contains("150.00", impreso);
+            Assert.Contains("50.00", impreso);
+            Assert.DoesNotContain("TUERCA", impreso);
+        }
+
+        [Fact]
+        public void UnaNotaDeCreditoAutomaticaSeImprimeConLaFacturaQueRelaciona()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            // A credit-note type (kind 50) with its series N and the note N-1 of 1×100; no path of the program marks a
+            // note automatic or writes the invoices it relates (the capture screen that sends them is not in the
+            // sources), so both go in by SQL: A-1 (348) with 5 % paid in 10 days.
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (2, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 50), (select id from tblEfectosCFD where clave = 'E'))");
+            int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, " + tipo + ", 'N', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            var nota = Factura(1, 1);
+            nota["iDocumento"] = tipo;
+            nota["strSerie"] = "N";
+            nota["strHoraEmision"] = "10:05:00";
+            nota["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
+            nota["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", nota));
+            Ejecutar("update tblDocumentosVentasEmitidos set esNotaCreditoAutomatica = 1 where serie = 'N'");
+            Ejecutar("insert into tblVentsaNotasCreditosRelacionadas (idVenta, serie, folio, fechaEmision, total, porcentajeDescuento, importeDescuento, diasEnPagar) select id, 'A', 1, getdate(), 348, 5, 17.40, 10 from tblDocumentosVentasEmitidos where serie = 'N'");
+
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            string impreso = Llamar("ReporteNotasCreditoAutomaticas", new Dictionary<string, object> { { "fechaInicio", hoy }, { "fechaFin", hoy }, { "sql", " and 1=1 " }, { "rangoFecha", "HOY" }, { "nombreReporte", "NOTAS AUTOMATICAS" }, { "separarSucursal", false }, { "detalle", true }, { "serie", "" }, { "folio", "" } }, imprimir: true);
+            Assert.Contains("CLIENTE PRUEBA", impreso);
+            Assert.Contains("A1", impreso);
+            Assert.Contains("N1", impreso);
+            Assert.Contains("348.00", impreso);
+            Assert.Contains("17.40", impreso);
+        }
+
+        [Fact]
+        public void UnaFacturaTimbradaSeEnviaPorCorreoConSuCfdiYSuPdf()
+        {
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            try
+            {
+                SerieTimbrada(xmls.NombreBaseDatos);
+                Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+                Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 1 } }));
+                // The company's sales mail account (its configuration screen), at the SMTP stand-in.
+                int puerto = new Random().Next(30000, 40000);
+                foreach (var campo in new[] { "ServidorSMTP|127.0.0.1", "PuertoSMTP|" + puerto, "SMTPSSL|False", "UsuarioSMTP|ventas", "ContrasenaSMTP|secreto", "CorreoElectronico|ventas@empresa.mx" })
+                    Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo.Split('|')[0] + "', '" + campo.Split('|')[1] + "', 1, 1)");
+                string exe = SuperADMINISTRADOR.Tests.Web.BaseDatosUtileriasTests.ExeSmtp();
+                string buzon = Path.Combine(Path.GetDirectoryName(exe), "Buzon");
+                using (var smtp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" " + puerto) { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    try
+                    {
+                        smtp.StandardOutput.ReadLine();
+                        // The mail popup's CFDI: the sale's stamped CFDI, whose id goes to Fiscal/EnviarComprobantes.
+                        string cfd = Convert.ToString(Escalar("select id from tblCFD"));
+                        Assert.Equal("{\"success\":true, \"message\":" + cfd + "}", Llamar("GuardarParametrosCFDSL", new Dictionary<string, object> { { "id", 1L }, { "tipoBusqueda", "Emitido" } }));
+                        var enviar = new Dictionary<string, object> { { "ids", cfd }, { "tipoBusqueda", "Emitido" }, { "cuentaCorreo", "cfdi@correo.mx" }, { "bEmpaquetar", false }, { "mensajeCorreo", "" } };
+                        Assert.Equal("{success:true,message:''}", Llamar("EnviarComprobantes", enviar, controlador: "FiscalController"));
+                        Assert.Contains("filename=EKU9003173C9_A1_URE180429TM6.xml", Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cfdi@correo.mx")));
+                        // The document by itself: its PDF, to both addresses.
+                        Assert.Equal("{success:true}", Llamar("EnviarComprobanteCBB", new Dictionary<string, object> { { "idVenta", 1L }, { "para", "cliente@correo.mx;otro@correo.mx" } }));
+                        string correo = Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cliente@correo.mx, otro@correo.mx"));
+                        Assert.Contains("ventas@empresa.mx", correo);
+                        Assert.Contains("application/pdf", correo);
+                    }
+                    finally
+                    {
+                        smtp.Kill();
+                    }
+                }
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+        }
+
+        [Fact]
+        public void UnaCotizacionDelCotizadorSNSeImprimeConSusPartidas()
+        {
+            // The SN quoting screen's options: its save stops at the licence check, so they go in by SQL; its screen reads them back.
+            Func<object, Dictionary<string, object>> obj = o => new Dictionary<string, object> { { "obj", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(o)) } };
+            var opciones = new SuperADMINISTRADOR.Core.CotizadorSNOtrasOpciones { FormatoCFD = "COTIZACION", FormasPago = "CONTADO", Firma = "GERENTE", Detalle = new List<SuperADMINISTRADOR.Core.CotizadorSNOtrasOpcionesDetalle>() };
+            Assert.Contains("clave de acceso", Assert.Throws<InvalidOperationException>(() => Llamar("GuardarActualizarCotizadorSNOtrasOpciones", obj(opciones))).Message);
+            Ejecutar("insert into tblCotizadorSNOtrasOpciones (formatoCFD, formasPago, firma) values ('COTIZACION', 'CONTADO', 'GERENTE')");
+            Assert.Contains("\"FormatoCFD\":\"COTIZACION\"", Llamar("ObtenerCotizadorSNOtrasOpciones", new Dictionary<string, object>()));
+
+            // A quote of a licence of two modules (one chosen) for 5 users and a year of support.
+            var licencia = new SuperADMINISTRADOR.Core.CotizacionSNDetalle { Nombre = "LICENCIA", Cantidad = 5, Total = 25000m, Detalle = new List<SuperADMINISTRADOR.Core.CotizacionSNArticuloDetalle>
+            {
+                new SuperADMINISTRADOR.Core.CotizacionSNArticuloDetalle { NombreModulo = "VENTAS", Precio = 25000m, Seleccionado = true },
+                new SuperADMINISTRADOR.Core.CotizacionSNArticuloDetalle { NombreModulo = "NOMINA", Precio = 9000m, Seleccionado = false },
+            } };
+            var soporte = new SuperADMINISTRADOR.Core.CotizacionSNDetalle { Nombre = "SOPORTE ANUAL", Cantidad = 1, Total = 5000m, Detalle = new List<SuperADMINISTRADOR.Core.CotizacionSNArticuloDetalle>() };
+            var cotizacion = new SuperADMINISTRADOR.Core.CotizacionSN
+            {
+                Nombre = "SISTEMA INTEGRAL", Empresa = new SuperADMINISTRADOR.Core.EmpresaDTO { Id = 1, Clave = 1, Nombre = "EMPRESA PRUEBA" }, Sucursal = new SuperADMINISTRADOR.Core.SucursalDTO { Id = 1, Clave = 1, Nombre = "MATRIZ" },
+                Prospecto = new SuperADMINISTRADOR.Core.Prospecto { Nombre = "PROSPECTO UNO" }, TiempoImplantacion = "3 MESES", Detalle = new List<SuperADMINISTRADOR.Core.CotizacionSNDetalle> { licencia, soporte },
+            };
+            string impreso = Llamar("GuardarParametrosCotizacionSN", obj(cotizacion), imprimir: true);
+            Assert.Contains("PROSPECTO UNO", impreso);
+            Assert.Contains("VENTAS", impreso);
+            Assert.DoesNotContain("NOMINA", impreso);
+            Assert.Contains("25,000.00", impreso);
+            Assert.Contains("SOPORTE ANUAL", impreso);
+            Assert.Contains("5,000.00", impreso);
+        }
+
+        [Fact]
+        public void UnaVentaConUnCargoExtraDelCatalogoSeGuarda()
+        {
+            // The sales' other charges catalogue (its generic save stops at the licence check): a prorated freight.
+            Ejecutar("insert into tblOtrosCargos (idEmpresa, idSucursal, clave, nombre, etiqueta, prorrateado, apareceTotales, aplicaComoCargo) values (1, 1, 1, 'FLETE', 'FLETE', 1, 1, 1)");
+            string cargo = Llamar("ObtenerOtroCargoPorId", new Dictionary<string, object> { { "id", 1 } });
+            Assert.Contains("\"Nombre\":\"FLETE\"", cargo);
+            Assert.Contains("\"Prorrateado\":true", cargo);
+            var factura = Factura(1, 1);
+            factura["idCargoExtra"] = 1;
+            factura["importeCargoExtra"] = 50m;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+        }
+
+        [Fact]
+        public void LaConfiguracionDeCancelacionDeFacturasPueSeGuardaEnUnSoloRenglon()
+        {
+            Assert.Equal("", Llamar("ObtenerConfiguracionCfdiPueCancelar", new Dictionary<string, object>()));
+            Llamar("GuardarConfiguracionCfdiPueCancelar", new Dictionary<string, object> { { "empresas", "1" } });
+            Llamar("GuardarConfiguracionCfdiPueCancelar", new Dictionary<string, object> { { "empresas", "1,2" } });
+            Assert.Equal("1,2", Llamar("ObtenerConfiguracionCfdiPueCancelar", new Dictionary<string, object>()));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblConfiguracionCfdiPUE")));
+        }
+
+        [Fact]
+        public void ElDestinatarioDeLaCartaPorteSeBuscaPorSuClave()
+        {
+            // The recipients' catalogue saves through the generic toolbar behind the licence check: one by SQL.
+            Ejecutar("insert into tblDestinatarios (clave, nombre) values (7, 'ALMACEN CENTRAL')");
+            Assert.Contains("\"Nombre\":\"ALMACEN CENTRAL\"", Llamar("ObtenerDestinatarioPorClave", new Dictionary<string, object> { { "clave", 7 } }));
+            Assert.Equal("", Llamar("ObtenerDestinatarioPorClave", new Dictionary<string, object> { { "clave", 8 } }));
+        }
+
+        [Fact]
+        public void ElArticuloDeLaCartaPorteSeBuscaPorEmpresaSucursalYClave()
+        {
+            Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1 where clave = 'T1'");
+            Assert.Contains("\"Nombre\":\"TORNILLO\"", Llamar("ObtenerArticuloCartaPorte", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "clave", "T1" } }));
+            Assert.Equal("", Llamar("ObtenerArticuloCartaPorte", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "clave", "T2" } }));
+        }
+
         public void Dispose()
         {
             try

@@ -298,6 +298,14 @@ CREATE TABLE [dbo].[tblUsuarios] (
     [noPuedeEditarEncabezadoPoliza] [bit] NOT NULL DEFAULT 0,
     [puedeAutorizarTransferencia] [bit] NOT NULL DEFAULT 0,
     [puedeModificarPagos] [bit] NOT NULL DEFAULT 0,
+    [activarCorreo] [bit] NOT NULL DEFAULT 0,
+    [servidorSMTP] [varchar](250) NULL,
+    [puertoSMTP] [varchar](10) NULL,
+    [usaProxy] [bit] NOT NULL DEFAULT 0,
+    [usuarioCorreo] [varchar](250) NULL,
+    [usuarioContraseña] [varchar](250) NULL,
+    [correoDestinatario] [varchar](250) NULL,
+    [destinatario] [varchar](max) NULL,
     [idClienteDescuento] [int] NULL
 )
 GO
@@ -9164,5 +9172,78 @@ CREATE TABLE [dbo].[tblBusquedaGenericaColumnas] (
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
     [columnas] [varchar](max) NULL
+)
+GO
+-- #24 (p24): the log of prices authorised on a sale's lines (BitacoraControlDescuento; ServiciosVenta.Save, Ventas/GuardarParametrosAuditoriaDescuentos)
+CREATE TABLE [dbo].[tblBitacoraControlDescuento] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idTipoComprobante] [int] NOT NULL,
+    [idUsuarioElabora] [int] NOT NULL,
+    [idUsuarioAutoriza] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL,
+    [precioAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioNuevo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diferencia] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #24 (p24): the invoices an automatic credit note relates (VentaNotaCreditoRelacionada; ServiciosVenta.Save, Ventas/ReporteNotasCreditoAutomaticas; the name as its SQL spells it)
+CREATE TABLE [dbo].[tblVentsaNotasCreditosRelacionadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVenta] [bigint] NOT NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [diasEnPagar] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #24 (p24): the SN quoting screen's other options (CotizadorSNOtrasOpciones; Ventas/ObtenerCotizadorSNOtrasOpciones, GuardarActualizarCotizadorSNOtrasOpciones, GuardarParametrosCotizacionSN)
+CREATE TABLE [dbo].[tblCotizadorSNOtrasOpciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [formatoCFD] [varchar](250) NULL,
+    [idArticulo] [bigint] NULL,
+    [formasPago] [varchar](max) NULL,
+    [firma] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCotizadorSNOtrasOpcionesDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCotizadorSNOtrasOpciones] [int] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idSubModulo] [int] NULL,
+    [idMoneda] [int] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #24 (p24): the sales' other charges catalogue (OtroCargo; Ventas/ObtenerOtroCargoPorId, the sale's extra charge)
+CREATE TABLE [dbo].[tblOtrosCargos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [etiqueta] [varchar](100) NULL,
+    [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [prorrateado] [bit] NOT NULL DEFAULT 0,
+    [apareceTotales] [bit] NOT NULL DEFAULT 0,
+    [aplicaComoCargo] [bit] NOT NULL DEFAULT 0,
+    [afectaImporteTotal] [bit] NOT NULL DEFAULT 0,
+    [tomarTotal] [bit] NOT NULL DEFAULT 0,
+    [porPorcentaje] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #24 (p24): the PUE invoices' cancellation setting (ConfiguracionCfdiPUE; Ventas/ObtenerConfiguracionCfdiPueCancelar, GuardarConfiguracionCfdiPueCancelar)
+CREATE TABLE [dbo].[tblConfiguracionCfdiPUE] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [empresas] [varchar](max) NULL
 )
 GO
