@@ -17,7 +17,7 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Compras
 {
     [Collection("Web")]
-    public class ComprasParteBTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    public partial class ComprasParteBTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
         public ComprasParteBTests(StandInServer server) : base(server, "PRUEBACOMPRASB")
         {

@@ -311,6 +311,8 @@ namespace SuperADMINISTRADOR.Core.BusinessInterfaces
         void Delete(Compra entity, int iUsuarioAutoriza, string strContrasenaUsuarioAutoriza);
 
         string ImprimirEtiquetaCompra(Compra compra, string NombreFormato);
+        IList<ExistenciaGlobal> ObtenerExistenciasPorComprobante(long idComprobante, int idCuenta, string tipo, int idEmpresa);
+        IList<ArticuloCostoBase> ObtenerCostoBase(int idEmpresa, int idSucursal, string claveArticulo, string fecha, decimal cantidad, bool costosEntreSucursales);
 
         decimal ObtenerRealPorCuentaProyecto(long idAsignacionPresupuestoDetalle);
 

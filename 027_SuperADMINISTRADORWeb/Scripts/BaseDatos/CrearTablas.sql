@@ -9088,3 +9088,13 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [idProveedor] [int] NULL
 )
 GO
+-- #27 (p27): the credit invoices collected in a cash close (CorteCajaFacturasCreditos; 015 Ventas/CorteCajaFacturasCredito, compras/GuardarParametrosCorteCajaFacturasCredito)
+CREATE TABLE [dbo].[tblCortesCajaFacturasCredito] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [factura] [varchar](50) NULL,
+    [efectivoCheque] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tarjeta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [transferencia] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO

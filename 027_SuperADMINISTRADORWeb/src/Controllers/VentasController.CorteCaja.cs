@@ -200,7 +200,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         /// <summary>Stores one of the close's detail lists for its report (Entidad entidad), titled with what it lists and the close's day.</summary>
-        private ActionResult ImprimirDetalleCorte(CorteCajaGeneral corte, string que, string entidad, object renglones)
+        internal ActionResult ImprimirDetalleCorte(CorteCajaGeneral corte, string que, string entidad, object renglones)
         {
             Session["ImpresionParametros"] = new ParametrosReporteDTO
             {

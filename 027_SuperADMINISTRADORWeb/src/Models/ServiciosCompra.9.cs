@@ -292,7 +292,6 @@ namespace SuperADMINISTRADOR.Web.Models
             string urlPagareEspanol = string.Empty;
             string urlPagareRetorno = string.Empty;
 
-            PathSettings settings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
             
             try
             {                
@@ -315,8 +314,7 @@ namespace SuperADMINISTRADOR.Web.Models
         public IList<string> ObtenerFormatoImpresion()
         {
 
-            PathSettings settings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-            string dir = settings.SystemUrl + "Reports\\Especiales\\Compras\\EtiquetasCompra\\";
+            string dir = CarpetaEtiquetas();
 
             // A missing directory makes GetFiles throw rather than return an empty list.
             DirectoryInfo info = new DirectoryInfo(dir);
@@ -336,6 +334,15 @@ namespace SuperADMINISTRADOR.Web.Models
             
         }
 
+        /// <summary>
+        /// The purchase label formats' folder (Reports/Especiales/Compras/EtiquetasCompra under the web app), where the
+        /// formats are listed, kept by the label editor (Utilerias/RecuperarRPXSL, origen EtiquetasCompra) and read to print.
+        /// </summary>
+        private static string CarpetaEtiquetas()
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Especiales", "Compras", "EtiquetasCompra");
+        }
+
         private void GenerarEtiquetaCompra(Compra compra,string nombreFormato)
         {
 
@@ -350,7 +357,6 @@ namespace SuperADMINISTRADOR.Web.Models
             {
 
                 DataTable data;
-                PathSettings settings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
                 string nombreFormatoRpt = string.Empty;
 
                 CircularAuditoriaSaldoEtiquetas report = new CircularAuditoriaSaldoEtiquetas();
@@ -430,20 +436,21 @@ namespace SuperADMINISTRADOR.Web.Models
                 ActiveReport Pagare = null;
                 string rutaReporte;
 
-                rutaReporte = rutaReporte = settings.SystemUrl + settings.RutaEtiquetaCompra + nombreFormato;
+                rutaReporte = Path.Combine(CarpetaEtiquetas(), nombreFormato);
                 
 
            
                     IList<Pagare> reportParametros = new List<Pagare>();
 
-                    Pagare = ParametrizarRpt(false, rutaReporte, null, settings.SystemUrl, "", lista, true);
+                    Pagare = ParametrizarRpt(false, rutaReporte, null, AppDomain.CurrentDomain.BaseDirectory, "", lista, true);
                     // Margins and paper width are in inches. The page is letter size, but 8.188
                     // wide so the labels reach almost edge to edge.
                     Pagare.PageSettings.Margins = new SRDOC.Margins(.01F, .01F, .01F, .01F);
                     Pagare.PageSettings.DefaultPaperSize = false;
                     Pagare.PageSettings.PaperWidth = (float)8.188;
                     Pagare.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.Letter;
-                    GenerarPdf(Pagare, settings.SystemUrl +"CFD\\Temp\\Etiquetas de Compra.pdf");
+                    Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFD", "Temp"));
+                    GenerarPdf(Pagare, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFD", "Temp", "Etiquetas de Compra.pdf"));
         
                 
             }

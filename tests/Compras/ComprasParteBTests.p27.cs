@@ -1,0 +1,115 @@
+// #27 (p27): the purchase labels, the stock by branch of a purchase, an article's base cost for a purchase line and the
+// credit invoices of a cash close, through the controller actions as the 015 screens call them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Tests.CuentasPorPagar;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Compras
+{
+    public partial class ComprasParteBTests
+    {
+        static void FormatosEtiquetas()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerFormatoImpresionSL());
+        }
+
+        static void ImprimirEtiquetas()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ImprimirEtiquetaCompra((string)AppDomain.CurrentDomain.GetData("compra"), "Etiqueta"));
+            string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFD", "Temp", "Etiquetas de Compra.pdf");
+            AppDomain.CurrentDomain.SetData("etiquetas", string.Join("\n", TextoPdf.Textos(File.ReadAllBytes(pdf))));
+        }
+
+        [Fact]
+        public void EtiquetasDeLaCompraSeImprimenUnaPorPiezaConElFormatoQueSeLista()
+        {
+            aplicacion.EnlazarCarpetaAplicacion("Reports");
+            var formatos = (List<SuperADMINISTRADOR.Core.ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<SuperADMINISTRADOR.Core.ConsultaGenerica>), Respuesta(FormatosEtiquetas));
+            Assert.Contains("Etiqueta", formatos.Select(f => f.Nombre));
+            // The screen's purchase: 2 screws and 1 nut, with no lots.
+            var compra = new Compra { FechaEmision = new DateTime(2024, 3, 10), Detalle = new List<CompraDetalle>() };
+            foreach (var renglon in new[] { "T1|TORNILLO|2", "T2|TUERCA|1" })
+                compra.Detalle.Add(new CompraDetalle { Articulo = new ArticuloDTO { Clave = renglon.Split('|')[0], Nombre = renglon.Split('|')[1] }, UnidadMedida1 = new UnidadMedida { Clave = 1, Nombre = "PIEZA" }, Cantidad1 = int.Parse(renglon.Split('|')[2]) });
+            aplicacion.Dato("compra", JsonManager.ConvertObjectToJSON(compra));
+
+            Assert.Equal("{success:true, message:'CFD/Temp/Etiquetas de Compra.pdf'}", Respuesta(ImprimirEtiquetas));
+            var textos = ((string)aplicacion.Dato("etiquetas")).Split('\n');
+            Assert.Equal(2, textos.Count(t => t == "TORNILLO"));
+            Assert.Equal(1, textos.Count(t => t == "TUERCA"));
+            Assert.Equal(3, textos.Count(t => t == "10/03/2024"));
+        }
+
+        static void ExistenciasDeLaCompra()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerExistenciasPorComprobante(1, 1, "Compra", 1));
+        }
+
+        [Fact]
+        public void ExistenciasDeLaCompraSonLasDeSusArticulosEnCadaSucursal()
+        {
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO'), ('T2', 'TUERCA'), ('T3', 'RONDANA')");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, horaEmision, estado, idProveedor) values (1, 1, 1, 'A', 1, '20240310', '20240310 10:00', 1, 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, cantidad1) values (1, 2, 'TUERCA', 4), (1, 1, 'TORNILLO', 10)");
+            // Costing rows of account 1 (the screw: 10 in and 1 out in MATRIZ, 3 in NORTE), another account's and the washer's left out.
+            Ejecutar("insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, cantidadCargo, cantidadAbono, costoPromedioPonderado, fecha) values " +
+                "(1, 1, 1, 1, 10, 0, 5, '20240310'), (1, 1, 1, 1, 0, 1, 5, '20240311'), (1, 2, 1, 1, 3, 0, 5, '20240310'), (1, 1, 1, 2, 4, 0, 25, '20240310'), (1, 2, 2, 2, 7, 0, 25, '20240310'), (1, 1, 1, 3, 8, 0, 1, '20240310')");
+
+            var filas = (List<ExistenciaGlobal>)JsonManager.ConvertJsonToObject(typeof(List<ExistenciaGlobal>), Respuesta(ExistenciasDeLaCompra));
+            Assert.Equal(new[] { "::MATRIZ:NORTE:", "T2:TUERCA:4.00:0.00:", "T1:TORNILLO:9.00:3.00:" },
+                filas.Select(f => f.ClaveArticulo + ":" + f.NombreArticulo + ":" + f.Existencia1 + ":" + f.Existencia2 + ":" + f.Existencia3));
+        }
+
+        static void CostoBase()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerCostoBaseSL(1, 1, (string)AppDomain.CurrentDomain.GetData("clave"), 1, "15/03/2024", 1, false, 7));
+        }
+
+        [Fact]
+        public void CostoBaseDelArticuloEsElDeSuUltimaCompraConSuPrecioEImpuestos()
+        {
+            Ejecutar("insert into tblImpuestosTipos (clave, nombre) values (1, 'IVA TRASLADADO')");
+            Ejecutar("insert into tblImpuestosVentasCompras (clave, nombre, tasa, idImpuestoTipo) values (16, 'IVA 16%', 16, 1)");
+            Ejecutar("insert into tblArticuloImpuestosAplicables (clave, nombre, IdIVATrasladado) values (1, 'GRAVADO', 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idImpuestoLista) values ('T+1', 'TORNILLO', 1)");
+            Ejecutar("insert into tblArticulosHistoricosPreciosVentas (idArticulo, idImpuesto, desde, precioBase) values (1, 1, '20240101', 9), (1, 1, '20240301', 12)");
+            // Two purchases of the screw; the last one (not cancelled) gives its cost.
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, horaEmision, estado, idProveedor) values " +
+                "(1, 1, 1, 'A', 1, '20240301', '20240301 10:00', 1, 1), (1, 1, 1, 'A', 2, '20240310', '20240310 10:00', 1, 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidosDetalle (idDocumentoCompraEmitido, idArticulo, descripcion, cantidad1, precioBase) values (1, 1, 'TORNILLO', 5, 6), (2, 1, 'TORNILLO', 5, 7)");
+
+            aplicacion.Dato("clave", "T_mas_1");
+            var respuesta = (List<ArticuloCostoBase>)JsonManager.ConvertJsonToObject(typeof(List<ArticuloCostoBase>), Respuesta(CostoBase));
+            var articulo = Assert.Single(respuesta);
+            Assert.Equal(new object[] { "T+1", "TORNILLO", 7m, 12m }, new object[] { articulo.Clave, articulo.Descripcion, articulo.CostoUltimaCompra, articulo.PrecioVentaActual });
+            var iva = Assert.Single(articulo.Impuestos);
+            Assert.Equal(new object[] { "G", 16m, "IVA 16%" }, new object[] { iva.Tipo, iva.Tasa, iva.NombreImpuesto });
+            aplicacion.Dato("clave", "NOEXISTE");
+            Assert.Equal("[]", Respuesta(CostoBase));
+        }
+
+        static void ImprimirFacturasCreditoDelCorte()
+        {
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.GuardarParametrosCorteCajaFacturasCredito(1));
+        }
+
+        [Fact]
+        public void FacturasDeCreditoDelCorteSeImprimenConSusImportes()
+        {
+            Ejecutar("insert into tblCuentasDepositoCorteCaja (idSucursal, nombreBanco, numeroCuenta) values (1, 'BANCO UNO', '0012345')");
+            Ejecutar("insert into tblCortesCajaGeneral (idEmpresa, idSucursal, idCajero, idCuentaDeposito, fecha) values (1, 1, 1, 1, '20240315')");
+            Ejecutar("insert into tblCortesCajaFacturasCredito (idCorteCaja, factura, efectivoCheque, tarjeta, transferencia) values (1, 'A-15', 1234.5, 0, 0), (1, 'A-16', 0, 80, 20)");
+
+            string impreso = Respuesta(ImprimirFacturasCreditoDelCorte);
+            foreach (string dato in new[] { "FACTURAS DE CRÉDITO DEL CORTE DE CAJA 15/03/2024", "A-15", "1234.5", "A-16", "80.00", "BANCO UNO", "0012345" })
+                Assert.True(impreso.Contains(dato), impreso);
+        }
+    }
+}
