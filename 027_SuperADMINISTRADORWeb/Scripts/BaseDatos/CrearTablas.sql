@@ -9098,3 +9098,28 @@ CREATE TABLE [dbo].[tblCortesCajaFacturasCredito] (
     [transferencia] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #27 (p27): suppliers' counter-receipts and their invoices (ContraRecibo, ContraReciboDetalle; CuentasPorPagar/GuardarActualizarContraRecibo, buscarContraRecibo, ImprimirContraRecibo)
+CREATE TABLE [dbo].[tblContraRecibos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [fecha] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblContraRecibosDetalles] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idContraRecibo] [bigint] NOT NULL,
+    [facturaProveedor] [varchar](50) NULL,
+    [fechaFacturaDetalle] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observacion] [varchar](500) NULL
+)
+GO
+-- #27 (p27): the payables account of suppliers' advances (CuentasPorPagar/ObtenerAnticiposDisponibles reads idCuentaAnticipo)
+CREATE TABLE [dbo].[tblConfiguracionAplicacionAnticiposCXP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCuentaAnticipo] [int] NULL
+)
+GO

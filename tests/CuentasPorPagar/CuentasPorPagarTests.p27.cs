@@ -1,0 +1,97 @@
+// #27 (p27): suppliers' counter-receipts and the advances available to apply, through the controller actions as the 015
+// payables screens call them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
+{
+    public partial class CuentasPorPagarTests
+    {
+        static void GuardarContraRecibo()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.GuardarActualizarContraRecibo((string)AppDomain.CurrentDomain.GetData("contraRecibo")));
+        }
+
+        static void BuscarContraRecibo()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.buscarContraRecibo(1, 1, "1"));
+        }
+
+        static void SiguienteFolioContraRecibo()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.buscarSiguienteFolio(1, 1));
+        }
+
+        static void ImprimirContraRecibo()
+        {
+            Imprimir<CuentasPorPagarController>(c => c.ImprimirContraRecibo(1));
+        }
+
+        static void EliminarContraRecibo()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.EliminarContraRecibo(1));
+        }
+
+        static ContraRecibo Decodificado(string respuesta)
+        {
+            return (ContraRecibo)JsonManager.ConvertJsonToObject(typeof(ContraRecibo), EncryptionHelper.Base64Decode(respuesta.Substring(respuesta.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+        }
+
+        [Fact]
+        public void ContraReciboDeDosFacturasSeGuardaSeEncuentraSeImprimeYSeElimina()
+        {
+            var contraRecibo = new ContraRecibo
+            {
+                Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Clave = 1, Proveedor = new ProveedorDTO { Id = 1 }, Fecha = new DateTime(2024, 3, 15),
+                Detalle = new List<ContraReciboDetalle>
+                {
+                    new ContraReciboDetalle { FacturaProveedor = "FP-10", Fecha = new DateTime(2024, 3, 1), Importe = 1160m, Observacion = "MATERIAL" },
+                    new ContraReciboDetalle { FacturaProveedor = "FP-11", Fecha = new DateTime(2024, 3, 5), Importe = 580m, Observacion = "" }
+                }
+            };
+            aplicacion.Dato("contraRecibo", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(contraRecibo)));
+            Assert.Equal(1L, Decodificado(Respuesta(GuardarContraRecibo)).Id);
+            Assert.Equal("{success:true, message:'2'}", Respuesta(SiguienteFolioContraRecibo));
+
+            var leido = Decodificado(Respuesta(BuscarContraRecibo));
+            Assert.Equal(new object[] { 1L, 7, "ACEROS DEL NORTE" }, new object[] { leido.Clave, leido.Proveedor.Clave, leido.Proveedor.Nombre });
+            Assert.Equal(new[] { "FP-10 1160.000000", "FP-11 580.000000" }, leido.Detalle.OrderBy(d => d.FacturaProveedor).Select(d => d.FacturaProveedor + " " + d.Importe));
+
+            string impreso = Respuesta(ImprimirContraRecibo);
+            foreach (string dato in new[] { "ACEROS DEL NORTE", "FP-10", "FP-11", "MATERIAL" })
+                Assert.True(impreso.Contains(dato), impreso);
+
+            Assert.Equal("{success:true}", Respuesta(EliminarContraRecibo));
+            Assert.Equal(0L, Decodificado(Respuesta(BuscarContraRecibo)).Id);
+        }
+
+        static void AnticiposDisponibles()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.ObtenerAnticiposDisponibles(1, 1));
+        }
+
+        [Fact]
+        public void AnticiposDelProveedorSonLosCargosDeSuCuentaDeAnticiposMenosLoAplicado()
+        {
+            // The advances' account (no screen saves it: by SQL), account 2; an advance of 1000 paid by cheque 55, 300 applied.
+            Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (2, 'ANTICIPOS')");
+            Ejecutar("insert into tblConfiguracionAplicacionAnticiposCXP (idCuentaAnticipo) values (2)");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, numeroPoliza) values (1, 1, 1, 1, 55, '20240301', 9)");
+            Ejecutar("insert into tblMovimientosCXP (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '20240301')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idcxp, idProveedor, idConceptoCargoAbonoCXP, cargoAbono, docuSerie, docuNumero, importeCargo, importeAbono, idCheque) values " +
+                     "(1, 2, 1, 1, 'C', 'AN', 1, 1000, 0, 1), (1, 1, 1, 1, 'C', 'X', 2, 500, 0, 1)");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idcxp, idProveedor, idConceptoCargoAbonoCXP, cargoAbono, docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono) values " +
+                     "(1, 2, 1, 1, 'A', 'F', 3, 'AN', 1, 0, 300)");
+
+            var anticipos = (List<AnticipoDisponibleProveedor>)JsonManager.ConvertJsonToObject(typeof(List<AnticipoDisponibleProveedor>), Respuesta(AnticiposDisponibles));
+            var anticipo = Assert.Single(anticipos);
+            Assert.Equal(new object[] { "AN", 1L, 1000m, 300m, 700m, "55", "9" }, new object[] { anticipo.Serie, anticipo.Folio, anticipo.AnticipoOriginal, anticipo.AnticipoUsado, anticipo.AnticipoDisponible, anticipo.Cheque, anticipo.Egreso });
+        }
+    }
+}
