@@ -93,5 +93,40 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             var anticipo = Assert.Single(anticipos);
             Assert.Equal(new object[] { "AN", 1L, 1000m, 300m, 700m, "55", "9" }, new object[] { anticipo.Serie, anticipo.Folio, anticipo.AnticipoOriginal, anticipo.AnticipoUsado, anticipo.AnticipoDisponible, anticipo.Cheque, anticipo.Egreso });
         }
+
+        static void DatosMedicos()
+        {
+            EnPeticion<ComprasController>(c => c.ActualizarInformacionMedicaCompra((string)AppDomain.CurrentDomain.GetData("medica"), 1));
+        }
+
+        [Fact]
+        public void DatosMedicosDeLaCompraSeGuardanConSusPacientesYSeLeenConLaCompra()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblInformacionMedicaCompraTipo (clave, nombre) values (1, 'CONSULTA')");
+            Ejecutar("insert into tblInformacionMedicaCompraGrupo (clave, nombre) values (1, 'HOSPITALES')");
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+            var medica = new InformacionMedicaCompra
+            {
+                Paciente = "JUAN PEREZ", Afiliacion = "AF-1", Diagnostico = "GRIPE", Tipo = new InformacionMedicaCompraTipo { Id = 1 }, Grupo = new InformacionMedicaCompraGrupo { Id = 1 },
+                Ingreso = new DateTime(2024, 3, 1), Descuento = 10m,
+                Pacientes = new List<InformacionMedicaCompraPaciente>
+                {
+                    new InformacionMedicaCompraPaciente { Nombre = "JUAN PEREZ", Tipo = new InformacionMedicaCompraTipo { Id = 1 }, Subtotal = 100m, IVA = 16m, Total = 116m },
+                    new InformacionMedicaCompraPaciente { Nombre = "ANA LOPEZ", Subtotal = 50m, IVA = 8m, Total = 58m }
+                }
+            };
+            aplicacion.Dato("medica", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(medica)));
+            string guardada = Respuesta(DatosMedicos);
+            var respuesta = (InformacionMedicaCompra)JsonManager.ConvertJsonToObject(typeof(InformacionMedicaCompra), EncryptionHelper.Base64Decode(guardada.Substring(guardada.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+            Assert.Equal(1, respuesta.Id);
+
+            // The purchase read whole, as the copy screen reads it (BuscarCompraPorEmpresaSucursalSQL).
+            var leida = Assert.Single((List<Compra>)JsonManager.ConvertJsonToObject(typeof(List<Compra>), Respuesta(ComprasCopiadas)));
+            Assert.Equal(new object[] { "JUAN PEREZ", "GRIPE", 10m, 1, 1 }, new object[] { leida.InformacionMedica.Paciente, leida.InformacionMedica.Diagnostico, leida.InformacionMedica.Descuento, leida.InformacionMedica.Tipo.Id, leida.InformacionMedica.Grupo.Id });
+            Assert.Equal(new[] { "ANA LOPEZ 58.000000 ", "JUAN PEREZ 116.000000 CONSULTA" },
+                leida.InformacionMedica.Pacientes.Select(p => p.Nombre + " " + p.Total + " " + (p.Tipo == null ? "" : p.Tipo.Nombre)).OrderBy(t => t));
+        }
     }
 }

@@ -9123,3 +9123,74 @@ CREATE TABLE [dbo].[tblConfiguracionAplicacionAnticiposCXP] (
     [idCuentaAnticipo] [int] NULL
 )
 GO
+-- #27 (p27): the medical data of purchases, its patients and catalogues (InformacionMedicaCompra*, tblDocumentosComprasEmitidos.idInformacionMedica; Compras/ActualizarInformacionMedicaCompra, the purchase read of ServiciosCompra)
+CREATE TABLE [dbo].[tblInformacionMedicaCompra] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [paciente] [varchar](250) NULL,
+    [afiliacion] [varchar](100) NULL,
+    [ingreso] [datetime] NULL,
+    [egreso] [datetime] NULL,
+    [fecha] [datetime] NULL,
+    [fechaAnio] [int] NOT NULL DEFAULT 0,
+    [fechaMes] [int] NOT NULL DEFAULT 0,
+    [diagnostico] [varchar](max) NULL,
+    [idCategoria] [int] NULL,
+    [idClase] [int] NULL,
+    [idTipo] [int] NULL,
+    [idEspecialidad] [int] NULL,
+    [idGrupo] [int] NULL,
+    [aplicado] [bit] NOT NULL DEFAULT 0,
+    [notas] [varchar](max) NULL,
+    [fechaRecepcion] [datetime] NULL,
+    [descuento] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraPaciente] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idInformacionMedicaCompra] [int] NULL,
+    [nombre] [varchar](250) NULL,
+    [afiliacion] [varchar](100) NULL,
+    [ingreso] [datetime] NULL,
+    [egreso] [datetime] NULL,
+    [diagnostico] [varchar](max) NULL,
+    [idTipo] [int] NULL,
+    [idCategoria] [int] NULL,
+    [idClase] [int] NULL,
+    [importesSinDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraTipo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraCategoria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraClase] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraEspecialidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraGrupo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [ordenado] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
