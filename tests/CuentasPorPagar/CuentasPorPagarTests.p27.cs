@@ -128,5 +128,31 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(new[] { "ANA LOPEZ 58.000000 ", "JUAN PEREZ 116.000000 CONSULTA" },
                 leida.InformacionMedica.Pacientes.Select(p => p.Nombre + " " + p.Total + " " + (p.Tipo == null ? "" : p.Tipo.Nombre)).OrderBy(t => t));
         }
+
+        static void VerificadorDatosMedicos()
+        {
+            var parametros = new rptInformacionMedicaCompraUI { NombreReporte = "DATOS MEDICOS", FechaInicioRender = "20240301", Contenido = (int)AppDomain.CurrentDomain.GetData("contenido"), Orden = 1 };
+            Imprimir<ComprasController>(c => c.ObtenerInformacionMedicaCompras(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(parametros))));
+        }
+
+        [Fact]
+        public void VerificadorDeDatosMedicosImprimeLasComprasDelMesConSusPacientes()
+        {
+            Ejecutar("insert into tblInformacionMedicaCompra (paciente, afiliacion, diagnostico) values ('JUAN PEREZ', 'AF-1', 'GRIPE'), ('LUIS RUIZ', 'AF-2', 'OTRO')");
+            Ejecutar("insert into tblInformacionMedicaCompraPaciente (idInformacionMedicaCompra, nombre, total) values (1, 'ANA LOPEZ', 58), (1, 'JUAN PEREZ', 116)");
+            // March's purchase with medical data; April's one left out.
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, horaEmision, estado, idProveedor, idInformacionMedica, subtotal, iva, total) values " +
+                     "(1, 1, 1, 'M', 5, '20240310', '20240310 10:00', 1, 1, 1, 150, 24, 174), (1, 1, 1, 'M', 6, '20240410', '20240410 10:00', 1, 1, 2, 10, 0, 10)");
+
+            aplicacion.Dato("contenido", 1);
+            string impreso = Respuesta(VerificadorDatosMedicos);
+            foreach (string dato in new[] { "DATOS MEDICOS", "M5", "ACEROS DEL NORTE", "JUAN PEREZ", "GRIPE", "174.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+            Assert.DoesNotContain("LUIS RUIZ", impreso);
+            aplicacion.Dato("contenido", 2);
+            impreso = Respuesta(VerificadorDatosMedicos);
+            foreach (string dato in new[] { "ANA LOPEZ", "58.00", "116.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+        }
     }
 }
