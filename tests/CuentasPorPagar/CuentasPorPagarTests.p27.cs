@@ -100,7 +100,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
         }
 
         [Fact]
-        public void DatosMedicosDeLaCompraSeGuardanConSusPacientesYSeLeenConLaCompra()
+        public void DatosMedicosYFletePorPiezaDeLaCompraSeGuardanYSeLeenConLaCompra()
         {
             CatalogosCompras();
             Ejecutar("insert into tblInformacionMedicaCompraTipo (clave, nombre) values (1, 'CONSULTA')");
@@ -127,6 +127,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(new object[] { "JUAN PEREZ", "GRIPE", 10m, 1, 1 }, new object[] { leida.InformacionMedica.Paciente, leida.InformacionMedica.Diagnostico, leida.InformacionMedica.Descuento, leida.InformacionMedica.Tipo.Id, leida.InformacionMedica.Grupo.Id });
             Assert.Equal(new[] { "ANA LOPEZ 58.000000 ", "JUAN PEREZ 116.000000 CONSULTA" },
                 leida.InformacionMedica.Pacientes.Select(p => p.Nombre + " " + p.Total + " " + (p.Tipo == null ? "" : p.Tipo.Nombre)).OrderBy(t => t));
+
+            // An extra charge of the purchase (freight) with its freight by piece of the screw, read with it.
+            Ejecutar("insert into tblOtrosCargosCompras (clave, nombre) values (1, 'FLETE')");
+            Ejecutar("insert into tblCargosExtrasCompras (idCompra, idCargoCompra, importe, total) values (1, 1, 30, 30)");
+            Ejecutar("insert into tblCargoFletePorPieza (idCargoExtra, idArticulo, piezas, importeKilo, importe, total) values (1, 1, 10, 2, 20, 20)");
+            var flete = Assert.Single(Assert.Single(Assert.Single((List<Compra>)JsonManager.ConvertJsonToObject(typeof(List<Compra>), Respuesta(ComprasCopiadas))).CargosExtras).CargoFletePorPieza);
+            Assert.Equal(new object[] { 1L, 10m, 20m }, new object[] { flete.Articulo.Id, flete.Piezas, flete.Importe });
         }
 
         static void VerificadorDatosMedicos()

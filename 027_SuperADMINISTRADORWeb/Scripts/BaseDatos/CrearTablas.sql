@@ -5496,7 +5496,7 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosAfecta] (
 )
 GO
 CREATE TABLE [dbo].[tblCargosExtrasCompras] (
-    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCompra] [bigint] NOT NULL,
     [idCargoCompra] [int] NULL,
     [idCargoExtraCompraCategoria] [int] NULL,
@@ -5537,8 +5537,9 @@ CREATE TABLE [dbo].[tblOtrosCargosCompras] (
     [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importePorUnidad] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [importeTonelada] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [datoConversionArticulo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeTonelada] [bit] NOT NULL DEFAULT 0,
+    [importeToneladaValor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [datoConversionArticulo] [bit] NOT NULL DEFAULT 0,
     [prorrateado] [bit] NOT NULL DEFAULT 0,
     [seleccionarArticulosProrratear] [bit] NOT NULL DEFAULT 0,
     [apareceTotales] [bit] NOT NULL DEFAULT 0,
@@ -9192,5 +9193,16 @@ CREATE TABLE [dbo].[tblInformacionMedicaCompraGrupo] (
     [clave] [int] NOT NULL DEFAULT 0,
     [ordenado] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL
+)
+GO
+-- #27 (p27): the freight by piece of a purchase's extra charge (CargoFletePorPieza; the purchase read of ServiciosCompra.BuscarCompraPorEmpresaSucursalSQL)
+CREATE TABLE [dbo].[tblCargoFletePorPieza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCargoExtra] [int] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [piezas] [decimal](18, 6) NULL,
+    [importeKilo] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL,
+    [total] [decimal](18, 6) NULL
 )
 GO
