@@ -161,5 +161,25 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             foreach (string dato in new[] { "ANA LOPEZ", "58.00", "116.00" })
                 Assert.True(impreso.Contains(dato), impreso);
         }
+
+        static void GrabarListaDePrecio()
+        {
+            EnPeticion<ConfigController>(c => c.GrabarEntidad(EncryptionHelper.Base64Encode((string)AppDomain.CurrentDomain.GetData("lista")), "ListaDePrecio"));
+        }
+
+        [Fact]
+        public void ListaDePrecioSeGuardaConLaUtilidadDeCadaCategoria()
+        {
+            Ejecutar("insert into tblCategoriasArticulos (clave, nombre) values (1, 'TORNILLERIA'), (2, 'HERRAMIENTA')");
+            var lista = new ListaDePrecio { Clave = 1, Nombre = "PUBLICO", CategoriaUtilidadDetalle = new List<ListaPrecioCategoriaUtilidad>
+            {
+                new ListaPrecioCategoriaUtilidad { Categoria = new CategoriaArticulo { Id = 1 }, Utilidad = "25" },
+                new ListaPrecioCategoriaUtilidad { Categoria = new CategoriaArticulo { Id = 2 }, Utilidad = "30.5" }
+            } };
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(lista));
+            Assert.StartsWith("true|", Respuesta(GrabarListaDePrecio));
+            // As the price list prints read it: the profit of the list's category.
+            Assert.Equal("1:1 25|1:2 30.5", Consultar("select lp.clave, concat(lpcu.idCategoria, ' ', lpcu.utilidad) from tblListaDePreciosCategoriaUtilidad lpcu inner join tblListaDePrecios lp on lp.id = lpcu.idListaPrecio order by lpcu.idCategoria"));
+        }
     }
 }

@@ -9206,3 +9206,11 @@ CREATE TABLE [dbo].[tblCargoFletePorPieza] (
     [total] [decimal](18, 6) NULL
 )
 GO
+-- #27 (p27): the profit of each article category in a price list (ListaPrecioCategoriaUtilidad; the price list prints of ServiciosMantenimientoDetalleDeListaDePrecio/DeCosto)
+CREATE TABLE [dbo].[tblListaDePreciosCategoriaUtilidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idListaPrecio] [int] NOT NULL,
+    [idCategoria] [int] NULL,
+    [utilidad] [varchar](50) NULL
+)
+GO
