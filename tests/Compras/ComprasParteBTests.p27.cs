@@ -111,5 +111,43 @@ namespace SuperADMINISTRADOR.Tests.Compras
             foreach (string dato in new[] { "FACTURAS DE CRÉDITO DEL CORTE DE CAJA 15/03/2024", "A-15", "1234.5", "A-16", "80.00", "BANCO UNO", "0012345" })
                 Assert.True(impreso.Contains(dato), impreso);
         }
+
+        static void GrabarCatalogo()
+        {
+            CuentasPorPagarTests.EnPeticion<ConfigController>(c => c.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode((string)AppDomain.CurrentDomain.GetData("entidad")), (string)AppDomain.CurrentDomain.GetData("tipo")));
+        }
+
+        static void ImprimirPlataformas()
+        {
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.ImprimirPlataformas("", "PLATAFORMAS"));
+        }
+
+        static void ImprimirRutas()
+        {
+            CuentasPorPagarTests.Imprimir<ComprasController>(c => c.ImprimirRutasPlataformas("", "RUTAS"));
+        }
+
+        [Fact]
+        public void PlataformasYRutasSeGuardanEnSusCatalogosYSeImprimen()
+        {
+            Ejecutar("insert into tblCondicionesPlataformas (clave, nombre) values (1, 'BUENA')");
+            foreach (object entidad in new object[]
+            {
+                new Plataforma { Clave = 1, Nombre = "CAJA SECA", Empresa = new EmpresaDTO { Id = 1 }, NumeroEconomico = "E-15", Marca = "UTILITY", Placas = "ABC-123", Condicion = new CondicionPlataforma { Id = 1 } },
+                new RutaPlataforma { Clave = 2, Nombre = "MATRIZ-NORTE", Empresa = new EmpresaDTO { Id = 1 }, Lunes = true, Jueves = true }
+            })
+            {
+                aplicacion.Dato("entidad", JsonManager.ConvertObjectToJSON(entidad));
+                aplicacion.Dato("tipo", entidad.GetType().Name);
+                Assert.StartsWith("true|", Respuesta(GrabarCatalogo));
+            }
+            string impreso = Respuesta(ImprimirPlataformas);
+            foreach (string dato in new[] { "PLATAFORMAS", "CAJA SECA", "E-15", "ABC-123", "BUENA", "EMPRESA PRUEBA" })
+                Assert.True(impreso.Contains(dato), impreso);
+            impreso = Respuesta(ImprimirRutas);
+            foreach (string dato in new[] { "RUTAS", "MATRIZ-NORTE" })
+                Assert.True(impreso.Contains(dato), impreso);
+            Assert.Equal("1:1|0:0", Consultar("select cast(lunes as int), cast(jueves as int) from tblRutasPlataformas union all select cast(martes as int), cast(domingo as int) from tblRutasPlataformas"));
+        }
     }
 }

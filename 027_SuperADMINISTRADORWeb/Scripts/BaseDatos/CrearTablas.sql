@@ -9214,3 +9214,49 @@ CREATE TABLE [dbo].[tblListaDePreciosCategoriaUtilidad] (
     [utilidad] [varchar](50) NULL
 )
 GO
+-- #27 (p27): shipping platforms, their conditions and routes (Plataforma, CondicionPlataforma, RutaPlataforma; Compras/ImprimirPlataformas, ImprimirRutasPlataformas)
+CREATE TABLE [dbo].[tblCondicionesPlataformas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPlataformas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [numeroEconomico] [varchar](50) NULL,
+    [placas] [varchar](50) NULL,
+    [esRentada] [varchar](50) NULL,
+    [marca] [varchar](100) NULL,
+    [idCondicion] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblRutasPlataformas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [lunes] [bit] NOT NULL DEFAULT 0,
+    [martes] [bit] NOT NULL DEFAULT 0,
+    [miercoles] [bit] NOT NULL DEFAULT 0,
+    [jueves] [bit] NOT NULL DEFAULT 0,
+    [viernes] [bit] NOT NULL DEFAULT 0,
+    [sabado] [bit] NOT NULL DEFAULT 0,
+    [domingo] [bit] NOT NULL DEFAULT 0,
+    [esOrigen] [bit] NOT NULL DEFAULT 0,
+    [esDestino] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
