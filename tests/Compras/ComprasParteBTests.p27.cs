@@ -149,5 +149,51 @@ namespace SuperADMINISTRADOR.Tests.Compras
                 Assert.True(impreso.Contains(dato), impreso);
             Assert.Equal("1:1|0:0", Consultar("select cast(lunes as int), cast(jueves as int) from tblRutasPlataformas union all select cast(martes as int), cast(domingo as int) from tblRutasPlataformas"));
         }
+
+        static void FolioEnvio()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerFolioEnvio(1, 1));
+        }
+
+        static void EnvioPlataforma()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerEnvioPlataforma(1, 1, 1));
+        }
+
+        static void DesbloquearEnvio()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.DesbloquearEnvioPlataforma(1));
+        }
+
+        [Fact]
+        public void EnvioDePlataformaSeGuardaConSusDestinosYComprasSeLeePorFolioYSeDesbloquea()
+        {
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            Ejecutar("insert into tblCondicionesPlataformas (clave, nombre) values (1, 'LIBRE'), (2, 'EN RUTA')");
+            Ejecutar("insert into tblPlataformas (idEmpresa, clave, nombre, idCondicion) values (1, 1, 'CAJA SECA', 1)");
+            Ejecutar("insert into tblTiposDocumentosCompras (clave, nombre) values (1, 'FACTURA')");
+            Ejecutar("insert into tblDocumentosCompras (clave, nombre, idComprobanteTipo) values (1, 'FACTURA DE COMPRA', 1)");
+            Ejecutar("insert into tblDocumentosComprasEmitidos (idEmpresa, idSucursal, idDocumentoCompra, serie, folio, fechaEmision, horaEmision, estado, idProveedor) values (1, 1, 1, 'A', 7, '20240310', '20240310 10:00', 1, 1)");
+            Assert.Equal("1", Respuesta(FolioEnvio));
+            var envio = new EnvioPlataforma
+            {
+                EmpresaOrigen = new EmpresaDTO { Id = 1 }, SucursalOrigen = new SucursalDTO { Id = 1 }, EmpresaDestino = new EmpresaDTO { Id = 1 }, SucursalDestino = new SucursalDTO { Id = 2 },
+                Folio = 1, FechaRegistro = new DateTime(2024, 3, 12), FechaSalidaPuerto = new DateTime(2024, 3, 13), Plataforma = new Plataforma { Id = 1 }, Estado1 = "Listo", Estado2 = "En espera...",
+                SucursalesDestino = new List<SucursalFinalDestino> { new SucursalFinalDestino { Sucursal = new SucursalDTO { Id = 2 }, Observaciones = "ENTREGA" } },
+                DetalleCompras = new List<ComprasRelacionadas> { new ComprasRelacionadas { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoComprobante = new TipoComprobanteCompra { Id = 1 }, Serie = "A", Folio = 7, FechaEmision = new DateTime(2024, 3, 10) } }
+            };
+            aplicacion.Dato("entidad", JsonManager.ConvertObjectToJSON(envio));
+            aplicacion.Dato("tipo", "EnvioPlataforma");
+            Assert.StartsWith("true|", Respuesta(GrabarCatalogo));
+            // The purchase goes marked as sent and the platform as on its way.
+            Assert.Equal("1:2", Consultar("select cast(c.enviadaEnPlataforma as int), p.idCondicion from tblDocumentosComprasEmitidos c, tblPlataformas p"));
+            Assert.Equal("2", Respuesta(FolioEnvio));
+
+            var leido = (EnvioPlataforma)JsonManager.ConvertJsonToObject(typeof(EnvioPlataforma), Respuesta(EnvioPlataforma));
+            Assert.Equal(new object[] { true, "CAJA SECA", "A7", 2, "ALTA", "En espera..." },
+                new object[] { leido.EstaBloqueado, leido.Plataforma.Nombre, Assert.Single(leido.DetalleCompras).SerieFolio, Assert.Single(leido.SucursalesDestino).Sucursal.Id, Assert.Single(leido.Historico).Comentarios, leido.Estado2 });
+            Respuesta(DesbloquearEnvio);
+            Assert.Equal("0:2", Consultar("select cast(estaBloqueado as int), (select count(*) from tblHistoricoModificacionesEnvioPlataforma) from tblEnviosPlataformas"));
+        }
     }
 }

@@ -9260,3 +9260,87 @@ CREATE TABLE [dbo].[tblRutasPlataformas] (
     [codigoUsuario] [int] NULL
 )
 GO
+-- #27 (p27): platforms' shipments, their destination branches, goods received, history and related purchases and sales (EnvioPlataforma and its children; ServiciosEnvioPlataforma, Compras' platform actions)
+CREATE TABLE [dbo].[tblEnviosPlataformas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresaOrigen] [int] NULL,
+    [idSucursalOrigen] [int] NULL,
+    [idEmpresaDestino] [int] NULL,
+    [idSucursalDestino] [int] NULL,
+    [fechaRegistro] [datetime] NULL,
+    [estaBloqueado] [bit] NOT NULL DEFAULT 0,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idPlataforma] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [enCurso] [bit] NOT NULL DEFAULT 0,
+    [fechaSalidaPuerto] [datetime] NULL,
+    [fechaRecepcionPuertoDestino] [datetime] NULL,
+    [fechaSucursalDestinoVaAlPuerto] [datetime] NULL,
+    [fechaSucursalDestinoReparteMercancia] [datetime] NULL,
+    [fechaSucursalDestinEnviaPlataformaAlPuerto] [datetime] NULL,
+    [fechaPlataformaLlegaPuertoParaRegresar] [datetime] NULL,
+    [fechaSucursalDestinoRegresaPlataformaAlPuertoOrigen] [datetime] NULL,
+    [fechaPuertoRegresaPlataforma] [datetime] NULL,
+    [fechaPlataformaLlegaDeRegreso] [datetime] NULL,
+    [estado1] [varchar](100) NULL,
+    [estado2] [varchar](100) NULL,
+    [estado3] [varchar](100) NULL,
+    [estado4] [varchar](100) NULL,
+    [estado5] [varchar](100) NULL,
+    [estado6] [varchar](100) NULL,
+    [estado7] [varchar](100) NULL,
+    [estado8] [varchar](100) NULL,
+    [estado9] [varchar](100) NULL,
+    [estado10] [varchar](100) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEnviosPlataformaSucursalFinalDestino] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMercanciaRepartidaSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [fechaSucursalRecibe] [datetime] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblHistoricoModificacionesEnvioPlataforma] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [fecha] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [idUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEnviosPlataformasComprasRelacionadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEnviosPlataformasVentasRelacionadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL
+)
+GO
