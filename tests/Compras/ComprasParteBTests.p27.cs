@@ -160,6 +160,21 @@ namespace SuperADMINISTRADOR.Tests.Compras
             CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerEnvioPlataforma(1, 1, 1));
         }
 
+        static void GuardarConfiguracionEnvios()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.GuardarConfigPlataformas((string)AppDomain.CurrentDomain.GetData("config")));
+        }
+
+        static void ConfiguracionEnvios()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerConfigPlataformas());
+        }
+
+        static void ProcesosDelUsuario()
+        {
+            CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.ObtenerProcesosPlataformas(1));
+        }
+
         static void DesbloquearEnvio()
         {
             CuentasPorPagarTests.EnPeticion<ComprasController>(c => c.DesbloquearEnvioPlataforma(1));
@@ -192,6 +207,11 @@ namespace SuperADMINISTRADOR.Tests.Compras
             var leido = (EnvioPlataforma)JsonManager.ConvertJsonToObject(typeof(EnvioPlataforma), Respuesta(EnvioPlataforma));
             Assert.Equal(new object[] { true, "CAJA SECA", "A7", 2, "ALTA", "En espera..." },
                 new object[] { leido.EstaBloqueado, leido.Plataforma.Nombre, Assert.Single(leido.DetalleCompras).SerieFolio, Assert.Single(leido.SucursalesDestino).Sucursal.Id, Assert.Single(leido.Historico).Comentarios, leido.Estado2 });
+            // The shipments' settings: user 1 takes step 2 (arrival at the destination port), which the shipment waits for.
+            aplicacion.Dato("config", JsonManager.ConvertObjectToJSON(new ConfiguracionEnvioPlataforma { NDiasPuertoDestino = 3, Usuario1 = "1,5", Texto2 = "LLEGADA AL PUERTO" }));
+            Respuesta(GuardarConfiguracionEnvios);
+            Assert.Equal(3, ((ConfiguracionEnvioPlataforma)JsonManager.ConvertJsonToObject(typeof(ConfiguracionEnvioPlataforma), Respuesta(ConfiguracionEnvios))).NDiasPuertoDestino);
+            Assert.Contains("LLEGADA AL PUERTO", Respuesta(ProcesosDelUsuario));
             Respuesta(DesbloquearEnvio);
             Assert.Equal("0:2", Consultar("select cast(estaBloqueado as int), (select count(*) from tblHistoricoModificacionesEnvioPlataforma) from tblEnviosPlataformas"));
         }

@@ -9344,3 +9344,36 @@ CREATE TABLE [dbo].[tblEnviosPlataformasVentasRelacionadas] (
     [fechaEmision] [datetime] NULL
 )
 GO
+-- #27 (p27): the platforms' shipments' settings (ConfiguracionEnvioPlataforma; Compras/GuardarConfigPlataformas, ObtenerProcesosPlataformas, ImprimirEnvioPlataforma)
+CREATE TABLE [dbo].[tblConfiguracionEnvioPlataforma] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nDiasPuertoDestino] [int] NOT NULL DEFAULT 0,
+    [nDiasSucursalVaAlPuerto] [int] NOT NULL DEFAULT 0,
+    [nDiasSucursalEnviaASucursales] [int] NOT NULL DEFAULT 0,
+    [nDiasSucursalDestinoRecibeMercancia] [int] NOT NULL DEFAULT 0,
+    [nDiasDevolverPlataforma] [int] NOT NULL DEFAULT 0,
+    [nDiasPlataformaLlegaCiudadDelPuerto] [int] NOT NULL DEFAULT 0,
+    [nDiasPlataformaLLegaAlPuertoParaRegresar] [int] NOT NULL DEFAULT 0,
+    [nDiasPuertoRegresaPlataformaAlOrigen] [int] NOT NULL DEFAULT 0,
+    [nDiasPlataformaLlegaAlOrigen] [int] NOT NULL DEFAULT 0,
+    [texto1] [varchar](500) NULL,
+    [texto2] [varchar](500) NULL,
+    [texto3] [varchar](500) NULL,
+    [texto4] [varchar](500) NULL,
+    [texto5] [varchar](500) NULL,
+    [texto6] [varchar](500) NULL,
+    [texto7] [varchar](500) NULL,
+    [texto8] [varchar](500) NULL,
+    [texto9] [varchar](500) NULL,
+    [texto10] [varchar](500) NULL,
+    [usuario1] [varchar](500) NULL,
+    [usuario2] [varchar](500) NULL,
+    [usuario3] [varchar](500) NULL,
+    [usuario4] [varchar](500) NULL,
+    [usuario5] [varchar](500) NULL,
+    [usuario6] [varchar](500) NULL,
+    [usuario7] [varchar](500) NULL,
+    [usuario8] [varchar](500) NULL,
+    [usuario9] [varchar](500) NULL
+)
+GO
