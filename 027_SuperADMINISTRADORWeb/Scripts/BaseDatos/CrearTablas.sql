@@ -5514,7 +5514,7 @@ CREATE TABLE [dbo].[tblComprobantesComprasEmitidosAfecta] (
 )
 GO
 CREATE TABLE [dbo].[tblCargosExtrasCompras] (
-    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCompra] [bigint] NOT NULL,
     [idCargoCompra] [int] NULL,
     [idCargoExtraCompraCategoria] [int] NULL,
@@ -5555,8 +5555,9 @@ CREATE TABLE [dbo].[tblOtrosCargosCompras] (
     [tasa] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importePorUnidad] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importeCargo] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [importeTonelada] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [datoConversionArticulo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeTonelada] [bit] NOT NULL DEFAULT 0,
+    [importeToneladaValor] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [datoConversionArticulo] [bit] NOT NULL DEFAULT 0,
     [prorrateado] [bit] NOT NULL DEFAULT 0,
     [seleccionarArticulosProrratear] [bit] NOT NULL DEFAULT 0,
     [apareceTotales] [bit] NOT NULL DEFAULT 0,
@@ -9245,5 +9246,293 @@ GO
 CREATE TABLE [dbo].[tblConfiguracionCfdiPUE] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [empresas] [varchar](max) NULL
+)
+GO
+-- #27 (p27): the credit invoices collected in a cash close (CorteCajaFacturasCreditos; 015 Ventas/CorteCajaFacturasCredito, compras/GuardarParametrosCorteCajaFacturasCredito)
+CREATE TABLE [dbo].[tblCortesCajaFacturasCredito] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCorteCaja] [bigint] NOT NULL,
+    [factura] [varchar](50) NULL,
+    [efectivoCheque] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tarjeta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [transferencia] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #27 (p27): suppliers' counter-receipts and their invoices (ContraRecibo, ContraReciboDetalle; CuentasPorPagar/GuardarActualizarContraRecibo, buscarContraRecibo, ImprimirContraRecibo)
+CREATE TABLE [dbo].[tblContraRecibos] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [clave] [bigint] NOT NULL DEFAULT 0,
+    [idProveedor] [int] NULL,
+    [fecha] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblContraRecibosDetalles] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idContraRecibo] [bigint] NOT NULL,
+    [facturaProveedor] [varchar](50) NULL,
+    [fechaFacturaDetalle] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observacion] [varchar](500) NULL
+)
+GO
+-- #27 (p27): the payables account of suppliers' advances (CuentasPorPagar/ObtenerAnticiposDisponibles reads idCuentaAnticipo)
+CREATE TABLE [dbo].[tblConfiguracionAplicacionAnticiposCXP] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCuentaAnticipo] [int] NULL
+)
+GO
+-- #27 (p27): the medical data of purchases, its patients and catalogues (InformacionMedicaCompra*, tblDocumentosComprasEmitidos.idInformacionMedica; Compras/ActualizarInformacionMedicaCompra, the purchase read of ServiciosCompra)
+CREATE TABLE [dbo].[tblInformacionMedicaCompra] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [paciente] [varchar](250) NULL,
+    [afiliacion] [varchar](100) NULL,
+    [ingreso] [datetime] NULL,
+    [egreso] [datetime] NULL,
+    [fecha] [datetime] NULL,
+    [fechaAnio] [int] NOT NULL DEFAULT 0,
+    [fechaMes] [int] NOT NULL DEFAULT 0,
+    [diagnostico] [varchar](max) NULL,
+    [idCategoria] [int] NULL,
+    [idClase] [int] NULL,
+    [idTipo] [int] NULL,
+    [idEspecialidad] [int] NULL,
+    [idGrupo] [int] NULL,
+    [aplicado] [bit] NOT NULL DEFAULT 0,
+    [notas] [varchar](max) NULL,
+    [fechaRecepcion] [datetime] NULL,
+    [descuento] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraPaciente] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idInformacionMedicaCompra] [int] NULL,
+    [nombre] [varchar](250) NULL,
+    [afiliacion] [varchar](100) NULL,
+    [ingreso] [datetime] NULL,
+    [egreso] [datetime] NULL,
+    [diagnostico] [varchar](max) NULL,
+    [idTipo] [int] NULL,
+    [idCategoria] [int] NULL,
+    [idClase] [int] NULL,
+    [importesSinDescuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descuento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [subtotal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraTipo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraCategoria] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraClase] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraEspecialidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblInformacionMedicaCompraGrupo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [ordenado] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #27 (p27): the freight by piece of a purchase's extra charge (CargoFletePorPieza; the purchase read of ServiciosCompra.BuscarCompraPorEmpresaSucursalSQL)
+CREATE TABLE [dbo].[tblCargoFletePorPieza] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCargoExtra] [int] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [piezas] [decimal](18, 6) NULL,
+    [importeKilo] [decimal](18, 6) NULL,
+    [importe] [decimal](18, 6) NULL,
+    [total] [decimal](18, 6) NULL
+)
+GO
+-- #27 (p27): the profit of each article category in a price list (ListaPrecioCategoriaUtilidad; the price list prints of ServiciosMantenimientoDetalleDeListaDePrecio/DeCosto)
+CREATE TABLE [dbo].[tblListaDePreciosCategoriaUtilidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idListaPrecio] [int] NOT NULL,
+    [idCategoria] [int] NULL,
+    [utilidad] [varchar](50) NULL
+)
+GO
+-- #27 (p27): shipping platforms, their conditions and routes (Plataforma, CondicionPlataforma, RutaPlataforma; Compras/ImprimirPlataformas, ImprimirRutasPlataformas)
+CREATE TABLE [dbo].[tblCondicionesPlataformas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblPlataformas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [numeroEconomico] [varchar](50) NULL,
+    [placas] [varchar](50) NULL,
+    [esRentada] [varchar](50) NULL,
+    [marca] [varchar](100) NULL,
+    [idCondicion] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblRutasPlataformas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [lunes] [bit] NOT NULL DEFAULT 0,
+    [martes] [bit] NOT NULL DEFAULT 0,
+    [miercoles] [bit] NOT NULL DEFAULT 0,
+    [jueves] [bit] NOT NULL DEFAULT 0,
+    [viernes] [bit] NOT NULL DEFAULT 0,
+    [sabado] [bit] NOT NULL DEFAULT 0,
+    [domingo] [bit] NOT NULL DEFAULT 0,
+    [esOrigen] [bit] NOT NULL DEFAULT 0,
+    [esDestino] [bit] NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+-- #27 (p27): platforms' shipments, their destination branches, goods received, history and related purchases and sales (EnvioPlataforma and its children; ServiciosEnvioPlataforma, Compras' platform actions)
+CREATE TABLE [dbo].[tblEnviosPlataformas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresaOrigen] [int] NULL,
+    [idSucursalOrigen] [int] NULL,
+    [idEmpresaDestino] [int] NULL,
+    [idSucursalDestino] [int] NULL,
+    [fechaRegistro] [datetime] NULL,
+    [estaBloqueado] [bit] NOT NULL DEFAULT 0,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idPlataforma] [int] NULL,
+    [observaciones] [varchar](max) NULL,
+    [enCurso] [bit] NOT NULL DEFAULT 0,
+    [fechaSalidaPuerto] [datetime] NULL,
+    [fechaRecepcionPuertoDestino] [datetime] NULL,
+    [fechaSucursalDestinoVaAlPuerto] [datetime] NULL,
+    [fechaSucursalDestinoReparteMercancia] [datetime] NULL,
+    [fechaSucursalDestinEnviaPlataformaAlPuerto] [datetime] NULL,
+    [fechaPlataformaLlegaPuertoParaRegresar] [datetime] NULL,
+    [fechaSucursalDestinoRegresaPlataformaAlPuertoOrigen] [datetime] NULL,
+    [fechaPuertoRegresaPlataforma] [datetime] NULL,
+    [fechaPlataformaLlegaDeRegreso] [datetime] NULL,
+    [estado1] [varchar](100) NULL,
+    [estado2] [varchar](100) NULL,
+    [estado3] [varchar](100) NULL,
+    [estado4] [varchar](100) NULL,
+    [estado5] [varchar](100) NULL,
+    [estado6] [varchar](100) NULL,
+    [estado7] [varchar](100) NULL,
+    [estado8] [varchar](100) NULL,
+    [estado9] [varchar](100) NULL,
+    [estado10] [varchar](100) NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEnviosPlataformaSucursalFinalDestino] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMercanciaRepartidaSucursales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [idSucursal] [int] NULL,
+    [fechaSucursalRecibe] [datetime] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblHistoricoModificacionesEnvioPlataforma] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [fecha] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [idUsuario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEnviosPlataformasComprasRelacionadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblEnviosPlataformasVentasRelacionadas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEnvioPlataforma] [int] NOT NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoComprobante] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NULL
+)
+GO
+-- #27 (p27): the platforms' shipments' settings (ConfiguracionEnvioPlataforma; Compras/GuardarConfigPlataformas, ObtenerProcesosPlataformas, ImprimirEnvioPlataforma)
+CREATE TABLE [dbo].[tblConfiguracionEnvioPlataforma] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nDiasPuertoDestino] [int] NOT NULL DEFAULT 0,
+    [nDiasSucursalVaAlPuerto] [int] NOT NULL DEFAULT 0,
+    [nDiasSucursalEnviaASucursales] [int] NOT NULL DEFAULT 0,
+    [nDiasSucursalDestinoRecibeMercancia] [int] NOT NULL DEFAULT 0,
+    [nDiasDevolverPlataforma] [int] NOT NULL DEFAULT 0,
+    [nDiasPlataformaLlegaCiudadDelPuerto] [int] NOT NULL DEFAULT 0,
+    [nDiasPlataformaLLegaAlPuertoParaRegresar] [int] NOT NULL DEFAULT 0,
+    [nDiasPuertoRegresaPlataformaAlOrigen] [int] NOT NULL DEFAULT 0,
+    [nDiasPlataformaLlegaAlOrigen] [int] NOT NULL DEFAULT 0,
+    [texto1] [varchar](500) NULL,
+    [texto2] [varchar](500) NULL,
+    [texto3] [varchar](500) NULL,
+    [texto4] [varchar](500) NULL,
+    [texto5] [varchar](500) NULL,
+    [texto6] [varchar](500) NULL,
+    [texto7] [varchar](500) NULL,
+    [texto8] [varchar](500) NULL,
+    [texto9] [varchar](500) NULL,
+    [texto10] [varchar](500) NULL,
+    [usuario1] [varchar](500) NULL,
+    [usuario2] [varchar](500) NULL,
+    [usuario3] [varchar](500) NULL,
+    [usuario4] [varchar](500) NULL,
+    [usuario5] [varchar](500) NULL,
+    [usuario6] [varchar](500) NULL,
+    [usuario7] [varchar](500) NULL,
+    [usuario8] [varchar](500) NULL,
+    [usuario9] [varchar](500) NULL
 )
 GO
