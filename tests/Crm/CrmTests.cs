@@ -621,5 +621,48 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal(new object[] { "T-100", "Sin Nombre (Registrado desde VENTAS)", "CLIENTE FRECUENTE" }, new object[] { tarjeta.CodigoTarjeta, tarjeta.NombrePersona, tarjeta.TipoTarjeta.Nombre });
             Assert.Equal("CLIENTE FRECUENTE:Mexico", Consultar("select tt.nombre, d.genePaisNombre from tblTarjetasDePuntos t inner join tblTipoTarjetaParaPuntos tt on tt.id = t.idTipoTarjeta inner join tblDirecciones d on d.id = t.idDireccion"));
         }
+
+        static void BuscarYCancelarCanje()
+        {
+            // The redemption screen (015 CRM/ProgramaLealtad/CanjedePuntosPremios): the next folio, a movement found by its
+            // folio, then cancelled.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            var respuestas = new List<string>();
+            foreach (Func<System.Web.Mvc.ActionResult> accion in new Func<System.Web.Mvc.ActionResult>[] {
+                () => crm.ObtenerSiguienteFolioMovimientoTarjetasSL(1, 1, ""), () => crm.ObtenerMovimientoTarjetaPorPropiedades(1, 1, "2026-03-01", 1),
+                () =>
+                {
+                    // What the request filter does: the update is written when its transaction commits.
+                    VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                    return crm.CancelMovimientoTarjetaSL(1, "2026-03-20", "10:30");
+                } })
+            {
+                EnPeticion(accion);
+                respuestas.Add((string)AppDomain.CurrentDomain.GetData("respuesta"));
+            }
+            AppDomain.CurrentDomain.SetData("respuesta", string.Join("\n", respuestas));
+        }
+
+        [Fact]
+        public void ElCanjeDePuntosSeEncuentraPorFolioConSusRenglonesYSeCancela()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A1', 'TERMO', 1, 1), ('A2', 'GORRA', 1, 1)");
+            Ejecutar("insert into tblTipoTarjetaParaPuntos (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'CLIENTE FRECUENTE')");
+            Ejecutar("insert into tblTarjetasDePuntos (idEmpresa, idSucursal, codigoTarjeta, nombrePersona, idTipoTarjeta, saldo) values (1, 1, 'T-100', 'ANA', 1, 500)");
+            // A redemption saved behind the licence check (Crm/SaveMovimientoTarjetaSL refuses every company here).
+            Ejecutar("insert into tblMovimientoTarjeta (idEmpresa, idSucursal, idTarjeta, fecha, folio, cantidadTotalPuntos, observaciones) values (1, 1, 1, '20260305', 1, 300, 'CANJE')");
+            Ejecutar("insert into tblMovimientosTarjetaDetalle (idMovimientosTarjeta, fecha, idArticulo, cantidad, cantidadAbono, puntosUnitario, totalPuntos) values (1, '20260305', 1, 1, 1, 200, 200), (1, '20260305', 2, 2, 2, 50, 100)");
+
+            aplicacion.Ejecutar(BuscarYCancelarCanje);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("2", respuesta[0]);
+            var movimiento = (MovimientoTarjeta)JsonManager.ConvertJsonToObject(typeof(MovimientoTarjeta), respuesta[1]);
+            Assert.Equal(new object[] { 1, "T-100", 300, null }, new object[] { movimiento.Folio, movimiento.Tarjeta.CodigoTarjeta, movimiento.CantidadTotalPuntos, movimiento.FechaCancelado });
+            Assert.Equal("TERMO:200|GORRA:100", string.Join("|", movimiento.MovimientosDetalle.Select(d => d.Articulo.Nombre + ":" + d.TotalPuntos.ToString("0"))));
+            Assert.Equal("2026-03-20 10:30:1", Consultar("select convert(varchar(16), fechaCancelado, 120), folio from tblMovimientoTarjeta"));
+        }
     }
 }

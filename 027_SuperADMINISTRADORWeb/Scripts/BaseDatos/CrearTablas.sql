@@ -9088,3 +9088,34 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [idProveedor] [int] NULL
 )
 GO
+-- #29 (p29): loyalty cards' points movements and their lines (MovimientoTarjeta, MovimientosTarjetaDetalle; the CRM's SQL columns)
+CREATE TABLE [dbo].[tblMovimientoTarjeta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTarjeta] [bigint] NULL,
+    [fecha] [datetime] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [idVenta] [bigint] NOT NULL DEFAULT 0,
+    [cantidadTotalPuntos] [int] NOT NULL DEFAULT 0,
+    [cargoAbono] [bit] NOT NULL DEFAULT 0,
+    [idUsuarioProceso] [int] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblMovimientosTarjetaDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idMovimientosTarjeta] [int] NULL,
+    [fecha] [datetime] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [idArticulo] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [cantidad] [int] NOT NULL DEFAULT 0,
+    [cantidadCargo] [int] NOT NULL DEFAULT 0,
+    [cantidadAbono] [int] NOT NULL DEFAULT 0,
+    [puntosUnitario] [int] NOT NULL DEFAULT 0,
+    [totalPuntos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [referenciaManual] [varchar](250) NULL
+)
+GO
