@@ -438,11 +438,12 @@ namespace SuperADMINISTRADOR.Tests.Crm
 
         static void GuardarYBuscarVisita()
         {
-            // The visits' screen (015 CRM/PopupVisitas) saves through the generic save, then finds the visit by its folio.
+            // The visits' screen (015 CRM/PopupVisitas) saves through the generic save (with no e-mail chosen), then finds the
+            // visit by its folio.
             var visita = new Visita
             {
                 Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Usuario = new UsuarioDTO { Id = 1 }, Folio = 1, Nombre = "REVISION DE EXHIBIDOR",
-                FechayHora = new DateTime(2026, 3, 12, 12, 0, 0), RelacionadaA = new RelacionLlamada { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Contacto = "ANA", Telefono = "8180000000", Correo = "ana@acme.mx",
+                FechayHora = new DateTime(2026, 3, 12, 12, 0, 0), RelacionadaA = new RelacionLlamada { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Contacto = "ANA", Telefono = "8180000000",
                 MotivoVisita = new MotivoVisita { Id = 1 }, Latitud = "25.6866", Longitud = "-100.3161",
             };
             EnPeticion(() =>
@@ -477,7 +478,7 @@ namespace SuperADMINISTRADOR.Tests.Crm
             var visita = (Visita)JsonManager.ConvertJsonToObject(typeof(Visita), respuesta[1]);
             Assert.Equal("REVISION DE EXHIBIDOR:ANA:SEGUIMIENTO:25.6866", visita.Nombre + ":" + visita.Contacto + ":" + visita.MotivoVisita.Nombre + ":" + visita.Latitud);
             Assert.Equal("2", respuesta[2]);
-            Assert.Equal(",8180000000:,ana@acme.mx", Consultar("select telefonosCRM, correosCRM from tblClientes"));
+            Assert.Equal(",8180000000:", Consultar("select telefonosCRM, correosCRM from tblClientes"));
         }
 
         static void ModificarYListarLead()
@@ -663,6 +664,40 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal(new object[] { 1, "T-100", 300, null }, new object[] { movimiento.Folio, movimiento.Tarjeta.CodigoTarjeta, movimiento.CantidadTotalPuntos, movimiento.FechaCancelado });
             Assert.Equal("TERMO:200|GORRA:100", string.Join("|", movimiento.MovimientosDetalle.Select(d => d.Articulo.Nombre + ":" + d.TotalPuntos.ToString("0"))));
             Assert.Equal("2026-03-20 10:30:1", Consultar("select convert(varchar(16), fechaCancelado, 120), folio from tblMovimientoTarjeta"));
+        }
+
+        static void GuardarUsuarioConContactos()
+        {
+            // The users' screen (015 Configuracion/Usuarios) saves through the generic save with its three contacts; the
+            // quotation requests' popup (015 CRM/PopupPeticionesCotizaciones) then asks for the salesman's e-mail.
+            var usuario = new Usuario
+            {
+                Clave = 2, Nombre = "VENDEDOR NORTE", ClaveAcceso = "norte", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                Contactos = new List<Contacto> { new Contacto { Orden = 0, Nombre = "ANA", Correo = "ana@norte.mx" }, new Contacto { Orden = 1, Nombre = "LUIS", Correo = "luis@norte.mx" }, new Contacto() },
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(usuario)), "Usuario");
+            });
+            string guardado = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerCorreoVendedor(2));
+            AppDomain.CurrentDomain.SetData("respuesta", guardado + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LosContactosDelUsuarioSeGuardanConElYDanElCorreoDelVendedor()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMINISTRADOR', 'admin', 1, 1)");
+
+            aplicacion.Ejecutar(GuardarUsuarioConContactos);
+
+            Assert.Equal("true|\nana@norte.mx", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("3:2", Consultar("select count(*), max(idUsuario) from tblContactosUsuarios"));
         }
     }
 }

@@ -25,7 +25,7 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Tesoreria
 {
     [Collection("Web")]
-    public class TesoreriaTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    public partial class TesoreriaTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
         public TesoreriaTests(StandInServer server) : base(server, "PRUEBATESORERIA") { }
 

@@ -19,7 +19,7 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Vehiculos
 {
     [Collection("Web")]
-    public class VehiculosTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    public partial class VehiculosTests : PruebasPorPeticion, IClassFixture<StandInServer>
     {
         public VehiculosTests(StandInServer server) : base(server, "PRUEBAVEHICULOS") { }
 

@@ -3490,7 +3490,33 @@ CREATE TABLE [dbo].[tblTransferenciasBancarias] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idEmpresa] [int] NOT NULL,
     [idSucursal] [int] NOT NULL,
-    [idPoliza] [int] NULL
+    [idPoliza] [int] NULL,
+    [idEmpresaDestino] [int] NULL,
+    [idSucursalDestino] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [idCtOrigen] [int] NULL,
+    [idCtDestino] [int] NULL,
+    [cuentaOrigen] [varchar](250) NULL,
+    [cuentaDestino] [varchar](250) NULL,
+    [bancoOrigen] [varchar](250) NULL,
+    [monedaOrigen] [varchar](250) NULL,
+    [bancoDestino] [varchar](250) NULL,
+    [monedaDestino] [varchar](250) NULL,
+    [codigoContableOrigen] [varchar](250) NULL,
+    [codigoContableDestino] [varchar](250) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [observacion] [varchar](max) NULL,
+    [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idConceptoIngreso] [int] NULL,
+    [idConceptoEgreso] [int] NULL,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [codigoUsuario] [int] NULL
 )
 GO
 -- #24: sales documents: the kinds of document (tblTiposDocumentos, by key: 30 invoice, 50 credit note, 21 delivery
@@ -9117,5 +9143,70 @@ CREATE TABLE [dbo].[tblMovimientosTarjetaDetalle] (
     [puntosUnitario] [int] NOT NULL DEFAULT 0,
     [totalPuntos] [decimal](18, 6) NOT NULL DEFAULT 0,
     [referenciaManual] [varchar](250) NULL
+)
+GO
+-- #29 (p29): the contacts of users (Crm/ObtenerCorreoVendedor, the production's e-mails) and of projects (Contacto)
+CREATE TABLE [dbo].[tblContactosUsuarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idContacto] [int] NOT NULL,
+    [idUsuario] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblContactosProyectos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idContacto] [int] NOT NULL,
+    [idProyecto] [int] NOT NULL
+)
+GO
+-- #29 (p29): bank layout files of scheduled transfers (ArchivoLayoutTransferencia; Tesoreria/GenerarArhivoLayoutBanco)
+CREATE TABLE [dbo].[tblArchivosLayoutTransferencia] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [fecha] [datetime] NULL,
+    [idUsuario] [int] NULL,
+    [contenido] [varchar](max) NULL,
+    [nombreAltaProveedores] [varchar](250) NULL,
+    [contenidoAltaProveedores] [varchar](max) NULL
+)
+GO
+-- #29 (p29): rental movements of a rental invoice's articles (MovimientoRenta; written when its exit document is issued)
+CREATE TABLE [dbo].[tblMovimientoRenta] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idFactura] [bigint] NOT NULL DEFAULT 0,
+    [idDocumentoSalidaEntrada] [bigint] NOT NULL DEFAULT 0,
+    [idArticulo] [bigint] NOT NULL DEFAULT 0,
+    [esEntrada] [bit] NOT NULL DEFAULT 0,
+    [esSalida] [bit] NOT NULL DEFAULT 0,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL
+)
+GO
+-- #29 (p29): delivery satisfaction surveys and their questions (EncuestasSatisfaccionEntrega, PreguntaEncuestaSatisfaccionEntrega; the survey print's SQL columns)
+CREATE TABLE [dbo].[tblPreguntaEncuestaSatisfaccionEntrega] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [saleEnEncuesta] [bit] NOT NULL DEFAULT 0,
+    [tipoSiNO] [bit] NOT NULL DEFAULT 0,
+    [tipoCalifica110] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblEncuestasSatisfaccionEntrega] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [idPersonaEntrega] [int] NULL,
+    [idDocumentoEntrega] [bigint] NOT NULL DEFAULT 0,
+    [serieDocumentoEntrega] [varchar](50) NULL,
+    [folioDocumentoEntrega] [bigint] NOT NULL DEFAULT 0,
+    [personaRecibe] [varchar](250) NULL,
+    [idPreguntaEncuesta] [int] NULL,
+    [califica110] [int] NOT NULL DEFAULT 0,
+    [calificaSiNo] [bit] NOT NULL DEFAULT 0,
+    [porqueCalificaAsi] [varchar](max) NULL
 )
 GO

@@ -107,7 +107,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 }
             }
 
-            string archivoFullName = string.Format("{0}{1}{2}.txt", System.AppDomain.CurrentDomain.BaseDirectory.ToString(), "RespaldoBD\\", objTransferencia.Nombre);
+            string archivoFullName = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD", objTransferencia.Nombre + ".txt");
             if (System.IO.File.Exists(archivoFullName))
             {
                 System.IO.File.Delete(archivoFullName);
@@ -115,7 +115,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             FileStream fs = new FileStream(archivoFullName, FileMode.Create);
             StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding(1252));
 
-            string archivoAltaProveedoresFullName = string.Format("{0}{1}{2}.txt", System.AppDomain.CurrentDomain.BaseDirectory.ToString(), "RespaldoBD\\", objTransferencia.NombreAltaProveedores);
+            string archivoAltaProveedoresFullName = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD", objTransferencia.NombreAltaProveedores + ".txt");
             if (System.IO.File.Exists(archivoAltaProveedoresFullName))
             {
                 System.IO.File.Delete(archivoAltaProveedoresFullName);

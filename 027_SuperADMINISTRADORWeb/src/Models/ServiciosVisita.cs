@@ -73,8 +73,8 @@ namespace SuperADMINISTRADOR.Web.Models
 
                 // This is a plain substring test over the comma-joined list. A phone that already
                 // appears anywhere in the list, even inside a longer number, is not appended
-                // again.
-                if (telefonosCRM.IndexOf(entity.Telefono) == -1)
+                // again, and a visit with no phone or e-mail chosen adds none.
+                if (telefonosCRM.IndexOf(entity.Telefono ?? "") == -1)
                 {
                     // The append always adds a comma first. For example, "111" plus "222" becomes
                     // "111,222", and a null column plus "222" becomes ",222". Single quotes are
@@ -84,7 +84,7 @@ namespace SuperADMINISTRADOR.Web.Models
                    set telefonosCRM = isnull(telefonosCRM,'') + ','+ '{0}' 
                    where id = {1}", entity.Telefono.Replace("'", "''"), entity.Cliente.Id), null);
                 }
-                if (correosCRM.IndexOf(entity.Correo) == -1)
+                if (correosCRM.IndexOf(entity.Correo ?? "") == -1)
                 {
                     serviciosBD.ExecuteNonQuery(sm.cadenaConexion, string.Format(@"
                   update tblClientes
