@@ -720,5 +720,29 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("COTIZACION", opciones.FormatoCFD);
             Assert.Equal("PANEL:3500|INVERSOR:8000", string.Join("|", opciones.Detalle.Select(d => d.SubModulo.Nombre + ":" + d.Importe.ToString("0"))));
         }
+
+        static void VisitaEnEspera()
+        {
+            // The salesmen's app keeps the visit it started, reads it back, and drops it once the visit is saved.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            var respuestas = new List<string>();
+            foreach (Func<System.Web.Mvc.ActionResult> accion in new Func<System.Web.Mvc.ActionResult>[] {
+                () => crm.GrabarVisitaEnEspera(2, "2026-03-12 10:15:00"), () => crm.ObtenerVisitaEnEspera(2), () => crm.ObtenerVisitaEnEspera(3),
+                () => crm.EliminarVisitaEnEspera(2), () => crm.ObtenerVisitaEnEspera(2) })
+            {
+                EnPeticion(accion);
+                respuestas.Add((string)AppDomain.CurrentDomain.GetData("respuesta"));
+            }
+            AppDomain.CurrentDomain.SetData("respuesta", string.Join("\n", respuestas));
+        }
+
+        [Fact]
+        public void LaVisitaEnEsperaDelVendedorSeGuardaSeLeeYSeElimina()
+        {
+            aplicacion.Ejecutar(VisitaEnEspera);
+
+            Assert.Equal(new[] { "{success:true}", "{success:true, message:'2026-03-12T10:15:00'}", "{success:false}", "{success:true}", "{success:false}" },
+                ((string)aplicacion.Dato("respuesta")).Split('\n'));
+        }
     }
 }

@@ -9228,3 +9228,10 @@ CREATE TABLE [dbo].[tblCotizadorSNOtrasOpcionesDetalle] (
     [importe] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #29 (p29): the visit a salesman has started and not yet saved (Crm/GrabarVisitaEnEspera, ObtenerVisitaEnEspera, EliminarVisitaEnEspera)
+CREATE TABLE [dbo].[tblVisitasEnEspera] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NOT NULL,
+    [fechaInicioVisita] [datetime] NULL
+)
+GO
