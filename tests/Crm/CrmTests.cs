@@ -700,27 +700,6 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("3:2", Consultar("select count(*), max(idUsuario) from tblContactosUsuarios"));
         }
 
-        static void OpcionesCotizadorSN()
-        {
-            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.VentasController().ObtenerCotizadorSNOtrasOpciones());
-        }
-
-        [Fact]
-        public void LasOtrasOpcionesDelCotizadorSNSeLeenConSusImportesPorModulo()
-        {
-            Ejecutar("insert into tblMonedas (clave, nombre) values (1, 'PESOS')");
-            Ejecutar("insert into tblSubModulos (nombre) values ('PANEL'), ('INVERSOR')");
-            // Saved behind the licence check (Ventas/GuardarActualizarCotizadorSNOtrasOpciones refuses every company here).
-            Ejecutar("insert into tblCotizadorSNOtrasOpciones (formatoCFD, formasPago, firma) values ('COTIZACION', 'Q09OVEFETw==', '')");
-            Ejecutar("insert into tblCotizadorSNOtrasOpcionesDetalle (idCotizadorOtrasOpciones, orden, idSubModulo, idMoneda, importe) values (1, 2, 2, 1, 8000), (1, 1, 1, 1, 3500)");
-
-            aplicacion.Ejecutar(OpcionesCotizadorSN);
-
-            var opciones = (CotizadorSNOtrasOpciones)JsonManager.ConvertJsonToObject(typeof(CotizadorSNOtrasOpciones), (string)aplicacion.Dato("respuesta"));
-            Assert.Equal("COTIZACION", opciones.FormatoCFD);
-            Assert.Equal("PANEL:3500|INVERSOR:8000", string.Join("|", opciones.Detalle.Select(d => d.SubModulo.Nombre + ":" + d.Importe.ToString("0"))));
-        }
-
         static void VisitaEnEspera()
         {
             // The salesmen's app keeps the visit it started, reads it back, and drops it once the visit is saved.

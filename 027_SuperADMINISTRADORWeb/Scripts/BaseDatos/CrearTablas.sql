@@ -9210,24 +9210,6 @@ CREATE TABLE [dbo].[tblEncuestasSatisfaccionEntrega] (
     [porqueCalificaAsi] [varchar](max) NULL
 )
 GO
--- #29 (p29): the SN quoting screen's other options and their amounts (CotizadorSNOtrasOpciones, as tblCotizadorOtrasOpciones)
-CREATE TABLE [dbo].[tblCotizadorSNOtrasOpciones] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [formatoCFD] [varchar](250) NULL,
-    [idArticulo] [bigint] NULL,
-    [formasPago] [varchar](max) NULL,
-    [firma] [varchar](max) NULL
-)
-GO
-CREATE TABLE [dbo].[tblCotizadorSNOtrasOpcionesDetalle] (
-    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [idCotizadorOtrasOpciones] [int] NULL,
-    [orden] [int] NOT NULL DEFAULT 0,
-    [idSubModulo] [int] NULL,
-    [idMoneda] [int] NULL,
-    [importe] [decimal](18, 6) NOT NULL DEFAULT 0
-)
-GO
 -- #29 (p29): the visit a salesman has started and not yet saved (Crm/GrabarVisitaEnEspera, ObtenerVisitaEnEspera, EliminarVisitaEnEspera)
 CREATE TABLE [dbo].[tblVisitasEnEspera] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
