@@ -14,7 +14,7 @@ using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Reports
 {
-    public class VisualizadorTests
+    public partial class VisualizadorTests
     {
         /// <summary>The request's session: what the actions store and Visualizador reads.</summary>
         private class Sesion : HttpSessionStateBase
