@@ -458,11 +458,28 @@ namespace SuperADMINISTRADOR.Tests.Crm
             EnPeticion(() => crm.ObtenerVisitaPorFolio(1, 1, 1, 1));
             respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
             EnPeticion(() => crm.ObtenerSiguienteFolio(1, 1, 1));
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            // Its print (015 CRM/PopupImpresionVisitas: the period's filter, then Reportes/Visualizador).
+            EnPeticion(() =>
+            {
+                var contexto = new System.Web.HttpContextWrapper(System.Web.HttpContext.Current);
+                var impresion = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+                impresion.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), impresion);
+                var r = impresion.ImpresionVisitas(" (convert(varchar, v.fechayHora,112) between '20260301' and '20260331') ", "VISITAS DE MARZO");
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), reportes);
+                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                if ((bool)vista.ViewData["HasError"]) throw new InvalidOperationException((string)vista.ViewData["Error"]);
+                var pdf = new System.IO.MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                AppDomain.CurrentDomain.SetData("textos", string.Join("\n", SuperADMINISTRADOR.Tests.Base.TextoPdf.Textos(pdf.ToArray())));
+                return r;
+            });
             AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
         [Fact]
-        public void LaVisitaSeGuardaSeEncuentraPorFolioYDaElSiguiente()
+        public void LaVisitaSeGuardaSeEncuentraPorFolioDaElSiguienteYSeImprime()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
@@ -479,6 +496,12 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal("REVISION DE EXHIBIDOR:ANA:SEGUIMIENTO:25.6866", visita.Nombre + ":" + visita.Contacto + ":" + visita.MotivoVisita.Nombre + ":" + visita.Latitud);
             Assert.Equal("2", respuesta[2]);
             Assert.Equal(",8180000000:", Consultar("select telefonosCRM, correosCRM from tblClientes"));
+            Assert.Equal("{success:true}", respuesta[3]);
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("VISITAS DE MARZO", textos);
+            Assert.Contains("REVISION DE EXHIBIDOR", textos);
+            Assert.Contains("ABARROTES ACME", textos);
+            Assert.Contains("SEGUIMIENTO", textos);
         }
 
         static void ModificarYListarLead()
