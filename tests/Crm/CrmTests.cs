@@ -460,20 +460,11 @@ namespace SuperADMINISTRADOR.Tests.Crm
             EnPeticion(() => crm.ObtenerSiguienteFolio(1, 1, 1));
             respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
             // Its print (015 CRM/PopupImpresionVisitas: the period's filter, then Reportes/Visualizador).
-            EnPeticion(() =>
+            ImprimirEnPeticion(contexto =>
             {
-                var contexto = new System.Web.HttpContextWrapper(System.Web.HttpContext.Current);
                 var impresion = new SuperADMINISTRADOR.Web.Controllers.CrmController();
                 impresion.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), impresion);
-                var r = impresion.ImpresionVisitas(" (convert(varchar, v.fechayHora,112) between '20260301' and '20260331') ", "VISITAS DE MARZO");
-                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
-                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), reportes);
-                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
-                if ((bool)vista.ViewData["HasError"]) throw new InvalidOperationException((string)vista.ViewData["Error"]);
-                var pdf = new System.IO.MemoryStream();
-                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
-                AppDomain.CurrentDomain.SetData("textos", string.Join("\n", SuperADMINISTRADOR.Tests.Base.TextoPdf.Textos(pdf.ToArray())));
-                return r;
+                return impresion.ImpresionVisitas(" (convert(varchar, v.fechayHora,112) between '20260301' and '20260331') ", "VISITAS DE MARZO");
             });
             AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }

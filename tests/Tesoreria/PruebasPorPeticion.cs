@@ -61,6 +61,27 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
         }
 
         /// <summary>
+        /// Runs a print action (given the request's context for its controller) and then Reportes/Visualizador, as the
+        /// client opens it after the action's answer; keeps the action's answer and the PDF's texts ("textos").
+        /// </summary>
+        protected static void ImprimirEnPeticion(Func<System.Web.HttpContextBase, System.Web.Mvc.ActionResult> accion)
+        {
+            EnPeticion(() =>
+            {
+                var contexto = new System.Web.HttpContextWrapper(System.Web.HttpContext.Current);
+                var r = accion(contexto);
+                var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), reportes);
+                var vista = (System.Web.Mvc.ViewResult)reportes.Visualizador();
+                if ((bool)vista.ViewData["HasError"]) throw new InvalidOperationException((string)vista.ViewData["Error"]);
+                var pdf = new System.IO.MemoryStream();
+                new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((DataDynamics.ActiveReports.ActiveReport)vista.ViewData["Report"]).Document, pdf);
+                AppDomain.CurrentDomain.SetData("textos", string.Join("\n", SuperADMINISTRADOR.Tests.Base.TextoPdf.Textos(pdf.ToArray())));
+                return r;
+            });
+        }
+
+        /// <summary>
         /// Runs an action in the application's domain as a request does (the session names the company database,
         /// company 1 and branch 1; the transaction is committed at the end) and keeps the text it answers.
         /// </summary>

@@ -54,5 +54,29 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             // The origin account pays it out and the destination account takes it in, each line with its concept.
             Assert.Equal("1:160|2:60", Consultar("select d.idct, c.clave from tblMovimientosTesoreriaDetalle d join tblConceptosIngresoEgresoTesoreria c on c.id = d.idConceptoIngresoEgreso where d.idTransferencia = 1 order by d.idct"));
         }
+
+        [Fact]
+        public void ElVerificadorDelGastoImprimeSuProveedorFacturaEImportes()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (7, 'PAPELERA DEL NORTE')");
+            // The expenses' screen saves through the generic save behind the licence check: the two expenses go in by SQL.
+            Ejecutar("insert into tblGastos (idEmpresa, idSucursal, idProveedor, clave, fecha, factura, subtotal, iva, total) values (1, 1, 1, 1, '20260305', 'F-881', 1000, 160, 1160), (1, 1, 1, 2, '20260305', 'F-999', 50, 8, 58)");
+
+            aplicacion.Ejecutar(() => ImprimirEnPeticion(contexto =>
+            {
+                var tesoreria = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                tesoreria.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), tesoreria);
+                return tesoreria.ImprimirGasto(1);
+            }));
+
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("VERIFICADOR DE GASTOS", textos);
+            Assert.Contains("PAPELERA DEL NORTE", textos);
+            Assert.Contains("1,160.00", textos);
+            Assert.DoesNotContain("F-999", textos);
+        }
     }
 }
