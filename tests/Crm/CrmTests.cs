@@ -655,17 +655,25 @@ namespace SuperADMINISTRADOR.Tests.Crm
                 EnPeticion(accion);
                 respuestas.Add((string)AppDomain.CurrentDomain.GetData("respuesta"));
             }
+            // The cards' list (015 CRM/ProgramaLealtad/PopupImpresionTarjetas, with no filter), then Reportes/Visualizador.
+            ImprimirEnPeticion(contexto =>
+            {
+                var impresion = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+                impresion.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), impresion);
+                return impresion.ImprimirRelacionTarjetas("RELACION DE TARJETAS", "", "");
+            });
             AppDomain.CurrentDomain.SetData("respuesta", string.Join("\n", respuestas));
         }
 
         [Fact]
-        public void ElCanjeDePuntosSeEncuentraPorFolioConSusRenglonesYSeCancela()
+        public void ElCanjeDePuntosSeEncuentraPorFolioConSusRenglonesYSeCancelaYLasTarjetasSeImprimen()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
             Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A1', 'TERMO', 1, 1), ('A2', 'GORRA', 1, 1)");
             Ejecutar("insert into tblTipoTarjetaParaPuntos (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'CLIENTE FRECUENTE')");
-            Ejecutar("insert into tblTarjetasDePuntos (idEmpresa, idSucursal, codigoTarjeta, nombrePersona, idTipoTarjeta, saldo) values (1, 1, 'T-100', 'ANA', 1, 500)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'VENDEDOR', 'v')");
+            Ejecutar("insert into tblTarjetasDePuntos (idEmpresa, idSucursal, codigoTarjeta, nombrePersona, idTipoTarjeta, saldo, codigoUsuario) values (1, 1, 'T-100', 'ANA', 1, 500, 1)");
             // A redemption saved behind the licence check (Crm/SaveMovimientoTarjetaSL refuses every company here).
             Ejecutar("insert into tblMovimientoTarjeta (idEmpresa, idSucursal, idTarjeta, fecha, folio, cantidadTotalPuntos, observaciones) values (1, 1, 1, '20260305', 1, 300, 'CANJE')");
             Ejecutar("insert into tblMovimientosTarjetaDetalle (idMovimientosTarjeta, fecha, idArticulo, cantidad, cantidadAbono, puntosUnitario, totalPuntos) values (1, '20260305', 1, 1, 1, 200, 200), (1, '20260305', 2, 2, 2, 50, 100)");
@@ -678,6 +686,10 @@ namespace SuperADMINISTRADOR.Tests.Crm
             Assert.Equal(new object[] { 1, "T-100", 300, null }, new object[] { movimiento.Folio, movimiento.Tarjeta.CodigoTarjeta, movimiento.CantidadTotalPuntos, movimiento.FechaCancelado });
             Assert.Equal("TERMO:200|GORRA:100", string.Join("|", movimiento.MovimientosDetalle.Select(d => d.Articulo.Nombre + ":" + d.TotalPuntos.ToString("0"))));
             Assert.Equal("2026-03-20 10:30:1", Consultar("select convert(varchar(16), fechaCancelado, 120), folio from tblMovimientoTarjeta"));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("RELACION DE TARJETAS", textos);
+            Assert.Contains("T-100", textos);
+            Assert.Contains("CLIENTE FRECUENTE", textos);
         }
 
         static void GuardarUsuarioConContactos()
