@@ -438,11 +438,12 @@ namespace SuperADMINISTRADOR.Tests.Crm
 
         static void GuardarYBuscarVisita()
         {
-            // The visits' screen (015 CRM/PopupVisitas) saves through the generic save, then finds the visit by its folio.
+            // The visits' screen (015 CRM/PopupVisitas) saves through the generic save (with no e-mail chosen), then finds the
+            // visit by its folio.
             var visita = new Visita
             {
                 Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Usuario = new UsuarioDTO { Id = 1 }, Folio = 1, Nombre = "REVISION DE EXHIBIDOR",
-                FechayHora = new DateTime(2026, 3, 12, 12, 0, 0), RelacionadaA = new RelacionLlamada { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Contacto = "ANA", Telefono = "8180000000", Correo = "ana@acme.mx",
+                FechayHora = new DateTime(2026, 3, 12, 12, 0, 0), RelacionadaA = new RelacionLlamada { Id = 1 }, Cliente = new ClienteDTO { Id = 1 }, Contacto = "ANA", Telefono = "8180000000",
                 MotivoVisita = new MotivoVisita { Id = 1 }, Latitud = "25.6866", Longitud = "-100.3161",
             };
             EnPeticion(() =>
@@ -457,11 +458,19 @@ namespace SuperADMINISTRADOR.Tests.Crm
             EnPeticion(() => crm.ObtenerVisitaPorFolio(1, 1, 1, 1));
             respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
             EnPeticion(() => crm.ObtenerSiguienteFolio(1, 1, 1));
+            respuestas += "\n" + AppDomain.CurrentDomain.GetData("respuesta");
+            // Its print (015 CRM/PopupImpresionVisitas: the period's filter, then Reportes/Visualizador).
+            ImprimirEnPeticion(contexto =>
+            {
+                var impresion = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+                impresion.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), impresion);
+                return impresion.ImpresionVisitas(" (convert(varchar, v.fechayHora,112) between '20260301' and '20260331') ", "VISITAS DE MARZO");
+            });
             AppDomain.CurrentDomain.SetData("respuesta", respuestas + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
         }
 
         [Fact]
-        public void LaVisitaSeGuardaSeEncuentraPorFolioYDaElSiguiente()
+        public void LaVisitaSeGuardaSeEncuentraPorFolioDaElSiguienteYSeImprime()
         {
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
             Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
@@ -477,7 +486,13 @@ namespace SuperADMINISTRADOR.Tests.Crm
             var visita = (Visita)JsonManager.ConvertJsonToObject(typeof(Visita), respuesta[1]);
             Assert.Equal("REVISION DE EXHIBIDOR:ANA:SEGUIMIENTO:25.6866", visita.Nombre + ":" + visita.Contacto + ":" + visita.MotivoVisita.Nombre + ":" + visita.Latitud);
             Assert.Equal("2", respuesta[2]);
-            Assert.Equal(",8180000000:,ana@acme.mx", Consultar("select telefonosCRM, correosCRM from tblClientes"));
+            Assert.Equal(",8180000000:", Consultar("select telefonosCRM, correosCRM from tblClientes"));
+            Assert.Equal("{success:true}", respuesta[3]);
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("VISITAS DE MARZO", textos);
+            Assert.Contains("REVISION DE EXHIBIDOR", textos);
+            Assert.Contains("ABARROTES ACME", textos);
+            Assert.Contains("SEGUIMIENTO", textos);
         }
 
         static void ModificarYListarLead()
@@ -620,6 +635,119 @@ namespace SuperADMINISTRADOR.Tests.Crm
             var tarjeta = (TarjetaDePuntos)JsonManager.ConvertJsonToObject(typeof(TarjetaDePuntos), respuesta[4]);
             Assert.Equal(new object[] { "T-100", "Sin Nombre (Registrado desde VENTAS)", "CLIENTE FRECUENTE" }, new object[] { tarjeta.CodigoTarjeta, tarjeta.NombrePersona, tarjeta.TipoTarjeta.Nombre });
             Assert.Equal("CLIENTE FRECUENTE:Mexico", Consultar("select tt.nombre, d.genePaisNombre from tblTarjetasDePuntos t inner join tblTipoTarjetaParaPuntos tt on tt.id = t.idTipoTarjeta inner join tblDirecciones d on d.id = t.idDireccion"));
+        }
+
+        static void BuscarYCancelarCanje()
+        {
+            // The redemption screen (015 CRM/ProgramaLealtad/CanjedePuntosPremios): the next folio, a movement found by its
+            // folio, then cancelled.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            var respuestas = new List<string>();
+            foreach (Func<System.Web.Mvc.ActionResult> accion in new Func<System.Web.Mvc.ActionResult>[] {
+                () => crm.ObtenerSiguienteFolioMovimientoTarjetasSL(1, 1, ""), () => crm.ObtenerMovimientoTarjetaPorPropiedades(1, 1, "2026-03-01", 1),
+                () =>
+                {
+                    // What the request filter does: the update is written when its transaction commits.
+                    VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                    return crm.CancelMovimientoTarjetaSL(1, "2026-03-20", "10:30");
+                } })
+            {
+                EnPeticion(accion);
+                respuestas.Add((string)AppDomain.CurrentDomain.GetData("respuesta"));
+            }
+            // The cards' list (015 CRM/ProgramaLealtad/PopupImpresionTarjetas, with no filter), then Reportes/Visualizador.
+            ImprimirEnPeticion(contexto =>
+            {
+                var impresion = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+                impresion.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), impresion);
+                return impresion.ImprimirRelacionTarjetas("RELACION DE TARJETAS", "", "");
+            });
+            AppDomain.CurrentDomain.SetData("respuesta", string.Join("\n", respuestas));
+        }
+
+        [Fact]
+        public void ElCanjeDePuntosSeEncuentraPorFolioConSusRenglonesYSeCancelaYLasTarjetasSeImprimen()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A1', 'TERMO', 1, 1), ('A2', 'GORRA', 1, 1)");
+            Ejecutar("insert into tblTipoTarjetaParaPuntos (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'CLIENTE FRECUENTE')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'VENDEDOR', 'v')");
+            Ejecutar("insert into tblTarjetasDePuntos (idEmpresa, idSucursal, codigoTarjeta, nombrePersona, idTipoTarjeta, saldo, codigoUsuario) values (1, 1, 'T-100', 'ANA', 1, 500, 1)");
+            // A redemption saved behind the licence check (Crm/SaveMovimientoTarjetaSL refuses every company here).
+            Ejecutar("insert into tblMovimientoTarjeta (idEmpresa, idSucursal, idTarjeta, fecha, folio, cantidadTotalPuntos, observaciones) values (1, 1, 1, '20260305', 1, 300, 'CANJE')");
+            Ejecutar("insert into tblMovimientosTarjetaDetalle (idMovimientosTarjeta, fecha, idArticulo, cantidad, cantidadAbono, puntosUnitario, totalPuntos) values (1, '20260305', 1, 1, 1, 200, 200), (1, '20260305', 2, 2, 2, 50, 100)");
+
+            aplicacion.Ejecutar(BuscarYCancelarCanje);
+
+            string[] respuesta = ((string)aplicacion.Dato("respuesta")).Split('\n');
+            Assert.Equal("2", respuesta[0]);
+            var movimiento = (MovimientoTarjeta)JsonManager.ConvertJsonToObject(typeof(MovimientoTarjeta), respuesta[1]);
+            Assert.Equal(new object[] { 1, "T-100", 300, null }, new object[] { movimiento.Folio, movimiento.Tarjeta.CodigoTarjeta, movimiento.CantidadTotalPuntos, movimiento.FechaCancelado });
+            Assert.Equal("TERMO:200|GORRA:100", string.Join("|", movimiento.MovimientosDetalle.Select(d => d.Articulo.Nombre + ":" + d.TotalPuntos.ToString("0"))));
+            Assert.Equal("2026-03-20 10:30:1", Consultar("select convert(varchar(16), fechaCancelado, 120), folio from tblMovimientoTarjeta"));
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("RELACION DE TARJETAS", textos);
+            Assert.Contains("T-100", textos);
+            Assert.Contains("CLIENTE FRECUENTE", textos);
+        }
+
+        static void GuardarUsuarioConContactos()
+        {
+            // The users' screen (015 Configuracion/Usuarios) saves through the generic save with its three contacts; the
+            // quotation requests' popup (015 CRM/PopupPeticionesCotizaciones) then asks for the salesman's e-mail.
+            var usuario = new Usuario
+            {
+                Clave = 2, Nombre = "VENDEDOR NORTE", ClaveAcceso = "norte", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                Contactos = new List<Contacto> { new Contacto { Orden = 0, Nombre = "ANA", Correo = "ana@norte.mx" }, new Contacto { Orden = 1, Nombre = "LUIS", Correo = "luis@norte.mx" }, new Contacto() },
+            };
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var config = new SuperADMINISTRADOR.Web.Controllers.ConfigController();
+                config.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), config);
+                return config.GrabarEntidad(VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(usuario)), "Usuario");
+            });
+            string guardado = ((string)AppDomain.CurrentDomain.GetData("respuesta")).Substring(0, 5);
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.CrmController().ObtenerCorreoVendedor(2));
+            AppDomain.CurrentDomain.SetData("respuesta", guardado + "\n" + AppDomain.CurrentDomain.GetData("respuesta"));
+        }
+
+        [Fact]
+        public void LosContactosDelUsuarioSeGuardanConElYDanElCorreoDelVendedor()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMINISTRADOR', 'admin', 1, 1)");
+
+            aplicacion.Ejecutar(GuardarUsuarioConContactos);
+
+            Assert.Equal("true|\nana@norte.mx", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("3:2", Consultar("select count(*), max(idUsuario) from tblContactosUsuarios"));
+        }
+
+        static void VisitaEnEspera()
+        {
+            // The salesmen's app keeps the visit it started, reads it back, and drops it once the visit is saved.
+            var crm = new SuperADMINISTRADOR.Web.Controllers.CrmController();
+            var respuestas = new List<string>();
+            foreach (Func<System.Web.Mvc.ActionResult> accion in new Func<System.Web.Mvc.ActionResult>[] {
+                () => crm.GrabarVisitaEnEspera(2, "2026-03-12 10:15:00"), () => crm.ObtenerVisitaEnEspera(2), () => crm.ObtenerVisitaEnEspera(3),
+                () => crm.EliminarVisitaEnEspera(2), () => crm.ObtenerVisitaEnEspera(2) })
+            {
+                EnPeticion(accion);
+                respuestas.Add((string)AppDomain.CurrentDomain.GetData("respuesta"));
+            }
+            AppDomain.CurrentDomain.SetData("respuesta", string.Join("\n", respuestas));
+        }
+
+        [Fact]
+        public void LaVisitaEnEsperaDelVendedorSeGuardaSeLeeYSeElimina()
+        {
+            aplicacion.Ejecutar(VisitaEnEspera);
+
+            Assert.Equal(new[] { "{success:true}", "{success:true, message:'2026-03-12T10:15:00'}", "{success:false}", "{success:true}", "{success:false}" },
+                ((string)aplicacion.Dato("respuesta")).Split('\n'));
         }
     }
 }
