@@ -320,6 +320,31 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.DoesNotContain("TUERCAS", impresion);
         }
 
+        /// <summary>
+        /// The projections' table (015 TabladeProyeccionesVentas): the article's movements of the projection's days at the
+        /// company and branch keys; A1's exit of two T1 is listed, the record of a month earlier is not.
+        /// </summary>
+        [Fact]
+        public void LosAcumuladosDeLaProyeccionListanLosMovimientosDelArticulo()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyy-MM-dd");
+            ventas.Ejecutar("insert into tblProyeccionesParaPronosticos (clave, numero, fechaInicial, fechaFinal, nombre) values (1, 1, '" + hoy + "', '" + hoy + "', 'HOY')");
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'); insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'TORNILLOS', 2, '10 01'); "
+                + "insert into tblLineas (idNivel, lineaNivel1) values (1, 10); insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) values (2, 1, 10, 1); "
+                + "insert into tblClasesArticulo (clave, nombre) values (1, 'INVENTARIABLE'); update tblArticulos set idLinea = 2, idClase = 1");
+            // The costing run's records of the sales' exits (a process of its own), one of them a month earlier.
+            ventas.Ejecutar("insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, fecha, cantidadCargo, cantidadAbono, costo, costoFinal, idMovimientoInventarioDetalle) "
+                + "select 1, 1, 1, mid.idArticuloServicio, case when mid.id = 1 then mid.fecha else mid.fecha - 30 end, 0, mid.cantidadVenta, 5, 5, mid.id from tblMovimientosInventariosDetalle mid");
+            Func<int, Dictionary<string, object>> llamada = id => new Dictionary<string, object>
+                { { "claveEmpresa", "1" }, { "claveSucursal", "1" }, { "idProyeccion", id }, { "claveArticulo", "T1" } };
+            string lista = ventas.Llamar("ObtenerAcumuladosSucursalProducto", llamada(1));
+            // One record, its exit given as a negative quantity; the month-earlier one is outside the dates.
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(lista, "\"CantidadAbono\":-2\\.0"));
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(lista, "\"CantidadAbono\""));
+            Assert.Equal("[]", ventas.Llamar("ObtenerAcumuladosSucursalProducto", llamada(2)));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

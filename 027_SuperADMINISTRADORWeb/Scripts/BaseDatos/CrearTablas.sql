@@ -9088,3 +9088,15 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [idProveedor] [int] NULL
 )
 GO
+-- #25 (p25): the forecast periods (ProyeccionesParaPronosticos; ServiciosVentasPeriodos, Ventas/ObtenerAcumuladosSucursalProducto)
+CREATE TABLE [dbo].[tblProyeccionesParaPronosticos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [fechaInicial] [datetime] NOT NULL,
+    [fechaFinal] [datetime] NOT NULL,
+    [nombre] [varchar](20) NULL,
+    [mesProyeccion] [int] NOT NULL DEFAULT 0,
+    [annoProyeccion] [int] NOT NULL DEFAULT 0
+)
+GO
