@@ -345,6 +345,39 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("[]", ventas.Llamar("ObtenerAcumuladosSucursalProducto", llamada(2)));
         }
 
+        /// <summary>
+        /// The special sales entry by production proportion (015 PolizaEspecialVentaDispersionPorProduccion): with no proportions
+        /// calculated for the dates it says so; with T1's line split 75/25 between two destinations (the calculation's rows, whose
+        /// save is behind the licence check) the split of A1 and A2 reaches the licence check, and nothing is kept.
+        /// </summary>
+        [Fact]
+        public void LaPolizaEspecialPorProduccionRepartePorLasProporcionesTrasLaClave()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            Func<Dictionary<string, object>> llamada = () => new Dictionary<string, object> { { "empresa", "1" }, { "sucursal", "1" }, { "concepto", "" },
+                { "fechaInico", hoy }, { "fechaFin", hoy }, { "idUsuario", 1 }, { "serie", "A" }, { "folio", "" }, { "tipoComprobantesVentas", "1" } };
+            Assert.Equal("false|No hay proporciones de producción calculadas para las fechas, imprima primero el cálculo de porcentajes.",
+                ventas.Llamar("GenerarPolizaEspecialVentasPorProporciondeProduccion", llamada()));
+
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'); insert into tblLineas (idNivel, lineaNivel1) values (1, 10); update tblArticulos set idLinea = 1");
+            ventas.Ejecutar("update tblClientes set codigoContable = '1105'; insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('D', 'DIARIO', 1)");
+            ventas.Ejecutar("insert into tblOrigenesyDestinos (clave, nombre, codigoContable) values (1, 'NORTE', '4101'), (2, 'SUR', '4102')");
+            ventas.Ejecutar("insert into tblDispersiondeProduccionPorDestinoProporcion (idEmpresa, idSucursal, fechaProduccion, fechaProduccionHasta, fechaGenera, idLinea, claveLinea, idOrigenDestinoAlterno, claveODA, idArticulo, proporcionProduccionDestino) "
+                + "values (1, 1, '" + hoy + "', '" + hoy + "', '" + hoy + "', 1, 10, 1, 1, 1, 0.75), (1, 1, '" + hoy + "', '" + hoy + "', '" + hoy + "', 1, 10, 2, 2, 1, 0.25)");
+            // The customer's and the destinations' accounts are not in the catalogue yet: each of the 8 parts (2 invoices x 2
+            // lines x 2 destinations) names them.
+            string respuesta = ventas.Llamar("GenerarPolizaEspecialVentasPorProporciondeProduccion", llamada());
+            Assert.StartsWith("false|La(s) siguiente(s) Cuenta(s) Contable(s): 1105", respuesta);
+            Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(respuesta, "4102Cuenta").Count);
+            foreach (int cuenta in new[] { 1105, 4101, 4102 })
+                ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (" + cuenta + ", 'CUENTA', 1, '" + cuenta + "'); "
+                    + "insert into tblCuentasContables (idEmpresa, idNivel, idNaturalezaSaldo, cuentaNivel1) values (1, (select max(id) from tblNiveles), 1, " + cuenta + ")");
+            Assert.StartsWith("false|La empresa no cuenta con una clave", ventas.Llamar("GenerarPolizaEspecialVentasPorProporciondeProduccion", llamada()));
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCapturasPoliza")));
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblDispersiondeVentasPorDestino")));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -9100,3 +9100,72 @@ CREATE TABLE [dbo].[tblProyeccionesParaPronosticos] (
     [annoProyeccion] [int] NOT NULL DEFAULT 0
 )
 GO
+-- #25 (p25): the production's proportions by destination (Ventas/ObtenerProduccionParaCalculodeProporcion) and the sales split
+-- by them (Ventas/GenerarPolizaEspecialVentasPorProporciondeProduccion)
+CREATE TABLE [dbo].[tblDispersiondeProduccionPorDestinoProporcion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [fechaProduccion] [datetime] NOT NULL,
+    [fechaProduccionHasta] [datetime] NOT NULL,
+    [fechaGenera] [datetime] NOT NULL,
+    [idLinea] [int] NULL,
+    [lineaImpresion] [varchar](250) NULL,
+    [numeroNivelLinea] [int] NOT NULL DEFAULT 0,
+    [claveLinea] [int] NOT NULL DEFAULT 0,
+    [nombreLinea] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [claveODA] [int] NOT NULL DEFAULT 0,
+    [nombreODA] [varchar](250) NULL,
+    [idArticulo] [bigint] NULL,
+    [claveArticulo] [varchar](250) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [cantidadFacturacionRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [proporcionProduccionDestino] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalProduccionDestino] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDispersiondeVentasPorDestino] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [cuentaContableCliente] [varchar](250) NULL,
+    [centroCostosCliente] [varchar](250) NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [idTipoDocumento] [int] NULL,
+    [serieDocumento] [varchar](250) NULL,
+    [folioDocumento] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NOT NULL,
+    [fechaEmisionDesde] [datetime] NOT NULL,
+    [fechaEmisionHasta] [datetime] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [claveArticulo] [varchar](250) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [cuentaContableVentas] [varchar](250) NULL,
+    [cuentaContableDescuentos] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [cuentaContableODA] [varchar](250) NULL,
+    [centroCostosODA] [varchar](250) NULL,
+    [idActividad] [int] NULL,
+    [idCategoria] [int] NULL,
+    [cuentaContableCategoria] [varchar](250) NULL,
+    [centroCostosCategoria] [varchar](250) NULL,
+    [idLinea] [int] NULL,
+    [claveLinea] [int] NOT NULL DEFAULT 0,
+    [nombreLinea] [varchar](250) NULL,
+    [centroCostosLinea] [varchar](250) NULL,
+    [cantidadFacturacionRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [proporcionProduccionDestino] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioFacturaRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [polizaGenerada] [bit] NOT NULL DEFAULT 0,
+    [procesada] [bit] NOT NULL DEFAULT 0,
+    [idPolizaGenerada] [bigint] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambioDocumento] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
