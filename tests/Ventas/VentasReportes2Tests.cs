@@ -378,6 +378,24 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblDispersiondeVentasPorDestino")));
         }
 
+        /// <summary>
+        /// The sales report designer (015 Ventas/Reportes/Reporteador): a report is read with its contents and filters, in their
+        /// order; its print keeps the layout of Reports\\Especiales\\Ventas with the screen's filter for the RPX viewer.
+        /// </summary>
+        [Fact]
+        public void ElReporteadorDeVentasLeeSuReporteYGuardaSuImpresion()
+        {
+            ventas.Ejecutar("insert into tblReportesVentas (clave, nombre, reporte, tieneRangoFechas) values (1, 'VENTAS POR CLIENTE', 'VENTAS POR CLIENTE', 1)");
+            ventas.Ejecutar("insert into tblContenidosDetalleVenta (clave, nombre, idReporteVenta) values (2, 'A Detalle', 1), (1, 'A Totales', 1); "
+                + "insert into tblFiltrosDetalleVenta (clave, nombre, idReporteVenta) values (1, 'Cliente', 1)");
+            string reporte = ventas.Llamar("ObtenerReporteVenta", new Dictionary<string, object> { { "idReporteVenta", 1 } });
+            Assert.Contains("\"ContenidoDetalle\":[{\"Clave\":1,\"Id\":2,\"Nombre\":\"A Totales\"},{\"Clave\":2,\"Id\":1,\"Nombre\":\"A Detalle\"}]", reporte);
+            Assert.Contains("\"FiltrosDetalle\":[{\"Clave\":1,\"Id\":1,\"Nombre\":\"Cliente\"}]", reporte);
+            Assert.Contains("\"Reporte\":\"VENTAS POR CLIENTE\",\"TieneRangoFechas\":true", reporte);
+            string parametros = VelleLio.Base.Security.EncryptionHelper.Base64Encode("{\"NombreReporte\":\"VENTAS POR CLIENTE\",\"NombreRPX\":\"VENTAS POR CLIENTE.rpx\",\"StrWhere\":\" where (RV.clave = 1)\"}");
+            Assert.Equal("{success:true,message:''}", ventas.Llamar("GuardarParametroReporteVenta", new Dictionary<string, object> { { "objParametros", parametros } }));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

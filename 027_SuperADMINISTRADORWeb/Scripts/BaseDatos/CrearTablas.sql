@@ -9169,3 +9169,40 @@ CREATE TABLE [dbo].[tblDispersiondeVentasPorDestino] (
     [tipodeCambioDocumento] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #25 (p25): the sales report designer's reports and their contents, orders and filters (Ventas/ObtenerReporteVenta)
+CREATE TABLE [dbo].[tblReportesVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [reporte] [varchar](250) NULL,
+    [tieneRangoFechas] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblContenidosDetalleVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteVenta] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrdenadosPrimeroDetalleVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteVenta] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblDespuesPorDetalleVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteVenta] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblFiltrosDetalleVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteVenta] [int] NOT NULL
+)
+GO

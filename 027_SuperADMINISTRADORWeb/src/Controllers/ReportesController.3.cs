@@ -387,7 +387,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                             reporte.AddScriptReference(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin", "VelleLio.Base.dll"));
                             reporte.AddNamedItem("mostrarControles", true);
                             reporte.AddNamedItem("formaContado", false);
-                            ubicacionRPX = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Especiales", "Utilerias", Parametros.Reporte + ".rpx");
+                            ubicacionRPX = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Especiales", string.IsNullOrEmpty(Parametros.ExtraParams) ? "Utilerias" : Parametros.ExtraParams, Parametros.Reporte + ".rpx");
                             XmlReader layoutReader = XmlReader.Create(ubicacionRPX);
                             reporte.LoadLayout(layoutReader);
                             for (int i = 0; i < reporte.Parameters.Count; i++)
