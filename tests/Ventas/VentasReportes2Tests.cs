@@ -396,6 +396,33 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("{success:true,message:''}", ventas.Llamar("GuardarParametroReporteVenta", new Dictionary<string, object> { { "objParametros", parametros } }));
         }
 
+        /// <summary>
+        /// A sale's route (015 ServiciosVehiculo, CargaEntrega): the directions service of the settings (the stand-in) gives the
+        /// leg between two points, about 111 km for one degree of latitude; a text address it cannot locate gives no route.
+        /// </summary>
+        [Fact]
+        public void LaRutaDeUnaVentaDaLaDistanciaYDuracionEntreDosPuntos()
+        {
+            string exe = System.IO.Path.Combine(SuperADMINISTRADOR.Tests.Web.WebHost.FindRoot(), "stubs", "Rutas", "bin", "Debug", "RutasServer.exe");
+            using (var rutas = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    rutas.StandardOutput.ReadLine();
+                    string ruta = ventas.Llamar("ObtenerRutaVenta", new Dictionary<string, object> { { "origen", "19.0,-99.0" }, { "destino", "20.0,-99.0" }, { "key", "CLAVE" } });
+                    Assert.Contains("\"distance\":{\"text\":\"111.2 km\",\"value\":111195}", ruta);
+                    Assert.Contains("\"end_location\":{\"lat\":20,\"lng\":-99}", ruta);
+                    Assert.Contains("\"status\":\"OK\"", ruta);
+                    Assert.Equal("{\"routes\":[],\"status\":\"NOT_FOUND\"}", ventas.Llamar("ObtenerRutaVenta",
+                        new Dictionary<string, object> { { "origen", "AV JUAREZ 10 CENTRO" }, { "destino", "19.0,-99.0" }, { "key", "CLAVE" } }));
+                }
+                finally
+                {
+                    rutas.Kill();
+                }
+            }
+        }
+
         public void Dispose()
         {
             ventas.Dispose();
