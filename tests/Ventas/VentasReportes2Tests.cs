@@ -423,6 +423,36 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             }
         }
 
+        /// <summary>
+        /// The sellers' bonuses (015 MantenimientoBonosVendedores): a seller's goals of March 2026 with a line's budget (saved by
+        /// GuardarBonoVendedor behind the licence check) are listed by year and month, authorized, and read back authorized;
+        /// the bonus weights are read with their line's weight.
+        /// </summary>
+        [Fact]
+        public void ElBonoDelVendedorSeLeeYSeAutoriza()
+        {
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'); insert into tblBonoVendedorUnidad (clave, nombre) values (1, 'PIEZAS')");
+            ventas.Ejecutar("insert into tblBonoVendedor (anio, mes, idUsuario, carteraCredito, clientesActivos, clientesNuevos, margenUtilidad) values (2026, 3, 1, 5000, 20, 3, 15); "
+                + "insert into tblBonoVendedorDetalle (idBonoVendedor, idLinea, presupuesto, idUnidad) values (1, 1, 1200, 1)");
+            ventas.Ejecutar("insert into tblBonoVendedorConfiguracion (clientesActivos, clientesNuevos, carteraCredito, margenUtilidad, alta, idPersona) values (25, 25, 30, 20, '20260301', 1); "
+                + "insert into tblBonoVendedorConfiguracionDetalle (idBonoVendedorConfiguracion, idLinea, ponderacion) values (1, 1, 100)");
+            Assert.Equal("{success:true,message:'[2026]'}", ventas.Llamar("BonoVendedorObtenerAnios", new Dictionary<string, object> { { "idUsuario", 1 } }));
+            Func<string> bono = () => VelleLio.Base.Security.EncryptionHelper.Base64Decode(ventas.Llamar("ObtenerBonoVendedor",
+                new Dictionary<string, object> { { "anio", 2026 }, { "mes", 3 }, { "idUsuario", 1 } }).Split('\'')[1]);
+            string leido = bono();
+            Assert.Contains("\"CarteraCredito\":5000", leido);
+            Assert.Contains("\"Autorizado\":false", leido);
+            Assert.Contains("\"Presupuesto\":1200", leido);
+            Assert.Contains("\"Nombre\":\"PIEZAS\"", leido);
+            Assert.Equal("{ success:true, message: '' }", ventas.Llamar("AutorizarBonoVendedor", new Dictionary<string, object> { { "idBono", 1 } }));
+            leido = bono();
+            Assert.Contains("\"Autorizado\":true", leido);
+            Assert.Contains("\"AutorizoUsuario\":{", leido);
+            string configuracion = ventas.Llamar("ObtenerConfiguracionBonoVendedor", new Dictionary<string, object>());
+            Assert.Contains("\"CarteraCredito\":30", configuracion);
+            Assert.Contains("\"Ponderacion\":100", configuracion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

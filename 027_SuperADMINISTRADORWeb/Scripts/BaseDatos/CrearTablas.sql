@@ -9206,3 +9206,53 @@ CREATE TABLE [dbo].[tblFiltrosDetalleVenta] (
     [idReporteVenta] [int] NOT NULL
 )
 GO
+-- #25 (p25): the sellers' monthly bonus goals and their settings (Ventas/ObtenerBonoVendedor, GuardarBonoVendedor,
+-- AutorizarBonoVendedor, BonoVendedorDetalleEliminar, ObtenerConfiguracionBonoVendedor, GuardarConfiguracionBonoVendedor)
+CREATE TABLE [dbo].[tblBonoVendedorUnidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblBonoVendedor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NOT NULL,
+    [carteraCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [clientesActivos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [clientesNuevos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [margenUtilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [autorizado] [bit] NOT NULL DEFAULT 0,
+    [idAutorizoUsuario] [int] NULL,
+    [autorizoFecha] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBonoVendedorDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBonoVendedor] [int] NOT NULL,
+    [idLinea] [int] NOT NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUnidad] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBonoVendedorConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clientesActivos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [clientesNuevos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [carteraCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [margenUtilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [idPersona] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBonoVendedorConfiguracionDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBonoVendedorConfiguracion] [int] NOT NULL,
+    [idLinea] [int] NULL,
+    [ponderacion] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
