@@ -453,6 +453,28 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("\"Ponderacion\":100", configuracion);
         }
 
+        /// <summary>
+        /// The sellers' commission percentages by line (015 CapturaPorcentajesPorVendedorLinea): the seller's sub-lines are listed
+        /// with their percentages (0 where none is kept); the global change of the lines under "10" changes the kept ones.
+        /// </summary>
+        [Fact]
+        public void LosPorcentajesDeComisionPorLineaDelVendedorSeListanYSeCambian()
+        {
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'), (1, 'TORNILLOS', 2, '10 01'), (2, 'TUERCAS', 2, '10 02'); "
+                + "insert into tblLineas (idNivel, lineaNivel1) values (1, 10); insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) values (2, 1, 10, 1), (3, 1, 10, 2)");
+            // TORNILLOS' 3 % as the screen saves it (GuardarActualizarPorcentajePorLinea, behind the licence check).
+            ventas.Ejecutar("insert into tblPorcentajesComisionPorLineaVendedor (clave, nombre, idVendedor, idLinea, porcentaje) values (0, '10 01', 1, 2, 3)");
+            Func<string> lista = () => ventas.Llamar("ObtenerComisionPorLineaVendedor", new Dictionary<string, object> { { "idVendedor", 1 } });
+            string leida = lista();
+            Assert.Matches("\"LineaImpresion\":\"10 01\",\"Nombre\":\"10 01\",\"NombreLinea\":\"TORNILLOS\",\"Porcentaje\":3\\.0*\\}", leida);
+            Assert.Matches("\"NombreLinea\":\"TUERCAS\",\"Porcentaje\":0\\.?0*\\}", leida);
+            Assert.DoesNotContain("TORNILLERIA", leida);
+            Assert.Equal("\"0\"", ventas.Llamar("AplicarCambioComisionPorLineaVendedor", new Dictionary<string, object> { { "lineaImpresaion", "10" }, { "porcentaje", "5" } }));
+            leida = lista();
+            Assert.Matches("\"NombreLinea\":\"TORNILLOS\",\"Porcentaje\":5\\.0*\\}", leida);
+            Assert.Matches("\"NombreLinea\":\"TUERCAS\",\"Porcentaje\":0\\.?0*\\}", leida);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -9256,3 +9256,14 @@ CREATE TABLE [dbo].[tblBonoVendedorConfiguracionDetalle] (
     [ponderacion] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #25 (p25): the sellers' commission percentages by line (Ventas/ObtenerComisionPorLineaVendedor, GuardarActualizarPorcentajePorLinea,
+-- AplicarCambioComisionPorLineaVendedor, ImportarPorcentajeComisionesPorLineaVendedor)
+CREATE TABLE [dbo].[tblPorcentajesComisionPorLineaVendedor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [idVendedor] [int] NOT NULL,
+    [idLinea] [int] NOT NULL,
+    [porcentaje] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
