@@ -475,6 +475,24 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Matches("\"NombreLinea\":\"TUERCAS\",\"Porcentaje\":0\\.?0*\\}", leida);
         }
 
+        /// <summary>
+        /// The drivers' skills print (015 PopupImpresionPersonal, content 3): each driver with the vehicles he drives and the
+        /// level, one without skills alone.
+        /// </summary>
+        [Fact]
+        public void LasHabilidadesDelPersonalSeImprimenConSusVehiculos()
+        {
+            ventas.Ejecutar("insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'), (1, 1, 2, 'PEDRO AYUDANTE'); "
+                + "insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblNivelHabilidadesChofer (clave, nombre) values (3, 'EXPERTO'); "
+                + "insert into tblHabilidadesChofer (idChofer, idVehiculo, idNivelHabilidadChofer, observaciones) values (1, 1, 1, 'RUTA NORTE')");
+            string impresion = ventas.Llamar("ImprimirPersonalHabilidades", new Dictionary<string, object> { { "parametrosSL", "||HABILIDADES DEL PERSONAL|3" } }, true, null, "VehiculosController");
+            Assert.Contains("HABILIDADES DEL PERSONAL", impresion);
+            Assert.Contains("CAMIONETA REPARTO", impresion);
+            Assert.Contains("EXPERTO", impresion);
+            Assert.Contains("RUTA NORTE", impresion);
+            Assert.Contains("PEDRO AYUDANTE", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -9267,3 +9267,18 @@ CREATE TABLE [dbo].[tblPorcentajesComisionPorLineaVendedor] (
     [porcentaje] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
+-- #25 (p25): the drivers' skills with the vehicles and their levels (Vehiculos/ImprimirPersonalHabilidades)
+CREATE TABLE [dbo].[tblNivelHabilidadesChofer] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblHabilidadesChofer] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idChofer] [int] NOT NULL,
+    [idVehiculo] [int] NULL,
+    [idNivelHabilidadChofer] [int] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
