@@ -493,6 +493,34 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("PEDRO AYUDANTE", impresion);
         }
 
+        /// <summary>
+        /// The material returned from the delivery loads (015 VerificadorDevolucionesCargaEntrega): a return of A1 delivered in
+        /// remission A2 by a load prints with its reason, vehicle and driver.
+        /// </summary>
+        [Fact]
+        public void LasDevolucionesDeLasCargasSeImprimenConSuMotivo()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            // The return (a kind-92 document that the returns' screen saves) and the load that delivered A2 (the loads' screen).
+            ventas.Ejecutar("if not exists (select 1 from tblTiposDocumentos where clave = 92) insert into tblTiposDocumentos (clave, nombre) values (92, 'DEVOLUCION'); "
+                + "insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo) select 3, 'DEVOLUCION', id from tblTiposDocumentos where clave = 92; "
+                + "insert into tblMotivoRegresoMaterial (clave, nombre) values (5, 'CLIENTE CERRADO')");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, idFacturaRemisionada, idDocumentoRemision, idMotivoDevolucion) "
+                + "select 1, 1, id, 'D', 1, 1, '" + hoy + "', 1, 2, 1 from tblDocumentosVentas where clave = 3");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, cantidad1, descripcion) select id, 1, 2, 'TORNILLO' from tblDocumentosVentasEmitidos where serie = 'D'");
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer, idAyudante) values (1, 1, 1, 1, 0); insert into tblCargaEntrega (idCargaVehiculo, remisionId) values (1, 2)");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", hoy + "|" + hoy + "|DEVOLUCIONES||  where v.serie = 'D'|DEL DIA" }, { "vehiculo", "" }, { "chofer", "" } };
+            string impresion = ventas.Llamar("GuardarParametrosDevolucionCargaEntrega", llamada, true);
+            Assert.Contains("DEVOLUCIONES DEL DIA", impresion);
+            Assert.Contains("D1", impresion);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("CLIENTE CERRADO", impresion);
+            Assert.Contains("CAMIONETA REPARTO", impresion);
+            Assert.Contains("JUAN CHOFER", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -9282,3 +9282,11 @@ CREATE TABLE [dbo].[tblHabilidadesChofer] (
     [observaciones] [varchar](max) NULL
 )
 GO
+-- #25 (p25): the reasons of the material returned from deliveries (Ventas/GuardarParametrosDevolucionCargaEntrega,
+-- GenerarImpresiondeVerificadordeDevoluciones, ObtenerListadeMotivosdeDevolucion)
+CREATE TABLE [dbo].[tblMotivoRegresoMaterial] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
