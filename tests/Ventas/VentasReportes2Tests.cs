@@ -521,6 +521,28 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("JUAN CHOFER", impresion);
         }
 
+        /// <summary>
+        /// The verifier of the invoices delivered by the loads (015 VerificadorFacturasEntregadasCargaEntrega, content 1): A2 loaded
+        /// on a vehicle with two TORNILLO of two prints with its vehicle, driver and article.
+        /// </summary>
+        [Fact]
+        public void ElVerificadorDeFacturasEntregadasImprimeLaCargaConSusArticulos()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            // The load of A2 as the loads' screen saves it (Ventas/CargarVehiculo).
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre, capacidad) values (7, 'CAMIONETA REPARTO', 1500); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer) values (1, 1, 1, 1); insert into tblCargaEntrega (idCargaVehiculo, remisionId, serieFolio, volumen) values (1, 2, 'A2', 2); "
+                + "insert into tblCargaEntregaDetalle (idCargaEntrega, idArticulo, cantidad, cantidadOriginal) values (1, 1, 2, 2)");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", hoy + "|FACTURAS ENTREGADAS|1| where 1 = 1 |DEL DIA|" + hoy + "| 0 |1|0|0" } };
+            string impresion = ventas.Llamar("VerificadorFacturasEntregadasCargaEntrega", llamada, true, null, "VehiculosController");
+            Assert.Contains("FACTURAS ENTREGADAS DEL DIA", impresion);
+            Assert.Contains("CAMIONETA REPARTO", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("JUAN CHOFER", impresion);
+            Assert.DoesNotContain("A1", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -9290,3 +9290,30 @@ CREATE TABLE [dbo].[tblMotivoRegresoMaterial] (
     [nombre] [varchar](250) NULL
 )
 GO
+-- #25 (p25): the articles of a load's delivery and the requisitions they serve (CargaEntregaDetalle,
+-- CargaEntregaDetalleRequisicion; Vehiculos/VerificadorFacturasEntregadasCargaEntrega, Ventas/GuardarParametrosVerificadorBitacoraEmbarque)
+CREATE TABLE [dbo].[tblCargaEntregaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCargaEntrega] [int] NOT NULL,
+    [comprobanteDetalleId] [bigint] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idArticulo] [bigint] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUnidadMedida] [int] NULL,
+    [otrasConversiones] [varchar](max) NULL,
+    [conversionOpcion] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCargaEntregaDetalleRequisicion] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [cargaEntregaDetalleId] [bigint] NOT NULL,
+    [idRequisicion] [bigint] NULL,
+    [idSucursalRequisicion] [int] NULL,
+    [cantidadRequisicion] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [serieRequisicion] [varchar](50) NULL,
+    [folioRequisicion] [bigint] NOT NULL DEFAULT 0,
+    [idUnidadMedida] [int] NULL,
+    [entregaFinalizada] [bit] NOT NULL DEFAULT 0
+)
+GO
