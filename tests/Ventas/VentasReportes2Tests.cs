@@ -543,6 +543,25 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.DoesNotContain("A1", impresion);
         }
 
+        /// <summary>
+        /// A load's vehicle coming back (015 PopupCargaEntregaRegresoVehiculo): its open exit (no entry odometer yet) is found by
+        /// the vehicle's key with the articles that left and came back.
+        /// </summary>
+        [Fact]
+        public void LaSalidaAbiertaDelVehiculoSeEncuentraConSusArticulos()
+        {
+            // The exit as the exits' screen saves it.
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblSalidaEntradaVehiculoCargaEntrega (idEmpresa, idSucursal, folio, idVehiculo, idChofer, capacidad, odometroSalida, odometroEntrada) values (1, 1, 3, 1, 1, 1500, 1000, 0); "
+                + "insert into tblSalidaEntradaVehiculoCargaEntregaDetalle (idSalidaEntradaVehiculoCargaEntrega, idArticulo, cantidadSalida, cantidadEntrada, comentario) values (1, 1, 10, 2, 'CLIENTE CERRADO'), (1, 2, 4, 0, '')");
+            string salida = ventas.Llamar("BuscarSalidaEntradaVehiculoPorFolio", new Dictionary<string, object>
+                { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "folio", 0L }, { "claveVehiculo", 7 }, { "idEntradaSalida", 0 } });
+            Assert.Contains("\"Folio\":3", salida);
+            Assert.Contains("\"Nombre\":\"JUAN CHOFER\"", salida);
+            Assert.Matches("\"CantidadEntrada\":2\\.0*,\"CantidadSalida\":10\\.0*,\"Comentario\":\"CLIENTE CERRADO\"", salida);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", salida);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -9317,3 +9317,15 @@ CREATE TABLE [dbo].[tblCargaEntregaDetalleRequisicion] (
     [entregaFinalizada] [bit] NOT NULL DEFAULT 0
 )
 GO
+-- #25 (p25): the articles that leave and come back with a load's vehicle (SalidaEntradaVehiculoCargaEntregaDetalle;
+-- Ventas/BuscarSalidaEntradaVehiculoPorFolio, GuardarParametrosSalidasyEntradasVehiculoCargaEntrega, GuardarParametrosSalidayEntradaVehiculoCEFacturas)
+CREATE TABLE [dbo].[tblSalidaEntradaVehiculoCargaEntregaDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSalidaEntradaVehiculoCargaEntrega] [bigint] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [cantidadSalida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEntrada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUnidadMedida] [int] NULL,
+    [comentario] [varchar](500) NULL
+)
+GO
