@@ -562,6 +562,27 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("\"Nombre\":\"TUERCA\"", salida);
         }
 
+        /// <summary>
+        /// The vehicle loads being loaded (015 CargaEntrega, Ventas/ObtenerCargasVehiculo): a load of A2 with two TORNILLO is
+        /// listed with its vehicle, driver, delivery and article; a load of the other kind is not.
+        /// </summary>
+        [Fact]
+        public void LasCargasDeVehiculoSeListanConSusEntregasYArticulos()
+        {
+            DosFacturas();
+            // The preloads as Ventas/CargarVehiculo saves them (state 1 loading; kind 1 delivered by us, 0 picked up).
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer, fecha, estado, tipo) values (1, 1, 1, 1, getdate(), 1, 1), (1, 1, 1, 1, getdate(), 1, 0); "
+                + "insert into tblCargaEntrega (idCargaVehiculo, remisionId, serieFolio, clienteClave, clienteNombre, volumen) values (1, 2, 'A2', 1, 'CLIENTE PRUEBA', 2), (2, 1, 'A1', 1, 'CLIENTE PRUEBA', 1); "
+                + "insert into tblCargaEntregaDetalle (idCargaEntrega, comprobanteDetalleId, orden, idArticulo, cantidad, cantidadOriginal) values (1, 3, 1, 1, 2, 2)");
+            string cargas = ventas.Llamar("ObtenerCargasVehiculo", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "entregarPorNuestraCuenta", 1 } });
+            Assert.Contains("\"Nombre\":\"CAMIONETA REPARTO\"", cargas);
+            Assert.Contains("\"Nombre\":\"JUAN CHOFER\"", cargas);
+            Assert.Contains("\"SerieFolio\":\"A2\"", cargas);
+            Assert.Contains("\"Nombre\":\"TORNILLO\"", cargas);
+            Assert.DoesNotContain("\"SerieFolio\":\"A1\"", cargas);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

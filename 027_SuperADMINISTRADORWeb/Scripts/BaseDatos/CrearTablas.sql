@@ -3209,7 +3209,16 @@ CREATE TABLE [dbo].[tblCargaEntrega] (
     [volumen] [decimal](18, 6) NULL,
     [formaPago] [varchar](100) NULL,
     [observacionesFormaPago] [varchar](500) NULL,
-    [idUsuarioAlta] [int] NULL
+    [idUsuarioAlta] [int] NULL,
+    [fechaHora] [datetime] NULL,
+    [clienteId] [int] NULL,
+    [region] [varchar](250) NULL,
+    [direccion] [varchar](500) NULL,
+    [cargaTotal] [bit] NULL,
+    [idUsuarioCambio] [int] NULL,
+    [fechaHoraCambio] [datetime] NULL,
+    [idSalida] [bigint] NULL,
+    [observaciones] [varchar](500) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSalidaEntradaVehiculoCargaEntrega] (
@@ -9302,6 +9311,14 @@ CREATE TABLE [dbo].[tblCargaEntregaDetalle] (
     [cantidadOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
     [idUnidadMedida] [int] NULL,
     [otrasConversiones] [varchar](max) NULL,
+    [idConversionUnidad1] [int] NULL,
+    [idConversionUnidad2] [int] NULL,
+    [idConversionUnidad3] [int] NULL,
+    [idConversionUnidad4] [int] NULL,
+    [conversionValor1] [decimal](18, 6) NULL,
+    [conversionValor2] [decimal](18, 6) NULL,
+    [conversionValor3] [decimal](18, 6) NULL,
+    [conversionValor4] [decimal](18, 6) NULL,
     [conversionOpcion] [bit] NOT NULL DEFAULT 0
 )
 GO
