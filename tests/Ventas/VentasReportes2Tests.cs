@@ -583,6 +583,28 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.DoesNotContain("\"SerieFolio\":\"A1\"", cargas);
         }
 
+        /// <summary>
+        /// The exits and entries of the load vehicles for the documents printed from the loads' screen (015 CargaEntrega: today,
+        /// the documents' ids, by exit date): A2's exit prints with its vehicle, driver and article.
+        /// </summary>
+        [Fact]
+        public void LasSalidasYEntradasDeLosVehiculosDeLasCargasSeImprimen()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            // The load of A2 and its vehicle's exit, as the loads' and exits' screens save them.
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer) values (1, 1, 1, 1); insert into tblCargaEntrega (idCargaVehiculo, remisionId, serieFolio, clienteClave, clienteNombre) values (1, 2, 'A2', 1, 'CLIENTE PRUEBA'); "
+                + "insert into tblCargaEntregaDetalle (idCargaEntrega, comprobanteDetalleId, idArticulo, cantidad, cantidadOriginal) values (1, 3, 1, 2, 2); "
+                + "insert into tblSalidaEntradaVehiculoCargaEntrega (idEmpresa, idSucursal, idCargaVehiculo, folio, idVehiculo, idChofer, capacidad, odometroSalida, odometroEntrada, fechaSalida) values (1, 1, 1, 3, 1, 1, 1500, 1000, 0, getdate())");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", hoy + "|SALIDAS Y ENTRADAS|1| where venta.id in (2)|DEL DIA|" + hoy + "|1|3|0" } };
+            string impresion = ventas.Llamar("GuardarParametrosSalidayEntradaVehiculoCEFacturas", llamada, true);
+            Assert.Contains("SALIDAS Y ENTRADAS DEL DIA", impresion);
+            Assert.Contains("CAMIONETA REPARTO", impresion);
+            Assert.Contains("JUAN CHOFER", impresion);
+            Assert.Contains("TORNILLO", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();
