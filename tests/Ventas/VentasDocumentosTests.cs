@@ -29,7 +29,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         readonly BaseDatosDAO dao = new BaseDatosDAO();
         readonly BaseDatos entidad;
         readonly string conexion;
-        readonly BaseTemporal aplicacion;
+        internal readonly BaseTemporal aplicacion;
 
         public VentasDocumentosTests(StandInServer server, SuperADMINISTRADOR.Tests.PAC.PacServerFixture pac = null)
         {

@@ -605,6 +605,31 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("TORNILLO", impresion);
         }
 
+        /// <summary>
+        /// A delivery load as 015 CargaEntrega sends it (Ventas/CargarVehiculo: vehicle, driver, odometer, document A2 with its
+        /// TORNILLO line and a requisition it serves): its save is behind the licence check and nothing is kept; the load as it
+        /// would be kept is read back through its mappings for its loading order (Ventas/ObtenerReporteCargarVehiculo).
+        /// </summary>
+        [Fact]
+        public void LaCargaDeVehiculoNoSeGuardaSinClaveYSeLeePorSusMapeos()
+        {
+            DosFacturas();
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER')");
+            string carga = "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Vehiculo\":{\"Id\":1},\"Chofer\":{\"Id\":1},\"Estado\":1,\"Tipo\":1,\"Odometro\":\"1000\","
+                + "\"Detalle\":[{\"Id\":0,\"ComprobanteId\":2,\"RemisionId\":2,\"SerieFolio\":\"A2\",\"ClienteId\":1,\"ClienteClave\":1,\"ClienteNombre\":\"CLIENTE PRUEBA\",\"Volumen\":2,\"Region\":\"NORTE\",\"CargaTotal\":true,"
+                + "\"Detalle\":[{\"Id\":0,\"ComprobanteDetalleId\":3,\"Orden\":1,\"Articulo\":{\"Id\":1},\"Cantidad\":2,\"CantidadOriginal\":2,"
+                + "\"DetalleRequisiciones\":[{\"Id\":0,\"IdRequisicion\":5,\"SucursalRequisicion\":{\"Id\":1},\"CantidadRequisicion\":2,\"SerieRequisicion\":\"R\",\"FolioRequisicion\":5}]}]}]}";
+            Assert.StartsWith("{success:false,message:'La empresa no cuenta con una clave", ventas.Llamar("CargarVehiculo", new Dictionary<string, object> { { "strObj", VelleLio.Base.Security.EncryptionHelper.Base64Encode(carga) } }));
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCargaVehiculo")));
+            ventas.Ejecutar("insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer, fecha, estado, tipo, odometro) values (1, 1, 1, 1, getdate(), 1, 1, 1000); "
+                + "insert into tblCargaEntrega (idCargaVehiculo, comprobanteId, remisionId, serieFolio, fechaHora, clienteId, clienteClave, clienteNombre, volumen, region, cargaTotal) values (1, 2, 2, 'A2', getdate(), 1, 1, 'CLIENTE PRUEBA', 2, 'NORTE', 1); "
+                + "insert into tblUnidadesMedida (clave, nombre, abreviacion, unidades) values (1, 'PIEZA', 'PZA', 1); "
+                + "insert into tblCargaEntregaDetalle (idCargaEntrega, comprobanteDetalleId, orden, idArticulo, cantidad, cantidadOriginal, idUnidadMedida) values (1, 3, 1, 1, 2, 2, (select max(id) from tblUnidadesMedida)); "
+                + "insert into tblCargaEntregaDetalleRequisicion (cargaEntregaDetalleId, idRequisicion, idSucursalRequisicion, cantidadRequisicion, serieRequisicion, folioRequisicion) values (1, 5, 1, 2, 'R', 5)");
+            ventas.aplicacion.Dato("idBaseDatos", "7");
+            Assert.Equal("{success:true,message:'1'}", ventas.Llamar("ObtenerReporteCargarVehiculo", new Dictionary<string, object> { { "id", 1L }, { "entregarPorNuestraCuenta", 1 } }));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -3195,7 +3195,7 @@ CREATE TABLE [dbo].[tblCargaVehiculo] (
     [fecha] [datetime] NULL,
     [estado] [int] NOT NULL DEFAULT 0,
     [tipo] [int] NULL,
-    [odometro] [decimal](18, 6) NULL
+    [odometro] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCargaEntrega] (
