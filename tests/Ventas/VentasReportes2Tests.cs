@@ -320,6 +320,316 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.DoesNotContain("TUERCAS", impresion);
         }
 
+        /// <summary>
+        /// The projections' table (015 TabladeProyeccionesVentas): the article's movements of the projection's days at the
+        /// company and branch keys; A1's exit of two T1 is listed, the record of a month earlier is not.
+        /// </summary>
+        [Fact]
+        public void LosAcumuladosDeLaProyeccionListanLosMovimientosDelArticulo()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyy-MM-dd");
+            ventas.Ejecutar("insert into tblProyeccionesParaPronosticos (clave, numero, fechaInicial, fechaFinal, nombre) values (1, 1, '" + hoy + "', '" + hoy + "', 'HOY')");
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'); insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'TORNILLOS', 2, '10 01'); "
+                + "insert into tblLineas (idNivel, lineaNivel1) values (1, 10); insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) values (2, 1, 10, 1); "
+                + "insert into tblClasesArticulo (clave, nombre) values (1, 'INVENTARIABLE'); update tblArticulos set idLinea = 2, idClase = 1");
+            // The costing run's records of the sales' exits (a process of its own), one of them a month earlier.
+            ventas.Ejecutar("insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, fecha, cantidadCargo, cantidadAbono, costo, costoFinal, idMovimientoInventarioDetalle) "
+                + "select 1, 1, 1, mid.idArticuloServicio, case when mid.id = 1 then mid.fecha else mid.fecha - 30 end, 0, mid.cantidadVenta, 5, 5, mid.id from tblMovimientosInventariosDetalle mid");
+            Func<int, Dictionary<string, object>> llamada = id => new Dictionary<string, object>
+                { { "claveEmpresa", "1" }, { "claveSucursal", "1" }, { "idProyeccion", id }, { "claveArticulo", "T1" } };
+            string lista = ventas.Llamar("ObtenerAcumuladosSucursalProducto", llamada(1));
+            // One record, its exit given as a negative quantity; the month-earlier one is outside the dates.
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(lista, "\"CantidadAbono\":-2\\.0"));
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(lista, "\"CantidadAbono\""));
+            Assert.Equal("[]", ventas.Llamar("ObtenerAcumuladosSucursalProducto", llamada(2)));
+        }
+
+        /// <summary>
+        /// The special sales entry by production proportion (015 PolizaEspecialVentaDispersionPorProduccion): with no proportions
+        /// calculated for the dates it says so; with T1's line split 75/25 between two destinations (the calculation's rows, whose
+        /// save is behind the licence check) the split of A1 and A2 reaches the licence check, and nothing is kept.
+        /// </summary>
+        [Fact]
+        public void LaPolizaEspecialPorProduccionRepartePorLasProporcionesTrasLaClave()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            Func<Dictionary<string, object>> llamada = () => new Dictionary<string, object> { { "empresa", "1" }, { "sucursal", "1" }, { "concepto", "" },
+                { "fechaInico", hoy }, { "fechaFin", hoy }, { "idUsuario", 1 }, { "serie", "A" }, { "folio", "" }, { "tipoComprobantesVentas", "1" } };
+            Assert.Equal("false|No hay proporciones de producción calculadas para las fechas, imprima primero el cálculo de porcentajes.",
+                ventas.Llamar("GenerarPolizaEspecialVentasPorProporciondeProduccion", llamada()));
+
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'); insert into tblLineas (idNivel, lineaNivel1) values (1, 10); update tblArticulos set idLinea = 1");
+            ventas.Ejecutar("update tblClientes set codigoContable = '1105'; insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('D', 'DIARIO', 1)");
+            ventas.Ejecutar("insert into tblOrigenesyDestinos (clave, nombre, codigoContable) values (1, 'NORTE', '4101'), (2, 'SUR', '4102')");
+            ventas.Ejecutar("insert into tblDispersiondeProduccionPorDestinoProporcion (idEmpresa, idSucursal, fechaProduccion, fechaProduccionHasta, fechaGenera, idLinea, claveLinea, idOrigenDestinoAlterno, claveODA, idArticulo, proporcionProduccionDestino) "
+                + "values (1, 1, '" + hoy + "', '" + hoy + "', '" + hoy + "', 1, 10, 1, 1, 1, 0.75), (1, 1, '" + hoy + "', '" + hoy + "', '" + hoy + "', 1, 10, 2, 2, 1, 0.25)");
+            // The customer's and the destinations' accounts are not in the catalogue yet: each of the 8 parts (2 invoices x 2
+            // lines x 2 destinations) names them.
+            string respuesta = ventas.Llamar("GenerarPolizaEspecialVentasPorProporciondeProduccion", llamada());
+            Assert.StartsWith("false|La(s) siguiente(s) Cuenta(s) Contable(s): 1105", respuesta);
+            Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(respuesta, "4102Cuenta").Count);
+            foreach (int cuenta in new[] { 1105, 4101, 4102 })
+                ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (" + cuenta + ", 'CUENTA', 1, '" + cuenta + "'); "
+                    + "insert into tblCuentasContables (idEmpresa, idNivel, idNaturalezaSaldo, cuentaNivel1) values (1, (select max(id) from tblNiveles), 1, " + cuenta + ")");
+            Assert.StartsWith("false|La empresa no cuenta con una clave", ventas.Llamar("GenerarPolizaEspecialVentasPorProporciondeProduccion", llamada()));
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCapturasPoliza")));
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblDispersiondeVentasPorDestino")));
+        }
+
+        /// <summary>
+        /// The sales report designer (015 Ventas/Reportes/Reporteador): a report is read with its contents and filters, in their
+        /// order; its print keeps the layout of Reports\\Especiales\\Ventas with the screen's filter for the RPX viewer.
+        /// </summary>
+        [Fact]
+        public void ElReporteadorDeVentasLeeSuReporteYGuardaSuImpresion()
+        {
+            ventas.Ejecutar("insert into tblReportesVentas (clave, nombre, reporte, tieneRangoFechas) values (1, 'VENTAS POR CLIENTE', 'VENTAS POR CLIENTE', 1)");
+            ventas.Ejecutar("insert into tblContenidosDetalleVenta (clave, nombre, idReporteVenta) values (2, 'A Detalle', 1), (1, 'A Totales', 1); "
+                + "insert into tblFiltrosDetalleVenta (clave, nombre, idReporteVenta) values (1, 'Cliente', 1)");
+            string reporte = ventas.Llamar("ObtenerReporteVenta", new Dictionary<string, object> { { "idReporteVenta", 1 } });
+            Assert.Contains("\"ContenidoDetalle\":[{\"Clave\":1,\"Id\":2,\"Nombre\":\"A Totales\"},{\"Clave\":2,\"Id\":1,\"Nombre\":\"A Detalle\"}]", reporte);
+            Assert.Contains("\"FiltrosDetalle\":[{\"Clave\":1,\"Id\":1,\"Nombre\":\"Cliente\"}]", reporte);
+            Assert.Contains("\"Reporte\":\"VENTAS POR CLIENTE\",\"TieneRangoFechas\":true", reporte);
+            string parametros = VelleLio.Base.Security.EncryptionHelper.Base64Encode("{\"NombreReporte\":\"VENTAS POR CLIENTE\",\"NombreRPX\":\"VENTAS POR CLIENTE.rpx\",\"StrWhere\":\" where (RV.clave = 1)\"}");
+            Assert.Equal("{success:true,message:''}", ventas.Llamar("GuardarParametroReporteVenta", new Dictionary<string, object> { { "objParametros", parametros } }));
+        }
+
+        /// <summary>
+        /// A sale's route (015 ServiciosVehiculo, CargaEntrega): the directions service of the settings (the stand-in) gives the
+        /// leg between two points, about 111 km for one degree of latitude; a text address it cannot locate gives no route.
+        /// </summary>
+        [Fact]
+        public void LaRutaDeUnaVentaDaLaDistanciaYDuracionEntreDosPuntos()
+        {
+            string exe = System.IO.Path.Combine(SuperADMINISTRADOR.Tests.Web.WebHost.FindRoot(), "stubs", "Rutas", "bin", "Debug", "RutasServer.exe");
+            using (var rutas = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    rutas.StandardOutput.ReadLine();
+                    string ruta = ventas.Llamar("ObtenerRutaVenta", new Dictionary<string, object> { { "origen", "19.0,-99.0" }, { "destino", "20.0,-99.0" }, { "key", "CLAVE" } });
+                    Assert.Contains("\"distance\":{\"text\":\"111.2 km\",\"value\":111195}", ruta);
+                    Assert.Contains("\"end_location\":{\"lat\":20,\"lng\":-99}", ruta);
+                    Assert.Contains("\"status\":\"OK\"", ruta);
+                    Assert.Equal("{\"routes\":[],\"status\":\"NOT_FOUND\"}", ventas.Llamar("ObtenerRutaVenta",
+                        new Dictionary<string, object> { { "origen", "AV JUAREZ 10 CENTRO" }, { "destino", "19.0,-99.0" }, { "key", "CLAVE" } }));
+                }
+                finally
+                {
+                    rutas.Kill();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The sellers' bonuses (015 MantenimientoBonosVendedores): a seller's goals of March 2026 with a line's budget (saved by
+        /// GuardarBonoVendedor behind the licence check) are listed by year and month, authorized, and read back authorized;
+        /// the bonus weights are read with their line's weight.
+        /// </summary>
+        [Fact]
+        public void ElBonoDelVendedorSeLeeYSeAutoriza()
+        {
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'); insert into tblBonoVendedorUnidad (clave, nombre) values (1, 'PIEZAS')");
+            ventas.Ejecutar("insert into tblBonoVendedor (anio, mes, idUsuario, carteraCredito, clientesActivos, clientesNuevos, margenUtilidad) values (2026, 3, 1, 5000, 20, 3, 15); "
+                + "insert into tblBonoVendedorDetalle (idBonoVendedor, idLinea, presupuesto, idUnidad) values (1, 1, 1200, 1)");
+            ventas.Ejecutar("insert into tblBonoVendedorConfiguracion (clientesActivos, clientesNuevos, carteraCredito, margenUtilidad, alta, idPersona) values (25, 25, 30, 20, '20260301', 1); "
+                + "insert into tblBonoVendedorConfiguracionDetalle (idBonoVendedorConfiguracion, idLinea, ponderacion) values (1, 1, 100)");
+            Assert.Equal("{success:true,message:'[2026]'}", ventas.Llamar("BonoVendedorObtenerAnios", new Dictionary<string, object> { { "idUsuario", 1 } }));
+            Func<string> bono = () => VelleLio.Base.Security.EncryptionHelper.Base64Decode(ventas.Llamar("ObtenerBonoVendedor",
+                new Dictionary<string, object> { { "anio", 2026 }, { "mes", 3 }, { "idUsuario", 1 } }).Split('\'')[1]);
+            string leido = bono();
+            Assert.Contains("\"CarteraCredito\":5000", leido);
+            Assert.Contains("\"Autorizado\":false", leido);
+            Assert.Contains("\"Presupuesto\":1200", leido);
+            Assert.Contains("\"Nombre\":\"PIEZAS\"", leido);
+            Assert.Equal("{ success:true, message: '' }", ventas.Llamar("AutorizarBonoVendedor", new Dictionary<string, object> { { "idBono", 1 } }));
+            leido = bono();
+            Assert.Contains("\"Autorizado\":true", leido);
+            Assert.Contains("\"AutorizoUsuario\":{", leido);
+            string configuracion = ventas.Llamar("ObtenerConfiguracionBonoVendedor", new Dictionary<string, object>());
+            Assert.Contains("\"CarteraCredito\":30", configuracion);
+            Assert.Contains("\"Ponderacion\":100", configuracion);
+        }
+
+        /// <summary>
+        /// The sellers' commission percentages by line (015 CapturaPorcentajesPorVendedorLinea): the seller's sub-lines are listed
+        /// with their percentages (0 where none is kept); the global change of the lines under "10" changes the kept ones.
+        /// </summary>
+        [Fact]
+        public void LosPorcentajesDeComisionPorLineaDelVendedorSeListanYSeCambian()
+        {
+            ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'TORNILLERIA', 1, '10'), (1, 'TORNILLOS', 2, '10 01'), (2, 'TUERCAS', 2, '10 02'); "
+                + "insert into tblLineas (idNivel, lineaNivel1) values (1, 10); insert into tblLineas (idNivel, idPadreNivel, lineaNivel1, lineaNivel2) values (2, 1, 10, 1), (3, 1, 10, 2)");
+            // TORNILLOS' 3 % as the screen saves it (GuardarActualizarPorcentajePorLinea, behind the licence check).
+            ventas.Ejecutar("insert into tblPorcentajesComisionPorLineaVendedor (clave, nombre, idVendedor, idLinea, porcentaje) values (0, '10 01', 1, 2, 3)");
+            Func<string> lista = () => ventas.Llamar("ObtenerComisionPorLineaVendedor", new Dictionary<string, object> { { "idVendedor", 1 } });
+            string leida = lista();
+            Assert.Matches("\"LineaImpresion\":\"10 01\",\"Nombre\":\"10 01\",\"NombreLinea\":\"TORNILLOS\",\"Porcentaje\":3\\.0*\\}", leida);
+            Assert.Matches("\"NombreLinea\":\"TUERCAS\",\"Porcentaje\":0\\.?0*\\}", leida);
+            Assert.DoesNotContain("TORNILLERIA", leida);
+            Assert.Equal("\"0\"", ventas.Llamar("AplicarCambioComisionPorLineaVendedor", new Dictionary<string, object> { { "lineaImpresaion", "10" }, { "porcentaje", "5" } }));
+            leida = lista();
+            Assert.Matches("\"NombreLinea\":\"TORNILLOS\",\"Porcentaje\":5\\.0*\\}", leida);
+            Assert.Matches("\"NombreLinea\":\"TUERCAS\",\"Porcentaje\":0\\.?0*\\}", leida);
+        }
+
+        /// <summary>
+        /// The drivers' skills print (015 PopupImpresionPersonal, content 3): each driver with the vehicles he drives and the
+        /// level, one without skills alone.
+        /// </summary>
+        [Fact]
+        public void LasHabilidadesDelPersonalSeImprimenConSusVehiculos()
+        {
+            ventas.Ejecutar("insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'), (1, 1, 2, 'PEDRO AYUDANTE'); "
+                + "insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblNivelHabilidadesChofer (clave, nombre) values (3, 'EXPERTO'); "
+                + "insert into tblHabilidadesChofer (idChofer, idVehiculo, idNivelHabilidadChofer, observaciones) values (1, 1, 1, 'RUTA NORTE')");
+            string impresion = ventas.Llamar("ImprimirPersonalHabilidades", new Dictionary<string, object> { { "parametrosSL", "||HABILIDADES DEL PERSONAL|3" } }, true, null, "VehiculosController");
+            Assert.Contains("HABILIDADES DEL PERSONAL", impresion);
+            Assert.Contains("CAMIONETA REPARTO", impresion);
+            Assert.Contains("EXPERTO", impresion);
+            Assert.Contains("RUTA NORTE", impresion);
+            Assert.Contains("PEDRO AYUDANTE", impresion);
+        }
+
+        /// <summary>
+        /// The material returned from the delivery loads (015 VerificadorDevolucionesCargaEntrega): a return of A1 delivered in
+        /// remission A2 by a load prints with its reason, vehicle and driver.
+        /// </summary>
+        [Fact]
+        public void LasDevolucionesDeLasCargasSeImprimenConSuMotivo()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            // The return (a kind-92 document that the returns' screen saves) and the load that delivered A2 (the loads' screen).
+            ventas.Ejecutar("if not exists (select 1 from tblTiposDocumentos where clave = 92) insert into tblTiposDocumentos (clave, nombre) values (92, 'DEVOLUCION'); "
+                + "insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo) select 3, 'DEVOLUCION', id from tblTiposDocumentos where clave = 92; "
+                + "insert into tblMotivoRegresoMaterial (clave, nombre) values (5, 'CLIENTE CERRADO')");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, idFacturaRemisionada, idDocumentoRemision, idMotivoDevolucion) "
+                + "select 1, 1, id, 'D', 1, 1, '" + hoy + "', 1, 2, 1 from tblDocumentosVentas where clave = 3");
+            ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, cantidad1, descripcion) select id, 1, 2, 'TORNILLO' from tblDocumentosVentasEmitidos where serie = 'D'");
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer, idAyudante) values (1, 1, 1, 1, 0); insert into tblCargaEntrega (idCargaVehiculo, remisionId) values (1, 2)");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", hoy + "|" + hoy + "|DEVOLUCIONES||  where v.serie = 'D'|DEL DIA" }, { "vehiculo", "" }, { "chofer", "" } };
+            string impresion = ventas.Llamar("GuardarParametrosDevolucionCargaEntrega", llamada, true);
+            Assert.Contains("DEVOLUCIONES DEL DIA", impresion);
+            Assert.Contains("D1", impresion);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("CLIENTE CERRADO", impresion);
+            Assert.Contains("CAMIONETA REPARTO", impresion);
+            Assert.Contains("JUAN CHOFER", impresion);
+        }
+
+        /// <summary>
+        /// The verifier of the invoices delivered by the loads (015 VerificadorFacturasEntregadasCargaEntrega, content 1): A2 loaded
+        /// on a vehicle with two TORNILLO of two prints with its vehicle, driver and article.
+        /// </summary>
+        [Fact]
+        public void ElVerificadorDeFacturasEntregadasImprimeLaCargaConSusArticulos()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            // The load of A2 as the loads' screen saves it (Ventas/CargarVehiculo).
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre, capacidad) values (7, 'CAMIONETA REPARTO', 1500); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer) values (1, 1, 1, 1); insert into tblCargaEntrega (idCargaVehiculo, remisionId, serieFolio, volumen) values (1, 2, 'A2', 2); "
+                + "insert into tblCargaEntregaDetalle (idCargaEntrega, idArticulo, cantidad, cantidadOriginal) values (1, 1, 2, 2)");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", hoy + "|FACTURAS ENTREGADAS|1| where 1 = 1 |DEL DIA|" + hoy + "| 0 |1|0|0" } };
+            string impresion = ventas.Llamar("VerificadorFacturasEntregadasCargaEntrega", llamada, true, null, "VehiculosController");
+            Assert.Contains("FACTURAS ENTREGADAS DEL DIA", impresion);
+            Assert.Contains("CAMIONETA REPARTO", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("JUAN CHOFER", impresion);
+            Assert.DoesNotContain("A1", impresion);
+        }
+
+        /// <summary>
+        /// A load's vehicle coming back (015 PopupCargaEntregaRegresoVehiculo): its open exit (no entry odometer yet) is found by
+        /// the vehicle's key with the articles that left and came back.
+        /// </summary>
+        [Fact]
+        public void LaSalidaAbiertaDelVehiculoSeEncuentraConSusArticulos()
+        {
+            // The exit as the exits' screen saves it.
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblSalidaEntradaVehiculoCargaEntrega (idEmpresa, idSucursal, folio, idVehiculo, idChofer, capacidad, odometroSalida, odometroEntrada) values (1, 1, 3, 1, 1, 1500, 1000, 0); "
+                + "insert into tblSalidaEntradaVehiculoCargaEntregaDetalle (idSalidaEntradaVehiculoCargaEntrega, idArticulo, cantidadSalida, cantidadEntrada, comentario) values (1, 1, 10, 2, 'CLIENTE CERRADO'), (1, 2, 4, 0, '')");
+            string salida = ventas.Llamar("BuscarSalidaEntradaVehiculoPorFolio", new Dictionary<string, object>
+                { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "folio", 0L }, { "claveVehiculo", 7 }, { "idEntradaSalida", 0 } });
+            Assert.Contains("\"Folio\":3", salida);
+            Assert.Contains("\"Nombre\":\"JUAN CHOFER\"", salida);
+            Assert.Matches("\"CantidadEntrada\":2\\.0*,\"CantidadSalida\":10\\.0*,\"Comentario\":\"CLIENTE CERRADO\"", salida);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", salida);
+        }
+
+        /// <summary>
+        /// The vehicle loads being loaded (015 CargaEntrega, Ventas/ObtenerCargasVehiculo): a load of A2 with two TORNILLO is
+        /// listed with its vehicle, driver, delivery and article; a load of the other kind is not.
+        /// </summary>
+        [Fact]
+        public void LasCargasDeVehiculoSeListanConSusEntregasYArticulos()
+        {
+            DosFacturas();
+            // The preloads as Ventas/CargarVehiculo saves them (state 1 loading; kind 1 delivered by us, 0 picked up).
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer, fecha, estado, tipo) values (1, 1, 1, 1, getdate(), 1, 1), (1, 1, 1, 1, getdate(), 1, 0); "
+                + "insert into tblCargaEntrega (idCargaVehiculo, remisionId, serieFolio, clienteClave, clienteNombre, volumen) values (1, 2, 'A2', 1, 'CLIENTE PRUEBA', 2), (2, 1, 'A1', 1, 'CLIENTE PRUEBA', 1); "
+                + "insert into tblCargaEntregaDetalle (idCargaEntrega, comprobanteDetalleId, orden, idArticulo, cantidad, cantidadOriginal) values (1, 3, 1, 1, 2, 2)");
+            string cargas = ventas.Llamar("ObtenerCargasVehiculo", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "entregarPorNuestraCuenta", 1 } });
+            Assert.Contains("\"Nombre\":\"CAMIONETA REPARTO\"", cargas);
+            Assert.Contains("\"Nombre\":\"JUAN CHOFER\"", cargas);
+            Assert.Contains("\"SerieFolio\":\"A2\"", cargas);
+            Assert.Contains("\"Nombre\":\"TORNILLO\"", cargas);
+            Assert.DoesNotContain("\"SerieFolio\":\"A1\"", cargas);
+        }
+
+        /// <summary>
+        /// The exits and entries of the load vehicles for the documents printed from the loads' screen (015 CargaEntrega: today,
+        /// the documents' ids, by exit date): A2's exit prints with its vehicle, driver and article.
+        /// </summary>
+        [Fact]
+        public void LasSalidasYEntradasDeLosVehiculosDeLasCargasSeImprimen()
+        {
+            DosFacturas();
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            // The load of A2 and its vehicle's exit, as the loads' and exits' screens save them.
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER'); "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer) values (1, 1, 1, 1); insert into tblCargaEntrega (idCargaVehiculo, remisionId, serieFolio, clienteClave, clienteNombre) values (1, 2, 'A2', 1, 'CLIENTE PRUEBA'); "
+                + "insert into tblCargaEntregaDetalle (idCargaEntrega, comprobanteDetalleId, idArticulo, cantidad, cantidadOriginal) values (1, 3, 1, 2, 2); "
+                + "insert into tblSalidaEntradaVehiculoCargaEntrega (idEmpresa, idSucursal, idCargaVehiculo, folio, idVehiculo, idChofer, capacidad, odometroSalida, odometroEntrada, fechaSalida) values (1, 1, 1, 3, 1, 1, 1500, 1000, 0, getdate())");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", hoy + "|SALIDAS Y ENTRADAS|1| where venta.id in (2)|DEL DIA|" + hoy + "|1|3|0" } };
+            string impresion = ventas.Llamar("GuardarParametrosSalidayEntradaVehiculoCEFacturas", llamada, true);
+            Assert.Contains("SALIDAS Y ENTRADAS DEL DIA", impresion);
+            Assert.Contains("CAMIONETA REPARTO", impresion);
+            Assert.Contains("JUAN CHOFER", impresion);
+            Assert.Contains("TORNILLO", impresion);
+        }
+
+        /// <summary>
+        /// A delivery load as 015 CargaEntrega sends it (Ventas/CargarVehiculo: vehicle, driver, odometer, document A2 with its
+        /// TORNILLO line and a requisition it serves): its save is behind the licence check and nothing is kept; the load as it
+        /// would be kept is read back through its mappings for its loading order (Ventas/ObtenerReporteCargarVehiculo).
+        /// </summary>
+        [Fact]
+        public void LaCargaDeVehiculoNoSeGuardaSinClaveYSeLeePorSusMapeos()
+        {
+            DosFacturas();
+            ventas.Ejecutar("insert into tblVehiculos (clave, nombre) values (7, 'CAMIONETA REPARTO'); insert into tblChoferes (idEmpresa, idSucursal, clave, nombre) values (1, 1, 1, 'JUAN CHOFER')");
+            string carga = "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Vehiculo\":{\"Id\":1},\"Chofer\":{\"Id\":1},\"Estado\":1,\"Tipo\":1,\"Odometro\":\"1000\","
+                + "\"Detalle\":[{\"Id\":0,\"ComprobanteId\":2,\"RemisionId\":2,\"SerieFolio\":\"A2\",\"ClienteId\":1,\"ClienteClave\":1,\"ClienteNombre\":\"CLIENTE PRUEBA\",\"Volumen\":2,\"Region\":\"NORTE\",\"CargaTotal\":true,"
+                + "\"Detalle\":[{\"Id\":0,\"ComprobanteDetalleId\":3,\"Orden\":1,\"Articulo\":{\"Id\":1},\"Cantidad\":2,\"CantidadOriginal\":2,"
+                + "\"DetalleRequisiciones\":[{\"Id\":0,\"IdRequisicion\":5,\"SucursalRequisicion\":{\"Id\":1},\"CantidadRequisicion\":2,\"SerieRequisicion\":\"R\",\"FolioRequisicion\":5}]}]}]}";
+            Assert.StartsWith("{success:false,message:'La empresa no cuenta con una clave", ventas.Llamar("CargarVehiculo", new Dictionary<string, object> { { "strObj", VelleLio.Base.Security.EncryptionHelper.Base64Encode(carga) } }));
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCargaVehiculo")));
+            ventas.Ejecutar("insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer, fecha, estado, tipo, odometro) values (1, 1, 1, 1, getdate(), 1, 1, 1000); "
+                + "insert into tblCargaEntrega (idCargaVehiculo, comprobanteId, remisionId, serieFolio, fechaHora, clienteId, clienteClave, clienteNombre, volumen, region, cargaTotal) values (1, 2, 2, 'A2', getdate(), 1, 1, 'CLIENTE PRUEBA', 2, 'NORTE', 1); "
+                + "insert into tblUnidadesMedida (clave, nombre, abreviacion, unidades) values (1, 'PIEZA', 'PZA', 1); "
+                + "insert into tblCargaEntregaDetalle (idCargaEntrega, comprobanteDetalleId, orden, idArticulo, cantidad, cantidadOriginal, idUnidadMedida) values (1, 3, 1, 1, 2, 2, (select max(id) from tblUnidadesMedida)); "
+                + "insert into tblCargaEntregaDetalleRequisicion (cargaEntregaDetalleId, idRequisicion, idSucursalRequisicion, cantidadRequisicion, serieRequisicion, folioRequisicion) values (1, 5, 1, 2, 'R', 5)");
+            ventas.aplicacion.Dato("idBaseDatos", "7");
+            Assert.Equal("{success:true,message:'1'}", ventas.Llamar("ObtenerReporteCargarVehiculo", new Dictionary<string, object> { { "id", 1L }, { "entregarPorNuestraCuenta", 1 } }));
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

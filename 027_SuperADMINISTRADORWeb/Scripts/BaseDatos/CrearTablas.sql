@@ -3213,7 +3213,7 @@ CREATE TABLE [dbo].[tblCargaVehiculo] (
     [fecha] [datetime] NULL,
     [estado] [int] NOT NULL DEFAULT 0,
     [tipo] [int] NULL,
-    [odometro] [decimal](18, 6) NULL
+    [odometro] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCargaEntrega] (
@@ -3227,7 +3227,16 @@ CREATE TABLE [dbo].[tblCargaEntrega] (
     [volumen] [decimal](18, 6) NULL,
     [formaPago] [varchar](100) NULL,
     [observacionesFormaPago] [varchar](500) NULL,
-    [idUsuarioAlta] [int] NULL
+    [idUsuarioAlta] [int] NULL,
+    [fechaHora] [datetime] NULL,
+    [clienteId] [int] NULL,
+    [region] [varchar](250) NULL,
+    [direccion] [varchar](500) NULL,
+    [cargaTotal] [bit] NULL,
+    [idUsuarioCambio] [int] NULL,
+    [fechaHoraCambio] [datetime] NULL,
+    [idSalida] [bigint] NULL,
+    [observaciones] [varchar](500) NULL
 )
 GO
 CREATE TABLE [dbo].[tblSalidaEntradaVehiculoCargaEntrega] (
@@ -9663,5 +9672,254 @@ CREATE TABLE [dbo].[tblVisitasEnEspera] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idUsuario] [int] NOT NULL,
     [fechaInicioVisita] [datetime] NULL
+)
+GO
+-- #25 (p25): the forecast periods (ProyeccionesParaPronosticos; ServiciosVentasPeriodos, Ventas/ObtenerAcumuladosSucursalProducto)
+CREATE TABLE [dbo].[tblProyeccionesParaPronosticos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [numero] [int] NOT NULL DEFAULT 0,
+    [fechaInicial] [datetime] NOT NULL,
+    [fechaFinal] [datetime] NOT NULL,
+    [nombre] [varchar](20) NULL,
+    [mesProyeccion] [int] NOT NULL DEFAULT 0,
+    [annoProyeccion] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #25 (p25): the production's proportions by destination (Ventas/ObtenerProduccionParaCalculodeProporcion) and the sales split
+-- by them (Ventas/GenerarPolizaEspecialVentasPorProporciondeProduccion)
+CREATE TABLE [dbo].[tblDispersiondeProduccionPorDestinoProporcion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [fechaProduccion] [datetime] NOT NULL,
+    [fechaProduccionHasta] [datetime] NOT NULL,
+    [fechaGenera] [datetime] NOT NULL,
+    [idLinea] [int] NULL,
+    [lineaImpresion] [varchar](250) NULL,
+    [numeroNivelLinea] [int] NOT NULL DEFAULT 0,
+    [claveLinea] [int] NOT NULL DEFAULT 0,
+    [nombreLinea] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [claveODA] [int] NOT NULL DEFAULT 0,
+    [nombreODA] [varchar](250) NULL,
+    [idArticulo] [bigint] NULL,
+    [claveArticulo] [varchar](250) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [cantidadFacturacionRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [proporcionProduccionDestino] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [totalProduccionDestino] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblDispersiondeVentasPorDestino] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCliente] [int] NULL,
+    [cuentaContableCliente] [varchar](250) NULL,
+    [centroCostosCliente] [varchar](250) NULL,
+    [idUsuarioElaboro] [int] NULL,
+    [idTipoDocumento] [int] NULL,
+    [serieDocumento] [varchar](250) NULL,
+    [folioDocumento] [bigint] NOT NULL DEFAULT 0,
+    [fechaEmision] [datetime] NOT NULL,
+    [fechaEmisionDesde] [datetime] NOT NULL,
+    [fechaEmisionHasta] [datetime] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [claveArticulo] [varchar](250) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [cuentaContableVentas] [varchar](250) NULL,
+    [cuentaContableDescuentos] [varchar](250) NULL,
+    [idOrigenDestinoAlterno] [int] NULL,
+    [cuentaContableODA] [varchar](250) NULL,
+    [centroCostosODA] [varchar](250) NULL,
+    [idActividad] [int] NULL,
+    [idCategoria] [int] NULL,
+    [cuentaContableCategoria] [varchar](250) NULL,
+    [centroCostosCategoria] [varchar](250) NULL,
+    [idLinea] [int] NULL,
+    [claveLinea] [int] NOT NULL DEFAULT 0,
+    [nombreLinea] [varchar](250) NULL,
+    [centroCostosLinea] [varchar](250) NULL,
+    [cantidadFacturacionRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [proporcionProduccionDestino] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [precioFacturaRemision] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [polizaGenerada] [bit] NOT NULL DEFAULT 0,
+    [procesada] [bit] NOT NULL DEFAULT 0,
+    [idPolizaGenerada] [bigint] NOT NULL DEFAULT 0,
+    [idMoneda] [int] NULL,
+    [tipodeCambioDocumento] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #25 (p25): the sales report designer's reports and their contents, orders and filters (Ventas/ObtenerReporteVenta)
+CREATE TABLE [dbo].[tblReportesVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [reporte] [varchar](250) NULL,
+    [tieneRangoFechas] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblContenidosDetalleVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteVenta] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrdenadosPrimeroDetalleVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteVenta] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblDespuesPorDetalleVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteVenta] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblFiltrosDetalleVenta] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL,
+    [idReporteVenta] [int] NOT NULL
+)
+GO
+-- #25 (p25): the sellers' monthly bonus goals and their settings (Ventas/ObtenerBonoVendedor, GuardarBonoVendedor,
+-- AutorizarBonoVendedor, BonoVendedorDetalleEliminar, ObtenerConfiguracionBonoVendedor, GuardarConfiguracionBonoVendedor)
+CREATE TABLE [dbo].[tblBonoVendedorUnidad] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblBonoVendedor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [mes] [int] NOT NULL DEFAULT 0,
+    [idUsuario] [int] NOT NULL,
+    [carteraCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [clientesActivos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [clientesNuevos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [margenUtilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [autorizado] [bit] NOT NULL DEFAULT 0,
+    [idAutorizoUsuario] [int] NULL,
+    [autorizoFecha] [datetime] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBonoVendedorDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBonoVendedor] [int] NOT NULL,
+    [idLinea] [int] NOT NULL,
+    [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUnidad] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBonoVendedorConfiguracion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clientesActivos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [clientesNuevos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [carteraCredito] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [margenUtilidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [alta] [datetime] NULL,
+    [cambio] [datetime] NULL,
+    [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL,
+    [idPersona] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblBonoVendedorConfiguracionDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBonoVendedorConfiguracion] [int] NOT NULL,
+    [idLinea] [int] NULL,
+    [ponderacion] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #25 (p25): the sellers' commission percentages by line (Ventas/ObtenerComisionPorLineaVendedor, GuardarActualizarPorcentajePorLinea,
+-- AplicarCambioComisionPorLineaVendedor, ImportarPorcentajeComisionesPorLineaVendedor)
+CREATE TABLE [dbo].[tblPorcentajesComisionPorLineaVendedor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [idVendedor] [int] NOT NULL,
+    [idLinea] [int] NOT NULL,
+    [porcentaje] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #25 (p25): the drivers' skills with the vehicles and their levels (Vehiculos/ImprimirPersonalHabilidades)
+CREATE TABLE [dbo].[tblNivelHabilidadesChofer] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblHabilidadesChofer] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idChofer] [int] NOT NULL,
+    [idVehiculo] [int] NULL,
+    [idNivelHabilidadChofer] [int] NULL,
+    [observaciones] [varchar](max) NULL
+)
+GO
+-- #25 (p25): the reasons of the material returned from deliveries (Ventas/GuardarParametrosDevolucionCargaEntrega,
+-- GenerarImpresiondeVerificadordeDevoluciones, ObtenerListadeMotivosdeDevolucion)
+CREATE TABLE [dbo].[tblMotivoRegresoMaterial] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #25 (p25): the articles of a load's delivery and the requisitions they serve (CargaEntregaDetalle,
+-- CargaEntregaDetalleRequisicion; Vehiculos/VerificadorFacturasEntregadasCargaEntrega, Ventas/GuardarParametrosVerificadorBitacoraEmbarque)
+CREATE TABLE [dbo].[tblCargaEntregaDetalle] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCargaEntrega] [int] NOT NULL,
+    [comprobanteDetalleId] [bigint] NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idArticulo] [bigint] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUnidadMedida] [int] NULL,
+    [otrasConversiones] [varchar](max) NULL,
+    [idConversionUnidad1] [int] NULL,
+    [idConversionUnidad2] [int] NULL,
+    [idConversionUnidad3] [int] NULL,
+    [idConversionUnidad4] [int] NULL,
+    [conversionValor1] [decimal](18, 6) NULL,
+    [conversionValor2] [decimal](18, 6) NULL,
+    [conversionValor3] [decimal](18, 6) NULL,
+    [conversionValor4] [decimal](18, 6) NULL,
+    [conversionOpcion] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblCargaEntregaDetalleRequisicion] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [cargaEntregaDetalleId] [bigint] NOT NULL,
+    [idRequisicion] [bigint] NULL,
+    [idSucursalRequisicion] [int] NULL,
+    [cantidadRequisicion] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [serieRequisicion] [varchar](50) NULL,
+    [folioRequisicion] [bigint] NOT NULL DEFAULT 0,
+    [idUnidadMedida] [int] NULL,
+    [entregaFinalizada] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #25 (p25): the articles that leave and come back with a load's vehicle (SalidaEntradaVehiculoCargaEntregaDetalle;
+-- Ventas/BuscarSalidaEntradaVehiculoPorFolio, GuardarParametrosSalidasyEntradasVehiculoCargaEntrega, GuardarParametrosSalidayEntradaVehiculoCEFacturas)
+CREATE TABLE [dbo].[tblSalidaEntradaVehiculoCargaEntregaDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idSalidaEntradaVehiculoCargaEntrega] [bigint] NOT NULL,
+    [idArticulo] [bigint] NULL,
+    [cantidadSalida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEntrada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUnidadMedida] [int] NULL,
+    [comentario] [varchar](500) NULL
 )
 GO
