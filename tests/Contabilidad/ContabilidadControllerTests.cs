@@ -36,7 +36,7 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Contabilidad
 {
     [Collection("Web")]
-    public class ContabilidadControllerTests : IClassFixture<StandInServer>, IDisposable
+    public partial class ContabilidadControllerTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();
         readonly BaseDatos entidad;

@@ -1028,6 +1028,7 @@ CREATE TABLE [dbo].[tblMetodosPago] (
     [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL,
     [abreviacion] [varchar](250) NULL,
+    [idMetodoPagoSAT] [int] NULL,
     [idMetodoPagoSAT33] [int] NULL
 )
 GO
@@ -9086,5 +9087,39 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [folioOtroCargo] [varchar](50) NULL,
     [folioFactura] [varchar](50) NULL,
     [idProveedor] [int] NULL
+)
+GO
+-- #23 (p23): the cost-centre classes of an account (Contabilidad/TieneCentroCosto, the SDK's entry import), the special
+-- ordering of a template's entry (PolizaOrdenadoEspecial; deleted with its template by Control/EliminarNivelTree), the
+-- SAT's payment methods that Fiscal/ActualizarMetodosPagoSAT gives each payment method, the ISR tariff of the ISR
+-- calculator (TarifaISR; Contabilidad/ImprimirCalculoISR)
+CREATE TABLE [dbo].[tblClaseCentroCostoCuentasContables] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCuentaContable] [int] NOT NULL,
+    [idClaseCentroCosto] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblPolizaOrdenadosEspeciales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPolizaGenerar] [int] NOT NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [cuenta] [varchar](300) NULL,
+    [esTotales] [bit] NOT NULL DEFAULT 0,
+    [esDebe] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblMetodosPagoSAT] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](10) NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTarifaISR] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [anio] [int] NOT NULL DEFAULT 0,
+    [limiteInferior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [limiteSuperior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuotaFija] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeExcedente] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO

@@ -140,3 +140,7 @@ IF (SELECT COUNT(*) FROM tblTiposConceptosCaja) = 0
 IF (SELECT COUNT(*) FROM tblNiveldeServicioPorUnidad) = 0
     INSERT INTO tblNiveldeServicioPorUnidad (factorNivelServicio, PorcentajenivelServicioClienteProveedor) VALUES (0, 50), (0.84, 80),
         (1.04, 85), (1.28, 90), (1.65, 95), (1.96, 97.5), (2.33, 99), (3.09, 100)
+-- #23: the SAT's payment methods (c_FormaPago) that Fiscal/ActualizarMetodosPagoSAT gives the payment methods by name
+IF (SELECT COUNT(*) FROM tblMetodosPagoSAT) = 0
+    INSERT INTO tblMetodosPagoSAT (clave, nombre) VALUES ('01', 'Efectivo'), ('02', 'Cheque nominativo'), ('03', 'Transferencia electrónica de fondos'),
+        ('04', 'Tarjeta de crédito'), ('28', 'Tarjeta de débito'), ('99', 'Por definir')

@@ -1,0 +1,113 @@
+// More accounting and fiscal jobs (#23, p23): a template's special ordering listed by its generic catalogue and deleted
+// with its template (Control/BusquedaGenericaSL, Control/EliminarNivelTree); whether an account asks for a cost centre
+// (Contabilidad/TieneCentroCosto); the payment methods given their SAT method (Fiscal/ActualizarMetodosPagoSAT); the ISR
+// calculator printed from the year's tariff (Contabilidad/ImprimirCalculoISR, Reportes/Visualizador).
+using System;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Contabilidad
+{
+    public partial class ContabilidadControllerTests
+    {
+        static void OrdenadoEspecialYEliminarPlantilla()
+        {
+            Acciones(c => new ControlController().BusquedaGenericaSL(0, 0, 0, 1000, null, "", "PolizaOrdenadoEspecial", "Orden", "ASC", "PolizaGenerar.Id = 1"),
+                c => new ControlController().EliminarNivelTree(B64(JsonManager.ConvertObjectToJSON(new ItemNivel { Id = 1, Tipo = enumTipoNivel.PolizaGenerar }))));
+        }
+
+        /// <summary>Template 1's ordering rules (saved behind the licence check) are listed in their order, and deleting the
+        /// template takes its entries and its rules with it; template 2's stay.</summary>
+        [Fact]
+        public void ElOrdenadoEspecialDeUnaPlantillaSeListaYSeEliminaConElla()
+        {
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre) values (1, 'VENTAS'), (2, 'COMPRAS')");
+            Ejecutar("insert into tblAsientosContablePoliza (clave, idPolizaGenerar) values (1, 1), (1, 2)");
+            Ejecutar("insert into tblPolizaOrdenadosEspeciales (idPolizaGenerar, orden, cuenta, esTotales, esDebe) values (1, 2, '4100', 1, 0), (1, 1, '1101 00001', 0, 1), (2, 1, '5100', 0, 0)");
+
+            aplicacion.Ejecutar(OrdenadoEspecialYEliminarPlantilla);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            string lista = VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuestas[0].Split('\'')[1]);
+            Assert.Contains("totalRegistros:2", respuestas[0]);
+            Assert.True(lista.IndexOf("\"Cuenta\":\"1101 00001\"") < lista.IndexOf("\"Cuenta\":\"4100\""), lista);
+            Assert.DoesNotContain("5100", lista);
+            Assert.StartsWith("{success:true", respuestas[1]);
+            Assert.Equal("2", Consultar("select idPolizaGenerar from tblPolizaOrdenadosEspeciales union all select idPolizaGenerar from tblAsientosContablePoliza union all select id from tblPolizasGenerar")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).Distinct().Single());
+        }
+
+        static void TieneCentroCosto()
+        {
+            Acciones(c => Contabilidad(c).TieneCentroCosto(3), c => Contabilidad(c).TieneCentroCosto(2));
+        }
+
+        /// <summary>A sub-account of 1101, which has a cost-centre class, asks for a cost centre; 4100 has none.</summary>
+        [Fact]
+        public void UnaCuentaPideCentroDeCostoSiSuCuentaDeMayorTieneClase()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO UNO', 2, '1101 1')");
+            Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1, cuentaNivel2) values (1, 3, 1, 1, 1101, 1)");
+            // The class is the level-1 account's (1101, level id 1); the sub-account is level id 3.
+            Ejecutar("insert into tblClaseCentroCostoCuentasContables (idCuentaContable, idClaseCentroCosto) values (1, 1)");
+
+            aplicacion.Ejecutar(TieneCentroCosto);
+
+            string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Equal("{success:true}", respuestas[0]);
+            Assert.Equal("{success:false}", respuestas[1]);
+        }
+
+        static void ActualizarMetodosPagoSAT()
+        {
+            // The new company's predefined rows, as Config/CrearBaseDatos loads them.
+            new VelleLio.Infraestructure.Services.ServiciosBaseDatos(new VelleLio.Infraestructure.Data.BaseDatosDAO()).CargarPredefinidosSQL((string)AppDomain.CurrentDomain.GetData("conexion"));
+            Acciones(c => Fiscal(c).ActualizarMetodosPagoSAT());
+        }
+
+        /// <summary>Each payment method takes the SAT method its name implies; one with no such name takes 99.</summary>
+        [Fact]
+        public void LosMetodosDePagoTomanElMetodoDelSatPorSuNombre()
+        {
+            Ejecutar("insert into tblMetodosPago (clave, nombre) values (1, 'Efectivo'), (2, 'Cheque'), (3, 'Transferencia SPEI'), (4, 'Vales')");
+
+            aplicacion.Ejecutar(ActualizarMetodosPagoSAT);
+
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("json"));
+            var claves = Consultar("select mp.nombre, sat.clave from tblMetodosPago mp inner join tblMetodosPagoSAT sat on sat.id = mp.idMetodoPagoSAT order by mp.clave")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "=" + r[1]);
+            Assert.Equal("Efectivo=01|Cheque=02|Transferencia SPEI=03|Vales=99", string.Join("|", claves));
+        }
+
+        static void CalculoISR()
+        {
+            var tarifa = new TarifaISRUI { RFC = "gaxa800101abc", Nombre = "Ana Garcia", Fecha = new DateTime(2024, 3, 31), Base = 30000, Pagos = 1000, Retenciones = 200 };
+            Acciones(c => Contabilidad(c).ImprimirCalculoISR(B64(JsonManager.ConvertObjectToJSON(tarifa))), Visualizador);
+        }
+
+        /// <summary>March's accumulated base of 30,000 (10,000 a month) falls in 2024's third bracket: the tariff's lower
+        /// limit is the second bracket's upper one; 2023's tariff is left out.</summary>
+        [Fact]
+        public void LaCalculadoraDeIsrImprimeElImpuestoDelMesConLaTarifaDelAnio()
+        {
+            Ejecutar("insert into tblTarifaISR (anio, limiteSuperior, cuotaFija, porcentajeExcedente) values (2024, 746.04, 0, 1.92), (2024, 6332.05, 14.32, 6.40), (2024, 11128.01, 371.83, 10.88), (2024, 12935.82, 893.63, 16), (2023, 11128.01, 1, 50)");
+
+            aplicacion.Ejecutar(CalculoISR);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("CALCULADORA DE ISR DE PERSONAS F", pdf);
+            Assert.Contains("R.F.C.  : GAXA800101ABC", pdf);
+            // (10,000 - 6,332.05) x 3 over the lower limit at 10.88 %, plus 371.83 x 3, less a cent, less 1,000 and 200.
+            Assert.Contains("11,003.85", pdf);
+            Assert.Contains("10.88% =", pdf);
+            Assert.Contains("1,115.49", pdf);
+            Assert.Matches(@"ISR del Mes\s+1,113", pdf);
+            Assert.Contains("A Cargo", pdf);
+        }
+    }
+}
