@@ -1,7 +1,9 @@
 // More accounting and fiscal jobs (#23, p23): a template's special ordering listed by its generic catalogue and deleted
 // with its template (Control/BusquedaGenericaSL, Control/EliminarNivelTree); whether an account asks for a cost centre
-// (Contabilidad/TieneCentroCosto); the payment methods given their SAT method (Fiscal/ActualizarMetodosPagoSAT); the ISR
-// calculator printed from the year's tariff (Contabilidad/ImprimirCalculoISR, Reportes/Visualizador).
+// (Contabilidad/TieneCentroCosto), its classes read and taken off (ObtenerCuentaContable,
+// EliminarClaseCentroCosto); the payment methods given their SAT method (Fiscal/ActualizarMetodosPagoSAT); the ISR
+// calculator printed from the year's tariff (Contabilidad/ImprimirCalculoISR, Reportes/Visualizador); the entries
+// found by number (Control/BusquedaGenericaSL, CapturaPolizaBusqueda).
 using System;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
@@ -40,26 +42,36 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
                 .Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).Distinct().Single());
         }
 
-        static void TieneCentroCosto()
+        static void ClasesDeCentrosDeCosto()
         {
+            // The account's read runs in its own request (TransaccionSinBloqueos), as the screen makes it.
             Acciones(c => Contabilidad(c).TieneCentroCosto(3), c => Contabilidad(c).TieneCentroCosto(2));
+            string antes = (string)AppDomain.CurrentDomain.GetData("json");
+            Accion(c => c.ObtenerCuentaContable(1));
+            string cuenta = (string)AppDomain.CurrentDomain.GetData("json");
+            Acciones(c => Contabilidad(c).EliminarClaseCentroCosto(1, 2), c => Contabilidad(c).TieneCentroCosto(3));
+            AppDomain.CurrentDomain.SetData("json", antes + "\n" + cuenta + "\n" + AppDomain.CurrentDomain.GetData("json"));
         }
 
-        /// <summary>A sub-account of 1101, which has a cost-centre class, asks for a cost centre; 4100 has none.</summary>
+        /// <summary>Account 1101 holds cost-centre class 2 (saved behind the licence check): its sub-account asks for a cost
+        /// centre and 4100 does not; the account is read with its class; once the class is taken off, it asks for none.</summary>
         [Fact]
-        public void UnaCuentaPideCentroDeCostoSiSuCuentaDeMayorTieneClase()
+        public void LasClasesDeCentrosDeCostoDeUnaCuentaSeLeenSeQuitanYPidenCentroDeCosto()
         {
             EmpresaConCuentas();
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO UNO', 2, '1101 1')");
             Ejecutar("insert into tblCuentasContables (idEmpresa, idNivel, idPadreNivel, idNaturalezaSaldo, cuentaNivel1, cuentaNivel2) values (1, 3, 1, 1, 1101, 1)");
-            // The class is the level-1 account's (1101, level id 1); the sub-account is level id 3.
-            Ejecutar("insert into tblClaseCentroCostoCuentasContables (idCuentaContable, idClaseCentroCosto) values (1, 1)");
+            Ejecutar("insert into tblClasesCentrosCostos (clave, nombre) values (1, 'VENTAS'), (2, 'ADMINISTRATIVOS')");
+            Ejecutar("insert into tblClaseCentroCostoCuentasContables (idCuentaContable, idClaseCentroCosto) values (1, 2)");
 
-            aplicacion.Ejecutar(TieneCentroCosto);
+            aplicacion.Ejecutar(ClasesDeCentrosDeCosto);
 
             string[] respuestas = ((string)aplicacion.Dato("json")).Split('\n');
             Assert.Equal("{success:true}", respuestas[0]);
             Assert.Equal("{success:false}", respuestas[1]);
+            Assert.Contains("\"ClaseCentroCosto\":[{\"Clave\":2,\"Id\":2,\"Nombre\":\"ADMINISTRATIVOS\"}]", respuestas[2]);
+            Assert.Equal("{success:true,message:'1'}", respuestas[3]);
+            Assert.Equal("{success:false}", respuestas[4]);
         }
 
         static void ActualizarMetodosPagoSAT()
@@ -108,6 +120,36 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("1,115.49", pdf);
             Assert.Matches(@"ISR del Mes\s+1,113", pdf);
             Assert.Contains("A Cargo", pdf);
+        }
+
+        static void BusquedaDePolizas()
+        {
+            // The entry screen's F2 on the number: kind 1, state 1, company 1, branch 1, numbered by month (March 2024).
+            Acciones(c => new ControlController().BusquedaGenericaSL(0, 0, 0, 100, "", "", "CapturaPolizaBusqueda", "", "ASC",
+                "TipoPoliza.Id=1 and obj.Estado=1 and obj.IdEmpresa=1 and obj.IdSucursal=1 and ( convert(varchar,obj.Fecha,112)>='20240301' and convert(varchar,obj.Fecha,112)<='20240331' )  Order by obj.Clave asc "));
+        }
+
+        /// <summary>The number search lists the month's entries of the kind, by number, each with its charges' sum; another
+        /// kind's, another month's and a closed one are left out.</summary>
+        [Fact]
+        public void LaBusquedaDePolizasPorNumeroListaLasDelTipoYMesConSuImporte()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('I', 'INGRESOS')");
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha, estado, mes, concepto) values " +
+                "(2, 1, 1, 1, '2024-03-20', 1, 3, 'NOMINA'), (1, 1, 1, 1, '2024-03-05', 1, 3, 'VENTAS'), (3, 1, 1, 2, '2024-03-06', 1, 3, 'COBRO'), " +
+                "(4, 1, 1, 1, '2024-04-01', 1, 4, 'ABRIL'), (5, 1, 1, 1, '2024-03-07', 2, 3, 'CERRADA')");
+            Ejecutar("insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo, importeAbono, orden) values (2, 1, 250.50, 0, 1), (2, 2, 0, 250.50, 2), (2, 1, 100, 0, 3)");
+
+            aplicacion.Ejecutar(BusquedaDePolizas);
+
+            string respuesta = (string)aplicacion.Dato("json");
+            string lista = VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Split('\'')[1]);
+            Assert.Contains("totalRegistros:2", respuesta);
+            Assert.Contains("\"Concepto\":\"VENTAS\"", lista);
+            Assert.Contains("\"Importe\":350.5", lista);
+            Assert.True(lista.IndexOf("VENTAS") < lista.IndexOf("NOMINA"), lista);
+            Assert.DoesNotContain("COBRO", lista);
         }
     }
 }

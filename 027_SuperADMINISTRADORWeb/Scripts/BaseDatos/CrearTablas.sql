@@ -9089,10 +9089,16 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [idProveedor] [int] NULL
 )
 GO
--- #23 (p23): the cost-centre classes of an account (Contabilidad/TieneCentroCosto, the SDK's entry import), the special
+-- #23 (p23): the cost-centre classes and those of an account (CuentaContable.ClaseCentroCosto; Contabilidad/TieneCentroCosto, the SDK's entry import), the special
 -- ordering of a template's entry (PolizaOrdenadoEspecial; deleted with its template by Control/EliminarNivelTree), the
 -- SAT's payment methods that Fiscal/ActualizarMetodosPagoSAT gives each payment method, the ISR tariff of the ISR
 -- calculator (TarifaISR; Contabilidad/ImprimirCalculoISR)
+CREATE TABLE [dbo].[tblClasesCentrosCostos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
 CREATE TABLE [dbo].[tblClaseCentroCostoCuentasContables] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idCuentaContable] [int] NOT NULL,

@@ -179,7 +179,10 @@ namespace SuperADMINISTRADOR.Web.Models
         public String ObtenerHQLBusquedaGenerica(int idUsuario, int empresa, int sucursal, int start, int limit, string query,
             Array fields, Array sort, string dirSort, string filtro)
         {
-            var condiciones = new List<string> { filtro };
+            // The client's filters name the entity obj and may end in their own order (" Order by obj.Clave asc").
+            filtro = System.Text.RegularExpressions.Regex.Replace(filtro ?? "", @"\bobj\.", "entidad.");
+            int ordenFiltro = filtro.IndexOf(" order by ", StringComparison.OrdinalIgnoreCase);
+            var condiciones = new List<string> { ordenFiltro < 0 ? filtro : filtro.Substring(0, ordenFiltro) };
             if (!string.IsNullOrEmpty(query) && fields != null && fields.Length > 0)
             {
                 string texto = query.Replace("'", "''");
@@ -190,7 +193,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 ? " order by " + string.Join(", ", sort.Cast<object>().Where(s => s != null && s.ToString() != "")
                       .Select(s => "entidad." + s + " " + (string.IsNullOrEmpty(dirSort) ? "ASC" : dirSort)))
                 : "";
-            return "from " + Entidad + " entidad" + Donde(condiciones) + (orden == " order by " ? "" : orden);
+            return "from " + Entidad + " entidad" + Donde(condiciones) + (ordenFiltro >= 0 ? filtro.Substring(ordenFiltro) : orden == " order by " ? "" : orden);
         }
 
         public IList BusquedaGenerica(Usuario usuario, int empresa, int sucursal, int start, int limit, string query,
