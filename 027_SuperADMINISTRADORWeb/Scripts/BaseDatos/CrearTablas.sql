@@ -9092,7 +9092,8 @@ GO
 -- #23 (p23): the cost-centre classes and those of an account (CuentaContable.ClaseCentroCosto; Contabilidad/TieneCentroCosto, the SDK's entry import), the special
 -- ordering of a template's entry (PolizaOrdenadoEspecial; deleted with its template by Control/EliminarNivelTree), the
 -- SAT's payment methods that Fiscal/ActualizarMetodosPagoSAT gives each payment method, the ISR tariff of the ISR
--- calculator (TarifaISR; Contabilidad/ImprimirCalculoISR)
+-- calculator (TarifaISR; Contabilidad/ImprimirCalculoISR), the purchase series' entry settings (GenerarPolizaCatalogo, read by
+-- the automatic entry of a cancelled purchase, ServiciosGenerarPolizaCatalogo.ObtenerConfiguracionCompras)
 CREATE TABLE [dbo].[tblClasesCentrosCostos] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL DEFAULT 0,
@@ -9127,5 +9128,19 @@ CREATE TABLE [dbo].[tblTarifaISR] (
     [limiteSuperior] [decimal](18, 6) NOT NULL DEFAULT 0,
     [cuotaFija] [decimal](18, 6) NOT NULL DEFAULT 0,
     [porcentajeExcedente] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblGenerarPolizaCatalogo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [generar] [bit] NOT NULL DEFAULT 0,
+    [idPolizaGenerar] [int] NULL,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idTipoPoliza] [int] NULL,
+    [conceptoGeneral] [varchar](250) NULL,
+    [conceptoRenglon] [varchar](250) NULL,
+    [polizaDelDia] [bit] NOT NULL DEFAULT 0,
+    [polizaDelEjercicio] [bit] NOT NULL DEFAULT 0,
+    [opcional] [bit] NOT NULL DEFAULT 0
 )
 GO
