@@ -50,11 +50,18 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Accion(c => c.ObtenerCuentaContable(1));
             string cuenta = (string)AppDomain.CurrentDomain.GetData("json");
             Acciones(c => Contabilidad(c).EliminarClaseCentroCosto(1, 2), c => Contabilidad(c).TieneCentroCosto(3));
-            AppDomain.CurrentDomain.SetData("json", antes + "\n" + cuenta + "\n" + AppDomain.CurrentDomain.GetData("json"));
+            string despues = (string)AppDomain.CurrentDomain.GetData("json");
+            // The catalogue's class popup: the account read, given classes 1 and 2, saved.
+            var leida = (CuentaContable)JsonManager.ConvertJsonToObject(typeof(CuentaContable), cuenta);
+            leida.InformacionGenerica = leida.InformacionGenerica ?? new InformacionGenerica();
+            leida.ClaseCentroCosto = new System.Collections.Generic.List<ClaseCentroCosto> { new ClaseCentroCosto { Id = 1 }, new ClaseCentroCosto { Id = 2 } };
+            Accion(c => c.GuardarActualizarCuentaContable(B64(JsonManager.ConvertObjectToJSON(leida))));
+            AppDomain.CurrentDomain.SetData("json", antes + "\n" + cuenta + "\n" + despues + "\n" + AppDomain.CurrentDomain.GetData("json"));
         }
 
         /// <summary>Account 1101 holds cost-centre class 2 (saved behind the licence check): its sub-account asks for a cost
-        /// centre and 4100 does not; the account is read with its class; once the class is taken off, it asks for none.</summary>
+        /// centre and 4100 does not; the account is read with its class; once the class is taken off, it asks for none;
+        /// saved with classes 1 and 2, the account holds both.</summary>
         [Fact]
         public void LasClasesDeCentrosDeCostoDeUnaCuentaSeLeenSeQuitanYPidenCentroDeCosto()
         {
@@ -72,6 +79,9 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("\"ClaseCentroCosto\":[{\"Clave\":2,\"Id\":2,\"Nombre\":\"ADMINISTRATIVOS\"}]", respuestas[2]);
             Assert.Equal("{success:true,message:'1'}", respuestas[3]);
             Assert.Equal("{success:false}", respuestas[4]);
+            Assert.StartsWith("{success:true", respuestas[5]);
+            Assert.Equal("1:1|1:2", string.Join("|", Consultar("select idCuentaContable, idClaseCentroCosto from tblClaseCentroCostoCuentasContables order by idClaseCentroCosto")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1])));
         }
 
         static void ActualizarMetodosPagoSAT()
