@@ -458,6 +458,7 @@ namespace SqlServerStandIn
             // SELECT ... INTO t FROM ...  ->  CREATE TABLE t AS SELECT ... FROM ...
             var spec = s.QueryExpression as QuerySpecification;
             if (spec == null) throw Unsupported(s);
+            if (spec.LastTokenIndex < s.Into.FirstTokenIndex) end = spec.LastTokenIndex; // SELECT @v c INTO t (no FROM)
             intoSpec = spec; intoName = s.Into;
             string temp = s.Into.BaseIdentifier.Value.StartsWith("#") ? "TEMP " : "";
             string body = EmitRange(s.FirstTokenIndex, end);

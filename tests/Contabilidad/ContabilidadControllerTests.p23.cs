@@ -161,5 +161,26 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.True(lista.IndexOf("VENTAS") < lista.IndexOf("NOMINA"), lista);
             Assert.DoesNotContain("COBRO", lista);
         }
+
+        static void ConsultaContribuyentes()
+        {
+            var filtro = new ConsultaContribuyenteUI { Pagina = 0, Limite = 10, Catalago = 1 };
+            Acciones(c => Fiscal(c).ObtenerConsultaContribuyentes(B64(JsonManager.ConvertObjectToJSON(filtro))));
+        }
+
+        /// <summary>The tax authority's taxpayers are listed by RFC, each marked a customer when one has its RFC.</summary>
+        [Fact]
+        public void LaConsultaDeContribuyentesListaLosDeLaListaDelSatYSiSonClientes()
+        {
+            Ejecutar("insert into tblConsultaContribuyente (clave, nombre, rFC, situacion) values (1, 'B SA', 'BBB010101BBB', 'Presunto'), (2, 'A SA', 'AAA010101AAA', 'Definitivo')");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'A SA', 'AAA010101AAA', 1, 1)");
+
+            aplicacion.Ejecutar(ConsultaContribuyentes);
+
+            string json = (string)aplicacion.Dato("json");
+            Assert.Matches("AAA010101AAA.*BBB010101BBB", json);
+            Assert.Contains("\"Clientes\":\"Si\"", json.Substring(0, json.IndexOf("BBB010101BBB")));
+            Assert.Contains("\"TotalRegistros\":2", json);
+        }
     }
 }
