@@ -3,7 +3,8 @@
 // (Contabilidad/TieneCentroCosto), its classes read and taken off (ObtenerCuentaContable,
 // EliminarClaseCentroCosto); the payment methods given their SAT method (Fiscal/ActualizarMetodosPagoSAT); the ISR
 // calculator printed from the year's tariff (Contabilidad/ImprimirCalculoISR, Reportes/Visualizador); the entries
-// found by number (Control/BusquedaGenericaSL, CapturaPolizaBusqueda).
+// found by number (Control/BusquedaGenericaSL, CapturaPolizaBusqueda); the taxpayer list
+// (Fiscal/ObtenerConsultaContribuyentes).
 using System;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
