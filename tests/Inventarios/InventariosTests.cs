@@ -49,6 +49,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
                 "</configuration>\n");
             aplicacion.EnlazarCarpetaAplicacion("Scripts");
+            aplicacion.EnlazarCarpetaAplicacion("Reports");
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
             aplicacion.Dato("servidor", servidor);
             aplicacion.Dato("nombre", nombre);
@@ -1430,6 +1431,52 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         {
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerComprasyVentasNoProcesadas"));
             Assert.Equal("", empresa.Llamar("Inventarios", "ProcesarComprasyVentasNoProcesadas", " "));
+        }
+
+        /// <summary>A work order (015 OrdenesDeTrabajo) of two pieces of equipment: its settings kept, its catalogues and the
+        /// order saved through the generic save, found by folio, printed in the shipped format, the piece due for service
+        /// within the settings' days listed, and once finished on the board no longer listed.</summary>
+        [Fact]
+        public void OrdenDeTrabajoSeGuardaEncuentraEImprime()
+        {
+            Func<string, string, string> grabar = (tipo, json) => empresa.Llamar("Config", "GrabarEntidad", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(json)), tipo);
+            Func<int, string> fecha = dias => "\"\\/Date(" + (long)(DateTime.Today.AddDays(dias).ToUniversalTime() - new DateTime(1970, 1, 1)).TotalMilliseconds + ")\\/\"";
+            Assert.Equal("", empresa.Llamar("Produccion", "GuardarConfiguracionOrdenTrabajo", "OrdenTrabajo", 30, "ORIGINAL,COPIA", 6, "VerificadorOrdenesTrabajo", 1, 1, 1, "A", "SERVICIO", 1, 1, 1, "B"));
+            Assert.Contains("\"NumeroDias\":30", empresa.Llamar("Produccion", "ObtenerConfiguracionOrdenTrabajo"));
+            empresa.Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (71, 'LABORATORIO PESAS', 1, 1)");
+            int cliente = Convert.ToInt32(empresa.Escalar("select id from tblClientes where clave = 71"));
+            Assert.StartsWith("true|", grabar("Tecnico", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"JUAN TECNICO\"}"));
+            Assert.StartsWith("true|", grabar("Calibracion", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"CERTIFICADA\"}"));
+            Assert.StartsWith("true|", grabar("TipoServicioOrdenTrabajo", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"MANTENIMIENTO\",\"ClaveArticulo\":\"S1\"}"));
+            Assert.Equal("1", empresa.Llamar("Produccion", "BuscarFolioOrdenTrabajo", 1, 1));
+            string linea = "{{\"Id\":0,\"Equipo\":\"{0}\",\"Marca\":\"TORREY\",\"Modelo\":\"L-EQ\",\"NumeroSerie\":\"S-{0}\",\"Problema\":\"NO PESA\",\"Tecnico\":{{\"Id\":1}},\"FechaEntrega\":{1},\"FechaSiguienteServicio\":{2}}}";
+            string orden = "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Folio\":1,\"Cliente\":{\"Id\":" + cliente + "},\"Fecha\":" + fecha(0) +
+                ",\"Calibracion\":{\"Id\":1},\"TipoServicio\":{\"Id\":1},\"Cotizar\":true,\"Detalle\":[" +
+                string.Format(linea, "BASCULA", fecha(2), fecha(10)) + "," + string.Format(linea, "BALANZA", fecha(2), fecha(90)) + "]}";
+            Assert.StartsWith("true|", grabar("OrdenDeTrabajo", orden));
+            string encontrada = empresa.Llamar("Produccion", "BuscarOTporFolio", 1, 1, 1L);
+            Assert.Contains("\"Equipo\":\"BASCULA\"", encontrada);
+            Assert.Contains("\"Equipo\":\"BALANZA\"", encontrada);
+            Assert.Equal("", empresa.Llamar("Produccion", "BuscarOTporFolio", 1, 1, 2L));
+            int id = Convert.ToInt32(empresa.Escalar("select id from tblOrdenesDeTrabajo where folio = 1"));
+
+            string impresa = empresa.Llamar("Produccion", "ImprimirOrdenTrabajo", id);
+            string pdf = Regex.Match(impresa, "message:'(.*)'").Groups[1].Value;
+            Assert.StartsWith("{success:true", impresa);
+            string texto = string.Join("\n", TextoPdf.Textos(File.ReadAllBytes(Path.Combine(empresa.Carpeta, pdf))));
+            Assert.Contains("LABORATORIO PESAS", texto);
+            Assert.Contains("BASCULA\nTORREY\nL-EQ\nS-BASCULA\nNO PESA\nJUAN TECNICO", texto);
+            Assert.Contains("COPIA", texto);
+            string verificador = empresa.Llamar("Produccion", "VerificadorOrdenesTrabajo", "VERIFICADOR OT", "", "", "", "", "", "", "");
+            texto = string.Join("\n", TextoPdf.Textos(File.ReadAllBytes(Path.Combine(empresa.Carpeta, Regex.Match(verificador, "message:'(.*)'").Groups[1].Value))));
+            Assert.Contains("LABORATORIO PESAS\nBALANZA\nJUAN TECNICO\nMANTENIMIENTO", texto);
+
+            string proximos = empresa.Llamar("Produccion", "ObtenerOrdenesProximoServicio", "", true);
+            Assert.Contains("\"Equipo\":\"BASCULA\"", proximos);
+            Assert.DoesNotContain("BALANZA", proximos);
+            int detalle = Convert.ToInt32(empresa.Escalar("select id from tblOrdenesTrabajoDetalle where equipo = 'BASCULA'"));
+            empresa.Llamar("Produccion", "TerminarOrdenDeTrabajo", detalle);
+            Assert.DoesNotContain("BASCULA", empresa.Llamar("Produccion", "ObtenerOrdenesProximoServicio", "", true));
         }
     }
 }

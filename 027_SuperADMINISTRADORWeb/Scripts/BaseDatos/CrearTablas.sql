@@ -9088,3 +9088,84 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [idProveedor] [int] NULL
 )
 GO
+-- #28 (p28): work orders (OrdenDeTrabajo and its lines, settings, technicians, calibrations, service kinds; ProduccionController.4/.5, ServiciosOrdenDeTrabajo)
+CREATE TABLE [dbo].[tblOrdenesDeTrabajo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idCliente] [int] NULL,
+    [fecha] [datetime] NULL,
+    [idElaboradoPor] [int] NULL,
+    [idCalibracion] [int] NULL,
+    [idTipoServicio] [int] NULL,
+    [cotizar] [bit] NOT NULL DEFAULT 0,
+    [idOtraDireccion] [int] NULL,
+    [idRelacionadosDetalle] [varchar](max) NULL,
+    [facturado] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblOrdenesTrabajoDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idOrdenTrabajo] [int] NOT NULL,
+    [idRelacionadoDetalle] [varchar](max) NULL,
+    [trajoEquipo] [varchar](max) NULL,
+    [terminado] [bit] NOT NULL DEFAULT 0,
+    [idUsuarioTerminoTablero] [int] NOT NULL DEFAULT 0,
+    [terminadoEnTablero] [bit] NOT NULL DEFAULT 0,
+    [facturadoEn] [varchar](100) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [facturado] [bit] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargador] [bit] NOT NULL DEFAULT 0,
+    [fechaEntrega] [datetime] NULL,
+    [fechaSiguienteServicio] [datetime] NULL,
+    [estatus] [bit] NOT NULL DEFAULT 0,
+    [ordenesDeServicio] [varchar](max) NULL,
+    [idTecnico] [int] NULL,
+    [equipo] [varchar](250) NULL,
+    [marca] [varchar](250) NULL,
+    [modelo] [varchar](250) NULL,
+    [numeroSerie] [varchar](250) NULL,
+    [capacidad] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [problema] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionOrdenTrabajo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombreFormato] [varchar](250) NULL,
+    [nombreFormatoVerificador] [varchar](250) NULL,
+    [numeroDias] [int] NOT NULL DEFAULT 0,
+    [copias] [varchar](250) NULL,
+    [meses] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [tipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](50) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [idEmpresa2] [int] NOT NULL DEFAULT 0,
+    [idSucursal2] [int] NOT NULL DEFAULT 0,
+    [tipoComprobante2] [int] NOT NULL DEFAULT 0,
+    [serie2] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTecnicos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCalibraciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoServicioOrdenTrabajo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [claveArticulo] [varchar](50) NULL
+)
+GO

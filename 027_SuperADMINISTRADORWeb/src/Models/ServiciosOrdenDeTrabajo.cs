@@ -145,7 +145,7 @@ namespace SuperADMINISTRADOR.Web.Models
         /// </summary>
         public IList<string> ObtenerFormatoImpresion()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory + @"Reports\Especiales\Produccion";
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Especiales", "Produccion");
             DirectoryInfo d = new DirectoryInfo(dir);
             IList<string> nombres = new List<string>();
 
@@ -276,13 +276,13 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 string strPathPlantilla = AppDomain.CurrentDomain.BaseDirectory;
                 
-                string strPathPlanitilaVerificador = strPathPlantilla + @"Reports\Especiales\Produccion\" + config.NombreFormatoVerificador + ".rpx";
+                string strPathPlanitilaVerificador = Path.Combine(strPathPlantilla, "Reports", "Especiales", "Produccion", config.NombreFormatoVerificador + ".rpx");
 
                 // Ticks make the PDF name unique for each call. The returned path is relative to
                 // the application base directory.
                 string timeStamp = DateTime.Now.Ticks.ToString();
 
-                strPath = string.Format(@"{0}CFD\Temp\verificador_{1}.pdf", strPathPlantilla, timeStamp);
+                strPath = Path.Combine(Directory.CreateDirectory(Path.Combine(strPathPlantilla, "CFD", "Temp")).FullName, "verificador_" + timeStamp + ".pdf");
                 strPathReporte = string.Format(@"CFD\Temp\verificador_{0}.pdf", timeStamp);
 
                 if (File.Exists(strPath))
@@ -362,13 +362,13 @@ namespace SuperADMINISTRADOR.Web.Models
                 // The PDF name takes the folio of the first order only.
                 string strFolio = lista[0].Folio.ToString();
                 string strPathPlantilla = AppDomain.CurrentDomain.BaseDirectory;
-                string strPathPlanitilaOrden = strPathPlantilla + @"Reports\Especiales\Produccion\" + config.NombreFormato + ".rpx";
+                string strPathPlanitilaOrden = Path.Combine(strPathPlantilla, "Reports", "Especiales", "Produccion", config.NombreFormato + ".rpx");
 
                 
                 string timeStamp = DateTime.Now.Ticks.ToString();
 
 
-                strPath = string.Format(@"{0}CFD\Temp\OrdenTrabajo{1}_{2}.pdf", strPathPlantilla, strFolio, timeStamp);
+                strPath = Path.Combine(Directory.CreateDirectory(Path.Combine(strPathPlantilla, "CFD", "Temp")).FullName, "OrdenTrabajo" + strFolio + "_" + timeStamp + ".pdf");
                 strPathReporte = string.Format(@"CFD\Temp\OrdenTrabajo{0}_{1}.pdf", strFolio, timeStamp);
 
                 if (File.Exists(strPath))
