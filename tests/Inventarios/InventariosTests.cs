@@ -1478,5 +1478,32 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             empresa.Llamar("Produccion", "TerminarOrdenDeTrabajo", detalle);
             Assert.DoesNotContain("BASCULA", empresa.Llamar("Produccion", "ObtenerOrdenesProximoServicio", "", true));
         }
+
+        /// <summary>The indirect costs (015 CapturadeMovimientosdeCostosIndirectos): the screen's save stops at the licence
+        /// check, so two movements of cost ENERGIA (1000 of which 400 taken to cost, and 500) go in by SQL as it would write
+        /// them; found by company, branch and number, listed by cost, and the verifier prints each with the running balance.</summary>
+        [Fact]
+        public void MovimientosDeCostosIndirectosSeEncuentranEImprimen()
+        {
+            string json = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"Id\":0,\"Clave\":1,\"Importe\":1000}"));
+            Assert.StartsWith("false|", empresa.Llamar("Config", "GrabarEntidad", json, "CostoDirectosIndirectosMovimientoDetalle"));
+            empresa.Ejecutar("insert into tblCostoDirectoIndirecto (clave, tipoCosto, nombre, descripcion) values (1, 2, 'ENERGIA', 'LUZ DE LA PLANTA')",
+                             "insert into tblTipoProductoTerminado (clave, nombre) values (1, 'BLOQUE')",
+                             "insert into tblUbicacionProductoTerminado (clave, nombre, idCuentaInventario) values (1, 'PATIO', 1)",
+                             "insert into tblCostoDirectosIndirectosMovimientoDetalle (idEmpresa, idSucursal, fecha, clave, idCostoDirectoIndirecto, importe, importeACosto, idTipoProducto, idUbicacionProductoTerminado, descripcionGasto) " +
+                             "select 1, 1, '20240905', n, c.id, i, a, t.id, u.id, g from tblCostoDirectoIndirecto c, tblTipoProductoTerminado t, tblUbicacionProductoTerminado u, " +
+                             "(select 1 n, 1000 i, 400 a, 'RECIBO AGOSTO' g union all select 2, 500, 0, 'RECIBO SEPTIEMBRE') x");
+            string encontrado = empresa.Llamar("Produccion", "ObtenerMovimientoCostoIndirectoPorPropiedades", 1, 1, "2024-09-05", 2);
+            Assert.Contains("\"DescripcionGasto\":\"RECIBO SEPTIEMBRE\"", encontrado);
+            Assert.Contains("\"Nombre\":\"PATIO\"", encontrado);
+            Assert.Equal("Movimiento de Costo Indirecto no encontrado", empresa.Llamar("Produccion", "ObtenerMovimientoCostoIndirectoPorPropiedades", 1, 1, "2024-09-05", 3));
+            int costo = Convert.ToInt32(empresa.Escalar("select id from tblCostoDirectoIndirecto where clave = 1"));
+            Assert.Equal(2, Regex.Matches(empresa.Llamar("Produccion", "BuscarMovimientoCostoIndirectoDirectoPorEmpresaSucursal", 1, 1, costo), "\"DescripcionGasto\"").Count);
+
+            string impresion = empresa.Imprimir("Produccion", "GenerarImpresiondeVerificadordeCostosIndirectos",
+                "VERIFICADOR DE MOVIMIENTOS DE COSTOS INDIRECTOS|01/09/2024|30/09/2024|||||||||2|2|1|1|False|False|False|True|False");
+            Assert.Contains("ENERGIA\n1\n05/09/2024\nRECIBO AGOSTO\n1,000.00\n400.00\n600.00", impresion);
+            Assert.Contains("ENERGIA\n2\n05/09/2024\nRECIBO SEPTIEMBRE\n500.00\n0.00\n1,100.00", impresion);
+        }
     }
 }

@@ -9169,3 +9169,48 @@ CREATE TABLE [dbo].[tblTipoServicioOrdenTrabajo] (
     [claveArticulo] [varchar](50) NULL
 )
 GO
+-- #28 (p28): direct and indirect production costs and their movements, kinds and places of finished product (CostoDirectosIndirectosMovimientoDetalleDAO, ProduccionUnitariaDAO)
+CREATE TABLE [dbo].[tblCostoDirectoIndirecto] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [tipoCosto] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUnidadMedida] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoProductoTerminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblUbicacionProductoTerminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL,
+    [idCuentaInventario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCostoDirectosIndirectosMovimientoDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [fecha] [datetime] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idCostoDirectoIndirecto] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idBanco] [int] NULL,
+    [numerodeCheque] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeACosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [recibioPago] [varchar](250) NULL,
+    [idTipoProducto] [int] NULL,
+    [idUbicacionProductoTerminado] [int] NULL,
+    [unidadesEstimadas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descripcionGasto] [varchar](max) NULL
+)
+GO
