@@ -1505,5 +1505,25 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("ENERGIA\n1\n05/09/2024\nRECIBO AGOSTO\n1,000.00\n400.00\n600.00", impresion);
             Assert.Contains("ENERGIA\n2\n05/09/2024\nRECIBO SEPTIEMBRE\n500.00\n0.00\n1,100.00", impresion);
         }
+
+        /// <summary>The daily capture of a certification audit (015 AuditoriasEspecialesParaCertificacion) of an earlier
+        /// day: its line of article AU1 (class 1, an article) with the cause of its difference (the catalogue's save stops at the licence check, so the
+        /// cause, the count and its line go in by SQL); a day with none answers an empty count.</summary>
+        [Fact]
+        public void CapturaDeAuditoriaMuestraLaCausaDeLaDiferencia()
+        {
+            string json = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"Id\":0,\"Clave\":4,\"Nombre\":\"MERMA\"}"));
+            Assert.StartsWith("false|", empresa.Llamar("Config", "GrabarEntidad", json, "CausadeDiferencia"));
+            empresa.Ejecutar("insert into tblCausadeDiferencia (clave, nombre) values (4, 'MERMA')",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idClase) select 'AU1', 'ARANDELA', 1, 1, 1, 1, id from tblClasesArticulo where clave = 1",
+                             "insert into tblMovimientosInventarioFisicoAuditoria (idEmpresa, idSucursal, idCuentaInventario, fecha, hora, anio, mes, observaciones, seHizoCaptura) values (1, 1, 1, '20240315', '20240315 10:00', 2024, 3, 'AUDITORIA MARZO', 1)",
+                             "insert into tblMovimientosInventarioFisicoDetalleAuditoria (idMovimientoFisicoAuditoria, idArticuloServicio, idConceptoEntradaSalida, idCausadeDiferencia, idPersona, orden, existenciaSistema, nombreUnidad, conteoFisico, diferencia, fecha, hora) " +
+                             "select m.id, a.id, 1, c.id, 1, 1, 10, 'PZA', 8, -2, '20240315', '20240315 10:05' from tblMovimientosInventarioFisicoAuditoria m, tblArticulos a, tblCausadeDiferencia c where m.observaciones = 'AUDITORIA MARZO' and a.clave = 'AU1'");
+            string captura = empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaEspecialParaCertificacion", 1, 1, 1, "20240315");
+            Assert.Contains("\"Clave\":4,", captura);
+            Assert.Contains("\"Nombre\":\"MERMA\"", captura);
+            Assert.Contains("\"Diferencia\":-2", captura);
+            Assert.DoesNotContain("MERMA", empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaEspecialParaCertificacion", 1, 1, 1, "20240316"));
+        }
     }
 }

@@ -9214,3 +9214,10 @@ CREATE TABLE [dbo].[tblCostoDirectosIndirectosMovimientoDetalle] (
     [descripcionGasto] [varchar](max) NULL
 )
 GO
+-- #28 (p28): causes of a difference in an audit count (CausadeDiferencia; ServiciosMovimientosInventarioFisicoAuditoria)
+CREATE TABLE [dbo].[tblCausadeDiferencia] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
