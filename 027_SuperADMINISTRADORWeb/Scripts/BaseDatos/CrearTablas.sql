@@ -4682,7 +4682,14 @@ CREATE TABLE [dbo].[tblPostProduccionDetalle] (
     [turno] [int] NULL,
     [trazabilidadDetalle] [varchar](250) NULL,
     [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idConceptoEntradaSalida] [int] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaCancelada] [datetime] NULL
 )
 GO
 CREATE TABLE [dbo].[tblPostProduccionComponentesDetalle] (
@@ -4691,7 +4698,13 @@ CREATE TABLE [dbo].[tblPostProduccionComponentesDetalle] (
     [idArticulo] [int] NULL,
     [idCuentaInventario] [int] NULL,
     [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idConceptoEntradaSalida] [int] NULL,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaCancelada] [datetime] NULL
 )
 GO
 -- #23 DIOT: the accounts' additional operation (3: VAT recovery, read by the DIOT), the suppliers' third-party

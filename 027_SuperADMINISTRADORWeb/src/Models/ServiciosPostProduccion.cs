@@ -11,8 +11,8 @@ using VelleLio.Infraestructure.Core.BusinessInterfaces;
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
-    /// The Spring object ServiciosPostProduccion (IServiciosPostProduccion): its catalogue through PostProduccionDAO, and the control by day,
-    /// month or period over the DAO's query. The other members read
+    /// The Spring object ServiciosPostProduccion (IServiciosPostProduccion): its catalogue through PostProduccionDAO, the control by day,
+    /// month or period over the DAO's query, and its application to stock and its undoing. The other members read
     /// tables, reports or outside services that no file of the program gives; they throw naming themselves.
     /// </summary>
     public class ServiciosPostProduccion : ServiciosBarraBotones<PostProduccion, int>, IServiciosPostProduccion
@@ -163,9 +163,107 @@ namespace SuperADMINISTRADOR.Web.Models
             return renglones;
         }
 
+        /// <summary>
+        /// Applies a capture to stock, as the unit production does (ServiciosProduccionUnitaria.AplicarProduccionUnitaria): one
+        /// stock movement of the capture's date (journal type D, else the first), series DiversosProduccionSeriePostProduccion
+        /// (default PPR) and the capture's folio, with an exit of each component used (the capture's exit concept, at its
+        /// final cost) and an entry of each product made (its entry concept, at the components' cost shared by the
+        /// quantity made). A capture already applied or cancelled, one without its concepts, or a component short of stock is
+        /// not applied: RazonesNoAplicada says why and nothing is saved.
+        /// </summary>
         public PostProduccion AplicarProduccionPostProduccion(int idProduccion)
         {
-            throw new NotImplementedException("AplicarProduccionPostProduccion");
+            var ctx = Spring.Context.Support.ContextRegistry.GetContext();
+            var svMI = (IServiciosMovimientoInventario)ctx.GetObject("ServiciosMovimientoInventario");
+            var svArtCo = (IServiciosArticuloCosteo)ctx.GetObject("ServiciosArticuloCosteo");
+            var svPPD = (IServiciosPostProduccionDetalle)ctx.GetObject("ServiciosPostProduccionDetalle");
+            var svPPCD = (IServiciosPostProduccionComponentesDetalle)ctx.GetObject("ServiciosPostProduccionComponentesDetalle");
+            PostProduccion produccion = _DAO.FindById(idProduccion);
+            produccion.RazonesNoAplicada = null; // a past refusal's reason is kept until the next try
+            if (produccion.Aplicada || produccion.FechaCancelada != null)
+                produccion.RazonesNoAplicada = produccion.Aplicada ? "La Producción ya esta Aplicada." : "La Producción esta Cancelada.";
+            else if (produccion.ConceptoESEntradas == null || produccion.ConceptoESSalidas == null)
+                produccion.RazonesNoAplicada = "No se ha registrado Concepto para Entradas y Salidas de la Producción.";
+            if (!string.IsNullOrEmpty(produccion.RazonesNoAplicada))
+                return produccion;
+
+            int idUsuario = Convert.ToInt32(new SessionManager().idUsuario);
+            DateTime fecha = produccion.Fecha.Date + produccion.Hora.TimeOfDay;
+            IList<TipoPoliza> tipos = ((IServiciosTipoPoliza)ctx.GetObject("ServiciosTipoPoliza")).FindAll();
+            TipoPoliza tipoPoliza = tipos.FirstOrDefault(t => t.Clave == "D") ?? tipos.FirstOrDefault() ?? new TipoPoliza();
+            var movimiento = new MovimientoInventario
+            {
+                Clave = svMI.ObtenerClaveSiguienteMovimientoInventarioPorTipoPoliza(produccion.Empresa.Id, produccion.Sucursal.Id, tipoPoliza.Id, produccion.Fecha),
+                Empresa = produccion.Empresa, Sucursal = produccion.Sucursal, Mes = fecha.Month, Anio = fecha.Year,
+                FechaOriginal = produccion.Fecha, Fecha = fecha, Hora = fecha, TipoPoliza = tipoPoliza,
+                Observaciones = "Movimiento Automatico generado por la Aplicación de la Post Producción Folio : " + produccion.Folio + " Fecha : " + produccion.Fecha.ToShortDateString()
+            };
+            var renglones = new List<MovimientoInventarioDetalle>();
+            var faltantes = new List<string>();
+            decimal costoComponentes = 0;
+            foreach (PostProduccionComponentesDetalle componente in svPPCD.ObtenerDetalledeComponentes(idProduccion) ?? new List<PostProduccionComponentesDetalle>())
+            {
+                if (componente.Cantidad == 0)
+                    continue;
+                componente.CostoUnitario = svArtCo.ObtenerCostoFinalNuevo(produccion.Empresa.Id, produccion.Sucursal.Id, componente.CuentaInventario.Id, componente.ArticuloServicio.Id, null, true);
+                componente.ImporteCosto = componente.CostoUnitario * componente.Cantidad;
+                componente.ConceptoEntradaSalida = produccion.ConceptoESSalidas;
+                decimal existencia = svArtCo.ObtenerExistenciaArticulo(produccion.Empresa.Id, produccion.Sucursal.Id, componente.CuentaInventario.Id, componente.ArticuloServicio.Id, null, false, "", "");
+                if (componente.Cantidad > existencia)
+                    faltantes.Add(componente.ArticuloServicio.Clave + " (Existencia: " + existencia.ToString("0.##") + ", Salida: " + componente.Cantidad.ToString("0.##") + ")");
+                costoComponentes += componente.ImporteCosto;
+                renglones.Add(RenglonPostProduccion(movimiento, produccion, componente.ArticuloServicio, componente.CuentaInventario, componente.Cantidad, componente.CostoUnitario, "A", renglones.Count, idUsuario));
+            }
+            if (faltantes.Count > 0)
+            {
+                produccion.RazonesNoAplicada = "Articulos sin existencia suficiente: " + string.Join(", ", faltantes);
+                return produccion;
+            }
+            List<PostProduccionDetalle> productos = svPPD.ObtenerDetalledeProductoTermidado(idProduccion);
+            decimal cantidadProducida = productos.Sum(p => p.Cantidad);
+            foreach (PostProduccionDetalle producto in productos)
+            {
+                if (producto.Cantidad == 0)
+                    continue;
+                producto.CostoUnitario = cantidadProducida == 0 ? 0 : costoComponentes / cantidadProducida;
+                producto.ImporteCosto = producto.CostoUnitario * producto.Cantidad;
+                producto.ConceptoEntradaSalida = produccion.ConceptoESEntradas;
+                MovimientoInventarioDetalle renglon = RenglonPostProduccion(movimiento, produccion, producto.ArticuloServicio, producto.CuentaInventario, producto.Cantidad, producto.CostoUnitario, "C", renglones.Count, idUsuario);
+                producto.MovimientoInventarioDetalle = renglon;
+                renglones.Add(renglon);
+            }
+            movimiento.MovimientosDetalle = renglones;
+            svMI.SaveSL(movimiento);
+            produccion.Aplicada = true;
+            produccion.FechaAplicada = DateTime.Now.Date;
+            produccion.HoraAplicada = DateTime.Now;
+            produccion.UsuarioAplico = new UsuarioDTO(idUsuario);
+            _DAO.Update(produccion);
+            return produccion;
+        }
+
+        /// <summary>A line of the capture's stock movement: an exit (A) at cost or an entry (C).</summary>
+        private static MovimientoInventarioDetalle RenglonPostProduccion(MovimientoInventario movimiento, PostProduccion produccion, ArticuloDTO articulo, CuentaInventario cuenta, decimal cantidad, decimal costo, string cargoAbono, int orden, int idUsuario)
+        {
+            return new MovimientoInventarioDetalle
+            {
+                MovimientoInventario = movimiento, ArticuloServicio = articulo, CuentaInventario = new CuentaInventario { Id = cuenta.Id },
+                CantidadCompra = cantidad, CantidadVenta = cantidad, CargoAbono = cargoAbono, FactorConversion = 1,
+                ConceptoEntradaSalida = cargoAbono == "A" ? produccion.ConceptoESSalidas : produccion.ConceptoESEntradas,
+                ComprobanteSerie = SeriePostProduccion(), ComprobanteFolio = produccion.Folio,
+                CostoUnitarioCompra = costo, CostoUnitarioVenta = costo, Fecha = movimiento.Fecha, Hora = movimiento.Hora,
+                ImporteAbono = cargoAbono == "A" ? costo * cantidad : 0, ImporteCargo = cargoAbono == "C" ? costo * cantidad : 0,
+                MovimientoAutomatico = true, Orden = orden, Referencia = cargoAbono == "A" ? "Mat.Prima/Insumos" : "Producto Terminado",
+                Usuario = new UsuarioDTO { Id = idUsuario }
+            };
+        }
+
+        /// <summary>The series of the post-production's stock movements: DiversosProduccionSeriePostProduccion, else PPR.</summary>
+        private static string SeriePostProduccion()
+        {
+            var valores = ((IServiciosConfiguracionGlobal)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosConfiguracionGlobal"))
+                .ObtenerConfiguracionGlobalporCampoValor("DiversosProduccionSeriePostProduccion");
+            return valores.Count > 0 && !string.IsNullOrEmpty(Convert.ToString(valores[0].Valor)) ? valores[0].Valor.ToString() : "PPR";
         }
 
         public List<ExistenciaCostoParametros> ObtenerListaInventarioProduccionParaResumenDireccion(string IdEmpresa, string idSucursal, DateTime fechaconsulta, ListaArticuloCalidadFotografia articulosAProcesar)
@@ -213,9 +311,35 @@ namespace SuperADMINISTRADOR.Web.Models
             return lista;
         }
 
+        /// <summary>
+        /// Undoes an application, as the unit production does (DesAplicarProduccionUnitaria): the lots, costing rows and
+        /// lines of the stock movements of the capture's series, folio and date go, and the capture is no longer applied.
+        /// A capture not applied is left as it is, RazonesNoAplicada saying so.
+        /// </summary>
         public PostProduccion DesAplicarPostProduccion(int idPostProduccion)
         {
-            throw new NotImplementedException("DesAplicarPostProduccion");
+            PostProduccion produccion = _DAO.FindById(idPostProduccion);
+            produccion.RazonesNoAplicada = null;
+            if (!produccion.Aplicada)
+            {
+                produccion.RazonesNoAplicada = "La Producción no esta Aplicada.";
+                return produccion;
+            }
+            string renglones = string.Format(" from tblPostProduccion pp inner join tblMovimientosInventariosDetalle mid on mid.comprobanteSerie = '{0}' and mid.comprobanteFolio = pp.folio " +
+                "and convert(varchar, mid.fecha, 112) = convert(varchar, pp.fecha, 112) inner join tblMovimientosInventarios mi on mi.id = mid.idMovimiento and mi.idEmpresa = pp.idEmpresa and mi.idSucursal = pp.idSucursal ",
+                SeriePostProduccion().Replace("'", "''"));
+            string donde = " where pp.id = " + produccion.Id + "; ";
+            var baseDatos = (IServiciosBaseDatos)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            baseDatos.ExecuteNonQuery("update ppd set idMovimientoInventarioDetalle = null from tblPostProduccionDetalle ppd where ppd.idPostProduccion = " + produccion.Id + "; " +
+                "delete lod" + renglones + "inner join tblLotesMovimientosDetalle lod on lod.idMovimientoInventarioDetalle = mid.id" + donde +
+                "delete aco" + renglones + "inner join tblArticuloCosteo aco on aco.idMovimientoInventarioDetalle = mid.id" + donde +
+                "delete mid" + renglones + donde, NHibernateHelper.Instance.GetCurrentTransaction(new SessionManager().currentDataBase.ToString()));
+            produccion.Aplicada = false;
+            produccion.FechaAplicada = null;
+            produccion.HoraAplicada = null;
+            produccion.UsuarioAplico = null;
+            _DAO.Update(produccion);
+            return produccion;
         }
     }
 }
