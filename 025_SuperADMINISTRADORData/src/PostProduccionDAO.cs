@@ -410,7 +410,7 @@ namespace SuperADMINISTRADOR.Data
             
             // Consulta SQL //
             StringBuilder sbQuery = new StringBuilder();
-            sbQuery.Append(" select  ART.clave ARTclave, ART.nombre ARTnombre,um1.clave um1clave,um1.abreviacion um1abreviacion,um2.clave um2clave,um2.abreviacion  um2abreviacion,LOT.numero LOTnumero, LOT.identificador LOTidentificador, CAL.clave  CALclave,  CAL.Nombre CALNombre, LOT.saldo LOTsaldo, POD.cantidad PODcantidad,POD.cantidadEquivalente PODcantidadEquivalente,  CPD.valor CPDvalor, (select top 1 valor from tblCalificadordeProductoTerminado where idCalificadordeProductoTerminado = CAL.id order by fechaCalidad desc) ultimoValorCalificador,  MID.costoUnitarioVenta CostoXUM1    ");
+            sbQuery.Append(" select  ART.clave ARTclave, ART.nombre ARTnombre,um1.clave um1clave,um1.abreviacion um1abreviacion,um2.clave um2clave,um2.abreviacion  um2abreviacion,LOT.numero LOTnumero, LOT.identificador LOTidentificador, CAL.clave  CALclave,  CAL.Nombre CALNombre, LOT.saldo LOTsaldo, POD.cantidad PODcantidad,POD.cantidadEquivalente PODcantidadEquivalente,  CPD.valor CPDvalor, (select top 1 valor from tblCalificaPostProduccionDetalle where idCalificadordeProductoTerminado = CAL.id order by fechaCalidad desc) ultimoValorCalificador,  MID.costoUnitarioVenta CostoXUM1    ");
             // A global temporary table is visible to other connections, so two runs at once would
             // collide on this name.
             sbQuery.Append(" INTO ##TEMPPROTEAMPLI1 ");

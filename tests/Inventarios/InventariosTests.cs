@@ -1528,7 +1528,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
 
         /// <summary>A post-production capture applied to stock (015 CapturadePostProduccion): 6 of raw material PPM (10 in
         /// stock at 4) make 4 PPT, so PPM drops to 4 and PPT enters 4 at the components' cost (24 / 4 = 6); applying it again,
-        /// or a capture that uses more PPM than there is, is refused with its reason; undone, the stock is back.</summary>
+        /// or a capture that uses more PPM than there is, is refused with its reason; the management summary shows PPT's stock and
+        /// cost; undone, the stock is back.</summary>
         [Fact]
         public void PostProduccionSeAplicaYDesaplica()
         {
@@ -1552,6 +1553,13 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(6m, empresa.Escalar("select costoUnitario from tblPostProduccionDetalle where idPostProduccion = " + id));
             Assert.Equal("Error La Producción ya esta Aplicada.", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", id));
             Assert.Equal("Error Articulos sin existencia suficiente: PPM (Existencia: 4, Salida: 20)", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", captura(2, 20)));
+            // The management summary (015 FotografiaEmpresa) of PPT at the date: its plain stock at the cost it entered.
+            string resumen = empresa.Llamar("Produccion", "ObtenerListaInventarioProduccionParaResumenDireccion",
+                "1|1|20251002|[{\"Articulo\":{\"Id\":" + articulo("PPT") + "},\"CuentadeInventario\":{\"Id\":1}}]");
+            Assert.Contains("\"ArticuloClave\":\"PPT\"", resumen);
+            Assert.Contains("\"CantidadUnidadUno\":4", resumen);
+            Assert.Contains("\"ImporteCostoUM1\":24", resumen);
+            Assert.Contains("\"NombreParametro\":\"Existencias\"", resumen);
 
             Assert.Contains("\"Aplicada\":false", empresa.Llamar("Produccion", "DesAplicarPostProduccion", id));
             Assert.Equal(10m, existencia("PPM"));

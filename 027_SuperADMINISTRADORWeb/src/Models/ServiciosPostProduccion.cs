@@ -230,6 +230,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 producto.ConceptoEntradaSalida = produccion.ConceptoESEntradas;
                 MovimientoInventarioDetalle renglon = RenglonPostProduccion(movimiento, produccion, producto.ArticuloServicio, producto.CuentaInventario, producto.Cantidad, producto.CostoUnitario, "C", renglones.Count, idUsuario);
                 producto.MovimientoInventarioDetalle = renglon;
+                renglon.PostProduccionDetalle = producto;
                 renglones.Add(renglon);
             }
             movimiento.MovimientosDetalle = renglones;
@@ -266,9 +267,41 @@ namespace SuperADMINISTRADOR.Web.Models
             return valores.Count > 0 && !string.IsNullOrEmpty(Convert.ToString(valores[0].Valor)) ? valores[0].Valor.ToString() : "PPR";
         }
 
+        /// <summary>
+        /// The production stock of the management summary (015 FotografiaEmpresa), by the DAO's query for the companies and
+        /// branches (keys) at the date and the articles the summary's settings name: each rated lot of a product made
+        /// (its stock, its rating and the rating's name, its cost) and each article's plain stock ("Existencias"). The
+        /// quantity in the second unit is the lot's share of its line's equivalent; the costs of both units come to the
+        /// same amount.
+        /// </summary>
         public List<ExistenciaCostoParametros> ObtenerListaInventarioProduccionParaResumenDireccion(string IdEmpresa, string idSucursal, DateTime fechaconsulta, ListaArticuloCalidadFotografia articulosAProcesar)
         {
-            throw new NotImplementedException("ObtenerListaInventarioProduccionParaResumenDireccion");
+            var lista = new List<ExistenciaCostoParametros>();
+            foreach (object[] c in Renglones(_DAO.ObtenerQueryParaListaInventarioProduccionParaResumenDireccion(IdEmpresa, idSucursal, fechaconsulta, articulosAProcesar)))
+            {
+                decimal saldo = Convert.ToDecimal(c[10] ?? 0m), cantidad = Convert.ToDecimal(c[11] ?? 0m), costo = Convert.ToDecimal(c[15] ?? 0m);
+                decimal equivalente = cantidad == 0 ? 0 : saldo * Convert.ToDecimal(c[12] ?? 0m) / cantidad;
+                lista.Add(new ExistenciaCostoParametros
+                {
+                    Id = lista.Count + 1,
+                    ArticuloClave = Convert.ToString(c[0]),
+                    ArticuloNombre = Convert.ToString(c[1]),
+                    UnidadMedidaUno = new UnidadMedida { Clave = Convert.ToInt32(c[2] ?? 0), Abreviacion = Convert.ToString(c[3]) },
+                    UnidadMedidaDos = new UnidadMedida { Clave = Convert.ToInt32(c[4] ?? 0), Abreviacion = Convert.ToString(c[5]) },
+                    LoteNumero = Convert.ToInt32(c[6] ?? 0),
+                    LoteIdentificador = Convert.ToString(c[7]),
+                    ClaveParametro = Convert.ToInt32(c[8] ?? 0),
+                    NombreParametro = Convert.ToString(c[9]),
+                    ValorParametro = Convert.ToDecimal(c[13] ?? 0m),
+                    CantidadUnidadUno = saldo,
+                    CantidadUnidadDos = equivalente,
+                    CostoUnitarioUM1 = costo,
+                    ImporteCostoUM1 = saldo * costo,
+                    CostoUnitarioUM2 = equivalente == 0 ? 0 : saldo * costo / equivalente,
+                    ImporteCostoUM2 = saldo * costo
+                });
+            }
+            return lista;
         }
 
         /// <summary>
