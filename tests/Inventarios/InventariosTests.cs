@@ -287,6 +287,11 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             empresa.Ejecutar("update tblArticulos set alta = '20240101' where id = 2");
             Assert.Equal("0|0", empresa.Llamar("Inventarios", "GrabarArtMovil", 2, 1, 1, "A2", "TUERCA", "TCA", "750100", "P-9", "PASILLO 4", 1));
             Assert.Equal("PASILLO 4|750100|P-9", empresa.Escalar("select localizacion + '|' + codigosExtras + '|' + codigoEspecialProveedor from tblArticulos where id = 2"));
+            // The mobile app finds it by key with what it saved; an unknown key gives an empty article.
+            string movil = empresa.Llamar("Inventarios", "BuscarArticuloParaMovilSL", "A2", 1, 1, false, false);
+            Assert.Contains("\"Localizacion\":\"PASILLO 4\"", movil);
+            Assert.Contains("\"CodigoEspecialProveedor\":\"P-9\"", movil);
+            Assert.Contains("\"Id\":0,", empresa.Llamar("Inventarios", "BuscarArticuloParaMovilSL", "NO-EXISTE", 1, 1, false, false));
         }
 
         /// <summary>The new articles' predefined values of the branch: none at first, saved, read back and changed.</summary>

@@ -1945,7 +1945,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 sucursal = miSucursal.CodigoCatalogoSucursal.Id;
             }
             ArticuloServicioMovil articuloCompleto = new ArticuloServicioMovil();
-            string sciptPredefinido = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"Scripts\Inventarios\BuscarArticuloPorEmpresaSucursalMovil.sql";
+            string sciptPredefinido = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "Inventarios", "BuscarArticuloPorEmpresaSucursalMovil.sql");
             string scriptGeneral = Tools.LeerArchivo(sciptPredefinido)
             .Replace("@@IdEmpresa", empresa.ToString())
             .Replace("@@IdSucursal", sucursal.ToString())
