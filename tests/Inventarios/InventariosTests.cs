@@ -1570,5 +1570,30 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(10m, existencia("PPM"));
             Assert.Equal(0m, existencia("PPT"));
         }
+
+        /// <summary>The stock kardex by supplier (015 RegenerarMovimientosdeInventariosKardex, ConsultasEspecialesProduccion): an
+        /// entry of 8 KP1 and an exit of 3; its regeneration stops at the licence check that its save makes, so the two rows
+        /// it would write (the entry with 8, the exit taking 3 from it, 5 left) go in by SQL; the entries with stock and the
+        /// kardex's print show them.</summary>
+        [Fact]
+        public void KardexPorProveedorSeRegeneraEImprime()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('KP1', 'VARILLA', 1, 1, 1, 1)");
+            long kp1 = Convert.ToInt64(empresa.Escalar("select id from tblArticulos where clave = 'KP1'"));
+            Assert.StartsWith("{success:true", Guardar("2025-11-03", 61, Linea((int)kp1, 1, 8, 3)));
+            Assert.StartsWith("{success:true", Guardar("2025-11-04", 62, Linea((int)kp1, 2, 3, 3)));
+            Assert.StartsWith("{success:false,message:'La empresa no cue", empresa.Llamar("Inventarios", "RegenerarKardexdeProveedorDesdeMID", "20251101|20251130|1|1|1|"));
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblKardexProveedor"));
+            empresa.Ejecutar("insert into tblKardexProveedor (idEmpresa, idSucursal, idCuentaInventario, idArticulo, idMovimientoInventarioDetalle, fecha, cantidadEntrada, existencia) " +
+                             "select 1, 1, 1, idArticuloServicio, id, fecha, cantidadVenta, cantidadVenta from tblMovimientosInventariosDetalle where idArticuloServicio = " + kp1 + " and cargoAbono = 'C'",
+                             "insert into tblKardexProveedor (idEmpresa, idSucursal, idCuentaInventario, idArticulo, idMovimientoInventarioDetalle, fecha, cantidadSalida, existencia, idEntradaAfecta) " +
+                             "select 1, 1, 1, d.idArticuloServicio, d.id, d.fecha, d.cantidadVenta, 5, k.id from tblMovimientosInventariosDetalle d, tblKardexProveedor k where d.idArticuloServicio = " + kp1 + " and d.cargoAbono = 'A'");
+            string conSaldo = empresa.Llamar("Inventarios", "ObtenerListadeKardexEspecialporProveedorEntradasConSaldo", 1, 1, 1, kp1);
+            Assert.Contains("\"CantidadEntrada\":8", conSaldo);
+            string impresion = empresa.Imprimir("Inventarios", "GenerarImpresiondeKardexEspecialporProveedorCompra",
+                "KARDEX POR PROVEEDOR|20251101|20251130|1|1|1|||||||false|||||false|false||2|||True|True|1|1|1");
+            Assert.Contains("KP1", impresion);
+            Assert.Contains("VARILLA", impresion);
+        }
     }
 }

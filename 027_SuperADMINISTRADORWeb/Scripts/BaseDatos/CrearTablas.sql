@@ -9234,3 +9234,20 @@ CREATE TABLE [dbo].[tblCausadeDiferencia] (
     [nombre] [varchar](250) NULL
 )
 GO
+-- #28 (p28): the stock kardex by supplier (KardexProveedor; ServiciosMovimientoInventario.22/.23/.25/.26)
+CREATE TABLE [dbo].[tblKardexProveedor] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuentaInventario] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [fecha] [datetime] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [cantidadEntrada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadSalida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [existencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idEntradaAfecta] [bigint] NULL
+)
+GO
