@@ -935,6 +935,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string orden = empresa.Imprimir("Produccion", "GenerarImpresiondeOrdendeProduccionUnitaria", encontrada);
             Assert.Contains("Folio:\n7\nFecha:\n17/06/2024\nOrden de Producción:\nOP\n12\nProducto:\nA1\nTORNILLO\nCantidad:\n4.00", orden);
             Assert.Contains("A2\nTUERCA\n3.00\n12.00\n2.50\n30.00\nA1\nTORNILLO\n0.50\n2.00\n5.00\n10.00\nTotal:\n40.00", orden);
+            // The verifier of the month's productions (015 VerificadordeProduccionUnitariaLista), all states, by folio; it
+            // reads whether the user's profile may see costs.
+            if (Convert.ToInt32(empresa.Escalar("select count(*) from tblPerfiles where clave = 9")) == 0)
+                empresa.Ejecutar("insert into tblPerfiles (clave, nombre, accesoWeb, noUsarCosto) values (9, 'PRODUCCION', 0, 0)",
+                                 "update tblUsuarios set idPerfil = (select id from tblPerfiles where clave = 9) where id = 1");
+            string resumen = empresa.Imprimir("Produccion", "GenerarImpresiondeVerificadordeProduccionUnitariaResumen",
+                "VERIFICADOR PU|01/06/2024|30/06/2024|||||||||2|2|1|1|False|False|False|True|||||||||0");
+            Assert.Contains("17/06/2024\n7\n17/06/2024\nA1\n4.00\n10.00\n40.00", resumen);
             // Its cost calculation loads it by id and stops at the code's own check of the settings (no concept for the
             // automatic exits of materials is configured here).
             int idOrden = Convert.ToInt32(empresa.Escalar("select id from tblProduccionUnitaria where folio = 7"));

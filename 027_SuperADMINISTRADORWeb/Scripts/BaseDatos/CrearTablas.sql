@@ -9251,3 +9251,11 @@ CREATE TABLE [dbo].[tblKardexProveedor] (
     [idEntradaAfecta] [bigint] NULL
 )
 GO
+-- #28 (p28): the states of a unit production (EstatusProduccion; ProduccionUnitariaDAO, ServiciosProduccionUnitaria)
+CREATE TABLE [dbo].[tblEstatusProduccion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL
+)
+GO
