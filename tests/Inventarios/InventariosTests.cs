@@ -1603,5 +1603,18 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("KP1", impresion);
             Assert.Contains("VARILLA", impresion);
         }
+
+        /// <summary>The log of the global average cost (015 CalculoyGeneraciondeTraspasosEnBaseAPronostico): a row as the
+        /// cost's application writes it (A1 at branch 1, 12 in stock, 5 before, 6.25 global) is read back for December and
+        /// printed; a month with none answers {success:false}.</summary>
+        [Fact]
+        public void BitacoraDelCostoPromedioGlobalSeImprime()
+        {
+            empresa.Ejecutar("INSERT INTO tblBitacoraPromedioGlobalPorEmpresa (idEmpresa,idCuentaInventario,fechaAfectada,articulo,categorias,sucursalesaExcluir,idUsuario,promedioGlobalGenerado,fechadeAplicacion,idSucursal, costoPromedioActual,existenciaSucursal) " +
+                             "VALUES (1, 1, '20251215 22:31:45', 'A1', '', '', 1, 6.25, '20251216', 1, 5, 12)");
+            string impresion = empresa.Imprimir("Inventarios", "ObtenerBitacoraCostoPromedioGloal", 1, 1, null, "", "20251201", "20251231");
+            Assert.Contains("A1\nTORNILLO\n15/12/2025\n12.00\n5.00\n6.25\nSUPERVISOR\n16/12/2025", impresion);
+            Assert.Equal("{success:false}", empresa.Llamar("Inventarios", "ObtenerBitacoraCostoPromedioGloal", 1, 1, null, "", "20251101", "20251130"));
+        }
     }
 }

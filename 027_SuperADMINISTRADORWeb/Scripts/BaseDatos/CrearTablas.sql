@@ -9259,3 +9259,20 @@ CREATE TABLE [dbo].[tblEstatusProduccion] (
     [descripcion] [varchar](max) NULL
 )
 GO
+-- #28 (p28): the log of the global average cost applied by company (ArticuloCosteoDAO.18/.19; Inventarios/ObtenerBitacoraCostoPromedioGloal)
+CREATE TABLE [dbo].[tblBitacoraPromedioGlobalPorEmpresa] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuentaInventario] [int] NOT NULL,
+    [fechaAfectada] [datetime] NULL,
+    [articulo] [varchar](50) NULL,
+    [categorias] [varchar](max) NULL,
+    [sucursalesaExcluir] [varchar](max) NULL,
+    [idUsuario] [int] NOT NULL,
+    [promedioGlobalGenerado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechadeAplicacion] [datetime] NULL,
+    [costoPromedioActual] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [existenciaSucursal] [decimal](18, 6) NULL
+)
+GO
