@@ -1616,5 +1616,18 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("A1\nTORNILLO\n15/12/2025\n12.00\n5.00\n6.25\nSUPERVISOR\n16/12/2025", impresion);
             Assert.Equal("{success:false}", empresa.Llamar("Inventarios", "ObtenerBitacoraCostoPromedioGloal", 1, 1, null, "", "20251101", "20251130"));
         }
+
+        /// <summary>The post-production's supplies (015 PopupInsumosPostProduccion): their save stops at the licence check
+        /// and keeps nothing, so a supply (A2, raw material) goes in by SQL as it would be kept; the list reads it.</summary>
+        [Fact]
+        public void InsumosDePostProduccionSeListan()
+        {
+            Assert.Equal("", empresa.Llamar("Produccion", "SaveProduccionInsumosSL", "[{\"Id\":0,\"Clave\":1,\"Nombre\":\"TUERCA\",\"ArticuloServicio\":{\"Id\":2},\"TipoProductoProduccion\":2}]"));
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblProduccionInsumos"));
+            empresa.Ejecutar("insert into tblProduccionInsumos (idArticulo, clave, nombre, orden, idCuentaInventario, tipoProductoProduccion) values (2, 1, 'TUERCA', 1, 1, 2)");
+            string lista = empresa.Llamar("Produccion", "ObtenerListaProduccionInsumos");
+            Assert.Contains("\"TipoProductoProduccion\":2", lista);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", lista);
+        }
     }
 }

@@ -9276,3 +9276,15 @@ CREATE TABLE [dbo].[tblBitacoraPromedioGlobalPorEmpresa] (
     [existenciaSucursal] [decimal](18, 6) NULL
 )
 GO
+-- #28 (p28): the articles post-production uses as supplies, raw material or products (ProduccionInsumos; Produccion/SaveProduccionInsumosSL)
+CREATE TABLE [dbo].[tblProduccionInsumos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idCuentaInventario] [int] NULL,
+    [tipoProductoProduccion] [int] NOT NULL DEFAULT 0
+)
+GO
