@@ -9288,3 +9288,15 @@ CREATE TABLE [dbo].[tblProduccionInsumos] (
     [tipoProductoProduccion] [int] NOT NULL DEFAULT 0
 )
 GO
+-- #28 (p28): lots set aside for post-production components in process (LotesMovimientosDetalleEnProceso; ServiciosPostProduccionComponentesDetalle, ServiciosProduccionUnitaria)
+CREATE TABLE [dbo].[tblLotesMovimientosDetalleEnProceso] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idLote] [bigint] NULL,
+    [idMovimientoCompraDetalle] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [idMovimientoInventarioFisicoDetalle] [bigint] NULL,
+    [idProduccionComponentesDetalle] [int] NULL,
+    [fecha] [datetime] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
