@@ -1629,5 +1629,29 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"TipoProductoProduccion\":2", lista);
             Assert.Contains("\"Nombre\":\"TUERCA\"", lista);
         }
+        /// <summary>Puts in the sales (document type clave 10) of A1 at branch 1: 10, 20 and 30 in January to March 2025.</summary>
+        private void VentasDeA1PorMes()
+        {
+            empresa.Ejecutar("if not exists (select 1 from tblTiposDocumentos where clave = 10) insert into tblTiposDocumentos (clave, nombre) values (10, 'RECIBO DE SERVICIO')");
+            for (int mes = 1; mes <= 3; mes++)
+            {
+                empresa.Ejecutar("insert into tblDocumentosVentasEmitidos (folio, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select " + (9000 + mes) + ", id, 1, 1, '20250" + mes + "01' from tblTiposDocumentos where clave = 10",
+                                 "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, cantidad1) select v.id, a.id, " + (10 * mes) + " from tblDocumentosVentasEmitidos v, tblArticulos a where v.folio = " + (9000 + mes) + " and a.clave = 'A1'");
+            }
+        }
+
+        /// <summary>The demand calculation of one article (015 TabladeProyeccionesVentas) for April 2025: X 1..3, average 20, and
+        /// the trend (10 a month) times January's seasonal factor 0.5 for January 2026, 65.</summary>
+        [Fact]
+        public void CalculosyProyeccionesPorProductoDeLasVentas()
+        {
+            VentasDeA1PorMes();
+            string lista = empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 4, "A1", false, false);
+            Assert.Contains("\"RegistroX\":3", lista);
+            Assert.Contains("\"PedidosDemandaY\":30", lista);
+            Assert.Contains("\"Promedio\":20", lista);
+            Assert.Contains("\"ProyeccionEstacionalMes\":65", lista);
+            Assert.Equal("[]", empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 1, "A1", false, false));
+        }
     }
 }
