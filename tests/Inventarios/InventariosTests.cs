@@ -1629,14 +1629,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"TipoProductoProduccion\":2", lista);
             Assert.Contains("\"Nombre\":\"TUERCA\"", lista);
         }
-        /// <summary>Puts in the sales (document type clave 10) of A1 at branch 1: 10, 20 and 30 in January to March 2025.</summary>
-        private void VentasDeA1PorMes()
+        /// <summary>Puts in the sales (document type clave 10) of the article at branch 1: 10, 20 and 30 in January to March 2025.</summary>
+        private void VentasPorMes(string clave, int folios)
         {
             empresa.Ejecutar("if not exists (select 1 from tblTiposDocumentos where clave = 10) insert into tblTiposDocumentos (clave, nombre) values (10, 'RECIBO DE SERVICIO')");
             for (int mes = 1; mes <= 3; mes++)
             {
-                empresa.Ejecutar("insert into tblDocumentosVentasEmitidos (folio, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select " + (9000 + mes) + ", id, 1, 1, '20250" + mes + "01' from tblTiposDocumentos where clave = 10",
-                                 "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, cantidad1) select v.id, a.id, " + (10 * mes) + " from tblDocumentosVentasEmitidos v, tblArticulos a where v.folio = " + (9000 + mes) + " and a.clave = 'A1'");
+                empresa.Ejecutar("insert into tblDocumentosVentasEmitidos (folio, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select " + (folios + mes) + ", id, 1, 1, '20250" + mes + "01' from tblTiposDocumentos where clave = 10",
+                                 "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, cantidad1) select v.id, a.id, " + (10 * mes) + " from tblDocumentosVentasEmitidos v, tblArticulos a where v.folio = " + (folios + mes) + " and a.clave = '" + clave + "'");
             }
         }
 
@@ -1645,13 +1645,28 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         [Fact]
         public void CalculosyProyeccionesPorProductoDeLasVentas()
         {
-            VentasDeA1PorMes();
+            VentasPorMes("A1", 9000);
             string lista = empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 4, "A1", false, false);
             Assert.Contains("\"RegistroX\":3", lista);
             Assert.Contains("\"PedidosDemandaY\":30", lista);
             Assert.Contains("\"Promedio\":20", lista);
             Assert.Contains("\"ProyeccionEstacionalMes\":65", lista);
             Assert.Equal("[]", empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 1, "A1", false, false));
+        }
+
+        /// <summary>The allocation by forecast (015 AsignacionPorPronosticos) for April 2025: AP1 sells 20 a month at branch 1, which
+        /// holds 5, and branch 2 holds 12 it does not sell, so branch 1 lacks 15 and is given the 12; the transfer list is made.</summary>
+        [Fact]
+        public void AsignacionPorPronosticoRepartaElSobrante()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('AP1', 'ARANDELA', 1, 1, 1, 1)",
+                             "insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, identificador, fechaRegistro, cantidadOriginal, cantidadEnEntradas, saldo) " +
+                             "select 1, s, 1, id, 90 + s, 'LP', '20250301', q, q, q from tblArticulos, (select 1 s, 5 q union select 2, 12) x where clave = 'AP1'");
+            VentasPorMes("AP1", 9100);
+            string lista = empresa.Llamar("Ventas", "ObtenerAsignacionPorModeloyPronostico", "1", "1", 0, 2025, 4, "AP1", false, false, false, false, false);
+            Assert.Contains("\"Faltante\":15", lista);
+            Assert.Contains("\"AsignadoReal\":12", lista);
+            Assert.Equal("{success:true,message:''}", empresa.Llamar("Ventas", "GenerarSolicitudesdeTraspasosPorAsignacion", "1", "", 0, 2025, 4, "", false, false, true, true, false, 1, false));
         }
     }
 }

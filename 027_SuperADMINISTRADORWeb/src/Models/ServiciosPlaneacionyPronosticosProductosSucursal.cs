@@ -48,7 +48,7 @@ namespace SuperADMINISTRADOR.Web.Models
         internal static List<PlaneacionyPronosticosProductosSucursal> Calcular(string idEmpresa, string idSucursal, int numPeriodo, string articulo, int anioP, int mesP)
         {
             DateTime fin = anioP > 0 && mesP > 0 ? new DateTime(anioP, mesP, 1) : new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            DataTable tabla = VentasMensuales(idEmpresa, idSucursal, articulo, fin.AddMonths(-12), fin);
+            DataTable tabla = VentasMensuales(idEmpresa, idSucursal, articulo, fin.AddMonths(-12), fin, !string.IsNullOrEmpty(idSucursal));
             List<PlaneacionyPronosticosProductosSucursal> lista = new List<PlaneacionyPronosticosProductosSucursal>();
             foreach (IGrouping<string, DataRow> grupo in tabla.Rows.Cast<DataRow>().GroupBy(r => r["idSucursal"] + "|" + r["idArticulo"]))
             {
@@ -102,10 +102,10 @@ namespace SuperADMINISTRADOR.Web.Models
             return lista;
         }
 
-        /// <summary>Quantity sold per company, branch (0 when all are summed), article, year and month, from desde up to before hasta.</summary>
-        internal static DataTable VentasMensuales(string idEmpresa, string idSucursal, string articulo, DateTime desde, DateTime hasta)
+        /// <summary>Quantity sold per company, branch (0 when all are summed), article, year and month, from desde up to before hasta;
+        /// only at idSucursal when it is given.</summary>
+        internal static DataTable VentasMensuales(string idEmpresa, string idSucursal, string articulo, DateTime desde, DateTime hasta, bool porSucursal)
         {
-            bool porSucursal = !string.IsNullOrEmpty(idSucursal);
             string sql = "select ven.idEmpresa, " + (porSucursal ? "ven.idSucursal" : "0") + " as idSucursal, art.id as idArticulo, art.clave, art.nombre, "
                 + "YEAR(ven.fechaEmision) as anio, MONTH(ven.fechaEmision) as mes, SUM(ved.cantidad1) as cantidad "
                 + "from tblDocumentosVentasEmitidos ven "
@@ -113,7 +113,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 + "inner join tblArticulos art on art.id = ved.idArticulo "
                 + "inner join tblTiposDocumentos tdv on tdv.id = ven.idDocumentoVenta "
                 + "where tdv.clave = 10 and ven.fechaCancelacion is null and ven.idEmpresa = @empresa "
-                + (porSucursal ? "and ven.idSucursal = @sucursal " : "") + (string.IsNullOrEmpty(articulo) ? "" : "and art.clave = @articulo ")
+                + (string.IsNullOrEmpty(idSucursal) ? "" : "and ven.idSucursal = @sucursal ") + (string.IsNullOrEmpty(articulo) ? "" : "and art.clave = @articulo ")
                 + "and ven.fechaEmision >= @desde and ven.fechaEmision < @hasta "
                 + "group by ven.idEmpresa, " + (porSucursal ? "ven.idSucursal, " : "") + "art.id, art.clave, art.nombre, YEAR(ven.fechaEmision), MONTH(ven.fechaEmision) "
                 + "order by " + (porSucursal ? "ven.idSucursal, " : "") + "art.clave, YEAR(ven.fechaEmision), MONTH(ven.fechaEmision)";
@@ -121,7 +121,7 @@ namespace SuperADMINISTRADOR.Web.Models
             using (SqlCommand comando = new SqlCommand(sql, transaccion.Connection, transaccion))
             {
                 comando.Parameters.AddWithValue("@empresa", Convert.ToInt32(idEmpresa));
-                if (porSucursal) comando.Parameters.AddWithValue("@sucursal", Convert.ToInt32(idSucursal));
+                if (!string.IsNullOrEmpty(idSucursal)) comando.Parameters.AddWithValue("@sucursal", Convert.ToInt32(idSucursal));
                 if (!string.IsNullOrEmpty(articulo)) comando.Parameters.AddWithValue("@articulo", articulo.Trim());
                 comando.Parameters.AddWithValue("@desde", desde);
                 comando.Parameters.AddWithValue("@hasta", hasta);
