@@ -49,6 +49,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
                 "</configuration>\n");
             aplicacion.EnlazarCarpetaAplicacion("Scripts");
+            aplicacion.EnlazarCarpetaAplicacion("Reports");
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));
             aplicacion.Dato("servidor", servidor);
             aplicacion.Dato("nombre", nombre);
@@ -286,6 +287,11 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             empresa.Ejecutar("update tblArticulos set alta = '20240101' where id = 2");
             Assert.Equal("0|0", empresa.Llamar("Inventarios", "GrabarArtMovil", 2, 1, 1, "A2", "TUERCA", "TCA", "750100", "P-9", "PASILLO 4", 1));
             Assert.Equal("PASILLO 4|750100|P-9", empresa.Escalar("select localizacion + '|' + codigosExtras + '|' + codigoEspecialProveedor from tblArticulos where id = 2"));
+            // The mobile app finds it by key with what it saved; an unknown key gives an empty article.
+            string movil = empresa.Llamar("Inventarios", "BuscarArticuloParaMovilSL", "A2", 1, 1, false, false);
+            Assert.Contains("\"Localizacion\":\"PASILLO 4\"", movil);
+            Assert.Contains("\"CodigoEspecialProveedor\":\"P-9\"", movil);
+            Assert.Contains("\"Id\":0,", empresa.Llamar("Inventarios", "BuscarArticuloParaMovilSL", "NO-EXISTE", 1, 1, false, false));
         }
 
         /// <summary>The new articles' predefined values of the branch: none at first, saved, read back and changed.</summary>
@@ -929,6 +935,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string orden = empresa.Imprimir("Produccion", "GenerarImpresiondeOrdendeProduccionUnitaria", encontrada);
             Assert.Contains("Folio:\n7\nFecha:\n17/06/2024\nOrden de Producción:\nOP\n12\nProducto:\nA1\nTORNILLO\nCantidad:\n4.00", orden);
             Assert.Contains("A2\nTUERCA\n3.00\n12.00\n2.50\n30.00\nA1\nTORNILLO\n0.50\n2.00\n5.00\n10.00\nTotal:\n40.00", orden);
+            // The verifier of the month's productions (015 VerificadordeProduccionUnitariaLista), all states, by folio; it
+            // reads whether the user's profile may see costs.
+            if (Convert.ToInt32(empresa.Escalar("select count(*) from tblPerfiles where clave = 9")) == 0)
+                empresa.Ejecutar("insert into tblPerfiles (clave, nombre, accesoWeb, noUsarCosto) values (9, 'PRODUCCION', 0, 0)",
+                                 "update tblUsuarios set idPerfil = (select id from tblPerfiles where clave = 9) where id = 1");
+            string resumen = empresa.Imprimir("Produccion", "GenerarImpresiondeVerificadordeProduccionUnitariaResumen",
+                "VERIFICADOR PU|01/06/2024|30/06/2024|||||||||2|2|1|1|False|False|False|True|||||||||0");
+            Assert.Contains("17/06/2024\n7\n17/06/2024\nA1\n4.00\n10.00\n40.00", resumen);
             // Its cost calculation loads it by id and stops at the code's own check of the settings (no concept for the
             // automatic exits of materials is configured here).
             int idOrden = Convert.ToInt32(empresa.Escalar("select id from tblProduccionUnitaria where folio = 7"));
@@ -1430,6 +1444,229 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         {
             Assert.Equal("", empresa.Llamar("Inventarios", "ObtenerComprasyVentasNoProcesadas"));
             Assert.Equal("", empresa.Llamar("Inventarios", "ProcesarComprasyVentasNoProcesadas", " "));
+        }
+
+        /// <summary>A work order (015 OrdenesDeTrabajo) of two pieces of equipment: its settings kept, its catalogues and the
+        /// order saved through the generic save, found by folio, printed in the shipped format, the piece due for service
+        /// within the settings' days listed, and once finished on the board no longer listed.</summary>
+        [Fact]
+        public void OrdenDeTrabajoSeGuardaEncuentraEImprime()
+        {
+            Func<string, string, string> grabar = (tipo, json) => empresa.Llamar("Config", "GrabarEntidad", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(json)), tipo);
+            Func<int, string> fecha = dias => "\"\\/Date(" + (long)(DateTime.Today.AddDays(dias).ToUniversalTime() - new DateTime(1970, 1, 1)).TotalMilliseconds + ")\\/\"";
+            Assert.Equal("", empresa.Llamar("Produccion", "GuardarConfiguracionOrdenTrabajo", "OrdenTrabajo", 30, "ORIGINAL,COPIA", 6, "VerificadorOrdenesTrabajo", 1, 1, 1, "A", "SERVICIO", 1, 1, 1, "B"));
+            Assert.Contains("\"NumeroDias\":30", empresa.Llamar("Produccion", "ObtenerConfiguracionOrdenTrabajo"));
+            empresa.Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (71, 'LABORATORIO PESAS', 1, 1)");
+            int cliente = Convert.ToInt32(empresa.Escalar("select id from tblClientes where clave = 71"));
+            Assert.StartsWith("true|", grabar("Tecnico", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"JUAN TECNICO\"}"));
+            Assert.StartsWith("true|", grabar("Calibracion", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"CERTIFICADA\"}"));
+            Assert.StartsWith("true|", grabar("TipoServicioOrdenTrabajo", "{\"Id\":0,\"Clave\":1,\"Nombre\":\"MANTENIMIENTO\",\"ClaveArticulo\":\"S1\"}"));
+            Assert.Equal("1", empresa.Llamar("Produccion", "BuscarFolioOrdenTrabajo", 1, 1));
+            string linea = "{{\"Id\":0,\"Equipo\":\"{0}\",\"Marca\":\"TORREY\",\"Modelo\":\"L-EQ\",\"NumeroSerie\":\"S-{0}\",\"Problema\":\"NO PESA\",\"Tecnico\":{{\"Id\":1}},\"FechaEntrega\":{1},\"FechaSiguienteServicio\":{2}}}";
+            string orden = "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Folio\":1,\"Cliente\":{\"Id\":" + cliente + "},\"Fecha\":" + fecha(0) +
+                ",\"Calibracion\":{\"Id\":1},\"TipoServicio\":{\"Id\":1},\"Cotizar\":true,\"Detalle\":[" +
+                string.Format(linea, "BASCULA", fecha(2), fecha(10)) + "," + string.Format(linea, "BALANZA", fecha(2), fecha(90)) + "]}";
+            Assert.StartsWith("true|", grabar("OrdenDeTrabajo", orden));
+            string encontrada = empresa.Llamar("Produccion", "BuscarOTporFolio", 1, 1, 1L);
+            Assert.Contains("\"Equipo\":\"BASCULA\"", encontrada);
+            Assert.Contains("\"Equipo\":\"BALANZA\"", encontrada);
+            Assert.Equal("", empresa.Llamar("Produccion", "BuscarOTporFolio", 1, 1, 2L));
+            int id = Convert.ToInt32(empresa.Escalar("select id from tblOrdenesDeTrabajo where folio = 1"));
+
+            string impresa = empresa.Llamar("Produccion", "ImprimirOrdenTrabajo", id);
+            string pdf = Regex.Match(impresa, "message:'(.*)'").Groups[1].Value;
+            Assert.StartsWith("{success:true", impresa);
+            string texto = string.Join("\n", TextoPdf.Textos(File.ReadAllBytes(Path.Combine(empresa.Carpeta, pdf))));
+            Assert.Contains("LABORATORIO PESAS", texto);
+            Assert.Contains("BASCULA\nTORREY\nL-EQ\nS-BASCULA\nNO PESA\nJUAN TECNICO", texto);
+            Assert.Contains("COPIA", texto);
+            string verificador = empresa.Llamar("Produccion", "VerificadorOrdenesTrabajo", "VERIFICADOR OT", "", "", "", "", "", "", "");
+            texto = string.Join("\n", TextoPdf.Textos(File.ReadAllBytes(Path.Combine(empresa.Carpeta, Regex.Match(verificador, "message:'(.*)'").Groups[1].Value))));
+            Assert.Contains("LABORATORIO PESAS\nBALANZA\nJUAN TECNICO\nMANTENIMIENTO", texto);
+
+            string proximos = empresa.Llamar("Produccion", "ObtenerOrdenesProximoServicio", "", true);
+            Assert.Contains("\"Equipo\":\"BASCULA\"", proximos);
+            Assert.DoesNotContain("BALANZA", proximos);
+            int detalle = Convert.ToInt32(empresa.Escalar("select id from tblOrdenesTrabajoDetalle where equipo = 'BASCULA'"));
+            empresa.Llamar("Produccion", "TerminarOrdenDeTrabajo", detalle);
+            Assert.DoesNotContain("BASCULA", empresa.Llamar("Produccion", "ObtenerOrdenesProximoServicio", "", true));
+        }
+
+        /// <summary>The indirect costs (015 CapturadeMovimientosdeCostosIndirectos): the screen's save stops at the licence
+        /// check, so two movements of cost ENERGIA (1000 of which 400 taken to cost, and 500) go in by SQL as it would write
+        /// them; found by company, branch and number, listed by cost, and the verifier prints each with the running balance.</summary>
+        [Fact]
+        public void MovimientosDeCostosIndirectosSeEncuentranEImprimen()
+        {
+            string json = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"Id\":0,\"Clave\":1,\"Importe\":1000}"));
+            Assert.StartsWith("false|", empresa.Llamar("Config", "GrabarEntidad", json, "CostoDirectosIndirectosMovimientoDetalle"));
+            empresa.Ejecutar("insert into tblCostoDirectoIndirecto (clave, tipoCosto, nombre, descripcion) values (1, 2, 'ENERGIA', 'LUZ DE LA PLANTA')",
+                             "insert into tblTipoProductoTerminado (clave, nombre) values (1, 'BLOQUE')",
+                             "insert into tblUbicacionProductoTerminado (clave, nombre, idCuentaInventario) values (1, 'PATIO', 1)",
+                             "insert into tblCostoDirectosIndirectosMovimientoDetalle (idEmpresa, idSucursal, fecha, clave, idCostoDirectoIndirecto, importe, importeACosto, idTipoProducto, idUbicacionProductoTerminado, descripcionGasto) " +
+                             "select 1, 1, '20240905', n, c.id, i, a, t.id, u.id, g from tblCostoDirectoIndirecto c, tblTipoProductoTerminado t, tblUbicacionProductoTerminado u, " +
+                             "(select 1 n, 1000 i, 400 a, 'RECIBO AGOSTO' g union all select 2, 500, 0, 'RECIBO SEPTIEMBRE') x");
+            string encontrado = empresa.Llamar("Produccion", "ObtenerMovimientoCostoIndirectoPorPropiedades", 1, 1, "2024-09-05", 2);
+            Assert.Contains("\"DescripcionGasto\":\"RECIBO SEPTIEMBRE\"", encontrado);
+            Assert.Contains("\"Nombre\":\"PATIO\"", encontrado);
+            Assert.Equal("Movimiento de Costo Indirecto no encontrado", empresa.Llamar("Produccion", "ObtenerMovimientoCostoIndirectoPorPropiedades", 1, 1, "2024-09-05", 3));
+            int costo = Convert.ToInt32(empresa.Escalar("select id from tblCostoDirectoIndirecto where clave = 1"));
+            Assert.Equal(2, Regex.Matches(empresa.Llamar("Produccion", "BuscarMovimientoCostoIndirectoDirectoPorEmpresaSucursal", 1, 1, costo), "\"DescripcionGasto\"").Count);
+
+            string impresion = empresa.Imprimir("Produccion", "GenerarImpresiondeVerificadordeCostosIndirectos",
+                "VERIFICADOR DE MOVIMIENTOS DE COSTOS INDIRECTOS|01/09/2024|30/09/2024|||||||||2|2|1|1|False|False|False|True|False");
+            Assert.Contains("ENERGIA\n1\n05/09/2024\nRECIBO AGOSTO\n1,000.00\n400.00\n600.00", impresion);
+            Assert.Contains("ENERGIA\n2\n05/09/2024\nRECIBO SEPTIEMBRE\n500.00\n0.00\n1,100.00", impresion);
+        }
+
+        /// <summary>The daily capture of a certification audit (015 AuditoriasEspecialesParaCertificacion) of an earlier
+        /// day: its line of article AU1 (class 1, an article) with the cause of its difference (the catalogue's save stops at the licence check, so the
+        /// cause, the count and its line go in by SQL); a day with none answers an empty count.</summary>
+        [Fact]
+        public void CapturaDeAuditoriaMuestraLaCausaDeLaDiferencia()
+        {
+            string json = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"Id\":0,\"Clave\":4,\"Nombre\":\"MERMA\"}"));
+            Assert.StartsWith("false|", empresa.Llamar("Config", "GrabarEntidad", json, "CausadeDiferencia"));
+            empresa.Ejecutar("insert into tblCausadeDiferencia (clave, nombre) values (4, 'MERMA')",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idClase) select 'AU1', 'ARANDELA', 1, 1, 1, 1, id from tblClasesArticulo where clave = 1",
+                             "insert into tblMovimientosInventarioFisicoAuditoria (idEmpresa, idSucursal, idCuentaInventario, fecha, hora, anio, mes, observaciones, seHizoCaptura) values (1, 1, 1, '20240315', '20240315 10:00', 2024, 3, 'AUDITORIA MARZO', 1)",
+                             "insert into tblMovimientosInventarioFisicoDetalleAuditoria (idMovimientoFisicoAuditoria, idArticuloServicio, idConceptoEntradaSalida, idCausadeDiferencia, idPersona, orden, existenciaSistema, nombreUnidad, conteoFisico, diferencia, fecha, hora) " +
+                             "select m.id, a.id, 1, c.id, 1, 1, 10, 'PZA', 8, -2, '20240315', '20240315 10:05' from tblMovimientosInventarioFisicoAuditoria m, tblArticulos a, tblCausadeDiferencia c where m.observaciones = 'AUDITORIA MARZO' and a.clave = 'AU1'");
+            string captura = empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaEspecialParaCertificacion", 1, 1, 1, "20240315");
+            Assert.Contains("\"Clave\":4,", captura);
+            Assert.Contains("\"Nombre\":\"MERMA\"", captura);
+            Assert.Contains("\"Diferencia\":-2", captura);
+            Assert.DoesNotContain("MERMA", empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaEspecialParaCertificacion", 1, 1, 1, "20240316"));
+        }
+
+        /// <summary>A post-production capture applied to stock (015 CapturadePostProduccion): 6 of raw material PPM (10 in
+        /// stock at 4) make 4 PPT, so PPM drops to 4 and PPT enters 4 at the components' cost (24 / 4 = 6); applying it again,
+        /// or a capture that uses more PPM than there is, is refused with its reason; the management summary shows PPT's stock and
+        /// cost; undone, the stock is back.</summary>
+        [Fact]
+        public void PostProduccionSeAplicaYDesaplica()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('PPM', 'CEMENTO', 1, 1, 1, 1)",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('PPT', 'BLOCK', 1, 1, 1, 1)",
+                             "insert into tblProduccionTurnos (clave, nombre) values (21, 'MIXTO')");
+            Func<string, long> articulo = clave => Convert.ToInt64(empresa.Escalar("select id from tblArticulos where clave = '" + clave + "'"));
+            Assert.StartsWith("{success:true", Guardar("2025-10-01", 51, Linea((int)articulo("PPM"), 1, 10, 4)));
+            Func<int, decimal, int> captura = (folio, consumo) =>
+            {
+                empresa.Ejecutar("insert into tblPostProduccion (idEmpresa, idSucursal, fecha, hora, folio, turno, idConceptoESEntradas, idConceptoESSalidas, aplicada) select 1, 1, '20251002', '20251002 09:00', " + folio + ", id, 1, 2, 0 from tblProduccionTurnos where clave = 21",
+                                 "insert into tblPostProduccionDetalle (idPostProduccion, idArticulo, idCuentaInventario, cantidad) select p.id, a.id, 1, 4 from tblPostProduccion p, tblArticulos a where p.fecha = '20251002' and p.folio = " + folio + " and a.clave = 'PPT'",
+                                 "insert into tblPostProduccionComponentesDetalle (idPostProduccion, idArticulo, idCuentaInventario, cantidad) select p.id, a.id, 1, " + consumo + " from tblPostProduccion p, tblArticulos a where p.fecha = '20251002' and p.folio = " + folio + " and a.clave = 'PPM'");
+                return Convert.ToInt32(empresa.Escalar("select id from tblPostProduccion where fecha = '20251002' and folio = " + folio));
+            };
+            Func<string, decimal> existencia = clave => decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 1, false, articulo(clave)));
+            int id = captura(1, 6);
+            Assert.Contains("\"Aplicada\":true", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", id));
+            Assert.Equal(4m, existencia("PPM"));
+            Assert.Equal(4m, existencia("PPT"));
+            Assert.Equal(6m, empresa.Escalar("select costoUnitario from tblPostProduccionDetalle where idPostProduccion = " + id));
+            Assert.Equal("Error La Producción ya esta Aplicada.", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", id));
+            Assert.Equal("Error Articulos sin existencia suficiente: PPM (Existencia: 4, Salida: 20)", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", captura(2, 20)));
+            // The management summary (015 FotografiaEmpresa) of PPT at the date: its plain stock at the cost it entered.
+            string resumen = empresa.Llamar("Produccion", "ObtenerListaInventarioProduccionParaResumenDireccion",
+                "1|1|20251002|[{\"Articulo\":{\"Id\":" + articulo("PPT") + "},\"CuentadeInventario\":{\"Id\":1}}]");
+            Assert.Contains("\"ArticuloClave\":\"PPT\"", resumen);
+            Assert.Contains("\"CantidadUnidadUno\":4", resumen);
+            Assert.Contains("\"ImporteCostoUM1\":24", resumen);
+            Assert.Contains("\"NombreParametro\":\"Existencias\"", resumen);
+
+            Assert.Contains("\"Aplicada\":false", empresa.Llamar("Produccion", "DesAplicarPostProduccion", id));
+            Assert.Equal(10m, existencia("PPM"));
+            Assert.Equal(0m, existencia("PPT"));
+        }
+
+        /// <summary>The stock kardex by supplier (015 RegenerarMovimientosdeInventariosKardex, ConsultasEspecialesProduccion): an
+        /// entry of 8 KP1 and an exit of 3; its regeneration stops at the licence check that its save makes, so the two rows
+        /// it would write (the entry with 8, the exit taking 3 from it, 5 left) go in by SQL; the entries with stock and the
+        /// kardex's print show them.</summary>
+        [Fact]
+        public void KardexPorProveedorSeRegeneraEImprime()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('KP1', 'VARILLA', 1, 1, 1, 1)");
+            long kp1 = Convert.ToInt64(empresa.Escalar("select id from tblArticulos where clave = 'KP1'"));
+            Assert.StartsWith("{success:true", Guardar("2025-11-03", 61, Linea((int)kp1, 1, 8, 3)));
+            Assert.StartsWith("{success:true", Guardar("2025-11-04", 62, Linea((int)kp1, 2, 3, 3)));
+            Assert.StartsWith("{success:false,message:'La empresa no cue", empresa.Llamar("Inventarios", "RegenerarKardexdeProveedorDesdeMID", "20251101|20251130|1|1|1|"));
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblKardexProveedor"));
+            empresa.Ejecutar("insert into tblKardexProveedor (idEmpresa, idSucursal, idCuentaInventario, idArticulo, idMovimientoInventarioDetalle, fecha, cantidadEntrada, existencia) " +
+                             "select 1, 1, 1, idArticuloServicio, id, fecha, cantidadVenta, cantidadVenta from tblMovimientosInventariosDetalle where idArticuloServicio = " + kp1 + " and cargoAbono = 'C'",
+                             "insert into tblKardexProveedor (idEmpresa, idSucursal, idCuentaInventario, idArticulo, idMovimientoInventarioDetalle, fecha, cantidadSalida, existencia, idEntradaAfecta) " +
+                             "select 1, 1, 1, d.idArticuloServicio, d.id, d.fecha, d.cantidadVenta, 5, k.id from tblMovimientosInventariosDetalle d, tblKardexProveedor k where d.idArticuloServicio = " + kp1 + " and d.cargoAbono = 'A'");
+            string conSaldo = empresa.Llamar("Inventarios", "ObtenerListadeKardexEspecialporProveedorEntradasConSaldo", 1, 1, 1, kp1);
+            Assert.Contains("\"CantidadEntrada\":8", conSaldo);
+            string impresion = empresa.Imprimir("Inventarios", "GenerarImpresiondeKardexEspecialporProveedorCompra",
+                "KARDEX POR PROVEEDOR|20251101|20251130|1|1|1|||||||false|||||false|false||2|||True|True|1|1|1");
+            Assert.Contains("KP1", impresion);
+            Assert.Contains("VARILLA", impresion);
+        }
+
+        /// <summary>The log of the global average cost (015 CalculoyGeneraciondeTraspasosEnBaseAPronostico): a row as the
+        /// cost's application writes it (A1 at branch 1, 12 in stock, 5 before, 6.25 global) is read back for December and
+        /// printed; a month with none answers {success:false}.</summary>
+        [Fact]
+        public void BitacoraDelCostoPromedioGlobalSeImprime()
+        {
+            empresa.Ejecutar("INSERT INTO tblBitacoraPromedioGlobalPorEmpresa (idEmpresa,idCuentaInventario,fechaAfectada,articulo,categorias,sucursalesaExcluir,idUsuario,promedioGlobalGenerado,fechadeAplicacion,idSucursal, costoPromedioActual,existenciaSucursal) " +
+                             "VALUES (1, 1, '20251215 22:31:45', 'A1', '', '', 1, 6.25, '20251216', 1, 5, 12)");
+            string impresion = empresa.Imprimir("Inventarios", "ObtenerBitacoraCostoPromedioGloal", 1, 1, null, "", "20251201", "20251231");
+            Assert.Contains("A1\nTORNILLO\n15/12/2025\n12.00\n5.00\n6.25\nSUPERVISOR\n16/12/2025", impresion);
+            Assert.Equal("{success:false}", empresa.Llamar("Inventarios", "ObtenerBitacoraCostoPromedioGloal", 1, 1, null, "", "20251101", "20251130"));
+        }
+
+        /// <summary>The post-production's supplies (015 PopupInsumosPostProduccion): their save stops at the licence check
+        /// and keeps nothing, so a supply (A2, raw material) goes in by SQL as it would be kept; the list reads it.</summary>
+        [Fact]
+        public void InsumosDePostProduccionSeListan()
+        {
+            Assert.Equal("", empresa.Llamar("Produccion", "SaveProduccionInsumosSL", "[{\"Id\":0,\"Clave\":1,\"Nombre\":\"TUERCA\",\"ArticuloServicio\":{\"Id\":2},\"TipoProductoProduccion\":2}]"));
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblProduccionInsumos"));
+            empresa.Ejecutar("insert into tblProduccionInsumos (idArticulo, clave, nombre, orden, idCuentaInventario, tipoProductoProduccion) values (2, 1, 'TUERCA', 1, 1, 2)");
+            string lista = empresa.Llamar("Produccion", "ObtenerListaProduccionInsumos");
+            Assert.Contains("\"TipoProductoProduccion\":2", lista);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", lista);
+        }
+        /// <summary>Puts in the sales (document type clave 10) of the article at branch 1: 10, 20 and 30 in January to March 2025.</summary>
+        private void VentasPorMes(string clave, int folios)
+        {
+            empresa.Ejecutar("if not exists (select 1 from tblTiposDocumentos where clave = 10) insert into tblTiposDocumentos (clave, nombre) values (10, 'RECIBO DE SERVICIO')");
+            for (int mes = 1; mes <= 3; mes++)
+            {
+                empresa.Ejecutar("insert into tblDocumentosVentasEmitidos (folio, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision) select " + (folios + mes) + ", id, 1, 1, '20250" + mes + "01' from tblTiposDocumentos where clave = 10",
+                                 "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, cantidad1) select v.id, a.id, " + (10 * mes) + " from tblDocumentosVentasEmitidos v, tblArticulos a where v.folio = " + (folios + mes) + " and a.clave = '" + clave + "'");
+            }
+        }
+
+        /// <summary>The demand calculation of one article (015 TabladeProyeccionesVentas) for April 2025: X 1..3, average 20, and
+        /// the trend (10 a month) times January's seasonal factor 0.5 for January 2026, 65.</summary>
+        [Fact]
+        public void CalculosyProyeccionesPorProductoDeLasVentas()
+        {
+            VentasPorMes("A1", 9000);
+            string lista = empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 4, "A1", false, false);
+            Assert.Contains("\"RegistroX\":3", lista);
+            Assert.Contains("\"PedidosDemandaY\":30", lista);
+            Assert.Contains("\"Promedio\":20", lista);
+            Assert.Contains("\"ProyeccionEstacionalMes\":65", lista);
+            Assert.Equal("[]", empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 1, "A1", false, false));
+        }
+
+        /// <summary>The allocation by forecast (015 AsignacionPorPronosticos) for April 2025: AP1 sells 20 a month at branch 1, which
+        /// holds 5, and branch 2 holds 12 it does not sell, so branch 1 lacks 15 and is given the 12; the transfer list is made.</summary>
+        [Fact]
+        public void AsignacionPorPronosticoRepartaElSobrante()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('AP1', 'ARANDELA', 1, 1, 1, 1)",
+                             "insert into tblLotesdeInventario (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numero, identificador, fechaRegistro, cantidadOriginal, cantidadEnEntradas, saldo) " +
+                             "select 1, s, 1, id, 90 + s, 'LP', '20250301', q, q, q from tblArticulos, (select 1 s, 5 q union select 2, 12) x where clave = 'AP1'");
+            VentasPorMes("AP1", 9100);
+            string lista = empresa.Llamar("Ventas", "ObtenerAsignacionPorModeloyPronostico", "1", "1", 0, 2025, 4, "AP1", false, false, false, false, false);
+            Assert.Contains("\"Faltante\":15", lista);
+            Assert.Contains("\"AsignadoReal\":12", lista);
+            Assert.Equal("{success:true,message:''}", empresa.Llamar("Ventas", "GenerarSolicitudesdeTraspasosPorAsignacion", "1", "", 0, 2025, 4, "", false, false, true, true, false, 1, false));
         }
     }
 }

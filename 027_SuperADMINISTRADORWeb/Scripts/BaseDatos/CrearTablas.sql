@@ -4736,7 +4736,14 @@ CREATE TABLE [dbo].[tblPostProduccionDetalle] (
     [turno] [int] NULL,
     [trazabilidadDetalle] [varchar](250) NULL,
     [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idConceptoEntradaSalida] [int] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaCancelada] [datetime] NULL
 )
 GO
 CREATE TABLE [dbo].[tblPostProduccionComponentesDetalle] (
@@ -4745,7 +4752,13 @@ CREATE TABLE [dbo].[tblPostProduccionComponentesDetalle] (
     [idArticulo] [int] NULL,
     [idCuentaInventario] [int] NULL,
     [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
-    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0
+    [cantidadEquivalente] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idConceptoEntradaSalida] [int] NULL,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeCosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL,
+    [fechaCancelada] [datetime] NULL
 )
 GO
 -- #23 DIOT: the accounts' additional operation (3: VAT recovery, read by the DIOT), the suppliers' third-party
@@ -9977,5 +9990,204 @@ CREATE TABLE [dbo].[tblGenerarPolizaCatalogo] (
     [polizaDelDia] [bit] NOT NULL DEFAULT 0,
     [polizaDelEjercicio] [bit] NOT NULL DEFAULT 0,
     [opcional] [bit] NOT NULL DEFAULT 0
+)
+GO
+-- #28 (p28): work orders (OrdenDeTrabajo and its lines, settings, technicians, calibrations, service kinds; ProduccionController.4/.5, ServiciosOrdenDeTrabajo)
+CREATE TABLE [dbo].[tblOrdenesDeTrabajo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idCliente] [int] NULL,
+    [fecha] [datetime] NULL,
+    [idElaboradoPor] [int] NULL,
+    [idCalibracion] [int] NULL,
+    [idTipoServicio] [int] NULL,
+    [cotizar] [bit] NOT NULL DEFAULT 0,
+    [idOtraDireccion] [int] NULL,
+    [idRelacionadosDetalle] [varchar](max) NULL,
+    [facturado] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblOrdenesTrabajoDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idOrdenTrabajo] [int] NOT NULL,
+    [idRelacionadoDetalle] [varchar](max) NULL,
+    [trajoEquipo] [varchar](max) NULL,
+    [terminado] [bit] NOT NULL DEFAULT 0,
+    [idUsuarioTerminoTablero] [int] NOT NULL DEFAULT 0,
+    [terminadoEnTablero] [bit] NOT NULL DEFAULT 0,
+    [facturadoEn] [varchar](100) NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [facturado] [bit] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cargador] [bit] NOT NULL DEFAULT 0,
+    [fechaEntrega] [datetime] NULL,
+    [fechaSiguienteServicio] [datetime] NULL,
+    [estatus] [bit] NOT NULL DEFAULT 0,
+    [ordenesDeServicio] [varchar](max) NULL,
+    [idTecnico] [int] NULL,
+    [equipo] [varchar](250) NULL,
+    [marca] [varchar](250) NULL,
+    [modelo] [varchar](250) NULL,
+    [numeroSerie] [varchar](250) NULL,
+    [capacidad] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [problema] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblConfiguracionOrdenTrabajo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombreFormato] [varchar](250) NULL,
+    [nombreFormatoVerificador] [varchar](250) NULL,
+    [numeroDias] [int] NOT NULL DEFAULT 0,
+    [copias] [varchar](250) NULL,
+    [meses] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NOT NULL DEFAULT 0,
+    [idSucursal] [int] NOT NULL DEFAULT 0,
+    [tipoComprobante] [int] NOT NULL DEFAULT 0,
+    [serie] [varchar](50) NULL,
+    [nombreArticulo] [varchar](250) NULL,
+    [idEmpresa2] [int] NOT NULL DEFAULT 0,
+    [idSucursal2] [int] NOT NULL DEFAULT 0,
+    [tipoComprobante2] [int] NOT NULL DEFAULT 0,
+    [serie2] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTecnicos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCalibraciones] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoServicioOrdenTrabajo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [claveArticulo] [varchar](50) NULL
+)
+GO
+-- #28 (p28): direct and indirect production costs and their movements, kinds and places of finished product (CostoDirectosIndirectosMovimientoDetalleDAO, ProduccionUnitariaDAO)
+CREATE TABLE [dbo].[tblCostoDirectoIndirecto] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [tipoCosto] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idUnidadMedida] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblTipoProductoTerminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblUbicacionProductoTerminado] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL,
+    [idCuentaInventario] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblCostoDirectosIndirectosMovimientoDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [fecha] [datetime] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idCostoDirectoIndirecto] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idBanco] [int] NULL,
+    [numerodeCheque] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeACosto] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [recibioPago] [varchar](250) NULL,
+    [idTipoProducto] [int] NULL,
+    [idUbicacionProductoTerminado] [int] NULL,
+    [unidadesEstimadas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descripcionGasto] [varchar](max) NULL
+)
+GO
+-- #28 (p28): causes of a difference in an audit count (CausadeDiferencia; ServiciosMovimientosInventarioFisicoAuditoria)
+CREATE TABLE [dbo].[tblCausadeDiferencia] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #28 (p28): the stock kardex by supplier (KardexProveedor; ServiciosMovimientoInventario.22/.23/.25/.26)
+CREATE TABLE [dbo].[tblKardexProveedor] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuentaInventario] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idArticulo] [int] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [fecha] [datetime] NULL,
+    [fechaCancelado] [datetime] NULL,
+    [cantidadEntrada] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadSalida] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [existencia] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idEntradaAfecta] [bigint] NULL
+)
+GO
+-- #28 (p28): the states of a unit production (EstatusProduccion; ProduccionUnitariaDAO, ServiciosProduccionUnitaria)
+CREATE TABLE [dbo].[tblEstatusProduccion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [descripcion] [varchar](max) NULL
+)
+GO
+-- #28 (p28): the log of the global average cost applied by company (ArticuloCosteoDAO.18/.19; Inventarios/ObtenerBitacoraCostoPromedioGloal)
+CREATE TABLE [dbo].[tblBitacoraPromedioGlobalPorEmpresa] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCuentaInventario] [int] NOT NULL,
+    [fechaAfectada] [datetime] NULL,
+    [articulo] [varchar](50) NULL,
+    [categorias] [varchar](max) NULL,
+    [sucursalesaExcluir] [varchar](max) NULL,
+    [idUsuario] [int] NOT NULL,
+    [promedioGlobalGenerado] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechadeAplicacion] [datetime] NULL,
+    [costoPromedioActual] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [existenciaSucursal] [decimal](18, 6) NULL
+)
+GO
+-- #28 (p28): the articles post-production uses as supplies, raw material or products (ProduccionInsumos; Produccion/SaveProduccionInsumosSL)
+CREATE TABLE [dbo].[tblProduccionInsumos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idArticulo] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [observaciones] [varchar](max) NULL,
+    [orden] [int] NOT NULL DEFAULT 0,
+    [idCuentaInventario] [int] NULL,
+    [tipoProductoProduccion] [int] NOT NULL DEFAULT 0
+)
+GO
+-- #28 (p28): lots set aside for post-production components in process (LotesMovimientosDetalleEnProceso; ServiciosPostProduccionComponentesDetalle, ServiciosProduccionUnitaria)
+CREATE TABLE [dbo].[tblLotesMovimientosDetalleEnProceso] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idLote] [bigint] NULL,
+    [idMovimientoCompraDetalle] [bigint] NULL,
+    [idMovimientoInventarioDetalle] [bigint] NULL,
+    [idMovimientoInventarioFisicoDetalle] [bigint] NULL,
+    [idProduccionComponentesDetalle] [int] NULL,
+    [fecha] [datetime] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0
 )
 GO
