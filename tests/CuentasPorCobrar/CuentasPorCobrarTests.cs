@@ -247,12 +247,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             aplicacion.Ejecutar(ClientesConVendedor);
 
             string[] r = (string[])aplicacion.Dato("respuestas");
-            Assert.Equal(new[] { "{success:true}" }, r);
-            Assert.Equal("NTE1001|1", Consultar("select codigoRutaVenta, clave from tblClientes"));
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, r);
+            Assert.Equal("NTE1001|1", Consultar("select codigoRutaVenta, idVendedorAsignado from tblClientes where clave = 1"));
+            Assert.Equal("NTE1002|1", Consultar("select codigoRutaVenta, idVendedorAsignado from tblClientes where clave = 2"));
         }
 
-        /// <summary>The branch's predefined values, then a customer saved from the mobile screen with salesman 1 (whose route
-        /// is NTE1).</summary>
+        /// <summary>The branch's predefined values, then two customers saved from the mobile screen with salesman 1 (whose route
+        /// is NTE1): the second takes the route's next number.</summary>
         static void ClientesConVendedor()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -268,6 +269,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             {
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.GrabarClienteMovil(1, 1, 0, 0, "CLIENTE UNO SA", "UNO", "CUN010101AAA", "cobranza@cliente.mx", "MEXICO", "64000", "JUAREZ", "", "10",
+                    "CENTRO", "MONTERREY", "MONTERREY", "NUEVO LEON", "", "8180000000", "", idVendedor: 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GrabarClienteMovil(1, 1, 0, 0, "CLIENTE DOS SA", "DOS", "CDO020202BBB", "cobranza@cliente.mx", "MEXICO", "64000", "JUAREZ", "", "10",
                     "CENTRO", "MONTERREY", "MONTERREY", "NUEVO LEON", "", "8180000000", "", idVendedor: 1)));
             });
         }
@@ -1871,6 +1878,124 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.BuscarDepositosEnviar(1, 1, "20251217")));
                 llamar(c, () => c.ImprimirDepositosEnviarRango("20251201", "20251231", "Del 01/12/2025 al 31/12/2025"));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void LaCuentaGuardaSuTipoYLosCargosDeLasCuentasDeClientesDanElCreditoDelCliente()
+        {
+            // No screen saves the kinds of account.
+            Ejecutar("insert into tblTiposCuentasPorCobrar (clave, nombre) values (1, 'DEUDORES DIVERSOS'), (2, 'CLIENTES')");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idFormaPago, limiteCredito) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1, 2, 10)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            aplicacion.Ejecutar(CuentaConTipoYCredito);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.StartsWith("true|", r[0]);
+            Assert.Equal("2|CLIENTES NACIONALES", Consultar("select idTipoCuentaPorCobrar, nombre from tblCuentasDeCuentasPorCobrar"));
+            Assert.StartsWith("{success:true", r[1]);
+            // Limit (in thousands), debt, overdue, not yet due, available and payment terms.
+            Assert.Equal(new[] { 10000m, 1160m, 1160m, 0m, 8840m }, r[2].Split('|').Take(5).Select(v => decimal.Parse(v, CultureInfo.InvariantCulture)).ToArray());
+            Assert.EndsWith("|CREDITO", r[2]);
+        }
+
+        /// <summary>The accounts screen saves a customers' account of kind 2 (config/GrabarEntidad), the movement screen a
+        /// charge of 1160 on it, and the sale screen reads the customer's credit.</summary>
+        static void CuentaConTipoYCredito()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode("{\"Id\":0,\"Clave\":1,\"Nombre\":\"CLIENTES NACIONALES\",\"TipoCuentaPorCobrar\":{\"Id\":2}}"), "CuentaDeCuentaPorCobrar")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1,\"FechaVencimiento\":\"" + Enero14 + "\"}"))));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerInformacionCreditoCliente(1, 1)));
+            });
+        }
+
+        [Fact]
+        public void LosTiposDeClienteSeGuardanEnSuCatalogoYElClienteTomaElPredefinido()
+        {
+            aplicacion.Ejecutar(TiposDeCliente);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}", "{success:true}", "{success:true}" }, r.Take(3).ToArray());
+            Assert.Equal("2|1", Consultar("select idTipoCliente, clave from tblClientes"));
+            var cliente = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[3]);
+            Assert.Equal("2|MINORISTA|COMERCIO", cliente.Tipo.Clave + "|" + cliente.Tipo.Nombre + "|" + cliente.Tipo.Tipo.Nombre);
+        }
+
+        /// <summary>The customer screen's catalogues: a group of kinds (the kinds' combo) and two kinds; the branch's
+        /// predefined values with kind 2, a customer from the mobile screen, read back by key.</summary>
+        static void TiposDeCliente()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("TipoClienteTipo", "ListaTipoClienteTipo",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"COMERCIO\"}]"), "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("TipoCliente", "ListaTipoCliente", EncryptionHelper.Base64Encode(
+                    "[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MAYORISTA\",\"Tipo\":{\"Id\":1}},{\"Id\":0,\"Clave\":2,\"Nombre\":\"MINORISTA\",\"Tipo\":{\"Id\":1}}]"), "")));
+                llamar(control, () => control.GuardarActualizarPaisSL("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MEXICO\"}]"));
+                llamar(control, () => control.GuardarActualizarEstadoSL("[{\"Id\":0,\"Clave\":19,\"Nombre\":\"NUEVO LEON\",\"Abreviacion\":\"NL\"}]", 1));
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionesPredefinidoCliente(0, 1, 1, 0, 2, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, "1105", 3, "0"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => ClienteMovil(c, "CLIENTE UNO SA", "CUN010101AAA")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(1, 1, 1)));
+            });
+        }
+
+        [Fact]
+        public void LosChequesDevueltosSeImprimenPorFecha()
+        {
+            // No screen of the program writes the returned cheques' history.
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (2, 'BANCO NORTE')");
+            Ejecutar("insert into tblCuentasBancarias (idEmpresa, idBanco, clave, nombre, cuentaBanco) values (1, 1, 1, 'CHEQUES', '0123456789')");
+            Ejecutar("insert into tblChequeDevueltoHistorial (idEmpresa, idSucursal, idUsuario, idCliente, fecha, idBanco, idCuentaBancaria, total, iva, referencia) values "
+                + "(1, 1, 1, 1, '20251217', 1, 1, 1160, 160, 'CH-501'), (1, 1, 1, 1, '20260105', 1, 1, 580, 80, 'CH-502')");
+            aplicacion.Ejecutar(ChequesDevueltos);
+
+            string texto = ((string[])aplicacion.Dato("respuestas"))[0];
+            Assert.Contains("CHEQUES DEVUELTOS Del 01/12/2025 al 31/12/2025", texto);
+            Assert.Contains("CLIENTE UNO SA\nBANCO NORTE\n0123456789\nSUPERVISOR\n17/12/2025\nCH-501\n160.00\n1,160.00", texto);
+            Assert.DoesNotContain("CH-502", texto);
+        }
+
+        static void ChequesDevueltos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.ImprimirChequesDevueltos("20251201", "20251231", "", "Del 01/12/2025 al 31/12/2025", "CHEQUES DEVUELTOS"));
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));

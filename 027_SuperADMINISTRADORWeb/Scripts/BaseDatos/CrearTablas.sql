@@ -923,7 +923,8 @@ CREATE TABLE [dbo].[tblClientes] (
     [datosContactoUno] [varchar](250) NULL,
     [codigoNomina] [varchar](250) NULL,
     [codigoContable] [varchar](250) NULL,
-    [centroCosto] [varchar](250) NULL
+    [centroCosto] [varchar](250) NULL,
+    [idTipoCliente] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -9086,5 +9087,44 @@ CREATE TABLE [dbo].[tblComprasCanceladasPagadas] (
     [folioOtroCargo] [varchar](50) NULL,
     [folioFactura] [varchar](50) NULL,
     [idProveedor] [int] NULL
+)
+GO
+-- #26 (p26): the kinds of receivables account (TipoCuentaPorCobrar; tblCuentasDeCuentasPorCobrar.idTipoCuentaPorCobrar, ServiciosMovimientoCXC.ObtenerTotalAnticipo)
+-- and the returned cheques' history (ChequeDevueltoHistorial; CuentasPorCobrar/ImprimirChequesDevueltos)
+CREATE TABLE [dbo].[tblTiposCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblChequeDevueltoHistorial] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idUsuario] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [idBanco] [int] NOT NULL,
+    [idCuentaBancaria] [int] NOT NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [referencia] [varchar](250) NULL
+)
+GO
+-- #26 (p26): the customers' kinds (TipoCliente, the customer screen's catalogue; tblClientes.idTipoCliente) and the kinds' groups (TipoClienteTipo)
+CREATE TABLE [dbo].[tblTiposClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idTipo] [int] NULL,
+    [codigoContable] [varchar](250) NULL,
+    [descuentoFinanciero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentasVentas] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposClientesTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
 )
 GO

@@ -2412,6 +2412,9 @@ namespace SuperADMINISTRADOR.Web.Models
                     entity.Consignado = null;
                 }
             }
+            // A salesman left empty comes as id 0 (the mobile save sends it so): no salesman.
+            if (entity.VendedorAsignado != null && entity.VendedorAsignado.Id == 0) entity.VendedorAsignado = null;
+            if (entity.VendedorAsignado2 != null && entity.VendedorAsignado2.Id == 0) entity.VendedorAsignado2 = null;
             if (EsCALNORIA())
             {
                 entity.ReferenciaBancaria = this.ObtenerReferenciaBancaria(entity);
@@ -2438,7 +2441,7 @@ namespace SuperADMINISTRADOR.Web.Models
                       DECLARE @ruta as varchar(10);
                       SET @ruta = (select r.nombre from tblRutas r inner join tblUsuarios u on u.idRuta = r.id where u.id ={0})
                       SET @maximo = cast((select SUBSTRING(max(codigoRutaVenta),5,3) from tblClientes where idVendedorAsignado = {0} and SUBSTRING(codigoRutaVenta,1,4) = @ruta) as int)
-                      update tblClientes set codigoRutaVenta =  @ruta + cast(FORMAT(isnull(@maximo,0) + 1,'000') as varchar) where id  = {1}", idVendedor, idCliente);
+                      update tblClientes set codigoRutaVenta =  @ruta + cast(FORMAT(isnull(@maximo,0) + 1,'000') as varchar) where id  = {1} and isnull(SUBSTRING(codigoRutaVenta,1,4),'') <> isnull(@ruta,'')", idVendedor, idCliente);
 
             try
             {
@@ -2543,6 +2546,9 @@ namespace SuperADMINISTRADOR.Web.Models
                     entity.Consignado = null;
                 }
             }
+            // A salesman left empty comes as id 0 (the mobile save sends it so): no salesman.
+            if (entity.VendedorAsignado != null && entity.VendedorAsignado.Id == 0) entity.VendedorAsignado = null;
+            if (entity.VendedorAsignado2 != null && entity.VendedorAsignado2.Id == 0) entity.VendedorAsignado2 = null;
             if (EsCALNORIA())
             {
                 entity.ReferenciaBancaria = this.ObtenerReferenciaBancaria(entity);
