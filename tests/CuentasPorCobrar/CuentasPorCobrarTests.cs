@@ -1973,6 +1973,39 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void LosDepartamentosDelClienteSeGuardanEnSuCatalogoYSeListanSoloLosSuyos()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1), (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1)");
+            aplicacion.Ejecutar(DepartamentosCliente);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, r.Take(2).ToArray());
+            string mensaje = r[2].Substring(r[2].IndexOf("message:'") + 9);
+            var lista = (List<DepartamentoCliente>)JsonManager.ConvertJsonToObject(typeof(List<DepartamentoCliente>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
+            Assert.Equal(new[] { "1 COMPRAS 1", "2 ALMACEN 1" }, lista.Select(d => d.Clave + " " + d.Nombre + " " + d.IdCliente).ToArray());
+        }
+
+        /// <summary>The customer screen's departments catalogue (filtered by the customer): two departments of customer 1 and
+        /// one of customer 2 saved, then customer 1's listed.</summary>
+        static void DepartamentosCliente()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("DepartamentoCliente", "ListaDepartamentoCliente",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"COMPRAS\"},{\"Id\":0,\"Clave\":2,\"Nombre\":\"ALMACEN\"}]"), "IdCliente=1")));
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("DepartamentoCliente", "ListaDepartamentoCliente",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"PAGOS\"}]"), "IdCliente=2")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "DepartamentoCliente", "Clave", "ASC", "IdCliente=1")));
+            });
+        }
+
+        [Fact]
         public void LosChequesDevueltosSeImprimenPorFecha()
         {
             // No screen of the program writes the returned cheques' history.

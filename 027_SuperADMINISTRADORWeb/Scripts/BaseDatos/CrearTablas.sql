@@ -7236,7 +7236,8 @@ GO
 CREATE TABLE [dbo].[tblDepartamentosClientes] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NULL,
-    [nombre] [varchar](max) NULL
+    [nombre] [varchar](max) NULL,
+    [idCliente] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidosFacturasComplementosPagosManuales] (
