@@ -2006,6 +2006,39 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void LasCuentasBancariasDelClienteSeGuardanEnSuCatalogoYSeListanSoloLasSuyas()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1), (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (2, 'BANCO NORTE')");
+            aplicacion.Ejecutar(CuentasBancariasCliente);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, r.Take(2).ToArray());
+            string mensaje = r[2].Substring(r[2].IndexOf("message:'") + 9);
+            var lista = (List<CuentaBancariaCliente>)JsonManager.ConvertJsonToObject(typeof(List<CuentaBancariaCliente>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
+            Assert.Equal(new[] { "BANCO NORTE 0012345678 CLIENTE UNO SA" }, lista.Select(d => d.Banco.Nombre + " " + d.NumeroCuenta + " " + d.Cliente.Nombre).ToArray());
+        }
+
+        /// <summary>The customer screen's bank accounts catalogue (filtered by the customer): one account for each customer
+        /// saved, then customer 1's listed.</summary>
+        static void CuentasBancariasCliente()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                foreach (int cliente in new[] { 1, 2 })
+                    Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("CuentaBancariaCliente", "ListaCuentaBancariaCliente",
+                        EncryptionHelper.Base64Encode("[{\"Id\":0,\"Banco\":{\"Id\":1},\"NumeroCuenta\":\"00" + cliente + "2345678\"}]"), "Cliente.Id=" + cliente)));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "CuentaBancariaCliente", "Id", "ASC", "Cliente.Id=1")));
+            });
+        }
+
+        [Fact]
         public void LosChequesDevueltosSeImprimenPorFecha()
         {
             // No screen of the program writes the returned cheques' history.

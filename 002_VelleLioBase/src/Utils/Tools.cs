@@ -479,19 +479,35 @@ namespace VelleLio.Base.Utils
         }
 
         /// <summary>
-        /// The type of the property of the object.
+        /// The type of the property of the object; a path such as "Cliente.Id" names a property of a property.
         /// </summary>
         public static Type ObtenerTipoPropiedad(this string propiedad, object objeto)
         {
-            return objeto.GetType().GetProperty(propiedad).PropertyType;
+            Type tipo = objeto.GetType();
+            foreach (string parte in propiedad.Split('.'))
+                tipo = tipo.GetProperty(parte).PropertyType;
+            return tipo;
         }
 
         /// <summary>
-        /// Sets the property of the object to the value.
+        /// Sets the property of the object to the value; along a path such as "Cliente.Id" an empty property on the way
+        /// gets a new object (the catalogues' filters name the owner's id so).
         /// </summary>
         public static void SetearValorPropiedad(this string propiedad, object objeto, object valor)
         {
-            objeto.GetType().GetProperty(propiedad).SetValue(objeto, valor, null);
+            string[] partes = propiedad.Split('.');
+            for (int i = 0; i < partes.Length - 1; i++)
+            {
+                var info = objeto.GetType().GetProperty(partes[i]);
+                object hijo = info.GetValue(objeto, null);
+                if (hijo == null)
+                {
+                    hijo = Activator.CreateInstance(info.PropertyType);
+                    info.SetValue(objeto, hijo, null);
+                }
+                objeto = hijo;
+            }
+            objeto.GetType().GetProperty(partes[partes.Length - 1]).SetValue(objeto, valor, null);
         }
 
         /// <summary>

@@ -9129,3 +9129,11 @@ CREATE TABLE [dbo].[tblTiposClientesTipos] (
     [nombre] [varchar](250) NULL
 )
 GO
+-- #26 (p26): the customer's bank accounts (CuentaBancariaCliente, the customer screen's catalogue filtered by Cliente.Id)
+CREATE TABLE [dbo].[tblCuentasBancariasClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [numeroCuenta] [varchar](50) NULL,
+    [idCliente] [int] NULL
+)
+GO
