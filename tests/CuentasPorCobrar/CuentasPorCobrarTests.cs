@@ -1937,10 +1937,14 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal("2|1", Consultar("select idTipoCliente, clave from tblClientes"));
             var cliente = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[3]);
             Assert.Equal("2|MINORISTA|COMERCIO", cliente.Tipo.Clave + "|" + cliente.Tipo.Nombre + "|" + cliente.Tipo.Tipo.Nombre);
+            Assert.Equal("{success:true}", r[4]);
+            string mensaje = r[5].Substring(r[5].IndexOf("message:'") + 9);
+            var entregas = (List<TipoEntregaCliente>)JsonManager.ConvertJsonToObject(typeof(List<TipoEntregaCliente>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
+            Assert.Equal(new[] { "1 DOMICILIO", "2 MOSTRADOR" }, entregas.Select(t => t.Clave + " " + t.Nombre).ToArray());
         }
 
         /// <summary>The customer screen's catalogues: a group of kinds (the kinds' combo) and two kinds; the branch's
-        /// predefined values with kind 2, a customer from the mobile screen, read back by key.</summary>
+        /// predefined values with kind 2, a customer from the mobile screen, read back by key; two delivery kinds, listed.</summary>
         static void TiposDeCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -1969,6 +1973,18 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             {
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(1, 1, 1)));
+            });
+            // The delivery kinds' catalogue of the same screen.
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("TipoEntregaCliente", "ListaTipoEntregaCliente",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"MOSTRADOR\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"DOMICILIO\"}]"), "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "TipoEntregaCliente", "Clave", "ASC", "")));
             });
         }
 
