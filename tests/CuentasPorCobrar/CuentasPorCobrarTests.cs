@@ -1928,23 +1928,25 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
-        public void LosTiposDeClienteSeGuardanEnSuCatalogoYElClienteTomaElPredefinido()
+        public void LosTiposYLosTiposDeEntregaDelClienteSeGuardanEnSusCatalogosYSeListan()
         {
             aplicacion.Ejecutar(TiposDeCliente);
 
             string[] r = (string[])aplicacion.Dato("respuestas");
             Assert.Equal(new[] { "{success:true}", "{success:true}", "{success:true}" }, r.Take(3).ToArray());
-            Assert.Equal("2|1", Consultar("select idTipoCliente, clave from tblClientes"));
-            var cliente = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[3]);
-            Assert.Equal("2|MINORISTA|COMERCIO", cliente.Tipo.Clave + "|" + cliente.Tipo.Nombre + "|" + cliente.Tipo.Tipo.Nombre);
-            Assert.Equal("{success:true}", r[4]);
-            string mensaje = r[5].Substring(r[5].IndexOf("message:'") + 9);
-            var entregas = (List<TipoEntregaCliente>)JsonManager.ConvertJsonToObject(typeof(List<TipoEntregaCliente>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
-            Assert.Equal(new[] { "1 DOMICILIO", "2 MOSTRADOR" }, entregas.Select(t => t.Clave + " " + t.Nombre).ToArray());
+            Assert.Equal(new[] { "1 MAYORISTA COMERCIO", "2 MINORISTA COMERCIO" }, Lista<TipoCliente>(r[3]).Select(t => t.Clave + " " + t.Nombre + " " + t.Tipo.Nombre).ToArray());
+            Assert.Equal(new[] { "1 DOMICILIO", "2 MOSTRADOR" }, Lista<TipoEntregaCliente>(r[4]).Select(t => t.Clave + " " + t.Nombre).ToArray());
         }
 
-        /// <summary>The customer screen's catalogues: a group of kinds (the kinds' combo) and two kinds; the branch's
-        /// predefined values with kind 2, a customer from the mobile screen, read back by key; two delivery kinds, listed.</summary>
+        /// <summary>The records of a generic catalogue's answer (Control/BusquedaGenericaSL).</summary>
+        static List<T> Lista<T>(string respuesta)
+        {
+            string mensaje = respuesta.Substring(respuesta.IndexOf("message:'") + 9);
+            return (List<T>)JsonManager.ConvertJsonToObject(typeof(List<T>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
+        }
+
+        /// <summary>The customer screen's catalogues: a group of kinds (the kinds' combo), two kinds and two delivery kinds
+        /// saved, then the kinds and the delivery kinds listed.</summary>
         static void TiposDeCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -1959,31 +1961,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var control = new ControlController();
                 Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("TipoCliente", "ListaTipoCliente", EncryptionHelper.Base64Encode(
                     "[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MAYORISTA\",\"Tipo\":{\"Id\":1}},{\"Id\":0,\"Clave\":2,\"Nombre\":\"MINORISTA\",\"Tipo\":{\"Id\":1}}]"), "")));
-                llamar(control, () => control.GuardarActualizarPaisSL("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MEXICO\"}]"));
-                llamar(control, () => control.GuardarActualizarEstadoSL("[{\"Id\":0,\"Clave\":19,\"Nombre\":\"NUEVO LEON\",\"Abreviacion\":\"NL\"}]", 1));
-                var c = new CuentasPorCobrarController();
-                llamar(c, () => c.GuardarConfiguracionesPredefinidoCliente(0, 1, 1, 0, 2, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, "1105", 3, "0"));
-            });
-            EnPeticion(llamar =>
-            {
-                var c = new CuentasPorCobrarController();
-                Guardar(llamar(c, () => ClienteMovil(c, "CLIENTE UNO SA", "CUN010101AAA")));
-            });
-            EnPeticion(llamar =>
-            {
-                var c = new CuentasPorCobrarController();
-                Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(1, 1, 1)));
-            });
-            // The delivery kinds' catalogue of the same screen.
-            EnPeticion(llamar =>
-            {
-                var control = new ControlController();
                 Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("TipoEntregaCliente", "ListaTipoEntregaCliente",
                     EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"MOSTRADOR\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"DOMICILIO\"}]"), "")));
             });
             EnPeticion(llamar =>
             {
                 var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "TipoCliente", "Clave", "ASC", "")));
                 Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "TipoEntregaCliente", "Clave", "ASC", "")));
             });
         }
@@ -1996,9 +1980,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
 
             string[] r = (string[])aplicacion.Dato("respuestas");
             Assert.Equal(new[] { "{success:true}", "{success:true}" }, r.Take(2).ToArray());
-            string mensaje = r[2].Substring(r[2].IndexOf("message:'") + 9);
-            var lista = (List<DepartamentoCliente>)JsonManager.ConvertJsonToObject(typeof(List<DepartamentoCliente>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
-            Assert.Equal(new[] { "1 COMPRAS 1", "2 ALMACEN 1" }, lista.Select(d => d.Clave + " " + d.Nombre + " " + d.IdCliente).ToArray());
+            Assert.Equal(new[] { "1 COMPRAS 1", "2 ALMACEN 1" }, Lista<DepartamentoCliente>(r[2]).Select(d => d.Clave + " " + d.Nombre + " " + d.IdCliente).ToArray());
         }
 
         /// <summary>The customer screen's departments catalogue (filtered by the customer): two departments of customer 1 and
@@ -2030,9 +2012,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
 
             string[] r = (string[])aplicacion.Dato("respuestas");
             Assert.Equal(new[] { "{success:true}", "{success:true}" }, r.Take(2).ToArray());
-            string mensaje = r[2].Substring(r[2].IndexOf("message:'") + 9);
-            var lista = (List<CuentaBancariaCliente>)JsonManager.ConvertJsonToObject(typeof(List<CuentaBancariaCliente>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
-            Assert.Equal(new[] { "BANCO NORTE 0012345678 CLIENTE UNO SA" }, lista.Select(d => d.Banco.Nombre + " " + d.NumeroCuenta + " " + d.Cliente.Nombre).ToArray());
+            Assert.Equal(new[] { "BANCO NORTE 0012345678 CLIENTE UNO SA" }, Lista<CuentaBancariaCliente>(r[2]).Select(d => d.Banco.Nombre + " " + d.NumeroCuenta + " " + d.Cliente.Nombre).ToArray());
         }
 
         /// <summary>The customer screen's bank accounts catalogue (filtered by the customer): one account for each customer

@@ -923,8 +923,7 @@ CREATE TABLE [dbo].[tblClientes] (
     [datosContactoUno] [varchar](250) NULL,
     [codigoNomina] [varchar](250) NULL,
     [codigoContable] [varchar](250) NULL,
-    [centroCosto] [varchar](250) NULL,
-    [idTipoCliente] [int] NULL
+    [centroCosto] [varchar](250) NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -9112,7 +9111,7 @@ CREATE TABLE [dbo].[tblChequeDevueltoHistorial] (
     [referencia] [varchar](250) NULL
 )
 GO
--- #26 (p26): the customers' kinds (TipoCliente, the customer screen's catalogue; tblClientes.idTipoCliente) and the kinds' groups (TipoClienteTipo)
+-- #26 (p26): the customers' kinds (TipoCliente, the customer screen's catalogue) and the kinds' groups (TipoClienteTipo)
 CREATE TABLE [dbo].[tblTiposClientes] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
