@@ -1928,7 +1928,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
-        public void LosTiposYLosTiposDeEntregaDelClienteSeGuardanEnSusCatalogosYSeListan()
+        public void LosTiposTiposDeEntregaYRegionesDelClienteSeGuardanEnSusCatalogosYSeListan()
         {
             aplicacion.Ejecutar(TiposDeCliente);
 
@@ -1936,6 +1936,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "{success:true}", "{success:true}", "{success:true}" }, r.Take(3).ToArray());
             Assert.Equal(new[] { "1 MAYORISTA COMERCIO", "2 MINORISTA COMERCIO" }, Lista<TipoCliente>(r[3]).Select(t => t.Clave + " " + t.Nombre + " " + t.Tipo.Nombre).ToArray());
             Assert.Equal(new[] { "1 DOMICILIO", "2 MOSTRADOR" }, Lista<TipoEntregaCliente>(r[4]).Select(t => t.Clave + " " + t.Nombre).ToArray());
+            Assert.Equal(new[] { "1 NORTE", "2 SUR" }, Lista<SuperADMINISTRADOR.Core.Region>(r[6]).Select(t => t.Clave + " " + t.Nombre).ToArray());
         }
 
         /// <summary>The records of a generic catalogue's answer (Control/BusquedaGenericaSL).</summary>
@@ -1945,8 +1946,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             return (List<T>)JsonManager.ConvertJsonToObject(typeof(List<T>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
         }
 
-        /// <summary>The customer screen's catalogues: a group of kinds (the kinds' combo), two kinds and two delivery kinds
-        /// saved, then the kinds and the delivery kinds listed.</summary>
+        /// <summary>The customer screen's catalogues: a group of kinds (the kinds' combo), two kinds, two delivery kinds and
+        /// two regions saved, each listed.</summary>
         static void TiposDeCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -1969,6 +1970,17 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var control = new ControlController();
                 Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "TipoCliente", "Clave", "ASC", "")));
                 Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "TipoEntregaCliente", "Clave", "ASC", "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("Region", "ListaRegion",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"NORTE\"},{\"Id\":0,\"Clave\":2,\"Nombre\":\"SUR\"}]"), "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "Region", "Clave", "ASC", "")));
             });
         }
 

@@ -9136,3 +9136,10 @@ CREATE TABLE [dbo].[tblCuentasBancariasClientes] (
     [idCliente] [int] NULL
 )
 GO
+-- #26 (p26): the customers' regions (Region, the customer screen's catalogue; the deliveries and the consignees' import read them)
+CREATE TABLE [dbo].[tblRegionesCliente] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
