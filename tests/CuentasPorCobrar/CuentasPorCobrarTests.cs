@@ -1928,7 +1928,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
-        public void LosTiposTiposDeEntregaYRegionesDelClienteSeGuardanEnSusCatalogosYSeListan()
+        public void LosTiposTiposDeEntregaYRegionesDelClienteSeGuardanEnSusCatalogosYElClienteTomaSuRegion()
         {
             aplicacion.Ejecutar(TiposDeCliente);
 
@@ -1937,6 +1937,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Equal(new[] { "1 MAYORISTA COMERCIO", "2 MINORISTA COMERCIO" }, Lista<TipoCliente>(r[3]).Select(t => t.Clave + " " + t.Nombre + " " + t.Tipo.Nombre).ToArray());
             Assert.Equal(new[] { "1 DOMICILIO", "2 MOSTRADOR" }, Lista<TipoEntregaCliente>(r[4]).Select(t => t.Clave + " " + t.Nombre).ToArray());
             Assert.Equal(new[] { "1 NORTE", "2 SUR" }, Lista<SuperADMINISTRADOR.Core.Region>(r[6]).Select(t => t.Clave + " " + t.Nombre).ToArray());
+            // A customer from the mobile screen takes the branch's predefined region.
+            Assert.Equal("{success:true}", r[7]);
+            Assert.Equal("SUR", ((Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[8])).Region.Nombre);
         }
 
         /// <summary>The records of a generic catalogue's answer (Control/BusquedaGenericaSL).</summary>
@@ -1947,7 +1950,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         /// <summary>The customer screen's catalogues: a group of kinds (the kinds' combo), two kinds, two delivery kinds and
-        /// two regions saved, each listed.</summary>
+        /// two regions saved, each listed; the branch's predefined region 2, a customer from the mobile screen, read back.</summary>
         static void TiposDeCliente()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -1981,6 +1984,20 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             {
                 var control = new ControlController();
                 Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "Region", "Clave", "ASC", "")));
+                llamar(control, () => control.GuardarActualizarPaisSL("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MEXICO\"}]"));
+                llamar(control, () => control.GuardarActualizarEstadoSL("[{\"Id\":0,\"Clave\":19,\"Nombre\":\"NUEVO LEON\",\"Abreviacion\":\"NL\"}]", 1));
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionesPredefinidoCliente(0, 1, 1, 0, 0, 2, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, "1105", 3, "0"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => ClienteMovil(c, "CLIENTE UNO SA", "CUN010101AAA")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(1, 1, 1)));
             });
         }
 

@@ -923,7 +923,8 @@ CREATE TABLE [dbo].[tblClientes] (
     [datosContactoUno] [varchar](250) NULL,
     [codigoNomina] [varchar](250) NULL,
     [codigoContable] [varchar](250) NULL,
-    [centroCosto] [varchar](250) NULL
+    [centroCosto] [varchar](250) NULL,
+    [idRegion] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -9136,7 +9137,7 @@ CREATE TABLE [dbo].[tblCuentasBancariasClientes] (
     [idCliente] [int] NULL
 )
 GO
--- #26 (p26): the customers' regions (Region, the customer screen's catalogue; the deliveries and the consignees' import read them)
+-- #26 (p26): the customers' regions (Region, the customer screen's catalogue; tblClientes.idRegion; the deliveries and the consignees' import read them)
 CREATE TABLE [dbo].[tblRegionesCliente] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
