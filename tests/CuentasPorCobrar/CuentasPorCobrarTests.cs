@@ -1885,6 +1885,50 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void ElDiarioDelCobradorSeGuardaSeEncuentraPorSuDiaYSeImprime()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (1, 'FACTURA')");
+            aplicacion.Ejecutar(DiarioDelCobrador);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.StartsWith("true|", r[0]);
+            var leido = (DiarioCobrador)JsonManager.ConvertJsonToObject(typeof(DiarioCobrador), r[1]);
+            Assert.Equal(new object[] { new DateTime(2025, 12, 17), 1, 2, 1500m, "CLIENTE UNO SA" },
+                new object[] { leido.Fecha, leido.Cobrador.Id, leido.Detalle.Count, leido.Detalle.Sum(d => d.Saldo), leido.Detalle[0].Cliente.Nombre });
+            Assert.Contains("DIARIO DE COBRADORES 17/12/2025", r[2]);
+            Assert.Contains("FACTURA\nA\n101\nCLIENTE UNO SA\n01/12/2025\n1,160.00\n1,000.00\nCOBRO", r[2]);
+            Assert.Contains("FACTURA\nA\n102\nCLIENTE UNO SA\n01/12/2025\n1,160.00\n500.00\nCOBRO", r[2]);
+            Assert.Contains("Documentos:\n2", r[2]);
+        }
+
+        /// <summary>The collector's daily screen: a daily of 17/12/2025 with two invoices saved by the generic save
+        /// (config/GrabarEntidad), found by its day and collector, then printed by its id.</summary>
+        static void DiarioDelCobrador()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            Func<long, decimal, DiarioCobradorDetalle> linea = (folio, saldo) => new DiarioCobradorDetalle { TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 },
+                Serie = "A", Folio = folio, Cliente = new ClienteDTO { Id = 1 }, Emision = new DateTime(2025, 12, 1), Importe = 1160m, Saldo = saldo, Tipo = 1, Concepto = "COBRO", TipoDetalle = "F" };
+            var diario = new DiarioCobrador { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cobrador = new UsuarioDTO { Id = 1 }, Fecha = new DateTime(2025, 12, 17),
+                Detalle = new List<DiarioCobradorDetalle> { linea(101, 1000m), linea(102, 500m) } };
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(diario)), "DiarioCobrador")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string leido = llamar(c, () => c.BuscarDiarioCobrador(1, 1, "20251217", 1));
+                Guardar(leido);
+                llamar(c, () => c.ImprimirDiarioCobrador(((DiarioCobrador)JsonManager.ConvertJsonToObject(typeof(DiarioCobrador), leido)).Id, "17/12/2025"));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
         public void LaCuentaGuardaSuTipoYLosCargosDeLasCuentasDeClientesDanElCreditoDelCliente()
         {
             // No screen saves the kinds of account.

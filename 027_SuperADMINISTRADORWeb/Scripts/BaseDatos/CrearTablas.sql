@@ -9144,3 +9144,29 @@ CREATE TABLE [dbo].[tblRegionesCliente] (
     [nombre] [varchar](250) NULL
 )
 GO
+-- #26 (p26b): the collector's daily and its lines (DiarioCobrador, DiarioCobradorDetalle; the screen's generic save)
+CREATE TABLE [dbo].[tblDiariosCobradores] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCobrador] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [fecha] [datetime] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblDiariosCobradoresDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDiarioCobrador] [int] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idCliente] [int] NULL,
+    [emision] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [concepto] [varchar](250) NULL,
+    [tipoDetalle] [varchar](50) NULL
+)
+GO
