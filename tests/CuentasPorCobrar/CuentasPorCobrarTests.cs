@@ -1896,14 +1896,16 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             var leido = (DiarioCobrador)JsonManager.ConvertJsonToObject(typeof(DiarioCobrador), r[1]);
             Assert.Equal(new object[] { new DateTime(2025, 12, 17), 1, 2, 1500m, "CLIENTE UNO SA" },
                 new object[] { leido.Fecha, leido.Cobrador.Id, leido.Detalle.Count, leido.Detalle.Sum(d => d.Saldo), leido.Detalle[0].Cliente.Nombre });
-            Assert.Contains("DIARIO DE COBRADORES 17/12/2025", r[2]);
-            Assert.Contains("FACTURA\nA\n101\nCLIENTE UNO SA\n01/12/2025\n1,160.00\n1,000.00\nCOBRO", r[2]);
-            Assert.Contains("FACTURA\nA\n102\nCLIENTE UNO SA\n01/12/2025\n1,160.00\n500.00\nCOBRO", r[2]);
-            Assert.Contains("Documentos:\n2", r[2]);
+            Assert.Contains("DIARIO DE COBRADORES 17/12/2025", r[3]);
+            Assert.Contains("FACTURA\nA\n101\nCLIENTE UNO SA\n01/12/2025\n1,160.00\n1,000.00\nCOBRO", r[3]);
+            // Saved again with its first line only (the update replaces the lines).
+            Assert.StartsWith("true|", r[2]);
+            Assert.DoesNotContain("102", r[3]);
+            Assert.Contains("Documentos:\n1", r[3]);
         }
 
         /// <summary>The collector's daily screen: a daily of 17/12/2025 with two invoices saved by the generic save
-        /// (config/GrabarEntidad), found by its day and collector, then printed by its id.</summary>
+        /// (config/GrabarEntidad), found by its day and collector, saved again with one invoice, then printed by its id.</summary>
         static void DiarioDelCobrador()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -1921,7 +1923,18 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 string leido = llamar(c, () => c.BuscarDiarioCobrador(1, 1, "20251217", 1));
                 Guardar(leido);
-                llamar(c, () => c.ImprimirDiarioCobrador(((DiarioCobrador)JsonManager.ConvertJsonToObject(typeof(DiarioCobrador), leido)).Id, "17/12/2025"));
+                diario.Id = ((DiarioCobrador)JsonManager.ConvertJsonToObject(typeof(DiarioCobrador), leido)).Id;
+                diario.Detalle.RemoveAt(1);
+            });
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(diario)), "DiarioCobrador")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.ImprimirDiarioCobrador(diario.Id, "17/12/2025"));
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
