@@ -1942,6 +1942,39 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void ElReporteadorDeCuentasPorCobrarImprimeElFormatoQueNombra()
+        {
+            // A user's layout in the folder the screen lists (no layout ships).
+            string carpeta = Path.Combine(aplicacion.Directorio, "Reports", "Especiales", "CuentasPorCobrar");
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "SALDOS.rpx"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><ActiveReportsLayout Version=\"3.1\" PrintWidth=\"10800\" DocumentName=\"SALDOS\" ScriptLang=\"C#\" MasterReport=\"0\">" +
+                "<PageSettings PaperWidth=\"12240\" PaperHeight=\"15840\" /><Sections><Section Type=\"Detail\" Name=\"Detail\" Height=\"300\">" +
+                "<Control Type=\"AR.Label\" Name=\"lbl\" Left=\"0\" Top=\"0\" Width=\"3000\" Height=\"300\" Caption=\"SALDOS DEL FORMATO\" /></Section></Sections></ActiveReportsLayout>");
+            aplicacion.Ejecutar(ReporteadorCuentasPorCobrar);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal("{success:true}", r[0]);
+            Assert.Contains("SALDOS POR CLIENTE Del 01/12/2025 al 31/12/2025", r[1]);
+            Assert.Contains("SALDOS DEL FORMATO", r[1]);
+        }
+
+        /// <summary>The receivables' report designer (015 ReportesEspeciales/Reporteador): its options as Base64 of JSON, then the print.</summary>
+        static void ReporteadorCuentasPorCobrar()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            var opciones = new rptReporteCuentaPorCobrarUI { NombreReporte = "Saldos por cliente", NombreRPX = "SALDOS.rpx", FechaInicioRender = "20251201", FechaFinRender = "20251231",
+                RangoFechas = " Del 01/12/2025 al 31/12/2025", Contenido = 1, StrWhere = "", Filtros = "" };
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarParametroReporteCuentaPorCobrar(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(opciones)))));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
         public void LaCuentaGuardaSuTipoYLosCargosDeLasCuentasDeClientesDanElCreditoDelCliente()
         {
             // No screen saves the kinds of account.
