@@ -1950,15 +1950,28 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             File.WriteAllText(Path.Combine(carpeta, "SALDOS.rpx"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><ActiveReportsLayout Version=\"3.1\" PrintWidth=\"10800\" DocumentName=\"SALDOS\" ScriptLang=\"C#\" MasterReport=\"0\">" +
                 "<PageSettings PaperWidth=\"12240\" PaperHeight=\"15840\" /><Sections><Section Type=\"Detail\" Name=\"Detail\" Height=\"300\">" +
                 "<Control Type=\"AR.Label\" Name=\"lbl\" Left=\"0\" Top=\"0\" Width=\"3000\" Height=\"300\" Caption=\"SALDOS DEL FORMATO\" /></Section></Sections></ActiveReportsLayout>");
+            // The designer's catalogue (predefined rows; no screen saves them): report 1 with its options, another's left out.
+            Ejecutar("insert into tblReportesCuentasPorCobrar (clave, nombre, reporte, tieneRangoFechas) values (1, 'SALDOS POR CLIENTE', 'SALDOS', 1), (2, 'OTRO', 'Otro', 0)");
+            Ejecutar("insert into tblContenidosDetalleCuentaPorCobrar (clave, nombre, idReporteCuentaPorCobrar) values (2, 'DETALLADO', 1), (1, 'CONCENTRADO', 1), (1, 'AJENO', 2)");
+            Ejecutar("insert into tblOrdenadosPrimeroDetalleCuentaPorCobrar (clave, nombre, idReporteCuentaPorCobrar) values (1, 'CLIENTE', 1)");
+            Ejecutar("insert into tblDespuesPorDetalleCuentaPorCobrar (clave, nombre, idReporteCuentaPorCobrar) values (1, 'FECHA', 1)");
+            Ejecutar("insert into tblFiltrosDetalleCuentaPorCobrar (clave, nombre, idReporteCuentaPorCobrar) values (1, 'ZONA', 1)");
             aplicacion.Ejecutar(ReporteadorCuentasPorCobrar);
 
             string[] r = (string[])aplicacion.Dato("respuestas");
-            Assert.Equal("{success:true}", r[0]);
-            Assert.Contains("SALDOS POR CLIENTE Del 01/12/2025 al 31/12/2025", r[1]);
-            Assert.Contains("SALDOS DEL FORMATO", r[1]);
+            Assert.Contains("\"Reporte\":\"SALDOS\"", r[0]);
+            Assert.True(r[0].IndexOf("CONCENTRADO") > 0 && r[0].IndexOf("CONCENTRADO") < r[0].IndexOf("DETALLADO"), r[0]);
+            Assert.Contains("\"Nombre\":\"CLIENTE\"", r[0]);
+            Assert.Contains("FECHA", r[0]);
+            Assert.Contains("ZONA", r[0]);
+            Assert.DoesNotContain("AJENO", r[0]);
+            Assert.Equal("{success:true}", r[1]);
+            Assert.Contains("SALDOS POR CLIENTE Del 01/12/2025 al 31/12/2025", r[2]);
+            Assert.Contains("SALDOS DEL FORMATO", r[2]);
         }
 
-        /// <summary>The receivables' report designer (015 ReportesEspeciales/Reporteador): its options as Base64 of JSON, then the print.</summary>
+        /// <summary>The receivables' report designer (015 ReportesEspeciales/Reporteador): report 1 read with its options, then
+        /// the screen's choices as Base64 of JSON, then the print.</summary>
         static void ReporteadorCuentasPorCobrar()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -1967,6 +1980,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             EnPeticion(llamar =>
             {
                 var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerReporteCuentaPorCobrar(1)));
                 Guardar(llamar(c, () => c.GuardarParametroReporteCuentaPorCobrar(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(opciones)))));
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();

@@ -9170,3 +9170,32 @@ CREATE TABLE [dbo].[tblDiariosCobradoresDetalle] (
     [tipoDetalle] [varchar](50) NULL
 )
 GO
+-- #26 (p26b): the receivables report designer's content, order and filter options (ReporteCuentaPorCobrar's lists)
+CREATE TABLE [dbo].[tblContenidosDetalleCuentaPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idReporteCuentaPorCobrar] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrdenadosPrimeroDetalleCuentaPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idReporteCuentaPorCobrar] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDespuesPorDetalleCuentaPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idReporteCuentaPorCobrar] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idReporteCuentaPorCobrar] [int] NULL
+)
+GO
