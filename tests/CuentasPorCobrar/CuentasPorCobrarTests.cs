@@ -247,12 +247,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             aplicacion.Ejecutar(ClientesConVendedor);
 
             string[] r = (string[])aplicacion.Dato("respuestas");
-            Assert.Equal(new[] { "{success:true}" }, r);
-            Assert.Equal("NTE1001|1", Consultar("select codigoRutaVenta, clave from tblClientes"));
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, r);
+            Assert.Equal("NTE1001|1", Consultar("select codigoRutaVenta, idVendedorAsignado from tblClientes where clave = 1"));
+            Assert.Equal("NTE1002|1", Consultar("select codigoRutaVenta, idVendedorAsignado from tblClientes where clave = 2"));
         }
 
-        /// <summary>The branch's predefined values, then a customer saved from the mobile screen with salesman 1 (whose route
-        /// is NTE1).</summary>
+        /// <summary>The branch's predefined values, then two customers saved from the mobile screen with salesman 1 (whose route
+        /// is NTE1): the second takes the route's next number.</summary>
         static void ClientesConVendedor()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -268,6 +269,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             {
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.GrabarClienteMovil(1, 1, 0, 0, "CLIENTE UNO SA", "UNO", "CUN010101AAA", "cobranza@cliente.mx", "MEXICO", "64000", "JUAREZ", "", "10",
+                    "CENTRO", "MONTERREY", "MONTERREY", "NUEVO LEON", "", "8180000000", "", idVendedor: 1)));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GrabarClienteMovil(1, 1, 0, 0, "CLIENTE DOS SA", "DOS", "CDO020202BBB", "cobranza@cliente.mx", "MEXICO", "64000", "JUAREZ", "", "10",
                     "CENTRO", "MONTERREY", "MONTERREY", "NUEVO LEON", "", "8180000000", "", idVendedor: 1)));
             });
         }
@@ -1871,6 +1878,319 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.BuscarDepositosEnviar(1, 1, "20251217")));
                 llamar(c, () => c.ImprimirDepositosEnviarRango("20251201", "20251231", "Del 01/12/2025 al 31/12/2025"));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void ElDiarioDelCobradorSeGuardaSeEncuentraPorSuDiaYSeImprime()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre) values (1, 'FACTURA')");
+            aplicacion.Ejecutar(DiarioDelCobrador);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.StartsWith("true|", r[0]);
+            var leido = (DiarioCobrador)JsonManager.ConvertJsonToObject(typeof(DiarioCobrador), r[1]);
+            Assert.Equal(new object[] { new DateTime(2025, 12, 17), 1, 2, 1500m, "CLIENTE UNO SA" },
+                new object[] { leido.Fecha, leido.Cobrador.Id, leido.Detalle.Count, leido.Detalle.Sum(d => d.Saldo), leido.Detalle[0].Cliente.Nombre });
+            Assert.Contains("DIARIO DE COBRADORES 17/12/2025", r[3]);
+            Assert.Contains("FACTURA\nA\n101\nCLIENTE UNO SA\n01/12/2025\n1,160.00\n1,000.00\nCOBRO", r[3]);
+            // Saved again with its first line only (the update replaces the lines).
+            Assert.StartsWith("true|", r[2]);
+            Assert.DoesNotContain("102", r[3]);
+            Assert.Contains("Documentos:\n1", r[3]);
+        }
+
+        /// <summary>The collector's daily screen: a daily of 17/12/2025 with two invoices saved by the generic save
+        /// (config/GrabarEntidad), found by its day and collector, saved again with one invoice, then printed by its id.</summary>
+        static void DiarioDelCobrador()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            Func<long, decimal, DiarioCobradorDetalle> linea = (folio, saldo) => new DiarioCobradorDetalle { TipoComprobante = new TipoComprobanteVentaDTO { Id = 1 },
+                Serie = "A", Folio = folio, Cliente = new ClienteDTO { Id = 1 }, Emision = new DateTime(2025, 12, 1), Importe = 1160m, Saldo = saldo, Tipo = 1, Concepto = "COBRO", TipoDetalle = "F" };
+            var diario = new DiarioCobrador { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Cobrador = new UsuarioDTO { Id = 1 }, Fecha = new DateTime(2025, 12, 17),
+                Detalle = new List<DiarioCobradorDetalle> { linea(101, 1000m), linea(102, 500m) } };
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(diario)), "DiarioCobrador")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                string leido = llamar(c, () => c.BuscarDiarioCobrador(1, 1, "20251217", 1));
+                Guardar(leido);
+                diario.Id = ((DiarioCobrador)JsonManager.ConvertJsonToObject(typeof(DiarioCobrador), leido)).Id;
+                diario.Detalle.RemoveAt(1);
+            });
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(diario)), "DiarioCobrador")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.ImprimirDiarioCobrador(diario.Id, "17/12/2025"));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void ElReporteadorDeCuentasPorCobrarImprimeElFormatoQueNombra()
+        {
+            // A user's layout in the folder the screen lists (no layout ships).
+            string carpeta = Path.Combine(aplicacion.Directorio, "Reports", "Especiales", "CuentasPorCobrar");
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "SALDOS.rpx"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><ActiveReportsLayout Version=\"3.1\" PrintWidth=\"10800\" DocumentName=\"SALDOS\" ScriptLang=\"C#\" MasterReport=\"0\">" +
+                "<PageSettings PaperWidth=\"12240\" PaperHeight=\"15840\" /><Sections><Section Type=\"Detail\" Name=\"Detail\" Height=\"300\">" +
+                "<Control Type=\"AR.Label\" Name=\"lbl\" Left=\"0\" Top=\"0\" Width=\"3000\" Height=\"300\" Caption=\"SALDOS DEL FORMATO\" /></Section></Sections></ActiveReportsLayout>");
+            // The designer's catalogue (predefined rows; no screen saves them): report 1 with its options, another's left out.
+            Ejecutar("insert into tblReportesCuentasPorCobrar (clave, nombre, reporte, tieneRangoFechas) values (1, 'SALDOS POR CLIENTE', 'SALDOS', 1), (2, 'OTRO', 'Otro', 0)");
+            Ejecutar("insert into tblContenidosDetalleCuentaPorCobrar (clave, nombre, idReporteCuentaPorCobrar) values (2, 'DETALLADO', 1), (1, 'CONCENTRADO', 1), (1, 'AJENO', 2)");
+            Ejecutar("insert into tblOrdenadosPrimeroDetalleCuentaPorCobrar (clave, nombre, idReporteCuentaPorCobrar) values (1, 'CLIENTE', 1)");
+            Ejecutar("insert into tblDespuesPorDetalleCuentaPorCobrar (clave, nombre, idReporteCuentaPorCobrar) values (1, 'FECHA', 1)");
+            Ejecutar("insert into tblFiltrosDetalleCuentaPorCobrar (clave, nombre, idReporteCuentaPorCobrar) values (1, 'ZONA', 1)");
+            aplicacion.Ejecutar(ReporteadorCuentasPorCobrar);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Contains("\"Reporte\":\"SALDOS\"", r[0]);
+            Assert.True(r[0].IndexOf("CONCENTRADO") > 0 && r[0].IndexOf("CONCENTRADO") < r[0].IndexOf("DETALLADO"), r[0]);
+            Assert.Contains("\"Nombre\":\"CLIENTE\"", r[0]);
+            Assert.Contains("FECHA", r[0]);
+            Assert.Contains("ZONA", r[0]);
+            Assert.DoesNotContain("AJENO", r[0]);
+            Assert.Equal("{success:true}", r[1]);
+            Assert.Contains("SALDOS POR CLIENTE Del 01/12/2025 al 31/12/2025", r[2]);
+            Assert.Contains("SALDOS DEL FORMATO", r[2]);
+        }
+
+        /// <summary>The receivables' report designer (015 ReportesEspeciales/Reporteador): report 1 read with its options, then
+        /// the screen's choices as Base64 of JSON, then the print.</summary>
+        static void ReporteadorCuentasPorCobrar()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            var opciones = new rptReporteCuentaPorCobrarUI { NombreReporte = "Saldos por cliente", NombreRPX = "SALDOS.rpx", FechaInicioRender = "20251201", FechaFinRender = "20251231",
+                RangoFechas = " Del 01/12/2025 al 31/12/2025", Contenido = 1, StrWhere = "", Filtros = "" };
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerReporteCuentaPorCobrar(1)));
+                Guardar(llamar(c, () => c.GuardarParametroReporteCuentaPorCobrar(EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(opciones)))));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void LaCuentaGuardaSuTipoYLosCargosDeLasCuentasDeClientesDanElCreditoDelCliente()
+        {
+            // No screen saves the kinds of account.
+            Ejecutar("insert into tblTiposCuentasPorCobrar (clave, nombre) values (1, 'DEUDORES DIVERSOS'), (2, 'CLIENTES')");
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal, idFormaPago, limiteCredito) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1, 2, 10)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            aplicacion.Ejecutar(CuentaConTipoYCredito);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.StartsWith("true|", r[0]);
+            Assert.Equal("2|CLIENTES NACIONALES", Consultar("select idTipoCuentaPorCobrar, nombre from tblCuentasDeCuentasPorCobrar"));
+            Assert.StartsWith("{success:true", r[1]);
+            // Limit (in thousands), debt, overdue, not yet due, available and payment terms.
+            Assert.Equal(new[] { 10000m, 1160m, 1160m, 0m, 8840m }, r[2].Split('|').Take(5).Select(v => decimal.Parse(v, CultureInfo.InvariantCulture)).ToArray());
+            Assert.EndsWith("|CREDITO", r[2]);
+        }
+
+        /// <summary>The accounts screen saves a customers' account of kind 2 (config/GrabarEntidad), the movement screen a
+        /// charge of 1160 on it, and the sale screen reads the customer's credit.</summary>
+        static void CuentaConTipoYCredito()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode("{\"Id\":0,\"Clave\":1,\"Nombre\":\"CLIENTES NACIONALES\",\"TipoCuentaPorCobrar\":{\"Id\":2}}"), "CuentaDeCuentaPorCobrar")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1,\"FechaVencimiento\":\"" + Enero14 + "\"}"))));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerInformacionCreditoCliente(1, 1)));
+            });
+        }
+
+        [Fact]
+        public void LosTiposTiposDeEntregaYRegionesDelClienteSeGuardanEnSusCatalogosYElClienteTomaSuRegion()
+        {
+            aplicacion.Ejecutar(TiposDeCliente);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}", "{success:true}", "{success:true}" }, r.Take(3).ToArray());
+            Assert.Equal(new[] { "1 MAYORISTA COMERCIO", "2 MINORISTA COMERCIO" }, Lista<TipoCliente>(r[3]).Select(t => t.Clave + " " + t.Nombre + " " + t.Tipo.Nombre).ToArray());
+            Assert.Equal(new[] { "1 DOMICILIO", "2 MOSTRADOR" }, Lista<TipoEntregaCliente>(r[4]).Select(t => t.Clave + " " + t.Nombre).ToArray());
+            Assert.Equal(new[] { "1 NORTE", "2 SUR" }, Lista<SuperADMINISTRADOR.Core.Region>(r[6]).Select(t => t.Clave + " " + t.Nombre).ToArray());
+            // A customer from the mobile screen takes the branch's predefined region.
+            Assert.Equal("{success:true}", r[7]);
+            Assert.Equal("SUR", ((Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[8])).Region.Nombre);
+        }
+
+        /// <summary>The records of a generic catalogue's answer (Control/BusquedaGenericaSL).</summary>
+        static List<T> Lista<T>(string respuesta)
+        {
+            string mensaje = respuesta.Substring(respuesta.IndexOf("message:'") + 9);
+            return (List<T>)JsonManager.ConvertJsonToObject(typeof(List<T>), EncryptionHelper.Base64Decode(mensaje.Substring(0, mensaje.IndexOf('\''))));
+        }
+
+        /// <summary>The customer screen's catalogues: a group of kinds (the kinds' combo), two kinds, two delivery kinds and
+        /// two regions saved, each listed; the branch's predefined region 2, a customer from the mobile screen, read back.</summary>
+        static void TiposDeCliente()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("TipoClienteTipo", "ListaTipoClienteTipo",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"COMERCIO\"}]"), "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("TipoCliente", "ListaTipoCliente", EncryptionHelper.Base64Encode(
+                    "[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MAYORISTA\",\"Tipo\":{\"Id\":1}},{\"Id\":0,\"Clave\":2,\"Nombre\":\"MINORISTA\",\"Tipo\":{\"Id\":1}}]"), "")));
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("TipoEntregaCliente", "ListaTipoEntregaCliente",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"MOSTRADOR\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"DOMICILIO\"}]"), "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "TipoCliente", "Clave", "ASC", "")));
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "TipoEntregaCliente", "Clave", "ASC", "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("Region", "ListaRegion",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"NORTE\"},{\"Id\":0,\"Clave\":2,\"Nombre\":\"SUR\"}]"), "")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "Region", "Clave", "ASC", "")));
+                llamar(control, () => control.GuardarActualizarPaisSL("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"MEXICO\"}]"));
+                llamar(control, () => control.GuardarActualizarEstadoSL("[{\"Id\":0,\"Clave\":19,\"Nombre\":\"NUEVO LEON\",\"Abreviacion\":\"NL\"}]", 1));
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarConfiguracionesPredefinidoCliente(0, 1, 1, 0, 0, 2, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, "1105", 3, "0"));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => ClienteMovil(c, "CLIENTE UNO SA", "CUN010101AAA")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(1, 1, 1)));
+            });
+        }
+
+        [Fact]
+        public void LosDepartamentosDelClienteSeGuardanEnSuCatalogoYSeListanSoloLosSuyos()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1), (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1)");
+            aplicacion.Ejecutar(DepartamentosCliente);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, r.Take(2).ToArray());
+            Assert.Equal(new[] { "1 COMPRAS 1", "2 ALMACEN 1" }, Lista<DepartamentoCliente>(r[2]).Select(d => d.Clave + " " + d.Nombre + " " + d.IdCliente).ToArray());
+        }
+
+        /// <summary>The customer screen's departments catalogue (filtered by the customer): two departments of customer 1 and
+        /// one of customer 2 saved, then customer 1's listed.</summary>
+        static void DepartamentosCliente()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("DepartamentoCliente", "ListaDepartamentoCliente",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"COMPRAS\"},{\"Id\":0,\"Clave\":2,\"Nombre\":\"ALMACEN\"}]"), "IdCliente=1")));
+                Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("DepartamentoCliente", "ListaDepartamentoCliente",
+                    EncryptionHelper.Base64Encode("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"PAGOS\"}]"), "IdCliente=2")));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "DepartamentoCliente", "Clave", "ASC", "IdCliente=1")));
+            });
+        }
+
+        [Fact]
+        public void LasCuentasBancariasDelClienteSeGuardanEnSuCatalogoYSeListanSoloLasSuyas()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1), (2, 'CLIENTE DOS SA', 'CDO020202BBB', 1, 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (2, 'BANCO NORTE')");
+            aplicacion.Ejecutar(CuentasBancariasCliente);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.Equal(new[] { "{success:true}", "{success:true}" }, r.Take(2).ToArray());
+            Assert.Equal(new[] { "BANCO NORTE 0012345678 CLIENTE UNO SA" }, Lista<CuentaBancariaCliente>(r[2]).Select(d => d.Banco.Nombre + " " + d.NumeroCuenta + " " + d.Cliente.Nombre).ToArray());
+        }
+
+        /// <summary>The customer screen's bank accounts catalogue (filtered by the customer): one account for each customer
+        /// saved, then customer 1's listed.</summary>
+        static void CuentasBancariasCliente()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                foreach (int cliente in new[] { 1, 2 })
+                    Guardar(llamar(control, () => control.GuardarActualizarCatalogoSL("CuentaBancariaCliente", "ListaCuentaBancariaCliente",
+                        EncryptionHelper.Base64Encode("[{\"Id\":0,\"Banco\":{\"Id\":1},\"NumeroCuenta\":\"00" + cliente + "2345678\"}]"), "Cliente.Id=" + cliente)));
+            });
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.BusquedaGenericaSL(0, 0, 0, 1000, null, "", "CuentaBancariaCliente", "Id", "ASC", "Cliente.Id=1")));
+            });
+        }
+
+        [Fact]
+        public void LosChequesDevueltosSeImprimenPorFecha()
+        {
+            // No screen of the program writes the returned cheques' history.
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (2, 'BANCO NORTE')");
+            Ejecutar("insert into tblCuentasBancarias (idEmpresa, idBanco, clave, nombre, cuentaBanco) values (1, 1, 1, 'CHEQUES', '0123456789')");
+            Ejecutar("insert into tblChequeDevueltoHistorial (idEmpresa, idSucursal, idUsuario, idCliente, fecha, idBanco, idCuentaBancaria, total, iva, referencia) values "
+                + "(1, 1, 1, 1, '20251217', 1, 1, 1160, 160, 'CH-501'), (1, 1, 1, 1, '20260105', 1, 1, 580, 80, 'CH-502')");
+            aplicacion.Ejecutar(ChequesDevueltos);
+
+            string texto = ((string[])aplicacion.Dato("respuestas"))[0];
+            Assert.Contains("CHEQUES DEVUELTOS Del 01/12/2025 al 31/12/2025", texto);
+            Assert.Contains("CLIENTE UNO SA\nBANCO NORTE\n0123456789\nSUPERVISOR\n17/12/2025\nCH-501\n160.00\n1,160.00", texto);
+            Assert.DoesNotContain("CH-502", texto);
+        }
+
+        static void ChequesDevueltos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.ImprimirChequesDevueltos("20251201", "20251231", "", "Del 01/12/2025 al 31/12/2025", "CHEQUES DEVUELTOS"));
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));

@@ -941,7 +941,8 @@ CREATE TABLE [dbo].[tblClientes] (
     [datosContactoUno] [varchar](250) NULL,
     [codigoNomina] [varchar](250) NULL,
     [codigoContable] [varchar](250) NULL,
-    [centroCosto] [varchar](250) NULL
+    [centroCosto] [varchar](250) NULL,
+    [idRegion] [int] NULL
 )
 GO
 CREATE TABLE [dbo].[tblCuentasInventario] (
@@ -7303,7 +7304,8 @@ GO
 CREATE TABLE [dbo].[tblDepartamentosClientes] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NULL,
-    [nombre] [varchar](max) NULL
+    [nombre] [varchar](max) NULL,
+    [idCliente] [int] NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[tblDocumentosVentasEmitidosFacturasComplementosPagosManuales] (
@@ -10189,5 +10191,114 @@ CREATE TABLE [dbo].[tblLotesMovimientosDetalleEnProceso] (
     [idProduccionComponentesDetalle] [int] NULL,
     [fecha] [datetime] NULL,
     [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0
+)
+GO
+-- #26 (p26): the kinds of receivables account (TipoCuentaPorCobrar; tblCuentasDeCuentasPorCobrar.idTipoCuentaPorCobrar, ServiciosMovimientoCXC.ObtenerTotalAnticipo)
+-- and the returned cheques' history (ChequeDevueltoHistorial; CuentasPorCobrar/ImprimirChequesDevueltos)
+CREATE TABLE [dbo].[tblTiposCuentasPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblChequeDevueltoHistorial] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idUsuario] [int] NOT NULL,
+    [idCliente] [int] NOT NULL,
+    [fecha] [datetime] NOT NULL,
+    [idBanco] [int] NOT NULL,
+    [idCuentaBancaria] [int] NOT NULL,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [iva] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [referencia] [varchar](250) NULL
+)
+GO
+-- #26 (p26): the customers' kinds (TipoCliente, the customer screen's catalogue) and the kinds' groups (TipoClienteTipo)
+CREATE TABLE [dbo].[tblTiposClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idTipo] [int] NULL,
+    [codigoContable] [varchar](250) NULL,
+    [descuentoFinanciero] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cuentasVentas] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposClientesTipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #26 (p26): the customer's bank accounts (CuentaBancariaCliente, the customer screen's catalogue filtered by Cliente.Id)
+CREATE TABLE [dbo].[tblCuentasBancariasClientes] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBanco] [int] NULL,
+    [numeroCuenta] [varchar](50) NULL,
+    [idCliente] [int] NULL
+)
+GO
+-- #26 (p26): the customers' regions (Region, the customer screen's catalogue; tblClientes.idRegion; the deliveries and the consignees' import read them)
+CREATE TABLE [dbo].[tblRegionesCliente] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- #26 (p26b): the collector's daily and its lines (DiarioCobrador, DiarioCobradorDetalle; the screen's generic save)
+CREATE TABLE [dbo].[tblDiariosCobradores] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idCobrador] [int] NULL,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [fecha] [datetime] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblDiariosCobradoresDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idDiarioCobrador] [int] NOT NULL,
+    [idTipoComprobante] [int] NULL,
+    [serie] [varchar](50) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0,
+    [idCliente] [int] NULL,
+    [emision] [datetime] NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [concepto] [varchar](250) NULL,
+    [tipoDetalle] [varchar](50) NULL
+)
+GO
+-- #26 (p26b): the receivables report designer's content, order and filter options (ReporteCuentaPorCobrar's lists)
+CREATE TABLE [dbo].[tblContenidosDetalleCuentaPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idReporteCuentaPorCobrar] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblOrdenadosPrimeroDetalleCuentaPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idReporteCuentaPorCobrar] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblDespuesPorDetalleCuentaPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idReporteCuentaPorCobrar] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [idReporteCuentaPorCobrar] [int] NULL
 )
 GO
