@@ -1539,10 +1539,10 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.DoesNotContain("MERMA", empresa.Llamar("Inventarios", "ObtenerCapturaDiariaAuditoriaEspecialParaCertificacion", 1, 1, 1, "20240316"));
         }
 
-        /// <summary>A post-production capture applied to stock (015 CapturadePostProduccion): 6 of raw material PPM (10 in
-        /// stock at 4) make 4 PPT, so PPM drops to 4 and PPT enters 4 at the components' cost (24 / 4 = 6); applying it again,
-        /// or a capture that uses more PPM than there is, is refused with its reason; the management summary shows PPT's stock and
-        /// cost; undone, the stock is back.</summary>
+        /// <summary>A post-production capture applied to stock (015 CapturadePostProduccion): applying and undoing stop at the
+        /// licence check, as the unit production's do, so a pending capture of 6 PPM (10 in stock) is refused with nothing kept;
+        /// one marked applied by SQL is refused with its reason, and its undoing stops at the check; the management summary
+        /// shows PPT's stock and cost.</summary>
         [Fact]
         public void PostProduccionSeAplicaYDesaplica()
         {
@@ -1550,22 +1550,22 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                              "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('PPT', 'BLOCK', 1, 1, 1, 1)",
                              "insert into tblProduccionTurnos (clave, nombre) values (21, 'MIXTO')");
             Func<string, long> articulo = clave => Convert.ToInt64(empresa.Escalar("select id from tblArticulos where clave = '" + clave + "'"));
-            Assert.StartsWith("{success:true", Guardar("2025-10-01", 51, Linea((int)articulo("PPM"), 1, 10, 4)));
-            Func<int, decimal, int> captura = (folio, consumo) =>
+            Assert.StartsWith("{success:true", Guardar("2025-10-01", 51, Linea((int)articulo("PPM"), 1, 10, 4) + "," + Linea((int)articulo("PPT"), 1, 4, 6)));
+            Func<int, decimal, int, int> captura = (folio, consumo, aplicada) =>
             {
-                empresa.Ejecutar("insert into tblPostProduccion (idEmpresa, idSucursal, fecha, hora, folio, turno, idConceptoESEntradas, idConceptoESSalidas, aplicada) select 1, 1, '20251002', '20251002 09:00', " + folio + ", id, 1, 2, 0 from tblProduccionTurnos where clave = 21",
+                empresa.Ejecutar("insert into tblPostProduccion (idEmpresa, idSucursal, fecha, hora, folio, turno, idConceptoESEntradas, idConceptoESSalidas, aplicada) select 1, 1, '20251002', '20251002 09:00', " + folio + ", id, 1, 2, " + aplicada + " from tblProduccionTurnos where clave = 21",
                                  "insert into tblPostProduccionDetalle (idPostProduccion, idArticulo, idCuentaInventario, cantidad) select p.id, a.id, 1, 4 from tblPostProduccion p, tblArticulos a where p.fecha = '20251002' and p.folio = " + folio + " and a.clave = 'PPT'",
                                  "insert into tblPostProduccionComponentesDetalle (idPostProduccion, idArticulo, idCuentaInventario, cantidad) select p.id, a.id, 1, " + consumo + " from tblPostProduccion p, tblArticulos a where p.fecha = '20251002' and p.folio = " + folio + " and a.clave = 'PPM'");
                 return Convert.ToInt32(empresa.Escalar("select id from tblPostProduccion where fecha = '20251002' and folio = " + folio));
             };
             Func<string, decimal> existencia = clave => decimal.Parse(empresa.Llamar("Inventarios", "ObtenerExistenciaArticulo", 1, 1, 1, false, articulo(clave)));
-            int id = captura(1, 6);
-            Assert.Contains("\"Aplicada\":true", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", id));
-            Assert.Equal(4m, existencia("PPM"));
-            Assert.Equal(4m, existencia("PPT"));
-            Assert.Equal(6m, empresa.Escalar("select costoUnitario from tblPostProduccionDetalle where idPostProduccion = " + id));
-            Assert.Equal("Error La Producción ya esta Aplicada.", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", id));
-            Assert.Equal("Error Articulos sin existencia suficiente: PPM (Existencia: 4, Salida: 20)", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", captura(2, 20)));
+            int id = captura(1, 6, 0), aplicadaPorSql = captura(2, 6, 1);
+            Assert.Equal("", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", id));
+            Assert.Equal(10m, existencia("PPM"));
+            Assert.Equal(0, Convert.ToInt32(empresa.Escalar("select count(*) from tblPostProduccion where aplicada = 1 and id = " + id)));
+            Assert.Equal("Error La Producción ya esta Aplicada.", empresa.Llamar("Produccion", "AplicarProduccionPostProduccion", aplicadaPorSql));
+            Assert.Equal("Error La Producción no esta Aplicada.", empresa.Llamar("Produccion", "DesAplicarPostProduccion", id));
+            Assert.StartsWith("Error La empresa no cuenta con una clave", empresa.Llamar("Produccion", "DesAplicarPostProduccion", aplicadaPorSql));
             // The management summary (015 FotografiaEmpresa) of PPT at the date: its plain stock at the cost it entered.
             string resumen = empresa.Llamar("Produccion", "ObtenerListaInventarioProduccionParaResumenDireccion",
                 "1|1|20251002|[{\"Articulo\":{\"Id\":" + articulo("PPT") + "},\"CuentadeInventario\":{\"Id\":1}}]");
@@ -1573,10 +1573,6 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("\"CantidadUnidadUno\":4", resumen);
             Assert.Contains("\"ImporteCostoUM1\":24", resumen);
             Assert.Contains("\"NombreParametro\":\"Existencias\"", resumen);
-
-            Assert.Contains("\"Aplicada\":false", empresa.Llamar("Produccion", "DesAplicarPostProduccion", id));
-            Assert.Equal(10m, existencia("PPM"));
-            Assert.Equal(0m, existencia("PPT"));
         }
 
         /// <summary>The stock kardex by supplier (015 RegenerarMovimientosdeInventariosKardex, ConsultasEspecialesProduccion): an

@@ -187,6 +187,7 @@ namespace SuperADMINISTRADOR.Web.Models
             if (!string.IsNullOrEmpty(produccion.RazonesNoAplicada))
                 return produccion;
 
+            ValidarAccesoEmpresa();
             int idUsuario = Convert.ToInt32(new SessionManager().idUsuario);
             DateTime fecha = produccion.Fecha.Date + produccion.Hora.TimeOfDay;
             IList<TipoPoliza> tipos = ((IServiciosTipoPoliza)ctx.GetObject("ServiciosTipoPoliza")).FindAll();
@@ -241,6 +242,14 @@ namespace SuperADMINISTRADOR.Web.Models
             produccion.UsuarioAplico = new UsuarioDTO(idUsuario);
             _DAO.Update(produccion);
             return produccion;
+        }
+
+        /// <summary>Only with access to the company, as the unit production's saves and updates (ValidarAcceso).</summary>
+        private static void ValidarAccesoEmpresa()
+        {
+            var servicioEmpresa = (IServiciosEmpresa)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosEmpresa");
+            if (!servicioEmpresa.ValidarAcceso(Convert.ToInt32(System.Web.HttpContext.Current.Session["idEmpresa"].ToString()), 0))
+                throw new VelleLio.Base.Excepciones.VelleLioException(Mensajes.ERROR0001);
         }
 
         /// <summary>A line of the capture's stock movement: an exit (A) at cost or an entry (C).</summary>
@@ -358,6 +367,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 produccion.RazonesNoAplicada = "La Producción no esta Aplicada.";
                 return produccion;
             }
+            ValidarAccesoEmpresa();
             string renglones = string.Format(" from tblPostProduccion pp inner join tblMovimientosInventariosDetalle mid on mid.comprobanteSerie = '{0}' and mid.comprobanteFolio = pp.folio " +
                 "and convert(varchar, mid.fecha, 112) = convert(varchar, pp.fecha, 112) inner join tblMovimientosInventarios mi on mi.id = mid.idMovimiento and mi.idEmpresa = pp.idEmpresa and mi.idSucursal = pp.idSucursal ",
                 SeriePostProduccion().Replace("'", "''"));
