@@ -435,7 +435,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IList<UsuarioDTO> data = new List<UsuarioDTO>();
 
             string lsqlInstruccion = string.Format(@"update pclv set porcentaje = {1}
-                                      from tblPorcentajesComisionPorLineaVendedor pclv
+                                      from tblPorcentajesComisionPorLineaVendedor pclv with(nolock)
                                       inner join tblNiveles niv with(nolock) on niv.id = pclv.idLinea
                                       inner join tblLineas lin with(nolock) on lin.idnivel = niv.id
                                       inner join tblusuarios ven with(nolock) on ven.id = pclv.idVendedor
