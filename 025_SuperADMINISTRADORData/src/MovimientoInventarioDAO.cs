@@ -538,13 +538,14 @@ namespace SuperADMINISTRADOR.Data
                 hql.Add(NHibernate.Criterion.Restrictions.Eq("MID.ComprobanteFolio", compFolio));
             }
 
+            // Only the text of these restrictions is used (below): NHibernate 5 writes a decimal value as "Decimal@0(hash)", an int as 0.
             if (cancelado)
             {
-                hql.Add(NHibernate.Criterion.Restrictions.Lt("MI.Importe", decimal.Parse("0")));
+                hql.Add(NHibernate.Criterion.Restrictions.Lt("MI.Importe", 0));
             }
             else
             {
-                hql.Add(NHibernate.Criterion.Restrictions.Ge("MI.Importe", decimal.Parse("0")));
+                hql.Add(NHibernate.Criterion.Restrictions.Ge("MI.Importe", 0));
             }
             string query = "select MID.Id from MovimientoInventario MI join  MI.MovimientosDetalle MID where " + hql.ToString();
             int id = 0;
@@ -738,18 +739,62 @@ namespace SuperADMINISTRADOR.Data
             return Tools.GetDynamicObjects((ArrayList)FindObjectsByQuery(hql, 1), atributos, "Pedimento");
         }
 
-        // The members below read the kardex regeneration's views and the active entries, which the schema does not
-        // hold yet; they are left for the inventory work.
-
+        /// <summary>
+        /// The lines the kardex regeneration reprocesses, in kardex order (date, hour, id): those dated fechaInicial to the
+        /// day after fechaFinal, the same span and filters whose costing records ArticuloCosteoDAO's
+        /// QueryEliminarListaArticuloCosteoARegenerarKardex deletes first: companies and branches by id, inventory accounts
+        /// by key, articles by id (or by key when the list holds '~'), lines and sub-lines by their line's key, categories by
+        /// key; each a list of values or ranges "a-b".
+        /// </summary>
         public List<MovimientoInventarioDetalleRegenerar> ObtenerListaMovInvRegenerarPorParametros(string fechaInicial, string fechaFinal, string EmpresaClave, string SucursalClave, string CuentaInventarioClave, string ArticuloClave, string linea, string subLinea, string categoria)
         {
-            throw new NotImplementedException();
+            ICriteria criteria = _sf.GetCurrentSession().CreateCriteria(typeof(MovimientoInventarioDetalleRegenerar));
+            criteria.CreateAlias("CuentaInventario", "cui").CreateAlias("ArticuloServicio", "art").CreateAlias("art.Linea", "lin", NHibernate.SqlCommand.JoinType.LeftOuterJoin)
+                .CreateAlias("art.Categoria", "cat", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+            criteria.Add(Restrictions.Ge("Fecha", Convert.ToDateTime(fechaInicial).Date));
+            criteria.Add(Restrictions.Lt("Fecha", Convert.ToDateTime(fechaFinal).Date.AddDays(2)));
+            RangosRegenerar(criteria, "MiEmpresaId", EmpresaClave, v => int.Parse(v));
+            RangosRegenerar(criteria, "MiSucursalId", SucursalClave, v => int.Parse(v));
+            RangosRegenerar(criteria, "cui.Clave", CuentaInventarioClave, v => int.Parse(v));
+            if (!string.IsNullOrEmpty(ArticuloClave) && ArticuloClave.IndexOf('~') >= 0 && ArticuloClave.IndexOf(',') >= 0)
+                RangosRegenerar(criteria, "art.Clave", ArticuloClave.TrimEnd('~'), v => v);
+            else
+                RangosRegenerar(criteria, "art.Id", ArticuloClave, v => long.Parse(v));
+            RangosRegenerar(criteria, "lin.Clave", linea, v => int.Parse(v));
+            RangosRegenerar(criteria, "lin.Clave", subLinea, v => int.Parse(v));
+            RangosRegenerar(criteria, "cat.Clave", categoria, v => int.Parse(v));
+            criteria.AddOrder(Order.Asc("Fecha")).AddOrder(Order.Asc("HoraFecha")).AddOrder(Order.Asc("Id"));
+            return criteria.List<MovimientoInventarioDetalleRegenerar>().ToList();
         }
 
+        /// <summary>
+        /// The line that BuscarMovimientoInventarioDetallePorEmpresaSucursal finds (the cancelled movement's or the live
+        /// one's), in the regeneration's form; null when there is none.
+        /// </summary>
         public MovimientoInventarioDetalleRegenerar BuscarMovimientoInventarioDetalleRegenerarPorEmpresaSucursal(int idEmpresa, int idSucursal, int idTipoPoliza, DateTime fecha, int clave, long idArticulo, int orden, bool cancelado)
         {
-            throw new NotImplementedException();
+            MovimientoInventarioDetalle detalle = BuscarMovimientoInventarioDetallePorEmpresaSucursal(idEmpresa, idSucursal, idTipoPoliza, fecha, clave, idArticulo, orden, cancelado);
+            return detalle == null ? null : _sf.GetCurrentSession().Get<MovimientoInventarioDetalleRegenerar>(detalle.Id);
         }
+
+        /// <summary>A filter of values or ranges "a-b" separated by commas on one property, each value parsed to the property's type.</summary>
+        private static void RangosRegenerar(ICriteria criteria, string propiedad, string rango, Func<string, object> valor)
+        {
+            if (string.IsNullOrEmpty(rango))
+                return;
+            Disjunction alguno = Restrictions.Disjunction();
+            foreach (string parte in rango.Split(','))
+            {
+                string[] limites = parte.Trim().Split('-');
+                if (limites.Length > 1)
+                    alguno.Add(Restrictions.Between(propiedad, valor(limites[0].Trim()), valor(limites[1].Trim())));
+                else
+                    alguno.Add(Restrictions.Eq(propiedad, valor(limites[0])));
+            }
+            criteria.Add(alguno);
+        }
+
+        // The active entries have no caller (IServiciosMovimientoInventario's twin is called by nothing); left as they were.
 
         public List<MovimientoInventarioDetalleComprasActivas> ObtenerListaMovInvDetalleEntradasActivas(Int32 idEmpresa, Int32 idSucursal, Int32 idCuentaInventario, Int64 idArticulo)
         {

@@ -1662,7 +1662,25 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string lista = empresa.Llamar("Ventas", "ObtenerAsignacionPorModeloyPronostico", "1", "1", 0, 2025, 4, "AP1", false, false, false, false, false);
             Assert.Contains("\"Faltante\":15", lista);
             Assert.Contains("\"AsignadoReal\":12", lista);
-            Assert.Equal("{success:true,message:''}", empresa.Llamar("Ventas", "GenerarSolicitudesdeTraspasosPorAsignacion", "1", "", 0, 2025, 4, "", false, false, true, true, false, 1, false));
+            string solicitudes = empresa.Llamar("Ventas", "GenerarSolicitudesdeTraspasosPorAsignacion", "1", "", 0, 2025, 4, "", false, false, true, true, false, 1, false);
+            string traspasos = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Match(solicitudes, "^\\{success:true,message:'(.+)'\\}$").Groups[1].Value));
+            Assert.Contains("\"Total\":12", traspasos);
+        }
+
+        /// <summary>The kardex regeneration (015 RegenerarMovimientosdeInventariosKardex, "eliminando registros" checked): an
+        /// entry of 10 RK1 at 4 and an exit of 4 in October whose costing records were lost are reprocessed, and the costing
+        /// records give the stock, 6, again.</summary>
+        [Fact]
+        public void KardexSeRegeneraDeLosMovimientos()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('RK1', 'REMACHE', 1, 1, 1, 1)");
+            long rk1 = Convert.ToInt64(empresa.Escalar("select id from tblArticulos where clave = 'RK1'"));
+            Assert.StartsWith("{success:true", Guardar("2025-10-01", 71, Linea((int)rk1, 1, 10, 4)));
+            Assert.StartsWith("{success:true", Guardar("2025-10-02", 72, Linea((int)rk1, 2, 4, 4)));
+            empresa.Ejecutar("delete from tblArticuloCosteo where idArticuloServicio = " + rk1);
+            string respuesta = empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RK1|True|False|||||");
+            Assert.StartsWith("{success:true,message:'Regeneración terminada correctamente", respuesta);
+            Assert.Equal(6m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rk1));
         }
     }
 }
