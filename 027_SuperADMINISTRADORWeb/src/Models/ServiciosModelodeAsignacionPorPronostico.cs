@@ -41,11 +41,15 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>The transfer list: the rows that get whole pieces, only those of sucursalAGenerar when it is given (my choice:
-        /// the requests are listed for printing, no document is saved).</summary>
+        /// the requests are listed for printing, no document is saved). The requests, one per receiving branch (SucursalTraspaso)
+        /// with its pieces as Total, are left in Session "TraspasosAsignacion", which the action answers.</summary>
         public List<ModelodeAsignacionPorPronostico> GenerarSolicitudesdeTraspasosPorAsignacion(string idEmpresa, string idSucursal = "", int numPeriodo = 0, string articulo = "", bool calcular = false, bool esParaConsolidar = false, int anioP = 0, int mesP = 0, bool generarListadoTraspaso = false, bool soloFaltantes = false, int sucursalAGenerar = 0, bool regresarExistencia = false)
         {
-            return Asignar(idEmpresa, idSucursal, numPeriodo, articulo, anioP, mesP, true)
+            List<ModelodeAsignacionPorPronostico> lista = Asignar(idEmpresa, idSucursal, numPeriodo, articulo, anioP, mesP, true)
                 .Where(m => m.AsignadoReal > 0 && (sucursalAGenerar == 0 || m.Sucursal.Id == sucursalAGenerar)).ToList();
+            System.Web.HttpContext.Current.Session["TraspasosAsignacion"] = lista.GroupBy(m => m.Sucursal.Id)
+                .Select(g => new VentaBusqueda { Empresa = g.First().Empresa, SucursalTraspaso = g.First().Sucursal, Total = g.Sum(m => m.AsignadoReal) }).ToList();
+            return lista;
         }
 
         private List<ModelodeAsignacionPorPronostico> Asignar(string idEmpresa, string idSucursal, int numPeriodo, string articulo, int anioP, int mesP, bool soloFaltantes)
