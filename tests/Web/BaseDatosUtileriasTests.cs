@@ -472,6 +472,34 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         /// <summary>
+        /// The installation wizard (015 ctrlWizard): its key check (Configuracion/ValidarAccesso) refuses here; behind it,
+        /// the logo uploaded and moved to CFD/CsdTemporal (Configuracion/MoverCsdTemporal) is copied by
+        /// Configuracion/RegistrarEmpresa under the web application's Archivos/<db>/1/1/<series>/Logotipos.
+        /// </summary>
+        [Fact]
+        public void ElAsistenteCopiaElLogotipoDeLaSerieBajoLaAplicacion()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblDirecciones (nombre, geneCalle) values ('EMPRESA UNO', 'CALLE UNO') update tblEmpresas set idDireccion = (select max(id) from tblDirecciones)");
+                Assert.Equal("{success:false}", Llamar("Configuracion/ValidarAccesso", "nombreEmpresa=EMPRESA UNO", "modulos=SSSSSSSSSSSSSS", "password=ABC", "tipoEmpresa=N", "numeroUsuarios=1"));
+                string logo = "logo" + n + ".png";
+                Subir("Config/FileUploadMethod?sessionId=file&Filename=" + logo, "png");
+                Llamar("Configuracion/MoverCsdTemporal");
+                string registro = "{\"IdEmpresa\":1,\"IdClaseEmpresa\":1,\"RfcEmpresa\":\"AAA010101AAA\",\"DireccionEmpresa\":{\"Calle\":\"CALLE DOS\",\"PaisNombre\":\"México\",\"Pais\":1},"
+                    + "\"NumeroEstaciones\":1,\"ListaModulos\":[],\"Serie\":\"A\",\"NombreLogo\":\"" + logo + "\",\"Pac\":4,\"NombreKey\":\"\",\"NombreCer\":\"\",\"ContrasenaCSD\":\"\",\"PassPAC\":\"\",\"IdRegimen\":1,"
+                    + "\"ServidorSMTP\":\"127.0.0.1\",\"Puerto\":\"2525\",\"Correo\":\"a@b.mx\",\"ContrasenaCorreo\":\"\",\"ClaveAccesoUsuario\":\"Supervisor\",\"ContrasenaUsuario\":\"clave1\"}";
+                Assert.Equal("{success:true}", Llamar("Configuracion/RegistrarEmpresa", "empresa=EMPRESA UNO", "modulos=SSSSSSSSSSSSSS", "claveAcceso=ABC",
+                    "version=01/01/2024", "correo=a@b.mx", "tipo=3", "idEmpresa=1", "esDemo=false", "configuracion=" + registro));
+                string archivos = Path.Combine(WebHost.FindRoot(), "027_SuperADMINISTRADORWeb", "Archivos");
+                string copia = Directory.GetFiles(archivos, logo, SearchOption.AllDirectories).Single();
+                Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(copia))))), true);
+                Assert.Matches("/1/1/[0-9]+/Logotipos/" + logo + "$", copia);
+            });
+        }
+
+        /// <summary>
         /// An uploaded policies file is shown before its import (Utilerias/ImportDataFromFilePreview: the policy with its
         /// two lines), and the accounting entries of a policy to generate are exported as their layout (ObtenerArchivoTabla).
         /// </summary>

@@ -337,20 +337,21 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         }
                         else//SE COPIA LOGOTIPO
                         {
-
-                            if (!Directory.Exists(@pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\Logotipos"))
+                            // Under the web application's folder, as the certificates above (SystemUrl is its address), joined for this system.
+                            string pathLogotipos = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Tools.RutaLocal(pathSettings.RutaRaiz) + sm.idBaseDatos, "1", "1", eSerieFolioDocumento.Id.ToString(), "Logotipos");
+                            if (!Directory.Exists(pathLogotipos))
                             {
-                                Directory.CreateDirectory(@pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\Logotipos");
+                                Directory.CreateDirectory(pathLogotipos);
                             }
 
                             nombreLogo = nombreArchivo;
 
-                            if (!System.IO.File.Exists(@pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\Logotipos\\" + nombreArchivo))
+                            if (!System.IO.File.Exists(Path.Combine(pathLogotipos, nombreArchivo)))
                             {
                                 if (nombreArchivo == oRegistroEmpresa.NombreLogo)
                                 {
                                     string pathOrigenLogo = archivoAmover;
-                                    System.IO.File.Copy(pathOrigenLogo, @pathSettings.SystemUrl + pathSettings.RutaRaiz + @sm.idBaseDatos + "\\1" + "\\1" + "\\" + eSerieFolioDocumento.Id + "\\Logotipos\\" + nombreArchivo);
+                                    System.IO.File.Copy(pathOrigenLogo, Path.Combine(pathLogotipos, nombreArchivo));
                                 }
                             }
                         }
