@@ -494,8 +494,8 @@ namespace SuperADMINISTRADOR.Tests.Web
                     "version=01/01/2024", "correo=a@b.mx", "tipo=3", "idEmpresa=1", "esDemo=false", "configuracion=" + registro));
                 string archivos = Path.Combine(WebHost.FindRoot(), "027_SuperADMINISTRADORWeb", "Archivos");
                 string copia = Directory.GetFiles(archivos, logo, SearchOption.AllDirectories).Single();
-                Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(copia))))), true);
-                Assert.Matches("/1/1/[0-9]+/Logotipos/" + logo + "$", copia);
+                Assert.Matches("^" + archivos + "/[0-9]+/1/1/[0-9]+/Logotipos/" + logo + "$", copia);
+                Directory.Delete(Path.Combine(archivos, copia.Substring(archivos.Length + 1).Split('/')[0]), true);
             });
         }
 
