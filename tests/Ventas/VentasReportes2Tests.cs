@@ -608,7 +608,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         /// <summary>
         /// A delivery load as 015 CargaEntrega sends it (Ventas/CargarVehiculo: vehicle, driver, odometer, document A2 with its
         /// TORNILLO line and a requisition it serves): its save is behind the licence check and nothing is kept; the load as it
-        /// would be kept is read back through its mappings for its loading order (Ventas/ObtenerReporteCargarVehiculo).
+        /// would be kept is read back through its mappings for its loading order (Ventas/ObtenerReporteCargarVehiculo), which prints.
         /// </summary>
         [Fact]
         public void LaCargaDeVehiculoNoSeGuardaSinClaveYSeLeePorSusMapeos()
@@ -628,6 +628,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 + "insert into tblCargaEntregaDetalleRequisicion (cargaEntregaDetalleId, idRequisicion, idSucursalRequisicion, cantidadRequisicion, serieRequisicion, folioRequisicion) values (1, 5, 1, 2, 'R', 5)");
             ventas.aplicacion.Dato("idBaseDatos", "7");
             Assert.Equal("{success:true,message:'1'}", ventas.Llamar("ObtenerReporteCargarVehiculo", new Dictionary<string, object> { { "id", 1L }, { "entregarPorNuestraCuenta", 1 } }));
+            // The loading order the screen then opens (Reportes/Visualizador, key rptOrdenCarga).
+            string orden = ventas.Llamar("ObtenerReporteCargarVehiculo", new Dictionary<string, object> { { "id", 1L }, { "entregarPorNuestraCuenta", 1 } }, true);
+            Assert.Contains("ORDEN DE CARGA", orden);
+            Assert.Contains("CAMIONETA REPARTO", orden);
+            Assert.Contains("JUAN CHOFER", orden);
+            Assert.Contains("CLIENTE PRUEBA", orden);
+            Assert.Contains("TORNILLO", orden);
+            Assert.Contains("R5 Cant: 2", orden);
         }
 
         public void Dispose()
