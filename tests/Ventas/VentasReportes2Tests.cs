@@ -638,6 +638,36 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("R5 Cant: 2", orden);
         }
 
+        /// <summary>
+        /// The articles returned from the mobile deliveries (015 ConsultaFirmasdeRecibidoPorDocumento,
+        /// Ventas/GenerarImpresiondeVerificadordeDevoluciones: today, by document, filtered on folio 2): A2's returned TORNILLO
+        /// prints with the quantity delivered and returned, the driver who loaded it, where it was handed over and the reason;
+        /// A1's return does not. The places are a generic catalogue (Control/BusquedaGenericaSL lists them).
+        /// </summary>
+        [Fact]
+        public void LasDevolucionesPorMovilSeImprimen()
+        {
+            DosFacturas();
+            // The place and reason catalogues (their saves stop at the licence check), the sale's delivery as the mobile writes it.
+            ventas.Ejecutar("insert into tblUbicacionEntregadoPor (clave, nombre) values (3, 'RECEPCION'); insert into tblMotivoRegresoMaterial (clave, nombre) values (4, 'DANADO'); "
+                + "update tblDocumentosVentasEmitidos set idUbicacionEntregadoPor = 1, idMotivoDevolucion = 1, motivodelaDevolucion = 'CAJA ROTA', nombreDevuelveMercancia = 'PEDRO', CalificacionServicio = 5; "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer) values (1, 1, 1, 1); insert into tblCargaEntrega (idCargaVehiculo, remisionId, idUsuarioAlta) values (1, 2, 1), (1, 1, 1); "
+                + "insert into tblArticulosDevolucionMovil (idEmpresa, idSucursal, idDocumento, serie, folio, idArticulo, cantidadDevuelta, fechaDevolucion) values (1, 1, 1, 'A', 2, 1, 1.5, getdate()), (1, 1, 1, 'A', 1, 2, 1, getdate())");
+            string lugares = ventas.Llamar("Control/BusquedaGenericaSL", new Dictionary<string, object> { { "empresa", 0 }, { "sucursal", 0 }, { "start", 0 }, { "limit", 50 }, { "query", "" }, { "fields", "" }, { "entidad", "UbicacionEntregadoPor" }, { "orden", "Clave" }, { "dirSort", "ASC" }, { "filtro", "" } });
+            Assert.Contains("\"Nombre\":\"RECEPCION\"", VelleLio.Base.Security.EncryptionHelper.Base64Decode(lugares.Split('\'')[1]));
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", "DEVOLUCIONES POR MOVIL|" + hoy + "|" + hoy + "|1|||0||||2||0" } };
+            Assert.Equal("{success:true}", ventas.Llamar("GenerarImpresiondeVerificadordeDevoluciones", llamada));
+            string impresion = ventas.Llamar("GenerarImpresiondeVerificadordeDevoluciones", llamada, true);
+            Assert.Contains("DEVOLUCIONES POR MOVIL", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("1.50", impresion);
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("RECEPCION", impresion);
+            Assert.Contains("DANADO", impresion);
+            Assert.DoesNotContain("TUERCA", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

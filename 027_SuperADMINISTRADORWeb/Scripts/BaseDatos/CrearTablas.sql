@@ -10302,3 +10302,23 @@ CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
     [idReporteCuentaPorCobrar] [int] NULL
 )
 GO
+-- #25 (q25): where a delivery was handed over (UbicacionEntregadoPor, 015 ConsultaFirmasdeRecibidoPorDocumento's catalogue) and the
+-- articles returned from a delivered sale, as the mobile delivery writes them (Ventas/GenerarImpresiondeVerificadordeDevoluciones)
+CREATE TABLE [dbo].[tblUbicacionEntregadoPor] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblArticulosDevolucionMovil] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NOT NULL,
+    [idSucursal] [int] NOT NULL,
+    [idDocumento] [int] NOT NULL,
+    [serie] [varchar](10) NULL,
+    [folio] [bigint] NOT NULL,
+    [idArticulo] [bigint] NOT NULL,
+    [cantidadDevuelta] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [fechaDevolucion] [datetime] NOT NULL
+)
+GO
