@@ -668,6 +668,34 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.DoesNotContain("TUERCA", impresion);
         }
 
+        /// <summary>
+        /// The evaluation of customers and sales (015 EvaluacionClienteyVentas: today, kinds 1 and 3, by customer, series and
+        /// folio): A1, a kind 1 document copied from P7 with its request's remarks, prints with the credit note A2 made from it
+        /// (applies to A1, its total, a bonus); A2 is no document 1; the spreadsheet is written under RespaldoBD/.
+        /// </summary>
+        [Fact]
+        public void LaEvaluacionDeClientesYVentasSeImprime()
+        {
+            DosFacturas();
+            ventas.Ejecutar("if not exists (select 1 from tblDocumentosVentas where clave = 3) insert into tblDocumentosVentas (clave, nombre) values (3, 'NOTA DE CREDITO'); "
+                + "update tblDocumentosVentasEmitidos set serieDocumentoCopia = 'P', folioDocumentoCopia = 7, observacionesSolicitudNotaCredito = 'PRECIO MAL CAPTURADO' where folio = 1; "
+                + "update tblDocumentosVentasEmitidos set idDocumentoVenta = (select id from tblDocumentosVentas where clave = 3), idVentaCopiada = (select id from tblDocumentosVentasEmitidos where folio = 1), "
+                + "afectaSerie = 'A', afectaFolio = 1, tipoNotaCredito = 1 where folio = 2");
+            string hoy = DateTime.Today.ToString("dd/MM/yyyy");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", "EVALUACION DE CLIENTES Y VENTAS|" + hoy + "|" + hoy + "|1|1||DEL DIA||1|3|" } };
+            string respuesta = ventas.Llamar("GuardarParametrosEvaluaciondeClientesyVentas", llamada);
+            Assert.StartsWith("{success:true, message: 'RespaldoBD/", respuesta);
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(ventas.Carpeta, respuesta.Split('\'')[1])));
+            string impresion = ventas.Llamar("GuardarParametrosEvaluaciondeClientesyVentas", llamada, true);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("PRECIO MAL", impresion);
+            Assert.Contains("NOTA DE", impresion);
+            Assert.Contains("A2", impresion);
+            Assert.Contains("348.00", impresion);
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(impresion, "PRECIO MAL").Count);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -353,7 +353,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionParametros", parametrosReporte);
 
             var guid = Guid.NewGuid().ToString();
-            string ruta = String.Format("{0}{1}{2}.xls", AppDomain.CurrentDomain.BaseDirectory.ToString(), "RespaldoBD\\", guid);
+            string ruta = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD", guid + ".xls");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ruta));
             string rutaX = String.Format("{0}{1}.xls", "RespaldoBD/", guid);
             /* Se crea el libro y se le agrega hoja nueva*/
             XLSDocument excelDocument = new XLSDocument();

@@ -394,8 +394,65 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public IList<EvaluacionClienteVentas> EvaluarClientesyVentasporFechadeCumplimiento(string fechaDesde1, string fechaHasta1, string where, bool esDetallado, string ordenPor, string numRegistros, string excluir, string tipoComprobante1 = "", string tipoComprobante2 = "" , string tipoComprobante3 = "")
         {
-            // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.EvaluarClientesyVentasporFechadeCumplimiento");
+            // 015 EvaluacionClienteyVentas (Ventas/GuardarParametrosEvaluaciondeClientesyVentas): the documents of the kinds 1
+            // (keys of tblTiposComprobantesVentas) issued in the dates (dd/MM/yyyy), not cancelled, each with the document it
+            // was copied from (serie/folioDocumentoCopia) and the request's remarks, and each document of the kinds 2 or 3 made
+            // from it (idVentaCopiada), with the document it applies to, its total and its credit note kind; a document 1 with
+            // none makes one row with document 2 empty. The screen's filter (aliases doc, emp, suc, tcv, cli, vend) and the
+            // customers to exclude (keys) apply; ordered by customer then series and folio (1) or date (2).
+            Func<string, string> claves = v => new string((v ?? "").Where(c => char.IsDigit(c) || c == ',').ToArray()).Trim(',');
+            string tipos1 = claves(tipoComprobante1), tipos23 = claves(tipoComprobante2 + "," + tipoComprobante3), excluidos = claves(excluir);
+            DateTime desde = DateTime.ParseExact(fechaDesde1, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            DateTime hasta = DateTime.ParseExact(string.IsNullOrEmpty(fechaHasta1) ? fechaDesde1 : fechaHasta1, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).AddDays(1);
+            string filtro = string.IsNullOrWhiteSpace(where) ? " where 1 = 1 " : (where.TrimStart().StartsWith("where", StringComparison.OrdinalIgnoreCase) ? where : " where " + where);
+            string sql = "select emp.id, emp.clave, emp.nombre, suc.id, suc.clave, suc.nombre, cli.id, cli.clave, cli.nombre, tcv.id, tcv.clave, tcv.nombre, "
+                + "isnull(doc.serie,''), doc.folio, doc.fechaEmision, isnull(doc.serieDocumentoCopia,''), isnull(doc.folioDocumentoCopia,0), isnull(doc.observacionesSolicitudNotaCredito,''), "
+                + "tcv2.id, tcv2.clave, tcv2.nombre, isnull(dos.serie,''), isnull(dos.folio,0), dos.fechaEmision, isnull(dos.afectaSerie,''), isnull(dos.afectaFolio,0), isnull(dos.totalComprobante,0), isnull(dos.tipoNotaCredito,0) "
+                + "from tblDocumentosVentasEmitidos doc with(nolock) "
+                + "inner join tblTiposComprobantesVentas tcv with(nolock) on tcv.id = doc.idDocumentoVenta "
+                + "inner join tblEmpresas emp with(nolock) on emp.id = doc.idEmpresa "
+                + "inner join tblSucursales suc with(nolock) on suc.id = doc.idSucursal "
+                + "inner join tblClientes cli with(nolock) on cli.id = doc.idCliente "
+                + "left join tblUsuarios vend with(nolock) on vend.id = doc.idVendedor "
+                + "left join tblDocumentosVentasEmitidos dos with(nolock) on dos.idVentaCopiada = doc.id and dos.fechaCancelacion is null "
+                + "and dos.idDocumentoVenta in (select id from tblTiposComprobantesVentas with(nolock) where clave in (" + (tipos23 == "" ? "-1" : tipos23) + ")) "
+                + "left join tblTiposComprobantesVentas tcv2 with(nolock) on tcv2.id = dos.idDocumentoVenta "
+                + filtro + " and doc.fechaCancelacion is null and tcv.clave in (" + (tipos1 == "" ? "-1" : tipos1) + ") and doc.fechaEmision >= @p0 and doc.fechaEmision < @p1 "
+                + (excluidos == "" ? "" : " and cli.clave not in (" + excluidos + ") ")
+                + (ordenPor == "2" ? " order by cli.clave, doc.fechaEmision, dos.fechaEmision" : " order by cli.clave, doc.serie, doc.folio, dos.serie, dos.folio");
+            var lista = new List<EvaluacionClienteVentas>();
+            foreach (DataRow r in Consultar(sql, desde, hasta).Rows)
+            {
+                DateTime fechaUno = Convert.ToDateTime(r[14]);
+                var fila = new EvaluacionClienteVentas
+                {
+                    EmpresaId = Convert.ToInt32(r[0]), EmpresaClave = Convert.ToInt32(r[1]), EmpresaNombre = Convert.ToString(r[2]),
+                    SucursalId = Convert.ToInt32(r[3]), SucursalClave = Convert.ToString(r[4]), SucursalNombre = Convert.ToString(r[5]),
+                    ClienteId = Convert.ToInt32(r[6]), ClienteClave = Convert.ToString(r[7]), ClienteNombre = Convert.ToString(r[8]),
+                    TipoDocumentoUnoId = Convert.ToInt32(r[9]), TipoDocumentoUnoClave = Convert.ToString(r[10]), TipoDocumentoUnoNombre = Convert.ToString(r[11]),
+                    // The export takes the folio out of the series column: the series is given with its folio.
+                    SerieDocumentoUno = Convert.ToString(r[12]) + r[13], FolioDocumentoUno = Convert.ToInt64(r[13]),
+                    FechaEmisionDocumentoUno = fechaUno.ToString("dd/MM/yyyy"), HoraEmisionDocumentoUno = fechaUno.ToString("HH:mm:ss"),
+                    SerieOrigina = Convert.ToString(r[15]), FolioOrigina = Convert.ToInt64(r[16]), Justificacion = Convert.ToString(r[17]),
+                    TipoDocumentoDosClave = r[18] == DBNull.Value ? "0" : Convert.ToString(r[19]), TipoDocumentoDosNombre = r[18] == DBNull.Value ? "" : Convert.ToString(r[20]),
+                    SerieDocumentoDos = "", FechaEmisionDocumentoDos = "", HoraEmisionDocumentoDos = "", SerieFolioAfecta = "0"
+                };
+                if (r[18] != DBNull.Value)
+                {
+                    DateTime fechaDos = Convert.ToDateTime(r[23]);
+                    fila.TipoDocumentoDosId = Convert.ToInt32(r[18]);
+                    fila.SerieDocumentoDos = Convert.ToString(r[21]) + r[22];
+                    fila.FolioDocumentoDos = Convert.ToInt64(r[22]);
+                    fila.FechaEmisionDocumentoDos = fechaDos.ToString("dd/MM/yyyy");
+                    fila.HoraEmisionDocumentoDos = fechaDos.ToString("HH:mm:ss");
+                    fila.DiasEmisionDocumentoDos = (fechaDos.Date - fechaUno.Date).Days;
+                    fila.SerieFolioAfecta = Convert.ToInt64(r[25]) == 0 ? "0" : Convert.ToString(r[24]) + r[25];
+                    fila.ImporteAfecta = Convert.ToDecimal(r[26]);
+                    fila.TipoNotaCredito = Convert.ToInt32(r[27]);
+                }
+                lista.Add(fila);
+            }
+            return lista;
         }
 
         public bool ExisteFolioEnVenta(ref Int64 lFolio, SerieFolioDocumento oSfd, bool bAlReves = false)
