@@ -696,22 +696,6 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(impresion, "PRECIO MAL").Count);
         }
 
-        /// <summary>
-        /// The deliveries of a document (015 PopupComprobantePendienteEntregar, Ventas/ObtenerRemisionesSalidas): invoice A1 is
-        /// delivered in the delivery note A2 made from it; once A2 is cancelled, nothing (the popup shows "Sin Entregar.").
-        /// </summary>
-        [Fact]
-        public void LasRemisionesDeUnaFacturaSeListan()
-        {
-            DosFacturas();
-            ventas.Ejecutar("update tblDocumentosVentasEmitidos set idDocumentoVenta = (select min(dv.id) from tblDocumentosVentas dv inner join tblTiposDocumentos td on td.id = dv.idComprobanteTipo where td.clave = 21), "
-                + "idVentaCopiada = (select id from tblDocumentosVentasEmitidos where folio = 1) where folio = 2");
-            Func<string> remisiones = () => ventas.Llamar("ObtenerRemisionesSalidas", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idTipoCom", 1 }, { "serie", "A" }, { "folio", 1L } });
-            Assert.Equal("A2", remisiones());
-            ventas.Ejecutar("update tblDocumentosVentasEmitidos set fechaCancelacion = getdate() where folio = 2");
-            Assert.Equal("", remisiones());
-        }
-
         public void Dispose()
         {
             ventas.Dispose();

@@ -1136,16 +1136,8 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public string ObtenerRemisionesSalidas(int idEmp, int idSuc, int idTipoCom, string serie, long folio, int tipo)
         {
-            // 015 PopupComprobantePendienteEntregar ("Entregado en Remisiones/Facturas: ..."; empty shows "Sin Entregar."): the
-            // series and folios of the documents not cancelled made from this one (idVentaCopiada) of the other kind, delivery
-            // notes (document kind 21) for an invoice, invoices (30) for a delivery note (tipo, the document's kind).
-            DataTable copias = Consultar("select isnull(c.serie,''), c.folio from tblDocumentosVentasEmitidos d with(nolock) "
-                + "inner join tblDocumentosVentasEmitidos c with(nolock) on c.idVentaCopiada = d.id "
-                + "inner join tblTiposComprobantesVentas tc with(nolock) on tc.id = c.idDocumentoVenta "
-                + "inner join tblTiposDocumentos td with(nolock) on td.id = tc.idComprobanteTipo "
-                + "where d.idEmpresa = @p0 and d.idSucursal = @p1 and d.idDocumentoVenta = @p2 and isnull(d.serie,'') = @p3 and d.folio = @p4 "
-                + "and c.fechaCancelacion is null and td.clave = @p5 order by c.fechaEmision, c.folio", idEmp, idSuc, idTipoCom, serie ?? "", folio, tipo == 21 ? 30 : 21);
-            return string.Join(", ", copias.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0]) + r[1]));
+            // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
+            throw new NotImplementedException("ServiciosVenta.ObtenerRemisionesSalidas");
         }
 
         public decimal ObtenerSaldoGeneralCliente(int idCliente, int maximodias = 0)
