@@ -608,7 +608,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         /// <summary>
         /// A delivery load as 015 CargaEntrega sends it (Ventas/CargarVehiculo: vehicle, driver, odometer, document A2 with its
         /// TORNILLO line and a requisition it serves): its save is behind the licence check and nothing is kept; the load as it
-        /// would be kept is read back through its mappings for its loading order (Ventas/ObtenerReporteCargarVehiculo).
+        /// would be kept is read back through its mappings for its loading order (Ventas/ObtenerReporteCargarVehiculo), which prints.
         /// </summary>
         [Fact]
         public void LaCargaDeVehiculoNoSeGuardaSinClaveYSeLeePorSusMapeos()
@@ -628,6 +628,72 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 + "insert into tblCargaEntregaDetalleRequisicion (cargaEntregaDetalleId, idRequisicion, idSucursalRequisicion, cantidadRequisicion, serieRequisicion, folioRequisicion) values (1, 5, 1, 2, 'R', 5)");
             ventas.aplicacion.Dato("idBaseDatos", "7");
             Assert.Equal("{success:true,message:'1'}", ventas.Llamar("ObtenerReporteCargarVehiculo", new Dictionary<string, object> { { "id", 1L }, { "entregarPorNuestraCuenta", 1 } }));
+            // The loading order the screen then opens (Reportes/Visualizador, key rptOrdenCarga).
+            string orden = ventas.Llamar("ObtenerReporteCargarVehiculo", new Dictionary<string, object> { { "id", 1L }, { "entregarPorNuestraCuenta", 1 } }, true);
+            Assert.Contains("ORDEN DE CARGA", orden);
+            Assert.Contains("CAMIONETA REPARTO", orden);
+            Assert.Contains("JUAN CHOFER", orden);
+            Assert.Contains("CLIENTE PRUEBA", orden);
+            Assert.Contains("TORNILLO", orden);
+            Assert.Contains("R5 Cant: 2", orden);
+        }
+
+        /// <summary>
+        /// The articles returned from the mobile deliveries (015 ConsultaFirmasdeRecibidoPorDocumento,
+        /// Ventas/GenerarImpresiondeVerificadordeDevoluciones: today, by document, filtered on folio 2): A2's returned TORNILLO
+        /// prints with the quantity delivered and returned, the driver who loaded it, where it was handed over and the reason;
+        /// A1's return does not. The places are a generic catalogue (Control/BusquedaGenericaSL lists them).
+        /// </summary>
+        [Fact]
+        public void LasDevolucionesPorMovilSeImprimen()
+        {
+            DosFacturas();
+            // The place and reason catalogues (their saves stop at the licence check), the sale's delivery as the mobile writes it.
+            ventas.Ejecutar("insert into tblUbicacionEntregadoPor (clave, nombre) values (3, 'RECEPCION'); insert into tblMotivoRegresoMaterial (clave, nombre) values (4, 'DANADO'); "
+                + "update tblDocumentosVentasEmitidos set idUbicacionEntregadoPor = 1, idMotivoDevolucion = 1, motivodelaDevolucion = 'CAJA ROTA', nombreDevuelveMercancia = 'PEDRO', CalificacionServicio = 5; "
+                + "insert into tblCargaVehiculo (idEmpresa, idSucursal, idVehiculo, idChofer) values (1, 1, 1, 1); insert into tblCargaEntrega (idCargaVehiculo, remisionId, idUsuarioAlta) values (1, 2, 1), (1, 1, 1); "
+                + "insert into tblArticulosDevolucionMovil (idEmpresa, idSucursal, idDocumento, serie, folio, idArticulo, cantidadDevuelta, fechaDevolucion) values (1, 1, 1, 'A', 2, 1, 1.5, getdate()), (1, 1, 1, 'A', 1, 2, 1, getdate())");
+            string lugares = ventas.Llamar("Control/BusquedaGenericaSL", new Dictionary<string, object> { { "empresa", 0 }, { "sucursal", 0 }, { "start", 0 }, { "limit", 50 }, { "query", "" }, { "fields", "" }, { "entidad", "UbicacionEntregadoPor" }, { "orden", "Clave" }, { "dirSort", "ASC" }, { "filtro", "" } });
+            Assert.Contains("\"Nombre\":\"RECEPCION\"", VelleLio.Base.Security.EncryptionHelper.Base64Decode(lugares.Split('\'')[1]));
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", "DEVOLUCIONES POR MOVIL|" + hoy + "|" + hoy + "|1|||0||||2||0" } };
+            Assert.Equal("{success:true}", ventas.Llamar("GenerarImpresiondeVerificadordeDevoluciones", llamada));
+            string impresion = ventas.Llamar("GenerarImpresiondeVerificadordeDevoluciones", llamada, true);
+            Assert.Contains("DEVOLUCIONES POR MOVIL", impresion);
+            Assert.Contains("TORNILLO", impresion);
+            Assert.Contains("1.50", impresion);
+            Assert.Contains("SUPERVISOR", impresion);
+            Assert.Contains("RECEPCION", impresion);
+            Assert.Contains("DANADO", impresion);
+            Assert.DoesNotContain("TUERCA", impresion);
+        }
+
+        /// <summary>
+        /// The evaluation of customers and sales (015 EvaluacionClienteyVentas: today, kinds 1 and 3, by customer, series and
+        /// folio): A1, a kind 1 document copied from P7 with its request's remarks, prints with the credit note A2 made from it
+        /// (applies to A1, its total, a bonus); A2 is no document 1; the spreadsheet is written under RespaldoBD/.
+        /// </summary>
+        [Fact]
+        public void LaEvaluacionDeClientesYVentasSeImprime()
+        {
+            DosFacturas();
+            ventas.Ejecutar("if not exists (select 1 from tblDocumentosVentas where clave = 3) insert into tblDocumentosVentas (clave, nombre) values (3, 'NOTA DE CREDITO'); "
+                + "update tblDocumentosVentasEmitidos set serieDocumentoCopia = 'P', folioDocumentoCopia = 7, observacionesSolicitudNotaCredito = 'PRECIO MAL CAPTURADO' where folio = 1; "
+                + "update tblDocumentosVentasEmitidos set idDocumentoVenta = (select id from tblDocumentosVentas where clave = 3), idVentaCopiada = (select id from tblDocumentosVentasEmitidos where folio = 1), "
+                + "afectaSerie = 'A', afectaFolio = 1, tipoNotaCredito = 1 where folio = 2");
+            string hoy = DateTime.Today.ToString("dd/MM/yyyy");
+            var llamada = new Dictionary<string, object> { { "parametrosSL", "EVALUACION DE CLIENTES Y VENTAS|" + hoy + "|" + hoy + "|1|1||DEL DIA||1|3|" } };
+            string respuesta = ventas.Llamar("GuardarParametrosEvaluaciondeClientesyVentas", llamada);
+            Assert.StartsWith("{success:true, message: 'RespaldoBD/", respuesta);
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(ventas.Carpeta, respuesta.Split('\'')[1])));
+            string impresion = ventas.Llamar("GuardarParametrosEvaluaciondeClientesyVentas", llamada, true);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("PRECIO MAL", impresion);
+            Assert.Contains("NOTA DE", impresion);
+            Assert.Contains("A2", impresion);
+            Assert.Contains("348.00", impresion);
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(impresion, "PRECIO MAL").Count);
         }
 
         public void Dispose()
