@@ -472,6 +472,50 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         /// <summary>
+        /// The offline branch's upload (015 ConfigurarSistemaDeRespaldo's Sincronizar: Configuracion/ActualizarClientesComprobantesOffline)
+        /// sends the customer changed offline and the sale made offline to the central company named in its settings, through
+        /// the central's Api/SincronizarService.asmx on this same application: the central then has them, and the branch's
+        /// customer is no longer marked changed and its sale is marked sent with the central's folio.
+        /// </summary>
+        [Fact]
+        public void LaSucursalSinConexionEnviaSusClientesYVentasAlServidorCentral()
+        {
+            ConBaseDatos(central => ConBaseDatos(sucursal =>
+            {
+                // The branch's catalogues are the central's (its catalogue download keeps their ids).
+                Entrar(central);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(central)), "insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'ABARROTES ACME', 1, 1)");
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(central)), "insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+                Entrar(sucursal);
+                // The customer screen marks what it saves on a backup system (ModificadoOffline); the sale, as ParametrizarVenta does.
+                string conn = dao.CrearConexionBaseDatos(Entidad(sucursal));
+                sql.ExecuteNonQuery(conn, "insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+                sql.ExecuteNonQuery(conn, "insert into tblClientes (clave, nombre, idEmpresa, idSucursal, modificadoOffline) values (1, 'ABARROTES ACME NORTE', 1, 1, 1)");
+                sql.ExecuteNonQuery(conn, "insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante, modificadoOffline) values (1, 1, 1, 'N', 15, 1, '20261215', 116, 1)");
+                sql.ExecuteNonQuery(conn, "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, cantidad1, descripcion, total) select id, 1, 2, 'TORNILLO', 116 from tblDocumentosVentasEmitidos");
+                // A database the server does not have is refused, and nothing is marked sent.
+                Llamar("Configuracion/GuardarConfiguracionSistemaDeRespaldo", "urlServidor=http://127.0.0.1:" + host.Port + "/", "hora=02:00", "descargoConfiguroPrimeraVez=true",
+                    "currentDatabase=NOEXISTE.config", "nombresucursal=NORTE");
+                Assert.Contains("No existe la base de datos NOEXISTE.config", Llamar("Configuracion/ActualizarClientesComprobantesOffline"));
+                Assert.Equal(true, Valor(sucursal, "select modificadoOffline from tblClientes"));
+                Llamar("Configuracion/GuardarConfiguracionSistemaDeRespaldo", "urlServidor=http://127.0.0.1:" + host.Port + "/", "hora=02:00", "descargoConfiguroPrimeraVez=true",
+                    "currentDatabase=" + servidor + "_" + central + ".config", "nombresucursal=NORTE");
+
+                Assert.Equal("{success:true}", Llamar("Configuracion/ActualizarClientesComprobantesOffline"));
+
+                Assert.Equal("ABARROTES ACME NORTE|True|1", string.Join("|", Valor(central, "select nombre from tblClientes"), Valor(central, "select actualizadoOffline from tblClientes"), Valor(central, "select count(*) from tblClientes")));
+                Assert.Equal("N|15|15|True|TORNILLO", string.Join("|", Valor(central, "select serie from tblDocumentosVentasEmitidos"), Valor(central, "select folio from tblDocumentosVentasEmitidos"),
+                    Valor(central, "select folioRecibido from tblDocumentosVentasEmitidos"), Valor(central, "select actualizadoOffline from tblDocumentosVentasEmitidos"),
+                    Valor(central, "select d.descripcion from tblDocumentosVentasEmitidosDetalle d inner join tblDocumentosVentasEmitidos v on v.id = d.idDocumentoVentaEmitido")));
+                Assert.Equal("False|True|15", string.Join("|", Valor(sucursal, "select modificadoOffline from tblClientes"), Valor(sucursal, "select actualizadoOffline from tblDocumentosVentasEmitidos"),
+                    Valor(sucursal, "select folioGenerado from tblDocumentosVentasEmitidos")));
+                // Sent once: a second upload has nothing more to send.
+                Assert.Equal("{success:true}", Llamar("Configuracion/ActualizarClientesComprobantesOffline"));
+                Assert.Equal(1, Convert.ToInt32(Valor(central, "select count(*) from tblDocumentosVentasEmitidos")));
+            }));
+        }
+
+        /// <summary>
         /// The installation wizard (015 ctrlWizard): its key check (Configuracion/ValidarAccesso) refuses here; behind it,
         /// the logo uploaded and moved to CFD/CsdTemporal (Configuracion/MoverCsdTemporal) is copied by
         /// Configuracion/RegistrarEmpresa under the web application's Archivos/<db>/1/1/<series>/Logotipos.

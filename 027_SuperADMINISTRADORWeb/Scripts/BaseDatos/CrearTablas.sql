@@ -10302,3 +10302,17 @@ CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
     [idReporteCuentaPorCobrar] [int] NULL
 )
 GO
+-- #22 (q22b): the offline branch's marks, read by Configuracion/ActualizarClientesComprobantesOffline (customers and sales made
+-- offline, modificadoOffline; the central's received ones, actualizadoOffline) and ImprimirDiarioVentasSinInternet (the folios)
+ALTER TABLE [dbo].[tblClientes] ADD [modificadoOffline] [bit] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblClientes] ADD [actualizadoOffline] [bit] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [modificadoOffline] [bit] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [actualizadoOffline] [bit] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [folioGenerado] [bigint] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [folioRecibido] [bigint] NOT NULL DEFAULT 0
+GO

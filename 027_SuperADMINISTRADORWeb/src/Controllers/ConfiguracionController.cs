@@ -188,7 +188,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             basicHttb.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             basicHttb.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
 
-            basicHttb.Security.Message = new BasicHttpMessageSecurity();
+            // Mono's BasicHttpMessageSecurity has no public constructor: the one BasicHttpSecurity made is set.
             basicHttb.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
 
             return basicHttb;

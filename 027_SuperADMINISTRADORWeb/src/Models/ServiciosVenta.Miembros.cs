@@ -90,10 +90,45 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.AcumularRecetasFacturar");
         }
 
+        /// <summary>
+        /// On the central server (Api/SincronizarService.asmx's AgregarComprobante): adds a sale that an offline branch
+        /// made, as received (its lines, taxes, payments and related documents are new rows here; the catalogues' ids are
+        /// the central's, which the branch copies). It keeps its series and folio, and is marked received from offline
+        /// (actualizadoOffline, with the branch's folio in folioRecibido), as ImprimirDiarioVentasSinInternet lists it.
+        /// </summary>
         public Venta AgregarComprobanteOffline(Venta v)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.AgregarComprobanteOffline");
+            v.Id = 0;
+            v.ModificadoOffline = false;
+            v.ActualizadoOffline = true;
+            v.FolioRecibido = v.Folio;
+            foreach (VentaDetalle detalle in v.Detalle ?? new List<VentaDetalle>())
+            {
+                detalle.Id = 0;
+                detalle.Venta = v;
+                foreach (VentaImpuesto impuesto in detalle.Impuestos ?? new List<VentaImpuesto>())
+                {
+                    impuesto.Id = 0;
+                    impuesto.Detalle = detalle;
+                }
+            }
+            foreach (VentaPago pago in v.Pagos ?? new List<VentaPago>())
+            {
+                pago.Id = 0;
+                pago.Venta = v;
+                if (pago.DatosDeposito != null) pago.DatosDeposito.Id = 0;
+            }
+            foreach (AnticipoRelacionado anticipo in v.AnticiposRelacionados ?? new List<AnticipoRelacionado>())
+            {
+                anticipo.Id = 0;
+                anticipo.Venta = v;
+            }
+            foreach (VentaCfdiRelacionado relacionado in v.CfdisRelacionados ?? new List<VentaCfdiRelacionado>())
+            {
+                relacionado.Id = 0;
+                relacionado.Venta = v;
+            }
+            return _DAO.Save(v);
         }
 
         public void AplicarPagosPagares(VentaMovimientoCXCPagos venta, decimal importe)
@@ -363,10 +398,30 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.EliminarPagosPagares");
         }
 
+        /// <summary>
+        /// On the offline branch (Configuracion/ActualizarClientesComprobantesOffline, after the customers): sends each sale
+        /// made offline and not yet sent (modificadoOffline, not actualizadoOffline) to the central server named by the
+        /// backup system's settings (urlServidor + Api/SincronizarService.asmx, AgregarComprobante in its database
+        /// currentDataBase), and marks it sent (actualizadoOffline) with the folio the server gave it (folioGenerado), as
+        /// ImprimirDiarioVentasSinInternet reads them. Answers how many were sent.
+        /// </summary>
         public int EnviarComprobantesOffline(System.ServiceModel.BasicHttpBinding bin)
         {
-            // Called from Controllers/ConfiguracionController.2.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.EnviarComprobantesOffline");
+            Spring.Context.IApplicationContext ctx = Spring.Context.Support.ContextRegistry.GetContext();
+            IServiciosConfiguracionSistemaDeRespaldo serviciosConfigSistemaRespaldo = (IServiciosConfiguracionSistemaDeRespaldo)ctx.GetObject("ServiciosConfiguracionSistemaDeRespaldo");
+            ConfiguracionSistemaDeRespaldo configRest = serviciosConfigSistemaRespaldo.FindAll().FirstOrDefault();
+
+            WS_SINCRO.SincronizarServiceSoapClient ws = new WS_SINCRO.SincronizarServiceSoapClient(bin, new System.ServiceModel.EndpointAddress(configRest.UrlServidor + "Api/SincronizarService.asmx"));
+
+            VelleLio.Base.Sockets.CFSocketServer.EscribirSocket("Verificando comprobantes generados sin conexión...", System.Web.HttpContext.Current.Session.SessionID);
+            IList<Venta> ventas = _DAO.FindObjectsByQuery("from Venta where ModificadoOffline = 1 and ActualizadoOffline = 0", 1).Cast<Venta>().ToList();
+            foreach (Venta venta in ventas)
+            {
+                VelleLio.Base.Sockets.CFSocketServer.EscribirSocket("Enviando el comprobante " + venta.Serie + venta.Folio + " al servidor...", System.Web.HttpContext.Current.Session.SessionID);
+                venta.FolioGenerado = ws.AgregarComprobante(VelleLio.Base.View.JsonManager.ConvertObjectToJSON(venta, ""), configRest.CurrentDataBase);
+                venta.ActualizadoOffline = true;
+            }
+            return ventas.Count;
         }
 
         public void EnviarCorreoCE(string correoelectronico, string servidorSMTP, int puertoSMTP, bool SSL, string usuarioSMTP, string passwordSMTP, string para, string nombreEmpresa, string paginaDistribuidor = "http://www.distribuidor.example", string cuerpoCorreo = "", string asunto = "", string tipoComprobante = "", string serieFolio = "", string fechaEmision = "")
