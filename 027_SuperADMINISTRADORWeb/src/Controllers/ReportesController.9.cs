@@ -190,6 +190,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "EnvioPlataforma":
                     detalle = new rptEnvioPlataforma(Parametros.ConfigPlataforma);
                     break;
+                case "VerificadorEnvioPlataforma":
+                    detalle = new rptVerificadorEnvioPlataforma(Parametros.ConfigPlataforma, bool.Parse(Parametros.ExtraParams));
+                    break;
                 case "ResumenVentasVendedorLineas":
                     detalle = new rptResumenGeneralVendedor();
                     break;
