@@ -10,7 +10,7 @@ namespace SuperADMINISTRADOR.Core
     }
 
     /// <summary>
-    /// Purchase-voucher types (tblTiposComprobanteCompra ids) whose series a service asks for by id:
+    /// Purchase-voucher types (TipoComprobanteCompra ids, tblDocumentosCompras) whose series a service asks for by id:
     /// the series of the audit circular letters, whose logo the letters print. No part names the
     /// id of that voucher type: 99 is this project's, a type the company registers under that id.
     /// </summary>

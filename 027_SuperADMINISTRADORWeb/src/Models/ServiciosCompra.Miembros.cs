@@ -323,9 +323,10 @@ namespace SuperADMINISTRADOR.Web.Models
 
         #endregion
 
-        // Members with no caller in the server and no query or data written anywhere: the Silverlight client's
-        // Compras/BuscarArticuloEnListaPrecio and Compras/BuscarArticuloEnListaCosto actions do not exist in
-        // ComprasController, and nothing deletes a purchase with an authorizing user.
+        // Members with no caller: the Silverlight client's Compras/BuscarArticuloEnListaPrecio and
+        // Compras/BuscarArticuloEnListaCosto are answered in ComprasController.ListasDePrecio.cs through the price and
+        // cost list services (IServiciosMantenimientoDetalleDeListaDePrecio/DeCosto), nothing calls these three through
+        // IServiciosCompra, and no client screen asks for BuscarArticuloEnListasPrecios.
 
         public IList<MantenimientoDetalleDeListaDePrecio> BuscarArticuloEnListasPrecios(string clave, int empresa, int sucursal)
         {
