@@ -393,7 +393,10 @@ CREATE TABLE [dbo].[tblLineas] (
     [lineaNivel7] [int] NOT NULL DEFAULT 0,
     [lineaNivel8] [int] NOT NULL DEFAULT 0,
     [lineaNivel9] [int] NOT NULL DEFAULT 0,
-    [noGeneraCosto] [bit] NOT NULL DEFAULT 0
+    [noGeneraCosto] [bit] NOT NULL DEFAULT 0,
+    [idClaseLinea] [int] NULL,
+    [idCentroCosto] [int] NULL,
+    [subCuenta] [varchar](50) NULL
 )
 GO
 CREATE TABLE [dbo].[tblLineaComision] (

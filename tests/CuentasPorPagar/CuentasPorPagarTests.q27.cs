@@ -1,0 +1,66 @@
+// #27 (q27): the price list's and the supplier's cost list's prints, as the 015 verifiers (VerificadorListaDePrecio,
+// VerificadorListaDeCostoProveedor) ask for them after the lists are saved.
+using System;
+using System.Collections.Generic;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
+{
+    public partial class CuentasPorPagarTests
+    {
+        /// <summary>The article screen asks for a category and a unit; the lists' prints join both.</summary>
+        void ArticulosConCategoriaYUnidad()
+        {
+            Ejecutar("insert into tblCategoriasArticulos (clave, nombre) values (1, 'GENERAL')");
+            Ejecutar("update tblArticulos set idCategoria = 1, idUnidadMedidaUno = 1");
+        }
+
+        static void ImprimirListaDePrecio()
+        {
+            // The screen's 20 values: title, order by list and article key, no second order, no filter, content 1 (public
+            // prices), no company/branch/account, no lines, no stock check, no IVA, not to Excel, not ordered.
+            string[] p = { "LISTA DE PRECIOS ", "lp.Clave asc, a.Clave asc", "ninguno", "False", "", "1", "", "", "0", "", "", "", "", "", "0", "False", "", "False", "False", "False" };
+            Imprimir<ComprasController>(c => c.ObtenerListasDePrecios(string.Join("|", p)));
+        }
+
+        [Fact]
+        public void ListaDePrecioGuardadaSeImprimeConSusPrecios()
+        {
+            CatalogosCompras();
+            Ejecutar("update tblUsuarios set idEmpresa = 1"); // the user's options (read by the print) join his company
+            ArticulosConCategoriaYUnidad();
+            Ejecutar("insert into tblListaDePrecios (clave, nombre) values (1, 'PUBLICO')");
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDePrecio> { PrecioDe(1, 5m, 8m), PrecioDe(2, 25m, 40m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDePrecio));
+
+            string impreso = Respuesta(ImprimirListaDePrecio);
+            foreach (string dato in new[] { "LISTA DE PRECIOS", "PUBLICO", "TORNILLO", "8.00", "TUERCA", "40.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+        }
+
+        static void ImprimirListaDeCosto()
+        {
+            // The screen's 13 values: title, order by supplier, list and article key, no second order, no filter, content 1
+            // (the cost lists), account 0, no lines.
+            string[] p = { "LISTA DE COSTOS POR PROVEEDOR ", "pl.clave asc, mdlc.clavelistaDeCosto asc, a.Clave asc", "ninguno", "False", "", "1", "0", "", "", "", "", "", "0" };
+            Imprimir<ComprasController>(c => c.ObtenerListasDeCostoPorProveedor(string.Join("|", p)));
+        }
+
+        [Fact]
+        public void ListaDeCostoDelProveedorGuardadaSeImprimeConSusCostos()
+        {
+            CatalogosCompras();
+            Ejecutar("update tblUsuarios set idEmpresa = 1");
+            ArticulosConCategoriaYUnidad();
+            aplicacion.Dato("lista", JsonManager.ConvertObjectToJSON(new List<MantenimientoDetalleDeListaDeCosto> { CostoDe(1, 5m), CostoDe(2, 25m) }));
+            Assert.Equal("{success:true, message:''}", Respuesta(GuardarListaDeCosto));
+
+            string impreso = Respuesta(ImprimirListaDeCosto);
+            foreach (string dato in new[] { "LISTA DE COSTOS POR PROVEEDOR", "ACEROS DEL NORTE", "TORNILLO", "5.00", "TUERCA", "25.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+        }
+    }
+}
