@@ -26,6 +26,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Imprimir<ComprasController>(c => c.ObtenerListasDePrecios(string.Join("|", p)));
         }
 
+        static void ImprimirListaDePrecioConCostos()
+        {
+            // Content 2 (prices and costs), which the screen asks with a company and branch: company 1, branch 1, account 1.
+            string[] p = { "PRECIOS Y COSTOS ", "lp.Clave asc, a.Clave asc", "ninguno", "False", "", "2", "1", "1", "1", "", "", "", "", "", "0", "False", "", "False", "False", "False" };
+            Imprimir<ComprasController>(c => c.ObtenerListasDePrecios(string.Join("|", p)));
+        }
+
         [Fact]
         public void ListaDePrecioGuardadaSeImprimeConSusPrecios()
         {
@@ -38,6 +45,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
 
             string impreso = Respuesta(ImprimirListaDePrecio);
             foreach (string dato in new[] { "LISTA DE PRECIOS", "PUBLICO", "TORNILLO", "8.00", "TUERCA", "40.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+            // With the costs: the screw's 10 pieces in at 5.50 in the branch's account 1.
+            Ejecutar("update tblArticulos set idMonedaDelPrecio = 1");
+            Ejecutar("insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, cantidadCargo, cantidadAbono, costo, costoFinal, fecha) values (1, 1, 1, 1, 10, 0, 5.5, 5.5, '20240310')");
+            impreso = Respuesta(ImprimirListaDePrecioConCostos);
+            foreach (string dato in new[] { "PRECIOS Y COSTOS", "PUBLICO", "TORNILLO", "8.00", "5.50", "10.00", "TUERCA", "40.00" })
                 Assert.True(impreso.Contains(dato), impreso);
         }
 
