@@ -75,5 +75,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             foreach (string dato in new[] { "LISTA DE COSTOS POR PROVEEDOR", "ACEROS DEL NORTE", "TORNILLO", "5.00", "TUERCA", "25.00" })
                 Assert.True(impreso.Contains(dato), impreso);
         }
+
+        [Fact]
+        public void CompraSinProveedorSeGuardaSinCuentaPorPagar()
+        {
+            // The capture screen asks for the supplier itself (EmitirComprobantesCompras.14, txtProveedor.TextoObligatorio)
+            // except for returns and purchases of several suppliers, which the server saves without one: their stock
+            // enters, and no payable is made.
+            CatalogosCompras();
+            var compra = CompraDeDosArticulos();
+            compra.Proveedor = null;
+            aplicacion.Dato("compra", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compra)));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+            Assert.Equal("0|2", Escalar("select concat((select count(*) from tblMovimientosCXPDetalle), '|', (select count(*) from tblMovimientosInventariosDetalle))"));
+        }
     }
 }
