@@ -89,5 +89,20 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
             Assert.Equal("0|2", Escalar("select concat((select count(*) from tblMovimientosCXPDetalle), '|', (select count(*) from tblMovimientosInventariosDetalle))"));
         }
+
+        [Fact]
+        public void SegundaCompraDelDiaAgregaSuAbonoALaPolizaDeCuentasPorPagarDelDia()
+        {
+            // The day's payables entry is read back with its lines (their state and scheduled flags, bit columns) and
+            // takes the second purchase's credit.
+            CatalogosCompras();
+            aplicacion.Dato("compra", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+            var compra = CompraDeDosArticulos(); compra.Folio = 2; compra.FacturaProveedor = "FP-78";
+            aplicacion.Dato("compra", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compra)));
+            Assert.Equal("{success:true, message:'2'}", Respuesta(GuardarCompra));
+            Assert.Equal(1, Convert.ToInt32(Escalar("select count(*) from tblMovimientosCXP")));
+            Assert.Equal("FP-77:1|FP-78:1", Consultar("select facturaProveedor, idMovimientoCXP from tblMovimientosCXPDetalle order by id"));
+        }
     }
 }

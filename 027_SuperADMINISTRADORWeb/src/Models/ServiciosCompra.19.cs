@@ -221,9 +221,9 @@ namespace SuperADMINISTRADOR.Web.Models
 							mxd.FacturaProveedor =dr2[26].ToString();
 							if(!string.IsNullOrEmpty(dr2[27].ToString())) mxd.PorcProntoPago= Decimal.Parse(dr2[27].ToString());
 							if(!string.IsNullOrEmpty(dr2[28].ToString()))  mxd.NumRel= Int32.Parse(dr2[28].ToString());
-							if(!string.IsNullOrEmpty(dr2[29].ToString())) mxd.Estado = Int32.Parse(dr2[29].ToString()) == 0 ? false: true;
+							if(!string.IsNullOrEmpty(dr2[29].ToString())) mxd.Estado = Convert.ToInt32(dr2[29]) == 0 ? false: true;
 							else mxd.Estado = false;
-							if(!string.IsNullOrEmpty(dr2[30].ToString())) mxd.Programado = Int32.Parse(dr2[30].ToString()) == 0 ? false: true;
+							if(!string.IsNullOrEmpty(dr2[30].ToString())) mxd.Programado = Convert.ToInt32(dr2[30]) == 0 ? false: true;
 							else mxd.Programado = false;
 							if(!string.IsNullOrEmpty(dr2[31].ToString())) mxd.Diferencia= Decimal.Parse(dr2[31].ToString());
 							if(!string.IsNullOrEmpty(dr2[32].ToString())) mxd.ImporteFactura = Decimal.Parse(dr2[32].ToString());
