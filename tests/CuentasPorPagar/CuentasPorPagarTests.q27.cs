@@ -104,5 +104,23 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal(1, Convert.ToInt32(Escalar("select count(*) from tblMovimientosCXP")));
             Assert.Equal("FP-77:1|FP-78:1", Consultar("select facturaProveedor, idMovimientoCXP from tblMovimientosCXPDetalle order by id"));
         }
+
+        [Fact]
+        public void CuentaPorPagarDeLaCompraVigenteSaleEnLosSaldosYLaCanceladaNo()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            Ejecutar("insert into tblTotalesReportes (clave, nombre) values (1, 'GENERAL')");
+            Ejecutar("insert into tblDirecciones (geneCalle) values ('HIDALGO')");
+            Ejecutar("update tblProveedores set idTotalReporte = 1, idDireccion = 1");
+            aplicacion.Dato("compra", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+            var segunda = CompraDeDosArticulos(); segunda.Folio = 2; segunda.FacturaProveedor = "FP-78";
+            aplicacion.Dato("compra", VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(segunda)));
+            Assert.Equal("{success:true, message:'2'}", Respuesta(GuardarCompra));
+            Assert.Equal("{success:true, message:''}", Respuesta(CancelarCompra));
+            string saldos = Respuesta(ImprimirSaldos);
+            Assert.True(saldos.Contains("ACEROS DEL NORTE") && saldos.Contains("FP-78") && saldos.Contains("174.00") && !saldos.Contains("FP-77"), saldos);
+        }
     }
 }
