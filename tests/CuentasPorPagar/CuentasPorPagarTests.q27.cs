@@ -121,6 +121,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("{success:true, message:''}", Respuesta(CancelarCompra));
             string saldos = Respuesta(ImprimirSaldos);
             Assert.True(saldos.Contains("ACEROS DEL NORTE") && saldos.Contains("FP-78") && saldos.Contains("174.00") && !saldos.Contains("FP-77"), saldos);
+            // The balances' Excel goes where the screen downloads it, AntiguedadSaldosCxP/<name>.xls.
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(aplicacion.Dominio.BaseDirectory, "AntiguedadSaldosCxP", "Analisis de Antiguedad de Saldos CxP " + DateTime.Now.ToString("ddMMyyyy") + ".xls")));
         }
     }
 }

@@ -692,7 +692,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     Directory.CreateDirectory(dataDestination);
                 }
 
-                dataDestination = dataDestination + "\\" + dataFilename;
+                dataDestination = Path.Combine(dataDestination, dataFilename);
 
                 if (System.IO.File.Exists(dataDestination))
                 {
