@@ -10302,3 +10302,10 @@ CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
     [idReporteCuentaPorCobrar] [int] NULL
 )
 GO
+-- #23 (q23): the entry kinds' classes (ClasePoliza; tblTiposPolizas.idClasePoliza)
+CREATE TABLE [dbo].[tblClasesPolizas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL
+)
+GO

@@ -144,3 +144,6 @@ IF (SELECT COUNT(*) FROM tblNiveldeServicioPorUnidad) = 0
 IF (SELECT COUNT(*) FROM tblMetodosPagoSAT) = 0
     INSERT INTO tblMetodosPagoSAT (clave, nombre) VALUES ('01', 'Efectivo'), ('02', 'Cheque nominativo'), ('03', 'Transferencia electrónica de fondos'),
         ('04', 'Tarjeta de crédito'), ('28', 'Tarjeta de débito'), ('99', 'Por definir')
+-- #23 (q23): the entry kinds' classes that the kinds' catalogue asks for (no screen saves them): the SAT's kinds of entry
+IF (SELECT COUNT(*) FROM tblClasesPolizas) = 0
+    INSERT INTO tblClasesPolizas (clave, nombre) VALUES (1, 'INGRESOS'), (2, 'EGRESOS'), (3, 'DIARIO')

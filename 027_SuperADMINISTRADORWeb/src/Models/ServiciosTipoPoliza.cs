@@ -155,7 +155,7 @@ namespace SuperADMINISTRADOR.Web.Models
             IServiciosBaseDatos servbd = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             SqlTransaction tr = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
 
-            var count = Convert.ToInt32(servbd.ExecuteScalar(tr, "select count(id) from tblTiposPolizas where id = " + entity.Id + "; "));
+            var count = Convert.ToInt32(servbd.ExecuteScalar(tr, "select count(id) from tblCapturasPoliza where idTipoPoliza = " + entity.Id + "; "));
             // Delete is refused whenever the count is above zero, so MakeTransient runs only when
             // the count is zero.
             if (count > 0)

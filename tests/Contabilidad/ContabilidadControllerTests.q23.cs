@@ -1,0 +1,63 @@
+// More accounting jobs (#23, q23): the entry kinds' catalogue (015 ServiciosTipoPoliza) with its class combo
+// (Control/ComboTextSL ClasePoliza), its save (config/GrabarEntidad), list (Control/BusquedaGenericaSL) and delete
+// (Control/EliminarEntidad).
+using System;
+using System.IO;
+using SuperADMINISTRADOR.Tests.Base;
+using SuperADMINISTRADOR.Web.Controllers;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Contabilidad
+{
+    public partial class ContabilidadControllerTests
+    {
+        static ConfigController Config(System.Web.Mvc.ControllerContext contexto)
+        {
+            var controlador = new ConfigController();
+            controlador.ControllerContext = new System.Web.Mvc.ControllerContext(contexto.HttpContext, contexto.RouteData, controlador);
+            return controlador;
+        }
+
+        static ControlController Control(System.Web.Mvc.ControllerContext contexto)
+        {
+            var controlador = new ControlController();
+            controlador.ControllerContext = new System.Web.Mvc.ControllerContext(contexto.HttpContext, contexto.RouteData, controlador);
+            return controlador;
+        }
+
+        static void CatalogoTiposPoliza()
+        {
+            string tipo = "{\"Id\":0,\"Clave\":\"E\",\"Nombre\":\"EGRESOS\",\"IniciaNumeracion\":1,\"ClasePoliza\":{\"Id\":2},\"Observaciones\":\"\"}";
+            Acciones(c => new ControlController().ComboTextSL(B64("ClasePoliza¬0¬¬false¬0¬true¬false")),
+                c => Config(c).GrabarEntidad(B64(tipo), "TipoPoliza"),
+                c => Config(c).GrabarEntidad(B64(tipo), "TipoPoliza"),
+                c => new ControlController().BusquedaGenericaSL(0, 0, 0, 1000, null, "", "TipoPoliza", "Clave", "ASC", ""),
+                c => Control(c).EliminarEntidad("TipoPoliza", "1"),
+                c => Control(c).EliminarEntidad("TipoPoliza", "2"));
+        }
+
+        /// <summary>A new company's classes fill the combo; kind E saved with class EGRESOS is listed with it, its key once;
+        /// kind D, which an entry uses, is not deleted, and E is.</summary>
+        [Fact]
+        public void ElCatalogoDeTiposDePolizaGuardaSuClaseYNoEliminaUnTipoEnUso()
+        {
+            Ejecutar(File.ReadAllText(Path.Combine(Aplicacion.Carpeta(), "Scripts", "BaseDatos", "Predefinidos.sql")));
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('D', 'DIARIO')");
+            Ejecutar("insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, idTipoPoliza, fecha) values (1, 1, 1, 1, '2024-03-05')");
+
+            aplicacion.Ejecutar(CatalogoTiposPoliza);
+
+            string[] r = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.Contains("\"ClaveNombre\":\"2 EGRESOS\"", r[0]);
+            Assert.Contains("\"ClaveNombre\":\"3 DIARIO\"", r[0]);
+            Assert.StartsWith("true|", r[1]);
+            Assert.StartsWith("false|", r[2]);
+            string lista = VelleLio.Base.Security.EncryptionHelper.Base64Decode(r[3].Split('\'')[1]);
+            Assert.Contains("\"ClasePoliza\":{\"Clave\":2,\"Id\":2,\"Nombre\":\"EGRESOS\"}", lista);
+            Assert.Contains("No se puede Eliminar", r[4]);
+            Assert.Contains("success:true", r[5]);
+            Assert.Equal("D", Consultar("select clave from tblTiposPolizas").Rows[0][0]);
+            Assert.Equal(1, Consultar("select clave from tblTiposPolizas").Rows.Count);
+        }
+    }
+}
