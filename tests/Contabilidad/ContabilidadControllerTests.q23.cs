@@ -1,6 +1,7 @@
 // More accounting jobs (#23, q23): the entry kinds' catalogue (015 ServiciosTipoPoliza) with its class combo
 // (Control/ComboTextSL ClasePoliza), its save (config/GrabarEntidad), list (Control/BusquedaGenericaSL) and delete
-// (Control/EliminarEntidad).
+// (Control/EliminarEntidad); a report of the accounting report designer printed from its layout
+// (Contabilidad/GuardarParametroReporteContabilidad, Reportes/Visualizador).
 using System;
 using System.IO;
 using SuperADMINISTRADOR.Tests.Base;
@@ -58,6 +59,31 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("success:true", r[5]);
             Assert.Equal("D", Consultar("select clave from tblTiposPolizas").Rows[0][0]);
             Assert.Equal(1, Consultar("select clave from tblTiposPolizas").Rows.Count);
+        }
+
+        static void ReporteadorContabilidad()
+        {
+            var opciones = new SuperADMINISTRADOR.Core.rptReporteContabilidadUI { NombreReporte = "Gastos por cuenta", NombreRPX = "GASTOS.rpx", FechaInicioRender = "20240301",
+                FechaFinRender = "20240331", RangoFechas = " Del 01/03/2024 al 31/03/2024", Contenido = 1, StrWhere = "", Filtros = "" };
+            Acciones(c => Contabilidad(c).GuardarParametroReporteContabilidad(B64(VelleLio.Base.View.JsonManager.ConvertObjectToJSON(opciones))), Visualizador);
+        }
+
+        /// <summary>The designer's print loads the layout the screen names from the folder the screen lists (no layout ships).</summary>
+        [Fact]
+        public void ElReporteadorDeContabilidadImprimeElFormatoQueNombra()
+        {
+            string carpeta = Path.Combine(aplicacion.Directorio, "Reports", "Especiales", "Contabilidad");
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "GASTOS.rpx"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><ActiveReportsLayout Version=\"3.1\" PrintWidth=\"10800\" DocumentName=\"GASTOS\" ScriptLang=\"C#\" MasterReport=\"0\">" +
+                "<PageSettings PaperWidth=\"12240\" PaperHeight=\"15840\" /><Sections><Section Type=\"Detail\" Name=\"Detail\" Height=\"300\">" +
+                "<Control Type=\"AR.Label\" Name=\"lbl\" Left=\"0\" Top=\"0\" Width=\"3000\" Height=\"300\" Caption=\"GASTOS DEL FORMATO\" /></Section></Sections></ActiveReportsLayout>");
+
+            aplicacion.Ejecutar(ReporteadorContabilidad);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("GASTOS POR CUENTA Del 01/03/2024 al 31/03/2024", pdf);
+            Assert.Contains("GASTOS DEL FORMATO", pdf);
         }
     }
 }
