@@ -1,7 +1,8 @@
 // More accounting jobs (#23, q23): the entry kinds' catalogue (015 ServiciosTipoPoliza) with its class combo
 // (Control/ComboTextSL ClasePoliza), its save (config/GrabarEntidad), list (Control/BusquedaGenericaSL) and delete
 // (Control/EliminarEntidad); a report of the accounting report designer printed from its layout
-// (Contabilidad/GuardarParametroReporteContabilidad, Reportes/Visualizador).
+// (Contabilidad/GuardarParametroReporteContabilidad, Reportes/Visualizador); the DIOT's rows and an average-interest
+// setting printed (keys Diot, rptPromedioInteres).
 using System;
 using System.IO;
 using SuperADMINISTRADOR.Tests.Base;
@@ -84,6 +85,52 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             string pdf = (string)aplicacion.Dato("pdf");
             Assert.Contains("GASTOS POR CUENTA Del 01/03/2024 al 31/03/2024", pdf);
             Assert.Contains("GASTOS DEL FORMATO", pdf);
+        }
+
+        static void DiotImpresa()
+        {
+            Acciones(PolizaConIva, c => Contabilidad(c).GenerarDIOT("20240301", "20240331", 1), Visualizador);
+        }
+
+        /// <summary>The DIOT's rows as made (the treasury's screen opens the viewer after it) print with their supplier and amounts.</summary>
+        [Fact]
+        public void LaDiotGeneradaSeImprimeConSusRenglones()
+        {
+            CuentaDeIvaYProveedor();
+
+            aplicacion.Ejecutar(DiotImpresa);
+
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.DoesNotContain("No existe el reporte", pdf);
+            Assert.Contains("ISI010101AAA", pdf);
+            Assert.Contains("R-7", pdf);
+            Assert.Contains(1000m.ToString("#,##0.00"), pdf);
+            Assert.Contains(160m.ToString("#,##0.00"), pdf);
+        }
+
+        static void PromedioInteres()
+        {
+            Acciones(c => Contabilidad(c).GuardarParametrosPromedioInteres(1), Visualizador);
+        }
+
+        /// <summary>A setting's lines print in their order with their kind, option and account.</summary>
+        [Fact]
+        public void UnPromedioDeInteresesSeImprimeConSusRenglones()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblTiposPromedioInteres (clave, nombre) values (1, 'CREDITOS')");
+            Ejecutar("insert into tblTiposOpcionPromedioInteres (clave, nombre) values (1, 'SALDO PROMEDIO')");
+            Ejecutar("insert into tblPromediosIntereses (idEmpresa, clave, nombre) values (1, 1, 'INTERESES 2024')");
+            Ejecutar("insert into tblPromediosInteresesDetalle (idPromedioInteres, orden, idTipoPromedioInteres, descripcion, idTipoOpcionPromedioInteres, idCuentaContable) " +
+                "values (1, 2, 1, 'PRESTAMO BANCARIO', 1, 2), (1, 1, 1, 'CUENTA DE CHEQUES', 1, 1)");
+
+            aplicacion.Ejecutar(PromedioInteres);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("INTERESES 2024", pdf);
+            Assert.True(pdf.IndexOf("CUENTA DE CHEQUES") >= 0 && pdf.IndexOf("CUENTA DE CHEQUES") < pdf.IndexOf("PRESTAMO BANCARIO"), pdf);
+            Assert.Contains("SALDO PROMEDIO", pdf);
         }
     }
 }
