@@ -2,7 +2,8 @@
 // (Control/ComboTextSL ClasePoliza), its save (config/GrabarEntidad), list (Control/BusquedaGenericaSL) and delete
 // (Control/EliminarEntidad); a report of the accounting report designer printed from its layout
 // (Contabilidad/GuardarParametroReporteContabilidad, Reportes/Visualizador); the DIOT's rows and an average-interest
-// setting printed (keys Diot, rptPromedioInteres).
+// setting printed (keys Diot, rptPromedioInteres); the CFD validation's results and a printed CFD's checks printed
+// (Fiscal/GrabarParametrosResultadoValidacionCFDSL, ...CFDImpresoSL).
 using System;
 using System.IO;
 using SuperADMINISTRADOR.Tests.Base;
@@ -131,6 +132,28 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("INTERESES 2024", pdf);
             Assert.True(pdf.IndexOf("CUENTA DE CHEQUES") >= 0 && pdf.IndexOf("CUENTA DE CHEQUES") < pdf.IndexOf("PRESTAMO BANCARIO"), pdf);
             Assert.Contains("SALDO PROMEDIO", pdf);
+        }
+
+        static void ValidacionCFD()
+        {
+            string resultados = B64("[{\"Serie\":\"A\",\"Folio\":\"15\",\"RfcEmisor\":\"AAA010101AAA\",\"RfcReceptor\":\"XAXX010101000\",\"Status\":\"SELLO VALIDO\"}]");
+            Acciones(c => Fiscal(c).GrabarParametrosResultadoValidacionCFDSL(resultados, "", 1, true), Visualizador);
+            string pdf = (string)AppDomain.CurrentDomain.GetData("pdf");
+            Acciones(c => Fiscal(c).GrabarParametrosResultadoValidacionCFDImpresoSL("AAA010101AAA", "A", "15", "123", "2010", "01/03/2010", "0001", "CADENA ORIGINAL CORRECTA|true,FOLIO APROBADO|false", true), Visualizador);
+            AppDomain.CurrentDomain.SetData("pdf", pdf + "\n" + AppDomain.CurrentDomain.GetData("pdf"));
+        }
+
+        /// <summary>The validation screens' prints: each CFD validated with its result, and each check of a printed CFD.</summary>
+        [Fact]
+        public void LosResultadosDeLaValidacionDeCfdSeImprimen()
+        {
+            aplicacion.Ejecutar(ValidacionCFD);
+
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.DoesNotContain("No existe el reporte", pdf);
+            Assert.Contains("SELLO VALIDO", pdf);
+            Assert.Contains("XAXX010101000", pdf);
+            Assert.Contains("FOLIO APROBADO", pdf);
         }
     }
 }

@@ -324,6 +324,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "FacturasPagadasLineas", "rptFacturasPagadaPorLinea" },
             { "FacturasPagadasLineasDiasPago", "rptFacturasPagadaPorLineaDiasPago" },
             { "ResumenVencimiento", "rptResumenVencimientos" },
+            { "CFDResultadoValidacion", "rptResultadoValidacionCFD" },
+            { "CFDDetalleValidacion", "rptResultadoValidacionCFDImpreso" },
             { "VerificadorFacturasEntregadasCargaEntregaTotales", "rptVerificadordeFacturasEntregadasCargaEntregaTotales" },
             { "EncuestasdeSatisfaccion", "rptVerificadordeEncuestasdeSatisfaccionalCliente" },
             { "ProductoKITVerificador", "rptVerificadordeProductosKits" },
@@ -424,6 +426,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 valor = bool.Parse(Parametros.ExtraParams);
             else if (p.ParameterType == typeof(bool) && n == "saltosucursal" && !string.IsNullOrEmpty(Parametros.ExtraParams))
                 valor = bool.Parse(Parametros.ExtraParams.Split('|')[1]);
+            else if (p.ParameterType == typeof(bool) && n == "saltohoja")
+                valor = Parametros.Rango == "1";
             else if (p.ParameterType == typeof(string) && n == "controlseleccion")
                 valor = string.IsNullOrEmpty(Parametros.Seleccion) ? Parametros.ExtraParams : Parametros.Seleccion;
             else if (p.ParameterType == typeof(bool) && n == "_detalle")
