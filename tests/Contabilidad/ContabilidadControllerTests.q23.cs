@@ -3,7 +3,8 @@
 // (Control/EliminarEntidad); a report of the accounting report designer printed from its layout
 // (Contabilidad/GuardarParametroReporteContabilidad, Reportes/Visualizador); the DIOT's rows and an average-interest
 // setting printed (keys Diot, rptPromedioInteres); the CFD validation's results and a printed CFD's checks printed
-// (Fiscal/GrabarParametrosResultadoValidacionCFDSL, ...CFDImpresoSL).
+// (Fiscal/GrabarParametrosResultadoValidacionCFDSL, ...CFDImpresoSL); the stored CFDI of a range zipped and listed
+// (Fiscal/DescargaXML).
 using System;
 using System.IO;
 using SuperADMINISTRADOR.Tests.Base;
@@ -154,6 +155,52 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("SELLO VALIDO", pdf);
             Assert.Contains("XAXX010101000", pdf);
             Assert.Contains("FOLIO APROBADO", pdf);
+        }
+
+        static void DescargaXML()
+        {
+            Acciones(c => Fiscal(c).DescargaXML("20240301", "20240331", true, "", "", false), Visualizador);
+        }
+
+        /// <summary>The issued CFDI of March are written to a zip the answer names, and listed; February's is left out.</summary>
+        [Fact]
+        public void LosXmlDeUnPeriodoSeDescarganEnUnZipYSeListan()
+        {
+            var xml = SuperADMINISTRADOR.Tests.Web.RegistroEnAplicacion.Entidad((string)aplicacion.Dato("servidor"), (string)aplicacion.Dato("nombre") + "_XML");
+            dao.CrearBaseDatos(xml);
+            try
+            {
+                dao.CrearTablas(xml, Aplicacion.Carpeta());
+                foreach (var cfd in new[] { new[] { "1", "2024-03-15", "UUID-MARZO-1" }, new[] { "2", "2024-02-10", "UUID-FEBRERO-2" } })
+                {
+                    Ejecutar("SET IDENTITY_INSERT tblCFD ON; insert into tblCFD (id, idEmpresa, idSucursal, fecha, serie, folio, tipoComprobante, metodoPago, emisorNombre, emisorRFC, " +
+                        "receptorNombre, receptorRFC, subtotalImporte, descuentoImporte, totalImporte, totalImporteIva, subtotalIVA, totalOtrosImpuestos, totalOtrosImpuestosReponer, " +
+                        "cfdEnviado, noAprobacion, anoAprobacion, cadenaOriginalValida, certificadoValido, encabezadoValido, codificacionValida, estructuraValida, " +
+                        "fechaCertificadoValida, serieFolioValido, UUID, estatus, esNomina) values (" + cfd[0] + ", 1, 1, '" + cfd[1] + "', 'A', '" + cfd[0] + "', 'I', '', " +
+                        "'EMPRESA PRUEBA', 'AAA010101AAA', 'CLIENTE UNO', 'CUN010101AAA', 1000, 0, 1160, 160, 1000, 0, 0, 1, 0, 0, 1, 1, 1, 1, 1, 1, 1, '" + cfd[2] + "', 1, 0); SET IDENTITY_INSERT tblCFD OFF");
+                    using (var c = new System.Data.SqlClient.SqlConnection(dao.CrearConexionBaseDatos(xml)))
+                    {
+                        c.Open();
+                        new System.Data.SqlClient.SqlCommand("insert into tblCFD_XML (idCFD, documento) values (" + cfd[0] + ", '<cfdi:Comprobante xmlns:cfdi=\"http://www.sat.gob.mx/cfd/3\" " +
+                            "Version=\"3.3\" Folio=\"" + cfd[0] + "\" Total=\"1160\" />')", c).ExecuteNonQuery();
+                    }
+                }
+
+                aplicacion.Ejecutar(DescargaXML);
+
+                string zip = ((string)aplicacion.Dato("json")).Split('\n')[0];
+                Assert.EndsWith(".zip", zip);
+                using (var archivo = Ionic.Zip.ZipFile.Read(Path.Combine(aplicacion.Directorio, zip)))
+                    Assert.Equal(new[] { "UUID-MARZO-1.XML" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(archivo.Entries, e => e.FileName)));
+                string pdf = (string)aplicacion.Dato("pdf");
+                Assert.Contains("UUID-MARZO-1", pdf);
+                Assert.Contains("CUN010101AAA", pdf);
+                Assert.DoesNotContain("UUID-FEBRERO-2", pdf);
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xml);
+            }
         }
     }
 }

@@ -560,7 +560,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
 
                 comprobantes.Add(cfd);
-                System.IO.File.WriteAllText(string.Format("{0}\\{1}.XML", ruta, row[1].ToString()), row[0].ToString(), Encoding.UTF8);
+                System.IO.File.WriteAllText(Path.Combine(ruta, row[1].ToString() + ".XML"), row[0].ToString(), Encoding.UTF8);
                 
                 numFacs++;
             }
@@ -568,7 +568,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             CFSocketServer.EscribirSocket("Comprimiendo archivos xml...", Session.SessionID);
             ZipFile zip = new ZipFile();
             zip.AddDirectory(ruta);
-            zip.Save(ruta + @"\" + nombreZip);
+            zip.Save(Path.Combine(ruta, nombreZip));
             zip.Dispose();
 
             foreach (string archivo in Directory.GetFiles(ruta))
