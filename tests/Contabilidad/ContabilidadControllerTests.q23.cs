@@ -4,7 +4,7 @@
 // (Contabilidad/GuardarParametroReporteContabilidad, Reportes/Visualizador); the DIOT's rows and an average-interest
 // setting printed (keys Diot, rptPromedioInteres); the CFD validation's results and a printed CFD's checks printed
 // (Fiscal/GrabarParametrosResultadoValidacionCFDSL, ...CFDImpresoSL); the stored CFDI of a range zipped and listed
-// (Fiscal/DescargaXML).
+// (Fiscal/DescargaXML); the conciliation's inconsistencies with the SAT's metadata printed (Fiscal/ImprimirResumenConciliacion).
 using System;
 using System.IO;
 using SuperADMINISTRADOR.Tests.Base;
@@ -201,6 +201,27 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             {
                 dao.EliminarBaseDatos(xml);
             }
+        }
+
+        static void ResumenConciliacionSAT()
+        {
+            string resumen = "[{\"RfcEmpresa\":\"AAA010101AAA\",\"EfectoComprobante\":\"Ingreso\",\"NumeroVigentes\":2,\"NumeroVigentesSAT\":3,\"ImporteVigentes\":200," +
+                "\"ImporteVigentesSAT\":350,\"ListaErrores\":[{\"UUID\":\"UUID-SOLO-EN-SAT\",\"Total\":150}]}]";
+            Acciones(c => Fiscal(c).ImprimirResumenConciliacion("EMPRESA PRUEBA", resumen, " Del 01/03/2024 al 31/03/2024"), Visualizador);
+        }
+
+        /// <summary>The screen's summary prints each kind's numbers here and at the SAT, and the CFDI in error under it.</summary>
+        [Fact]
+        public void LasInconsistenciasDeLaConciliacionConElSatSeImprimen()
+        {
+            aplicacion.Ejecutar(ResumenConciliacionSAT);
+
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.DoesNotContain("No existe el reporte", pdf);
+            Assert.Contains("[AAA010101AAA] Descarga Metadata de CFDI emitidos", pdf);
+            Assert.Contains("UUID-SOLO-EN-SAT", pdf);
+            Assert.Contains(350m.ToString("#,##0.00"), pdf);
+            Assert.Contains(150m.ToString("#,##0.00"), pdf);
         }
     }
 }
