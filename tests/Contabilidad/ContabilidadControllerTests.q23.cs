@@ -223,5 +223,29 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains(350m.ToString("#,##0.00"), pdf);
             Assert.Contains(150m.ToString("#,##0.00"), pdf);
         }
+
+        static void FotografiaEmpresa()
+        {
+            string foto = "{\"EmpresaNombreFiltro\":\"EMPRESA PRUEBA\",\"ListaBancos\":[{\"NombreEmpresa\":\"EMPRESA PRUEBA\",\"NumeroCuenta\":1101,\"NombreCuenta\":\"BANCOMER\",\"Importe\":5000}]," +
+                "\"ListaBancosTotal\":5000,\"ListaProveedores\":[{\"NombreEmpresa\":\"EMPRESA PRUEBA\",\"NumeroCuenta\":7,\"NombreCuenta\":\"INMOBILIARIA SIETE\",\"Importe\":1200}]," +
+                "\"ListaProveedoresTotal\":1200,\"TotalActivoCirculante\":5000,\"TotalPasivoCirculante\":1200,\"TotalGeneral\":3800,\"ExcluirInventarios\":true,\"ExcluirCxC\":true," +
+                "\"ExcluirAcreedores\":true,\"ExcluirOtros\":true}";
+            Acciones(c => Contabilidad(c).GenerarImpresiondeFotografiaEmpresa(foto), Visualizador);
+        }
+
+        /// <summary>The snapshot prints the sections the screen sent, each line and total, and the difference of assets and liabilities.</summary>
+        [Fact]
+        public void LaFotografiaDeLaEmpresaSeImprimeConSusSecciones()
+        {
+            aplicacion.Ejecutar(FotografiaEmpresa);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[0]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains("FOTOGRAFIA DE LA EMPRESA", pdf);
+            Assert.Contains("1101 BANCOMER", pdf);
+            Assert.Contains("7 INMOBILIARIA SIETE", pdf);
+            Assert.Contains(3800m.ToString("#,##0.00"), pdf);
+            Assert.DoesNotContain("TOTAL CLIENTES", pdf);
+        }
     }
 }
