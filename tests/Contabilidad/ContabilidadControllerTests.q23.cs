@@ -247,5 +247,35 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains(3800m.ToString("#,##0.00"), pdf);
             Assert.DoesNotContain("TOTAL CLIENTES", pdf);
         }
+
+        static void VerificadoresContabilidadElectronica()
+        {
+            foreach (Type tipo in new[] { typeof(SuperADMINISTRADOR.Contabilidad.Core.Catalogo), typeof(SuperADMINISTRADOR.Contabilidad.Core.Balanza) })
+                new System.Xml.Serialization.XmlSerializer(tipo);
+            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(Poliza(0, 1, 3, 1160m, 1160m, "VENTA DE CONTADO")),
+                c => Contabilidad(c).GenerarXMLCuentasContables(B64("{\"Empresa\":1,\"Anio\":2024,\"Mes\":3,\"Niveles\":2}")), Visualizador);
+            string catalogo = (string)AppDomain.CurrentDomain.GetData("pdf");
+            Acciones(c => Contabilidad(c).GenerarXMLBalanzaMensual(B64("{\"Empresa\":1,\"Anio\":2024,\"Mes\":3,\"TipoEnvio\":\"N\",\"Niveles\":2}")), Visualizador);
+            AppDomain.CurrentDomain.SetData("pdf", catalogo + "\n---\n" + AppDomain.CurrentDomain.GetData("pdf"));
+        }
+
+        /// <summary>Each file's verifier prints what was written: the accounts with their grouping codes, then their balances.</summary>
+        [Fact]
+        public void LosVerificadoresDeLaContabilidadElectronicaImprimenLoEscrito()
+        {
+            EmpresaConCuentas();
+            Ejecutar("update tblEmpresas set rfc = 'AAA010101AAA'");
+            Ejecutar("update tblCuentasContables set codigoAgrupadorSAT = case idNivel when 1 then '102' else '401' end");
+
+            aplicacion.Ejecutar(VerificadoresContabilidadElectronica);
+
+            string[] pdf = ((string)aplicacion.Dato("pdf")).Split(new[] { "\n---\n" }, StringSplitOptions.None);
+            Assert.DoesNotContain("No existe el reporte", pdf[0] + pdf[1]);
+            Assert.Contains("Verificador de Catálogo de Cuentas Contables", pdf[0]);
+            Assert.Contains("VENTAS", pdf[0]);
+            Assert.Contains("401", pdf[0]);
+            Assert.Contains("Verificador de Balanza SAT", pdf[1]);
+            Assert.Contains(1160m.ToString("#,##0.00"), pdf[1]);
+        }
     }
 }
