@@ -277,5 +277,35 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("Verificador de Balanza SAT", pdf[1]);
             Assert.Contains(1160m.ToString("#,##0.00"), pdf[1]);
         }
+
+        static void AntiguedadSaldosCXPDetalleYProntoPago()
+        {
+            Func<int, Func<System.Web.Mvc.ControllerContext, System.Web.Mvc.ActionResult>> aging = contenido => c => Contabilidad(c).ObtenerContabilidadAntiguedadSaldosCXP(
+                B64("{\"NombreReporte\":\"ANTIGUEDAD DE SALDOS\",\"FechaAnio\":2024,\"FechaMes\":3,\"FechaDia\":31,\"Contenido\":" + contenido + ",\"Orden\":1,\"StrWhere\":\"\"}"));
+            Acciones(aging(2), Visualizador);
+            string detalle = (string)AppDomain.CurrentDomain.GetData("pdf");
+            Acciones(aging(3), Visualizador);
+            AppDomain.CurrentDomain.SetData("pdf", detalle + "\n---\n" + AppDomain.CurrentDomain.GetData("pdf"));
+        }
+
+        /// <summary>The detailed aging lists each invoice with its balance; the prompt-payment one only the invoice with a discount.</summary>
+        [Fact]
+        public void LaAntiguedadDeSaldosDetalladaYDeProntoPagoListanLasFacturas()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblProveedores (clave, nombre, rfc) values (7, 'ACEROS DEL NORTE', 'ADN010101AAA')");
+            Ejecutar("insert into tblCarteraContabilidadCXP (idEmpresa, idSucursal, idProveedor, factura, fecha, importeCargo, importeAbono, porcentajeProntoPago) values " +
+                "(1, 1, 1, 'F-1', '2024-02-10', 0, 1160, 0), (1, 1, 1, 'F-2', '2024-03-05', 0, 580, 2)");
+
+            aplicacion.Ejecutar(AntiguedadSaldosCXPDetalleYProntoPago);
+
+            string[] pdf = ((string)aplicacion.Dato("pdf")).Split(new[] { "\n---\n" }, StringSplitOptions.None);
+            Assert.DoesNotContain("No existe el reporte", pdf[0] + pdf[1]);
+            Assert.Contains("F-1", pdf[0]);
+            Assert.Contains("F-2", pdf[0]);
+            Assert.Contains(1160m.ToString("#,##0.00"), pdf[0]);
+            Assert.DoesNotContain("F-1", pdf[1]);
+            Assert.Contains("F-2", pdf[1]);
+        }
     }
 }
