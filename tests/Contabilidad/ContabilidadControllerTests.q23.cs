@@ -307,5 +307,28 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.DoesNotContain("F-1", pdf[1]);
             Assert.Contains("F-2", pdf[1]);
         }
+
+        static void ControlGlobal()
+        {
+            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(Poliza(0, 1, 3, 1160m, 1160m, "VENTA DE CONTADO")),
+                c => Contabilidad(c).ObtenerControlGlobal(B64("{\"Empresa\":\"1\",\"Anio\":\"2024\"}")), Visualizador);
+        }
+
+        /// <summary>March's entry gives the debtor accounts its charge and the creditor ones its credit, each month's balance after it.</summary>
+        [Fact]
+        public void ElControlGlobalImprimeLosMovimientosDelMesPorNaturaleza()
+        {
+            EmpresaConCuentas();
+
+            aplicacion.Ejecutar(ControlGlobal);
+
+            Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[1]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.DoesNotContain("No existe el reporte", pdf);
+            Assert.Contains("CONTROL GLOBAL", pdf);
+            Assert.Contains("DEUDORAS", pdf);
+            Assert.Contains("ACREEDORAS", pdf);
+            Assert.Contains(1160m.ToString("#,##0.00"), pdf);
+        }
     }
 }
