@@ -10338,3 +10338,10 @@ ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [folioGenerado] [bigint] NOT
 GO
 ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [folioRecibido] [bigint] NOT NULL DEFAULT 0
 GO
+-- #23 (q23): the entry kinds' classes (ClasePoliza; tblTiposPolizas.idClasePoliza)
+CREATE TABLE [dbo].[tblClasesPolizas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](100) NULL
+)
+GO
