@@ -2208,6 +2208,42 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        [Fact]
+        public void LaRelacionAnaliticaPorTotalesLlevaLaFacturaDelMesAnteriorAlSaldoAnterior()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+            aplicacion.Ejecutar(RelacionesAnaliticasMesAnterior);
+
+            // The November invoice of 1160 is December's balance before (not a charge of December too); 400 paid, 760 owed.
+            Assert.Contains("CLIENTE UNO SA\n1160.000000\n1\n400.000000\n760.00\n0", ((string[])aplicacion.Dato("respuestas"))[0]);
+        }
+
+        /// <summary>An invoice of 15/11/2025 and its payment of 400 on 17/12/2025; December's relations by totals printed.</summary>
+        static void RelacionesAnaliticasMesAnterior()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/11/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Noviembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1}")));
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 2, "17/12/2025", "10:00", "", CapturaMovimiento: Movimiento(2, Diciembre17,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":2,\"Clave\":101},\"DocuSerie\":\"P\",\"DocuNumero\":1,\"DocuAfectaSerie\":\"A\",\"DocuAfectaNumero\":1,\"ImporteAbono\":400,\"Orden\":1}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.ObtenerRelacionesAnaliticas(EncryptionHelper.Base64Encode("{\"NombreReporte\":\"RELACIONES ANALITICAS\",\"Contenido\":2,\"OrdenadoPrimero\":1,\"Orden\":1,\"OrdenadoDespuesPor\":1,\"Mes\":12,\"Mes2\":12,\"Anio\":2025}")));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
         public void Dispose()
         {
             try

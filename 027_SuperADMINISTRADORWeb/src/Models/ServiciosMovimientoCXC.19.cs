@@ -258,7 +258,7 @@ namespace SuperADMINISTRADOR.Web.Models
 						}
 						rAuxCXP.SaldoAnterior = saldoAnt;
 
-						List<RelacionAnaliticaCXCReporte> movimientosPeriodo = sumasFactura.Where(f => f.FechaINT <= iFechaFin).ToList();
+						List<RelacionAnaliticaCXCReporte> movimientosPeriodo = sumasFactura.Where(f => f.FechaINT >= iFechaInicio && f.FechaINT <= iFechaFin).ToList();
 
 						//Notas de debito y cargos
 						rAuxCXP.Cargo = movimientosPeriodo.Where(f => f.Cargo != 0 && f.Abono == 0).Sum(f => f.Cargo + f.Diferencia);
