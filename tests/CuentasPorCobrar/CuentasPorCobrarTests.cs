@@ -2244,6 +2244,70 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             });
         }
 
+        [Fact]
+        public void LosPagaresSeGuardanSeLeenYSeImprimeSuRelacion()
+        {
+            aplicacion.Ejecutar(Pagares);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.All(r.Take(4), g => Assert.StartsWith("true|", g));
+            var pagare = (Pagare)JsonManager.ConvertJsonToObject(typeof(Pagare), r[4]);
+            Assert.Equal(new object[] { "FINANCIERA DEL NORTE SA", 2000m, "1/2|2/2", "JUAN PEREZ", "MARIA LOPEZ" },
+                new object[] { pagare.Beneficiario.Nombre, pagare.Importe, string.Join("|", pagare.SeriesPagare.Select(n => n.Clave)), pagare.Deudores.Single().Nombre, pagare.Avales.Single().Nombre });
+            Assert.Equal("{success:true}", r[5]);
+            // The relation: the payee's notes of folio 1 (one pending, one paid), their total, the debtor and the guarantor.
+            Assert.Contains("RELACION DE PAGARES", r[6]);
+            Assert.Contains("B1\nB1", r[6]);
+            Assert.Contains("1/2\n2/2", r[6]);
+            Assert.Contains("1,200.00\n800.00", r[6]);
+            Assert.Contains("2,000.00", r[6]);
+            Assert.Contains("Nada\nPagado", r[6]);
+            Assert.Contains("FINANCIERA DEL NORTE SA HIDALGO 100", r[6]);
+            Assert.Contains("JUAN PEREZ MORELOS 20", r[6]);
+            Assert.Contains("MARIA LOPEZ JUAREZ 30", r[6]);
+        }
+
+        static string Persona(int clave, string nombre, string rfc, string calle, string numero, int tipo)
+        {
+            return EncryptionHelper.Base64Encode("{\"Id\":0,\"Clave\":" + clave + ",\"Nombre\":\"" + nombre + "\",\"RFC\":\"" + rfc + "\",\"TipoPersona\":" + tipo
+                + ",\"Direccion\":{\"Id\":0,\"Calle\":\"" + calle + "\",\"NumeroExterior\":\"" + numero + "\",\"Ciudad\":\"MONTERREY\",\"CodigoPostal\":\"64000\",\"EstadoNombre\":\"NUEVO LEON\",\"Telefono\":\"8180000000\"}}");
+        }
+
+        /// <summary>The payee, a debtor and a guarantor saved by their catalogues (the generic save), a note of two (1,200.00
+        /// due 14/01/2026, 800.00 paid) saved; the note read back by payee and folio, and the relation of December printed
+        /// (015 RelacionPagare).</summary>
+        static void Pagares()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode("{\"Id\":0,\"Clave\":\"B1\",\"Nombre\":\"FINANCIERA DEL NORTE SA\",\"Rfc\":\"FNO010101AAA\",\"TipoPersona\":1,"
+                    + "\"Direccion\":{\"Id\":0,\"Calle\":\"HIDALGO\",\"NumeroExterior\":\"100\",\"Ciudad\":\"MONTERREY\",\"CodigoPostal\":\"64000\",\"EstadoNombre\":\"NUEVO LEON\",\"Telefono\":\"8111111111\"}}"), "Beneficiario")));
+                Guardar(llamar(config, () => config.GrabarEntidad(Persona(1, "JUAN PEREZ", "PEJ800101AAA", "MORELOS", "20", 2), "Deudor")));
+                Guardar(llamar(config, () => config.GrabarEntidad(Persona(1, "MARIA LOPEZ", "LOM800101AAA", "JUAREZ", "30", 3), "Aval")));
+            });
+            EnPeticion(llamar =>
+            {
+                var config = new ConfigController();
+                Guardar(llamar(config, () => config.GrabarEntidad(EncryptionHelper.Base64Encode("{\"Id\":0,\"Beneficiario\":{\"Id\":1},\"Folio\":1,\"Fecha\":\"" + Diciembre15
+                    + "\",\"TotalPagares\":2,\"Importe\":2000,\"Dias\":30,\"InteresMoratorio\":\"2.5\",\"Observaciones\":\"\",\"SeriesPagare\":["
+                    + "{\"Id\":0,\"Clave\":\"1/2\",\"Importe\":1200,\"Vencimiento\":\"" + Enero14 + "\",\"Estatus\":0,\"Comentarios\":\"\",\"Orden\":0},"
+                    + "{\"Id\":0,\"Clave\":\"2/2\",\"Importe\":800,\"Vencimiento\":\"" + Diciembre17 + "\",\"Estatus\":2,\"FechaEstatus\":\"" + Diciembre17 + "\",\"Comentarios\":\"\",\"Orden\":1}],"
+                    + "\"Deudores\":[{\"Id\":1}],\"Avales\":[{\"Id\":1}]}"), "Pagare")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarSeriePorClaveSL(1, 1)));
+                Guardar(llamar(c, () => c.GuardarParametrosReportePagareSL(new[] { string.Join("|", "RELACION DE PAGARES", "01/12/2025", "31/12/2025", "", "1", "", "", "", "", "",
+                    "DEL 01/12/2025 AL 31/12/2025", "", "false") })));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
         public void Dispose()
         {
             try

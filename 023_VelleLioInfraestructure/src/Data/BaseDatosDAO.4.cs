@@ -193,21 +193,62 @@ namespace VelleLio.Infraestructure.Data
             }
         }
 
+        /// <summary>
+        /// The relation of promissory notes (027 rptRelacionPagare reads its rows by position): one row per note of a
+        /// series, grouped by payee key and folio, in the series' order. The dates are the screen's (dd/MM/yyyy; no end
+        /// date: that day only); where and orderBy are the HQL of the same relation (PagareDAO), so only the order's
+        /// direction is taken from them. Columns: 0-11 the note (id, payee, folio, notes, date, amount, in words, days,
+        /// currency, interest, observations on, observations), 12-20 the series' note (id, key, amount, in words, due date,
+        /// status, status date, comments, order), 21-29 the payee (id, person kind, layout, logo, address, name, RFC,
+        /// -, key), 35-47 its address as ObtenerDeudores' 26-38.
+        /// </summary>
         public DataTable ObtenerPagares(string conexion, string where, string orderBy, string fInicio, string fFin)
         {
-            string sql = "select p.* from tblPagares p with(nolock) where convert(varchar, p.fecha, 112) between @p0 and @p1 " +
-                         (string.IsNullOrEmpty(where) ? "" : " and " + where) + (string.IsNullOrEmpty(orderBy) ? "" : " order by " + orderBy);
-            return Consultar(conexion, sql, fInicio, fFin);
+            string[] c = Enumerable.Repeat("null", 48).ToArray();
+            string[] pagare = { "p.id", "p.idBeneficiario", "p.folio", "p.totalPagares", "p.fecha", "p.importe", "p.importeLetra", "p.dias", "p.idMoneda",
+                "isnull(p.interesMoratorio, '0')", "p.incluirObservaciones", "isnull(p.observaciones, '')", "s.id", "s.clave", "s.importe", "s.importeLetra",
+                "s.vencimiento", "s.estatus", "s.fechaEstatus", "isnull(s.comentarios, '')", "s.orden", "b.id", "b.tipoPersona", "b.formatoImpresion",
+                "b.logotipo", "b.idDireccion", "b.nombre", "b.rfc" };
+            pagare.CopyTo(c, 0);
+            c[29] = "b.clave";
+            Direccion(c, 35);
+            string sentido = (orderBy ?? "").TrimEnd().EndsWith("desc", StringComparison.OrdinalIgnoreCase) ? " desc" : "";
+            string sql = "select " + string.Join(", ", c.Select((x, i) => x + " c" + i)) + " from tblPagares p with(nolock)" +
+                         " inner join tblSeriesPagare s with(nolock) on s.idPagare = p.id left join tblBeneficiarios b with(nolock) on b.id = p.idBeneficiario" +
+                         " left join tblDirecciones dir with(nolock) on dir.id = b.idDireccion where convert(varchar, p.fecha, 112) between @p0 and @p1" +
+                         " order by b.clave" + sentido + ", p.folio" + sentido + ", s.orden";
+            string inicio = Convert.ToDateTime(fInicio).ToString("yyyyMMdd");
+            return Consultar(conexion, sql, inicio, string.IsNullOrEmpty(fFin) ? inicio : Convert.ToDateTime(fFin).ToString("yyyyMMdd"));
         }
 
+        /// <summary>
+        /// The debtors of a note (rptRelacionPagare reads 2 name, 3 RFC and 26-38 the address: 26 postal code, 27 state,
+        /// 28 street, 29 district, 30-31 phone, 33 city, 35 municipality, 37 inner and 38 outer number).
+        /// </summary>
         public DataTable ObtenerDeudores(string conexion, int id)
         {
-            return Consultar(conexion, "select * from tblDeudores with(nolock) where idPagare = @p0", id);
+            return Consultar(conexion, PersonasPagare("tblDeudores", "tblPagaresDeudores", "idDeudor"), id);
         }
 
         public DataTable ObtenerAvales(string conexion, int id)
         {
-            return Consultar(conexion, "select * from tblAvales with(nolock) where idPagare = @p0", id);
+            return Consultar(conexion, PersonasPagare("tblAvales", "tblPagaresAvales", "idAval"), id);
+        }
+
+        static string PersonasPagare(string tabla, string relacion, string columna)
+        {
+            string[] c = Enumerable.Repeat("null", 39).ToArray();
+            new[] { "d.id", "d.clave", "d.nombre", "d.rfc", "d.idDireccion", "d.tipoPersona" }.CopyTo(c, 0);
+            Direccion(c, 26);
+            return "select " + string.Join(", ", c.Select((x, i) => x + " c" + i)) + " from " + relacion + " r with(nolock) inner join " + tabla +
+                   " d with(nolock) on d.id = r." + columna + " left join tblDirecciones dir with(nolock) on dir.id = d.idDireccion where r.idPagare = @p0";
+        }
+
+        static void Direccion(string[] c, int desde)
+        {
+            string[] direccion = { "dir.geneCP", "dir.geneEstadoNombre", "dir.geneCalle", "dir.geneColonia", "dir.geneTelefono", "dir.geneTelefono", "dir.id",
+                "dir.geneCiudad", "dir.genePaisNombre", "dir.geneMunicipio", "dir.geneEntre", "dir.geneNumeroInterior", "dir.geneNumeroExterior" };
+            direccion.CopyTo(c, desde);
         }
 
         public void EliminarEmpresaSucursal(int id, string sqlEliminaRelaciones, SqlTransaction sqlTrans, string entidad)

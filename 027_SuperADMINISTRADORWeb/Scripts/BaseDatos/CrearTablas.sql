@@ -10302,3 +10302,71 @@ CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
     [idReporteCuentaPorCobrar] [int] NULL
 )
 GO
+-- #26 (q26): promissory notes (Pagare, SeriesPagare, Beneficiario, Deudor, Aval; the relation of notes reads them)
+CREATE TABLE [dbo].[tblBeneficiarios] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](50) NULL,
+    [nombre] [varchar](250) NULL,
+    [rfc] [varchar](20) NULL,
+    [idDireccion] [int] NULL,
+    [tipoPersona] [int] NOT NULL DEFAULT 0,
+    [formatoImpresion] [varchar](250) NULL,
+    [logotipo] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblDeudores] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [rfc] [varchar](20) NULL,
+    [idDireccion] [int] NULL,
+    [tipoPersona] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblAvales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [rfc] [varchar](20) NULL,
+    [idDireccion] [int] NULL,
+    [tipoPersona] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPagares] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idBeneficiario] [int] NULL,
+    [folio] [int] NOT NULL DEFAULT 0,
+    [fecha] [datetime] NULL,
+    [totalPagares] [int] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeLetra] [varchar](500) NULL,
+    [dias] [int] NOT NULL DEFAULT 0,
+    [interesMoratorio] [varchar](50) NULL,
+    [idMoneda] [int] NULL,
+    [incluirObservaciones] [bit] NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL
+)
+GO
+CREATE TABLE [dbo].[tblSeriesPagare] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idPagare] [int] NULL,
+    [clave] [varchar](50) NULL,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeLetra] [varchar](500) NULL,
+    [vencimiento] [datetime] NULL,
+    [estatus] [int] NOT NULL DEFAULT 0,
+    [fechaEstatus] [datetime] NULL,
+    [comentarios] [varchar](500) NULL,
+    [orden] [int] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblPagaresDeudores] (
+    [idPagare] [int] NOT NULL,
+    [idDeudor] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblPagaresAvales] (
+    [idPagare] [int] NOT NULL,
+    [idAval] [int] NOT NULL
+)
+GO

@@ -197,7 +197,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     detalle = new rptVerificadorVales();
                     break;
                 case "Pagare":
-                    detalle = new rptPagare();
+                    detalle = new rptRelacionPagare(session); // the relation of notes (GuardarParametrosReportePagareSL), as VisualizadorSL has it
                     break;
                 case "PersonalHabilidades":
                     detalle = new rptPersonalHabilidades(Parametros.ExtraParams);
