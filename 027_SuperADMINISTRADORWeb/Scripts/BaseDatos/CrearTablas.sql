@@ -10335,3 +10335,12 @@ ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [folioGenerado] [bigint] NOT
 GO
 ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [folioRecibido] [bigint] NOT NULL DEFAULT 0
 GO
+-- #25 (q25b): the salesmen's positions (ServiciosUbicacionVendedor's SQL; 015 GeoLocalizacion's map, DispositivosMoviles/...)
+CREATE TABLE [dbo].[tblMovilesUbicaciones] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVendedor] [int] NOT NULL,
+    [latitud] [varchar](50) NULL,
+    [longitud] [varchar](50) NULL,
+    [fechaHora] [datetime] NOT NULL
+)
+GO
