@@ -3,6 +3,12 @@
 // tblMovilesUbicaciones (Api/Movil/GpsTrack writes the phones' tblDispositivosGPS): the positions go in by SQL.
 using System;
 using System.Collections.Generic;
+using System.Net;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Web;
+using VelleLio.Infraestructure.Core;
+using VelleLio.Infraestructure.Data;
+using VelleLio.Infraestructure.Services;
 using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Ventas
@@ -50,6 +56,57 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         public void Dispose()
         {
             ventas.Dispose();
+        }
+    }
+
+    /// <summary>The phones' positions web service (Api/Movil/GpsTrack.asmx, called by the mobile app) on the hosted application.</summary>
+    [Collection("Web")]
+    public class GpsTrackTests : IClassFixture<WebHost>, IClassFixture<StandInServer>
+    {
+        readonly WebHost host;
+        readonly string servidor;
+
+        public GpsTrackTests(WebHost host, StandInServer server)
+        {
+            this.host = host;
+            servidor = "127.0.0.1," + server.Port;
+        }
+
+        string Llamar(string ruta, string cuerpo, string tipo, string soapAction = null)
+        {
+            using (var cliente = new WebClient())
+            {
+                cliente.Headers[HttpRequestHeader.ContentType] = tipo;
+                if (soapAction != null)
+                    cliente.Headers["SOAPAction"] = soapAction;
+                return cliente.UploadString("http://127.0.0.1:" + host.Port + "/" + ruta, cuerpo);
+            }
+        }
+
+        /// <summary>
+        /// A phone's position sent to Grabar with the company's name (as the database list names it) is kept in
+        /// tblDispositivosGPS of that company's database, which the GPS phones' list reads.
+        /// </summary>
+        [Fact]
+        public void LaPosicionDeUnCelularSeGuardaEnLaBaseDeDatosDeLaEmpresa()
+        {
+            host.Get("Home/ErrorSL");
+            string nombre = "PRUEBAGPS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            string forma = "application/x-www-form-urlencoded";
+            Assert.Equal("{success:true,message:''}", Llamar("Config/CrearBaseDatos", "grupo=Pruebas&empresa=GPS" + nombre + "&usuario=c2E%3D&contrasena=c2E%3D&servidor=" + servidor + "&baseDatos=" + nombre, forma));
+            try
+            {
+                Llamar("Api/Movil/GpsTrack.asmx", "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
+                    "<Grabar xmlns=\"http://tempuri.org/\"><numCel>6621234567</numCel><velocidad>40</velocidad><longitud>-99.15</longitud><latitud>19.45</latitud>" +
+                    "<baseDatos>GPS" + nombre + "</baseDatos></Grabar></soap:Body></soap:Envelope>", "text/xml; charset=utf-8", "\"http://tempuri.org/Grabar\"");
+                var bd = new BaseDatos { Servidor = servidor, NombreBaseDatos = nombre, Login = "sa", Password = "sa" };
+                Assert.Equal("6621234567|19.45|-99.15|40", new ServiciosBaseDatos(new BaseDatosDAO()).ExecuteScalar(new BaseDatosDAO().CrearConexionBaseDatos(bd),
+                    "select nombre + '|' + latitud + '|' + longitud + '|' + velocidad from tblDispositivosGPS"));
+            }
+            finally
+            {
+                Llamar("Config/EliminarBaseDatosSL", "usuario=sa&contrasena=sa&servidor=" + servidor + "&baseDatos=" + nombre + "&grupo=Pruebas&claveAcceso=", forma);
+            }
         }
     }
 }

@@ -137,10 +137,9 @@ namespace SuperADMINISTRADOR.Web.Api.Movil
         /// </summary>
         private string LeerNHConfig(string strBaseDeDatos)
         {
-            PathSettings ps = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-            // The path is SystemUrl followed by "Config\" and the file name, so SystemUrl must end
-            // in a path separator.
-            string strRutaArchivo = ps.SystemUrl + @"Config/" + strBaseDeDatos;
+            // The web app's Config folder, where ServiciosBaseDatos registers it (pathSettings' SystemUrl is the app's
+            // address, not a folder).
+            string strRutaArchivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", strBaseDeDatos);
 
             if (!File.Exists(strRutaArchivo))
             {
