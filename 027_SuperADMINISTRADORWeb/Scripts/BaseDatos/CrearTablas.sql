@@ -10409,5 +10409,12 @@ GO
 CREATE TABLE [dbo].[tblPagaresAvales] (
     [idPagare] [int] NOT NULL,
     [idAval] [int] NOT NULL
+-- #25 (q25b): the salesmen's positions (ServiciosUbicacionVendedor's SQL; 015 GeoLocalizacion's map, DispositivosMoviles/...)
+CREATE TABLE [dbo].[tblMovilesUbicaciones] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idVendedor] [int] NOT NULL,
+    [latitud] [varchar](50) NULL,
+    [longitud] [varchar](50) NULL,
+    [fechaHora] [datetime] NOT NULL
 )
 GO
