@@ -10324,6 +10324,7 @@ CREATE TABLE [dbo].[tblArticulosDevolucionMovil] (
     [cantidadDevuelta] [decimal](18, 6) NOT NULL DEFAULT 0,
     [fechaDevolucion] [datetime] NOT NULL
 )
+GO
 -- #22 (q22b): the offline branch's marks, read by Configuracion/ActualizarClientesComprobantesOffline (customers and sales made
 -- offline, modificadoOffline; the central's received ones, actualizadoOffline) and ImprimirDiarioVentasSinInternet (the folios)
 ALTER TABLE [dbo].[tblClientes] ADD [modificadoOffline] [bit] NOT NULL DEFAULT 0
@@ -10343,6 +10344,8 @@ CREATE TABLE [dbo].[tblClasesPolizas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NULL
+)
+GO
 -- #26 (q26): promissory notes (Pagare, SeriesPagare, Beneficiario, Deudor, Aval; the relation of notes reads them)
 CREATE TABLE [dbo].[tblBeneficiarios] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -10409,6 +10412,8 @@ GO
 CREATE TABLE [dbo].[tblPagaresAvales] (
     [idPagare] [int] NOT NULL,
     [idAval] [int] NOT NULL
+)
+GO
 -- #25 (q25b): the salesmen's positions (ServiciosUbicacionVendedor's SQL; 015 GeoLocalizacion's map, DispositivosMoviles/...)
 CREATE TABLE [dbo].[tblMovilesUbicaciones] (
     [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
