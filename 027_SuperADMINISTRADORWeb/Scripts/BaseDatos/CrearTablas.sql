@@ -10302,3 +10302,18 @@ CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
     [idReporteCuentaPorCobrar] [int] NULL
 )
 GO
+-- #29 (q29): the monthly prospects' goal of a profile and of a user (Crm/ImpresionSeguimientoProspectacion reads them,
+-- the profile and user screens send them), an opportunity's estimated profit % (Crm/GuardarParametrosForecast) and a
+-- prospect's dates (its save sets alta; the prospecting follow-up counts by it)
+ALTER TABLE [dbo].[tblPerfiles] ADD [numeroProspectosMensuales] [int] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblUsuarios] ADD [numeroProspectosMensuales] [int] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblOportunidades] ADD [porcentajeUtilidadEstimada] [decimal](18, 4) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblProspectos] ADD [alta] [datetime] NULL, [cambio] [datetime] NULL, [baja] [datetime] NULL, [comentarios] [varchar](max) NULL, [codigoUsuario] [int] NULL
+GO
+-- a purchase's month and year (Compra.Mes/Anio, set by ServiciosCompra.5's save), which the vehicles' fuel yield
+-- (Vehiculos/ObtenerRendimientoVehiculo) and the purchases' monthly costs group and filter by
+ALTER TABLE [dbo].[tblDocumentosComprasEmitidos] ADD [mes] [int] NOT NULL DEFAULT 0, [anio] [int] NOT NULL DEFAULT 0
+GO
