@@ -1252,6 +1252,64 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("", Llamar("ObtenerArticuloCartaPorte", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "clave", "T2" } }));
         }
 
+        [Fact]
+        public void UnaFacturaLlevaElDescuentoFinancieroDelTipoDeSuCliente()
+        {
+            // The customer's kind gives 5% of financial discount over the invoice's total (348).
+            Ejecutar("insert into tblTiposClientes (clave, nombre, descuentoFinanciero) values ('1', 'MAYOREO', 5); update tblClientes set idTipoCliente = 1 where id = 1");
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Assert.Equal(17.40m, Convert.ToDecimal(Escalar("select descuentoFinanciero from tblDocumentosVentasEmitidos where folio = 1")));
+        }
+
+        [Fact]
+        public void ElEstadoDeCuentaAbreLaFacturaDeSuCargoConElEsquemaDeSuSerie()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            long cargo = Convert.ToInt64(Escalar("select id from tblMovimientosCXCDetalle where cargoAbono = 'C' and idVenta = " + idVenta));
+            const string accion = "CuentasPorCobrar/ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle";
+            Assert.Equal(idVenta + "|10", Llamar(accion, new Dictionary<string, object> { { "idMovDetalle", cargo }, { "tipo", 1 } }));
+            // A line of no document: the message the statement shows.
+            Assert.Equal("El movimiento no proviene de un comprobante.", Llamar(accion, new Dictionary<string, object> { { "idMovDetalle", cargo + 99 }, { "tipo", 1 } }));
+        }
+
+        [Fact]
+        public void UnPedidoFacturadoDiceEnQueFacturaSeEntrego()
+        {
+            // The order (type 4 of the predefined rows; the mobile save refuses delivery notes) of series P, and the
+            // invoice that copies it.
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 4, 'P', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            var pedido = Factura(1, 1);
+            pedido["iDocumento"] = 4;
+            pedido["strSerie"] = "P";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", pedido));
+            var pregunta = new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idTipoCom", 4 }, { "serie", "P" }, { "folio", 1L } };
+            Assert.Equal("", Llamar("ObtenerRemisionesSalidas", pregunta));
+            var factura = Factura(1, 1);
+            factura["strHoraEmision"] = "10:05:00";
+            factura["iTipoComprobanteVentaCopia"] = 4;
+            factura["strSerieDocumentoCopia"] = "P";
+            factura["iFolioDocumentoCopia"] = 1L;
+            factura["idSucursalCopia"] = 1;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            Assert.Equal("A1", Llamar("ObtenerRemisionesSalidas", pregunta));
+        }
+
+        [Fact]
+        public void LosRenglonesDeUnPedidoSeDanAlMonitorConLoPendiente()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            Ejecutar("update tblDocumentosVentasEmitidosDetalle set cantidadEntregada = 1 where idArticulo = 1");
+            string respuesta = Llamar("ObtenerDetallePedido", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idPedido", idVenta } });
+            Assert.StartsWith("{success:true", respuesta);
+            string lineas = VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Substring(respuesta.IndexOf("message:'") + 9).TrimEnd('}', '\''));
+            Assert.Contains("\"ArticuloClave\":\"T1\"", lineas);
+            Assert.Contains("\"ArticuloNombre\":\"TUERCA\"", lineas);
+            Assert.Contains("\"Cantidad\":2", lineas);
+            Assert.Contains("\"Diferencia\":1", lineas);
+        }
+
         public void Dispose()
         {
             try

@@ -738,16 +738,59 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerConsignadoVenta");
         }
 
+        /// <summary>
+        /// The sale's financial discount (an amount: the pedido's credit note of ServiciosVenta.3 is made for it,
+        /// and receivables take it off the balance): the percentage of the customer's kind
+        /// (tblTiposClientes.descuentoFinanciero through tblClientes.idTipoCliente) over the lines' total.
+        /// No customer, or a kind without it, gives 0.
+        /// </summary>
         public decimal ObtenerDescuentoFinanciero(Venta v)
         {
-            // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDescuentoFinanciero");
+            if (v == null || v.Cliente == null || v.Cliente.Id <= 0 || v.Detalle == null) return 0;
+            DataTable dt = Consultar("select isnull(tc.descuentoFinanciero,0) from tblClientes cli with(nolock) inner join tblTiposClientes tc with(nolock) on tc.id = cli.idTipoCliente where cli.id = @p0", v.Cliente.Id);
+            decimal porcentaje = dt.Rows.Count == 0 ? 0 : Convert.ToDecimal(dt.Rows[0][0]);
+            if (porcentaje == 0) return 0;
+            return Math.Round(v.Detalle.Sum(d => d.Total) * porcentaje / 100, 2);
         }
 
+        /// <summary>
+        /// The lines of an order for the POS monitor's products window: ordered, delivered and pending quantity, the
+        /// stock of the monitor's product account (its settings, as the monitor's percentage takes it) and each line's
+        /// share of that percentage (ServiciosArticuloCosteo.ObtenerExistenciaListaArticulosDocumento's rule: the
+        /// covered TKL over the document's pending TKL, so the window's sum is the document's percentage).
+        /// </summary>
         public List<VentaDetalleMonitor> ObtenerDetallePedido(int idEmpresa, int idSucursal, long idPedido)
         {
-            // Called from Controllers/VentasController.2.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerDetallePedido");
+            var ctx = Spring.Context.Support.ContextRegistry.GetContext();
+            var servArtCosteo = (IServiciosArticuloCosteo)ctx.GetObject("ServiciosArticuloCosteo");
+            var servArtServicio = (IServiciosArticuloServicio)ctx.GetObject("ServiciosArticuloServicio");
+            var servConfigMon = (IServiciosConfiguraciondeMonitorDocumentosdeVentas)ctx.GetObject("ServiciosConfiguraciondeMonitorDocumentosdeVentas");
+            var conf = servConfigMon.ObtenerConfiguracionMonitordeDoctosdeVenta(idEmpresa, idSucursal);
+            int idCuenta = conf != null ? conf.IdCuentaInventarioProductos : 0;
+
+            DataTable dt = Consultar(@"select det.idArticulo, isnull(art.clave,''), isnull(art.nombre,''), isnull(um.nombre,''), det.cantidad1, isnull(det.cantidadEntregada,0)
+                from tblDocumentosVentasEmitidosDetalle det with(nolock) inner join tblArticulos art with(nolock) on art.id = det.idArticulo
+                left join tblUnidadesMedida um with(nolock) on um.id = det.idUnidadMedida1
+                where det.idDocumentoVentaEmitido = @p0 order by det.id", idPedido);
+            var lista = new List<VentaDetalleMonitor>();
+            foreach (DataRow r in dt.Rows)
+            {
+                var d = new VentaDetalleMonitor
+                {
+                    ArticuloId = Convert.ToInt64(r[0]), ArticuloClave = r[1].ToString(), ArticuloNombre = r[2].ToString(),
+                    UnidadMedidaArticulo = r[3].ToString(), Cantidad = Convert.ToDecimal(r[4]), Entregado = Convert.ToDecimal(r[5])
+                };
+                d.Diferencia = d.Cantidad - d.Entregado;
+                d.Existencia = servArtCosteo.ObtenerExistenciaArticulo(idEmpresa, idSucursal, idCuenta, d.ArticuloId, null, false, "", "");
+                d.TKL = servArtServicio.ObtenerTKL(d.ArticuloId, d.Diferencia);
+                d.ExistenciaTKL = servArtServicio.ObtenerTKL(d.ArticuloId, Math.Max(0, Math.Min(d.Existencia, d.Diferencia)));
+                lista.Add(d);
+            }
+            decimal totalTKL = lista.Sum(d => d.TKL);
+            if (totalTKL > 0)
+                foreach (var d in lista)
+                    d.PorcentajeExistencia = d.TKL == 0 ? 0 : d.ExistenciaTKL * (d.TKL / totalTKL) / d.TKL * 100;
+            return lista;
         }
 
         public IList<DiarioBancosCorteCaja> ObtenerDiarioBancosCaja(int idEmpresa, string fecha, int idSucursal)
@@ -861,10 +904,24 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerHistorialPorCliente");
         }
 
+        /// <summary>
+        /// The sale (tipo 1, a receivables line) or purchase (tipo 2, a payables line) a movement line comes from, and
+        /// the scheme key of its series (tblEsquemasCFDs.clave, 0 when the series names none), which the account
+        /// statement prints it with. A line of no document answers a message.
+        /// </summary>
         public object[] ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle(long idMovDetalle, int tipo)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle");
+            string sql = tipo == 2
+                ? @"select doc.id, isnull((select top 1 esq.clave from tblSeriesFoliosDocumentosCompras ser with(nolock) inner join tblEsquemasCFDs esq with(nolock) on esq.id = ser.idEsquema
+                      where ser.idEmpresa = doc.idEmpresa and ser.idSucursal = doc.idSucursal and ser.idTipoDocto = doc.idDocumentoCompra and isnull(ser.serie,'') = isnull(doc.serie,'')),0)
+                    from tblMovimientosCXPDetalle det with(nolock) inner join tblDocumentosComprasEmitidos doc with(nolock) on doc.id = det.idCompra where det.id = @p0"
+                : @"select doc.id, isnull((select top 1 esq.clave from tblSeriesFoliosDocumentos ser with(nolock) inner join tblEsquemasCFDs esq with(nolock) on esq.id = ser.idEsquema
+                      where ser.idEmpresa = doc.idEmpresa and ser.idSucursal = doc.idSucursal and ser.idTipoDocto = doc.idDocumentoVenta and isnull(ser.serie,'') = isnull(doc.serie,'')),0)
+                    from tblMovimientosCXCDetalle det with(nolock) inner join tblDocumentosVentasEmitidos doc with(nolock) on doc.id = det.idVenta where det.id = @p0";
+            DataTable dt = Consultar(sql, idMovDetalle);
+            if (dt.Rows.Count == 0)
+                throw new Exception("El movimiento no proviene de un comprobante.");
+            return new object[] { Convert.ToInt64(dt.Rows[0][0]), Convert.ToInt32(dt.Rows[0][1]) };
         }
 
         public Int64 ObtenerIdVentaCanceladoRojo(Int64 idVentaOriginal)
@@ -1077,10 +1134,21 @@ namespace SuperADMINISTRADOR.Web.Models
             return _DAO.ObtenerRealPorCuentaProyecto(idAsignacionPresupuestoDetalle);
         }
 
+        /// <summary>
+        /// The live documents of another kind (tblTiposDocumentos.clave other than tipo, the origin's) copied from this
+        /// document (its type, series and folio as the copy's idTipoComprobanteCopia/serieDocumentoCopia/
+        /// folioDocumentoCopia) in its company and branch, as "series+folio" joined by ", ": the pending-delivery
+        /// popup shows them as where it was delivered. None gives "" (the popup says "Sin Entregar.").
+        /// </summary>
         public string ObtenerRemisionesSalidas(int idEmp, int idSuc, int idTipoCom, string serie, long folio, int tipo)
         {
-            // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerRemisionesSalidas");
+            DataTable dt = Consultar(@"select isnull(doc.serie,'') + cast(doc.folio as varchar(20)) from tblDocumentosVentasEmitidos doc with(nolock)
+                inner join tblTiposComprobantesVentas tc with(nolock) on tc.id = doc.idDocumentoVenta
+                left join tblTiposDocumentos td with(nolock) on td.id = tc.idComprobanteTipo
+                where doc.fechaCancelacion is null and doc.idEmpresa = @p0 and isnull(doc.idSucursalCopia, doc.idSucursal) = @p1
+                and doc.idTipoComprobanteCopia = @p2 and isnull(doc.serieDocumentoCopia,'') = @p3 and doc.folioDocumentoCopia = @p4
+                and isnull(td.clave,0) <> @p5 order by doc.id", idEmp, idSuc, idTipoCom, serie ?? "", folio, tipo);
+            return string.Join(", ", dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         public decimal ObtenerSaldoGeneralCliente(int idCliente, int maximodias = 0)
@@ -1107,10 +1175,20 @@ namespace SuperADMINISTRADOR.Web.Models
             return dt.Rows.Count == 0 ? new string[0] : new[] { dt.Rows[0][0].ToString(), dt.Rows[0][1].ToString() };
         }
 
+        /// <summary>
+        /// The live sales that relate the CFDI of this uuid (its related CFDIs, the advances they apply, or their
+        /// list of related uuids), as "series+folio" joined by ", ": the cancellation screen shows them as what the
+        /// SAT wants cancelled first (Fiscal/VerificaOcupaAceptacionCancelacion, "no cancelable"). None gives "".
+        /// </summary>
         public string ObtenerSerieFoliosRelacionados(string uuid)
         {
-            // Called from Controllers/FiscalController.7.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerSerieFoliosRelacionados");
+            if (string.IsNullOrEmpty(uuid)) return "";
+            DataTable dt = Consultar(@"select distinct isnull(doc.serie,'') + cast(doc.folio as varchar(20)) from tblDocumentosVentasEmitidos doc with(nolock)
+                where doc.fechaCancelacion is null and isnull(doc.uUID,'') <> @p0
+                and (exists (select 1 from tblDocumentosVentasEmitidosCfdiRelacionado r with(nolock) where r.idVenta = doc.id and r.uuid = @p0)
+                  or exists (select 1 from tblDocumentosVentasEmitidosAnticiposRelacionados a with(nolock) where a.idDocumentoVentaEmitido = doc.id and a.uuid = @p0)
+                  or isnull(doc.uuidsRelacionados,'') like '%' + @p0 + '%')", uuid);
+            return string.Join(", ", dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         public decimal ObtenerTicketSinFacturar(int idEmpresa = 0, int idSucursal = 0, int idUsuario = 0, string fecha = "")
