@@ -1296,6 +1296,20 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LaEtapaDeUnaOportunidadListaSusFacturasConElEsquemaDeSuSerie()
+        {
+            var factura = Factura(1, 1);
+            factura["idOportunidad"] = 5;
+            factura["ordenOportunidad"] = 2;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            string lista = Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 2 } });
+            Assert.Contains("\"Folio\":1,", lista);
+            Assert.Contains("\"Nombre\":\"CLIENTE PRUEBA\"", lista);
+            Assert.Contains("\"Clave\":10,", lista);
+            Assert.Equal("[]", Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 1 } }));
+        }
+
+        [Fact]
         public void LosRenglonesDeUnPedidoSeDanAlMonitorConLoPendiente()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));

@@ -678,10 +678,28 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesPorArchivo");
         }
 
+        /// <summary>
+        /// The sales of an opportunity's stage (ServiciosBaseDatos.ObtenerComprobantesPorEtapaOportunidad): their type's
+        /// name, series, folio, dates and customer; the type's Clave carries the scheme key of the sale's series, which the
+        /// CRM screen prints the sale with.
+        /// </summary>
         public IList<Venta> ObtenerComprobantesPorEtapaOportunidad(int idOportunidad, int orden)
         {
-            // Called from Controllers/CrmController.4.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerComprobantesPorEtapaOportunidad");
+            var servicioBaseDatos = (IServiciosBaseDatos)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            DataTable tabla = servicioBaseDatos.ObtenerComprobantesPorEtapaOportunidad(idOportunidad, orden, NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase));
+            IList<Venta> lista = new List<Venta>();
+            foreach (DataRow fila in tabla.Rows)
+                lista.Add(new Venta
+                {
+                    Id = Convert.ToInt64(fila[0]),
+                    TipoComprobanteVenta = new TipoComprobanteVenta { Nombre = fila[1].ToString(), Clave = fila[10] == DBNull.Value ? 0 : Convert.ToInt32(fila[10]) },
+                    Serie = fila[2].ToString(),
+                    Folio = Convert.ToInt64(fila[3]),
+                    FechaEmision = fila[4] as DateTime?,
+                    FechaCancelacion = fila[5] as DateTime?,
+                    Cliente = new ClienteDTO { Clave = Convert.ToInt32(fila[6]), Rfc = fila[7].ToString(), Nombre = fila[8].ToString(), Id = Convert.ToInt32(fila[9]) }
+                });
+            return lista;
         }
 
         /// <summary>
