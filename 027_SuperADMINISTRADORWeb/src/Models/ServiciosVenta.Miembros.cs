@@ -375,10 +375,29 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.EnviarCorreoCE");
         }
 
+        /// <summary>
+        /// Mails a sale's stamped CFDI (its XML and PDF, as Fiscal/EnviarComprobantes does) to its customer's contacts
+        /// that receive CFDI (ServiciosCliente.ObtenerCuentasCorreoContactosCliente), through the mail account of the
+        /// sale's company and branch. A sale not stamped, a customer without such contacts or a branch without a mail
+        /// account sends nothing (the invoice from an order, ServiciosVenta.3, and the payment receipts call it after
+        /// saving).
+        /// </summary>
         public void EnviarFacturaPorCorreo(long idVenta)
         {
-            // Called from Api/WCF_Recibos.cs, CFD/Api/Documento.asmx.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.EnviarFacturaPorCorreo");
+            DataTable dt = Consultar(@"select doc.idEmpresa, doc.idSucursal, doc.idCliente, emp.nombre, (select top 1 cfd.id from tblCFD cfd with(nolock) where cfd.idDocumento = doc.id and cfd.cfdEnviado = 1 order by cfd.id desc)
+                from tblDocumentosVentasEmitidos doc with(nolock) inner join tblEmpresas emp with(nolock) on emp.id = doc.idEmpresa where doc.id = @p0", idVenta);
+            if (dt.Rows.Count == 0 || dt.Rows[0][4] == DBNull.Value || dt.Rows[0][2] == DBNull.Value) return;
+            DataRow r = dt.Rows[0];
+            var ctx = Spring.Context.Support.ContextRegistry.GetContext();
+            string correos = ((IServiciosCliente)ctx.GetObject("ServiciosCliente")).ObtenerCuentasCorreoContactosCliente(Convert.ToInt32(r[2]));
+            ConfiguracionSMTP smtp = ((IServiciosConfiguracionGlobal)ctx.GetObject("ServiciosConfiguracionGlobal")).ObtenerSMTPSettings(Convert.ToInt32(r[0]), Convert.ToInt32(r[1]), false, 1);
+            if (string.IsNullOrEmpty(correos) || smtp == null || string.IsNullOrEmpty(smtp.Nombre)) return;
+            DataTable ruta = Consultar("select isnull((select top 1 isnull(valor,'') from tblConfiguracionGlobal where campo = 'DiversosRutaCFD'),'')");
+            string rutaCFD = ruta.Rows[0][0].ToString();
+            if (string.IsNullOrEmpty(rutaCFD))
+                rutaCFD = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFD");
+            ((IServiciosCFD)ctx.GetObject("ServiciosCFD")).EnviarComprobantes(r[4].ToString(), "Emitido", smtp.Correo, correos.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries),
+                r[3].ToString(), rutaCFD, smtp.Nombre, smtp.Puerto, smtp.SSL, smtp.Usuario, smtp.Contrasena, false, NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase));
         }
 
         public bool EsCALNORIA()
