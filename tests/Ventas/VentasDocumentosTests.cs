@@ -1310,6 +1310,23 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnaListaDePreciosPorVolumenSeGuardaSeLeeYSeCorrige()
+        {
+            // The screen's save (behind the licence check of AdministradorPersistencia): a line from 100 kilos and its branch.
+            string lista = "{\"Id\":0,\"Clave\":1,\"Nombre\":\"MAYOREO\",\"Activa\":true,\"Detalle\":[{\"Id\":0,\"Linea\":{\"Id\":1},\"Kilos\":100,\"ListaDePrecio\":{\"Id\":1}}],\"Sucursales\":[{\"Id\":0,\"Sucursal\":{\"Id\":1}}]}";
+            var grabar = new Dictionary<string, object> { { "json", VelleLio.Base.Security.EncryptionHelper.Base64Encode(lista) }, { "Tipo", "ListaPrecioVolumen" } };
+            Assert.StartsWith("true|", Llamar("GrabarEntidad", grabar, controlador: "ConfigController"));
+            string leida = Llamar("Control/BuscarEntidadPorIdSL", new Dictionary<string, object> { { "id", "1" }, { "entidad", "ListaPrecioVolumen" } });
+            Assert.Contains("\"Nombre\":\"MAYOREO\"", leida);
+            Assert.Contains("\"Kilos\":100", leida);
+            // Saved again with its line from 250 kilos: the lines are replaced.
+            grabar["json"] = VelleLio.Base.Security.EncryptionHelper.Base64Encode(lista.Replace("\"Id\":0,\"Clave\"", "\"Id\":1,\"Clave\"").Replace("100", "250"));
+            Assert.StartsWith("true|", Llamar("GrabarEntidad", grabar, controlador: "ConfigController"));
+            Assert.Equal(250m, Convert.ToDecimal(Escalar("select kilos from tblListaPrecioVolumenDetalle")));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblListaPrecioVolumenSucursalDetalle where idSucursal = 1")));
+        }
+
+        [Fact]
         public void LosRenglonesDeUnPedidoSeDanAlMonitorConLoPendiente()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));

@@ -10304,3 +10304,27 @@ CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
     [idReporteCuentaPorCobrar] [int] NULL
 )
 GO
+-- #24 (q24): the volume price lists (ListaPrecioVolumen and its lines and branches; the screen Compras/ListasPrecios/
+-- ListaPrecioVolumen, ServiciosListaPrecioVolumen, Ventas/ObtenerPrecioPorVolumen)
+CREATE TABLE [dbo].[tblListaPrecioVolumen] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [activa] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblListaPrecioVolumenDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idListaPrecioVolumen] [int] NOT NULL,
+    [idLinea] [int] NULL,
+    [kilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idListaPrecio] [int] NULL,
+    [idArticulo] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblListaPrecioVolumenSucursalDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idListaPrecioVolumen] [int] NOT NULL,
+    [idSucursal] [int] NULL
+)
+GO
