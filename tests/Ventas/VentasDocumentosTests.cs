@@ -1327,6 +1327,44 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void ElConvenioDeResguardoDeUnaFacturaSeGuardaSeImprimeYSeLee()
+        {
+            aplicacion.EnlazarCarpetaAplicacion("Documentos");
+            // The agreement's settings of the company's configuration screen (months, the identification and contact asked).
+            foreach (string campo in new[] { "DiversosVentasConvenioMeses|6", "DiversosVentasConvenioTipoIdentificacion|INE", "DiversosVentasConvenioNumeroIdentificacion|", "DiversosVentasConvenioCelular|", "DiversosVentasConvenioCorreo|" })
+                Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo.Split('|')[0] + "', '" + campo.Split('|')[1] + "', 1, 1)");
+            // The customer's and the branch's addresses, which the agreement prints.
+            Ejecutar("insert into tblDirecciones (geneCalle, geneCP) values ('JUAREZ 10', '80000'); update tblClientes set idDireccion = (select max(id) from tblDirecciones) where clave = 1");
+            Ejecutar("insert into tblDirecciones (geneCalle, geneCP) values ('HIDALGO 5', '80000'); update tblSucursales set idDireccion = (select max(id) from tblDirecciones)");
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            Assert.Equal("{success:false}", Llamar("ObtenerConvenioPorIdFactura", new Dictionary<string, object> { { "idFactura", idVenta } }));
+            // The popup's fields, as it sends them.
+            var convenio = new Dictionary<string, object>
+            {
+                { "id", 0 }, { "serie", "A" }, { "folio", "1" }, { "fechaEmision", DateTime.Today.ToString("dd/MM/yyyy") }, { "idFactura", idVenta },
+                { "nombreSucursal", "MATRIZ" }, { "nombreCliente", "CLIENTE PRUEBA" }, { "nombreElaboroFactura", "SUPERVISOR" }, { "representante", "JUAN PEREZ" },
+                { "puestoRepresentante", "GERENTE" }, { "solicitanteResponsable", "ANA LOPEZ" }, { "identificacion", "INE" }, { "numeroIdentificacion", "123456" },
+                { "puestoRealizaEntrega", "ALMACENISTA" }, { "nombreRealizaEntrega", "LUIS DIAZ" }, { "idEmpresa", 1 }, { "celular", "5512345678" }, { "email", "cliente@correo.mx" }
+            };
+            string respuesta = Llamar("ImprimirConvenio", convenio);
+            Assert.Matches("^\\{success:true, message:'[0-9]+\\.html'\\}$", respuesta);
+            string html = File.ReadAllText(Path.Combine(aplicacion.Directorio, "Convenios", respuesta.Split('\'')[1]));
+            Assert.Contains("EMPRESA PRUEBA", html);
+            Assert.Contains("factura A1", html);
+            Assert.Contains("JUAN PEREZ", html);
+            Assert.Contains("INE número 123456", html);
+            string leido = Llamar("ObtenerConvenioPorIdFactura", new Dictionary<string, object> { { "idFactura", idVenta } });
+            Assert.StartsWith("{success:true", leido);
+            Assert.Contains("\"Representante\":\"JUAN PEREZ\"", leido);
+            // Printed again with its id: the same agreement, corrected.
+            convenio["id"] = Convert.ToInt32(Escalar("select idDatosConvenioResguardo from tblDocumentosVentasEmitidos where id = " + idVenta));
+            convenio["representante"] = "JUAN PEREZ RUIZ";
+            Assert.StartsWith("{success:true", Llamar("ImprimirConvenio", convenio));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblDatosConvenioResguardo where representante = 'JUAN PEREZ RUIZ'")));
+        }
+
+        [Fact]
         public void LosRenglonesDeUnPedidoSeDanAlMonitorConLoPendiente()
         {
             Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));

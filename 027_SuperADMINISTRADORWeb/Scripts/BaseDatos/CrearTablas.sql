@@ -30,6 +30,7 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
     [rfc] [varchar](20) NULL,
+    [nombreConvenioResguardo] [varchar](250) NULL,
     [curp] [varchar](20) NULL,
     [claveCIEC] [varchar](100) NULL,
     [nombreFielCer] [varchar](250) NULL,
@@ -10326,5 +10327,23 @@ CREATE TABLE [dbo].[tblListaPrecioVolumenSucursalDetalle] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [idListaPrecioVolumen] [int] NOT NULL,
     [idSucursal] [int] NULL
+)
+GO
+-- #24 (q24): an invoice's safekeeping agreement (DatosConvenioResguardo; Ventas/ImprimirConvenio, ObtenerConvenioPorIdFactura)
+CREATE TABLE [dbo].[tblDatosConvenioResguardo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [representante] [varchar](250) NULL,
+    [puestoRepresentante] [varchar](250) NULL,
+    [solicitanteResponsable] [varchar](250) NULL,
+    [identificacion] [varchar](250) NULL,
+    [numeroIdentificacion] [varchar](250) NULL,
+    [puestoRealizaEntrega] [varchar](250) NULL,
+    [nombreRealizaEntrega] [varchar](250) NULL,
+    [nombreSucursal] [varchar](250) NULL,
+    [nombreCliente] [varchar](250) NULL,
+    [nombreUsuarioElabora] [varchar](250) NULL,
+    [meses] [int] NOT NULL DEFAULT 0,
+    [email] [varchar](250) NULL,
+    [celular] [varchar](50) NULL
 )
 GO

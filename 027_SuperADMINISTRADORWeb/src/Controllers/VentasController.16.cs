@@ -88,7 +88,7 @@ namespace SuperADMINISTRADOR.Web.Controllers {
                     nombreFormato = nombreFormatoTemp;
                 }
 
-                string rutaArchivoFormatoTemp = AppDomain.CurrentDomain.BaseDirectory + @"Documentos\" + nombreFormato;
+                string rutaArchivoFormatoTemp = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documentos", nombreFormato);
                 string texto = System.IO.File.ReadAllText(rutaArchivoFormatoTemp, System.Text.Encoding.Default);
 
                 // fechaEmision must be day/month/year with slashes, for example "05/03/2024" gives
@@ -116,10 +116,10 @@ namespace SuperADMINISTRADOR.Web.Controllers {
                 }
                 // Clears any file left with the same name so the write below always starts from an
                 // empty file.
-                if (System.IO.File.Exists(rutaArchivo + @"\" + guid + ".html")) {
-                    System.IO.File.Delete(rutaArchivo + @"\" + guid + ".html");
+                if (System.IO.File.Exists(System.IO.Path.Combine(rutaArchivo, guid + ".html"))) {
+                    System.IO.File.Delete(System.IO.Path.Combine(rutaArchivo, guid + ".html"));
                 }
-                System.IO.File.WriteAllText(rutaArchivo + @"\" + guid + ".html", valor, System.Text.Encoding.UTF8);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(rutaArchivo, guid + ".html"), valor, System.Text.Encoding.UTF8);
 
             } catch (Exception ex) {
                 // The exception text is placed inside single quotes unescaped, so a message
