@@ -1252,6 +1252,133 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("", Llamar("ObtenerArticuloCartaPorte", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "clave", "T2" } }));
         }
 
+        [Fact]
+        public void UnaFacturaLlevaElDescuentoFinancieroDelTipoDeSuCliente()
+        {
+            // The customer's kind gives 5% of financial discount over the invoice's total (348).
+            Ejecutar("insert into tblTiposClientes (clave, nombre, descuentoFinanciero) values ('1', 'MAYOREO', 5); update tblClientes set idTipoCliente = 1 where id = 1");
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Assert.Equal(17.40m, Convert.ToDecimal(Escalar("select descuentoFinanciero from tblDocumentosVentasEmitidos where folio = 1")));
+        }
+
+        [Fact]
+        public void ElEstadoDeCuentaAbreLaFacturaDeSuCargoConElEsquemaDeSuSerie()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            long cargo = Convert.ToInt64(Escalar("select id from tblMovimientosCXCDetalle where cargoAbono = 'C' and idVenta = " + idVenta));
+            const string accion = "CuentasPorCobrar/ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle";
+            Assert.Equal(idVenta + "|10", Llamar(accion, new Dictionary<string, object> { { "idMovDetalle", cargo }, { "tipo", 1 } }));
+            // A line of no document: the message the statement shows.
+            Assert.Equal("El movimiento no proviene de un comprobante.", Llamar(accion, new Dictionary<string, object> { { "idMovDetalle", cargo + 99 }, { "tipo", 1 } }));
+        }
+
+        [Fact]
+        public void UnPedidoFacturadoDiceEnQueFacturaSeEntrego()
+        {
+            // The order (type 4 of the predefined rows; the mobile save refuses delivery notes) of series P, and the
+            // invoice that copies it.
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 4, 'P', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            var pedido = Factura(1, 1);
+            pedido["iDocumento"] = 4;
+            pedido["strSerie"] = "P";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", pedido));
+            var pregunta = new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idTipoCom", 4 }, { "serie", "P" }, { "folio", 1L } };
+            Assert.Equal("", Llamar("ObtenerRemisionesSalidas", pregunta));
+            var factura = Factura(1, 1);
+            factura["strHoraEmision"] = "10:05:00";
+            factura["iTipoComprobanteVentaCopia"] = 4;
+            factura["strSerieDocumentoCopia"] = "P";
+            factura["iFolioDocumentoCopia"] = 1L;
+            factura["idSucursalCopia"] = 1;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            Assert.Equal("A1", Llamar("ObtenerRemisionesSalidas", pregunta));
+        }
+
+        [Fact]
+        public void LaEtapaDeUnaOportunidadListaSusFacturasConElEsquemaDeSuSerie()
+        {
+            var factura = Factura(1, 1);
+            factura["idOportunidad"] = 5;
+            factura["ordenOportunidad"] = 2;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            string lista = Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 2 } });
+            Assert.Contains("\"Folio\":1,", lista);
+            Assert.Contains("\"Nombre\":\"CLIENTE PRUEBA\"", lista);
+            Assert.Contains("\"Clave\":10,", lista);
+            Assert.Equal("[]", Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 1 } }));
+        }
+
+        [Fact]
+        public void UnaListaDePreciosPorVolumenSeGuardaSeLeeYSeCorrige()
+        {
+            // The screen's save (behind the licence check of AdministradorPersistencia): a line from 100 kilos and its branch.
+            string lista = "{\"Id\":0,\"Clave\":1,\"Nombre\":\"MAYOREO\",\"Activa\":true,\"Detalle\":[{\"Id\":0,\"Linea\":{\"Id\":1},\"Kilos\":100,\"ListaDePrecio\":{\"Id\":1}}],\"Sucursales\":[{\"Id\":0,\"Sucursal\":{\"Id\":1}}]}";
+            var grabar = new Dictionary<string, object> { { "json", VelleLio.Base.Security.EncryptionHelper.Base64Encode(lista) }, { "Tipo", "ListaPrecioVolumen" } };
+            Assert.StartsWith("true|", Llamar("GrabarEntidad", grabar, controlador: "ConfigController"));
+            string leida = Llamar("Control/BuscarEntidadPorIdSL", new Dictionary<string, object> { { "id", "1" }, { "entidad", "ListaPrecioVolumen" } });
+            Assert.Contains("\"Nombre\":\"MAYOREO\"", leida);
+            Assert.Contains("\"Kilos\":100", leida);
+            // Saved again with its line from 250 kilos: the lines are replaced.
+            grabar["json"] = VelleLio.Base.Security.EncryptionHelper.Base64Encode(lista.Replace("\"Id\":0,\"Clave\"", "\"Id\":1,\"Clave\"").Replace("100", "250"));
+            Assert.StartsWith("true|", Llamar("GrabarEntidad", grabar, controlador: "ConfigController"));
+            Assert.Equal(250m, Convert.ToDecimal(Escalar("select kilos from tblListaPrecioVolumenDetalle")));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblListaPrecioVolumenSucursalDetalle where idSucursal = 1")));
+        }
+
+        [Fact]
+        public void ElConvenioDeResguardoDeUnaFacturaSeGuardaSeImprimeYSeLee()
+        {
+            aplicacion.EnlazarCarpetaAplicacion("Documentos");
+            // The agreement's settings of the company's configuration screen (months, the identification and contact asked).
+            foreach (string campo in new[] { "DiversosVentasConvenioMeses|6", "DiversosVentasConvenioTipoIdentificacion|INE", "DiversosVentasConvenioNumeroIdentificacion|", "DiversosVentasConvenioCelular|", "DiversosVentasConvenioCorreo|" })
+                Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo.Split('|')[0] + "', '" + campo.Split('|')[1] + "', 1, 1)");
+            // The customer's and the branch's addresses, which the agreement prints.
+            Ejecutar("insert into tblDirecciones (geneCalle, geneCP) values ('JUAREZ 10', '80000'); update tblClientes set idDireccion = (select max(id) from tblDirecciones) where clave = 1");
+            Ejecutar("insert into tblDirecciones (geneCalle, geneCP) values ('HIDALGO 5', '80000'); update tblSucursales set idDireccion = (select max(id) from tblDirecciones)");
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            Assert.Equal("{success:false}", Llamar("ObtenerConvenioPorIdFactura", new Dictionary<string, object> { { "idFactura", idVenta } }));
+            // The popup's fields, as it sends them.
+            var convenio = new Dictionary<string, object>
+            {
+                { "id", 0 }, { "serie", "A" }, { "folio", "1" }, { "fechaEmision", DateTime.Today.ToString("dd/MM/yyyy") }, { "idFactura", idVenta },
+                { "nombreSucursal", "MATRIZ" }, { "nombreCliente", "CLIENTE PRUEBA" }, { "nombreElaboroFactura", "SUPERVISOR" }, { "representante", "JUAN PEREZ" },
+                { "puestoRepresentante", "GERENTE" }, { "solicitanteResponsable", "ANA LOPEZ" }, { "identificacion", "INE" }, { "numeroIdentificacion", "123456" },
+                { "puestoRealizaEntrega", "ALMACENISTA" }, { "nombreRealizaEntrega", "LUIS DIAZ" }, { "idEmpresa", 1 }, { "celular", "5512345678" }, { "email", "cliente@correo.mx" }
+            };
+            string respuesta = Llamar("ImprimirConvenio", convenio);
+            Assert.Matches("^\\{success:true, message:'[0-9]+\\.html'\\}$", respuesta);
+            string html = File.ReadAllText(Path.Combine(aplicacion.Directorio, "Convenios", respuesta.Split('\'')[1]));
+            Assert.Contains("EMPRESA PRUEBA", html);
+            Assert.Contains("factura A1", html);
+            Assert.Contains("JUAN PEREZ", html);
+            Assert.Contains("INE número 123456", html);
+            string leido = Llamar("ObtenerConvenioPorIdFactura", new Dictionary<string, object> { { "idFactura", idVenta } });
+            Assert.StartsWith("{success:true", leido);
+            Assert.Contains("\"Representante\":\"JUAN PEREZ\"", leido);
+            // Printed again with its id: the same agreement, corrected.
+            convenio["id"] = Convert.ToInt32(Escalar("select idDatosConvenioResguardo from tblDocumentosVentasEmitidos where id = " + idVenta));
+            convenio["representante"] = "JUAN PEREZ RUIZ";
+            Assert.StartsWith("{success:true", Llamar("ImprimirConvenio", convenio));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblDatosConvenioResguardo where representante = 'JUAN PEREZ RUIZ'")));
+        }
+
+        [Fact]
+        public void LosRenglonesDeUnPedidoSeDanAlMonitorConLoPendiente()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            Ejecutar("update tblDocumentosVentasEmitidosDetalle set cantidadEntregada = 1 where idArticulo = 1");
+            string respuesta = Llamar("ObtenerDetallePedido", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idPedido", idVenta } });
+            Assert.StartsWith("{success:true", respuesta);
+            string lineas = VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Substring(respuesta.IndexOf("message:'") + 9).TrimEnd('}', '\''));
+            Assert.Contains("\"ArticuloClave\":\"T1\"", lineas);
+            Assert.Contains("\"ArticuloNombre\":\"TUERCA\"", lineas);
+            Assert.Contains("\"Cantidad\":2", lineas);
+            Assert.Contains("\"Diferencia\":1", lineas);
+        }
+
         public void Dispose()
         {
             try

@@ -30,6 +30,7 @@ CREATE TABLE [dbo].[tblEmpresas] (
     [clave] [int] NOT NULL,
     [nombre] [varchar](250) NOT NULL,
     [rfc] [varchar](20) NULL,
+    [nombreConvenioResguardo] [varchar](250) NULL,
     [curp] [varchar](20) NULL,
     [claveCIEC] [varchar](100) NULL,
     [nombreFielCer] [varchar](250) NULL,
@@ -776,6 +777,7 @@ CREATE TABLE [dbo].[tblArticulos] (
     [idClaveProductoServicioSAT] [int] NOT NULL DEFAULT 0,
     [idConversion1] [int] NULL,
     [idConversion2] [int] NULL,
+    [capacidadCodigo] [int] NOT NULL DEFAULT 0,
     [clave] [varchar](250) NULL,
     [nombre] [varchar](250) NULL,
     [nombreCorto] [varchar](250) NULL,
@@ -931,6 +933,7 @@ CREATE TABLE [dbo].[tblClientes] (
     [viernesR] [bit] NOT NULL DEFAULT 0,
     [sabadoR] [bit] NOT NULL DEFAULT 0,
     [idCobrador] [int] NULL,
+    [idTipoCliente] [int] NULL,
     [aplicaParaProntoPago] [bit] NOT NULL DEFAULT 0,
     [aplicarDescuentoGlobal] [bit] NOT NULL DEFAULT 0,
     [idTipoCalculoIva] [int] NULL,
@@ -10437,4 +10440,46 @@ GO
 -- a purchase's month and year (Compra.Mes/Anio, set by ServiciosCompra.5's save), which the vehicles' fuel yield
 -- (Vehiculos/ObtenerRendimientoVehiculo) and the purchases' monthly costs group and filter by
 ALTER TABLE [dbo].[tblDocumentosComprasEmitidos] ADD [mes] [int] NOT NULL DEFAULT 0, [anio] [int] NOT NULL DEFAULT 0
+GO
+-- #24 (q24): the volume price lists (ListaPrecioVolumen and its lines and branches; the screen Compras/ListasPrecios/
+-- ListaPrecioVolumen, ServiciosListaPrecioVolumen, Ventas/ObtenerPrecioPorVolumen)
+CREATE TABLE [dbo].[tblListaPrecioVolumen] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [activa] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblListaPrecioVolumenDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idListaPrecioVolumen] [int] NOT NULL,
+    [idLinea] [int] NULL,
+    [kilos] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [idListaPrecio] [int] NULL,
+    [idArticulo] [bigint] NULL
+)
+GO
+CREATE TABLE [dbo].[tblListaPrecioVolumenSucursalDetalle] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idListaPrecioVolumen] [int] NOT NULL,
+    [idSucursal] [int] NULL
+)
+GO
+-- #24 (q24): an invoice's safekeeping agreement (DatosConvenioResguardo; Ventas/ImprimirConvenio, ObtenerConvenioPorIdFactura)
+CREATE TABLE [dbo].[tblDatosConvenioResguardo] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [representante] [varchar](250) NULL,
+    [puestoRepresentante] [varchar](250) NULL,
+    [solicitanteResponsable] [varchar](250) NULL,
+    [identificacion] [varchar](250) NULL,
+    [numeroIdentificacion] [varchar](250) NULL,
+    [puestoRealizaEntrega] [varchar](250) NULL,
+    [nombreRealizaEntrega] [varchar](250) NULL,
+    [nombreSucursal] [varchar](250) NULL,
+    [nombreCliente] [varchar](250) NULL,
+    [nombreUsuarioElabora] [varchar](250) NULL,
+    [meses] [int] NOT NULL DEFAULT 0,
+    [email] [varchar](250) NULL,
+    [celular] [varchar](50) NULL
+)
 GO
