@@ -491,7 +491,8 @@ namespace SuperADMINISTRADOR.Tests.Web
                 string conn = dao.CrearConexionBaseDatos(Entidad(sucursal));
                 sql.ExecuteNonQuery(conn, "insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
                 sql.ExecuteNonQuery(conn, "insert into tblClientes (clave, nombre, idEmpresa, idSucursal, modificadoOffline) values (1, 'ABARROTES ACME NORTE', 1, 1, 1)");
-                sql.ExecuteNonQuery(conn, "insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante, modificadoOffline) values (1, 1, 1, 'N', 15, 1, '20261215', 116, 1)");
+                sql.ExecuteNonQuery(conn, "insert into tblDocumentosVentas (clave, nombre) values (1, 'NOTA DE VENTA')");
+                sql.ExecuteNonQuery(conn, "insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, idTrabajador, fechaEmision, totalSubtotalParaIVASinFormula, totalIvaTrasladadoSinFormula, totalComprobante, modificadoOffline) values (1, 1, 1, 'N', 15, 1, 1, '20261215', 100, 16, 116, 1)");
                 sql.ExecuteNonQuery(conn, "insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, cantidad1, descripcion, total) select id, 1, 2, 'TORNILLO', 116 from tblDocumentosVentasEmitidos");
                 // A database the server does not have is refused, and nothing is marked sent.
                 Llamar("Configuracion/GuardarConfiguracionSistemaDeRespaldo", "urlServidor=http://127.0.0.1:" + host.Port + "/", "hora=02:00", "descargoConfiguroPrimeraVez=true",
@@ -512,6 +513,14 @@ namespace SuperADMINISTRADOR.Tests.Web
                 // Sent once: a second upload has nothing more to send.
                 Assert.Equal("{success:true}", Llamar("Configuracion/ActualizarClientesComprobantesOffline"));
                 Assert.Equal(1, Convert.ToInt32(Valor(central, "select count(*) from tblDocumentosVentasEmitidos")));
+
+                // The branch's journal of sales without internet (015 DiarioVentasSinInternet, the synchronised ones) prints
+                // the sale (its PDF is locked here: the licence check refuses printing).
+                Assert.Equal("{success:true}", Llamar("Configuracion/ImprimirDiarioVentasSinInternet", "where=", "fechaInicio=20261201", "fechaFin=20261231",
+                    "titulo=DIARIO DE VENTAS SIN INTERNET (EMITIDOS)", "contenido=1", "esSistemaRespaldo=True"));
+                string diario = Llamar("Reportes/Visualizador");
+                Assert.Contains("src=\"data:application/pdf;base64,", diario);
+                Assert.DoesNotContain("No existen registros", diario);
             }));
         }
 
