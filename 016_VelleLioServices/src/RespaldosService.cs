@@ -2270,7 +2270,7 @@ namespace VelleLio.Services
             basicHttp.Security.Transport = new HttpTransportSecurity();
             basicHttp.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             basicHttp.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-            basicHttp.Security.Message = new BasicHttpMessageSecurity();
+            // Mono's BasicHttpMessageSecurity has no public constructor: the one BasicHttpSecurity made is kept.
             basicHttp.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
 
             return basicHttp;

@@ -525,6 +525,27 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         /// <summary>
+        /// The audit of cancelled CFDI (015 PopupAuditoriaCfdisCancelados, "Cancelar en el SAT": Fiscal/AuditoriaReCancelarCFDI) asks the
+        /// tax authority's status service (its setting points at the PAC stand-in) about each CFDI of the grid: one it does not report
+        /// cancelled is left unflagged.
+        /// </summary>
+        [Fact]
+        public void LaAuditoriaDeCancelacionesPreguntaAlSatPorCadaCfdi()
+        {
+            using (new SuperADMINISTRADOR.Tests.PAC.PacServerFixture())
+                ConBaseDatos(n =>
+                {
+                    Entrar(n);
+                    string uuid = Guid.NewGuid().ToString().ToUpperInvariant();
+                    sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblCFD (emisorRFC, receptorRFC, serie, folio, UUID, cfdEnviado) values ('AAA010101AAA', 'XAXX010101000', 'A', 1, '" + uuid + "', 1)");
+                    string grid = "[{\"Id\":" + Valor(n, "select id from tblCFD") + ",\"UUID\":\"" + uuid + "\",\"Total\":116,\"Serie\":\"A\",\"Folio\":\"1\","
+                        + "\"Emisor\":{\"Rfc\":\"AAA010101AAA\"},\"Receptor\":{\"Rfc\":\"XAXX010101000\"}}]";
+                    Assert.Equal("{success:true}", Llamar("Fiscal/AuditoriaReCancelarCFDI", "fechaInicio=20261201", "fechaFin=20261231", "json=" + EncryptionHelper.Base64Encode(grid)));
+                    Assert.Equal(0, Convert.ToInt32(Valor(n, "select count(*) from tblCFD where cfdiCanceladoEnSat = 1")));
+                });
+        }
+
+        /// <summary>
         /// The installation wizard (015 ctrlWizard): its key check (Configuracion/ValidarAccesso) refuses here; behind it,
         /// the logo uploaded and moved to CFD/CsdTemporal (Configuracion/MoverCsdTemporal) is copied by
         /// Configuracion/RegistrarEmpresa under the web application's Archivos/<db>/1/1/<series>/Logotipos.

@@ -149,8 +149,10 @@ namespace VelleLio.Infraestructure.Services
         {
             // The name argument is ignored by obtenerBasicHttpBinding; transport security is what
             // makes the HTTPS address usable.
-            var binding = obtenerBasicHttpBinding("AcuseHttpsEndpoint", BasicHttpSecurityMode.Transport);
-            var servicio = new WS_CONSULTA_SAT.ConsultaCFDIServiceClient(binding, new EndpointAddress("https://consultaqr.facturaelectronica.sat.gob.mx/consultacfdiservice.svc?wsdl"));
+            // The service's address goes through the setting named by its root, as the PAC clients' (e.g. this machine's stand-in over http).
+            string direccion = (System.Configuration.ConfigurationManager.AppSettings["https://consultaqr.facturaelectronica.sat.gob.mx"] ?? "https://consultaqr.facturaelectronica.sat.gob.mx") + "/consultacfdiservice.svc?wsdl";
+            var binding = obtenerBasicHttpBinding("AcuseHttpsEndpoint", direccion.StartsWith("https") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
+            var servicio = new WS_CONSULTA_SAT.ConsultaCFDIServiceClient(binding, new EndpointAddress(direccion));
             // The total is formatted with the current culture, so the query text depends on the
             // thread's number format.
             string consultaString = string.Format("?re={0}&rr={1}&tt={2}&id={3}",rfcEmisor, rfcReceptor, total.ToString(), uuid);
@@ -200,7 +202,7 @@ namespace VelleLio.Infraestructure.Services
             binding.Security.Transport = new HttpTransportSecurity();
             binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             binding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-            binding.Security.Message = new BasicHttpMessageSecurity();
+            // Mono's BasicHttpMessageSecurity has no public constructor: the one BasicHttpSecurity made is kept.
             // Message credentials only take effect in message-level or mixed security modes; with
             // Transport mode the UserName setting is not applied.
             binding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;

@@ -10316,3 +10316,6 @@ ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [folioGenerado] [bigint] NOT
 GO
 ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [folioRecibido] [bigint] NOT NULL DEFAULT 0
 GO
+-- #22 (q22c): the CFDI the tax authority reports cancelled, flagged by the cancelled-CFDI audit (Fiscal/AuditoriaReCancelarCFDI)
+ALTER TABLE [dbo].[tblCFD] ADD [cfdiCanceladoEnSat] [bit] NULL
+GO
