@@ -10483,3 +10483,6 @@ CREATE TABLE [dbo].[tblDatosConvenioResguardo] (
     [celular] [varchar](50) NULL
 )
 GO
+-- #22 (q22c): the CFDI the tax authority reports cancelled, flagged by the cancelled-CFDI audit (Fiscal/AuditoriaReCancelarCFDI)
+ALTER TABLE [dbo].[tblCFD] ADD [cfdiCanceladoEnSat] [bit] NULL
+GO
