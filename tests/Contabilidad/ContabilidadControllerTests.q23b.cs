@@ -1,6 +1,9 @@
 // More accounting prints (#23, q23b): the change of chart's accounts left without relation
 // (Contabilidad/MetodoVerificarCatalogo, key rptCuentasSinRelacion) and the year's averages for budgets
-// (Contabilidad/ObtenerPromediosPresupuestos, key rptPromediosPresupuestos), printed through Reportes/Visualizador.
+// (Contabilidad/ObtenerPromediosPresupuestos, key rptPromediosPresupuestos), printed through Reportes/Visualizador; a budget of
+// the budget screen (015 Presupuestos: config/GrabarEntidad, Control/BuscarEntidadPorCriterio2) and its verifier
+// (Contabilidad/ObtenerVerificadorPresupuestos, key rptPresupuestoContabilidad).
+using SuperADMINISTRADOR.Web.Controllers;
 using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Contabilidad
@@ -47,6 +50,49 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal("{success:true}", ((string)aplicacion.Dato("json")).Split('\n')[2]);
             string pdf = (string)aplicacion.Dato("pdf");
             Assert.Contains(string.Join("\n", "1101", "BANCOS", "1", "1", 300m.ToString("#,##0.00"), 3600m.ToString("#,##0.00")), pdf);
+        }
+    
+        // The budget screen's save: company, branch, year and account on the budget, the months' amounts on its lines.
+        const string Presupuesto = "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Anio\":2024,\"CuentaContable\":{\"Id\":1},\"Detalle\":[" +
+            "{\"Id\":0,\"Mes\":1,\"ImportePresupuesto\":1000,\"ImporteReclasificado\":0},{\"Id\":0,\"Mes\":2,\"ImportePresupuesto\":1500,\"ImporteReclasificado\":-200}]}";
+
+        static System.Web.Mvc.ActionResult GuardarPresupuestoDetrasDeLaLicencia(System.Web.Mvc.ControllerContext contexto)
+        {
+            var p = (SuperADMINISTRADOR.Core.PresupuestoContabilidad)VelleLio.Base.View.JsonManager.ConvertJsonToObject(typeof(SuperADMINISTRADOR.Core.PresupuestoContabilidad), Presupuesto);
+            foreach (var d in p.Detalle)
+                d.PresupuestoContabilidad = p;
+            Guardar("PresupuestoContabilidadDAO", p);
+            return new System.Web.Mvc.EmptyResult();
+        }
+
+        static void Presupuestos()
+        {
+            Acciones(c => Config(c).GrabarEntidad(B64(Presupuesto), "PresupuestoContabilidad"),
+                GuardarPresupuestoDetrasDeLaLicencia,
+                c => new ControlController().BuscarEntidadPorCriterio2(0, "", "PresupuestoContabilidad", 0, "Anio", "Empresa.Id=1|Sucursal.Id=1|Anio=2024|CuentaContable.Id=1", 0, 0, 0),
+                c => Contabilidad(c).ObtenerVerificadorPresupuestos(B64("{\"NombreReporte\":\"Verificador de presupuestos\",\"Anio\":2024,\"Contenido\":3,\"Orden\":0,\"StrWhere\":\"\",\"RangoFechas\":\"2024\"}")),
+                Visualizador);
+        }
+
+        /// <summary>The save is refused by the licence check; saved behind it, the screen finds the budget by its company, branch,
+        /// year and account with its months, and the verifier prints the account's months (budgeted plus reclassified) and total.</summary>
+        [Fact]
+        public void UnPresupuestoSeGuardaPorCuentaSeEncuentraYSeImprime()
+        {
+            EmpresaConCuentas();
+
+            aplicacion.Ejecutar(Presupuestos);
+
+            string[] r = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.StartsWith("false|", r[0]);
+            Assert.Contains("\"Anio\":2024", r[2]);
+            Assert.Contains("\"LineaImpresion\":\"1101\"", r[2]);
+            Assert.Contains("\"Mes\":2,", r[2]);
+            Assert.Contains("\"ImporteReclasificado\":-200", r[2]);
+            Assert.Equal("{success:true}", r[3]);
+            string pdf = (string)aplicacion.Dato("pdf");
+            Assert.Contains(string.Join("\n", "1101 BANCOS", "2024", "1000.00", "1300.00", "0"), pdf);
+            Assert.Contains("0\n2300.00", pdf);
         }
     }
 }

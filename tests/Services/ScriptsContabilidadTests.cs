@@ -295,10 +295,8 @@ namespace SuperADMINISTRADOR.Tests.Services
             CapturarPolizas();
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (10, 'ADMINISTRACION', 1, '10')");
             Ejecutar("insert into tblCentrosCostos (idEmpresa, idNivel) values (1, 4)");
-            Ejecutar("insert into tblPresupuestosContabilidad (idEmpresa, idSucursal, anio) values (1, 1, 2024)");
-            Ejecutar("insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, idCuentaContable, idCentroCosto, mes, importe) values (1, 2, null, 1, 100)");
-            Ejecutar("insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, idCuentaContable, idCentroCosto, mes, importe) values (1, 2, null, 3, 250)");
-            Ejecutar("insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, idCuentaContable, idCentroCosto, mes, importe) values (1, 2, 4, 12, 40)");
+            Ejecutar("insert into tblPresupuestosContabilidad (idEmpresa, idSucursal, anio, idCuentaContable, idCentroCosto) values (1, 1, 2024, 2, null), (1, 1, 2024, 2, 4)");
+            Ejecutar("insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, mes, importe) values (1, 1, 100), (1, 3, 250), (2, 12, 40)");
 
             aplicacion.Ejecutar(ObtenerPresupuestos);
 

@@ -10345,3 +10345,11 @@ CREATE TABLE [dbo].[tblClasesPolizas] (
     [nombre] [varchar](100) NULL
 )
 GO
+-- #23 (q23b): a budget's account and cost centre sit on the budget, as the budget screen sends them and
+-- PresupuestoContabilidadDAO's HQL reads them (pc.CuentaContable, pc.CentroCosto); its lines keep only month and amounts
+ALTER TABLE [dbo].[tblPresupuestosContabilidad] ADD [idCuentaContable] [int] NULL
+GO
+ALTER TABLE [dbo].[tblPresupuestosContabilidad] ADD [idCentroCosto] [int] NULL
+GO
+ALTER TABLE [dbo].[tblPresupuestosContabilidadDetalle] ALTER COLUMN [idCuentaContable] [int] NULL
+GO

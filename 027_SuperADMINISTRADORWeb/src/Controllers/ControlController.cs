@@ -66,7 +66,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
         }
 
         [SessionPerRequestFilter]
-        public ActionResult BuscarEntidadPorCriterio2(int criterio, string subClaves, string entidad, int id,
+        public ActionResult BuscarEntidadPorCriterio2([System.ComponentModel.DefaultValue(0)] int criterio /* none sent for a search by id */, string subClaves, string entidad, int id,
                                                       string filtroClave, string filtros, int emp, int suc,int art)
         {
             System.Array subclaves = subClaves.Split('|');

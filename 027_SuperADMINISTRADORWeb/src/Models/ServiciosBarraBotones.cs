@@ -258,7 +258,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 case 2: condiciones.Add("entidad.Id < " + id); orden = " order by entidad.Id desc"; break;
                 case 3: condiciones.Add("entidad.Id > " + id); orden = " order by entidad.Id asc"; break;
                 case 4: orden = " order by entidad.Id desc"; break;
-                default: condiciones.Add("entidad.Id = " + id); orden = ""; break;
+                default: if (id > 0 || condiciones.Count == 0) condiciones.Add("entidad.Id = " + id); orden = ""; break; // by id, else by the filters alone (015 Presupuestos: id 0 and its company, branch, year and account)
             }
             IList<T> r = _genericDAO.FindByQueryFiltered("from " + Entidad + " entidad" + Donde(condiciones) + orden, 0, 1);
             return r.Count > 0 ? r[0] : default(T);

@@ -1,5 +1,5 @@
 -- The accounting budgets (ServiciosPresupuestoContabilidad.ObtenerPresupuestos, 027), read by column number: one row
--- per budget (company, branch and year), account and cost centre, with the amounts of months 1..12 of its lines.
+-- per budget (company, branch, year, account and cost centre: the budget's own, as the budget screen saves it), with the amounts of months 1..12 of its lines.
 -- The caller replaces @@Where (" and <filter>" on emp.clave, suc.clave, cc.cuentaNivel<n> and cen.centroNivel<n>, or
 -- empty).
 SELECT p.id /* 0 */,
@@ -35,9 +35,9 @@ FROM tblPresupuestosContabilidad p
 INNER JOIN tblPresupuestosContabilidadDetalle pd ON pd.idPresupuestoContabilidad = p.id
 INNER JOIN tblEmpresas emp ON emp.id = p.idEmpresa
 LEFT JOIN tblSucursales suc ON suc.id = p.idSucursal
-INNER JOIN tblCuentasContables cc ON cc.idNivel = pd.idCuentaContable
+INNER JOIN tblCuentasContables cc ON cc.idNivel = p.idCuentaContable
 INNER JOIN tblNiveles n ON n.id = cc.idNivel
-LEFT JOIN tblCentrosCostos cen ON cen.idNivel = pd.idCentroCosto
+LEFT JOIN tblCentrosCostos cen ON cen.idNivel = p.idCentroCosto
 LEFT JOIN tblNiveles ncen ON ncen.id = cen.idNivel
 WHERE 1 = 1
   @@Where
