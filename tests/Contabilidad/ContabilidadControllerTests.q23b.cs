@@ -2,7 +2,9 @@
 // (Contabilidad/MetodoVerificarCatalogo, key rptCuentasSinRelacion) and the year's averages for budgets
 // (Contabilidad/ObtenerPromediosPresupuestos, key rptPromediosPresupuestos), printed through Reportes/Visualizador; a budget of
 // the budget screen (015 Presupuestos: config/GrabarEntidad, Control/BuscarEntidadPorCriterio2) and its verifier
-// (Contabilidad/ObtenerVerificadorPresupuestos, key rptPresupuestoContabilidad).
+// (Contabilidad/ObtenerVerificadorPresupuestos, key rptPresupuestoContabilidad); the income statement, general ledger and
+// account statement printed from the entries (ObtenerBalanceEstadoResultado, ObtenerMayorGeneral, ObtenerEstadoCuentaContable)
+// and the trial balance exported to XLS (Reportes/ExportarReporte).
 using SuperADMINISTRADOR.Web.Controllers;
 using Xunit;
 
@@ -93,6 +95,84 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             string pdf = (string)aplicacion.Dato("pdf");
             Assert.Contains(string.Join("\n", "1101 BANCOS", "2024", "1000.00", "1300.00", "0"), pdf);
             Assert.Contains("0\n2300.00", pdf);
+        }
+    
+        /// <summary>Reportes/Visualizador as Visualizador does, its PDF's text kept under the name given as well.</summary>
+        static System.Func<System.Web.Mvc.ControllerContext, System.Web.Mvc.ActionResult> Impreso(string nombre)
+        {
+            return c =>
+            {
+                var r = Visualizador(c);
+                System.AppDomain.CurrentDomain.SetData(nombre, System.AppDomain.CurrentDomain.GetData("pdf"));
+                return r;
+            };
+        }
+
+        /// <summary>Reportes/ExportarReporte XLS as the viewer's download asks for it: a request of its own in the same session
+        /// (its answer's text to "xls").</summary>
+        static System.Web.Mvc.ActionResult ExportarXls(System.Web.Mvc.ControllerContext contexto)
+        {
+            var anterior = System.Web.HttpContext.Current;
+            object reporte = anterior.Session["LastReport"];
+            using (var descarga = new SuperADMINISTRADOR.Tests.Base.Peticion())
+            {
+                descarga.Context.Session["LastReport"] = reporte;
+                var xls = new System.IO.MemoryStream();
+                descarga.Context.Response.Filter = xls;
+                var reportes = new ReportesController();
+                reportes.ControllerContext = new System.Web.Mvc.ControllerContext(descarga.ControllerContext().RequestContext, reportes);
+                reportes.ExportarReporte("XLS").ExecuteResult(reportes.ControllerContext);
+                descarga.Context.Response.Flush();
+                System.AppDomain.CurrentDomain.SetData("xls", descarga.Context.Response.ContentType + "\n" + System.Text.Encoding.UTF8.GetString(xls.ToArray()));
+            }
+            System.Web.HttpContext.Current = anterior;
+            return new System.Web.Mvc.EmptyResult();
+        }
+
+        static void EstadosDeLasPolizas()
+        {
+            Acciones(c => Contabilidad(c).GuardarActualizarCapturaPoliza(Poliza(0, 1, 3, 1160m, 1160m, "VENTA DE CONTADO")),
+                c => Contabilidad(c).GuardarActualizarCapturaPoliza(Poliza(0, 2, 3, 500m, 400m, "DESCUADRADA")),
+                c => Contabilidad(c).ReprocesarSaldos(1, 2024),
+                c => Contabilidad(c).ObtenerBalanceEstadoResultado(B64("{\"NombreReporte\":\"Estado de Resultados\",\"FechaInicio\":3,\"FechaFin\":3,\"Anio\":2024,\"Contenido\":1," +
+                    "\"EsBalance\":false,\"StrWhere\":\"\",\"RangoFechas\":\"MARZO 2024\"}")),
+                Impreso("resultados"),
+                c => Contabilidad(c).ObtenerMayorGeneral(B64("{\"NombreReporte\":\"Mayor General\",\"FechaInicio\":3,\"FechaFin\":3,\"Anio\":2024,\"Contenido\":1,\"Orden\":0," +
+                    "\"Empresa\":\"\",\"Sucursal\":\"\",\"Estado\":1,\"TipoMovimiento\":3,\"StrWhere\":\"\",\"RangoFechas\":\"MARZO 2024\"}")),
+                Impreso("mayor"),
+                c => Contabilidad(c).ObtenerEstadoCuentaContable(B64("{\"NombreReporte\":\"Estado de Cuenta\",\"FechaInicio\":3,\"FechaFin\":3,\"Anio\":2024,\"CuentaContable\":1," +
+                    "\"Empresa\":1,\"Sucursal\":1,\"TodasSucursales\":true,\"StrWhere\":\"\",\"RangoFechas\":\"MARZO 2024\"}")),
+                Impreso("estadoCuenta"),
+                c => Contabilidad(c).ObtenerBalanzaComprobacion(B64("{\"NombreReporte\":\"Balanza de Comprobacion\",\"FechaInicio\":3,\"FechaFin\":3,\"Anio\":2024,\"Contenido\":1,\"Orden\":0,\"StrWhere\":\"\",\"RangoFechas\":\"MARZO 2024\"}")),
+                Visualizador, ExportarXls);
+        }
+
+        /// <summary>The entries' amounts (an unbalanced one is kept: the server does not check it) print in the income statement,
+        /// the general ledger and the account statement (its accounts, months and movements), and the trial balance printed
+        /// exports to XLS.</summary>
+        [Fact]
+        public void LosEstadosImprimenLasPolizasYLaBalanzaSeExportaAXls()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblRubrosTotales (clave, nombre, balanceResultados) values (1, 'INGRESOS', 2)");
+            Ejecutar("update tblCuentasContables set balanceResultados = 2, idRubro = 1 where idNivel = 2");
+
+            aplicacion.Ejecutar(EstadosDeLasPolizas);
+
+            string[] r = ((string)aplicacion.Dato("json")).Split('\n');
+            Assert.StartsWith("{success:true", r[0]);
+            // The server keeps an unbalanced entry (the screen refuses it where its settings say so).
+            Assert.StartsWith("{success:true", r[1]);
+            Assert.Contains("VENTAS\n" + 1560m.ToString("#,##0.00"), (string)aplicacion.Dato("resultados"));
+            Assert.Contains("1101\nBANCOS", (string)aplicacion.Dato("mayor"));
+            Assert.Contains("1660.00\n0.00\n1660.00", (string)aplicacion.Dato("mayor"));
+            string estado = (string)aplicacion.Dato("estadoCuenta");
+            Assert.Contains("D1\nVENTA DE CONTADO\n" + 1160m.ToString("#,##0.00"), estado);
+            Assert.Contains(string.Join("\n", "Marzo", 0m.ToString("#,##0.00"), 1660m.ToString("#,##0.00"), 0m.ToString("#,##0.00"), 1660m.ToString("#,##0.00")), estado);
+            string xls = (string)aplicacion.Dato("xls");
+            Assert.StartsWith("application/octet-stream\n<?xml", xls);
+            Assert.Contains("<Cell><Data ss:Type=\"String\">BANCOS</Data></Cell><Cell><Data ss:Type=\"String\">D</Data></Cell>", xls);
+            Assert.Contains("<Data ss:Type=\"Number\">1660.00</Data>", xls);
         }
     }
 }

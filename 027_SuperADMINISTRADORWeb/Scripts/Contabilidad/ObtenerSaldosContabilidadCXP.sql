@@ -1,7 +1,8 @@
 -- The invoices of the accounting payables portfolio that still have a balance (ServiciosCarteraContabilidadCXPSaldo.
 -- ObtenerSaldos, Contabilidad/BuscarCarteraContabilidadCXPSaldos of 015 CapturadePolizas). The caller replaces @@Where
 -- (" and cxp.<column> = <value>" on the company, branch, supplier and portfolio kind, the aging report's filter on emp,
--- suc and p (the supplier) and its date on cxp.fecha, or empty) and @@Sucursales
+-- suc and p (the supplier) and its date on cxp.fecha, the account statement's on cpd.idCuentaContable (the account of the
+-- entry line that made the movement), or empty) and @@Sucursales
 -- (1: a balance per branch, 2: the branches together).
 -- From the portfolio's movements (tblCarteraContabilidadCXP), a row per company, [branch,] supplier, kind and invoice whose
 -- credits less charges are not nil: 0 its first movement's id, 1 the company's id, 2 the supplier's id, 3 the invoice,
@@ -16,6 +17,7 @@ FROM (SELECT MIN(cxp.id) AS id, cxp.idEmpresa, CASE WHEN @@Sucursales = 1 THEN c
              MIN(cxp.fecha) AS fecha, MAX(cxp.porcentajeProntoPago) AS porcentajeProntoPago
       FROM tblCarteraContabilidadCXP cxp INNER JOIN tblEmpresas emp ON emp.id = cxp.idEmpresa
       LEFT JOIN tblSucursales suc ON suc.id = cxp.idSucursal LEFT JOIN tblProveedores p ON p.id = cxp.idProveedor
+      LEFT JOIN tblCapturasPolizaDetalle cpd ON cpd.idCarteraContabilidadCXP = cxp.id
       WHERE 1 = 1 @@Where
       GROUP BY cxp.idEmpresa, CASE WHEN @@Sucursales = 1 THEN cxp.idSucursal ELSE 0 END, cxp.idProveedor, cxp.idCarteraContabilidadCXPTipo, cxp.factura
       HAVING SUM(cxp.importeAbono - cxp.importeCargo) <> 0) s

@@ -164,7 +164,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     detalle = new rptMayorGeneral(nombreEmpresa, (rptMayorGeneralUI)JsonManager.ConvertJsonToObject(typeof(rptMayorGeneralUI), Parametros.Seleccion), Contar(lista));
                     break;
                 case "rptEstadoCuentaContable":
-                    detalle = new rptEstadoCuentaContable(nombreEmpresa, (rptEstadoCuentaContableUI)JsonManager.ConvertJsonToObject(typeof(rptEstadoCuentaContableUI), Parametros.Seleccion));
+                    // Its sub-reports (ObtenerEstadoCuentaContable: accounts, months, movements, payables) print once, in its one detail.
+                    var estadoCuenta = new rptEstadoCuentaContable(nombreEmpresa, (rptEstadoCuentaContableUI)JsonManager.ConvertJsonToObject(typeof(rptEstadoCuentaContableUI), Parametros.Seleccion));
+                    estadoCuenta.subHeader.Report = new rptEstadoCuentaContableCuentas { DataSource = lista };
+                    estadoCuenta.subSaldos.Report = new rptEstadoCuentaContableMeses { DataSource = Parametros.ListObject2 };
+                    estadoCuenta.subMovimientos.Report = new rptEstadoCuentaContableMovimientos { DataSource = Parametros.ListObject3 };
+                    estadoCuenta.subCXP.Report = Parametros.ListObject4 == null ? null : new rptEstadoCuentaContableCXP { DataSource = Parametros.ListObject4 };
+                    detalle = estadoCuenta;
+                    lista = new object[] { Parametros.Titulo };
                     break;
                 case "rptFlujoEfectivo":
                     detalle = new rptFlujoEfectivo((rptFlujoEfectivoUI)JsonManager.ConvertJsonToObject(typeof(rptFlujoEfectivoUI), Parametros.Seleccion));
