@@ -174,5 +174,39 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Contains("<Cell><Data ss:Type=\"String\">BANCOS</Data></Cell><Cell><Data ss:Type=\"String\">D</Data></Cell>", xls);
             Assert.Contains("<Data ss:Type=\"Number\">1660.00</Data>", xls);
         }
+    
+        static void CedulaDepreciacion(int contenido)
+        {
+            Acciones(c => Contabilidad(c).ObtenerCedulaDepreciacion(B64("{\"NombreReporte\":\"Cedula de depreciacion\",\"FechaInicio\":3,\"Anio\":2024,\"Contenido\":" + contenido +
+                ",\"Orden\":0,\"TipoMovimiento\":3,\"Estado\":1,\"StrWhere\":\"\",\"RangoFechas\":\"MARZO 2024\",\"ActualizarINPC\":false}")), Visualizador);
+        }
+
+        static void CedulaDepreciacionMensual() { CedulaDepreciacion(1); }
+
+        static void CedulaDepreciacionDeduccion() { CedulaDepreciacion(3); }
+
+        /// <summary>An asset of 12,000.00 at 10 % a year bought in June 2023 (saved by SQL: its screen's save stops at the licence
+        /// check) depreciates 100.00 a month from July: in March 2024 the monthly schedule gives 800.00 before, 100.00 in the month
+        /// (101.50 restated by the index factor 1.0150) and 900.00 accumulated; the deduction schedule 3 months, 300.00, and
+        /// 11,100.00 left to deduct; its account's row carries the same sums.</summary>
+        [Fact]
+        public void LaCedulaDeDepreciacionMensualYDeDeduccionImprimenElActivo()
+        {
+            EmpresaConCuentas();
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'EDIFICIOS', 1, '01'), (1, 'BODEGA NORTE', 2, '01 001')");
+            Ejecutar("insert into tblActivosFijos (idEmpresa, idSucursal, idNivel, idPadreNivel, nivelActivoFijo) values (1, 1, 3, null, 1)");
+            Ejecutar("insert into tblActivosFijos (idEmpresa, idSucursal, idNivel, idPadreNivel, nivelActivoFijo, fechaAdquisicion, importeDeducible, depreciacionAnual) " +
+                "values (1, 1, 4, 3, 2, '2023-06-15', 12000, 10)");
+            Ejecutar("insert into tblINPC (clave, nombre, junio, diciembre) values (2023, '2023', 100, 101)");
+            Ejecutar("insert into tblINPC (clave, nombre, enero, febrero, marzo) values (2024, '2024', 101.5, 102, 102.5)");
+
+            aplicacion.Ejecutar(CedulaDepreciacionMensual);
+            string mensual = (string)aplicacion.Dato("pdf");
+            aplicacion.Ejecutar(CedulaDepreciacionDeduccion);
+            string deduccion = (string)aplicacion.Dato("pdf");
+
+            Assert.Contains(string.Join("\n", "01 001", "BODEGA NORTE", "12,000.00", "800.00", "100.00", "101.50", "900.00", "1.50"), mensual);
+            Assert.Contains(string.Join("\n", "01 001", "BODEGA NORTE", "12,000.00", "3", "300.00", "304.50", "900.00", "11,100.00", "11,266.50"), deduccion);
+        }
     }
 }

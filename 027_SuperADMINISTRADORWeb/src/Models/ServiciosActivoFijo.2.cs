@@ -457,7 +457,8 @@ namespace SuperADMINISTRADOR.Web.Models
             string name = Guid.NewGuid().ToString();
             // A GUID file name keeps concurrent exports from overwriting each other. Backslashes
             // form the disk path; the session link uses forward slashes.
-            string path = System.AppDomain.CurrentDomain.BaseDirectory.ToString() + "RespaldoBD\\" + name + ".csv";
+            Directory.CreateDirectory(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD"));
+            string path = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD", name + ".csv");
             string pathLink = "RespaldoBD/" + name + ".csv";
             decimal _cantidades = 0;
             decimal _depreciacionAcumuladas = 0;

@@ -347,7 +347,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 if (ii.Clave == _fecha.Year)
                 {
-                    inpcFecha = Convert.ToDecimal(ii.GetType().GetProperty(Tools.ObtenerMesNombre(_fecha.Month)).GetValue(ii, null));
+                    inpcFecha = Convert.ToDecimal(ii.GetType().GetProperty(Tools.ObtenerMesNombre(_fecha.Month, false)).GetValue(ii, null)); // the property: "Junio"
                     break;
                 }
             }
