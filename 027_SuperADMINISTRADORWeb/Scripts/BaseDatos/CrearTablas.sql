@@ -10353,7 +10353,7 @@ ALTER TABLE [dbo].[tblPresupuestosContabilidad] ADD [idCentroCosto] [int] NULL
 GO
 ALTER TABLE [dbo].[tblPresupuestosContabilidadDetalle] ALTER COLUMN [idCuentaContable] [int] NULL
 GO
--- #23 (q23b): a fixed asset's entries, amounts, rate, accumulated depreciation and cost centre, as the asset screen saves
+-- (q23b, continued) a fixed asset's entries, amounts, rate, accumulated depreciation and cost centre, as the asset screen saves
 -- them and the depreciation schedule and ActivoFijoDAO's HQL read them (ActivoFijo.hbm.xml)
 ALTER TABLE [dbo].[tblActivosFijos] ADD [polizaAdquisicion] [varchar](50) NULL, [polizaAdquisicionFecha] [datetime] NULL,
     [polizaBaja] [varchar](50) NULL, [polizaBajaFecha] [datetime] NULL, [importeDeducible] [decimal](18, 2) NOT NULL DEFAULT 0,
