@@ -4,7 +4,8 @@
 // the budget screen (015 Presupuestos: config/GrabarEntidad, Control/BuscarEntidadPorCriterio2) and its verifier
 // (Contabilidad/ObtenerVerificadorPresupuestos, key rptPresupuestoContabilidad); the income statement, general ledger and
 // account statement printed from the entries (ObtenerBalanceEstadoResultado, ObtenerMayorGeneral, ObtenerEstadoCuentaContable)
-// and the trial balance exported to XLS (Reportes/ExportarReporte).
+// and the trial balance exported to XLS (Reportes/ExportarReporte); the depreciation schedule's monthly and deduction contents
+// (Contabilidad/ObtenerCedulaDepreciacion); the chart's tree (Control/ObtenerNivelesTree).
 using SuperADMINISTRADOR.Web.Controllers;
 using Xunit;
 
@@ -207,6 +208,30 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
 
             Assert.Contains(string.Join("\n", "01 001", "BODEGA NORTE", "12,000.00", "800.00", "100.00", "101.50", "900.00", "1.50"), mensual);
             Assert.Contains(string.Join("\n", "01 001", "BODEGA NORTE", "12,000.00", "3", "300.00", "304.50", "900.00", "11,100.00", "11,266.50"), deduccion);
+        }
+    
+        static void ArbolDeCuentas()
+        {
+            Acciones(c => new ControlController().BuscarEstructuraCuentaContable(4, 1),
+                c => Contabilidad(c).AltaCuentaContableTree(B64("{\"Id\":0,\"Clave\":1101,\"Nombre\":\"BANCOS\",\"IdEmpresa\":1,\"IdPadre\":0,\"NumeroNivel\":1}")),
+                c => Contabilidad(c).AltaCuentaContableTree(B64("{\"Id\":0,\"Clave\":1,\"Nombre\":\"BANCOMER\",\"IdEmpresa\":1,\"IdPadre\":1,\"NumeroNivel\":2}")),
+                c => new ControlController().ObtenerNivelesTree(4, 1));
+        }
+
+        /// <summary>The chart's tree (Control/ObtenerNivelesTree 4, as the catalogue screen reads it) shows the sub-account under its account.</summary>
+        [Fact]
+        public void ElArbolDeCuentasMuestraLaSubcuentaBajoSuCuenta()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
+
+            aplicacion.Ejecutar(ArbolDeCuentas);
+
+            string arbol = ((string)aplicacion.Dato("json")).Split('\n')[3];
+            Assert.StartsWith("{success:true", arbol);
+            string json = VelleLio.Base.Security.EncryptionHelper.Base64Decode(arbol.Split('\'')[1]);
+            Assert.Contains("\"Clave\":1101,\"Detalle\":[{\"Clave\":1,\"Detalle\":[],\"Id\":2,", json);
+            Assert.Contains("\"LineaImpresion\":\"1101 0001\",\"Nombre\":\"BANCOMER\"", json);
+            Assert.Contains("\"LineaImpresion\":\"1101\",\"Nombre\":\"BANCOS\",\"NumeroHijos\":1", json);
         }
     }
 }
