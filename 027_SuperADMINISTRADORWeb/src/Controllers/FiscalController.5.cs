@@ -103,8 +103,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
             IServiciosSolicitudDescargaXML servicios = (IServiciosSolicitudDescargaXML)ctx.GetObject("ServiciosSolicitudDescargaXML");
 
             DataTable tabla = serviciosBaseDatos.ObtenerDataTable(sm.cadenaConexion, "select nombreFielCer, nombreFielKey, contrasenaFiel, nombre, rfc from tblEmpresas with(nolock) where id =" + idEmpresa);
-            string nomCer= AppDomain.CurrentDomain.BaseDirectory + "FielEmpresas_SAT\\" + tabla.Rows[0][0].ToString();
-            string nomKey= AppDomain.CurrentDomain.BaseDirectory + "FielEmpresas_SAT\\" + tabla.Rows[0][1].ToString();
+            string nomCer= System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FielEmpresas_SAT", tabla.Rows[0][0].ToString());
+            string nomKey= System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FielEmpresas_SAT", tabla.Rows[0][1].ToString());
             string contra= tabla.Rows[0][2].ToString();
             string rfcSolicitante= tabla.Rows[0][4].ToString();
             try
@@ -177,8 +177,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
             foreach(var solicitud in pendientes)
             {
                 DataTable tabla = serviciosBaseDatos.ObtenerDataTable(sm.cadenaConexion, "select nombreFielCer, nombreFielKey, contrasenaFiel, nombre, rfc from tblEmpresas with(nolock) where rfc ='" + (solicitud.RfcSolicita ?? "").Replace("'", "''") + "'");
-                string nomCer= AppDomain.CurrentDomain.BaseDirectory + "FielEmpresas_SAT\\" + tabla.Rows[0][0].ToString();
-                string nomKey= AppDomain.CurrentDomain.BaseDirectory + "FielEmpresas_SAT\\" + tabla.Rows[0][1].ToString();
+                string nomCer= System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FielEmpresas_SAT", tabla.Rows[0][0].ToString());
+                string nomKey= System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FielEmpresas_SAT", tabla.Rows[0][1].ToString());
                 string contra= tabla.Rows[0][2].ToString();
                 string rfcSolicitante= tabla.Rows[0][4].ToString();
 
