@@ -476,6 +476,34 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void ElComprobanteEmitidoDeUnaVentaSeImprimeConLosDemas()
+        {
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            try
+            {
+                SerieTimbrada(xmls.NombreBaseDatos);
+                Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+                Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 1 } }));
+                string idCfd = Convert.ToString(Escalar("select id from tblCFD"));
+
+                // The issued CFDI search screen's "print all" (ctrlBusquedaComprobantes: ids of tblCFD, esVentas not sent), logged in.
+                aplicacion.Dato("idBaseDatos", "7");
+                string ruta = Llamar("Fiscal/ImprimirTodosComprobantes", new Dictionary<string, object> { { "ids", idCfd }, { "tipoBusqueda", "Emitido" } });
+
+                Assert.Equal("BORRAR_AdminCFDIEmitidos/impresionpdfs_" + DateTime.Today.Ticks + ".pdf", ruta);
+                List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, ruta)));
+                Assert.Contains("CLIENTE PRUEBA", textos);
+                Assert.Contains("TUERCA", textos);
+                Assert.Contains("$348.00", textos);
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+        }
+
+        [Fact]
         public void UnaFacturaCanceladaSeSincronizaConElSat()
         {
             var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };

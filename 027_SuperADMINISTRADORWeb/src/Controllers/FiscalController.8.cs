@@ -178,7 +178,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 {
                     Directory.CreateDirectory(path + @"BORRAR_AdminCFDIEmitidos");
                 }
-                path = path + o_strRuta;
+                path = Path.Combine(path, "BORRAR_AdminCFDIEmitidos", "impresionpdfs_" + DateTime.Today.Ticks + ".pdf");
                 MemoryStream ms = new MemoryStream();
                 Document o_doc2 = ser_venta.JoinDocuments(lstDocuments);
                 PdfExport pdf = new PdfExport();

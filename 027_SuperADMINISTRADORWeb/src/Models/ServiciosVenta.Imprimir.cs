@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Spring.Context.Support;
 using SuperADMINISTRADOR.Core;
@@ -22,12 +23,8 @@ namespace SuperADMINISTRADOR.Web.Models
             if (bEjecutarEsquema && serie != null && serie.Esquema != null && serie.Esquema.Clave == 70 && string.IsNullOrEmpty(oEntity.Uuid) && !oEntity.FechaCancelacion.HasValue)
                 TimbrarVenta(oEntity, serie, bValidarCSD);
             if (nogenerarpdf) return "";
-            string formato = formatoImprimirDesdePantalla;
-            if (string.IsNullOrEmpty(formato))
-                formato = serie == null || string.IsNullOrEmpty(serie.FormatoImpresion) ? "Factura" : serie.FormatoImpresion;
             string carpeta = AppDomain.CurrentDomain.BaseDirectory;
-            DataDynamics.ActiveReports.ActiveReport rpt = VelleLio.Base.Utils.Tools.ParametrizarRpt(
-                Path.Combine(carpeta, "Archivos", "Facturas", formato + ".rpx"), oEntity.Detalle, !sinImportes, null);
+            DataDynamics.ActiveReports.ActiveReport rpt = ReporteDocumentoVenta(oEntity, serie, formatoImprimirDesdePantalla, sinImportes);
             string ruta = "Archivos/DoctosEmitidos/" + oEntity.Empresa.Id + "/" + oEntity.TipoComprobanteVenta.Id + "_" + oEntity.Serie + oEntity.Folio;
             Directory.CreateDirectory(Path.Combine(carpeta, "Archivos", "DoctosEmitidos", oEntity.Empresa.Id.ToString()));
             using (var exportar = new DataDynamics.ActiveReports.Export.Pdf.PdfExport())
@@ -35,6 +32,28 @@ namespace SuperADMINISTRADOR.Web.Models
                 exportar.Export(rpt.Document, Path.Combine(carpeta, ruta + ".pdf"));
             }
             return ruta;
+        }
+
+        /// <summary>The sale's print as ImprimirDocumentoVenta makes it (the series' format, or the one given).</summary>
+        DataDynamics.ActiveReports.ActiveReport ReporteDocumentoVenta(Venta oEntity, SerieFolioDocumento serie, string formato, bool sinImportes)
+        {
+            if (string.IsNullOrEmpty(formato))
+                formato = serie == null || string.IsNullOrEmpty(serie.FormatoImpresion) ? "Factura" : serie.FormatoImpresion;
+            return VelleLio.Base.Utils.Tools.ParametrizarRpt(
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", "Facturas", formato + ".rpx"), oEntity.Detalle, !sinImportes, null);
+        }
+
+        /// <summary>
+        /// The sale's print as report documents, for Fiscal's "print all" (FiscalController.ObtenerDocumentosCompletosEmitidos
+        /// joins them into one PDF): the same report as ImprimirDocumentoVenta, stamping first on the same terms; nothing is written.
+        /// </summary>
+        public IList<DataDynamics.ActiveReports.Document.Document> ImprimirDocumentoVentaEmitidos(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "")
+        {
+            var serie = ((IServiciosSerieFolioDocumento)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioDocumento"))
+                .ObtenerSerieFolioDocumentoImpresion(oEntity.Empresa.Id, oEntity.Sucursal.Id, oEntity.TipoComprobanteVenta.Id, oEntity.Serie);
+            if (bEjecutarEsquema && serie != null && serie.Esquema != null && serie.Esquema.Clave == 70 && string.IsNullOrEmpty(oEntity.Uuid) && !oEntity.FechaCancelacion.HasValue)
+                TimbrarVenta(oEntity, serie, bValidarCSD);
+            return new List<DataDynamics.ActiveReports.Document.Document> { ReporteDocumentoVenta(oEntity, serie, formatoImprimirDesdePantalla, false).Document };
         }
     }
 }

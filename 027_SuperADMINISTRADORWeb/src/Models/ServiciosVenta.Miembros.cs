@@ -634,12 +634,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ImprimirDocumentosTraspasos");
         }
 
-        public IList<Document> ImprimirDocumentoVentaEmitidos(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "")
-        {
-            // Called from Controllers/FiscalController.8.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ImprimirDocumentoVentaEmitidos");
-        }
-
         public void ImprimirEtiquetas(long idComprobante)
         {
             // Called from Controllers/VentasController.2.cs, Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
