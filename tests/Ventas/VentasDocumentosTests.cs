@@ -504,6 +504,28 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void ElTableroDeProduccionComparaLoTerminadoConLasMetas()
+        {
+            // No screen saves these here: production (its order screen's save is gated) and the year's goals (gated save).
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260302', 1, 300)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260110', 1, 150)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260303', 0, 999)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20250305', 1, 200)");
+            Ejecutar("insert into tblProduccionMetaPronosticoAnual (anio, mes1, mes2, mes3) values (2026, 500, 500, 1000)");
+
+            // The home page's production tab (Principal.cs CargarTabProduccion) for 15 March 2026.
+            string tablero = Llamar("ObtenerAcumuladoProduccionTablero", new Dictionary<string, object> { { "idEmpresa", 1 }, { "fecha", "15-03-2026" } });
+
+            Assert.Contains("\"ProduccionAnioActual\":450", tablero);
+            Assert.Contains("\"ProduccionMesActual\":300", tablero);
+            Assert.Contains("\"ProduccionAnioAnterior\":200", tablero);
+            Assert.Contains("\"MetaAnual\":2000", tablero);
+            Assert.Contains("\"MetaMensual\":1000", tablero);
+            Assert.Contains("\"PorcentajeCumplidoMensual\":30", tablero);
+            Assert.Contains("\"PronosticoMensual\":620", tablero);
+        }
+
+        [Fact]
         public void UnaFacturaCanceladaSeSincronizaConElSat()
         {
             var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };

@@ -728,12 +728,6 @@ namespace SuperADMINISTRADOR.Web.Models
             return TableroGastosEmpresa(idEmpresa, fecha);
         }
 
-        public TableroProduccion ObtenerAcumuladoProduccionTablero(int idEmpresa, string fecha)
-        {
-            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoProduccionTablero");
-        }
-
         public void ObtenerAnalisisVentaDia(rptAnalisisVentaDiaUI rptParametros)
         {
             GuardarParametrosImpresion("rptAnalisisVentaDia", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerAnalisisVentaDia(rptParametros));
