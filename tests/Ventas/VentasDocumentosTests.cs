@@ -1360,6 +1360,24 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LaEtapaDeUnaOportunidadDaElEsquemaDeLaSerieDeSuTipoDeComprobante()
+        {
+            // Another document type of the branch with a series of the same name, of the CFDI scheme (70); the invoice's
+            // series row touched after it, so that it is not the first row the server reads.
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (2, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 30), (select id from tblEfectosCFD where clave = 'E'))");
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, (select max(id) from tblDocumentosVentas), 'A', (select id from tblEsquemasCFDs where clave = 70), getdate())");
+            Ejecutar("update tblSeriesFoliosDocumentos set alta = getdate() where idTipoDocto = 1");
+            var factura = Factura(1, 1);
+            factura["idOportunidad"] = 5;
+            factura["ordenOportunidad"] = 2;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+
+            string lista = Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 2 } });
+
+            Assert.Contains("\"Clave\":10,", lista);
+        }
+
+        [Fact]
         public void UnaListaDePreciosPorVolumenSeGuardaSeLeeYSeCorrige()
         {
             // The screen's save (behind the licence check of AdministradorPersistencia): a line from 100 kilos and its branch.

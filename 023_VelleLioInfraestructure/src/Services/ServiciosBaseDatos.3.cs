@@ -330,7 +330,7 @@ namespace VelleLio.Infraestructure.Services
 
         public DataTable ObtenerComprobantesPorEtapaOportunidad(int idOportunidad, int orden, SqlTransaction sqlTrans) { 
                         
-            string sql = string.Format(@"select v.id,tc.nombre, isnull(v.serie,''), v.folio,v.fechaEmision, v.fechaCancelacion,cli.clave,cli.rfc, cli.nombre,cli.id, (select top 1 esquema.clave from tblSeriesFoliosDocumentos s with(nolock) inner join tblEsquemasCFDs esquema with(nolock) on esquema.id = s.idEsquema where s.idEmpresa = v.idempresa and s.idSucursal = v.idsucursal and v.idDocumentoVenta = v.idDocumentoVenta and s.serie = v.serie)  from tblDocumentosVentasEmitidos v with(nolock) inner join tblClientes cli with(nolock) on cli.id = v.idCliente inner join tblTiposComprobantesVentas tc with(nolock) on tc.id = v.idDocumentoVenta where v.idOportunidad = {0} and v.ordenOportunidad = {1}", idOportunidad, orden);
+            string sql = string.Format(@"select v.id,tc.nombre, isnull(v.serie,''), v.folio,v.fechaEmision, v.fechaCancelacion,cli.clave,cli.rfc, cli.nombre,cli.id, (select top 1 esquema.clave from tblSeriesFoliosDocumentos s with(nolock) inner join tblEsquemasCFDs esquema with(nolock) on esquema.id = s.idEsquema where s.idEmpresa = v.idempresa and s.idSucursal = v.idsucursal and s.idTipoDocto = v.idDocumentoVenta and s.serie = v.serie)  from tblDocumentosVentasEmitidos v with(nolock) inner join tblClientes cli with(nolock) on cli.id = v.idCliente inner join tblTiposComprobantesVentas tc with(nolock) on tc.id = v.idDocumentoVenta where v.idOportunidad = {0} and v.ordenOportunidad = {1}", idOportunidad, orden);
             return (_DAO.ObtenerDataTable(sqlTrans, sql));
         }
 
