@@ -526,6 +526,30 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LosTraspasosRecibidosSeImprimenEnUnSoloPdf()
+        {
+            // Two sales of the branch (invoices here: the print does not depend on the document type).
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            var segunda = Factura(1, 2);
+            segunda["strHoraEmision"] = "10:05:00";
+            segunda["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
+            segunda["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", segunda));
+            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
+            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+
+            // RecibirTraspasosEnTransito sends the received ids ending with a comma.
+            string respuesta = Llamar("ImprimirTraspasosRecibidos", new Dictionary<string, object> { { "idsVentas", "1,2," } });
+
+            Assert.Matches("^\\{success:true, message:'Archivos/DoctosEmitidos/1/Traspasos_[0-9]+\\.pdf'\\}$", respuesta);
+            string ruta = respuesta.Split('\'')[1];
+            List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, ruta)));
+            Assert.Contains("$348.00", textos);
+            Assert.Contains("$116.00", textos);
+            Assert.Equal("{success:false, message:\"No existen datos de Series y Folios de Documentos.\"}", Llamar("ImprimirTraspasosRecibidos", new Dictionary<string, object> { { "idsVentas", "9," } }));
+        }
+
+        [Fact]
         public void UnaFacturaCanceladaSeSincronizaConElSat()
         {
             var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };

@@ -55,5 +55,34 @@ namespace SuperADMINISTRADOR.Web.Models
                 TimbrarVenta(oEntity, serie, bValidarCSD);
             return new List<DataDynamics.ActiveReports.Document.Document> { ReporteDocumentoVenta(oEntity, serie, formatoImprimirDesdePantalla, false).Document };
         }
+
+        /// <summary>
+        /// The transfers received on the inventory screen (RecibirTraspasosEnTransito), printed in one PDF: ids "15,22,"
+        /// (the screen ends them with a comma), each sale's print as ImprimirDocumentoVentaEmitidos gives it, joined into
+        /// Archivos/DoctosEmitidos/{company}/Traspasos_{ticks}.pdf; answers that path (".pdf" included, as the screen opens
+        /// it), or "" when no id names a sale.
+        /// </summary>
+        public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
+        {
+            var documentos = new List<DataDynamics.ActiveReports.Document.Document>();
+            int idEmpresa = 0;
+            foreach (string id in (idsVentas ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Venta venta = ObtenerVentaPorId(long.Parse(id.Trim()), sm.cadenaConexion);
+                if (venta == null) continue;
+                idEmpresa = venta.Empresa.Id;
+                foreach (var documento in ImprimirDocumentoVentaEmitidos(venta, bEsImpresionCliente, bEsUpdate, bEjecutarEsquema, bValidarCSD, esEnviarCorreo, esRazonado, esDescancelar, formatoImprimirDesdePantalla, reimprimir))
+                    documentos.Add(documento);
+            }
+            if (documentos.Count == 0) return "";
+            string carpeta = AppDomain.CurrentDomain.BaseDirectory;
+            string ruta = "Archivos/DoctosEmitidos/" + idEmpresa + "/Traspasos_" + DateTime.Now.Ticks + ".pdf";
+            Directory.CreateDirectory(Path.Combine(carpeta, "Archivos", "DoctosEmitidos", idEmpresa.ToString()));
+            using (var exportar = new DataDynamics.ActiveReports.Export.Pdf.PdfExport())
+            {
+                exportar.Export(JoinDocuments(documentos), Path.Combine(carpeta, ruta));
+            }
+            return ruta;
+        }
     }
 }

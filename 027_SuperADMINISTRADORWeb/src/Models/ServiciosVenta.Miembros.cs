@@ -628,12 +628,6 @@ namespace SuperADMINISTRADOR.Web.Models
             return movimiento;
         }
 
-        public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
-        {
-            // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ImprimirDocumentosTraspasos");
-        }
-
         public void ImprimirEtiquetas(long idComprobante)
         {
             // Called from Controllers/VentasController.2.cs, Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
