@@ -550,6 +550,31 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void LaCompraSugeridaSePideAOtraSucursalComoPedido()
+        {
+            // The branch's settings (Configuración - Diversos): the order type 4 and its series P; the branch asked.
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 4, 'P', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            Ejecutar("insert into tblFolios (idSerieFolioDocumento, vigDesde, vigHasta, folioDesde, folioHasta) values ((select max(id) from tblSeriesFoliosDocumentos), dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), 1, 1000)");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('ComprobanteCompraSugeridaVenta', '4', 1, 1); insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('SerieCompraSugeridaVenta', 'P', 1, 1)");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            // The lines the suggested purchase screen builds (article, unit, key, description, quantity).
+            string venta = "{\"Estado\":true,\"Detalle\":[{\"Articulo\":{\"Id\":1,\"Clave\":\"T1\",\"Nombre\":\"TORNILLO\"},\"ClaveArticuloOriginal\":\"T1\",\"Descripcion\":\"TORNILLO\",\"Cantidad1\":5}," +
+                "{\"Articulo\":{\"Id\":2,\"Clave\":\"T2\",\"Nombre\":\"TUERCA\"},\"ClaveArticuloOriginal\":\"T2\",\"Descripcion\":\"TUERCA\",\"Cantidad1\":8}]}";
+            var pedir = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idEmpresaSolicitarA", 1 }, { "idSucursalSolicitarA", 2 }, { "venta", VelleLio.Base.Security.EncryptionHelper.Base64Encode(venta) }, { "cuentaInventario", "1" } };
+
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+
+            string respuesta = Llamar("GenerarSolicitudPedidoDesdeCompraSugerida", pedir);
+
+            // "message|id|folio": the popup shows the first part and prints the sale of the second (id 2, folio P1).
+            Assert.Equal("Comprobante: P|2|1", respuesta);
+            Assert.Equal("4|P|1|2", Escalar("select cast(idDocumentoVenta as varchar(5)) + '|' + serie + '|' + cast(folio as varchar(5)) + '|' + cast(idSucursalTraspaso as varchar(5)) from tblDocumentosVentasEmitidos where id = 2"));
+            Assert.Equal(13m, Convert.ToDecimal(Escalar("select sum(cantidad1) from tblDocumentosVentasEmitidosDetalle where idDocumentoVentaEmitido = 2 and idCuentaInventario = 1")));
+            // Asked again at once: the sales save's double-save check refuses it.
+            Assert.Contains("Se intento duplicar el Comprobante.", Assert.Throws<InvalidOperationException>(() => Llamar("GenerarSolicitudPedidoDesdeCompraSugerida", pedir)).Message);
+        }
+
+        [Fact]
         public void UnaFacturaCanceladaSeSincronizaConElSat()
         {
             var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };

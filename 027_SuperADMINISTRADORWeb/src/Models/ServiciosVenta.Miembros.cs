@@ -546,12 +546,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.GenerarPdfReciboNomina");
         }
 
-        public string GenerarSolicitudPedidoDesdeCompraSugerida(int idEmpresa, int idSucursal, int idEmpresaSolicitarA, int idSucursalSolicitarA, int idTipoComprobante, string serie, Venta venta, string _cuentaInventario)
-        {
-            // Called from Controllers/VentasController.7.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GenerarSolicitudPedidoDesdeCompraSugerida");
-        }
-
         /// <summary>
         /// Keeps in application state, under the key ObtenerDiversosEmpresaSucursal reads
         /// ("ObjetosDiversos{empresa}{sucursal}_{rfc}"), the settings (tblConfiguracionGlobal) of the company and
