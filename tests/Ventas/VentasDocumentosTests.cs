@@ -476,6 +476,105 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void ElComprobanteEmitidoDeUnaVentaSeImprimeConLosDemas()
+        {
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            try
+            {
+                SerieTimbrada(xmls.NombreBaseDatos);
+                Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+                Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 1 } }));
+                string idCfd = Convert.ToString(Escalar("select id from tblCFD"));
+
+                // The issued CFDI search screen's "print all" (ctrlBusquedaComprobantes: ids of tblCFD, esVentas not sent), logged in.
+                aplicacion.Dato("idBaseDatos", "7");
+                string ruta = Llamar("Fiscal/ImprimirTodosComprobantes", new Dictionary<string, object> { { "ids", idCfd }, { "tipoBusqueda", "Emitido" } });
+
+                Assert.Equal("BORRAR_AdminCFDIEmitidos/impresionpdfs_" + DateTime.Today.Ticks + ".pdf", ruta);
+                List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, ruta)));
+                Assert.Contains("CLIENTE PRUEBA", textos);
+                Assert.Contains("TUERCA", textos);
+                Assert.Contains("$348.00", textos);
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+        }
+
+        [Fact]
+        public void ElTableroDeProduccionComparaLoTerminadoConLasMetas()
+        {
+            // No screen saves these here: production (its order screen's save is gated) and the year's goals (gated save).
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260302', 1, 300)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260110', 1, 150)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260303', 0, 999)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20250305', 1, 200)");
+            Ejecutar("insert into tblProduccionMetaPronosticoAnual (anio, mes1, mes2, mes3) values (2026, 500, 500, 1000)");
+
+            // The home page's production tab (Principal.cs CargarTabProduccion) for 15 March 2026.
+            string tablero = Llamar("ObtenerAcumuladoProduccionTablero", new Dictionary<string, object> { { "idEmpresa", 1 }, { "fecha", "15-03-2026" } });
+
+            Assert.Contains("\"ProduccionAnioActual\":450", tablero);
+            Assert.Contains("\"ProduccionMesActual\":300", tablero);
+            Assert.Contains("\"ProduccionAnioAnterior\":200", tablero);
+            Assert.Contains("\"MetaAnual\":2000", tablero);
+            Assert.Contains("\"MetaMensual\":1000", tablero);
+            Assert.Contains("\"PorcentajeCumplidoMensual\":30", tablero);
+            Assert.Contains("\"PronosticoMensual\":620", tablero);
+        }
+
+        [Fact]
+        public void LosTraspasosRecibidosSeImprimenEnUnSoloPdf()
+        {
+            // Two sales of the branch (invoices here: the print does not depend on the document type).
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            var segunda = Factura(1, 2);
+            segunda["strHoraEmision"] = "10:05:00";
+            segunda["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
+            segunda["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", segunda));
+            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
+            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+
+            // RecibirTraspasosEnTransito sends the received ids ending with a comma.
+            string respuesta = Llamar("ImprimirTraspasosRecibidos", new Dictionary<string, object> { { "idsVentas", "1,2," } });
+
+            Assert.Matches("^\\{success:true, message:'Archivos/DoctosEmitidos/1/Traspasos_[0-9]+\\.pdf'\\}$", respuesta);
+            string ruta = respuesta.Split('\'')[1];
+            List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, ruta)));
+            Assert.Contains("$348.00", textos);
+            Assert.Contains("$116.00", textos);
+            Assert.Equal("{success:false, message:\"No existen datos de Series y Folios de Documentos.\"}", Llamar("ImprimirTraspasosRecibidos", new Dictionary<string, object> { { "idsVentas", "9," } }));
+        }
+
+        [Fact]
+        public void LaCompraSugeridaSePideAOtraSucursalComoPedido()
+        {
+            // The branch's settings (Configuración - Diversos): the order type 4 and its series P; the branch asked.
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 4, 'P', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            Ejecutar("insert into tblFolios (idSerieFolioDocumento, vigDesde, vigHasta, folioDesde, folioHasta) values ((select max(id) from tblSeriesFoliosDocumentos), dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), 1, 1000)");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('ComprobanteCompraSugeridaVenta', '4', 1, 1); insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('SerieCompraSugeridaVenta', 'P', 1, 1)");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            // The lines the suggested purchase screen builds (article, unit, key, description, quantity).
+            string venta = "{\"Estado\":true,\"Detalle\":[{\"Articulo\":{\"Id\":1,\"Clave\":\"T1\",\"Nombre\":\"TORNILLO\"},\"ClaveArticuloOriginal\":\"T1\",\"Descripcion\":\"TORNILLO\",\"Cantidad1\":5}," +
+                "{\"Articulo\":{\"Id\":2,\"Clave\":\"T2\",\"Nombre\":\"TUERCA\"},\"ClaveArticuloOriginal\":\"T2\",\"Descripcion\":\"TUERCA\",\"Cantidad1\":8}]}";
+            var pedir = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idEmpresaSolicitarA", 1 }, { "idSucursalSolicitarA", 2 }, { "venta", VelleLio.Base.Security.EncryptionHelper.Base64Encode(venta) }, { "cuentaInventario", "1" } };
+
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+
+            string respuesta = Llamar("GenerarSolicitudPedidoDesdeCompraSugerida", pedir);
+
+            // "message|id|folio": the popup shows the first part and prints the sale of the second (id 2, folio P1).
+            Assert.Equal("Comprobante: P|2|1", respuesta);
+            Assert.Equal("4|P|1|2", Escalar("select cast(idDocumentoVenta as varchar(5)) + '|' + serie + '|' + cast(folio as varchar(5)) + '|' + cast(idSucursalTraspaso as varchar(5)) from tblDocumentosVentasEmitidos where id = 2"));
+            Assert.Equal(13m, Convert.ToDecimal(Escalar("select sum(cantidad1) from tblDocumentosVentasEmitidosDetalle where idDocumentoVentaEmitido = 2 and idCuentaInventario = 1")));
+            // Asked again at once: the sales save's double-save check refuses it.
+            Assert.Contains("Se intento duplicar el Comprobante.", Assert.Throws<InvalidOperationException>(() => Llamar("GenerarSolicitudPedidoDesdeCompraSugerida", pedir)).Message);
+        }
+
+        [Fact]
         public void UnaFacturaCanceladaSeSincronizaConElSat()
         {
             var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
@@ -1307,6 +1406,24 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("\"Nombre\":\"CLIENTE PRUEBA\"", lista);
             Assert.Contains("\"Clave\":10,", lista);
             Assert.Equal("[]", Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 1 } }));
+        }
+
+        [Fact]
+        public void LaEtapaDeUnaOportunidadDaElEsquemaDeLaSerieDeSuTipoDeComprobante()
+        {
+            // Another document type of the branch with a series of the same name, of the CFDI scheme (70); the invoice's
+            // series row touched after it, so that it is not the first row the server reads.
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (2, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 30), (select id from tblEfectosCFD where clave = 'E'))");
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, (select max(id) from tblDocumentosVentas), 'A', (select id from tblEsquemasCFDs where clave = 70), getdate())");
+            Ejecutar("update tblSeriesFoliosDocumentos set alta = getdate() where idTipoDocto = 1");
+            var factura = Factura(1, 1);
+            factura["idOportunidad"] = 5;
+            factura["ordenOportunidad"] = 2;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+
+            string lista = Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 2 } });
+
+            Assert.Contains("\"Clave\":10,", lista);
         }
 
         [Fact]

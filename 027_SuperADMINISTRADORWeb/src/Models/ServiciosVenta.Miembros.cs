@@ -546,12 +546,6 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.GenerarPdfReciboNomina");
         }
 
-        public string GenerarSolicitudPedidoDesdeCompraSugerida(int idEmpresa, int idSucursal, int idEmpresaSolicitarA, int idSucursalSolicitarA, int idTipoComprobante, string serie, Venta venta, string _cuentaInventario)
-        {
-            // Called from Controllers/VentasController.7.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GenerarSolicitudPedidoDesdeCompraSugerida");
-        }
-
         /// <summary>
         /// Keeps in application state, under the key ObtenerDiversosEmpresaSucursal reads
         /// ("ObjetosDiversos{empresa}{sucursal}_{rfc}"), the settings (tblConfiguracionGlobal) of the company and
@@ -626,18 +620,6 @@ namespace SuperADMINISTRADOR.Web.Models
             if (movimiento.MovimientosDetalle.Count > 0)
                 servicio.SaveSL(movimiento);
             return movimiento;
-        }
-
-        public string ImprimirDocumentosTraspasos(string idsVentas, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false)
-        {
-            // Called from Controllers/VentasController.22.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ImprimirDocumentosTraspasos");
-        }
-
-        public IList<Document> ImprimirDocumentoVentaEmitidos(Venta oEntity, bool bEsImpresionCliente = false, bool bEsUpdate = false, bool bEjecutarEsquema = false, bool bValidarCSD = true, bool esEnviarCorreo = false, bool esRazonado = false, bool esDescancelar = false, string formatoImprimirDesdePantalla = "", bool reimprimir = false, bool reimprimirCompCancelado = false, string jsonFacturasContraRecibo = "")
-        {
-            // Called from Controllers/FiscalController.8.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ImprimirDocumentoVentaEmitidos");
         }
 
         public void ImprimirEtiquetas(long idComprobante)
@@ -732,12 +714,6 @@ namespace SuperADMINISTRADOR.Web.Models
         public TableroGastos ObtenerAcumuladoGastosTablero(int idEmpresa, string fecha)
         {
             return TableroGastosEmpresa(idEmpresa, fecha);
-        }
-
-        public TableroProduccion ObtenerAcumuladoProduccionTablero(int idEmpresa, string fecha)
-        {
-            // Called from Controllers/VentasController.11.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerAcumuladoProduccionTablero");
         }
 
         public void ObtenerAnalisisVentaDia(rptAnalisisVentaDiaUI rptParametros)
