@@ -312,8 +312,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<CuentasPorPagarController>(c => c.BuscarMovimientoPagoPorId((long)AppDomain.CurrentDomain.GetData("idPago")));
         }
 
-        [Fact]
-        public void PagoDeUnaFacturaSeGuardaConSuCargoSeListaYBajaElSaldoDelProveedor()
+        /// <summary>Invoice F10 (1160) of supplier 1 and a payment of 1000 of it, saved through the program's own actions.</summary>
+        void FacturaYPagoGuardados()
         {
             CatalogosCompras();
             Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (2, 'PAGO')");
@@ -347,6 +347,12 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             string guardado = Respuesta(GuardarPago);
             Assert.Matches("^\\{success:true, message:'[0-9]+'\\}$", guardado);
             aplicacion.Dato("idPago", long.Parse(guardado.Substring(guardado.IndexOf("message:'") + 9).TrimEnd('}', '\'')));
+        }
+
+        [Fact]
+        public void PagoDeUnaFacturaSeGuardaConSuCargoSeListaYBajaElSaldoDelProveedor()
+        {
+            FacturaYPagoGuardados();
             // The payment's charge in payables, on the invoice it pays, and the line of the payment that names it.
             Assert.Equal("C|1000.000000|F10|A-10|862.069000", Escalar("select concat(cargoAbono,'|',importeCargo,'|',docuAfectaSerie,docuAfectaNumero,'|',facturaProveedor,'|',subtotalGrabado) from tblMovimientosCXPDetalle where cargoAbono = 'C'"));
             Assert.Equal(Escalar("select id from tblMovimientosCXPDetalle where cargoAbono = 'C'"), Escalar("select idMovimientoCXPDetalle from tblMovimientosPagosDetalleCXP"));

@@ -301,6 +301,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "MovimientoCXPDetalle" when Parametros.Reporte == "SALDOS":
                     detalle = new rptSaldosCXP(Parametros.Seleccion, idEmpresa);
                     break;
+                case "MovimientoCXPDetalle" when Parametros.Reporte == "SALDOS_IVA":
+                    // The balances with their VAT (the screen's 29th value 1); 2: the payables' layout.
+                    detalle = new rptSaldosCXP_IVA(Parametros.Seleccion, idEmpresa, 2);
+                    break;
                 case "ImpresionRep":
                     detalle = new rptRecibosElectronicosPagos(bool.Parse(Parametros.ExtraParams.Split('|')[0]), bool.Parse(Parametros.ExtraParams.Split('|')[1]));
                     break;
@@ -372,6 +376,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "ReposicionXML", "rptAsignacionXMLSPagar" },
             { "VentasAcumuladasAnualesporMesProductoCantidad", "rptReporteVentasAnualizadoPorProductoClienteVendedor" },
             { "AuditoriaPagosImpuestosCXP", "rptAuditoriaPagosImpuestos" },
+            { "UsuarioSesion", "rptUsuariosSesion" },
         };
 
         /// <summary>

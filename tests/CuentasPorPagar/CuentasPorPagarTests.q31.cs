@@ -1,0 +1,36 @@
+// Report keys of payables that no class answered (q31): the payment's receipt (GuardarParametrosReciboPago, key
+// ReciboDePagoCXP) and the balances with their VAT (GuardarParametrosSaldosCXPSL, key MovimientoCXPDetalle, report SALDOS_IVA).
+using SuperADMINISTRADOR.Web.Controllers;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
+{
+    public partial class CuentasPorPagarTests
+    {
+        static void ImprimirRecibo()
+        {
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosReciboPago((long)System.AppDomain.CurrentDomain.GetData("idPago")));
+        }
+
+        static void ImprimirSaldosConIva()
+        {
+            // The balances screen's values as ImprimirSaldos sends them, with its 29th (VAT) set.
+            string[] parametros = { "30/04/2024", "False", "False", "SALDOS CON IVA DE CUENTAS POR PAGAR", "1", "det.Proveedor.Clave", "ninguno", "ninguno",
+                "False", "False", "False", "", "Al 30/04/2024", "false", "false", "", "", "false", "false", "0", "false", "", "", "1", "false", "False", "False", "0", "1",
+                "false", "false", "False", "False", "False", "False", "False" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosSaldosCXPSL(string.Join("|", parametros)));
+        }
+
+        [Fact]
+        public void ReciboDelPagoYSaldosConIvaSeImprimenDeSusClases()
+        {
+            FacturaYPagoGuardados();
+
+            string recibo = Respuesta(ImprimirRecibo);
+            Assert.True(recibo.Contains("RECIBO DE PAGO") && recibo.Contains("ACEROS DEL NORTE") && recibo.Contains("F10") && recibo.Contains("A-10")
+                && recibo.Contains("1,160.00") && recibo.Contains("1,000.00") && recibo.Contains("160.00"), recibo);
+            string saldos = Respuesta(ImprimirSaldosConIva);
+            Assert.True(saldos.Contains("SALDOS CON IVA DE CUENTAS POR PAGAR") && saldos.Contains("ACEROS DEL NORTE") && saldos.Contains("F10") && saldos.Contains("160.00"), saldos);
+        }
+    }
+}
