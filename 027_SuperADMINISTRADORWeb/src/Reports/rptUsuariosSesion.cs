@@ -1,14 +1,19 @@
 namespace SuperADMINISTRADOR.Web.Reports
 {
     /// <summary>
-    /// Catalogue list printed by ReportesController.VisualizadorSL (Entidad "UsuarioSesion").
+    /// The users in session, printed by Utilerias/GrabarParametrosUsuariosSesion (Entidad "UsuarioSesion", rows
+    /// SesionUsuario as ServiciosSesionUsuario.ObtenerTodasSesiones reads them) through ReportesController.VisualizadorSL
+    /// and Visualizador: each user's id and name, the computer, its address and the start of its session.
     /// </summary>
     public class rptUsuariosSesion : rptCatalogoColumnas
     {
         public rptUsuariosSesion()
             : base("No. Usuarios:",
-                   "Clave|Clave|0.8",
-                   "Nombre|Nombre|7")
+                   "Usuario|IdUsuario|0.6",
+                   "Nombre|NombreUsuario|2.8",
+                   "Equipo|AppComputerId|1.4",
+                   "IP|Ip|1.2",
+                   "Inicio de sesión|HoraInicioSesion|1.6")
         {
         }
     }
