@@ -1,0 +1,84 @@
+// Report keys of the sales cash screens that no class answered (q31, issue 25): the day's advances received and applied
+// (015 CorteCajaGlobal, PantallaCorteCajaGeneralSupervisor: Ventas/GuardarParametrosAnticiposRecibidosAplicados, keys
+// AnticiposEntregados and AnticiposAplicados) and the relation of a close's credit invoices (015
+// PopupCorteCajaDetalleFacturasCredito: Ventas/ObtenerRelacionesFacturasCredito, key RelacionFacturasCredito), each printed
+// through Reportes/Visualizador on the company database of VentasDocumentosTests with its two invoices of 348.00 saved by
+// Ventas/GuardarVentaMovil.
+using System;
+using System.Collections.Generic;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Ventas
+{
+    [Collection("Web")]
+    public class VentasClavesReportesTests : IClassFixture<StandInServer>, IDisposable
+    {
+        readonly VentasDocumentosTests ventas;
+        readonly string hoy = DateTime.Today.ToString("dd-MM-yyyy");
+
+        public VentasClavesReportesTests(StandInServer server)
+        {
+            ventas = new VentasDocumentosTests(server);
+            for (int folio = 1; folio <= 2; folio++)
+            {
+                var factura = VentasDocumentosTests.Factura(1, folio);
+                factura["trabajador"] = 1;
+                factura["strHoraEmision"] = (9 + folio) + ":00:00";
+                Assert.StartsWith("{success:true", ventas.Llamar("GuardarVentaMovil", factura));
+            }
+        }
+
+        [Fact]
+        public void LosAnticiposEntregadosYAplicadosDelDiaSeImprimen()
+        {
+            // Invoice A1 is an advance and A2 applied 100.00 of one (the capture screen's advance and its application, here by SQL).
+            ventas.Ejecutar("update tblDocumentosVentasEmitidos set esAnticipo = 1 where folio = 1");
+            ventas.Ejecutar("update tblDocumentosVentasEmitidos set aplicadoAnticipo = 100 where folio = 2");
+            var dia = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 0 }, { "esRecibido", true }, { "tipo", 1 }, { "fecha", hoy } };
+
+            string entregados = ventas.Llamar("GuardarParametrosAnticiposRecibidosAplicados", dia, true);
+            Assert.Contains("ANTICIPOS ENTREGADOS", entregados);
+            Assert.Contains("CLIENTE PRUEBA", entregados);
+            Assert.Contains("348.00", entregados);
+
+            dia["esRecibido"] = false;
+            string aplicados = ventas.Llamar("GuardarParametrosAnticiposRecibidosAplicados", dia, true);
+            Assert.Contains("ANTICIPOS APLICADOS", aplicados);
+            Assert.Contains("100.00", aplicados);
+            Assert.DoesNotContain("348.00", aplicados);
+        }
+
+        [Fact]
+        public void LaRelacionDeFacturasDeCreditoDelCorteSeImprime()
+        {
+            // The screen sends the close's credit invoices it lists: here the two saved ones, read back from the database.
+            var facturas = new List<CorteCajaDetalleCredito>();
+            for (int folio = 1; folio <= 2; folio++)
+                facturas.Add(new CorteCajaDetalleCredito
+                {
+                    IdVenta = Convert.ToInt64(ventas.Escalar("select id from tblDocumentosVentasEmitidos where folio = " + folio)),
+                    SerieFolio = "A" + folio, NombreCliente = "CLIENTE PRUEBA", Enviada = folio == 1, Observaciones = "ENTREGA " + folio,
+                    Importe = Convert.ToDecimal(ventas.Escalar("select totalComprobante from tblDocumentosVentasEmitidos where folio = " + folio)),
+                });
+            var parametros = new Dictionary<string, object>
+            {
+                { "titulo", "RELACION DE FACTURAS DE CREDITO" }, { "idCajero", 1 }, { "tipo", 1 }, { "jsonComprobantes", JsonManager.ConvertObjectToJSON(facturas) }
+            };
+
+            string impresion = ventas.Llamar("ObtenerRelacionesFacturasCredito", parametros, true);
+
+            Assert.Contains("RELACION DE FACTURAS DE CREDITO", impresion);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("ENTREGA 2", impresion);
+            Assert.Contains("696.00", impresion);
+        }
+
+        public void Dispose()
+        {
+            ventas.Dispose();
+        }
+    }
+}
