@@ -1,0 +1,47 @@
+// The balances of production invoices (015 VerificadordeSaldosPendientesdeProduccionesPorFactura:
+// Produccion/GenerarImpresiondeSaldodeProduccionesPorFactura, key SaldodeFacturasdeProduccion, q31). The unit productions it
+// reads stop at their save's licence check here, so the print begins behind the query, with the rows
+// ServiciosProduccionUnitaria.ObtenerListaSaldosEnFacturasdeProduccion makes and the parameters the action stores.
+using System.Collections.Generic;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+using DataDynamics.ActiveReports;
+using DataDynamics.ActiveReports.Export.Pdf;
+using SuperADMINISTRADOR.Core;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Reports
+{
+    public partial class VisualizadorTests
+    {
+        [Fact]
+        public void LosSaldosDeFacturasDeProduccionImprimenLoPendienteDeProducir()
+        {
+            HttpSessionStateBase sesion;
+            var controlador = Controlador(out sesion);
+            sesion["ImpresionListObject"] = new List<SaldosFacturasdeProduccion>
+            {
+                new SaldosFacturasdeProduccion { ClaveCliente = 1, NombreCliente = "CLIENTE PRUEBA", FechaEmision = "15/03/2024", SerieDocumento = "A", FolioFactura = 1,
+                    ClaveArticulo = "C250", NombreArticulo = "CONCRETO 250", CantidadFacturada = 10m, PrecioBase = 1500m, ImporteFacturado = 15000m, Producido = 6m,
+                    SaldoPendienteProducir = 4m, ImportePendienteProducir = 6000m },
+            };
+            sesion["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "SALDOS DE FACTURAS DE PRODUCCION A PRECIO DE VENTA AL 31/03/2024", TipoReporte = "true", Entidad = "SaldodeFacturasdeProduccion", Hql = "",
+                IsTotalesDetalles = "true", NombrePantalla = "SALDOS DE FACTURAS DE PRODUCCION A PRECIO DE VENTA", NumeroCeros = "2", Seleccion = "2|1|1|1|False",
+                Reporte = "SALDOS DE FACTURAS DE PRODUCCION A PRECIO DE VENTA AL 31/03/2024", ExtraParams = "2|1|1|1|False|",
+            };
+
+            var vista = Assert.IsType<ViewResult>(controlador.Visualizador());
+
+            Assert.False((bool)vista.ViewData["HasError"], vista.ViewData["Error"] as string);
+            var pdf = new MemoryStream();
+            new PdfExport().Export(Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]).Document, pdf);
+            var textos = string.Join("\n", TextosPdf(pdf.ToArray()));
+            Assert.Contains("CONCRETO 250", textos);
+            Assert.Contains("15,000.00", textos);
+            Assert.Contains("6,000.00", textos);
+        }
+    }
+}
