@@ -1,5 +1,5 @@
 // Report keys of payables that no class answered (q31): the payment's receipt (GuardarParametrosReciboPago, key
-// ReciboDePagoCXP) and the balances with their VAT (GuardarParametrosSaldosCXPSL, key MovimientoCXPDetalle, report SALDOS_IVA).
+// ReciboDePagoCXP), the payments' verifier (GuardarParametrosMovimientoPago, key MovimientoPagoCXP) and the balances with their VAT (GuardarParametrosSaldosCXPSL, key MovimientoCXPDetalle, report SALDOS_IVA).
 using SuperADMINISTRADOR.Web.Controllers;
 using Xunit;
 
@@ -21,14 +21,23 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosSaldosCXPSL(string.Join("|", parametros)));
         }
 
+        static void ImprimirPagos()
+        {
+            // The payments' print screen (PopupImpresionPagoCXP): no filter, March 2024, by supplier, in their currency.
+            string[] parametros = { "", "20240301", "20240331", "1", "3", "PAGOS A PROVEEDORES DEL 01/03/2024 AL 31/03/2024", "false" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosMovimientoPago(string.Join("|", parametros), "False"));
+        }
+
         [Fact]
-        public void ReciboDelPagoYSaldosConIvaSeImprimenDeSusClases()
+        public void ElReciboLosPagosYLosSaldosConIvaSeImprimenDeSusClases()
         {
             FacturaYPagoGuardados();
 
             string recibo = Respuesta(ImprimirRecibo);
             Assert.True(recibo.Contains("RECIBO DE PAGO") && recibo.Contains("ACEROS DEL NORTE") && recibo.Contains("F10") && recibo.Contains("A-10")
                 && recibo.Contains("1,160.00") && recibo.Contains("1,000.00") && recibo.Contains("160.00"), recibo);
+            string pagos = Respuesta(ImprimirPagos);
+            Assert.True(pagos.Contains("PAGOS A PROVEEDORES") && pagos.Contains("ACEROS DEL NORTE") && pagos.Contains("A-10") && pagos.Contains("1,000.00"), pagos);
             string saldos = Respuesta(ImprimirSaldosConIva);
             Assert.True(saldos.Contains("SALDOS CON IVA DE CUENTAS POR PAGAR") && saldos.Contains("ACEROS DEL NORTE") && saldos.Contains("F10") && saldos.Contains("160.00"), saldos);
         }
