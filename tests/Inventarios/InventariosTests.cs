@@ -1448,7 +1448,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
 
         /// <summary>A work order (015 OrdenesDeTrabajo) of two pieces of equipment: its settings kept, its catalogues and the
         /// order saved through the generic save, found by folio, printed in the shipped format, the piece due for service
-        /// within the settings' days listed, and once finished on the board no longer listed.</summary>
+        /// within the settings' days listed and printed, and once finished on the board no longer listed.</summary>
         [Fact]
         public void OrdenDeTrabajoSeGuardaEncuentraEImprime()
         {
@@ -1487,6 +1487,9 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string proximos = empresa.Llamar("Produccion", "ObtenerOrdenesProximoServicio", "", true);
             Assert.Contains("\"Equipo\":\"BASCULA\"", proximos);
             Assert.DoesNotContain("BALANZA", proximos);
+            // Their print (PopupOrdenesServicio, key OrdenesDeServicios).
+            string impresos = empresa.Imprimir("Produccion", "ObtenerOrdenesProximoServicio", "", true);
+            Assert.True(impresos.Contains("PRÓXIMOS SERVICIOS") && impresos.Contains("LABORATORIO PESAS") && impresos.Contains("S-BASCULA") && !impresos.Contains("BALANZA"), impresos);
             int detalle = Convert.ToInt32(empresa.Escalar("select id from tblOrdenesTrabajoDetalle where equipo = 'BASCULA'"));
             empresa.Llamar("Produccion", "TerminarOrdenDeTrabajo", detalle);
             Assert.DoesNotContain("BASCULA", empresa.Llamar("Produccion", "ObtenerOrdenesProximoServicio", "", true));
