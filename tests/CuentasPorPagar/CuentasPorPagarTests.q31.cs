@@ -1,5 +1,7 @@
 // Report keys of payables that no class answered (q31): the payment's receipt (GuardarParametrosReciboPago, key
-// ReciboDePagoCXP), the payments' verifier (GuardarParametrosMovimientoPago, key MovimientoPagoCXP) and the balances with their VAT (GuardarParametrosSaldosCXPSL, key MovimientoCXPDetalle, report SALDOS_IVA).
+// ReciboDePagoCXP), the payments' verifier (GuardarParametrosMovimientoPago, key MovimientoPagoCXP), the annual analytic
+// relations (GuardarParametrosRelacionesAnaliticasProveedores, key RelacionAnaliticaProveedorAnualizado) and the balances with
+// their VAT (GuardarParametrosSaldosCXPSL, key MovimientoCXPDetalle, report SALDOS_IVA).
 using SuperADMINISTRADOR.Web.Controllers;
 using Xunit;
 
@@ -28,6 +30,13 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosMovimientoPago(string.Join("|", parametros), "False"));
         }
 
+        static void ImprimirRelacionesAnualizadas()
+        {
+            // The analytic relations' screen, year 2024 by month up to March, no filter.
+            string[] parametros = { "RELACIONES ANALITICAS DE PROVEEDORES", "31", "true", "3", "3", "", "1", "false", "false", "2024", "", "false", "false", "", "", "", "", "", "", "false" };
+            Imprimir<CuentasPorPagarController>(c => c.GuardarParametrosRelacionesAnaliticasProveedores(string.Join("|", parametros)));
+        }
+
         [Fact]
         public void ElReciboLosPagosYLosSaldosConIvaSeImprimenDeSusClases()
         {
@@ -38,6 +47,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 && recibo.Contains("1,160.00") && recibo.Contains("1,000.00") && recibo.Contains("160.00"), recibo);
             string pagos = Respuesta(ImprimirPagos);
             Assert.True(pagos.Contains("PAGOS A PROVEEDORES") && pagos.Contains("ACEROS DEL NORTE") && pagos.Contains("A-10") && pagos.Contains("1,000.00"), pagos);
+            string anuales = Respuesta(ImprimirRelacionesAnualizadas);
+            Assert.True(anuales.Contains("RELACIONES ANALITICAS DE PROVEEDORES") && anuales.Contains("ACEROS DEL NORTE") && anuales.Contains("160"), anuales);
             string saldos = Respuesta(ImprimirSaldosConIva);
             Assert.True(saldos.Contains("SALDOS CON IVA DE CUENTAS POR PAGAR") && saldos.Contains("ACEROS DEL NORTE") && saldos.Contains("F10") && saldos.Contains("160.00"), saldos);
         }

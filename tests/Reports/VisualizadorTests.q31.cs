@@ -1,3 +1,6 @@
+// The payables' expenses of the period (015 IngresosdelPerdiodoCxC as payables: CuentasPorPagar/GuardarParametrosEgresosSL,
+// key EGRESO PERIODO): its rows (CompraNeta per line, of the purchases paid) come from payments of purchases that the
+// purchase save reaches only behind the licence check, so the print begins with the rows ObtenerIngresosPeriodo makes.
 // The balances of production invoices (015 VerificadordeSaldosPendientesdeProduccionesPorFactura:
 // Produccion/GenerarImpresiondeSaldodeProduccionesPorFactura, key SaldodeFacturasdeProduccion, q31). The unit productions it
 // reads stop at their save's licence check here, so the print begins behind the query, with the rows
@@ -15,6 +18,31 @@ namespace SuperADMINISTRADOR.Tests.Reports
 {
     public partial class VisualizadorTests
     {
+        [Fact]
+        public void LosEgresosDelPeriodoImprimenLasComprasPagadasPorLinea()
+        {
+            HttpSessionStateBase sesion;
+            var controlador = Controlador(out sesion);
+            sesion["ImpresionListObject"] = new List<object>
+            {
+                new CompraNeta { NombreLinea = "FERRETERIA", NumeroCompras = 3, ImporteCompras = 4500m, NumeroComprasPeriodo = 2, ImporteComprasPeriodo = 3250.5m },
+                new CompraNeta { NombreLinea = "PINTURAS", NumeroCompras = 1, ImporteCompras = 800m, NumeroComprasPeriodo = 1, ImporteComprasPeriodo = 800m },
+            };
+            sesion["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "EGRESOS DEL PERIODO", TipoReporte = "true", Entidad = "EGRESO PERIODO", Hql = "", IsTotalesDetalles = "", NombrePantalla = "", NumeroCeros = "",
+                Rango = "Del 01/03/2024 al 31/03/2024", ExtraParams = "2|31/03/2024|1",
+            };
+
+            var vista = Assert.IsType<ViewResult>(controlador.Visualizador());
+
+            Assert.False((bool)vista.ViewData["HasError"], vista.ViewData["Error"] as string);
+            var pdf = new MemoryStream();
+            new PdfExport().Export(Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]).Document, pdf);
+            var textos = string.Join("\n", TextosPdf(pdf.ToArray()));
+            Assert.True(textos.Contains("Egresos del") && textos.Contains("Acumulado Mensual al") && textos.Contains("FERRETERIA") && textos.Contains("3250.5") && textos.Contains("4050.5"), textos);
+        }
+
         [Fact]
         public void LosSaldosDeFacturasDeProduccionImprimenLoPendienteDeProducir()
         {

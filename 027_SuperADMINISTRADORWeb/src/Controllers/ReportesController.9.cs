@@ -227,6 +227,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "RelacionAnaliticaClienteAnualizado":
                     detalle = new rptRelacionesAnaliticasAnualizadoClientes(Parametros.ExtraParams, 1);
                     break;
+                case "RelacionAnaliticaProveedorAnualizado":
+                    detalle = new rptRelacionesAnaliticasAnualizadoClientes(Parametros.ExtraParams, 2);
+                    break;
                 case "rptRelacionesAnaliticas":
                     detalle = string.IsNullOrEmpty(Parametros.ExtraParams) ? new rptRelacionesAnaliticas() : new rptRelacionesAnaliticas(Parametros.ExtraParams);
                     break;
@@ -247,6 +250,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     break;
                 case "INGRESO PERIODO":
                     detalle = new rptIngresosDelPeriodoCuentasPorCobrar(Parametros.ExtraParams, 1);
+                    break;
+                case "EGRESO PERIODO":
+                    // The payables' expenses of the period (CuentasPorPagar/GuardarParametrosEgresosSL): 2 binds the purchases' fields.
+                    detalle = new rptIngresosDelPeriodoCuentasPorCobrar(Parametros.ExtraParams, 2);
                     break;
                 case "HistoricoComprobantes":
                     detalle = new rptHistoricoComprobantes(bool.Parse(Parametros.ExtraParams));
