@@ -1,7 +1,9 @@
 // Report keys of the sales cash screens that no class answered (q31, issue 25): the day's advances received and applied
 // (015 CorteCajaGlobal, PantallaCorteCajaGeneralSupervisor: Ventas/GuardarParametrosAnticiposRecibidosAplicados, keys
 // AnticiposEntregados and AnticiposAplicados) and the relation of a close's credit invoices (015
-// PopupCorteCajaDetalleFacturasCredito: Ventas/ObtenerRelacionesFacturasCredito, key RelacionFacturasCredito), each printed
+// PopupCorteCajaDetalleFacturasCredito: Ventas/ObtenerRelacionesFacturasCredito, key RelacionFacturasCredito) and the average ticket (015 ComprobantesPromedio:
+// Ventas/ImprimirComprobantesPromedio, key TicketsPromedio) and the preprinted remissions' journal (015
+// DiarioRemisionesPreimpresas: Ventas/ImprimirDiarioRemisionesPreimpresas, key DiarioRemisionesPreimpresas), each printed
 // through Reportes/Visualizador on the company database of VentasDocumentosTests with its two invoices of 348.00 saved by
 // Ventas/GuardarVentaMovil.
 using System;
@@ -74,6 +76,47 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("A1", impresion);
             Assert.Contains("ENTREGA 2", impresion);
             Assert.Contains("696.00", impresion);
+        }
+
+        [Fact]
+        public void ElTicketPromedioDelMesImprimeLasDosFacturas()
+        {
+            // The screen's values (ComprobantesPromedio): this year against the last, every month, no filter.
+            int anio = DateTime.Today.Year;
+            var parametros = new Dictionary<string, object>
+            {
+                { "nombreReporte", "TICKET PROMEDIO" }, { "anio", anio }, { "anio2", anio - 1 }, { "filtro", "" }, { "rangoFecha", anio + " CONTRA " + (anio - 1) }, { "meses", "" }
+            };
+
+            string impresion = ventas.Llamar("ImprimirComprobantesPromedio", parametros, true);
+
+            Assert.Contains("TICKET PROMEDIO", impresion);
+            Assert.Contains("Promedio " + anio, impresion);
+            Assert.Contains("696.00", impresion);
+            Assert.Contains("348.00", impresion);
+        }
+
+        [Fact]
+        public void ElDiarioDeRemisionesPreimpresasImprimeLaRemisionDelDia()
+        {
+            // A remission kind (the documents' screen saves it; here by SQL, as VentasDocumentosTests does). A remission of
+            // its own does not save through Ventas/GuardarVentaMovil here ("Ha ocurrido un error al emitir/actualizar el
+            // Comprobante de Venta.", the sales documents' issue), so invoice A1 saved by it is made of that kind by SQL.
+            ventas.Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (21, 'REMISION', (select id from tblTiposDocumentos where clave = 21), (select id from tblEfectosCFD where clave = 'I'))");
+            ventas.Ejecutar("update tblDocumentosVentasEmitidos set idDocumentoVenta = (select max(id) from tblDocumentosVentas), foliopreimpreso = '5001' where folio = 1");
+            string dia = DateTime.Today.ToString("yyyyMMdd");
+            var parametros = new Dictionary<string, object>
+            {
+                { "where", "" }, { "fechaInicio", dia }, { "fechaFin", dia }, { "titulo", "DIARIO DE REMISIONES PREIMPRESAS" }, { "serie", "" }, { "folio", "" }, { "esDetalle", false }
+            };
+
+            string impresion = ventas.Llamar("ImprimirDiarioRemisionesPreimpresas", parametros, true);
+
+            Assert.Contains("DIARIO DE REMISIONES PREIMPRESAS", impresion);
+            Assert.Contains("A1", impresion);
+            Assert.Contains("5001", impresion);
+            Assert.DoesNotContain("A2", impresion);
+            Assert.Contains("348.00", impresion);
         }
 
         public void Dispose()
