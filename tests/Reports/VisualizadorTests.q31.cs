@@ -1,6 +1,9 @@
 // The payables' expenses of the period (015 IngresosdelPerdiodoCxC as payables: CuentasPorPagar/GuardarParametrosEgresosSL,
 // key EGRESO PERIODO): its rows (CompraNeta per line, of the purchases paid) come from payments of purchases that the
 // purchase save reaches only behind the licence check, so the print begins with the rows ObtenerIngresosPeriodo makes.
+// The annual purchases compared (Compras/GuardarParametrosComprasAnualesAcumuladas, keys ComprasComparativoAnual and
+// ComprasComparativoAnualCategoria): its queries read tblDocumentosComprasEmitidos.mes/anio, which the schema lacks, so
+// the print begins with the rows ServiciosCompra makes.
 // The balances of production invoices (015 VerificadordeSaldosPendientesdeProduccionesPorFactura:
 // Produccion/GenerarImpresiondeSaldodeProduccionesPorFactura, key SaldodeFacturasdeProduccion, q31). The unit productions it
 // reads stop at their save's licence check here, so the print begins behind the query, with the rows
@@ -41,6 +44,38 @@ namespace SuperADMINISTRADOR.Tests.Reports
             new PdfExport().Export(Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]).Document, pdf);
             var textos = string.Join("\n", TextosPdf(pdf.ToArray()));
             Assert.True(textos.Contains("Egresos del") && textos.Contains("Acumulado Mensual al") && textos.Contains("FERRETERIA") && textos.Contains("3250.5") && textos.Contains("4050.5"), textos);
+        }
+
+        [Fact]
+        public void LasComprasAcumuladasSeComparanPorMesYPorCategoria()
+        {
+            HttpSessionStateBase sesion;
+            var controlador = Controlador(out sesion);
+            sesion["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "COMPRAS ACUMULADAS DEL 2024 Y 2023", TipoReporte = "true", Entidad = "ComprasComparativoAnual", Hql = "", IsTotalesDetalles = "", NombrePantalla = "",
+                NumeroCeros = "", ExtraParams = "2024|2023|",
+                ListObject = new List<CompraAcumuladaMensual> { new CompraAcumuladaMensual { Mes = "MARZO", Anio1 = 12.5m, Anio2 = 10m, DiferenciaPesos = 2.5m, DiferenciaPorcentaje = 25m } },
+            };
+            var vista = Assert.IsType<ViewResult>(controlador.Visualizador());
+            Assert.False((bool)vista.ViewData["HasError"], vista.ViewData["Error"] as string);
+            var pdf = new MemoryStream();
+            new PdfExport().Export(Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]).Document, pdf);
+            var textos = string.Join("\n", TextosPdf(pdf.ToArray()));
+            Assert.True(textos.Contains("MARZO") && textos.Contains("2024") && textos.Contains("12.50") && textos.Contains("25.00"), textos);
+
+            sesion["ImpresionParametros"] = new ParametrosReporteDTO
+            {
+                Titulo = "COMPRAS ACUMULADAS DEL 2024 Y 2023", TipoReporte = "true", Entidad = "ComprasComparativoAnualCategoria", Hql = "", IsTotalesDetalles = "", NombrePantalla = "",
+                NumeroCeros = "", ExtraParams = "2024|2023|",
+                ListObject = new List<CompraAcumuladaMensualDetalle> { new CompraAcumuladaMensualDetalle { Mes = "MARZO", NombreCategoria = "TORNILLERIA", ComprasAnio1 = 7.25m, ComprasAnio2 = 3m } },
+            };
+            vista = Assert.IsType<ViewResult>(controlador.Visualizador());
+            Assert.False((bool)vista.ViewData["HasError"], vista.ViewData["Error"] as string);
+            pdf = new MemoryStream();
+            new PdfExport().Export(Assert.IsAssignableFrom<ActiveReport>(vista.ViewData["Report"]).Document, pdf);
+            textos = string.Join("\n", TextosPdf(pdf.ToArray()));
+            Assert.True(textos.Contains("TORNILLERIA") && textos.Contains("7.25"), textos);
         }
 
         [Fact]
