@@ -3,7 +3,8 @@
 // AnticiposEntregados and AnticiposAplicados) and the relation of a close's credit invoices (015
 // PopupCorteCajaDetalleFacturasCredito: Ventas/ObtenerRelacionesFacturasCredito, key RelacionFacturasCredito) and the average ticket (015 ComprobantesPromedio:
 // Ventas/ImprimirComprobantesPromedio, key TicketsPromedio) and the preprinted remissions' journal (015
-// DiarioRemisionesPreimpresas: Ventas/ImprimirDiarioRemisionesPreimpresas, key DiarioRemisionesPreimpresas), each printed
+// DiarioRemisionesPreimpresas: Ventas/ImprimirDiarioRemisionesPreimpresas, key DiarioRemisionesPreimpresas) and the daily sales report (015
+// InformeDiariodeVenta: Ventas/GuardarParametrosInformeDiarioVentasSL, key rptInformeDiarioVenta), each printed
 // through Reportes/Visualizador on the company database of VentasDocumentosTests with its two invoices of 348.00 saved by
 // Ventas/GuardarVentaMovil.
 using System;
@@ -117,6 +118,23 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("5001", impresion);
             Assert.DoesNotContain("A2", impresion);
             Assert.Contains("348.00", impresion);
+        }
+
+        [Fact]
+        public void ElInformeDiarioDeVentasImprimeLasDosFacturas()
+        {
+            // The screen's values: company, branch, voucher type, name, from and to (its dates' text in its culture), no
+            // filter, date range text, as VentasCorteSupervisorTests sends them for the daily cash report.
+            string dia = DateTime.Today.ToString(new System.Globalization.CultureInfo("es-MX"));
+            ventas.Ejecutar("update tblDocumentosVentasEmitidos set idCuentaInventario = 1");
+            // User 1 works at branch 1 (the users' screen saves it in tblUsuarioSucursales): the report keeps the user's companies.
+            ventas.Ejecutar("insert into tblUsuarioSucursales (idUsuario, idSucursal) values (1, 1)");
+            string parametros = string.Join("|", "1", "1", "1", "informe diario de ventas", dia, dia, "", "DEL " + hoy);
+
+            string impresion = ventas.Llamar("GuardarParametrosInformeDiarioVentasSL", new Dictionary<string, object> { { "parametrosSL", parametros } }, true);
+
+            Assert.True(impresion.ToUpperInvariant().Contains("INFORME DIARIO DE VENTAS") && impresion.Contains("CLIENTE PRUEBA") && impresion.Contains("348.00")
+                && impresion.Contains("696.00"), impresion);
         }
 
         public void Dispose()
