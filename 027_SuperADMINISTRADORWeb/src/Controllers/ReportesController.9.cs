@@ -234,6 +234,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "RelacionAnaliticaClienteAnualizado":
                     detalle = new rptRelacionesAnaliticasAnualizadoClientes(Parametros.ExtraParams, 1);
                     break;
+                case "RelacionAnaliticaProveedorAnualizado":
+                    detalle = new rptRelacionesAnaliticasAnualizadoClientes(Parametros.ExtraParams, 2);
+                    break;
                 case "rptRelacionesAnaliticas":
                     detalle = string.IsNullOrEmpty(Parametros.ExtraParams) ? new rptRelacionesAnaliticas() : new rptRelacionesAnaliticas(Parametros.ExtraParams);
                     break;
@@ -254,6 +257,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     break;
                 case "INGRESO PERIODO":
                     detalle = new rptIngresosDelPeriodoCuentasPorCobrar(Parametros.ExtraParams, 1);
+                    break;
+                case "EGRESO PERIODO":
+                    // The payables' expenses of the period (CuentasPorPagar/GuardarParametrosEgresosSL): 2 binds the purchases' fields.
+                    detalle = new rptIngresosDelPeriodoCuentasPorCobrar(Parametros.ExtraParams, 2);
                     break;
                 case "HistoricoComprobantes":
                     detalle = new rptHistoricoComprobantes(bool.Parse(Parametros.ExtraParams));
@@ -307,6 +314,10 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     break;
                 case "MovimientoCXPDetalle" when Parametros.Reporte == "SALDOS":
                     detalle = new rptSaldosCXP(Parametros.Seleccion, idEmpresa);
+                    break;
+                case "MovimientoCXPDetalle" when Parametros.Reporte == "SALDOS_IVA":
+                    // The balances with their VAT (the screen's 29th value 1); 2: the payables' layout.
+                    detalle = new rptSaldosCXP_IVA(Parametros.Seleccion, idEmpresa, 2);
                     break;
                 case "ImpresionRep":
                     detalle = new rptRecibosElectronicosPagos(bool.Parse(Parametros.ExtraParams.Split('|')[0]), bool.Parse(Parametros.ExtraParams.Split('|')[1]));
@@ -379,6 +390,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "ReposicionXML", "rptAsignacionXMLSPagar" },
             { "VentasAcumuladasAnualesporMesProductoCantidad", "rptReporteVentasAnualizadoPorProductoClienteVendedor" },
             { "AuditoriaPagosImpuestosCXP", "rptAuditoriaPagosImpuestos" },
+            { "UsuarioSesion", "rptUsuariosSesion" },
         };
 
         /// <summary>
