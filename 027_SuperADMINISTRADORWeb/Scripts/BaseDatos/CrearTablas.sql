@@ -10302,3 +10302,30 @@ CREATE TABLE [dbo].[tblFiltrosDetalleCuentaPorCobrar] (
     [idReporteCuentaPorCobrar] [int] NULL
 )
 GO
+-- q30: entities that the purchase screens reach through the generic save and search (CuentaCompra, AgenciaAduanera: their
+-- catalogue columns beside those the purchase's SQL names; TipoCuentaCompra, TipoCuentaVenta: the accounts print's F2)
+ALTER TABLE [dbo].[tblCuentaCompra] ADD [abreviacion] [varchar](50) NULL, [ordenReporte] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](50) NULL, [cuentasdeCorreoParaNotificar] [varchar](500) NULL, [alta] [datetime] NULL,
+    [cambio] [datetime] NULL, [baja] [datetime] NULL, [comentarios] [varchar](500) NULL, [codigoUsuario] [int] NULL
+GO
+ALTER TABLE [dbo].[tblAgenciasAduaneras] ADD [alta] [datetime] NULL, [cambio] [datetime] NULL, [baja] [datetime] NULL,
+    [comentarios] [varchar](500) NULL, [codigoUsuario] [int] NULL
+GO
+CREATE TABLE [dbo].[tblContactosAgenciasAduaneras] (
+    [idAgenciaAduanera] [int] NOT NULL,
+    [idContacto] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCuentasCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [importeTomar] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCuentasVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO

@@ -1,0 +1,115 @@
+// q30: the purchase screens' catalogues that had no mapping, saved through the generic save (config/GrabarEntidad, as
+// 004 AdministradorPersistencia sends it) and read through the generic search (Control/BusquedaGenericaSL, as the F2
+// search and the catalogue's list send it), on a company database created by the program's own code.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.CuentasPorPagar;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Tesoreria;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Compras
+{
+    [Collection("Web")]
+    public class ComprasEntidadesTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    {
+        public ComprasEntidadesTests(StandInServer server) : base(server, "PRUEBACOMPRASENT")
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblPerfiles (clave, nombre) values (1, 'SUPERVISOR')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (1, 'ADMIN', 'admin', 1)");
+        }
+
+        string Respuesta(CrossAppDomainDelegate accion)
+        {
+            aplicacion.Ejecutar(accion);
+            return (string)aplicacion.Dato("respuesta");
+        }
+
+        string Grabar(object entidad)
+        {
+            aplicacion.Dato("entidad", JsonManager.ConvertObjectToJSON(entidad));
+            aplicacion.Dato("tipo", entidad.GetType().Name);
+            return Respuesta(GrabarEntidad);
+        }
+
+        static void GrabarEntidad()
+        {
+            // The action's SessionPerRequestFilter opens the request's transaction; its commit flushes the contacts' rows.
+            CuentasPorPagarTests.EnPeticion<ConfigController>(c => Abrir(c).GrabarEntidad(EncryptionHelper.Base64Encode((string)AppDomain.CurrentDomain.GetData("entidad")), (string)AppDomain.CurrentDomain.GetData("tipo")));
+        }
+
+        static ConfigController Abrir(ConfigController c)
+        {
+            VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+            return c;
+        }
+
+        static void Buscar()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BusquedaGenericaSL(0, 0, 0, 1000, null, "", (string)AppDomain.CurrentDomain.GetData("tipo"), "Clave", "ASC", ""));
+        }
+
+        List<T> Lista<T>()
+        {
+            aplicacion.Dato("tipo", typeof(T).Name);
+            aplicacion.Ejecutar(Buscar);
+            return (List<T>)JsonManager.ConvertJsonToObject(typeof(List<T>), Mensaje());
+        }
+
+        [Fact]
+        public void CuentasDeCompraSeGuardanConSuCuentaPorPagarYSeListanEnLaBusqueda()
+        {
+            Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'PROVEEDORES')");
+            foreach (var cuenta in new[] { new CuentaCompra { Clave = 2, Nombre = "FLETES", PagoA = 1 }, new CuentaCompra { Clave = 1, Nombre = "MERCANCIA", CuentaContablePresupuesto = "5101" } })
+            {
+                cuenta.CXP = new CuentaDeCuentaPorPagar { Id = 1 };
+                cuenta.InformacionGenerica = new InformacionGenerica();
+                string r = Grabar(cuenta);
+                Assert.StartsWith("true|", r);
+                Assert.Equal(cuenta.Nombre, ((CuentaCompra)JsonManager.ConvertJsonToObject(typeof(CuentaCompra), r.Substring(5))).Nombre);
+            }
+            var lista = Lista<CuentaCompra>();
+            Assert.Equal(new[] { "1 MERCANCIA 5101 1", "2 FLETES  1" }, lista.Select(c => c.Clave + " " + c.Nombre + " " + c.CuentaContablePresupuesto + " " + c.CXP.Id).ToArray());
+            Assert.Equal(DateTime.Today, lista[0].InformacionGenerica.Alta);
+        }
+
+        [Fact]
+        public void TiposDeCuentaDeCompraYVentaSeListanEnLaBusquedaDelFiltroDeTipo()
+        {
+            // No screen saves these kinds: their rows go in by SQL.
+            Ejecutar("insert into tblTiposCuentasCompras (clave, nombre, importeTomar) values (1, 'GASTO', 'SUBTOTAL')");
+            Ejecutar("insert into tblTiposCuentasVentas (clave, nombre) values (1, 'CONTADO')");
+            Assert.Equal("GASTO SUBTOTAL", string.Join(",", Lista<TipoCuentaCompra>().Select(t => t.Nombre + " " + t.ImporteTomar)));
+            Assert.Equal("CONTADO", string.Join(",", Lista<TipoCuentaVenta>().Select(t => t.Nombre)));
+        }
+
+        static void PrimeraAgencia()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "AgenciaAduanera", 0, "Clave", "", 0, 0, 0));
+        }
+
+        [Fact]
+        public void AgenciaAduanalSeGuardaConSuDireccionYContactosYSeLista()
+        {
+            var agencia = new AgenciaAduanera
+            {
+                Clave = 1, Nombre = "AGENCIA DEL PUERTO", Responsable = "JUAN PEREZ", InformacionGenerica = new InformacionGenerica(),
+                Direccion = new Direccion { Calle = "AV. PUERTO 10", CodigoPostal = "22800", Ciudad = "ENSENADA" },
+                Contactos = new List<Contacto> { new Contacto { Nombre = "ANA", Correo = "ana@agencia.mx" }, new Contacto { Nombre = "LUIS" } }
+            };
+            Assert.StartsWith("true|", Grabar(agencia));
+            // The screen's read of the first record (004 AdministradorPersistencia.ObtenerEntidad, criterio 1).
+            aplicacion.Ejecutar(PrimeraAgencia);
+            var leida = (AgenciaAduanera)JsonManager.ConvertJsonToObject(typeof(AgenciaAduanera), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("AGENCIA DEL PUERTO JUAN PEREZ AV. PUERTO 10 ANA,LUIS", leida.Nombre + " " + leida.Responsable + " " + leida.Direccion.Calle + " " + string.Join(",", leida.Contactos.Select(c => c.Nombre)));
+            Assert.Equal("AGENCIA DEL PUERTO", Lista<AgenciaAduanera>().Single().Nombre);
+        }
+    }
+}
