@@ -10329,3 +10329,20 @@ CREATE TABLE [dbo].[tblTiposCuentasVentas] (
     [nombre] [varchar](250) NULL
 )
 GO
+-- (q30) the generic catalogues of the cancel popups' remarks (ObservacionCancelacion), the series screen's tax regimes
+-- (RegimenFiscal) and the stored CFDI's payment concepts (ConceptoPagoXml: its key and accounts beside the columns the
+-- CFDI's SQL names)
+CREATE TABLE [dbo].[tblObservacionesCancelacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblRegimenesFiscales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+ALTER TABLE [dbo].[tblConceptosPagoXml] ADD [clave] [int] NOT NULL DEFAULT 0, [codigoContableAbono] [varchar](50) NULL,
+    [codigoContableIVA] [varchar](50) NULL, [isrRetenido] [varchar](50) NULL, [ivaRetenido] [varchar](50) NULL
+GO
