@@ -27,18 +27,19 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         static void Guardar()
         {
             var d = AppDomain.CurrentDomain;
-            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.GuardarActualizarCatalogoSL((string)d.GetData("tipo"), "Lista" + d.GetData("tipo"), EncryptionHelper.Base64Encode((string)d.GetData("json")), ""));
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.GuardarActualizarCatalogoSL((string)d.GetData("tipo"), "Lista" + d.GetData("tipo"), EncryptionHelper.Base64Encode((string)d.GetData("json")), (string)d.GetData("filtro")));
         }
 
         static void Buscar()
         {
             var d = AppDomain.CurrentDomain;
-            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BusquedaGenericaSL(0, 0, 0, 1000, null, "", (string)d.GetData("tipo"), (string)d.GetData("orden"), "ASC", ""));
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BusquedaGenericaSL(0, 0, 0, 1000, null, "", (string)d.GetData("tipo"), (string)d.GetData("orden"), "ASC", (string)d.GetData("filtro")));
         }
 
         /// <summary>Saves the catalogue's rows as the screen sends them and answers the list it reads back.</summary>
-        List<T> GuardarYListar<T>(string json, string orden)
+        List<T> GuardarYListar<T>(string json, string orden, string filtro = "")
         {
+            aplicacion.Dato("filtro", filtro);
             aplicacion.Dato("tipo", typeof(T).Name);
             aplicacion.Dato("json", json);
             aplicacion.Dato("orden", orden);
@@ -53,6 +54,18 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         {
             var lista = GuardarYListar<ObservacionCancelacion>("[{\"Id\":0,\"Nombre\":\"ERROR EN PRECIO\"},{\"Id\":0,\"Nombre\":\"CLIENTE EQUIVOCADO\"}]", "Nombre");
             Assert.Equal(new[] { "CLIENTE EQUIVOCADO", "ERROR EN PRECIO" }, lista.Select(o => o.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void AseguradorasSusCategoriasYMedicosDeLosDatosMedicosSeGuardanYSeListan()
+        {
+            Assert.Equal(new[] { "A1 GNP", "A2 AXA" }, GuardarYListar<Aseguradora>("[{\"Id\":0,\"Clave\":\"A2\",\"Nombre\":\"AXA\"},{\"Id\":0,\"Clave\":\"A1\",\"Nombre\":\"GNP\"}]", "Clave")
+                .Select(a => a.Clave + " " + a.Nombre).ToArray());
+            // The categories' catalogue opens filtered by the chosen insurer (AXA, id 1): its rows take it on saving.
+            var categorias = GuardarYListar<CategoriaAseguradora>("[{\"Id\":0,\"Clave\":\"C1\",\"Nombre\":\"ORO\"}]", "Clave", "Aseguradora.Id=1");
+            Assert.Equal("C1 ORO 1", string.Join(",", categorias.Select(c => c.Clave + " " + c.Nombre + " " + c.Aseguradora.Id)));
+            Assert.Empty(GuardarYListar<CategoriaAseguradora>("[]", "Clave", "Aseguradora.Id=2"));
+            Assert.Equal("1 DR. LOPEZ", string.Join(",", GuardarYListar<Medico>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"DR. LOPEZ\"}]", "Clave").Select(m => m.Clave + " " + m.Nombre)));
         }
 
         [Fact]

@@ -10346,3 +10346,23 @@ GO
 ALTER TABLE [dbo].[tblConceptosPagoXml] ADD [clave] [int] NOT NULL DEFAULT 0, [codigoContableAbono] [varchar](50) NULL,
     [codigoContableIVA] [varchar](50) NULL, [isrRetenido] [varchar](50) NULL, [ivaRetenido] [varchar](50) NULL
 GO
+-- (q30) the sale's medical popup's catalogues: insurers, their categories and the treating doctors
+CREATE TABLE [dbo].[tblAseguradoras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](20) NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCategoriasAseguradoras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](20) NULL,
+    [nombre] [varchar](250) NULL,
+    [idAseguradora] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMedicos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
