@@ -16,51 +16,15 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Compras
 {
     [Collection("Web")]
-    public class ComprasEntidadesTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    public class ComprasEntidadesTests : PruebasCatalogoGenerico, IClassFixture<StandInServer>
     {
         public ComprasEntidadesTests(StandInServer server) : base(server, "PRUEBACOMPRASENT")
         {
-            Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
-            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
-            Ejecutar("insert into tblPerfiles (clave, nombre) values (1, 'SUPERVISOR')");
-            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (1, 'ADMIN', 'admin', 1)");
         }
 
-        string Respuesta(CrossAppDomainDelegate accion)
+        static void PrimeraAgencia()
         {
-            aplicacion.Ejecutar(accion);
-            return (string)aplicacion.Dato("respuesta");
-        }
-
-        string Grabar(object entidad)
-        {
-            aplicacion.Dato("entidad", JsonManager.ConvertObjectToJSON(entidad));
-            aplicacion.Dato("tipo", entidad.GetType().Name);
-            return Respuesta(GrabarEntidad);
-        }
-
-        static void GrabarEntidad()
-        {
-            // The action's SessionPerRequestFilter opens the request's transaction; its commit flushes the contacts' rows.
-            CuentasPorPagarTests.EnPeticion<ConfigController>(c => Abrir(c).GrabarEntidad(EncryptionHelper.Base64Encode((string)AppDomain.CurrentDomain.GetData("entidad")), (string)AppDomain.CurrentDomain.GetData("tipo")));
-        }
-
-        static ConfigController Abrir(ConfigController c)
-        {
-            VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
-            return c;
-        }
-
-        static void Buscar()
-        {
-            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BusquedaGenericaSL(0, 0, 0, 1000, null, "", (string)AppDomain.CurrentDomain.GetData("tipo"), "Clave", "ASC", ""));
-        }
-
-        List<T> Lista<T>()
-        {
-            aplicacion.Dato("tipo", typeof(T).Name);
-            aplicacion.Ejecutar(Buscar);
-            return (List<T>)JsonManager.ConvertJsonToObject(typeof(List<T>), Mensaje());
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "AgenciaAduanera", 0, "Clave", "", 0, 0, 0));
         }
 
         [Fact]
@@ -75,7 +39,7 @@ namespace SuperADMINISTRADOR.Tests.Compras
                 Assert.StartsWith("true|", r);
                 Assert.Equal(cuenta.Nombre, ((CuentaCompra)JsonManager.ConvertJsonToObject(typeof(CuentaCompra), r.Substring(5))).Nombre);
             }
-            var lista = Lista<CuentaCompra>();
+            var lista = Listar<CuentaCompra>();
             Assert.Equal(new[] { "1 MERCANCIA 5101 1", "2 FLETES  1" }, lista.Select(c => c.Clave + " " + c.Nombre + " " + c.CuentaContablePresupuesto + " " + c.CXP.Id).ToArray());
             Assert.Equal(DateTime.Today, lista[0].InformacionGenerica.Alta);
         }
@@ -86,13 +50,8 @@ namespace SuperADMINISTRADOR.Tests.Compras
             // No screen saves these kinds: their rows go in by SQL.
             Ejecutar("insert into tblTiposCuentasCompras (clave, nombre, importeTomar) values (1, 'GASTO', 'SUBTOTAL')");
             Ejecutar("insert into tblTiposCuentasVentas (clave, nombre) values (1, 'CONTADO')");
-            Assert.Equal("GASTO SUBTOTAL", string.Join(",", Lista<TipoCuentaCompra>().Select(t => t.Nombre + " " + t.ImporteTomar)));
-            Assert.Equal("CONTADO", string.Join(",", Lista<TipoCuentaVenta>().Select(t => t.Nombre)));
-        }
-
-        static void PrimeraAgencia()
-        {
-            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "AgenciaAduanera", 0, "Clave", "", 0, 0, 0));
+            Assert.Equal("GASTO SUBTOTAL", string.Join(",", Listar<TipoCuentaCompra>().Select(t => t.Nombre + " " + t.ImporteTomar)));
+            Assert.Equal("CONTADO", string.Join(",", Listar<TipoCuentaVenta>().Select(t => t.Nombre)));
         }
 
         [Fact]
@@ -109,7 +68,14 @@ namespace SuperADMINISTRADOR.Tests.Compras
             aplicacion.Ejecutar(PrimeraAgencia);
             var leida = (AgenciaAduanera)JsonManager.ConvertJsonToObject(typeof(AgenciaAduanera), (string)aplicacion.Dato("respuesta"));
             Assert.Equal("AGENCIA DEL PUERTO JUAN PEREZ AV. PUERTO 10 ANA,LUIS", leida.Nombre + " " + leida.Responsable + " " + leida.Direccion.Calle + " " + string.Join(",", leida.Contactos.Select(c => c.Nombre)));
-            Assert.Equal("AGENCIA DEL PUERTO", Lista<AgenciaAduanera>().Single().Nombre);
+            Assert.Equal("AGENCIA DEL PUERTO", Listar<AgenciaAduanera>().Single().Nombre);
+        }
+
+        [Fact]
+        public void ClavesForma37ADelProveedorSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "A ARRENDAMIENTO", "B HONORARIOS" }, GuardarYListar<ClaveForma37A>("[{\"Id\":0,\"Clave\":\"B\",\"Nombre\":\"HONORARIOS\"},{\"Id\":0,\"Clave\":\"A\",\"Nombre\":\"ARRENDAMIENTO\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
     }
 }

@@ -15,38 +15,10 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Ventas
 {
     [Collection("Web")]
-    public class VentasEntidadesTests : PruebasPorPeticion, IClassFixture<StandInServer>
+    public class VentasEntidadesTests : PruebasCatalogoGenerico, IClassFixture<StandInServer>
     {
         public VentasEntidadesTests(StandInServer server) : base(server, "PRUEBAVENTASENT")
         {
-            Ejecutar("insert into tblEmpresas (clave, nombre) values (1, 'EMPRESA PRUEBA')");
-            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
-            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso) values (1, 'ADMIN', 'admin')");
-        }
-
-        static void Guardar()
-        {
-            var d = AppDomain.CurrentDomain;
-            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.GuardarActualizarCatalogoSL((string)d.GetData("tipo"), "Lista" + d.GetData("tipo"), EncryptionHelper.Base64Encode((string)d.GetData("json")), (string)d.GetData("filtro")));
-        }
-
-        static void Buscar()
-        {
-            var d = AppDomain.CurrentDomain;
-            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BusquedaGenericaSL(0, 0, 0, 1000, null, "", (string)d.GetData("tipo"), (string)d.GetData("orden"), "ASC", (string)d.GetData("filtro")));
-        }
-
-        /// <summary>Saves the catalogue's rows as the screen sends them and answers the list it reads back.</summary>
-        List<T> GuardarYListar<T>(string json, string orden, string filtro = "")
-        {
-            aplicacion.Dato("filtro", filtro);
-            aplicacion.Dato("tipo", typeof(T).Name);
-            aplicacion.Dato("json", json);
-            aplicacion.Dato("orden", orden);
-            aplicacion.Ejecutar(Guardar);
-            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
-            aplicacion.Ejecutar(Buscar);
-            return (List<T>)JsonManager.ConvertJsonToObject(typeof(List<T>), Mensaje());
         }
 
         [Fact]
@@ -73,6 +45,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         {
             var lista = GuardarYListar<RegimenFiscal>("[{\"Id\":0,\"Clave\":626,\"Nombre\":\"RESICO\"},{\"Id\":0,\"Clave\":601,\"Nombre\":\"GENERAL DE LEY\"}]", "Clave");
             Assert.Equal(new[] { "601 GENERAL DE LEY", "626 RESICO" }, lista.Select(r => r.Clave + " " + r.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void EstadosDeOrdenDeServicioSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 ABIERTA", "2 TERMINADA" }, GuardarYListar<EstadoOrdenDeServicio>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"TERMINADA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"ABIERTA\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
     }
 }

@@ -10366,3 +10366,17 @@ CREATE TABLE [dbo].[tblMedicos] (
     [nombre] [varchar](250) NULL
 )
 GO
+-- (q30) generic catalogues of key and name: articles' groupers and preset kinds, service orders' states, department
+-- areas, kinds of ledger account, form 37-A keys
+CREATE TABLE [dbo].[tblAgrupadoresArticulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTiposPredefinidosArticulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblEstadosOrdenesServicio] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblAreasDepartamentos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTiposCuentasContables] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblClavesForma37A] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [varchar](20) NULL, [nombre] [varchar](250) NULL)
+GO

@@ -1,0 +1,31 @@
+// q30: the article screens' generic catalogues that had no mapping, saved and listed as 004 ctrlCatalogoGenerico does.
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Tesoreria;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Inventarios
+{
+    [Collection("Web")]
+    public class InventariosEntidadesTests : PruebasCatalogoGenerico, IClassFixture<StandInServer>
+    {
+        public InventariosEntidadesTests(StandInServer server) : base(server, "PRUEBAINVENT")
+        {
+        }
+
+        [Fact]
+        public void AgrupadoresDeArticulosSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 MEDICAMENTOS", "2 CONTROLADOS" }, GuardarYListar<AgrupadorArticulo>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"CONTROLADOS\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"MEDICAMENTOS\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void TiposDePredefinidoDeArticulosSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 MERCANCIA", "2 SERVICIO" }, GuardarTrasLicenciaYListar<TipoPredefinidoArticulo>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"SERVICIO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"MERCANCIA\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+    }
+}
