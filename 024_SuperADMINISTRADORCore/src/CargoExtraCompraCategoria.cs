@@ -40,4 +40,7 @@ namespace SuperADMINISTRADOR.Core
             set { _codigoContable = value; }
         }
     }
+
+    /// <summary>The list that the category catalogue (015 PopupComprobanteGenerarOtroCargo) sends to Control/GuardarActualizarCatalogoSL.</summary>
+    public class ListaCargoExtraCompraCategoria : System.Collections.ObjectModel.ObservableCollection<CargoExtraCompraCategoria> { }
 }

@@ -77,5 +77,21 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Assert.Equal(new[] { "A ARRENDAMIENTO", "B HONORARIOS" }, GuardarYListar<ClaveForma37A>("[{\"Id\":0,\"Clave\":\"B\",\"Nombre\":\"HONORARIOS\"},{\"Id\":0,\"Clave\":\"A\",\"Nombre\":\"ARRENDAMIENTO\"}]")
                 .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        [Fact]
+        public void TiposDeCompraVehicularSeGuardanConSuTipoYCategoriaYSeListan()
+        {
+            Ejecutar("insert into tblCategoriasArticulos (clave, nombre) values (1, 'REFACCIONES')");
+            Assert.Equal("1 GASTO", string.Join(",", GuardarYListar<TipoCompraVehiculosTipo>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"GASTO\"}]").Select(t => t.Clave + " " + t.Nombre)));
+            var tipos = GuardarYListar<TipoCompraVehiculos>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"LLANTAS\",\"Categoria\":{\"Id\":1},\"Tipo\":{\"Id\":1},\"CuentaContable\":\"6105\"}]");
+            Assert.Equal("1 LLANTAS REFACCIONES GASTO 6105", string.Join(",", tipos.Select(t => t.Clave + " " + t.Nombre + " " + t.Categoria.Nombre + " " + t.Tipo.Nombre + " " + t.CuentaContable)));
+        }
+
+        [Fact]
+        public void CategoriasDeCargosExtraSeGuardanTrasLaLicenciaYSeListan()
+        {
+            Assert.Equal(new[] { "1 FLETE", "2 SEGURO" }, GuardarTrasLicenciaYListar<CargoExtraCompraCategoria>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"SEGURO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"FLETE\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
     }
 }

@@ -36,5 +36,14 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal(new[] { "1 ACTIVO", "2 PASIVO" }, GuardarTrasLicenciaYListar<TipoCuentaContable>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"PASIVO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"ACTIVO\"}]")
                 .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        [Fact]
+        public void TiposDeReposicionDeLosXmlSeListanEnLaBusquedaDelFiltro()
+        {
+            // The stored CFDI search's F2 reads them; no screen saves them (the service has no SaveSL): rows go in by SQL.
+            Ejecutar("insert into tblTiposReposicionesXml (clave, nombre) values (2, 'GASTOS DE VIAJE')");
+            Ejecutar("insert into tblTiposReposicionesXml (clave, nombre) values (1, 'CAJA CHICA')");
+            Assert.Equal(new[] { "1 CAJA CHICA", "2 GASTOS DE VIAJE" }, Listar<TipoReposicionXml>().Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
     }
 }

@@ -53,5 +53,33 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(new[] { "1 ABIERTA", "2 TERMINADA" }, GuardarYListar<EstadoOrdenDeServicio>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"TERMINADA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"ABIERTA\"}]")
                 .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        [Fact]
+        public void OperadoresDeLaCartaPorteSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 JUAN", "2 PEDRO" }, GuardarYListar<Operador>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"PEDRO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"JUAN\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void TractoresDeLaCartaPorteSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 KENWORTH", "2 VOLVO" }, GuardarYListar<Tractor>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"VOLVO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"KENWORTH\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void RemolquesDeLaCartaPorteSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 CAJA SECA", "2 PLATAFORMA" }, GuardarYListar<Remolque>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"PLATAFORMA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"CAJA SECA\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void TiposDeCombustibleSeGuardanTrasLaLicenciaYSeListan()
+        {
+            Assert.Equal(new[] { "1 DIESEL", "2 MAGNA" }, GuardarTrasLicenciaYListar<TipoCombustible>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"MAGNA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"DIESEL\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
     }
 }

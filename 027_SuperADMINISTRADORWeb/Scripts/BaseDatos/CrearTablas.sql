@@ -10380,3 +10380,23 @@ CREATE TABLE [dbo].[tblTiposCuentasContables] ([id] [int] IDENTITY(1,1) NOT NULL
 GO
 CREATE TABLE [dbo].[tblClavesForma37A] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [varchar](20) NULL, [nombre] [varchar](250) NULL)
 GO
+-- (q30) the vehicle purchase kinds' columns and their kinds, the extra charges' categories, the replenishment kinds' key,
+-- the carta porte popup's tractors, trailers and operators, the kinds of fuel
+ALTER TABLE [dbo].[tblTipoCompraVehiculos] ADD [idCategoria] [int] NULL, [idTipo] [int] NULL, [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+GO
+CREATE TABLE [dbo].[tblTipoCompraVehiculosTipos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblCargosExtrasComprasCategorias] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL,
+    [codigoContable] [varchar](50) NULL)
+GO
+ALTER TABLE [dbo].[tblTiposReposicionesXml] ADD [clave] [int] NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[tblTractores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblRemolques] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblOperadores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTiposCombustibles] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
