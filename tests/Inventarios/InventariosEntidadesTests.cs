@@ -27,5 +27,23 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal(new[] { "1 MERCANCIA", "2 SERVICIO" }, GuardarTrasLicenciaYListar<TipoPredefinidoArticulo>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"SERVICIO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"MERCANCIA\"}]")
                 .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        [Fact]
+        public void ListasEspecialesDeComprasSugeridasYPuntosSeGuardanTrasLaLicenciaYSeListan()
+        {
+            Assert.Equal(new[] { "1 BASICOS", "2 TEMPORADA" }, GuardarTrasLicenciaYListar<ArticuloListaEspecialCS>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"TEMPORADA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"BASICOS\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+            Assert.Equal(new[] { "1 CANJEABLES" }, GuardarTrasLicenciaYListar<ArticuloListaEspecialPTP>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"CANJEABLES\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void ClavesDeUnidadSATSeListanEnElComboDeUnidades()
+        {
+            // Loaded from the CFDI catalogues, not by a screen: rows by SQL.
+            Ejecutar("insert into tblc_ClaveUnidad (clave, nombre, simbolo) values ('KGM', 'Kilogramo', 'kg')");
+            Ejecutar("insert into tblc_ClaveUnidad (clave, nombre, simbolo) values ('H87', 'Pieza', '')");
+            Assert.Equal(new[] { "H87 Pieza", "KGM Kilogramo kg" }, Listar<c_ClaveUnidad>().Select(x => (x.Clave + " " + x.Nombre + " " + x.Simbolo).Trim()).ToArray());
+        }
     }
 }

@@ -81,5 +81,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(new[] { "1 DIESEL", "2 MAGNA" }, GuardarTrasLicenciaYListar<TipoCombustible>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"MAGNA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"DIESEL\"}]")
                 .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        [Fact]
+        public void FormasDePagoSATSeListanEnLaBusquedaDeLaConfiguracionDePagos()
+        {
+            Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('03', 'Transferencia electrónica de fondos')");
+            Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('01', 'Efectivo')");
+            Assert.Equal(new[] { "01 Efectivo", "03 Transferencia electrónica de fondos" }, Listar<c_FormaPago>().Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
     }
 }
