@@ -10504,3 +10504,101 @@ ALTER TABLE [dbo].[tblActivosFijos] ADD [polizaAdquisicion] [varchar](50) NULL, 
     [depreciacionAcumulada] [decimal](18, 2) NOT NULL DEFAULT 0, [depreciacionAcumuladaManual] [bit] NOT NULL DEFAULT 0,
     [diferenciaContableActualizada] [bit] NOT NULL DEFAULT 0, [idCentroICG] [int] NULL
 GO
+-- q30: entities that the purchase screens reach through the generic save and search (CuentaCompra, AgenciaAduanera: their
+-- catalogue columns beside those the purchase's SQL names; TipoCuentaCompra, TipoCuentaVenta: the accounts print's F2)
+ALTER TABLE [dbo].[tblCuentaCompra] ADD [abreviacion] [varchar](50) NULL, [ordenReporte] [int] NOT NULL DEFAULT 0,
+    [cuentaContable] [varchar](50) NULL, [cuentasdeCorreoParaNotificar] [varchar](500) NULL, [alta] [datetime] NULL,
+    [cambio] [datetime] NULL, [baja] [datetime] NULL, [comentarios] [varchar](500) NULL, [codigoUsuario] [int] NULL
+GO
+ALTER TABLE [dbo].[tblAgenciasAduaneras] ADD [alta] [datetime] NULL, [cambio] [datetime] NULL, [baja] [datetime] NULL,
+    [comentarios] [varchar](500) NULL, [codigoUsuario] [int] NULL
+GO
+CREATE TABLE [dbo].[tblContactosAgenciasAduaneras] (
+    [idAgenciaAduanera] [int] NOT NULL,
+    [idContacto] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCuentasCompras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL,
+    [importeTomar] [varchar](50) NULL
+)
+GO
+CREATE TABLE [dbo].[tblTiposCuentasVentas] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- (q30) the generic catalogues of the cancel popups' remarks (ObservacionCancelacion), the series screen's tax regimes
+-- (RegimenFiscal) and the stored CFDI's payment concepts (ConceptoPagoXml: its key and accounts beside the columns the
+-- CFDI's SQL names)
+CREATE TABLE [dbo].[tblObservacionesCancelacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [nombre] [varchar](100) NULL
+)
+GO
+CREATE TABLE [dbo].[tblRegimenesFiscales] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+ALTER TABLE [dbo].[tblConceptosPagoXml] ADD [clave] [int] NOT NULL DEFAULT 0, [codigoContableAbono] [varchar](50) NULL,
+    [codigoContableIVA] [varchar](50) NULL, [isrRetenido] [varchar](50) NULL, [ivaRetenido] [varchar](50) NULL
+GO
+-- (q30) the sale's medical popup's catalogues: insurers, their categories and the treating doctors
+CREATE TABLE [dbo].[tblAseguradoras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](20) NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+CREATE TABLE [dbo].[tblCategoriasAseguradoras] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [varchar](20) NULL,
+    [nombre] [varchar](250) NULL,
+    [idAseguradora] [int] NULL
+)
+GO
+CREATE TABLE [dbo].[tblMedicos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL,
+    [nombre] [varchar](250) NULL
+)
+GO
+-- (q30) generic catalogues of key and name: articles' groupers and preset kinds, service orders' states, department
+-- areas, kinds of ledger account, form 37-A keys
+CREATE TABLE [dbo].[tblAgrupadoresArticulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTiposPredefinidosArticulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblEstadosOrdenesServicio] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblAreasDepartamentos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTiposCuentasContables] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblClavesForma37A] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [varchar](20) NULL, [nombre] [varchar](250) NULL)
+GO
+-- (q30) the vehicle purchase kinds' columns and their kinds, the extra charges' categories, the replenishment kinds' key,
+-- the carta porte popup's tractors, trailers and operators, the kinds of fuel
+ALTER TABLE [dbo].[tblTipoCompraVehiculos] ADD [idCategoria] [int] NULL, [idTipo] [int] NULL, [cuentaContable] [varchar](50) NULL,
+    [centroCosto] [varchar](50) NULL
+GO
+CREATE TABLE [dbo].[tblTipoCompraVehiculosTipos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblCargosExtrasComprasCategorias] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL,
+    [codigoContable] [varchar](50) NULL)
+GO
+ALTER TABLE [dbo].[tblTiposReposicionesXml] ADD [clave] [int] NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[tblTractores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblRemolques] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblOperadores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTiposCombustibles] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO

@@ -1,0 +1,49 @@
+// q30: the stored CFDI screens' generic catalogue that had no mapping, saved as 004 ctrlCatalogoGenerico saves it
+// (Control/GuardarActualizarCatalogoSL) and listed as it lists them (Control/BusquedaGenericaSL).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.CuentasPorPagar;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Tesoreria;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Contabilidad
+{
+    [Collection("Web")]
+    public class ContabilidadEntidadesTests : PruebasCatalogoGenerico, IClassFixture<StandInServer>
+    {
+        public ContabilidadEntidadesTests(StandInServer server) : base(server, "PRUEBACONTAENT")
+        {
+        }
+
+        [Fact]
+        public void ConceptosDePagoDeLosXmlSeGuardanConSusCuentasYSeListanPorClave()
+        {
+            var lista = GuardarYListar<ConceptoPagoXml>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"FLETES\",\"Orden\":2,\"CodigoContableCargo\":\"6101\",\"CodigoContableAbono\":\"2101\",\"CodigoContableIVA\":\"1190\"}," +
+                "{\"Id\":0,\"Clave\":1,\"Nombre\":\"PAPELERIA\",\"Orden\":1,\"CodigoContableCargo\":\"6102\",\"CodigoContableAbono\":\"2101\",\"ISRRetenido\":\"2160\",\"IVARetenido\":\"2161\"}]", "Clave");
+            Assert.Equal(new[] { "1 PAPELERIA 6102 2101  2160 2161", "2 FLETES 6101 2101 1190  " },
+                lista.Select(c => c.Clave + " " + c.Nombre + " " + c.CodigoContableCargo + " " + c.CodigoContableAbono + " " + c.CodigoContableIVA + " " + c.ISRRetenido + " " + c.IVARetenido).ToArray());
+        }
+
+        [Fact]
+        public void TiposDeCuentaContableSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 ACTIVO", "2 PASIVO" }, GuardarTrasLicenciaYListar<TipoCuentaContable>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"PASIVO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"ACTIVO\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void TiposDeReposicionDeLosXmlSeListanEnLaBusquedaDelFiltro()
+        {
+            // The stored CFDI search's F2 reads them; no screen saves them (the service has no SaveSL): rows go in by SQL.
+            Ejecutar("insert into tblTiposReposicionesXml (clave, nombre) values (2, 'GASTOS DE VIAJE')");
+            Ejecutar("insert into tblTiposReposicionesXml (clave, nombre) values (1, 'CAJA CHICA')");
+            Assert.Equal(new[] { "1 CAJA CHICA", "2 GASTOS DE VIAJE" }, Listar<TipoReposicionXml>().Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+    }
+}

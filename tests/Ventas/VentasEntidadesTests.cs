@@ -1,0 +1,93 @@
+// q30: the sales screens' generic catalogues that had no mapping, saved as 004 ctrlCatalogoGenerico saves them
+// (Control/GuardarActualizarCatalogoSL) and listed as it lists them (Control/BusquedaGenericaSL).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.CuentasPorPagar;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Tests.Tesoreria;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Ventas
+{
+    [Collection("Web")]
+    public class VentasEntidadesTests : PruebasCatalogoGenerico, IClassFixture<StandInServer>
+    {
+        public VentasEntidadesTests(StandInServer server) : base(server, "PRUEBAVENTASENT")
+        {
+        }
+
+        [Fact]
+        public void ObservacionesDeCancelacionSeGuardanYSeListanPorNombre()
+        {
+            var lista = GuardarYListar<ObservacionCancelacion>("[{\"Id\":0,\"Nombre\":\"ERROR EN PRECIO\"},{\"Id\":0,\"Nombre\":\"CLIENTE EQUIVOCADO\"}]", "Nombre");
+            Assert.Equal(new[] { "CLIENTE EQUIVOCADO", "ERROR EN PRECIO" }, lista.Select(o => o.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void AseguradorasSusCategoriasYMedicosDeLosDatosMedicosSeGuardanYSeListan()
+        {
+            Assert.Equal(new[] { "A1 GNP", "A2 AXA" }, GuardarYListar<Aseguradora>("[{\"Id\":0,\"Clave\":\"A2\",\"Nombre\":\"AXA\"},{\"Id\":0,\"Clave\":\"A1\",\"Nombre\":\"GNP\"}]", "Clave")
+                .Select(a => a.Clave + " " + a.Nombre).ToArray());
+            // The categories' catalogue opens filtered by the chosen insurer (AXA, id 1): its rows take it on saving.
+            var categorias = GuardarYListar<CategoriaAseguradora>("[{\"Id\":0,\"Clave\":\"C1\",\"Nombre\":\"ORO\"}]", "Clave", "Aseguradora.Id=1");
+            Assert.Equal("C1 ORO 1", string.Join(",", categorias.Select(c => c.Clave + " " + c.Nombre + " " + c.Aseguradora.Id)));
+            Assert.Empty(GuardarYListar<CategoriaAseguradora>("[]", "Clave", "Aseguradora.Id=2"));
+            Assert.Equal("1 DR. LOPEZ", string.Join(",", GuardarYListar<Medico>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"DR. LOPEZ\"}]", "Clave").Select(m => m.Clave + " " + m.Nombre)));
+        }
+
+        [Fact]
+        public void RegimenesFiscalesDeLasSeriesSeGuardanYSeListanPorClave()
+        {
+            var lista = GuardarYListar<RegimenFiscal>("[{\"Id\":0,\"Clave\":626,\"Nombre\":\"RESICO\"},{\"Id\":0,\"Clave\":601,\"Nombre\":\"GENERAL DE LEY\"}]", "Clave");
+            Assert.Equal(new[] { "601 GENERAL DE LEY", "626 RESICO" }, lista.Select(r => r.Clave + " " + r.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void EstadosDeOrdenDeServicioSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 ABIERTA", "2 TERMINADA" }, GuardarYListar<EstadoOrdenDeServicio>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"TERMINADA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"ABIERTA\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void OperadoresDeLaCartaPorteSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 JUAN", "2 PEDRO" }, GuardarYListar<Operador>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"PEDRO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"JUAN\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void TractoresDeLaCartaPorteSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 KENWORTH", "2 VOLVO" }, GuardarYListar<Tractor>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"VOLVO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"KENWORTH\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void RemolquesDeLaCartaPorteSeGuardanYSeListanPorClave()
+        {
+            Assert.Equal(new[] { "1 CAJA SECA", "2 PLATAFORMA" }, GuardarYListar<Remolque>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"PLATAFORMA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"CAJA SECA\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void TiposDeCombustibleSeGuardanTrasLaLicenciaYSeListan()
+        {
+            Assert.Equal(new[] { "1 DIESEL", "2 MAGNA" }, GuardarTrasLicenciaYListar<TipoCombustible>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"MAGNA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"DIESEL\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void FormasDePagoSATSeListanEnLaBusquedaDeLaConfiguracionDePagos()
+        {
+            Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('03', 'Transferencia electrónica de fondos')");
+            Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('01', 'Efectivo')");
+            Assert.Equal(new[] { "01 Efectivo", "03 Transferencia electrónica de fondos" }, Listar<c_FormaPago>().Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+    }
+}
