@@ -10343,6 +10343,8 @@ CREATE TABLE [dbo].[tblClasesPolizas] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [clave] [int] NOT NULL,
     [nombre] [varchar](100) NULL
+)
+GO
 -- #26 (q26): promissory notes (Pagare, SeriesPagare, Beneficiario, Deudor, Aval; the relation of notes reads them)
 CREATE TABLE [dbo].[tblBeneficiarios] (
     [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
