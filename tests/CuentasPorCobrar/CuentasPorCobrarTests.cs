@@ -1762,7 +1762,9 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             // Each document of a customer once (they came once per line of the customer, and the month's of every customer).
             foreach (string documento in new[] { "P1", "A1", "A2", "A3" })
                 Assert.Single(r[1].Split('\n'), l => l == documento);
-            Assert.Contains("CLIENTE DOS SA\n0\n2320.000000\n0.000000\n2,320.00", r[1]);
+            // Customer two's invoice of November is December's balance before; customer one's: 1160 before, 100 charged, 500 paid.
+            Assert.Contains("CLIENTE DOS SA\n2320.000000\n0\n0\n2,320.00", r[1]);
+            Assert.Contains("CLIENTE UNO SA\n1160.000000\n100.000000\n500.000000\n760.00", r[1]);
         }
 
         static void RelacionesAnaliticasDetalle()
@@ -2211,21 +2213,49 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         [Fact]
         public void LaRelacionAnaliticaPorTotalesLlevaLaFacturaDelMesAnteriorAlSaldoAnterior()
         {
-            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
-            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
-            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
-            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
-            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+            MovimientosMesAnterior();
             aplicacion.Ejecutar(RelacionesAnaliticasMesAnterior);
 
             // The November invoice of 1160 is December's balance before (not a charge of December too); 400 paid, 760 owed.
             Assert.Contains("CLIENTE UNO SA\n1160.000000\n1\n400.000000\n760.00\n0", ((string[])aplicacion.Dato("respuestas"))[0]);
         }
 
-        /// <summary>An invoice of 15/11/2025 and its payment of 400 on 17/12/2025; December's relations by totals printed.</summary>
-        static void RelacionesAnaliticasMesAnterior()
+        [Fact]
+        public void ElEstadoDeCuentaLlevaLaFacturaDelMesAnteriorAlSaldoAnteriorDeSuCabecera()
         {
-            AppDomain.CurrentDomain.SetData("respuestas", null);
+            MovimientosMesAnterior();
+            aplicacion.Ejecutar(EstadoDeCuentaMesAnterior);
+
+            // Header: saldo anterior 1160 (the November invoice), no charge in December, 400 paid; the customer's total 760 owed.
+            string estado = ((string[])aplicacion.Dato("respuestas"))[0];
+            Assert.Contains("1160.000000\nSaldo ANTERIOR\n0\nCargos del Mes", estado);
+            Assert.Contains("400.000000\nAbonos del Mes", estado);
+            Assert.Contains("760.00\nTotal Cliente:\n1,160.00\n400.000000", estado);
+        }
+
+        [Fact]
+        public void LaRelacionAnaliticaADetalleLlevaLaFacturaDelMesAnteriorAlSaldoAnterior()
+        {
+            MovimientosMesAnterior();
+            aplicacion.Ejecutar(RelacionesAnaliticasDetalleMesAnterior);
+
+            // The November invoice is December's balance before, on the customer's line (not a charge of December); 760 owed.
+            Assert.Contains("CLIENTE UNO SA\n1160.000000\n0.000000\n400.000000\n760.00", ((string[])aplicacion.Dato("respuestas"))[0]);
+        }
+
+        /// <summary>Customer one, an invoice A1 of 1160 on 15/11/2025 and its payment P1 of 400 on 17/12/2025.</summary>
+        void MovimientosMesAnterior()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1), (101, 'PAGO', 'PAG', 1)");
+            aplicacion.Ejecutar(GuardarMovimientosMesAnterior);
+        }
+
+        static void GuardarMovimientosMesAnterior()
+        {
             EnPeticion(llamar =>
             {
                 var c = new CuentasPorCobrarController();
@@ -2234,6 +2264,41 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 2, "17/12/2025", "10:00", "", CapturaMovimiento: Movimiento(2, Diciembre17,
                     "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":2,\"Clave\":101},\"DocuSerie\":\"P\",\"DocuNumero\":1,\"DocuAfectaSerie\":\"A\",\"DocuAfectaNumero\":1,\"ImporteAbono\":400,\"Orden\":1}")));
             });
+        }
+
+        /// <summary>The customer's statement at 31/12/2025, printed.</summary>
+        static void EstadoDeCuentaMesAnterior()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarParametrosEstadodeCuentaSL("ESTADO DE CUENTA CLIENTE UNO", 1, 1, "2025/12/31", 1, 1, false, mes1: 12, mes2: 12));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        /// <summary>December's relations in detail, printed.</summary>
+        static void RelacionesAnaliticasDetalleMesAnterior()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarParametrosRelacionesAnaliticasClientes(new[] { "RELACIONES ANALITICAS", "1", "false", "12", "12", "", "1", "false", "false", "2025", "1",
+                    "False", "False", "False", "", "False", "False", "False", "", "False" }));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        /// <summary>December's relations by totals printed.</summary>
+        static void RelacionesAnaliticasMesAnterior()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
             EnPeticion(llamar =>
             {
                 var c = new CuentasPorCobrarController();

@@ -68,6 +68,18 @@ namespace SuperADMINISTRADOR.Web.Models
                 });
             sw.Stop();
             var elapsed = sw.Elapsed;
+            // Lines dated before the month are the customer's balance before it (every line of the customer carries it, as
+            // the print takes one per customer), not charges or credits of the month.
+            var inicioMes = new DateTime(anio, mes, 1);
+            foreach (var lineas in relaciones.GroupBy(r => r.Empresa.Id + "|" + r.Sucursal.Id + "|" + r.Cuenta.Id + "|" + r.Cliente.Id).ToList())
+            {
+                decimal saldoAnterior = lineas.Where(r => r.FechaEmision < inicioMes).Sum(r => r.ImporteCargo - r.ImporteAbono);
+                foreach (var r in lineas)
+                {
+                    r.SaldoAnterior = saldoAnterior;
+                    if (r.FechaEmision < inicioMes) r.ImporteCargo = r.ImporteAbono = 0;
+                }
+            }
             // ordenado 1 orders customers by code, and any other value orders them by name.
             // Companies are ordered descending, and opening-balance rows come before documents
             // within a customer.

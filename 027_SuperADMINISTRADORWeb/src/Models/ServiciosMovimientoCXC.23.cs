@@ -371,13 +371,8 @@ namespace SuperADMINISTRADOR.Web.Models {
             }
             var totalVencidoGlobal = listgrid.Where(s => s.Dias >= 0).Sum(s => s.SaldoActual);
             var totalVencidoOtro = listgrid.Where(s => s.Dias < 0).Sum(s => s.SaldoActual);
-            if (tipoPan == 1) {
-                e.SaldoAnterior = listgrid.Where(s => s.CargoAbono == "A").Sum(s => s.ImporteCargo) -
-                                  listgrid.Where(s => s.CargoAbono == "C").Sum(s => s.ImporteAbono);
-            } else {
-                e.SaldoAnterior = listgrid.Where(s => s.CargoAbono == "C").Sum(s => s.ImporteAbono) -
-                                  listgrid.Where(s => s.CargoAbono == "A").Sum(s => s.ImporteCargo);
-            }
+            // The balance before the month: what the earlier months' documents still owed (their rows in total).
+            e.SaldoAnterior = total.Sum(s => s.SaldoAnterior);
             e.VencidoTotal = totalVencidoGlobal;
             e.PorVencerTotal = totalVencidoOtro;
 
