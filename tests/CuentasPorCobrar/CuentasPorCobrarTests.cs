@@ -2243,6 +2243,46 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("CLIENTE UNO SA\n1160.000000\n0.000000\n400.000000\n760.00", ((string[])aplicacion.Dato("respuestas"))[0]);
         }
 
+        [Fact]
+        public void ElEstadoDeCuentaDaLaVentaDeUnCargoYElEsquemaDeSuSerieParaImprimirla()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            // The sales screen's invoice A1 (kind FACTURA) of series A, a CFDI series.
+            Ejecutar("insert into tblTiposDocumentos (clave, nombre) values (30, 'FACTURA')");
+            Ejecutar("insert into tblTiposComprobantesVentas (clave, nombre, idComprobanteTipo) values (1, 'FACTURA', 1)");
+            Ejecutar("insert into tblEsquemasCFDs (clave, nombre) values (70, 'CFDI')");
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 1, 'A', (select id from tblEsquemasCFDs where clave = 70), getdate())");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante) values (1, 1, 1, 'A', 1, 1, '20251215', 1160)");
+            aplicacion.Ejecutar(ComprobanteDeLaLinea);
+
+            // The invoice's line gives its sale and the CFDI scheme; a charge captured without a sale gives none.
+            Assert.Equal(new[] { "1|70", "0|0" }, (string[])aplicacion.Dato("respuestas"));
+        }
+
+        /// <summary>The invoice A1 captured as a charge (the save finds its sale), a charge B1 of no sale; the statement screen asks
+        /// each line's voucher to print it.</summary>
+        static void ComprobanteDeLaLinea()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 1, "15/12/2025", "10:00", "", CapturaMovimiento: Movimiento(1, Diciembre15,
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1},"
+                    + "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"B\",\"DocuNumero\":1,\"ImporteCargo\":100,\"Orden\":2}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle(1, 1)));
+                Guardar(llamar(c, () => c.ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle(2, 1)));
+            });
+        }
+
         /// <summary>Customer one, an invoice A1 of 1160 on 15/11/2025 and its payment P1 of 400 on 17/12/2025.</summary>
         void MovimientosMesAnterior()
         {

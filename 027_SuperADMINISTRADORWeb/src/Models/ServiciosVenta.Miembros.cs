@@ -973,10 +973,24 @@ namespace SuperADMINISTRADOR.Web.Models
             throw new NotImplementedException("ServiciosVenta.ObtenerHistorialPorCliente");
         }
 
+        /// <summary>
+        /// The document a statement's line comes from (tipo 1 a receivables line and its sale, 2 a payables line and its
+        /// purchase) and the scheme of that document's series (the statement prints 10/50 and 60/70 sales, 10 purchases);
+        /// 0 and 0 when the line has none, as ServiciosMovimientoInventario's twin answers for the inventory lines.
+        /// </summary>
         public object[] ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle(long idMovDetalle, int tipo)
         {
-            // Nothing in the built server code calls it.
-            throw new NotImplementedException("ServiciosVenta.ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle");
+            var ctx = Spring.Context.Support.ContextRegistry.GetContext();
+            object[] documento = (object[])_DAO.FindObjectByQuery(tipo == 2
+                ? "select c.Id, c.Empresa.Id, c.Sucursal.Id, c.TipoComprobanteCompra.Id, c.Serie from MovimientoCXPDetalle det, Compra c where c.Id = det.Compra.Id and det.Id = :id"
+                : "select v.Id, v.Empresa.Id, v.Sucursal.Id, v.TipoComprobanteVenta.Id, v.Serie from MovimientoCXCDetalle det, Venta v where v.Id = det.Venta.Id and det.Id = :id",
+                new[] { "id" }, idMovDetalle);
+            if (documento == null) return new object[] { 0L, 0 };
+            int empresa = Convert.ToInt32(documento[1]), sucursal = Convert.ToInt32(documento[2]), tipoComprobante = Convert.ToInt32(documento[3]);
+            string serie = documento[4] == null ? "" : documento[4].ToString();
+            Esquema esquemaCompra = tipo == 2 ? ((IServiciosSerieFolioComprobanteCompra)ctx.GetObject("ServiciosSerieFolioComprobanteCompra")).ObtenerSerieFolioComprobante(empresa, sucursal, tipoComprobante, serie)?.Esquema : null;
+            EsquemaCFD esquemaVenta = tipo == 2 ? null : ((IServiciosSerieFolioDocumento)ctx.GetObject("ServiciosSerieFolioDocumento")).ObtenerSerieFolioDocumentoImpresion(empresa, sucursal, tipoComprobante, serie)?.Esquema;
+            return new object[] { Convert.ToInt64(documento[0]), esquemaCompra != null ? esquemaCompra.Clave : esquemaVenta != null ? esquemaVenta.Clave : 0 };
         }
 
         public Int64 ObtenerIdVentaCanceladoRojo(Int64 idVentaOriginal)
