@@ -2259,8 +2259,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante) values (1, 1, 1, 'A', 1, 1, '20251215', 1160)");
             aplicacion.Ejecutar(ComprobanteDeLaLinea);
 
-            // The invoice's line gives its sale and the CFDI scheme; a charge captured without a sale gives none.
-            Assert.Equal(new[] { "1|70", "0|0" }, (string[])aplicacion.Dato("respuestas"));
+            // The invoice's line gives its sale and the CFDI scheme; a charge captured without a sale gets the code's message.
+            Assert.Equal(new[] { "1|70", "El movimiento no proviene de un comprobante." }, (string[])aplicacion.Dato("respuestas"));
         }
 
         /// <summary>The invoice A1 captured as a charge (the save finds its sale), a charge B1 of no sale; the statement screen asks

@@ -476,6 +476,105 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void ElComprobanteEmitidoDeUnaVentaSeImprimeConLosDemas()
+        {
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            try
+            {
+                SerieTimbrada(xmls.NombreBaseDatos);
+                Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+                Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 1 } }));
+                string idCfd = Convert.ToString(Escalar("select id from tblCFD"));
+
+                // The issued CFDI search screen's "print all" (ctrlBusquedaComprobantes: ids of tblCFD, esVentas not sent), logged in.
+                aplicacion.Dato("idBaseDatos", "7");
+                string ruta = Llamar("Fiscal/ImprimirTodosComprobantes", new Dictionary<string, object> { { "ids", idCfd }, { "tipoBusqueda", "Emitido" } });
+
+                Assert.Equal("BORRAR_AdminCFDIEmitidos/impresionpdfs_" + DateTime.Today.Ticks + ".pdf", ruta);
+                List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, ruta)));
+                Assert.Contains("CLIENTE PRUEBA", textos);
+                Assert.Contains("TUERCA", textos);
+                Assert.Contains("$348.00", textos);
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+        }
+
+        [Fact]
+        public void ElTableroDeProduccionComparaLoTerminadoConLasMetas()
+        {
+            // No screen saves these here: production (its order screen's save is gated) and the year's goals (gated save).
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260302', 1, 300)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260110', 1, 150)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20260303', 0, 999)");
+            Ejecutar("insert into tblProduccionUnitaria (idEmpresa, idSucursal, fecha, terminada, cantidad) values (1, 1, '20250305', 1, 200)");
+            Ejecutar("insert into tblProduccionMetaPronosticoAnual (anio, mes1, mes2, mes3) values (2026, 500, 500, 1000)");
+
+            // The home page's production tab (Principal.cs CargarTabProduccion) for 15 March 2026.
+            string tablero = Llamar("ObtenerAcumuladoProduccionTablero", new Dictionary<string, object> { { "idEmpresa", 1 }, { "fecha", "15-03-2026" } });
+
+            Assert.Contains("\"ProduccionAnioActual\":450", tablero);
+            Assert.Contains("\"ProduccionMesActual\":300", tablero);
+            Assert.Contains("\"ProduccionAnioAnterior\":200", tablero);
+            Assert.Contains("\"MetaAnual\":2000", tablero);
+            Assert.Contains("\"MetaMensual\":1000", tablero);
+            Assert.Contains("\"PorcentajeCumplidoMensual\":30", tablero);
+            Assert.Contains("\"PronosticoMensual\":620", tablero);
+        }
+
+        [Fact]
+        public void LosTraspasosRecibidosSeImprimenEnUnSoloPdf()
+        {
+            // Two sales of the branch (invoices here: the print does not depend on the document type).
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            var segunda = Factura(1, 2);
+            segunda["strHoraEmision"] = "10:05:00";
+            segunda["strVentaPago"] = "[[0,1,1,'" + DateTime.Today.ToString("dd/MM/yyyy") + "',116]]";
+            segunda["strVentaDetalle"] = "[" + Renglon(1, "T1", "TORNILLO", 1, 100) + "]";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", segunda));
+            Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
+            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+
+            // RecibirTraspasosEnTransito sends the received ids ending with a comma.
+            string respuesta = Llamar("ImprimirTraspasosRecibidos", new Dictionary<string, object> { { "idsVentas", "1,2," } });
+
+            Assert.Matches("^\\{success:true, message:'Archivos/DoctosEmitidos/1/Traspasos_[0-9]+\\.pdf'\\}$", respuesta);
+            string ruta = respuesta.Split('\'')[1];
+            List<string> textos = TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, ruta)));
+            Assert.Contains("$348.00", textos);
+            Assert.Contains("$116.00", textos);
+            Assert.Equal("{success:false, message:\"No existen datos de Series y Folios de Documentos.\"}", Llamar("ImprimirTraspasosRecibidos", new Dictionary<string, object> { { "idsVentas", "9," } }));
+        }
+
+        [Fact]
+        public void LaCompraSugeridaSePideAOtraSucursalComoPedido()
+        {
+            // The branch's settings (Configuración - Diversos): the order type 4 and its series P; the branch asked.
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 4, 'P', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            Ejecutar("insert into tblFolios (idSerieFolioDocumento, vigDesde, vigHasta, folioDesde, folioHasta) values ((select max(id) from tblSeriesFoliosDocumentos), dateadd(day, -1, getdate()), dateadd(year, 1, getdate()), 1, 1000)");
+            Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('ComprobanteCompraSugeridaVenta', '4', 1, 1); insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('SerieCompraSugeridaVenta', 'P', 1, 1)");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'NORTE', 1)");
+            // The lines the suggested purchase screen builds (article, unit, key, description, quantity).
+            string venta = "{\"Estado\":true,\"Detalle\":[{\"Articulo\":{\"Id\":1,\"Clave\":\"T1\",\"Nombre\":\"TORNILLO\"},\"ClaveArticuloOriginal\":\"T1\",\"Descripcion\":\"TORNILLO\",\"Cantidad1\":5}," +
+                "{\"Articulo\":{\"Id\":2,\"Clave\":\"T2\",\"Nombre\":\"TUERCA\"},\"ClaveArticuloOriginal\":\"T2\",\"Descripcion\":\"TUERCA\",\"Cantidad1\":8}]}";
+            var pedir = new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idEmpresaSolicitarA", 1 }, { "idSucursalSolicitarA", 2 }, { "venta", VelleLio.Base.Security.EncryptionHelper.Base64Encode(venta) }, { "cuentaInventario", "1" } };
+
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+
+            string respuesta = Llamar("GenerarSolicitudPedidoDesdeCompraSugerida", pedir);
+
+            // "message|id|folio": the popup shows the first part and prints the sale of the second (id 2, folio P1).
+            Assert.Equal("Comprobante: P|2|1", respuesta);
+            Assert.Equal("4|P|1|2", Escalar("select cast(idDocumentoVenta as varchar(5)) + '|' + serie + '|' + cast(folio as varchar(5)) + '|' + cast(idSucursalTraspaso as varchar(5)) from tblDocumentosVentasEmitidos where id = 2"));
+            Assert.Equal(13m, Convert.ToDecimal(Escalar("select sum(cantidad1) from tblDocumentosVentasEmitidosDetalle where idDocumentoVentaEmitido = 2 and idCuentaInventario = 1")));
+            // Asked again at once: the sales save's double-save check refuses it.
+            Assert.Contains("Se intento duplicar el Comprobante.", Assert.Throws<InvalidOperationException>(() => Llamar("GenerarSolicitudPedidoDesdeCompraSugerida", pedir)).Message);
+        }
+
+        [Fact]
         public void UnaFacturaCanceladaSeSincronizaConElSat()
         {
             var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
@@ -1250,6 +1349,151 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Ejecutar("update tblArticulos set idEmpresa = 1, idSucursal = 1 where clave = 'T1'");
             Assert.Contains("\"Nombre\":\"TORNILLO\"", Llamar("ObtenerArticuloCartaPorte", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "clave", "T1" } }));
             Assert.Equal("", Llamar("ObtenerArticuloCartaPorte", new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "clave", "T2" } }));
+        }
+
+        [Fact]
+        public void UnaFacturaLlevaElDescuentoFinancieroDelTipoDeSuCliente()
+        {
+            // The customer's kind gives 5% of financial discount over the invoice's total (348).
+            Ejecutar("insert into tblTiposClientes (clave, nombre, descuentoFinanciero) values ('1', 'MAYOREO', 5); update tblClientes set idTipoCliente = 1 where id = 1");
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            Assert.Equal(17.40m, Convert.ToDecimal(Escalar("select descuentoFinanciero from tblDocumentosVentasEmitidos where folio = 1")));
+        }
+
+        [Fact]
+        public void ElEstadoDeCuentaAbreLaFacturaDeSuCargoConElEsquemaDeSuSerie()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            long cargo = Convert.ToInt64(Escalar("select id from tblMovimientosCXCDetalle where cargoAbono = 'C' and idVenta = " + idVenta));
+            const string accion = "CuentasPorCobrar/ObtenerIdComprobanteyEsquemaPorIdMovimientoCXCDetalle";
+            Assert.Equal(idVenta + "|10", Llamar(accion, new Dictionary<string, object> { { "idMovDetalle", cargo }, { "tipo", 1 } }));
+            // A line of no document: the message the statement shows.
+            Assert.Equal("El movimiento no proviene de un comprobante.", Llamar(accion, new Dictionary<string, object> { { "idMovDetalle", cargo + 99 }, { "tipo", 1 } }));
+        }
+
+        [Fact]
+        public void UnPedidoFacturadoDiceEnQueFacturaSeEntrego()
+        {
+            // The order (type 4 of the predefined rows; the mobile save refuses delivery notes) of series P, and the
+            // invoice that copies it.
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, 4, 'P', (select id from tblEsquemasCFDs where clave = 10), getdate())");
+            var pedido = Factura(1, 1);
+            pedido["iDocumento"] = 4;
+            pedido["strSerie"] = "P";
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", pedido));
+            var pregunta = new Dictionary<string, object> { { "idEmp", 1 }, { "idSuc", 1 }, { "idTipoCom", 4 }, { "serie", "P" }, { "folio", 1L } };
+            Assert.Equal("", Llamar("ObtenerRemisionesSalidas", pregunta));
+            var factura = Factura(1, 1);
+            factura["strHoraEmision"] = "10:05:00";
+            factura["iTipoComprobanteVentaCopia"] = 4;
+            factura["strSerieDocumentoCopia"] = "P";
+            factura["iFolioDocumentoCopia"] = 1L;
+            factura["idSucursalCopia"] = 1;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            Assert.Equal("A1", Llamar("ObtenerRemisionesSalidas", pregunta));
+        }
+
+        [Fact]
+        public void LaEtapaDeUnaOportunidadListaSusFacturasConElEsquemaDeSuSerie()
+        {
+            var factura = Factura(1, 1);
+            factura["idOportunidad"] = 5;
+            factura["ordenOportunidad"] = 2;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+            string lista = Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 2 } });
+            Assert.Contains("\"Folio\":1,", lista);
+            Assert.Contains("\"Nombre\":\"CLIENTE PRUEBA\"", lista);
+            Assert.Contains("\"Clave\":10,", lista);
+            Assert.Equal("[]", Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 1 } }));
+        }
+
+        [Fact]
+        public void LaEtapaDeUnaOportunidadDaElEsquemaDeLaSerieDeSuTipoDeComprobante()
+        {
+            // Another document type of the branch with a series of the same name, of the CFDI scheme (70); the invoice's
+            // series row touched after it, so that it is not the first row the server reads.
+            Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto) values (2, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 30), (select id from tblEfectosCFD where clave = 'E'))");
+            Ejecutar("insert into tblSeriesFoliosDocumentos (idEmpresa, idSucursal, idTipoDocto, serie, idEsquema, alta) values (1, 1, (select max(id) from tblDocumentosVentas), 'A', (select id from tblEsquemasCFDs where clave = 70), getdate())");
+            Ejecutar("update tblSeriesFoliosDocumentos set alta = getdate() where idTipoDocto = 1");
+            var factura = Factura(1, 1);
+            factura["idOportunidad"] = 5;
+            factura["ordenOportunidad"] = 2;
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", factura));
+
+            string lista = Llamar("Crm/ObtenerComprobantesPorEtapaOportunidad", new Dictionary<string, object> { { "idOportunidad", 5 }, { "orden", 2 } });
+
+            Assert.Contains("\"Clave\":10,", lista);
+        }
+
+        [Fact]
+        public void UnaListaDePreciosPorVolumenSeGuardaSeLeeYSeCorrige()
+        {
+            // The screen's save (behind the licence check of AdministradorPersistencia): a line from 100 kilos and its branch.
+            string lista = "{\"Id\":0,\"Clave\":1,\"Nombre\":\"MAYOREO\",\"Activa\":true,\"Detalle\":[{\"Id\":0,\"Linea\":{\"Id\":1},\"Kilos\":100,\"ListaDePrecio\":{\"Id\":1}}],\"Sucursales\":[{\"Id\":0,\"Sucursal\":{\"Id\":1}}]}";
+            var grabar = new Dictionary<string, object> { { "json", VelleLio.Base.Security.EncryptionHelper.Base64Encode(lista) }, { "Tipo", "ListaPrecioVolumen" } };
+            Assert.StartsWith("true|", Llamar("GrabarEntidad", grabar, controlador: "ConfigController"));
+            string leida = Llamar("Control/BuscarEntidadPorIdSL", new Dictionary<string, object> { { "id", "1" }, { "entidad", "ListaPrecioVolumen" } });
+            Assert.Contains("\"Nombre\":\"MAYOREO\"", leida);
+            Assert.Contains("\"Kilos\":100", leida);
+            // Saved again with its line from 250 kilos: the lines are replaced.
+            grabar["json"] = VelleLio.Base.Security.EncryptionHelper.Base64Encode(lista.Replace("\"Id\":0,\"Clave\"", "\"Id\":1,\"Clave\"").Replace("100", "250"));
+            Assert.StartsWith("true|", Llamar("GrabarEntidad", grabar, controlador: "ConfigController"));
+            Assert.Equal(250m, Convert.ToDecimal(Escalar("select kilos from tblListaPrecioVolumenDetalle")));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblListaPrecioVolumenSucursalDetalle where idSucursal = 1")));
+        }
+
+        [Fact]
+        public void ElConvenioDeResguardoDeUnaFacturaSeGuardaSeImprimeYSeLee()
+        {
+            aplicacion.EnlazarCarpetaAplicacion("Documentos");
+            // The agreement's settings of the company's configuration screen (months, the identification and contact asked).
+            foreach (string campo in new[] { "DiversosVentasConvenioMeses|6", "DiversosVentasConvenioTipoIdentificacion|INE", "DiversosVentasConvenioNumeroIdentificacion|", "DiversosVentasConvenioCelular|", "DiversosVentasConvenioCorreo|" })
+                Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo.Split('|')[0] + "', '" + campo.Split('|')[1] + "', 1, 1)");
+            // The customer's and the branch's addresses, which the agreement prints.
+            Ejecutar("insert into tblDirecciones (geneCalle, geneCP) values ('JUAREZ 10', '80000'); update tblClientes set idDireccion = (select max(id) from tblDirecciones) where clave = 1");
+            Ejecutar("insert into tblDirecciones (geneCalle, geneCP) values ('HIDALGO 5', '80000'); update tblSucursales set idDireccion = (select max(id) from tblDirecciones)");
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            Assert.Equal("{success:false}", Llamar("ObtenerConvenioPorIdFactura", new Dictionary<string, object> { { "idFactura", idVenta } }));
+            // The popup's fields, as it sends them.
+            var convenio = new Dictionary<string, object>
+            {
+                { "id", 0 }, { "serie", "A" }, { "folio", "1" }, { "fechaEmision", DateTime.Today.ToString("dd/MM/yyyy") }, { "idFactura", idVenta },
+                { "nombreSucursal", "MATRIZ" }, { "nombreCliente", "CLIENTE PRUEBA" }, { "nombreElaboroFactura", "SUPERVISOR" }, { "representante", "JUAN PEREZ" },
+                { "puestoRepresentante", "GERENTE" }, { "solicitanteResponsable", "ANA LOPEZ" }, { "identificacion", "INE" }, { "numeroIdentificacion", "123456" },
+                { "puestoRealizaEntrega", "ALMACENISTA" }, { "nombreRealizaEntrega", "LUIS DIAZ" }, { "idEmpresa", 1 }, { "celular", "5512345678" }, { "email", "cliente@correo.mx" }
+            };
+            string respuesta = Llamar("ImprimirConvenio", convenio);
+            Assert.Matches("^\\{success:true, message:'[0-9]+\\.html'\\}$", respuesta);
+            string html = File.ReadAllText(Path.Combine(aplicacion.Directorio, "Convenios", respuesta.Split('\'')[1]));
+            Assert.Contains("EMPRESA PRUEBA", html);
+            Assert.Contains("factura A1", html);
+            Assert.Contains("JUAN PEREZ", html);
+            Assert.Contains("INE número 123456", html);
+            string leido = Llamar("ObtenerConvenioPorIdFactura", new Dictionary<string, object> { { "idFactura", idVenta } });
+            Assert.StartsWith("{success:true", leido);
+            Assert.Contains("\"Representante\":\"JUAN PEREZ\"", leido);
+            // Printed again with its id: the same agreement, corrected.
+            convenio["id"] = Convert.ToInt32(Escalar("select idDatosConvenioResguardo from tblDocumentosVentasEmitidos where id = " + idVenta));
+            convenio["representante"] = "JUAN PEREZ RUIZ";
+            Assert.StartsWith("{success:true", Llamar("ImprimirConvenio", convenio));
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblDatosConvenioResguardo where representante = 'JUAN PEREZ RUIZ'")));
+        }
+
+        [Fact]
+        public void LosRenglonesDeUnPedidoSeDanAlMonitorConLoPendiente()
+        {
+            Assert.StartsWith("{success:true", Llamar("GuardarVentaMovil", Factura(1, 1)));
+            long idVenta = Convert.ToInt64(Escalar("select id from tblDocumentosVentasEmitidos where folio = 1"));
+            Ejecutar("update tblDocumentosVentasEmitidosDetalle set cantidadEntregada = 1 where idArticulo = 1");
+            string respuesta = Llamar("ObtenerDetallePedido", new Dictionary<string, object> { { "idEmpresa", 1 }, { "idSucursal", 1 }, { "idPedido", idVenta } });
+            Assert.StartsWith("{success:true", respuesta);
+            string lineas = VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Substring(respuesta.IndexOf("message:'") + 9).TrimEnd('}', '\''));
+            Assert.Contains("\"ArticuloClave\":\"T1\"", lineas);
+            Assert.Contains("\"ArticuloNombre\":\"TUERCA\"", lineas);
+            Assert.Contains("\"Cantidad\":2", lineas);
+            Assert.Contains("\"Diferencia\":1", lineas);
         }
 
         public void Dispose()
