@@ -25,6 +25,12 @@ namespace SuperADMINISTRADOR.Web.Models
                         foreach (CompraImpuesto impuesto in detalle.Impuestos)
                             impuesto.Detalle = detalle;
                 }
+            // The month and year the fuel yield (Vehiculos/ObtenerRendimientoVehiculo) groups by, as the suggested order's save sets them.
+            if (entity.FechaEmision.HasValue)
+            {
+                entity.Mes = entity.FechaEmision.Value.Month;
+                entity.Anio = entity.FechaEmision.Value.Year;
+            }
             entity = _DAO.Save(entity);
             if (entity.FechaCancelacion.HasValue)
                 return entity;
