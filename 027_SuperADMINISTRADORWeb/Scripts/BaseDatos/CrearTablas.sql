@@ -10438,3 +10438,8 @@ GO
 -- (Vehiculos/ObtenerRendimientoVehiculo) and the purchases' monthly costs group and filter by
 ALTER TABLE [dbo].[tblDocumentosComprasEmitidos] ADD [mes] [int] NOT NULL DEFAULT 0, [anio] [int] NOT NULL DEFAULT 0
 GO
+-- #29 (q29b): the series a ticket series' tickets are invoiced in, with its kind, folios' mention and global comment
+-- (the series screen sends them to Ventas/GuardarSeriesFoliosDocumentosSL; the self-invoicing portal's
+-- Facturacion/GenerarFactura reads them from the ticket's series)
+ALTER TABLE [dbo].[tblSeriesFoliosDocumentos] ADD [idTipoComprobanteTicket] [int] NULL, [idSerieTicket] [int] NULL, [comentarioGlobalTicket] [varchar](max) NULL, [incluirFoliosTicket] [bit] NOT NULL DEFAULT 0
+GO
