@@ -107,8 +107,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             return ((string)ventas.aplicacion.Dato("respuesta")).Split('\n');
         }
 
-        [Fact]
-        public void ElClienteFacturaSuTicketDesdeElPortal()
+        /// <summary>Ticket T1 of today (348.00) and the portal's lookup of it by the customer's RFC.</summary>
+        string TiqueEnElPortal(string rfc)
         {
             // A ticket type (kind 1) with its series T, whose tickets are invoiced in series A (the series screen's
             // "serie ticket"); ticket T1 of today: 2 screws at 100 plus VAT.
@@ -133,7 +133,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
 
             ventas.aplicacion.Ejecutar(IdBaseDatos);
             string idBaseDatos = (string)ventas.aplicacion.Dato("idBaseDatos");
-            string consulta = JsonManager.ConvertObjectToJSON(new SuperADMINISTRADOR.Core.ConsultaTicket { IdBaseDatos = idBaseDatos, NumeroTicket = "1", FechaRender = DateTime.Today.ToString("dd/MM/yyyy"), RFC = "XAXX010101000", ImporteTicket = "348" });
+            string consulta = JsonManager.ConvertObjectToJSON(new SuperADMINISTRADOR.Core.ConsultaTicket { IdBaseDatos = idBaseDatos, NumeroTicket = "1", FechaRender = DateTime.Today.ToString("dd/MM/yyyy"), RFC = rfc, ImporteTicket = "348" });
+            return consulta;
+        }
+
+        [Fact]
+        public void ElClienteFacturaSuTicketDesdeElPortal()
+        {
+            string consulta = TiqueEnElPortal("XAXX010101000");
             string[] respuestas = Pasos(
                 new object[] { "ConsultarTicket", consulta },
                 new object[] { "ObtenerCliente" },
