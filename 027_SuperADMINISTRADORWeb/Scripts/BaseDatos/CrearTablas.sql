@@ -10602,3 +10602,8 @@ CREATE TABLE [dbo].[tblOperadores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KE
 GO
 CREATE TABLE [dbo].[tblTiposCombustibles] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
 GO
+-- #29 (q29b): the series a ticket series' tickets are invoiced in, with its kind, folios' mention and global comment
+-- (the series screen sends them to Ventas/GuardarSeriesFoliosDocumentosSL; the self-invoicing portal's
+-- Facturacion/GenerarFactura reads them from the ticket's series)
+ALTER TABLE [dbo].[tblSeriesFoliosDocumentos] ADD [idTipoComprobanteTicket] [int] NULL, [idSerieTicket] [int] NULL, [comentarioGlobalTicket] [varchar](max) NULL, [incluirFoliosTicket] [bit] NOT NULL DEFAULT 0
+GO
