@@ -137,6 +137,21 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 && impresion.Contains("696.00"), impresion);
         }
 
+        [Fact]
+        public void LaAuditoriaDeFacturasImprimeLasFacturasDelDiaConSuFormaDePago()
+        {
+            // q31b (issue 24): 015 AuditoriaFacturas sends the dates, its filters, the range, the title and 0 (all, stamped or not).
+            string dia = DateTime.Today.ToString("yyyyMMdd");
+            string[] parametros = { dia, dia, " and 1=1 ", "DEL " + hoy, "AUDITORIA DE FACTURAS", "0" };
+
+            string impresion = ventas.Llamar("AuditoriaFacturas", new Dictionary<string, object> { { "parametros", string.Join("|", parametros) } }, true);
+
+            Assert.Contains("AUDITORIA DE FACTURAS", impresion);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("01 Efectivo", impresion);
+            Assert.Contains("696.00", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();
