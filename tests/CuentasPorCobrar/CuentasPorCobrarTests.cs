@@ -34,7 +34,7 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
 {
     [Collection("Web")]
-    public class CuentasPorCobrarTests : IClassFixture<StandInServer>, IClassFixture<SuperADMINISTRADOR.Tests.PAC.PacServerFixture>, IDisposable
+    public partial class CuentasPorCobrarTests : IClassFixture<StandInServer>, IClassFixture<SuperADMINISTRADOR.Tests.PAC.PacServerFixture>, IDisposable
     {
         readonly BaseDatosDAO dao = new BaseDatosDAO();
         readonly BaseDatos entidad;
