@@ -1,5 +1,7 @@
 // Report keys of the treasury screens that no class answered (q31b, issue 29): the daily bank report (015 Tesoreria
-// InformeDiariodeBancos: Tesoreria/GuardarParametrosInformeDiariodeBancos, key InformeDiariodeBancos).
+// InformeDiariodeBancos: Tesoreria/GuardarParametrosInformeDiariodeBancos, key InformeDiariodeBancos) and the treasury
+// accounts' catalogue (015 CatalagosTes/PopupImpresionCuentaTesoreria: Tesoreria/GuardarParametrosCuentaTesoreriaNivel, key
+// CuentaTesoreriaNivel).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,13 +16,24 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
     {
         static void InformeDiarioDeBancos()
         {
+            // The screen's values: title, dates (yyyy/MM/dd), content, order by account, no filters, range, no account levels, own currency.
+            ImprimirTesoreria(c => c.GuardarParametrosInformeDiariodeBancos(string.Join("|", new[] { "INFORME DIARIO DE BANCOS", "2026/03/01", "2026/03/31",
+                "1", "1", "1", "False", "False", "", "DEL 01/03/2026 AL 31/03/2026", "", "", "", "", "", "False" })));
+        }
+
+        static void CatalogoDeCuentas()
+        {
+            // The popup's values: title, kind of report, order, no filter.
+            ImprimirTesoreria(c => c.GuardarParametrosCuentaTesoreriaNivel("CUENTAS DE TESORERIA|1|1|"));
+        }
+
+        /// <summary>The action, then Reportes/Visualizador: the texts of its PDF in "textos".</summary>
+        static void ImprimirTesoreria(Func<SuperADMINISTRADOR.Web.Controllers.TesoreriaController, System.Web.Mvc.ActionResult> accion)
+        {
             var dominio = AppDomain.CurrentDomain;
             EnPeticion(() =>
             {
-                // The screen's values: title, dates (yyyy/MM/dd), content, order by account, no filters, range, no account levels, own currency.
-                string parametros = string.Join("|", new[] { "INFORME DIARIO DE BANCOS", "2026/03/01", "2026/03/31", "1", "1", "1", "False", "False", "",
-                    "DEL 01/03/2026 AL 31/03/2026", "", "", "", "", "", "False" });
-                new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarParametrosInformeDiariodeBancos(parametros);
+                accion(new SuperADMINISTRADOR.Web.Controllers.TesoreriaController());
                 // The viewer's licence check refuses every company here: the print is read behind it.
                 new SessionManager().idEmpresa = null;
                 var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
@@ -66,6 +79,25 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("INFORME DIARIO DE BANCOS") && textos.Contains("BANCO NORTE") && textos.Contains("DEPOSITO MARZO"), textos);
             Assert.True(textos.Contains("1,500.00") && textos.Contains("35.50"), textos);
+        }
+
+        [Fact]
+        public void ElCatalogoDeCuentasDeTesoreriaImprimeLaCuentaGuardada()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblBancos (clave, nombre) values (1, 'BANCOMER')");
+            Ejecutar("insert into tblMonedas (clave, nombre) values (1, 'PESOS')");
+            Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (2, 'BANCOS')");
+            aplicacion.Ejecutar(GuardarCuentaYChequera);
+            Assert.Equal("true||true||", (string)aplicacion.Dato("respuesta"));
+
+            aplicacion.Ejecutar(CatalogoDeCuentas);
+
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.True(textos.Contains("CUENTAS DE TESORERIA") && textos.Contains("BANCO NORTE 0123") && textos.Contains("BANCOS"), textos);
+            Assert.True(textos.Contains("PESOS") && textos.Contains("BANCOMER"), textos);
         }
     }
 }

@@ -358,6 +358,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "COMPARATIVOVENTAART", "rptComparativoDeVentas" },
             { "VENTAS NETAS", "rptVentasNetas" },
             { "VehiculoLlantas", "rptVehiculoLlanta" },
+            { "CuentaTesoreriaNivel", "rptCuentasTesoreriaNivel" },
             { "MovimientoCXCDetalle|VERIFICADOR DE MOVIMIENTOS", "rptMovimientosCxco" },
             { "MovimientoCXPDetalle|VERIFICADOR DE MOVIMIENTOS", "rptMovimientosCxp" },
             { "MovimientoCXPDetalle|SALDOSConColumnas", "rptSaldosCXPColumnas" },
