@@ -1,5 +1,6 @@
 // Report keys of the receivables screens that no class answered (q31b, issue 26): the customers of each salesman (015
-// PopupImprimirClientesVendedores: Ventas/GuardarParametrosClientesVendedores, key ClientesVendedores).
+// PopupImprimirClientesVendedores: Ventas/GuardarParametrosClientesVendedores, key ClientesVendedores) and the post-dated
+// cheques' verifier (015 VerificadorChequesPosfechados: Ventas/GuardarParametrosChequesPosfechados, key VerificadorChequePosfechado).
 using System;
 using SuperADMINISTRADOR.Web.Controllers;
 using VelleLio.Base.View;
@@ -33,6 +34,51 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             {
                 var v = new VentasController();
                 Guardar(llamar(v, () => v.GuardarParametrosClientesVendedores("CLIENTES POR VENDEDOR||1")));
+                new SessionManager().idEmpresa = null;
+                var reportes = new ReportesController();
+                Guardar(llamar(reportes, () => reportes.Visualizador()));
+            });
+        }
+
+        [Fact]
+        public void ElVerificadorDeChequesPosfechadosImprimeLasFacturasQuePagaCadaCheque()
+        {
+            Ejecutar("insert into tblRutas (clave, nombre) values (1, 'NTE1')");
+            Ejecutar("update tblUsuarios set idRuta = 1");
+            aplicacion.Ejecutar(ClientesConVendedor);
+            // The catalogues of the cheque screen's combos (bank, kind of cheque).
+            Ejecutar("insert into tblBancos (clave, nombre) values (1, 'BANCO DEL NORTE')");
+            Ejecutar("insert into tblTiposChequePagare (clave, nombre) values (1, 'CHEQUE')");
+            aplicacion.Ejecutar(ChequePosfechadoEImpresion);
+
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.StartsWith("{success:true", r[0]);
+            Assert.Equal("{success:true}", r[1]);
+            Assert.Contains("CHEQUES POSFECHADOS", r[2]);
+            Assert.Contains("BANCO DEL NORTE", r[2]);
+            Assert.Contains("CH-55", r[2]);
+            Assert.Contains("CLIENTE UNO SA", r[2]);
+            Assert.Contains("152.00", r[2]);
+            Assert.Contains("500.00", r[2]);
+        }
+
+        /// <summary>A cheque of customer one applying on 15/12/2025 to invoices A-1 (348 paid) and A-2 (152 of 348), saved from
+        /// the cheque screen; then the verifier of that day, by customer, of any kind and state, and its print.</summary>
+        static void ChequePosfechadoEImpresion()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var v = new VentasController();
+                Guardar(llamar(v, () => v.GrabarChequePosfechado("{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Tipo\":{\"Id\":1},\"Folio\":7,\"Banco\":{\"Id\":1},"
+                    + "\"NumeroCheque\":\"CH-55\",\"FechaAplicaCheque\":\"" + Diciembre15 + "\",\"Cliente\":{\"Id\":1},\"ImporteCheque\":500,\"Detalle\":["
+                    + "{\"IdVenta\":1,\"Serie\":\"A\",\"Folio\":1,\"FechaEmision\":\"" + Diciembre15 + "\",\"ImporteOriginalFactura\":348,\"Abonar\":348,\"SaldoFactura\":0},"
+                    + "{\"IdVenta\":2,\"Serie\":\"A\",\"Folio\":2,\"FechaEmision\":\"" + Diciembre15 + "\",\"ImporteOriginalFactura\":348,\"Abonar\":152,\"SaldoFactura\":196}]}")));
+            });
+            EnPeticion(llamar =>
+            {
+                var v = new VentasController();
+                Guardar(llamar(v, () => v.GuardarParametrosChequesPosfechados("CHEQUES POSFECHADOS|20251215|20251215|1||0|DEL 15/12/2025|1|0")));
                 new SessionManager().idEmpresa = null;
                 var reportes = new ReportesController();
                 Guardar(llamar(reportes, () => reportes.Visualizador()));
