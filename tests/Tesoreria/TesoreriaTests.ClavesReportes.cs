@@ -33,7 +33,9 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             var dominio = AppDomain.CurrentDomain;
             EnPeticion(() =>
             {
-                accion(new SuperADMINISTRADOR.Web.Controllers.TesoreriaController());
+                var tesoreria = new SuperADMINISTRADOR.Web.Controllers.TesoreriaController();
+                tesoreria.ControllerContext = new System.Web.Mvc.ControllerContext(new System.Web.HttpContextWrapper(System.Web.HttpContext.Current), new System.Web.Routing.RouteData(), tesoreria);
+                accion(tesoreria);
                 // The viewer's licence check refuses every company here: the print is read behind it.
                 new SessionManager().idEmpresa = null;
                 var reportes = new SuperADMINISTRADOR.Web.Controllers.ReportesController();
@@ -45,8 +47,9 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             });
         }
 
-        [Fact]
-        public void ElInformeDiarioDeBancosImprimeLosMovimientosDeLaCuentaBancaria()
+        /// <summary>A bank account (kind BANCOS, print line 1102 001, in pesos) with a deposit of 1,500.00 and a bank charge of
+        /// 35.50 on 10/03/2026 saved from the movement screen.</summary>
+        void CuentaBancariaConDepositoYComision()
         {
             // The catalogues of other screens (company, branch, user, bank account of kind BANCOS in pesos, concepts, policy kind).
             Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
@@ -56,7 +59,8 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (1, 'CAJA'), (2, 'BANCOS')");
             Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 2, '1102 001')");
             Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, idMoneda, codigoContable) values (1, 1, 1, 2, 1, '1102')");
-            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (10, 'DEPOSITO'), (110, 'COMISION BANCARIA')");
+            Ejecutar("insert into tblTiposConceptosIngresoEgresoTesoreria (clave, nombre) values (1, 'BANCARIOS')");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre, idTipoConceptoIngresoEgresoTesoreria) values (10, 'DEPOSITO', 1), (110, 'COMISION BANCARIA', 1)");
             Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('I', 'INGRESOS', 1), ('E', 'EGRESOS', 1)");
             // A deposit and a bank charge saved from the movement screen.
             var usuario = new UsuarioDTO { Id = 1 };
@@ -73,6 +77,12 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             aplicacion.Dato("movimiento", JsonManager.ConvertObjectToJSON(mov));
             aplicacion.Ejecutar(GuardarMovimiento);
             Assert.StartsWith("{success:true", (string)aplicacion.Dato("respuesta"));
+        }
+
+        [Fact]
+        public void ElInformeDiarioDeBancosImprimeLosMovimientosDeLaCuentaBancaria()
+        {
+            CuentaBancariaConDepositoYComision();
 
             aplicacion.Ejecutar(InformeDiarioDeBancos);
 
@@ -98,6 +108,23 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("CUENTAS DE TESORERIA") && textos.Contains("BANCO NORTE 0123") && textos.Contains("BANCOS"), textos);
             Assert.True(textos.Contains("PESOS") && textos.Contains("BANCOMER"), textos);
+        }
+
+        static void EstadoDeCuentaImpreso()
+        {
+            // The statement popup of account 1 at 31/03/2026, month 3 to 3, not annualised, no columns, by date.
+            ImprimirTesoreria(c => c.GuardarParametrosEstadodeCuentaSL("ESTADO DE CUENTA BANCARIO", 1, "2026/03/31", 1, 1, false, "", "", "", 3, 3, false, 1, ""));
+        }
+
+        [Fact]
+        public void ElEstadoDeCuentaDeTesoreriaImprimeLaCuentaConSusCargosYAbonos()
+        {
+            CuentaBancariaConDepositoYComision();
+
+            aplicacion.Ejecutar(EstadoDeCuentaImpreso);
+
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.True(textos.Contains("ESTADO DE CUENTA BANCARIO") && textos.Contains("BANCO NORTE") && textos.Contains("1,464.50"), textos);
         }
     }
 }

@@ -255,6 +255,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 case "ESTADO DE CUENTA ANUALIZADO":
                     detalle = new rptEstadodeCuentaAnualizado();
                     break;
+                case "ESTADO DE CUENTA TESORERIA":
+                    // Tesoreria/GuardarParametrosEstadodeCuentaSL: ExtraParams "date|annualised|by status|col1|col2|col3".
+                    detalle = new rptEstadodeCuentaTes(Parametros.ExtraParams, 1);
+                    break;
+                case "ESTADO DE CUENTA ANUALIZADO TESORERIA":
+                    detalle = new rptEstadodeCuentaAnualizadoTes(Parametros.ExtraParams, 1);
+                    break;
                 case "INGRESO PERIODO":
                     detalle = new rptIngresosDelPeriodoCuentasPorCobrar(Parametros.ExtraParams, 1);
                     break;
