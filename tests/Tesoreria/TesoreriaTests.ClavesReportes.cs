@@ -116,6 +116,11 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             ImprimirTesoreria(c => c.GuardarParametrosEstadodeCuentaSL("ESTADO DE CUENTA BANCARIO", 1, "2026/03/31", 1, 1, false, "", "", "", 3, 3, false, 1, ""));
         }
 
+        static void EstadoDeCuentaAnualizadoImpreso()
+        {
+            ImprimirTesoreria(c => c.GuardarParametrosEstadodeCuentaSL("ESTADO DE CUENTA ANUALIZADO", 1, "2026/03/31", 1, 1, true, "", "", "", 1, 3, false, 1, ""));
+        }
+
         [Fact]
         public void ElEstadoDeCuentaDeTesoreriaImprimeLaCuentaConSusCargosYAbonos()
         {
@@ -125,6 +130,10 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
 
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("ESTADO DE CUENTA BANCARIO") && textos.Contains("BANCO NORTE") && textos.Contains("1,464.50"), textos);
+
+            aplicacion.Ejecutar(EstadoDeCuentaAnualizadoImpreso);
+            textos = (string)aplicacion.Dato("textos");
+            Assert.True(textos.Contains("ESTADO DE CUENTA ANUALIZADO") && textos.Contains("1,464.50"), textos);
         }
     }
 }
