@@ -1644,13 +1644,15 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         [Fact]
         public void CalculosyProyeccionesPorProductoDeLasVentas()
         {
-            VentasPorMes("A1", 9000);
-            string lista = empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 4, "A1", false, false);
+            // An article of its own: the class's other tests sell A1 too.
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('PV1', 'PIJA', 1, 1, 1, 1)");
+            VentasPorMes("PV1", 9000);
+            string lista = empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 4, "PV1", false, false);
             Assert.Contains("\"RegistroX\":3", lista);
             Assert.Contains("\"PedidosDemandaY\":30", lista);
             Assert.Contains("\"Promedio\":20", lista);
             Assert.Contains("\"ProyeccionEstacionalMes\":65", lista);
-            Assert.Equal("[]", empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 1, "A1", false, false));
+            Assert.Equal("[]", empresa.Llamar("Ventas", "ObtenerCalculosyProyeccionesPorProducto", "1", "1", 0, 2025, 1, "PV1", false, false));
         }
 
         /// <summary>The allocation by forecast (015 AsignacionPorPronosticos) for April 2025: AP1 sells 20 a month at branch 1, which
