@@ -745,8 +745,6 @@ CREATE TABLE [dbo].[tblCFD] (
     [idTipoPoliza] [int] NULL,
     [numeroPoliza] [int] NULL,
     [fechaPoliza] [datetime] NULL,
-    [codigoContableIVA] [varchar](100) NULL,
-    [codigoContableAbono] [varchar](100) NULL,
     [esNomina] [bit] NULL,
     [fechaGeneradoNomina] [datetime] NULL,
     [fechaInicialPagoNomina] [datetime] NULL,
@@ -10545,6 +10543,7 @@ CREATE TABLE [dbo].[tblRegimenesFiscales] (
     [nombre] [varchar](250) NULL
 )
 GO
+-- (q30) a stored CFDI's payment concept's accounts: 023 CFDDAO's list of stored CFDIs reads codigoContableIVA and codigoContableAbono from its conGasto join
 ALTER TABLE [dbo].[tblConceptosPagoXml] ADD [clave] [int] NOT NULL DEFAULT 0, [codigoContableAbono] [varchar](50) NULL,
     [codigoContableIVA] [varchar](50) NULL, [isrRetenido] [varchar](50) NULL, [ivaRetenido] [varchar](50) NULL
 GO
