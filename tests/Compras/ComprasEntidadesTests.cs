@@ -93,5 +93,14 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Assert.Equal(new[] { "1 FLETE", "2 SEGURO" }, GuardarTrasLicenciaYListar<CargoExtraCompraCategoria>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"SEGURO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"FLETE\"}]")
                 .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        [Fact]
+        public void ClasesDeProveedorSeListanEnLaBusquedaDeLaImpresionDeProveedores()
+        {
+            // No screen saves the classes (the suppliers print's F2 only lists them): rows by SQL.
+            Ejecutar("insert into tblClasesProveedores (clave, nombre) values (2, 'ACREEDOR')");
+            Ejecutar("insert into tblClasesProveedores (clave, nombre) values (1, 'NACIONAL')");
+            Assert.Equal(new[] { "1 NACIONAL", "2 ACREEDOR" }, Listar<ClaseProveedor>().Select(c => c.Clave + " " + c.Nombre).ToArray());
+        }
     }
 }

@@ -45,5 +45,13 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Ejecutar("insert into tblc_ClaveUnidad (clave, nombre, simbolo) values ('H87', 'Pieza', '')");
             Assert.Equal(new[] { "H87 Pieza", "KGM Kilogramo kg" }, Listar<c_ClaveUnidad>().Select(x => (x.Clave + " " + x.Nombre + " " + x.Simbolo).Trim()).ToArray());
         }
+
+        [Fact]
+        public void FraccionesArancelariasSeListanEnLaBusquedaDelArticuloConSuUnidad()
+        {
+            // Loaded from the SAT's catalogue by SQL (Configuracion's import); the articles' F2 lists them.
+            Ejecutar("insert into tblFraccionesArancelarias (clave, nombre, fraccion, unidadMedida) values ('7318', 'TORNILLOS DE ACERO', '73181599', '06')");
+            Assert.Equal("7318 73181599 TORNILLOS DE ACERO 06", string.Join(",", Listar<FraccionArancelaria>().Select(f => f.Clave + " " + f.Fraccion + " " + f.Nombre + " " + f.UnidadMedida)));
+        }
     }
 }

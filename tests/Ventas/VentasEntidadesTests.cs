@@ -89,5 +89,13 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('01', 'Efectivo')");
             Assert.Equal(new[] { "01 Efectivo", "03 Transferencia electrónica de fondos" }, Listar<c_FormaPago>().Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        [Fact]
+        public void PorcentajesPorDiasDeVencimientoDeLasComisionesSeGuardanTrasLaLicenciaYSeListan()
+        {
+            var lista = GuardarTrasLicenciaYListar<ComisionesRangosDiasConfiguracion>("[{\"Id\":0,\"Clave\":2,\"DiasVencido\":30,\"PorcentajeAPagar\":50,\"PorcentajeMinimoUtilidad\":10,\"Observaciones\":\"TARDE\"},"
+                + "{\"Id\":0,\"Clave\":1,\"DiasVencido\":7,\"PorcentajeAPagar\":100,\"PorcentajeMinimoUtilidad\":10,\"Observaciones\":\"A TIEMPO\"}]");
+            Assert.Equal(new[] { "1 7 100 A TIEMPO", "2 30 50 TARDE" }, lista.Select(c => c.Clave + " " + c.DiasVencido + " " + (int)c.PorcentajeAPagar + " " + c.Observaciones).ToArray());
+        }
     }
 }

@@ -10602,3 +10602,15 @@ CREATE TABLE [dbo].[tblOperadores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KE
 GO
 CREATE TABLE [dbo].[tblTiposCombustibles] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
 GO
+-- q30b: entities reached by the generic catalogues (ClaseCliente, ClaseProveedor: the print popups' F2; ComisionesRangosDiasConfiguracion:
+-- the commissions screen's catalogue; FraccionArancelaria: the unit its sale's SQL reads beside the columns main creates)
+CREATE TABLE [dbo].[tblClasesClientes] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblClasesProveedores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblComisionesRangosDiasConfiguracion] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL,
+    [diasVencido] [int] NOT NULL DEFAULT 0, [porcentajeAPagar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeMinimoUtilidad] [decimal](18, 6) NOT NULL DEFAULT 0, [observaciones] [varchar](250) NULL)
+GO
+ALTER TABLE [dbo].[tblFraccionesArancelarias] ADD [unidadMedida] [varchar](50) NULL
+GO
