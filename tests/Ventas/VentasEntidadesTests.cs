@@ -21,6 +21,48 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         {
         }
 
+        static void GuardarPlantilla()
+        {
+            // The action's SessionPerRequestFilter opens the request's transaction (the update's delete runs in it).
+            CuentasPorPagarTests.EnPeticion<VentasController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarPlantillaServicio((string)AppDomain.CurrentDomain.GetData("json"));
+            });
+        }
+
+        static void PrimeraPlantilla()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "PlantillaServicio", 0, "Clave", "", 0, 0, 0));
+        }
+
+        PlantillaServicio GuardarPlantilla(string json)
+        {
+            aplicacion.Dato("json", json);
+            aplicacion.Ejecutar(GuardarPlantilla);
+            string r = (string)aplicacion.Dato("respuesta");
+            Assert.StartsWith("{success:true, message:'", r);
+            return (PlantillaServicio)JsonManager.ConvertJsonToObject(typeof(PlantillaServicio), EncryptionHelper.Base64Decode(r.Substring(24, r.Length - 26)));
+        }
+
+        [Fact]
+        public void PlantillaDeServiciosVehicularesSeGuardaConSusServiciosYAlCambiarlaLosReemplaza()
+        {
+            Ejecutar("insert into tblServiciosVehiculos (clave, nombre) values (1, 'CAMBIO DE ACEITE')");
+            Ejecutar("insert into tblServiciosVehiculos (clave, nombre) values (2, 'AFINACION')");
+            var nueva = GuardarPlantilla("{\"Id\":0,\"Clave\":1,\"Nombre\":\"SERVICIO 10000 KM\",\"Detalle\":[{\"Id\":0,\"Servicio\":{\"Id\":1}},{\"Id\":0,\"Servicio\":{\"Id\":2}}]}");
+            Assert.NotEqual(0, nueva.Id);
+            // The screen's read of the first template (AdministradorPersistencia.ObtenerEntidad, by pointer).
+            aplicacion.Ejecutar(PrimeraPlantilla);
+            var leida = (PlantillaServicio)JsonManager.ConvertJsonToObject(typeof(PlantillaServicio), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("SERVICIO 10000 KM: AFINACION,CAMBIO DE ACEITE", leida.Nombre + ": " + string.Join(",", leida.Detalle.Select(d => d.Servicio.Nombre).OrderBy(n => n)));
+            // Saved again with its id: the update clears its services and stores the ones sent.
+            GuardarPlantilla("{\"Id\":" + nueva.Id + ",\"Clave\":1,\"Nombre\":\"SERVICIO 10000 KM\",\"Detalle\":[{\"Id\":5,\"Servicio\":{\"Id\":2}}]}");
+            aplicacion.Ejecutar(PrimeraPlantilla);
+            leida = (PlantillaServicio)JsonManager.ConvertJsonToObject(typeof(PlantillaServicio), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("AFINACION", string.Join(",", leida.Detalle.Select(d => d.Servicio.Nombre)));
+        }
+
         [Fact]
         public void ObservacionesDeCancelacionSeGuardanYSeListanPorNombre()
         {

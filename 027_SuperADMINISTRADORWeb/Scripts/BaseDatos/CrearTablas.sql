@@ -10614,3 +10614,8 @@ CREATE TABLE [dbo].[tblComisionesRangosDiasConfiguracion] ([id] [int] IDENTITY(1
 GO
 ALTER TABLE [dbo].[tblFraccionesArancelarias] ADD [unidadMedida] [varchar](50) NULL
 GO
+-- (q30b) the vehicle services templates (PlantillaServicio: Ventas/GuardarPlantillaServicio) and their services
+CREATE TABLE [dbo].[tblPlantillasServicios] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblPlantillasServiciosDetalle] ([id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idPlantilla] [int] NOT NULL, [idServicio] [int] NULL)
+GO
