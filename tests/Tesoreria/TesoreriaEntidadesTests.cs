@@ -1,0 +1,47 @@
+// q30b: the reconciliation screens' entities that had no mapping, saved as 004 AdministradorPersistencia saves them (config/GrabarEntidad)
+// and read back as the screen reads its first record (Control/BuscarEntidadPorCriterio2, criterio 1).
+using System;
+using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.CuentasPorPagar;
+using SuperADMINISTRADOR.Tests.SqlServer;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.View;
+using Xunit;
+
+namespace SuperADMINISTRADOR.Tests.Tesoreria
+{
+    [Collection("Web")]
+    public class TesoreriaEntidadesTests : PruebasCatalogoGenerico, IClassFixture<StandInServer>
+    {
+        public TesoreriaEntidadesTests(StandInServer server) : base(server, "PRUEBATESOENT")
+        {
+        }
+
+        static void Primero()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", (string)AppDomain.CurrentDomain.GetData("tipo"), 0, "Clave", "", 0, 0, 0));
+        }
+
+        T GrabarYLeerPrimero<T>(T entidad)
+        {
+            Assert.StartsWith("true|", Grabar(entidad));
+            aplicacion.Dato("tipo", typeof(T).Name);
+            aplicacion.Ejecutar(Primero);
+            return (T)JsonManager.ConvertJsonToObject(typeof(T), (string)aplicacion.Dato("respuesta"));
+        }
+
+        [Fact]
+        public void FormatoAsciiDelEstadoDeCuentaSeGuardaYSeLeeConSusPosiciones()
+        {
+            var leido = GrabarYLeerPrimero(new ConciliacionFormatoAscii { Clave = 1, Nombre = "BANAMEX TXT", Separador = "|", DiaEmisionNC = "1", DiaEmisionPI = "1", DiaEmisionNP = "2", ImporteCargoNC = "4", PuntodecimalImporte = true });
+            Assert.Equal("BANAMEX TXT | 1 1 2 4 True", string.Join(" ", leido.Nombre, leido.Separador, leido.DiaEmisionNC, leido.DiaEmisionPI, leido.DiaEmisionNP, leido.ImporteCargoNC, leido.PuntodecimalImporte));
+        }
+
+        [Fact]
+        public void FormatoExcelDelEstadoDeCuentaSeGuardaYSeLeeConSusColumnas()
+        {
+            var leido = GrabarYLeerPrimero(new ConciliacionFormatoExcel { Clave = 1, Nombre = "BBVA XLS", NumeroColumnas = 6, LetraInicioColumna = "A", LetraFinColumna = "F", FechaEmisionNC = 1, ImporteCargoNC = 5, ImporteAbonoNC = 6 });
+            Assert.Equal("BBVA XLS 6 A F 1 5 6", string.Join(" ", leido.Nombre, leido.NumeroColumnas, leido.LetraInicioColumna, leido.LetraFinColumna, leido.FechaEmisionNC, leido.ImporteCargoNC, leido.ImporteAbonoNC));
+        }
+    }
+}
