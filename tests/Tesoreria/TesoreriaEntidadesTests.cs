@@ -43,5 +43,16 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             var leido = GrabarYLeerPrimero(new ConciliacionFormatoExcel { Clave = 1, Nombre = "BBVA XLS", NumeroColumnas = 6, LetraInicioColumna = "A", LetraFinColumna = "F", FechaEmisionNC = 1, ImporteCargoNC = 5, ImporteAbonoNC = 6 });
             Assert.Equal("BBVA XLS 6 A F 1 5 6", string.Join(" ", leido.Nombre, leido.NumeroColumnas, leido.LetraInicioColumna, leido.LetraFinColumna, leido.FechaEmisionNC, leido.ImporteCargoNC, leido.ImporteAbonoNC));
         }
+
+        [Fact]
+        public void IndicacionesDeConciliacionSeGuardanConSuSerieYSeLeen()
+        {
+            // The series' catalogue answers the licence refusal; its rows go in behind it through the DAO.
+            var serie = Assert.Single(GuardarTrasLicenciaYListar<IndicacionConciliacionSerie>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"BANCOS\",\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1}}]"));
+            var leida = GrabarYLeerPrimero(new IndicacionConciliacion { Clave = 1, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Serie = serie,
+                FechaInicio = new DateTime(2026, 1, 1), BancariaDeudora = true, DigitoDocumento = 4, SerieArchivo = "CB" });
+            Assert.Equal("BANCOS 2026-01-01 True 4 CB 1", string.Join(" ", leida.Serie.Nombre, leida.FechaInicio.Value.ToString("yyyy-MM-dd"), leida.BancariaDeudora, leida.DigitoDocumento, leida.SerieArchivo, leida.Empresa.Id));
+            Assert.Equal(DateTime.Today, leida.InformacionGenerica.Alta.Value.Date);
+        }
     }
 }
