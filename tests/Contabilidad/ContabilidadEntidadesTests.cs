@@ -45,5 +45,16 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Ejecutar("insert into tblTiposReposicionesXml (clave, nombre) values (1, 'CAJA CHICA')");
             Assert.Equal(new[] { "1 CAJA CHICA", "2 GASTOS DE VIAJE" }, Listar<TipoReposicionXml>().Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        [Fact]
+        public void EmisoresDeLosXmlRecibidosSeListanEnLaBusquedaPorRfcConSuConcepto()
+        {
+            // No screen saves the issuers (the stored CFDI search's F2 only lists them): rows by SQL.
+            GuardarYListar<ConceptoPagoXml>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"FLETES\"}]");
+            Ejecutar("insert into tblProveedoresXmlRecibidos (clave, nombre, rfc, idConcepto) values (2, 'TRANSPORTES DEL NORTE', 'TNO010101AAA', 1)");
+            Ejecutar("insert into tblProveedoresXmlRecibidos (clave, nombre, rfc) values (1, 'PAPELERA SA', 'PAP020202BBB')");
+            Assert.Equal(new[] { "PAP020202BBB PAPELERA SA ", "TNO010101AAA TRANSPORTES DEL NORTE FLETES" },
+                Listar<ProveedorXmlRecibido>("Rfc").Select(p => p.Rfc + " " + p.Nombre + " " + (p.Concepto == null ? "" : p.Concepto.Nombre)).ToArray());
+        }
     }
 }

@@ -1,6 +1,7 @@
 // q30b: the reconciliation screens' entities that had no mapping, saved as 004 AdministradorPersistencia saves them (config/GrabarEntidad)
 // and read back as the screen reads its first record (Control/BuscarEntidadPorCriterio2, criterio 1).
 using System;
+using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.CuentasPorPagar;
 using SuperADMINISTRADOR.Tests.SqlServer;
@@ -53,6 +54,15 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
                 FechaInicio = new DateTime(2026, 1, 1), BancariaDeudora = true, DigitoDocumento = 4, SerieArchivo = "CB" });
             Assert.Equal("BANCOS 2026-01-01 True 4 CB 1", string.Join(" ", leida.Serie.Nombre, leida.FechaInicio.Value.ToString("yyyy-MM-dd"), leida.BancariaDeudora, leida.DigitoDocumento, leida.SerieArchivo, leida.Empresa.Id));
             Assert.Equal(DateTime.Today, leida.InformacionGenerica.Alta.Value.Date);
+        }
+
+        [Fact]
+        public void ModulosDeLaGeneracionDePolizasSeListanEnElCatalogoDeLaColumnaModulo()
+        {
+            // The payment kinds' entries grid lists the modules (its Módulo column's catalogue); no screen saves them: rows by SQL.
+            Ejecutar("insert into tblPolizasModulos (clave, nombre) values (2, 'CUENTAS POR COBRAR')");
+            Ejecutar("insert into tblPolizasModulos (clave, nombre) values (1, 'VENTAS')");
+            Assert.Equal(new[] { "1 VENTAS", "2 CUENTAS POR COBRAR" }, Listar<PolizaModulo>().Select(m => m.Clave + " " + m.Nombre).ToArray());
         }
     }
 }

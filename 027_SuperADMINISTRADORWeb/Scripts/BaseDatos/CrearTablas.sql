@@ -10697,3 +10697,9 @@ CREATE TABLE [dbo].[tblConciliacionesFormatosExcel] (
     [importeCargoNC] [int] NOT NULL DEFAULT 0,
     [importeAbonoNC] [int] NOT NULL DEFAULT 0)
 GO
+-- (q30b) the stored received CFDI's issuers (ProveedorXmlRecibido) and the entry generation's modules (PolizaModulo)
+CREATE TABLE [dbo].[tblProveedoresXmlRecibidos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [rfc] [varchar](20) NULL, [idConcepto] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblPolizasModulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
