@@ -45,6 +45,33 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             return (PlantillaServicio)JsonManager.ConvertJsonToObject(typeof(PlantillaServicio), EncryptionHelper.Base64Decode(r.Substring(24, r.Length - 26)));
         }
 
+        static void GuardarSalidaVehiculo()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarSalidaEntradaVehiculoCargaEntrega(EncryptionHelper.Base64Encode((string)AppDomain.CurrentDomain.GetData("json")));
+            });
+        }
+
+        static void SiguienteFolioSalidaVehiculo()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.ObtenerUltimoFolioSalidaEntradaVehiculo(1, 1));
+        }
+
+        [Fact]
+        public void SalidaDeVehiculoDeRepartoSeGuardaConSuCargaYDaElSiguienteFolio()
+        {
+            aplicacion.Dato("json", "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Folio\":7,\"Capacidad\":3500,\"CargaTotal\":1200,\"OdometroSalida\":10500,"
+                + "\"Observaciones\":\"RUTA NORTE\",\"Detalle\":[{\"Id\":0,\"CantidadSalida\":12,\"Comentario\":\"CAJAS\"}]}");
+            aplicacion.Ejecutar(GuardarSalidaVehiculo);
+            string id = (string)aplicacion.Dato("respuesta");
+            Assert.NotEqual("0", id);
+            Assert.Equal("CAJAS:12", Consultar("select comentario, cast(cantidadSalida as int) from tblSalidaEntradaVehiculoCargaEntregaDetalle where idSalidaEntradaVehiculoCargaEntrega = " + id));
+            aplicacion.Ejecutar(SiguienteFolioSalidaVehiculo);
+            Assert.Equal("8", (string)aplicacion.Dato("respuesta"));
+        }
+
         [Fact]
         public void PlantillaDeServiciosVehicularesSeGuardaConSusServiciosYAlCambiarlaLosReemplaza()
         {
