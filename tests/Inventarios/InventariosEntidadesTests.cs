@@ -1,8 +1,13 @@
 // q30: the article screens' generic catalogues that had no mapping, saved and listed as 004 ctrlCatalogoGenerico does.
+using System;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Tests.SqlServer;
 using SuperADMINISTRADOR.Tests.Tesoreria;
+using SuperADMINISTRADOR.Tests.CuentasPorPagar;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.Security;
+using VelleLio.Base.View;
 using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.Inventarios
@@ -12,6 +17,36 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
     {
         public InventariosEntidadesTests(StandInServer server) : base(server, "PRUEBAINVENT")
         {
+        }
+
+        static void GuardarPorcentajesConDAO()
+        {
+            // The member the refused SaveSL calls next (its DAO's Save), in the request's transaction.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var dao = (SuperADMINISTRADOR.Core.DataInterfaces.IArticulosPorcentajeVentaReOrdenPeriodoDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("ArticulosPorcentajeVentaReOrdenPeriodoDAO");
+                dao.Save((ArticulosPorcentajeVentaReOrdenPeriodo)JsonManager.ConvertJsonToObject(typeof(ArticulosPorcentajeVentaReOrdenPeriodo), (string)AppDomain.CurrentDomain.GetData("json")));
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        static void PrimerPorcentaje()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "ArticulosPorcentajeVentaReOrdenPeriodo", 0, "Clave", "", 0, 0, 0));
+        }
+
+        [Fact]
+        public void PorcentajesDeVentaPorPeriodoDeLaCompraSugeridaSeGuardanTrasLaLicenciaYSeLeen()
+        {
+            var porcentajes = new ArticulosPorcentajeVentaReOrdenPeriodo { Clave = 1, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, PorcentajePeriodo1 = 10, PorcentajePeriodo12 = 25 };
+            string r = Grabar(porcentajes);
+            Assert.StartsWith("false|", r);
+            Assert.Contains("no cuenta con una clave de acceso", r);
+            aplicacion.Ejecutar(GuardarPorcentajesConDAO);
+            aplicacion.Ejecutar(PrimerPorcentaje);
+            var leido = (ArticulosPorcentajeVentaReOrdenPeriodo)JsonManager.ConvertJsonToObject(typeof(ArticulosPorcentajeVentaReOrdenPeriodo), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1 1 10 25", string.Join(" ", leido.Clave, leido.Empresa.Id, (int)leido.PorcentajePeriodo1, (int)leido.PorcentajePeriodo12));
         }
 
         [Fact]

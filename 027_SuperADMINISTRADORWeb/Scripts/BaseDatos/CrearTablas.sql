@@ -10703,3 +10703,24 @@ CREATE TABLE [dbo].[tblProveedoresXmlRecibidos] ([id] [int] IDENTITY(1,1) NOT NU
 GO
 CREATE TABLE [dbo].[tblPolizasModulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
 GO
+-- (q30b) an article's percentages of sales per period for the suggested purchase's reorder (ArticulosPorcentajeVentaReOrdenPeriodo)
+CREATE TABLE [dbo].[tblArticulosPorcentajeVentaReOrdenPeriodo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [porcentajePeriodo1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo2] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo3] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo4] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo5] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo6] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo7] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo8] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo9] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo10] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo11] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo12] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
