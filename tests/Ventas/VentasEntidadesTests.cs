@@ -21,6 +21,75 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         {
         }
 
+        static void GuardarPlantilla()
+        {
+            // The action's SessionPerRequestFilter opens the request's transaction (the update's delete runs in it).
+            CuentasPorPagarTests.EnPeticion<VentasController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarPlantillaServicio((string)AppDomain.CurrentDomain.GetData("json"));
+            });
+        }
+
+        static void PrimeraPlantilla()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "PlantillaServicio", 0, "Clave", "", 0, 0, 0));
+        }
+
+        PlantillaServicio GuardarPlantilla(string json)
+        {
+            aplicacion.Dato("json", json);
+            aplicacion.Ejecutar(GuardarPlantilla);
+            string r = (string)aplicacion.Dato("respuesta");
+            Assert.StartsWith("{success:true, message:'", r);
+            return (PlantillaServicio)JsonManager.ConvertJsonToObject(typeof(PlantillaServicio), EncryptionHelper.Base64Decode(r.Substring(24, r.Length - 26)));
+        }
+
+        static void GuardarSalidaVehiculo()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarSalidaEntradaVehiculoCargaEntrega(EncryptionHelper.Base64Encode((string)AppDomain.CurrentDomain.GetData("json")));
+            });
+        }
+
+        static void SiguienteFolioSalidaVehiculo()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.ObtenerUltimoFolioSalidaEntradaVehiculo(1, 1));
+        }
+
+        [Fact]
+        public void SalidaDeVehiculoDeRepartoSeGuardaConSuCargaYDaElSiguienteFolio()
+        {
+            aplicacion.Dato("json", "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Folio\":7,\"Capacidad\":3500,\"CargaTotal\":1200,\"OdometroSalida\":10500,"
+                + "\"Observaciones\":\"RUTA NORTE\",\"Detalle\":[{\"Id\":0,\"CantidadSalida\":12,\"Comentario\":\"CAJAS\"}]}");
+            aplicacion.Ejecutar(GuardarSalidaVehiculo);
+            string id = (string)aplicacion.Dato("respuesta");
+            Assert.NotEqual("0", id);
+            Assert.Equal("CAJAS:12", Consultar("select comentario, cast(cantidadSalida as int) from tblSalidaEntradaVehiculoCargaEntregaDetalle where idSalidaEntradaVehiculoCargaEntrega = " + id));
+            aplicacion.Ejecutar(SiguienteFolioSalidaVehiculo);
+            Assert.Equal("8", (string)aplicacion.Dato("respuesta"));
+        }
+
+        [Fact]
+        public void PlantillaDeServiciosVehicularesSeGuardaConSusServiciosYAlCambiarlaLosReemplaza()
+        {
+            Ejecutar("insert into tblServiciosVehiculos (clave, nombre) values (1, 'CAMBIO DE ACEITE')");
+            Ejecutar("insert into tblServiciosVehiculos (clave, nombre) values (2, 'AFINACION')");
+            var nueva = GuardarPlantilla("{\"Id\":0,\"Clave\":1,\"Nombre\":\"SERVICIO 10000 KM\",\"Detalle\":[{\"Id\":0,\"Servicio\":{\"Id\":1}},{\"Id\":0,\"Servicio\":{\"Id\":2}}]}");
+            Assert.NotEqual(0, nueva.Id);
+            // The screen's read of the first template (AdministradorPersistencia.ObtenerEntidad, by pointer).
+            aplicacion.Ejecutar(PrimeraPlantilla);
+            var leida = (PlantillaServicio)JsonManager.ConvertJsonToObject(typeof(PlantillaServicio), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("SERVICIO 10000 KM: AFINACION,CAMBIO DE ACEITE", leida.Nombre + ": " + string.Join(",", leida.Detalle.Select(d => d.Servicio.Nombre).OrderBy(n => n)));
+            // Saved again with its id: the update clears its services and stores the ones sent.
+            GuardarPlantilla("{\"Id\":" + nueva.Id + ",\"Clave\":1,\"Nombre\":\"SERVICIO 10000 KM\",\"Detalle\":[{\"Id\":5,\"Servicio\":{\"Id\":2}}]}");
+            aplicacion.Ejecutar(PrimeraPlantilla);
+            leida = (PlantillaServicio)JsonManager.ConvertJsonToObject(typeof(PlantillaServicio), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("AFINACION", string.Join(",", leida.Detalle.Select(d => d.Servicio.Nombre)));
+        }
+
         [Fact]
         public void ObservacionesDeCancelacionSeGuardanYSeListanPorNombre()
         {
@@ -88,6 +157,14 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('03', 'Transferencia electrónica de fondos')");
             Ejecutar("insert into tblc_FormaPago (clave, nombre) values ('01', 'Efectivo')");
             Assert.Equal(new[] { "01 Efectivo", "03 Transferencia electrónica de fondos" }, Listar<c_FormaPago>().Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void PorcentajesPorDiasDeVencimientoDeLasComisionesSeGuardanTrasLaLicenciaYSeListan()
+        {
+            var lista = GuardarTrasLicenciaYListar<ComisionesRangosDiasConfiguracion>("[{\"Id\":0,\"Clave\":2,\"DiasVencido\":30,\"PorcentajeAPagar\":50,\"PorcentajeMinimoUtilidad\":10,\"Observaciones\":\"TARDE\"},"
+                + "{\"Id\":0,\"Clave\":1,\"DiasVencido\":7,\"PorcentajeAPagar\":100,\"PorcentajeMinimoUtilidad\":10,\"Observaciones\":\"A TIEMPO\"}]");
+            Assert.Equal(new[] { "1 7 100 A TIEMPO", "2 30 50 TARDE" }, lista.Select(c => c.Clave + " " + c.DiasVencido + " " + (int)c.PorcentajeAPagar + " " + c.Observaciones).ToArray());
         }
     }
 }

@@ -10606,3 +10606,125 @@ GO
 -- Facturacion/GenerarFactura reads them from the ticket's series)
 ALTER TABLE [dbo].[tblSeriesFoliosDocumentos] ADD [idTipoComprobanteTicket] [int] NULL, [idSerieTicket] [int] NULL, [comentarioGlobalTicket] [varchar](max) NULL, [incluirFoliosTicket] [bit] NOT NULL DEFAULT 0
 GO
+-- q30b: entities reached by the generic catalogues (ClaseCliente, ClaseProveedor: the print popups' F2; ComisionesRangosDiasConfiguracion:
+-- the commissions screen's catalogue; FraccionArancelaria: the unit its sale's SQL reads beside the columns main creates)
+CREATE TABLE [dbo].[tblClasesClientes] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblClasesProveedores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblComisionesRangosDiasConfiguracion] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL,
+    [diasVencido] [int] NOT NULL DEFAULT 0, [porcentajeAPagar] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeMinimoUtilidad] [decimal](18, 6) NOT NULL DEFAULT 0, [observaciones] [varchar](250) NULL)
+GO
+ALTER TABLE [dbo].[tblFraccionesArancelarias] ADD [unidadMedida] [varchar](50) NULL
+GO
+-- (q30b) the vehicle services templates (PlantillaServicio: Ventas/GuardarPlantillaServicio) and their services
+CREATE TABLE [dbo].[tblPlantillasServicios] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblPlantillasServiciosDetalle] ([id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idPlantilla] [int] NOT NULL, [idServicio] [int] NULL)
+GO
+-- (q30b) the reconciliations' bank statement layouts, text and Excel (ConciliacionFormatoAscii, ConciliacionFormatoExcel)
+CREATE TABLE [dbo].[tblConciliacionesFormatosAscii] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [separador] [varchar](250) NULL,
+    [sinTitulo] [bit] NOT NULL DEFAULT 0,
+    [cuentaContablePI] [varchar](250) NULL,
+    [cuentaContablePF] [varchar](250) NULL,
+    [cuentaContableNC] [varchar](250) NULL,
+    [tipoyNoPolizaPI] [varchar](250) NULL,
+    [tipoyNoPolizaPF] [varchar](250) NULL,
+    [tipoyNoPolizaNP] [varchar](250) NULL,
+    [tipoyNoPolizaNC] [varchar](250) NULL,
+    [diaEmisionPI] [varchar](250) NULL,
+    [diaEmisionPF] [varchar](250) NULL,
+    [diaEmisionNP] [varchar](250) NULL,
+    [diaEmisionNC] [varchar](250) NULL,
+    [mesEmisionPI] [varchar](250) NULL,
+    [mesEmisionPF] [varchar](250) NULL,
+    [mesEmisionNP] [varchar](250) NULL,
+    [mesEmisionNC] [varchar](250) NULL,
+    [anioEmisionPI] [varchar](250) NULL,
+    [anioEmisionPF] [varchar](250) NULL,
+    [anioEmisionNP] [varchar](250) NULL,
+    [anioEmisionNC] [varchar](250) NULL,
+    [numeroChequePI] [varchar](250) NULL,
+    [numeroChequePF] [varchar](250) NULL,
+    [numeroChequeNP] [varchar](250) NULL,
+    [numeroChequeNC] [varchar](250) NULL,
+    [noDepositoAbonoPI] [varchar](250) NULL,
+    [noDepositoAbonoPF] [varchar](250) NULL,
+    [noDepositoAbonoNP] [varchar](250) NULL,
+    [noDepositoAbonoNC] [varchar](250) NULL,
+    [beneficiarioConceptoPI] [varchar](250) NULL,
+    [beneficiarioConceptoPF] [varchar](250) NULL,
+    [beneficiarioConceptoNP] [varchar](250) NULL,
+    [beneficiarioConceptoNC] [varchar](250) NULL,
+    [identificacionCargoPI] [varchar](250) NULL,
+    [identificacionCargoPF] [varchar](250) NULL,
+    [identificacionCargoNP] [varchar](250) NULL,
+    [identificacionCargoNC] [varchar](250) NULL,
+    [importeCargoPI] [varchar](250) NULL,
+    [importeCargoPF] [varchar](250) NULL,
+    [importeCargoNP] [varchar](250) NULL,
+    [importeCargoNC] [varchar](250) NULL,
+    [identificacionAbonoPI] [varchar](250) NULL,
+    [identificacionAbonoPF] [varchar](250) NULL,
+    [identificacionAbonoNP] [varchar](250) NULL,
+    [identificacionAbonoNC] [varchar](250) NULL,
+    [importeAbonoPI] [varchar](250) NULL,
+    [importeAbonoPF] [varchar](250) NULL,
+    [importeAbonoNP] [varchar](250) NULL,
+    [importeAbonoNC] [varchar](250) NULL,
+    [puntodecimalImporte] [bit] NOT NULL DEFAULT 0,
+    [cuentaBanco] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblConciliacionesFormatosExcel] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL,
+    [sinTitulo] [bit] NOT NULL DEFAULT 0,
+    [numeroColumnas] [int] NOT NULL DEFAULT 0,
+    [palEspCheque] [varchar](250) NULL,
+    [numeroDigitosCheque] [int] NOT NULL DEFAULT 0,
+    [letraInicioColumna] [varchar](250) NULL,
+    [letraFinColumna] [varchar](250) NULL,
+    [maximoRegistros] [int] NOT NULL DEFAULT 0,
+    [cuentaContableNC] [int] NOT NULL DEFAULT 0,
+    [fechaEmisionNC] [int] NOT NULL DEFAULT 0,
+    [numeroChequeNC] [int] NOT NULL DEFAULT 0,
+    [numeroChequePI] [int] NOT NULL DEFAULT 0,
+    [numeroChequePF] [int] NOT NULL DEFAULT 0,
+    [noDepositoAbonoNC] [int] NOT NULL DEFAULT 0,
+    [beneficiarioConceptoNC] [int] NOT NULL DEFAULT 0,
+    [importeCargoNC] [int] NOT NULL DEFAULT 0,
+    [importeAbonoNC] [int] NOT NULL DEFAULT 0)
+GO
+-- (q30b) the stored received CFDI's issuers (ProveedorXmlRecibido) and the entry generation's modules (PolizaModulo)
+CREATE TABLE [dbo].[tblProveedoresXmlRecibidos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [rfc] [varchar](20) NULL, [idConcepto] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblPolizasModulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+-- (q30b) an article's percentages of sales per period for the suggested purchase's reorder (ArticulosPorcentajeVentaReOrdenPeriodo)
+CREATE TABLE [dbo].[tblArticulosPorcentajeVentaReOrdenPeriodo] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [porcentajePeriodo1] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo2] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo3] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo4] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo5] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo6] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo7] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo8] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo9] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo10] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo11] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajePeriodo12] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
