@@ -301,7 +301,7 @@ namespace SuperADMINISTRADOR.Tests.Mappings
             CuentaContable nacionales = cuentas.ObtenerCuentasPorIdPadre(bancos.Id).Single();
             NHibernateHelper.Instance.CloseSessionOn(clave);
             NHibernateHelper.Instance.BeginTransactionOn(clave);
-            TipoPoliza diario = new TipoPolizaDAO(clave).Save(new TipoPoliza { Clave = "D", Nombre = "DIARIO", IniciaNumeracion = 1 });
+            TipoPoliza diario = new TipoPolizaDAO(clave).Save(new TipoPoliza { Clave = "D", Nombre = "DIARIO", IniciaNumeracion = 1, ClasePoliza = new ClasePoliza { Id = 3 } });
             CapturaPoliza poliza = new CapturaPoliza { Clave = 1, Fecha = new DateTime(2026, 3, 15), Mes = 3, Concepto = "TRASPASO", Estado = enumEstadoPoliza.Ejercicio, Empresa = empresaDTO, Sucursal = matriz, TipoPoliza = diario, InformacionGenerica = new InformacionGenerica { Alta = DateTime.Today } };
             poliza.CapturaPolizaDetalle = new List<CapturaPolizaDetalle>
             {
