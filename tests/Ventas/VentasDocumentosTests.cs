@@ -1260,10 +1260,10 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                         Assert.Equal("{\"success\":true, \"message\":" + cfd + "}", Llamar("GuardarParametrosCFDSL", new Dictionary<string, object> { { "id", 1L }, { "tipoBusqueda", "Emitido" } }));
                         var enviar = new Dictionary<string, object> { { "ids", cfd }, { "tipoBusqueda", "Emitido" }, { "cuentaCorreo", "cfdi@correo.mx" }, { "bEmpaquetar", false }, { "mensajeCorreo", "" } };
                         Assert.Equal("{success:true,message:''}", Llamar("EnviarComprobantes", enviar, controlador: "FiscalController"));
-                        Assert.Contains("filename=EKU9003173C9_A1_URE180429TM6.xml", Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cfdi@correo.mx")));
+                        Assert.Contains("filename=EKU9003173C9_A1_URE180429TM6.xml", Directory.GetFiles(buzon, "*.eml").OrderBy(f => File.GetLastWriteTimeUtc(f)).Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cfdi@correo.mx")));
                         // The document by itself: its PDF, to both addresses.
                         Assert.Equal("{success:true}", Llamar("EnviarComprobanteCBB", new Dictionary<string, object> { { "idVenta", 1L }, { "para", "cliente@correo.mx;otro@correo.mx" } }));
-                        string correo = Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cliente@correo.mx, otro@correo.mx"));
+                        string correo = Directory.GetFiles(buzon, "*.eml").OrderBy(f => File.GetLastWriteTimeUtc(f)).Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cliente@correo.mx, otro@correo.mx"));
                         Assert.Contains("ventas@empresa.mx", correo);
                         Assert.Contains("application/pdf", correo);
                     }

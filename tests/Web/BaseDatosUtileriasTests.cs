@@ -216,7 +216,7 @@ namespace SuperADMINISTRADOR.Tests.Web
                         Assert.Equal("{success:true}", Llamar("Configuracion/EnviarCorreodePrueba", "servidorSMTP=127.0.0.1", "puertoSMTP=" + puerto, "utilizaSSL=false",
                             "usuario=" + EncryptionHelper.Base64Encode("ventas"), "contrasena=" + EncryptionHelper.Base64Encode("clave"), "correo=ventas@empresa.mx",
                             "destinatario=cliente@correo.mx,otro@correo.mx", "idEmp=1", "idSuc=1"));
-                        string correo = Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("ventas@empresa.mx"));
+                        string correo = Directory.GetFiles(buzon, "*.eml").OrderBy(f => File.GetLastWriteTimeUtc(f)).Select(File.ReadAllText).Last(t => t.Contains("ventas@empresa.mx"));
                         Assert.Contains("X-Envelope-To: cliente@correo.mx, otro@correo.mx", correo);
                         Assert.Contains("Subject: =?utf-8?Q?Correcta=20configuraci", correo);
                     }
@@ -258,7 +258,7 @@ namespace SuperADMINISTRADOR.Tests.Web
                     {
                         smtp.StandardOutput.ReadLine();
                         Assert.Equal("{success:true}", Llamar("Tesoreria/EnviarCorreo", "idCheque=1", "comentarioGlobal="));
-                        string correo = Directory.GetFiles(buzon, "*.eml").Select(File.ReadAllText).Last(t => t.Contains("tesoreria@empresa.mx"));
+                        string correo = Directory.GetFiles(buzon, "*.eml").OrderBy(f => File.GetLastWriteTimeUtc(f)).Select(File.ReadAllText).Last(t => t.Contains("tesoreria@empresa.mx"));
                         Assert.Contains("X-Envelope-To: pagos@papelera.mx, cobranza@papelera.mx", correo);
                         string cuerpo = Encoding.UTF8.GetString(Convert.FromBase64String(correo.Substring(correo.IndexOf("\r\n\r\n")).Trim()));
                         Assert.Contains("desde la cuenta BANORTE 7001234, a BANAMEX a la cuenta 072580009876543210, por un importe de $ 1,160.00", cuerpo);
