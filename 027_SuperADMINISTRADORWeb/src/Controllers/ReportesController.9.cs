@@ -364,6 +364,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "COMPARATIVOVENTA", "rptComparativoDeVentas" },
             { "COMPARATIVOVENTAART", "rptComparativoDeVentas" },
             { "VENTAS NETAS", "rptVentasNetas" },
+            { "VENTAS ARTICULO FACTURA", "rptVentasArticuloFactura" },
             { "VehiculoLlantas", "rptVehiculoLlanta" },
             { "CuentaTesoreriaNivel", "rptCuentasTesoreriaNivel" },
             { "MovimientoCXCDetalle|VERIFICADOR DE MOVIMIENTOS", "rptMovimientosCxco" },

@@ -1497,12 +1497,6 @@ namespace SuperADMINISTRADOR.Web.Models
             GuardarParametrosImpresion("rptVentasBonos", rptParametros.NombreReporte, 0, rptParametros.RangoFechas, rptParametros, _DAO.ObtenerVentasBonos(rptParametros));
         }
 
-        public IList<VentaDetalleArticulosFactura> ObtenerVentasPorArticuloFactura(int empresa, int sucursal, int comprobante, string serie, long folio, string fechaInicio, string fechaFin, string whereFiltros, string rutaArchivo, string dam, string idSuc)
-        {
-            // Called from Controllers/VentasController.24.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.ObtenerVentasPorArticuloFactura");
-        }
-
         public IList<LineaVenta> ObtenerVentasPorCategoriaGraficaCRM(string fechaInicio, string fechaFin, int idEmpresa)
         {
             SqlTransaction trans = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
