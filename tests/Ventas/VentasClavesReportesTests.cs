@@ -17,7 +17,7 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Ventas
 {
     [Collection("Web")]
-    public class VentasClavesReportesTests : IClassFixture<StandInServer>, IDisposable
+    public partial class VentasClavesReportesTests : IClassFixture<StandInServer>, IDisposable
     {
         readonly VentasDocumentosTests ventas;
         readonly string hoy = DateTime.Today.ToString("dd-MM-yyyy");
