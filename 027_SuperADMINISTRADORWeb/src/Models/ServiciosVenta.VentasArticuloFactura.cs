@@ -50,7 +50,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     ClaveCliente = Convert.ToInt64(r[6] ?? 0), NombreCliente = (r[7] ?? "").ToString(), RfcCliente = (r[8] ?? "").ToString(),
                     DireccionCliente = string.Join(" ", direccion), CiudadEstadoCliente = string.Join(", ", ciudad), ClaveProducto = (r[14] ?? "").ToString(),
                     DescripcionProducto = (r[15] ?? "").ToString(), UnidadVentaNombre = (r[16] ?? "").ToString(), Cantidad = cantidad,
-                    PrecioUnitario = Convert.ToDecimal(r[18] ?? 0m), FechaVencimiento = fecha, PrecioPromedio = costo, ImportePrecioPromedio = costo * cantidad,
+                    PrecioUnitario = Convert.ToDecimal(r[18] ?? 0m), FechaVencimiento = fecha, PrecioPromedio = costo, ImportePrecioPromedio = Math.Round(costo * cantidad, 2),
                 });
             }
             if (resultado.Count == 0)
