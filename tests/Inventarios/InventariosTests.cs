@@ -1016,8 +1016,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                              "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado) values (902, 1, 1, '20250220', 1)",
                              "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado) values (903, 1, 1, '20250405', 1)",
                              "insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo) select p.id, c.id, case p.clave when 901 then 200 when 902 then 300 else 50 end from tblCapturasPoliza p, tblCuentasContables c inner join tblNiveles n on n.id = c.idNivel where p.clave in (901, 902, 903) and n.lineaImpresion = '5100 01'",
-                             "insert into tblPresupuestosContabilidad (idEmpresa, idSucursal, anio) values (1, 1, 2025)",
-                             "insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, idCuentaContable, mes, importe) select p.id, c.id, m.mes, m.mes * 300 + 700 from tblPresupuestosContabilidad p, tblCuentasContables c inner join tblNiveles n on n.id = c.idNivel, (select 1 mes union all select 3 union all select 5) m where p.anio = 2025 and n.lineaImpresion = '5100 01'");
+                             "insert into tblPresupuestosContabilidad (idEmpresa, idSucursal, anio, idCuentaContable) select 1, 1, 2025, idNivel from tblCuentasContables c inner join tblNiveles n on n.id = c.idNivel where n.lineaImpresion = '5100 01'",
+                             "insert into tblPresupuestosContabilidadDetalle (idPresupuestoContabilidad, mes, importe) select p.id, m.mes, m.mes * 300 + 700 from tblPresupuestosContabilidad p, (select 1 mes union all select 3 union all select 5) m where p.anio = 2025");
             Assert.Equal("500.00|2600.00", empresa.Llamar("Inventarios", "BuscarPresupuestoDisponibleArticuloPorEmpresaSucursalSL", "PR1", 1, 1, "2025-03-15", "", false, false, ""));
             Assert.Equal("0|0", empresa.Llamar("Inventarios", "BuscarPresupuestoDisponibleArticuloPorEmpresaSucursalSL", "PR1", 1, 1, "2025-03-15", "6000", true, false, ""));
         }

@@ -321,7 +321,7 @@ namespace VelleLio.Infraestructure.Data
             StringBuilder sql = new StringBuilder();
             sql.Append("select isnull(sum(pd.importe" + (incuirPresupReclasificado ? " + isnull(pd.importeReclasificado,0)" : "") + "),0) ");
             sql.Append("from tblPresupuestosContabilidadDetalle pd with(nolock) inner join tblPresupuestosContabilidad p with(nolock) on p.id = pd.idPresupuestoContabilidad ");
-            sql.Append("inner join tblCuentasContables cc with(nolock) on cc.id = pd.idCuentaContable inner join tblNiveles n with(nolock) on n.id = cc.idNivel ");
+            sql.Append("inner join tblCuentasContables cc with(nolock) on cc.idNivel = p.idCuentaContable inner join tblNiveles n with(nolock) on n.id = cc.idNivel ");
             sql.Append("inner join tblEmpresas e with(nolock) on e.id = p.idEmpresa left join tblSucursales s with(nolock) on s.id = p.idSucursal ");
             sql.Append("where e.clave = @p0 and p.anio = @p1 and pd.mes between @p2 and @p3 ");
             if (sucursalClave > 0)
@@ -331,7 +331,7 @@ namespace VelleLio.Infraestructure.Data
             }
             if (!string.IsNullOrEmpty(centros))
             {
-                sql.Append("and ',' + @p" + valores.Count + " + ',' like '%,' + convert(varchar, pd.idCentroCosto) + ',%' ");
+                sql.Append("and ',' + @p" + valores.Count + " + ',' like '%,' + convert(varchar, p.idCentroCosto) + ',%' ");
                 valores.Add(centros);
             }
             sql.Append("and " + FiltroCuentas(cuentas, valores));
