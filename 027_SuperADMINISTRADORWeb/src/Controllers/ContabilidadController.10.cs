@@ -64,8 +64,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 // "101.01", not to "101".
                 if (relACCs.Where(f => f.CodigoSAT == item.Clave).ToList().Count > 0)
                 {
-                    item.SaldoFinalDeudor = relACCs.Where(f => f.CodigoSAT == item.Clave).Sum(f => f.SaldoActual);
-                    item.SaldoFinalAcreedor = relACCs.Where(f => f.CodigoSAT == item.Clave).Sum(f => f.SaldoActual);
+                    item.SaldoFinalDeudor = relACCs.Where(f => f.CodigoSAT == item.Clave && f.CuentaContableNaturaleza == "1").Sum(f => f.SaldoActual);
+                    item.SaldoFinalAcreedor = relACCs.Where(f => f.CodigoSAT == item.Clave && f.CuentaContableNaturaleza == "2").Sum(f => f.SaldoActual);
 
                     AgregarRubroSAT(item);
 
