@@ -276,7 +276,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
             AjusteInflacionarioReporte recordAnterior = null;
             foreach (var pid in promedio.Detalle)
             {
-                var l_analiticas = analiticas.Where(a=> a.CuentaContable.Tipo.Clave == pid.TipoCuenta.Clave && pid.IdTiposCuentasMultiples.Contains(a.CuentaContable.Tipo.Id)).ToList();
+                // A line with no account kinds (no screen sends them, no column keeps them) takes the account the line is saved with.
+                var l_analiticas = analiticas.Where(a=> pid.TipoCuenta == null ? pid.CuentaContable != null && a.CuentaContable.Id == pid.CuentaContable.Id : a.CuentaContable.Tipo.Clave == pid.TipoCuenta.Clave && pid.IdTiposCuentasMultiples.Contains(a.CuentaContable.Tipo.Id)).ToList();
                 if (l_analiticas.Count > 0)
                 {
                     var r = new AjusteInflacionarioReporte();
