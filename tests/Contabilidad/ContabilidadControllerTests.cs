@@ -61,7 +61,8 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
                 "<configuration>\n" +
                 "  <configSections><sectionGroup name=\"spring\"><section name=\"context\" type=\"Spring.Context.Support.ContextHandler, Spring.Core\" /></sectionGroup></configSections>\n" +
                 "  <spring><context><resource uri=\"file://" + Path.Combine(web, "Config", "objects.xml") + "\" /></context></spring>\n" +
-                "  <appSettings><add key=\"UrlINPC\" value=\"http://127.0.0.1:" + puertoInpc + "/SP1/datos\" /></appSettings>\n" +
+                "  <appSettings><add key=\"UrlINPC\" value=\"http://127.0.0.1:" + puertoInpc + "/SP1/datos\" />" +
+                "<add key=\"ServicioDescargaSAT\" value=\"http://127.0.0.1:" + puertoInpc + "/sat/descarga\" /></appSettings>\n" +
                 "</configuration>\n");
             aplicacion.EnlazarCarpetaAplicacion("Scripts");
             File.Copy(Path.Combine(web, "Config", "BaseDatosCreadas.config"), aplicacion.RutaConfig("BaseDatosCreadas.config"));

@@ -1377,16 +1377,41 @@ namespace VelleLio.Infraestructure.Services
                 throw new CFDException(Convert.ToString(contenido["message"]));
             return ((object[])contenido["data"]).Cast<Dictionary<string, object>>().ToList();
         }
-        public IList<Comprobante> DescargaXml(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string idPaquete, string rutaDescarga, int tipoDescarga) { throw SinServicioSAT(); }
-
-        public string VerificarSolicitud(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string uuidVerificar, ref string codigoEstado)
+        /// <summary>
+        /// The package of a finished request (Fiscal/VerificarSolicitudes): the CFDI of its period and kind, downloaded with the
+        /// e.firma as DescargaMasivaSATConFiel does; the session's "resultadoDescarga" (read by the action) is "at the
+        /// authority|already stored|downloaded". rutaDescarga is not used: the CFDI are stored as the other download stores them.
+        /// </summary>
+        public IList<Comprobante> DescargaXml(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string idPaquete, string rutaDescarga, int tipoDescarga)
         {
-            throw SinServicioSAT();
+            string[] paquete = (idPaquete ?? "").Split('_');
+            IList<Comprobante> comprobantes = DescargaMasivaSATConFiel(new Parametros { Rfc = rfcSolicita, Cer = rutaCer, Key = rutaKey, PassKey = passKey,
+                Tipo = tipoDescarga == 1 ? enumTipoComprobante.Emitido : enumTipoComprobante.Recibido, Uuid = "", RfcEmisor = "",
+                FechaInicial = DateTime.ParseExact(paquete[0], "yyyyMMdd", CultureInfo.InvariantCulture), FechaFinal = DateTime.ParseExact(paquete[1], "yyyyMMdd", CultureInfo.InvariantCulture) });
+            int existentes = comprobantes.Count(c => c.ExistenteSASAT == 1);
+            if (System.Web.HttpContext.Current != null)
+                System.Web.HttpContext.Current.Session["resultadoDescarga"] = comprobantes.Count + "|" + existentes + "|" + (comprobantes.Count - existentes);
+            return comprobantes;
         }
 
+        /// <summary>A request is finished at once (estado 3): the download service answers a period at once, so its package is the request itself.</summary>
+        public string VerificarSolicitud(string rfcSolicita, string rutaCer, string rutaKey, string passKey, string uuidVerificar, ref string codigoEstado)
+        {
+            codigoEstado = "3";
+            return uuidVerificar;
+        }
+
+        /// <summary>
+        /// A request of the new download screen (015 ctrlDescargaSatNuevo) with the company's e.firma: the download service
+        /// (setting ServicioDescargaSAT) has no request step, so the request is accepted here (estado 1) and its id names what
+        /// it asks for, "start_end_kind" (yyyyMMdd, 1 issued, 2 received), as the package that DescargaXml downloads.
+        /// </summary>
         public string SolicitarDescargaSAT(DateTime fechaInicio, DateTime fechaFin, string rfcSolicita, string rutaCer, string rutaKey, string passKey, bool esEmitido, ref string codigoEstado)
         {
-            throw SinServicioSAT();
+            if (!File.Exists(rutaCer ?? "") || !File.Exists(rutaKey ?? ""))
+                throw new CFDException("No se encontraron los archivos de la FIEL (.cer y .key) de la empresa.");
+            codigoEstado = "1";
+            return fechaInicio.ToString("yyyyMMdd") + "_" + fechaFin.ToString("yyyyMMdd") + "_" + (esEmitido ? 1 : 2);
         }
 
         /// <summary>
