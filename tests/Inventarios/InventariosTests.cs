@@ -1686,6 +1686,12 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string respuesta = empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RK1|True|False|||||");
             Assert.StartsWith("{success:true,message:'Regeneración terminada correctamente", respuesta);
             Assert.Equal(6m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rk1));
+            // The exit cancelled (its reversal carries the amount -16): the regeneration matches the reversal and gives 10 back.
+            long salida = Convert.ToInt64(empresa.Escalar("select id from tblMovimientosInventarios where clave = 72 and mes = 10"));
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "CancelMovimientoInventarioSL", salida, "2025-10-03", "12:00"));
+            empresa.Ejecutar("delete from tblArticuloCosteo where idArticuloServicio = " + rk1);
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RK1|True|False|||||"));
+            Assert.Equal(10m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rk1));
         }
     }
 }

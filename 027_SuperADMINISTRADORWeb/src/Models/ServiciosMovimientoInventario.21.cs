@@ -186,6 +186,8 @@ namespace SuperADMINISTRADOR.Web.Models
                     Actividad = mid.Actividad
                 };
                 movtoInvCancelado.MovimientosDetalle.Add(movimientoInventarioDetalleCancelado);
+                // The reversal's amount is its lines' (negated) amounts: below 0 marks it as the cancellation (MovimientoInventarioDAO's "Cancelado" lookups).
+                movtoInvCancelado.Importe += movimientoInventarioDetalleCancelado.ImporteCargo + movimientoInventarioDetalleCancelado.ImporteAbono;
             }
                 #region Save
                 // Order matters: the original is updated first, then the reversal is saved linked
