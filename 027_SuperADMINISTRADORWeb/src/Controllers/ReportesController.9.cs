@@ -399,6 +399,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
             { "VentasAcumuladasAnualesporMesProductoCantidad", "rptReporteVentasAnualizadoPorProductoClienteVendedor" },
             { "AuditoriaPagosImpuestosCXP", "rptAuditoriaPagosImpuestos" },
             { "UsuarioSesion", "rptUsuariosSesion" },
+            { "SolicitudTraspasosSurtir", "rptModeloDeAsignacionPorPronosticosSurtir" },
+            { "DispersiondeProducciones", "rptDispersiondeProducionesporDestino" },
         };
 
         /// <summary>
