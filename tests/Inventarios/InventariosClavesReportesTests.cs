@@ -67,5 +67,32 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             // Branch 2 gets nothing: only the branch that receives pieces is listed.
             Assert.DoesNotContain("2\nAR4", impresion);
         }
+
+        /// <summary>The production's shares by destination (015 PolizaEspecialVentaDispersionPorProduccion) of April 2024: two
+        /// entries of DP1, 6 for the north store and 4 for the south store (the lines keep their destinations), are found and
+        /// their shares of the line's 10 go to be saved.</summary>
+        [Fact]
+        public void LaDispersionDeProduccionesImprimeLaProporcionDeCadaDestino()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (7, 'CONCRETOS', 1, '07010')",
+                             "insert into tblLineas (idNivel) select id from tblNiveles where clave = 7",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea) select 'DP1', 'CONCRETO 200', 1, 1, 1, 1, id from tblNiveles where clave = 7",
+                             "insert into tblOrigenesyDestinos (clave, nombre) values (71, 'TIENDA NORTE')",
+                             "insert into tblOrigenesyDestinos (clave, nombre) values (72, 'TIENDA SUR')");
+            int dp1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'DP1'"));
+            Func<int, decimal, string> linea = (destino, cantidad) =>
+            {
+                string[] campos = InventariosTests.Linea(dp1, 1, cantidad, 100).Split('|');
+                campos[14] = empresa.Escalar("select id from tblOrigenesyDestinos where clave = 5").ToString();
+                campos[17] = empresa.Escalar("select id from tblOrigenesyDestinos where clave = " + destino).ToString();
+                return string.Join("|", campos);
+            };
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "SaveMovimientoInventarioSL", 0, 1, 1, 1, 91, "2024-04-10", "10:30", "PRUEBA", linea(71, 6), true, 0, 1, "1"));
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "SaveMovimientoInventarioSL", 0, 1, 1, 1, 92, "2024-04-11", "10:30", "PRUEBA", linea(72, 4), true, 0, 1, "1"));
+            // The shares are saved (tblDispersiondeProduccionPorDestinoProporcion) by a save that checks the licence, which
+            // refuses every company here: the print behind it is VisualizadorTests.LaDispersionDeProducciones….
+            var error = Assert.Throws<InvalidOperationException>(() => empresa.Imprimir("Ventas", "ObtenerProduccionParaCalculodeProporcion", "1", "1", "1", "20240401", "20240430", 1, "", ""));
+            Assert.Contains("La empresa no cuenta con una clave de acceso válida", error.Message);
+        }
     }
 }

@@ -561,7 +561,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
     
         /// <summary>The line of a movement as the capture screen's obtenerCadenaDetalle writes it (27 fields): the quantity
         /// in purchase and sale units, the unit cost, the amount as charge (concept 1) or credit (concept 2).</summary>
-        static string Linea(int idArticulo, int idConcepto, decimal cantidad, decimal costo, int idCuenta = 1)
+        internal static string Linea(int idArticulo, int idConcepto, decimal cantidad, decimal costo, int idCuenta = 1)
         {
             decimal importe = cantidad * costo;
             return idCuenta + "|" + idArticulo + "|" + idConcepto + "||0|" + cantidad + "|" + cantidad + "|" + costo + "|" + costo + "|" + (idConcepto == 1 ? importe : 0) +
