@@ -10728,3 +10728,7 @@ CREATE TABLE [dbo].[tblArticulosPorcentajeVentaReOrdenPeriodo] (
     [porcentajePeriodo11] [decimal](18, 6) NOT NULL DEFAULT 0,
     [porcentajePeriodo12] [decimal](18, 6) NOT NULL DEFAULT 0)
 GO
+-- q36: the production's recosting (Produccion/CalcularCostosContableyOperacionaldeProduccion) reads the article's booked
+-- indirect costs flag, its production accounts and the article that carries those costs (012 ArticuloServicio)
+ALTER TABLE [dbo].[tblArticulos] ADD [utilizaGastosIndirectosContabilizados] [bit] NOT NULL DEFAULT 0, [cuentaContableProduccion] [varchar](250) NULL, [codigoArticuloParaGastosIndirectos] [varchar](50) NULL
+GO
