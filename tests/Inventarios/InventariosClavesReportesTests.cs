@@ -72,7 +72,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         /// entries of DP1, 6 for the north store and 4 for the south store (the lines keep their destinations), are found and
         /// their shares of the line's 10 go to be saved.</summary>
         [Fact]
-        public void LaDispersionDeProduccionesImprimeLaProporcionDeCadaDestino()
+        public void LaDispersionDeProduccionesLlegaAGuardarLasProporcionesDeSusDestinos()
         {
             empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (7, 'CONCRETOS', 1, '07010')",
                              "insert into tblLineas (idNivel) select id from tblNiveles where clave = 7",
