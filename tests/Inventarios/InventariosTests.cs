@@ -561,7 +561,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
     
         /// <summary>The line of a movement as the capture screen's obtenerCadenaDetalle writes it (27 fields): the quantity
         /// in purchase and sale units, the unit cost, the amount as charge (concept 1) or credit (concept 2).</summary>
-        static string Linea(int idArticulo, int idConcepto, decimal cantidad, decimal costo, int idCuenta = 1)
+        internal static string Linea(int idArticulo, int idConcepto, decimal cantidad, decimal costo, int idCuenta = 1)
         {
             decimal importe = cantidad * costo;
             return idCuenta + "|" + idArticulo + "|" + idConcepto + "||0|" + cantidad + "|" + cantidad + "|" + costo + "|" + costo + "|" + (idConcepto == 1 ? importe : 0) +
@@ -1686,6 +1686,12 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             string respuesta = empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RK1|True|False|||||");
             Assert.StartsWith("{success:true,message:'Regeneración terminada correctamente", respuesta);
             Assert.Equal(6m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rk1));
+            // The exit cancelled (its reversal carries the amount -16): the regeneration matches the reversal and gives 10 back.
+            long salida = Convert.ToInt64(empresa.Escalar("select id from tblMovimientosInventarios where clave = 72 and mes = 10"));
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "CancelMovimientoInventarioSL", salida, "2025-10-03", "12:00"));
+            empresa.Ejecutar("delete from tblArticuloCosteo where idArticuloServicio = " + rk1);
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RK1|True|False|||||"));
+            Assert.Equal(10m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rk1));
         }
     }
 }
