@@ -10728,3 +10728,10 @@ CREATE TABLE [dbo].[tblArticulosPorcentajeVentaReOrdenPeriodo] (
     [porcentajePeriodo11] [decimal](18, 6) NOT NULL DEFAULT 0,
     [porcentajePeriodo12] [decimal](18, 6) NOT NULL DEFAULT 0)
 GO
+-- (q34) the advances applied to invoices, listed by the advances' audit (AnticipoUtilizadoFactura)
+CREATE TABLE [dbo].[tblAnticiposUtilizadosFacturas] ([id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [observaciones] [varchar](500) NULL,
+    [idEmpresa] [int] NULL, [idSucursal] [int] NULL, [idMoneda] [int] NULL, [idUsuarioElabora] [int] NULL, [idCuentaVenta] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0, [tipo] [int] NOT NULL DEFAULT 0, [fechaAplicacion] [datetime] NULL, [serie] [varchar](20) NULL,
+    [folio] [bigint] NOT NULL DEFAULT 0, [importeAplicado] [decimal](18, 6) NOT NULL DEFAULT 0, [saldoAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldoActual] [decimal](18, 6) NOT NULL DEFAULT 0, [idCliente] [int] NULL)
+GO

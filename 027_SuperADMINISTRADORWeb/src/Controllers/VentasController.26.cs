@@ -47,19 +47,19 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 switch (opt)
                 {
                     case 1:
-                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave, s.Cliente.Clave group by s.Empresa.Clave, s.Sucursal.Clave, s.Cliente.Clave ";
+                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave, s.Cliente.Clave ";
                         break;
                     case 2:
-                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave, s.MonedaClave.Clave group by s.Empresa.Clave, s.Sucursal.Clave, s.Moneda.Clave.Clave ";
+                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave, s.Moneda.Clave ";
                         break;
                     case 3:
-                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave, s.UsuarioElabora.Clave group by s.Empresa.Clave, s.Sucursal.Clave, s.UsuarioElabora.Clave ";
+                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave, s.UsuarioElabora.Clave ";
                         break;
                     case 4:
-                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave, s.CuentaVenta.Clave group by s.Empresa.Clave, s.Sucursal.Clave, s.CuentaVenta.Clave.Clave ";
+                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave, s.CuentaVenta.Clave ";
                         break;
                     case 5:
-                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave  group by s.Empresa.Clave, s.Sucursal.Clave ";
+                        groupBy = " order by s.Empresa.Clave, s.Sucursal.Clave ";
                         break;
                 }
 
@@ -83,12 +83,13 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 consultaRuta.Append("s.SaldoActual, ");
                 consultaRuta.Append("s.Cliente.Clave, ");
                 consultaRuta.Append("s.Cliente.Nombre ");
-                consultaRuta.Append(string.Format(" from AnticipoUtilizadoFactura s where convert(varchar,s.FechaAplicacion,112) between '{0}' and '{1}' {2} ", fInicio.Replace("'", "''"), fFin.Replace("'", "''"), groupBy));
+                consultaRuta.Append(string.Format(" from AnticipoUtilizadoFactura s where convert(varchar,s.FechaAplicacion,112) between '{0}' and '{1}' ", fInicio.Replace("'", "''"), fFin.Replace("'", "''")));
 
                 if (!string.IsNullOrEmpty(wherePrm.Trim()))
                 {
                     consultaRuta.Append(" and " + wherePrm.Replace("where",""));
                 }
+                consultaRuta.Append(groupBy);
                 IList<object> _lista = servicios.ObtenerAuditoriaAnticipos(consultaRuta.ToString());
                 Session.Add("ImpresionParametros", pp);
                 Session.Add("ImpresionListObject", _lista);
