@@ -72,6 +72,8 @@ $$ DECLARE r a%TYPE; BEGIN
   BEGIN
     r := b;
   EXCEPTION WHEN invalid_text_representation OR invalid_datetime_format OR datetime_field_overflow THEN
+    -- A number given for a date is that many days after 1900-01-01 (ISNULL(date, 0) is 1900-01-01).
+    IF trim(b::text) ~ '^-?[0-9]+(\.[0-9]*)?$' THEN r := timestamp '1900-01-01' + trim(b::text)::numeric * interval '1 day'; RETURN r; END IF;
     IF trim(b::text) <> '' THEN RAISE; END IF;
     BEGIN r := '0'; EXCEPTION WHEN others THEN r := '1900-01-01'; END;
   END;

@@ -152,6 +152,49 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("696.00", impresion);
         }
 
+        [Fact]
+        public void LaAuditoriaDeAnticiposImprimeCadaAnticipoAplicadoPorCliente()
+        {
+            // q34: the advances applied to invoices (no screen of the program saves them: by SQL), one of another day.
+            ventas.Ejecutar("if not exists (select 1 from tblMonedas) insert into tblMonedas (clave, nombre) values (1, 'PESOS')");
+            string fila = "insert into tblAnticiposUtilizadosFacturas (idEmpresa, idSucursal, idMoneda, idUsuarioElabora, idCuentaVenta, tipoCambio, tipo, fechaAplicacion, serie, folio, importeAplicado, saldoAnterior, saldoActual, idCliente) " +
+                "values (1, 1, (select min(id) from tblMonedas), 1, 1, 1, 1, {0}, 'A', {1}, {2}, {3}, {4}, 1)";
+            ventas.Ejecutar(string.Format(fila, "getdate()", 1, 100, 348, 248));
+            ventas.Ejecutar(string.Format(fila, "getdate()", 2, 48.5, 248, 199.5));
+            ventas.Ejecutar(string.Format(fila, "dateadd(day, -40, getdate())", 3, 77, 277, 200));
+            // 015 AuditoriaAnticiposFacturas: title, filters, range, dates as yyyyMMdd, "después por" 1 (customer).
+            string dia = DateTime.Today.ToString("yyyyMMdd");
+            string[] parametros = { "AUDITORIA DE ANTICIPOS", " ", "DEL " + hoy, dia, dia, "1" };
+
+            string impresion = ventas.Llamar("GuardarParametrosAuditoriaAnticipos", new Dictionary<string, object> { { "parametros", string.Join("|", parametros) } }, true);
+
+            Assert.Contains("AUDITORIA DE ANTICIPOS", impresion);
+            Assert.Contains("CLIENTE PRUEBA", impresion);
+            Assert.Contains("248.00", impresion);
+            Assert.Contains("199.50", impresion);
+            Assert.Contains("148.50", impresion);
+            Assert.DoesNotContain("77.00", impresion);
+        }
+
+        [Fact]
+        public void LaAuditoriaDeNotasDeCreditoSeImprimeDesdeSuConsulta()
+        {
+            // q34: the action's own query, whose isnull((select top 1 fechaEmision ...), 0) is 1900-01-01 under SQL Server.
+            Assert.StartsWith("{success:true", ventas.GuardarNotaDeCredito());
+            string dia = DateTime.Today.ToString("yyyyMMdd");
+            var parametros = new Dictionary<string, object>
+            {
+                { "hql", "" }, { "nombreReporte", "AUDITORIA DE NOTAS DE CREDITO" }, { "fechaInicio", dia }, { "fechaFin", dia }, { "rangoFechas", "DEL " + hoy },
+                { "soloInconsistencias", false }, { "contenido", 1 }, { "estado", 0 }, { "tipo", 0 }
+            };
+
+            string impresion = ventas.Llamar("ImprimirAuditoriaNotasCredito", parametros, true);
+
+            Assert.Contains("AUDITORIA DE NOTAS DE CREDITO", impresion);
+            Assert.Contains("NC1", impresion);
+            Assert.Contains("116.00", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -703,7 +703,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         /// <summary>A credit note NC-1 of 116 (100 + VAT) to the invoice A-1 of customer 1.</summary>
-        string GuardarNotaDeCredito()
+        internal string GuardarNotaDeCredito()
         {
             Ejecutar("insert into tblDocumentosVentas (clave, nombre, idComprobanteTipo, idEfecto, idCuentaxCobrar, idConceptoxCobrar) values (3, 'NOTA DE CREDITO', (select id from tblTiposDocumentos where clave = 50), (select id from tblEfectosCFD where clave = 'E'), 1, 1)");
             int tipo = Convert.ToInt32(Escalar("select max(id) from tblDocumentosVentas"));
