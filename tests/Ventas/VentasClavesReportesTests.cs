@@ -195,6 +195,35 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Contains("116.00", impresion);
         }
 
+        [Fact]
+        public void LasCotizacionesDelPeriodoSeImprimenConSusUsuariosYTotal()
+        {
+            // q34: two quotes to a prospect, their lines by SQL (the quoting screens' save stops at the licence check), one of another month.
+            ventas.Ejecutar("insert into tblProspectos (idEmpresa, idSucursal, clave, nombre) values (1, 1, 7, 'PROSPECTO SIETE')");
+            string cotizacion = "insert into tblCotizaciones (clave, nombre, idEmpresa, idSucursal, idProspecto, alta, codigoUsuario) values ({0}, '{1}', 1, 1, (select max(id) from tblProspectos), {2}, 1)";
+            string renglon = "insert into tblCotizacionesDetalle (orden, idCotizacion, nombre, cantidad, importe, total) values ({0}, (select id from tblCotizaciones where clave = {1}), 'MODULO', {2}, {3}, {3})";
+            ventas.Ejecutar(string.Format(cotizacion, 1, "SISTEMA ADMINISTRATIVO", "getdate()"));
+            ventas.Ejecutar(string.Format(renglon, 1, 1, 5, 1000) + "; " + string.Format(renglon, 2, 1, 1, 250.5));
+            ventas.Ejecutar(string.Format(cotizacion, 2, "NOMINA", "getdate()"));
+            ventas.Ejecutar(string.Format(renglon, 1, 2, 3, 600));
+            ventas.Ejecutar(string.Format(cotizacion, 3, "CONTABILIDAD", "dateadd(day, -40, getdate())"));
+            ventas.Ejecutar(string.Format(renglon, 1, 3, 2, 900));
+            // 015 CotizadorPopupImpresion: its data context with the filters it built (none) and the range.
+            string obj = JsonManager.ConvertObjectToJSON(new rptCotizacionesUI
+            {
+                NombreReporte = "COTIZACIONES", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 1, Orden = 1, StrWhere = "", RangoFechas = "DEL " + hoy
+            });
+
+            string impresion = ventas.Llamar("GuardarParametrosCotizaciones", new Dictionary<string, object> { { "obj", VelleLio.Base.Security.EncryptionHelper.Base64Encode(obj) } }, true);
+
+            Assert.Contains("COTIZACIONES", impresion);
+            Assert.Contains("PROSPECTO SIETE", impresion);
+            Assert.Contains("SISTEMA ADMINISTRATIVO", impresion);
+            Assert.Contains("1,250.50", impresion);
+            Assert.Contains("1,850.50", impresion);
+            Assert.DoesNotContain("CONTABILIDAD", impresion);
+        }
+
         public void Dispose()
         {
             ventas.Dispose();

@@ -10735,3 +10735,32 @@ CREATE TABLE [dbo].[tblAnticiposUtilizadosFacturas] ([id] [bigint] IDENTITY(1,1)
     [folio] [bigint] NOT NULL DEFAULT 0, [importeAplicado] [decimal](18, 6) NOT NULL DEFAULT 0, [saldoAnterior] [decimal](18, 6) NOT NULL DEFAULT 0,
     [saldoActual] [decimal](18, 6) NOT NULL DEFAULT 0, [idCliente] [int] NULL)
 GO
+-- (q34) the quotes of the two quoting screens with their lines and modules (Cotizacion, CotizacionSN)
+CREATE TABLE [dbo].[tblCotizaciones] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL, [idSucursal] [int] NULL, [idProspecto] [int] NULL, [alta] [datetime] NULL, [cambio] [datetime] NULL, [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL, [codigoUsuario] [int] NULL, [tiempoImplantacion] [varchar](max) NULL, [formasPago] [varchar](max) NULL,
+    [firma] [varchar](max) NULL, [status] [int] NOT NULL DEFAULT 0, [descuentoLicencia] [int] NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[tblCotizacionesDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [orden] [int] NOT NULL DEFAULT 0, [idCotizacion] [int] NULL,
+    [idArticulo] [int] NULL, [nombre] [varchar](250) NULL, [cantidad] [int] NOT NULL DEFAULT 0, [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[tblCotizacionesArticulosDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [orden] [int] NOT NULL DEFAULT 0,
+    [idCotizacionDetalle] [int] NULL, [nombreModulo] [varchar](250) NULL, [idMoneda] [int] NULL, [precio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [seleccionado] [bit] NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[tblCotizacionesSN] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL, [idSucursal] [int] NULL, [idProspecto] [int] NULL, [alta] [datetime] NULL, [cambio] [datetime] NULL, [baja] [datetime] NULL,
+    [comentarios] [varchar](max) NULL, [codigoUsuario] [int] NULL, [tiempoImplantacion] [varchar](max) NULL, [formasPago] [varchar](max) NULL,
+    [firma] [varchar](max) NULL, [status] [int] NOT NULL DEFAULT 0, [descuentoLicencia] [int] NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[tblCotizacionesSNDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [orden] [int] NOT NULL DEFAULT 0, [idCotizacion] [int] NULL,
+    [idArticulo] [int] NULL, [nombre] [varchar](250) NULL, [cantidad] [int] NOT NULL DEFAULT 0, [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [total] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [esMultiusuario] [bit] NOT NULL DEFAULT 0, [esSQL] [bit] NOT NULL DEFAULT 0, [tipoEmpresa] [int] NOT NULL DEFAULT 0, [razonesSociales] [int] NOT NULL DEFAULT 0,
+    [porcentajeDescuento] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[tblCotizacionesSNArticulosDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [orden] [int] NOT NULL DEFAULT 0,
+    [idCotizacionDetalle] [int] NULL, [nombreModulo] [varchar](250) NULL, [idMoneda] [int] NULL, [precio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [seleccionado] [bit] NOT NULL DEFAULT 0)
+GO
