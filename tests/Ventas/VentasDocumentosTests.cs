@@ -504,6 +504,58 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnReciboDeNominaSeImprimeConSusPercepcionesYDeducciones()
+        {
+            // q34: a stamped payroll CFDI (nomina12) as the CFDI store keeps it (tblCFD and its XML in <db>_XML), by SQL.
+            var xmls = new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = entidad.NombreBaseDatos + "_XML" };
+            dao.CrearBaseDatos(xmls);
+            try
+            {
+                dao.CrearTablas(xmls, Aplicacion.Carpeta());
+                const string xml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><cfdi:Comprobante xmlns:cfdi=\"http://www.sat.gob.mx/cfd/4\" xmlns:nomina12=\"http://www.sat.gob.mx/nomina12\" " +
+                    "xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" Version=\"4.0\" Serie=\"N\" Folio=\"15\" Fecha=\"2026-03-15T10:00:00\" SubTotal=\"5100.00\" Descuento=\"650.00\" " +
+                    "Moneda=\"MXN\" Total=\"4450.00\" TipoDeComprobante=\"N\" Exportacion=\"01\" MetodoPago=\"PUE\" LugarExpedicion=\"64000\">" +
+                    "<cfdi:Emisor Rfc=\"EKU9003173C9\" Nombre=\"EMPRESA PRUEBA\" RegimenFiscal=\"601\"/><cfdi:Receptor Rfc=\"XOJI740919U48\" Nombre=\"JUAN PEREZ LOPEZ\" " +
+                    "DomicilioFiscalReceptor=\"64000\" RegimenFiscalReceptor=\"605\" UsoCFDI=\"CN01\"/><cfdi:Conceptos><cfdi:Concepto ClaveProdServ=\"84111505\" Cantidad=\"1\" " +
+                    "ClaveUnidad=\"ACT\" Descripcion=\"Pago de nómina\" ValorUnitario=\"5100.00\" Importe=\"5100.00\" Descuento=\"650.00\" ObjetoImp=\"01\"/></cfdi:Conceptos>" +
+                    "<cfdi:Complemento><nomina12:Nomina Version=\"1.2\" TipoNomina=\"O\" FechaPago=\"2026-03-15\" FechaInicialPago=\"2026-03-01\" FechaFinalPago=\"2026-03-15\" " +
+                    "NumDiasPagados=\"15\" TotalPercepciones=\"5000.00\" TotalDeducciones=\"650.00\" TotalOtrosPagos=\"100.00\"><nomina12:Emisor RegistroPatronal=\"B5510768108\"/>" +
+                    "<nomina12:Receptor Curp=\"XOJI740919HNLXXX01\" NumSeguridadSocial=\"12345678901\" NumEmpleado=\"007\" Departamento=\"ALMACEN\" Puesto=\"AUXILIAR\" " +
+                    "TipoContrato=\"01\" TipoRegimen=\"02\" PeriodicidadPago=\"04\" ClaveEntFed=\"NLE\"/><nomina12:Percepciones TotalSueldos=\"5000.00\" TotalGravado=\"4800.00\" TotalExento=\"200.00\">" +
+                    "<nomina12:Percepcion TipoPercepcion=\"001\" Clave=\"P001\" Concepto=\"SUELDO\" ImporteGravado=\"4800.00\" ImporteExento=\"0.00\"/>" +
+                    "<nomina12:Percepcion TipoPercepcion=\"005\" Clave=\"P005\" Concepto=\"FONDO DE AHORRO\" ImporteGravado=\"0.00\" ImporteExento=\"200.00\"/></nomina12:Percepciones>" +
+                    "<nomina12:Deducciones TotalOtrasDeducciones=\"150.00\" TotalImpuestosRetenidos=\"500.00\"><nomina12:Deduccion TipoDeduccion=\"002\" Clave=\"D002\" Concepto=\"ISR\" Importe=\"500.00\"/>" +
+                    "<nomina12:Deduccion TipoDeduccion=\"001\" Clave=\"D001\" Concepto=\"IMSS\" Importe=\"150.00\"/></nomina12:Deducciones><nomina12:OtrosPagos>" +
+                    "<nomina12:OtroPago TipoOtroPago=\"002\" Clave=\"O002\" Concepto=\"SUBSIDIO\" Importe=\"100.00\"><nomina12:SubsidioAlEmpleo SubsidioCausado=\"100.00\"/></nomina12:OtroPago>" +
+                    "</nomina12:OtrosPagos></nomina12:Nomina><tfd:TimbreFiscalDigital Version=\"1.1\" UUID=\"9A2B3C4D-1111-2222-3333-444455556666\" FechaTimbrado=\"2026-03-15T10:01:00\"/>" +
+                    "</cfdi:Complemento></cfdi:Comprobante>";
+                Ejecutar("insert into tblCFD (idEmpresa, fecha, serie, folio, tipoComprobante, estatus, emisorRFC, receptorRFC, UUID, cfdEnviado, tipoCambio, noAprobacion, anoAprobacion, " +
+                         "cadenaOriginalValida, certificadoValido, encabezadoValido, codificacionValida, estructuraValida, fechaCertificadoValida, serieFolioValido, totalImporte, subtotalImporte, descuentoImporte, " +
+                         "subtotalExento, subtotalIVA, subtotalTasaCero, totalImporteIEPS, totalImporteISRRetenido, totalImporteIVARetenido, totalImporteImpLocRetenido, totalImporteImpLocTrasladado, totalImporteIva, esNomina) " +
+                         "values (1, '20260315', 'N', '15', 'nomina', 1, 'EKU9003173C9', 'XOJI740919U48', '9A2B3C4D-1111-2222-3333-444455556666', 1, 1, 0, 0, 1, 1, 1, 1, 1, 1, 1, 4450, 5100, 650, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1)");
+                string id = Convert.ToString(Escalar("select id from tblCFD"));
+                Ejecutar("insert into [" + xmls.NombreBaseDatos + "].dbo.tblCFD_XML (idCFD, documento) values (" + id + ", '" + xml.Replace("'", "''") + "')");
+
+                // The issued CFDI search screen prints a payroll receipt (ctrlBusquedaComprobantes: esNomina by its XML).
+                string respuesta = Llamar("Fiscal/ImprimirComprobantesSL", new Dictionary<string, object>
+                    { { "ids", id }, { "tipoBusqueda", "Emitido" }, { "pantalla", "" }, { "empresa", 1 }, { "sucursal", 1 }, { "esNomina", true } });
+
+                Assert.Matches("^\\{success:true,message:'CFD/Temp/ReciboNomina_[0-9]+\\.pdf\\|'\\}$", respuesta);
+                string textos = string.Join("\n", TextoPdf.Textos(File.ReadAllBytes(Path.Combine(aplicacion.Directorio, respuesta.Split('\'')[1].TrimEnd('|')))));
+                Assert.Contains("EMPLEADO 007: JUAN PEREZ LOPEZ", textos);
+                Assert.Contains("REGISTRO PATRONAL: B5510768108", textos);
+                Assert.Contains("FONDO DE AHORRO", textos);
+                Assert.Contains("SUBSIDIO", textos);
+                Assert.Contains("TOTAL DEDUCCIONES: 650.00", textos);
+                Assert.Contains("NETO PAGADO: 4,450.00", textos);
+            }
+            finally
+            {
+                dao.EliminarBaseDatos(xmls);
+            }
+        }
+
+        [Fact]
         public void ElTableroDeProduccionComparaLoTerminadoConLasMetas()
         {
             // No screen saves these here: production (its order screen's save is gated) and the year's goals (gated save).

@@ -476,10 +476,44 @@ namespace VelleLio.Infraestructure.Services
             return CFDDAO.XmlToComprobante(path, esRuta);
         }
 
+        /// <summary>The payroll receipts of a CFDI's XML: one per Nomina complement (nomina12), none for another voucher.</summary>
         public IList<ReciboNomina> XmlNominaToComprobante(string strXML)
         {
             Comprobante com = XmlToComprobante(strXML, false);
-            return com.EsNomina ? new List<ReciboNomina> { new ReciboNomina() } : new List<ReciboNomina>();
+            var recibos = new List<ReciboNomina>();
+            if (!com.EsNomina) return recibos;
+            var doc = new XmlDocument();
+            doc.LoadXml(strXML);
+            XmlNode cfdi = doc.SelectSingleNode("*[local-name()='Comprobante']");
+            Func<XmlNode, string, string> a = (n, nombre) => n == null || n.Attributes[nombre] == null ? "" : n.Attributes[nombre].Value;
+            Func<XmlNode, string, decimal> d = (n, nombre) => a(n, nombre) == "" ? 0 : decimal.Parse(a(n, nombre), CultureInfo.InvariantCulture);
+            XmlNode emisor = cfdi.SelectSingleNode("*[local-name()='Emisor']"), receptor = cfdi.SelectSingleNode("*[local-name()='Receptor']");
+            XmlNode timbre = cfdi.SelectSingleNode("*[local-name()='Complemento']/*[local-name()='TimbreFiscalDigital']");
+            foreach (XmlNode nomina in cfdi.SelectNodes("*[local-name()='Complemento']/*[local-name()='Nomina']"))
+            {
+                XmlNode patron = nomina.SelectSingleNode("*[local-name()='Emisor']"), empleado = nomina.SelectSingleNode("*[local-name()='Receptor']");
+                var recibo = new ReciboNomina
+                {
+                    Serie = a(cfdi, "Serie"), Folio = a(cfdi, "Folio"), Fecha = a(cfdi, "Fecha"), Uuid = a(timbre, "UUID"), Neto = d(cfdi, "Total"),
+                    EmisorRfc = a(emisor, "Rfc"), EmisorNombre = a(emisor, "Nombre"), RegistroPatronal = a(patron, "RegistroPatronal"),
+                    ReceptorRfc = a(receptor, "Rfc"), ReceptorNombre = a(receptor, "Nombre"), Curp = a(empleado, "Curp"),
+                    NumSeguridadSocial = a(empleado, "NumSeguridadSocial"), NumEmpleado = a(empleado, "NumEmpleado"),
+                    Departamento = a(empleado, "Departamento"), Puesto = a(empleado, "Puesto"), TipoNomina = a(nomina, "TipoNomina"),
+                    FechaPago = a(nomina, "FechaPago"), FechaInicialPago = a(nomina, "FechaInicialPago"), FechaFinalPago = a(nomina, "FechaFinalPago"),
+                    NumDiasPagados = d(nomina, "NumDiasPagados"), TotalPercepciones = d(nomina, "TotalPercepciones"),
+                    TotalDeducciones = d(nomina, "TotalDeducciones"), TotalOtrosPagos = d(nomina, "TotalOtrosPagos"),
+                    Conceptos = new List<ReciboNominaConcepto>(),
+                };
+                foreach (XmlNode n in nomina.SelectNodes("*[local-name()='Percepciones']/*[local-name()='Percepcion']"))
+                    recibo.Conceptos.Add(new ReciboNominaConcepto { Tipo = "PERCEPCION", Clave = a(n, "Clave"), Concepto = a(n, "Concepto"),
+                        ImporteGravado = d(n, "ImporteGravado"), ImporteExento = d(n, "ImporteExento"), Importe = d(n, "ImporteGravado") + d(n, "ImporteExento") });
+                foreach (XmlNode n in nomina.SelectNodes("*[local-name()='Deducciones']/*[local-name()='Deduccion']"))
+                    recibo.Conceptos.Add(new ReciboNominaConcepto { Tipo = "DEDUCCION", Clave = a(n, "Clave"), Concepto = a(n, "Concepto"), Importe = d(n, "Importe") });
+                foreach (XmlNode n in nomina.SelectNodes("*[local-name()='OtrosPagos']/*[local-name()='OtroPago']"))
+                    recibo.Conceptos.Add(new ReciboNominaConcepto { Tipo = "OTRO PAGO", Clave = a(n, "Clave"), Concepto = a(n, "Concepto"), Importe = d(n, "Importe") });
+                recibos.Add(recibo);
+            }
+            return recibos;
         }
 
         public void ExtensionXmlValida(PostedFile postedFile)

@@ -540,10 +540,21 @@ namespace SuperADMINISTRADOR.Web.Models
             return _DAO.ExisteSerieEnVenta(oSfd);
         }
 
+        /// <summary>
+        /// The payroll receipts of a CFDI (Fiscal/ImprimirComprobantesSL with esNomina) printed by rptReciboNomina into
+        /// CFD/Temp/ReciboNomina_{ticks}.pdf; answers that path under the application, which the search screen opens.
+        /// </summary>
         public string GenerarPdfReciboNomina(IList<ReciboNomina> lista)
         {
-            // Called from Controllers/FiscalController.7.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.GenerarPdfReciboNomina");
+            var reporte = new SuperADMINISTRADOR.Web.Reports.rptReciboNomina(lista);
+            reporte.Run();
+            string ruta = "CFD/Temp/ReciboNomina_" + DateTime.Now.Ticks + ".pdf";
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFD", "Temp"));
+            using (var exportar = new DataDynamics.ActiveReports.Export.Pdf.PdfExport())
+            {
+                exportar.Export(reporte.Document, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ruta));
+            }
+            return ruta;
         }
 
         /// <summary>
