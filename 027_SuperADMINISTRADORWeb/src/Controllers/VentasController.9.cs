@@ -490,8 +490,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
             Session.Add("ImpresionListObject", lista);
 
             string guid = Guid.NewGuid().ToString();
-            string rutaArchivo = string.Format("{0}{1}{2}.csv", AppDomain.CurrentDomain.BaseDirectory.ToString(), "RespaldoBD\\", guid);
+            string rutaArchivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD", guid + ".csv");
             string urlArchivo = string.Format("{0}{1}.csv", "RespaldoBD/", guid);
+            Directory.CreateDirectory(Path.GetDirectoryName(rutaArchivo));
 
             FileStream stream = new FileStream(rutaArchivo, FileMode.Create);
             StreamWriter sw = new StreamWriter(stream, Encoding.GetEncoding(1252));
