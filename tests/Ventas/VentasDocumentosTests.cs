@@ -1496,6 +1496,25 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnaCotizacionSNSeGuardaConSusRenglonesYModulosYSeLee()
+        {
+            // q34: the SN quoting screen's save (004 AdministradorPersistencia, TipoEntidad CotizacionSN) with a line and its two modules.
+            Ejecutar("insert into tblProspectos (idEmpresa, idSucursal, clave, nombre) values (1, 1, 7, 'PROSPECTO SIETE')");
+            string cotizacion = "{\"Id\":0,\"Clave\":1,\"Nombre\":\"SISTEMA SN\",\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Prospecto\":{\"Id\":1},\"InformacionGenerica\":{}," +
+                "\"Detalle\":[{\"Id\":0,\"Orden\":1,\"Nombre\":\"LICENCIA\",\"Cantidad\":3,\"Importe\":1000,\"Total\":3000,\"EsSQL\":true,\"Detalle\":[" +
+                "{\"Id\":0,\"Clave\":1,\"Orden\":1,\"NombreModulo\":\"VENTAS\",\"Precio\":600,\"Seleccionado\":true},{\"Id\":0,\"Clave\":2,\"Orden\":2,\"NombreModulo\":\"COMPRAS\",\"Precio\":400,\"Seleccionado\":false}]}]}";
+            var grabar = new Dictionary<string, object> { { "json", VelleLio.Base.Security.EncryptionHelper.Base64Encode(cotizacion) }, { "Tipo", "CotizacionSN" } };
+
+            string respuesta = Llamar("GrabarEntidad", grabar, controlador: "ConfigController");
+
+            Assert.True(respuesta.StartsWith("true|"), respuesta);
+            string leida = Llamar("Control/BuscarEntidadPorIdSL", new Dictionary<string, object> { { "id", "1" }, { "entidad", "CotizacionSN" } });
+            Assert.Contains("\"Nombre\":\"SISTEMA SN\"", leida);
+            Assert.Contains("\"NombreModulo\":\"COMPRAS\"", leida);
+            Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblCotizacionesSNArticulosDetalle where seleccionado = 1")));
+        }
+
+        [Fact]
         public void ElConvenioDeResguardoDeUnaFacturaSeGuardaSeImprimeYSeLee()
         {
             aplicacion.EnlazarCarpetaAplicacion("Documentos");
