@@ -53,6 +53,9 @@ CREATE SCHEMA IF NOT EXISTS master;
 CREATE SCHEMA IF NOT EXISTS tempdb;
 -- bit columns are boolean; T-SQL compares and assigns them with 0/1.
 UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype;
+-- CAST(bit AS varchar) is '1' or '0', as under SQL Server.
+CREATE OR REPLACE FUNCTION tsql.bit_text(boolean) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS 'SELECT CASE WHEN $1 THEN ''1'' ELSE ''0'' END';
+UPDATE pg_cast SET castfunc = 'tsql.bit_text(boolean)'::regprocedure WHERE castsource = 'boolean'::regtype AND casttarget IN ('text'::regtype, 'character varying'::regtype, 'character'::regtype);
 DO $$ BEGIN
   CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);
 EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
