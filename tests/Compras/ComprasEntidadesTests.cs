@@ -102,5 +102,19 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Ejecutar("insert into tblClasesProveedores (clave, nombre) values (1, 'NACIONAL')");
             Assert.Equal(new[] { "1 NACIONAL", "2 ACREEDOR" }, Listar<ClaseProveedor>().Select(c => c.Clave + " " + c.Nombre).ToArray());
         }
+
+        [Fact]
+        public void PoliticasDeDescuentoSeListanEnLaBusquedaDelVerificadorConSusPeriodosYSucursales()
+        {
+            // q39: the price policies' verifier's F2 (FiltrarBusqueda of PoliticaDescuento). No screen of the client saves policies: rows by SQL.
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (2, 'CENTRO', 1)");
+            Ejecutar("insert into tblPoliticasDescuentos (clave, nombre, activo, listasAsignadas) values (1, 'VERANO', 1, '1,2')");
+            Ejecutar("insert into tblPoliticasDescuentosDetalle (idPoliticasDescuentos, clave, porcentaje, limiteSuperior, fechaInicio) values (1, 1, 10, 100, '20260601')");
+            Ejecutar("insert into tblPoliticasDescuentosDetalle (idPoliticasDescuentos, clave, porcentaje, limiteSuperior, fechaInicio) values (1, 2, 15, 500, '20260701')");
+            Ejecutar("insert into tblPoliticasSucursales (idPolitica, idSucursal) values (1, 2)");
+            var politica = Listar<PoliticaDescuento>().Single();
+            Assert.Equal("VERANO 1,2 10/100 15/500 CENTRO", politica.Nombre + " " + politica.ListasAsignadas + " "
+                + string.Join(" ", politica.PoliticaDescuentoDetalle.Select(d => (int)d.Porcentaje + "/" + (int)d.LimiteSuperior)) + " " + politica.Sucursales.Single().Nombre);
+        }
     }
 }

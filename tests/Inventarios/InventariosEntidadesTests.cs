@@ -88,5 +88,51 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Ejecutar("insert into tblFraccionesArancelarias (clave, nombre, fraccion, unidadMedida) values ('7318', 'TORNILLOS DE ACERO', '73181599', '06')");
             Assert.Equal("7318 73181599 TORNILLOS DE ACERO 06", string.Join(",", Listar<FraccionArancelaria>().Select(f => f.Clave + " " + f.Fraccion + " " + f.Nombre + " " + f.UnidadMedida)));
         }
+
+        static void PrimerDescuento()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "DescuentoListaPrecio", 0, "Clave", "", 0, 0, 0));
+        }
+
+        [Fact]
+        public void DescuentosYComisionesSeGuardanConSusPorcentajesPorListaYSeLeen()
+        {
+            // q39: 015 DescuentosComisiones: config/GrabarEntidad with one percentage row per price list, then its read of the first record.
+            var descuento = new DescuentoListaPrecio { Clave = 1, Nombre = "MAYOREO", PorcentajeDescuento = new System.Collections.Generic.List<PorcentajeDescuento> {
+                new PorcentajeDescuento { PorcentajeClientes = 5, PorcentajeVentas = 2 }, new PorcentajeDescuento { PorcentajeClientes = 8, PorcentajeTrabajos = 3 } } };
+            Assert.StartsWith("true|", Grabar(descuento));
+            aplicacion.Ejecutar(PrimerDescuento);
+            var leido = (DescuentoListaPrecio)JsonManager.ConvertJsonToObject(typeof(DescuentoListaPrecio), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("MAYOREO 5/2/0 8/0/3", leido.Nombre + " " + string.Join(" ", leido.PorcentajeDescuento.Select(p => (int)p.PorcentajeClientes + "/" + (int)p.PorcentajeVentas + "/" + (int)p.PorcentajeTrabajos)));
+            Assert.Equal(DateTime.Today, leido.InformacionGenerica.Alta);
+        }
+
+        [Fact]
+        public void PrioridadesDeSurtidoPorSucursalSeGuardanTrasLaLicenciaYSeListanConSuSucursal()
+        {
+            // q39: the articles' "Prioridad de Surtido por Sucursal" catalogue (ctrlCatalogoGenerico; its SaveSL checks the licence first).
+            var lista = GuardarTrasLicenciaYListar<PrioridaddeSurtido>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"SEGUNDA\",\"Prioridad\":2,\"Sucursal\":{\"Id\":1}},{\"Id\":0,\"Clave\":1,\"Nombre\":\"PRIMERA\",\"Prioridad\":1,\"Sucursal\":{\"Id\":1}}]");
+            Assert.Equal(new[] { "1 PRIMERA 1 MATRIZ", "2 SEGUNDA 2 MATRIZ" }, lista.Select(p => p.Clave + " " + p.Nombre + " " + p.Prioridad + " " + p.Sucursal.Nombre).ToArray());
+        }
+
+        static void RelacionDelArticulo()
+        {
+            CuentasPorPagarTests.EnPeticion<CrmController>(c => c.ObtenerRelacionArticuloPorArticulo(1, 1, "A1"));
+        }
+
+        [Fact]
+        public void RelacionDeArticulosSeGuardaYSeLeePorLaClaveDelArticulo()
+        {
+            // q39: 015 RelacionarArticulos: config/GrabarEntidad, then Crm/ObtenerRelacionArticuloPorArticulo with the article's key.
+            Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('A1', 'TALADRO', 1, 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('B1', 'BROCAS', 1, 1)");
+            Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('C1', 'GOGLES', 1, 1)");
+            var relacion = new RelacionArticulo { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, ArticuloGlobal = new ArticuloRelacion { Id = 1 },
+                Detalle = new System.Collections.Generic.List<RelacionArticuloDetalle> { new RelacionArticuloDetalle { Articulo = new ArticuloRelacion { Id = 2 } }, new RelacionArticuloDetalle { Articulo = new ArticuloRelacion { Id = 3 } } } };
+            Assert.StartsWith("true|", Grabar(relacion));
+            aplicacion.Ejecutar(RelacionDelArticulo);
+            var leida = (RelacionArticulo)JsonManager.ConvertJsonToObject(typeof(RelacionArticulo), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("TALADRO: BROCAS,GOGLES", leida.ArticuloGlobal.Nombre + ": " + string.Join(",", leida.Detalle.Select(d => d.Articulo.Nombre)));
+        }
     }
 }

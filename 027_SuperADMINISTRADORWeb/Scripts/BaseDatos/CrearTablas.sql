@@ -10728,3 +10728,31 @@ CREATE TABLE [dbo].[tblArticulosPorcentajeVentaReOrdenPeriodo] (
     [porcentajePeriodo11] [decimal](18, 6) NOT NULL DEFAULT 0,
     [porcentajePeriodo12] [decimal](18, 6) NOT NULL DEFAULT 0)
 GO
+-- q39: more entities reached by the generic catalogues, F2 searches and generic save (PoliticaDescuento: the price policies'
+-- verifier's F2; its tables are #27's, and the columns its class and the list of costs' SQL (pd.clave, pd.limiteSuperior) name are added)
+ALTER TABLE [dbo].[tblPoliticasDescuentos] ADD [precioFijo] [bit] NOT NULL DEFAULT 0, [idUsuario] [int] NULL
+GO
+ALTER TABLE [dbo].[tblPoliticasDescuentosDetalle] ADD [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [limiteSuperior] [decimal](18, 6) NOT NULL DEFAULT 0, [precio] [decimal](18, 6) NOT NULL DEFAULT 0, [porProducto] [bit] NOT NULL DEFAULT 0
+GO
+-- (q39) discounts and commissions (DescuentoListaPrecio) and their percentages per price list (choice: no SQL names them)
+CREATE TABLE [dbo].[tblDescuentosListasPrecios] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL, [alta] [datetime] NULL, [cambio] [datetime] NULL, [baja] [datetime] NULL, [comentarios] [varchar](500) NULL,
+    [codigoUsuario] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblDescuentosListasPreciosPorcentajes] ([idDescuentoListaPrecio] [int] NOT NULL, [renglon] [int] NOT NULL,
+    [porcentajeClientes] [decimal](18, 6) NOT NULL DEFAULT 0, [porcentajeVentas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeTrabajos] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
+-- (q39) supply priorities per branch (PrioridaddeSurtido; choice)
+CREATE TABLE [dbo].[tblPrioridadesdeSurtido] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL, [idSucursal] [int] NULL, [prioridad] [int] NOT NULL DEFAULT 0)
+GO
+-- (q39) an article's related articles (RelacionArticulo and its detail; choice)
+CREATE TABLE [dbo].[tblRelacionesArticulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idEmpresa] [int] NULL, [idSucursal] [int] NULL,
+    [descripcion] [int] NOT NULL DEFAULT 0, [idArticuloGlobal] [bigint] NULL, [relacionarTodos] [bit] NOT NULL DEFAULT 0, [alta] [datetime] NULL,
+    [cambio] [datetime] NULL, [baja] [datetime] NULL, [comentarios] [varchar](500) NULL, [codigoUsuario] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblRelacionesArticulosDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idRelacionArticulo] [int] NULL,
+    [idArticulo] [bigint] NULL)
+GO
