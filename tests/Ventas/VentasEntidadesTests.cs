@@ -166,5 +166,47 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 + "{\"Id\":0,\"Clave\":1,\"DiasVencido\":7,\"PorcentajeAPagar\":100,\"PorcentajeMinimoUtilidad\":10,\"Observaciones\":\"A TIEMPO\"}]");
             Assert.Equal(new[] { "1 7 100 A TIEMPO", "2 30 50 TARDE" }, lista.Select(c => c.Clave + " " + c.DiasVencido + " " + (int)c.PorcentajeAPagar + " " + c.Observaciones).ToArray());
         }
+
+        static void GuardarBonoConDAO()
+        {
+            // Behind ServiciosBonoAnual.SaveSL's licence check: the parents it sets on the months and goals, then its DAO's Save.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var bono = (BonoAnual)JsonManager.ConvertJsonToObject(typeof(BonoAnual), (string)AppDomain.CurrentDomain.GetData("json"));
+                bono.Clave = Convert.ToInt32(bono.Nombre);
+                foreach (var mes in bono.Detalle)
+                {
+                    mes.BonoAnual = bono;
+                    int orden = 1;
+                    foreach (var meta in mes.Detalle) { meta.BonoMensual = mes; meta.Orden = orden++; }
+                }
+                ((SuperADMINISTRADOR.Core.DataInterfaces.IBonoAnualDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("BonoAnualDAO")).Save(bono);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        static void PrimerBonoDeLaSucursal()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "BonoAnual", 0, "Clave", "Empresa.Id=1|Sucursal.Id=1", 0, 0, 0));
+        }
+
+        [Fact]
+        public void BonosDeVentasDelAnioSeGuardanTrasLaLicenciaConSusMesesYMetasYSeLeen()
+        {
+            // q39: 015 BonosVentas: config/GrabarEntidad (SaveSL checks the licence first), then its read filtered by company and branch.
+            var bono = new BonoAnual { Nombre = "2026", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Detalle = new List<BonoMensual> {
+                new BonoMensual { Clave = 1, Detalle = new List<BonoMensualDetalle> { new BonoMensualDetalle { MetaInicial = 0, MetaFinal = 1000, Bono = 50 }, new BonoMensualDetalle { MetaInicial = 1000, MetaFinal = 5000, Bono = 300 } } },
+                new BonoMensual { Clave = 2, Detalle = new List<BonoMensualDetalle> { new BonoMensualDetalle { MetaFinal = 2000, Bono = 80 } } } } };
+            string r = Grabar(bono);
+            Assert.StartsWith("false|", r);
+            Assert.Contains("no cuenta con una clave de acceso", r);
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(bono));
+            aplicacion.Ejecutar(GuardarBonoConDAO);
+            aplicacion.Ejecutar(PrimerBonoDeLaSucursal);
+            var leido = (BonoAnual)JsonManager.ConvertJsonToObject(typeof(BonoAnual), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("2026: 1 0-1000 50 1000-5000 300; 2 0-2000 80", leido.Clave + ": " + string.Join("; ", leido.Detalle.Select(m => m.Clave + " "
+                + string.Join(" ", m.Detalle.Select(d => (int)d.MetaInicial + "-" + (int)d.MetaFinal + " " + (int)d.Bono)))));
+        }
     }
 }

@@ -10756,3 +10756,13 @@ GO
 CREATE TABLE [dbo].[tblRelacionesArticulosDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idRelacionArticulo] [int] NULL,
     [idArticulo] [bigint] NULL)
 GO
+-- (q39) sales bonuses per year, month and goal (BonoAnual, BonoMensual, BonoMensualDetalle; choice)
+CREATE TABLE [dbo].[tblBonosAnuales] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL, [idSucursal] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblBonosMensuales] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [idBonoAnual] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblBonosMensualesDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idBonoMensual] [int] NULL,
+    [metaInicial] [decimal](18, 6) NOT NULL DEFAULT 0, [metaFinal] [decimal](18, 6) NOT NULL DEFAULT 0, [bono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0)
+GO
