@@ -208,5 +208,37 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("2026: 1 0-1000 50 1000-5000 300; 2 0-2000 80", leido.Clave + ": " + string.Join("; ", leido.Detalle.Select(m => m.Clave + " "
                 + string.Join(" ", m.Detalle.Select(d => (int)d.MetaInicial + "-" + (int)d.MetaFinal + " " + (int)d.Bono)))));
         }
+
+        static void GuardarBonoPorcentajeConDAO()
+        {
+            // Behind ServiciosBonoAnualPorcentaje.SaveSL's licence check: the months' parent it sets, then its DAO's Save.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var bono = (BonoAnualPorcentaje)JsonManager.ConvertJsonToObject(typeof(BonoAnualPorcentaje), (string)AppDomain.CurrentDomain.GetData("json"));
+                foreach (var mes in bono.Detalle)
+                    mes.BonoAnualPorcentaje = bono;
+                ((SuperADMINISTRADOR.Core.DataInterfaces.IBonoAnualPorcentajeDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("BonoAnualPorcentajeDAO")).Save(bono);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        [Fact]
+        public void BonosPorPorcentajeDeVentasSeGuardanTrasLaLicenciaYSusMesesSeListanEnLaBusquedaDeLaImpresion()
+        {
+            // q39: 015 BonosVentasPorcentaje: config/GrabarEntidad (its service, written here, checks the licence first as ServiciosBonoAnual
+            // does); then the print's F2 of the months (BonosVentasPorcentajeImpresion, AsignarF2 of BonoMensualPorcentaje).
+            var bono = new BonoAnualPorcentaje { Clave = 2026, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Detalle = new List<BonoMensualPorcentaje> {
+                new BonoMensualPorcentaje { Mes = 2, ImporteMeta = 20000, PorcentajeMinimo = 90, ImporteBono = 700 },
+                new BonoMensualPorcentaje { Mes = 1, ImporteMeta = 10000, PorcentajeMinimo = 80, ImporteBono = 500, ImporteBonoExtra = 100 } } };
+            string r = Grabar(bono);
+            Assert.StartsWith("false|", r);
+            Assert.Contains("no cuenta con una clave de acceso", r);
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(bono));
+            aplicacion.Ejecutar(GuardarBonoPorcentajeConDAO);
+            Assert.Equal(new[] { "1 10000 80 500 100", "2 20000 90 700 0" }, Listar<BonoMensualPorcentaje>("Mes")
+                .Select(m => m.Mes + " " + (int)m.ImporteMeta + " " + (int)m.PorcentajeMinimo + " " + (int)m.ImporteBono + " " + (int)m.ImporteBonoExtra).ToArray());
+            Assert.Equal(2026, Listar<BonoAnualPorcentaje>().Single().Clave);
+        }
     }
 }

@@ -10766,3 +10766,11 @@ CREATE TABLE [dbo].[tblBonosMensualesDetalle] ([id] [int] IDENTITY(1,1) NOT NULL
     [metaInicial] [decimal](18, 6) NOT NULL DEFAULT 0, [metaFinal] [decimal](18, 6) NOT NULL DEFAULT 0, [bono] [decimal](18, 6) NOT NULL DEFAULT 0,
     [orden] [int] NOT NULL DEFAULT 0)
 GO
+-- (q39) sales bonuses by percentage per year and month (BonoAnualPorcentaje, BonoMensualPorcentaje; choice)
+CREATE TABLE [dbo].[tblBonosAnualesPorcentajes] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL, [idSucursal] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblBonosMensualesPorcentajes] ([id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idBonoAnualPorcentaje] [int] NULL,
+    [mes] [int] NOT NULL DEFAULT 0, [importeMeta] [decimal](18, 6) NOT NULL DEFAULT 0, [porcentajeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeBono] [decimal](18, 6) NOT NULL DEFAULT 0, [importeBonoExtra] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
