@@ -56,5 +56,13 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal(new[] { "PAP020202BBB PAPELERA SA ", "TNO010101AAA TRANSPORTES DEL NORTE FLETES" },
                 Listar<ProveedorXmlRecibido>("Rfc").Select(p => p.Rfc + " " + p.Nombre + " " + (p.Concepto == null ? "" : p.Concepto.Nombre)).ToArray());
         }
+
+        [Fact]
+        public void NumerosDeCatalogoDeConceptosDeGastoSeGuardanTrasLaLicenciaYSeListan()
+        {
+            // q39: the expense concepts' and accounts' Número de catálogo catalogue (ctrlCatalogoGenerico; its SaveSL checks the licence first).
+            Assert.Equal(new[] { "1 GASTOS GENERALES", "2 GASTOS DE VENTA" }, GuardarTrasLicenciaYListar<ConceptoGastoNumeroCatalogo>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"GASTOS DE VENTA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"GASTOS GENERALES\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
     }
 }

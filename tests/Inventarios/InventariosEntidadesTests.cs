@@ -134,5 +134,14 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             var leida = (RelacionArticulo)JsonManager.ConvertJsonToObject(typeof(RelacionArticulo), (string)aplicacion.Dato("respuesta"));
             Assert.Equal("TALADRO: BROCAS,GOGLES", leida.ArticuloGlobal.Nombre + ": " + string.Join(",", leida.Detalle.Select(d => d.Articulo.Nombre)));
         }
+
+        [Fact]
+        public void ClavesDeProductoOServicioSATSeListanEnLaBusquedaDelArticulo()
+        {
+            // q39: the article's F2 of the SAT key (FiltrarBusqueda of c_ClaveProdServ). Loaded from the CFDI catalogues, not by a screen: rows by SQL.
+            Ejecutar("insert into tblc_ClaveProdServ (clave, nombre) values ('43211503', 'Computadores notebook')");
+            Ejecutar("insert into tblc_ClaveProdServ (clave, nombre) values ('01010101', 'No existe en el catalogo')");
+            Assert.Equal(new[] { "01010101 No existe en el catalogo", "43211503 Computadores notebook" }, Listar<c_ClaveProdServ>().Select(c => c.Clave + " " + c.Nombre).ToArray());
+        }
     }
 }

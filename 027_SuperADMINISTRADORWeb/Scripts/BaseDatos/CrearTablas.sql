@@ -10774,3 +10774,7 @@ CREATE TABLE [dbo].[tblBonosMensualesPorcentajes] ([id] [bigint] IDENTITY(1,1) N
     [mes] [int] NOT NULL DEFAULT 0, [importeMeta] [decimal](18, 6) NOT NULL DEFAULT 0, [porcentajeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0,
     [importeBono] [decimal](18, 6) NOT NULL DEFAULT 0, [importeBonoExtra] [decimal](18, 6) NOT NULL DEFAULT 0)
 GO
+-- (q39) catalogue numbers of expense concepts and accounts (ConceptoGastoNumeroCatalogo; choice). c_ClaveProdServ maps main's tblc_ClaveProdServ.
+CREATE TABLE [dbo].[tblConceptosGastosNumerosCatalogos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL)
+GO
