@@ -116,5 +116,61 @@ namespace SuperADMINISTRADOR.Tests.Compras
             Assert.Equal("VERANO 1,2 10/100 15/500 CENTRO", politica.Nombre + " " + politica.ListasAsignadas + " "
                 + string.Join(" ", politica.PoliticaDescuentoDetalle.Select(d => (int)d.Porcentaje + "/" + (int)d.LimiteSuperior)) + " " + politica.Sucursales.Single().Nombre);
         }
+
+        static void DetalleAsignacion()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.ObtenerDetalleAsigPoliza((string)AppDomain.CurrentDomain.GetData("json")));
+        }
+
+        static void GuardarAsignacion()
+        {
+            var d = AppDomain.CurrentDomain;
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarActualizarAsignaPoliza((int)d.GetData("id"), 2026, 3, (string)d.GetData("arreglo"));
+            });
+        }
+
+        static void PolizaAsignadaDeMarzo()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.BuscarPolizaAsignada(2026, 3));
+        }
+
+        static void SiguienteMesPorAsignar()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.ObtenerUltimoMesPoliza(2026));
+        }
+
+        AsignacionPoliza GuardarAsignacion(int id, params AsignacionPolizaDetalle[] lineas)
+        {
+            // As 015 AsignacionPoliza saves: the grid's lines to ObtenerDetalleAsigPoliza, its answer to GuardarActualizarAsignaPoliza.
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(new List<AsignacionPolizaDetalle>(lineas)));
+            aplicacion.Ejecutar(DetalleAsignacion);
+            aplicacion.Dato("arreglo", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Dato("id", id);
+            aplicacion.Ejecutar(GuardarAsignacion);
+            Assert.StartsWith("{success:true", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Ejecutar(PolizaAsignadaDeMarzo);
+            string r = (string)aplicacion.Dato("respuesta");
+            Assert.StartsWith("{success:true, message:'", r);
+            return (AsignacionPoliza)JsonManager.ConvertJsonToObject(typeof(AsignacionPoliza), r.Substring(24, r.Length - 26));
+        }
+
+        [Fact]
+        public void AsignacionDePolizasDelMesSeGuardaSeLeeYAlCambiarlaQuitaLasLineasQueYaNoSeEnvian()
+        {
+            // q39: 015 AsignacionPoliza (payables): save two lines of March, read them back, the next month to assign; then save again with
+            // the first line changed and the second left out.
+            Ejecutar("insert into tblMeses (clave, nombre) values (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO')");
+            var leida = GuardarAsignacion(0, new AsignacionPolizaDetalle { NumeroPoliza = 1, FechaInicio = new DateTime(2026, 3, 1), FechaFin = new DateTime(2026, 3, 15) },
+                new AsignacionPolizaDetalle { NumeroPoliza = 2, FechaInicio = new DateTime(2026, 3, 16), FechaFin = new DateTime(2026, 3, 31) });
+            Assert.Equal("2026 3: 1 01/03-15/03, 2 16/03-31/03", leida.Anio + " " + leida.Clave.Id + ": " + string.Join(", ", leida.AsignacionPolizaDetalles.Select(l => l.NumeroPoliza + " " + l.FechaInicio.ToString("dd/MM") + "-" + l.FechaFin.ToString("dd/MM"))));
+            aplicacion.Ejecutar(SiguienteMesPorAsignar);
+            Assert.Equal("4", (string)aplicacion.Dato("respuesta"));
+            var primera = leida.AsignacionPolizaDetalles[0];
+            leida = GuardarAsignacion(leida.Id, new AsignacionPolizaDetalle { Id = primera.Id, NumeroPoliza = 5, FechaInicio = primera.FechaInicio, FechaFin = new DateTime(2026, 3, 31) });
+            Assert.Equal("5 01/03-31/03", string.Join(", ", leida.AsignacionPolizaDetalles.Select(l => l.NumeroPoliza + " " + l.FechaInicio.ToString("dd/MM") + "-" + l.FechaFin.ToString("dd/MM"))));
+        }
     }
 }

@@ -10778,3 +10778,9 @@ GO
 CREATE TABLE [dbo].[tblConceptosGastosNumerosCatalogos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
     [nombre] [varchar](250) NULL)
 GO
+-- (q39) payables' entry numbers assigned per month (AsignacionPoliza and its lines; choice)
+CREATE TABLE [dbo].[tblAsignacionesPolizas] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [anio] [int] NOT NULL DEFAULT 0, [idMes] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPolizasDetalle] ([id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idAsignacionPoliza] [int] NULL,
+    [numeroPoliza] [int] NOT NULL DEFAULT 0, [fechaInicio] [datetime] NULL, [fechaFin] [datetime] NULL)
+GO
