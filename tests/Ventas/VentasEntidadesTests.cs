@@ -240,5 +240,56 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 .Select(m => m.Mes + " " + (int)m.ImporteMeta + " " + (int)m.PorcentajeMinimo + " " + (int)m.ImporteBono + " " + (int)m.ImporteBonoExtra).ToArray());
             Assert.Equal(2026, Listar<BonoAnualPorcentaje>().Single().Clave);
         }
+
+        static void GuardarPresupuestosVendedores()
+        {
+            var d = AppDomain.CurrentDomain;
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.GuardarActualizarAsignacionPresupuestoVendedor((string)d.GetData("json")));
+        }
+
+        static void GuardarPresupuestosConDAO()
+        {
+            // Behind ServiciosAsignacionPresupuestoVendedor.SaveSL's licence check: the parents the action set, then its DAO's Save.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var asignacion = (AsignacionPresupuestoVendedor)JsonManager.ConvertJsonToObject(typeof(AsignacionPresupuestoVendedor), (string)AppDomain.CurrentDomain.GetData("json"));
+                foreach (var d in asignacion.AsignacionPresupuestoDetalles)
+                    d.AsignacionPresupuesto = asignacion;
+                ((SuperADMINISTRADOR.Core.DataInterfaces.IAsignacionPresupuestoVendedorDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("AsignacionPresupuestoVendedorDAO")).Save(asignacion);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        static void PresupuestosDeMarzo()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.BuscarPresupuestoVendedorAsignado(2026, 3, 1));
+        }
+
+        static void SiguienteMesDePresupuestos()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.ObtenerUltimoMesAsignacionPresupuestoVendedor(2026));
+        }
+
+        [Fact]
+        public void PresupuestosDeVendedoresDelMesSeGuardanTrasLaLicenciaYSeLeenConElSiguienteMes()
+        {
+            // q39: 015 AsignacionPresupuestoVendedor: its save (plain JSON; SaveSL checks the licence first), its read of the month and the
+            // next month to assign.
+            Ejecutar("insert into tblMeses (clave, nombre) values (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (2, 'VENDEDOR UNO', 'v1', 1)");
+            var asignacion = new AsignacionPresupuestoVendedor { Empresa = new EmpresaDTO { Id = 1 }, Anio = 2026, Clave = new Mes { Id = 3 }, AsignacionPresupuestoDetalles = new List<AsignacionPresupuestoVendedorDetalle> {
+                new AsignacionPresupuestoVendedorDetalle { Vendedor = new UsuarioDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Presupuesto = 50000 },
+                new AsignacionPresupuestoVendedorDetalle { Vendedor = new UsuarioDTO { Id = 2 }, Sucursal = new SucursalDTO { Id = 1 }, Presupuesto = 35000 } } };
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(asignacion));
+            var rechazo = Assert.ThrowsAny<Exception>(() => aplicacion.Ejecutar(GuardarPresupuestosVendedores));
+            Assert.Contains("no cuenta con una clave de acceso", rechazo.Message);
+            aplicacion.Ejecutar(GuardarPresupuestosConDAO);
+            aplicacion.Ejecutar(PresupuestosDeMarzo);
+            var leida = (AsignacionPresupuestoVendedor)JsonManager.ConvertJsonToObject(typeof(AsignacionPresupuestoVendedor), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("2026 MARZO: ADMIN 50000, VENDEDOR UNO 35000", leida.Anio + " " + leida.Clave.Nombre + ": " + string.Join(", ", leida.AsignacionPresupuestoDetalles.Select(d => d.Vendedor.Nombre + " " + (int)d.Presupuesto)));
+            aplicacion.Ejecutar(SiguienteMesDePresupuestos);
+            Assert.Equal("4", (string)aplicacion.Dato("respuesta"));
+        }
     }
 }

@@ -10784,3 +10784,10 @@ GO
 CREATE TABLE [dbo].[tblAsignacionesPolizasDetalle] ([id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idAsignacionPoliza] [int] NULL,
     [numeroPoliza] [int] NOT NULL DEFAULT 0, [fechaInicio] [datetime] NULL, [fechaFin] [datetime] NULL)
 GO
+-- (q39) salespeople's monthly sales budgets (AsignacionPresupuestoVendedor and its detail; choice)
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosVendedores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idEmpresa] [int] NULL,
+    [anio] [int] NOT NULL DEFAULT 0, [idMes] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosVendedoresDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idAsignacionPresupuesto] [int] NULL,
+    [idVendedor] [int] NULL, [idSucursal] [int] NULL, [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
