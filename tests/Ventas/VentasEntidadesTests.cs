@@ -291,5 +291,23 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             aplicacion.Ejecutar(SiguienteMesDePresupuestos);
             Assert.Equal("4", (string)aplicacion.Dato("respuesta"));
         }
+
+        [Fact]
+        public void CatalogosSATDeLaDireccionSeListanEnLasBusquedasDelPopupConSusFiltros()
+        {
+            // q39: 015 ctrlDireccionSAT's F2 searches, each with the filter the popup sends. The SAT's catalogues are loaded, not saved by a screen: rows by SQL.
+            Ejecutar("insert into tblPaisesSAT (clave, nombre) values (1, 'MEXICO')");
+            Ejecutar("insert into tblEstadosSAT (clave, claveEstado, clavePais, nombre) values (2, 'BCN', 'MEX', 'BAJA CALIFORNIA'), (3, 'TX', 'USA', 'TEXAS')");
+            Ejecutar("insert into tblMunicipiosSAT (clave, claveEstado, nombre) values (1, 'BCN', 'ENSENADA'), (1, 'SON', 'ACONCHI')");
+            Ejecutar("insert into tblLocalidadesSAT (clave, claveEstado, nombre) values (5, 'BCN', 'ENSENADA'), (5, 'SON', 'HERMOSILLO')");
+            Ejecutar("insert into tblColoniasSAT (clave, codigoPostal, nombre) values (1, 22800, 'ZONA CENTRO'), (2, 83000, 'CENTRO NORTE')");
+            Ejecutar("insert into tblCodigosPostalesSAT (codigoPostal, claveEstado, claveMunicipio, claveLocalidad) values ('22800', 'BCN', '001', '05')");
+            Assert.Equal("1 MEXICO", string.Join(",", Listar<PaisSAT>().Select(x => x.Clave + " " + x.Nombre)));
+            Assert.Equal("BCN BAJA CALIFORNIA", string.Join(",", Listar<EstadoSAT>("ClaveEstado", " where obj.ClavePais =  'MEX'").Select(x => x.ClaveEstado + " " + x.Nombre)));
+            Assert.Equal("1 ENSENADA", string.Join(",", Listar<MunicipioSAT>("Clave", " where obj.ClaveEstado = 'BCN'").Select(x => x.Clave + " " + x.Nombre)));
+            Assert.Equal("5 ENSENADA", string.Join(",", Listar<LocalidadSAT>("Clave", " where obj.ClaveEstado =  'BCN'").Select(x => x.Clave + " " + x.Nombre)));
+            Assert.Equal("ZONA CENTRO", string.Join(",", Listar<ColoniaSAT>("Clave", " where obj.CodigoPostal =  22800").Select(x => x.Nombre)));
+            Assert.Equal("22800 BCN 001 05", string.Join(",", Listar<CodigoPostalSAT>().Select(x => x.CodigoPostal + " " + x.ClaveEstado + " " + x.ClaveMunicipio + " " + x.ClaveLocalidad)));
+        }
     }
 }

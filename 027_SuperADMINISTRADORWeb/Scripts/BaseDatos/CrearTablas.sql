@@ -10791,3 +10791,21 @@ GO
 CREATE TABLE [dbo].[tblAsignacionesPresupuestosVendedoresDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idAsignacionPresupuesto] [int] NULL,
     [idVendedor] [int] NULL, [idSucursal] [int] NULL, [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0)
 GO
+-- (q39) the SAT's address catalogues of the SAT address popup's F2 (PaisSAT, EstadoSAT: choice; tblMunicipiosSAT, tblLocalidadesSAT,
+-- tblColoniasSAT: named by the code's SQL; CodigoPostalSAT on main's tblCodigosPostalesSAT + its key and name)
+CREATE TABLE [dbo].[tblPaisesSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblEstadosSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [claveEstado] [varchar](3) NULL,
+    [clavePais] [varchar](3) NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblMunicipiosSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [claveEstado] [varchar](3) NULL,
+    [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblLocalidadesSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [claveEstado] [varchar](3) NULL,
+    [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblColoniasSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [codigoPostal] [int] NULL,
+    [nombre] [varchar](250) NULL)
+GO
+ALTER TABLE [dbo].[tblCodigosPostalesSAT] ADD [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL
+GO

@@ -181,6 +181,8 @@ namespace SuperADMINISTRADOR.Web.Models
         {
             // The client's filters name the entity obj and may end in their own order (" Order by obj.Clave asc").
             filtro = System.Text.RegularExpressions.Regex.Replace(filtro ?? "", @"\bobj\.", "entidad.");
+            // The SAT address popup's filters begin with their own " where " (" where obj.ClaveEstado = '02'").
+            filtro = System.Text.RegularExpressions.Regex.Replace(filtro, @"^\s*where\s+", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             int ordenFiltro = filtro.IndexOf(" order by ", StringComparison.OrdinalIgnoreCase);
             var condiciones = new List<string> { ordenFiltro < 0 ? filtro : filtro.Substring(0, ordenFiltro) };
             if (!string.IsNullOrEmpty(query) && fields != null && fields.Length > 0)
