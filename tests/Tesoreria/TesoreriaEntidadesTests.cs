@@ -64,5 +64,16 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Ejecutar("insert into tblPolizasModulos (clave, nombre) values (1, 'VENTAS')");
             Assert.Equal(new[] { "1 VENTAS", "2 CUENTAS POR COBRAR" }, Listar<PolizaModulo>().Select(m => m.Clave + " " + m.Nombre).ToArray());
         }
+
+        [Fact]
+        public void PolizasAGenerarDeLosTiposDePagoSeGuardanConSuTipoYLaSiguienteYSeListan()
+        {
+            // q39: 015 TiposPagos' "pólizas a generar" catalogue (ctrlCatalogoGenerico of PolizaGenerarCatalogo), on the entry templates' table.
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('D', 'DIARIO')");
+            var lista = GuardarYListar<PolizaGenerarCatalogo>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"VENTAS\",\"Modulo\":{\"Id\":1},\"TipoPoliza\":{\"Id\":1},\"NumeroPoliza\":5,\"ConceptoGeneral\":\"VENTAS DEL DIA\",\"FiltroTipoComprobante\":\"30,33\"},"
+                + "{\"Id\":0,\"Clave\":2,\"Nombre\":\"COSTOS\",\"Modulo\":{\"Id\":1},\"PolizaSiguiente\":{\"Id\":1},\"Transito\":true}]");
+            Assert.Equal(new[] { "1 VENTAS 1 D 5 VENTAS DEL DIA 30,33 -", "2 COSTOS 1 - 0  True VENTAS" }, lista.Select(p => p.Clave + " " + p.Nombre + " " + p.Modulo.Id + " "
+                + (p.TipoPoliza == null ? "-" : p.TipoPoliza.Clave) + " " + p.NumeroPoliza + " " + p.ConceptoGeneral + " " + (p.Clave == 1 ? p.FiltroTipoComprobante : p.Transito.ToString()) + " " + (p.PolizaSiguiente == null ? "-" : p.PolizaSiguiente.Nombre)).ToArray());
+        }
     }
 }
