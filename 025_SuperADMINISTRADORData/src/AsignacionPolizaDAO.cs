@@ -40,7 +40,8 @@ namespace SuperADMINISTRADOR.Data
         public int ObtenerUltimoMesPoliza(int anio)
         {
             int tipoPoliza = 0;
-            List<int> Clave = base.FindObjectsByQuery("select MAX(Clave.Id) from AsignacionPoliza ap where ap.Anio = " + anio).Cast<int>().ToList();
+            // A year with no month yet gives MAX null: month 0, so the first to assign is 1.
+            List<int> Clave = base.FindObjectsByQuery("select MAX(Clave.Id) from AsignacionPoliza ap where ap.Anio = " + anio).Cast<int?>().Select(m => m ?? 0).ToList();
 
             if(Clave[0] <= 12)
             {

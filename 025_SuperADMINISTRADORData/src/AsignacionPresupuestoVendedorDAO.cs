@@ -42,7 +42,8 @@ namespace SuperADMINISTRADOR.Data
             int mesAsignacionPresupuestoVendedor = 0;
 
             AsignacionPresupuestoVendedor obtenerProveedorPrecio = new AsignacionPresupuestoVendedor();
-            List<int> listAsignacionPresupuestoVendedor = ((IEnumerable)FindObjectsByQuery("select MAX(ap.Clave.Id) from AsignacionPresupuestoVendedor ap where ap.Anio = " + anio, 1)).Cast<int>().ToList<int>();
+            // A year with no month yet gives MAX null: month 0, so the first to assign is 1.
+            List<int> listAsignacionPresupuestoVendedor = ((IEnumerable)FindObjectsByQuery("select MAX(ap.Clave.Id) from AsignacionPresupuestoVendedor ap where ap.Anio = " + anio, 1)).Cast<int?>().Select(m => m ?? 0).ToList<int>();
             if (listAsignacionPresupuestoVendedor[0] <= 12)
             {
                 mesAsignacionPresupuestoVendedor = listAsignacionPresupuestoVendedor[0];

@@ -163,6 +163,8 @@ namespace SuperADMINISTRADOR.Tests.Compras
             // q39: 015 AsignacionPoliza (payables): save two lines of March, read them back, the next month to assign; then save again with
             // the first line changed and the second left out.
             Ejecutar("insert into tblMeses (clave, nombre) values (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO')");
+            aplicacion.Ejecutar(SiguienteMesPorAsignar); // "Nuevo" in a year with no month yet
+            Assert.Equal("1", (string)aplicacion.Dato("respuesta"));
             var leida = GuardarAsignacion(0, new AsignacionPolizaDetalle { NumeroPoliza = 1, FechaInicio = new DateTime(2026, 3, 1), FechaFin = new DateTime(2026, 3, 15) },
                 new AsignacionPolizaDetalle { NumeroPoliza = 2, FechaInicio = new DateTime(2026, 3, 16), FechaFin = new DateTime(2026, 3, 31) });
             Assert.Equal("2026 3: 1 01/03-15/03, 2 16/03-31/03", leida.Anio + " " + leida.Clave.Id + ": " + string.Join(", ", leida.AsignacionPolizaDetalles.Select(l => l.NumeroPoliza + " " + l.FechaInicio.ToString("dd/MM") + "-" + l.FechaFin.ToString("dd/MM"))));

@@ -281,6 +281,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             var asignacion = new AsignacionPresupuestoVendedor { Empresa = new EmpresaDTO { Id = 1 }, Anio = 2026, Clave = new Mes { Id = 3 }, AsignacionPresupuestoDetalles = new List<AsignacionPresupuestoVendedorDetalle> {
                 new AsignacionPresupuestoVendedorDetalle { Vendedor = new UsuarioDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Presupuesto = 50000 },
                 new AsignacionPresupuestoVendedorDetalle { Vendedor = new UsuarioDTO { Id = 2 }, Sucursal = new SucursalDTO { Id = 1 }, Presupuesto = 35000 } } };
+            aplicacion.Ejecutar(SiguienteMesDePresupuestos); // a year with no month yet
+            Assert.Equal("1", (string)aplicacion.Dato("respuesta"));
             aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(asignacion));
             var rechazo = Assert.ThrowsAny<Exception>(() => aplicacion.Ejecutar(GuardarPresupuestosVendedores));
             Assert.Contains("no cuenta con una clave de acceso", rechazo.Message);
