@@ -166,5 +166,150 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 + "{\"Id\":0,\"Clave\":1,\"DiasVencido\":7,\"PorcentajeAPagar\":100,\"PorcentajeMinimoUtilidad\":10,\"Observaciones\":\"A TIEMPO\"}]");
             Assert.Equal(new[] { "1 7 100 A TIEMPO", "2 30 50 TARDE" }, lista.Select(c => c.Clave + " " + c.DiasVencido + " " + (int)c.PorcentajeAPagar + " " + c.Observaciones).ToArray());
         }
+
+        static void GuardarBonoConDAO()
+        {
+            // Behind ServiciosBonoAnual.SaveSL's licence check: the parents it sets on the months and goals, then its DAO's Save.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var bono = (BonoAnual)JsonManager.ConvertJsonToObject(typeof(BonoAnual), (string)AppDomain.CurrentDomain.GetData("json"));
+                bono.Clave = Convert.ToInt32(bono.Nombre);
+                foreach (var mes in bono.Detalle)
+                {
+                    mes.BonoAnual = bono;
+                    int orden = 1;
+                    foreach (var meta in mes.Detalle) { meta.BonoMensual = mes; meta.Orden = orden++; }
+                }
+                ((SuperADMINISTRADOR.Core.DataInterfaces.IBonoAnualDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("BonoAnualDAO")).Save(bono);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        static void PrimerBonoDeLaSucursal()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.BuscarEntidadPorCriterio2(1, "", "BonoAnual", 0, "Clave", "Empresa.Id=1|Sucursal.Id=1", 0, 0, 0));
+        }
+
+        [Fact]
+        public void BonosDeVentasDelAnioSeGuardanTrasLaLicenciaConSusMesesYMetasYSeLeen()
+        {
+            // q39: 015 BonosVentas: config/GrabarEntidad (SaveSL checks the licence first), then its read filtered by company and branch.
+            var bono = new BonoAnual { Nombre = "2026", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Detalle = new List<BonoMensual> {
+                new BonoMensual { Clave = 1, Detalle = new List<BonoMensualDetalle> { new BonoMensualDetalle { MetaInicial = 0, MetaFinal = 1000, Bono = 50 }, new BonoMensualDetalle { MetaInicial = 1000, MetaFinal = 5000, Bono = 300 } } },
+                new BonoMensual { Clave = 2, Detalle = new List<BonoMensualDetalle> { new BonoMensualDetalle { MetaFinal = 2000, Bono = 80 } } } } };
+            string r = Grabar(bono);
+            Assert.StartsWith("false|", r);
+            Assert.Contains("no cuenta con una clave de acceso", r);
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(bono));
+            aplicacion.Ejecutar(GuardarBonoConDAO);
+            aplicacion.Ejecutar(PrimerBonoDeLaSucursal);
+            var leido = (BonoAnual)JsonManager.ConvertJsonToObject(typeof(BonoAnual), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("2026: 1 0-1000 50 1000-5000 300; 2 0-2000 80", leido.Clave + ": " + string.Join("; ", leido.Detalle.Select(m => m.Clave + " "
+                + string.Join(" ", m.Detalle.Select(d => (int)d.MetaInicial + "-" + (int)d.MetaFinal + " " + (int)d.Bono)))));
+        }
+
+        static void GuardarBonoPorcentajeConDAO()
+        {
+            // Behind ServiciosBonoAnualPorcentaje.SaveSL's licence check: the months' parent it sets, then its DAO's Save.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var bono = (BonoAnualPorcentaje)JsonManager.ConvertJsonToObject(typeof(BonoAnualPorcentaje), (string)AppDomain.CurrentDomain.GetData("json"));
+                foreach (var mes in bono.Detalle)
+                    mes.BonoAnualPorcentaje = bono;
+                ((SuperADMINISTRADOR.Core.DataInterfaces.IBonoAnualPorcentajeDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("BonoAnualPorcentajeDAO")).Save(bono);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        [Fact]
+        public void BonosPorPorcentajeDeVentasSeGuardanTrasLaLicenciaYSusMesesSeListanEnLaBusquedaDeLaImpresion()
+        {
+            // q39: 015 BonosVentasPorcentaje: config/GrabarEntidad (its service, written here, checks the licence first as ServiciosBonoAnual
+            // does); then the print's F2 of the months (BonosVentasPorcentajeImpresion, AsignarF2 of BonoMensualPorcentaje).
+            var bono = new BonoAnualPorcentaje { Clave = 2026, Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Detalle = new List<BonoMensualPorcentaje> {
+                new BonoMensualPorcentaje { Mes = 2, ImporteMeta = 20000, PorcentajeMinimo = 90, ImporteBono = 700 },
+                new BonoMensualPorcentaje { Mes = 1, ImporteMeta = 10000, PorcentajeMinimo = 80, ImporteBono = 500, ImporteBonoExtra = 100 } } };
+            string r = Grabar(bono);
+            Assert.StartsWith("false|", r);
+            Assert.Contains("no cuenta con una clave de acceso", r);
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(bono));
+            aplicacion.Ejecutar(GuardarBonoPorcentajeConDAO);
+            Assert.Equal(new[] { "1 10000 80 500 100", "2 20000 90 700 0" }, Listar<BonoMensualPorcentaje>("Mes")
+                .Select(m => m.Mes + " " + (int)m.ImporteMeta + " " + (int)m.PorcentajeMinimo + " " + (int)m.ImporteBono + " " + (int)m.ImporteBonoExtra).ToArray());
+            Assert.Equal(2026, Listar<BonoAnualPorcentaje>().Single().Clave);
+        }
+
+        static void GuardarPresupuestosVendedores()
+        {
+            var d = AppDomain.CurrentDomain;
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.GuardarActualizarAsignacionPresupuestoVendedor((string)d.GetData("json")));
+        }
+
+        static void GuardarPresupuestosConDAO()
+        {
+            // Behind ServiciosAsignacionPresupuestoVendedor.SaveSL's licence check: the parents the action set, then its DAO's Save.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var asignacion = (AsignacionPresupuestoVendedor)JsonManager.ConvertJsonToObject(typeof(AsignacionPresupuestoVendedor), (string)AppDomain.CurrentDomain.GetData("json"));
+                foreach (var d in asignacion.AsignacionPresupuestoDetalles)
+                    d.AsignacionPresupuesto = asignacion;
+                ((SuperADMINISTRADOR.Core.DataInterfaces.IAsignacionPresupuestoVendedorDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("AsignacionPresupuestoVendedorDAO")).Save(asignacion);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        static void PresupuestosDeMarzo()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.BuscarPresupuestoVendedorAsignado(2026, 3, 1));
+        }
+
+        static void SiguienteMesDePresupuestos()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.ObtenerUltimoMesAsignacionPresupuestoVendedor(2026));
+        }
+
+        [Fact]
+        public void PresupuestosDeVendedoresDelMesSeGuardanTrasLaLicenciaYSeLeenConElSiguienteMes()
+        {
+            // q39: 015 AsignacionPresupuestoVendedor: its save (plain JSON; SaveSL checks the licence first), its read of the month and the
+            // next month to assign.
+            Ejecutar("insert into tblMeses (clave, nombre) values (1, 'ENERO'), (2, 'FEBRERO'), (3, 'MARZO')");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idPerfil) values (2, 'VENDEDOR UNO', 'v1', 1)");
+            var asignacion = new AsignacionPresupuestoVendedor { Empresa = new EmpresaDTO { Id = 1 }, Anio = 2026, Clave = new Mes { Id = 3 }, AsignacionPresupuestoDetalles = new List<AsignacionPresupuestoVendedorDetalle> {
+                new AsignacionPresupuestoVendedorDetalle { Vendedor = new UsuarioDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Presupuesto = 50000 },
+                new AsignacionPresupuestoVendedorDetalle { Vendedor = new UsuarioDTO { Id = 2 }, Sucursal = new SucursalDTO { Id = 1 }, Presupuesto = 35000 } } };
+            aplicacion.Ejecutar(SiguienteMesDePresupuestos); // a year with no month yet
+            Assert.Equal("1", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(asignacion));
+            var rechazo = Assert.ThrowsAny<Exception>(() => aplicacion.Ejecutar(GuardarPresupuestosVendedores));
+            Assert.Contains("no cuenta con una clave de acceso", rechazo.Message);
+            aplicacion.Ejecutar(GuardarPresupuestosConDAO);
+            aplicacion.Ejecutar(PresupuestosDeMarzo);
+            var leida = (AsignacionPresupuestoVendedor)JsonManager.ConvertJsonToObject(typeof(AsignacionPresupuestoVendedor), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("2026 MARZO: ADMIN 50000, VENDEDOR UNO 35000", leida.Anio + " " + leida.Clave.Nombre + ": " + string.Join(", ", leida.AsignacionPresupuestoDetalles.Select(d => d.Vendedor.Nombre + " " + (int)d.Presupuesto)));
+            aplicacion.Ejecutar(SiguienteMesDePresupuestos);
+            Assert.Equal("4", (string)aplicacion.Dato("respuesta"));
+        }
+
+        [Fact]
+        public void CatalogosSATDeLaDireccionSeListanEnLasBusquedasDelPopupConSusFiltros()
+        {
+            // q39: 015 ctrlDireccionSAT's F2 searches, each with the filter the popup sends. The SAT's catalogues are loaded, not saved by a screen: rows by SQL.
+            Ejecutar("insert into tblPaisesSAT (clave, nombre) values (1, 'MEXICO')");
+            Ejecutar("insert into tblEstadosSAT (clave, claveEstado, clavePais, nombre) values (2, 'BCN', 'MEX', 'BAJA CALIFORNIA'), (3, 'TX', 'USA', 'TEXAS')");
+            Ejecutar("insert into tblMunicipiosSAT (clave, claveEstado, nombre) values (1, 'BCN', 'ENSENADA'), (1, 'SON', 'ACONCHI')");
+            Ejecutar("insert into tblLocalidadesSAT (clave, claveEstado, nombre) values (5, 'BCN', 'ENSENADA'), (5, 'SON', 'HERMOSILLO')");
+            Ejecutar("insert into tblColoniasSAT (clave, codigoPostal, nombre) values (1, 22800, 'ZONA CENTRO'), (2, 83000, 'CENTRO NORTE')");
+            Ejecutar("insert into tblCodigosPostalesSAT (codigoPostal, claveEstado, claveMunicipio, claveLocalidad) values ('22800', 'BCN', '001', '05')");
+            Assert.Equal("1 MEXICO", string.Join(",", Listar<PaisSAT>().Select(x => x.Clave + " " + x.Nombre)));
+            Assert.Equal("BCN BAJA CALIFORNIA", string.Join(",", Listar<EstadoSAT>("ClaveEstado", " where obj.ClavePais =  'MEX'").Select(x => x.ClaveEstado + " " + x.Nombre)));
+            Assert.Equal("1 ENSENADA", string.Join(",", Listar<MunicipioSAT>("Clave", " where obj.ClaveEstado = 'BCN'").Select(x => x.Clave + " " + x.Nombre)));
+            Assert.Equal("5 ENSENADA", string.Join(",", Listar<LocalidadSAT>("Clave", " where obj.ClaveEstado =  'BCN'").Select(x => x.Clave + " " + x.Nombre)));
+            Assert.Equal("ZONA CENTRO", string.Join(",", Listar<ColoniaSAT>("Clave", " where obj.CodigoPostal =  22800").Select(x => x.Nombre)));
+            Assert.Equal("22800 BCN 001 05", string.Join(",", Listar<CodigoPostalSAT>().Select(x => x.CodigoPostal + " " + x.ClaveEstado + " " + x.ClaveMunicipio + " " + x.ClaveLocalidad)));
+        }
     }
 }

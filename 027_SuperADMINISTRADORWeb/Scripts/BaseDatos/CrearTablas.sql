@@ -10768,3 +10768,84 @@ CREATE TABLE [dbo].[tblCotizacionesSNArticulosDetalle] ([id] [int] IDENTITY(1,1)
     [idCotizacionDetalle] [int] NULL, [nombreModulo] [varchar](250) NULL, [idMoneda] [int] NULL, [precio] [decimal](18, 6) NOT NULL DEFAULT 0,
     [seleccionado] [bit] NOT NULL DEFAULT 0)
 GO
+-- q39: more entities reached by the generic catalogues, F2 searches and generic save (PoliticaDescuento: the price policies'
+-- verifier's F2; its tables are #27's, and the columns its class and the list of costs' SQL (pd.clave, pd.limiteSuperior) name are added)
+ALTER TABLE [dbo].[tblPoliticasDescuentos] ADD [precioFijo] [bit] NOT NULL DEFAULT 0, [idUsuario] [int] NULL
+GO
+ALTER TABLE [dbo].[tblPoliticasDescuentosDetalle] ADD [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [limiteSuperior] [decimal](18, 6) NOT NULL DEFAULT 0, [precio] [decimal](18, 6) NOT NULL DEFAULT 0, [porProducto] [bit] NOT NULL DEFAULT 0
+GO
+-- (q39) discounts and commissions (DescuentoListaPrecio) and their percentages per price list (choice: no SQL names them)
+CREATE TABLE [dbo].[tblDescuentosListasPrecios] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL, [alta] [datetime] NULL, [cambio] [datetime] NULL, [baja] [datetime] NULL, [comentarios] [varchar](500) NULL,
+    [codigoUsuario] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblDescuentosListasPreciosPorcentajes] ([idDescuentoListaPrecio] [int] NOT NULL, [renglon] [int] NOT NULL,
+    [porcentajeClientes] [decimal](18, 6) NOT NULL DEFAULT 0, [porcentajeVentas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [porcentajeTrabajos] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
+-- (q39) supply priorities per branch (PrioridaddeSurtido; choice)
+CREATE TABLE [dbo].[tblPrioridadesdeSurtido] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL, [idSucursal] [int] NULL, [prioridad] [int] NOT NULL DEFAULT 0)
+GO
+-- (q39) an article's related articles (RelacionArticulo and its detail; choice)
+CREATE TABLE [dbo].[tblRelacionesArticulos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idEmpresa] [int] NULL, [idSucursal] [int] NULL,
+    [descripcion] [int] NOT NULL DEFAULT 0, [idArticuloGlobal] [bigint] NULL, [relacionarTodos] [bit] NOT NULL DEFAULT 0, [alta] [datetime] NULL,
+    [cambio] [datetime] NULL, [baja] [datetime] NULL, [comentarios] [varchar](500) NULL, [codigoUsuario] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblRelacionesArticulosDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idRelacionArticulo] [int] NULL,
+    [idArticulo] [bigint] NULL)
+GO
+-- (q39) sales bonuses per year, month and goal (BonoAnual, BonoMensual, BonoMensualDetalle; choice)
+CREATE TABLE [dbo].[tblBonosAnuales] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [idEmpresa] [int] NULL, [idSucursal] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblBonosMensuales] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [idBonoAnual] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblBonosMensualesDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idBonoMensual] [int] NULL,
+    [metaInicial] [decimal](18, 6) NOT NULL DEFAULT 0, [metaFinal] [decimal](18, 6) NOT NULL DEFAULT 0, [bono] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [orden] [int] NOT NULL DEFAULT 0)
+GO
+-- (q39) sales bonuses by percentage per year and month (BonoAnualPorcentaje, BonoMensualPorcentaje; choice)
+CREATE TABLE [dbo].[tblBonosAnualesPorcentajes] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
+    [idEmpresa] [int] NULL, [idSucursal] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblBonosMensualesPorcentajes] ([id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idBonoAnualPorcentaje] [int] NULL,
+    [mes] [int] NOT NULL DEFAULT 0, [importeMeta] [decimal](18, 6) NOT NULL DEFAULT 0, [porcentajeMinimo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importeBono] [decimal](18, 6) NOT NULL DEFAULT 0, [importeBonoExtra] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
+-- (q39) catalogue numbers of expense concepts and accounts (ConceptoGastoNumeroCatalogo; choice). c_ClaveProdServ maps main's tblc_ClaveProdServ.
+CREATE TABLE [dbo].[tblConceptosGastosNumerosCatalogos] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0,
+    [nombre] [varchar](250) NULL)
+GO
+-- (q39) payables' entry numbers assigned per month (AsignacionPoliza and its lines; choice)
+CREATE TABLE [dbo].[tblAsignacionesPolizas] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [anio] [int] NOT NULL DEFAULT 0, [idMes] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPolizasDetalle] ([id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idAsignacionPoliza] [int] NULL,
+    [numeroPoliza] [int] NOT NULL DEFAULT 0, [fechaInicio] [datetime] NULL, [fechaFin] [datetime] NULL)
+GO
+-- (q39) salespeople's monthly sales budgets (AsignacionPresupuestoVendedor and its detail; choice)
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosVendedores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idEmpresa] [int] NULL,
+    [anio] [int] NOT NULL DEFAULT 0, [idMes] [int] NULL)
+GO
+CREATE TABLE [dbo].[tblAsignacionesPresupuestosVendedoresDetalle] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idAsignacionPresupuesto] [int] NULL,
+    [idVendedor] [int] NULL, [idSucursal] [int] NULL, [presupuesto] [decimal](18, 6) NOT NULL DEFAULT 0)
+GO
+-- (q39) the SAT's address catalogues of the SAT address popup's F2 (PaisSAT, EstadoSAT: choice; tblMunicipiosSAT, tblLocalidadesSAT,
+-- tblColoniasSAT: named by the code's SQL; CodigoPostalSAT on main's tblCodigosPostalesSAT + its key and name)
+CREATE TABLE [dbo].[tblPaisesSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblEstadosSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [claveEstado] [varchar](3) NULL,
+    [clavePais] [varchar](3) NULL, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblMunicipiosSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [claveEstado] [varchar](3) NULL,
+    [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblLocalidadesSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [claveEstado] [varchar](3) NULL,
+    [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblColoniasSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [codigoPostal] [int] NULL,
+    [nombre] [varchar](250) NULL)
+GO
+ALTER TABLE [dbo].[tblCodigosPostalesSAT] ADD [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL
+GO
