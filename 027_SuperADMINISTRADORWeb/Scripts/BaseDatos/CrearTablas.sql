@@ -10728,3 +10728,8 @@ CREATE TABLE [dbo].[tblArticulosPorcentajeVentaReOrdenPeriodo] (
     [porcentajePeriodo11] [decimal](18, 6) NOT NULL DEFAULT 0,
     [porcentajePeriodo12] [decimal](18, 6) NOT NULL DEFAULT 0)
 GO
+-- (q37) the sales documents' credit-note subtotal and its mark, which the annual purchases' print (Compras/GuardarParametrosComprasAnualesVendedor) sets first
+ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [subtotalNotaCredito] [decimal](18, 6) NOT NULL DEFAULT 0, [actualizado] [bit] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] ADD [actualizado] [bit] NOT NULL DEFAULT 0
+GO

@@ -358,7 +358,9 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         Session.Add("ImpresionListObject", _ServicioMantenimientoCosto.ObtenerListasDeCostosPorProveedor(hql, ExtraParams.ToString(), ListasCostos, "false"));
                         break;
                     case 2:
-                        
+                        // The articles without a cost list, as the Excel below lists them; by name or key (the screen's orders
+                        // name the cost lists' tables, which that query does not join).
+                        Session.Add("ImpresionListObject", _ServicioMantenimientoCosto.ObtenerListasDeArticulosSinLP(hql, ExtraParams.ToString().Contains("a.Nombre") ? "a.Nombre" : "a.Clave", ListasCostos, ""));
                         break;
                    
                 }

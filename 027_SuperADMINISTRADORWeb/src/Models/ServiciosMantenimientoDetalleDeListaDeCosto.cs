@@ -1492,13 +1492,13 @@ case
             if (string.IsNullOrEmpty(where))
             {
                 where = " where a.baja is null and  " +
-        " (select isnull(sum(ml.id),0) from tblMantenimientoDetalleDeListaDeCosto as ml inner join tblListaDePrecios as lp on lp.id = ml.idListaDePrecio where idArticulo = a.id " + (string.IsNullOrEmpty(clavesListas) ? "" : " and lp.clave = " + clavesListas) + ") = 0 ";
+        " (select isnull(sum(ml.id),0) from tblMantenimientoDetalleDeListaDeCosto as ml left join tblListaDePrecios as lp on lp.id = ml.idListaDePrecio where idArticulo = a.id " + (string.IsNullOrEmpty(clavesListas) ? "" : " and lp.clave = " + clavesListas) + ") = 0 ";
             }
             else
             {
                 where = where + " " +
         " and a.baja is null and " +
-        " (select isnull(sum(ml.id),0) from tblMantenimientoDetalleDeListaDeCosto as ml inner join tblListaDePrecios as lp on lp.id = ml.idListaDePrecio where ml.idArticulo = a.id " + (string.IsNullOrEmpty(clavesListas) ? "" : " and lp.clave = " + clavesListas) + ") = 0 ";
+        " (select isnull(sum(ml.id),0) from tblMantenimientoDetalleDeListaDeCosto as ml left join tblListaDePrecios as lp on lp.id = ml.idListaDePrecio where ml.idArticulo = a.id " + (string.IsNullOrEmpty(clavesListas) ? "" : " and lp.clave = " + clavesListas) + ") = 0 ";
             }
 
             query = string.Format(@"select a.Clave,a.Nombre,um.nombre  
@@ -1520,7 +1520,7 @@ case
  left join tblProveedores as p on p.id = a.proveedorAsignado"
     );
 
-            query = query + " order by " + orderby;
+            query = query + where + " order by " + orderby;
             dt = asbEnt.ObtenerDataTable(localtransac, query);
 
             if (dt.Rows.Count > 0)
