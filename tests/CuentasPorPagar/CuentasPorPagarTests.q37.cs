@@ -133,5 +133,43 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 Assert.True(impreso.Contains(dato), impreso);
             Assert.DoesNotContain("TORNILLO", impreso);
         }
+
+        static void ImprimirUtilidadFacturasPagadas()
+        {
+            // The screen's values: March 2024, no filter (" and 1=1 "), not by branch, not in detail, at the inventory's cost.
+            Imprimir<ComprasController>(c => c.ReporteUtilidadFacturasPagadas("20240301", "20240331", " and 1=1 ", "DEL 01/03/2024 AL 31/03/2024",
+                "UTILIDAD DE FACTURAS PAGADAS", false, false, "", "", false));
+        }
+
+        [Fact]
+        public void UtilidadDeFacturasPagadasImprimeLaPagadaDelTodoConSuCosto()
+        {
+            // Receivables' rows (the sales invoice and its stock exit, the customer's charges and payments) by SQL: they are
+            // other modules' saves. Invoice A1 (2 pieces, subtotal 100, total 116) paid in full; A2 (116) paid 50.
+            Ejecutar("insert into tblClientes (clave, nombre) values (1, 'CLIENTE UNO SA')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'FACTURA')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (101, 'PAGO')");
+            foreach (int folio in new[] { 1, 2 })
+            {
+                Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, fechaEmision, totalComprobante, totalSubtotalSinFormula, utilidad) values (1, 1, 1, 'A', " + folio + ", '20240305', 116, 100, 40)");
+                Ejecutar("insert into tblDocumentosVentasEmitidosDetalle (idDocumentoVentaEmitido, idArticulo, codigoBarra, descripcion, cantidad1, precioBase, subtotal, costoVenta) values (" + folio + ", 1, 'T1', 'TORNILLO', 2, 50, 100, 60)");
+                Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, " + folio + ", '20240305')");
+                Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idConceptoCargoAbonoCXC, cargoAbono, docuSerie, docuNumero, importeCargo, importeAbono, idVenta) values (" + folio + ", 1, 1, 'C', 'A', " + folio + ", 116, 0, " + folio + ")");
+            }
+            foreach (int folio in new[] { 1, 2 })
+            {
+                Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, " + (folio + 2) + ", '20240320')");
+                Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idConceptoCargoAbonoCXC, cargoAbono, docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, idVenta) values (" + (folio + 2) + ", 1, 2, 'A', 'P', " + folio + ", 'A', " + folio + ", 0, " + (folio == 1 ? 116 : 50) + ", " + folio + ")");
+            }
+            // The screws' exit for A1 at a cost of 30 each.
+            Ejecutar("insert into tblMovimientosInventarios (idEmpresa, idSucursal, fecha) values (1, 1, '20240305')");
+            Ejecutar("insert into tblMovimientosInventariosDetalle (idMovimiento, idArticuloServicio, idComprobanteVentaDetalle) values (1, 1, 1)");
+            Ejecutar("insert into tblArticuloCosteo (idEmpresa, idSucursal, idCuentaInventario, idArticuloServicio, idMovimientoInventarioDetalle, cantidadCargo, cantidadAbono, costo, costoFinal, fecha) values (1, 1, 1, 1, 1, 0, 2, 30, 30, '20240305')");
+
+            string impreso = Respuesta(ImprimirUtilidadFacturasPagadas);
+            foreach (string dato in new[] { "UTILIDAD DE FACTURAS PAGADAS DEL 01/03/2024", "CLIENTE UNO SA", "A1", "20/03/2024", "15", "100.00", "60.00", "40.00" })
+                Assert.True(impreso.Contains(dato), impreso);
+            Assert.DoesNotContain("A2", impreso);
+        }
     }
 }
