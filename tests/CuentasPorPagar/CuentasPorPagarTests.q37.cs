@@ -171,5 +171,27 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
                 Assert.True(impreso.Contains(dato), impreso);
             Assert.DoesNotContain("A2", impreso);
         }
+
+        static void ImprimirComparativoAnual()
+        {
+            int anio = int.Parse((string)AppDomain.CurrentDomain.GetData("anio"));
+            Imprimir<ComprasController>(c => c.GuardarParametrosComprasAnualesAcumuladas(" doc.mes in (1,2,3,4,5,6,7,8,9,10,11,12)", "COMPRAS ACUMULADAS", anio, anio - 1, (int)AppDomain.CurrentDomain.GetData("ordenado"), "", ""));
+        }
+
+        [Fact]
+        public void ComprasAcumuladasSeComparanConElAnioAnteriorPorMesYPorCategoria()
+        {
+            // The screen always sends its months (all when none is given). The print is in thousands: 220 is 0.22.
+            string[] fecha = DosComprasDelComprador().Split('|');
+            aplicacion.Dato("anio", fecha[0]);
+            aplicacion.Dato("ordenado", 1);
+            string impreso = Respuesta(ImprimirComparativoAnual);
+            foreach (string dato in new[] { "COMPRAS ACUMULADAS DEL " + fecha[0], "0.22" })
+                Assert.True(impreso.Contains(dato), impreso);
+            aplicacion.Dato("ordenado", 2);
+            impreso = Respuesta(ImprimirComparativoAnual);
+            foreach (string dato in new[] { "COMPRAS ACUMULADAS DEL " + fecha[0], "GENERAL", "0.22" })
+                Assert.True(impreso.Contains(dato), impreso);
+        }
     }
 }
