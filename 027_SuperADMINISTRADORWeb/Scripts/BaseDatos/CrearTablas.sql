@@ -10849,3 +10849,8 @@ CREATE TABLE [dbo].[tblColoniasSAT] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY K
 GO
 ALTER TABLE [dbo].[tblCodigosPostalesSAT] ADD [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL
 GO
+-- (q37) the sales documents' credit-note subtotal and its mark, which the annual purchases' print (Compras/GuardarParametrosComprasAnualesVendedor) sets first
+ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [subtotalNotaCredito] [decimal](18, 6) NOT NULL DEFAULT 0, [actualizado] [bit] NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] ADD [actualizado] [bit] NOT NULL DEFAULT 0
+GO
