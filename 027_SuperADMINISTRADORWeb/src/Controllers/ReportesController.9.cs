@@ -43,6 +43,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 ViewData["Error"] = "No hay reporte por mostrar.";
                 return View("~/Views/Reportes/Visualizador.aspx");
             }
+            if (Parametros.Entidad == "RPX")
+            {
+                // The report designers' layouts (Utilerias/GuardarParametroReporteUtilerias, Ventas/GuardarParametroReporteVenta) run their own query as VisualizadorSL runs it.
+                ViewData["ExistenRegistros"] = true;
+                return VisualizadorSL();
+            }
             object lista = Parametros.ListObject ?? Session["ImpresionListObject"];
             Objetos = Session["ImpresionObjetos"] as IList<object>;
 
