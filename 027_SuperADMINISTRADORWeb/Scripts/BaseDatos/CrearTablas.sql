@@ -1744,7 +1744,7 @@ CREATE TABLE [dbo].[tblDocumentosVentasEmitidos] (
     [idEmpresaTraspaso] [int] NULL,
     [idEstadoSolicitudNotaCredito] [int] NOT NULL DEFAULT 0,
     [idFacturaRemisionada] [bigint] NOT NULL DEFAULT 0,
-    [idInformacionRenta] [int] NULL,
+    [idInformacionRenta] [bigint] NULL,
     [idMoneda] [int] NULL,
     [idMotivoCancelacionSat] [int] NULL,
     [idMotivoDevolucion] [int] NULL,
