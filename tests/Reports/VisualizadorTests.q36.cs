@@ -5,7 +5,8 @@
 // - UtilidadGrafica (015 PopupGraficasUtilidad: Inventarios/GuardarParametrosGraficaUtilidad): its rows are costed sales
 //   of concepts 101, 40 and 102 tied to invoice lines, which no sale saved here costs;
 // - ReCosteoProduccionesMes (015 RecosteoMensualContabledelaProduccion: Produccion/CalcularCostosContableyOperacionaldeProduccion):
-//   its rows are the costed productions (concept 66) with the accounting balances of their production accounts.
+//   its rows are the costed productions (concept 66) with the accounting balances of their production accounts; it goes
+//   through the action, on a company database of its own.
 using System.Collections.Generic;
 using System.IO;
 using System.Web;
@@ -64,21 +65,27 @@ namespace SuperADMINISTRADOR.Tests.Reports
             Assert.Contains("1,000.00", textos);
         }
 
+        /// <summary>May 2025: a production (concept 66) of 500 RC1 at 20, whose article books its indirect costs to account
+        /// 5101, which holds 12,000 in the month.</summary>
         [Fact]
         public void ElRecosteoDeProduccionesImprimeCadaProductoYLaDiferenciaConContabilidad()
         {
-            var filas = new List<ProduccionUnitariaRecosteoParaReporte>
+            using (var empresa = new Inventarios.EmpresaInventarios())
             {
-                new ProduccionUnitariaRecosteoParaReporte { EmpresaClaveNombre = "1 - EMPRESA", SucursalClaveNombre = "1 - MATRIZ", ClaveProducto = "C250", NombreProducto = "CONCRETO 250",
-                    Cantidad = 500m, TotalImporte = 10000m, CostoUnitarioDetalle = 20m, AcciondelRecosteo = "SOLO CALCULO", CostoenContabilidad = "12,000.00",
-                    CostoenProduccion = "10,000.00", Diferencia = "2,000.00", CostoUnitario = "4.00" },
-            };
-            string textos = Imprimir(filas, new ParametrosReporteDTO { Titulo = "RECOSTEO DE PRODUCCIONES DEL MES ", TipoReporte = "true", Entidad = "ReCosteoProduccionesMes",
-                Reporte = "RecosteodeProduccionesdelMes", Hql = "", IsTotalesDetalles = "true", NombrePantalla = "", NumeroCeros = "", ExtraParams = "" });
-            Assert.Contains("C250\nCONCRETO 250\n500.00\n10,000.00\n20.00", textos);
-            Assert.Contains("SOLO CALCULO", textos);
-            Assert.Contains("12,000.00", textos);
-            Assert.Contains("2,000.00", textos);
+                empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, utilizaGastosIndirectosContabilizados, cuentaContableProduccion, codigoArticuloParaGastosIndirectos) values ('RC1', 'CONCRETO 250', 1, 1, 1, 1, 1, '5101', 'GI1')",
+                                 "insert into tblConceptoEntradaSalida (clave, nombre) values (66, 'PRODUCCION')",
+                                 "insert into tblMovimientosInventariosDetalle (idConceptoEntradaSalida, idCuentaInventario, idArticuloServicio, fecha) select c.id, 1, a.id, '20250510' from tblConceptoEntradaSalida c, tblArticulos a where c.clave = 66 and a.clave = 'RC1'",
+                                 "insert into tblArticuloCosteo (idMovimientoInventarioDetalle, idEmpresa, idSucursal, cantidadCargo, costo) select max(id), 1, 1, 500, 20 from tblMovimientosInventariosDetalle",
+                                 "insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (5101, 'GASTOS DE PRODUCCION', 1, '5101')",
+                                 "insert into tblCuentasContables (idEmpresa, idNivel) select 1, id from tblNiveles where clave = 5101",
+                                 "insert into tblCapturasPoliza (clave, idEmpresa, idSucursal, fecha, estado, mes) values (1, 1, 1, '20250520', 1, 5)",
+                                 "insert into tblCapturasPolizaDetalle (idCapturaPoliza, idCuentaContable, importeCargo) select max(p.id), max(c.id), 12000 from tblCapturasPoliza p, tblCuentasContables c");
+                string textos = empresa.Imprimir("Produccion", "CalcularCostosContableyOperacionaldeProduccion", 1, 1, "", "20250501", "20250531", 0m, "", false, false, false, "");
+                Assert.Contains("RC1\nCONCRETO 250\n500.00\n10,000.00\n20.00", textos);
+                Assert.Contains("SOLO CALCULO", textos);
+                Assert.Contains("12,000.00", textos);
+                Assert.Contains("2,000.00", textos);
+            }
         }
     }
 }
