@@ -3,7 +3,8 @@
 // - DispersiondeProducciones (015 PolizaEspecialVentaDispersionPorProduccion: Ventas/ObtenerProduccionParaCalculodeProporcion):
 //   the shares are saved behind the licence check before they print (InventariosClavesReportesTests stops there);
 // - UtilidadGrafica (015 PopupGraficasUtilidad: Inventarios/GuardarParametrosGraficaUtilidad): its rows are costed sales
-//   of concepts 101, 40 and 102 tied to invoice lines, which no sale saved here costs;
+//   of concepts 101, 40 and 102 tied to invoice lines; a sale saved here is costed, but its exit line carries a negative
+//   quantity (ServiciosVenta.GuardarMovimientoInventario), so through the action the amounts come out negated;
 // - ReCosteoProduccionesMes (015 RecosteoMensualContabledelaProduccion: Produccion/CalcularCostosContableyOperacionaldeProduccion):
 //   its rows are the costed productions (concept 66) with the accounting balances of their production accounts; it goes
 //   through the action, on a company database of its own.
