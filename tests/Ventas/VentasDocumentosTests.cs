@@ -232,7 +232,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(300m, Convert.ToDecimal(Escalar("select totalSubtotal from tblDocumentosVentasEmitidos")));
             // Its charge to the customer and the exit of its two articles.
             Assert.Equal(348m, Convert.ToDecimal(Escalar("select sum(importeCargo) from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuSerie = 'A' and docuNumero = 1 and idCliente = 1")));
-            Assert.Equal(-3m, Convert.ToDecimal(Escalar("select sum(cantidadVenta) from tblMovimientosInventariosDetalle where comprobanteSerie = 'A' and comprobanteFolio = 1")));
+            Assert.Equal(3m, Convert.ToDecimal(Escalar("select sum(cantidadVenta) from tblMovimientosInventariosDetalle where comprobanteSerie = 'A' and comprobanteFolio = 1")));
 
             // Read back by series and folio, as the gate check screen does.
             string venta = Llamar("BuscarVentaPorParametros", new Dictionary<string, object> { { "empresa", 1 }, { "sucursal", 1 }, { "comprobante", 1 }, { "serie", "A" }, { "folio", 1L } });
@@ -1103,7 +1103,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal(1L, Convert.ToInt64(Escalar("select count(*) from tblDocumentosVentasEmitidosDetalle where idDocumentoVentaEmitido = " + id)));
             // One charge of the new total, and the stock exit of the new line only.
             Assert.Equal("116.000000", Convert.ToString(Escalar("select string_agg(cast(importeCargo as varchar(30)), ',') from tblMovimientosCXCDetalle where cargoAbono = 'C' and docuSerie = 'A' and docuNumero = 1"), System.Globalization.CultureInfo.InvariantCulture));
-            Assert.Equal(-1m, Convert.ToDecimal(Escalar("select sum(cantidadVenta) from tblMovimientosInventariosDetalle where comprobanteSerie = 'A' and comprobanteFolio = 1")));
+            Assert.Equal(1m, Convert.ToDecimal(Escalar("select sum(cantidadVenta) from tblMovimientosInventariosDetalle where comprobanteSerie = 'A' and comprobanteFolio = 1")));
         }
 
         [Fact]

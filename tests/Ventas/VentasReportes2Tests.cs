@@ -339,8 +339,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Func<int, Dictionary<string, object>> llamada = id => new Dictionary<string, object>
                 { { "claveEmpresa", "1" }, { "claveSucursal", "1" }, { "idProyeccion", id }, { "claveArticulo", "T1" } };
             string lista = ventas.Llamar("ObtenerAcumuladosSucursalProducto", llamada(1));
-            // One record, its exit given as a negative quantity; the month-earlier one is outside the dates.
-            Assert.Single(System.Text.RegularExpressions.Regex.Matches(lista, "\"CantidadAbono\":-2\\.0"));
+            // One record, its exit of two; the month-earlier one is outside the dates.
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(lista, "\"CantidadAbono\":2\\.0"));
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(lista, "\"CantidadAbono\""));
             Assert.Equal("[]", ventas.Llamar("ObtenerAcumuladosSucursalProducto", llamada(2)));
         }

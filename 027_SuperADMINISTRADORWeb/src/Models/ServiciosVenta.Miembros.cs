@@ -611,7 +611,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 {
                     MovimientoInventario = movimiento,
                     ArticuloServicio = new ArticuloDTO { Id = detalle.Articulo.Id },
-                    CantidadVenta = -detalle.Cantidad1,
+                    CantidadVenta = detalle.Cantidad1,
                     CargoAbono = "A",
                     ConceptoEntradaSalida = tcv.ConceptoInventario,
                     CuentaInventario = detalle.CuentaInventario != null && detalle.CuentaInventario.Id > 0 ? new CuentaInventario { Id = detalle.CuentaInventario.Id } : tcv.CuentaInventario,
