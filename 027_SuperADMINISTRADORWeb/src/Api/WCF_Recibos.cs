@@ -128,7 +128,7 @@ namespace SuperADMINISTRADOR.Web.Api
         internal static string LeerNHConfig(string strBaseDeDatos)
         {
             PathSettings pathSettings = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-            string configDir = pathSettings.SystemUrl + "Config/";
+            string configDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config/"); // the app's Config folder (SystemUrl is its address)
             string nhibernateXmlPath = configDir + strBaseDeDatos;
             string fullConfigDir = Path.GetFullPath(configDir);
             string fullXmlPath = Path.GetFullPath(nhibernateXmlPath);

@@ -612,7 +612,7 @@ namespace SuperADMINISTRADOR.Web.Api.Comercio
         private string LeerNHConfig(string strBaseDeDatos)
         {
             PathSettings settings = (PathSettings)System.Configuration.ConfigurationManager.GetSection("pathSettings");
-            string fileDBN = settings.SystemUrl + "Config/" + strBaseDeDatos;
+            string fileDBN = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Config", strBaseDeDatos); // the app's Config folder (SystemUrl is its address)
             if (!System.IO.File.Exists(fileDBN))
             {
                 throw new System.IO.FileNotFoundException("El archivo de configuración de la base de datos seleccionada no se encuentra, fue eliminado o removido del directorio de configuración del SuperADMINISTRADOR.");

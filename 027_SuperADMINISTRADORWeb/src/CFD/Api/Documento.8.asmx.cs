@@ -318,7 +318,7 @@ namespace SuperADMINISTRADOR.Web.CFD.Api {
         /// Lee el NH Configuration
         /// </summary>
         private string LeerNHConfig(string strBaseDeDatos) {
-            string nhPath = pathSettings.SystemUrl + "Config/" + strBaseDeDatos;
+            string nhPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", strBaseDeDatos); // the app's Config folder (SystemUrl is its address)
 
             if (!File.Exists(nhPath)) {
                 throw new FileNotFoundException("El archivo de configuración de la base de datos seleccionada no se encuentra, fue eliminado o removido del directorio de configuración del SuperADMINISTRADOR.");
