@@ -472,6 +472,25 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         /// <summary>
+        /// The scheduler's programmed kardex regeneration (016 RespaldosService.RegeneraKardex: CFD/Api/Documento.asmx's
+        /// RegeneraKardexAutomatico with the database's .config name) reads that company's config from the web app's Config
+        /// folder and runs today's programmed regeneration: its row is marked done today.
+        /// </summary>
+        [Fact]
+        public void LaRegeneracionProgramadaDelKardexSeHaceEnLaBaseDeDatosNombrada()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblConfiguracionRegeneraciondeKardexProgramada (fechaEspecifica, horaInicioProceso, diasARegenerar, soloCalculodeExistencias, articulo) values ('"
+                    + DateTime.Today.ToString("yyyyMMdd") + "', '00:00:00', '1', 1, '')");
+                var servicio = new VelleLio.Services.WS_RP.DocumentoSoapClient(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress("http://127.0.0.1:" + host.Port + "/CFD/Api/Documento.asmx"));
+                servicio.RegeneraKardexAutomatico(servidor + "_" + n + ".config", 1);
+                Assert.Equal(DateTime.Today.ToString("yyyyMMdd") + "|Resultados : En Proceso", Valor(n, "select convert(varchar, fechaProcesoRealizado, 112) + '|' + observacionesyErrores from tblConfiguracionRegeneraciondeKardexProgramada"));
+            });
+        }
+
+        /// <summary>
         /// The offline branch's upload (015 ConfigurarSistemaDeRespaldo's Sincronizar: Configuracion/ActualizarClientesComprobantesOffline)
         /// sends the customer changed offline and the sale made offline to the central company named in its settings, through
         /// the central's Api/SincronizarService.asmx on this same application: the central then has them, and the branch's
