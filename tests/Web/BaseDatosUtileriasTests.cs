@@ -472,6 +472,32 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         /// <summary>
+        /// The offline branch's catalogue download (015 ConfigurarSistemaDeRespaldo's Actualizar: Configuracion/SincronizarCatalogos
+        /// with the central's address as the screen's txtUrl holds it): the central's articles and customers replace the branch's,
+        /// and the central notes the branch's update; a database the central does not have is refused.
+        /// </summary>
+        [Fact]
+        public void LaSucursalSinConexionDescargaLosCatalogosDelServidorCentral()
+        {
+            ConBaseDatos(central => ConBaseDatos(sucursal =>
+            {
+                Entrar(central);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(central)), "insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'ABARROTES ACME', 1, 1)");
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(central)), "insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+                Entrar(sucursal);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(sucursal)), "insert into tblArticulos (clave, nombre) values ('X9', 'VIEJO')");
+                string url = "url=http://127.0.0.1:" + host.Port + "/";
+                Assert.Contains("No existe la base de datos NOEXISTE.config", Llamar("Configuracion/SincronizarCatalogos", url, "currentDataBase=NOEXISTE.config", "nombreSucursal=NORTE"));
+
+                Assert.Equal("{success:true}", Llamar("Configuracion/SincronizarCatalogos", url, "currentDataBase=" + servidor + "_" + central + ".config", "nombreSucursal=NORTE"));
+
+                Assert.Equal("T1 TORNILLO|1|ABARROTES ACME|SUPERVISOR", string.Join("|", Valor(sucursal, "select clave + ' ' + nombre from tblArticulos"),
+                    Valor(sucursal, "select count(*) from tblArticulos"), Valor(sucursal, "select nombre from tblClientes"), Valor(sucursal, "select nombre from tblUsuarios")));
+                Assert.Equal("NORTE", Valor(central, "select nombreSucursal from tblUltimaActualizacionSucursal"));
+            }));
+        }
+
+        /// <summary>
         /// The scheduler's programmed kardex regeneration (016 RespaldosService.RegeneraKardex: CFD/Api/Documento.asmx's
         /// RegeneraKardexAutomatico with the database's .config name) reads that company's config from the web app's Config
         /// folder and runs today's programmed regeneration: its row is marked done today.

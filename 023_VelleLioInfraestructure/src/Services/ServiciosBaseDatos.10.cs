@@ -510,7 +510,7 @@ namespace VelleLio.Infraestructure.Services
             string conn = string.IsNullOrEmpty(cadenaConexion) ? sm.cadenaConexion : cadenaConexion;
             string password = System.Configuration.ConfigurationManager.AppSettings["SincronizacionPassword"] ?? string.Empty;
             var fabrica = new System.ServiceModel.ChannelFactory<VelleLio.Infraestructure.WS_SINCRO.SincronizarServiceSoap>(
-                new System.ServiceModel.BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new System.ServiceModel.EndpointAddress(url));
+                new System.ServiceModel.BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new System.ServiceModel.EndpointAddress(url + "Api/SincronizarService.asmx")); // url: the central's address (txtUrl, as the upload joins it)
             VelleLio.Infraestructure.WS_SINCRO.SincronizarServiceSoap servicio = fabrica.CreateChannel();
             try
             {

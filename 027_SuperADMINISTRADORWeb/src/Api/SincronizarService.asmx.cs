@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Web;
 using System.Web.Services;
@@ -88,10 +90,90 @@ namespace SuperADMINISTRADOR.Web.Api
         }
 
         /// <summary>
+        /// The catalogues an offline branch downloads (ServiciosBaseDatos.SincronizarCatalogos: each part's tables replace
+        /// the branch's tables of the same name, column by column), split by subject: 1 the companies, branches and their
+        /// settings; 2 users and profiles; 3 series, payment forms and methods, currencies, taxes and the SAT keys; 4 the
+        /// articles and their classes, units and accounts; 5 the price lists; 6 the customers and the addresses.
+        /// </summary>
+        static readonly string[][] Partes =
+        {
+            new[] { "tblEmpresas", "tblSucursales", "tblConfiguracionGlobal" },
+            new[] { "tblPerfiles", "tblPerfilesMenus", "tblUsuarios", "tblUsuarioSucursales" },
+            new[] { "tblSeriesFoliosDocumentos", "tblFormasPago", "tblMetodosPago", "tblMonedas", "tblTiposCambio", "tblImpuestosVentasCompras", "tblc_FormaPago", "tblc_UsoCFDI", "tblc_RegimenFiscal" },
+            new[] { "tblArticulos", "tblLineas", "tblCategoriasArticulos", "tblClasesArticulo", "tblUnidadesMedida", "tblTiposUnidadesMedida", "tblCuentasInventario", "tblCuentasVentas", "tblArticuloImpuestosAplicables" },
+            new[] { "tblTiposListasDePrecio", "tblListaDePrecios", "tblMantenimientoDetalleDeListaDePrecio" },
+            new[] { "tblClientes", "tblDirecciones", "tblTiposCondicionesPago" }
+        };
+
+        [WebMethod(EnableSession = true)]
+        public DataSet ObtenerCatalogosParte1(string password, string baseDatos, int count) { return ObtenerCatalogos(0, password, baseDatos); }
+        [WebMethod(EnableSession = true)]
+        public DataSet ObtenerCatalogosParte2(string password, string baseDatos, int count) { return ObtenerCatalogos(1, password, baseDatos); }
+        [WebMethod(EnableSession = true)]
+        public DataSet ObtenerCatalogosParte3(string password, string baseDatos, int count) { return ObtenerCatalogos(2, password, baseDatos); }
+        [WebMethod(EnableSession = true)]
+        public DataSet ObtenerCatalogosParte4(string password, string baseDatos, int count) { return ObtenerCatalogos(3, password, baseDatos); }
+        [WebMethod(EnableSession = true)]
+        public DataSet ObtenerCatalogosParte5(string password, string baseDatos, int count) { return ObtenerCatalogos(4, password, baseDatos); }
+        [WebMethod(EnableSession = true)]
+        public DataSet ObtenerCatalogosParte6(string password, string baseDatos, int count) { return ObtenerCatalogos(5, password, baseDatos); }
+
+        /// <summary>
+        /// A part's tables, whole (the branch always sends count 0), each DataTable named as its table. The password is
+        /// the branch's appSetting SincronizacionPassword, which must equal this server's (both empty when unset).
+        /// </summary>
+        DataSet ObtenerCatalogos(int parte, string password, string baseDatos)
+        {
+            if ((password ?? "") != (System.Configuration.ConfigurationManager.AppSettings["SincronizacionPassword"] ?? ""))
+                throw new UnauthorizedAccessException("La contraseña de sincronización no es válida.");
+            DataSet catalogos = new DataSet("Catalogos");
+            using (SqlConnection conexion = new SqlConnection(LeerNHConfig(BuscarBaseDatos(baseDatos))))
+            {
+                foreach (string tabla in Partes[parte])
+                    new SqlDataAdapter("select * from " + tabla + " with(nolock)", conexion).Fill(catalogos, tabla);
+            }
+            return catalogos;
+        }
+
+        /// <summary>
+        /// The branch's note after a download (its name and time, yyyyMMdd HH:mm:ss), kept in tblUltimaActualizacionSucursal,
+        /// which Configuracion/ObtenerActualizacionesSucursales lists.
+        /// </summary>
+        [WebMethod(EnableSession = true)]
+        public void GuardarBitacoraActualizacion(string nombresucursal, string baseDatos, string fecha)
+        {
+            using (SqlConnection conexion = new SqlConnection(LeerNHConfig(BuscarBaseDatos(baseDatos))))
+            using (SqlCommand comando = new SqlCommand("insert into tblUltimaActualizacionSucursal (nombreSucursal, fechaUltimaActualizacion) values (@nombre, @fecha)", conexion))
+            {
+                comando.Parameters.AddWithValue("@nombre", nombresucursal ?? "");
+                comando.Parameters.AddWithValue("@fecha", DateTime.ParseExact(fecha, "yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+                conexion.Open();
+                comando.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// Puts the named company database in this request's session (as Api/Movil/GpsTrack does) and opens its
         /// transaction; answers its configuration file's name. An unknown name is refused.
         /// </summary>
         private string AbrirBaseDatos(string baseDatos)
+        {
+            IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
+            string strBaseDeDatos = BuscarBaseDatos(baseDatos);
+            string cadenaConexion = LeerNHConfig(strBaseDeDatos);
+            HttpContext.Current.Session["currentDataBase"] = strBaseDeDatos;
+            HttpContext.Current.Session["cadenaConexion"] = cadenaConexion;
+            HttpContext.Current.Session["idBaseDatos"] = serviciosBaseDatos.ObtenerBaseDatosId(cadenaConexion);
+            if (HttpContext.Current.Session["idEmpresa"] == null) HttpContext.Current.Session["idEmpresa"] = 0;
+            if (HttpContext.Current.Session["idSucursal"] == null) HttpContext.Current.Session["idSucursal"] = 0;
+
+            NHibernateHelper.Instance.BeginTransactionOn(strBaseDeDatos);
+            CurrentSessionContext.Bind(NHibernateHelper.Instance.GetSessionFrom(strBaseDeDatos));
+            return strBaseDeDatos;
+        }
+
+        /// <summary>The configuration file's name of the registered database that baseDatos names; an unknown name is refused.</summary>
+        private string BuscarBaseDatos(string baseDatos)
         {
             IServiciosBaseDatos serviciosBaseDatos = (IServiciosBaseDatos)Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosBaseDatos");
             string strBaseDeDatos = "";
@@ -105,16 +187,6 @@ namespace SuperADMINISTRADOR.Web.Api
             }
             if (string.IsNullOrEmpty(baseDatos) || strBaseDeDatos == "")
                 throw new ArgumentException("No existe la base de datos " + baseDatos + " en el servidor.");
-
-            string cadenaConexion = LeerNHConfig(strBaseDeDatos);
-            HttpContext.Current.Session["currentDataBase"] = strBaseDeDatos;
-            HttpContext.Current.Session["cadenaConexion"] = cadenaConexion;
-            HttpContext.Current.Session["idBaseDatos"] = serviciosBaseDatos.ObtenerBaseDatosId(cadenaConexion);
-            if (HttpContext.Current.Session["idEmpresa"] == null) HttpContext.Current.Session["idEmpresa"] = 0;
-            if (HttpContext.Current.Session["idSucursal"] == null) HttpContext.Current.Session["idSucursal"] = 0;
-
-            NHibernateHelper.Instance.BeginTransactionOn(strBaseDeDatos);
-            CurrentSessionContext.Bind(NHibernateHelper.Instance.GetSessionFrom(strBaseDeDatos));
             return strBaseDeDatos;
         }
 
