@@ -474,7 +474,7 @@ namespace SuperADMINISTRADOR.Tests.Web
         /// <summary>
         /// The offline branch's catalogue download (015 ConfigurarSistemaDeRespaldo's Actualizar: Configuracion/SincronizarCatalogos
         /// with the central's address as the screen's txtUrl holds it): the central's articles and customers replace the branch's,
-        /// and the central notes the branch's update; a database the central does not have is refused.
+        /// and the central notes the branch's update; a database the central does not have is refused. The branch's log has each try.
         /// </summary>
         [Fact]
         public void LaSucursalSinConexionDescargaLosCatalogosDelServidorCentral()
@@ -488,12 +488,14 @@ namespace SuperADMINISTRADOR.Tests.Web
                 sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(sucursal)), "insert into tblArticulos (clave, nombre) values ('X9', 'VIEJO')");
                 string url = "url=http://127.0.0.1:" + host.Port + "/";
                 Assert.Contains("No existe la base de datos NOEXISTE.config", Llamar("Configuracion/SincronizarCatalogos", url, "currentDataBase=NOEXISTE.config", "nombreSucursal=NORTE"));
+                Assert.StartsWith("{\"Estatus\":false", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
 
                 Assert.Equal("{success:true}", Llamar("Configuracion/SincronizarCatalogos", url, "currentDataBase=" + servidor + "_" + central + ".config", "nombreSucursal=NORTE"));
 
                 Assert.Equal("T1 TORNILLO|1|ABARROTES ACME|SUPERVISOR", string.Join("|", Valor(sucursal, "select clave + ' ' + nombre from tblArticulos"),
                     Valor(sucursal, "select count(*) from tblArticulos"), Valor(sucursal, "select nombre from tblClientes"), Valor(sucursal, "select nombre from tblUsuarios")));
                 Assert.Equal("NORTE", Valor(central, "select nombreSucursal from tblUltimaActualizacionSucursal"));
+                Assert.Contains("\"Estatus\":true,\"FechaActualizacion\":", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
             }));
         }
 

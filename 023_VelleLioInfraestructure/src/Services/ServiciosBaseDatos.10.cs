@@ -507,7 +507,22 @@ namespace VelleLio.Infraestructure.Services
         /// </summary>
         public void SincronizarCatalogos(string url, string currentDataBase, string cadenaConexion = "", string nombreSucursal = "")
         {
+            // Each download, done or failed, goes into the branch's log (tblBitacoraActualizacionSistemaRespaldo), which the
+            // screen reads after it (Configuracion/ObtenerUltimaActualizacionCatalogos): its time, result, duration and message.
             string conn = string.IsNullOrEmpty(cadenaConexion) ? sm.cadenaConexion : cadenaConexion;
+            DateTime inicio = DateTime.Now;
+            string sql = "insert into tblBitacoraActualizacionSistemaRespaldo (fechaActualizacion, estatus, tiempo, mensaje) values (@p0, @p1, @p2, @p3)";
+            try { DescargarCatalogos(url, currentDataBase, conn, nombreSucursal); }
+            catch (Exception e)
+            {
+                BaseDatosDAO.Ejecutar(conn, sql, inicio, false, DateTime.Now - inicio, e.Message);
+                throw;
+            }
+            BaseDatosDAO.Ejecutar(conn, sql, inicio, true, DateTime.Now - inicio, "Se obtuvieron los catálogos correctamente");
+        }
+
+        void DescargarCatalogos(string url, string currentDataBase, string conn, string nombreSucursal)
+        {
             string password = System.Configuration.ConfigurationManager.AppSettings["SincronizacionPassword"] ?? string.Empty;
             var fabrica = new System.ServiceModel.ChannelFactory<VelleLio.Infraestructure.WS_SINCRO.SincronizarServiceSoap>(
                 new System.ServiceModel.BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new System.ServiceModel.EndpointAddress(url + "Api/SincronizarService.asmx")); // url: the central's address (txtUrl, as the upload joins it)
