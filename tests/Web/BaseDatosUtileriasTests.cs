@@ -519,25 +519,6 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         /// <summary>
-        /// The scheduler's automatic payment receipts (016 RespaldosService: Api/WCF_Recibos.svc's GenerarFacturasParcialidadGlobal
-        /// with the database's .config name, through the binding its App.config names) read that company's config from the web
-        /// app's Config folder and reach the receipt's rules: a payment without PPD invoices is answered refused.
-        /// </summary>
-        [Fact]
-        public void ElReciboDePagoAutomaticoSeAtiendeEnLaBaseDeDatosNombrada()
-        {
-            ConBaseDatos(n =>
-            {
-                Entrar(n);
-                var binding = new System.ServiceModel.Channels.CustomBinding(new System.ServiceModel.Channels.TextMessageEncodingBindingElement(System.ServiceModel.Channels.MessageVersion.Soap11, Encoding.UTF8), new System.ServiceModel.Channels.HttpTransportBindingElement());
-                var fabrica = new System.ServiceModel.ChannelFactory<VelleLio.Services.WCF_Recibos.WCF_Recibos>(binding, "http://127.0.0.1:" + host.Port + "/Api/WCF_Recibos.svc");
-                var pago = new VelleLio.Services.WCF_Recibos.FacturaPagoParcialGlobal { Detalle = new List<VelleLio.Services.Core.FacturaPagoParcialGlobalDetalle> { new VelleLio.Services.Core.FacturaPagoParcialGlobalDetalle { Uuid = Guid.NewGuid().ToString(), Abonado = 100 } } };
-                var respuesta = fabrica.CreateChannel().GenerarFacturasParcialidadGlobal(0, "", 1, 0, "20261215", "20261215", pago, servidor + "_" + n + ".config");
-                Assert.Equal("False|El pago no contiene CFDI con método de pago PPD, no se generará el Recibo Electrónico de Pago.", respuesta.Success + "|" + respuesta.Comentario);
-            });
-        }
-
-        /// <summary>
         /// The offline branch's upload (015 ConfigurarSistemaDeRespaldo's Sincronizar: Configuracion/ActualizarClientesComprobantesOffline)
         /// sends the customer changed offline and the sale made offline to the central company named in its settings, through
         /// the central's Api/SincronizarService.asmx on this same application: the central then has them, and the branch's

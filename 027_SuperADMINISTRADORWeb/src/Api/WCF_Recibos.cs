@@ -41,23 +41,6 @@ namespace SuperADMINISTRADOR.Web.Api
         [OperationContract]
         public RespuestaRecibo GenerarFacturasParcialidadGlobal(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, SuperADMINISTRADOR.Core.FacturaPagoParcialGlobal fp, string baseDatos)
         {
-            // Mono runs a .svc operation on WCF's own thread, outside the ASP.NET request (no HttpContext, no session): the
-            // call gets a context and session of its own, which the code below keeps its database in, closed at its end.
-            if (System.Web.HttpContext.Current != null)
-                return Generar(idTipoComp, serie, idEmpresa, idSucursal, fechaInicio, fechaFin, fp, baseDatos);
-            System.Web.HttpContext.Current = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://localhost/Api/WCF_Recibos.svc", ""), new System.Web.HttpResponse(TextWriter.Null));
-            System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(System.Web.HttpContext.Current, new System.Web.SessionState.HttpSessionStateContainer(Guid.NewGuid().ToString("N"),
-                new System.Web.SessionState.SessionStateItemCollection(), new System.Web.HttpStaticObjectsCollection(), 20, true, System.Web.HttpCookieMode.UseCookies, System.Web.SessionState.SessionStateMode.InProc, false));
-            try { return Generar(idTipoComp, serie, idEmpresa, idSucursal, fechaInicio, fechaFin, fp, baseDatos); }
-            finally
-            {
-                try { NHibernateHelper.Instance.CloseSessionOn(baseDatos); } catch { }
-                System.Web.HttpContext.Current = null;
-            }
-        }
-
-        RespuestaRecibo Generar(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, SuperADMINISTRADOR.Core.FacturaPagoParcialGlobal fp, string baseDatos)
-        {
 
 
             SessionManager session = new SessionManager();
