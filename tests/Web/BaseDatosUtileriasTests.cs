@@ -472,6 +472,53 @@ namespace SuperADMINISTRADOR.Tests.Web
         }
 
         /// <summary>
+        /// The offline branch's catalogue download (015 ConfigurarSistemaDeRespaldo's Actualizar: Configuracion/SincronizarCatalogos
+        /// with the central's address as the screen's txtUrl holds it): the central's articles and customers replace the branch's,
+        /// and the central notes the branch's update; a database the central does not have is refused. The branch's log has each try.
+        /// </summary>
+        [Fact]
+        public void LaSucursalSinConexionDescargaLosCatalogosDelServidorCentral()
+        {
+            ConBaseDatos(central => ConBaseDatos(sucursal =>
+            {
+                Entrar(central);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(central)), "insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'ABARROTES ACME', 1, 1)");
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(central)), "insert into tblArticulos (clave, nombre) values ('T1', 'TORNILLO')");
+                Entrar(sucursal);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(sucursal)), "insert into tblArticulos (clave, nombre) values ('X9', 'VIEJO')");
+                string url = "url=http://127.0.0.1:" + host.Port + "/";
+                Assert.Contains("No existe la base de datos NOEXISTE.config", Llamar("Configuracion/SincronizarCatalogos", url, "currentDataBase=NOEXISTE.config", "nombreSucursal=NORTE"));
+                Assert.StartsWith("{\"Estatus\":false", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
+
+                Assert.Equal("{success:true}", Llamar("Configuracion/SincronizarCatalogos", url, "currentDataBase=" + servidor + "_" + central + ".config", "nombreSucursal=NORTE"));
+
+                Assert.Equal("T1 TORNILLO|1|ABARROTES ACME|SUPERVISOR", string.Join("|", Valor(sucursal, "select clave + ' ' + nombre from tblArticulos"),
+                    Valor(sucursal, "select count(*) from tblArticulos"), Valor(sucursal, "select nombre from tblClientes"), Valor(sucursal, "select nombre from tblUsuarios")));
+                Assert.Equal("NORTE", Valor(central, "select nombreSucursal from tblUltimaActualizacionSucursal"));
+                Assert.Contains("\"Estatus\":true,\"FechaActualizacion\":", Llamar("Configuracion/ObtenerUltimaActualizacionCatalogos"));
+            }));
+        }
+
+        /// <summary>
+        /// The scheduler's programmed kardex regeneration (016 RespaldosService.RegeneraKardex: CFD/Api/Documento.asmx's
+        /// RegeneraKardexAutomatico with the database's .config name) reads that company's config from the web app's Config
+        /// folder and runs today's programmed regeneration: its row is marked done today.
+        /// </summary>
+        [Fact]
+        public void LaRegeneracionProgramadaDelKardexSeHaceEnLaBaseDeDatosNombrada()
+        {
+            ConBaseDatos(n =>
+            {
+                Entrar(n);
+                sql.ExecuteNonQuery(dao.CrearConexionBaseDatos(Entidad(n)), "insert into tblConfiguracionRegeneraciondeKardexProgramada (fechaEspecifica, horaInicioProceso, diasARegenerar, soloCalculodeExistencias, articulo) values ('"
+                    + DateTime.Today.ToString("yyyyMMdd") + "', '00:00:00', '1', 1, '')");
+                var servicio = new VelleLio.Services.WS_RP.DocumentoSoapClient(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress("http://127.0.0.1:" + host.Port + "/CFD/Api/Documento.asmx"));
+                servicio.RegeneraKardexAutomatico(servidor + "_" + n + ".config", 1);
+                Assert.Equal(DateTime.Today.ToString("yyyyMMdd") + "|Resultados : En Proceso", Valor(n, "select convert(varchar, fechaProcesoRealizado, 112) + '|' + observacionesyErrores from tblConfiguracionRegeneraciondeKardexProgramada"));
+            });
+        }
+
+        /// <summary>
         /// The offline branch's upload (015 ConfigurarSistemaDeRespaldo's Sincronizar: Configuracion/ActualizarClientesComprobantesOffline)
         /// sends the customer changed offline and the sale made offline to the central company named in its settings, through
         /// the central's Api/SincronizarService.asmx on this same application: the central then has them, and the branch's
