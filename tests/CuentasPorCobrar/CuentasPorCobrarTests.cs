@@ -2244,6 +2244,19 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
         }
 
         [Fact]
+        public void LaRelacionAnaliticaADetalleLlevaElAbonoDelMesAnteriorDeOtroTipoDeConceptoAlSaldoAnterior()
+        {
+            MovimientosMesAnterior();
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (2, 'ABONOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (102, 'ABONO', 'ABO', (select id from tblTiposConceptosCargosAbonosCuentasPorCobrar where clave = 2))");
+            aplicacion.Ejecutar(AbonoDeNoviembre);
+            aplicacion.Ejecutar(RelacionesAnaliticasDetalleMesAnterior);
+
+            // November's credit of kind ABONOS (300) is in December's balance before with the invoice: 860, less December's 400.
+            Assert.Contains("CLIENTE UNO SA\n860.000000\n0.000000\n400.000000\n460.00", ((string[])aplicacion.Dato("respuestas"))[0]);
+        }
+
+        [Fact]
         public void ElEstadoDeCuentaDaLaVentaDeUnCargoYElEsquemaDeSuSerieParaImprimirla()
         {
             Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
@@ -2303,6 +2316,17 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                     "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":1,\"Clave\":1},\"DocuSerie\":\"A\",\"DocuNumero\":1,\"ImporteCargo\":1160,\"Orden\":1}")));
                 llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 2, "17/12/2025", "10:00", "", CapturaMovimiento: Movimiento(2, Diciembre17,
                     "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":2,\"Clave\":101},\"DocuSerie\":\"P\",\"DocuNumero\":1,\"DocuAfectaSerie\":\"A\",\"DocuAfectaNumero\":1,\"ImporteAbono\":400,\"Orden\":1}")));
+            });
+        }
+
+        /// <summary>A credit R1 of 300 on 20/11/2025 against A1, of concept ABONO (kind 2).</summary>
+        static void AbonoDeNoviembre()
+        {
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                llamar(c, () => c.GuardarActualizarMovimientoCXCSL(0, 1, 1, 1, 3, "20/11/2025", "10:00", "", CapturaMovimiento: Movimiento(3, "\\/Date(1763596800000)\\/",
+                    "{\"CXC\":{\"Id\":1},\"Cliente\":{\"Id\":1},\"ConceptoCargoAbonoCXC\":{\"Id\":3,\"Clave\":102},\"DocuSerie\":\"R\",\"DocuNumero\":1,\"DocuAfectaSerie\":\"A\",\"DocuAfectaNumero\":1,\"ImporteAbono\":300,\"Orden\":1}")));
             });
         }
 

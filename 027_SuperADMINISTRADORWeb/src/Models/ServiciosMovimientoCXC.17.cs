@@ -327,7 +327,7 @@ namespace SuperADMINISTRADOR.Web.Models
         }
 
         /// <summary>
-        /// Returns the Tipo 1 rows up to the given year and month for one company, branch, account
+        /// Returns the rows up to the given year and month for one company, branch, account
         /// and customer, plus the rows emitted in that month.
         /// </summary>
         private ConcurrentBag<RelacionAnaliticaCliente> obtenerlistawhere(ConcurrentBag<RelacionAnaliticaCliente> listaSaldoAnterior,
@@ -345,12 +345,13 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 lock (_lock)
                 {
-                    // The company, branch, account and customer's rows: of document kind 1 up to the month, or emitted
-                    // from the first of the month to the first of the next (both inclusive), whatever their kind.
+                    // The company, branch, account and customer's rows up to the month, or emitted from the first of the
+                    // month to the first of the next (both inclusive), whatever their concept kind (an earlier payment or
+                    // credit note is part of the balance before, as in the relations by totals).
                     if (item.Empresa.Id == idEmpresa &&
                                               item.Sucursal.Id == idSucursal && item.Cuenta.Id == idCuenta &&
                                               item.Cliente.Id == idCliente
-                                              && (item.TipoConcepto == 1 && (item.FechaEmision.Value.Year < anio || (item.FechaEmision.Value.Year == anio && item.Mes <= mes))
+                                              && ((item.FechaEmision.Value.Year < anio || (item.FechaEmision.Value.Year == anio && item.Mes <= mes))
                                           || (item.FechaEmision >= new DateTime(anio, mes, 1, 0, 0, 0) &&
                                               item.FechaEmision <= new DateTime(anio, mes, 1, 0, 0, 0).AddMonths(1))))
                     {
