@@ -26,6 +26,47 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.Contains("CLIENTE DOS SA", r[1]);
         }
 
+        [Fact]
+        public void LaAntiguedadDeSaldosSeImprimeEnSusCuatroVariantes()
+        {
+            MovimientosMesAnterior();
+            // The balances read the customer's address and report-totals group (the customers' screen gives them).
+            Ejecutar("insert into tblTotalesReportes (clave, nombre) values (1, 'GENERAL')");
+            Ejecutar("insert into tblDirecciones (geneCalle) values ('JUAREZ')");
+            Ejecutar("update tblClientes set idTotalReporte = 1, idDireccion = 1");
+            aplicacion.Ejecutar(ImprimirSaldosVariantes);
+
+            // SALDOS, SALDOS_IVA (the screen's VAT box), SALDOSConColumnas (maturity columns) and SALDOSRelacionAnaliticas (the
+            // special analytic box): each prints invoice A1 of customer one with its 760.00 owed, none "No existe el reporte".
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.StartsWith("[", r[2 * i]);
+                Assert.True(r[2 * i + 1].Contains("SALDOS DE CLIENTES") && r[2 * i + 1].Contains("CLIENTE UNO SA") && r[2 * i + 1].Contains("760.00"), i + ": " + r[2 * i] + r[2 * i + 1]);
+            }
+        }
+
+        /// <summary>The aged balances' screen at 31/12/2025 (its 40 values, 015 SaldosCuentasPorCobrar.ImprimirSaldos), plain, with
+        /// VAT, with maturity columns and the special analytic report, each followed by its print.</summary>
+        static void ImprimirSaldosVariantes()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            foreach (var variante in new[] { new[] { "0", "False", "False" }, new[] { "1", "False", "False" }, new[] { "0", "True", "False" }, new[] { "0", "False", "True" } })
+            {
+                string[] parametros = { "31/12/2025", "False", "False", "SALDOS DE CLIENTES", "1", "det.Cliente.Clave", "ninguno", "ninguno", "False", "False",
+                    "False", "", "Al 31/12/2025", "false", "false", "", "", "false", "false", "3", "false", "", "", "1", "False", "False", "False", "0", variante[0],
+                    "False", "False", variante[1], variante[2], "False", "False", "False", "", "1", "", "" };
+                EnPeticion(llamar =>
+                {
+                    var c = new CuentasPorCobrarController();
+                    Guardar(llamar(c, () => c.GuardarParametrosSaldosCXCSL(string.Join("|", parametros))));
+                    new SessionManager().idEmpresa = null;
+                    var reportes = new ReportesController();
+                    Guardar(llamar(reportes, () => reportes.Visualizador()));
+                });
+            }
+        }
+
         /// <summary>The popup with no salesman filter, ordered by key, then its print.</summary>
         static void ImprimirClientesVendedores()
         {

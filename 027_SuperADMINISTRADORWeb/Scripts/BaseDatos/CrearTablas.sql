@@ -10728,3 +10728,7 @@ CREATE TABLE [dbo].[tblArticulosPorcentajeVentaReOrdenPeriodo] (
     [porcentajePeriodo11] [decimal](18, 6) NOT NULL DEFAULT 0,
     [porcentajePeriodo12] [decimal](18, 6) NOT NULL DEFAULT 0)
 GO
+-- #26 (q38): a receivables line returned as a cheque and its label (the aged balances' HQL reads det.EsChequeDevuelto,
+-- det.EtiquetaChequeDevuelto; ServiciosMovimientoCXC.ObtenerSaldosReporte prints the label as its payment form)
+ALTER TABLE [dbo].[tblMovimientosCXCDetalle] ADD [esChequeDevuelto] [bit] NOT NULL DEFAULT 0, [etiquetaChequeDevuelto] [varchar](100) NULL
+GO

@@ -225,7 +225,7 @@ namespace SuperADMINISTRADOR.Web.Controllers {
                     + ((mostrarPromedioDias) ? ", coalesce(moneda.Nombre,'Sin moneda en cartera') " : ", ''")
                     + ((mostrarPromedioDias) ? ", coalesce(moneda.TipoMoneda.Id,0) " : ", 0")
                     + ", coalesce(det.Venta.TipoFormaPago,1)"
-                    + (bool.Parse(parametros.GetValue(1).ToString()) ? ", dirCon " : ", c.Direccion ")
+                    + (bool.Parse(parametros.GetValue(1).ToString()) ? ", dirCon " : ", dirCli ") // NHibernate refuses one association selected twice (c.Direccion is the third column)
                     + ", coalesce(zon.Clave, 0) , coalesce(zon.Nombre, '') , coalesce(venta.Id, 0) , coalesce(cuentaVenta.Clave, 0) , coalesce(cuentaVenta.Nombre, '') , coalesce(det.EsPPD, 0) , coalesce(det.EsChequeDevuelto, 0) , coalesce(det.EtiquetaChequeDevuelto, '') ";
             } else {
                 MovimientoCXPDetalle detalle = new MovimientoCXPDetalle();
@@ -235,7 +235,7 @@ namespace SuperADMINISTRADOR.Web.Controllers {
                         + entMovDetail + " det " + (tipo == 1 ? "left join det.Venta venta " : "")
                         + (tipo == 1 ? "left join venta.CuentaVenta cuentaVenta " : "")
                         + (mostrarPromedioDias ? "left join det.Moneda moneda " : "")
-                        + ((tipo == 1) ? "left join det.Consignado con left join con.Zona zon left join con.Direccion dirCon left join det.Cliente.Grupo grupo left join det.Cliente.Grupo.GrupoTipo as grupoTipo " : " left join det.Proveedor.Grupo grupo ") + "inner join det." + entCliProv + " c left join c.VendedorAsignado va ");
+                        + ((tipo == 1) ? "left join det.Consignado con left join con.Zona zon left join con.Direccion dirCon left join det.Cliente.Grupo grupo left join det.Cliente.Grupo.GrupoTipo as grupoTipo left join det.Cliente.Direccion dirCli " : " left join det.Proveedor.Grupo grupo ") + "inner join det." + entCliProv + " c left join c.VendedorAsignado va ");
 
             string CuentasDiasGracia = "";
             string CuentasSucursalAlmacenEntrada = "";

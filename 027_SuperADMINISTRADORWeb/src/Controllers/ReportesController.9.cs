@@ -326,6 +326,12 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     // The balances with their VAT (the screen's 29th value 1); 2: the payables' layout.
                     detalle = new rptSaldosCXP_IVA(Parametros.Seleccion, idEmpresa, 2);
                     break;
+                case "MovimientoCXCDetalle" when Parametros.Reporte == "SALDOS":
+                    detalle = new rptSaldos(Parametros.Seleccion, idEmpresa, 1); // the receivables' aged balances, as VisualizadorSL has it
+                    break;
+                case "MovimientoCXCDetalle" when Parametros.Reporte == "SALDOS_IVA":
+                    detalle = new rptSaldos_IVA(Parametros.Seleccion, idEmpresa, 1);
+                    break;
                 case "ImpresionRep":
                     detalle = new rptRecibosElectronicosPagos(bool.Parse(Parametros.ExtraParams.Split('|')[0]), bool.Parse(Parametros.ExtraParams.Split('|')[1]));
                     break;
