@@ -157,5 +157,41 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             // Looked up again, the ticket leads to its invoice's download.
             Assert.Equal("{\"success\":true,\"message\":\"Facturacion/EnviarDescargar\"}", respuestas[4]);
         }
+
+        [Fact]
+        public void UnClienteNuevoFacturaSuTicketDesdeElPortalYSuFacturaSeTimbra()
+        {
+            // The company's companion database of the stamped XMLs; series A a CFDI series of the PAC stand-in with a CSD.
+            var xmls = new VelleLio.Infraestructure.Core.BaseDatos { Servidor = ventas.entidad.Servidor, Login = ventas.entidad.Login, Password = ventas.entidad.Password, NombreBaseDatos = ventas.entidad.NombreBaseDatos + "_XML" };
+            ventas.dao.CrearBaseDatos(xmls);
+            try
+            {
+                string consulta = TiqueEnElPortal("XAXX010101000");
+                ventas.Ejecutar("delete from tblClientes where rfc = 'XAXX010101000'");
+                // Its CSD uploaded in a session of the company database the portal names (the series' folder is under its id).
+                ventas.SerieTimbrada(xmls.NombreBaseDatos);
+                // A customer the portal does not know: its page sends the data typed (no key) with the postal code looked up.
+                string cliente = "{\"Id\":0,\"Nombre\":\"PUBLICO EN GENERAL\",\"Rfc\":\"XAXX010101000\",\"Direccion\":{\"Id\":0,\"CodigoPostal\":\"42501\"},\"RegimenSAT\":{\"Id\":1},\"Contactos\":[]}";
+                string[] respuestas = Pasos(
+                    new object[] { "ConsultarTicket", consulta },
+                    new object[] { "ObtenerCliente" },
+                    new object[] { "GuardarActualizarCliente", cliente },
+                    new object[] { "GenerarFactura" },
+                    new object[] { "ObtenerDatosDescarga" });
+                Assert.Equal("{\"success\":true, \"message\":\"\" }", respuestas[2]);
+                Assert.Equal("{\"success\":true,\"message\":\"\"}", respuestas[3]);
+                // The customer saved with the branch's next key; the invoice to it, stamped (its UUID and the CFDI's XML).
+                Assert.Equal("2", Convert.ToString(ventas.Escalar("select clave from tblClientes where rfc = 'XAXX010101000'")));
+                long factura = Convert.ToInt64(ventas.Escalar("select id from tblDocumentosVentasEmitidos where serie = 'A'"));
+                Assert.Equal("{\"success\":true,\"message\":\"" + factura + "|\"}", respuestas[4]);
+                string uuid = Convert.ToString(ventas.Escalar("select uUID from tblDocumentosVentasEmitidos where id = " + factura));
+                Assert.Matches("^[0-9A-Fa-f-]{36}$", uuid);
+                Assert.Contains("TimbreFiscalDigital", Convert.ToString(ventas.Escalar("select documento from [" + xmls.NombreBaseDatos + "].dbo.tblCFD_XML where idCFD = (select id from tblCFD where UUID = '" + uuid + "')")));
+            }
+            finally
+            {
+                ventas.dao.EliminarBaseDatos(xmls);
+            }
+        }
     }
 }

@@ -26,8 +26,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
     [Collection("Web")]
     public class VentasDocumentosTests : IClassFixture<StandInServer>, IClassFixture<SuperADMINISTRADOR.Tests.PAC.PacServerFixture>, IDisposable
     {
-        readonly BaseDatosDAO dao = new BaseDatosDAO();
-        readonly BaseDatos entidad;
+        internal readonly BaseDatosDAO dao = new BaseDatosDAO();
+        internal readonly BaseDatos entidad;
         readonly string conexion;
         internal readonly BaseTemporal aplicacion;
 
@@ -598,7 +598,7 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         /// <summary>Series A made a CFDI series of the PAC stand-in, with the company's CSD, and its XMLs' database <paramref name="baseXml"/>.</summary>
-        void SerieTimbrada(string baseXml)
+        internal void SerieTimbrada(string baseXml)
         {
             dao.CrearTablas(new BaseDatos { Servidor = entidad.Servidor, Login = entidad.Login, Password = entidad.Password, NombreBaseDatos = baseXml }, Aplicacion.Carpeta());
             // Series A is a CFDI series of the PAC 4 (its test service and user) with a CSD of the company, whose files its screen uploads.
@@ -610,7 +610,8 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("{success:true}", Llamar("GrabarCBBsCSDsOnServer", new Dictionary<string, object> { { "idSF", 1 }, { "nombre", "csd.cer" }, { "tipo", 2 } }, cuerpo: File.ReadAllBytes(cer)));
             Assert.Equal("{success:true}", Llamar("GrabarCBBsCSDsOnServer", new Dictionary<string, object> { { "idSF", 1 }, { "nombre", "csd.key" }, { "tipo", 3 } }, cuerpo: File.ReadAllBytes(key)));
             Directory.CreateDirectory(Path.Combine(aplicacion.Directorio, "Archivos"));
-            aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
+            if (!Directory.Exists(Path.Combine(aplicacion.Directorio, "Archivos", "Facturas"))) // linked already (the portal's ticket)
+                aplicacion.EnlazarCarpetaAplicacion(Path.Combine("Archivos", "Facturas"));
         }
 
         [Fact]

@@ -210,6 +210,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     objCliente.Sucursal = new SucursalDTO { Id = s.Id, Clave = s.Clave, Nombre = s.Nombre };
                     objCliente.FormaPago = _ct.Ticket.Pagos[0].Condicion;
                     objCliente.MetodoPago = _ct.Ticket.Pagos[0].Metodo;
+                    CargarSession(_ct); // the save records the ticket's user, as GenerarFactura's does
+                    if (objCliente.Clave == 0) objCliente.Clave = scte.ObtenerClaveMayorCliente(objCliente.Empresa.Id, s.Id); // the portal's page sends no key: the branch's next
                     _ct.Cliente = scte.Save(objCliente);
 
                 }
@@ -298,9 +300,14 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return View();
         }
 
+        [SessionPerRequestFilter]
         public ActionResult ObtenerDatosDescarga()
         {
             ConsultaTicket _ct = (ConsultaTicket)base.Session["TicketFacturar"];
+            // The download page's first call, after the invoice is saved: stamped (a CFDI series' invoice, at its PAC) and its PDF
+            // written, as the sales screens' print does; a stamped one is left as it is.
+            IServiciosVenta sv = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+            sv.ImprimirDocumentoVenta(sv.ObtenerVentaPorId(_ct.Factura.Id, sm.cadenaConexion), false, false, true);
             string message = _ct.Factura.Id.ToString() + "|";
 
             //verifica que el objeto no sea nulo y que el campo correo no venga vacio
