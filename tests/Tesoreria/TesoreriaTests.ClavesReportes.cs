@@ -130,10 +130,12 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
 
             string textos = (string)aplicacion.Dato("textos");
             Assert.True(textos.Contains("ESTADO DE CUENTA BANCARIO") && textos.Contains("BANCO NORTE") && textos.Contains("1,464.50"), textos);
+            // Its lines' subreport (subRptAuxiliaresTes, built per account in the account footer from the rows' Auxiliar): each movement.
+            Assert.True(textos.Contains("DEPOSITO MARZO") && textos.Contains("COMISION BANCARIA") && textos.Contains("35.500000"), textos);
 
             aplicacion.Ejecutar(EstadoDeCuentaAnualizadoImpreso);
             textos = (string)aplicacion.Dato("textos");
-            Assert.True(textos.Contains("ESTADO DE CUENTA ANUALIZADO") && textos.Contains("1,464.50"), textos);
+            Assert.True(textos.Contains("ESTADO DE CUENTA ANUALIZADO") && textos.Contains("1,464.50") && textos.Contains("DEPOSITO MARZO") && textos.Contains("Total Marzo"), textos);
         }
     }
 }
