@@ -10854,3 +10854,7 @@ ALTER TABLE [dbo].[tblDocumentosVentasEmitidos] ADD [subtotalNotaCredito] [decim
 GO
 ALTER TABLE [dbo].[tblDocumentosVentasEmitidosDetalle] ADD [actualizado] [bit] NOT NULL DEFAULT 0
 GO
+-- #26 (q38): a receivables line returned as a cheque and its label (the aged balances' HQL reads det.EsChequeDevuelto,
+-- det.EtiquetaChequeDevuelto; ServiciosMovimientoCXC.ObtenerSaldosReporte prints the label as its payment form)
+ALTER TABLE [dbo].[tblMovimientosCXCDetalle] ADD [esChequeDevuelto] [bit] NOT NULL DEFAULT 0, [etiquetaChequeDevuelto] [varchar](100) NULL
+GO
