@@ -3,8 +3,8 @@
 // - DispersiondeProducciones (015 PolizaEspecialVentaDispersionPorProduccion: Ventas/ObtenerProduccionParaCalculodeProporcion):
 //   the shares are saved behind the licence check before they print (InventariosClavesReportesTests stops there);
 // - UtilidadGrafica (015 PopupGraficasUtilidad: Inventarios/GuardarParametrosGraficaUtilidad): its rows are costed sales
-//   of concepts 101, 40 and 102 tied to invoice lines; a sale saved here is costed, but its exit line carries a negative
-//   quantity (ServiciosVenta.GuardarMovimientoInventario), so through the action the amounts come out negated;
+//   of concepts 101, 40 and 102 tied to invoice lines with a seller, of articles with a line; it goes through the action
+//   with an invoice of VentasDocumentosTests, costed when it is saved;
 // - ReCosteoProduccionesMes (015 RecosteoMensualContabledelaProduccion: Produccion/CalcularCostosContableyOperacionaldeProduccion):
 //   its rows are the costed productions (concept 66) with the accounting balances of their production accounts; it goes
 //   through the action, on a company database of its own.
@@ -51,19 +51,43 @@ namespace SuperADMINISTRADOR.Tests.Reports
             Assert.Contains("TIENDA SUR", textos);
         }
 
+        /// <summary>Today's invoice of VentasDocumentosTests (2 TORNILLO and 1 TUERCA at 100, seller 1), its exit of concept
+        /// 101 costed at its save from an entry of 10 TORNILLO at 5: the profit per category is 190 and 100.</summary>
         [Fact]
         public void LaGraficaDeUtilidadImprimeLaUtilidadDeCadaCategoriaYSuParte()
         {
-            var filas = new List<UtilidadGrafica>
+            using (var ventas = new Ventas.VentasDocumentosTests(new SuperADMINISTRADOR.Tests.SqlServer.StandInServer()))
             {
-                new UtilidadGrafica { Concepto = "FERRETERIA", Importe = 750m, Porcentaje = 75m },
-                new UtilidadGrafica { Concepto = "PINTURAS", Importe = 250m, Porcentaje = 25m },
-            };
-            string textos = Imprimir(filas, new ParametrosReporteDTO { Titulo = "UTILIDAD POR CATEGORÍA DEL 01/03/2024 AL 31/03/2024", TipoReporte = "true", Entidad = "UtilidadGrafica",
-                Reporte = "UtilidadGrafica", Hql = "", IsTotalesDetalles = "", NombrePantalla = "", NumeroCeros = "", ExtraParams = "1,1" });
-            Assert.Contains("UTILIDAD POR CATEGORÍA", textos);
-            Assert.Contains("FERRETERIA\n750.00\n75.00", textos);
-            Assert.Contains("1,000.00", textos);
+                // The company's setup (its screens, here by SQL): the invoice's exit concept is 101, the account costs by
+                // average, the articles have a line and a category.
+                ventas.Ejecutar("update tblConceptoEntradaSalida set clave = 101 where clave = 51");
+                ventas.Ejecutar("insert into tblConceptoEntradaSalida (clave, nombre) values (1, 'COMPRAS')");
+                ventas.Ejecutar("update tblCuentasInventario set tipoCostoVenta = 1");
+                ventas.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (3, 'GENERAL', 1, '0301'); insert into tblLineas (idNivel, lineaNivel1) select id, 3 from tblNiveles where clave = 3");
+                ventas.Ejecutar("insert into tblCategoriasArticulos (clave, nombre) values (1, 'FERRETERIA')");
+                ventas.Ejecutar("insert into tblCategoriasArticulos (clave, nombre) values (2, 'TUERCAS')");
+                ventas.Ejecutar("update tblArticulos set idLinea = (select id from tblNiveles where clave = 3), idCategoria = id");
+                // TUERCA has no stock: it is sold without (the article's flag).
+                ventas.Ejecutar("update tblArticulos set salidasSinExistencia = 1 where clave = 'T2'");
+                string hoy = System.DateTime.Today.ToString("dd/MM/yyyy");
+                // 10 TORNILLO at 5 in, by concept 1 COMPRAS (id 2), as the capture screen saves an entry.
+                string entrada = ventas.Llamar("Inventarios/SaveMovimientoInventarioSL", new Dictionary<string, object> { { "id", 0 }, { "idEmpresa", 1 }, { "idSucursal", 1 },
+                    { "idTipoPoliza", 1 }, { "polizaNumero", 1 }, { "fecha", System.DateTime.Today.ToString("yyyy-MM-dd") }, { "hora", "08:00" }, { "observaciones", "" },
+                    { "detalleMovimientoInventario", "1|1|2" + Inventarios.InventariosTests.Linea(1, 1, 10, 5).Substring(5) },
+                    { "TipoMovimientoManual", true }, { "idSucursalContable", 0 }, { "idMoneda", 1 }, { "tipodeCambio", "1" } });
+                Assert.True(entrada.StartsWith("{success:true"), entrada);
+                var factura = Ventas.VentasDocumentosTests.Factura(1, 1);
+                factura["vendedor"] = 1;
+                Assert.StartsWith("{success:true", ventas.Llamar("GuardarVentaMovil", factura));
+
+                string textos = ventas.Llamar("Inventarios/GuardarParametrosGraficaUtilidad", new Dictionary<string, object> { { "sql", "1,1,,,,,," }, { "agrupado", 1 }, { "tipoGrafica", 1 },
+                    { "rangoFecha", "DEL " + hoy + " AL " + hoy }, { "titulo", "UTILIDAD" }, { "fechaInicio", hoy }, { "fechaFin", hoy } }, true);
+                Assert.Contains("UTILIDAD POR CATEGORÍA", textos);
+                Assert.Contains("FERRETERIA\n190.00\n65.52", textos);
+                Assert.Contains("TUERCAS\n100.00\n34.48", textos);
+                Assert.Contains("290.00", textos);
+                Assert.DoesNotContain("-", textos);
+            }
         }
 
         /// <summary>May 2025: a production (concept 66) of 500 RC1 at 20, whose article books its indirect costs to account
