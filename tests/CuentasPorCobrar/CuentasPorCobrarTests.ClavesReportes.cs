@@ -43,6 +43,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             {
                 Assert.StartsWith("[", r[2 * i]);
                 Assert.True(r[2 * i + 1].Contains("SALDOS DE CLIENTES") && r[2 * i + 1].Contains("CLIENTE UNO SA") && r[2 * i + 1].Contains("760.00"), i + ": " + r[2 * i] + r[2 * i + 1]);
+                // Payment P1 (series P, applied to A1) is in A1's 760 only, not listed again as -400 (the customer owed 360).
+                Assert.DoesNotContain("-400", r[2 * i] + r[2 * i + 1]);
             }
         }
 

@@ -211,6 +211,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 analisisSaldoDTO.EsNegativo = _AnalisisSaldo.EsNegativo;
                 analisisSaldoDTO.DocuSerie = _AnalisisSaldo.DocuSerie;
                 analisisSaldoDTO.DocuAfectaSerie = _AnalisisSaldo.DocuAfectaSerie;
+                analisisSaldoDTO.CargoDocuNumero = _AnalisisSaldo.CargoDocuNumero;
                 analisisSaldoDTO.CuentaClave = _AnalisisSaldo.CuentaClave;
                 analisisSaldoDTO.CuentaNombre = _AnalisisSaldo.CuentaNombre;
                 analisisSaldoDTO.DiasPagosVencido = _AnalisisSaldo.DiasPagosVencido;

@@ -138,6 +138,7 @@ namespace SuperADMINISTRADOR.Web.Models
             analisis.CuentaId = letra.CXC.Id;
             analisis.DocuSerie = letra.DocuSerie;
             analisis.DocuAfectaSerie = letra.DocuAfectaSerie;
+            analisis.CargoDocuNumero = letra.CargoAbono == "A" ? letra.DocuAfectaNumero : 0; // the charge a payment pays: its balance folds it in (ObtenerSaldo)
             analisis.DocuNumero = letra.DocuNumero;
             analisis.IdInterno = letra.IdInterno;
             analisis.ClienteId = letra.Cliente.Id;
