@@ -16,13 +16,15 @@ using Xunit;
 namespace SuperADMINISTRADOR.Tests.Ventas
 {
     [Collection("Web")]
-    public class AutofacturacionTests : IClassFixture<SuperADMINISTRADOR.Tests.SqlServer.StandInServer>, IClassFixture<SuperADMINISTRADOR.Tests.PAC.PacServerFixture>, IDisposable
+    public class AutofacturacionTests : IClassFixture<SuperADMINISTRADOR.Tests.SqlServer.StandInServer>, IClassFixture<SuperADMINISTRADOR.Tests.PAC.PacServerFixture>, IClassFixture<SuperADMINISTRADOR.Tests.Web.WebHost>, IDisposable
     {
         readonly VentasDocumentosTests ventas;
+        readonly SuperADMINISTRADOR.Tests.Web.WebHost web;
 
-        public AutofacturacionTests(SuperADMINISTRADOR.Tests.SqlServer.StandInServer server, SuperADMINISTRADOR.Tests.PAC.PacServerFixture pac)
+        public AutofacturacionTests(SuperADMINISTRADOR.Tests.SqlServer.StandInServer server, SuperADMINISTRADOR.Tests.PAC.PacServerFixture pac, SuperADMINISTRADOR.Tests.Web.WebHost web)
         {
             ventas = new VentasDocumentosTests(server, pac);
+            this.web = web;
         }
 
         public void Dispose()
@@ -172,12 +174,54 @@ namespace SuperADMINISTRADOR.Tests.Ventas
                 ventas.SerieTimbrada(xmls.NombreBaseDatos);
                 // A customer the portal does not know: its page sends the data typed (no key) with the postal code looked up.
                 string cliente = "{\"Id\":0,\"Nombre\":\"PUBLICO EN GENERAL\",\"Rfc\":\"XAXX010101000\",\"Direccion\":{\"Id\":0,\"CodigoPostal\":\"42501\"},\"RegimenSAT\":{\"Id\":1},\"Contactos\":[]}";
-                string[] respuestas = Pasos(
-                    new object[] { "ConsultarTicket", consulta },
-                    new object[] { "ObtenerCliente" },
-                    new object[] { "GuardarActualizarCliente", cliente },
-                    new object[] { "GenerarFactura" },
-                    new object[] { "ObtenerDatosDescarga" });
+                // The portal's three pages, each with its form, as the served application answers them.
+                foreach (var pagina in new[] { "Facturar?IdBaseDatos=1|id=\"NumeroTicket\"", "Cliente|id=\"CodigoPostal\"", "EnviarDescargar|id=\"correo\"" })
+                {
+                    var respuesta = web.Get("Facturacion/" + pagina.Split('|')[0]);
+                    Assert.Equal(System.Net.HttpStatusCode.OK, respuesta.Status);
+                    Assert.Contains(pagina.Split('|')[1], respuesta.Body);
+                }
+                // The company's sales mail account, at the SMTP stand-in (the download page's mail).
+                int puerto = new Random().Next(30000, 40000);
+                foreach (var campo in new[] { "ServidorSMTP|127.0.0.1", "PuertoSMTP|" + puerto, "SMTPSSL|False", "UsuarioSMTP|ventas", "ContrasenaSMTP|secreto", "CorreoElectronico|ventas@empresa.mx" })
+                    ventas.Ejecutar("insert into tblConfiguracionGlobal (campo, valor, idEmpresa, idSucursal) values ('" + campo.Split('|')[0] + "', '" + campo.Split('|')[1] + "', 1, 1)");
+                string exe = SuperADMINISTRADOR.Tests.Web.BaseDatosUtileriasTests.ExeSmtp();
+                string[] respuestas;
+                using (var smtp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" " + puerto) { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    try
+                    {
+                        smtp.StandardOutput.ReadLine();
+                        respuestas = Pasos(
+                            new object[] { "ConsultarTicket", consulta },
+                            new object[] { "ObtenerCliente" },
+                            new object[] { "GuardarActualizarCliente", cliente },
+                            new object[] { "GenerarFactura" },
+                            new object[] { "ObtenerDatosDescarga" },
+                            new object[] { "DescargarZIP" },
+                            new object[] { "EnviarCorreo", "cliente@correo.mx" });
+                    }
+                    finally
+                    {
+                        smtp.Kill();
+                    }
+                }
+                // The download: a zip of the invoice's XML and PDF; the mail: its PDF to the address typed, from the sales account.
+                Assert.StartsWith("{\"success\":true,\"message\":\"CFD/Temp/", string.Join("\n", respuestas.Skip(5)));
+                string zip = respuestas[5].Split('"')[5];
+                using (var z = Ionic.Zip.ZipFile.Read(Path.Combine(ventas.Carpeta, zip)))
+                {
+                    using (var xml = new MemoryStream())
+                    {
+                        z.Entries.Single(e => e.FileName.EndsWith(".xml")).Extract(xml);
+                        Assert.Contains("TimbreFiscalDigital", System.Text.Encoding.UTF8.GetString(xml.ToArray()));
+                    }
+                    Assert.Contains(z.EntryFileNames, n => n.EndsWith(".pdf"));
+                }
+                Assert.Equal("{\"success\":true,\"message\":\"\"}", respuestas[6]);
+                string correo = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(exe), "Buzon"), "*.eml").OrderBy(f => File.GetLastWriteTimeUtc(f)).Select(File.ReadAllText).Last(t => t.Contains("X-Envelope-To: cliente@correo.mx"));
+                Assert.Contains("ventas@empresa.mx", correo);
+                Assert.Contains("application/pdf", correo);
                 Assert.Equal("{\"success\":true, \"message\":\"\" }", respuestas[2]);
                 Assert.Equal("{\"success\":true,\"message\":\"\"}", respuestas[3]);
                 // The customer saved with the branch's next key; the invoice to it, stamped (its UUID and the CFDI's XML).

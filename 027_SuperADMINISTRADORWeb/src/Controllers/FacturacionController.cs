@@ -319,26 +319,34 @@ namespace SuperADMINISTRADOR.Web.Controllers
             return new JsonDataResult("{\"success\":true,\"message\":\"" + message + "\"}");
         }
 
+        // The download page's button: the stamped invoice's XML (its CFDI) and its PDF as the sales print writes it, in one zip
+        // under CFD/Temp of the application, whose address the message gives (as Fiscal's download answers it).
+        [SessionPerRequestFilter]
         public ActionResult DescargarZIP()
         {
-            string success = "true";
-
-
-
-
-
-
-            return new JsonDataResult("{\"success\":" + success + ",}");
+            ConsultaTicket _ct = (ConsultaTicket)base.Session["TicketFacturar"];
+            IServiciosVenta sv = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+            IServiciosCFD scfd = (IServiciosCFD)ContextRegistry.GetContext().GetObject("ServiciosCFD");
+            string pdf = AppDomain.CurrentDomain.BaseDirectory + sv.ImprimirDocumentoVenta(sv.ObtenerVentaPorId(_ct.Factura.Id, sm.cadenaConexion), false, false, true) + ".pdf";
+            string zip = scfd.ObtenerRutaZipComprobantesFisicos(new[] { _ct.Factura.Id.ToString() }, EnumTipoBusquedaComprobante.VentasMasivas, EnumTipoArchivo.XML, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFD"))[0];
+            using (var z = Ionic.Zip.ZipFile.Read(zip)) { z.AddFile(pdf, ""); z.Save(); }
+            return new JsonDataResult("{\"success\":true,\"message\":\"" + zip.Replace(AppDomain.CurrentDomain.BaseDirectory, "").Replace(@"\", "/") + "\"}");
         }
 
+        // The download page's mail: the invoice's PDF to the address typed, from the company and branch's sales mail account,
+        // through the sales documents' mail (as Ventas/EnviarComprobanteCBB sends it).
+        [SessionPerRequestFilter]
         public ActionResult EnviarCorreo(string correo)
         {
-            string success = "true";
-
-
-
-
-            return new JsonDataResult("{'success':" + success + "}");
+            ConsultaTicket _ct = (ConsultaTicket)base.Session["TicketFacturar"];
+            IServiciosVenta sv = (IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+            Venta v = sv.ObtenerVentaPorId(_ct.Factura.Id, sm.cadenaConexion);
+            ConfiguracionSMTP smtp = ((IServiciosConfiguracionGlobal)ContextRegistry.GetContext().GetObject("ServiciosConfiguracionGlobal")).ObtenerSMTPSettings(v.Empresa.Id, v.Sucursal.Id, false, 1);
+            if (smtp == null || string.IsNullOrEmpty(smtp.Nombre))
+                return new JsonDataResult("{\"success\":false,\"message\":\"No está configurado el servidor de correo (SMTP) de la empresa y sucursal.\"}");
+            sv.EnviarCorreoComprobanteCBB(smtp.Correo, smtp.Nombre, smtp.Puerto, smtp.SSL, smtp.Usuario, smtp.Contrasena, correo, AppDomain.CurrentDomain.BaseDirectory + sv.ImprimirDocumentoVenta(v, false, false, true),
+                v.Empresa.Nombre, "", "", v.Cliente.Nombre + " " + v.TipoComprobanteVenta.Nombre + " No. " + v.Serie + v.Folio, v.TipoComprobanteVenta.Imprimir, v.Serie + v.Folio, v.FechaEmision.Value.ToString("dd/MM/yyyy hh:mm:ss"));
+            return new JsonDataResult("{\"success\":true,\"message\":\"\"}");
         }
 
 
