@@ -140,6 +140,22 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         [Fact]
+        public void UnClienteConocidoGuardaSusDatosDesdeElPortalYFactura()
+        {
+            string consulta = TiqueEnElPortal("XAXX010101000");
+            // The known customer as the customers' screen saves it (with its date of registration).
+            ventas.Ejecutar("update tblClientes set alta = getdate() where rfc = 'XAXX010101000'");
+            // The Cliente page sends back the customer ObtenerCliente gave, with what was typed (its data as they were).
+            string obtenido = Pasos(new object[] { "ConsultarTicket", consulta }, new object[] { "ObtenerCliente" })[1];
+            string cliente = obtenido.Substring(obtenido.IndexOf("\"cliente\":") + 10).TrimEnd(' ', '}') + "}";
+            string[] respuestas = Pasos(new object[] { "ConsultarTicket", consulta }, new object[] { "ObtenerCliente" }, new object[] { "GuardarActualizarCliente", cliente }, new object[] { "GenerarFactura" });
+            Assert.Equal("{\"success\":true, \"message\":\"\" }", respuestas[2]);
+            Assert.Equal("{\"success\":true,\"message\":\"\"}", respuestas[3]);
+            // Updated (its date of change), and the invoice made to it.
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(ventas.Escalar("select cambio from tblClientes where rfc = 'XAXX010101000'")).Date);
+        }
+
+        [Fact]
         public void ElClienteFacturaSuTicketDesdeElPortal()
         {
             string consulta = TiqueEnElPortal("XAXX010101000");

@@ -199,6 +199,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     return new JsonDataResult("{\"success\":" + success + ", \"message\":\"" + message + "\" }");
                 }
 
+                CargarSession(_ct); // the save or update records the ticket's user, as GenerarFactura's does
                 if (objCliente.Id == 0) //Si es nuevo, lo guarda
                 {
                     IServiciosSucursal ss = (IServiciosSucursal)ctx.GetObject("ServiciosSucursal");
@@ -210,7 +211,6 @@ namespace SuperADMINISTRADOR.Web.Controllers
                     objCliente.Sucursal = new SucursalDTO { Id = s.Id, Clave = s.Clave, Nombre = s.Nombre };
                     objCliente.FormaPago = _ct.Ticket.Pagos[0].Condicion;
                     objCliente.MetodoPago = _ct.Ticket.Pagos[0].Metodo;
-                    CargarSession(_ct); // the save records the ticket's user, as GenerarFactura's does
                     if (objCliente.Clave == 0) objCliente.Clave = scte.ObtenerClaveMayorCliente(objCliente.Empresa.Id, s.Id); // the portal's page sends no key: the branch's next
                     _ct.Cliente = scte.Save(objCliente);
 
