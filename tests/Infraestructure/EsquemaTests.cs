@@ -108,7 +108,8 @@ namespace SuperADMINISTRADOR.Tests.Infraestructure
             using (SqlConnection abierta = new SqlConnection(conexion))
             {
                 abierta.Open();
-                foreach (Table tabla in tablas)
+                // A class mapped on a subselect (read-only, e.g. CodigoAgrupadorSATCuentaContable) names no table.
+                foreach (Table tabla in tablas.Where(t => !t.IsSubselect))
                 {
                     HashSet<string> existentes = Columnas(abierta, tabla.Name);
                     if (existentes == null)
