@@ -8,7 +8,7 @@ using VelleLio.Base.Excepciones;
 namespace SuperADMINISTRADOR.Web.Models
 {
     /// <summary>
-    /// q39: the service that the generic save (config/GrabarEntidad, "Servicios" + BonoAnualPorcentaje) asks for from 015
+    /// The service that the generic save (config/GrabarEntidad, "Servicios" + BonoAnualPorcentaje) asks for from 015
     /// BonosVentasPorcentaje, written as ServiciosBonoAnual: the company's licence first, then the months' parent (which the client
     /// does not send) before its DAO saves; an update drops the months no longer sent (its DAO's EliminarDetalles).
     /// </summary>
