@@ -242,8 +242,11 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         /// With the setting that sends the payment forms to the close, A1 paid by card (the sale's terminal data) and A2 by
         /// deposit come into the day's close by themselves; the saved close keeps them and marks both sales' data as taken.
         /// </summary>
-        [Fact]
-        public void LosPagosConTarjetaYDepositoDeLasVentasEntranAlCorte()
+        /// <summary>
+        /// The setting that sends the payment forms to the close on, and A1 paid by card (the sale's terminal data) and A2
+        /// by deposit (its deposit data), as the capture's payment grid leaves them (no screen saves them here: by SQL).
+        /// </summary>
+        void FacturasConTarjetaYDeposito()
         {
             // Before the first call: the settings are read once per company and branch.
             ventas.Ejecutar("update tblConfiguracionGlobal set valor = 'True' where campo = 'DiversosVentasEnviarFormaPagoCorteCaja'");
@@ -256,6 +259,12 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             ventas.Ejecutar("insert into tblDocumentosVentasEmitidosDatosDepositos (idBanco, idCuentaBancaria, referencia, importe) values (1, 1, 'DEP-9', 348)");
             ventas.Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosTerminal = 1 where idDocumentoVentaEmitido = (select id from tblDocumentosVentasEmitidos where folio = 1)");
             ventas.Ejecutar("update tblDocumentosVentasEmitidosPagos set idDatosDeposito = 1 where idDocumentoVentaEmitido = (select id from tblDocumentosVentasEmitidos where folio = 2)");
+        }
+
+        [Fact]
+        public void LosPagosConTarjetaYDepositoDeLasVentasEntranAlCorte()
+        {
+            FacturasConTarjetaYDeposito();
 
             var corte = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
             var terminal = corte.Terminales.Single();
@@ -278,6 +287,36 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             var leido = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
             Assert.Equal("T-900", leido.Terminales.Single().Terminal.Numero);
             Assert.Equal(1L, leido.FichasDeposito.Single().IdDatosDeposito);
+        }
+
+        /// <summary>
+        /// A document of kind 30 cancelled "at zeros" with the setting that sends the payment forms to the close leaves the
+        /// close: A1's card row is gone, A2's deposit slip and the close stay.
+        /// </summary>
+        [Fact]
+        public void UnComprobanteCanceladoEnCerosSaleDelCorte()
+        {
+            FacturasConTarjetaYDeposito();
+            var corte = (CorteCajaGeneral)JsonManager.ConvertJsonToObject(typeof(CorteCajaGeneral), ventas.Llamar("BuscarCorteCajaPorParametros", Dia(DateTime.Today.ToString("dd-MM-yyyy"))));
+            corte.Empresa = new EmpresaDTO { Id = 1 };
+            corte.Sucursal = new SucursalDTO { Id = 1 };
+            corte.Cajero = new UsuarioDTO { Id = 1 };
+            corte.Fecha = DateTime.Today;
+            corte.Historico = new List<CorteGlobalModificacion> { new CorteGlobalModificacion { FechaModificacion = DateTime.Now, Usuario = new UsuarioDTO { Id = 1 }, TipoModificacion = "Alta" } };
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarCorte", new Dictionary<string, object> { { "strJson", JsonManager.ConvertObjectToJSON(corte) }, { "strFecha", DateTime.Today.ToString("dd/MM/yyyy") } }));
+            Assert.Equal(1L, Convert.ToInt64(ventas.Escalar("select count(*) from tblMovimientosTerminalCorteCaja where folio = 1")));
+
+            var cancelar = new Dictionary<string, object>
+            {
+                { "id", Convert.ToInt64(ventas.Escalar("select id from tblDocumentosVentasEmitidos where folio = 1")) }, { "fechaCancelacion", DateTime.Today.ToString("dd/MM/yyyy") },
+                { "observaciones", "ERROR DE CAPTURA" }, { "idUsuarioAutoriza", 0 }, { "contrasenaAutoriza", "" }, { "estadoCancelacionSAT", 0 },
+                { "verificarAbonosAlCancelar", false }, { "cancelaCeros", true }, { "validarCsd", false }, { "idMotivoCancelacionSAt", 2 }, { "uuidSustituye", "" },
+            };
+            Assert.StartsWith("{success:true", ventas.Llamar("CancelarComprobanteVenta", cancelar));
+
+            Assert.Equal(0L, Convert.ToInt64(ventas.Escalar("select count(*) from tblMovimientosTerminalCorteCaja")));
+            Assert.Equal("DEP-9", ventas.Escalar("select referencia from tblFichasDepositoCajaGeneral where folio = 2"));
+            Assert.Equal(1L, Convert.ToInt64(ventas.Escalar("select count(*) from tblCortesCajaGeneral")));
         }
 
         /// <summary>

@@ -383,8 +383,12 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void EliminaRelacionesConCortes(int idTipoComp,int idSerie, long folio, DateTime fechaEmision, long idVenta)
         {
-            // Called from Models/ServiciosVenta.10.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.EliminaRelacionesConCortes");
+            // Update (.10) on a credit note cancelled at zeros with DiversosVentasEnviarFormaPagoCorteCaja: the document's payment
+            // forms leave the cash closes, as Ventas/ActualizarFormaPago removes them (deposit slips, terminal and cheque rows
+            // that carry its type, series id and folio; also the close's cheques grid). Other documents' rows and the closes themselves stay.
+            SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
+            foreach (string tabla in new[] { "tblFichasDepositoCajaGeneral", "tblMovimientosTerminalCorteCaja", "tblChequesCajaGeneral", "tblCortesCajaGeneralCheques" })
+                ComandoCXC(t, "delete from " + tabla + " where idTipoComprobante = @p0 and idSerie = @p1 and folio = @p2", idTipoComp, idSerie, folio);
         }
 
         public void EliminarMovimientoCXCDetalleComprobante(long idComprobante)
