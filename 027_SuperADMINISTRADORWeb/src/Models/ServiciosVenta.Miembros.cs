@@ -383,7 +383,7 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void EliminaRelacionesConCortes(int idTipoComp,int idSerie, long folio, DateTime fechaEmision, long idVenta)
         {
-            // Update (.10) on a credit note cancelled at zeros with DiversosVentasEnviarFormaPagoCorteCaja: the document's payment
+            // Update (.10) on a document of type key 30 cancelled at zeros with DiversosVentasEnviarFormaPagoCorteCaja: the document's payment
             // forms leave the cash closes, as Ventas/ActualizarFormaPago removes them (deposit slips, terminal and cheque rows
             // that carry its type, series id and folio; also the close's cheques grid). Other documents' rows and the closes themselves stay.
             SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
