@@ -541,7 +541,9 @@ namespace SuperADMINISTRADOR.Data
             // Only the text of these restrictions is used (below): NHibernate 5 writes a decimal value as "Decimal@0(hash)", an int as 0.
             if (cancelado)
             {
-                hql.Add(NHibernate.Criterion.Restrictions.Lt("MI.Importe", 0));
+                // A reversal of amount 0 (a zero-cost movement's) is told by its negated quantities, as the regeneration tells it.
+                hql.Add(NHibernate.Criterion.Restrictions.Or(NHibernate.Criterion.Restrictions.Lt("MI.Importe", 0), NHibernate.Criterion.Restrictions.And(NHibernate.Criterion.Restrictions.Eq("MI.Importe", 0),
+                    NHibernate.Criterion.Restrictions.Or(NHibernate.Criterion.Restrictions.Lt("MID.CantidadVenta", 0), NHibernate.Criterion.Restrictions.Lt("MID.CantidadCompra", 0)))));
             }
             else
             {

@@ -1693,5 +1693,21 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RK1|True|False|||||"));
             Assert.Equal(10m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rk1));
         }
+
+        /// <summary>A zero-cost entry (5 RZ1 at 0, amount 0) cancelled: its reversal's amount is 0 too, and the regeneration
+        /// still pairs it with its cancellation, so the stock is the other entry's 10, not 15.</summary>
+        [Fact]
+        public void KardexRegeneradoDescuentaUnaEntradaSinImporteCancelada()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('RZ1', 'GRAPA', 1, 1, 1, 1)");
+            long rz1 = Convert.ToInt64(empresa.Escalar("select id from tblArticulos where clave = 'RZ1'"));
+            Assert.StartsWith("{success:true", Guardar("2025-10-01", 81, Linea((int)rz1, 1, 10, 4)));
+            Assert.StartsWith("{success:true", Guardar("2025-10-02", 82, Linea((int)rz1, 1, 5, 0)));
+            long entrada = Convert.ToInt64(empresa.Escalar("select id from tblMovimientosInventarios where clave = 82 and mes = 10"));
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "CancelMovimientoInventarioSL", entrada, "2025-10-03", "12:00"));
+            empresa.Ejecutar("delete from tblArticuloCosteo where idArticuloServicio = " + rz1);
+            Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RZ1|True|False|||||"));
+            Assert.Equal(10m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rz1));
+        }
     }
 }
