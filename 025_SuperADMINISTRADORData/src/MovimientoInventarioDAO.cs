@@ -746,13 +746,14 @@ namespace SuperADMINISTRADOR.Data
         /// day after fechaFinal, the same span and filters whose costing records ArticuloCosteoDAO's
         /// QueryEliminarListaArticuloCosteoARegenerarKardex deletes first: companies and branches by id, inventory accounts
         /// by key, articles by id (or by key when the list holds '~'), lines and sub-lines by their line's key, categories by
-        /// key; each a list of values or ranges "a-b".
+        /// key; each a list of values or ranges "a-b". The delete inner-joins the article's category, so an article with no
+        /// category is left out here too: its costing records are kept, so they are not built again.
         /// </summary>
         public List<MovimientoInventarioDetalleRegenerar> ObtenerListaMovInvRegenerarPorParametros(string fechaInicial, string fechaFinal, string EmpresaClave, string SucursalClave, string CuentaInventarioClave, string ArticuloClave, string linea, string subLinea, string categoria)
         {
             ICriteria criteria = _sf.GetCurrentSession().CreateCriteria(typeof(MovimientoInventarioDetalleRegenerar));
             criteria.CreateAlias("CuentaInventario", "cui").CreateAlias("ArticuloServicio", "art").CreateAlias("art.Linea", "lin", NHibernate.SqlCommand.JoinType.LeftOuterJoin)
-                .CreateAlias("art.Categoria", "cat", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+                .CreateAlias("art.Categoria", "cat");
             criteria.Add(Restrictions.Ge("Fecha", Convert.ToDateTime(fechaInicial).Date));
             criteria.Add(Restrictions.Lt("Fecha", Convert.ToDateTime(fechaFinal).Date.AddDays(2)));
             RangosRegenerar(criteria, "MiEmpresaId", EmpresaClave, v => int.Parse(v));

@@ -1709,5 +1709,20 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.StartsWith("{success:true", empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RZ1|True|False|||||"));
             Assert.Equal(10m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rz1));
         }
+
+        /// <summary>An article with no category (RD1: entry of 10, exit of 3) regenerated twice keeps its 2 costing records and its
+        /// stock 7: the regeneration lists the lines whose costing records its delete removes.</summary>
+        [Fact]
+        public void KardexRegeneradoNoDuplicaLosCosteosDeUnArticuloSinCategoria()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno) values ('RD1', 'CLAVO', 1, 1, 1)");
+            long rd1 = Convert.ToInt64(empresa.Escalar("select id from tblArticulos where clave = 'RD1'"));
+            Assert.StartsWith("{success:true", Guardar("2025-10-01", 91, Linea((int)rd1, 1, 10, 4)));
+            Assert.StartsWith("{success:true", Guardar("2025-10-02", 92, Linea((int)rd1, 2, 3, 4)));
+            for (int vez = 0; vez < 2; vez++)
+                empresa.Llamar("Inventarios", "RegenerarMovimientosdeInventariosKardex", "01/10/2025|31/10/2025|1|1|1|RD1|True|False|||||");
+            Assert.Equal(2, Convert.ToInt32(empresa.Escalar("select count(*) from tblArticuloCosteo where idArticuloServicio = " + rd1)));
+            Assert.Equal(7m, empresa.Escalar("select sum(cantidadCargo - cantidadAbono) from tblArticuloCosteo where idArticuloServicio = " + rd1));
+        }
     }
 }
