@@ -64,5 +64,34 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal(new[] { "1 GASTOS GENERALES", "2 GASTOS DE VENTA" }, GuardarTrasLicenciaYListar<ConceptoGastoNumeroCatalogo>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"GASTOS DE VENTA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"GASTOS GENERALES\"}]")
                 .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+            static void ComboDeTiposDeRubro()
+        {
+            CuentasPorPagarTests.EnPeticion<ControlController>(c => c.ComboTextSL(EncryptionHelper.Base64Encode("TipoRubro¬0¬¬false¬0¬true¬false")));
+        }
+
+        [Fact]
+        public void TiposDeRubroLlenanElComboDeLosRubrosDelCatalogoDeCuentas()
+        {
+            // q47: CatalogoCuentasContables' headings grid, its Tipo column's combo (ctrlGrid ComboText NombreEntidad TipoRubro, AutoCargar:
+            // Control/ComboTextSL). No screen saves the kinds (the combo only lists them): rows by SQL.
+            Ejecutar("insert into tblTiposRubros (clave, nombre) values (2, 'PASIVO'), (1, 'ACTIVO')");
+            aplicacion.Ejecutar(ComboDeTiposDeRubro);
+            var lista = (List<ConsultaGenerica>)JsonManager.ConvertJsonToObject(typeof(List<ConsultaGenerica>), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(new[] { "1 ACTIVO", "2 PASIVO" }, lista.Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void DistribucionesMensualesDelPresupuestoAnualSeGuardanConSusMesesSeListanYNoRepitenClave()
+        {
+            // q47: ctrlPresupuesto's Distribución Mensual catalogue (ctrlCatalogoGenerico of TablaPresupuestoAnual; Save checks the key).
+            string meses = ",\"Enero\":10,\"Febrero\":5,\"Marzo\":5,\"Abril\":5,\"Mayo\":5,\"Junio\":10,\"Julio\":10,\"Agosto\":5,\"Septiembre\":5,\"Octubre\":10,\"Noviembre\":10,\"Diciembre\":20}";
+            var lista = GuardarYListar<TablaPresupuestoAnual>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"TEMPORADA\"" + meses + ",{\"Id\":0,\"Clave\":1,\"Nombre\":\"PAREJA\",\"Enero\":8.5,\"Diciembre\":91.5}]");
+            Assert.Equal(new[] { "1 PAREJA 8.5 91.5 100", "2 TEMPORADA 10 20 100" }, lista.Select(t => t.Clave + " " + t.Nombre + " " + t.Enero.ToString("0.##") + " " + t.Diciembre.ToString("0.##") + " "
+                + (t.Enero + t.Febrero + t.Marzo + t.Abril + t.Mayo + t.Junio + t.Julio + t.Agosto + t.Septiembre + t.Octubre + t.Noviembre + t.Diciembre).ToString("0.##")).ToArray());
+            // A repeated key: the save answers the key check's message (not {success:true}) and saves nothing.
+            var repetida = Assert.ThrowsAny<Exception>(() => GuardarYListar<TablaPresupuestoAnual>("[{\"Id\":0,\"Clave\":1,\"Nombre\":\"OTRA\"}]"));
+            Assert.Contains("Ya existe un registro con esa clave", repetida.Message);
+            Assert.Equal(2, Listar<TablaPresupuestoAnual>().Count);
+        }
     }
 }

@@ -311,5 +311,67 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("ZONA CENTRO", string.Join(",", Listar<ColoniaSAT>("Clave", " where obj.CodigoPostal =  22800").Select(x => x.Nombre)));
             Assert.Equal("22800 BCN 001 05", string.Join(",", Listar<CodigoPostalSAT>().Select(x => x.CodigoPostal + " " + x.ClaveEstado + " " + x.ClaveMunicipio + " " + x.ClaveLocalidad)));
         }
+            [Fact]
+        public void TiposDeNotaDeCreditoSeGuardanYSeListanEnElCatalogoDelPopupDeNotasDeCredito()
+        {
+            // q47: PopupFacturasNotaCredito's catalogue (MostrarCatalogo of TipoNotaCredito) and the sales journal's F2 filter.
+            Assert.Equal(new[] { "1 DEVOLUCION", "2 DESCUENTO" }, GuardarYListar<TipoNotaCredito>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"DESCUENTO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"DEVOLUCION\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        [Fact]
+        public void TiposDeTarjetaDeLasTransaccionesDeTerminalSeGuardanTrasLaLicenciaYSeListan()
+        {
+            // q47: PopupTransaccionesTerminal's card kind catalogue (MostrarCatalogo of TipoTarjeta; SaveSL checks the licence first).
+            Assert.Equal(new[] { "1 CREDITO", "2 DEBITO" }, GuardarTrasLicenciaYListar<TipoTarjeta>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"DEBITO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"CREDITO\"}]")
+                .Select(x => x.Clave + " " + x.Nombre).ToArray());
+        }
+
+        static void SaldoDeLaFactura()
+        {
+            CuentasPorPagarTests.EnPeticion<VentasController>(c => c.ObtenerSaldoFactura(1, 1, 1, "A", (long)AppDomain.CurrentDomain.GetData("folio")));
+        }
+
+        string SaldoDeLaFactura(long folio)
+        {
+            aplicacion.Dato("folio", folio);
+            aplicacion.Ejecutar(SaldoDeLaFactura);
+            return (string)aplicacion.Dato("respuesta");
+        }
+
+        [Fact]
+        public void SaldoDeUnaFacturaSeLeeConSuClienteYNoSeDaSiEstaCanceladaOSinAdeudo()
+        {
+            // q47: Ventas/ObtenerSaldoFactura as the receivables screens (MovimientoCXC, PopupSaldoPorFactura) call it: the sale read as
+            // VentaSaldo, its balance from the receivables' charges and payments (the sales and movements by SQL: other screens save them).
+            Ejecutar("insert into tblClientes (clave, nombre, idEmpresa, idSucursal) values (1, 'CLIENTE PRUEBA', 1, 1)");
+            foreach (var v in new[] { "1, null", "2, '20260110'", "3, null" })
+                Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante, fechaCancelacion) values (1, 1, 1, 'A', "
+                    + v.Split(',')[0] + ", 1, '20260105', 1160," + v.Split(',')[1] + ")");
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha) values (1, 1, 1, '20260105')");
+            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idCliente, idVenta, idMoneda, cargoAbono, docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, diferencia) "
+                + "values (1, 1, 1, 1, 'C', 'A', 1, '', 0, 1160, 0, 0), (1, 1, 1, 1, 'A', 'P', 1, 'A', 1, 0, 400, 0)");
+            string r = SaldoDeLaFactura(1);
+            Assert.StartsWith("true|", r);
+            var venta = (VentaSaldo)JsonManager.ConvertJsonToObject(typeof(VentaSaldo), r.Substring(5));
+            Assert.Equal("A 1 760 CLIENTE PRUEBA", venta.Serie + " " + venta.Folio + " " + (int)venta.Saldo + " " + venta.Cliente.Nombre);
+            Assert.Equal("false|El comprobante se encuentra cancelado.", SaldoDeLaFactura(2));
+            Assert.Equal("false|El comprobante no presenta adeudo.", SaldoDeLaFactura(3));
+        }
+
+        static void UsoCFDIDos()
+        {
+            EnPeticion(() => new System.Web.Mvc.ContentResult { Content = ((SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosc_UsoCFDI)global::Spring.Context.Support.ContextRegistry.GetContext()
+                .GetObject("Serviciosc_UsoCFDI")).FindById(2).Clave });
+        }
+
+        [Fact]
+        public void UsoCFDIDelClienteSeLeePorSuIdComoAlDividirUnComprobante()
+        {
+            // q47: Ventas/DividirComprobante (kind 30) reads the customer's CFDI use by id through Serviciosc_UsoCFDI.FindById (the SAT catalogue: rows by SQL).
+            Ejecutar("insert into tblc_UsoCFDI (clave, nombre, personaFisica, personaMoral) values ('G01', 'Adquisición de mercancías', 1, 1), ('G03', 'Gastos en general', 1, 1)");
+            aplicacion.Ejecutar(UsoCFDIDos);
+            Assert.Equal("G03", (string)aplicacion.Dato("respuesta"));
+        }
     }
 }

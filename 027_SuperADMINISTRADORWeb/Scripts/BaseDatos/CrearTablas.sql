@@ -10858,3 +10858,18 @@ GO
 -- det.EtiquetaChequeDevuelto; ServiciosMovimientoCXC.ObtenerSaldosReporte prints the label as its payment form)
 ALTER TABLE [dbo].[tblMovimientosCXCDetalle] ADD [esChequeDevuelto] [bit] NOT NULL DEFAULT 0, [etiquetaChequeDevuelto] [varchar](100) NULL
 GO
+-- q47: catalogues reached by a client call that had no table (names: choice, no SQL names them): the credit notes' kinds,
+-- the terminal transactions' card kinds, the balance-sheet headings' kinds, the yearly budget's monthly distributions
+CREATE TABLE [dbo].[tblTiposNotasCredito] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTiposTarjetas] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTiposRubros] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL)
+GO
+CREATE TABLE [dbo].[tblTablasPresupuestosAnuales] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL DEFAULT 0, [nombre] [varchar](250) NULL,
+    [enero] [decimal](18, 6) NOT NULL DEFAULT 0, [febrero] [decimal](18, 6) NOT NULL DEFAULT 0, [marzo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [abril] [decimal](18, 6) NOT NULL DEFAULT 0, [mayo] [decimal](18, 6) NOT NULL DEFAULT 0, [junio] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [julio] [decimal](18, 6) NOT NULL DEFAULT 0, [agosto] [decimal](18, 6) NOT NULL DEFAULT 0, [septiembre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [octubre] [decimal](18, 6) NOT NULL DEFAULT 0, [noviembre] [decimal](18, 6) NOT NULL DEFAULT 0, [diciembre] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [observaciones] [varchar](max) NULL)
+GO
