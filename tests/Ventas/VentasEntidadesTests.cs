@@ -373,5 +373,25 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             aplicacion.Ejecutar(UsoCFDIDos);
             Assert.Equal("G03", (string)aplicacion.Dato("respuesta"));
         }
+            static void VentaConSusPagos()
+        {
+            // The read ServiciosMovimientoCXC.RevertirPagosVentas makes through its DAO when a receivables movement is deleted.
+            EnPeticion(() =>
+            {
+                var dao = (VelleLio.Infraestructure.Data.GenericNHibernateDAO<MovimientoCXC, int>)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("MovimientoCXCDAO");
+                var venta = (VentaMovimientoCXCPagos)dao.FindObjectByQuery("from VentaMovimientoCXCPagos v where v.Id = :id", new[] { "id" }, new object[] { 1L });
+                return new System.Web.Mvc.ContentResult { Content = venta.Serie + venta.Folio + " " + (int)venta.Total + ": " + string.Join(", ", venta.Pagos.Select(p => (int)p.Importe + "/" + (int)p.ImporteAbono)) };
+            });
+        }
+
+        [Fact]
+        public void VentaSeLeeConSusPagosEnOrdenAlEliminarUnMovimientoDeCuentasPorCobrar()
+        {
+            // q47: the sale and its payment lines (rows by SQL: the sales screen saves them) as RevertirPagosVentas reads them.
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, fechaEmision, totalComprobante) values (1, 1, 1, 'A', 7, '20260105', 1160)");
+            Ejecutar("insert into tblDocumentosVentasEmitidosPagos (idDocumentoVentaEmitido, importe, importeAbono) values (1, 580, 580), (1, 580, 200)");
+            aplicacion.Ejecutar(VentaConSusPagos);
+            Assert.Equal("A7 1160: 580/580, 580/200", (string)aplicacion.Dato("respuesta"));
+        }
     }
 }
