@@ -392,10 +392,22 @@ namespace SuperADMINISTRADOR.Web.Models
             _DAO.EliminarMovimientoCXCDetalleComprobante(idComprobante);
         }
 
+        /// <summary>
+        /// Takes importe off the sale's paid payments, first payment first, none below zero (a receivables line tied to the
+        /// sale is reversed: ServiciosMovimientoCXC.RevertirPagosVentas), as ServiciosCompra.EliminarPagosPagares for purchases.
+        /// </summary>
         public void EliminarPagosPagares(VentaMovimientoCXCPagos venta, decimal importe)
         {
-            // Called from Models/ServiciosMovimientoCXC.36.cs; its logic is in no file of the sources: still to be written.
-            throw new NotImplementedException("ServiciosVenta.EliminarPagosPagares");
+            foreach (VentaPagoMovimientoCXCPago pago in (venta.Pagos ?? new List<VentaPagoMovimientoCXCPago>()).OrderBy(p => p.Id))
+            {
+                decimal quitado = Math.Min(pago.ImporteAbono, importe);
+                pago.ImporteAbono -= quitado;
+                importe -= quitado;
+                if (importe <= 0)
+                {
+                    break;
+                }
+            }
         }
 
         /// <summary>
