@@ -2449,6 +2449,39 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             }
         }
 
+        [Fact]
+        public void BorrarUnAbonoDeCuentasPorCobrarLoQuitaDeLosPagosDeSuVenta()
+        {
+            Ejecutar("insert into tblClientes (clave, nombre, rfc, idEmpresa, idSucursal) values (1, 'CLIENTE UNO SA', 'CUN010101AAA', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values (1, 'INGRESOS')");
+            Ejecutar("insert into tblChequeras (clave, nombre, abreviacion) values (1, 'CAJA GENERAL', 'CG')");
+            Ejecutar("insert into tblTipoMetodos (clave, nombre) values (1, 'EFECTIVO')");
+            Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion, idTipoMetodo) values (1, 'EFECTIVO', 'EF', 1)");
+            Ejecutar("insert into tblCuentasDeCuentasPorCobrar (clave, nombre, idTipoCuentaPorCobrar) values (1, 'CLIENTES NACIONALES', 1)");
+            Ejecutar("insert into tblTiposConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (1, 'DOCUMENTOS')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre, nombreCorto, idTipo) values (1, 'FACTURA', 'FAC', 1)");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (idEmpresa, idSucursal, idDocumentoVenta, serie, folio, idCliente, fechaEmision, totalComprobante) values (1, 1, 1, 'A', 1, 1, '20251215', 1160)");
+            Ejecutar("insert into tblDocumentosVentasEmitidosPagos (idDocumentoVentaEmitido, importe, importeAbono) values (1, 580, 580), (1, 580, 200)");
+            Ejecutar("insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha, idTipoPoliza) values (1, 1, 1, '20251215', 1), (1, 1, 2, '20251215', 1)");
+            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idcxc, idCliente, idConceptoCargoAbonoCXC, idVenta, cargoAbono, docuSerie, docuNumero, importeCargo, importeAbono, subTotal, iva) values (1, 1, 1, 1, 1, 'C', 'A', 1, 1160, 0, 1000, 160)");
+            Ejecutar("insert into tblMovimientosCXCDetalle (idMovimientoCXC, idcxc, idCliente, idConceptoCargoAbonoCXC, idVenta, cargoAbono, docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, subTotal, iva, idMetodo, idChequera) values (2, 1, 1, 1, 1, 'A', 'A', 1, 'A', 1, 0, 580, 500, 80, 1, 1)");
+            aplicacion.Ejecutar(BorrarAbono);
+
+            Assert.Equal(new[] { "{success:true,message:''}" }, (string[])aplicacion.Dato("respuestas"));
+            Assert.Equal("0.000000|200.000000", Consultar("select (select importeAbono from tblDocumentosVentasEmitidosPagos where id = 1), (select importeAbono from tblDocumentosVentasEmitidosPagos where id = 2)"));
+        }
+
+        /// <summary>The receivables screen deletes movement 2, a 580 payment on sale A1.</summary>
+        static void BorrarAbono()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            EnPeticion(llamar =>
+            {
+                var control = new ControlController();
+                Guardar(llamar(control, () => control.EliminarEntidad("MovimientoCXC", "2")));
+            });
+        }
+
         string Consultar(string sql)
         {
             using (var c = new SqlConnection(conexion))
