@@ -46,6 +46,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 // Payment P1 (series P, applied to A1) is in A1's 760 only, not listed again as -400 (the customer owed 360).
                 Assert.DoesNotContain("-400", r[2 * i] + r[2 * i + 1]);
             }
+            // The screen's "send to Excel" downloads AntiguedadSaldosCxC/<name>.xls, which each print writes.
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(aplicacion.Directorio, "AntiguedadSaldosCxC", "Analisis de Antiguedad de Saldos CxC " + DateTime.Now.ToString("ddMMyyyy") + ".xls")));
         }
 
         /// <summary>The aged balances' screen at 31/12/2025 (its 40 values, 015 SaldosCuentasPorCobrar.ImprimirSaldos), plain, with
