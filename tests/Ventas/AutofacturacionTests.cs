@@ -148,11 +148,16 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             // The Cliente page sends back the customer ObtenerCliente gave, with what was typed (its data as they were).
             string obtenido = Pasos(new object[] { "ConsultarTicket", consulta }, new object[] { "ObtenerCliente" })[1];
             string cliente = obtenido.Substring(obtenido.IndexOf("\"cliente\":") + 10).TrimEnd(' ', '}') + "}";
+            // Its mail typed on the page.
+            cliente = cliente.Replace("\"CorreoAutoFacturacion\":null", "\"CorreoAutoFacturacion\":\"cliente@correo.mx\"");
             string[] respuestas = Pasos(new object[] { "ConsultarTicket", consulta }, new object[] { "ObtenerCliente" }, new object[] { "GuardarActualizarCliente", cliente }, new object[] { "GenerarFactura" });
             Assert.Equal("{\"success\":true, \"message\":\"\" }", respuestas[2]);
             Assert.Equal("{\"success\":true,\"message\":\"\"}", respuestas[3]);
             // Updated (its date of change), and the invoice made to it.
             Assert.Equal(DateTime.Today, Convert.ToDateTime(ventas.Escalar("select cambio from tblClientes where rfc = 'XAXX010101000'")).Date);
+            // On a later visit the invoiced ticket leads to its download, whose mail field gets the mail typed before.
+            string[] despues = Pasos(new object[] { "ConsultarTicket", consulta }, new object[] { "ObtenerDatosDescarga" });
+            Assert.EndsWith("|cliente@correo.mx\"}", despues[1]);
         }
 
         [Fact]

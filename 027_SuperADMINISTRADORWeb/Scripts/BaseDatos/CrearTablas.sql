@@ -10858,3 +10858,6 @@ GO
 -- det.EtiquetaChequeDevuelto; ServiciosMovimientoCXC.ObtenerSaldosReporte prints the label as its payment form)
 ALTER TABLE [dbo].[tblMovimientosCXCDetalle] ADD [esChequeDevuelto] [bit] NOT NULL DEFAULT 0, [etiquetaChequeDevuelto] [varchar](100) NULL
 GO
+-- #29 (q44): the customer's mail of the self-invoicing portal (Facturacion's Cliente page types it, ObtenerDatosDescarga gives it back)
+ALTER TABLE [dbo].[tblClientes] ADD [correoAutoFacturacion] [varchar](250) NULL
+GO
