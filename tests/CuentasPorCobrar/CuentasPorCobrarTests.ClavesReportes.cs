@@ -48,6 +48,45 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             }
         }
 
+        [Fact]
+        public void LaAntiguedadDeSaldosHistoricaAUnaFechaDejaPendienteElPagoPosterior()
+        {
+            MovimientosMesAnterior();
+            Ejecutar("insert into tblTotalesReportes (clave, nombre) values (1, 'GENERAL')");
+            Ejecutar("insert into tblDirecciones (geneCalle) values ('JUAREZ')");
+            Ejecutar("update tblClientes set idTotalReporte = 1, idDireccion = 1");
+            aplicacion.Ejecutar(ImprimirSaldosHistoricos);
+
+            // At 30/11/2025 invoice A1 (15/11, 1,160) was owed whole: payment P1 of 400 is of 17/12/2025.
+            string[] r = (string[])aplicacion.Dato("respuestas");
+            Assert.True(r[0].Contains("1160.00") && !r[0].Contains("760.00") && !r[0].Contains("-400"), r[0]);
+            Assert.True(r[1].Contains("CLIENTE UNO SA") && r[1].Contains("1160.00") && !r[1].Contains("760.00"), r[1]);
+            // At 31/12/2025 the history lists the charge and the payment against it: 760 owed.
+            Assert.True(r[2].Contains("-400.00") && r[3].Contains("-400.00") && r[3].Contains("760.00"), r[2] + r[3]);
+        }
+
+        /// <summary>The aged balances' screen with its historic box (value 17) at 30/11/2025 and at 31/12/2025, each then printed.</summary>
+        static void ImprimirSaldosHistoricos()
+        {
+            AppDomain.CurrentDomain.SetData("respuestas", null);
+            string[] parametros = { "30/11/2025", "False", "False", "SALDOS DE CLIENTES", "1", "det.Cliente.Clave", "ninguno", "ninguno", "False", "False",
+                "False", "", "Al 30/11/2025", "false", "false", "", "", "true", "false", "3", "false", "", "", "1", "False", "False", "False", "0", "0",
+                "False", "False", "False", "False", "False", "False", "False", "", "1", "", "" };
+            foreach (var fecha in new[] { "30/11/2025", "31/12/2025" })
+            {
+                parametros[0] = fecha;
+                parametros[12] = "Al " + fecha;
+                EnPeticion(llamar =>
+                {
+                    var c = new CuentasPorCobrarController();
+                    Guardar(llamar(c, () => c.GuardarParametrosSaldosCXCSL(string.Join("|", parametros))));
+                    new SessionManager().idEmpresa = null;
+                    var reportes = new ReportesController();
+                    Guardar(llamar(reportes, () => reportes.Visualizador()));
+                });
+            }
+        }
+
         /// <summary>The aged balances' screen at 31/12/2025 (its 40 values, 015 SaldosCuentasPorCobrar.ImprimirSaldos), plain, with
         /// VAT, with maturity columns and the special analytic report, each followed by its print.</summary>
         static void ImprimirSaldosVariantes()
