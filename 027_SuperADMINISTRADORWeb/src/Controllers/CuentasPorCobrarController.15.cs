@@ -559,7 +559,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
                         {
                             System.IO.Directory.CreateDirectory(rutaArchivo);
                         }
-                        rutaArchivo = rutaArchivo + "\\" + nombreArchivo;
+                        rutaArchivo = System.IO.Path.Combine(rutaArchivo, nombreArchivo);
                         if (System.IO.File.Exists(rutaArchivo))
                         {
                             System.IO.File.Delete(rutaArchivo);
