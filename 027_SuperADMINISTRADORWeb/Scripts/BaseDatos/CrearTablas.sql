@@ -10873,3 +10873,6 @@ CREATE TABLE [dbo].[tblTablasPresupuestosAnuales] ([id] [int] IDENTITY(1,1) NOT 
     [octubre] [decimal](18, 6) NOT NULL DEFAULT 0, [noviembre] [decimal](18, 6) NOT NULL DEFAULT 0, [diciembre] [decimal](18, 6) NOT NULL DEFAULT 0,
     [observaciones] [varchar](max) NULL)
 GO
+-- #29 (q44): the customer's mail of the self-invoicing portal (Facturacion's Cliente page types it, ObtenerDatosDescarga gives it back)
+ALTER TABLE [dbo].[tblClientes] ADD [correoAutoFacturacion] [varchar](250) NULL
+GO
