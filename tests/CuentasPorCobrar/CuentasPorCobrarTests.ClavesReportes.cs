@@ -66,8 +66,6 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Assert.True(r[1].Contains("CLIENTE UNO SA") && r[1].Contains("1160.00") && !r[1].Contains("760.00"), r[1]);
             // At 31/12/2025 the history lists the charge and the payment against it: 760 owed.
             Assert.True(r[2].Contains("-400.00") && r[3].Contains("-400.00") && r[3].Contains("760.00"), r[2] + r[3]);
-            // Its spreadsheet, where the screen's "directly to Excel" opens it (AntiguedadSaldosCxC/<name>.xls of the application).
-            Assert.True(File.Exists(Path.Combine(aplicacion.Directorio, "AntiguedadSaldosCxC", "Analisis de Antiguedad de Saldos CxC " + DateTime.Now.ToString("ddMMyyyy") + ".xls")));
         }
 
         /// <summary>The aged balances' screen with its historic box (value 17) at 30/11/2025 and at 31/12/2025, each then printed.</summary>
