@@ -174,5 +174,66 @@ namespace SuperADMINISTRADOR.Tests.Compras
             leida = GuardarAsignacion(leida.Id, new AsignacionPolizaDetalle { Id = primera.Id, NumeroPoliza = 5, FechaInicio = primera.FechaInicio, FechaFin = new DateTime(2026, 3, 31) });
             Assert.Equal("5 01/03-31/03", string.Join(", ", leida.AsignacionPolizaDetalles.Select(l => l.NumeroPoliza + " " + l.FechaInicio.ToString("dd/MM") + "-" + l.FechaFin.ToString("dd/MM"))));
         }
+
+        static void GuardarConfiguracionAnticiposCXP()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarConfiguracionAnticipos((string)AppDomain.CurrentDomain.GetData("json"));
+            });
+        }
+
+        static void ObtenerConfiguracionAnticiposCXP()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.ObtenerConfiguracionAnticipos());
+        }
+
+        [Fact]
+        public void ConfiguracionDeAplicacionDeAnticiposDeProveedoresSeGuardaYAlCambiarlaSeActualiza()
+        {
+            // q45: 015 CuentasPorPagar/PopupConfiguracionAplicacionAnticipos: none yet (empty answer), save, read; the read one changed updates it.
+            aplicacion.Ejecutar(ObtenerConfiguracionAnticiposCXP);
+            Assert.Equal("", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(new ConfiguracionAplicacionAnticipoCXP { IdCuentaFactura = 1, IdCuentaAnticipo = 2, IdConceptoAbonoAnticipo = 3, IdConceptoCargoFactura = 4, IdTipoPoliza = 5 }));
+            aplicacion.Ejecutar(GuardarConfiguracionAnticiposCXP);
+            aplicacion.Ejecutar(ObtenerConfiguracionAnticiposCXP);
+            var leida = (ConfiguracionAplicacionAnticipoCXP)JsonManager.ConvertJsonToObject(typeof(ConfiguracionAplicacionAnticipoCXP), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1 2 3 4 5", leida.IdCuentaFactura + " " + leida.IdCuentaAnticipo + " " + leida.IdConceptoAbonoAnticipo + " " + leida.IdConceptoCargoFactura + " " + leida.IdTipoPoliza);
+            leida.IdCuentaAnticipo = 8;
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(leida));
+            aplicacion.Ejecutar(GuardarConfiguracionAnticiposCXP);
+            // The advances' list (ObtenerAnticiposDisponibles) reads the account from this one row.
+            Assert.Equal("1:8", Consultar("select count(*), max(idCuentaAnticipo) from tblConfiguracionAplicacionAnticiposCXP"));
+        }
+
+        static void ObtenerConfiguracionDiot()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.ObtenerConfiguracionDiot(1));
+        }
+
+        static void GuardarConfiguracionDiot()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarConfiguracionDiot((string)AppDomain.CurrentDomain.GetData("json"));
+            });
+        }
+
+        [Fact]
+        public void ConfiguracionDiotDelUsuarioSeGuardaYSeLeePorSuUsuario()
+        {
+            // q45: the customers' analytic verifier reads the user's DIOT settings on opening (CuentasPorPagar/ObtenerConfiguracionDiot with
+            // the session's user); none yet → empty. PopupConfiguracionDiot's save (no screen opens it) then the read.
+            aplicacion.Ejecutar(ObtenerConfiguracionDiot);
+            Assert.Equal("", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(new ConfiguracionDiot { Usuario = new UsuarioDTO { Id = 1 }, Grabar = true, Ruta = "/tmp/diot", NombreArchivo = "DIOT2026" }));
+            aplicacion.Ejecutar(GuardarConfiguracionDiot);
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Ejecutar(ObtenerConfiguracionDiot);
+            var leida = (ConfiguracionDiot)JsonManager.ConvertJsonToObject(typeof(ConfiguracionDiot), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("False True /tmp/diot DIOT2026 ADMIN", leida.Descargar + " " + leida.Grabar + " " + leida.Ruta + " " + leida.NombreArchivo + " " + leida.Usuario.Nombre);
+        }
     }
 }

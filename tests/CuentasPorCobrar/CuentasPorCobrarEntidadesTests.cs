@@ -1,8 +1,12 @@
 // q30b: the receivables screens' generic searches whose entity had no mapping, listed as 004 lists them (Control/BusquedaGenericaSL).
+using System;
 using System.Linq;
 using SuperADMINISTRADOR.Core;
+using SuperADMINISTRADOR.Tests.CuentasPorPagar;
 using SuperADMINISTRADOR.Tests.SqlServer;
 using SuperADMINISTRADOR.Tests.Tesoreria;
+using SuperADMINISTRADOR.Web.Controllers;
+using VelleLio.Base.View;
 using Xunit;
 
 namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
@@ -21,6 +25,44 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             Ejecutar("insert into tblClasesClientes (clave, nombre) values (2, 'MAYOREO')");
             Ejecutar("insert into tblClasesClientes (clave, nombre) values (1, 'MENUDEO')");
             Assert.Equal(new[] { "1 MENUDEO", "2 MAYOREO" }, Listar<ClaseCliente>().Select(c => c.Clave + " " + c.Nombre).ToArray());
+        }
+
+        static void GuardarConfiguracionAnticipos()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorCobrarController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarConfiguracionAnticipos((string)AppDomain.CurrentDomain.GetData("json"));
+            });
+        }
+
+        static void ObtenerConfiguracionAnticipos()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorCobrarController>(c => c.ObtenerConfiguracionAnticipos());
+        }
+
+        ConfiguracionAplicacionAnticipo GuardarYLeerConfiguracion(ConfiguracionAplicacionAnticipo c)
+        {
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(c));
+            aplicacion.Ejecutar(GuardarConfiguracionAnticipos);
+            Assert.Equal("", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Ejecutar(ObtenerConfiguracionAnticipos);
+            return (ConfiguracionAplicacionAnticipo)JsonManager.ConvertJsonToObject(typeof(ConfiguracionAplicacionAnticipo), (string)aplicacion.Dato("respuesta"));
+        }
+
+        [Fact]
+        public void ConfiguracionDeAplicacionDeAnticiposSeGuardaSeLeeYAlCambiarlaQuedaUnSoloRegistro()
+        {
+            // q45: 015 CuentasPorCobrar/PopupConfiguracionAplicacionAnticipos: none yet (empty answer: the popup starts a new one), save, read,
+            // then save the read one changed (its Id is set: the action updates the first row).
+            aplicacion.Ejecutar(ObtenerConfiguracionAnticipos);
+            Assert.Equal("", (string)aplicacion.Dato("respuesta"));
+            var leida = GuardarYLeerConfiguracion(new ConfiguracionAplicacionAnticipo { IdCuentaFactura = 1, IdCuentaAnticipo = 2, IdConceptoCargoAnticipo = 3, IdConceptoAbonoFactura = 4, IdTipoPoliza = 5 });
+            Assert.Equal("1 2 3 4 5", leida.IdCuentaFactura + " " + leida.IdCuentaAnticipo + " " + leida.IdConceptoCargoAnticipo + " " + leida.IdConceptoAbonoFactura + " " + leida.IdTipoPoliza);
+            leida.IdCuentaAnticipo = 7; leida.IdTipoPoliza = 9;
+            leida = GuardarYLeerConfiguracion(leida);
+            Assert.Equal("1 7 3 4 9", leida.IdCuentaFactura + " " + leida.IdCuentaAnticipo + " " + leida.IdConceptoCargoAnticipo + " " + leida.IdConceptoAbonoFactura + " " + leida.IdTipoPoliza);
+            Assert.Equal("1:7", Consultar("select count(*), max(idCuentaAnticipo) from tblConfiguracionAplicacionAnticipos"));
         }
     }
 }

@@ -10858,3 +10858,27 @@ GO
 -- det.EtiquetaChequeDevuelto; ServiciosMovimientoCXC.ObtenerSaldosReporte prints the label as its payment form)
 ALTER TABLE [dbo].[tblMovimientosCXCDetalle] ADD [esChequeDevuelto] [bit] NOT NULL DEFAULT 0, [etiquetaChequeDevuelto] [varchar](100) NULL
 GO
+-- q45: entities a client call reaches (A-C). The receivables' advance settings (CuentasPorCobrar/Obtener/GuardarConfiguracionAnticipos)
+CREATE TABLE [dbo].[tblConfiguracionAplicacionAnticipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCuentaFactura] [int] NOT NULL DEFAULT 0,
+    [idCuentaAnticipo] [int] NOT NULL DEFAULT 0,
+    [idConceptoCargoAnticipo] [int] NOT NULL DEFAULT 0,
+    [idConceptoAbonoFactura] [int] NOT NULL DEFAULT 0,
+    [idTipoPoliza] [int] NOT NULL DEFAULT 0
+)
+GO
+-- (q45) the payables' advance settings (CuentasPorPagar/Obtener/GuardarConfiguracionAnticipos): the rest of ConfiguracionAplicacionAnticipoCXP
+ALTER TABLE [dbo].[tblConfiguracionAplicacionAnticiposCXP] ADD [idCuentaFactura] [int] NOT NULL DEFAULT 0, [idConceptoAbonoAnticipo] [int] NOT NULL DEFAULT 0,
+    [idConceptoCargoFactura] [int] NOT NULL DEFAULT 0, [idTipoPoliza] [int] NOT NULL DEFAULT 0
+GO
+-- (q45) a user's DIOT file settings (CuentasPorPagar/ObtenerConfiguracionDiot, GuardarConfiguracionDiot)
+CREATE TABLE [dbo].[tblConfiguracionDiot] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [descargar] [bit] NOT NULL DEFAULT 0,
+    [grabar] [bit] NOT NULL DEFAULT 0,
+    [ruta] [varchar](500) NULL,
+    [nombreArchivo] [varchar](250) NULL,
+    [idUsuario] [int] NULL
+)
+GO
