@@ -311,5 +311,39 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             Assert.Equal("ZONA CENTRO", string.Join(",", Listar<ColoniaSAT>("Clave", " where obj.CodigoPostal =  22800").Select(x => x.Nombre)));
             Assert.Equal("22800 BCN 001 05", string.Join(",", Listar<CodigoPostalSAT>().Select(x => x.CodigoPostal + " " + x.ClaveEstado + " " + x.ClaveMunicipio + " " + x.ClaveLocalidad)));
         }
+
+        static void GrabarBitacorasDeCancelacion()
+        {
+            // What Fiscal/AceptarRechazarSolicitudes does for each CFDI once the PAC has taken the answers (the PAC call stays out).
+            EnPeticion(() =>
+            {
+                var servicio = (SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosBitacoraCancelacion)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("ServiciosBitacoraCancelacion");
+                servicio.GrabarBitacoraPorComprobante(new VelleLio.Infraestructure.Core.ComprobanteDTO { UUID = "AAAA-1111", Serie = "A", Folio = "10", EmisorNombre = "PROVEEDOR UNO", EmisorRFC = "PUN010101AAA", ReceptorNombre = "EMPRESA PRUEBA", ReceptorRFC = "EPR010101AAA", Total = 1160m }, true);
+                servicio.GrabarBitacoraPorComprobante(new VelleLio.Infraestructure.Core.ComprobanteDTO { UUID = "BBBB-2222", Serie = "B", Folio = "7", EmisorNombre = "PROVEEDOR DOS", EmisorRFC = "PDO010101AAA", ReceptorNombre = "EMPRESA PRUEBA", ReceptorRFC = "EPR010101AAA", Total = 580m }, false);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        static void ImprimirBitacoraCancelaciones()
+        {
+            ImprimirEnPeticion(contexto =>
+            {
+                var c = new FiscalController();
+                c.ControllerContext = new System.Web.Mvc.ControllerContext(contexto, new System.Web.Routing.RouteData(), c);
+                return c.ImprimirBitacoraCancelaciones("BITACORA DE CANCELACIONES", EncryptionHelper.Base64Encode("can.rfcReceptor = 'EPR010101AAA'"), 1);
+            });
+        }
+
+        [Fact]
+        public void AceptacionesYRechazosDeCancelacionSeGuardanEnLaBitacoraYSeImprimen()
+        {
+            // q45: 015 ctrlBuzonTributario's accept/reject (Fiscal/AceptarRechazarSolicitudes) logs each CFDI; PopupPreciosMayoreo prints the log.
+            aplicacion.Ejecutar(GrabarBitacorasDeCancelacion);
+            Assert.Equal("AAAA-1111:True|BBBB-2222:False", Consultar("select uuid, aceptado from tblBitacoraCancelacion order by id"));
+            aplicacion.Ejecutar(ImprimirBitacoraCancelaciones);
+            string textos = (string)aplicacion.Dato("textos");
+            Assert.Contains("AAAA-1111", textos);
+            Assert.Contains("BBBB-2222", textos);
+        }
     }
 }

@@ -10882,3 +10882,24 @@ CREATE TABLE [dbo].[tblConfiguracionDiot] (
     [idUsuario] [int] NULL
 )
 GO
+-- (q45) the CFDI cancellations' log (Fiscal/AceptarRechazarSolicitudes, ReenviarCancelacion; read by ImprimirBitacoraCancelaciones' SQL)
+CREATE TABLE [dbo].[tblBitacoraCancelacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NULL,
+    [uuid] [varchar](50) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [varchar](40) NULL,
+    [fechaEmision] [datetime] NULL,
+    [fechaSolicitoCancelacion] [datetime] NULL,
+    [fechaAceptacionRechazo] [datetime] NULL,
+    [rfcReceptor] [varchar](15) NULL,
+    [nombreReceptor] [varchar](250) NULL,
+    [rfcEmisor] [varchar](15) NULL,
+    [nombreEmisor] [varchar](250) NULL,
+    [idEstadoCancelacion] [int] NOT NULL DEFAULT 0,
+    [aceptado] [bit] NOT NULL DEFAULT 0,
+    [rechazado] [bit] NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
