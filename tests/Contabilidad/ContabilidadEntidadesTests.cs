@@ -64,5 +64,62 @@ namespace SuperADMINISTRADOR.Tests.Contabilidad
             Assert.Equal(new[] { "1 GASTOS GENERALES", "2 GASTOS DE VENTA" }, GuardarTrasLicenciaYListar<ConceptoGastoNumeroCatalogo>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"GASTOS DE VENTA\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"GASTOS GENERALES\"}]")
                 .Select(x => x.Clave + " " + x.Nombre).ToArray());
         }
+
+        static void GuardarCapturaSAT()
+        {
+            CuentasPorPagarTests.EnPeticion<ContabilidadController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarActualizarCapturaSAT(EncryptionHelper.Base64Encode((string)AppDomain.CurrentDomain.GetData("json")), 1);
+            });
+        }
+
+        static void LeerCapturaSAT()
+        {
+            CuentasPorPagarTests.EnPeticion<ContabilidadController>(c => c.ObenterCapturaSAT((long)AppDomain.CurrentDomain.GetData("id")));
+        }
+
+        CapturasSAT GuardarYLeerCapturaSAT(CapturasSAT captura)
+        {
+            // As 015 PopupCapturaSAT's Aceptar (ServiciosCapturaPoliza.GuardarActualizarCapturaSAT), then the line's popup reopened (ObenterCapturaSAT).
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(captura));
+            aplicacion.Ejecutar(GuardarCapturaSAT);
+            var guardada = (CapturasSAT)JsonManager.ConvertJsonToObject(typeof(CapturasSAT), (string)aplicacion.Dato("respuesta"));
+            Assert.True(guardada.Id > 0);
+            aplicacion.Dato("id", guardada.Id);
+            aplicacion.Ejecutar(LeerCapturaSAT);
+            return (CapturasSAT)JsonManager.ConvertJsonToObject(typeof(CapturasSAT), (string)aplicacion.Dato("respuesta"));
+        }
+
+        [Fact]
+        public void DocumentosSATDeUnaLineaDePolizaSeGuardanSeLeenYAlCambiarlosQuedanLosEnviados()
+        {
+            // q45: an entry line's SAT documents (015 PopupCapturaSAT and its popups): two national CFDIs and a cheque, read back; then
+            // saved again with the first CFDI changed and the second left out.
+            Ejecutar("insert into tblMonedasSAT (clave, nombre) values ('MXN', 'PESO MEXICANO')");
+            Ejecutar("insert into tblMetodosPagoSAT (clave, nombre) values ('PUE', 'PAGO EN UNA SOLA EXHIBICION')");
+            Ejecutar("insert into tblBancos (clave, nombre) values (2, 'BANAMEX')");
+            var mxn = new MonedaSAT { Id = 1 };
+            var captura = new CapturasSAT
+            {
+                ComprobantesNacionales = new List<CapturaPolizaDetalleComprobanteNacional> {
+                    new CapturaPolizaDetalleComprobanteNacional { Orden = 1, UUID = "AAAA-1111", RFC = "PUN010101AAA", Fecha = new DateTime(2026, 3, 2), MontoTotal = 1160m, SubTotal = 1000m, IVA = 160m, Moneda = mxn, TipoCambio = 1m, MetodoPago = new MetodoPagoSAT { Id = 1 } },
+                    new CapturaPolizaDetalleComprobanteNacional { Orden = 2, UUID = "BBBB-2222", RFC = "PDO010101AAA", Fecha = new DateTime(2026, 3, 5), MontoTotal = 580m, SubTotal = 500m, IVA = 80m, Moneda = mxn, TipoCambio = 1m } },
+                Cheques = new List<CapturaPolizaDetalleCheque> {
+                    new CapturaPolizaDetalleCheque { Orden = 1, Numero = 55, Banco = new Banco { Id = 1 }, Fecha = new DateTime(2026, 3, 6), Monto = 1740m, Beneficiario = "PROVEEDOR UNO", Moneda = mxn, TipoCambio = 1m } }
+            };
+            var leida = GuardarYLeerCapturaSAT(captura);
+            Assert.Equal("AAAA-1111 1160.00 MXN PUE, BBBB-2222 580.00 MXN ", string.Join(", ", leida.ComprobantesNacionales.Select(n => n.UUID + " " + n.MontoTotal.ToString("0.00") + " " + n.Moneda.Clave + " " + (n.MetodoPago == null ? "" : n.MetodoPago.Clave))));
+            Assert.Equal("55 BANAMEX 1740.00", string.Join(", ", leida.Cheques.Select(c => c.Numero + " " + c.Banco.Nombre + " " + c.Monto.ToString("0.00"))));
+            Assert.Empty(leida.Transferencias);
+
+            leida.ComprobantesNacionales = new List<CapturaPolizaDetalleComprobanteNacional> { leida.ComprobantesNacionales[0] };
+            leida.ComprobantesNacionales[0].MontoTotal = 1200m;
+            var otra = GuardarYLeerCapturaSAT(leida);
+            Assert.Equal(leida.Id, otra.Id);
+            Assert.Equal("AAAA-1111 1200.00", string.Join(", ", otra.ComprobantesNacionales.Select(n => n.UUID + " " + n.MontoTotal.ToString("0.00"))));
+            Assert.Single(otra.Cheques);
+            Assert.Equal("1:2", Consultar("select count(*), (select count(*) from tblCapturaPolizaDetalleComprobantesNacionales) + 1 from tblCapturaPolizaDetalleCheques"));
+        }
     }
 }

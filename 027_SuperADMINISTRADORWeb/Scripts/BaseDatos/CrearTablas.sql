@@ -10903,3 +10903,10 @@ CREATE TABLE [dbo].[tblBitacoraCancelacion] (
     [importe] [decimal](18, 2) NOT NULL DEFAULT 0
 )
 GO
+-- (q45) the national vouchers of an entry line's SAT capture (CapturasSAT, Contabilidad/GuardarActualizarCapturaSAT): the rest of
+-- CapturaPolizaDetalleComprobanteNacional
+ALTER TABLE [dbo].[tblCapturaPolizaDetalleComprobantesNacionales] ADD [idCFD] [int] NOT NULL DEFAULT 0, [fecha] [datetime] NULL,
+    [rfc] [varchar](15) NULL, [serieFolio] [varchar](100) NULL, [montoTotal] [decimal](18, 2) NOT NULL DEFAULT 0, [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0, [idMetodoPago] [int] NULL, [subTotalTasaCero] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [subTotalExento] [decimal](18, 2) NOT NULL DEFAULT 0, [otro] [decimal](18, 2) NOT NULL DEFAULT 0, [descuento] [decimal](18, 2) NOT NULL DEFAULT 0
+GO
