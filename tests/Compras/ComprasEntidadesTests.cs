@@ -235,5 +235,17 @@ namespace SuperADMINISTRADOR.Tests.Compras
             var leida = (ConfiguracionDiot)JsonManager.ConvertJsonToObject(typeof(ConfiguracionDiot), (string)aplicacion.Dato("respuesta"));
             Assert.Equal("False True /tmp/diot DIOT2026 ADMIN", leida.Descargar + " " + leida.Grabar + " " + leida.Ruta + " " + leida.NombreArchivo + " " + leida.Usuario.Nombre);
         }
+
+        [Fact]
+        public void MovimientosDeCXPSeListanEnLaBusquedaDeSuNumeroPorTipoDePolizaConSusImportes()
+        {
+            // q45: 015 MovimientoCXP's F2 on the number (ServiciosMovimientoCXP.MostrarBusquedaGenerica), with the filter it sends for an entry
+            // kind numbered without period: movements 2 and 1 of kind 1, one of kind 2 (the movements' own save is its job: rows by SQL).
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('D', 'DIARIO'), ('I', 'INGRESOS')");
+            Ejecutar("insert into tblMovimientosCXP (idEmpresa, idSucursal, idTipoPoliza, clave, fecha) values (1, 1, 1, 2, '20260305'), (1, 1, 1, 1, '20260302'), (1, 1, 2, 3, '20260302')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idcxp, idProveedor, idConceptoCargoAbonoCXP, cargoAbono, importeCargo, importeAbono) values (1, 1, 1, 1, 'C', 300, 0), (1, 1, 1, 1, 'A', 0, 100), (2, 1, 1, 1, 'C', 50, 0)");
+            var lista = Listar<CapturaMovimientoCXPBusqueda>("Clave", "TipoPoliza.Id=1 and obj.IdEmpresa=1 and obj.IdSucursal=1  Order by obj.Clave asc ");
+            Assert.Equal(new[] { "1 02/03 D 50 50 0", "2 05/03 D 300 300 100" }, lista.Select(m => m.Clave + " " + m.Fecha.ToString("dd/MM") + " " + m.TipoPoliza.Clave + " " + m.Importe.ToString("0") + " " + m.TotalImporteCargo.ToString("0") + " " + m.TotalImporteAbono.ToString("0")).ToArray());
+        }
     }
 }
