@@ -247,5 +247,17 @@ namespace SuperADMINISTRADOR.Tests.Compras
             var lista = Listar<CapturaMovimientoCXPBusqueda>("Clave", "TipoPoliza.Id=1 and obj.IdEmpresa=1 and obj.IdSucursal=1  Order by obj.Clave asc ");
             Assert.Equal(new[] { "1 02/03 D 50 50 0", "2 05/03 D 300 300 100" }, lista.Select(m => m.Clave + " " + m.Fecha.ToString("dd/MM") + " " + m.TipoPoliza.Clave + " " + m.Importe.ToString("0") + " " + m.TotalImporteCargo.ToString("0") + " " + m.TotalImporteAbono.ToString("0")).ToArray());
         }
+
+        [Fact]
+        public void CircularesDeAuditoriaDeSaldosSeListanEnLaBusquedaDeSuPantalla()
+        {
+            // q45: 015 CircularAuditoriaSaldos shows only Buscar (Grabar hidden: no screen saves one, so the rows go in by SQL); the
+            // generic search lists them with their company and supplier.
+            Assert.Empty(Listar<CircularAuditoriaSaldo>("Id"));
+            Ejecutar("insert into tblProveedores (clave, nombre) values (7, 'PROVEEDOR SIETE')");
+            Ejecutar("insert into tblCircularAuditoriaSaldos (idEmpresa, idSucursal, idProveedor, saldo, fecha, leyenda) values (1, 1, 1, 2500, '20260331', 'FAVOR DE CONFIRMAR')");
+            var circular = Assert.Single(Listar<CircularAuditoriaSaldo>("Id"));
+            Assert.Equal("EMPRESA PRUEBA PROVEEDOR SIETE 2500 31/03/2026 FAVOR DE CONFIRMAR", circular.Empresa.Nombre + " " + circular.Proveedor.Nombre + " " + circular.Saldo.ToString("0") + " " + circular.Fecha.ToString("dd/MM/yyyy") + " " + circular.Leyenda);
+        }
     }
 }

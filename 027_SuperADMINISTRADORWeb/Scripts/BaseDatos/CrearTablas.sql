@@ -10910,3 +10910,18 @@ ALTER TABLE [dbo].[tblCapturaPolizaDetalleComprobantesNacionales] ADD [idCFD] [i
     [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0, [idMetodoPago] [int] NULL, [subTotalTasaCero] [decimal](18, 2) NOT NULL DEFAULT 0,
     [subTotalExento] [decimal](18, 2) NOT NULL DEFAULT 0, [otro] [decimal](18, 2) NOT NULL DEFAULT 0, [descuento] [decimal](18, 2) NOT NULL DEFAULT 0
 GO
+-- (q45) the audit balance letters (015 CircularAuditoriaSaldos' Buscar: the generic search of CircularAuditoriaSaldo)
+CREATE TABLE [dbo].[tblCircularAuditoriaSaldos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCliente] [int] NULL,
+    [nombreLogotipo] [varchar](250) NULL,
+    [importeInicial] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [importeFin] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL DEFAULT GETDATE(),
+    [leyenda] [varchar](max) NULL
+)
+GO
