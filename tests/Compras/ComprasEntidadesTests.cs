@@ -174,5 +174,90 @@ namespace SuperADMINISTRADOR.Tests.Compras
             leida = GuardarAsignacion(leida.Id, new AsignacionPolizaDetalle { Id = primera.Id, NumeroPoliza = 5, FechaInicio = primera.FechaInicio, FechaFin = new DateTime(2026, 3, 31) });
             Assert.Equal("5 01/03-31/03", string.Join(", ", leida.AsignacionPolizaDetalles.Select(l => l.NumeroPoliza + " " + l.FechaInicio.ToString("dd/MM") + "-" + l.FechaFin.ToString("dd/MM"))));
         }
+
+        static void GuardarConfiguracionAnticiposCXP()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarConfiguracionAnticipos((string)AppDomain.CurrentDomain.GetData("json"));
+            });
+        }
+
+        static void ObtenerConfiguracionAnticiposCXP()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.ObtenerConfiguracionAnticipos());
+        }
+
+        [Fact]
+        public void ConfiguracionDeAplicacionDeAnticiposDeProveedoresSeGuardaYAlCambiarlaSeActualiza()
+        {
+            // q45: 015 CuentasPorPagar/PopupConfiguracionAplicacionAnticipos: none yet (empty answer), save, read; the read one changed updates it.
+            aplicacion.Ejecutar(ObtenerConfiguracionAnticiposCXP);
+            Assert.Equal("", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(new ConfiguracionAplicacionAnticipoCXP { IdCuentaFactura = 1, IdCuentaAnticipo = 2, IdConceptoAbonoAnticipo = 3, IdConceptoCargoFactura = 4, IdTipoPoliza = 5 }));
+            aplicacion.Ejecutar(GuardarConfiguracionAnticiposCXP);
+            aplicacion.Ejecutar(ObtenerConfiguracionAnticiposCXP);
+            var leida = (ConfiguracionAplicacionAnticipoCXP)JsonManager.ConvertJsonToObject(typeof(ConfiguracionAplicacionAnticipoCXP), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1 2 3 4 5", leida.IdCuentaFactura + " " + leida.IdCuentaAnticipo + " " + leida.IdConceptoAbonoAnticipo + " " + leida.IdConceptoCargoFactura + " " + leida.IdTipoPoliza);
+            leida.IdCuentaAnticipo = 8;
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(leida));
+            aplicacion.Ejecutar(GuardarConfiguracionAnticiposCXP);
+            // The advances' list (ObtenerAnticiposDisponibles) reads the account from this one row.
+            Assert.Equal("1:8", Consultar("select count(*), max(idCuentaAnticipo) from tblConfiguracionAplicacionAnticiposCXP"));
+        }
+
+        static void ObtenerConfiguracionDiot()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c => c.ObtenerConfiguracionDiot(1));
+        }
+
+        static void GuardarConfiguracionDiot()
+        {
+            CuentasPorPagarTests.EnPeticion<CuentasPorPagarController>(c =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                return c.GuardarConfiguracionDiot((string)AppDomain.CurrentDomain.GetData("json"));
+            });
+        }
+
+        [Fact]
+        public void ConfiguracionDiotDelUsuarioSeGuardaYSeLeePorSuUsuario()
+        {
+            // q45: the customers' analytic verifier reads the user's DIOT settings on opening (CuentasPorPagar/ObtenerConfiguracionDiot with
+            // the session's user); none yet → empty. PopupConfiguracionDiot's save (no screen opens it) then the read.
+            aplicacion.Ejecutar(ObtenerConfiguracionDiot);
+            Assert.Equal("", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(new ConfiguracionDiot { Usuario = new UsuarioDTO { Id = 1 }, Grabar = true, Ruta = "/tmp/diot", NombreArchivo = "DIOT2026" }));
+            aplicacion.Ejecutar(GuardarConfiguracionDiot);
+            Assert.Equal("{success:true}", (string)aplicacion.Dato("respuesta"));
+            aplicacion.Ejecutar(ObtenerConfiguracionDiot);
+            var leida = (ConfiguracionDiot)JsonManager.ConvertJsonToObject(typeof(ConfiguracionDiot), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("False True /tmp/diot DIOT2026 ADMIN", leida.Descargar + " " + leida.Grabar + " " + leida.Ruta + " " + leida.NombreArchivo + " " + leida.Usuario.Nombre);
+        }
+
+        [Fact]
+        public void MovimientosDeCXPSeListanEnLaBusquedaDeSuNumeroPorTipoDePolizaConSusImportes()
+        {
+            // q45: 015 MovimientoCXP's F2 on the number (ServiciosMovimientoCXP.MostrarBusquedaGenerica), with the filter it sends for an entry
+            // kind numbered without period: movements 2 and 1 of kind 1, one of kind 2 (the movements' own save is its job: rows by SQL).
+            Ejecutar("insert into tblTiposPolizas (clave, nombre) values ('D', 'DIARIO'), ('I', 'INGRESOS')");
+            Ejecutar("insert into tblMovimientosCXP (idEmpresa, idSucursal, idTipoPoliza, clave, fecha) values (1, 1, 1, 2, '20260305'), (1, 1, 1, 1, '20260302'), (1, 1, 2, 3, '20260302')");
+            Ejecutar("insert into tblMovimientosCXPDetalle (idMovimientoCXP, idcxp, idProveedor, idConceptoCargoAbonoCXP, cargoAbono, importeCargo, importeAbono) values (1, 1, 1, 1, 'C', 300, 0), (1, 1, 1, 1, 'A', 0, 100), (2, 1, 1, 1, 'C', 50, 0)");
+            var lista = Listar<CapturaMovimientoCXPBusqueda>("Clave", "TipoPoliza.Id=1 and obj.IdEmpresa=1 and obj.IdSucursal=1  Order by obj.Clave asc ");
+            Assert.Equal(new[] { "1 02/03 D 50 50 0", "2 05/03 D 300 300 100" }, lista.Select(m => m.Clave + " " + m.Fecha.ToString("dd/MM") + " " + m.TipoPoliza.Clave + " " + m.Importe.ToString("0") + " " + m.TotalImporteCargo.ToString("0") + " " + m.TotalImporteAbono.ToString("0")).ToArray());
+        }
+
+        [Fact]
+        public void CircularesDeAuditoriaDeSaldosSeListanEnLaBusquedaDeSuPantalla()
+        {
+            // q45: 015 CircularAuditoriaSaldos shows only Buscar (Grabar hidden: no screen saves one, so the rows go in by SQL); the
+            // generic search lists them with their company and supplier.
+            Assert.Empty(Listar<CircularAuditoriaSaldo>("Id"));
+            Ejecutar("insert into tblProveedores (clave, nombre) values (7, 'PROVEEDOR SIETE')");
+            Ejecutar("insert into tblCircularAuditoriaSaldos (idEmpresa, idSucursal, idProveedor, saldo, fecha, leyenda) values (1, 1, 1, 2500, '20260331', 'FAVOR DE CONFIRMAR')");
+            var circular = Assert.Single(Listar<CircularAuditoriaSaldo>("Id"));
+            Assert.Equal("EMPRESA PRUEBA PROVEEDOR SIETE 2500 31/03/2026 FAVOR DE CONFIRMAR", circular.Empresa.Nombre + " " + circular.Proveedor.Nombre + " " + circular.Saldo.ToString("0") + " " + circular.Fecha.ToString("dd/MM/yyyy") + " " + circular.Leyenda);
+        }
     }
 }

@@ -10876,3 +10876,70 @@ GO
 -- #29 (q44): the customer's mail of the self-invoicing portal (Facturacion's Cliente page types it, ObtenerDatosDescarga gives it back)
 ALTER TABLE [dbo].[tblClientes] ADD [correoAutoFacturacion] [varchar](250) NULL
 GO
+-- q45: entities a client call reaches (A-C). The receivables' advance settings (CuentasPorCobrar/Obtener/GuardarConfiguracionAnticipos)
+CREATE TABLE [dbo].[tblConfiguracionAplicacionAnticipos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idCuentaFactura] [int] NOT NULL DEFAULT 0,
+    [idCuentaAnticipo] [int] NOT NULL DEFAULT 0,
+    [idConceptoCargoAnticipo] [int] NOT NULL DEFAULT 0,
+    [idConceptoAbonoFactura] [int] NOT NULL DEFAULT 0,
+    [idTipoPoliza] [int] NOT NULL DEFAULT 0
+)
+GO
+-- (q45) the payables' advance settings (CuentasPorPagar/Obtener/GuardarConfiguracionAnticipos): the rest of ConfiguracionAplicacionAnticipoCXP
+ALTER TABLE [dbo].[tblConfiguracionAplicacionAnticiposCXP] ADD [idCuentaFactura] [int] NOT NULL DEFAULT 0, [idConceptoAbonoAnticipo] [int] NOT NULL DEFAULT 0,
+    [idConceptoCargoFactura] [int] NOT NULL DEFAULT 0, [idTipoPoliza] [int] NOT NULL DEFAULT 0
+GO
+-- (q45) a user's DIOT file settings (CuentasPorPagar/ObtenerConfiguracionDiot, GuardarConfiguracionDiot)
+CREATE TABLE [dbo].[tblConfiguracionDiot] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [descargar] [bit] NOT NULL DEFAULT 0,
+    [grabar] [bit] NOT NULL DEFAULT 0,
+    [ruta] [varchar](500) NULL,
+    [nombreArchivo] [varchar](250) NULL,
+    [idUsuario] [int] NULL
+)
+GO
+-- (q45) the CFDI cancellations' log (Fiscal/AceptarRechazarSolicitudes, ReenviarCancelacion; read by ImprimirBitacoraCancelaciones' SQL)
+CREATE TABLE [dbo].[tblBitacoraCancelacion] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idUsuario] [int] NULL,
+    [uuid] [varchar](50) NULL,
+    [serie] [varchar](25) NULL,
+    [folio] [varchar](40) NULL,
+    [fechaEmision] [datetime] NULL,
+    [fechaSolicitoCancelacion] [datetime] NULL,
+    [fechaAceptacionRechazo] [datetime] NULL,
+    [rfcReceptor] [varchar](15) NULL,
+    [nombreReceptor] [varchar](250) NULL,
+    [rfcEmisor] [varchar](15) NULL,
+    [nombreEmisor] [varchar](250) NULL,
+    [idEstadoCancelacion] [int] NOT NULL DEFAULT 0,
+    [aceptado] [bit] NOT NULL DEFAULT 0,
+    [rechazado] [bit] NOT NULL DEFAULT 0,
+    [tipo] [int] NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 2) NOT NULL DEFAULT 0
+)
+GO
+-- (q45) the national vouchers of an entry line's SAT capture (CapturasSAT, Contabilidad/GuardarActualizarCapturaSAT): the rest of
+-- CapturaPolizaDetalleComprobanteNacional
+ALTER TABLE [dbo].[tblCapturaPolizaDetalleComprobantesNacionales] ADD [idCFD] [int] NOT NULL DEFAULT 0, [fecha] [datetime] NULL,
+    [rfc] [varchar](15) NULL, [serieFolio] [varchar](100) NULL, [montoTotal] [decimal](18, 2) NOT NULL DEFAULT 0, [idMoneda] [int] NULL,
+    [tipoCambio] [decimal](18, 6) NOT NULL DEFAULT 0, [idMetodoPago] [int] NULL, [subTotalTasaCero] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [subTotalExento] [decimal](18, 2) NOT NULL DEFAULT 0, [otro] [decimal](18, 2) NOT NULL DEFAULT 0, [descuento] [decimal](18, 2) NOT NULL DEFAULT 0
+GO
+-- (q45) the audit balance letters (015 CircularAuditoriaSaldos' Buscar: the generic search of CircularAuditoriaSaldo)
+CREATE TABLE [dbo].[tblCircularAuditoriaSaldos] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idProveedor] [int] NULL,
+    [idCliente] [int] NULL,
+    [nombreLogotipo] [varchar](250) NULL,
+    [importeInicial] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [importeFin] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 2) NOT NULL DEFAULT 0,
+    [fecha] [datetime] NOT NULL DEFAULT GETDATE(),
+    [leyenda] [varchar](max) NULL
+)
+GO
