@@ -1356,7 +1356,8 @@ namespace VelleLio.Services
                                   isnull(doc.idCuentaVenta,0),
                                   isnull(mov.observaciones,''),--27
                                   det.idSucursal, --28
-                                  det.idMovimientoCXCDetalle--29
+                                  det.idMovimientoCXCDetalle,--29
+                                  isnull(det.saldoAntesAbono,0)--30 the document's balance before this payment, as the web's own list reads it
                                   from tblMovimientosPagos mov with(nolock)
                                   inner join tblMovimientosPagosDetalle det with(nolock) on det.idMovimientoPago = mov.id
                                   inner join tblConceptosCargosAbonosCuentasPorCobrar concepto with(nolock) on concepto.id = mov.idConcepto
@@ -1432,7 +1433,9 @@ namespace VelleLio.Services
                             Serie = d[18] == DBNull.Value ? null : d[18].ToString(),
                             Folio = (long)d[19],
                             TipoCambioFactura = (decimal)d[16],
-                            Uuid = d[20].ToString()
+                            Uuid = d[20].ToString(),
+                            EsPPD = true, // the query keeps only documents paid in instalments (tipoFormaPago 2, PPD)
+                            SaldoAnterior = (decimal)d[30]
                         });
 
                         // ImporteAbonado is the sum of the detail amounts. For example, details of
@@ -1463,7 +1466,9 @@ namespace VelleLio.Services
                             Serie = d[18] == DBNull.Value ? null : d[18].ToString(),
                             Folio = (long)d[19],
                             TipoCambioFactura = (decimal)d[16],
-                            Uuid = d[20].ToString()
+                            Uuid = d[20].ToString(),
+                            EsPPD = true, // the query keeps only documents paid in instalments (tipoFormaPago 2, PPD)
+                            SaldoAnterior = (decimal)d[30]
                         });
 
                         pagos[pagos.Count - 1].ImporteAbonado += (decimal)d[11];

@@ -173,5 +173,11 @@ namespace VelleLio.Services.Core
             get { return _nombreClinte; }
             set { _nombreClinte = value; }
         }
+
+        /// <summary>Whether the document is paid in instalments (PPD): the receipt covers only those.</summary>
+        public bool EsPPD { get; set; }
+
+        /// <summary>The document's balance before this payment (the receipt's ImpSaldoAnt).</summary>
+        public decimal SaldoAnterior { get; set; }
     }
 }

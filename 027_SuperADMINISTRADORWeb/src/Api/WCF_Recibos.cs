@@ -41,6 +41,18 @@ namespace SuperADMINISTRADOR.Web.Api
         [OperationContract]
         public RespuestaRecibo GenerarFacturasParcialidadGlobal(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, SuperADMINISTRADOR.Core.FacturaPagoParcialGlobal fp, string baseDatos)
         {
+            // Mono runs a .svc operation on WCF's own thread, without the request's HttpContext: the call gets a request and a
+            // new session of its own (as IIS gives a cookieless caller under ASP.NET compatibility), ended with the call.
+            if (HttpContext.Current != null) return Generar(idTipoComp, serie, idEmpresa, idSucursal, fechaInicio, fechaFin, fp, baseDatos);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/Api/WCF_Recibos.svc", ""), new HttpResponse(TextWriter.Null));
+            System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new System.Web.SessionState.HttpSessionStateContainer(Guid.NewGuid().ToString("N"),
+                new System.Web.SessionState.SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, System.Web.SessionState.SessionStateMode.InProc, false));
+            try { return Generar(idTipoComp, serie, idEmpresa, idSucursal, fechaInicio, fechaFin, fp, baseDatos); }
+            finally { NHibernateHelper.Instance.CloseSessionOn(baseDatos); HttpContext.Current = null; }
+        }
+
+        RespuestaRecibo Generar(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, SuperADMINISTRADOR.Core.FacturaPagoParcialGlobal fp, string baseDatos)
+        {
 
 
             SessionManager session = new SessionManager();

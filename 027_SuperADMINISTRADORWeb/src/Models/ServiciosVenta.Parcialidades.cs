@@ -30,7 +30,11 @@ namespace SuperADMINISTRADOR.Web.Models
             if (detalle.Count == 0)
                 throw new VelleLioException("El pago no contiene CFDI con método de pago PPD, no se generará el Recibo Electrónico de Pago.", 0, "");
             if (esVistaPrevia) return 0;
-            int empresa = idEmpresa > 0 ? idEmpresa : pp.Empresa.Id, sucursal = idSucursal > 0 ? idSucursal : pp.Sucursal.Id;
+            int empresa = idEmpresa > 0 ? idEmpresa : pp.Empresa.Id, sucursal = idSucursal > 0 ? idSucursal : pp.Sucursal != null ? pp.Sucursal.Id : pp.IdSucursal;
+            // No kind given (016's scheduled receipts): as GenerarFacturasParcialidad, the branch's series of the receipts' kind (58).
+            DataTable rep = idTipoComp > 0 ? null : Consultar("select tcv.id, serie.serie from tblSeriesFoliosDocumentos serie inner join tblTiposComprobantesVentas tcv on tcv.id = serie.idTipoDocto " +
+                "inner join tblTiposDocumentos tdv on tdv.id = tcv.idComprobanteTipo where tdv.clave = 58 and serie.idEmpresa = @p0 and serie.idSucursal = @p1 order by serie.id", empresa, sucursal);
+            if (rep != null && rep.Rows.Count > 0) { idTipoComp = Convert.ToInt32(rep.Rows[0][0]); serie = rep.Rows[0][1].ToString(); }
             long idPago = idMovimientoPago > 0 ? idMovimientoPago : pp.IdMovimientoPago;
             SerieFolioDocumento sf = ((IServiciosSerieFolioDocumento)ContextRegistry.GetContext().GetObject("ServiciosSerieFolioDocumento"))
                 .ObtenerSerieFolioDocumentoImpresion(empresa, sucursal, idTipoComp, serie);
