@@ -18,26 +18,27 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
     public partial class CuentasPorCobrarTests
     {
         /// <summary>016's job: its list of the month's payments of PPD invoices, carried as the wire carries it, to the
-        /// receipts service's operation, which runs without an HTTP request (as Mono's WCF runs it).</summary>
+        /// receipts service (what WCF_Recibos' operation calls) with no document kind, series or branch, as 016 sends them.</summary>
         static void ReciboProgramado()
         {
             AppDomain dominio = AppDomain.CurrentDomain;
             dominio.SetData("respuestas", null);
-            ContextRegistry.GetContext();
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-MX");
-            var configuracion = typeof(System.Configuration.ConfigurationManager);
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(System.Web.Configuration.WebConfigurationManager).TypeHandle);
-            configuracion.GetMethod("ChangeConfigurationSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null,
-                new[] { Activator.CreateInstance(configuracion.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
             Type tipo = Type.GetType("VelleLio.Services.RespaldosService, VelleLio.Services", true);
-            var pagos = (IList<VelleLio.Services.WCF_Recibos.FacturaPagoParcialGlobal>)tipo.GetMethod("ObtenerPagosParcialidadesGlobal")
-                .Invoke(Activator.CreateInstance(tipo, true), new object[] { 1, 0, "20251201", "20251231", "", (string)dominio.GetData("conexion"), false, "" });
-            var mensaje = new MemoryStream();
-            new DataContractSerializer(typeof(VelleLio.Services.WCF_Recibos.FacturaPagoParcialGlobal)).WriteObject(mensaje, pagos.Single());
-            mensaje.Position = 0;
-            var pago = (FacturaPagoParcialGlobal)new DataContractSerializer(typeof(FacturaPagoParcialGlobal)).ReadObject(mensaje);
-            var r = new SuperADMINISTRADOR.Web.Api.WCF_Recibos().GenerarFacturasParcialidadGlobal(0, "", 1, 0, "20251217", "20251217", pago, (string)dominio.GetData("baseDatos"));
-            Guardar(r.Success + "|" + r.IdVenta + "|" + r.Comentario);
+            EnPeticion(llamar =>
+            {
+                var configuracion = typeof(System.Configuration.ConfigurationManager);
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(System.Web.Configuration.WebConfigurationManager).TypeHandle);
+                configuracion.GetMethod("ChangeConfigurationSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null,
+                    new[] { Activator.CreateInstance(configuracion.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
+                var pagos = (IList<VelleLio.Services.WCF_Recibos.FacturaPagoParcialGlobal>)tipo.GetMethod("ObtenerPagosParcialidadesGlobal")
+                    .Invoke(Activator.CreateInstance(tipo, true), new object[] { 1, 0, "20251201", "20251231", "", (string)dominio.GetData("conexion"), false, "" });
+                var mensaje = new MemoryStream();
+                new DataContractSerializer(typeof(VelleLio.Services.WCF_Recibos.FacturaPagoParcialGlobal)).WriteObject(mensaje, pagos.Single());
+                mensaje.Position = 0;
+                var pago = (FacturaPagoParcialGlobal)new DataContractSerializer(typeof(FacturaPagoParcialGlobal)).ReadObject(mensaje);
+                var ventas = (SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
+                Guardar(ventas.GenerarFacturasParcialidadGlobal(0, "", 1, 0, "20251217", "20251217", pago, false, "", 0).ToString());
+            });
         }
 
         [Fact]
@@ -72,8 +73,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 dao.EliminarBaseDatos(xmls);
             }
             // Document 3 (after the two invoices), of series P, pays each PPD invoice from its balance before the payment.
-            // (Its mail to the customer's contacts is a step of its own, whose failure the answer's comment reports.)
-            Assert.StartsWith("True|3|", r[0]);
+            Assert.Equal("3", r[0]);
             Assert.Equal("P|1", Consultar("select serie, folio from tblDocumentosVentasEmitidos where id = 3"));
             Assert.Contains("IdDocumento=\"AAAAAAAA-0000-0000-0000-000000000001\" Serie=\"A\" Folio=\"1\" MonedaDR=\"MXN\" EquivalenciaDR=\"1\" NumParcialidad=\"1\" ImpSaldoAnt=\"1160.00\" ImpPagado=\"300.00\" ImpSaldoInsoluto=\"860.00\"", xml);
         }
