@@ -112,7 +112,7 @@ namespace SuperADMINISTRADOR.Web.Controllers {
                 Parametros.Reporte == "SALDOS" ||
                 Parametros.Reporte == "DatosEspeciales"){
                 PathSettings rutas = (PathSettings)ConfigurationManager.GetSection("pathSettings");
-                string folderPath = string.Concat(rutas.SystemUrl, "Reports\\Correo");
+                string folderPath = Path.Combine(rutas.SystemUrl, "Reports", "Correo");
 
                 if (!Directory.Exists(folderPath)) {
                     //Nos aseguramos de que exist el directorio.
@@ -128,11 +128,11 @@ namespace SuperADMINISTRADOR.Web.Controllers {
 
                 PdfExport pdf = new PdfExport();
                 if (Parametros.Reporte == "SALDOS" || Parametros.Reporte == "DatosEspeciales") {
-                    string path = folderPath + "\\SALDOS" + DateTime.Now.Ticks.ToString() + ".pdf";
+                    string path = Path.Combine(folderPath, "SALDOS" + DateTime.Now.Ticks.ToString() + ".pdf");
                     pdf.Export(rpt.Document, path);
                     return path;
                 } else {
-                    pdf.Export(rpt.Document, folderPath + "\\" + Parametros.Titulo + ".pdf");
+                    pdf.Export(rpt.Document, Path.Combine(folderPath, Parametros.Titulo + ".pdf"));
                 }
             }
             return "";
