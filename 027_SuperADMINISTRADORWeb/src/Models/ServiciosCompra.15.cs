@@ -739,9 +739,11 @@ namespace SuperADMINISTRADOR.Web.Models
                     // Template choice: with no series, Compra.rpx is used. With noManejaCosto, the
                     // series' second format is used if set. Otherwise the first format is used. A
                     // payment notice always overrides this with FormatoAvisoPago.
+                    // The formats (Web.config's RutaCompras) are a folder of the application, as ImprimirDocumentoCompra finds them.
+                    string rutaCompras = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", "Compras") + Path.DirectorySeparatorChar;
                     if (oSerieFolios == null)
                     {
-                        rutaPlantilla = settings.SystemUrl + settings.RutaCompras + "Compra.rpx";
+                        rutaPlantilla = rutaCompras + "Compra.rpx";
                     }
                     else
                     {
@@ -749,21 +751,21 @@ namespace SuperADMINISTRADOR.Web.Models
                         {
                             if (string.IsNullOrEmpty(oSerieFolios.SegundoFormatoImpresion))
                             {
-                                rutaPlantilla = settings.SystemUrl + settings.RutaCompras + oSerieFolios.FormatoImpresion + ".rpx";
+                                rutaPlantilla = rutaCompras + oSerieFolios.FormatoImpresion + ".rpx";
                             }
                             else
                             {
-                                rutaPlantilla = settings.SystemUrl + settings.RutaCompras + oSerieFolios.SegundoFormatoImpresion + ".rpx";
+                                rutaPlantilla = rutaCompras + oSerieFolios.SegundoFormatoImpresion + ".rpx";
                             }
                         }
                         else
                         {
-                            rutaPlantilla = settings.SystemUrl + settings.RutaCompras + oSerieFolios.FormatoImpresion + ".rpx";
+                            rutaPlantilla = rutaCompras + oSerieFolios.FormatoImpresion + ".rpx";
                         }
                     }
                     if (esAvisoPago)
                     {
-                        rutaPlantilla = settings.SystemUrl + settings.RutaCompras + oSerieFolios.FormatoAvisoPago + ".rpx";
+                        rutaPlantilla = rutaCompras + oSerieFolios.FormatoAvisoPago + ".rpx";
                     }
                     // A missing .rpx file is reported as a configuration error before any
                     // rendering happens.
@@ -1053,12 +1055,14 @@ namespace SuperADMINISTRADOR.Web.Models
 
 
                     // The logo is looked up under a per database, company, branch and series
-                    // folder built from pathSettings. If the file is absent, Empresa_Archivo stays
+                    // folder under the application, where Compras/RecuperarLogoCedulaSL keeps it. If the file is absent, Empresa_Archivo stays
                     // empty and no logo is printed.
-                    var logo = servEmpresa.ExisteLogotipoEnRutaSistema(oSerieFolios.NombreLogotipo, settings.SystemUrl + settings.RutaRaiz + sessionManager.idBaseDatos.ToString() + "\\" + oEntity.Empresa.Id + "\\" + oEntity.Sucursal.Id + "\\Compras\\" + oSerieFolios.Id + "\\" + settings.RutaLogotipos);
+                    string rutaLogotipo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Archivos", sessionManager.idBaseDatos.ToString(),
+                        oEntity.Empresa.Id.ToString(), oEntity.Sucursal.Id.ToString(), "Compras", oSerieFolios.Id.ToString(), "Archivos", "Logotipos") + Path.DirectorySeparatorChar;
+                    var logo = servEmpresa.ExisteLogotipoEnRutaSistema(oSerieFolios.NombreLogotipo, rutaLogotipo);
                     if (logo)
                     {
-                        Empresa_Archivo = settings.SystemUrl + settings.RutaRaiz + sessionManager.idBaseDatos.ToString() + "\\" + oEntity.Empresa.Id + "\\" + oEntity.Sucursal.Id + "\\Compras\\" + oSerieFolios.Id + "\\" + settings.RutaLogotipos + oSerieFolios.NombreLogotipo;
+                        Empresa_Archivo = rutaLogotipo + oSerieFolios.NombreLogotipo;
                     }
 
                     var usuarioElaboraImprimirDiversos2 = servConfiguracionGlobal.ObtenerDiversos(new String[] { "Campo", "Empresa.Id", "Sucursal.Id" }, new object[] { "DiversosComprasImprimirUsuarioElabora", oEntity.Empresa.Id, oEntity.Sucursal.Id });
