@@ -174,5 +174,13 @@ namespace SuperADMINISTRADOR.Tests.Compras
             leida = GuardarAsignacion(leida.Id, new AsignacionPolizaDetalle { Id = primera.Id, NumeroPoliza = 5, FechaInicio = primera.FechaInicio, FechaFin = new DateTime(2026, 3, 31) });
             Assert.Equal("5 01/03-31/03", string.Join(", ", leida.AsignacionPolizaDetalles.Select(l => l.NumeroPoliza + " " + l.FechaInicio.ToString("dd/MM") + "-" + l.FechaFin.ToString("dd/MM"))));
         }
+
+        [Fact]
+        public void DepartamentosDeComprasSeGuardanYSeListanPorClave()
+        {
+            // q46: 015 EmitirComprobantesCompras' departments (ctrlCatalogoGenerico of Departamento), on main's tblDepartamento.
+            Assert.Equal(new[] { "1 ALMACEN", "2 MANTENIMIENTO" }, GuardarYListar<Departamento>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"MANTENIMIENTO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"ALMACEN\"}]")
+                .Select(d => d.Clave + " " + d.Nombre).ToArray());
+        }
     }
 }

@@ -143,5 +143,27 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Ejecutar("insert into tblc_ClaveProdServ (clave, nombre) values ('01010101', 'No existe en el catalogo')");
             Assert.Equal(new[] { "01010101 No existe en el catalogo", "43211503 Computadores notebook" }, Listar<c_ClaveProdServ>().Select(c => c.Clave + " " + c.Nombre).ToArray());
         }
+
+        static void GuardarLineaDePedimentoConDAO()
+        {
+            // q46: what the exit's costing saves after the customs records' licence check (ServiciosInformacionAduaneraDetalle.Save
+            // calls its DAO next): the quantity taken, its customs entry and the exit's movement line.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var dao = (SuperADMINISTRADOR.Core.DataInterfaces.IInformacionAduaneraDetalleDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("InformacionAduaneraDetalleDAO");
+                dao.Save(new InformacionAduaneraDetalle { CantidadSalida = 3, InformacionAduaneraPertenece = new InformacionAduanera { Id = 1 }, MovimientoInventarioDetalle = new MovimientoInventarioDetalleDTO { Id = 7 } });
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        [Fact]
+        public void LineaDeSalidaDeUnPedimentoSeGuardaTrasLaLicenciaConSuPedimentoYSuMovimiento()
+        {
+            Ejecutar("insert into tblInformacionAduanera (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numeroPedimento, cantidadEntrada, cantidadSalida, existencia) values (1, 1, 1, 1, '25 47 3807 5000001', 10, 3, 7)");
+            aplicacion.Ejecutar(GuardarLineaDePedimentoConDAO);
+            Assert.Equal("1:7", Consultar("select idInformacionAduanera, idMovimientoInventarioDetalle from tblInformacionAduaneraDetalle"));
+            Assert.Equal("3.000000:0.000000", Consultar("select cantidadSalida, cantidadEntrada from tblInformacionAduaneraDetalle"));
+        }
     }
 }

@@ -765,6 +765,26 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             empresa.Ejecutar("delete from tblInformacionAduanera where numeroPedimento = '24-47'");
         }
 
+        /// <summary>q46: an exit that takes its quantity from a customs entry (the line's pedimentos field, id¬quantity, as the
+        /// exit's pedimento popup fills it) stops at the licence check of the customs records' save (its right answer here):
+        /// the entry keeps its stock and no movement line of it is left. Behind the check: InventariosEntidadesTests.</summary>
+        [Fact]
+        public void SalidaDeUnPedimentoSeDetieneEnLaLicenciaSinTocarElPedimento()
+        {
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('P1', 'BOMBA', 1, 1, 1, 1)");
+            int p1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'P1'"));
+            Assert.StartsWith("{success:true", Guardar("2025-06-02", 1, Linea(p1, 1, 10, 50)));
+            empresa.Ejecutar("insert into tblInformacionAduanera (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numeroPedimento, aduana, fechaPedimento, cantidadEntrada, cantidadSalida, existencia) " +
+                             "values (1, 1, 1, " + p1 + ", '25 47 3807 5000001', 'VERACRUZ', '20250601', 10, 0, 10)");
+            long pedimento = Convert.ToInt64(empresa.Escalar("select id from tblInformacionAduanera where numeroPedimento = '25 47 3807 5000001'"));
+            string[] salida = Linea(p1, 2, 3, 50).Split('|');
+            salida[21] = pedimento + "¬3";
+            Assert.StartsWith("{success:false,message:'La empresa no cuenta con una clave de acceso", Guardar("2025-06-03", 2, string.Join("|", salida)));
+            Assert.Equal(10m, empresa.Escalar("select existencia from tblInformacionAduanera where id = " + pedimento));
+            Assert.Equal(0, empresa.Escalar("select count(*) from tblInformacionAduaneraDetalle"));
+            empresa.Ejecutar("delete from tblInformacionAduanera where id = " + pedimento);
+        }
+
         /// <summary>The stock's value of branch FOTO at 31/01/2024 for the company's snapshot (015 FotografiaEmpresa): 10 in and
         /// 4 out at a final cost of 5 (costing records by SQL), and a later entry left out.</summary>
         [Fact]

@@ -75,5 +75,14 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal(new[] { "1 VENTAS 1 D 5 VENTAS DEL DIA 30,33 -", "2 COSTOS 1 - 0  True VENTAS" }, lista.Select(p => p.Clave + " " + p.Nombre + " " + p.Modulo.Id + " "
                 + (p.TipoPoliza == null ? "-" : p.TipoPoliza.Clave) + " " + p.NumeroPoliza + " " + p.ConceptoGeneral + " " + (p.Clave == 1 ? p.FiltroTipoComprobante : p.Transito.ToString()) + " " + (p.PolizaSiguiente == null ? "-" : p.PolizaSiguiente.Nombre)).ToArray());
         }
+
+        [Fact]
+        public void FormatosDePolizaSeListanEnLaColumnaFormatoDeLasPolizasAGenerar()
+        {
+            // q46: TiposPagos' "Formato" column lists FormatoPoliza through the generic search. No screen saves formats: rows by SQL.
+            Ejecutar("insert into tblFormatosPolizas (clave, nombre) values (2, 'CONTPAQ')");
+            Ejecutar("insert into tblFormatosPolizas (clave, nombre) values (1, 'ARCHIVO DE TEXTO')");
+            Assert.Equal(new[] { "1 ARCHIVO DE TEXTO", "2 CONTPAQ" }, Listar<FormatoPoliza>().Select(f => f.Clave + " " + f.Nombre).ToArray());
+        }
     }
 }

@@ -10858,3 +10858,9 @@ GO
 -- det.EtiquetaChequeDevuelto; ServiciosMovimientoCXC.ObtenerSaldosReporte prints the label as its payment form)
 ALTER TABLE [dbo].[tblMovimientosCXCDetalle] ADD [esChequeDevuelto] [bit] NOT NULL DEFAULT 0, [etiquetaChequeDevuelto] [varchar](100) NULL
 GO
+-- q46: entities a client call reaches (Departamento: main's tblDepartamento; FormatoPoliza below)
+CREATE TABLE [dbo].[tblFormatosPolizas] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [clave] [int] NOT NULL, [nombre] [varchar](250) NULL)
+GO
+-- (q46) a branch's default values for new suppliers (PredefinidoProveedor; HistoricoPrecios and InformacionAduaneraDetalle use main's tables)
+CREATE TABLE [dbo].[tblPredefinidosProveedores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idEmpresa] [int] NOT NULL DEFAULT 0, [idSucursal] [int] NOT NULL DEFAULT 0, [idTipo] [int] NOT NULL DEFAULT 0, [tiposOpTerceros] [int] NOT NULL DEFAULT 0, [operacion] [int] NOT NULL DEFAULT 0, [claseProveedor] [int] NOT NULL DEFAULT 0, [tipoProveedor] [int] NOT NULL DEFAULT 0, [moneda] [int] NOT NULL DEFAULT 0, [formaPago] [int] NOT NULL DEFAULT 0, [metodoPago] [int] NOT NULL DEFAULT 0, [totalReporte] [int] NOT NULL DEFAULT 0, [tipoEntregaProveedor] [int] NOT NULL DEFAULT 0, [conductoEntrega] [int] NOT NULL DEFAULT 0, [rfc] [varchar](20) NULL)
+GO
