@@ -62,5 +62,35 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             aplicacion.Dato("sucursal", 2);
             Assert.Equal("", Respuesta(LeerPredefinidos));
         }
+
+        static void GuardarSerieConPoliza()
+        {
+            // 015 SeriesFoliosComprobantesCompra's save: its entry template (ctrlGenerarPolizaCatalogo.Obtener) as Base64 JSON.
+            var d = System.AppDomain.CurrentDomain;
+            var plantilla = new GenerarPolizaCatalogo { Generar = true, PolizaGenerar = new PolizaGenerar { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 1 }, ConceptoGeneral = (string)d.GetData("concepto"), ConceptoRenglon = "COMPRA", PolizaDelDia = true };
+            string poliza = VelleLio.Base.Security.EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(plantilla));
+            // The action's SessionPerRequestFilter opens the request's transaction; its commit flushes the template's change.
+            EnPeticion<ComprasController>(c => { VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase); return c.GuardarSeriesFoliosComprobanteCompraSL((int)d.GetData("idSerie"), 3, 1, 1, 1, "C", "COMPRAS C", 1, "[]", 0, 0, "", "", "", false, false, false, false, "", false, "", "", 1, "", "", "", "", 0, false, "", "", "", "", "",
+                objGenerarPoliza: poliza); });
+        }
+
+        [Fact]
+        public void SerieDeComprasGuardaSuPlantillaDePolizaYAlCambiarlaLaActualiza()
+        {
+            CatalogosCompras();
+            Ejecutar("insert into tblPolizasGenerar (clave, nombre) values (1, 'COMPRAS')");
+            Ejecutar("insert into tblEsquemasCFDs (clave, nombre) values (1, 'CFDI')");
+            Ejecutar("insert into tblImpuestosVentasCompras (clave, nombre, tasa) values (1, 'IVA 16%', 16)");
+            aplicacion.Dato("idSerie", 0);
+            aplicacion.Dato("concepto", "COMPRAS DEL @@Fecha");
+            Assert.StartsWith("true|", Respuesta(GuardarSerieConPoliza));
+            string idSerie = Consultar("select id, serie from tblSeriesFoliosDocumentosCompras where serie = 'C'").Split(':')[0];
+            // The automatic entry's SQL (ServiciosGenerarPolizaCatalogo.ObtenerConfiguracionCompras) finds it through the series.
+            Assert.Equal("1:COMPRAS DEL @@Fecha", Consultar("select pc.idPolizaGenerar, pc.conceptoGeneral from tblGenerarPolizaCatalogo pc inner join tblSeriesFoliosDocumentosCompras s on s.idGenerarPoliza = pc.id where s.id = " + idSerie));
+            aplicacion.Dato("idSerie", int.Parse(idSerie));
+            aplicacion.Dato("concepto", "COMPRAS");
+            Assert.StartsWith("true|", Respuesta(GuardarSerieConPoliza));
+            Assert.Equal("1:COMPRAS", Consultar("select count(*), max(conceptoGeneral) from tblGenerarPolizaCatalogo"));
+        }
     }
 }
