@@ -771,8 +771,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         [Fact]
         public void SalidaDeUnPedimentoSeDetieneEnLaLicenciaSinTocarElPedimento()
         {
-            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('P1', 'BOMBA', 1, 1, 1, 1)");
-            int p1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'P1'"));
+            empresa.Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria) values ('PD1', 'BOMBA', 1, 1, 1, 1)");
+            int p1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'PD1'"));
             Assert.StartsWith("{success:true", Guardar("2025-06-02", 1, Linea(p1, 1, 10, 50)));
             empresa.Ejecutar("insert into tblInformacionAduanera (idEmpresa, idSucursal, idCuentaInventario, idArticulo, numeroPedimento, aduana, fechaPedimento, cantidadEntrada, cantidadSalida, existencia) " +
                              "values (1, 1, 1, " + p1 + ", '25 47 3807 5000001', 'VERACRUZ', '20250601', 10, 0, 10)");
