@@ -259,5 +259,13 @@ namespace SuperADMINISTRADOR.Tests.Compras
             var circular = Assert.Single(Listar<CircularAuditoriaSaldo>("Id"));
             Assert.Equal("EMPRESA PRUEBA PROVEEDOR SIETE 2500 31/03/2026 FAVOR DE CONFIRMAR", circular.Empresa.Nombre + " " + circular.Proveedor.Nombre + " " + circular.Saldo.ToString("0") + " " + circular.Fecha.ToString("dd/MM/yyyy") + " " + circular.Leyenda);
         }
+
+        [Fact]
+        public void DepartamentosDeComprasSeGuardanYSeListanPorClave()
+        {
+            // q46: 015 EmitirComprobantesCompras' departments (ctrlCatalogoGenerico of Departamento), on main's tblDepartamento.
+            Assert.Equal(new[] { "1 ALMACEN", "2 MANTENIMIENTO" }, GuardarYListar<Departamento>("[{\"Id\":0,\"Clave\":2,\"Nombre\":\"MANTENIMIENTO\"},{\"Id\":0,\"Clave\":1,\"Nombre\":\"ALMACEN\"}]")
+                .Select(d => d.Clave + " " + d.Nombre).ToArray());
+        }
     }
 }
