@@ -165,5 +165,51 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("1:7", Consultar("select idInformacionAduanera, idMovimientoInventarioDetalle from tblInformacionAduaneraDetalle"));
             Assert.Equal("3.000000:0.000000", Consultar("select cantidadSalida, cantidadEntrada from tblInformacionAduaneraDetalle"));
         }
+
+        static void GuardarProduccionConDAO()
+        {
+            // q51: behind ServiciosProduccionUnitaria.SaveSL's licence check, the parents it sets on the cost lines and its
+            // DAO's Save; then a new lot in process as UpdateSL fills it and its service's DAO saves it (behind its check).
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var ctx = global::Spring.Context.Support.ContextRegistry.GetContext();
+                var p = (ProduccionUnitaria)JsonManager.ConvertJsonToObject(typeof(ProduccionUnitaria), (string)AppDomain.CurrentDomain.GetData("json"));
+                foreach (var c in p.CostoDirectoIndirectoDetalle) { c.ProduccionPertenece = p; c.ArticuloPertenece = new ArticuloDTO { Id = p.ArticuloServicio.Id }; }
+                ((SuperADMINISTRADOR.Core.DataInterfaces.IProduccionUnitariaDAO)ctx.GetObject("ProduccionUnitariaDAO")).Save(p);
+                var lote = new LotesdeInventarioProduccionEnProceso { Identificador = "L-9", CantidadOriginal = 4, Saldo = 4, Empresa = new EmpresaDTO { Id = 1 },
+                    Sucursal = new SucursalDTO { Id = 1 }, Articulo = new ArticuloDTO { Id = 1 }, Estatus = new TiposdeEstatusdeLotes { Id = 1 },
+                    FechaRegistro = DateTime.Now, FechaUltimoMovimiento = DateTime.Now, ProduccionPertenece = p, Numero = p.Folio };
+                ((SuperADMINISTRADOR.Core.DataInterfaces.ILotesdeInventarioProduccionEnProcesoDAO)ctx.GetObject("LotesdeInventarioProduccionEnProcesoDAO")).Save(lote);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
+        static void ProduccionNueve()
+        {
+            CuentasPorPagarTests.EnPeticion<ProduccionController>(c => c.ObtenerProduccionUnitariaPorParametros(1, 1, "2024-06-01", 9));
+        }
+
+        [Fact]
+        public void ProduccionUnitariaSeGuardaTrasLaLicenciaConSusCostosYLotesEnProcesoYSeLee()
+        {
+            // 015 ProduccionBatchConKityCostosIndirectos: config/GrabarEntidad (SaveSL checks the licence first), then the
+            // screen's load by company, branch, month and folio.
+            Ejecutar("insert into tblArticulos (clave, nombre, idEmpresa, idSucursal) values ('PT1', 'PAN', 1, 1)");
+            Ejecutar("insert into tblCostoDirectoIndirecto (clave, tipoCosto, nombre) values (3, 2, 'MANO DE OBRA')");
+            var p = new ProduccionUnitaria { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, Fecha = new DateTime(2024, 6, 17),
+                Hora = new DateTime(2024, 6, 17, 8, 0, 0), Folio = 9, ArticuloServicio = new ArticuloDTO { Id = 1 }, Cantidad = 4,
+                ComponentesDetalle = new System.Collections.Generic.List<ProduccionUnitariaArticulosComponentes>(),
+                CostoDirectoIndirectoDetalle = new System.Collections.Generic.List<ProduccionUnitariaCostoDirectoIndirecto> {
+                    new ProduccionUnitariaCostoDirectoIndirecto { CostoDirectoIndirecto = new CostoDirectoIndirecto { Id = 1 }, Cantidad = 4, CostoUnitario = 2.5m, Importe = 10 } } };
+            Assert.StartsWith("false|", Grabar(p));
+            aplicacion.Ejecutar(GuardarProduccionConDAO);
+            aplicacion.Ejecutar(ProduccionNueve);
+            var leida = (ProduccionUnitaria)JsonManager.ConvertJsonToObject(typeof(ProduccionUnitaria), (string)aplicacion.Dato("respuesta"));
+            var costo = leida.CostoDirectoIndirectoDetalle.Single();
+            Assert.Equal("MANO DE OBRA 4 2.5 10", string.Join(" ", costo.CostoDirectoIndirecto.Nombre, (int)costo.Cantidad, costo.CostoUnitario.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture), (int)costo.Importe));
+            var lote = leida.ListaLotesdeInventarioProduccionEnProceso.Single();
+            Assert.Equal("L-9 4 9 1", string.Join(" ", lote.Identificador, (int)lote.Saldo, lote.Numero, lote.Estatus.Id));
+        }
     }
 }

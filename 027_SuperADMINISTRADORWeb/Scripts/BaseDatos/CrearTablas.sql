@@ -10949,3 +10949,42 @@ GO
 -- (q46) a branch's default values for new suppliers (PredefinidoProveedor; HistoricoPrecios and InformacionAduaneraDetalle use main's tables)
 CREATE TABLE [dbo].[tblPredefinidosProveedores] ([id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [idEmpresa] [int] NOT NULL DEFAULT 0, [idSucursal] [int] NOT NULL DEFAULT 0, [idTipo] [int] NOT NULL DEFAULT 0, [tiposOpTerceros] [int] NOT NULL DEFAULT 0, [operacion] [int] NOT NULL DEFAULT 0, [claseProveedor] [int] NOT NULL DEFAULT 0, [tipoProveedor] [int] NOT NULL DEFAULT 0, [moneda] [int] NOT NULL DEFAULT 0, [formaPago] [int] NOT NULL DEFAULT 0, [metodoPago] [int] NOT NULL DEFAULT 0, [totalReporte] [int] NOT NULL DEFAULT 0, [tipoEntregaProveedor] [int] NOT NULL DEFAULT 0, [conductoEntrega] [int] NOT NULL DEFAULT 0, [rfc] [varchar](20) NULL)
 GO
+-- q51: a unit production's direct/indirect cost lines and its lots in process (ServiciosProduccionUnitaria.SaveSL/UpdateSL)
+CREATE TABLE [dbo].[tblProduccionUnitariaCostoDirectoIndirecto] (
+    [id] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idProduccionPertenece] [bigint] NULL,
+    [idCostoDirectoIndirecto] [int] NULL,
+    [idArticuloPertenece] [int] NULL,
+    [cantidad] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [costoUnitario] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [importe] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [eliminado] [bit] NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblLotesdeInventarioProduccionEnProceso] (
+    [id] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [idEmpresa] [int] NULL,
+    [idSucursal] [int] NULL,
+    [idCuentaInventario] [int] NULL,
+    [idArticulo] [bigint] NULL,
+    [idProduccionPertenece] [bigint] NULL,
+    [numero] [int] NULL,
+    [identificador] [varchar](250) NULL,
+    [fechaRegistro] [datetime] NULL,
+    [fechaUltimoMovimiento] [datetime] NULL,
+    [fechaCaducidad] [datetime] NULL,
+    [codigoCaducidad] [varchar](250) NULL,
+    [idConcepto] [int] NULL,
+    [idConceptoUltimoMovto] [int] NULL,
+    [cantidadOriginal] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnSalidas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadEnEntradas] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [saldo] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [cantidadUltimoMovimiento] [decimal](18, 6) NOT NULL DEFAULT 0,
+    [descripcion] [varchar](max) NULL,
+    [descripcionAdicional] [varchar](max) NULL,
+    [idEstatus] [int] NULL,
+    [esProduccionInterna] [bit] NOT NULL DEFAULT 0,
+    [nombreEstatus] [varchar](250) NULL
+)
+GO
