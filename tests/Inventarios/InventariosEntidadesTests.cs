@@ -185,6 +185,19 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             });
         }
 
+        static void ActualizarLoteConDAO()
+        {
+            // UpdateSL on a lot with an id (as the client sends it back: without its production): the article, its DAO's Update.
+            EnPeticion(() =>
+            {
+                VelleLio.Base.Data.NHibernateHelper.Instance.BeginTransactionOn(new SessionManager().currentDataBase);
+                var lote = (LotesdeInventarioProduccionEnProceso)JsonManager.ConvertJsonToObject(typeof(LotesdeInventarioProduccionEnProceso), (string)AppDomain.CurrentDomain.GetData("json"));
+                lote.Articulo = new ArticuloDTO { Id = 1 };
+                ((SuperADMINISTRADOR.Core.DataInterfaces.ILotesdeInventarioProduccionEnProcesoDAO)global::Spring.Context.Support.ContextRegistry.GetContext().GetObject("LotesdeInventarioProduccionEnProcesoDAO")).Update(lote);
+                return new System.Web.Mvc.ContentResult { Content = "" };
+            });
+        }
+
         static void ProduccionNueve()
         {
             CuentasPorPagarTests.EnPeticion<ProduccionController>(c => c.ObtenerProduccionUnitariaPorParametros(1, 1, "2024-06-01", 9));
@@ -210,6 +223,13 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Equal("MANO DE OBRA 4 2.5 10", string.Join(" ", costo.CostoDirectoIndirecto.Nombre, (int)costo.Cantidad, costo.CostoUnitario.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture), (int)costo.Importe));
             var lote = leida.ListaLotesdeInventarioProduccionEnProceso.Single();
             Assert.Equal("L-9 4 9 1", string.Join(" ", lote.Identificador, (int)lote.Saldo, lote.Numero, lote.Estatus.Id));
+            // An update of the lot keeps it in its production.
+            lote.Saldo = 3;
+            aplicacion.Dato("json", JsonManager.ConvertObjectToJSON(lote));
+            aplicacion.Ejecutar(ActualizarLoteConDAO);
+            aplicacion.Ejecutar(ProduccionNueve);
+            leida = (ProduccionUnitaria)JsonManager.ConvertJsonToObject(typeof(ProduccionUnitaria), (string)aplicacion.Dato("respuesta"));
+            Assert.Equal(3m, leida.ListaLotesdeInventarioProduccionEnProceso.Single().Saldo);
         }
     }
 }
