@@ -10988,3 +10988,6 @@ CREATE TABLE [dbo].[tblLotesdeInventarioProduccionEnProceso] (
     [nombreEstatus] [varchar](250) NULL
 )
 GO
+-- #26 (q53): a contact marked for the payment receipts' mail (Contacto.EsParaREP; ServiciosCliente.ObtenerContactosCliente's esRep)
+ALTER TABLE [dbo].[tblContactos] ADD [esParaREP] [bit] NOT NULL DEFAULT 0
+GO
