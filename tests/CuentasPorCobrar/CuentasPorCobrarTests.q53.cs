@@ -13,7 +13,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
     {
         /// <summary>A customer saved from the mobile screen (its mail as a contact for the invoices), read in full, given a
         /// second contact (for the payment receipts, not the invoices) by the customer screen's save, read back with both;
-        /// the invoices' mail and the receipts' mail of the customer.</summary>
+        /// the invoices' mail and the receipts' mail of the customer; the screen's read by key.</summary>
         static void ClienteConContactos()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -49,6 +49,7 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 Guardar(llamar(c, () => c.BuscarClientePorClaveCompletoSL(1, 1, 1)));
                 Guardar(llamar(c, () => c.ObtenerCuentasCorreoContactosClienteSL(cliente.Id)));
                 Guardar(llamar(c, () => c.ObtenerCuentasCorreoContactosClienteSL(cliente.Id, true)));
+                Guardar(llamar(c, () => c.ObtenerClienteSoloIDs(1, 1, 1)));
             });
         }
 
@@ -65,6 +66,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 cliente.Contactos.Select(x => x.Correo + "|" + x.EnviarCF + "|" + x.EsParaREP).ToArray());
             Assert.Equal("{ success: true, message: 'cobranza@cliente.mx'}", r[3]);
             Assert.Equal("{ success: true, message: 'pagos@cliente.mx'}", r[4]);
+            // The customer screen's read by key gives them too (so its save sends them back).
+            var porClave = (Cliente)JsonManager.ConvertJsonToObject(typeof(Cliente), r[5]);
+            Assert.Equal(new[] { "cobranza@cliente.mx|True|False", "pagos@cliente.mx|False|True" },
+                porClave.Contactos.Select(x => x.Correo + "|" + x.EnviarCF + "|" + x.EsParaREP).ToArray());
         }
     }
 }
