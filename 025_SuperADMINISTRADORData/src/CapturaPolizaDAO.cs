@@ -1748,11 +1748,14 @@ namespace SuperADMINISTRADOR.Data
         }
 
         /// <summary>
-        /// Removes the detail lines of the policy, in the caller's transaction.
+        /// Removes the detail lines the policy no longer has (those not in entity.CapturaPolizaDetalle, which the session updates
+        /// or has just inserted), in the caller's transaction: "id not in" as the other documents' EliminarDetalles.
         /// </summary>
         public void EliminarDetalles(CapturaPoliza entity, SqlTransaction sqlTrans = null)
         {
-            EjecutarSQL(sqlTrans, "delete from tblCapturasPolizaDetalle where idCapturaPoliza = @p0", entity.Id);
+            object[] valores = new object[] { entity.Id }.Concat((entity.CapturaPolizaDetalle ?? new List<CapturaPolizaDetalle>()).Select(d => (object)d.Id)).ToArray();
+            EjecutarSQL(sqlTrans, "delete from tblCapturasPolizaDetalle where idCapturaPoliza = @p0" + (valores.Length > 1 ?
+                " and id not in (" + string.Join(",", valores.Skip(1).Select((v, i) => "@p" + (i + 1)).ToArray()) + ")" : ""), valores);
         }
 
         /// <summary>
