@@ -269,12 +269,13 @@ CREATE OR REPLACE VIEW sys.assembly_types AS
 CREATE SCHEMA IF NOT EXISTS tsql_is;
 DROP VIEW IF EXISTS tsql_is.tables, tsql_is.columns, tsql_is.key_column_usage, tsql_is.table_constraints, tsql_is.referential_constraints;
 CREATE VIEW tsql_is.tables AS
-  SELECT current_schema()::citext AS table_catalog, 'dbo'::citext AS table_schema, tsql.written_table(c.oid, c.relname)::citext AS table_name,
+  SELECT current_schema()::citext AS table_catalog, 'dbo'::citext AS table_schema, coalesce(dt.description, c.relname::text)::citext AS table_name,
          (CASE c.relkind WHEN 'v' THEN 'VIEW' ELSE 'BASE TABLE' END)::citext AS table_type
-  FROM pg_class c WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind IN ('r', 'v', 'p');
+  FROM pg_class c LEFT JOIN pg_description dt ON dt.objoid = c.oid AND dt.classoid = 'pg_class'::regclass AND dt.objsubid = 0
+  WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind IN ('r', 'v', 'p');
 CREATE VIEW tsql_is.columns AS
-  SELECT current_schema()::citext AS table_catalog, 'dbo'::citext AS table_schema, tsql.written_table(c.oid, c.relname)::citext AS table_name,
-         tsql.written_column(a.attrelid, a.attnum, a.attname)::citext AS column_name, a.attnum::int AS ordinal_position,
+  SELECT current_schema()::citext AS table_catalog, 'dbo'::citext AS table_schema, coalesce(dt.description, c.relname::text)::citext AS table_name,
+         split_part(coalesce(dc.description, a.attname::text), E'\t', 1)::citext AS column_name, a.attnum::int AS ordinal_position,
          pg_get_expr(d.adbin, d.adrelid)::citext AS column_default, (CASE WHEN a.attnotnull THEN 'NO' ELSE 'YES' END)::citext AS is_nullable,
          coalesce(split_part(tsql.written_type(a.attrelid, a.attnum), '(', 1), tsql.sqltype(a.atttypid))::citext AS data_type,
          (CASE WHEN tsql.written_type(a.attrelid, a.attnum) ~* '\(max\)' THEN -1
@@ -290,13 +291,21 @@ CREATE VIEW tsql_is.columns AS
                WHEN a.atttypid IN ('int4'::regtype, 'int8'::regtype, 'int2'::regtype) THEN 0 END)::int AS numeric_scale
   FROM pg_class c JOIN pg_attribute a ON a.attrelid = c.oid JOIN pg_type t ON t.oid = a.atttypid
        LEFT JOIN pg_attrdef d ON d.adrelid = a.attrelid AND d.adnum = a.attnum
+       LEFT JOIN pg_description dt ON dt.objoid = c.oid AND dt.classoid = 'pg_class'::regclass AND dt.objsubid = 0
+       LEFT JOIN pg_description dc ON dc.objoid = c.oid AND dc.classoid = 'pg_class'::regclass AND dc.objsubid = a.attnum
   WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind IN ('r', 'v', 'p') AND a.attnum > 0 AND NOT a.attisdropped;
-CREATE VIEW tsql_is.key_column_usage AS
-  SELECT k.conname::citext AS constraint_name, 'dbo'::citext AS table_schema, tsql.written_table(c.oid, c.relname)::citext AS table_name,
-         tsql.written_column(a.attrelid, a.attnum, a.attname)::citext AS column_name, u.ord::int AS ordinal_position
+-- The keys' columns are read once per statement (a function's rows are kept), not again for each row of a query
+-- that names them in a correlated subquery; the names above are joined, not looked up row by row, for the same reason.
+CREATE OR REPLACE FUNCTION tsql.key_column_usage() RETURNS TABLE (constraint_name citext, table_schema citext, table_name citext,
+  column_name citext, ordinal_position int) LANGUAGE plpgsql STABLE AS
+$f$ BEGIN RETURN QUERY
+  SELECT k.conname::citext, 'dbo'::citext, tsql.written_table(c.oid, c.relname)::citext,
+         tsql.written_column(a.attrelid, a.attnum, a.attname)::citext, u.ord::int
   FROM pg_constraint k JOIN pg_class c ON c.oid = k.conrelid CROSS JOIN LATERAL unnest(k.conkey) WITH ORDINALITY AS u(num, ord)
        JOIN pg_attribute a ON a.attrelid = k.conrelid AND a.attnum = u.num
   WHERE k.connamespace = current_schema()::regnamespace AND k.contype IN ('p', 'u', 'f');
+END $f$;
+CREATE VIEW tsql_is.key_column_usage AS SELECT * FROM tsql.key_column_usage();
 CREATE VIEW tsql_is.table_constraints AS
   SELECT k.conname::citext AS constraint_name, 'dbo'::citext AS table_schema, tsql.written_table(c.oid, c.relname)::citext AS table_name,
          (CASE k.contype WHEN 'p' THEN 'PRIMARY KEY' WHEN 'f' THEN 'FOREIGN KEY' WHEN 'u' THEN 'UNIQUE' ELSE 'CHECK' END)::citext AS constraint_type
