@@ -977,7 +977,8 @@ namespace SqlServerStandIn
                     affected = r.RecordsAffected;
                 }
             }
-            foreach (var after in ps.After) using (var cmd = new NpgsqlCommand(after, conn)) cmd.ExecuteNonQuery();
+            // One round trip for all of them (a table's comments, one a column).
+            if (ps.After.Count > 0) using (var cmd = new NpgsqlCommand(string.Join(";\n", ps.After), conn)) cmd.ExecuteNonQuery();
             if (ps.After.Count > 0 || Regex.IsMatch(ps.Sql, @"^\s*(ALTER|DROP|CREATE|COMMENT)\b", RegexOptions.IgnoreCase))
                 lock (NameCache) NameCache.Clear();
             if (cols != null)

@@ -21,6 +21,12 @@ if [ "$(su postgres -c "psql -qAtc 'show max_locks_per_transaction'")" -lt 256 ]
   pg_ctlcluster 15 main restart
   for i in $(seq 1 50); do su postgres -c "psql -qAtc 'select 1'" >/dev/null 2>&1 && break; sleep 0.2; done
 fi
+# The stand-in's store is scratch work (the tests make and drop a company database each): commits are not forced to
+# disk, which a test run would otherwise wait on at every one.
+if [ "$(su postgres -c "psql -qAtc 'show fsync'")" = on ]; then
+  su postgres -c "psql -qc 'ALTER SYSTEM SET fsync = off' -c 'ALTER SYSTEM SET synchronous_commit = off'" >/dev/null
+  su postgres -c "psql -qAtc 'select pg_reload_conf()'" >/dev/null
+fi
 [ "${1:-}" = "--postgres-only" ] && exit 0
 
 exe="$here/bin/Debug/SqlServerStandIn.exe"
