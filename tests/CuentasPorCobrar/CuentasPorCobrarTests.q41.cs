@@ -17,13 +17,15 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
 {
     public partial class CuentasPorCobrarTests
     {
-        /// <summary>016's job: its list of the month's payments of PPD invoices, carried as the wire carries it, to the
-        /// receipts service (what WCF_Recibos' operation calls) with no document kind, series or branch, as 016 sends them.</summary>
+        /// <summary>016's job: its list of the month's payments of PPD invoices, carried as the wire carries it, to
+        /// WCF_Recibos' operation with no document kind, series or branch, as 016 sends them; the operation runs as Mono runs
+        /// a .svc operation, without the request's HttpContext.</summary>
         static void ReciboProgramado()
         {
             AppDomain dominio = AppDomain.CurrentDomain;
             dominio.SetData("respuestas", null);
             Type tipo = Type.GetType("VelleLio.Services.RespaldosService, VelleLio.Services", true);
+            FacturaPagoParcialGlobal pago = null;
             EnPeticion(llamar =>
             {
                 var configuracion = typeof(System.Configuration.ConfigurationManager);
@@ -35,10 +37,10 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var mensaje = new MemoryStream();
                 new DataContractSerializer(typeof(VelleLio.Services.WCF_Recibos.FacturaPagoParcialGlobal)).WriteObject(mensaje, pagos.Single());
                 mensaje.Position = 0;
-                var pago = (FacturaPagoParcialGlobal)new DataContractSerializer(typeof(FacturaPagoParcialGlobal)).ReadObject(mensaje);
-                var ventas = (SuperADMINISTRADOR.Core.BusinessInterfaces.IServiciosVenta)ContextRegistry.GetContext().GetObject("ServiciosVenta");
-                Guardar(ventas.GenerarFacturasParcialidadGlobal(0, "", 1, 0, "20251217", "20251217", pago, false, "", 0).ToString());
+                pago = (FacturaPagoParcialGlobal)new DataContractSerializer(typeof(FacturaPagoParcialGlobal)).ReadObject(mensaje);
             });
+            var rr = new SuperADMINISTRADOR.Web.Api.WCF_Recibos().GenerarFacturasParcialidadGlobal(0, "", 1, 0, "20251217", "20251217", pago, (string)dominio.GetData("baseDatos"));
+            Guardar(rr.Success ? rr.IdVenta : rr.Comentario);
         }
 
         [Fact]

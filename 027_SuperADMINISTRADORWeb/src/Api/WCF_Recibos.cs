@@ -41,6 +41,29 @@ namespace SuperADMINISTRADOR.Web.Api
         [OperationContract]
         public RespuestaRecibo GenerarFacturasParcialidadGlobal(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, SuperADMINISTRADOR.Core.FacturaPagoParcialGlobal fp, string baseDatos)
         {
+            // Mono runs a .svc operation on WCF's own thread, without the request's HttpContext: the call runs on a thread of its
+            // own with a request and a new session (as IIS gives a cookieless caller under ASP.NET compatibility), so that
+            // nothing it leaves (context, thread's sessions) reaches the pool threads that serve later requests.
+            if (HttpContext.Current != null) return Generar(idTipoComp, serie, idEmpresa, idSucursal, fechaInicio, fechaFin, fp, baseDatos);
+            RespuestaRecibo rr = null;
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo error = null;
+            var hilo = new System.Threading.Thread(() =>
+            {
+                HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/Api/WCF_Recibos.svc", ""), new HttpResponse(TextWriter.Null));
+                System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new System.Web.SessionState.HttpSessionStateContainer(Guid.NewGuid().ToString("N"),
+                    new System.Web.SessionState.SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, System.Web.SessionState.SessionStateMode.InProc, false));
+                try { rr = Generar(idTipoComp, serie, idEmpresa, idSucursal, fechaInicio, fechaFin, fp, baseDatos); }
+                catch (Exception ex) { error = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex); }
+                finally { NHibernateHelper.Instance.CloseSessionOn(baseDatos); HttpContext.Current = null; }
+            }) { CurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture, CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture };
+            hilo.Start();
+            hilo.Join();
+            if (error != null) error.Throw();
+            return rr;
+        }
+
+        RespuestaRecibo Generar(int idTipoComp, string serie, int idEmpresa, int idSucursal, string fechaInicio, string fechaFin, SuperADMINISTRADOR.Core.FacturaPagoParcialGlobal fp, string baseDatos)
+        {
 
 
             SessionManager session = new SessionManager();
