@@ -1910,22 +1910,25 @@ namespace SuperADMINISTRADOR.Data
         }
 
         /// <summary>
-        /// The structure of the general ledger: one row per company, branch and account with lines
-        /// in finished policies of the year up to the last month, with the balance before the first
-        /// month, the charges and credits of the period and the balance at its end. Empresa, when
-        /// given, is the list of company keys (comma-separated).
+        /// The auxiliaries of the general ledger (its detail rows, EsAuxiliar): one row per line of the finished entries of
+        /// the year's months FechaInicio..FechaFin, with its company, branch, account, cost centre, entry kind, number,
+        /// date, order and concept (shown as the row's description) and its charge and credit; the service adds the
+        /// accounts' title rows and their balances. Empresa, when given, is the list of company keys (comma-separated).
         /// </summary>
         public List<MayorGeneralContabilidad> ObtenerMayorGeneralSQL(rptMayorGeneralUI _parametros, SqlTransaction sqlTrans = null)
         {
             List<object> valores = new List<object> { _parametros.FechaInicio, _parametros.FechaFin, _parametros.Anio };
             StringBuilder sql = new StringBuilder();
-            sql.Append("select e.id, e.clave, e.nombre, s.id, s.clave, s.nombre, n.id, n.lineaImpresion, n.nombre, isnull(n.numeroNivel,0), ");
-            sql.Append("sum(case when cp.mes < @p0 then cpd.importeCargo - cpd.importeAbono else 0 end), ");
-            sql.Append("sum(case when cp.mes >= @p0 then cpd.importeCargo else 0 end), sum(case when cp.mes >= @p0 then cpd.importeAbono else 0 end) ");
+            sql.Append("select e.id, e.clave, e.nombre, s.id, s.clave, s.nombre, n.id, n.lineaImpresion, isnull(cpd.concepto, cp.concepto), isnull(n.numeroNivel,0), ");
+            sql.Append("isnull(cpd.importeCargo,0), isnull(cpd.importeAbono,0), isnull(cc.idNaturalezaSaldo,1), isnull(tp.clave,''), cp.clave, cp.fecha, isnull(cpd.orden,0), cp.id, ");
+            sql.Append("isnull(cen.idNivel,0), isnull(ncen.lineaImpresion,''), isnull(ncen.nombre,''), ");
+            sql.Append("isnull(cc.cuentaNivel1,0), isnull(cc.cuentaNivel2,0), isnull(cc.cuentaNivel3,0), isnull(cc.cuentaNivel4,0), isnull(cc.cuentaNivel5,0) ");
             sql.Append("from tblCapturasPolizaDetalle cpd inner join tblCapturasPoliza cp on cp.id = cpd.idCapturaPoliza ");
             sql.Append("inner join tblEmpresas e on e.id = cp.idEmpresa inner join tblSucursales s on s.id = cp.idSucursal ");
-            sql.Append("inner join tblNiveles n on n.id = cpd.idCuentaContable ");
-            sql.Append("where cp.estado = 1 and cp.mes <= @p1 and YEAR(cp.fecha) = @p2 ");
+            sql.Append("inner join tblNiveles n on n.id = cpd.idCuentaContable left join tblCuentasContables cc on cc.idNivel = n.id ");
+            sql.Append("left join tblTiposPolizas tp on tp.id = cp.idTipoPoliza ");
+            sql.Append("left join tblCentrosCostos cen on cen.idNivel = cpd.idCentroCosto left join tblNiveles ncen on ncen.id = cen.idNivel ");
+            sql.Append("where cp.estado = 1 and cp.mes >= @p0 and cp.mes <= @p1 and YEAR(cp.fecha) = @p2 ");
             if (!string.IsNullOrEmpty(_parametros.Empresa))
             {
                 List<string> marcas = new List<string>();
@@ -1936,23 +1939,22 @@ namespace SuperADMINISTRADOR.Data
                 }
                 sql.Append("and e.clave in (" + string.Join(",", marcas.ToArray()) + ") ");
             }
-            sql.Append("group by e.id, e.clave, e.nombre, s.id, s.clave, s.nombre, n.id, n.lineaImpresion, n.nombre, n.numeroNivel ");
-            sql.Append("order by e.clave, s.clave, n.lineaImpresion");
+            sql.Append("order by e.clave, s.clave, n.lineaImpresion, cp.fecha, cp.clave, cpd.orden");
             int id = 1;
-            return ConsultarSQL(sqlTrans, sql.ToString(), valores.ToArray()).Rows.Cast<DataRow>().Select(r =>
+            return ConsultarSQL(sqlTrans, sql.ToString(), valores.ToArray()).Rows.Cast<DataRow>().Select(r => new MayorGeneralContabilidad
             {
-                MayorGeneralContabilidad m = new MayorGeneralContabilidad
-                {
-                    Id = id++,
-                    EmpresaId = Convert.ToInt32(r[0]), EmpresaClave = Convert.ToInt32(r[1]), EmpresaNombre = r[2].ToString(),
-                    SucursalId = Convert.ToInt32(r[3]), SucursalClave = Convert.ToInt32(r[4]), SucursalNombre = r[5].ToString(),
-                    Anio = _parametros.Anio,
-                    CuentaContableId = Convert.ToInt32(r[6]), CuentaContableClave = r[7].ToString(), CuentaContableNombre = r[8].ToString(),
-                    CuentaContableNivel = Convert.ToInt32(r[9]),
-                    SaldoAnterior = Convert.ToDecimal(r[10]), Debe = Convert.ToDecimal(r[11]), Haber = Convert.ToDecimal(r[12])
-                };
-                m.SaldoActual = m.SaldoAnterior + m.Debe - m.Haber;
-                return m;
+                Id = id++,
+                EmpresaId = Convert.ToInt32(r[0]), EmpresaClave = Convert.ToInt32(r[1]), EmpresaNombre = r[2].ToString(),
+                SucursalId = Convert.ToInt32(r[3]), SucursalClave = Convert.ToInt32(r[4]), SucursalNombre = r[5].ToString(),
+                Anio = _parametros.Anio,
+                CuentaContableId = Convert.ToInt32(r[6]), CuentaContableClave = r[7].ToString(), CuentaContableNombre = r[8].ToString(),
+                CuentaContableNivel = Convert.ToInt32(r[9]), Debe = Convert.ToDecimal(r[10]), Haber = Convert.ToDecimal(r[11]),
+                CuentaContableNaturaleza = Convert.ToInt32(r[12]) == 1 ? "D" : "A",
+                TipoPolizaClave = r[13].ToString(), Clave = Convert.ToInt32(r[14]), FechaMovimiento = Convert.ToDateTime(r[15]),
+                Orden = Convert.ToInt32(r[16]), IdCapturaPoliza = Convert.ToInt32(r[17]), EsAuxiliar = true,
+                CentroCostoId = Convert.ToInt32(r[18]), CentroCostoClave = r[19].ToString(), CentroCostoNombre = r[20].ToString(),
+                CuentaNivel1 = Convert.ToInt32(r[21]), CuentaNivel2 = Convert.ToInt32(r[22]), CuentaNivel3 = Convert.ToInt32(r[23]),
+                CuentaNivel4 = Convert.ToInt32(r[24]), CuentaNivel5 = Convert.ToInt32(r[25])
             }).ToList();
         }
 

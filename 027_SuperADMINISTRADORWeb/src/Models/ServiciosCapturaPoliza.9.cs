@@ -184,13 +184,13 @@ namespace SuperADMINISTRADOR.Web.Models
                         // Parent balances are rebuilt from the rows one level deeper with the same
                         // key prefix and nature. With Orden 1 the sum is also limited to the same
                         // company and branch.
-                        mr.SaldoAnterior = _datos.Where(f => f.CuentaContableClave == mr.CuentaContableClave && f.CuentaContableNaturaleza == mr.CuentaContableNaturaleza && f.CuentaContableNivel == (mr.CuentaContableNivel + 1) && f.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) == mr.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) && f.EmpresaId == mr.EmpresaId && f.SucursalId == mr.SucursalId).Select(f => f.SaldoAnterior).Sum();
-                        mr.SaldoActual = _datos.Where(f => f.CuentaContableClave == mr.CuentaContableClave && f.CuentaContableNaturaleza == mr.CuentaContableNaturaleza && f.CuentaContableNivel == (mr.CuentaContableNivel + 1) && f.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) == mr.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) && f.EmpresaId == mr.EmpresaId && f.SucursalId == mr.SucursalId).Select(f => f.SaldoActual).Sum();
+                        mr.SaldoAnterior = _datos.Where(f => f.CuentaContableNaturaleza == mr.CuentaContableNaturaleza && f.CuentaContableNivel == (mr.CuentaContableNivel + 1) && f.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) == mr.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) && f.EmpresaId == mr.EmpresaId && f.SucursalId == mr.SucursalId).Select(f => f.SaldoAnterior).Sum();
+                        mr.SaldoActual = _datos.Where(f => f.CuentaContableNaturaleza == mr.CuentaContableNaturaleza && f.CuentaContableNivel == (mr.CuentaContableNivel + 1) && f.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) == mr.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) && f.EmpresaId == mr.EmpresaId && f.SucursalId == mr.SucursalId).Select(f => f.SaldoActual).Sum();
                     }
                     else
                     {
-                        mr.SaldoAnterior = _datos.Where(f => f.CuentaContableClave == mr.CuentaContableClave && f.CuentaContableNaturaleza == mr.CuentaContableNaturaleza && f.CuentaContableNivel == (mr.CuentaContableNivel + 1) && f.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) == mr.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length)).Select(f => f.SaldoAnterior).Sum();
-                        mr.SaldoActual = _datos.Where(f => f.CuentaContableClave == mr.CuentaContableClave && f.CuentaContableNaturaleza == mr.CuentaContableNaturaleza && f.CuentaContableNivel == (mr.CuentaContableNivel + 1) && f.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) == mr.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length)).Select(f => f.SaldoActual).Sum();
+                        mr.SaldoAnterior = _datos.Where(f => f.CuentaContableNaturaleza == mr.CuentaContableNaturaleza && f.CuentaContableNivel == (mr.CuentaContableNivel + 1) && f.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) == mr.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length)).Select(f => f.SaldoAnterior).Sum();
+                        mr.SaldoActual = _datos.Where(f => f.CuentaContableNaturaleza == mr.CuentaContableNaturaleza && f.CuentaContableNivel == (mr.CuentaContableNivel + 1) && f.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length) == mr.CuentaContableClave.Substring(0, mr.CuentaContableClave.Length)).Select(f => f.SaldoActual).Sum();
                     } // fin else
                 } // fin foreach
             }
@@ -617,7 +617,7 @@ namespace SuperADMINISTRADOR.Web.Models
             String _racimoClave = Guid.NewGuid().ToString();
             // A GUID name keeps concurrent reports from overwriting each other. This is the disk
             // path; the next line is the relative path served to the browser.
-            String _archivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD", _racimoClave + ".csv");
+            String _archivo = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RespaldoBD")).FullName, _racimoClave + ".csv");
             String _archivoParaWeb = String.Format("{0}{1}.csv", @"RespaldoBD/", _racimoClave);
             Decimal debeTemporal = 0;
             Decimal haberTemporal = 0;

@@ -562,7 +562,7 @@ namespace SuperADMINISTRADOR.Web.Models
                 NombrePantalla = "",
                 NumeroCeros = "",
                 Seleccion = JsonManager.ConvertObjectToJSON(rptParametros),
-                ListObject = _DAO.ObtenerCuentasContables(rptParametros)
+                ListObject = _DAO.ObtenerCuentasContables(rptParametros).Cast<object>().ToList() // rptCuentasContables reads its DataSource as IList<Object>
             };
             // Shares the "ImpresionParametros" session key with the other reports in this class;
             // the last call made overwrites the earlier parameters.
