@@ -458,6 +458,9 @@ namespace SuperADMINISTRADOR.Tests.Ventas
             string xml = Convert.ToString(Escalar("select documento from [" + baseXml + "].dbo.tblCFD_XML where idCFD = (select id from tblCFD where UUID = '" + uuid + "')"));
             Assert.Contains("Total=\"348.00\"", xml);
             Assert.Contains("TotalImpuestosTrasladados=\"48.00\"", xml);
+            // Paid in cash (its payment's method, SAT form 01) on its issue date: form 01, method PUE.
+            Assert.Contains("FormaPago=\"01\"", xml);
+            Assert.Contains("MetodoPago=\"PUE\"", xml);
             Assert.Contains("TimbreFiscalDigital", xml);
             // Printed again, it keeps its stamp.
             Assert.StartsWith("{success:true", Llamar("ImprimirVentaSL", new Dictionary<string, object> { { "idVenta", 1L }, { "tipo", 2 } }));

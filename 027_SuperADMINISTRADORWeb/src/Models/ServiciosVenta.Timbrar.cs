@@ -69,7 +69,8 @@ namespace SuperADMINISTRADOR.Web.Models
             bool usaPac2 = serie.PacDosSeleccionado && serie.Pac2 > 0;
             string almacen = Almacen(venta.Empresa.Id, venta.Sucursal.Id);
 
-            GenerarEsquema70(venta.Folio.ToString(), emision, 0, 0, formaPago, subtotal, total, efecto == "E" ? 2 : 1, venta.Id, venta.Serie, "", 0m, "", metodo,
+            // The 3.3/4.0 generator writes FormaPago from the MetodoDePago field and MetodoPago from FormaDePago (GeneradorXML.2.cs).
+            GenerarEsquema70(venta.Folio.ToString(), emision, 0, 0, metodo, subtotal, total, efecto == "E" ? 2 : 1, venta.Id, venta.Serie, "", 0m, "", formaPago,
                 emisor[0].ToString(), emisor[1].ToString(), "", "", "", "México", emisor[2].ToString(), "", "", "", "", "", true,
                 "", "", "", "", "", "", "", "", "", "",
                 receptor[0].ToString(), "México", receptor[1].ToString(), "", "", "", "", receptor[2].ToString(), "", "", "", "",
