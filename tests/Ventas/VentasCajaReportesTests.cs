@@ -381,6 +381,39 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         /// <summary>
+        /// The invoices paid through the receivables' payment capture (each line names its sale, as the screen sends it):
+        /// the payment's credits keep the sale, so the seller's commissions of both invoices (10 % of 600.00) are listed.
+        /// </summary>
+        [Fact]
+        public void LasComisionesSeCalculanDeLosPagosCapturadosEnCuentasPorCobrar()
+        {
+            ventas.Ejecutar("insert into tblTiposArticulo (clave, nombre) values (1, 'PRODUCTO')");
+            ventas.Ejecutar("update tblArticulos set idTipo = 1");
+            ventas.Ejecutar("insert into tblConceptosCargosAbonosCuentasPorCobrar (clave, nombre) values (2, 'PAGO')");
+            ventas.Ejecutar("insert into tblMetodosPagosIngresos (clave, nombre, abreviacion) values (1, 'EFECTIVO', 'EF')");
+            DosFacturas();
+            var esquema = new Comision
+            {
+                Clave = 1, Nombre = "VENDEDORES", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                FechaVigenciaInicio = DateTime.Today.AddDays(-30), FechaVigenciaFin = DateTime.Today.AddDays(30),
+                Detalle = new List<ComisionDetalle> { new ComisionDetalle { Usuario = new UsuarioDTO { Id = 1 }, TipoArticulo = new TipoArticulo { Id = 1 }, PorcentajeComision = 10m } },
+                Reglas = new List<ComisionRegla> { new ComisionRegla { TipoArticulo = new TipoArticulo { Id = 1 }, Periodo = "0-30", PorcentajeAplicar = 100m } }
+            };
+            Assert.StartsWith("{success:true", ventas.Llamar("GuardarActualizarComision", new Dictionary<string, object> { { "jsonComision", JsonManager.ConvertObjectToJSON(esquema) } }));
+            string hoy = JsonManager.ConvertObjectToJSON(DateTime.Today);
+            Func<int, string> linea = folio => "{\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Cuenta\":{\"Id\":1},\"IdVenta\":" + folio + ",\"Serie\":\"A\",\"Folio\":" + folio
+                + ",\"FechaEmision\":" + hoy + ",\"FechaVence\":" + hoy + ",\"Importe\":348,\"SaldoAntesAbono\":348,\"Abono\":348,\"Saldo\":0,\"TipoCambio\":1}";
+            string pago = "{\"Id\":0,\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1},\"Cuenta\":{\"Id\":1},\"Concepto\":{\"Id\":2},\"Cliente\":{\"Id\":1},\"Metodo\":{\"Id\":1},\"UsuarioElabora\":{\"Id\":1},\"Fecha\":" + hoy
+                + ",\"FechaCadena\":\"" + DateTime.Today.ToString("dd/MM/yyyy") + "\",\"FechaElabora\":" + hoy + ",\"Abonar\":696,\"Abonado\":696,\"Detalle\":[" + linea(1) + "," + linea(2) + "]}";
+            Assert.StartsWith("{success:true", ventas.Llamar("CuentasPorCobrar/GuardarMovimientoPago", new Dictionary<string, object> { { "strJson", VelleLio.Base.Security.EncryptionHelper.Base64Encode(pago) }, { "tipoMetodo", "1" } }));
+            var parametros = new rptComisionesVentas { NombreReporte = "COMISIONES DE VENTAS", FechaInicio = DateTime.Today, FechaFin = DateTime.Today, Contenido = 2, Orden = 1, OrdenadoPor = 2, OrdenadoPor2 = 2, StrWhere = "", RangoFechas = "" };
+            string respuesta = ventas.Llamar("GuardarParametrosComisionesVentas", new Dictionary<string, object> { { "objParametros", JsonManager.ConvertObjectToJSON(parametros) } });
+            var comisiones = (List<ComisionVenta>)JsonManager.ConvertJsonToObject(typeof(List<ComisionVenta>), VelleLio.Base.Security.EncryptionHelper.Base64Decode(respuesta.Split('\'')[1]));
+            Assert.Equal(4, comisiones.Count);
+            Assert.Equal(60m, comisiones.Sum(c => c.Comision));
+        }
+
+        /// <summary>
         /// The close's popup of credit sales replaces the saved close's list each time it is accepted.
         /// </summary>
         [Fact]

@@ -584,6 +584,23 @@ namespace SuperADMINISTRADOR.Tests.Ventas
         }
 
         /// <summary>
+        /// The articles of a document still to deliver (015 CargaEntregaSurtirComprobanteArticulos, with the loads' unit set in
+        /// the loads' settings): A2's two lines with what is left of each, read with the articles' conversion units.
+        /// </summary>
+        [Fact]
+        public void LosArticulosSinSurtirDeUnComprobanteSeLeenConSusConversiones()
+        {
+            DosFacturas();
+            // The customer's address (the customers' screen saves it) and the loads' unit (the loads' settings).
+            ventas.Ejecutar("insert into tblDirecciones (nombre, geneCalle) values ('CLIENTE PRUEBA', 'JUAREZ 10'); update tblClientes set idDireccion = 1; "
+                + "insert into tblUnidadesMedida (clave, nombre, abreviacion, unidades) values (1, 'PIEZA', 'PZA', 1); insert into tblConfiguracionCargaEntrega (idEmpresa, idSucursal, idUnidadMedida) values (1, 1, 1)");
+            string carga = ventas.Llamar("ObtenerCargaEntregaSinSurtir", new Dictionary<string, object> { { "idVenta", 2L } });
+            Assert.Contains("\"SerieFolio\":\"A2\"", carga);
+            Assert.Contains("\"Nombre\":\"TORNILLO\"", carga);
+            Assert.Contains("\"Nombre\":\"TUERCA\"", carga);
+        }
+
+        /// <summary>
         /// The exits and entries of the load vehicles for the documents printed from the loads' screen (015 CargaEntrega: today,
         /// the documents' ids, by exit date): A2's exit prints with its vehicle, driver and article.
         /// </summary>

@@ -300,6 +300,7 @@ namespace SuperADMINISTRADOR.Web.Models
                     MovimientoCXC = sesion.Load<MovimientoCXC>(idPolizaDia),
                     CXC = sesion.Load<CuentaDeCuentaPorCobrar>(det.Cuenta.Id),
                     Cliente = sesion.Load<ClienteDTO>(c.Cliente.Id),
+                    Venta = det.IdVenta > 0 ? new VentaCXCDetalle { Id = det.IdVenta } : null,
                     ConceptoCargoAbonoCXC = c.Concepto == null || c.Concepto.Id == 0 ? null : sesion.Load<ConceptoCargoAbonoCuentaPorCobrar>(c.Concepto.Id),
                     Metodo = c.Metodo == null ? null : sesion.Load<MetodoPagoIngreso>(c.Metodo.Id),
                     Moneda = c.Moneda == null ? null : sesion.Load<Moneda>(c.Moneda.Id),
