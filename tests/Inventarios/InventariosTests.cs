@@ -691,6 +691,23 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
             Assert.Contains("5.000000\n0.000000\n101\n0.000000000000\nCONSUMOS\n55.000000000000\nS\n", resumen);
         }
 
+        /// <summary>The kardex print of an article whose line has no sub-lines (a one-level line catalogue), with an entry on
+        /// the first day asked for: the print failed on the parent line's key, and the query left out the first day.</summary>
+        [Fact]
+        public void KardexDeUnArticuloDeLineaSinSubLineasSeImprime()
+        {
+            empresa.Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (61, 'JARDINERIA', 1, '61')",
+                             "insert into tblLineas (idNivel, lineaNivel1) select id, 61 from tblNiveles where nombre = 'JARDINERIA'",
+                             "insert into tblArticulos (clave, nombre, idEmpresa, idSucursal, idUnidadMedidaUno, idCategoria, idLinea, idClase) select 'AJ1', 'PALA', 1, 1, 1, 1, n.id, c.id from tblNiveles n, tblClasesArticulo c where n.nombre = 'JARDINERIA' and c.clave = 1");
+            int aj1 = Convert.ToInt32(empresa.Escalar("select id from tblArticulos where clave = 'AJ1'"));
+            Assert.StartsWith("{success:true", Guardar("2023-09-01", 1, Linea(aj1, 1, 3, 40)));
+            string impresion = empresa.Imprimir("Inventarios", "GenerarImpresiondeMovimientosdeInventarioconCosteos", (object)new[] {
+                "KARDEX SEP 2023", "01/09/2023", "30/09/2023", "1", "1", "1", "", "", "AJ1", "", "", "", "false", "false", "false", "false",
+                "", "false", "false", "False", "2", "False", "", "1", "1", "1", "", "", "", "1", "False", "" });
+            Assert.Contains("JARDINERIA", impresion);
+            Assert.Contains("40.00\n120.000000000000\n40.00\nCOMPRAS\n1\n01/09/2023", impresion);
+        }
+
         /// <summary>The cost statistics of 015 ArticulosCostosEstadisticos (its 18 values): two purchases of A8 at 10 and
         /// 14 leave average costs 10 and 12: two costs, their minimum, maximum, average and deviation, the last purchase.</summary>
         [Fact]
@@ -914,6 +931,8 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
                 "VERIFICADOR DE CONTEOS|10/05/2024|10/05/2024|1|mi.Folio,mid.Orden|ninguno|ninguno|1|false|false| where (ci.Clave = 3)| DEL 10 MAY 2024||false|false||false|~~~~|false|~~~~~~~||||2");
             Assert.Contains("A1\nTORNILLO\n0.00\n8.00\n-8.00\n5.00\n-40.00\n40.00\nA2\nTUERCA", impresion);
             Assert.Contains("Registros:\n2\n0.00\n11.00\n-11.00\n-46.00\n46.00", impresion);
+            // The screen's "Excel directo" opens ArchivosExcelVerificadorCapturasInventarioFisico/<name>.xls, which the print writes.
+            Assert.True(File.Exists(Path.Combine(empresa.Carpeta, "ArchivosExcelVerificadorCapturasInventarioFisico", "Verificador de Capturas de Inventario Fisico " + DateTime.Now.ToString("ddMMyyyy") + ".xls")));
 
             // Undoing the application takes the adjustments away.
             string fechaAplicado = Convert.ToDateTime(empresa.Escalar("select fechaAplicado from tblMovimientosInventarioFisico where id = " + id)).ToString("yyyyMMdd");

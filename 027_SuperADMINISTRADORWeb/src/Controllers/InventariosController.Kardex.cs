@@ -52,7 +52,8 @@ namespace SuperADMINISTRADOR.Web.Controllers
                 lineasPorEmpresa = 1;
 
             IServiciosArticuloCosteo servicio = (IServiciosArticuloCosteo)ContextRegistry.GetContext().GetObject("ServiciosArticuloCosteo");
-            var lista = servicio.ObtenerListaArticuloCosteoPorParametrosSQL(p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[9], p[8], cantidad, costo, true, 0, false,
+            // The kardex query starts the day after the date it is given: the screen's first day is its first.
+            var lista = servicio.ObtenerListaArticuloCosteoPorParametrosSQL(Convert.ToDateTime(p[1]).AddDays(-1).ToString("yyyy-MM-dd"), p[2], p[3], p[4], p[5], p[6], p[7], p[9], p[8], cantidad, costo, true, 0, false,
                 validarCantidad, validarCosto, p[22], orden == 0 ? 1 : orden, p.Length > 26 ? p[26] : "", p.Length > 27 ? p[27] : "", p.Length > 28 ? p[28] : "", "", "", "",
                 lineasPorEmpresa, p.Length > 31 ? p[31] : "");
 

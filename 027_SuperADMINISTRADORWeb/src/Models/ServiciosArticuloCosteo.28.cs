@@ -70,7 +70,8 @@ namespace SuperADMINISTRADOR.Web.Models
             ar.CuentaInventarioClave = Int32.Parse(dr[7].ToString());
             ar.Articulo = new ArticuloDTO { Id = Int32.Parse(dr[9].ToString()), Clave = dr[10].ToString(), Nombre = dr[11].ToString(), Linea = new Linea { Id = Int32.Parse(dr[14].ToString()), Clave = Int32.Parse(dr[15].ToString()), Nombre = dr[16].ToString(), LineaImpresion = dr[17].ToString(), Padre = String.IsNullOrEmpty(dr[20].ToString())?null:new Linea { Id = Int32.Parse(dr[20].ToString()), Clave = Int32.Parse(dr[21].ToString()), Nombre = dr[22].ToString(), LineaImpresion = dr[23].ToString(), Padre = String.IsNullOrEmpty(dr[26].ToString()) ? null : new Linea { Id = Int32.Parse(dr[26].ToString()), Clave = Int32.Parse(dr[27].ToString()), Nombre = dr[28].ToString(), LineaImpresion = dr[29].ToString() } } } };
             ar.ArticuloClave = dr[10].ToString();
-            ar.LineaClave = Int32.Parse(dr[23].ToString());
+            // An article of a line without sub-lines has no parent line: its line is its own.
+            ar.LineaClave = Int32.Parse(String.IsNullOrEmpty(dr[23].ToString()) ? dr[15].ToString() : dr[23].ToString());
             ar.SubLineaClave = dr[17].ToString();
             ar.CantidadCargo = decimal.Parse(dr[48].ToString());
             ar.CantidadAbono = decimal.Parse(dr[49].ToString());

@@ -51,7 +51,7 @@ namespace SuperADMINISTRADOR.Web.Models
 			{
 				System.IO.Directory.CreateDirectory(localFilePath);
 			}
-			localFilePath = localFilePath + @"\" + nombreArchivo;
+			localFilePath = System.IO.Path.Combine(localFilePath, nombreArchivo);
 			// Any earlier export from the same day is removed first, so the new workbook replaces
 			// it rather than conflicting with it.
 			if (System.IO.File.Exists(localFilePath))
