@@ -92,6 +92,19 @@ namespace SuperADMINISTRADOR.Tests.Home
         }
 
         [Fact]
+        public void UnTicketYaFacturadoCuentaSoloEnSuFactura()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            // Ticket T1 (348) invoiced by A1 (its idFactura), and a ticket not yet invoiced (100).
+            Ejecutar("insert into tblDocumentosVentasEmitidos (folio, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision, totalComprobante, idFactura) values (1, 6, 1, 1, '20260302', 348, 2)");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (folio, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision, totalComprobante) values (1, 1, 1, 1, '20260302', 348)");
+            Ejecutar("insert into tblDocumentosVentasEmitidos (folio, idDocumentoVenta, idEmpresa, idSucursal, fechaEmision, totalComprobante) values (2, 6, 1, 1, '20260303', 100)");
+
+            Assert.Equal(448m, Assert.Single(Panel<TableroGestionVentaMensual>("ObtenerTableroVentaMensual")).Facturado);
+        }
+
+        [Fact]
         public void PendientePorClienteSoloDePedidosNoCanceladosNiEntregados()
         {
             Datos();

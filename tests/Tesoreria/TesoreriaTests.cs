@@ -547,6 +547,35 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.Equal("0:2", Consultar("select count(*) - count(idMovimientoCXPDetalle), count(*) from tblChequeDetalle"));
         }
 
+        [Fact]
+        public void ElChequeDeUnaChequeraConCuentaBancariaLaAbonaConSuConcepto()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+            Ejecutar("insert into tblUsuarios (clave, nombre, claveAcceso, idEmpresa, idSucursal) values (1, 'ADMIN', 'admin', 1, 1)");
+            Ejecutar("insert into tblProveedores (clave, nombre) values (5, 'PAPELERA DEL NORTE')");
+            Ejecutar("insert into tblCuentasDeCuentasPorPagar (clave, nombre) values (1, 'PROVEEDORES')");
+            Ejecutar("insert into tblConceptosCargosAbonosCuentasPorPagar (clave, nombre) values (20, 'PAGO CON CHEQUE')");
+            Ejecutar("insert into tblTiposPagos (clave, nombre, idCXP, idConceptoCXP) values (1, 'CHEQUE', 1, 1)");
+            Ejecutar("insert into tblTiposPolizas (clave, nombre, iniciaNumeraciones) values ('E', 'EGRESOS', 1)");
+            Ejecutar("insert into tblConceptosIngresoEgresoTesoreria (clave, nombre) values (120, 'PAGO A PROVEEDORES')");
+            Ejecutar("insert into tblNiveles (clave, nombre, numeroNivel, lineaImpresion) values (1, 'BANCO NORTE', 1, '1')");
+            Ejecutar("insert into tblTiposCuentasTesoreria (clave, nombre) values (1, 'BANCOS')");
+            Ejecutar("insert into tblCuentasTesoreriaNivel (idEmpresa, idSucursal, idNivel, idTipoCuenta, codigoContable) values (1, 1, 1, 1, '1102')");
+            // The chequebook draws on bank account 1; the cheque keeps the concept its screen chose.
+            Ejecutar("insert into tblChequerasTesoreria (clave, nombre, idEmpresa, idSucursal, idTipoPago, idTipoPoliza, idCuentaTesoreriaNivel, activo) values (1, 'BANCO NORTE', 1, 1, 1, 1, 1, 1)");
+            Ejecutar("insert into tblMonedas (clave, nombre) values (1, 'PESOS')");
+            Ejecutar("insert into tblCheques (idEmpresa, idSucursal, idTipoPago, idChequera, folio, fechaEmision, idProveedor, idMoneda, tipoCambio, abonar, estado, idUsuarioElabora, idConceptoTesoreria) values (1, 1, 1, 1, 15, '20260310', 1, 1, 1, 1160, 1, 1, 1)");
+            Ejecutar("insert into tblChequeDetalle (idCheque, idEmpresa, idSucursal, facturaProveedor, abono) values (1, 1, 1, 'A-77', 1160)");
+
+            aplicacion.Ejecutar(AplicarCheque);
+
+            Assert.Equal("{success:true, message:'True'}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("1:1", Consultar("select idct, idConceptoIngresoEgreso from tblMovimientosTesoreriaDetalle"));
+            Assert.Equal("E:1160.000000", Consultar("select ingresoEgreso, importeEgreso from tblMovimientosTesoreriaDetalle where idCheque = 1 and folioCheque = 15"));
+            Assert.Equal("20260312:1", Consultar("select convert(varchar(8), fecha, 112), clave from tblMovimientosTesoreria"));
+        }
+
         static void VerificadorDeMovimientos()
         {
             var dominio = AppDomain.CurrentDomain;
@@ -620,6 +649,25 @@ namespace SuperADMINISTRADOR.Tests.Tesoreria
             Assert.StartsWith("{success:true", (string)aplicacion.Dato("respuesta"));
             Assert.Equal("DEP 1:False|NOS 1:False|DEP 2:True", Consultar("select referencia, conciliado from tblConciliacionesBancarias order by id"));
             Assert.Equal("DEP 1:0|NOS 1:0|DEP 2:2", Consultar("select referencia, isnull(numRef, 0) from tblConciliacionesBancarias order by id"));
+        }
+
+        static void GuardarNuestraHojaNueva()
+        {
+            var deposito = new ConciliacionBancaria { Id = 0, Tipo = 1, Fecha = new DateTime(2026, 3, 10), Referencia = "DEP-MAR", Concepto = "DEPOSITO", Cargo = 5000 };
+            EnPeticion(() => new SuperADMINISTRADOR.Web.Controllers.TesoreriaController().GuardarMovimientosEstadoCuentaConciliacionNosotros(1, 1, 1, 1,
+                EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(new List<ConciliacionBancaria> { deposito })), "20260301", "20260331", "0", "5000", "0"));
+        }
+
+        [Fact]
+        public void UnaLineaNuevaDeNuestraHojaSeQuedaGuardada()
+        {
+            Ejecutar("insert into tblEmpresas (clave, nombre, rfc) values (1, 'EMPRESA PRUEBA', 'EPR010101AAA')");
+            Ejecutar("insert into tblSucursales (clave, nombre, idEmpresa) values (1, 'MATRIZ', 1)");
+
+            aplicacion.Ejecutar(GuardarNuestraHojaNueva);
+
+            Assert.Equal("{success:true, message:''}", (string)aplicacion.Dato("respuesta"));
+            Assert.Equal("DEP-MAR:5000.000000", Consultar("select referencia, cargo from tblConciliacionesBancarias where tipo = 1"));
         }
 
         static void ConciliacionAutomatica()

@@ -10991,3 +10991,32 @@ GO
 -- #26 (q53): a contact marked for the payment receipts' mail (Contacto.EsParaREP; ServiciosCliente.ObtenerContactosCliente's esRep)
 ALTER TABLE [dbo].[tblContactos] ADD [esParaREP] [bit] NOT NULL DEFAULT 0
 GO
+-- #29 (q60): a cheque keeps its treasury concept (Cheque.ConceptoTesoreria: the screen's concept combo, the lots' IdConceptoTesoreria), which its bank line takes when applied (ServiciosCheque.ModificarTesoreria)
+ALTER TABLE [dbo].[tblCheques] ADD [idConceptoTesoreria] [int] NULL
+GO
+-- #29 (q60) a cheque applied: its bank line, an expense of the chequebook's account (ServiciosCheque.ModificarTesoreria,
+-- through BaseDatosDAO.InsertarDetalleMovimientoTesoreriaEgreso), its arguments in the order that member passes them:
+-- the 7th-9th are the series (empty), number (0) and automatic mark (1); the invoice's total and DIOT tax kind (18th,
+-- 19th) have no column. It returns the new line's id.
+CREATE PROCEDURE [dbo].[spInsertarDetalleMovimientoTesoreriaEgreso]
+    @idMovimientoTesoreria int, @idct int, @idConceptoIngresoEgreso int, @idProveedor int, @idChequera int,
+    @folioCheque int, @docuSerie varchar(25), @docuNumero int, @movimientoAutomatico bit, @importeEgreso decimal(18, 6),
+    @idCheque int, @idCompra bigint, @idUsuario int, @referencia varchar(250), @factura varchar(100),
+    @subtotal decimal(18, 6), @iva decimal(18, 6), @total decimal(18, 6), @idImpuestoTipoDiot int,
+    @subtotalGrabado decimal(18, 6), @ivaGrabado decimal(18, 6), @ivaRetenido decimal(18, 6), @isrRetenido decimal(18, 6),
+    @subtotalTasa0 decimal(18, 6), @subtotalExento decimal(18, 6), @idMoneda int, @tipoCambio decimal(18, 6)
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tblMovimientosTesoreriaDetalle (idMovimientoTesoreria, idct, idConceptoIngresoEgreso, idProveedor, idChequera,
+        folioCheque, docuSerie, docuNumero, movimientoAutomatico, ingresoEgreso, importeIngreso, importeEgreso, idCheque,
+        idCompra, idUsuario, referencia, factura, subtotal, iva, subtotalGrabado, ivaGrabado, ivaRetenido, isrRetenido,
+        subtotalTasa0, subtotalExento, idMoneda, tipoCambio, estado, orden)
+    VALUES (@idMovimientoTesoreria, @idct, @idConceptoIngresoEgreso, @idProveedor, @idChequera, @folioCheque, @docuSerie,
+        @docuNumero, @movimientoAutomatico, 'E', 0, @importeEgreso, @idCheque, @idCompra, @idUsuario, @referencia, @factura,
+        @subtotal, @iva, @subtotalGrabado, @ivaGrabado, @ivaRetenido, @isrRetenido, @subtotalTasa0, @subtotalExento,
+        @idMoneda, @tipoCambio, 1,
+        (SELECT ISNULL(MAX(orden), 0) + 1 FROM tblMovimientosTesoreriaDetalle WHERE idMovimientoTesoreria = @idMovimientoTesoreria))
+    SELECT SCOPE_IDENTITY() AS id
+END
+GO

@@ -1,6 +1,6 @@
 -- The year's sales by month for the dashboard (HomeController.ObtenerTableroVentaAnual, @@FechaInicio and @@FechaFin
 -- the month's first and last days as yyyyMMdd): for each month of the year, its number and name, what the issued
--- documents not cancelled total up to the end of the month, the forecast and its reach (no table of the program holds
+-- documents not cancelled (a ticket already invoiced only in its invoice) total up to the end of the month, the forecast and its reach (no table of the program holds
 -- a forecast: 0), and the same split into the commercial and industrial markets (no table of the program gives a
 -- customer's market: all of the sales are commercial, industrial 0).
 select substring('@@FechaInicio', 1, 4) as anio, m.mes, m.nombre,
@@ -23,7 +23,7 @@ from (
      ) m
 left join (select month(d.fechaEmision) as mes, sum(d.totalComprobante) as venta
            from tblDocumentosVentasEmitidos d
-           where d.fechaCancelacion is null
+           where d.fechaCancelacion is null and d.idFactura is null
              and substring(convert(varchar, d.fechaEmision, 112), 1, 4) = substring('@@FechaInicio', 1, 4)
              and convert(varchar, d.fechaEmision, 112) <= '@@FechaFin'
            group by month(d.fechaEmision)) v on v.mes = m.mes

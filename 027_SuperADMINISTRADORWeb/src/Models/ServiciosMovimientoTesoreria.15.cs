@@ -194,7 +194,7 @@ namespace SuperADMINISTRADOR.Web.Models
             {
                 string sql = m.Id == 0
                     ? "insert into tblConciliacionesBancarias (idEmpresa,idSucursal,idSerie,fecha,fechaConciliado,referencia,concepto,poliza,saldoAnterior,cargo,abono,conciliado,tipo,idCT,numeroCheque,numRef,orden,totalCargoNosotros,totalAbonoNosotros,totalCargoEllos,totalAbonoEllos,automatica) " +
-                      "values (@idEmpresa,@idSucursal,@idSerie,@fecha,@fechaConciliado,@referencia,@concepto,@poliza,@saldoAnterior,@cargo,@abono,@conciliado,@tipo,@idCT,@numeroCheque,@numRef,@orden,@totalCargoNosotros,@totalAbonoNosotros,@totalCargoEllos,@totalAbonoEllos,@automatica)"
+                      "values (@idEmpresa,@idSucursal,@idSerie,@fecha,@fechaConciliado,@referencia,@concepto,@poliza,@saldoAnterior,@cargo,@abono,@conciliado,@tipo,@idCT,@numeroCheque,@numRef,@orden,@totalCargoNosotros,@totalAbonoNosotros,@totalCargoEllos,@totalAbonoEllos,@automatica); select scope_identity()"
                     : "update tblConciliacionesBancarias set idEmpresa=@idEmpresa,idSucursal=@idSucursal,fecha=@fecha,fechaConciliado=@fechaConciliado,referencia=@referencia,concepto=@concepto,poliza=@poliza,saldoAnterior=@saldoAnterior,cargo=@cargo,abono=@abono," +
                       "conciliado=@conciliado,tipo=@tipo,idCT=@idCT,numeroCheque=@numeroCheque,numRef=@numRef,orden=@orden,totalCargoNosotros=@totalCargoNosotros,totalAbonoNosotros=@totalAbonoNosotros,totalCargoEllos=@totalCargoEllos,totalAbonoEllos=@totalAbonoEllos,automatica=@automatica where id=@id";
                 using (SqlCommand cmd = new SqlCommand(sql, transaccion.Connection, transaccion))
@@ -224,8 +224,13 @@ namespace SuperADMINISTRADOR.Web.Models
                     if (m.Id != 0)
                     {
                         cmd.Parameters.AddWithValue("@id", m.Id);
+                        cmd.ExecuteNonQuery();
                     }
-                    cmd.ExecuteNonQuery();
+                    else
+                    {
+                        // The new row's id, so that the sheet's rows kept below include it.
+                        m.Id = Convert.ToInt64(cmd.ExecuteScalar());
+                    }
                 }
             }
 
