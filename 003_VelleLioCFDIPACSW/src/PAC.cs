@@ -580,11 +580,11 @@ namespace VelleLio.CFDI.PAC_SW
                             string uuidAcuse = cfdiTimbradoCancelar.Uuids[0];
                             // The receipt is written to an "acuses cancelacion" folder under the
                             // application base directory and named after the UUID.
-                            string rutaAcuse = AppDomain.CurrentDomain.BaseDirectory + "acuses cancelacion\\" + uuidAcuse + ".XML";
+                            string rutaAcuse = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "acuses cancelacion", uuidAcuse + ".XML");
 
-                            if (!Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "acuses cancelacion\\"))
+                            if (!Directory.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "acuses cancelacion")))
                             {
-                                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "acuses cancelacion\\");
+                                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "acuses cancelacion"));
                             }
 
                             // If a receipt for this UUID already exists, a random number from 0 to
@@ -593,7 +593,7 @@ namespace VelleLio.CFDI.PAC_SW
                             // same suffix overwrites that file.
                             if (File.Exists(rutaAcuse))
                             {
-                                rutaAcuse = AppDomain.CurrentDomain.BaseDirectory + "acuses cancelacion\\" + uuidAcuse + new Random().Next(1000).ToString() + ".XML";
+                                rutaAcuse = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "acuses cancelacion", uuidAcuse + new Random().Next(1000).ToString() + ".XML");
                             }
 
                             File.WriteAllText(rutaAcuse, cancelationResponseByCSD.data.acuse, Encoding.UTF8);

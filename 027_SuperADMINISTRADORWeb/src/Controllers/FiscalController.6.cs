@@ -188,7 +188,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
 
         [SessionPerRequestFilter]
         public ActionResult RecuperarAcuseCancelacion(string uuid) {
-            var acuseFilePath = AppDomain.CurrentDomain.BaseDirectory + "acuses cancelacion\\" + uuid + ".XML";
+            var acuseFilePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "acuses cancelacion", uuid + ".XML");
             if (System.IO.File.Exists(acuseFilePath))
             {
                 return new JsonDataResult("{success:true}");
