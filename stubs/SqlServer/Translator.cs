@@ -107,7 +107,7 @@ namespace SqlServerStandIn
                 || n is IdentityOptions || n is UniqueConstraintDefinition || n is ColumnDefinition || n is InsertSpecification
                 || n is UpdateSpecification || n is DeleteSpecification || n is UnqualifiedJoin || n is BinaryQueryExpression
                 || n is IIfCall || n is CoalesceExpression || n is VariableTableReference || n is LeftFunctionCall || n is RightFunctionCall
-                || n is TopRowFilter || n is OutputClause || n is OutputIntoClause || n is CreateIndexStatement
+                || n is LikePredicate || n is TopRowFilter || n is OutputClause || n is OutputIntoClause || n is CreateIndexStatement
                 || n is CreateTableStatement || n is SelectStatement || n is TableHint || n is VariableReference
                 || n is AlterTableAddTableElementStatement || n is AlterTableAlterColumnStatement || n is AlterTableDropTableElementStatement
                 || n is ForeignKeyConstraintDefinition || n is ExpressionWithSortOrder;
@@ -331,6 +331,13 @@ namespace SqlServerStandIn
                 string first = c.Expressions.Count == 2 ? Emit(c.Expressions[0])
                     : "COALESCE(" + string.Join(", ", c.Expressions.Take(c.Expressions.Count - 1).Select(e => Emit(e))) + ")";
                 return "tsql.isnull(" + first + ", " + Emit(last) + ")";
+            }
+            // SQL Server converts a number to text for LIKE (e.Clave like '1'); PostgreSQL has no LIKE for numbers.
+            if (f is LikePredicate)
+            {
+                var l = (LikePredicate)f;
+                return "CAST(" + Emit(l.FirstExpression) + " AS citext)" + (l.NotDefined ? " NOT" : "") + " LIKE " + Emit(l.SecondExpression)
+                    + (l.EscapeExpression != null ? " ESCAPE " + Emit(l.EscapeExpression) : "");
             }
             if (f is IIfCall) { var c = (IIfCall)f; return "CASE WHEN " + Emit(c.Predicate) + " THEN " + Emit(c.ThenExpression) + " ELSE " + Emit(c.ElseExpression) + " END"; }
             if (f is LeftFunctionCall) { var c = (LeftFunctionCall)f; return "left(CAST(" + Emit(c.Parameters[0]) + " AS text), " + Emit(c.Parameters[1]) + ")"; }

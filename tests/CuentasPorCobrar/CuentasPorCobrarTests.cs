@@ -1226,11 +1226,11 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
             aplicacion.Ejecutar(ConfiguracionCheques);
 
             string[] r = (string[])aplicacion.Dato("respuestas");
-            Assert.Equal(new[] { "{success:true, message:'false'}", "{success:true, message:'true'}", "{success:true, message:'false'}" }, r);
+            Assert.Equal(new[] { "{success:true, message:'false'}", "{success:true, message:'true'}", "{success:true, message:'false'}", "{success:true, message:'false'}" }, r);
         }
 
         /// <summary>The post-dated cheques' setting read with none, then saved for branch 1 as its popup saves it, read
-        /// there and in branch 2.</summary>
+        /// there and in branch 2; saved again as false, and read.</summary>
         static void ConfiguracionCheques()
         {
             AppDomain.CurrentDomain.SetData("respuestas", null);
@@ -1246,6 +1246,17 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorCobrar
                 var c = new CuentasPorCobrarController();
                 Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 1)));
                 Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 2)));
+            });
+            // Saved again with another value: the setting's row is updated.
+            EnPeticion(llamar =>
+            {
+                var configuracion = new ConfiguracionController();
+                llamar(configuracion, () => configuracion.GuardarDiversosSL("[{\"Campo\":\"DiversosChequePosfechadoNoFiltrar\",\"Valor\":\"false\",\"Empresa\":{\"Id\":1},\"Sucursal\":{\"Id\":1}}]", true, 1, 1));
+            });
+            EnPeticion(llamar =>
+            {
+                var c = new CuentasPorCobrarController();
+                Guardar(llamar(c, () => c.BuscarConfiguracionChequePosFechadosSL(1, 1)));
             });
         }
 

@@ -264,6 +264,8 @@ namespace SuperADMINISTRADOR.Tests.Web
                 Assert.Contains("\"Nombre\":\"NORTE\"", EncryptionHelper.Base64Decode(busqueda.Split('\'')[1]));
                 Assert.Contains("\"Nombre\":\"VENTAS\"", Post("Control/BuscarEntidadPorIdSL", new Dictionary<string, string> { { "id", perfil }, { "entidad", "Perfil" } }));
                 Assert.Equal(perfil + "|1|VENTAS", Post("Control/ValidarRegistroDuplicado", new Dictionary<string, string> { { "entidad", "Perfil" }, { "filtro", "select e.Id, e.Clave, e.Nombre from Perfil e where e.Nombre like 'ventas'" } }));
+                // The generic save's repeated-key check of a numeric key (004 AdministradorPersistencia: e.Clave like '1').
+                Assert.Equal(perfil + "|1|VENTAS", Post("Control/ValidarRegistroDuplicado", new Dictionary<string, string> { { "entidad", "Perfil" }, { "filtro", "select e.Id, e.Clave, e.Nombre from Perfil e where e.Clave like '1'" } }));
 
                 Post("Reportes/GrabarParametrosReporte", new Dictionary<string, string> { { "tipoContenido", "1" }, { "entidad", EncryptionHelper.Base64Encode("Perfil") },
                     { "hql", EncryptionHelper.Base64Encode("from Perfil ent where 1=1  order by ent.Clave asc") }, { "titulo", EncryptionHelper.Base64Encode("PERFILES") },

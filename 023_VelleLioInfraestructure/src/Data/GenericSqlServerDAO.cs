@@ -54,6 +54,11 @@ namespace VelleLio.Infraestructure.Data
         
         public void ExecuteNonQuery(string SQLQuery, SqlTransaction sqlTrans = null)
         {
+            if (sqlTrans == null && _conn == null)
+            {
+                // A DAO built with no connection (objects.xml) joins the current request's transaction.
+                sqlTrans = VelleLio.Base.Data.NHibernateHelper.Instance.GetCurrentTransaction(new VelleLio.Base.View.SessionManager().currentDataBase);
+            }
             SqlCommand cmd = null;
             if (sqlTrans != null)
             {
