@@ -3,7 +3,7 @@
 --           end in an order by), 2: how many entries match @@2Where, 3: the lines of the entries (@@3Where on cpd).
 -- The tax-authority captures of a line (@@Tipo 11-16, @@1xWhere) are not read: no line counts any (columns 29-34).
 -- Values that no table of the schema holds (a cheque's number and kind, the purchase or transfer of the entry, an
--- account's bank, currency and origin account, a line's invoice data for the VAT recovery) come as 0 or ''.
+-- account's bank, currency and origin account) come as 0 or ''; a line's VAT recovery comes whole, as the DIOT reads it.
 IF @@Tipo = 1
 BEGIN
     SELECT @@Top cp.id, cp.idEmpresa, ISNULL(cp.idSucursal, 0), ISNULL(cp.idTipoPoliza, 0), cp.clave, cp.mes, cp.fecha,
@@ -34,7 +34,8 @@ BEGIN
     SELECT cpd.id, cpd.orden, ISNULL(cpd.idCapturaSAT, 0), cp.mes, ISNULL(cpd.idCuentaContable, 0), ISNULL(n.lineaImpresion, ''),
            ISNULL(n.numeroNivel, 0), (SELECT COUNT(h.id) FROM tblCuentasContables h WHERE h.idPadreNivel = n.id), ISNULL(n.nombre, ''),
            ISNULL(cc.idPadreNivel, 0), ISNULL(cpd.idCentroCosto, 0), ISNULL(cpd.concepto, ''), cpd.importeCargo, cpd.importeAbono,
-           ISNULL(cpd.factura, ''), NULL, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0,
+           ISNULL(cpd.factura, ''), cpd.fechaFactura, ISNULL(cpd.subTotalGravado, 0), ISNULL(cpd.ivaGravado, 0), ISNULL(cpd.isrRetenido, 0),
+           ISNULL(cpd.ivaRetenido, 0), ISNULL(cpd.subTotalExcento, 0), ISNULL(cpd.subTotalTasaCero, 0),
            ISNULL(cpd.idProveedor, 0), ISNULL(p.clave, 0), ISNULL(p.nombre, ''),
            ISNULL(nc.lineaImpresion, ''), ISNULL(nc.numeroNivel, 0), (SELECT COUNT(h.id) FROM tblCentrosCostos h WHERE h.idPadreNivel = nc.id), ISNULL(nc.nombre, ''),
            0, 0, 0, 0, 0, 0, ISNULL(p.rfc, ''),
@@ -42,7 +43,7 @@ BEGIN
            ISNULL(cxp.pagada, 0), ISNULL(cxp.idProveedor, 0), ISNULL(pc.clave, 0), ISNULL(pc.nombre, ''), ISNULL(pc.rfc, ''),
            ISNULL(cxp.concepto, ''), ISNULL(cxp.automatica, 0), cxp.fechaVencimiento, ISNULL(cxp.porcentajeProntoPago, 0),
            ISNULL(cxp.idCarteraContabilidadCXPTipo, 0), ISNULL(ct.clave, 0), ISNULL(ct.nombre, ''),
-           0.0, 0.0, ISNULL(cpd.referenciaConciliacion, ''), 0, 0, ''
+           ISNULL(cpd.otro, 0), ISNULL(cpd.descuento, 0), ISNULL(cpd.referenciaConciliacion, ''), 0, 0, ''
     FROM tblCapturasPolizaDetalle cpd
     INNER JOIN tblCapturasPoliza cp ON cp.id = cpd.idCapturaPoliza
     LEFT JOIN tblNiveles n ON n.id = cpd.idCuentaContable
