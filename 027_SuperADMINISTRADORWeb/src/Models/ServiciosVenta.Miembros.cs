@@ -687,17 +687,17 @@ namespace SuperADMINISTRADOR.Web.Models
 
         public void InsertaMovimientoCXC(int idEmpresa, int idSucursal, DateTime fechaEmision, int idCuentaCXC, int idCliente, int idConcepto, string serie, long folio, decimal total, long idVenta, int idUsuario, string tipo = "A", string formaPago = "", bool insertaDocuAfecta = true, int idCobrador = 0, string serieAfecta = "", string folioAfecta = "", long idMercaPago = 0, string fechaDeposito = "")
         {
-            // One receivables movement (tblMovimientosCXC, the next key of the company and branch) with one line
+            // One receivables movement (tblMovimientosCXC of the first entry kind, the next key of the company and branch) with one line
             // (tblMovimientosCXCDetalle): a charge ("C") or a credit ("A") of the document serie/folio to the customer's
             // account and concept; a credit names the document it settles (serieAfecta/folioAfecta, else the same).
             SqlTransaction t = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase);
-            object idMovimiento = ComandoCXC(t, @"insert into tblMovimientosCXC (idEmpresa, idSucursal, clave, fecha, anio, mes, hora, alta, codigoUsuario)
-                values (@p0, @p1, (select isnull(max(clave),0) + 1 from tblMovimientosCXC where idEmpresa = @p0 and idSucursal = @p1), @p2, @p3, @p4, @p5, getdate(), @p6);
+            object idMovimiento = ComandoCXC(t, @"insert into tblMovimientosCXC (idEmpresa, idSucursal, idTipoPoliza, clave, fecha, anio, mes, hora, alta, codigoUsuario)
+                values (@p0, @p1, (select min(id) from tblTiposPolizas), (select isnull(max(clave),0) + 1 from tblMovimientosCXC where idEmpresa = @p0 and idSucursal = @p1), @p2, @p3, @p4, @p5, getdate(), @p6);
                 select cast(scope_identity() as int)", idEmpresa, idSucursal, fechaEmision.Date, fechaEmision.Year, fechaEmision.Month, DateTime.Now, idUsuario);
             bool cargo = tipo == "C";
             ComandoCXC(t, @"insert into tblMovimientosCXCDetalle (idMovimientoCXC, idcxc, idCliente, idConceptoCargoAbonoCXC, idVenta, idUsuario, idCobrador, cargoAbono,
-                docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, importeFactura, referencia, fechaVencimiento, fechaDeposito, idEmpresa, idSucursal, diferencia)
-                values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, 0)",
+                docuSerie, docuNumero, docuAfectaSerie, docuAfectaNumero, importeCargo, importeAbono, importeFactura, importePagar, referencia, fechaVencimiento, fechaDeposito, idEmpresa, idSucursal, diferencia)
+                values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p14, @p15, @p16, @p17, @p18, @p19, 0)",
                 idMovimiento, idCuentaCXC, idCliente, idConcepto, idVenta, idUsuario, idCobrador > 0 ? (object)idCobrador : DBNull.Value, tipo,
                 serie ?? "", folio, insertaDocuAfecta ? (string.IsNullOrEmpty(serieAfecta) ? serie ?? "" : serieAfecta) : (object)DBNull.Value,
                 insertaDocuAfecta ? (string.IsNullOrEmpty(folioAfecta) ? folio : long.Parse(folioAfecta)) : (object)DBNull.Value,
