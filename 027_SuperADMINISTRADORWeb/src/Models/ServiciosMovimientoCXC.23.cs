@@ -51,7 +51,7 @@ namespace SuperADMINISTRADOR.Web.Models {
                 e.Cliente = c;
                 e.Consignado = idConsignado == 0 ? null : serviciosConsignadoA.FindById(idConsignado);
                 e.LimiteCredito = c.LimiteCredito.HasValue ? decimal.Parse(c.LimiteCredito.ToString()) : 0.00m;
-                e.GrupoNombre = c.TotalReporte.Nombre;
+                e.GrupoNombre = c.TotalReporte != null ? c.TotalReporte.Nombre : "";
                 e.TipoNombre = c.Tipo.Nombre;
                 cu = serviciosCuenta.FindById(idCuenta);
                 if (cu != null) {
