@@ -1,5 +1,6 @@
 // #27 (w27): a purchase kind saved by its screen (015 Compras/TiposComprobantesCompras, the generic save) keeps its
-// inventory concept, so a purchase of that kind enters its articles' stock.
+// inventory concept, so a purchase of that kind enters its articles' stock; a purchase cancelled on the day it was
+// saved leaves the supplier's balance.
 using System;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Web.Controllers;
@@ -34,6 +35,29 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(compra)));
             Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
             Assert.Equal("1:10.000000|2:4.000000", Consultar("select idArticuloServicio, cantidadCompra from tblMovimientosInventariosDetalle where cargoAbono = 'C' order by idArticuloServicio"));
+        }
+
+        static void CancelarSegundaCompraElMismoDia()
+        {
+            EnPeticion<ComprasController>(c => c.CancelarCompra(2, "15/03/2024", idEmpresa: 1, idSucursal: 1));
+        }
+
+        [Fact]
+        public void CompraCanceladaElDiaQueSeGuardoSaleDelSaldoDelProveedor()
+        {
+            // Two purchases of 174 on 15/03/2024 go into that day's payables entry; the second is cancelled the same day.
+            CatalogosCompras();
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(CompraDeDosArticulos())));
+            Assert.Equal("{success:true, message:'1'}", Respuesta(GuardarCompra));
+            Compra segunda = CompraDeDosArticulos();
+            segunda.Folio = 2;
+            segunda.FacturaProveedor = "FP-78";
+            aplicacion.Dato("compra", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(segunda)));
+            Assert.Equal("{success:true, message:'2'}", Respuesta(GuardarCompra));
+
+            Assert.Equal("{success:true, message:''}", Respuesta(CancelarSegundaCompraElMismoDia));
+            Assert.Equal("FP-77:|FP-78:15/03/2024", Consultar("select facturaProveedor, convert(varchar, fechaCancelacion, 103) from tblMovimientosCXPDetalle where idCompra in (1, 2) order by idCompra"));
+            Assert.Equal("{success:true, message:'174.000000'}", Respuesta(SaldoProveedor));
         }
     }
 }

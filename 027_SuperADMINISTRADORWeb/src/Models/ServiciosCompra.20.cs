@@ -481,6 +481,8 @@ namespace SuperADMINISTRADOR.Web.Models
             IApplicationContext ctx = ContextRegistry.GetContext();
             IServiciosBaseDatos dataSF = (IServiciosBaseDatos)ctx.GetObject("ServiciosBaseDatos");
             SqlTransaction oT = NHibernateHelper.Instance.GetCurrentTransaction(sm.currentDataBase.ToString());
+            // The day's payables entry saved just before is written first, else its flush puts back the lines' old cancellation date.
+            NHibernateHelper.Instance.GetSessionFrom(sm.currentDataBase.ToString()).Flush();
 
             string fechaSegura = fechaCancelacion.Replace("'", "''");
             dataSF.ExecuteNonQuery("update tblMovimientosCXPDetalle set fechaCancelacion = '"
