@@ -1,6 +1,7 @@
 // #27 (w27): a purchase kind saved by its screen (015 Compras/TiposComprobantesCompras, the generic save) keeps its
 // inventory concept, so a purchase of that kind enters its articles' stock; a purchase cancelled on the day it was
-// saved leaves the supplier's balance.
+// saved leaves the supplier's balance; a supplier saved by its screen keeps its report-totals group, which the payables
+// balances read.
 using System;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Web.Controllers;
@@ -58,6 +59,22 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             Assert.Equal("{success:true, message:''}", Respuesta(CancelarSegundaCompraElMismoDia));
             Assert.Equal("FP-77:|FP-78:15/03/2024", Consultar("select facturaProveedor, convert(varchar, fechaCancelacion, 103) from tblMovimientosCXPDetalle where idCompra in (1, 2) order by idCompra"));
             Assert.Equal("{success:true, message:'174.000000'}", Respuesta(SaldoProveedor));
+        }
+
+        static void GrabarProveedor()
+        {
+            EnPeticion<ConfigController>(c => c.GrabarEntidad(EncryptionHelper.Base64Encode((string)AppDomain.CurrentDomain.GetData("proveedor")), "Proveedor"));
+        }
+
+        [Fact]
+        public void ProveedorGuardadoPorSuPantallaGuardaSuGrupoDeTotales()
+        {
+            Ejecutar("insert into tblTotalesReportes (clave, nombre) values (1, 'GENERAL')");
+            var proveedor = new Proveedor { Clave = 8, Nombre = "TORNILLOS DEL SUR", Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 },
+                TotalReporte = new TotalReporte { Id = 1 }, InformacionGenerica = new InformacionGenerica() };
+            aplicacion.Dato("proveedor", JsonManager.ConvertObjectToJSON(proveedor));
+            Assert.StartsWith("true|", Respuesta(GrabarProveedor));
+            Assert.Equal("8:1", Consultar("select clave, idTotalReporte from tblProveedores where clave = 8"));
         }
     }
 }
