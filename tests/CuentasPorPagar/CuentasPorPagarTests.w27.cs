@@ -1,7 +1,7 @@
 // #27 (w27): a purchase kind saved by its screen (015 Compras/TiposComprobantesCompras, the generic save) keeps its
 // inventory concept, so a purchase of that kind enters its articles' stock; a purchase cancelled on the day it was
 // saved leaves the supplier's balance; a supplier saved by its screen keeps its report-totals group, which the payables
-// balances read.
+// balances read; the payables entry screen is proposed its number from the last entry of the kind.
 using System;
 using SuperADMINISTRADOR.Core;
 using SuperADMINISTRADOR.Web.Controllers;
@@ -75,6 +75,25 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             aplicacion.Dato("proveedor", JsonManager.ConvertObjectToJSON(proveedor));
             Assert.StartsWith("true|", Respuesta(GrabarProveedor));
             Assert.Equal("8:1", Consultar("select clave, idTotalReporte from tblProveedores where clave = 8"));
+        }
+
+        static void NumeroDelMovimiento()
+        {
+            EnPeticion<CuentasPorPagarController>(c => c.BuscarNumeroPorTipoPoliza(1, 1, 1, "15/03/2024"));
+        }
+
+        [Fact]
+        public void NumeroDeMovimientoNuevoEsElUltimoDelTipoQueLaPantallaLeeComoMovimiento()
+        {
+            // The screen (015 MovimientoCXP) reads the answer as a MovimientoCXP and proposes its Clave plus one.
+            Ejecutar("update tblTiposPolizas set iniciaNumeraciones = 1"); // numbered by month, as the kinds' screen sets it
+            var movimiento = new MovimientoCXP { Empresa = new EmpresaDTO { Id = 1 }, Sucursal = new SucursalDTO { Id = 1 }, TipoPoliza = new TipoPoliza { Id = 1 }, Clave = 1,
+                Fecha = new DateTime(2024, 3, 15), MovimientosCXPDetalles = new System.Collections.Generic.List<MovimientoCXPDetalle> { Renglon(2, 1160m, 10) } };
+            aplicacion.Dato("movimiento", EncryptionHelper.Base64Encode(JsonManager.ConvertObjectToJSON(movimiento)));
+            Assert.StartsWith("{success:true", Respuesta(GuardarMovimiento));
+            string respuesta = Respuesta(NumeroDelMovimiento);
+            var ultimo = (MovimientoCXP)JsonManager.ConvertJsonToObject(typeof(MovimientoCXP), respuesta.Substring(respuesta.IndexOf("message:'") + 9).TrimEnd('}', '\''));
+            Assert.Equal(new object[] { 0L, 1 }, new object[] { (long)ultimo.Id, ultimo.Clave });
         }
     }
 }

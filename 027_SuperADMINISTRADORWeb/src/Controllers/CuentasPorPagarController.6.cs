@@ -232,7 +232,7 @@ namespace SuperADMINISTRADOR.Web.Controllers
               var context = Spring.Context.Support.ContextRegistry.GetContext();
               var servicioMovimientoCXP = ((IServiciosMovimientoCXP)(context["ServiciosMovimientoCXP"]));
               var fecha = DateTime.Parse(fecha1);
-              var mipoliza = servicioMovimientoCXP.BuscarNumeroPorTipoPoliza(idEmpresa, idSucursal, idTipoPoliza, fecha);
+              var mipoliza = new MovimientoCXP { Clave = servicioMovimientoCXP.BuscarNumeroPorTipoPoliza(idEmpresa, idSucursal, idTipoPoliza, fecha) };
               if (mipoliza != null)
               {
                   return
