@@ -46,8 +46,8 @@ namespace SqlServerStandIn
             byte status = Byte();
             p.Output = (status & 0x01) != 0;
             var t = TypeInfo(p.Name);
-            p.Kind = t.Kind;
             p.Value = Value(t);
+            p.Kind = t.Kind;
             return p;
         }
 
