@@ -1,5 +1,5 @@
 // An entry found by the entry screen (Contabilidad/BuscarPoliza, Scripts/Contabilidad/BuscarPolizaLigero.sql) brings its
-// lines' VAT recovery whole (#23 walk): the supplier's invoice, its taxed subtotal and VAT, as they were saved; a supplier
+// lines' VAT recovery whole (#23): the supplier's invoice, its taxed subtotal and VAT, as they were saved; a supplier
 // saved by its screen (config/GrabarEntidad Proveedor) keeps the DIOT's third-party kind and operation that the DIOT reads.
 using System;
 using SuperADMINISTRADOR.Tests.Base;

@@ -1,4 +1,4 @@
-// #27 (w27): a purchase kind saved by its screen (015 Compras/TiposComprobantesCompras, the generic save) keeps its
+// #27: a purchase kind saved by its screen (015 Compras/TiposComprobantesCompras, the generic save) keeps its
 // inventory concept, so a purchase of that kind enters its articles' stock; a purchase cancelled on the day it was
 // saved leaves the supplier's balance; a supplier saved by its screen keeps its report-totals group, which the payables
 // balances read; the payables entry screen is proposed its number from the last entry of the kind.

@@ -1,4 +1,4 @@
-// #w30: the purchase series screen (015 Ventas/SeriesFoliosComprobantesView) saves a series through config/GrabarEntidad.
+// #27: the purchase series screen (015 Ventas/SeriesFoliosComprobantesView) saves a series through config/GrabarEntidad.
 using System;
 using System.Collections.Generic;
 using SuperADMINISTRADOR.Core;
