@@ -21,8 +21,8 @@ namespace SuperADMINISTRADOR.Tests.CuentasPorPagar
             EnPeticion<ComprasController>(c => c.CargarSeriesPorPerfil(1, 1, 1, 1));
         }
 
-        /// <summary>A new series gets its folio range 1 to 9999999999 (a bigint beyond int), which the stand-in once sent to
-        /// PostgreSQL as an integer and so broke its connection (08P01).</summary>
+        /// <summary>A new series gets its folio range 1 to 9999999999 (a bigint beyond int), which the stand-in sends to
+        /// PostgreSQL as a bigint.</summary>
         [Fact]
         public void SerieDeComprasGuardadaPorSuPantallaSeLee()
         {

@@ -692,7 +692,7 @@ namespace SuperADMINISTRADOR.Tests.Inventarios
         }
 
         /// <summary>The kardex print of an article whose line has no sub-lines (a one-level line catalogue), with an entry on
-        /// the first day asked for: the print failed on the parent line's key, and the query left out the first day.</summary>
+        /// the first day asked for: the line is its own parent, and the entry of the first day is printed.</summary>
         [Fact]
         public void KardexDeUnArticuloDeLineaSinSubLineasSeImprime()
         {

@@ -10991,10 +10991,10 @@ GO
 -- #26 (q53): a contact marked for the payment receipts' mail (Contacto.EsParaREP; ServiciosCliente.ObtenerContactosCliente's esRep)
 ALTER TABLE [dbo].[tblContactos] ADD [esParaREP] [bit] NOT NULL DEFAULT 0
 GO
--- #29 (q60): a cheque keeps its treasury concept (Cheque.ConceptoTesoreria: the screen's concept combo, the lots' IdConceptoTesoreria), which its bank line takes when applied (ServiciosCheque.ModificarTesoreria)
+-- #29: a cheque keeps its treasury concept (Cheque.ConceptoTesoreria: the screen's concept combo, the lots' IdConceptoTesoreria), which its bank line takes when applied (ServiciosCheque.ModificarTesoreria)
 ALTER TABLE [dbo].[tblCheques] ADD [idConceptoTesoreria] [int] NULL
 GO
--- #29 (q60) a cheque applied: its bank line, an expense of the chequebook's account (ServiciosCheque.ModificarTesoreria,
+-- #29: a cheque applied: its bank line, an expense of the chequebook's account (ServiciosCheque.ModificarTesoreria,
 -- through BaseDatosDAO.InsertarDetalleMovimientoTesoreriaEgreso), its arguments in the order that member passes them:
 -- the 7th-9th are the series (empty), number (0) and automatic mark (1); the invoice's total and DIOT tax kind (18th,
 -- 19th) have no column. It returns the new line's id.
