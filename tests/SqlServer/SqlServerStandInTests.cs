@@ -55,7 +55,14 @@ namespace SuperADMINISTRADOR.Tests.SqlServer
                 }
             lock (Gate)
                 using (var c = Open("master"))
-                    new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.databases WHERE name = '" + Database + "') CREATE DATABASE " + Database, c).ExecuteNonQuery();
+                    try
+                    {
+                        new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.databases WHERE name = '" + Database + "') CREATE DATABASE " + Database, c).ExecuteNonQuery();
+                    }
+                    catch (SqlException) when (new SqlCommand("SELECT COUNT(*) FROM sys.databases WHERE name = '" + Database + "'", c).ExecuteScalar().ToString() == "1")
+                    {
+                        // Another runner process (build/test.sh runs several) made it at the same moment.
+                    }
         }
 
         static string FindExe()
